@@ -1,0 +1,14 @@
+namespace DrawingWrapper.FromPDFGenerator.FinanzSelbstCheck
+{
+    /// <summary>
+    /// Selects which report variant is printed.
+    /// </summary>
+    public enum ePrintMode
+    {
+        Standard,
+        MIRINIA,
+        bAVStrecke,
+        ESG,
+        RdLight
+    }
+}

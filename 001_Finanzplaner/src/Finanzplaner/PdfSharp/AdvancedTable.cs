@@ -1,0 +1,31 @@
+using DrawingWrapper;
+using Finanzplaner.PdfSharp;
+
+namespace Finanzplaner.PdfSharp
+{
+    /// <summary>
+    /// Horizontal Text Alignment.
+    /// </summary>
+	public enum HAlignment
+    {
+        /// <summary>
+        /// Numbering starts at 1, so default(HAlignment) is 0 and matches no named member.
+        /// </summary>
+        left = 1,
+        center,
+        right
+    };
+
+    /// <summary>
+    /// Vertical Text Alignment.
+    /// </summary>
+	public enum VAlignment
+    {
+        /// <summary>
+        /// Like HAlignment, numbering starts at 1, so 0 is not a named member.
+        /// </summary>
+        top = 1,
+        center,
+        bottom,
+    };
+}

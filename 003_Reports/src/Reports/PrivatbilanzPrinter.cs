@@ -1,0 +1,108 @@
+using Finanzplaner;
+using Finanzplaner.Data;
+using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.Rechner;
+using Finanzplaner.PDFGenerator;
+using DrawingWrapper;
+using Finanzplaner.FromInterop.Pdf.Common;
+using PdfSharp;
+using static Finanzplaner.PDFGenerator.PrintHelpers;
+using PrivatbilanzStrings = Finanzplaner.Rechner.Data.Drucken.PrintStrings.Generationenberatung.PrivatbilanzPrintStrings;
+
+namespace Reports
+{
+	/// <summary>
+	/// Builds the household balance sheet PDF from landscape pages for table, pie chart and
+	/// development chart, plus the notice.
+	/// </summary>
+	internal sealed class PrivatbilanzPrinter
+	{
+        private Finanzplaner.FromInterop.Pdf.Common.cPDFWrapper_NEU_Derived pdf;
+        private double currentY;
+        private Fall fall;
+        private Einstellungen settings;
+        private PrivatBilanz privatBilanz;
+        private PrivatbilanzSections sections;
+        internal PrivatbilanzPrinter(Daten daten, Einstellungen einstellungen)
+	    {
+		    this.sections = new PrivatbilanzSections(daten, einstellungen);
+
+		    this.fall = daten.Fall;
+		    this.settings = einstellungen;
+
+		    // PrivatBilanz is built from the case, then given the stored inputs; sections draw
+		    // from their own copy built above.
+		    this.privatBilanz = new PrivatBilanz(this.fall);
+		    this.privatBilanz.Eingaben = daten.PrivatBilanz;
+
+	        this.pdf = new cPDFWrapper_NEU_Derived(this.settings.Optionen, getResourcesAssembly());
+	        this.pdf.PreparePDF("Beispielberatung AG", "Privatbilanz");
+	    }
+
+		internal DWrapper PrintPages(privatbilanz_print_object printObject)
+		{
+			this.currentY = PdfConstants.distance_border_top;
+			bool flag = printObject.is_option_set(PrivatbilanzStrings.PrivatbilanzInnerStrings._print_privatbilanz_tabelle);
+			if (flag)
+			{
+				this.pdf.AddPage(PageOrientation.Landscape);
+
+				// Each section gets the current wrapper and a reset Y before drawing, since it
+				// keeps its own position state.
+				this.sections.A(this.pdf);
+				this.sections.A(PdfConstants.distance_border_top);
+
+				bool p = printObject.is_option_set(PrivatbilanzStrings.PrivatbilanzInnerStrings._print_privatbilanz_details_str);
+				this.sections.B(p, this.privatBilanz.Eingaben.Zuordnung);
+			}
+
+			bool flag2 = printObject.is_option_set(PrivatbilanzStrings._print_kreis_diagramm_str);
+			if (flag2)
+			{
+				this.pdf.AddPage(PageOrientation.Landscape);
+
+				this.sections.A(this.pdf);
+				this.sections.A(PdfConstants.distance_border_top);
+
+				this.sections.A(this.privatBilanz.Eingaben.Zuordnung);
+			}
+
+			bool flag4 = printObject.is_option_set(PrivatbilanzStrings._print_diagramm_entwicklung_str);
+			if (flag4)
+			{
+				this.pdf.AddPage(PageOrientation.Landscape);
+
+				this.sections.A(this.pdf);
+				this.sections.A(PdfConstants.distance_border_top);
+
+				this.sections.A(this.privatBilanz.Eingaben.Zuordnung, true);
+			}
+
+			bool flag6 = printObject.is_option_set(PrivatbilanzStrings._print_wichtiger_hinweis_str);
+			if (flag6)
+			{
+				// Unlike the other sections, the notice page is added through sections.aep and not
+				// in landscape here.
+				this.sections.A(this.pdf);
+				this.sections.aep.AddPage();
+				this.sections.A(PdfConstants.distance_border_top);
+				this.sections.A(true, false);
+			}
+
+			var deckblatt = printObject.is_option_set("Deckblatt");
+			var inhaltsverzeichnis = printObject.is_option_set("Inhaltsverzeichnis");
+		        var zuordnung = Assignment.KUNDE;
+		        // Customer and partner assignment applies only for two-person households;
+		        // otherwise the customer is always used.
+		        if (this.fall.Familienstand.is2Personen())
+		        {
+			        zuordnung = this.privatBilanz.Eingaben.Zuordnung;
+		        }
+		        var headerFooterCoverInfo = new HeaderFooterCoverInfo(deckblatt, inhaltsverzeichnis, "Privatbilanz");
+			    
+		        pdf.CreateHeaderFooterCoverpage(settings, fall, headerFooterCoverInfo, zuordnung, false);
+			    
+			    return this.pdf.getDrawingWrapper();
+	    }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Windows.Controls;
+using Finanzplaner.WPF.Steuerelemente;
+
+namespace Finanzplaner.WPF.Common
+{
+    internal sealed partial class ReleaseNotesView : UserControl
+    {
+        public ReleaseNotesView()
+        {
+            InitializeComponent();
+            (this.DataContext as ReleaseNotesViewModel).Box = (fpRichTextViewer)rtb;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Finanzplaner.WPF.Controls
+{
+  /// <summary>
+  /// Direction of the address book sync.
+  /// </summary>
+  public enum eImportExport
+  {
+    Import,
+    Export
+  }
+}

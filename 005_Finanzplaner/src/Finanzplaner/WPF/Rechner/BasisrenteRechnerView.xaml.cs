@@ -1,0 +1,28 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Finanzplaner.WPF.Rechner
+{
+    /// <summary>
+    /// Interaction logic for BasisrenteRechnerView.xaml
+    /// </summary>
+    internal sealed partial class BasisrenteRechnerView : UserControl
+    {
+        public BasisrenteRechnerView()
+        {
+            // InitializeComponent builds the elements declared in the XAML, so it must run before
+            // anything touches them.
+            InitializeComponent();
+        }
+
+
+
+
+
+
+        private void VorsorgeaufwendungenView_Loaded(object sender, RoutedEventArgs e)
+        {
+
+        }
+    }
+}

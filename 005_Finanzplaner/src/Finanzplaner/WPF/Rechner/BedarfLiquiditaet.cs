@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+using Steuerelemente;
+
+namespace Finanzplaner.WPF.Rechner;
+
+/// <summary>
+///     Interaktionslogik für BedarfLiquiditätView.xaml
+/// </summary>
+internal sealed partial class BedarfLiquiditaet : UserControl
+{
+	/// <summary>
+	/// InitializeComponent loads the XAML layout; named elements stay null until it has run, so
+	/// code added here must come after the call.
+	/// </summary>
+	public BedarfLiquiditaet()
+	{
+		InitializeComponent();
+	}
+}

@@ -1,0 +1,17 @@
+using System.Windows.Controls;
+
+using Extensions;
+
+using SharedEnums;
+
+
+namespace Finanzplaner.WPF.Rechner {
+  internal sealed partial class DisplayAuswahl : UserControl {
+
+    /// <summary>
+    /// InitializeComponent loads the XAML and assigns the named fields, so cbbSwitchValue,
+    /// switchSteuer and cbbEingaben are null before this call.
+    /// </summary>
+    public DisplayAuswahl () => InitializeComponent ();
+  }
+}

@@ -1,0 +1,19 @@
+using System.Windows.Controls;
+
+namespace Finanzplaner.WPF.Rechner
+{
+    /// <summary>
+    /// Interaktionslogik für EinkommensteuerrechnerView.xaml
+    /// </summary>
+    internal sealed partial class EinkommensteuerrechnerView : UserControl
+    {
+        /// <summary>
+        /// InitializeComponent must run first here, because it loads the markup layout; named
+        /// elements from the XAML stay null until it has run.
+        /// </summary>
+        public EinkommensteuerrechnerView()
+        {
+            InitializeComponent();
+        }
+    }
+}

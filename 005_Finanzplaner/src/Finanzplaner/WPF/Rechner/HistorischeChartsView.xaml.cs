@@ -1,0 +1,17 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Finanzplaner.WPF.Rechner
+{
+    /// <summary>
+    /// Interaktionslogik für HistorischeChartsView.xaml
+    /// </summary>
+    internal sealed partial class HistorischeChartsView : UserControl
+    {
+        /// <summary>
+        /// InitializeComponent builds the chart layout from the XAML; without it the view stays
+        /// empty.
+        /// </summary>
+        public HistorischeChartsView() => InitializeComponent();
+    }
+}

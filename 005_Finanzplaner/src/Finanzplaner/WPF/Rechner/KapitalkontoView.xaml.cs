@@ -1,0 +1,16 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Finanzplaner.WPF.Rechner
+{
+    /// <summary>
+    /// Interaktionslogik für KapitalkontoView.xaml
+    /// </summary>
+    internal sealed partial class KapitalkontoView : UserControl
+    {
+        /// <summary>
+        /// InitializeComponent creates the tab control declared in KapitalkontoView.xaml.
+        /// </summary>
+        public KapitalkontoView() => InitializeComponent();
+    }
+}

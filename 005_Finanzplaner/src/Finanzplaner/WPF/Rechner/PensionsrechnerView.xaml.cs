@@ -1,0 +1,14 @@
+using System.Windows.Controls;
+
+namespace Finanzplaner.WPF.Rechner
+{
+    internal sealed partial class PensionsrechnerView : UserControl
+    {
+        public PensionsrechnerView()
+        {
+            // InitializeComponent loads the XAML layout; named elements stay null until it has
+            // run, so it must come first.
+            InitializeComponent();
+        }
+    }
+}

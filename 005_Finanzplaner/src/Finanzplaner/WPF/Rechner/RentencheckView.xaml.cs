@@ -1,0 +1,19 @@
+using System.Windows.Controls;
+using Finanzplaner.WPF.Rechner.Basis;
+using Finanzplaner.WPF.Resources.BenutzerControls;
+
+namespace Finanzplaner.WPF.Rechner
+{
+	/// <summary>
+	/// Interaktionslogik für RentencheckView.xaml
+	/// </summary>
+	internal sealed partial class RentencheckView : UserControl
+	{
+		public RentencheckView()
+		{
+			// InitializeComponent loads the XAML layout; named elements stay null until it runs,
+			// so add code after it.
+			InitializeComponent();
+		}
+	}
+}

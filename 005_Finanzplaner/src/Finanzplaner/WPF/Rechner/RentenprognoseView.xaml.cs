@@ -1,0 +1,19 @@
+using System.Windows.Controls;
+using Finanzplaner.WPF.Rechner.Basis;
+using Finanzplaner.WPF.Resources.BenutzerControls;
+
+namespace Finanzplaner.WPF.Rechner
+{
+	/// <summary>
+	/// Interaktionslogik für RentenprognoseView.xaml
+	/// </summary>
+	internal sealed partial class RentenprognoseView : UserControl
+	{
+		public RentenprognoseView()
+		{
+			// InitializeComponent loads the XAML layout; named controls are null before this call,
+			// so later code follows it.
+			InitializeComponent();
+		}
+	}
+}

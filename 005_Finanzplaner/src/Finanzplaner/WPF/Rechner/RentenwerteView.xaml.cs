@@ -1,0 +1,19 @@
+using System.Windows.Controls;
+using Finanzplaner.WPF.Rechner.Basis;
+using Finanzplaner.WPF.Resources.BenutzerControls;
+
+namespace Finanzplaner.WPF.Rechner
+{
+	/// <summary>
+	/// Interaktionslogik für RentenwerteView.xaml
+	/// </summary>
+	internal sealed partial class RentenwerteView : UserControl
+	{
+		public RentenwerteView()
+		{
+			// InitializeComponent builds the layout from the XAML; code touching named elements
+			// must come after this call.
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Finanzplaner.WPF.Rechner
+{
+    sealed internal partial class RuhestandsdisplayView : UserControl
+    {
+        #region KOnstruktor
+        /// <summary>
+        /// Layout and bindings are defined entirely in XAML.
+        /// </summary>
+        public RuhestandsdisplayView()
+        {
+            InitializeComponent();
+        }
+        #endregion
+
+        #region Eventhandler
+        #endregion
+
+    }
+}

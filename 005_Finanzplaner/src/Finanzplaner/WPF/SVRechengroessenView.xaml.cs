@@ -1,0 +1,17 @@
+using System.Windows.Controls;
+
+namespace Finanzplaner.WPF
+{
+    /// <summary>
+    /// Interaction logic for SVRechengroessenView.xaml
+    /// </summary>
+    internal sealed partial class SVRechengroessenView : UserControl
+    {
+        public SVRechengroessenView()
+        {
+            // InitializeComponent builds the empty Grid from the XAML; without it the view stays
+            // blank.
+            InitializeComponent();
+        }
+    }
+}

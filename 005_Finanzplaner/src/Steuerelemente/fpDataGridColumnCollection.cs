@@ -1,0 +1,10 @@
+using System.Collections.ObjectModel;
+namespace Steuerelemente
+{
+	/// <summary>
+	/// Collection of columns
+	/// </summary>
+	public sealed class fpDataGridColumnCollection:ObservableCollection<fpDataGridColumn>
+	{
+	}
+}

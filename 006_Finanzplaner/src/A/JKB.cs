@@ -1,0 +1,17 @@
+using Finanzplaner.Allgemein;
+
+namespace A
+{
+    // debug mems
+    internal static class JKB
+    {
+        /// <summary>
+        /// Shared static stopwatches with empty names, usable anywhere for timing without passing
+        /// them around.
+        /// </summary>
+        public static MultiStopWatch A = new MultiStopWatch("");
+        public static MultiStopWatch B = new MultiStopWatch("");
+        public static MultiStopWatch C = new MultiStopWatch("");
+        public static MultiStopWatch D = new MultiStopWatch("");
+    }
+}

@@ -1,0 +1,9 @@
+using Finanzplaner.Common.Exceptions;
+using Finanzplaner.Sonstige;
+using iTextSharp.text.pdf;
+using PdfReader = iTextSharp.text.pdf.PdfReader;
+using PdfStamper = iTextSharp.text.pdf.PdfStamper;
+
+namespace Finanzplaner.Allgemein
+{
+}

@@ -1,0 +1,555 @@
+using System;
+
+using Finanzplaner.ViewModel;
+using Finanzplaner.InvestitionsRechner;
+using Finanzplaner;
+using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.Data;
+using Finanzplaner.Ressourcen;
+using Finanzplaner.Allgemein;
+using Finanzplaner.Logging;
+
+namespace Finanzplaner.Allgemein
+{
+    public sealed partial class XmlAltfallParser : ViewModelBase
+    {
+        /// <summary>
+        /// Reads the retirement-planning display of the old case file into the current case. It
+        /// adds pension and capital entries, two extra income entries, bound capital amounts for
+        /// the planning targets, and the monthly household payments. Entries whose amount stays 0
+        /// are never added, so a missing or zero field leaves no empty row behind.
+        /// </summary>
+        private void Parse_Ruhestand(MyXmlReader reader, Daten d)
+        {
+            var rd = d.Fall.EingabenRuhestandsplanung;
+            // The keys below resolve against this base path until the path is switched to the
+            // Bedarfsplanung section.
+            reader.base_path = "/FINANZPLANER/EINZELRECHNER/RUHESTANDSDISPLAY/";
+            reader.get_value_Action("EINMALBETRAG/RENDITE", (v) => rd.Einmalbetrag_Rendite_Prozent = v);
+            reader.get_value_Action("EINMALANLAGE/BETRAG", (v) => rd.Einmalanlage_Startwert = v);
+            reader.get_value_Action("EINMALANLAGE/RENDITE", (v) => rd.Einmalanlage_Durchschnittsrendite_Prozent = v);
+            {
+                reader.get_value_Action("SPARRATE/RENDITE", (v) => rd.Sparrate_Rendite_Prozent = v);
+                reader.get_value_Action("SPARRATE/DYNAMIK", (v) => rd.Sparrate_JaehrlicheDynamik_Prozent = v);
+                reader.get_value_Action("SPARRATE/DYNAMIKINTERVALL", (v) => rd.Sparrate_DynamikJahre = v);
+            }
+            {
+                reader.get_value_Action("KAPITALBEDARF/RENDITE", (v) => rd.Kapitalbedarf_Endrendite_Prozent = v);
+                reader.get_value_Action("KAPITALBEDARF/DYNAMIK", (v) => rd.Kapitalbedarf_JaehrlicheDynamik_Prozent = v);
+            }
+            {
+                // The same GEWUENSCHTE_KAUFKRAFT value also fills Kapitalbedarf_Kaufkraft_EUR
+                // below, so both needs start from one purchasing-power figure.
+                reader.get_value_Action("GEWUENSCHTE_KAUFKRAFT", (v) => rd.Einkommensbedarf_Kaufkraft_EUR = v);
+                reader.get_value_Action("INFLATIONSRATE", (v) => rd.Einkommensbedarf_JaehrlicheDynamik_Prozent = v);
+                reader.get_value_Action("STEUERN_BERUECKSICHTIGEN", (v) => rd.Einkommensbedarf_SteuernBeruecksichtigen = v);
+            }
+            {
+                reader.get_value_Action("GEWUENSCHTE_KAUFKRAFT", (v) => rd.Kapitalbedarf_Kaufkraft_EUR = v);
+            }
+            {
+                reader.get_value_Action("WUNSCHSPARRATE/BETRAG", (v) => rd.Kapitalbedarf_Wunschsparrate_Betrag_EUR = v);
+                reader.get_value_Action("WUNSCHSPARRATE/DYNAMIK", (v) => rd.Kapitalbedarf_Wunschsparrate_Dynamik_Prozent = v);
+                reader.get_value_Action("WUNSCHSPARRATE/DYNAMIKINTERVALL", (v) => rd.Kapitalbedarf_Wunschsparrate_DynamikJahre = v);
+                reader.get_value_Action("WUNSCHSPARRATE/AUSGEWAEHLT", (v) => rd.Kapitalbedarf_Wunschsparrate_Ausgewaehlt = v);
+            }
+            reader.get_value_Action("RESTKAPITAL", (v) => rd.Kapitalbedarf_Endbetrag_EUR = v);
+            // All four factor flags are switched on whatever the file holds.
+            rd.FaktorDynamikAktiv = true;
+            rd.FaktorEntnahmeAktiv = true;
+            rd.FaktorRenditeAktiv = true;
+            rd.FaktorZeitAktiv = true;
+            {
+                // default Vertragsdaten
+                var kp = this.m_Daten.Fall.Kunde;
+
+                var l = this.m_Daten.Fall.Vorsorgen;
+                var bg1 = kp.Rentenangaben.GewuenschterRentenbeginn;
+                var ende = kp.Rentenangaben.Berechnung_bis;
+                //  Gesetzliche Altersrente / RV-Rente
+                {
+                    var v = new Vorsorge(this.m_Daten.Fall);
+                    v.Vorsorgeart = eVorsorgeart.GesetzlicheAltersrente;
+                    // Begin and end are left at DateTime.MinValue for every pension entry in this
+                    // block. Only the extra income entries further down get derived dates.
+                    v.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = DateTime.MinValue;
+                    v.ZahlungsstromAuszahlungsphase.EndZeitpunkt = DateTime.MinValue;
+                    v.ZahlungsstromAuszahlungsphase.Zahlungsweise = eZahlungsweise.Monat;
+                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/ERWARTETE_RENTE", (ve) => v.ZahlungsstromAuszahlungsphase.MonatlicherBetrag_abzgl_jeglicher_kosten = ve);
+
+
+                    // The entry is only added when the file yields a nonzero amount.
+                    if (v.ZahlungsstromAuszahlungsphase.Betrag != 0) l.Liste.Add(v);
+                }
+
+                //  Betriebliche Altersvorsorge
+                {
+                    var v = new Vorsorge(this.m_Daten.Fall);
+                    v.Vorsorgeart = eVorsorgeart.DirektversicherungNach363;
+                    v.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = DateTime.MinValue;
+                    v.ZahlungsstromAuszahlungsphase.EndZeitpunkt = DateTime.MinValue;
+                    v.ZahlungsstromAuszahlungsphase.Zahlungsweise = eZahlungsweise.Monat;
+                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/ALTERSVORSORGE", (ve) => v.ZahlungsstromAuszahlungsphase.MonatlicherBetrag_abzgl_jeglicher_kosten = ve);
+
+
+                    if (v.ZahlungsstromAuszahlungsphase.Betrag != 0) l.Liste.Add(v);
+                }
+
+                //  Leibrentenvertrag
+                {
+                    var v = new Vorsorge(this.m_Daten.Fall);
+                    v.Vorsorgeart = eVorsorgeart.LebensversicherungKapitalgebunden;
+                    v.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = DateTime.MinValue;
+                    v.ZahlungsstromAuszahlungsphase.EndZeitpunkt = DateTime.MinValue;
+                    v.ZahlungsstromAuszahlungsphase.Zahlungsweise = eZahlungsweise.Monat;
+
+                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/LEIBRENTE", (ve) => v.ZahlungsstromAuszahlungsphase.MonatlicherBetrag_abzgl_jeglicher_kosten = ve);
+
+                    if (v.ZahlungsstromAuszahlungsphase.Betrag != 0) l.Liste.Add(v);
+                }
+
+                //  Rürup-Rente
+                {
+                    var v = new Vorsorge(this.m_Daten.Fall);
+                    v.Vorsorgeart = eVorsorgeart.BasisRente;
+                    v.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = DateTime.MinValue;
+                    v.ZahlungsstromAuszahlungsphase.EndZeitpunkt = DateTime.MinValue;
+                    v.ZahlungsstromAuszahlungsphase.Zahlungsweise = eZahlungsweise.Monat;
+
+                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/RUERUP-RENTE", (ve) => v.ZahlungsstromAuszahlungsphase.MonatlicherBetrag_abzgl_jeglicher_kosten = ve);
+
+                    if (v.ZahlungsstromAuszahlungsphase.Betrag != 0) l.Liste.Add(v);
+                }
+
+
+
+                //  Riesterrente
+                {
+                    var v = new Vorsorge(this.m_Daten.Fall);
+                    v.Vorsorgeart = eVorsorgeart.RiesterRentePrivat;
+                    v.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = DateTime.MinValue;
+                    v.ZahlungsstromAuszahlungsphase.EndZeitpunkt = DateTime.MinValue;
+                    v.ZahlungsstromAuszahlungsphase.Zahlungsweise = eZahlungsweise.Monat;
+
+                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/RIESTER-RENTE", (ve) => v.ZahlungsstromAuszahlungsphase.MonatlicherBetrag_abzgl_jeglicher_kosten = ve);
+
+                    if (v.ZahlungsstromAuszahlungsphase.Betrag != 0) l.Liste.Add(v);
+                }
+
+
+
+
+                //  Kapital, Festgeld, Aktien, Fonds, Grundstück, ETF, Kryptowährung, Gewerbe, Gold, Obligationen, ...
+                {
+                    var v = new Vorsorge(this.m_Daten.Fall);
+                    v.Vorsorgeart = eVorsorgeart.Festgeld;
+                    v.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = DateTime.MinValue;
+                    v.ZahlungsstromAuszahlungsphase.EndZeitpunkt = DateTime.MinValue;
+                    // Existing capital is booked as a single one-off Festgeld entry, not as a
+                    // monthly stream.
+                    v.ZahlungsstromAuszahlungsphase.Zahlungsweise = eZahlungsweise.Einmal;
+                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/KAPITALVERMOEGEN", (ve) => v.ZahlungsstromAuszahlungsphase.MonatlicherBetrag_abzgl_jeglicher_kosten = ve);
+
+
+                    if (v.ZahlungsstromAuszahlungsphase.Betrag != 0) l.Liste.Add(v);
+                }
+            }
+            {
+                // default ausgaben
+                var kp = this.m_Daten.Fall;
+                var xxx = kp.Ausgaben;
+
+                // The payment start is the desired retirement age. If that age has fewer than 1
+                // month, the statutory retirement age is used instead.
+                AlterErgebnis rabf = new AlterErgebnis(kp.Kunde.Rentenangaben.GewuenschterRentenbeginn);
+                if (rabf.Monate <1)
+                {
+                    rabf = kp.Kunde.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn.DeepCopy();
+                }
+
+                // Converts an age into a date. For example, 804 months (67 years) after the birth
+                // date gives the start date.
+                DateTime bg1 = kp.Kunde.Geburtsdatum.AddMonths(rabf.MonateGesamt);
+
+                AlterErgebnis ende1;
+                // An end age of 0 total months means none was set, so the life expectancy result
+                // is used instead.
+                if (kp.Kunde.Rentenangaben.Berechnung_bis.MonateGesamt != 0)
+                {
+                    ende1 = new AlterErgebnis(kp.Kunde.Rentenangaben.Berechnung_bis);
+                }
+                else
+                {
+                    ende1 = kp.Kunde.Rentenangaben.Ergebnisse.Lebenserwartung_nach_DAV2004R.DeepCopy();
+                }
+                DateTime ende = kp.Kunde.Geburtsdatum.AddMonths(ende1.MonateGesamt);
+
+
+                // Both extra income entries run monthly from the retirement start to the end date
+                // computed above.
+                var a = new Ausgabe(d.Fall);
+                a.Beschreibung = "Sonstige Einkünfte 1";
+                a.Zahlungsstrom.BeginnZeitpunkt = bg1;
+                a.Zahlungsstrom.EndZeitpunkt = ende;
+                a.Zahlungsstrom.Zahlungsweise = eZahlungsweise.Monat;
+                reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/SONSTIGE_EINKUENFTE1", el => a.Zahlungsstrom.MonatlicherBetrag_abzgl_jeglicher_kosten = el);
+                if (a.Zahlungsstrom.Betrag != 0)
+                    xxx.Liste.Add(a);
+                // A new instance is needed here, because the first entry may already be in the
+                // list and must not be overwritten.
+                a = new Ausgabe(d.Fall);
+                a.Beschreibung = "Sonstige Einkünfte 2";
+                a.Zahlungsstrom.BeginnZeitpunkt = bg1;
+                a.Zahlungsstrom.EndZeitpunkt = ende;
+                a.Zahlungsstrom.Zahlungsweise = eZahlungsweise.Monat;
+                reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/SONSTIGE_EINKUENFTE2", el => a.Zahlungsstrom.MonatlicherBetrag_abzgl_jeglicher_kosten = el);
+                if (a.Zahlungsstrom.Betrag != 0)
+                    xxx.Liste.Add(a);
+            }
+            {
+                // default vermögen
+                for (int i = 1; i <= 8; i++)
+                {
+                    string s1 = "BETRAG" + i.ToString();
+                    string s2 = "VERTRAG" + (i).ToString();
+                    if (i == 8) s2 = "ZU_TILGENDES_DARLEHEN";
+
+                    reader.get_value_Action("UNTERRECHNER/VORHANDENES_KAPITAL/" + s1, (el) =>
+                     {
+                         AListItem vt = null;
+                         this.m_Daten.KalkZielAuswahlliste.find_by_guid("PAR" + s2, (i2) => { vt = i2; });
+
+                         KalkZielAuswahlliste.Item item = (KalkZielAuswahlliste.Item)vt;
+                         // If the lookup yields no item, the amount is dropped.
+                         if (item != null)
+                         {
+                             item.GebundenerBetrag_EUR = el;
+                         }
+                     });
+                }
+            }
+            // Einnahmen und Ausgaben
+
+
+
+            reader.base_path = "/FINANZPLANER/EINZELRECHNER/BEDARFSPLANUNG/";
+
+            ViewModel.FpList<BedarfLiquiditaetZahlung> l2 = this.m_Daten.Fall.BedarfLiquiditaet.Zahlungen;
+
+            {
+                var s1 = string.Empty;
+
+                // Each payment is only kept when its current amount (BetragHeute) is nonzero.
+                var zahlung = Ladeliste("MIETE", "Miete / Eigenheimfinanzierung", reader);
+                if (zahlung.BetragHeute != 0) l2.Add(zahlung);
+                zahlung = Ladeliste("NEBENKOSTEN", "Miete / Eigenheimfinanzierung", reader);
+                if (zahlung.BetragHeute != 0) l2.Add(zahlung);
+                zahlung = Ladeliste("LEBENSHALTUNG_SELBST", "Lebenshaltungskosten Selbst", reader);
+                if (zahlung.BetragHeute != 0) l2.Add(zahlung);
+                zahlung = Ladeliste("LEBENSHALTUNG_KINDER", "Lebenshaltungskosten Kinder", reader);
+                if (zahlung.BetragHeute != 0) l2.Add(zahlung);
+                zahlung = Ladeliste("KFZ", "KFZ-Kosten", reader);
+                if (zahlung.BetragHeute != 0) l2.Add(zahlung);
+                zahlung = Ladeliste("URLAUB", "Urlaubsrücklagen", reader);
+                if (zahlung.BetragHeute != 0) l2.Add(zahlung);
+                zahlung = Ladeliste("HOBBYS", "Hobbys", reader);
+                if (zahlung.BetragHeute != 0) l2.Add(zahlung);
+                zahlung = Ladeliste("ANSPARRATEN", "Ansparraten kurz- bis mittelfristig", reader);
+                if (zahlung.BetragHeute != 0) l2.Add(zahlung);
+                zahlung = Ladeliste("ALTERSVORSORGE", "Ansparraten Altersvorsorge", reader);
+                if (zahlung.BetragHeute != 0) l2.Add(zahlung);
+                zahlung = Ladeliste("SONSTIGE_AUSGABEN", "Sonstige regelmäßigen Ausgaben (z .B. KV)", reader);
+                if (zahlung.BetragHeute != 0) l2.Add(zahlung);
+                zahlung = Ladeliste("SONSTIGE_RATEN", "Sonstige Raten für Darlehen oder Belastungen", reader);
+                if (zahlung.BetragHeute != 0) l2.Add(zahlung);
+
+                s1 = "WEITERE_EINNAHMEN";
+
+                // The keys are WEITERE_EINNAHMEN_1 and WEITERE_EINNAHMEN_2. The descriptions are
+                // set even when the file has no value for them.
+                reader.get_value_Action(s1 + "_1", (el) => this.m_Daten.Fall.BedarfLiquiditaet.WeitereNettoEinnahmen1 = el);
+                this.m_Daten.Fall.BedarfLiquiditaet.WeitereNettoEinnahmen1Beschreibung = "Weitere Netto-Einnahme 1";
+                reader.get_value_Action(s1 + "_2", (el) => this.m_Daten.Fall.BedarfLiquiditaet.WeitereNettoEinnahmen2 = el);
+                this.m_Daten.Fall.BedarfLiquiditaet.WeitereNettoEinnahmen2Beschreibung = "Weitere Netto-Einnahme 2";
+            }
+
+        }
+        /// <summary>
+        /// Reads the asset and national-debt tool of the old case file. It adds liquid, insurance
+        /// and pension assets as Vorsorge entries and fills the national-debt and
+        /// spending-structure figures.
+        /// </summary>
+        private void Parse_Steuerrechner(MyXmlReader reader, Daten d)
+        {
+            var vsa = d.VSA;
+
+            reader.base_path = "/FINANZPLANER/EINZELRECHNER/YPOSTOOL/";
+            reader.get_value_Action("VERHEIRATET", (s1) => RB_Verheiratet_Action(s1));
+            reader.get_value_Action("NOTIZEN", (s1) => RB_Notizen_Action(s1));
+
+            // liquides Vermögen
+            {
+                string Basis = "/FINANZPLANER/EINZELRECHNER/YPOSTOOL/LIQIUIDES_VERMOEGEN/"; ;
+                reader.base_path = Basis;
+
+                // anzahl starts at 0, so a missing ANZAHL skips the loop. Item keys are
+                // zero-based, for example anzahl = 3 reads VERMOEGEN0/, VERMOEGEN1/ and
+                // VERMOEGEN2/.
+                int anzahl = 0;
+                reader.get_value_Action("ANZAHL", (s1) => anzahl = s1);
+
+                for (int i = 0; i != anzahl; i++)
+                {
+                    string Basis1 = "VERMOEGEN" + (i).ToString() + "/";
+                    bool is_active = false;
+                    double betrag = 0;
+                    // These values are used when the file lacks the matching element: Aktien, zero
+                    // shares, an empty description and the customer as owner.
+                    eVorsorgeart VA = eVorsorgeart.Aktien;
+                    double anteil_intrinsische = 0;
+                    double anteil_nominal = 0;
+                    double anteil_produktiv = 0;
+                    double anteil_rohstoffe = 0;
+                    string beschreibung = "";
+                    eZuordnung zuordnung = eZuordnung.Kunde;
+
+                    // These callbacks only fill the loop locals. v is built from those locals
+                    // afterwards, so all reads must stay ahead of its construction.
+                    reader.get_value_Action(Basis1 + "ISACTIVE", (s1) => CB_Isactive_Action(s1));
+                    reader.get_value_Action(Basis1 + "BETRAG", (s1) => TB_Betrag_Action(s1));
+                    reader.get_value_Action(Basis1 + "VERMOEGENSART", (s1) => CB_Vermoegensart(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILINTRINSISCHE", (s1) => CB_AnteilIntrinsische_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILNOMINAL", (s1) => CB_AnteilNominal_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILPRODUKTIV", (s1) => CB_AnteilProduktiv_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILROHSTOFFE", (s1) => CB_AnteilRohstoffe_Action(s1));
+                    reader.get_value_Action(Basis1 + "BESCHREIBUNG", (s1) => TB_Beschreibung_Action(s1));
+                    reader.get_value_Action(Basis1 + "ZUORDNUNG", (s1) => TB_Zuordnung_Action(s1));
+
+                    // gültig nur in diesem Block
+                    Vorsorge v = new Vorsorge(this.m_Daten.Fall)
+                    {
+                        Rueckkaufswert = betrag,
+                        Vorsorgeart = VA,
+                        Aktiv = is_active
+                    };
+                    v.Anteil_Nominalkapital_Prozent = v.Anteil_intrinsische_Werte_Prozent = v.Anteil_Produktivkapital_Prozent = v.Anteil_Rohstoffe_Prozent = 0;
+                    v.Anteil_Nominalkapital_Prozent = anteil_nominal;
+                    v.Anteil_Produktivkapital_Prozent = anteil_produktiv;
+                    v.Anteil_Rohstoffe_Prozent = anteil_rohstoffe;
+                    v.Anteil_intrinsische_Werte_Prozent = anteil_intrinsische;
+                    v.Beschreibung = beschreibung;
+                    v.Zuordnung = zuordnung;
+                    // These local functions can be called above their declaration. A liquid asset
+                    // is added whenever its amount is nonzero, including inactive ones; in that
+                    // case Aktiv carries the flag.
+                    void CB_Isactive_Action(bool b1)
+                    {
+                        is_active = b1;
+                    }
+                    void TB_Betrag_Action(double wert)
+                    {
+                        betrag = wert;
+                    }
+                    void CB_Vermoegensart(string s)
+                    {
+                        var art = Common.get_enum_value<eVorsorgeart>(s);
+                        VA = art;
+                    }
+                    void CB_AnteilIntrinsische_Action(double wert)
+                    {
+                        anteil_intrinsische = wert;
+                    }
+                    void CB_AnteilNominal_Action(double wert)
+                    {
+                        anteil_nominal = wert;
+                    }
+                    void CB_AnteilProduktiv_Action(double wert)
+                    {
+                        anteil_produktiv = wert;
+                    }
+                    void CB_AnteilRohstoffe_Action(double wert)
+                    {
+                        anteil_rohstoffe = wert;
+                    }
+                    void TB_Beschreibung_Action(string s1)
+                    {
+                        beschreibung = s1;
+                    }
+                    void TB_Zuordnung_Action(string s)
+                    {
+                        zuordnung = Common.get_enum_value<eZuordnung>(s);
+                    }
+                    // Ende gültig/von
+                    if (v.Rueckkaufswert != 0) d.Fall.Vorsorgen.Liste.Add(v);
+
+                } // for
+            }
+            // Versicherungsvermögen
+            {
+                string Basis = "/FINANZPLANER/EINZELRECHNER/YPOSTOOL/VERSICHERUNGSVERMOEGEN/"; ;
+                reader.base_path = Basis;
+
+                int anzahl = 0;
+                reader.get_value_Action("ANZAHL", (s1) => anzahl = s1);
+
+                // Same zero-based VERMOEGEN<i>/ key scheme as the liquid assets.
+                for (int i = 0; i != anzahl; i++)
+                {
+                    string Basis1 = "VERMOEGEN" + (i).ToString() + "/";
+                    bool is_active = false;
+
+                    // gültig nur in diesem Block
+                    Vorsorge v = new Vorsorge(this.m_Daten.Fall);
+
+                    // Unlike the liquid assets, these callbacks write straight into v, so v is
+                    // created before the reads. An entry is only added when it is active and its
+                    // Rueckkaufswert is nonzero.
+                    reader.get_value_Action(Basis1 + "VERMOEGENSART", (s1) => CB_Vermoegensart(s1));
+                    reader.get_value_Action(Basis1 + "ISACTIVE", (s1) => CB_Isactive_Action(s1));
+                    reader.get_value_Action(Basis1 + "BETRAG", (s1) => TB_Betrag_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILINTRINSISCHE", (s1) => CB_AnteilIntrinsische_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILNOMINAl", (s1) => CB_AnteilNominal_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILPRODUKTIV", (s1) => CB_AnteilProduktiv_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILROHSTOFFE", (s1) => CB_AnteilRohstoffe_Action(s1));
+                    reader.get_value_Action(Basis1 + "BESCHREIBUNG", (s1) => TB_Beschreibung_Action(s1));
+                    reader.get_value_Action(Basis1 + "ZUORDNUNG", (s1) => TB_Zuordnung_Action(s1));
+
+                    void CB_Isactive_Action(bool b1)
+                    {
+                        is_active = b1;
+                    }
+                    void TB_Betrag_Action(double wert)
+                    {
+                        v.Rueckkaufswert = wert;
+                    }
+                    void CB_Vermoegensart(string s)
+                    {
+                        v.Vorsorgeart = Common.get_enum_value<eVorsorgeart>(s);
+                    }
+                    void CB_AnteilIntrinsische_Action(double wert)
+                    {
+                        v.Anteil_intrinsische_Werte_Prozent = wert;
+                    }
+                    void CB_AnteilNominal_Action(double wert)
+                    {
+                        v.Anteil_Nominalkapital_Prozent = wert;
+                    }
+                    void CB_AnteilProduktiv_Action(double wert)
+                    {
+                        v.Anteil_Produktivkapital_Prozent = wert;
+                    }
+                    void CB_AnteilRohstoffe_Action(double wert)
+                    {
+                        v.Anteil_Rohstoffe_Prozent = wert;
+                    }
+                    void TB_Beschreibung_Action(string s1)
+                    {
+                        v.Beschreibung = s1;
+                    }
+                    void TB_Zuordnung_Action(string s)
+                    {
+                        field_set_by_fieldtag(v, "Zuordnung", s);
+                    }
+                    // Ende gültig/von
+
+                    if (!(v.Rueckkaufswert == 0) & is_active)
+                        d.Fall.Vorsorgen.Liste.Add(v);
+
+                } // for
+            }
+            // Rentenvermögen
+            {
+                string Basis = "/FINANZPLANER/EINZELRECHNER/YPOSTOOL/RENTENVERMOEGEN/"; ;
+                reader.base_path = Basis;
+
+                int anzahl = 0;
+                reader.get_value_Action("ANZAHL", (s1) => anzahl = s1);
+
+                for (int i = 0; i != anzahl; i++)
+                {
+                    string Basis1 = "VERMOEGEN" + (i).ToString() + "/";
+                    bool is_active = false;
+
+                    // gültig nur in diesem Block
+                    Vorsorge v = new Vorsorge(this.m_Daten.Fall);
+
+                    // A pension entry is only added when it is active and its payout amount is
+                    // nonzero.
+                    reader.get_value_Action(Basis1 + "ISACTIVE", (s1) => CB_Isactive_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANWARTSCHAFT", (s1) => TB_Anwartschaft_Action(s1));
+                    reader.get_value_Action(Basis1 + "DISKONT", (s1) => TB_Diskont_Action(s1));
+                    reader.get_value_Action(Basis1 + "RENTENART", (s1) => CB_Rentenart_Action(s1));
+                    reader.get_value_Action(Basis1 + "BESCHREIBUNG", (s1) => TB_Beschreibung_Action(s1));
+                    reader.get_value_Action(Basis1 + "ZUORDNUNG", (s1) => TB_Zuordnung_Action(s1));
+
+           
+                    void CB_Isactive_Action(bool b1)
+                    {
+                        is_active = b1;
+                    }
+                    void TB_Anwartschaft_Action(double wert)
+                    {
+                        // The entitlement becomes the monthly amount before tax. The pension
+                        // entries in Parse_Ruhestand use the amount after all costs instead.
+                        v.ZahlungsstromAuszahlungsphase.MonatlicherBetrag_vor_Steuer = wert;
+                    }
+                    void TB_Diskont_Action(double wert)
+                    {
+                        // DISKONT is stored as the expected value growth in percent.
+                        v.ErwarteteWertsteigerung_Prozent = wert;
+                    }
+                    void CB_Rentenart_Action(string s)
+                    {
+                        // 1 = monatlich 2 - einmalig
+                        bool b1 = !(s == "1");
+
+                        // Any value other than "1", including an empty one, gives a one-off
+                        // payout.
+                        if (b1) v.ZahlungsstromAuszahlungsphase.Zahlungsweise = eZahlungsweise.Einmal;
+                        else v.ZahlungsstromAuszahlungsphase.Zahlungsweise = eZahlungsweise.Monat;
+                    }
+                    void TB_Beschreibung_Action(string s1)
+                    {
+                        v.Beschreibung = s1;
+                    }
+                    void TB_Zuordnung_Action(string s)
+                    {
+                        field_set_by_fieldtag(v, "Zuordnung", s);
+                    }
+                    // Ende gültig/von
+
+                    if(v.ZahlungsstromAuszahlungsphase.Betrag!=0 & is_active)
+                        d.Fall.Vorsorgen.Liste.Add(v);
+
+                } // for
+            }
+
+            // Staatverfschuldung
+            {
+                reader.base_path = "/FINANZPLANER/EINZELRECHNER/YPOSTOOL/STAATSVERSCHULDUNG/";
+
+                // Defaults are set first so that file values override them. A missing key keeps
+                // the default.
+                this.m_Daten.VSA.Staatsverschuldung = 1920;
+                this.m_Daten.VSA.Zinssatz = 2.5;
+                reader.get_value_Action("BETRAG", (v) => this.m_Daten.VSA.Staatsverschuldung = v);
+                reader.get_value_Action("SCHULDZINS", (v) => this.m_Daten.VSA.Zinssatz = v);
+            }
+
+            // Ausgabenstruktur
+            {
+                reader.base_path = "/FINANZPLANER/EINZELRECHNER/YPOSTOOL/AUSGABENSTRUKTUR/";
+                // Defaults are set before the reads, as in the national-debt block, so missing
+                // keys keep them.
+                this.m_Daten.VSA.Neuverschuldung = 40;
+                this.m_Daten.VSA.ZinssatzNeuverschuldung = 2.5;
+                this.m_Daten.VSA.JahrAusgabenstruktur = eJahr.Jahr2014;
+
+                reader.get_value_Action("BETRAG", (v) => this.m_Daten.VSA.Neuverschuldung = v);
+                reader.get_value_Action("SOLLZINS", (v) => this.m_Daten.VSA.ZinssatzNeuverschuldung = v);
+                // JAHR is mapped by name onto eJahr.
+                reader.get_value_Action("JAHR", (v) => this.m_Daten.VSA.JahrAusgabenstruktur = Common.get_enum_value<eJahr>(v));
+            }
+        }
+    } // XmlAltfallParser 
+}

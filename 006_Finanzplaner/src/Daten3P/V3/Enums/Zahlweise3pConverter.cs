@@ -1,0 +1,75 @@
+using Finanzplaner.SharedEnums;
+using System;
+
+namespace Finanzplaner.Daten3P.V3.Enums
+{
+    public class Zahlweise3pConverter : EnumConverter3PBase<eZahlweise3P_V3>
+    {
+        /// <summary>
+        /// Null keeps the caller's istWert. Every other value must be listed below or the call
+        /// throws.
+        /// </summary>
+        public static eZahlungsweise ToZahlweise(eZahlweise3P_V3? zahlweise3p, eZahlungsweise istWert)
+        {
+            if (zahlweise3p == null)
+            {
+                return istWert;
+            }
+            switch (zahlweise3p)
+            {
+                // keineAngabe is treated as monthly. FromZahlweise then gives back monatlich for
+                // it, so the "no information" marker does not survive a round trip.
+                case eZahlweise3P_V3.keineAngabe:
+                    return SharedEnums.eZahlungsweise.Monat;
+                case eZahlweise3P_V3.monatlich:
+                    return SharedEnums.eZahlungsweise.Monat;
+                case eZahlweise3P_V3.zweimonatlich:
+                    return SharedEnums.eZahlungsweise.ZweiMonate;
+                case eZahlweise3P_V3.quartalsweise:
+                    return SharedEnums.eZahlungsweise.Quartal;
+                case eZahlweise3P_V3.halbjaehrlich:
+                    return SharedEnums.eZahlungsweise.Halbjahr;
+                case eZahlweise3P_V3.jaehrlich:
+                    return SharedEnums.eZahlungsweise.Jahr;
+                case eZahlweise3P_V3.zweijaehrlich:
+                    return SharedEnums.eZahlungsweise.Zweijahr;
+                case eZahlweise3P_V3.dreijaehrlich:
+                    return SharedEnums.eZahlungsweise.Dreijahr;
+                case eZahlweise3P_V3.einmalig:
+                    return SharedEnums.eZahlungsweise.Einmal;
+                case eZahlweise3P_V3.beitragsfrei:
+                    return SharedEnums.eZahlungsweise.Beitragsfrei;
+                default:
+                    throw new Exception(string.Format("failed to convert Nullable<eZahlweise3P_V3>: {0}", zahlweise3p));
+            }
+        }
+        /// <summary>
+        /// Beitragsfrei has no case here, so it returns null like any unlisted value. A round trip
+        /// of beitragsfrei therefore does not reproduce it.
+        /// </summary>
+        public static eZahlweise3P_V3? FromZahlweise(eZahlungsweise zahlweise)
+        {
+            switch (zahlweise)
+            {
+                case eZahlungsweise.Einmal:
+                    return eZahlweise3P_V3.einmalig;
+                case eZahlungsweise.Monat:
+                    return eZahlweise3P_V3.monatlich;
+                case eZahlungsweise.ZweiMonate:
+                    return eZahlweise3P_V3.zweimonatlich;
+                case eZahlungsweise.Quartal:
+                    return eZahlweise3P_V3.quartalsweise;
+                case eZahlungsweise.Halbjahr:
+                    return eZahlweise3P_V3.halbjaehrlich;
+                case eZahlungsweise.Jahr:
+                    return eZahlweise3P_V3.jaehrlich;
+                case eZahlungsweise.Zweijahr:
+                    return eZahlweise3P_V3.zweijaehrlich;
+                case eZahlungsweise.Dreijahr:
+                    return eZahlweise3P_V3.dreijaehrlich;
+
+            }
+            return null;
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using eBaumassnahme3P_VI = Finanzplaner.Daten3P.VI.Enums.eBaumassnahme3P_VI;
+using eBaumassnahme = Finanzplaner.SharedEnums.eBaumassnahme;
+
+namespace Finanzplaner.Daten3P.VI.Enums
+{
+    public class Baumassnahme3pConverter : EnumConverter3PBase<eBaumassnahme3P_VI>
+    {
+        /// <summary>
+        /// A null external value keeps istWert unchanged. Only the three listed measures convert.
+        /// Any other value throws, including an integer cast to the enum that matches no named
+        /// member.
+        /// </summary>
+        public static eBaumassnahme ToBaumassnahme(eBaumassnahme3P_VI? baumassnahme3p, eBaumassnahme istWert)
+        {
+            if (baumassnahme3p == null)
+                return istWert;
+
+            switch ((eBaumassnahme3P_VI)baumassnahme3p)
+            {
+                case eBaumassnahme3P_VI.keine:
+                    return eBaumassnahme.keine;
+                case eBaumassnahme3P_VI.imBauBefindlich:
+                    return eBaumassnahme.imBauBefindlich;
+                case eBaumassnahme3P_VI.SanierungRenovierung:
+					return eBaumassnahme.SanierungRenovierung;
+
+
+                default:
+                    throw new Exception($"failed to convert Nullable<eBaumassnahme3P_VI>: {baumassnahme3p}");
+            }
+        }
+
+        public static eBaumassnahme3P_VI? FromBaumassnahme(eBaumassnahme baumassnahme)
+        {
+            switch (baumassnahme)
+            {
+                case eBaumassnahme.keine:
+                    return eBaumassnahme3P_VI.keine;
+                case eBaumassnahme.imBauBefindlich:
+                    return eBaumassnahme3P_VI.imBauBefindlich;
+                case eBaumassnahme.SanierungRenovierung:
+					return eBaumassnahme3P_VI.SanierungRenovierung;
+
+                // A measure with no external counterpart gives null rather than an error, so the
+                // caller must handle null.
+                default:
+                    return null;
+            }
+        }
+    }
+}

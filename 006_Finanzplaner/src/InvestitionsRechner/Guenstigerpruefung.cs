@@ -1,0 +1,357 @@
+using Finanzplaner.Kundenverwaltung;
+using System;
+
+namespace Finanzplaner.InvestitionsRechner
+{
+    /// <summary>
+    /// Berechnungsmodus für die Steuerberechnung von Kunde und Partner innerhalb des Prozesses der Günstigerprüfung.
+    /// </summary>
+    /// <see cref="Finanzplaner.Kundenverwaltung.Steuerberechnung.IBerechneSteuer"/>
+    public sealed partial class Guenstigerpruefung
+    {
+        internal GuenstigerpruefungEingaben Eingaben; // neu für StandAlone-Version, um diese unabhängig von einer Kundenakte zu machen
+        internal Einnahmen Einnahmen;
+        internal Vorsorgen Vorsorgen;
+        internal Ausgaben Ausgaben;
+        internal Kundenverwaltung.Kinder Kinder2;
+        private bool fWirkLog;
+        /// <summary>
+        /// In der Arbeitnehmeranwendung Guenstigerpruefung wird dies später auf die neue Arbeitnehmerregelung gesetzt
+        /// </summary>
+        public bool NeueRegelungAb2021=false;
+        private Kundenverwaltung.Fall Fall;
+        private A.BGB BGB;
+        private Steuerberechnung.Steuern Steuern = new Steuerberechnung.Steuern();
+
+        /// <summary>
+        /// Alte Schnittstelle zur Günstigerprüfung (V1)
+        /// </summary>
+        /// <param name="fall">Die einzustellenden Daten zur Günstigerprüfung</param>
+        public Guenstigerpruefung(Kundenverwaltung.Fall fall)
+        {
+            Fall = fall;
+            BGB = new A.BGB();
+            Eingaben = new GuenstigerpruefungEingaben() { Familienstand = Fall.Familienstand, Prognosedatum = Fall.Prognosedatum, Inflationierung_Steuertabelle = Fall.Inflationierung_Steuertabelle };
+            Eingaben.Kunde.Geburtsdatum = Fall.Kunde.Geburtsdatum;
+            Eingaben.Kunde.Bundesland = Fall.Kunde.Bundesland;
+            Eingaben.Kunde.BundeslandFuerKirchensteuer = Fall.Kunde.BundeslandFuerKirchensteuer;
+            Eingaben.Kunde.Kirchensteuerpflichtig = Fall.Kunde.Kirchensteuerpflichtig;
+            Eingaben.Kunde.KirchensteuerKappung = Fall.Kunde.KirchensteuerKappung;
+            if (FamilienstandConverter.is2Personen(Eingaben.Familienstand))
+            {
+                Eingaben.Partner.Geburtsdatum = Fall.Partner.Geburtsdatum;
+                Eingaben.Partner.Bundesland = Fall.Partner.Bundesland;
+                Eingaben.Partner.BundeslandFuerKirchensteuer = Fall.Partner.BundeslandFuerKirchensteuer;
+                Eingaben.Partner.Kirchensteuerpflichtig = Fall.Partner.Kirchensteuerpflichtig;
+                Eingaben.Partner.KirchensteuerKappung = Fall.Partner.KirchensteuerKappung;
+            }
+
+            Einnahmen = new Einnahmen(Fall);
+
+            Vorsorgen = new Vorsorgen(Fall);
+            Ausgaben = new Ausgaben(Fall);
+            Kinder2 = new Kundenverwaltung.Kinder(Fall);
+        }
+
+        /// <summary>
+        /// Sets each person's yearly cap for employer-funded direct insurance, pension fund and
+        /// pension scheme contributions, then cuts those contracts down to it. Each cap is used up
+        /// as a running budget in list order, so earlier contracts keep their full amount and later
+        /// ones get what is left.
+        /// </summary>
+        private void Maxima_bestimmen(GuenstigerpruefungErgebnisse results)
+        {
+            if (Eingaben.Jahr >= 2018)
+            {
+                // From 2018 the cap is 8% of BBG_SV_West for each person. For example, a limit of
+                // 84,000 gives 6,720.
+                results.Kunde.MaximalBeitrag_Direktversicherung = results.BBG_SV_West * 0.08;
+                if (Eingaben.AnzahlPersonen == 2) { results.Partner.MaximalBeitrag_Direktversicherung = results.BBG_SV_West * 0.08; }
+            }
+            else /* jahr < 2018 */
+            {
+                // Before 2018 the cap is 4% of the limit. The 1,800 below is added only for a
+                // person with no active 40b direct insurance.
+                results.Kunde.MaximalBeitrag_Direktversicherung = results.BBG_SV_West * 0.04;
+                if (Eingaben.AnzahlPersonen == 2) { results.Partner.MaximalBeitrag_Direktversicherung = results.BBG_SV_West * 0.04; }
+                // Prüfung nach vorhandenen 40b-Zusagen
+                // dafür müssen alle bAV-Verträge im Fall nachsehen.
+                results.Kunde.DV_nach_40b_vorhanden = false;
+                // Both flags are reset, so for a single person the partner's cap also gets the
+                // 1,800. The capping loop never reads that value, because with one person it works
+                // only on the client's budget.
+                results.Partner.DV_nach_40b_vorhanden = false;
+                foreach (Vorsorge vorsorge in Vorsorgen.Liste)
+                {
+                    if (vorsorge.Aktiv)
+                    {
+                        switch (vorsorge.Vorsorgeart)
+                        {
+                            case eVorsorgeart.DirektversicherungNach40B_AN_PSt:
+                            case eVorsorgeart.DirektversicherungNach40B_AG_PSt:
+                                switch (vorsorge.Zuordnung)
+                                {
+                                    case eZuordnung.Kunde: results.Kunde.DV_nach_40b_vorhanden = true; break;
+                                    case eZuordnung.Partner:
+                                        // A 40b contract assigned to the partner counts only in a
+                                        // two-person case.
+                                        if (Eingaben.AnzahlPersonen == 2) results.Partner.DV_nach_40b_vorhanden = true;
+                                        break;
+                                }
+                                break;
+                        }
+                    }
+                }
+                if (!results.Kunde.DV_nach_40b_vorhanden)
+                {
+                    results.Kunde.MaximalBeitrag_Direktversicherung = results.Kunde.MaximalBeitrag_Direktversicherung + 1800;
+                }
+                if (!results.Partner.DV_nach_40b_vorhanden)
+                {
+                    results.Partner.MaximalBeitrag_Direktversicherung = results.Partner.MaximalBeitrag_Direktversicherung + 1800;
+                }
+            }
+
+            // Direktversicherung
+            foreach (Vorsorge vorsorge in Vorsorgen.Liste)
+            {
+                if (vorsorge.Aktiv)
+                {
+                    switch (vorsorge.Vorsorgeart)
+                    {
+                        case eVorsorgeart.DirektversicherungNach363:
+                        case eVorsorgeart.Pensionsfonds:
+                        case eVorsorgeart.Pensionskasse:
+                            // With one person, contracts assigned to the partner are skipped. For
+                            // any other person count, all active contracts are processed.
+                            if ((Eingaben.AnzahlPersonen != 1) || (vorsorge.Zuordnung == eZuordnung.Kunde))
+                            {
+                                double eigenerBeitrag = vorsorge.J(Eingaben.Jahr);
+                                double AGZuschuss = vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.BetraegeAG.GetJahresWert(Eingaben.Jahr);
+
+                                GuenstigerpruefungErgebnisPerson maxima = results.Kunde;
+                                // The partner's budget is used only for a partner contract in a
+                                // two-person case. Otherwise the contract draws on the client's
+                                // budget.
+                                if ((Eingaben.AnzahlPersonen == 2) && (vorsorge.Zuordnung == eZuordnung.Partner)) { maxima = results.Partner; }
+
+                                // The employer subsidy is taken from the budget before the
+                                // person's own contribution, so the own share is the one cut
+                                // first. For example, with a budget of 7,000, a subsidy of 3,000
+                                // and an own contribution of 5,000, the subsidy stays, the own
+                                // contribution is cut to 4,000 and the budget ends at 0.
+                                if (AGZuschuss > maxima.MaximalBeitrag_Direktversicherung)
+                                {
+                                    vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.BetraegeAG.J(Eingaben.Jahr, maxima.MaximalBeitrag_Direktversicherung, true);
+                                    vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.aktuellerWert = maxima.MaximalBeitrag_Direktversicherung;
+                                    maxima.MaximalBeitrag_Direktversicherung = 0;
+                                }
+                                else
+                                {
+                                    maxima.MaximalBeitrag_Direktversicherung = maxima.MaximalBeitrag_Direktversicherung - AGZuschuss;
+                                }
+
+                                if (eigenerBeitrag > maxima.MaximalBeitrag_Direktversicherung)
+                                {
+                                    vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege.J(Eingaben.Jahr, maxima.MaximalBeitrag_Direktversicherung, true);
+                                    // If both the subsidy and the own contribution were cut, this
+                                    // overwrites the value set for the subsidy, so aktuellerWert
+                                    // ends up holding the capped own contribution.
+                                    vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.aktuellerWert = maxima.MaximalBeitrag_Direktversicherung;
+                                    maxima.MaximalBeitrag_Direktversicherung = 0;
+                                }
+                                else
+                                {
+                                    maxima.MaximalBeitrag_Direktversicherung = maxima.MaximalBeitrag_Direktversicherung - eigenerBeitrag;
+                                }
+                            }
+
+                            break;
+                    }
+                }
+            }
+
+            // bAV/DV AG_Zuschüsse neu setzen
+
+            results.Kunde.ErgebnisJahr.bAV_AG_Zuschuss = 0;
+            results.Partner.ErgebnisJahr.bAV_AG_Zuschuss = 0;
+            foreach (Vorsorge v in Vorsorgen.Liste)
+            {
+                if (v.Aktiv)
+                {
+                    if (v.IsbAV())
+                    {
+                        double AGZuschuss = v.ZahlungsstromEinzahlungsphase.Ergebnis.BetraegeAG.GetJahresWert(Eingaben.Jahr);
+                        results.AGZuschuss_bAV = results.AGZuschuss_bAV + AGZuschuss;
+                        switch (v.Zuordnung)
+                        {
+                            case eZuordnung.Kunde: results.Kunde.ErgebnisJahr.bAV_AG_Zuschuss = results.Kunde.ErgebnisJahr.bAV_AG_Zuschuss + AGZuschuss; break;
+                            case eZuordnung.Partner: results.Partner.ErgebnisJahr.bAV_AG_Zuschuss = results.Partner.ErgebnisJahr.bAV_AG_Zuschuss + AGZuschuss; break;
+                        }
+                    }
+                }
+            }
+            results.ErgebnisJahr.bAV_AG_Zuschuss = results.Kunde.ErgebnisJahr.bAV_AG_Zuschuss + results.Partner.ErgebnisJahr.bAV_AG_Zuschuss;
+        }
+
+        /// <summary>
+        /// Works out the remaining room for new basic pension contributions. It caps basic pension
+        /// contracts to that room and adds up the favoured pension expenses per person.
+        /// </summary>
+        private void Guenstigerpruefung_Basisrente_und_Co(GuenstigerpruefungErgebnisse results)
+        {
+            double BeitraegeVersorgungswerk_k = 0;
+            double BeitraegeVersorgungswerk_p = 0;
+
+            // Beitragssituation in den gesetzlichen Rentenversicherungen darstellen
+            // zunächst die normale BBG RV
+            results.Kunde.Gekuerzter_Hoechstbetrag = Rechengroessen.MaximalBeitragBasisRente(Eingaben.Jahr, Fall.BBGKnappschaftSteigerung) - results.Kunde.fiktiver_RV_Beitrag;
+            if (Eingaben.AnzahlPersonen == 2)
+            {
+                results.Partner.Gekuerzter_Hoechstbetrag = Rechengroessen.MaximalBeitragBasisRente(Eingaben.Jahr, Fall.BBGKnappschaftSteigerung) - results.Partner.fiktiver_RV_Beitrag;
+            }
+            else
+            {
+                results.Partner.Gekuerzter_Hoechstbetrag = 0;
+            }
+            results.Kunde.ErgebnisJahr.Maximaler_Beitrag_fuer_neue_Basis_Rente = results.Kunde.Gekuerzter_Hoechstbetrag - results.Kunde.Gesamtrentenversicherungsbeitrag - BeitraegeVersorgungswerk_k;
+            results.ErgebnisJahr.Maximaler_Beitrag_fuer_neue_Basis_Rente = results.Kunde.ErgebnisJahr.Maximaler_Beitrag_fuer_neue_Basis_Rente;
+            if (Eingaben.AnzahlPersonen == 2)
+            {
+                results.Partner.ErgebnisJahr.Maximaler_Beitrag_fuer_neue_Basis_Rente = results.Partner.Gekuerzter_Hoechstbetrag - results.Partner.Gesamtrentenversicherungsbeitrag - BeitraegeVersorgungswerk_p;
+                // The combined room is the client's room plus the partner's room.
+                results.ErgebnisJahr.Maximaler_Beitrag_fuer_neue_Basis_Rente = results.ErgebnisJahr.Maximaler_Beitrag_fuer_neue_Basis_Rente + results.Partner.ErgebnisJahr.Maximaler_Beitrag_fuer_neue_Basis_Rente;
+            }
+            results.Gekuerzter_Hoechstbetrag = results.Kunde.Gekuerzter_Hoechstbetrag + results.Partner.Gekuerzter_Hoechstbetrag;
+            results.Kunde.BeitraegeVersorgungswerk = BeitraegeVersorgungswerk_k; // macht nur Sinn, denn es ist i.d.R. immer nur eine Version aktiv.
+            results.Kunde.Beitrag_BasisRente = 0;
+            results.Partner.Beitrag_BasisRente = 0;
+            results.Kunde.Summe_beguenstigte_Vorsorgeaufwendungen = results.Kunde.Gesamtrentenversicherungsbeitrag + BeitraegeVersorgungswerk_k;
+            if (Eingaben.AnzahlPersonen == 2)
+            {
+                results.Partner.BeitraegeVersorgungswerk = BeitraegeVersorgungswerk_p; // macht nur Sinn, denn es ist i.d.R. immer nur eine Version aktiv.
+                results.Partner.Summe_beguenstigte_Vorsorgeaufwendungen = results.Partner.Gesamtrentenversicherungsbeitrag + BeitraegeVersorgungswerk_p;
+            }
+            // This clears the Versorgungswerk totals so the loop below can rebuild them from the
+            // active professional scheme contracts.
+            results.Kunde.BeitraegeVersorgungswerk = 0;
+            results.Partner.BeitraegeVersorgungswerk = 0;
+            foreach (Vorsorge vorsorge in Vorsorgen.Liste)
+            {
+                if (vorsorge.Aktiv)
+                {
+                    // With one person, contracts assigned to the partner add nothing to either
+                    // budget or total.
+                    if ((Eingaben.AnzahlPersonen == 1) && (vorsorge.Zuordnung == eZuordnung.Partner))
+                    {
+                    }
+                    else
+                    {
+                        // The budget drawn on below is whichever record GetErgebnisJahr returns
+                        // for this marital status and assignment. That may be a shared record
+                        // rather than one per person.
+                        GuenstigerpruefungErgebnisJahr result = results.GetErgebnisJahr(Eingaben.Familienstand, vorsorge.Zuordnung); // deckt den Fall partnerschaftlich besteuert ab
+                        switch (vorsorge.Vorsorgeart)
+                        {
+                            case eVorsorgeart.BasisRente:
+                                // Only basic pension contracts are cut to the remaining room. The
+                                // room is then either set to zero or reduced by the contribution.
+                                if (vorsorge.J(Eingaben.Jahr) > result.Maximaler_Beitrag_fuer_neue_Basis_Rente)
+                                {
+                                    vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege.J(Eingaben.Jahr, result.Maximaler_Beitrag_fuer_neue_Basis_Rente, true);
+                                    vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.aktuellerWert = result.Maximaler_Beitrag_fuer_neue_Basis_Rente;
+                                    result.Maximaler_Beitrag_fuer_neue_Basis_Rente = 0;
+                                }
+                                else
+                                {
+                                    result.Maximaler_Beitrag_fuer_neue_Basis_Rente = result.Maximaler_Beitrag_fuer_neue_Basis_Rente - vorsorge.J(Eingaben.Jahr);
+                                }
+                                double basisrente = vorsorge.J(Eingaben.Jahr);
+                                switch (vorsorge.Zuordnung)
+                                {
+                                    case eZuordnung.Kunde:
+                                        results.Kunde.Beitrag_BasisRente = results.Kunde.Beitrag_BasisRente + basisrente;
+                                        results.Kunde.Summe_beguenstigte_Vorsorgeaufwendungen = results.Kunde.Summe_beguenstigte_Vorsorgeaufwendungen + basisrente;
+                                        break;
+                                    case eZuordnung.Partner:
+                                        results.Partner.Beitrag_BasisRente = results.Partner.Beitrag_BasisRente + basisrente;
+                                        results.Partner.Summe_beguenstigte_Vorsorgeaufwendungen = results.Partner.Summe_beguenstigte_Vorsorgeaufwendungen + basisrente;
+                                        break;
+                                }
+                                break;
+                            // These contributions are never cut. They only use up room, which
+                            // stops at zero, and they count in full as favoured expenses.
+                            case eVorsorgeart.LandwirtschaftlicheAlterskasse:
+                            case eVorsorgeart.Kuenstlersozialkasse:
+                            case eVorsorgeart.Seekasse:
+                            case eVorsorgeart.Knappschaft:
+                                double vorsorgebeitrag = vorsorge.J(Eingaben.Jahr);
+                                if (vorsorgebeitrag > result.Maximaler_Beitrag_fuer_neue_Basis_Rente)
+                                {
+                                    result.Maximaler_Beitrag_fuer_neue_Basis_Rente = 0;
+                                }
+                                else
+                                {
+                                    result.Maximaler_Beitrag_fuer_neue_Basis_Rente = result.Maximaler_Beitrag_fuer_neue_Basis_Rente - vorsorgebeitrag;
+                                }
+                                switch (vorsorge.Zuordnung)
+                                {
+                                    case eZuordnung.Kunde:
+                                        results.Kunde.Summe_beguenstigte_Vorsorgeaufwendungen = results.Kunde.Summe_beguenstigte_Vorsorgeaufwendungen + vorsorgebeitrag;
+                                        break;
+                                    case eZuordnung.Partner:
+                                        results.Partner.Summe_beguenstigte_Vorsorgeaufwendungen = results.Partner.Summe_beguenstigte_Vorsorgeaufwendungen + vorsorgebeitrag;
+                                        break;
+                                }
+                                break;
+                            // For professional schemes, the own contribution and the employer
+                            // subsidy each use up room and both count as favoured expenses. The
+                            // subsidy is also added to the employer pension share.
+                            case eVorsorgeart.BerufsstaendigeVersorgung:
+                                double EBeitrag = vorsorge.J(Eingaben.Jahr);
+                                double AGZuschuss = vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.BetraegeAG.GetJahresWert(Eingaben.Jahr);
+                                if (EBeitrag > results.ErgebnisJahr.Maximaler_Beitrag_fuer_neue_Basis_Rente)
+                                {
+                                    result.Maximaler_Beitrag_fuer_neue_Basis_Rente = 0;
+                                }
+                                else
+                                {
+                                    result.Maximaler_Beitrag_fuer_neue_Basis_Rente = result.Maximaler_Beitrag_fuer_neue_Basis_Rente - EBeitrag;
+                                }
+                                if (AGZuschuss > results.ErgebnisJahr.Maximaler_Beitrag_fuer_neue_Basis_Rente)
+                                {
+                                    result.Maximaler_Beitrag_fuer_neue_Basis_Rente = 0;
+                                }
+                                else
+                                {
+                                    result.Maximaler_Beitrag_fuer_neue_Basis_Rente = result.Maximaler_Beitrag_fuer_neue_Basis_Rente - AGZuschuss;
+                                }
+                                switch (vorsorge.Zuordnung)
+                                {
+                                    case eZuordnung.Kunde:
+                                        results.Kunde.BeitraegeVersorgungswerk = results.Kunde.BeitraegeVersorgungswerk + EBeitrag + AGZuschuss;
+                                        results.Kunde.RentenversicherungAG = results.Kunde.RentenversicherungAG + AGZuschuss;
+                                        results.Kunde.Summe_beguenstigte_Vorsorgeaufwendungen = results.Kunde.Summe_beguenstigte_Vorsorgeaufwendungen + EBeitrag + AGZuschuss;
+                                        break;
+                                    case eZuordnung.Partner:
+                                        results.Partner.BeitraegeVersorgungswerk = results.Partner.BeitraegeVersorgungswerk + EBeitrag + AGZuschuss;
+                                        results.Partner.RentenversicherungAG = results.Partner.RentenversicherungAG + AGZuschuss;
+                                        results.Partner.Summe_beguenstigte_Vorsorgeaufwendungen = results.Partner.Summe_beguenstigte_Vorsorgeaufwendungen + EBeitrag + AGZuschuss;
+                                        break;
+                                }
+                                break;
+                        }
+                    }
+                }
+            }
+            // Hier haben wir nun die Beiträge zu den Versorgungswerken o.ä. gespeichert und die Basisrentenbeträge abgezogen.
+            // Nun noch die BBG_SV_Wert berechnen.
+            double bbgSvWest = Rechengroessen.BBG_zur_SV(Eingaben.Jahr, eBundesland.NordrheinWestfalen, 0, 12); // Monatswert
+
+            // Berechnung der Beiträge zur gesetzlichen Rente als TEXT
+            Beitrag_Rentenversicherung_TEXT(eZuordnung.Kunde, results, bbgSvWest);
+            // This runs for the partner even in a one-person case.
+            Beitrag_Rentenversicherung_TEXT(eZuordnung.Partner, results, bbgSvWest);
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using Finanzplaner.Kundenverwaltung;
+using FinanzplanerBasis.Common.Hilfsklassen;
+using FinanzplanerCore;
+using FinanzplanerWPF.Common.Hilfsklassen;
+#nullable disable
+namespace Finanzplaner.InvestitionsRechner;
+
+public sealed partial class InvestitionsRechner
+{
+    private void SetzeBeitragFallsAktiv(
+      DurchfuehrungswegEingaben eingaben,
+      eVorsorgeart vorsorgeart)
+    {
+        // Inactive inputs keep their current contribution, and A is never evaluated for them.
+        if (eingaben.Aktiv)
+        {
+            eingaben.SetzeBeitrag(this.A(vorsorgeart));
+        }
+    }
+
+    private DurchfuehrungswegErgebnis ErmittleSichtbaresErgebnis(DurchfuehrungswegErgebnis ergebnis, eVorsorgeart vorsorgeart)
+    {
+        // Only eSelected.Nein triggers replacement; any other Sichtbar value returns the same
+        // instance unchanged.
+        return ergebnis.Sichtbar == eSelected.Nein ? llc(vorsorgeart) : ergebnis;
+    }
+
+    private static void UebernehmeRenditen(DurchfuehrungswegEingaben eingaben, DurchfuehrungswegErgebnis ergebnis)
+    {
+        // Any rates the result already held are overwritten.
+        ergebnis.RenditeAnsparphase = eingaben.RenditeAnsparphase;
+        ergebnis.RenditeEntnahmephase = eingaben.RenditeEntnahmephase;
+        ergebnis.DynamikInDerVerrentungsphase = eingaben.DynamikInDerVerrentungsphase;
+    }
+
+    public delegate void OptimierungHandler(double wert);
+}

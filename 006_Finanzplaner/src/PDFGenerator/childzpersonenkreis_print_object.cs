@@ -1,0 +1,15 @@
+using Finanzplaner.Rechner.ChildZ.Personenkreis;
+
+namespace Finanzplaner.PDFGenerator
+{
+    /// <summary>
+    /// Only sets the file name; no section entries are added here.
+    /// </summary>
+    public sealed class childzpersonenkreis_print_object : print_object
+    {
+        public childzpersonenkreis_print_object() : base()
+        {
+            DefaultFilename = "Personenkreis";
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Finanzplaner.PDFGenerator
+{
+    /// <summary>
+    /// Only sets the file name; no section entries are added here.
+    /// </summary>
+    public sealed class günstigerprüfung_print_object : print_object
+    {
+        public günstigerprüfung_print_object() : base()
+        {
+            DefaultFilename = "Günstigerprüfung";
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Finanzplaner.Rechner.Gehaltsoptimierung3;
+
+namespace Finanzplaner.PDFGenerator
+{
+    /// <summary>
+    /// Only sets the file name; no section entries are added here.
+    /// </summary>
+    public sealed class gehaltsoptimierung_print_object : print_object
+    {
+        public gehaltsoptimierung_print_object() : base()
+        {
+            DefaultFilename = "Gehaltsoptimierungen";
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Finanzplaner.Rechner.HinweisAEG;
+
+namespace Finanzplaner.PDFGenerator
+{
+    /// <summary>
+    /// Only sets the file name; no section entries are added here.
+    /// </summary>
+    public sealed class hinweisaeg_print_object : print_object
+    {
+        public hinweisaeg_print_object() : base()
+        {
+            DefaultFilename = "HinweisAEG";
+        }
+    }
+}

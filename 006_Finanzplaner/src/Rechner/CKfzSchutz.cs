@@ -1,0 +1,5 @@
+using Finanzplaner.Common;
+
+namespace Finanzplaner.Rechner
+{
+}

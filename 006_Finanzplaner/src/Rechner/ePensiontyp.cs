@@ -1,0 +1,11 @@
+using Finanzplaner.Common;
+using Finanzplaner.Common.Exceptions;
+using Finanzplaner.Kundenverwaltung;
+
+namespace Finanzplaner.Rechner
+{
+    /// <summary>
+    /// Kind of civil servant pension: disability, service accident or retirement pension.
+    /// </summary>
+    public enum ePensiontyp { Dienstunfaehigkeit, Dienstunfall, Ruhegehalt }
+}

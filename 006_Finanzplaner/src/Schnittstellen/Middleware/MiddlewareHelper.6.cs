@@ -1,0 +1,566 @@
+using Finanzplaner.Analyse.Cashflow;
+using Finanzplaner.Exceptions.MiddlewareSchnittstelle;
+using Finanzplaner.Finanzierungsrechner;
+using Finanzplaner.JsonSchnittstellen;
+using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.Rechner;
+using Finanzplaner.ViewModel;
+using MiddlewareModel.Faktenfinder;
+using MiddlewareModel.Stammdaten;
+using MiddlewareModel.Vertragsdaten.VertragsDetails;
+using SharedEnums.Protokoll;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Web.Configuration;
+
+namespace Finanzplaner.Schnittstellen.Middleware
+{
+    public static partial class MiddlewareHelper
+    {
+        #region EINGANGSSEITIG: Middleware -> Finanzplaner
+
+        private partial class ZuordnungsKategorie
+        {
+            public readonly eMiddlewareZuordnungskategorie Kategorie;
+            public readonly bool HOError;
+            private readonly int objektartWert;
+
+            public ZuordnungsKategorie(eVorsorgeart Vorsorgeart, bool HOError = true)
+            {
+                objektartWert = (int)Vorsorgeart;
+                this.HOError = HOError;
+                Kategorie = Vorsorgeart.MiddlewareZuordnungskategorie();
+            }
+            public ZuordnungsKategorie(eVersicherungssparte Versicherungssparte, bool HOError = true)
+            {
+                objektartWert = (int)Versicherungssparte;
+                this.HOError = HOError;
+                Kategorie = eMiddlewareZuordnungskategorie.Versicherung;
+            }
+            public ZuordnungsKategorie(eDarlehenTyp DarlehenTyp, bool HOError = true)
+            {
+                objektartWert = (int)DarlehenTyp;
+                this.HOError = HOError;
+                Kategorie = eMiddlewareZuordnungskategorie.Darlehen;
+            }
+            public ZuordnungsKategorie(eBeteiligungsart Beteiligungsart, bool HOError = true)
+            {
+                objektartWert = (int)Beteiligungsart;
+                this.HOError = HOError;
+                Kategorie = eMiddlewareZuordnungskategorie.Beteiligung;
+            }
+        }
+
+        private static void UpdateSpecialUnfallVersicherung(
+            Kundenverwaltung.Fall FPFall,
+            MiddlewareModel.Vertragsdaten.Vertrag mwUnfallVertrag,
+            eZuordnung ZuordnungFP,
+            Func<string, SonstigeVersicherung> GetExistingOrCreateNewUnfallVersicherung,
+            string InterfaceName)
+        {
+            if (mwUnfallVertrag.UnfallDetailsListe == null || mwUnfallVertrag.UnfallDetailsListe.Count < 1 || mwUnfallVertrag.GetVersicherungssparte() != eVersicherungssparte.Unfallversicherung)
+            {
+                CreateProtokollEintrag("Unpassender Vertrag an 'UpdateSpecialUnfallVersicherung(...)' übergeben!");
+                return;
+            }
+            SonstigeVersicherung FPVertragUnfall = null;
+            if (mwUnfallVertrag.UnfallDetailsListe != null)
+            {
+                if (mwUnfallVertrag.UnfallDetailsListe[0] != null)
+                {
+                    UnfallDetails mwUnfallVertragDetails = mwUnfallVertrag.UnfallDetailsListe[0];
+                    FPVertragUnfall = GetExistingOrCreateNewUnfallVersicherung(mwUnfallVertragDetails.Id);
+                    // MW => FP
+                    UpdateVersicherungPropertiesFP(FPVertragUnfall, mwUnfallVertrag.BruttoBeitrag, mwUnfallVertragDetails);
+                    // Mitversicherte Personen an Vertragsbeschreibung ankleben.
+                    if (UpdateVersicherungVersichertePersonen(FPVertragUnfall.Leistungen.VersichertePersonen, FPVertragUnfall.Fall, mwUnfallVertrag.UnfallDetailsListe))
+                    {
+                        StringBuilder stringBuilder = new StringBuilder();
+                        if (!string.IsNullOrEmpty(FPVertragUnfall.Beschreibung?.Trim()))
+                            stringBuilder.AppendLine(FPVertragUnfall.Beschreibung);
+                        stringBuilder.AppendLine("Mitversicherte Personen:");
+                        foreach (UnfallDetails ud in mwUnfallVertrag.UnfallDetailsListe)
+                            stringBuilder.Append("- ").AppendLine(ud.VRWVersichertePerson?.ToString());
+                        FPVertragUnfall.Beschreibung = stringBuilder.ToString();
+                    }
+                }
+            }
+            if (FPVertragUnfall == null) // Fallback
+            {
+                FPVertragUnfall = GetExistingOrCreateNewUnfallVersicherung(mwUnfallVertrag.Id);
+                FPVertragUnfall.Einzahlung.Betrag = mwUnfallVertrag.BruttoBeitrag;
+            }
+            FPVertragUnfall.Versicherungssparte = eVersicherungssparte.Unfallversicherung;
+            FPVertragUnfall.Zuordnung = ZuordnungFP;
+            if (FPVertragUnfall != null)
+            {
+                Assert(FPVertragUnfall.Fall == FPFall, nameof(UpdateSpecialUnfallVersicherung));
+            }
+            if (!IsZuordnungskategorie(eMiddlewareZuordnungskategorie.Versicherung, mwUnfallVertrag.Vertragsart))
+            {
+                return;
+            }
+            FPVertragUnfall.Einzahlung.BeginnZeitpunkt = mwUnfallVertrag.Vertragsbeginn;
+            FPVertragUnfall.Einzahlung.EndZeitpunkt = mwUnfallVertrag.Vertragsende;
+            FPVertragUnfall.Einzahlung.Zahlungsweise = mwUnfallVertrag.Zahlweise.Convert();
+            FPVertragUnfall.Gesellschaft = mwUnfallVertrag.Gesellschaft;
+            FPVertragUnfall.Vertragsnummer = mwUnfallVertrag.Versicherungsscheinnummer;
+            FPVertragUnfall.UpdateKeineForeignKeysOrViewModelProperties(mwUnfallVertrag.Beschreibung, InterfaceName);
+            FPVertragUnfall.Kennzeichnung = mwUnfallVertrag.Bestandskennzeichnung.Convert();
+        } // UpdateSpecialUnfallVersicherung(...)
+
+        private static void UpdateSpecialUnfallVersicherungerifInternalListe(
+            Kundenverwaltung.Fall FPFall,
+            MiddlewareModel.Vertragsdaten.Vertrag mwUnfallVertrag,
+            eZuordnung ZuordnungFP,
+            Func<string, SonstigeVersicherung> GetExistingOrCreateNewUnfallVersicherung,
+            string InterfaceName)
+        {
+            if (mwUnfallVertrag.UnfallDetailsListe == null)
+            {
+                UpdateGenericVersicherung(FPFall, mwUnfallVertrag, ZuordnungFP, GetExistingOrCreateNewUnfallVersicherung, InterfaceName, -1);
+            }
+            else if (mwUnfallVertrag.UnfallDetailsListe.Count < 2 || 
+                    !UnfallDetailsEquals(mwUnfallVertrag.UnfallDetailsListe))
+            {
+                for (int i = 0; i < mwUnfallVertrag.UnfallDetailsListe.Count; i++)
+                {
+                    UpdateGenericVersicherung(FPFall, mwUnfallVertrag, ZuordnungFP, GetExistingOrCreateNewUnfallVersicherung, InterfaceName, i);
+                }
+            }
+            else
+            {
+                UpdateSpecialUnfallVersicherung(FPFall, mwUnfallVertrag, ZuordnungFP, GetExistingOrCreateNewUnfallVersicherung, InterfaceName);
+            }
+        }
+
+        private static void UpdateDarlehen(Finanzierungsrechner.Finanzierungsrechner FPDarlehen, MiddlewareModel.Vertragsdaten.Vertrag mwVertrag)
+        {
+            if (!IsZuordnungskategorie(eMiddlewareZuordnungskategorie.Darlehen, mwVertrag.Vertragsart))
+            {
+                throw new Exception($"{mwVertrag.Vertragsart} not mappable to {nameof(Darlehen)}");
+            }
+            var FPDarlehenTyp = mwVertrag.ConvertToDarlehenTyp();
+            FPDarlehen.Eingaben.Datum_Kapitalauszahlung = mwVertrag.Vertragsbeginn;
+            FPDarlehen.Eingaben.Zahlungsweise_Annuitaet = mwVertrag.Zahlweise.Convert();
+            FPDarlehen.Eingaben.Darlehensgeber = mwVertrag.Gesellschaft;
+            FPDarlehen.Eingaben.Darlehensnummer = mwVertrag.Versicherungsscheinnummer;
+            switch (FPDarlehenTyp)
+            {
+                case eDarlehenTyp.ImmobilienDarlehen:
+                    if (mwVertrag.BauspardarlehenDetails == null) break;
+                    var detailsVia = mwVertrag.BauspardarlehenDetails;
+                    FPDarlehen.Eingaben.Dauer_der_Sollzinsbindung = new Alter(detailsVia.Zinsbindung);
+                    FPDarlehen.Eingaben.SollZinssatz = detailsVia.Zinssatz;
+                    FPDarlehen.Eingaben.Art_der_Rueckzahlung = eVorgabeRückzahlung.AnnuitaetischeTilgung;
+                    FPDarlehen.Eingaben.Annuitaet = detailsVia.Ratenhoehe;
+                    FPDarlehen.Eingaben.Darlehen = detailsVia.VSLDarlehenssumme;
+                    FPDarlehen.Eingaben.DarlehenTyp = FPDarlehenTyp;
+                    FPDarlehen.Eingaben.UpdateBasedOnDauer(detailsVia, null);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Konvertiert eine Liste von Verträgen im MW-Format in neue oder bereits vorhandene Vorsorgeverträge, 
+        /// Sonstige Versicherungen, Darlehen bzw. Beteiligungen des FP.
+        /// </summary>
+        public static void AddUpdateFPVertraege(
+            Kundenverwaltung.Fall fall,
+            List<MiddlewareModel.Vertragsdaten.Vertrag> vertraege,
+            Rechner.eZuordnung zuordnung,
+            Action<Vorsorge, string> SetIdVorsorge,
+            Action<SonstigeVersicherung, string> SetIdSonstigeVersicherung,
+            Action<Finanzierungsrechner.Finanzierungsrechner, string> SetIdDarlehen,
+            Action<Beteiligung, string> SetIdBeteiligung,
+            Func<Vorsorge, string> GetIdVorsorge,
+            Func<SonstigeVersicherung, string> GetIdSonstigeVersicherung,
+            Func<Finanzierungsrechner.Finanzierungsrechner, string> GetIdDarlehen,
+            Func<Beteiligung, string> GetIdBeteiligung,
+            string interfaceName = null)
+        {
+            var fv = fall.Vorsorgen.Liste;
+            var fsv = fall.SonstigeVersicherungen.Liste;
+            var fd = fall.Darlehen.Liste;
+            var fb = fall.Beteiligungen.Liste;
+            foreach (var mwvv in vertraege)
+            {
+                Vorsorge FPVertragVorsorge;
+                Finanzierungsrechner.Finanzierungsrechner FPVertragDarlehen;
+                Beteiligung FPVertragBeteiligung;
+                switch (mwvv.Vertragsart.GetMajorVersicherungstypZuordnung())
+                {
+                    // VERTRÄGE, die normalerweise als "Versicherung" erkannt werden.
+                    case eMiddlewareZuordnungskategorie.Versicherung:
+                        switch (mwvv.Vertragsart)
+                        {
+                            case eVertragsart.Bauversicherung:
+                                if (mwvv.BauherrenhaftpflichtDetails != null && mwvv.BauleistungsDetails != null)
+                                    mwvv.BruttoBeitrag /= 2;
+                                var bauleistungsVerhanden = AddUpdateFPSonstigeVersicherung(mwvv.BauleistungsDetails);
+                                var bauherrenhaftpflichtVerhanden = AddUpdateFPSonstigeVersicherung(mwvv.BauherrenhaftpflichtDetails);
+                                break;
+                            case eVertragsart.Unfallversicherung:
+                                UpdateSpecialUnfallVersicherungerifInternalListe(
+                                    fall, mwvv, zuordnung, guid => fsv.GetExisting(GetIdSonstigeVersicherung, guid), interfaceName);
+                                break;
+                            case eVertragsart.Krankenzusatzversicherung:
+                                if (mwvv.KrankenzusatzDetailsListe == null)
+                                {
+                                    UpdateGenericVersicherung(fall, mwvv, zuordnung, guid => fsv.GetExisting(GetIdSonstigeVersicherung, guid), interfaceName);
+                                }
+                                else
+                                {
+                                    for (int i = 0; i < mwvv.KrankenzusatzDetailsListe.Count; i++)
+                                    {
+                                        eKrankenzusatz pruef = mwvv.KrankenzusatzDetailsListe[i].EP;
+                                        if (pruef != eKrankenzusatz.keineAngabe && pruef <= eKrankenzusatz.KRANKENHAUSSONDERTARIF)
+                                            UpdateGenericVersicherung(fall, mwvv, zuordnung, guid => fsv.GetExisting(GetIdSonstigeVersicherung, guid), interfaceName, i);
+                                        else
+                                            CreateProtokollEintrag("Unerwartetes dordetec-Elementarprodukt " +
+                                                    $"'{pruef}' für die Sparte 'Krankenzusatz (013)'!",
+                                                    $"Vertrags-Nr.: {mwvv.Versicherungsscheinnummer}");
+                                    }
+                                }
+                                break;
+                            default:
+                                UpdateGenericVersicherung(fall, mwvv, zuordnung, guid => fsv.GetExisting(GetIdSonstigeVersicherung, guid), interfaceName);
+                                break;
+                        }
+                        break;
+
+                    // VERTRÄGE, die normalerweise als "Vorsorgeart" oder "Sonstige Kapitalanlage" erkannt werden.
+                    case eMiddlewareZuordnungskategorie.Vorsorge:
+                    case eMiddlewareZuordnungskategorie.SonstigeKapitalanlage:
+                        if (fv.Any(v => GetIdVorsorge(v) == mwvv.Id))
+                        {
+                            FPVertragVorsorge = fv.First(v => GetIdVorsorge(v) == mwvv.Id);
+                            var NeueVorsorgeart = mwvv.ConvertToVorsorgeart();
+                            if (FPVertragVorsorge.Vorsorgeart != eVorsorgeart.undefiniert && FPVertragVorsorge.Vorsorgeart != eVorsorgeart.keineAngabe)
+                            { 
+                                FPVertragVorsorge.Vorsorgeart = NeueVorsorgeart;
+                            }
+                            else
+                            {
+                                string pruef =
+                                    "Änderung der Vorsorgeart von Vorsorgevertrag vom " +
+                                    $"Typ {mwvv.Vertragsart} (VSN: {mwvv.Versicherungsscheinnummer}, " +
+                                    $"ID: {mwvv.Id}, Zuordnung: {zuordnung}) wurde ignoriert.";
+                                CreateProtokollEintrag(pruef);
+                                CreateProtokollEintrag("", pruef);
+                            }
+                        }
+                        else
+                        {
+                            FPVertragVorsorge = new Vorsorge() { Vorsorgeart = mwvv.ConvertToVorsorgeart() };
+                            if (FPVertragVorsorge.Vorsorgeart == eVorsorgeart.undefiniert || FPVertragVorsorge.Vorsorgeart == eVorsorgeart.keineAngabe)
+                            {
+                                string pruef = $"Vorsorgevertrag vom Typ {mwvv.Vertragsart} " +
+                                    $"(VSN: {mwvv.Versicherungsscheinnummer}) wurde ignoriert.";
+                                CreateProtokollEintrag(pruef);
+                                CreateProtokollEintrag("", pruef);
+                                break;
+                            }
+                            SetIdVorsorge(FPVertragVorsorge, mwvv.Id);
+                            fv.Add(FPVertragVorsorge);
+                        }
+                        FPVertragVorsorge.Zuordnung = zuordnung;
+                        UpdateVorsorgePropertiesFP(FPVertragVorsorge, fall, mwvv, interfaceName);
+                        break;
+
+                    // VERTRÄGE, die normalerweise als "Finanzierung" erkannt werden.
+                    case eMiddlewareZuordnungskategorie.Darlehen:
+                        if (SetIdDarlehen != null && GetIdDarlehen != null)
+                        {
+                            if (fd.Any(v => GetIdDarlehen(v) == mwvv.Id))
+                                FPVertragDarlehen = fd.First(v => GetIdDarlehen(v) == mwvv.Id);
+                            else
+                            {
+                                FPVertragDarlehen = new Finanzierungsrechner.Finanzierungsrechner();
+                                SetIdDarlehen(FPVertragDarlehen, mwvv.Id);
+                                fd.Add(FPVertragDarlehen);
+                            }
+                            UpdateDarlehen(FPVertragDarlehen, mwvv);
+                        }
+                        break;
+
+                    // VERTRÄGE, die normalerweise als "Beteiligung" erkannt werden.
+                    case eMiddlewareZuordnungskategorie.Beteiligung:
+                        if (SetIdBeteiligung != null && GetIdBeteiligung != null)
+                        {
+                            if (fb.Any(v => GetIdBeteiligung(v) == mwvv.Id))
+                            {
+                                FPVertragBeteiligung = fb.First(v => GetIdBeteiligung(v) == mwvv.Id);
+                                eBeteiligungsart NeueBeteiligungsart = mwvv.ConvertToBeteiligungsart();
+                                if (FPVertragBeteiligung.Beteiligungsart != eBeteiligungsart.keineAngabe)
+                                {
+                                    FPVertragBeteiligung.Beteiligungsart = NeueBeteiligungsart;
+                                }
+                                else
+                                {
+                                    string pruef =
+                                        "Änderung der Beteiligungsart von Beteiligungsvertrag vom " +
+                                        $"Typ {mwvv.Vertragsart} (VSN: {mwvv.Versicherungsscheinnummer}, " +
+                                        $"ID: {mwvv.Id}, Zuordnung: {zuordnung}) wurde ignoriert.";
+                                    CreateProtokollEintrag(pruef);
+                                    CreateProtokollEintrag("", pruef);
+                                }
+                            }
+                            else
+                            {
+                                FPVertragBeteiligung = new Beteiligung() { Beteiligungsart = mwvv.ConvertToBeteiligungsart() };
+                                if (FPVertragBeteiligung.Beteiligungsart == eBeteiligungsart.keineAngabe)
+                                {
+                                    string pruef = $"Beteiligungsvertrag vom Typ {mwvv.Vertragsart} " +
+                                        $"(VSN: {mwvv.Versicherungsscheinnummer}) wurde ignoriert.";
+                                    CreateProtokollEintrag(pruef);
+                                    CreateProtokollEintrag("", pruef);
+                                    break;
+                                }
+                                SetIdBeteiligung(FPVertragBeteiligung, mwvv.Id);
+                                fb.Add(FPVertragBeteiligung);
+                            }
+                            FPVertragBeteiligung.Zuordnung = zuordnung;
+                            UpdateBeteiligungPropertiesFP(FPVertragBeteiligung, fall, mwvv);
+                        }
+                        break;
+                }
+            }
+        }
+        #endregion
+
+        #region PERSONEN: Middleware -> Finanzplaner 
+
+        private static void UpdatePersonBasisDaten(IPerson personFP, MiddlewareModel.Stammdaten.Person personMW)
+        {
+            if (personFP == null || personMW == null)
+                return;
+            personFP.SitID = personMW.SitId;
+            personFP.Vorname = Convert(personMW.Vorname);
+            personFP.Nachname = Convert(personMW.Nachname);
+            personFP.Geburtsdatum = personMW.Geburtsdatum;
+            personFP.Anrede = personMW.Anrede.Convert();
+            personFP.Krankenversicherungstyp = personMW.KVType.Convert();
+            if (personMW.PKV != null)
+            {
+                if (personFP is Erwachsener erwachsener)
+                {
+                    erwachsener.Krankenversicherung.Beschreibung = personMW.PKV.NameGesellschaft;
+                }
+            }
+        }
+
+        public static void UpdateFPKinder(
+            List<Kundenverwaltung.Kind> FPKinder,
+            List<MiddlewareModel.Stammdaten.Person> kinder,
+            Action<Kundenverwaltung.Kind, string> SetId,
+            Func<Kundenverwaltung.Kind, string> GetId,
+            DateTime prognosedatum)
+        {
+            if (kinder != null)
+            {
+                foreach (var kind in kinder)
+                {
+                    Kind fpKind = FPKinder.Find(kfp => GetId(kfp) == kind.Id);
+                    if (fpKind == null)
+                    {
+                        fpKind = new Kind();
+                        SetId(fpKind, kind.Id);
+                        FPKinder.Add(fpKind);
+                    }
+                    UpdatePersonBasisDaten(fpKind, kind);
+                    fpKind.UpdateErgebnisse();
+                    fpKind.Prognosedatum = prognosedatum;
+                }
+            }
+        }
+
+        public static void UpdateFPPerson(Erwachsener personFP, MiddlewareModel.Stammdaten.Person personMW, Action<Erwachsener, string> SetID)
+        {
+            var Partner = personMW;
+            if (Partner == null)
+                return;
+            SetID(personFP, Partner.Id);
+            UpdatePersonBasisDaten(personFP, Partner);
+            if (!string.IsNullOrEmpty(Partner.Geburtsname?.Trim()))
+                personFP.Zusatzangaben.Geburtsname = Partner.Geburtsname;
+            var sb = new StringBuilder();
+            bool isAuslaenderTittel = Partner.TitelCode == eTitel.keineAngabe;
+            if (!isAuslaenderTittel)
+                sb.Append(Partner.TitelCode.ToString()).Append('.');
+            if (!string.IsNullOrEmpty(Partner.Titel) && !isAuslaenderTittel)
+                sb.Append(' ').Append(Partner.Titel);
+            personFP.Titel = sb.ToString();
+            personFP.Kirchensteuerpflichtig = Partner.Kirchensteuerpflichtig;
+            eBeamtenStatus? eBSt = null;
+            if (Partner.Berufsgruppe != eBerufsgruppe.Beamter_o_OeD && Partner.Berufsgruppe != eBerufsgruppe.Beamter_m_OeD)
+                personFP.Berufsgruppe = Convert(Partner.Berufsgruppe, out eBSt);
+            int Gehaltszahlungen = Math.Max(Partner.AnzahlGehaelterJaehrl, 12); 
+            if (!BerufsgruppeConverter.isFreiberuflerSelbstaendiger(personFP.Berufsgruppe))
+            {
+                double BruttogehaltPartner = Sanit(Partner.Einkuenfte?.AusNichtselbstaendigerArbeit);
+                if (BruttogehaltPartner != 0)
+                {
+                    personFP.Gehaltsangaben.Bruttogehalt = BruttogehaltPartner;
+                    if (Gehaltszahlungen > 12)
+                    {
+                        personFP.Gehaltsangaben.Sonderzahlung1 = new Sonderzahlung()
+                        {
+                            SonderzahlungMonat = eMonat.Dezember,
+                            Betrag = BruttogehaltPartner * (Gehaltszahlungen - 12)
+                        };
+                    }
+                }
+            }
+            else if (Partner.Einkuenfte?.AusSelbstaendigerArbeit != null && Partner.Einkuenfte?.AusSelbstaendigerArbeit != 0.0)
+                personFP.Gehaltsangaben.Einkuenfte = Gehaltszahlungen * Sanit(Partner.Einkuenfte?.AusSelbstaendigerArbeit);
+            if (Partner.Nettogehalt != 0.0)
+                personFP.Gehaltsangaben.AbweichendesNettogehalt = Partner.Nettogehalt;
+            if (Partner.Steuerklasse != 0)
+                personFP.Gehaltsangaben.Steuerklasse = Partner.Steuerklasse;
+            if (eBSt.HasValue)
+                personFP.Gehaltsangaben.BeamtenStatus = eBSt.Value;
+
+            personFP.Zusatzangaben.Berufsangaben.AusgeuebterBeruf = Convert(Partner.Beruf);
+            personFP.Zusatzangaben.Arbeitgeberangaben.Firmenname = Convert(Partner.Firma);
+            personFP.Zusatzangaben.Staatsangehoerigkeit = Convert(Partner.Staatangehoerigkeit);
+
+            if (Partner.Adresse != null)
+            {
+                personFP.Kontaktdaten.Anschrift.Hausnummer = "";
+                personFP.Kontaktdaten.Anschrift.Strasse = Convert(Partner.Adresse.StrasseHausnummer);
+                personFP.Kontaktdaten.Anschrift.PLZ = Convert(Partner.Adresse.PLZ);
+                personFP.Kontaktdaten.Anschrift.Ort = Convert(Partner.Adresse.Ort);
+            }
+
+            personFP.Kontaktdaten.EMail = Convert(Partner.EMailPrivat);
+            personFP.Kontaktdaten.EMailGeschaeftlich = Convert(Partner.EMailGeschaeftlich);
+            personFP.Kontaktdaten.TelefonPrivat = Convert(Partner.TelefonPrivat);
+            personFP.Kontaktdaten.TelefonGeschaeftlich = Convert(Partner.TelefonGeschaeftlich);
+            personFP.Kontaktdaten.Fax = !string.IsNullOrEmpty(Partner.FaxPrivat) ? Partner.FaxPrivat : Convert(Partner.FaxGeschaeftlich);
+            personFP.Kontaktdaten.Mobil = !string.IsNullOrEmpty(Partner.MobilPrivat) ? Partner.MobilPrivat : Convert(Partner.MobilGeschaeftlich);
+            personFP.Kontaktdaten.Internet = !string.IsNullOrEmpty(Partner.InternetPrivat) ? Partner.InternetPrivat : Convert(Partner.InternetGeschaeftlich);
+
+            if (Partner.Bankverbindung != null)
+            {
+                personFP.Zusatzangaben.Bankverbindung.BIC = Convert(Partner.Bankverbindung.BIC);
+                personFP.Zusatzangaben.Bankverbindung.BLZ = Convert(Partner.Bankverbindung.BLZ);
+                personFP.Zusatzangaben.Bankverbindung.Kontonummer = Convert(Partner.Bankverbindung.Kontonummer);
+                personFP.Zusatzangaben.Bankverbindung.IBAN = Convert(Partner.Bankverbindung.IBAN);
+                personFP.Zusatzangaben.Bankverbindung.Institut = Convert(Partner.Bankverbindung.Bank);
+                personFP.Zusatzangaben.Bankverbindung.Inhaber = Convert(Partner.Bankverbindung.Kontoinhaber);
+            }
+
+            double Sanit(double? refOrNull)
+            {
+                var input = refOrNull.GetValueOrDefault();
+                if (Partner.Bruttogehalt == 0 && (refOrNull == null || refOrNull == 0))
+                    return 0;
+                else if (Partner.Bruttogehalt == 0)
+                    return (double)input;
+                else
+                    return Partner.Bruttogehalt;
+            }
+        }
+
+        private static bool UpdateFPPartnerOrKind(Kundenverwaltung.Fall fall, string PersonVorname, string Nachname, VPPerson vpPerson, bool addIfNew = false)
+        {
+            if (fall.Partner.Vorname == PersonVorname)
+            {
+                if (fall.Partner.Nachname == Nachname || addIfNew)
+                {
+                    vpPerson.Partner = true;
+                    return true;
+                }
+            }
+            for (int i = 0; i < vpPerson.VPKinder.Count; i++)
+            {
+                var fpKind = fall.Kinder.Liste[i];
+                if (fpKind.Vorname == PersonVorname)
+                {
+                    if (fpKind.Nachname == Nachname || addIfNew)
+                    {
+                        vpPerson.VPKinder[i].Aktiv = true;
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+
+
+        #endregion
+
+        #region VERTRÄGE - ZUORDNUNGSHELFER: Middleware -> Finanzplaner
+
+        private static void UpdateBauherrenhaftpflichtDeckungssumme(double Deckungssumme, SonstigeVersicherung FPVertragSonstiges)
+        {
+            if (Deckungssumme != 0.0)
+            {
+                FPVertragSonstiges.Leistungen.Haftpflicht.DeckungssummeArt = eDeckungssummeArt.pauschal;
+                FPVertragSonstiges.Leistungen.Haftpflicht.PauschaleDeckungssumme = Deckungssumme;
+            }
+        }
+
+        private static bool UpdateFPBauherrenhaftpflicht(SonstigeVersicherung FPVertragSonstiges, MiddlewareModel.Vertragsdaten.Vertrag mwVertrag)
+        {
+            var mb = mwVertrag.BauherrenhaftpflichtDetails;
+            if (mb != null)
+            {
+                if (mb.VSLPersonenschaeden != mb.VSLSachschaeden || mb.VSLSachschaeden != mb.VSLVermoegensschaeden)
+                {
+                    CreateProtokollEintrag("Die Deckungssummen sind nicht (alle) gleich!", "Vertragsart: Bauherrenhaftpflicht");
+                    return false;
+                }
+                UpdateBauherrenhaftpflichtDeckungssumme(mb.VSLPersonenschaeden, FPVertragSonstiges);
+                return true;
+            }
+            return false;
+        }
+
+        private static bool UpdateFPBauleistung(SonstigeVersicherung FPVertragSonstiges, MiddlewareModel.Vertragsdaten.Vertrag mwVertrag)
+        {
+            bool Verhanden = mwVertrag.SonstigeKompositDetails != null;
+            if (Verhanden)
+            {
+                double Versicherungssumme = mwVertrag.SonstigeKompositDetails.Versicherungssumme;
+                UpdateBauherrenhaftpflichtDeckungssumme(Versicherungssumme, FPVertragSonstiges);
+            }
+            return Verhanden;
+        }
+
+        private static bool UpdateVersicherungBeschreibung(MiddlewareModel.Vertragsdaten.VertragsDetails.VertragsDetails detailsOrNull, SonstigeVersicherung FPVertragSonstiges)
+        {
+            if (detailsOrNull == null)
+                return false;
+            FPVertragSonstiges.Beschreibung = detailsOrNull.AnmerkungenBesonderheiten;
+            return true;
+        }
+
+        #endregion
+
+        #region VERTRÄGE - ZUORDNUNGSHELFER: Allgemeine Statische Berechnungen, Hilfsmethoden (Helper)
+
+        internal static bool UnfallDetailsEquals(List<UnfallDetails> unfallDetailsListe)
+        {
+            for (int i = 1; i < unfallDetailsListe.Count; i++)
+            {
+                if (!UnfallDetailsEquals(unfallDetailsListe[0], unfallDetailsListe[i]))
+                    return false;
+            }
+            return true;
+        }
+
+        internal static bool UnfallDetailsEquals(UnfallDetails detailsA, UnfallDetails detailsB)
+        {
+            return detailsA.VSLInvaliditaetssumme == detailsB.VSLInvaliditaetssumme &&
+                    detailsA.VSLUnfalltod == detailsB.VSLUnfalltod &&
+                    detailsA.VSLUnfallrenteMtl == detailsB.VSLUnfallrenteMtl;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,41 @@
+using Finanzplaner.Allgemein;
+
+namespace Finanzplaner
+{
+    /// <summary>
+    /// The implicit values follow declaration order from keine = 0, so adding or reordering members
+    /// changes the number stored for every later cost type. Each label gives the unit that goes
+    /// with the member: percent, euro or per year. Sets of related members, such as the three
+    /// Ausgabeaufschlag entries and the percent against euro fee variants, have their own values
+    /// and are not combined into one.
+    /// </summary>
+    public enum eKostenArt
+    {
+        [StringValueAttribute("keine")] keine,
+        [StringValueAttribute("Abschlusskosten in % (alpha-Kosten)")] AbschlusskostenInProzent,
+        [StringValueAttribute("Abschlusskosten in Euro (alpha-Kosten)")] AbschlusskostenInEuro,
+        [StringValueAttribute("Verwaltungskosten Sparrate (beta-Kosten)")] VerwaltungskostenAufSparrate,
+        [StringValueAttribute("Verwaltungskosten Anfangskapital (beta-Kosten)")] VerwaltungskostenAnfangskapital,
+        [StringValueAttribute("Verwaltungskosten auf austehende Beitragssumme (beta-Kosten)")] VerwaltungskostenAusstehendeBeitragssumme,
+        [StringValueAttribute("Kosten vom gebildeten Kapital p. a. (gamma-Kosten)")] GammaKosten,
+        [StringValueAttribute("Fixkosten / Stückkosten")] FixKosten,
+        [StringValueAttribute("Ausgabeaufschlag Anfangskapital")] AusgabeaufschlagAnfangskapital,
+        [StringValueAttribute("Ausgabeaufschlag Sparrate")] AusgabeaufschlagSparrate,
+        [StringValueAttribute("Ausgabeaufschlag Umschichtung")] AusgabeaufschlagUmschichtung,
+        [StringValueAttribute("TER (Management- und Depotgebühren)")] TER,
+        [StringValueAttribute("Transaktionskosten")] Transaktionskosten,
+        [StringValueAttribute("Performancegebühren")] Performancegebuehren,
+        /// <summary>
+        /// This label also names transaction costs and performance fees, which have their own
+        /// members above. A label alone does not tell the two apart.
+        /// </summary>
+        [StringValueAttribute("Sonstige Kosten (Transaktionskosten, Market Impact Kosten, Performancegebühren)")] SonstigeKosten,
+        [StringValueAttribute("Honorar in Euro")] HonorarInEuro,
+        [StringValueAttribute("Honorar in % auf Vertragsguthaben (extern)")] HonorarInProzentExtern,
+        [StringValueAttribute("Honorar in % auf Vertragsguthaben (intern)")] HonorarInProzentIntern,
+        [StringValueAttribute("Honorar auf Einzahlung in %")] HonorarInProzentSparleistung,
+        [StringValueAttribute("Honorar auf Gesamteinzahlung")] HonorarAufEinzahlung,
+        [StringValueAttribute("laufender Bonus")] laufenderBonus,
+        [StringValueAttribute("einmaliger Bonus")] einmaligerBonus
+    }
+}

@@ -1,0 +1,33 @@
+namespace Finanzplaner
+{
+    /// <summary>
+    /// Payment frequency; Einmal is 0, so an unset field reads as a one-off payment.
+    /// </summary>
+    public enum eZahlungsweise
+    {
+        [Finanzplaner.Allgemein.StringValue("einmalig")]
+        Einmal,
+        [Finanzplaner.Allgemein.StringValue("wöchentlich")]
+        Woche,
+        [Finanzplaner.Allgemein.StringValue("monatlich")]
+        Monat,
+        [Finanzplaner.Allgemein.StringValue("2-monatlich")]
+        ZweiMonate,
+        [Finanzplaner.Allgemein.StringValue("1/4 jährlich")]
+        Quartal,
+        [Finanzplaner.Allgemein.StringValue("1/2 jährlich")]
+        Halbjahr,
+        [Finanzplaner.Allgemein.StringValue("jährlich")]
+        Jahr,
+        [Finanzplaner.Allgemein.StringValue("zweijährlich")]
+        Zweijahr,
+        [Finanzplaner.Allgemein.StringValue("dreijährlich")]
+        Dreijahr,
+        /// <summary>
+        /// Beitragsfrei marks a premium-free contract, not a frequency, and yields no payment
+        /// interval.
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("beitragsfrei")]
+        Beitragsfrei
+    }
+}

@@ -1,0 +1,64 @@
+using Finanzplaner.SharedEnums.Enums.DordeTec;
+using System.Text;
+
+namespace MiddlewareModel.Stammdaten
+{
+    /// <summary>
+    /// Address with public fields; StrasseHausnummer splits and joins street and house number.
+    /// </summary>
+    public class Adresse
+    {
+        public string PLZ;
+
+        public string Ort;
+
+        public string Strasse;
+
+        public string Hausnummer;
+
+        public eLand Land;
+
+        public string StrasseHausnummer
+        {
+            // Throws NullReferenceException if Strasse or Hausnummer is null; with an empty
+            // Hausnummer the trailing space is trimmed off.
+            get { StringBuilder sb = new StringBuilder(); sb.Append(this.Strasse.Trim()).Append(' ').Append(this.Hausnummer.Trim()); return sb.ToString().Trim(); }
+            set
+            {
+                string sh = value?.Trim();
+                if (string.IsNullOrEmpty(sh))
+                {
+                    this.Strasse = "";
+                    this.Hausnummer = "";
+                    return;
+                }
+
+                // Search backwards for the last space that is followed by a digit, e.g. "Am Hang 3
+                // a" gives "Am Hang" and "3 a".
+                int i1 = sh.Length - 1;
+                int i;
+                while (true)
+                {
+                    i = sh.Trim().LastIndexOf(' ', i1);
+                    if (i < 0)
+                    {
+                        // im gesamten String gibt es kein Leerzeichen!
+                        this.Strasse = sh;
+                        this.Hausnummer = "";
+                        return;
+                    }
+
+                    // A space at the very end cannot occur here, because sh is already trimmed, so
+                    // i + 1 always lies inside the string.
+                    if (char.IsDigit(sh, i + 1)) break;
+
+                    // das Zeichen nach i ist wohl kein Teil der Hausnummer: dann weitersuchen:
+                    i1 = i - 1;
+                }
+
+                this.Strasse = sh.Substring(0, i);
+                this.Hausnummer = sh.Substring(i + 1);
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace MiddlewareModel.Vertragsdaten.VertragsDetails
+{
+	/// <summary>
+	/// No fields beyond VertragsDetails.
+	/// </summary>
+	public class InhaltsDetails : VertragsDetails
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace MiddlewareModel.Vertragsdaten.VertragsDetails
+{
+    /// <summary>
+    /// Adds no fields; relies entirely on HaftpflichtDetails.
+    /// </summary>
+    public class SonstigeHaftpflichtDetails : HaftpflichtDetails
+    {
+
+    }
+}

@@ -1,0 +1,12 @@
+namespace MiddlewareModel.Vertragsdaten.VertragsDetails
+{
+    /// <summary>
+    /// Unbekannt is 0 and is the default.
+    /// </summary>
+    public enum eArtDerBAVRiesterrente
+    {
+        Unbekannt,
+        Klassisch,
+        Fondsgebunden,
+    }
+}

@@ -1,0 +1,12 @@
+namespace MiddlewareModel.Vertragsdaten.VertragsDetails
+{
+    /// <summary>
+    /// Unbekannt is 0 and is the default.
+    /// </summary>
+    public enum eBerechnungsmethode
+    {
+        Unbekannt,
+        NachQuadratmetern,
+        NachVersicherungssumme,
+    }
+}

@@ -1,0 +1,13 @@
+namespace MiddlewareModel.Vertragsdaten.VertragsDetails
+{
+    /// <summary>
+    /// Unbekannt is 0 and is the default.
+    /// </summary>
+    public enum eFinanzierungsartBAV
+    {
+        Unbekannt,
+        Arbeitnehmerfinanziert_Entgeltumwandlung,
+        Arbeitgeberfinanziert,
+        Mischfinanziert,
+    }
+}

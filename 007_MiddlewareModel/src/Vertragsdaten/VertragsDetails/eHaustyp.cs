@@ -1,0 +1,17 @@
+namespace MiddlewareModel.Vertragsdaten.VertragsDetails
+{
+    /// <summary>
+    /// Unbekannt is 0 and is the default. Reordering changes the stored numbers.
+    /// </summary>
+    public enum eHaustyp
+    {
+        Unbekannt,
+        Einfamilienhaus,
+        Mehrfamilienhaus,
+        WohnungImMehrfamilienhaus,
+        Zweitwohnung,
+        Ferienhaus,
+        Ferienwohnung,
+        Gartenhaus
+    }
+}

@@ -1,0 +1,15 @@
+namespace MiddlewareModel.Vertragsdaten.VertragsDetails
+{
+    /// <summary>
+    /// Unbekannt is 0 and is the default.
+    /// </summary>
+    public enum ePersonenkreisRechtsschutz
+    {
+        Unbekannt,
+        Familie,
+        Single,
+        Senior,
+        SeniorFamilie,
+        SeniorSingle,
+    }
+}

@@ -1,0 +1,17 @@
+using Finanzplaner.Allgemein;
+
+namespace GarviTra.Bauversicherung.Enums
+{
+    /// <summary>
+    /// Values must stay contiguous from 0 for bhhConverter.
+    /// </summary>
+    public enum ebhh
+    {
+        [StringValue("Unbekannt")]
+        Unbekannt = 0,
+        [StringValue("Ja")]
+        ja = 1,
+        [StringValue("Nein")]
+        nein = 2
+    }
+}

@@ -1,0 +1,78 @@
+using Finanzplaner.Allgemein;
+using System;
+using System.Collections.Generic;
+
+namespace GarviTra.Hausrat.Enums
+{
+    /// <summary>
+    /// Konvertierung der Aufzähltyp-Werte
+    /// </summary> 
+    public sealed class ues_vConverter
+    {
+        /// <summary>
+        /// Fills the display-text table once per process, in the order Enum.GetValues returns the
+        /// members, which is ascending by numeric value.
+        /// </summary>
+        static ues_vConverter()
+        {
+            _liste = new List<string>();
+
+            eues_v[] enumArray = (eues_v[])Enum.GetValues(typeof(eues_v));
+            for (Int32 i = 0; i <= enumArray.GetUpperBound(0); i++)
+            {
+                // List position must equal the enum's numeric value for Convert(eues_v) to work,
+                // so the members have to be numbered 0, 1, 2, … without gaps.
+                _liste.Add(enumArray[i].stringValueOf());
+            }
+        }
+
+
+        /// <summary>
+        /// Soll bei add-Items im MultiValue-Control genutzt werden
+        /// </summary>
+        public static List<String> EnumItems
+        {
+            get
+            {
+                return _liste;
+            }
+        }
+
+        /// <summary>
+        /// Soll bei pflicht-Items im MultiValue-Control genutzt werden
+        /// </summary>
+        public static List<String> EnumItemsPflicht
+        {
+            get
+            {
+                // Leaves out the first entry, so the mandatory list never offers the option with
+                // value 0. Throws if the table is empty, because the count would be -1.
+                return _liste.GetRange(1, _liste.Count - 1);
+            }
+        }
+
+        /// <summary>
+        /// Soll bei add/pflicht-Items im MultiValue-Control genutzt werden
+        /// </summary>
+        public static String Convert(eues_v e)
+        {
+            // Indexes by numeric value. A value outside 0..Count-1 throws
+            // ArgumentOutOfRangeException.
+            return _liste[(int)e];
+        }
+
+        /// <summary>
+        /// Soll bei add/pflicht-Items im MultiValue-Control genutzt werden
+        /// </summary>
+        public static eues_v Convert(String s)
+        {
+            // The text is resolved against the same table, so it must match one of the stored
+            // display texts.
+            return (eues_v)s.StringtoEnum(_liste);
+        }
+
+        // Tabelle zum Ersetzen der Enumerator-Bezeichnungen
+        private static List <string> _liste;
+
+    }
+}

@@ -1,0 +1,24 @@
+using Finanzplaner.Allgemein;
+
+namespace GarviTra.Rechtsschutz.Enums
+{
+  /// <summary>
+  /// Minimum sum choice. Values 2 to 5 are not in amount order: 50.000 EUR is 3, below the 500.000
+  /// EUR at 4 but above 300.000 EUR at 2.
+  /// </summary>
+  public enum evsm_v
+  {
+    [StringValue("Unbekannt")]
+    Unbekannt = 0,
+    [StringValue("keine")]
+    NUMBER_0 = 1,
+    [StringValue("mind. 300.000 EUR (EU)")]
+    NUMBER_300000 = 2,
+    [StringValue("mind. 50.000 EUR")]
+    NUMBER_50000 = 3,
+    [StringValue("mind. 500.000 EUR")]
+    NUMBER_500000 = 4,
+    [StringValue("mind. 1 Mill. EUR")]
+    NUMBER_1000000 = 5
+}
+}

@@ -1,0 +1,23 @@
+using Finanzplaner.Allgemein;
+
+namespace GarviTra.Tierhalter.Enums
+{
+    /// <summary>
+    /// Value 1 means no cover, and higher values are minimum sums in rising order.
+    /// </summary>
+    public enum evsv_v   //  Versicherungssumme (VSd)
+    {
+        [StringValue("Unbekannt")] 
+        Unbekannt = 0, 
+        [StringValue("keine")]
+        NUMBER_0 = 1, 
+        [StringValue("mind. 50.000 EUR (EU)")]
+        NUMBER_50000 = 2, 
+        [StringValue("mind. 100.000 EUR")]
+        NUMBER_100000 = 3, 
+        [StringValue("mind. 1 Mill EUR")]
+        NUMBER_1000000 = 4,
+    }
+
+
+}

@@ -1,0 +1,49 @@
+using Finanzplaner.Allgemein;
+using System;
+using System.Collections.Generic;
+
+namespace GarviTra.Tierhalter.Enums
+{
+    /// <summary>
+    /// Maps elaufzeit values to display texts by position; enum values must be contiguous from 0
+    /// for the index lookup.
+    /// </summary>
+    public sealed class laufzeitConverter
+    {
+        private static List<string> _liste;
+
+        static laufzeitConverter()
+        {
+            _liste = new List<string>();
+
+            var Liste = (elaufzeit[])Enum.GetValues(typeof(elaufzeit));
+            for (Int32 i = 0; i <= Liste.GetUpperBound(0); i++)
+            {
+                _liste.Add(FastStringEnumHelper.stringValueOf(Liste[i]));
+            }
+        }
+
+        public static List<string> EnumItems
+        {
+            get { return _liste; }
+        }
+
+        /// <summary>
+        /// Leaves out entry 0 for mandatory fields; a new list is created per call.
+        /// </summary>
+        public static List<string> EnumItemsPflicht
+        {
+            get { return _liste.GetRange(1, _liste.Count - 1); }
+        }
+
+        public static String Convert(elaufzeit e)
+        {
+            return (laufzeitConverter._liste[(Int32)e]);
+        }
+
+        public static elaufzeit Convert(String s)
+        {
+            return (elaufzeit)FastStringEnumHelper.StringtoEnum(s, _liste);
+        }
+    }
+}

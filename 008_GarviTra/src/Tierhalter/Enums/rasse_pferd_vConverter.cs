@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using Finanzplaner.Allgemein;
+
+namespace GarviTra.Tierhalter.Enums
+{
+    public sealed class rasse_pferd_vConverter
+    {
+
+    
+  
+        private static List<string> _liste = new List<string>(); //automatisch von Einzelnen befuellt
+        static rasse_pferd_vConverter()
+        {
+            
+            erasse_pferd_v[] werte = (erasse_pferd_v[])System.Enum.GetValues(typeof(erasse_pferd_v));
+            for (int i = 0; i <= werte.GetUpperBound(0); i++)
+            {
+                _liste.Add(FastStringEnumHelper.stringValueOf(werte[i]));
+            }
+        }
+        public static List<string> EnumItems
+        {
+            get
+            {
+                return _liste;
+            }
+        }
+        public static List<string> EnumItemsPflicht
+        {
+            get
+            {
+                // Drops the first entry for mandatory fields; an empty enum would make the count
+                // -1 and throw.
+                return _liste.GetRange(1, _liste.Count - 1);
+            }
+        }
+        public static string Convert(erasse_pferd_v e)
+        {
+       	    // Index equals the enum's integer value, so values must run 0, 1, 2… in declaration
+       	    // order; a gap or explicit number misaligns text.
+       	    return _liste[(int)e];
+        }
+        public static erasse_pferd_v Convert(string s)
+        {
+            return (erasse_pferd_v)FastStringEnumHelper.StringtoEnum(s, _liste);
+        }
+
+    }
+
+}

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using Finanzplaner.Allgemein;
+
+namespace GarviTra.Tierhalter.Enums
+{
+    public sealed class vsmp_vConverter
+    {
+
+    
+  
+        private static List<string> _liste = new List<string>(); //automatisch von Einzelnen befuellt
+        static vsmp_vConverter()
+        {
+            
+            evsmp_v[] werte = (evsmp_v[])System.Enum.GetValues(typeof(evsmp_v));
+            for (int i = 0; i <= werte.GetUpperBound(0); i++)
+            {
+                _liste.Add(FastStringEnumHelper.stringValueOf(werte[i]));
+            }
+        }
+        public static List<string> EnumItems
+        {
+            get
+            {
+                return _liste;
+            }
+        }
+        public static List<string> EnumItemsPflicht
+        {
+            get
+            {
+                // Drops the first entry for mandatory fields; an empty enum would make the count
+                // -1 and throw.
+                return _liste.GetRange(1, _liste.Count - 1);
+            }
+        }
+        public static string Convert(evsmp_v e)
+        {
+       	    // Index equals the enum's integer value, so values must run 0, 1, 2… without gaps.
+       	    return _liste[(int)e];
+        }
+        public static evsmp_v Convert(string s)
+        {
+            return (evsmp_v)FastStringEnumHelper.StringtoEnum(s, _liste);
+        }
+
+    }
+
+}

@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+namespace GarviTra.Unfall.Enums;
+
+using Finanzplaner.APIConverter;
+
+/// <summary>
+/// Same nein / ja (EU) choice as the neighbouring lists, converted to JSON separately.
+/// </summary>
+[JsonConverter(typeof(estral_vConverterJsonConverter))]
+public enum estral_v
+{
+    [Finanzplaner.Allgemein.StringValue("Unbekannt")]
+    Unbekannt,
+    [Finanzplaner.Allgemein.StringValue("nein")]
+    nein,
+    [Finanzplaner.Allgemein.StringValue("ja (EU)")]
+    ja_SPACE__KLAMMERAUF_EU_KLAMMERZU_,
+}
