@@ -1,5 +1,3 @@
-using Finanzplaner.DeepCopy;
-using Finanzplaner.KVPV;
 
 namespace Finanzplaner
 {

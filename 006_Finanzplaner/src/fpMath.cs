@@ -1,4 +1,3 @@
-using Finanzplaner.Ressourcen.Elemente;
 using Finanzplaner.ViewModel;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using System;

@@ -5,6 +5,7 @@ namespace GarviTra
 	using System.Text;
 	using GarviTra.ParserCS;
 	using Context = ParserCS.Symbol;
+	using static Finanzplaner.SharedEnums.enum_FinanzAssistentEnums;
 	using GarviTra.Unfall.Enums;
     using Finanzplaner.SharedEnums.Enums;
     using GarviTra.Wohngebaeude;
@@ -162,7 +163,7 @@ namespace GarviTra
 	/// Only marks properties; reading it and writing the XML happen elsewhere.
 	/// </summary>
 	[AttributeUsage(AttributeTargets.Property)]
-	public sealed class MMXMLParser : Attribute
+	public sealed class MMXMLParserAttribute : Attribute
 	{
 		/// <summary>
 		/// Defaults to true, not null, so a property with no Defaultvalue set still has a non-null
@@ -245,7 +246,7 @@ namespace GarviTra
 			set { _Datentyp = value; }
 		}
 
-		public MMXMLParser(string Pfad, eDatentyp _datentyp)
+		public MMXMLParserAttribute(string Pfad, eDatentyp _datentyp)
 		{
 			_pfad = Pfad;
 			_Datentyp = _datentyp;
@@ -254,7 +255,7 @@ namespace GarviTra
 			_Kommentar = string.Empty;
 		}
 
-		public MMXMLParser(eDatentyp _datentyp)
+		public MMXMLParserAttribute(eDatentyp _datentyp)
 		{
 			_pfad = string.Empty;
 			_Datentyp = _datentyp;
@@ -263,7 +264,7 @@ namespace GarviTra
 			_Kommentar = string.Empty;
 		}
 
-		public MMXMLParser(string kommentar)
+		public MMXMLParserAttribute(string kommentar)
 		{
 			_pfad = string.Empty;
 			_Datentyp = eDatentyp.unbekannt;
@@ -276,7 +277,7 @@ namespace GarviTra
 		/// All optional arguments: [MMXMLParser(0, 1, "")] is the same as a bare [MMXMLParser],
 		/// meaning optional and at most once. Pfad stays empty and Datentyp is unbekannt.
 		/// </summary>
-		public MMXMLParser(int _minOccurs = 0, int _maxOccurs = 1, string kommentar = "")
+		public MMXMLParserAttribute(int _minOccurs = 0, int _maxOccurs = 1, string kommentar = "")
 		{
 			_pfad = string.Empty;
 			_Datentyp = eDatentyp.unbekannt;

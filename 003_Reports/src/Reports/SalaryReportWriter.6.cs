@@ -4,7 +4,7 @@ using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.PdfSharp;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.Rechner;
-using Finanzplaner.Settings;
+using Settings;
 using PdfSharp;
 using PdfSharp.Drawing;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Shapes;
-using src.Windows.Global;
 
 namespace Steuerelemente;
 

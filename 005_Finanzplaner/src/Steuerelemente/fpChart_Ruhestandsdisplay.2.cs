@@ -11,7 +11,7 @@ using Steuerelemente.Graphics;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Imaging;
 using Steuerelemente.Arrows;
-using Finanzplaner.WPF.ViewModel;
+using Finanzplaner.ViewModel;
 
 namespace Steuerelemente
 {

@@ -9,37 +9,18 @@ using Finanzplaner.WPF.Rechner;
 using Evtatia;
 
 using Finanzplaner.PDFGenerator;
-using Finanzplaner.Export;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Rechner;
-using Finanzplaner.Tally;
-using Finanzplaner.FiUser;
-using Finanzplaner.Rechner.PreiseBeitraege;
-using Finanzplaner.Versicherungen;
-using Finanzplaner.Stammdaten;
-using Finanzplaner.Bilanz;
 using Finanzplaner.InvestitionsRechner;
-using Finanzplaner.FaseLoggin;
-using Finanzplaner.eEvents;
-using Finanzplaner.DatenImExport;
-using Finanzplaner.DiagrammBuilding2;
 using System.Windows.Media.Effects;
 using Microsoft.Win32;
 using System.Windows.Shell;
 using System.Windows.Media.Animation;
-using Finanzplaner.Rechner.ContractorOMatic;
 using Steuerelemente.Graphics;
-using Finanzplaner.MandantenDB;
 using System.IO.Compression;
-using Finanzplaner.DatenexportZSR;
-using Finanzplaner.WPF.Module.PDFExport;
-using Finanzplaner.Berater;
-using Finanzplaner.FipoDebug;
 #if VEx
 using Finanzplaner.EndKundenAnsicht;
 #endif
-using Finanzplaner.DatenexportOlSys;
-using FiPo.Kern.Datenexport.SE4Lite;
 
 #if EADBS2
 using FiPo.AdapterDBSoft;

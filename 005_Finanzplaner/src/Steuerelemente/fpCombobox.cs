@@ -11,7 +11,7 @@ using Finanzplaner.Common.Types;
 using Finanzplaner.WPF;
 using Finanzplaner.WPF.Common.Controls;
 using Finanzplaner.WPF.Common.Enumerations;
-using Finanzplaner.WPF.ViewModel;
+using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.ViewModel.Common;
 
 namespace Steuerelemente

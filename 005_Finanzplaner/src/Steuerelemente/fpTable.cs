@@ -1,5 +1,4 @@
 using FinanzplanerWPF.Common.Hilfsklassen;
-using FinanzplanerWPF.Common.OptionenClasses;
 using Steuerelemente.Graphics;
 using System;
 using System.Collections.Generic;

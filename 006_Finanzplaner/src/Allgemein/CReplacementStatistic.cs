@@ -1,5 +1,3 @@
-using Finanzplaner.Common.Exceptions;
-using Finanzplaner.Sonstige;
 using iTextSharp.text.pdf;
 using PdfReader = iTextSharp.text.pdf.PdfReader;
 using PdfStamper = iTextSharp.text.pdf.PdfStamper;

@@ -1,5 +1,4 @@
 using System;
-using Finanzplaner.Allgemein.Enums;
 
 namespace Finanzplaner.Allgemein
 {
@@ -8,7 +7,7 @@ namespace Finanzplaner.Allgemein
     /// and comment, while the flags stay at their field defaults unless set by named arguments.
     /// </summary>
     [AttributeUsage(AttributeTargets.Property)]
-    public sealed class XMLParser : Attribute
+    public sealed class XMLParserAttribute : Attribute
     {
         private bool _UseAES;
 
@@ -106,7 +105,27 @@ namespace Finanzplaner.Allgemein
             set => _Datentyp = value;
         }
 
-        public XMLParser(string Pfad, eDatentyp _datentyp)
+        /// <summary>
+        /// Relevance of a value, written as Bedeutung: XMLParserAttribute.Bedeutsamkeit.relevant.
+        /// </summary>
+        public enum Bedeutsamkeit
+        {
+            relevant,
+        }
+
+        public XMLParser.NodeType NodeType { get; set; }
+
+        public XMLTypeCasting TypeCast { get; set; }
+
+        public Bedeutsamkeit Bedeutung { get; set; }
+
+        public EingabeKlasse Eingabeklasse { get; set; }
+
+        public eXMLVarType VarType { get; set; }
+
+        public ServType Uebertragung { get; set; }
+
+        public XMLParserAttribute(string Pfad, eDatentyp _datentyp)
         {
             _pfad = Pfad;
             _Datentyp = _datentyp;
@@ -115,7 +134,7 @@ namespace Finanzplaner.Allgemein
             _Kommentar = string.Empty;
         }
 
-        public XMLParser(eDatentyp _datentyp)
+        public XMLParserAttribute(eDatentyp _datentyp)
         {
             _pfad = string.Empty;
             _Datentyp = _datentyp;
@@ -129,7 +148,7 @@ namespace Finanzplaner.Allgemein
         /// single-argument match wins overload resolution; the path stays empty and the type
         /// unbekannt.
         /// </summary>
-        public XMLParser(string kommentar)
+        public XMLParserAttribute(string kommentar)
         {
             _pfad = string.Empty;
             _Datentyp = eDatentyp.unbekannt;
@@ -139,15 +158,56 @@ namespace Finanzplaner.Allgemein
         }
 
         /// <summary>
-        /// Called with no arguments this gives MinOccurs 0, MaxOccurs 1 and an empty comment.
+        /// Called with no arguments this gives MinOccurs 0, MaxOccurs 1 and an empty comment. The
+        /// named forms nodeType:, typeCast:, Bedeutung: and Description: (the comment) bind here too.
         /// </summary>
-        public XMLParser(int _minOccurs = 0, int _maxOccurs = 1, string kommentar = "")
+        public XMLParserAttribute(int _minOccurs = 0, int _maxOccurs = 1, string kommentar = "",
+            XMLParser.NodeType nodeType = XMLParser.NodeType.Element, XMLTypeCasting typeCast = XMLTypeCasting.Plain,
+            Bedeutsamkeit Bedeutung = Bedeutsamkeit.relevant, string Description = "")
         {
             _pfad = string.Empty;
             _Datentyp = eDatentyp.unbekannt;
             _MinOccurs = _minOccurs;
             _MaxOccurs = _maxOccurs;
-            _Kommentar = kommentar;
+            _Kommentar = string.IsNullOrEmpty(Description) ? kommentar : Description;
+            NodeType = nodeType;
+            TypeCast = typeCast;
+            this.Bedeutung = Bedeutung;
+        }
+
+        /// <summary>
+        /// Form (EingabeKlasse, maxOccurs).
+        /// </summary>
+        public XMLParserAttribute(EingabeKlasse eingabeKlasse, int _maxOccurs)
+            : this(0, _maxOccurs, "")
+        {
+            Eingabeklasse = eingabeKlasse;
+        }
+
+        /// <summary>
+        /// Form (eXMLVarType, maxOccurs).
+        /// </summary>
+        public XMLParserAttribute(eXMLVarType varType, int _maxOccurs)
+            : this(0, _maxOccurs, "")
+        {
+            VarType = varType;
+        }
+
+        /// <summary>
+        /// Form (minOccurs, transfer directions, comment); the value occurs at most once.
+        /// </summary>
+        public XMLParserAttribute(int _minOccurs, ServType uebertragung, string kommentar)
+            : this(_minOccurs, 1, kommentar)
+        {
+            Uebertragung = uebertragung;
+        }
+
+        /// <summary>
+        /// Form (minOccurs, XMLVariables.Count, comment); the count is MaxOccurs.
+        /// </summary>
+        public XMLParserAttribute(int _minOccurs, XMLVariables.Count anzahl, string kommentar)
+            : this(_minOccurs, (int)anzahl, kommentar)
+        {
         }
     }
 }

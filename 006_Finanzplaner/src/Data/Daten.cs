@@ -4,14 +4,13 @@ using Finanzplaner.Finanzierungsrechner;
 using Finanzplaner.HistorischeCharts;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
-using Finanzplaner.Rechner.ADVVertrag;
+using static Finanzplaner.Rechner.ADVVertrag;
 using Finanzplaner.Rechner.Renditerechner;
 using Finanzplaner.Rechner.TabellenRechner;
 using Finanzplaner.Rechner.Unzugeordnet.Nachhaltigkeitspraeferenzen;
 using Finanzplaner.VSA;
 using Finanzplaner.ViewModel;
 using Finanzplaner.ABVVertragsoptimierung;
-using Options = Finanzplaner.Kundenverwaltung.Options;
 
 namespace Finanzplaner.Data
 {

@@ -142,7 +142,7 @@ namespace Finanzplaner.Daten3P
         /// </summary>
         /// <param name="darlehen">Das Darlehens-Objekt des Geschäftfalls.</param>
         /// <returns>True, bei Identität. Andernfalls bzw. im Fehlerfalle falsch.</returns>
-        public bool IsUpdate(Finanzierungsrechner darlehen)
+        public bool IsUpdate(Finanzierungsrechner.Finanzierungsrechner darlehen)
         {
             // Null returns false instead of throwing.
             if (darlehen == null)

@@ -1,5 +1,3 @@
-using Finanzplaner.SharedEnums.Compliance;
-using Finanzplaner.SharedEnums.Personen3P;
 using Newtonsoft.Json;
 using System;
 

@@ -1,5 +1,4 @@
 using System;
-using Finanzplaner.Hilfe;
 using Finanzplaner.Ressourcen;
 using Finanzplaner.SharedEnums;
 

@@ -1,4 +1,3 @@
-using Finanzplaner.CustomAttributes;
 
 namespace Finanzplaner.Daten3P
 {

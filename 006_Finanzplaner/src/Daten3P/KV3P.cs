@@ -1,17 +1,11 @@
-using Finanzplaner.Zubehoer.Windows;
 using System;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Serialization;
 using System.Windows.Media;
 using Finanzplaner.Daten3P.Enums;
-using Finanzplaner.Tabellen;
-using Finanzplaner.Tabellen.BA;
-using Finanzplaner.Zubehoer;
 using Finanzplaner.Ressourcen;
 using Brush = System.Windows.Media.Brush;
 using FontFamily = System.Windows.Media.FontFamily;
-using FontStyle = System.Windows.Media.FontStyle;
-using FontWeight = System.Windows.Media.FontWeight;
 
 namespace Finanzplaner.Daten3P
 {

@@ -2,7 +2,6 @@ namespace Finanzplaner.Daten3P
 {
     using System;
     using System.Runtime.CompilerServices;
-    using Finanzplaner.SharedEnums.Enumerations;
 
     /// <summary>
     /// Monatliche Leistungen bei Pflegegrad 1-5

@@ -1,6 +1,7 @@
 using System;
 using Finanzplaner.Daten3P.Attributes;
 using Finanzplaner.Ressourcen;
+using Kern = Finanzplaner;
 
 namespace Finanzplaner.Daten3P
 {

@@ -1,5 +1,4 @@
 using System;
-using Finanzplaner.WPF.Dienste3P;
 
 namespace Finanzplaner.Daten3P
 {

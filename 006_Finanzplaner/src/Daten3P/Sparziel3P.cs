@@ -1,5 +1,4 @@
 using Finanzplaner.Daten3P.Enums;
-using Finanzplaner.Tabellen;
 using System;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Serialization;

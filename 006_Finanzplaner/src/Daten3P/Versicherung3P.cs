@@ -1,12 +1,6 @@
-using Finanzplaner.Compiler;
 using Finanzplaner.Daten3P.Comparer;
 using Finanzplaner.Daten3P.Enums;
-using Finanzplaner.Daten3P.Samples;
-using Finanzplaner.Daten3P.Service;
-using Finanzplaner.Funktionserweiterungen;
 using Finanzplaner.SharedEnums;
-using Finanzplaner.UnterstuetzendeFunktionen;
-using Ressourcen = Finanzplaner.Ressourcen.Properties.Resources;
 
 using System;
 namespace Finanzplaner.Daten3P

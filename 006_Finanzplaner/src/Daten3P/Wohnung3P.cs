@@ -1,9 +1,5 @@
-using Finanzplaner.Compiler;
 using Finanzplaner.Daten3P;
 using Finanzplaner.Daten3P.Comparer;
-using Finanzplaner.UnterstuetzendeFunktionen;
-using Finanzplaner.Funktionserweiterungen;
-using Ressourcen = Finanzplaner.Ressourcen.Properties.Resources;
 
 using System;
 namespace Finanzplaner.Daten3P

@@ -1,7 +1,4 @@
-using Finanzplaner.Compiler;
 using Finanzplaner.Daten3P.Comparer;
-using Finanzplaner.Funktionserweiterungen;
-using Ressourcen = Finanzplaner.Ressourcen.Properties.Resources;
 
 using System;
 

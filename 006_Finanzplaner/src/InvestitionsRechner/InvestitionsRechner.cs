@@ -19,6 +19,15 @@ namespace Finanzplaner.InvestitionsRechner
     public sealed partial class InvestitionsRechner
     {
         /// <summary>
+        /// The case being calculated. The pieces call it m_fall, fall and Fall.
+        /// </summary>
+        private Kundenverwaltung.Fall m_fall;
+
+        public Kundenverwaltung.Fall Fall => m_fall;
+
+        private Kundenverwaltung.Fall fall => m_fall;
+
+        /// <summary>
         /// Optimiert die vorhandenen Vorschläge für die bestmögliche Rente oder Kapital auf 0 am Ende der Berechnung.
         /// </summary>
         /// <param name="useExistingVorschlaege">true = Es werden bereits definierte Vorschläge, ohne Änderung, mit in die Berechnungen einbezogen.</param>

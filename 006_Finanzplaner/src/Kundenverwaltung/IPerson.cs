@@ -3,7 +3,6 @@ using Finanzplaner.Benutzerverwaltung;
 using Finanzplaner.Common;
 using Newtonsoft.Json;
 using Finanzplaner.Common.Crypto;
-using Finanzplaner.Common.Exceptions;
 using Finanzplaner.Mail;
 using Finanzplaner.Schnittstellen.ProvisionsABCde.Produktschluessel;
 using Finanzplaner.Daten3P.VI;

@@ -1,4 +1,3 @@
-using Finanzplaner.WPF.Kern.Administration;
 
 namespace Finanzplaner.Kundenverwaltung
 {

@@ -1,6 +1,4 @@
 using System.Net.Mail;
-using Finanzplaner.Common.Exceptions;
-using Finanzplaner.Mail.Edulicense;
 using Finanzplaner.Common;
 
 namespace Finanzplaner.Mail

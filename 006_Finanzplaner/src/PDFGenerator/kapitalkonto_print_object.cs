@@ -1,4 +1,3 @@
-using Finanzplaner.Rechner.Kapitalkonto;
 using System.Collections.Generic;
 
 namespace Finanzplaner.PDFGenerator

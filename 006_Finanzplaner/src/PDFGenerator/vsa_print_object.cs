@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Finanzplaner.Rechner.VSA;
+using Finanzplaner.VSA;
 
 namespace Finanzplaner.PDFGenerator
 {

@@ -8,7 +8,7 @@ namespace Finanzplaner.Parser
         /// Type and name are stored unchecked; is_list defaults to false unless the caller passes
         /// true.
         /// </summary>
-        public entry(string type_, string name_, XMLParser attributes_ = null,bool is_list_=false)
+        public entry(string type_, string name_, XMLParserAttribute attributes_ = null,bool is_list_=false)
         {
             type = type_;
 
@@ -22,7 +22,7 @@ namespace Finanzplaner.Parser
             // right after construction.
             if(attributes == null)
             {
-                attributes = new XMLParser(0, 1, "");
+                attributes = new XMLParserAttribute(0, 1, "");
             }
         }
         public string type;
@@ -31,6 +31,6 @@ namespace Finanzplaner.Parser
 
         public bool is_list;
 
-        public XMLParser attributes;
+        public XMLParserAttribute attributes;
     }
 }

@@ -31,6 +31,8 @@ namespace Finanzplaner.Rechner
         None,
         InvalidOperation,
         NotImplemented,
+        /// <summary>The caller's name for a refused addition (AddPerson returns InvalidOperation).</summary>
+        Exists = InvalidOperation,
     }
 
     /// <summary>
@@ -42,5 +44,7 @@ namespace Finanzplaner.Rechner
         ZentralePerson,
         Erblasser,
         NotFound,
+        /// <summary>The caller's name for the refused removal of the decedent.</summary>
+        ErblasserBlockiert = Erblasser,
     }
 }

@@ -1,5 +1,4 @@
 using Finanzplaner.Common;
-using Finanzplaner.Common.Exceptions;
 using Finanzplaner.Kundenverwaltung;
 
 

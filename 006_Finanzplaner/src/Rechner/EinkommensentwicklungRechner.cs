@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using Finanzplaner.InvestitionsRechner;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Allgemein.ExtensionMethods;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Allgemein.Charts;
 

@@ -10,27 +10,6 @@ using Finanzplaner.ViewModel;
 
 namespace Finanzplaner.Rechner
 {
-	/// <summary>
-	/// Result of RemovePerson. ZentralePerson and Erblasser are refusals for ID 1 and for the
-	/// current decedent; NotFound is returned for a null argument.
-	/// </summary>
-	public enum eRemovePersonError
-	{
-		ZentralePerson,
-		Erblasser,
-		None,
-		NotFound
-
-	}
-	/// <summary>
-	/// Result of AddPerson. InvalidOperation means the requested relative was refused before
-	/// anything was added.
-	/// </summary>
-	public enum eErbfolgeAddPersonError
-	{
-		InvalidOperation,
-		None
-	}
 
 	/// <summary>
 	/// Holds the tree as a person list plus a list of directed relations. ID 1 is the central

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Finanzplaner.ViewModel;
-using Finanzplaner.Allgemein.ExtensionMethods;
 using Finanzplaner.Allgemein.Charts;
 
 namespace Finanzplaner.Rechner

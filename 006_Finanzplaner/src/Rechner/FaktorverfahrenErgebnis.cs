@@ -1,4 +1,3 @@
-using Finanzplaner.Print;
 
 namespace Finanzplaner.Rechner
 {

@@ -1,14 +1,8 @@
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Allgemein;
-using Finanzplaner.Common.Exceptions;
-using Finanzplaner.Common.Templating;
 using Finanzplaner.Common;
-using Finanzplaner.Common.Crypto;
-using Finanzplaner.Sonstige;
 using Finanzplaner.VSA;
-using Finanzplaner.UI.GUI.Dokumente;
 using Newtonsoft.Json;
-using Finanzplaner.Common.Snapshot;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Finanzplaner.Rechner

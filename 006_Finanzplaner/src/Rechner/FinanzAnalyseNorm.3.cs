@@ -188,9 +188,9 @@ namespace Finanzplaner.Rechner
                     // existing cover.
                     foreach (SonstigeVersicherung entry in gar.SonstigeVersicherungen.Liste)
                     {
-                        if (entry.Aktion == SharedEnums.eVersicherungAktion.empfehlung)
+                        if (entry.Aktion == Finanzplaner.eVersicherungAktion.empfehlung)
                             if (entry.Aktiv)
-                                if (entry.Versicherungssparte == SharedEnums.eVersicherungssparte.PrivatHaftpflicht)
+                                if (entry.Versicherungssparte == Finanzplaner.eVersicherungssparte.PrivatHaftpflicht)
                                 {
                                     List<SidebarItemFehler> fehlerliste = entry.CheckSonstigerversicherungFehler();
                                     for (int i = 0; i < fehlerliste.Count; i++)
@@ -228,9 +228,9 @@ namespace Finanzplaner.Rechner
                                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Rechtsschutzversicherung", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Rechtsschutzversicherung erfasst worden." });
                     foreach (SonstigeVersicherung entry in gar.SonstigeVersicherungen.Liste)
                     {
-                        if (entry.Aktion == SharedEnums.eVersicherungAktion.empfehlung)
+                        if (entry.Aktion == Finanzplaner.eVersicherungAktion.empfehlung)
                             if (entry.Aktiv)
-                                if (entry.Versicherungssparte == SharedEnums.eVersicherungssparte.Rechtsschutzversicherung)
+                                if (entry.Versicherungssparte == Finanzplaner.eVersicherungssparte.Rechtsschutzversicherung)
                                 {
                                     List<SidebarItemFehler> fehlerliste = entry.CheckSonstigerversicherungFehler();
                                     for (int i = 0; i < fehlerliste.Count; i++)
@@ -493,7 +493,7 @@ namespace Finanzplaner.Rechner
                 // line that is neither is not checked here.
                 foreach (SonstigeVersicherung entry in gar.SonstigeVersicherungen.Liste)
                 {
-                    if (entry.Aktion == SharedEnums.eVersicherungAktion.empfehlung)
+                    if (entry.Aktion == Finanzplaner.eVersicherungAktion.empfehlung)
                         if (entry.Aktiv)
                         {
                             if (entry.Versicherungssparte.isPersonenversicherung())

@@ -8,7 +8,7 @@ namespace Finanzplaner.Rechner
     /// <summary>
     /// Klasse repräsentiert ein (untere/obere Grenze/Normwert) eines Finanzealysewertes
     /// </summary>
-    public sealed class FinanzAnalyseNorm
+    public sealed partial class FinanzAnalyseNorm
     {
         #region Private Hilfsklassen
 

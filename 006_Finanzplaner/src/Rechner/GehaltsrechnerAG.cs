@@ -1,6 +1,5 @@
 using Finanzplaner.Allgemein;
 using Finanzplaner.Allgemein.Charts;
-using Finanzplaner.Input;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.ViewModel;
 using System;

@@ -1,14 +1,6 @@
-using Drawing.Utils;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Allgemein.Charts;
-using Finanzplaner.Allgemein.Export;
-using Finanzplaner.Globals;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Kundenverwaltung.DBKernel.Abstract;
-using Finanzplaner.Kundenverwaltung.DBKernel.Concrete;
-using Finanzplaner.Kundenverwaltung.DBKernel.DBCollections.Concrete;
-using Finanzplaner.Kundenverwaltung.DBKernel.EntityModel.Concrete;
-using Finanzplaner.Kundenverwaltung.DBKernel.Interface;
 using Finanzplaner.Ressourcen;
 using Finanzplaner.SharedEnums;
 using System;

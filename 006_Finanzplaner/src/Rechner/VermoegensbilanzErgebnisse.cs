@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Web;
 using System.Windows;
-using Finanzplaner.Constants;
+using static Finanzplaner.Constants;
 using Finanzplaner.Kundenverwaltung;
 
 namespace Finanzplaner.Rechner

@@ -1,7 +1,6 @@
 using System;
 using Finanzplaner.ViewModel;
 using Finanzplaner.Rechner;
-using Finanzplaner.XMLParser;
 using Finanzplaner.Finanzierungsrechner;
 using Finanzplaner.Allgemein;
 

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Finanzplaner.ViewModel;
-using Finanzplaner.XMLParser;
 using Finanzplaner.Allgemein;
 
 namespace Finanzplaner.Rechner

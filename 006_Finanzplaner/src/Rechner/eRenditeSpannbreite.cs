@@ -1,12 +1,7 @@
 using Finanzplaner.Allgemein;
 using Finanzplaner.Common;
-using Finanzplaner.Common.Exceptions;
-using Finanzplaner.Common.Templating;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Reports;
-using Finanzplaner.Sonstige;
 using Finanzplaner.VSA;
-using Finanzplaner.VSA.Reports;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

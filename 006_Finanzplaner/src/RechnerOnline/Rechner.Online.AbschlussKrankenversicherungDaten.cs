@@ -32,28 +32,28 @@ namespace Finanzplaner.RechnerOnline
 				 Leistungen = new System.Collections.Generic.List<string>() { "Zahnersatz (z.B. Implantate, Kronen, Brücken)", "Prophylaxe (z.B. Zahnreinigung)", "Zahnbehandlung (z.B. Füllungen, Wurzelbehandlung)", "Kieferorthopädie (z.B. Zahnspangen)" },
 				 KostenVon = 8.00,
 				 KostenBis = 55.00,
-				 Zahlweise = Finanzplaner.SharedEnums.eZahlungsweise.Monat
+				 Zahlweise = Finanzplaner.eZahlungsweise.Monat
 			   },
 			   new AbschlussKrankenversicherungZusatzversicherung {
 				 Titel = "Auslandskrankenversicherung",
 				 Leistungen = new System.Collections.Generic.List<string>() { "Zahnbehandlung im Ausland", "Übernahme von Bergungskosten", "Krankenrücktransport zum Wohnort" },
 				 KostenVon = 8.00,
 				 KostenBis = 154.00,
-				 Zahlweise = Finanzplaner.SharedEnums.eZahlungsweise.Jahr
+				 Zahlweise = Finanzplaner.eZahlungsweise.Jahr
 			   },
 			   new AbschlussKrankenversicherungZusatzversicherung {
 				 Titel = "Heilpraktiker Zusatzversicherung",
 				 Leistungen = new System.Collections.Generic.List<string>() { "Naturheilkunde durch Heilpraktiker", "Naturheilkunde durch Ärzte", "Osteopathie", "Traditionelle Chinesische Medizin" },
 				 KostenVon = 8.00,
 				 KostenBis = 57.00,
-				 Zahlweise = Finanzplaner.SharedEnums.eZahlungsweise.Monat
+				 Zahlweise = Finanzplaner.eZahlungsweise.Monat
 			   },
 			   new AbschlussKrankenversicherungZusatzversicherung {
 				 Titel = "Sehhilfen / Brillen Zusatzversicherung",
 				 Leistungen = new System.Collections.Generic.List<string>() { "Brillen und Kontaktlinsen", "Sonnenbrillen mit Sehstärke", "Ohne Arztrezept", "Augenlaser-Operationen" },
 				 KostenVon = 4.00,
 				 KostenBis = 57.00,
-				 Zahlweise = Finanzplaner.SharedEnums.eZahlungsweise.Monat
+				 Zahlweise = Finanzplaner.eZahlungsweise.Monat
 			   },
 			};
 

@@ -1,9 +1,6 @@
 using System.Xml.Serialization;
 using Finanzplaner.Allgemein;
-using Finanzplaner.Steuer;
-using Finanzplaner.Versicherungen;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Basiswerte;
 using Finanzplaner.RechnerOnline;
 
 namespace Finanzplaner.RechnerOnline

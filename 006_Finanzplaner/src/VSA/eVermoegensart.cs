@@ -1,4 +1,3 @@
-using Finanzplaner.Common.DatenExport;
 using Finanzplaner.VSA;
 using Finanzplaner.Common;
 using Finanzplaner.Allgemein;

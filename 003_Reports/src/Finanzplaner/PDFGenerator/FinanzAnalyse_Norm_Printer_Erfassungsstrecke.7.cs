@@ -5,8 +5,6 @@ using DrawingWrapper;
 using Finanzplaner.Daten3P.VI;
 using Finanzplaner.Daten3P.VI.Enums;
 using Finanzplaner.Daten3P.VI.Konverter;
-using Finanzplaner.Daten.Enums;
-using Finanzplaner.Daten.Extensions;
 using Finanzplaner.Data;
 using Finanzplaner.Data.Enums;
 using Finanzplaner.Eigenes.GDV;

@@ -37,7 +37,7 @@ namespace Finanzplaner.PDFGenerator
         private FinanzAnalyseNorm finanzAnalyseCalculator;
         private RuhestandsplanungLight retirementPlan;
         private Vermoegensbilanz assetBalanceCalculator;
-        private VermoegensbilanzErgebnisse Results;
+        private RechnerOnline.VermoegensbilanzErgebnisse Results;
         private FinanzAnalyseNorm_ErgebnisseKurz shortAnalysisResults;
         private Fall3P_VI Case3P;
         private double currentY;

@@ -7,7 +7,6 @@ namespace Finanzplaner.PDFGenerator
 {
     public sealed partial class RuhestandsdisplayPrinter
     {
-        private int CurrentPage { get; }
 
         /// <summary>
         /// Builds the table and returns its height. With draw false nothing is drawn and no outline

@@ -15,9 +15,6 @@ using Finanzplaner.Ressourcen;
 namespace Finanzplaner.PDFGenerator {
 	public sealed partial class RuhestandsdisplayPrinter
 	{
-        int CurrentPage {
-            get;
-        }
 
         /// <summary>
         /// Builds the capital-account line chart; the point for the selected year is highlighted,

@@ -19,7 +19,6 @@ namespace Finanzplaner.PDFGenerator
 {
     public sealed partial class RuhestandsdisplayPrinter
     {
-        private int CurrentPage { get; }
 
         private void RenderResultTable(DurchfuehrungswegErgebnis dew, TableNeu_NEU table, string headline, List<double> widths)
         {

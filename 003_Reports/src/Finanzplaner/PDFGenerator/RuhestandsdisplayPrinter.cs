@@ -40,6 +40,19 @@ namespace Finanzplaner.PDFGenerator
 
         private double _top = 4.8;
 
+        // The other pieces name these fields differently.
+        private Data.Einstellungen settings => _einstellungen;
+        private FromInterop.Pdf.Common.cPDFWrapper_NEU_Derived pdfWrapper => _pdf_wrapper;
+        private double currentY { get => _y; set => _y = value; }
+        private Kundenverwaltung.Fall currentCase => _fall;
+        private Kundenverwaltung.Erwachsener customer => _kunde;
+        private InvestitionsRechner.InvestitionsRechner investmentCalculator => _investitionsRechner;
+        private InvestitionsRechner.InvestitionsRechnerErgebnis customerResult => _ergebnis;
+        private InvestitionsRechner.InvestitionsRechnerErgebnis partnerResult => _ergebnisPartner;
+        private bool hasPartner => _printForPartner;
+        private List<ProductComparison> customerItems => _zuBeziehendeEinrichtungen;
+        private List<ProductComparison> partnerItems => _zuBeziehendeEinrichtungenPartner;
+
         #endregion
 
         public RuhestandsdisplayPrinter(Data.Daten daten, Data.Einstellungen einstellungen)

@@ -3,7 +3,6 @@ using System.Windows.Threading;
 using System.Windows.Controls;
 using Finanzplaner;
 
-using Finanzplaner.Update;
 using Microsoft.Win32;
 
 namespace Finanzplaner.Allgemein;

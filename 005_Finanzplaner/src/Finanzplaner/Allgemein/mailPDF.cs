@@ -11,7 +11,6 @@ using System.Net.Mail;
 
 using PDFGenerator;
 
-using Finanzplaner.Update;
 using Finanzplaner.Allgemein.Update;
 using DocumentFormat.OpenXml.Presentation;
 using System.Xml.Serialization;

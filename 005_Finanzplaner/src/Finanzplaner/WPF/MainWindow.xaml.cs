@@ -1237,8 +1237,8 @@ namespace Finanzplaner.WPF
         {
             // Holds the virtual screen width even though the variable is called screenHeight. It
             // is used as the right edge below.
-            double screenHeight = SystemInformation.VirtualScreen.Width;
-            double screenLeft = SystemInformation.VirtualScreen.Left;
+            double screenHeight = System.Windows.Forms.SystemInformation.VirtualScreen.Width;
+            double screenLeft = System.Windows.Forms.SystemInformation.VirtualScreen.Left;
             double mainScreenLeft = Screen.FromPoint(System.Windows.Forms.Cursor.Position).WorkingArea.Left;
 
             double top = XmlDataWPF.Instance.Einstellungen.Optionen.WindowTop;
@@ -1250,8 +1250,8 @@ namespace Finanzplaner.WPF
 
             if (height < 400)
                 height = 400;
-            else if (height > SystemInformation.VirtualScreen.Height)
-                height = SystemInformation.VirtualScreen.Height;
+            else if (height > System.Windows.Forms.SystemInformation.VirtualScreen.Height)
+                height = System.Windows.Forms.SystemInformation.VirtualScreen.Height;
 
             if (width < 600)
                 width = 600;
@@ -1272,7 +1272,7 @@ namespace Finanzplaner.WPF
 
             // A top below the virtual screen goes back to 0, and a negative top is clamped to 0
             // below.
-            if (top > SystemInformation.VirtualScreen.Height)
+            if (top > System.Windows.Forms.SystemInformation.VirtualScreen.Height)
                 top = 0;
             
             Top = top < 0 ? 0 : top;
@@ -1646,8 +1646,8 @@ namespace Finanzplaner.WPF
         /// </summary>
         private void CheckResolution()
         {
-            double width = SystemInformation.VirtualScreen.Width;
-            double heigth = SystemInformation.VirtualScreen.Height;
+            double width = System.Windows.Forms.SystemInformation.VirtualScreen.Width;
+            double heigth = System.Windows.Forms.SystemInformation.VirtualScreen.Height;
 
 
             if (width <= this.Width)

@@ -1,5 +1,4 @@
 using Finanzplaner.WPF;
-using FinanzplanerWPF.Common.Steuerelemente;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;

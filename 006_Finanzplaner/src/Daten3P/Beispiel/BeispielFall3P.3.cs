@@ -7,7 +7,7 @@ namespace Finanzplaner.Daten3P.Beispiel
     /// <summary>
     /// Erstellt einen vollständig ausgefüllten Beispielfall.
     /// </summary>
-    public sealed class BeispielFall3P
+    public sealed partial class BeispielFall3P
     {
         /// <summary>
         /// Builds a new, fully populated case on every call, with no shared state. The case holds

@@ -1,4 +1,5 @@
 using System;
+using Kern = Finanzplaner;
 
 namespace Finanzplaner.Daten3P.Enums
 {

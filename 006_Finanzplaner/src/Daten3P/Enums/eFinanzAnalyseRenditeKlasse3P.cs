@@ -1,4 +1,3 @@
-using Finanzplaner.Data.Vertragsdaten.Lebensversicherung;
 using Newtonsoft.Json;
 using Finanzplaner.Ressourcen;
 using Finanzplaner.Allgemein;

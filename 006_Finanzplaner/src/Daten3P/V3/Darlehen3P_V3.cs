@@ -16,11 +16,11 @@ namespace Finanzplaner.Daten3P.V3
     /// </summary>
     public sealed class Darlehen3P_V3 : ListElement3P_V3, IConvertibleToKern<
                                                    Finanzierungsrechner.Finanzierungsrechner,
-                                                   (Fall_3PHelper, Fall)>,
+                                                   (Fall_3PHelper helper, Fall fall)>,
 		                           IConvertibleFromKern<
                                                    Finanzierungsrechner.Finanzierungsrechner,
                                                    Darlehen3P_V3,
-                                                   (Fall_3PHelper, Fall)>
+                                                   (Fall_3PHelper helper, Fall fall)>
     {
         [Fall3PPropAttribute(Kommentar = "Ist internes Feld (erscheint nicht im GUI).",
                              DatenTyp = "String",

@@ -1,4 +1,3 @@
-using Finanzplaner.Kern;
 using System;
 
 namespace Finanzplaner.Daten3P.V3

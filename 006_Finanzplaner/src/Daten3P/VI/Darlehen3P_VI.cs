@@ -14,7 +14,7 @@ namespace Finanzplaner.Daten3P.VI
     /// calculator. The helper and the Fall are passed together as one tuple, so both directions
     /// share the same context.
     /// </summary>
-    public sealed class Darlehen3P_VI : ListElement3P_VI, IConvertibleToKern<Finanzierungsrechner, (Fall_3PHelper helper, Fall fall)>, IConvertibleFromKern<Finanzierungsrechner, Darlehen3P_VI, (Fall_3PHelper helper, Fall fall)>
+    public sealed class Darlehen3P_VI : ListElement3P_VI, IConvertibleToKern<Finanzierungsrechner.Finanzierungsrechner, (Fall_3PHelper helper, Fall fall)>, IConvertibleFromKern<Finanzierungsrechner.Finanzierungsrechner, Darlehen3P_VI, (Fall_3PHelper helper, Fall fall)>
     {
         private string externalId;
 
@@ -160,7 +160,7 @@ namespace Finanzplaner.Daten3P.VI
         /// </summary>
         /// <param name="darlehen">Darlehen im Finanzierungsrechner.</param>
         /// <returns>wahr, wenn Update.</returns>
-        public bool IsUpdate(Finanzierungsrechner darlehen)
+        public bool IsUpdate(Finanzierungsrechner.Finanzierungsrechner darlehen)
         {
             // A missing calculator loan can never be the target of an update.
             if (darlehen is null)
@@ -220,7 +220,7 @@ namespace Finanzplaner.Daten3P.VI
         /// <param name="darlehen"> der auszufüllende Finanzierungsrechner.</param>
         /// <param name="helper"> Hilfsobjekt für die Übertragung.</param>
         /// <param name="fall"> Kontext für die Zuordnung der Immobilie.</param>
-        public void ConvertToKern(Finanzierungsrechner darlehen, Fall_3PHelper helper, Fall fall)
+        public void ConvertToKern(Finanzierungsrechner.Finanzierungsrechner darlehen, Fall_3PHelper helper, Fall fall)
         {
             // Bundles helper and fall into the tuple that the interface overload expects.
             this.ConvertToKern(darlehen, (helper, fall));
@@ -231,7 +231,7 @@ namespace Finanzplaner.Daten3P.VI
         /// </summary>
         /// <param name="darlehen"> der auszufüllende Finanzierungsrechner.</param>
         /// <param name="tuple"> Hilfsobjekt und Kontext für die Zuordnung der Immobilie.</param>
-        public void ConvertToKern(Finanzierungsrechner darlehen, (Fall_3PHelper helper, Fall fall) tuple)
+        public void ConvertToKern(Finanzierungsrechner.Finanzierungsrechner darlehen, (Fall_3PHelper helper, Fall fall) tuple)
         {
             // A null calculator or helper aborts without changing anything. A null fall is allowed
             // and only skips the property link at the end.
@@ -295,7 +295,7 @@ namespace Finanzplaner.Daten3P.VI
         /// <param name="helper"> Hilfsobjekt für die Übertragung.</param>
         /// <param name="fall"> Kontext für die Zuordnung der Immobilie.</param>
         /// <returns>gibt dieses, mit den Daten aufgefüllte Darlehen zurück</returns>
-        public Darlehen3P_VI ConvertFromKern(Finanzierungsrechner darlehen, Fall_3PHelper helper, Fall fall)
+        public Darlehen3P_VI ConvertFromKern(Finanzierungsrechner.Finanzierungsrechner darlehen, Fall_3PHelper helper, Fall fall)
         {
             // Bundles helper and fall into the tuple that the interface overload expects.
             return this.ConvertFromKern(darlehen, (helper, fall));
@@ -307,7 +307,7 @@ namespace Finanzplaner.Daten3P.VI
         /// <param name="darlehen"> der zu übernehmende Finanzierungsrechner.</param>
         /// <param name="tuple"> Hilfsobjekt und Kontext für die Zuordnung der Immobilie.</param>
         /// <returns>gibt dieses, mit den Daten aufgefüllte Darlehen zurück</returns>
-        public Darlehen3P_VI ConvertFromKern(Finanzierungsrechner darlehen, (Fall_3PHelper helper, Fall fall) tuple)
+        public Darlehen3P_VI ConvertFromKern(Finanzierungsrechner.Finanzierungsrechner darlehen, (Fall_3PHelper helper, Fall fall) tuple)
         {
             if (darlehen == null)
             {

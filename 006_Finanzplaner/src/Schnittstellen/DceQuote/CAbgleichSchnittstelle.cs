@@ -1,5 +1,3 @@
-using Finanzplaner.Common.Exceptions;
-using Finanzplaner.Common.DatenExport;
 using Finanzplaner.Common;
 
 namespace Finanzplaner.Schnittstellen.DceQuote

@@ -2,7 +2,6 @@ using Finanzplaner.Rechner;
 using Finanzplaner.Allgemein;
 using System.Xml.Serialization;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Common.Exceptions;
 
 namespace Finanzplaner.Schnittstellen.DigitaleRenteninfo
 {

@@ -1,8 +1,5 @@
-using ExcelDataReader;
 using Finanzplaner.VSA;
 using Finanzplaner.Allgemein;
-using Finanzplaner.Common.Exceptions;
-using Finanzplaner.Common.DatenExport;
 
 namespace Finanzplaner.Schnittstellen.ExcelEBImport
 {

@@ -9,7 +9,6 @@ namespace Finanzplaner.Schnittstellen.Fino
         public bool cryptoProvided { get; set; }
         public double insurance { get; set; }
         public bool insuranceProvided { get; set; }
-        public double securities { get; set; }
         public bool securitiesProvided { get; set; }
         public double tagesgeld { get; set; }
         public bool tagesgeldProvided { get; set; }

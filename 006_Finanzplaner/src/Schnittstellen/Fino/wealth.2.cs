@@ -6,7 +6,7 @@ namespace Finanzplaner.Schnittstellen.Fino
 	/// <summary>
 	/// Asset reply object. With no attributes, each JSON key maps to the property of the same name.
 	/// </summary>
-	public class Wealth
+	public partial class Wealth
     {
         /// <summary>
         /// A missing key leaves false, so "no securities account" and "not reported" look the same.

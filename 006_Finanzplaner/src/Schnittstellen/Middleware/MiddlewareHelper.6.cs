@@ -171,7 +171,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
         public static void AddUpdateFPVertraege(
             Kundenverwaltung.Fall fall,
             List<MiddlewareModel.Vertragsdaten.Vertrag> vertraege,
-            Rechner.eZuordnung zuordnung,
+            Finanzplaner.eZuordnung zuordnung,
             Action<Vorsorge, string> SetIdVorsorge,
             Action<SonstigeVersicherung, string> SetIdSonstigeVersicherung,
             Action<Finanzierungsrechner.Finanzierungsrechner, string> SetIdDarlehen,

@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using Finanzplaner.Translation;
-using Finanzplaner.WPF.Steuerelemente;
+using Steuerelemente;
 using Finanzplaner.WPF.Abfrage;
 using Finanzplaner.WPF.Kundendaten;
 

@@ -4,7 +4,6 @@ namespace Finanzplaner.WPF.Common
 
     using System.Windows.Controls;
 
-    using Finanzplaner.Helper;
 
     /// <summary>
     /// Holds the items, the grid view and the column set for a grid.

@@ -11,7 +11,7 @@ using Finanzplaner.Data;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.ViewModel;
-using Finanzplaner.WPF.Steuerelemente;
+using Steuerelemente;
 using DrawingWrapper;
 using System.Collections.Generic;
 using System.Windows.Controls;

@@ -1,5 +1,5 @@
 using System.Windows.Controls;
-using Finanzplaner.WPF.Steuerelemente;
+using Steuerelemente;
 
 namespace Finanzplaner.WPF.Common
 {

@@ -10,7 +10,6 @@ using Finanzplaner.WPF.Common.Kundenverwaltung.Children;
 using System.ServiceModel;
 using Finanzplaner.WPF.GUIHelper;
 using Finanzplaner.WPF.Common.Hilfsklassen;
-using Finanzplaner.WPF.Common.Kundenverwaltung;
 using Finanzplaner.Allgemein;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using FinanzplanerWPF.Common.GUIHelper;

@@ -1,4 +1,4 @@
-namespace Finanzplaner.WPF.EvtatorService2
+namespace Finanzplaner.EvtatorService
 {
   using System.CodeDom.Compiler;
   using System.Runtime.Serialization;

@@ -1,4 +1,4 @@
-namespace Finanzplaner.WPF.EvtatorService2 {
+namespace Finanzplaner.EvtatorService {
     /// <summary>
     /// Diese Liste enthält alle Vermittlerstatus im Format 1062
     /// </summary>

@@ -147,7 +147,7 @@ namespace Finanzplaner.WPF.Rechner
         /// Changing the assignment recalculates only when the value actually differs, avoiding a
         /// redundant run on rebinds.
         /// </summary>
-        public Steuerelemente.eZuordnung Zuordnung
+        public Finanzplaner.eZuordnung Zuordnung
         {
             get
             {

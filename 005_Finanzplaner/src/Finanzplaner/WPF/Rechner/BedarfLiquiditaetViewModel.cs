@@ -5,7 +5,6 @@ using Finanzplaner.WPF.Common;
 using Finanzplaner.PDFGenerator;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Finanzplaner.Rechner;
-using Finanzplaner.WPF.Steuerelemente;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner.ZVE;
 using Finanzplaner.Allgemein.Charts;

@@ -8,6 +8,7 @@ using Finanzplaner.Rechner;
 using Finanzplaner.StatischeKlassen;
 using Finanzplaner.Typen;
 using Finanzplaner.ViewModel;
+using Steuerelemente;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF.Controls;
 using SharedEnums.Controls;

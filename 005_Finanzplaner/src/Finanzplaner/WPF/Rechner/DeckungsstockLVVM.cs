@@ -4,7 +4,7 @@ using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 
-using Finanzplaner.Steuerelemente;
+using Steuerelemente;
 
 namespace Finanzplaner.WPF.Rechner
 {

@@ -3,7 +3,7 @@ using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
 using Finanzplaner.SharedEnums;
 using Finanzplaner.SharedInterfaces;
-using Finanzplaner.Steuerelemente;
+using Steuerelemente;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 

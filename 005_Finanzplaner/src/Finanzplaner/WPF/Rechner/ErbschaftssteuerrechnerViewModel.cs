@@ -2,13 +2,10 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 
-using Finanzplaner.Cells;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
-using Finanzplaner.WPF.GUI;
-using Finanzplaner.WPF.GUI.UserControl.Common;
 using FinanzplanerWPF;
 using FinanzplanerWPF.Common.Hilfsklassen;
 
@@ -16,20 +13,12 @@ using Steuerelemente;
 using Steuerelemente.Graphics;
 
 
-using DevComponents.WpfGrid;
 
-using Finanzplaner.Verbindlichkeiten;
 
 using PdfSharp.Drawing.Layout;
-using SharpVectors.Renderers.Utils;
 
-using Finanzplaner.Einkommensteuerplaner;
 using static System.Net.WebRequestMethods;
 using System.Security.AccessControl;
-using Finanzplaner.Berechnungen;
-using FirstFloor.ModernUI.Presentation;
-using FirstFloor.ModernUI.Windows.Controls;
-using Finanzplaner.Grenzen;
 
 
 namespace Finanzplaner.WPF.Rechner

@@ -7,12 +7,11 @@ using Finanzplaner.Allgemein;
 using Finanzplaner.Allgemein.Charts;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
-using Finanzplaner.Steuerelemente;
+using Steuerelemente;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF.Common.Kundenverwaltung.Children;
 using Finanzplaner.WPF.Controls;
-using Finanzplaner.WPF.Kundenverwaltung;
 
 #endregion
 

@@ -11,13 +11,13 @@ namespace Finanzplaner.WPF.Rechner
 {
     internal sealed class FrüherBeginnViewModel : ViewModelBase
     {
-        public InvestitionsRechner _rechner;
+        public InvestitionsRechner.InvestitionsRechner _rechner;
 
         internal FrüherBeginnViewModel()
         {
 
             Fall    = XmlDataWPF.Instance.Eingaben.Fall;
-            _rechner = new InvestitionsRechner(Fall);
+            _rechner = new InvestitionsRechner.InvestitionsRechner(Fall);
 
             // Both the case and its retirement inputs raise PropertyChanged, so any input change
             // recalculates the whole plan and redraws the chart.

@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
 
-using Finanzplaner.Cells;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
-using Finanzplaner.WPF.GUI;
-using Finanzplaner.WPF.GUI.UserControl.Common;
 using FinanzplanerWPF;
 using FinanzplanerWPF.Common.Hilfsklassen;
 
@@ -17,26 +14,15 @@ using Steuerelemente;
 using Steuerelemente.Graphics;
 
 using System.Windows.Media;
-using DevComponents.WpfGrid;
-using DevComponents.WpfEditors;
-using Finanzplaner.Verbindlichkeiten;
 using System.Windows.Controls;
 using PdfSharp.Drawing.Layout;
-using SharpVectors.Renderers.Utils;
 using System.Web.UI;
 using Finanzplaner.WPF;
-using Finanzplaner.Einkommensteuerplaner;
 using static System.Net.WebRequestMethods;
 using System.Security.AccessControl;
-using Finanzplaner.Berechnungen;
 using System.Drawing.Printing;
-using FirstFloor.ModernUI.Presentation;
-using FirstFloor.ModernUI.Windows.Controls;
-using FirstFloor.ModernUI.Windows.Navigation;
 using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
-using static Finanzplaner.Forms.Werkstausgabe;
-using Finanzplaner.Grenzen;
 
 
 namespace Finanzplaner.WPF.Rechner

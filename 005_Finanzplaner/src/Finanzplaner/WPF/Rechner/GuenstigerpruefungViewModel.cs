@@ -5,7 +5,6 @@ using Finanzplaner.PDFGenerator;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Finanzplaner.InvestitionsRechner;
 using Finanzplaner.Rechner.BasisRente;
-using Finanzplaner.WPF.Steuerelemente;
 using Steuerelemente;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Allgemein.Charts;

@@ -5,7 +5,6 @@ using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
-using Finanzplaner.WPF.Steuerelemente;
 using Steuerelemente;
 using Steuerelemente.Graphics;
 using System;

@@ -1,7 +1,7 @@
 using Finanzplaner.EnumsUndHelfer;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.Rechner;
-using Finanzplaner.Steuerelemente;
+using Steuerelemente;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF.UI;

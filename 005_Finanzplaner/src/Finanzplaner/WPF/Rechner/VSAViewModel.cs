@@ -28,7 +28,7 @@ namespace Finanzplaner.WPF.Rechner
 
         private eVorsorgeart _vorsorgeArtLastSelectedItem;
         private Fall _fall;
-        public VSA _rechner;
+        public VSA.VSA _rechner;
 
         private bool eIgnore = true;
         private bool eIgnore2 = true;
@@ -60,7 +60,7 @@ namespace Finanzplaner.WPF.Rechner
             AddRente = new DelegateCommand(AddRenteAction); // neuer Eintrag bei Renten
 
             _fall = XmlDataWPF.Instance.Eingaben.Fall;
-            _rechner = new VSA(_fall)
+            _rechner = new VSA.VSA(_fall)
             {
                 Eingaben = XmlDataWPF.Instance.Eingaben.VSA
             };

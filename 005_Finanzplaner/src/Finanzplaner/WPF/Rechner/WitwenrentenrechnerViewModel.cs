@@ -4,7 +4,7 @@ using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
-using Finanzplaner.WPF.Steuerelemente;
+using Steuerelemente;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using System;
 using System.Collections.Generic;

@@ -8,7 +8,7 @@ namespace Finanzplaner.Daten3P.V3.Beispiel
   /// Builds one fixed sample household for a married couple with two children. It holds no state,
   /// so every call returns a new, independent object graph.
   /// </summary>
-  public sealed class BeispielFall3P_V3
+  public sealed partial class BeispielFall3P_V3
   {
     /// <summary>
     /// The flag is copied onto every Sachversicherung, Personenversicherung,

@@ -7,7 +7,7 @@ namespace Finanzplaner.Daten3P.V3.Beispiel
     /// <summary>
     /// Builds one fixed, fully populated sample case for data exchange version 3 of the interface.
     /// </summary>
-    public sealed class BeispielFall3P_V3
+    public sealed partial class BeispielFall3P_V3
     {
         /// <summary>
         /// Every call returns a new object graph with the same contents, apart from the prognosis

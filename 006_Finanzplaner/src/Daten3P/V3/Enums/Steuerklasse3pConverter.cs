@@ -1,4 +1,3 @@
-using Finanzplaner.Kern.Enums;
 
 namespace Finanzplaner.Daten3P.V3.Enums
 {

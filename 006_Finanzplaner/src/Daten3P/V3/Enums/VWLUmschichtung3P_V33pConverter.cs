@@ -8,7 +8,7 @@ namespace Finanzplaner.Daten3P.V3.Enums
         /// Null keeps istWert, so a missing field in the exchange data leaves the internal setting
         /// unchanged. Each listed exchange value maps to the internal value of the same name.
         /// </summary>
-        public static SharedEnums.eVWLUmschichtung ToVWLUmschichtung(eVWLUmschichtung3P_V3? art3p, SharedEnums.eVWLUmschichtung istWert)
+        public static Finanzplaner.eVWLUmschichtung ToVWLUmschichtung(eVWLUmschichtung3P_V3? art3p, Finanzplaner.eVWLUmschichtung istWert)
         {
             if (art3p == null)
             {
@@ -18,17 +18,17 @@ namespace Finanzplaner.Daten3P.V3.Enums
             switch (art3p)
             {
                 case eVWLUmschichtung3P_V3.Nein:
-                    return SharedEnums.eVWLUmschichtung.Nein;
+                    return Finanzplaner.eVWLUmschichtung.Nein;
                 case eVWLUmschichtung3P_V3.JA_Komplett:
-                    return SharedEnums.eVWLUmschichtung.JA_Komplett;
+                    return Finanzplaner.eVWLUmschichtung.JA_Komplett;
                 case eVWLUmschichtung3P_V3.JA_ANStockAuf:
-                    return SharedEnums.eVWLUmschichtung.JA_ANStockAuf;
+                    return Finanzplaner.eVWLUmschichtung.JA_ANStockAuf;
                 case eVWLUmschichtung3P_V3.JA_ANAnteilBesteht:
-                    return SharedEnums.eVWLUmschichtung.JA_ANAnteilBesteht;
+                    return Finanzplaner.eVWLUmschichtung.JA_ANAnteilBesteht;
                 case eVWLUmschichtung3P_V3.JA_AG_Uebernimmt_Alles:
-                    return SharedEnums.eVWLUmschichtung.JA_AG_Uebernimmt_Alles;
+                    return Finanzplaner.eVWLUmschichtung.JA_AG_Uebernimmt_Alles;
                 case eVWLUmschichtung3P_V3.JA_ANfaelltWeg:
-                    return SharedEnums.eVWLUmschichtung.JA_ANfaelltWeg;
+                    return Finanzplaner.eVWLUmschichtung.JA_ANfaelltWeg;
                 // A non-null value not listed here, such as a number cast into the enum, throws
                 // with that value in the message.
                 default:
@@ -40,21 +40,21 @@ namespace Finanzplaner.Daten3P.V3.Enums
         /// Reverse mapping to the exchange enum. Any internal value not listed returns null rather
         /// than throwing.
         /// </summary>
-        public static eVWLUmschichtung3P_V3? FromArtVermoegenswert(SharedEnums.eVWLUmschichtung art)
+        public static eVWLUmschichtung3P_V3? FromArtVermoegenswert(Finanzplaner.eVWLUmschichtung art)
         {
             switch (art)
             {
-                case SharedEnums.eVWLUmschichtung.Nein:
+                case Finanzplaner.eVWLUmschichtung.Nein:
                     return eVWLUmschichtung3P_V3.Nein;
-                case SharedEnums.eVWLUmschichtung.JA_Komplett:
+                case Finanzplaner.eVWLUmschichtung.JA_Komplett:
                     return eVWLUmschichtung3P_V3.JA_Komplett;
-                case SharedEnums.eVWLUmschichtung.JA_ANAnteilBesteht:
+                case Finanzplaner.eVWLUmschichtung.JA_ANAnteilBesteht:
                     return eVWLUmschichtung3P_V3.JA_ANAnteilBesteht;
-                case SharedEnums.eVWLUmschichtung.JA_ANStockAuf:
+                case Finanzplaner.eVWLUmschichtung.JA_ANStockAuf:
                     return eVWLUmschichtung3P_V3.JA_ANStockAuf;
-                case SharedEnums.eVWLUmschichtung.JA_AG_Uebernimmt_Alles:
+                case Finanzplaner.eVWLUmschichtung.JA_AG_Uebernimmt_Alles:
                     return eVWLUmschichtung3P_V3.JA_AG_Uebernimmt_Alles;
-                case SharedEnums.eVWLUmschichtung.JA_ANfaelltWeg:
+                case Finanzplaner.eVWLUmschichtung.JA_ANfaelltWeg:
                     return eVWLUmschichtung3P_V3.JA_ANfaelltWeg;
             }
             return null;

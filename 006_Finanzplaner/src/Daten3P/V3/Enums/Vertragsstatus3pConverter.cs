@@ -9,7 +9,7 @@ namespace Finanzplaner.Daten3P.V3.Enums
         /// Null means the exchange data carries no status, so the caller's current value istWert is
         /// kept unchanged.
         /// </summary>
-        public static SharedEnums.eVertragsstatus ToVertragsstatus(eVertragsstatus3P_V3? vertragsstatus3p, eVertragsstatus istWert)
+        public static Finanzplaner.eVertragsstatus ToVertragsstatus(eVertragsstatus3P_V3? vertragsstatus3p, eVertragsstatus istWert)
         {
             if (vertragsstatus3p == null)
             {
@@ -17,22 +17,22 @@ namespace Finanzplaner.Daten3P.V3.Enums
             }
             else if (vertragsstatus3p == eVertragsstatus3P_V3.Aktiv)
             {
-                return SharedEnums.eVertragsstatus.Aktiv;
+                return Finanzplaner.eVertragsstatus.Aktiv;
             }
             else if (vertragsstatus3p == eVertragsstatus3P_V3.Inaktiv)
             {
-                return SharedEnums.eVertragsstatus.Inaktiv;
+                return Finanzplaner.eVertragsstatus.Inaktiv;
             }
             else if (vertragsstatus3p == eVertragsstatus3P_V3.Storniert)
             {
-                return SharedEnums.eVertragsstatus.Storniert;
+                return Finanzplaner.eVertragsstatus.Storniert;
             }
             // Any non-null value outside Aktiv, Inaktiv and Storniert throws
             // ArgumentOutOfRangeException instead of being defaulted.
             throw new ArgumentOutOfRangeException("vertragsstatus3p", vertragsstatus3p, "failed to convert Nullable<eVertragsstatus3P_V3>.");
         }
 
-        public static eVertragsstatus3P_V3? FromVertragsstatus(SharedEnums.eVertragsstatus vertragsstatus)
+        public static eVertragsstatus3P_V3? FromVertragsstatus(Finanzplaner.eVertragsstatus vertragsstatus)
         {
             switch (vertragsstatus)
             {

@@ -20,25 +20,25 @@ namespace Finanzplaner.Daten3P.V3.Enums
                 // keineAngabe is treated as monthly. FromZahlweise then gives back monatlich for
                 // it, so the "no information" marker does not survive a round trip.
                 case eZahlweise3P_V3.keineAngabe:
-                    return SharedEnums.eZahlungsweise.Monat;
+                    return Finanzplaner.eZahlungsweise.Monat;
                 case eZahlweise3P_V3.monatlich:
-                    return SharedEnums.eZahlungsweise.Monat;
+                    return Finanzplaner.eZahlungsweise.Monat;
                 case eZahlweise3P_V3.zweimonatlich:
-                    return SharedEnums.eZahlungsweise.ZweiMonate;
+                    return Finanzplaner.eZahlungsweise.ZweiMonate;
                 case eZahlweise3P_V3.quartalsweise:
-                    return SharedEnums.eZahlungsweise.Quartal;
+                    return Finanzplaner.eZahlungsweise.Quartal;
                 case eZahlweise3P_V3.halbjaehrlich:
-                    return SharedEnums.eZahlungsweise.Halbjahr;
+                    return Finanzplaner.eZahlungsweise.Halbjahr;
                 case eZahlweise3P_V3.jaehrlich:
-                    return SharedEnums.eZahlungsweise.Jahr;
+                    return Finanzplaner.eZahlungsweise.Jahr;
                 case eZahlweise3P_V3.zweijaehrlich:
-                    return SharedEnums.eZahlungsweise.Zweijahr;
+                    return Finanzplaner.eZahlungsweise.Zweijahr;
                 case eZahlweise3P_V3.dreijaehrlich:
-                    return SharedEnums.eZahlungsweise.Dreijahr;
+                    return Finanzplaner.eZahlungsweise.Dreijahr;
                 case eZahlweise3P_V3.einmalig:
-                    return SharedEnums.eZahlungsweise.Einmal;
+                    return Finanzplaner.eZahlungsweise.Einmal;
                 case eZahlweise3P_V3.beitragsfrei:
-                    return SharedEnums.eZahlungsweise.Beitragsfrei;
+                    return Finanzplaner.eZahlungsweise.Beitragsfrei;
                 default:
                     throw new Exception(string.Format("failed to convert Nullable<eZahlweise3P_V3>: {0}", zahlweise3p));
             }

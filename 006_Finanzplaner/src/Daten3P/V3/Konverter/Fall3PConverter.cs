@@ -1,7 +1,5 @@
 using Finanzplaner.Allgemein;
 using Finanzplaner.CalendarAddIn;
-using Finanzplaner.Daten3p.V1;
-using Finanzplaner.Daten3p.V1.Enums;
 using Finanzplaner.Daten3P.V3.Enums;
 using Finanzplaner.KommonSoftware;
 using Finanzplaner.Kundenverwaltung;
@@ -80,9 +78,9 @@ namespace Finanzplaner.Daten3P.V3.Konverter
         /// copies b1 into the kern only when b1 is set, so a null 3P value leaves the kern value
         /// untouched. The other direction always writes b2 into the 3P side.
         /// </summary>
-        public static void SetGet(string b1, string b2, Action<string> Setb1, Action<string> Setb2, Daten3p.V1.eDirection direction)
+        public static void SetGet(string b1, string b2, Action<string> Setb1, Action<string> Setb2, eDirection direction)
         {
-            if (direction == Daten3p.V1.eDirection.ToKern)
+            if (direction == eDirection.toKern)
             {
                 if (b1 == null)
                 {
@@ -96,9 +94,9 @@ namespace Finanzplaner.Daten3P.V3.Konverter
             }
         }
 
-        public void SetGet(double? b1, double b2, Action<double?> Setb1, Action<double> Setb2, Daten3p.V1.eDirection direction)
+        public void SetGet(double? b1, double b2, Action<double?> Setb1, Action<double> Setb2, eDirection direction)
         {
-            if (direction == Daten3p.V1.eDirection.ToKern)
+            if (direction == eDirection.toKern)
             {
                 // With dontImportZero, a 3P amount of exactly 0 is treated like a missing one and
                 // the kern keeps its current value.
@@ -114,9 +112,9 @@ namespace Finanzplaner.Daten3P.V3.Konverter
             }
         }
 
-        public static void SetGet(bool? b1, bool b2, Action<bool> Setb1, Action<bool> Setb2, Daten3p.V1.eDirection direction)
+        public static void SetGet(bool? b1, bool b2, Action<bool> Setb1, Action<bool> Setb2, eDirection direction)
         {
-            if (direction == Daten3p.V1.eDirection.ToKern)
+            if (direction == eDirection.toKern)
             {
                 if (!b1.HasValue)
                 {
@@ -132,7 +130,7 @@ namespace Finanzplaner.Daten3P.V3.Konverter
 
         public static void SetGet(int? b1, int b2, Action<int> Setb1, Action<int> Setb2, eDirection direction)
         {
-            if (direction == eDirection.ToKern)
+            if (direction == eDirection.toKern)
             {
                 if (!b1.HasValue)
                 {
@@ -148,7 +146,7 @@ namespace Finanzplaner.Daten3P.V3.Konverter
 
         public static void SetGet(DateTime? b1, DateTime b2, Action<DateTime?> Setb1, Action<DateTime> Setb2, eDirection direction)
         {
-            if (direction == eDirection.ToKern)
+            if (direction == eDirection.toKern)
             {
                 if (!b1.HasValue)
                 {
@@ -240,7 +238,7 @@ namespace Finanzplaner.Daten3P.V3.Konverter
         public static void SetGetFallFromFall3P(Fall3P_V3 fall3p, Fall fall, eDirection direction, bool dontImportZero = false)
         {
             // dontImportZero only reaches the ToKern path; conversion from the kern ignores it.
-            if (direction == eDirection.ToKern)
+            if (direction == eDirection.toKern)
                 ConvertFall3PToKern(fall3p, fall, dontImportZero);
             else
                 ConvertFall3PFromKern(fall3p, fall);
@@ -461,7 +459,7 @@ namespace Finanzplaner.Daten3P.V3.Konverter
 
         private static void Map<T>(T k, T k3p, Action<T> setKern, Action<T> setKern3p, eDirection direction)
         {
-            if (direction == eDirection.ToKern)
+            if (direction == eDirection.toKern)
             {
                 if (k == null)
                     return;

@@ -8,7 +8,7 @@ namespace Finanzplaner.Daten3P.VI.Beispiel
     /// <summary>
     /// Beispiel-Klasse für die Befüllung der einzelnen Klassen mit einem validen Datenstand.
     /// </summary>
-    public sealed class BeispielFall3P_VI
+    public sealed partial class BeispielFall3P_VI
     {
         /// <summary>
         /// Setzt einen leeren Beispiel-Datenstand.

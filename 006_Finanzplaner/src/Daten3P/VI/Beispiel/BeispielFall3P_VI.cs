@@ -9,7 +9,7 @@ namespace Finanzplaner.Daten3P.VI.Beispiel
     /// every category that Fall3P_VI holds. The class keeps no state, so one instance can be used
     /// for any number of calls.
     /// </summary>
-    public sealed class BeispielFall3P_VI
+    public sealed partial class BeispielFall3P_VI
     {
         /// <summary>
         /// Builds a new, fully populated sample case on every call; no field is read or kept, so

@@ -1,6 +1,6 @@
 using System;
 using eArtTier3p_VI = Finanzplaner.Daten3P.VI.Enums.eArtTier3P_VI;
-using eArtVermoegenswert = Finanzplaner.SharedEnums.eArtVermoegenswert;
+using eArtVermoegenswert = Finanzplaner.eArtVermoegenswert;
 
 namespace Finanzplaner.Daten3P.VI.Enums
 {

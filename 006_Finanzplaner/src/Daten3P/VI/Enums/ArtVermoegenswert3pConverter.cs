@@ -1,6 +1,6 @@
 using System;
 using eArtVermoegenswert3p_VI = Finanzplaner.Daten3P.VI.Enums.eArtVermoegenswert3P_VI;
-using eArtVermoegenswert = Finanzplaner.SharedEnums.eArtVermoegenswert;
+using eArtVermoegenswert = Finanzplaner.eArtVermoegenswert;
 
 namespace Finanzplaner.Daten3P.VI.Enums
 {

@@ -1,6 +1,6 @@
 using System;
 using eBaumassnahme3P_VI = Finanzplaner.Daten3P.VI.Enums.eBaumassnahme3P_VI;
-using eBaumassnahme = Finanzplaner.SharedEnums.eBaumassnahme;
+using eBaumassnahme = Finanzplaner.eBaumassnahme;
 
 namespace Finanzplaner.Daten3P.VI.Enums
 {

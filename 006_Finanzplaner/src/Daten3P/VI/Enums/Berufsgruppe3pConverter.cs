@@ -1,5 +1,5 @@
 using System;
-using eBerufsgruppe = Finanzplaner.SharedEnums.eBerufsgruppe;
+using eBerufsgruppe = Finanzplaner.eBerufsgruppe;
 using eBerufsgruppe3P_VI = Finanzplaner.Daten3P.VI.Enums.eBerufsgruppe3P_VI;
 
 
