@@ -62,12 +62,12 @@ namespace DrawingWrapper
         public int score_vermoegen { get; set; }
 
         /// <summary>
-        /// True for every print mode other than Normal and ESG, so any mode added to ePrintMode
+        /// True for every print mode other than Standard and ESG, so any mode added to ePrintMode
         /// also counts here.
         /// </summary>
         public bool IsMIRINIALikePrint()
         {
-            return PrintMode != ePrintMode.Normal && PrintMode != ePrintMode.ESG;
+            return PrintMode != ePrintMode.Standard && PrintMode != ePrintMode.ESG;
         }
         public bool IsESGDruck()
         {

@@ -11,7 +11,7 @@ namespace FinanzplanerWPF.Common.Hilfsklassen
     /// Colour utilities: hex text conversion, HSV conversion, gradient brushes, brightness shifts
     /// and black/white contrast choice.
     /// </summary>
-    sealed class ColorHelp
+    static class ColorHelp
     {
 
         public const byte Opaque = 255;
@@ -454,7 +454,7 @@ namespace FinanzplanerWPF.Common.Hilfsklassen
         /// <param name="Farbe">Brush Farbe (Fipocolors)</param>
         /// <param name="value">Value to darken or lighten.</param>
         /// <returns>Lightened or darkened color.</returns>
-        public static Color ColorDarkenLighten(Color Farbe, double value)
+        public static Color ColorDarkenLighten(this Color Farbe, double value)
         {
 
             byte r;
