@@ -285,16 +285,25 @@ namespace DrawingWrapper
                 }
             }
 
-            if (gd.vc != null)
+            if (gd.wpf)
             {
-                PointCollection pc = new PointCollection();
+                DrawToWpf();
+            }
 
-                LinearGradientBrush brush =
-                    new LinearGradientBrush(get_wpf_color(color_1), get_wpf_color(color_2), 0);
-
-                foreach (XPoint p in scaled_points)
+            // WPF (preview and printing) in a method of its own, so that the PDF path runs where WPF is missing.
+            void DrawToWpf()
+            {
+                if (gd.vc != null)
                 {
-                    pc.Add(new Point(p.X, p.Y));
+                    PointCollection pc = new PointCollection();
+
+                    LinearGradientBrush brush =
+                        new LinearGradientBrush(get_wpf_color(color_1), get_wpf_color(color_2), 0);
+
+                    foreach (XPoint p in scaled_points)
+                    {
+                        pc.Add(new Point(p.X, p.Y));
+                    }
                 }
             }
         }
@@ -333,14 +342,23 @@ namespace DrawingWrapper
                 gd.xg.DrawEllipse(xpen, x, y, width, height);
             }
 
-            if (gd.vc != null)
+            if (gd.wpf)
             {
-                System.Windows.Media.Pen pen_wpf = new System.Windows.Media.Pen(
-                    new SolidColorBrush(get_wpf_color(xpen.Color)), xpen.Width);
-                // WPF takes a centre and radii, not a bounding box. Example: x 2, y 4, width 6 and
-                // height 2 give centre (5, 5) and radii 3 and 1.
-                gd.vc.DrawEllipse(pen_wpf, new Point(x + width / 2.0, y + height / 2.0), width / 2.0, height / 2.0,
-                    null);
+                DrawToWpf();
+            }
+
+            // WPF (preview and printing) in a method of its own, so that the PDF path runs where WPF is missing.
+            void DrawToWpf()
+            {
+                if (gd.vc != null)
+                {
+                    System.Windows.Media.Pen pen_wpf = new System.Windows.Media.Pen(
+                        new SolidColorBrush(get_wpf_color(xpen.Color)), xpen.Width);
+                    // WPF takes a centre and radii, not a bounding box. Example: x 2, y 4, width 6 and
+                    // height 2 give centre (5, 5) and radii 3 and 1.
+                    gd.vc.DrawEllipse(pen_wpf, new Point(x + width / 2.0, y + height / 2.0), width / 2.0, height / 2.0,
+                        null);
+                }
             }
         }
 
@@ -374,12 +392,21 @@ namespace DrawingWrapper
                 gd.xg.DrawEllipse(XPens.Black, x, y, width, height);
             }
 
-            if (gd.vc != null)
+            if (gd.wpf)
             {
-                System.Windows.Media.Pen pen_wpf = new System.Windows.Media.Pen(Brushes.Black, 1);
-                System.Windows.Media.Brush brush_wpf = new SolidColorBrush(get_wpf_color(brush.Color));
-                gd.vc.DrawEllipse(pen_wpf, new Point(x + width / 2.0, y + height / 2.0), width / 2.0, height / 2.0,
-                    brush_wpf);
+                DrawToWpf();
+            }
+
+            // WPF (preview and printing) in a method of its own, so that the PDF path runs where WPF is missing.
+            void DrawToWpf()
+            {
+                if (gd.vc != null)
+                {
+                    System.Windows.Media.Pen pen_wpf = new System.Windows.Media.Pen(Brushes.Black, 1);
+                    System.Windows.Media.Brush brush_wpf = new SolidColorBrush(get_wpf_color(brush.Color));
+                    gd.vc.DrawEllipse(pen_wpf, new Point(x + width / 2.0, y + height / 2.0), width / 2.0, height / 2.0,
+                        brush_wpf);
+                }
             }
         }
 
@@ -549,60 +576,69 @@ namespace DrawingWrapper
                 }
             }
 
-            if (gd.vc != null)
+            if (gd.wpf)
             {
-                if (Width <= 0 || Height <= 0)
-                    return;
+                DrawToWpf();
+            }
 
-                if (image != null && image.Bitmap != null)
+            // WPF (preview and printing) in a method of its own, so that the PDF path runs where WPF is missing.
+            void DrawToWpf()
+            {
+                if (gd.vc != null)
                 {
-                    try
-                    {
-                        using (MemoryStream memory = new MemoryStream())
-                        {
-                            // The bitmap is re-encoded as PNG for WPF. OnLoad decodes during
-                            // EndInit, so the stream can be disposed when the using block ends.
-                            image.Bitmap.Save(memory, System.Drawing.Imaging.ImageFormat.Png);
-                            memory.Position = 0;
-                            BitmapImage bitmapImage = new BitmapImage();
-                        
-                            bitmapImage.BeginInit();
-                            bitmapImage.StreamSource = memory;
-                            bitmapImage.CacheOption = BitmapCacheOption.OnLoad;
-                            bitmapImage.EndInit();
+                    if (Width <= 0 || Height <= 0)
+                        return;
 
-                            gd.vc.DrawImage(bitmapImage, new Rect(X, Y, Width, Height));
-                        }
-                    }
-                    catch (System.Exception)
+                    if (image != null && image.Bitmap != null)
                     {
-                        // If PNG encoding or decoding throws, the same is tried as JPEG. If that
-                        // fails as well, the image is left out of the WPF page.
                         try
                         {
                             using (MemoryStream memory = new MemoryStream())
                             {
-                                image.Bitmap.Save(memory, System.Drawing.Imaging.ImageFormat.Jpeg);
+                                // The bitmap is re-encoded as PNG for WPF. OnLoad decodes during
+                                // EndInit, so the stream can be disposed when the using block ends.
+                                image.Bitmap.Save(memory, System.Drawing.Imaging.ImageFormat.Png);
                                 memory.Position = 0;
                                 BitmapImage bitmapImage = new BitmapImage();
-
+                        
                                 bitmapImage.BeginInit();
                                 bitmapImage.StreamSource = memory;
                                 bitmapImage.CacheOption = BitmapCacheOption.OnLoad;
                                 bitmapImage.EndInit();
-                                
+
                                 gd.vc.DrawImage(bitmapImage, new Rect(X, Y, Width, Height));
                             }
                         }
                         catch (System.Exception)
                         {
+                            // If PNG encoding or decoding throws, the same is tried as JPEG. If that
+                            // fails as well, the image is left out of the WPF page.
+                            try
+                            {
+                                using (MemoryStream memory = new MemoryStream())
+                                {
+                                    image.Bitmap.Save(memory, System.Drawing.Imaging.ImageFormat.Jpeg);
+                                    memory.Position = 0;
+                                    BitmapImage bitmapImage = new BitmapImage();
+
+                                    bitmapImage.BeginInit();
+                                    bitmapImage.StreamSource = memory;
+                                    bitmapImage.CacheOption = BitmapCacheOption.OnLoad;
+                                    bitmapImage.EndInit();
+                                
+                                    gd.vc.DrawImage(bitmapImage, new Rect(X, Y, Width, Height));
+                                }
+                            }
+                            catch (System.Exception)
+                            {
+                            }
                         }
                     }
-                }
-                else if (image != null && image.ImageUri != null)
-                {
-                    var bitmapImage = new BitmapImage(image.ImageUri);
-                    gd.vc.DrawImage(bitmapImage, new Rect(X, Y, Width, Height));
+                    else if (image != null && image.ImageUri != null)
+                    {
+                        var bitmapImage = new BitmapImage(image.ImageUri);
+                        gd.vc.DrawImage(bitmapImage, new Rect(X, Y, Width, Height));
+                    }
                 }
             }
 
@@ -648,19 +684,28 @@ namespace DrawingWrapper
                 gd.xg.DrawLine(xpen, x, y, x2, y2);
             }
 
-            if (gd.vc != null)
+            if (gd.wpf)
             {
-                System.Windows.Media.Pen pen_wpf = new System.Windows.Media.Pen(
-                    new SolidColorBrush(get_wpf_color(xpen.Color)), xpen.Width);
-                gd.vc.DrawLine(pen_wpf, new Point(x, y), new Point(x2, y2));
+                DrawToWpf();
             }
 
-            // Only line steps draw on gd.vc_paper_print; every other step ignores it.
-            if (gd.vc_paper_print != null)
+            // WPF (preview and printing) in a method of its own, so that the PDF path runs where WPF is missing.
+            void DrawToWpf()
             {
-                System.Windows.Media.Pen pen_wpf = new System.Windows.Media.Pen(
-                    new SolidColorBrush(get_wpf_color(xpen.Color)), xpen.Width);
-                gd.vc_paper_print.DrawLine(pen_wpf, new Point(x, y), new Point(x2, y2));
+                if (gd.vc != null)
+                {
+                    System.Windows.Media.Pen pen_wpf = new System.Windows.Media.Pen(
+                        new SolidColorBrush(get_wpf_color(xpen.Color)), xpen.Width);
+                    gd.vc.DrawLine(pen_wpf, new Point(x, y), new Point(x2, y2));
+                }
+
+                // Only line steps draw on gd.vc_paper_print; every other step ignores it.
+                if (gd.vc_paper_print != null)
+                {
+                    System.Windows.Media.Pen pen_wpf = new System.Windows.Media.Pen(
+                        new SolidColorBrush(get_wpf_color(xpen.Color)), xpen.Width);
+                    gd.vc_paper_print.DrawLine(pen_wpf, new Point(x, y), new Point(x2, y2));
+                }
             }
         }
 
@@ -702,20 +747,29 @@ namespace DrawingWrapper
                 gd.xg.DrawLines(xpen, scaled_points.ToArray());
             }
 
-            if (gd.vc != null)
+            if (gd.wpf)
             {
-                PointCollection pc = new PointCollection();
+                DrawToWpf();
+            }
 
-                foreach (XPoint p in scaled_points)
+            // WPF (preview and printing) in a method of its own, so that the PDF path runs where WPF is missing.
+            void DrawToWpf()
+            {
+                if (gd.vc != null)
                 {
-                    pc.Add(new Point(p.X, p.Y));
-                }
+                    PointCollection pc = new PointCollection();
 
-                gd.vc.DrawPolygon(
-                    Brushes.Transparent,
-                    new System.Windows.Media.Pen(
-                        new SolidColorBrush(get_wpf_color(xpen.Color)), xpen.Width),
-                    pc);
+                    foreach (XPoint p in scaled_points)
+                    {
+                        pc.Add(new Point(p.X, p.Y));
+                    }
+
+                    gd.vc.DrawPolygon(
+                        Brushes.Transparent,
+                        new System.Windows.Media.Pen(
+                            new SolidColorBrush(get_wpf_color(xpen.Color)), xpen.Width),
+                        pc);
+                }
             }
         }
 
@@ -765,38 +819,47 @@ namespace DrawingWrapper
                 }
             }
 
-            if (gd.vc != null)
+            if (gd.wpf)
             {
-                // In WPF the sweep is rounded first. A sweep that rounds to 360 or more becomes a
-                // full ellipse with a radial gradient, outlined in color_1 for a donut and in
-                // black otherwise.
-                sweepAngle = Math.Round(sweepAngle);
+                DrawToWpf();
+            }
 
-                if (sweepAngle >= 360)
+            // WPF (preview and printing) in a method of its own, so that the PDF path runs where WPF is missing.
+            void DrawToWpf()
+            {
+                if (gd.vc != null)
                 {
-                    RadialGradientBrush brush =
-                        new RadialGradientBrush(get_wpf_color(color_1), get_wpf_color(color_2));
+                    // In WPF the sweep is rounded first. A sweep that rounds to 360 or more becomes a
+                    // full ellipse with a radial gradient, outlined in color_1 for a donut and in
+                    // black otherwise.
+                    sweepAngle = Math.Round(sweepAngle);
 
-                    System.Windows.Media.Brush brush_wpf = new SolidColorBrush(get_wpf_color(color_1));
-
-                    System.Windows.Media.Pen pen_wpf = null;
-
-                    if (isDonut)
+                    if (sweepAngle >= 360)
                     {
-                        pen_wpf = new System.Windows.Media.Pen(brush_wpf, xpen.Width);
+                        RadialGradientBrush brush =
+                            new RadialGradientBrush(get_wpf_color(color_1), get_wpf_color(color_2));
+
+                        System.Windows.Media.Brush brush_wpf = new SolidColorBrush(get_wpf_color(color_1));
+
+                        System.Windows.Media.Pen pen_wpf = null;
+
+                        if (isDonut)
+                        {
+                            pen_wpf = new System.Windows.Media.Pen(brush_wpf, xpen.Width);
+                        }
+                        else
+                        {
+                            pen_wpf = new System.Windows.Media.Pen(Brushes.Black, xpen.Width);
+                        }
+
+                        gd.vc.DrawEllipse(pen_wpf, new Point(x + width / 2.0, y + height / 2.0), width / 2.0,
+                            height / 2.0, brush);
                     }
                     else
                     {
-                        pen_wpf = new System.Windows.Media.Pen(Brushes.Black, xpen.Width);
+                        gd.vc.DrawPie(new System.Windows.Rect(x, y, width, height), startAngle, sweepAngle,
+                            get_wpf_color(color_1), get_wpf_color(color_2), isDonut);
                     }
-
-                    gd.vc.DrawEllipse(pen_wpf, new Point(x + width / 2.0, y + height / 2.0), width / 2.0,
-                        height / 2.0, brush);
-                }
-                else
-                {
-                    gd.vc.DrawPie(new System.Windows.Rect(x, y, width, height), startAngle, sweepAngle,
-                        get_wpf_color(color_1), get_wpf_color(color_2), isDonut);
                 }
             }
         }
@@ -859,22 +922,31 @@ namespace DrawingWrapper
                 }
             }
 
-            if (gd.vc != null)
+            if (gd.wpf)
             {
-                PointCollection pc = new PointCollection();
+                DrawToWpf();
+            }
 
-                LinearGradientBrush brush =
-                    new LinearGradientBrush(get_wpf_color(color_1), get_wpf_color(color_2), 0);
-
-                foreach (XPoint p in scaled_points)
+            // WPF (preview and printing) in a method of its own, so that the PDF path runs where WPF is missing.
+            void DrawToWpf()
+            {
+                if (gd.vc != null)
                 {
-                    pc.Add(new Point(p.X, p.Y));
-                }
+                    PointCollection pc = new PointCollection();
 
-                gd.vc.DrawPolygon(
-                    brush,
-                    new System.Windows.Media.Pen(Brushes.Transparent, 0),
-                    pc);
+                    LinearGradientBrush brush =
+                        new LinearGradientBrush(get_wpf_color(color_1), get_wpf_color(color_2), 0);
+
+                    foreach (XPoint p in scaled_points)
+                    {
+                        pc.Add(new Point(p.X, p.Y));
+                    }
+
+                    gd.vc.DrawPolygon(
+                        brush,
+                        new System.Windows.Media.Pen(Brushes.Transparent, 0),
+                        pc);
+                }
             }
         }
 
@@ -911,11 +983,20 @@ namespace DrawingWrapper
                 gd.xg.DrawRectangle(xpen, x, y, width, height);
             }
 
-            if (gd.vc != null)
+            if (gd.wpf)
             {
-                System.Windows.Media.Pen pen_wpf = new System.Windows.Media.Pen(
-                    new SolidColorBrush(get_wpf_color(xpen.Color)), xpen.Width);
-                gd.vc.DrawRectangle(pen_wpf, new System.Windows.Rect(x, y, width, height), null);
+                DrawToWpf();
+            }
+
+            // WPF (preview and printing) in a method of its own, so that the PDF path runs where WPF is missing.
+            void DrawToWpf()
+            {
+                if (gd.vc != null)
+                {
+                    System.Windows.Media.Pen pen_wpf = new System.Windows.Media.Pen(
+                        new SolidColorBrush(get_wpf_color(xpen.Color)), xpen.Width);
+                    gd.vc.DrawRectangle(pen_wpf, new System.Windows.Rect(x, y, width, height), null);
+                }
             }
         }
 
@@ -979,27 +1060,36 @@ namespace DrawingWrapper
                 }
             }
 
-            if (gd.vc != null)
+            if (gd.wpf)
             {
-                System.Windows.Media.Brush pen_color = new SolidColorBrush(get_wpf_color(color_1));
-                System.Windows.Rect rect = new System.Windows.Rect(x, y, width, height);
+                DrawToWpf();
+            }
 
-                if (color_1 != color_2)
+            // WPF (preview and printing) in a method of its own, so that the PDF path runs where WPF is missing.
+            void DrawToWpf()
+            {
+                if (gd.vc != null)
                 {
-                    double angle = 0;
+                    System.Windows.Media.Brush pen_color = new SolidColorBrush(get_wpf_color(color_1));
+                    System.Windows.Rect rect = new System.Windows.Rect(x, y, width, height);
 
-                    // The WPF gradient only knows horizontal (angle 0) and vertical (angle 90)
-                    // here; other modes are drawn horizontal.
-                    if (mode == XLinearGradientMode.Vertical)
-                        angle = 90;
+                    if (color_1 != color_2)
+                    {
+                        double angle = 0;
 
-                    System.Windows.Media.Brush brush_wpf = new LinearGradientBrush(get_wpf_color(color_1),
-                        get_wpf_color(color_2), angle);
-                    gd.vc.DrawRectangle(new System.Windows.Media.Pen(pen_color, 1), rect, brush_wpf);
+                        // The WPF gradient only knows horizontal (angle 0) and vertical (angle 90)
+                        // here; other modes are drawn horizontal.
+                        if (mode == XLinearGradientMode.Vertical)
+                            angle = 90;
+
+                        System.Windows.Media.Brush brush_wpf = new LinearGradientBrush(get_wpf_color(color_1),
+                            get_wpf_color(color_2), angle);
+                        gd.vc.DrawRectangle(new System.Windows.Media.Pen(pen_color, 1), rect, brush_wpf);
+                    }
+                    else
+                        gd.vc.DrawRectangle(new System.Windows.Media.Pen(pen_color, 1), rect,
+                            new System.Windows.Media.SolidColorBrush(get_wpf_color(color_1)));
                 }
-                else
-                    gd.vc.DrawRectangle(new System.Windows.Media.Pen(pen_color, 1), rect,
-                        new System.Windows.Media.SolidColorBrush(get_wpf_color(color_1)));
             }
         }
 
@@ -1048,20 +1138,29 @@ namespace DrawingWrapper
                 }
             }
 
-            if (gd.vc != null)
+            if (gd.wpf)
             {
-                System.Windows.Media.Brush pen_color = new SolidColorBrush(get_wpf_color(xpen.Color));
-                System.Windows.Rect rect = new Rect(x, y, width, height);
+                DrawToWpf();
+            }
 
-                double angle = 0;
+            // WPF (preview and printing) in a method of its own, so that the PDF path runs where WPF is missing.
+            void DrawToWpf()
+            {
+                if (gd.vc != null)
+                {
+                    System.Windows.Media.Brush pen_color = new SolidColorBrush(get_wpf_color(xpen.Color));
+                    System.Windows.Rect rect = new Rect(x, y, width, height);
 
-                if (mode == XLinearGradientMode.Vertical)
-                    angle = 90;
+                    double angle = 0;
 
-                System.Windows.Media.Brush brush_wpf = new LinearGradientBrush(get_wpf_color(color_1),
-                    get_wpf_color(color_2), angle);
+                    if (mode == XLinearGradientMode.Vertical)
+                        angle = 90;
 
-                gd.vc.DrawRectangle(new System.Windows.Media.Pen(pen_color, xpen.Width), rect, brush_wpf);
+                    System.Windows.Media.Brush brush_wpf = new LinearGradientBrush(get_wpf_color(color_1),
+                        get_wpf_color(color_2), angle);
+
+                    gd.vc.DrawRectangle(new System.Windows.Media.Pen(pen_color, xpen.Width), rect, brush_wpf);
+                }
             }
         }
 
@@ -1128,30 +1227,39 @@ namespace DrawingWrapper
                 }
             }
 
-            if (gd.vc != null)
+            if (gd.wpf)
             {
-                System.Windows.Media.Brush pen_color = new SolidColorBrush(get_wpf_color(color_1));
-                System.Windows.Rect rect = new Rect(x, y, width, height);
+                DrawToWpf();
+            }
 
-                double angle = 0;
-
-                if (mode == XLinearGradientMode.Vertical)
-                    angle = 90;
-
-                System.Windows.Media.Brush brush_wpf = new LinearGradientBrush(get_wpf_color(color_1),
-                    get_wpf_color(color_2),
-                    angle);
-
-                if (xpen != null)
+            // WPF (preview and printing) in a method of its own, so that the PDF path runs where WPF is missing.
+            void DrawToWpf()
+            {
+                if (gd.vc != null)
                 {
-                    gd.vc.DrawRoundedRectangle(new System.Windows.Media.Pen(pen_color, xpen.Width), rect, brush_wpf,
-                        cornerradius, cornerradius);
-                }
-                else
-                {
-                    gd.vc.DrawRoundedRectangle(new System.Windows.Media.Pen(pen_color, 0), rect, brush_wpf,
-                        cornerradius,
-                        cornerradius);
+                    System.Windows.Media.Brush pen_color = new SolidColorBrush(get_wpf_color(color_1));
+                    System.Windows.Rect rect = new Rect(x, y, width, height);
+
+                    double angle = 0;
+
+                    if (mode == XLinearGradientMode.Vertical)
+                        angle = 90;
+
+                    System.Windows.Media.Brush brush_wpf = new LinearGradientBrush(get_wpf_color(color_1),
+                        get_wpf_color(color_2),
+                        angle);
+
+                    if (xpen != null)
+                    {
+                        gd.vc.DrawRoundedRectangle(new System.Windows.Media.Pen(pen_color, xpen.Width), rect, brush_wpf,
+                            cornerradius, cornerradius);
+                    }
+                    else
+                    {
+                        gd.vc.DrawRoundedRectangle(new System.Windows.Media.Pen(pen_color, 0), rect, brush_wpf,
+                            cornerradius,
+                            cornerradius);
+                    }
                 }
             }
         }
@@ -1167,7 +1275,7 @@ namespace DrawingWrapper
             // The cast relies on XFontStyle and System.Drawing.FontStyle sharing their flag values
             // (Bold 1, Italic 2, Underline 4, Strikeout 8).
             FontStyle style = (FontStyle) font.Style;
-            System.Drawing.Font drawingFont = new System.Drawing.Font(font.Name, (float) (font.Size * fontScale_), style);
+            System.Drawing.Font drawingFont = new System.Drawing.Font(font.FontFamily.Name, (float) (font.Size * fontScale_), style);
 
             System.Windows.TextAlignment textAlignment = System.Windows.TextAlignment.Left;
             System.Windows.VerticalAlignment verticalAlignment = System.Windows.VerticalAlignment.Stretch;
@@ -1439,7 +1547,7 @@ namespace DrawingWrapper
 
             // The font size is multiplied by the static scale_ at replay, not by scale_func. The
             // PDF and print paths set scale_ to 1.0, so they keep the recorded size.
-            font = new XFont(font.Name, scale_ * font.Size, font.Style, font.PdfOptions);
+            font = new XFont(font.FontFamily.Name, scale_ * font.Size, font.Style, font.PdfOptions);
 
             if (gd.g != null)
             {
@@ -1456,9 +1564,18 @@ namespace DrawingWrapper
                 textformatter.DrawString(text, font, brush, layoutRectangle, stringformat);
             }
 
-            if (gd.vc != null)
+            if (gd.wpf)
             {
-                DrawString(text, x, y, width, height, font, stringformat, gd.vc, brush, align, 0);
+                DrawToWpf();
+            }
+
+            // WPF (preview and printing) in a method of its own, so that the PDF path runs where WPF is missing.
+            void DrawToWpf()
+            {
+                if (gd.vc != null)
+                {
+                    DrawString(text, x, y, width, height, font, stringformat, gd.vc, brush, align, 0);
+                }
             }
         }
 
@@ -1498,7 +1615,7 @@ namespace DrawingWrapper
             height = scale_func(height);
             width = scale_func(width);
 
-            font = new XFont(font.Name, scale_ * font.Size, font.Style, font.PdfOptions);
+            font = new XFont(font.FontFamily.Name, scale_ * font.Size, font.Style, font.PdfOptions);
 
             if (gd.g != null)
             {
@@ -1518,9 +1635,18 @@ namespace DrawingWrapper
                 }
             }
 
-            if (gd.vc != null)
+            if (gd.wpf)
             {
-                DrawString(text, x, y, width, height, font, stringformat, gd.vc, brush, XParagraphAlignment.Default, angle);
+                DrawToWpf();
+            }
+
+            // WPF (preview and printing) in a method of its own, so that the PDF path runs where WPF is missing.
+            void DrawToWpf()
+            {
+                if (gd.vc != null)
+                {
+                    DrawString(text, x, y, width, height, font, stringformat, gd.vc, brush, XParagraphAlignment.Default, angle);
+                }
             }
         }
 
@@ -2042,34 +2168,8 @@ namespace DrawingWrapper
                     page_somewhat_offset + RootOutline.outlines[i]._page_offset);
             }
 
-            if (filename != null)
-            {
-                try
-                {
-                    if (password != "")
-                    {
-                        // EncryptPdf reads from a path, so the unencrypted PDF goes through a
-                        // temporary file that is deleted afterwards. Save or encryption errors are
-                        // shown in a message box instead of being thrown.
-                        string tempfile = System.IO.Path.GetTempFileName();
-                        pdf.Save(tempfile);
-                        EncryptPdf(tempfile, filename, password);
-                        File.Delete(tempfile);
-                    }
-                    else
-                    {
-                        pdf.Save(filename);
-                    }
-                }
-                catch (Exception ex)
-                {
-                    System.Windows.MessageBox.Show(
-                        "Beim Speichern der Datei ist ein Fehler aufgetreten!\r\nGgf. wird die Datei von einem anderen Prozess verwendet.\r\n\r\nDetailierte Fehlermeldung:\r\n" +
-                        ex.Message,
-                        "", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
-                }
-            }
-
+            // PDFsharp 6 saves a document only once: it goes to memory, and the file is written
+            // from those bytes.
             MemoryStream s = null;
             try
             {
@@ -2082,12 +2182,46 @@ namespace DrawingWrapper
                     "Beim Erstellen der pdf ist ein Fehler aufgetreten!\r\nGgf. wird die Datei von einem anderen Prozess verwendet.");
             }
 
+            if (filename != null)
+            {
+                try
+                {
+                    if (password != "")
+                    {
+                        // EncryptPdf reads from a path, so the unencrypted PDF goes through a
+                        // temporary file that is deleted afterwards. Save or encryption errors are
+                        // shown in a message box instead of being thrown.
+                        string tempfile = System.IO.Path.GetTempFileName();
+                        File.WriteAllBytes(tempfile, s.ToArray());
+                        EncryptPdf(tempfile, filename, password);
+                        File.Delete(tempfile);
+                    }
+                    else
+                    {
+                        File.WriteAllBytes(filename, s.ToArray());
+                    }
+                }
+                catch (Exception ex)
+                {
+                    ShowSaveError(ex);
+                }
+            }
+
             pdf.Close();
             pdf.Dispose();
             scale_ = old_scale;
             return s.ToArray();
         }
 
+
+        // A method of its own, so that generate_pdf runs where WPF is missing (Mono) as long as saving works.
+        private static void ShowSaveError(Exception ex)
+        {
+            System.Windows.MessageBox.Show(
+                "Beim Speichern der Datei ist ein Fehler aufgetreten!\r\nGgf. wird die Datei von einem anderen Prozess verwendet.\r\n\r\nDetailierte Fehlermeldung:\r\n" +
+                ex.Message,
+                "", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
+        }
 
         /// <summary>
         /// Renders only the first page, at 30 pixels per centimetre, into a bitmap of the given
@@ -2245,15 +2379,13 @@ namespace DrawingWrapper
             active_page.disable_header_footer = true;
         }
 
-        //Hack from http://www.pdfsharp.net/wiki/GraphicsDrawingContext15-sample.ashx
         /// <summary>
-        /// Creates an XGraphics object for measuring only.
+        /// Creates an XGraphics object for measuring only. PDFsharp 1.50 built it over a DrawingVisual
+        /// that nothing showed; the Core build of PDFsharp 6 has a measure context for that.
         /// </summary>
         public XGraphics FromGraphicsHelperPDFSharp1_5(Graphics g, XSize size)
         {
-            DrawingVisual dv = new DrawingVisual();
-            DrawingContext dc = dv.RenderOpen();
-            return XGraphics.FromDrawingContext(dc, size, XGraphicsUnit.Centimeter);
+            return XGraphics.CreateMeasureContext(size, XGraphicsUnit.Centimeter, XPageDirection.Downwards);
         }
 
         /// <summary>
@@ -2402,7 +2534,7 @@ namespace DrawingWrapper
 
         public XFont copy(XFont font)
         {
-            return new XFont(font.Name, font.Size, font.Style, font.PdfOptions);
+            return new XFont(font.FontFamily.Name, font.Size, font.Style, font.PdfOptions);
         }
 
         #region InterneFunktionen
@@ -3563,9 +3695,18 @@ namespace DrawingWrapper
                 gd.xg.TranslateTransform(x, y);
             }
 
-            if (gd.vc != null)
+            if (gd.wpf)
             {
-                gd.vc.PushTransform(new System.Windows.Media.TranslateTransform(x, y));
+                DrawToWpf();
+            }
+
+            // WPF (preview and printing) in a method of its own, so that the PDF path runs where WPF is missing.
+            void DrawToWpf()
+            {
+                if (gd.vc != null)
+                {
+                    gd.vc.PushTransform(new System.Windows.Media.TranslateTransform(x, y));
+                }
             }
         }
     }

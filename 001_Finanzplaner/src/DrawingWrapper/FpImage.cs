@@ -118,11 +118,24 @@ namespace DrawingWrapper
             Path = imageUri.ToString();
         }
 
+        private XImage _xImage;
+        private System.Drawing.Bitmap _xImageBitmap;
+
+        /// <summary>
+        /// PDFsharp 6 reads images from a stream (PNG here). One XImage per bitmap, so a logo drawn
+        /// on every page is stored once in the PDF.
+        /// </summary>
         public XImage GetXImage()
         {
-            XImage img = XImage.FromBitmapSource(BitmapToBitmapSource(Bitmap));
-            img._path = Path;
-            return img;
+            if (_xImage == null || _xImageBitmap != Bitmap)
+            {
+                MemoryStream ms = new MemoryStream();
+                Bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                ms.Position = 0;
+                _xImage = XImage.FromStream(ms);
+                _xImageBitmap = Bitmap;
+            }
+            return _xImage;
         }
 
         /// <summary>

@@ -11,15 +11,24 @@ namespace DrawingWrapper
     {
         public System.Drawing.Graphics g;
         public XGraphics xg;
-        public VisualCanvas vc;
-        public VisualCanvas vc_paper_print;
 
-        public GraphicsDummy(System.Drawing.Graphics g_, XGraphics xg_, VisualCanvas vc_, VisualCanvas vc_paper_print_)
+        // The VisualCanvas targets are WPF types, held as object so that the PDF path also loads
+        // where WPF is missing (Mono).
+        private object vc_;
+        private object vc_paper_print_;
+
+        public VisualCanvas vc { get { return (VisualCanvas)vc_; } set { vc_ = value; } }
+        public VisualCanvas vc_paper_print { get { return (VisualCanvas)vc_paper_print_; } set { vc_paper_print_ = value; } }
+
+        /// <summary>True when a WPF target is set.</summary>
+        public bool wpf => vc_ != null || vc_paper_print_ != null;
+
+        public GraphicsDummy(System.Drawing.Graphics g_, XGraphics xg_, object vc_, object vc_paper_print_)
         {
             g = g_;
             xg = xg_;
-            vc = vc_;
-            vc_paper_print = vc_paper_print_;
+            this.vc_ = vc_;
+            this.vc_paper_print_ = vc_paper_print_;
         }
     }
 }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using DrawingWrapper.FromPDFGenerator;
 using DrawingWrapper;
 using PdfSharp.Drawing;
-using static DrawingWrapper.FromPDFGenerator.FinanzSelbstCheck;
+using DrawingWrapper.FromPDFGenerator.FinanzSelbstCheck;
 
 namespace DrawingWrapper
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace DrawingWrapper
 {
-    using DWrapper = DrawingWrapper.DWrapper;
 
     /// <summary>
     /// A page stores deferred drawing actions that run later against a GraphicsDummy, and it fixes

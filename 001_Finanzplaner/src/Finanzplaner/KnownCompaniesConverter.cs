@@ -1,4 +1,3 @@
-using static Finanzplaner.DTOs.VersicherungsDTO;
 
 namespace Finanzplaner {
     /// <summary>

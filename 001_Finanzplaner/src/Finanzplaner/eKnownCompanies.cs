@@ -17,6 +17,13 @@ namespace Finanzplaner
         Zallenor,
         Ergo,
         Stuttgarter,
-        DalvaRel
+        DalvaRel,
+        FP24,
+        DieBayrische,
+        FGFinanz,
+        Bonnfinanz,
+        Globalfinanz,
+        Formaxx,
+        SVPelvitra
     }
 }

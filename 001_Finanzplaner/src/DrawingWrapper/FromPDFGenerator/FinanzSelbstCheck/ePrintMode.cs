@@ -6,6 +6,7 @@ namespace DrawingWrapper.FromPDFGenerator.FinanzSelbstCheck
     public enum ePrintMode
     {
         Standard,
+        Normal = Standard,
         MIRINIA,
         bAVStrecke,
         ESG,

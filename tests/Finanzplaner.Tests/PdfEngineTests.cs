@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using DrawingWrapper;
+using Finanzplaner.PdfSharp;
+using PdfSharp.Drawing;
+using UglyToad.PdfPig;
+using UglyToad.PdfPig.Exceptions;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    public class PdfEngineTests
+    {
+        private static string TempPdf()
+        {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+        }
+
+        private static string PageText(UglyToad.PdfPig.Content.Page page)
+        {
+            return string.Join(" ", page.GetWords().Select(w => w.Text));
+        }
+
+        [Fact]
+        public void EncryptedPdfAsksForItsPassword()
+        {
+            var pdf = new cPDFWrapper_NEU(false, typeof(DWrapper).Assembly);
+            pdf.AddPage();
+            var table = new TableNeu_NEU(new DWrapperOptions(), new List<double> { 8, 8 }, new XPoint(2, 3), pdf.GetGFXLast(), 16, "Kapital");
+            table.add_row("Kapital", "1.234 €");
+            table.Draw(new DWrapperOptions());
+            string file = TempPdf();
+            try
+            {
+                pdf.GetGFXLast().generate_pdf(file, "geheim");
+
+                Assert.Throws<PdfDocumentEncryptedException>(() => PdfDocument.Open(file).Dispose());
+                using (var doc = PdfDocument.Open(file, new ParsingOptions { Password = "geheim" }))
+                {
+                    Assert.Contains("1.234", PageText(doc.GetPage(1)));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void TableRunningOverThePageBreaksOntoASecondPage()
+        {
+            var pdf = new cPDFWrapper_NEU(false, typeof(DWrapper).Assembly);
+            pdf.AddPage();
+            var options = new DWrapperOptions();
+            var table = new TableNeu_NEU(options, new List<double> { 8, 8 }, new XPoint(2, 3), pdf.GetGFXLast(), 16, "Jahre");
+            table.draw_with_pagebreak(() => { }, i => table.add_row("Jahr " + (2000 + i), i.ToString()), () => { }, () => { }, 60, pdf, 3, options);
+            string file = TempPdf();
+            try
+            {
+                pdf.GetGFXLast().generate_pdf(file);
+
+                using (var doc = PdfDocument.Open(file))
+                {
+                    Assert.Equal(2, doc.NumberOfPages);
+                    Assert.Contains("2000", PageText(doc.GetPage(1)));
+                    Assert.DoesNotContain("2059", PageText(doc.GetPage(1)));
+                    Assert.Contains("2059", PageText(doc.GetPage(2)));
+                    Assert.Contains("Fortsetzung", PageText(doc.GetPage(2)));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
