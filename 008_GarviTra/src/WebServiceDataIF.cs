@@ -3,8 +3,6 @@ namespace GarviTra
 	using System;
 	using System.Collections.Generic;
 	using System.Text;
-	using GarviTra.ParserCS;
-	using Context = ParserCS.Symbol;
 	using GarviTra.Unfall.Enums;
     using Finanzplaner.SharedEnums.Enums;
     using GarviTra.Wohngebaeude;

@@ -6,7 +6,6 @@ using GarviTra.Photovoltaik.Enums;
 using Newtonsoft.Json;
 
 using Finanzplaner.Enums;
-using Finanzplaner.Versicherung.PrivateUndGewerblich;
 
 namespace GarviTra.Photovoltaik {
 	/// <summary>

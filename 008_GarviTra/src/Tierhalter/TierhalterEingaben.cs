@@ -38,7 +38,7 @@ namespace GarviTra.Tierhalter
 				// sections. For example, going from 4 to 2 shows dogs 1 and 2 and hides 3 to 6. An
 				// anzahldertiere value outside 0 to 6 matches no branch and leaves all six flags
 				// unchanged.
-				if(anzahldertiere == eanzahldertiere._0_) //0
+				if(anzahldertiere == eanzahldertiere.Unbekannt) //0
 				{
 					Ergebnisse.ZeigeEingabenHund1 = false;
 					Ergebnisse.ZeigeEingabenHund2 = false;

@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using __ENUM__ = Finanzplaner.SharedEnums.Enums;
+using __ENUM__ = GarviTra;
 
 namespace GarviTra.Unfall
 {

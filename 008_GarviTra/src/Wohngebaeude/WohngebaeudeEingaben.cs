@@ -2,8 +2,6 @@ namespace GarviTra.Wohngebaeude
 {
     using Enums;
     using Finanzplaner.SharedEnums.Enums;
-    using GarviTra.ParserCS;
-    using Context = ParserCS.Symbol;
 
     /// <summary>
     /// Questionnaire for residential building insurance. Every property is marked optional and

@@ -1,4 +1,3 @@
-using Finanzplaner.Schnittstellen.Middleware.CMD;
 using GarviTra;
 using GarviTra.Bauversicherung;
 using GarviTra.HausUndGrundbesitzerhaftpflicht;

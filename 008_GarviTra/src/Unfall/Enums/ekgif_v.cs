@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 namespace GarviTra.Unfall.Enums;
 
-using Finanzplaner.APIConverter;
 
 /// <summary>
 /// JSON goes through a dedicated converter, so keep members and labels in step with it.

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 namespace GarviTra.Unfall.Enums;
 
-using Finanzplaner.APIConverter;
 
 /// <summary>
 /// The label gives the term in years; NUMBER_ prefixes the digit because identifiers cannot start

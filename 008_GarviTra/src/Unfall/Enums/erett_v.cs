@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 namespace GarviTra.Unfall.Enums;
 
-using Finanzplaner.APIConverter;
 
 /// <summary>
 /// This has the same three labels as the other nein / ja (EU) lists; each list is still a separate

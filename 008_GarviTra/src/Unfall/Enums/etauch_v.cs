@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 namespace GarviTra.Unfall.Enums;
 
-using Finanzplaner.APIConverter;
 
 /// <summary>
 /// Same nein / ja (EU) choice as the neighbouring lists, converted to JSON separately.

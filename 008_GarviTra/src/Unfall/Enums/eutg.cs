@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 namespace GarviTra.Unfall.Enums;
 
-using Finanzplaner.APIConverter;
 
 /// <summary>
 /// Besides nein, each option picks the day from which the benefit starts.

@@ -1,0 +1,19 @@
+using Finanzplaner.Allgemein;
+
+namespace GarviTra.PHV.Enums
+{
+    /// <summary>
+    /// Sum insured. The member name gives the sum in euros, the value is only its position.
+    /// </summary>
+    public enum evs_v
+    {
+        [StringValue("Unbekannt")]
+        Unbekannt = 0,
+        [StringValue("mind. 1 Mill EUR")]
+        NUMBER_1000000 = 1,
+        [StringValue("mind. 3 Mill EUR (EU)")]
+        NUMBER_3000000 = 2,
+        [StringValue("mind. 5 Mill EUR")]
+        NUMBER_5000000 = 3
+    }
+}
