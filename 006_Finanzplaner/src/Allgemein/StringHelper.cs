@@ -8,11 +8,8 @@ using System.Linq;
 
 namespace Finanzplaner.Allgemein
 {
-    public sealed class StringHelper
+    public static class StringHelper
     {
-        public StringHelper()
-        { }
-
         public static bool CouldBePseudonymisedVertragsnummer(string vertragsnummer)
         {
             return Regex.IsMatch(vertragsnummer, "^[1X]*$"); 
@@ -77,7 +74,7 @@ namespace Finanzplaner.Allgemein
             return value;
         }
 
-        public static string GetAnonymousString(String s)
+        public static string GetAnonymousString(this String s)
         {
             if (string.IsNullOrEmpty(s)) { return ""; }
             Encoding ascii = Encoding.ASCII;
@@ -160,7 +157,7 @@ namespace Finanzplaner.Allgemein
             }
             return t;
         }
-        public static String FormatTextBreite(String Text, int maxWeite)
+        public static String FormatTextBreite(this String Text, int maxWeite)
         {
             if (string.IsNullOrEmpty(Text)) { return ""; }
             if (Text.Length <= maxWeite) { return Text; }
@@ -240,7 +237,7 @@ namespace Finanzplaner.Allgemein
             return erg;
         }
 
-        public static string RemoveHTMLTags(String source)
+        public static string RemoveHTMLTags(this String source)
         {
             if (string.IsNullOrEmpty(source)) { return ""; }
             string erg = source;

@@ -6,7 +6,7 @@ namespace Finanzplaner.Allgemein
     /// <summary>
     /// Allgemeine Funktion für das verwalten von Enum
     /// </summary>
-    public sealed class FastStringEnumHelper
+    public static class FastStringEnumHelper
     {
         /// <summary>
         /// gibt den StringWert des Enum zurück
@@ -41,7 +41,7 @@ namespace Finanzplaner.Allgemein
         /// <param name="s">Suchwert</param>
         /// <param name="liste">Liste welche den String enthält und der Index ermittelt werden soll</param>
         /// <returns>Indexposition also der Wert des Enum</returns>
-        public static int StringtoEnum(string s, List<string> liste)
+        public static int StringtoEnum(this string s, List<string> liste)
         {
             // An empty list returns -1 instead of an index. Callers must treat -1 as "no list" and
             // not as a position.
