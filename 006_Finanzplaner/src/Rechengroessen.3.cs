@@ -1,0 +1,155 @@
+using System;
+
+namespace Finanzplaner
+{
+    /// <summary>
+    /// Pensions, care and wage-related allowances of the Rechengrößen: Besteuerungsanteil and
+    /// Ertragsanteil (§ 22 Nr. 1 Satz 3 Buchstabe a EStG), Altersentlastungsbetrag (§ 24a EStG),
+    /// Versorgungsfreibetrag (§ 19 Abs. 2 EStG), care benefits (§ 36, § 43 SGB XI) and the
+    /// tax-free limits of benefits in kind (§ 3, § 8 EStG, R 8.1 LStR, SvEV).
+    /// </summary>
+    public static partial class Rechengroessen
+    {
+        /// <summary>
+        /// Besteuerungsanteil of a pension in percent by the year it starts (§ 22 Nr. 1 Satz 3
+        /// Buchstabe a Doppelbuchstabe aa EStG, version of the Wachstumschancengesetz): 50 % in
+        /// 2005, 2 points more a year up to 80 % in 2020, 1 point a year up to 82 % in 2022, then
+        /// 0.5 points a year up to 100 % in 2058.
+        /// </summary>
+        public static double O(int jahr)
+        {
+            if (jahr <= 2005) return 50;
+            if (jahr <= 2020) return 50 + 2 * (jahr - 2005);
+            if (jahr <= 2022) return 80 + (jahr - 2020);
+            return Math.Min(100, 82 + 0.5 * (jahr - 2022));
+        }
+
+        /// <summary>
+        /// Ertragsanteil of a life annuity in percent by the age completed when it starts, from
+        /// 2005 (table of § 22 Nr. 1 Satz 3 Buchstabe a Doppelbuchstabe bb EStG); 97 and older: 1 %.
+        /// </summary>
+        public static int ljx(int alter)
+        {
+            int[] grenzen = { 1, 3, 5, 8, 10, 12, 14, 16, 18, 20, 22, 24, 26, 27, 29, 31, 32, 34, 35, 37, 38, 40, 41, 42, 44, 45, 47, 48, 49, 50, 52, 53, 54, 56, 57, 58, 59, 61, 62, 63, 64, 66, 67, 68, 70, 71, 73, 74, 75, 77, 79, 80, 82, 84, 87, 91, 93, 96 };
+            // grenzen[i] is the highest age with the Ertragsanteil 59 - i.
+            for (int i = 0; i < grenzen.Length; i++)
+            {
+                if (alter <= grenzen[i])
+                {
+                    return 59 - i;
+                }
+            }
+            return 1;
+        }
+
+        /// <summary>Ertragsanteil of a life annuity in percent by the age when it starts (see <see cref="ljx(int)"/>).</summary>
+        public static double Ertragsanteil(int alter)
+        {
+            return ljx(alter);
+        }
+
+        /// <summary>
+        /// Altersentlastungsbetrag (§ 24a EStG) for an income of a person. It applies from the
+        /// calendar year after the one in which the person completed the 64th year; percentage and
+        /// highest amount are those of that first year.
+        /// </summary>
+        public static double AltersEntlastungsbetrag(double einkommen, int jahr, DateTime geburtsdatum)
+        {
+            return new Altersentlastungsbetrag(jahr, einkommen, geburtsdatum).Betrag;
+        }
+
+        /// <summary>
+        /// Versorgungsfreibetrag with its Zuschlag (§ 19 Abs. 2 EStG) for annual Versorgungsbezüge
+        /// whose payment began in <paramref name="versorgungsbeginn"/>.
+        /// </summary>
+        public static double VersorgungsFreibetragNeu(double versorgungsbezuege, int versorgungsbeginn)
+        {
+            return new Versorgungsfreibetrag(versorgungsbeginn, versorgungsbezuege).Freibetrag;
+        }
+
+        /// <summary>
+        /// Monthly Pflegesachleistung (§ 36 SGB XI) by Pflegegrad, from 2017 when the Pflegegrade
+        /// were introduced (earlier dates use the 2017 amounts). Pflegegrad 1 has none.
+        /// </summary>
+        public static double B(DateTime datum, ePflegegrad pflegegrad)
+        {
+            double[] betraege = datum.Year < 2022
+                ? new double[] { 0, 0, 689, 1298, 1612, 1995 }
+                : (datum.Year < 2024 ? new double[] { 0, 0, 724, 1363, 1693, 2095 } : new double[] { 0, 0, 761, 1432, 1778, 2200 });
+            return betraege[(int)pflegegrad];
+        }
+
+        /// <summary>
+        /// Monthly benefit for full inpatient care (§ 43 SGB XI) by Pflegegrad, from 2017 (earlier
+        /// dates use the 2017 amounts); Pflegegrad 1 gets the subsidy of 125 €.
+        /// </summary>
+        public static double C(DateTime datum, ePflegegrad pflegegrad)
+        {
+            double[] betraege = { 0, 125, 770, 1262, 1775, 2005 };
+            return betraege[(int)pflegegrad];
+        }
+
+        /// <summary>Tax-free yearly amount for health promotion by the employer (§ 3 Nr. 34 EStG): 500 € from 2008, 600 € from 2020.</summary>
+        public static double D(int jahr)
+        {
+            if (jahr < 2008) return 0;
+            return jahr < 2020 ? 500 : 600;
+        }
+
+        /// <summary>Monthly exemption limit for benefits in kind (§ 8 Abs. 2 Satz 11 EStG): 44 €, 50 € from 2022.</summary>
+        public static double E(int jahr)
+        {
+            return jahr < 2022 ? 44 : 50;
+        }
+
+        /// <summary>Sachbezugswert of a lunch (Sozialversicherungsentgeltverordnung) per year.</summary>
+        private static readonly double[] SachbezugswertMittagessen =
+        {
+            2.61, 2.64, 2.67, 2.67, 2.73, 2.80, 2.83, 2.87, 2.93, 3.00,
+            3.00, 3.10, 3.17, 3.23, 3.30, 3.40, 3.47, 3.57, 3.80, 4.13,
+        };
+
+        /// <summary>
+        /// Highest value of a meal voucher per day that may be valued at the Sachbezugswert: the
+        /// Sachbezugswert of a lunch plus 3.10 € (R 8.1 Abs. 7 Nr. 4 LStR).
+        /// </summary>
+        public static double F(int jahr)
+        {
+            return Math.Round(AusTabelle(SachbezugswertMittagessen, jahr) + 3.10, 2);
+        }
+
+        /// <summary>Sachbezugswert of a lunch of a year, the part of a meal voucher that is taxed at a flat rate (§ 40 Abs. 2 Nr. 1 EStG).</summary>
+        public static double G(int jahr)
+        {
+            return AusTabelle(SachbezugswertMittagessen, jahr);
+        }
+
+        /// <summary>
+        /// Statutory minimum wage per hour at a date (MiLoG and the Mindestlohnanpassungsverordnungen);
+        /// 0 before 2015.
+        /// </summary>
+        public static double F(DateTime datum)
+        {
+            if (datum.Year < 2015) return 0;
+            if (datum.Year < 2017) return 8.50;
+            if (datum.Year < 2019) return 8.84;
+            if (datum.Year < 2020) return 9.19;
+            if (datum.Year < 2021) return 9.35;
+            if (datum < new DateTime(2021, 7, 1)) return 9.50;
+            if (datum.Year < 2022) return 9.60;
+            if (datum < new DateTime(2022, 7, 1)) return 9.82;
+            if (datum < new DateTime(2022, 10, 1)) return 10.45;
+            if (datum.Year < 2024) return 12.00;
+            return 12.41;
+        }
+
+        /// <summary>
+        /// Highest tax-free Verpflegungsmehraufwand per day (absence of 24 hours, § 9 Abs. 4a
+        /// EStG): 24 € until 2019, 28 € from 2020.
+        /// </summary>
+        public static double MaxVerpflegungsmehraufwand(int jahr)
+        {
+            return jahr < 2020 ? 24 : 28;
+        }
+    }
+}
