@@ -144,6 +144,37 @@ namespace Finanzplaner
         }
 
         /// <summary>
+        /// Altersfaktor of the VBL points model by the age in the year of contribution (table of
+        /// § 36 Abs. 3 ATV); 3.1 up to 17, 0.8 from 62.
+        /// </summary>
+        public static double VBLAltersfaktor(int alter)
+        {
+            double[] faktoren =
+            {
+                3.1, 3.0, 2.9, 2.8, 2.7, 2.6, 2.5, 2.4, 2.4, 2.3, 2.2, 2.2, 2.1, 2.0, 2.0, 1.9,
+                1.9, 1.8, 1.7, 1.7, 1.6, 1.6, 1.6, 1.5, 1.5, 1.4, 1.4, 1.3, 1.3, 1.3, 1.2, 1.2,
+                1.2, 1.1, 1.1, 1.1, 1.0, 1.0, 1.0, 1.0, 0.9, 0.9, 0.9, 0.9, 0.9, 0.8, 0.8, 0.8,
+            };
+            // Index 0 is age 17, the last entry age 64 and older.
+            return faktoren[Math.Min(Math.Max(alter - 17, 0), faktoren.Length - 1)];
+        }
+
+        /// <summary>
+        /// Old-age provision protected from seizure (§ 851c Abs. 2 ZPO, version from 1 December
+        /// 2021) that can be built up by a completed age: 6,000 € a year from 18 to 27 and 7,000 €
+        /// a year from 28 to 67, in total at most 340,000 €.
+        /// </summary>
+        public static double BasiszinsSatz(DateTime datum, int alter)
+        {
+            double summe = 0;
+            for (int jahr = 18; jahr <= Math.Min(alter, 67); jahr++)
+            {
+                summe += jahr <= 27 ? 6000 : 7000;
+            }
+            return Math.Min(summe, 340000);
+        }
+
+        /// <summary>
         /// Highest tax-free Verpflegungsmehraufwand per day (absence of 24 hours, § 9 Abs. 4a
         /// EStG): 24 € until 2019, 28 € from 2020.
         /// </summary>

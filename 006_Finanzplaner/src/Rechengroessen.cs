@@ -297,6 +297,15 @@ namespace Finanzplaner
         }
 
         /// <summary>
+        /// Child allowances of one month in euros for a count of allowances: a twelfth of the
+        /// yearly amount (§ 32 Abs. 6 Satz 5 EStG).
+        /// </summary>
+        public static double Gib_Wert_Jahrmonat(int jahr, int monat, double anzahl)
+        {
+            return Kinderfreibetraege(jahr, anzahl) / 12;
+        }
+
+        /// <summary>
         /// Kindergeld per month for the first, second, third and each further child (§ 66 EStG);
         /// the row is the one in force in the month.
         /// </summary>
