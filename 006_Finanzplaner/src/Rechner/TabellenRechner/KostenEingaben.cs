@@ -279,6 +279,34 @@ namespace Finanzplaner.Rechner.TabellenRechner
              }
          }
         /// <summary>
+        /// Hands the costs to the savings-plan data of Sparrechner.
+        /// </summary>
+        internal void Anwenden(Berechnungsdaten daten)
+        {
+            daten.AbschlussKosten = _Abschkusskosten;
+            daten.AbschlussKostenMonate = _AbschkusskostenDauer * 12;
+            daten.EinmalKosten = _AbschlusskostenEuro;
+            daten.EinmalKostenBasis = _AbschkusskostenEuroDauer;
+            daten.KostenAnfangskapital = _Betakosten + _Verwaltungskosten;
+            daten.RatenKostenProzent = _AusgabekostenSpar;
+            daten.RatenKostenFix = 0.0;
+            daten.VerwaltungsKosten = _VerwaltungskostenSparrate;
+            daten.LaufendeKostenProzent = _KostenAufGebildetesKapital;
+            daten.LaufendeKostenFix = _Fixkosten;
+            daten.DepotKosten = 0.0;
+            daten.FondsKosten = _TER;
+            daten.SonstigeKosten = _Sonstigekosten;
+        }
+
+        /// <summary>
+        /// Hands the costs to the parameters of the required-savings-rate table.
+        /// </summary>
+        internal void KostenUebernehmen(Eingabeparameter parameter)
+        {
+            J(parameter.Berechnung);
+        }
+
+        /// <summary>
         /// KostenAufSparrate and KostenAufAnfangskapital are not copied. They only affect the
         /// KostenBeruecksichtigt label below.
         /// </summary>

@@ -125,6 +125,23 @@ namespace Finanzplaner.Rechner.TabellenRechner
         }
 
         /// <summary>
+        /// Writes the taxes of the variant into the parameters of the required-savings-rate table
+        /// and describes them in ergebnis.
+        /// </summary>
+        public static void SteuernBerechnen(Eingabeparameter parameter, TabellenRechnerEingabenDetails eingabe, TabellenRechnerErgebnisseDetails ergebnis)
+        {
+            A.EKB.A(parameter.Berechnung, eingabe, ergebnis);
+        }
+
+        /// <summary>
+        /// Marks in ergebnis whether the costs now in the parameters charge anything.
+        /// </summary>
+        public static void ErgebnisBerechnen(Eingabeparameter parameter, TabellenRechnerErgebnisseDetails ergebnis)
+        {
+            A.EKB.A(parameter.Berechnung, ergebnis);
+        }
+
+        /// <summary>
         /// &amp;&amp; binds tighter than ||. Closing costs count only when both amount and months
         /// are non-zero, and one-off costs only when both amount and base are non-zero. Any other
         /// single non-zero cost is enough on its own.

@@ -1,0 +1,92 @@
+using A;
+
+namespace Finanzplaner.Rechner
+{
+    /// <summary>
+    /// Inputs of the required-savings-rate table (Berechnungen.DoRechnung and ergebnis_discount).
+    /// The named values are kept in the solver parameters Berechnung, into which the cost and tax
+    /// inputs of the chosen variant are written as well (KostenEingaben.KostenUebernehmen,
+    /// TabellenRechnerHilfe.SteuernBerechnen).
+    /// </summary>
+    public sealed class Eingabeparameter
+    {
+        /// <summary>
+        /// Solver parameters that hold every input.
+        /// </summary>
+        internal readonly JN Berechnung = new JN();
+
+        /// <summary>
+        /// Current capital (start capital).
+        /// </summary>
+        public double aktKapital
+        {
+            get { return Berechnung.ahf; }
+            set { Berechnung.ahf = value; }
+        }
+
+        /// <summary>
+        /// Savings goal.
+        /// </summary>
+        public double proZiel
+        {
+            get { return Berechnung.ahg; }
+            set { Berechnung.ahg = value; }
+        }
+
+        /// <summary>
+        /// Increase of the rate in percent.
+        /// </summary>
+        public double prodynBetrag
+        {
+            get { return Berechnung.J; }
+            set { Berechnung.J = value; }
+        }
+
+        /// <summary>
+        /// Years between two increases.
+        /// </summary>
+        public int prodynIntervall
+        {
+            get { return (int)Berechnung.K; }
+            set { Berechnung.K = value; }
+        }
+
+        public eZahlungsweise Zahlungsweise
+        {
+            get { return Berechnung.ahn; }
+            set { Berechnung.ahn = value; }
+        }
+
+        /// <summary>
+        /// Return p. a. in percent.
+        /// </summary>
+        public double AktuelleRendite
+        {
+            get { return Berechnung.E; }
+            set { Berechnung.E = value; }
+        }
+
+        /// <summary>
+        /// Term in months.
+        /// </summary>
+        public int prolaufzeit
+        {
+            get { return Berechnung.ahj; }
+            set { Berechnung.ahj = value; }
+        }
+
+        /// <summary>
+        /// Month in which the payments end, counted from the start; the table sets it to the term.
+        /// </summary>
+        public int endkapital
+        {
+            get { return Berechnung.ahm; }
+            set { Berechnung.ahm = value; }
+        }
+
+        /// <summary>
+        /// Rate found by the last DoRechnung.
+        /// </summary>
+        public double Sparrate { get; set; }
+    }
+}
