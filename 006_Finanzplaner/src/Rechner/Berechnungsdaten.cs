@@ -52,9 +52,14 @@ namespace Finanzplaner.Rechner
         public double Rendite { get; set; }
 
         /// <summary>
-        /// Term in months; the rates are paid over the whole term.
+        /// Term in months.
         /// </summary>
         public int LaufzeitMonate { get; set; }
+
+        /// <summary>
+        /// Months in which the rates are paid; 0 means over the whole term.
+        /// </summary>
+        public int SparLaufzeitMonate { get; set; }
 
         /// <summary>
         /// Kind of taxation.

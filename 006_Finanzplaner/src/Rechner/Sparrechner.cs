@@ -66,6 +66,10 @@ namespace Finanzplaner.Rechner
                 berechnung.X += daten.RatenKostenFix / daten.Sparrate * 100.0;
             }
             berechnung.A(daten.LaufzeitMonate);
+            if (daten.SparLaufzeitMonate > 0)
+            {
+                berechnung.ahm = daten.SparLaufzeitMonate;
+            }
             return berechnung;
         }
     }

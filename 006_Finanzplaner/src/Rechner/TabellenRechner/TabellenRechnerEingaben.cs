@@ -16,6 +16,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
         private double _Sparrate = 0.0;
         private double _Dynamik = 0.0;
         private int _DynamikIntervall = 1;
+        private double _Entnahme = 0.0;
         private double _Entnahmeerhoehung = 0.0;
         private eZahlungsweise _Zahlungsweise = eZahlungsweise.Monat;
         private int _MaxJahre = 30;
@@ -135,6 +136,23 @@ namespace Finanzplaner.Rechner.TabellenRechner
                 {
                     _DynamikIntervall = value;
                     OnPropertyChanged("DynamikIntervall");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Monthly withdrawal of the capital-need table.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double Entnahme
+        {
+            get { return _Entnahme; }
+            set
+            {
+                if (_Entnahme != value)
+                {
+                    _Entnahme = value;
+                    OnPropertyChanged("Entnahme");
                 }
             }
         }
@@ -302,7 +320,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
 
         public override bool IsEmpty()
         {
-            return _Anfangkapital == 0.0 && _Restkapital == 0.0 && _Sparziel == 0.0 && _Sparrate == 0.0
+            return _Anfangkapital == 0.0 && _Entnahme == 0.0 && _Restkapital == 0.0 && _Sparziel == 0.0 && _Sparrate == 0.0
                 && Details1.IsEmpty() && Details2.IsEmpty() && Details3.IsEmpty() && Details4.IsEmpty() && Details5.IsEmpty();
         }
 
@@ -318,6 +336,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
             Sparrate = 0.0;
             Dynamik = 0.0;
             DynamikIntervall = 1;
+            Entnahme = 0.0;
             Entnahmeerhoehung = 0.0;
             Zahlungsweise = eZahlungsweise.Monat;
             Details1.Clear();
@@ -336,6 +355,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
             copy._Sparrate = _Sparrate;
             copy._Dynamik = _Dynamik;
             copy._DynamikIntervall = _DynamikIntervall;
+            copy._Entnahme = _Entnahme;
             copy._Entnahmeerhoehung = _Entnahmeerhoehung;
             copy._Zahlungsweise = _Zahlungsweise;
             copy._MaxJahre = _MaxJahre;
