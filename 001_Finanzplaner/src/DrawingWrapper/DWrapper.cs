@@ -139,7 +139,7 @@ namespace DrawingWrapper
         /// Liste von einzelnen Seiten. Jede Seite besitzt jeweils eine Liste von Aktionen,
         /// die nacheinander für die diese Seite ausgeführt werden muss.
         /// </summary>
-        private List<page> pages = new List<page>();
+        public List<page> pages = new List<page>();
 
         public OutlineContainer RootOutline;
 
@@ -1767,16 +1767,15 @@ namespace DrawingWrapper
             return XUnit.FromCentimeter(length_in_cm * scale_);
         }
 
-        public void set_scale_factor(double factor)
+        public double scale_factor
         {
-            if (scale_ == 0)
-                throw new Exception("scale_ = 0???");
-            scale_ = factor;
-        }
-
-        public double get_scale_factor()
-        {
-            return scale_;
+            get { return scale_; }
+            set
+            {
+                if (scale_ == 0)
+                    throw new Exception("scale_ = 0???");
+                scale_ = value;
+            }
         }
 
         public bool is_page_querformat(int page_index)
@@ -1784,10 +1783,7 @@ namespace DrawingWrapper
             return pages[page_index].is_querformat();
         }
 
-        public int get_page_count()
-        {
-            return pages.Count;
-        }
+        public int page_count => pages.Count;
 
         /// <summary>
         /// Keeps colour and dash style only; other pen settings are not carried over.

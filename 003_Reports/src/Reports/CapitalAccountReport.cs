@@ -111,7 +111,7 @@ namespace Reports
 				{ 
 					// DrawNotes also returns an absolute position. Notes are skipped when the text
 					// holds nothing printable.
-					y_offset = NotesTableLayout.DrawNotes(_rechnerEingaben.Notizen, y_offset, _pdfSite, _einstellungen, false, Assignment.Kapitalkonto, "Notizen", null);
+					y_offset = NotesTableLayout.DrawNotes(_rechnerEingaben.Notizen, y_offset, _pdfSite, _einstellungen, false, Assignment.keine, "Notizen", null);
 				}
 			}
 			

@@ -117,7 +117,7 @@ namespace Reports
 			HeaderFooterCoverInfo info = new HeaderFooterCoverInfo();
 			// Header, footer and cover page are added only after all content pages exist, so every
 			// page gets them.
-			pdf.CreateHeaderFooterCoverpage(einstellungen, a_fall, info, Assignment.invalid, false);
+			pdf.CreateHeaderFooterCoverpage(einstellungen, a_fall, info, Assignment.keine, false);
 			return (pdf.getDrawingWrapper());
 		}
 

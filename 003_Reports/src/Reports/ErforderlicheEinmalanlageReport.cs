@@ -107,7 +107,7 @@ internal sealed class ErforderlicheEinmalanlageReport
         // Header, footer and cover are added after all content so they can be applied to every
         // page that was created, including those added by page breaks.
         HeaderFooterCoverInfo cover_info = new HeaderFooterCoverInfo();
-        wrapper.CreateHeaderFooterCoverpage(einstellungen, fall, cover_info, Assignment.Allgemein, false);
+        wrapper.CreateHeaderFooterCoverpage(einstellungen, fall, cover_info, Assignment.keine, false);
 
         return wrapper.getDrawingWrapper();
     }

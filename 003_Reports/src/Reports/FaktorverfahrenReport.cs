@@ -113,7 +113,7 @@ namespace Reports {
                 // Notes are drawn only when there is text, so an empty note field adds no heading
                 // and no height.
                 if (NotesTableLayout.HasText(famBL.NotizenFaktorverfahren)) {
-                    fd = NotesTableLayout.DrawNotes(famBL.NotizenFaktorverfahren, fd, fc, bif, false, Assignment.Faktorverfahren, "Notizen", null);
+                    fd = NotesTableLayout.DrawNotes(famBL.NotizenFaktorverfahren, fd, fc, bif, false, Assignment.keine, "Notizen", null);
                 }
             }
 

@@ -96,7 +96,7 @@ namespace Reports
             HeaderFooterCoverInfo info = new HeaderFooterCoverInfo(with_cover_page, with_toc, "Einkommensentwicklung");
             // Called only after all content is on the pages, so header, footer and cover cover
             // everything. No person assignment is passed for this report.
-            pdf.CreateHeaderFooterCoverpage(optionen, fall, info, Assignment.None);
+            pdf.CreateHeaderFooterCoverpage(optionen, fall, info, Assignment.keine);
 
             return pdf.getDrawingWrapper();
         }

@@ -98,7 +98,7 @@ namespace Reports
                 {
                     // DrawNotes likewise returns the new absolute cursor, so its result replaces
                     // the cursor instead of being added.
-                    cursor = NotesTableLayout.DrawNotes(eingaben.Notizen, cursor, PDF_Creator, cfg, false, Assignment.Einkommensrechner, "Notizen", null);
+                    cursor = NotesTableLayout.DrawNotes(eingaben.Notizen, cursor, PDF_Creator, cfg, false, Assignment.keine, "Notizen", null);
                 }
             }
             // The notice is always printed, independent of any option, and is kept in one piece by
@@ -112,11 +112,11 @@ namespace Reports
             bool deckblatt = o.is_option_set("Deckblatt");
             bool inhaltsverzeichnis = o.is_option_set("Inhaltsverzeichnis");
             HeaderFooterCoverInfo info = new HeaderFooterCoverInfo(deckblatt, inhaltsverzeichnis, "Einkommensteuerrechner");
-            Assignment nr = Assignment.NONE;
-            // Only the splitting table selects a distinct assignment; the base table leaves it at
-            // NONE.
+            Assignment nr = Assignment.keine;
+            // Only the splitting table (joint assessment) selects both persons; the base table leaves it at
+            // keine.
             if (eingaben.Steuerberechnung_nach == eSteuerTabelle.Splitting)
-                nr = Assignment.Einkommensrechner_Splitting;
+                nr = Assignment.Beide;
             // Header, footer, cover page and table of contents are created only after all content
             // pages exist, so they can cover every page added above, including breaks inside the
             // year table.

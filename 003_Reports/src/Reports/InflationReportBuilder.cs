@@ -115,7 +115,7 @@ namespace Reports
             }
 
             var hfci = new HeaderFooterCoverInfo();
-            wrapper.CreateHeaderFooterCoverpage(_einstellungen, _fall, hfci, Assignment.Phoenix, false);
+            wrapper.CreateHeaderFooterCoverpage(_einstellungen, _fall, hfci, Assignment.keine, false);
             return wrapper.getDrawingWrapper();
         }
 

@@ -128,7 +128,7 @@ namespace Reports
                     this.MPDF.AddPage(PdfSharp.PageOrientation.Portrait);
                     // Notes always begin on a new portrait page, and the returned value replaces
                     // distance.
-                    distance = NotesTableLayout.DrawNotes(MErbfolge.Eingaben.Notizen, distance, MPDF, MEinstellungen, false, Assignment.Notizen, "Notizen", null);
+                    distance = NotesTableLayout.DrawNotes(MErbfolge.Eingaben.Notizen, distance, MPDF, MEinstellungen, false, Assignment.keine, "Notizen", null);
                 }
                 distance = distance + PdfConstants.distance_between_tables;
             }
@@ -139,7 +139,7 @@ namespace Reports
             var headerinfo = new HeaderFooterCoverInfo(includeCover, includeTOC, "Erbfolge");
             // Marital status selects the text assignment: married cases use the one with the
             // revocation that dissolves gifts, all others the one without.
-            MPDF.CreateHeaderFooterCoverpage(MEinstellungen, MFall, headerinfo, MFall.Familienstand == Finanzplaner.eFamilienstand.Verheiratet ? Assignment.letiMitSchenkungsaufloesenderRuecktritt : Assignment.letiOhneSchenkungsaufloesenderRuecktritt);
+            MPDF.CreateHeaderFooterCoverpage(MEinstellungen, MFall, headerinfo, MFall.Familienstand == Finanzplaner.eFamilienstand.Verheiratet ? Assignment.Beide : Assignment.keine);
 
             return MPDF.getDrawingWrapper();
 

@@ -387,7 +387,7 @@ namespace Reports
                     // DrawNotes returns the new absolute position rather than a height, so its
                     // result replaces _distance_top instead of being added to it. It may also add
                     // pages itself.
-                    _distance_top = NotesTableLayout.DrawNotes(Erbschaftsrechner_.Eingaben.Notizen, _distance_top, pdf_, einstellungen_, false, Finanzplaner.Assignment.Notizen, "Notizen", null);
+                    _distance_top = NotesTableLayout.DrawNotes(Erbschaftsrechner_.Eingaben.Notizen, _distance_top, pdf_, einstellungen_, false, Assignment.keine, "Notizen", null);
                 }
                 // The gap is added even when the notes are empty and nothing was drawn.
                 _distance_top += PdfConstants.distance_between_tables;
@@ -402,7 +402,7 @@ namespace Reports
             pdf_.CreateHeaderFooterCoverpage(einstellungen_,
                     fall_,
                     hfci,
-                    fall_.Familienstand == Finanzplaner.eFamilienstand.Verheiratet ? Finanzplaner.Assignment.FPDaten_Berater_Logo_mit_Link : Finanzplaner.Assignment.Coverseite_Berater,
+                    fall_.Familienstand == Finanzplaner.eFamilienstand.Verheiratet ? Assignment.Beide : Assignment.keine,
                     false
                     );
             return pdf_.getDrawingWrapper();

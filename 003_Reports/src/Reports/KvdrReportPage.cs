@@ -42,7 +42,7 @@ namespace Reports
             DrawingWrapper.HeaderFooterCoverInfo footer_design = new DrawingWrapper.HeaderFooterCoverInfo(liste.is_option_set("Deckblatt"), "Übersicht");
             // Header, footer and cover are added after the page content has been drawn on the
             // current page.
-            wrapper.CreateHeaderFooterCoverpage(print_options, fall, footer_design, Assignment.jeden, false);
+            wrapper.CreateHeaderFooterCoverpage(print_options, fall, footer_design, Assignment.keine, false);
             return wrapper.getDrawingWrapper();
         }
 

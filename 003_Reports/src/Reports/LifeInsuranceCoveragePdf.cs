@@ -64,7 +64,7 @@ namespace Reports
 			// The cover page uses the heading only when the Deckblatt option is set; header and
 			// footer are applied after the content pages exist.
 			DrawingWrapper.HeaderFooterCoverInfo hf_info_cover = new DrawingWrapper.HeaderFooterCoverInfo(deckblatt, ueberschrift);
-			wrapper.CreateHeaderFooterCoverpage(einstellungen, fall, hf_info_cover, Assignment.Alles, false);
+			wrapper.CreateHeaderFooterCoverpage(einstellungen, fall, hf_info_cover, Assignment.keine, false);
 
 
 			return wrapper.getDrawingWrapper();

@@ -52,7 +52,7 @@ namespace Reports
             {
                 if (NotesTableLayout.HasText(person.LVRechnerEingaben.Notizen))
                 {
-                    currentY = NotesTableLayout.DrawNotes(person.LVRechnerEingaben.Notizen, currentY, pdf, settings, false, Assignment.LVRechner, "Notizen", null);
+                    currentY = NotesTableLayout.DrawNotes(person.LVRechnerEingaben.Notizen, currentY, pdf, settings, false, Assignment.keine, "Notizen", null);
                 }
             }
 

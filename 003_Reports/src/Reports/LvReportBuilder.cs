@@ -47,7 +47,7 @@ namespace Reports
       fall = daten.Fall;
       // The adult is chosen from the case's single-calculator assignment: Du selects the customer,
       // anything else the partner.
-      erwachsener = fall.Zuordnungen.EinzelrechnerZuordnung == Assignment.Du ? fall.Kunde :  fall.Partner;
+      erwachsener = fall.Zuordnungen.EinzelrechnerZuordnung == Assignment.Kunde ? fall.Kunde :  fall.Partner;
       rechner = new LVRechner2017(fall);
       rechner.Eingaben = daten.LVRechner2017;
       rechner.Zuordnung = rechner.Eingaben.AuswertungFuer;
@@ -225,7 +225,7 @@ namespace Reports
 
       var y = currentY + table.GetHeight();
       var headline = "Eingaben";
-      if( rechner.Zuordnung == Assignment.Du)
+      if( rechner.Zuordnung == Assignment.Kunde)
       {
         headline+=$" (gerechnet für {fall.Kunde.Ergebnisse.VollerNameMitAnrede})";
       }

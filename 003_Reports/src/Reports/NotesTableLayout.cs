@@ -33,7 +33,7 @@ namespace Reports
 			return true;
 		}
 
-		private static Finanzplaner.PdfSharp.TableNeu_NEU BuildTable(string notes, Finanzplaner.PdfSharp.cPDFWrapper_NEU pdf, bool isProfileNotes, bool isLandscape, Finanzplaner.Assignment assignment = Finanzplaner.Assignment.Allgemein, string title = "Notizen", XFont font = null)
+		private static Finanzplaner.PdfSharp.TableNeu_NEU BuildTable(string notes, Finanzplaner.PdfSharp.cPDFWrapper_NEU pdf, bool isProfileNotes, bool isLandscape, Assignment assignment = Assignment.keine, string title = "Notizen", XFont font = null)
 		{
 			Finanzplaner.PdfSharp.TableNeu_NEU table = new Finanzplaner.PdfSharp.TableNeu_NEU(Finanzplaner.FromInterop.Pdf.Common.cPDFWrapper_NEU_Derived.GetDWrapperOptions(NotesTableLayout.settings.Optionen), new List<double>
 			{
@@ -129,7 +129,7 @@ namespace Reports
 		/// Returns the y position below the drawn table plus a 0.5 gap, or 0.0 when the notes are
 		/// null or empty. Callers must treat 0.0 as "nothing drawn", not as a position.
 		/// </summary>
-		internal static double DrawNotes(string notes, double yPosition, Finanzplaner.PdfSharp.cPDFWrapper_NEU pdf, Einstellungen settings, bool isProfileNotes = false, Finanzplaner.Assignment assignment = Finanzplaner.Assignment.Allgemein, string title = "Notizen", XFont font = null)
+		internal static double DrawNotes(string notes, double yPosition, Finanzplaner.PdfSharp.cPDFWrapper_NEU pdf, Einstellungen settings, bool isProfileNotes = false, Assignment assignment = Assignment.keine, string title = "Notizen", XFont font = null)
 		{
 			NotesTableLayout.settings = settings;
 			NotesTableLayout.currentY = yPosition;

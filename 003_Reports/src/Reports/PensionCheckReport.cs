@@ -106,7 +106,7 @@ namespace Reports
                             // assignment instead of the client or partner. DrawNotes returns the
                             // new _y and handles its own paging.
                             _y = NotesTableLayout.DrawNotes(m_Erwachsener.Rentenangaben.NotizenRentencheck, _y, m_PdfWrapper, m_Einstellungen, 
-                                                                        false, _BothPersons ? _Zuordnung : Assignment.Einzelrechner, "Notizen", null);
+                                                                        false, _BothPersons ? _Zuordnung : Assignment.keine, "Notizen", null);
                         }
                     }
 
@@ -138,7 +138,7 @@ namespace Reports
                 var header_footer_cover = new HeaderFooterCoverInfo(print.is_option_set("Deckblatt"), print.is_option_set("Inhaltsverzeichnis"), "Altersrenten-Check GRV");
                 // Header, footer, cover and contents are created last, after every content page
                 // exists. Both persons get the combined assignment only when there really are two.
-                m_PdfWrapper.CreateHeaderFooterCoverpage(m_Einstellungen, m_Fall, header_footer_cover, _BothPersons && m_Fall.AnzahlPersonen >= 2 ? Assignment.ErweitertKundePartner : m_Fall.Zuordnungen.EinzelrechnerZuordnung);
+                m_PdfWrapper.CreateHeaderFooterCoverpage(m_Einstellungen, m_Fall, header_footer_cover, _BothPersons && m_Fall.AnzahlPersonen >= 2 ? Assignment.Beide : m_Fall.Zuordnungen.EinzelrechnerZuordnung);
 
                 return m_PdfWrapper.getDrawingWrapper();
             }

@@ -48,7 +48,7 @@ namespace Reports
             {
                 if (fall.AnzahlPersonen >= 2)
                 {
-                    assignment = Assignment.hauptperson;
+                    assignment = Assignment.Kunde;
                     person = fall.Kunde;
                 }
                 else
@@ -208,7 +208,7 @@ namespace Reports
                         // printed, the headline uses mich_und_partner_gesamt instead of the
                         // current assignment.
                         yPos = NotesTableLayout.DrawNotes(person.Rentenangaben.NotizenPensionsrechner, yPos, pdf,
-                                  settings, false, printBoth ? assignment : Assignment.mich_und_partner_gesamt,
+                                  settings, false, printBoth ? assignment : Assignment.keine,
                                   "Notizen", null);
                     }
                 }
@@ -218,8 +218,8 @@ namespace Reports
                 // anything.
                 if (both)
                 {
-                    assignment = Assignment.partner;
-                    fall.Zuordnungen.EinzelrechnerZuordnung = Assignment.partner;
+                    assignment = Assignment.Partner;
+                    fall.Zuordnungen.EinzelrechnerZuordnung = Assignment.Partner;
                     pension.Person = fall.Partner;
                     pension.Berechnen(eBerechnungsmodus.Alle);
                     person = fall.Partner;
@@ -245,11 +245,11 @@ namespace Reports
             bool b_deckblatt = printObject.is_option_set("Deckblatt");
             bool b_amlv = printObject.is_option_set("Inhaltsverzeichnis");
 
-            // A one-person case always gets hauptperson for the cover, header and footer.
+            // A one-person case always gets Kunde for the cover, header and footer.
             // Otherwise, after the loop, both is true when the option was off or two passes ran.
-            // Then the partner_andere_Person assignment is used.
-            if (fall.AnzahlPersonen == 1) assignment = Assignment.hauptperson;
-            else assignment = both ? Assignment.partner_andere_Person :
+            // Then the Beide assignment is used.
+            if (fall.AnzahlPersonen == 1) assignment = Assignment.Kunde;
+            else assignment = both ? Assignment.Beide :
                                      fall.Zuordnungen.EinzelrechnerZuordnung;
 
             HeaderFooterCoverInfo hfci = new HeaderFooterCoverInfo(b_deckblatt,

@@ -157,9 +157,9 @@ namespace Reports {
             c.get_cell(1).text = "Ort, Datum";
 
             string name = "";
-            // Any assignment other than NurKunde prints the partner's name, so the partner data
+            // Any assignment other than Kunde prints the partner's name, so the partner data
             // must be present for those calls.
-            if (zuordnung == Assignment.NurKunde)
+            if (zuordnung == Assignment.Kunde)
             {
                 name = fall.Kunde.Vorname + " " + fall.Kunde.Nachname;
             }

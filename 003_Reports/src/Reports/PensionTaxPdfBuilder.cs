@@ -107,7 +107,7 @@ namespace Reports
             // The header, footer, optional cover page and table of contents are added only after
             // all content pages exist.
             var hfci = new HeaderFooterCoverInfo(deckblatt, toc, "Rentenbesteuerung" );
-            pdf.CreateHeaderFooterCoverpage(this.settings, this.p_fall, hfci, Assignment.renten, false);
+            pdf.CreateHeaderFooterCoverpage(this.settings, this.p_fall, hfci, Assignment.keine, false);
 
             // The returned wrapper holds the finished document. The builder keeps its own page
             // state, so one instance renders one report.

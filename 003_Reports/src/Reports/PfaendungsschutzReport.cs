@@ -40,7 +40,7 @@ namespace Reports
 			this.yPosition = PdfConstants.distance_border_top;
 			this.DrawContent();
 			HeaderFooterCoverInfo coverpage_info = new HeaderFooterCoverInfo(flag, "Pfändungsschutz");
-			this.pdf.CreateHeaderFooterCoverpage(this.settings, this.fall, coverpage_info, Assignment.Eigentuemer, false);
+			this.pdf.CreateHeaderFooterCoverpage(this.settings, this.fall, coverpage_info, Assignment.keine, false);
 			return this.pdf.getDrawingWrapper();
 		}
 

@@ -108,7 +108,7 @@ namespace Reports
                         // Keeps an active provision unless it belongs to one person while the VSA
                         // is assigned to the other, e.g. a Partner provision is dropped when the
                         // VSA is for the Haushaltsvorstand.
-                        if (vorsorge.Aktiv && ((vorsorge.Zuordnung != Assignment.Haushaltsvorstand) || (this.planningCase.Zuordnungen.VSA != Assignment.Partner)) && ((vorsorge.Zuordnung != Assignment.Partner) || (this.planningCase.Zuordnungen.VSA != Assignment.Haushaltsvorstand)))
+                        if (vorsorge.Aktiv && ((vorsorge.Zuordnung != Assignment.Kunde) || (this.planningCase.Zuordnungen.VSA != Assignment.Partner)) && ((vorsorge.Zuordnung != Assignment.Partner) || (this.planningCase.Zuordnungen.VSA != Assignment.Kunde)))
                         {
                             provisions.Add(vorsorge);
                             count++;
@@ -118,7 +118,7 @@ namespace Reports
                 case eVermoegensart.Vorsorgerenten:
                     foreach (Vorsorge vorsorge2 in this.planningCase.Vorsorgen.Renten)
                     {
-                        if (vorsorge2.Aktiv && ((vorsorge2.Zuordnung != Assignment.Haushaltsvorstand) || (this.planningCase.Zuordnungen.VSA != Assignment.Partner)) && ((vorsorge2.Zuordnung != Assignment.Partner) || (this.planningCase.Zuordnungen.VSA != Assignment.Haushaltsvorstand)))
+                        if (vorsorge2.Aktiv && ((vorsorge2.Zuordnung != Assignment.Kunde) || (this.planningCase.Zuordnungen.VSA != Assignment.Partner)) && ((vorsorge2.Zuordnung != Assignment.Partner) || (this.planningCase.Zuordnungen.VSA != Assignment.Kunde)))
                         {
                             provisions.Add(vorsorge2);
                             count++;

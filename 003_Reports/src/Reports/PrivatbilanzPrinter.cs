@@ -91,7 +91,7 @@ namespace Reports
 
 			var deckblatt = printObject.is_option_set("Deckblatt");
 			var inhaltsverzeichnis = printObject.is_option_set("Inhaltsverzeichnis");
-		        var zuordnung = Assignment.KUNDE;
+		        var zuordnung = Assignment.Kunde;
 		        // Customer and partner assignment applies only for two-person households;
 		        // otherwise the customer is always used.
 		        if (this.fall.Familienstand.is2Personen())

@@ -104,7 +104,7 @@ namespace Reports
             var cover_page_info = new HeaderFooterCoverInfo(create_coverpage, "Produktübersicht");
             // Header, footer and the optional cover page are added only after both content pages
             // have been drawn. The cover title matches the title passed to PreparePDF.
-            _pdf_wrapper.CreateHeaderFooterCoverpage(_einstellungen, _fall, cover_page_info, Assignment.Keine);
+            _pdf_wrapper.CreateHeaderFooterCoverpage(_einstellungen, _fall, cover_page_info, Assignment.keine);
 
             return _pdf_wrapper.getDrawingWrapper();
         }

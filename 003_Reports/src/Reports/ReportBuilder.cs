@@ -123,7 +123,7 @@ namespace Reports
 			}
 			// Header, footer and cover are added after all content, once the page count is known.
 			DrawingWrapper.HeaderFooterCoverInfo coverInfo = new();
-			pdfWrapper.CreateHeaderFooterCoverpage(settings, caseData, coverInfo, Assignment.Arbeitgeber_Arbeitnehmer_Selbststaendiger);
+			pdfWrapper.CreateHeaderFooterCoverpage(settings, caseData, coverInfo, Assignment.keine);
 
 			return pdfWrapper.getDrawingWrapper();
 		}

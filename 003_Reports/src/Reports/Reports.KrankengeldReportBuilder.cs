@@ -57,7 +57,7 @@ namespace Reports
         {
             // Zuordnung must be set before Calculate is called. Any value other than kunde selects
             // the partner.
-            if (Zuordnung == Assignment.kunde)
+            if (Zuordnung == Assignment.Kunde)
                 ErwachseneRechner = fall.Kunde;
             else
                 ErwachseneRechner = fall.Partner;
@@ -85,7 +85,7 @@ namespace Reports
             // marital status counts two persons. Otherwise the single-calculator assignment stored
             // in the case decides.
             if (show_both_persons && fall.Familienstand.is2Personen())
-                Zuordnung = Assignment.kunde;
+                Zuordnung = Assignment.Kunde;
             else
                 Zuordnung = fall.Zuordnungen.EinzelrechnerZuordnung;
 
@@ -188,7 +188,7 @@ namespace Reports
                 // recalculated.
                 if (show_both_persons)
                 {
-                    Zuordnung = Assignment.partner;
+                    Zuordnung = Assignment.Partner;
                     Calculate();
                 }
                 // This toggle drives the loop condition. Setting the flag in any other way would
@@ -218,11 +218,11 @@ namespace Reports
             var header_footer_info = new HeaderFooterCoverInfo(do_coverpage, do_toc,
                 "Bedarfsermittlung zum\r\nKrankengeld");
             // Header, footer, cover page and table of contents are created after all content pages
-            // exist. The combined assignment beide_erwachsene is used only when both persons were
+            // exist. The combined assignment Beide is used only when both persons were
             // requested and the case has at least two persons.
             mPDFWrapper.CreateHeaderFooterCoverpage(settings, fall, header_footer_info,
                 fieldprint && fall.AnzahlPersonen >= 2 ?
-                Assignment.beide_erwachsene :
+                Assignment.Beide :
                 fall.Zuordnungen.EinzelrechnerZuordnung, false);
 
             return mPDFWrapper.getDrawingWrapper();

@@ -27,7 +27,7 @@ namespace Reports {
         private void DrawReport(bool includeChanges, bool includePensionNotice) {
             currentY = PdfConstants.distance_border_top;
 
-            Erwachsener client = (caseFile.Zuordnungen.EinzelrechnerZuordnung == Assignment.Einzelrechnung_Hauptkonto) ? caseFile.Kunde : caseFile.Partner;
+            Erwachsener client = (caseFile.Zuordnungen.EinzelrechnerZuordnung == Assignment.Kunde) ? caseFile.Kunde : caseFile.Partner;
 
             new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), new List<double>{8, 8.5}, new XPoint(PdfConstants.distance_border_left, currentY - 0.5), pdfWrapper.GetGFXLast(),
                    PdfConstants.table_width, GehaltsrechnerPrintStrings.GehaltsrechnerKurzfassung._title, false);

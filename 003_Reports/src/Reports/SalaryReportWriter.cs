@@ -287,7 +287,7 @@ namespace Reports
             this.caseFile = data.Fall;
             // The report is built for whichever adult the single-calculator assignment points to:
             // the customer or the partner.
-            this.person = this.caseFile.Zuordnungen.EinzelrechnerZuordnung == Finanzplaner.Assignment.Kunde ? this.caseFile.Kunde : this.caseFile.Partner;
+            this.person = this.caseFile.Zuordnungen.EinzelrechnerZuordnung == Assignment.Kunde ? this.caseFile.Kunde : this.caseFile.Partner;
             this.salaryCalculator = new GehaltsrechnerKomplett(this.caseFile);
             this.salaryCalculator.Eingabe = this.calculatorInput;
             // The projection switch is turned on only when the add-on string contains this token.

@@ -77,7 +77,7 @@ namespace Reports
             }
             // DrawNotes returns the new absolute Y position, not a height, so its result is
             // assigned instead of added. Notes with no text are skipped entirely.
-            if (showNotes) if (NotesTableLayout.HasText(inputs.Notizen)) currentY = NotesTableLayout.DrawNotes(inputs.Notizen, currentY, pdf, settings, false, Assignment.Notizen, "Notizen", null);
+            if (showNotes) if (NotesTableLayout.HasText(inputs.Notizen)) currentY = NotesTableLayout.DrawNotes(inputs.Notizen, currentY, pdf, settings, false, Assignment.keine, "Notizen", null);
             if (showChart)
             {
                 // The chart gets an extra 0.5 offset above it, even after a page break. One more
@@ -101,7 +101,7 @@ namespace Reports
             // Header, footer and cover page are added after all content pages exist, so they cover
             // every page, including the ones added for the payment table.
             HeaderFooterCoverInfo coverInfo = new HeaderFooterCoverInfo(coverPage, tableOfContents, "");
-            pdf.CreateHeaderFooterCoverpage(settings, clientCase, coverInfo, Assignment.UNDEFINED, false);
+            pdf.CreateHeaderFooterCoverpage(settings, clientCase, coverInfo, Assignment.keine, false);
             return pdf.getDrawingWrapper();
         }
 

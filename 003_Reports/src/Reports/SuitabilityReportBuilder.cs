@@ -63,7 +63,7 @@ namespace Reports
       // Married clients get the couple assignment, every other marital status the result
       // assignment.
       pdf_wrapper.CreateHeaderFooterCoverpage(einstellungen, fall, info,
-          fall.Familienstand == eFamilienstand.verheiratet ? Assignment.Ehepaar : Assignment.Ergebnis, false);
+          fall.Familienstand == eFamilienstand.verheiratet ? Assignment.Beide : Assignment.keine, false);
 
       return pdf_wrapper.getDrawingWrapper();
     }

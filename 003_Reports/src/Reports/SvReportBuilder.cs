@@ -192,7 +192,7 @@ namespace Reports
             // sections.
             HeaderFooterCoverInfo headerFooterCoverInfo = new
                                HeaderFooterCoverInfo(print_deckblatt, print_inhaltsverzeichnis, "SV-Rechengrößen");
-            _pdfProducer.CreateHeaderFooterCoverpage(_Einstellungen, _Fall, headerFooterCoverInfo, Assignment.KeineZuordnung, false);
+            _pdfProducer.CreateHeaderFooterCoverpage(_Einstellungen, _Fall, headerFooterCoverInfo, Assignment.keine, false);
 
             return _pdfProducer.getDrawingWrapper();
         }

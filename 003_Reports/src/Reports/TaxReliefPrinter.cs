@@ -66,9 +66,9 @@ namespace Reports
       this._currentY += this.drawDarstellung() + PdfConstants.distance_between_tables;
       this.drawGrafische_DarstellungII();
       string pInfoText = Environment.NewLine + Environment.NewLine + "Steuerentlastung";
-      // Only eFamilienstand.verheiratet selects Assignment.rlp; every other marital status uses
-      // maklerdaten_blatt1.
-      Assignment pZuordnung = this._verheiratet ? Assignment.rlp : Assignment.maklerdaten_blatt1;
+      // Only eFamilienstand.verheiratet selects Assignment.Beide; every other marital status uses
+      // Assignment.keine.
+      Assignment pZuordnung = this._verheiratet ? Assignment.Beide : Assignment.keine;
       HeaderFooterCoverInfo pHeaderFooterInfo = new HeaderFooterCoverInfo(pDeckblatt, pInfoText);
       // This runs last, after both content pages exist. The cover page flag and the info text,
       // which is two line breaks followed by the title, are passed through here.

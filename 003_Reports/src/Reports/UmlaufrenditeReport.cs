@@ -88,7 +88,7 @@ namespace Reports
             HeaderFooterCoverInfo o_info = new HeaderFooterCoverInfo(b_Deckblatt, "Umlaufrendite");
             // This runs after the content is drawn, so header and footer cover the chart page. Two
             // persons in the case are assigned as "beide".
-            g_cPDFWrapper.CreateHeaderFooterCoverpage(einstellungen, fall, o_info, fall.AnzahlPersonen == 2 ? Assignment.beide : Assignment.x, false);
+            g_cPDFWrapper.CreateHeaderFooterCoverpage(einstellungen, fall, o_info, fall.AnzahlPersonen == 2 ? Assignment.Beide : Assignment.keine, false);
             return g_cPDFWrapper.getDrawingWrapper();
         }
         /// <summary>

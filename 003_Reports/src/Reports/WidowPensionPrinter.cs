@@ -52,7 +52,7 @@ namespace Reports
             // The person whose survivor pension is computed follows the assignment: the customer
             // for Linke, otherwise the partner. The draw methods read the person's input fields
             // from here.
-            person = assignment == Assignment.Linke ? caseData.Kunde : caseData.Partner;
+            person = assignment == Assignment.Kunde ? caseData.Kunde : caseData.Partner;
             pension.Berechnen(eBerechnungsmodus.Linear);
         }
 
@@ -75,7 +75,7 @@ namespace Reports
             // Otherwise the single-calculator assignment decides whose pension is computed.
             if (printBoth && FamilienstandConverter.isVerheiratetOrLebenspartnerschaft(caseData.Familienstand))
             {
-                assignment = Assignment.Linke;
+                assignment = Assignment.Kunde;
             }
             else
             {
@@ -142,11 +142,11 @@ namespace Reports
                         // DrawNotes also returns the absolute y after the notes. The assignment is
                         // passed only when both persons are printed, so the notes headline names
                         // the person only in that case.
-                        currentY = NotesTableLayout.DrawNotes(person.SVAngaben.Notizen_Witwenrente, currentY, pdf, settings, false, printBothPersons ? assignment : Assignment.Komplett, "Notizen", null);
+                        currentY = NotesTableLayout.DrawNotes(person.SVAngaben.Notizen_Witwenrente, currentY, pdf, settings, false, printBothPersons ? assignment : Assignment.keine, "Notizen", null);
                     }
                     if (printBoth)
                     {
-                        assignment = Assignment.Rechte;
+                        assignment = Assignment.Partner;
                         CalculatePension();
                     }
                     // After the first pass with both persons, lastPass is false and printBoth

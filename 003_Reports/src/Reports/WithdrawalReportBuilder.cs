@@ -113,7 +113,7 @@ namespace Reports
             // Header, footer and cover page are added after all content pages exist, so they can
             // cover every page of the finished document.
             var ho = new DrawingWrapper.HeaderFooterCoverInfo();
-            pdf.CreateHeaderFooterCoverpage(opts, fall, ho, Assignment.none, false);
+            pdf.CreateHeaderFooterCoverpage(opts, fall, ho, Assignment.keine, false);
 
             return pdf.getDrawingWrapper();
         }

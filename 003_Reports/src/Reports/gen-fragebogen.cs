@@ -120,7 +120,7 @@ namespace Reports
 			// Header, footer and cover page are added after all content pages exist, so they can
 			// be applied to every page.
 			HeaderFooterCoverInfo headerFooterCoverInfo = new HeaderFooterCoverInfo(false, "");
-			this.pdfWrapper.CreateHeaderFooterCoverpage(this.settings, this.currentCase, headerFooterCoverInfo, Assignment.Undefined, false);
+			this.pdfWrapper.CreateHeaderFooterCoverpage(this.settings, this.currentCase, headerFooterCoverInfo, Assignment.keine, false);
 			return this.pdfWrapper.getDrawingWrapper();
 		}
 		/// <summary>

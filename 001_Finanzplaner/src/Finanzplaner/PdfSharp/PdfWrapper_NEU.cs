@@ -128,7 +128,7 @@ namespace Finanzplaner.PdfSharp
       // Rows are 1-based: the first data row is 1 + numHeaderLines, and the last
       // excludeLastNumofRows rows are skipped. With blockSize 2 the colours run dark, dark,
       // bright, bright, dark, dark.
-      for (int i = minrow + numHeaderLines; i <= t.get_row_count() - excludeLastNumofRows; i++)
+      for (int i = minrow + numHeaderLines; i <= t.row_count - excludeLastNumofRows; i++)
       {
         num++;
         // num counts through the current block: 1..blockSize gives dark rows, anything above gives

@@ -153,7 +153,7 @@ namespace Finanzplaner.PdfSharp
 			}
 		}
 
-		public string get_headline() => _headline;
+		public string headline => _headline;
 
 		// ------------------------------------------
 		// Alles resetten (am Besten arbeitet man auf
@@ -255,7 +255,7 @@ namespace Finanzplaner.PdfSharp
 
 			if (create_outline)
 			{
-				cPDF.add_outline(get_headline());
+				cPDF.add_outline(headline);
 			}
 
 			if (headline == "")
@@ -423,9 +423,9 @@ namespace Finanzplaner.PdfSharp
 
 			// The number of rows added by draw_last_row is taken from the difference in row count,
 			// so exactly those rows are removed if they overflow the page.
-			int result1 = get_row_count(); // post
+			int result1 = row_count; // post
 			draw_last_row();
-			int result2 = get_row_count() - result1; // delta
+			int result2 = row_count - result1; // delta
 
 			// spezielle letzte Zeile -> allerletzte kleine Tabelle wird sonst durch die print-Methode
 			// nicht aufgefangen.
@@ -587,9 +587,9 @@ namespace Finanzplaner.PdfSharp
 				}
 			} // for
 
-			int result1 = get_row_count(); // post
+			int result1 = row_count; // post
 			draw_last_row();
-			int result2 = get_row_count() - result1; // delta
+			int result2 = row_count - result1; // delta
 
 			// spezielle letzte Zeile -> allerletzte kleine Tabelle wird sonst durch die print-Methode
 			// nicht aufgefangen.
@@ -796,7 +796,7 @@ namespace Finanzplaner.PdfSharp
 		/// <summary>
 		/// Liefert die Zellen der aktuellen Zeile zurück.
 		/// </summary>
-		public List<Cell> get_row() => get_row(_current_row);
+		public List<Cell> row => get_row(_current_row);
 
 		/// <summary>
 		/// Liefert die Zelle (der Reihe nach) mit dem Index<br/>
@@ -823,13 +823,13 @@ namespace Finanzplaner.PdfSharp
 		/// <summary>
 		/// Liefert die derzeitige Zeilenanzahl zurück.
 		/// </summary>
-		public int get_row_count() => _Cells[0].Count;
+		public int row_count => _Cells[0].Count;
 
 		/// <summary>
 		/// Legt die Zeilenhöhe für die aktuelle Zeile fest.
 		/// 1cm = 6pt = 5mm = 0.5cm
 		/// </summary>
-		public void set_row_height(double height) => set_row_height(_current_row, height);
+		public double row_height { set => set_row_height(_current_row, value); }
 
 		/// <summary>
 		/// Legt die Zeilenhöhe für eine bestimmte Zeile fest.
@@ -848,29 +848,35 @@ namespace Finanzplaner.PdfSharp
 		}
 
 		/// <summary> setzt die Zeilenhöhen aller Zeilen </summary>
-		public void set_row_height_for_all(double height)
+		public double row_height_for_all
 		{
-			for (int i = 0; i < _row_height_list.Count; i++)
+			set
 			{
-				_row_height_list[i] = height;
+				for (int i = 0; i < _row_height_list.Count; i++)
+				{
+					_row_height_list[i] = value;
+				}
 			}
 		}
 
 		/// <summary>
 		/// Liefert alle Zellen der Tabelle zurück.
 		/// </summary>
-		public List<Cell> get_all()
+		public List<Cell> all
 		{
-			var cells = new List<Cell>();
-			foreach (List<Cell> cel in _Cells)
+			get
 			{
-				foreach (Cell cell in cel)
+				var cells = new List<Cell>();
+				foreach (List<Cell> cel in _Cells)
 				{
-					cells.Add(cell);
+					foreach (Cell cell in cel)
+					{
+						cells.Add(cell);
+					}
 				}
-			}
 
-			return cells;
+				return cells;
+			}
 		}
 
 		/// <summary>
@@ -935,7 +941,7 @@ namespace Finanzplaner.PdfSharp
 						break;
 				}
 
-				get_all().borders(5);
+				all.borders(5);
 			}
 
 			Color ueberschriftFarbe = XColorConverter.ConvertColor(optionen.DruckUeberschriftFarbe);
@@ -986,14 +992,14 @@ namespace Finanzplaner.PdfSharp
 			{
 				// The mode offset is added to every cell on each Draw, so drawing the same cells
 				// twice moves the text twice.
-				foreach (Cell cel in get_all())
+				foreach (Cell cel in all)
 				{
 					cel.y_text_offset += stammdaten_modus_y_offset;
 				}
 			}
 			else if (sv_rechengroessen_modus)
 			{
-				foreach (Cell cel in get_all())
+				foreach (Cell cel in all)
 				{
 					cel.y_text_offset += sv_rechengroessen_modus_y_offset;
 				}
@@ -1083,7 +1089,7 @@ namespace Finanzplaner.PdfSharp
 			original_row_height_list = new List<double>(_row_height_list);
 			RecalculateRowHeights();
 
-			int rows_count = get_row_count();
+			int rows_count = row_count;
 			double calc_height = 0;
 			double calc_width = 0;
 			int iIndexColWidt = 0;
@@ -1922,9 +1928,9 @@ namespace Finanzplaner.PdfSharp
 				}
 			}
 
-			int postDrawRow = get_row_count();
+			int postDrawRow = row_count;
 			drawLastRow();
-			int delta = get_row_count() - postDrawRow;
+			int delta = row_count - postDrawRow;
 
 			// spezielle letzte Zeile -> allerletzte kleine Tabelle wird sonst durch die print-Methode
 			// nicht aufgefangen.

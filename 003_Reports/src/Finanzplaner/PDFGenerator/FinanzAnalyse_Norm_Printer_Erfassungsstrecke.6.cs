@@ -339,7 +339,7 @@ namespace Finanzplaner.PDFGenerator
 
             if (!isAusgaben)
             {
-                AddIncomeSection(Assignment.Klient, tableNeu_NEU);
+                AddIncomeSection(Assignment.Kunde, tableNeu_NEU);
 
                 if (currentCase.AnzahlPersonen > 1)
                 {
@@ -347,7 +347,7 @@ namespace Finanzplaner.PDFGenerator
 
                     tableNeu_NEU.add_row();
 
-                    AddIncomeSection(Assignment.Gegenueber, tableNeu_NEU);
+                    AddIncomeSection(Assignment.Partner, tableNeu_NEU);
                 }
             }
             else

@@ -311,7 +311,7 @@ namespace Finanzplaner.PDFGenerator
                                                                     score_vorsorge = (int)Math.Round(shortAnalysisResults.ScoreVorsorge, 0),
                                                                     TextColorFooter = new MIRINIACustomizing(KnownCompaniesConverter.GetCompanyByPNR(this.settings.KundenNummer)).ColorTextFooter
                                                                 }, 
-                                                                currentCase.AnzahlPersonen == 1 ? Assignment.Single : Assignment.Couple,
+                                                                currentCase.AnzahlPersonen == 1 ? Assignment.Kunde : Assignment.Beide,
                                                                 false);
 
             return drawingWrapper.getDrawingWrapper();

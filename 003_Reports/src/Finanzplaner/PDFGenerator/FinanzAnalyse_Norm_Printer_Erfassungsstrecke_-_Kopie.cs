@@ -25,7 +25,7 @@ namespace Finanzplaner.PDFGenerator
         private List<ePerson3P_VI> PersonsForAssetType(eArtVermoegenswert kind)
         {
             List<ePerson3P_VI> list = new List<ePerson3P_VI>();
-            if (currentCase.Vermoegenswerte.Liste.Any((VermoegensWert x) => x.ArtVermoegenswert == kind && x.Zuordnung == Assignment.Erstperson))
+            if (currentCase.Vermoegenswerte.Liste.Any((VermoegensWert x) => x.ArtVermoegenswert == kind && x.Zuordnung == Assignment.Kunde))
             {
                 list.Add(ePerson3P_VI.Erstperson);
             }
@@ -444,7 +444,7 @@ namespace Finanzplaner.PDFGenerator
         private void AddIncomeSection(Assignment person, ref IncomeSectionContext context)
         {
             Assignment assignment = person;
-            string item = ((assignment == Assignment.Erstperson) ? currentCase.Kunde.Ergebnisse.VollerName : currentCase.Partner.Ergebnisse.VollerName);
+            string item = ((assignment == Assignment.Kunde) ? currentCase.Kunde.Ergebnisse.VollerName : currentCase.Partner.Ergebnisse.VollerName);
             context.Table.add_row();
             context.Table.get_cell(1).Width(context.ColumnWidths.Sum()).Text(context.Caption + " " + item);
             context.Table.row.Font(PdfConstants.FontRoboto13Regular);

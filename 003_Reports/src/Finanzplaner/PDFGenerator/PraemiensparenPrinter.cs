@@ -127,11 +127,11 @@ namespace Finanzplaner.PDFGenerator
             // The notes section is skipped when the notes hold no text, even if the option is set.
             if (notizen && NotesTableLayout.HasText(inputs.Notizen))
             {
-                // Notes are drawn with a NEUTRAL assignment, so the headline gets no customer or
+                // Notes are drawn with a neutral (keine) assignment, so the headline gets no customer or
                 // partner suffix.
                 pdf.add_outline("Notizen");
 
-                this.currentY = NotesTableLayout.DrawNotes(inputs.Notizen, this.currentY, this.pdf, this.settings, false, Assignment.NEUTRAL, "Notizen", null);
+                this.currentY = NotesTableLayout.DrawNotes(inputs.Notizen, this.currentY, this.pdf, this.settings, false, Assignment.keine, "Notizen", null);
             }
 
 	    // Header, footer and cover are added after all content pages exist, so they can cover

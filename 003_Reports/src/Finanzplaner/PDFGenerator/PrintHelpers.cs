@@ -11,12 +11,12 @@ namespace Finanzplaner.PDFGenerator
         public static extern bool DeleteObject(IntPtr hObject);
 
         /// <summary>
-        /// Any assignment other than KUNDE takes the partner's name, NEUTRAL included, so
+        /// Any assignment other than Kunde takes the partner's name, keine included, so
         /// fall.Partner must be set then.
         /// </summary>
         public static string getHeadlineFuer(string headline, Assignment zuordnung, Kundenverwaltung.Fall fall)
         {
-	    string str = zuordnung == Assignment.KUNDE ? fall.Kunde.Ergebnisse.VollerNameMitAnrede : fall.Partner.Ergebnisse.VollerNameMitAnrede;
+	    string str = zuordnung == Assignment.Kunde ? fall.Kunde.Ergebnisse.VollerNameMitAnrede : fall.Partner.Ergebnisse.VollerNameMitAnrede;
             
 	    return headline + " für " + str;
         }
@@ -30,20 +30,20 @@ namespace Finanzplaner.PDFGenerator
             string text = "";
             if (beideDrucken)
             {
-                text = ((zuordnung == Assignment.KUNDE) ? " (Kunde)" : " (Partner)");
+                text = ((zuordnung == Assignment.Kunde) ? " (Kunde)" : " (Partner)");
             }
             return headline + text;
         }
 
         /// <summary>
-        /// NEUTRAL gives no suffix; any value other than KUNDE gets " (Partner)".
+        /// keine gives no suffix; any value other than Kunde gets " (Partner)".
         /// </summary>
         public static string getHeadline(string headline, Assignment zuordnung)
         {
             string text = "";
-            if (zuordnung != Assignment.NEUTRAL)
+            if (zuordnung != Assignment.keine)
             {
-                text = ((zuordnung == Assignment.KUNDE) ? " (Kunde)" : " (Partner)");
+                text = ((zuordnung == Assignment.Kunde) ? " (Kunde)" : " (Partner)");
             }
             return headline + text;
         }

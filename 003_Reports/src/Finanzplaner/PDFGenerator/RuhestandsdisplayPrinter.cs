@@ -387,9 +387,9 @@ namespace Finanzplaner.PDFGenerator
 
             Assignment zuordnung = Assignment.Kunde;
             HeaderFooterCoverInfo hfci = new HeaderFooterCoverInfo(printDeckblatt, "Übersicht " + titel);
-            if (_fall.Familienstand.is2Personen()) { zuordnung = Assignment.PartnerIn; }
+            if (_fall.Familienstand.is2Personen()) { zuordnung = Assignment.Beide; }
             // The header, footer and cover page are created only after all content pages have been
-            // added. For a two-person household they are labelled for PartnerIn instead of Kunde.
+            // added. For a two-person household they are labelled for both persons (Beide) instead of Kunde.
             _pdf_wrapper.CreateHeaderFooterCoverpage(_einstellungen, _fall, hfci, zuordnung);
             return _pdf_wrapper.getDrawingWrapper();
         }
