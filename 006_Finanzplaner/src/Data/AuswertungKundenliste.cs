@@ -100,7 +100,7 @@ namespace Finanzplaner.Data
         /// Passes only active entries whose Zuordnung equals the given value, so Partner calls use
         /// it as well as Kunde calls.
         /// </summary>
-        private static bool isVorsorgeActiveAndKunde(Finanzplaner.Vorsorgeanalyse.Vorsorge v, eZuordnung zuordnung)
+        private static bool isVorsorgeActiveAndKunde(Finanzplaner.Vorsorge v, eZuordnung zuordnung)
         {
             if (!v.Aktiv) return false;
             if (v.Zuordnung != zuordnung) return false;

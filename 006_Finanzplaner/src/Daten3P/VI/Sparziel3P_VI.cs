@@ -1,7 +1,6 @@
 using Finanzplaner.Daten3P.VI.Comparer;
 
 using Finanzplaner.Daten3P.VI.Enums;
-using Finanzplaner.Daten3P.VI.Fall;
 
 namespace Finanzplaner.Daten3P.VI
 {

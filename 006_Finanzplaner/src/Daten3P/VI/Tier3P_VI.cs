@@ -1,7 +1,6 @@
 using System;
 
 using Finanzplaner.Daten3P.VI.Enums;
-using Finanzplaner.Daten3P.VI.Fall;
 using Finanzplaner.Daten3P.VI.Comparer;
 using Finanzplaner.Daten3P.VI.Konverter;
 

@@ -4,7 +4,6 @@ using Finanzplaner.Bewertung.Steuerung;
 using Finanzplaner.Bewertung.Steuerung.BerufsunfaehigkeitVorsorge;
 using Finanzplaner.Bewertung.Steuerung.BetriebUndFirma;
 using Finanzplaner.Bewertung.Steuerung.PrivatrechtsschutzVorsorge;
-using Finanzplaner.Darlehen;
 using Finanzplaner.Finanzierungsrechner;
 using Finanzplaner.Kundenverwaltung;
 using MiddlewareModel.Vertragsdaten;

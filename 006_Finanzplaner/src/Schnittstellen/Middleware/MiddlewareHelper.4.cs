@@ -132,7 +132,7 @@ namespace Finanzplaner.Schnittstellen.Middleware {
         }
 
         private static void _UpdateVorsorge(
-                Rechner.Vorsorge vorsorge,
+                Finanzplaner.Vorsorge vorsorge,
                 Kundenverwaltung.Fall fall,
                 Vertrag vertrag,
                 string vertragsliste

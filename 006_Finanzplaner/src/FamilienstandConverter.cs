@@ -1,0 +1,53 @@
+using Finanzplaner.Allgemein;
+
+namespace Finanzplaner
+{
+    /// <summary>
+    /// What a marital status means for a case: text, one or two persons in the household, joint
+    /// taxation.
+    /// </summary>
+    public static class FamilienstandConverter
+    {
+        /// <summary>
+        /// The display text, e.g. "verheiratet".
+        /// </summary>
+        public static string Convert(eFamilienstand familienstand)
+        {
+            return StringValueEnumConverter.GetStringValueOfEnumItem(familienstand);
+        }
+
+        /// <summary>
+        /// Client and partner form one household: married, civil partnership or living together.
+        /// Separated, divorced, widowed and single households have one person.
+        /// </summary>
+        public static bool is2Personen(eFamilienstand familienstand)
+        {
+            return familienstand == eFamilienstand.verheiratet
+                || familienstand == eFamilienstand.eingetrageneLebenspartnerschaft
+                || familienstand == eFamilienstand.eheaehnlicheGemeinschaft;
+        }
+
+        public static bool is1Person(eFamilienstand familienstand)
+        {
+            return !is2Personen(familienstand);
+        }
+
+        /// <summary>
+        /// Married or civil partners (joint taxation is possible); a couple living together
+        /// without marriage is not.
+        /// </summary>
+        public static bool isVerheiratetOrLebenspartnerschaft(eFamilienstand familienstand)
+        {
+            return familienstand == eFamilienstand.verheiratet
+                || familienstand == eFamilienstand.eingetrageneLebenspartnerschaft;
+        }
+
+        /// <summary>
+        /// Married and civil partners are taxed by the splitting table, everyone else by the basic table.
+        /// </summary>
+        public static eSteuerTabelle ToSteuertabelle(eFamilienstand familienstand)
+        {
+            return isVerheiratetOrLebenspartnerschaft(familienstand) ? eSteuerTabelle.Splittingtabelle : eSteuerTabelle.Grundtabelle;
+        }
+    }
+}

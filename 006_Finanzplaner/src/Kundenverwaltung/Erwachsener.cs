@@ -1,0 +1,738 @@
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using Finanzplaner.Allgemein;
+using Finanzplaner.ViewModel;
+using System.Linq;
+
+namespace Finanzplaner.Kundenverwaltung
+{
+    /// <summary>
+    /// An adult of the case, client or partner: personal data, salary, pension, health insurance,
+    /// social-security settings and the further personal data. Which of the two it is says
+    /// PersonenTyp.
+    /// </summary>
+    public sealed class Erwachsener : ViewModelBase, IDeepCopy<Erwachsener>, IPerson
+    {
+        private string _fP24ID = Guid.NewGuid().ToString();
+        private string _externalID = string.Empty;
+        private string _dordeTecID = string.Empty;
+        private int _evtatiaID;
+        private string _oBROVIO_ID = string.Empty;
+        private string _sitID = string.Empty;
+        private int _konsumentenID = -1;
+        private ePersonTyp _personenTyp;
+        private eAnrede _anrede;
+        private string _titel = string.Empty;
+        private string _namenszusatz = string.Empty;
+        private DateTime _geburtsdatum = DateTime.MinValue;
+        private eBerufsgruppe _berufsgruppe;
+        private eBundesland _bundesland;
+        private eBundesland _bundeslandFuerKirchensteuer;
+        private bool _abweichendesBundesland;
+        private bool _kirchensteuerpflichtig;
+        private bool _kirchensteuerKappung;
+        private double _gradDerBehinderung;
+        private eKrankenversicherung _krankenversicherungstyp;
+        private bool _pseudonymisiert;
+        private bool _canCalculate = true;
+        private Gehaltsangaben _gehaltsangaben = new Gehaltsangaben();
+        private Rentenangaben _rentenangaben = new Rentenangaben();
+        private KV _krankenversicherung = new KV();
+        private KV _krankenversicherungImRuhestand = new KV();
+        private Zusatzangaben _zusatzangaben = new Zusatzangaben();
+        private Kontaktdaten _kontaktdaten = new Kontaktdaten();
+        private SVAngaben _sVAngaben = new SVAngaben();
+        private Riesterangaben _riesterangaben = new Riesterangaben();
+        private LVRechnerEingaben _lVRechnerEingaben = new LVRechnerEingaben();
+        private Anforderungsprofil _anforderungsprofil = new Anforderungsprofil();
+        private FinanzAnalyseNormKVLeistungen _kVLeistungen = new FinanzAnalyseNormKVLeistungen();
+        private ErwachsenerErgebnisse _ergebnisse = new ErwachsenerErgebnisse();
+        private Fall _fall;
+
+        public Erwachsener()
+        {
+        }
+
+        [XMLParser(0, 1, "")]
+        public string FP24ID
+        {
+            get => this._fP24ID;
+            set
+            {
+                if (value == this._fP24ID)
+                    return;
+                this._fP24ID = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(FP24ID));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public string ExternalID
+        {
+            get => this._externalID;
+            set
+            {
+                if (value == this._externalID)
+                    return;
+                this._externalID = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(ExternalID));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public string DordeTecID
+        {
+            get => this._dordeTecID;
+            set
+            {
+                if (value == this._dordeTecID)
+                    return;
+                this._dordeTecID = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(DordeTecID));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public int EvtatiaID
+        {
+            get => this._evtatiaID;
+            set
+            {
+                if (value == this._evtatiaID)
+                    return;
+                this._evtatiaID = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(EvtatiaID));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public string OBROVIO_ID
+        {
+            get => this._oBROVIO_ID;
+            set
+            {
+                if (value == this._oBROVIO_ID)
+                    return;
+                this._oBROVIO_ID = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(OBROVIO_ID));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public string SitID
+        {
+            get => this._sitID;
+            set
+            {
+                if (value == this._sitID)
+                    return;
+                this._sitID = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(SitID));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public int KonsumentenID
+        {
+            get => this._konsumentenID;
+            set
+            {
+                if (value == this._konsumentenID)
+                    return;
+                this._konsumentenID = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(KonsumentenID));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public ePersonTyp PersonenTyp
+        {
+            get => this._personenTyp;
+            set
+            {
+                if (value == this._personenTyp)
+                    return;
+                this._personenTyp = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(PersonenTyp));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public eAnrede Anrede
+        {
+            get => this._anrede;
+            set
+            {
+                if (value == this._anrede)
+                    return;
+                this._anrede = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(Anrede));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public string Titel
+        {
+            get => this._titel;
+            set
+            {
+                if (value == this._titel)
+                    return;
+                this._titel = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(Titel));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public string Namenszusatz
+        {
+            get => this._namenszusatz;
+            set
+            {
+                if (value == this._namenszusatz)
+                    return;
+                this._namenszusatz = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(Namenszusatz));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public DateTime Geburtsdatum
+        {
+            get => this._geburtsdatum;
+            set
+            {
+                if (value == this._geburtsdatum)
+                    return;
+                this._geburtsdatum = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(Geburtsdatum));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public eBerufsgruppe Berufsgruppe
+        {
+            get => this._berufsgruppe;
+            set
+            {
+                if (value == this._berufsgruppe)
+                    return;
+                this._berufsgruppe = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(Berufsgruppe));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public eBundesland Bundesland
+        {
+            get => this._bundesland;
+            set
+            {
+                if (value == this._bundesland)
+                    return;
+                this._bundesland = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(Bundesland));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public eBundesland BundeslandFuerKirchensteuer
+        {
+            get => this._bundeslandFuerKirchensteuer;
+            set
+            {
+                if (value == this._bundeslandFuerKirchensteuer)
+                    return;
+                this._bundeslandFuerKirchensteuer = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(BundeslandFuerKirchensteuer));
+            }
+        }
+
+        /// <summary>
+        /// The church-tax state differs from the state of residence.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public bool AbweichendesBundesland
+        {
+            get => this._abweichendesBundesland;
+            set
+            {
+                if (value == this._abweichendesBundesland)
+                    return;
+                this._abweichendesBundesland = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(AbweichendesBundesland));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public bool Kirchensteuerpflichtig
+        {
+            get => this._kirchensteuerpflichtig;
+            set
+            {
+                if (value == this._kirchensteuerpflichtig)
+                    return;
+                this._kirchensteuerpflichtig = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(Kirchensteuerpflichtig));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public bool KirchensteuerKappung
+        {
+            get => this._kirchensteuerKappung;
+            set
+            {
+                if (value == this._kirchensteuerKappung)
+                    return;
+                this._kirchensteuerKappung = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(KirchensteuerKappung));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public double GradDerBehinderung
+        {
+            get => this._gradDerBehinderung;
+            set
+            {
+                if (Equals(value, this._gradDerBehinderung))
+                    return;
+                this._gradDerBehinderung = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(GradDerBehinderung));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public eKrankenversicherung Krankenversicherungstyp
+        {
+            get => this._krankenversicherungstyp;
+            set
+            {
+                if (value == this._krankenversicherungstyp)
+                    return;
+                this._krankenversicherungstyp = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(Krankenversicherungstyp));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public bool Pseudonymisiert
+        {
+            get => this._pseudonymisiert;
+            set
+            {
+                if (value == this._pseudonymisiert)
+                    return;
+                this._pseudonymisiert = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(Pseudonymisiert));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public bool CanCalculate
+        {
+            get => this._canCalculate;
+            set
+            {
+                if (value == this._canCalculate)
+                    return;
+                this._canCalculate = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(CanCalculate));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public Gehaltsangaben Gehaltsangaben
+        {
+            get => this._gehaltsangaben;
+            set
+            {
+                if (Equals(value, this._gehaltsangaben))
+                    return;
+                this._gehaltsangaben = value;
+                OnPropertyChanged(nameof(Gehaltsangaben));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public Rentenangaben Rentenangaben
+        {
+            get => this._rentenangaben;
+            set
+            {
+                if (Equals(value, this._rentenangaben))
+                    return;
+                this._rentenangaben = value;
+                OnPropertyChanged(nameof(Rentenangaben));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public KV Krankenversicherung
+        {
+            get => this._krankenversicherung;
+            set
+            {
+                if (Equals(value, this._krankenversicherung))
+                    return;
+                this._krankenversicherung = value;
+                OnPropertyChanged(nameof(Krankenversicherung));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public KV KrankenversicherungImRuhestand
+        {
+            get => this._krankenversicherungImRuhestand;
+            set
+            {
+                if (Equals(value, this._krankenversicherungImRuhestand))
+                    return;
+                this._krankenversicherungImRuhestand = value;
+                OnPropertyChanged(nameof(KrankenversicherungImRuhestand));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public Zusatzangaben Zusatzangaben
+        {
+            get => this._zusatzangaben;
+            set
+            {
+                if (Equals(value, this._zusatzangaben))
+                    return;
+                this._zusatzangaben = value;
+                OnPropertyChanged(nameof(Zusatzangaben));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public Kontaktdaten Kontaktdaten
+        {
+            get => this._kontaktdaten;
+            set
+            {
+                if (Equals(value, this._kontaktdaten))
+                    return;
+                this._kontaktdaten = value;
+                OnPropertyChanged(nameof(Kontaktdaten));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public SVAngaben SVAngaben
+        {
+            get => this._sVAngaben;
+            set
+            {
+                if (Equals(value, this._sVAngaben))
+                    return;
+                this._sVAngaben = value;
+                OnPropertyChanged(nameof(SVAngaben));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public Riesterangaben Riesterangaben
+        {
+            get => this._riesterangaben;
+            set
+            {
+                if (Equals(value, this._riesterangaben))
+                    return;
+                this._riesterangaben = value;
+                OnPropertyChanged(nameof(Riesterangaben));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public LVRechnerEingaben LVRechnerEingaben
+        {
+            get => this._lVRechnerEingaben;
+            set
+            {
+                if (Equals(value, this._lVRechnerEingaben))
+                    return;
+                this._lVRechnerEingaben = value;
+                OnPropertyChanged(nameof(LVRechnerEingaben));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public Anforderungsprofil Anforderungsprofil
+        {
+            get => this._anforderungsprofil;
+            set
+            {
+                if (Equals(value, this._anforderungsprofil))
+                    return;
+                this._anforderungsprofil = value;
+                OnPropertyChanged(nameof(Anforderungsprofil));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public FinanzAnalyseNormKVLeistungen KVLeistungen
+        {
+            get => this._kVLeistungen;
+            set
+            {
+                if (Equals(value, this._kVLeistungen))
+                    return;
+                this._kVLeistungen = value;
+                OnPropertyChanged(nameof(KVLeistungen));
+            }
+        }
+
+        public ErwachsenerErgebnisse Ergebnisse
+        {
+            get => this._ergebnisse;
+            set
+            {
+                if (Equals(value, this._ergebnisse))
+                    return;
+                this._ergebnisse = value;
+                OnPropertyChanged(nameof(Ergebnisse));
+            }
+        }
+
+        [JsonIgnore]
+        public Fall Fall
+        {
+            get => this._fall;
+            set
+            {
+                if (Equals(value, this._fall))
+                    return;
+                this._fall = value;
+                OnPropertyChanged(nameof(Fall));
+            }
+        }
+
+        private string _vorname = string.Empty;
+        private string _nachname = string.Empty;
+        private bool _anonymous;
+        private DateTime _prognosedatum = DateTime.Today;
+
+        public Erwachsener(Fall fall, ePersonTyp personenTyp) : this()
+        {
+            this._fall = fall;
+            this._personenTyp = personenTyp;
+            if (fall != null)
+                this._prognosedatum = fall.Prognosedatum;
+            UpdateErgebnisse();
+        }
+
+        /// <summary>
+        /// While Anonymous is set, readers get the anonymised form ("Xxx"); the stored name stays.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public string Vorname
+        {
+            get => this._anonymous ? StringHelper.GetAnonymousString(this._vorname) : this._vorname;
+            set
+            {
+                if (this._anonymous)
+                    return;
+                value = (value ?? string.Empty).Trim();
+                if (value == this._vorname)
+                    return;
+                this._vorname = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(Vorname));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public string Nachname
+        {
+            get => this._anonymous ? StringHelper.GetAnonymousString(this._nachname) : this._nachname;
+            set
+            {
+                if (this._anonymous)
+                    return;
+                value = (value ?? string.Empty).Trim();
+                if (value == this._nachname)
+                    return;
+                this._nachname = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(Nachname));
+            }
+        }
+
+        public bool Anonymous
+        {
+            get => this._anonymous;
+            set
+            {
+                if (value == this._anonymous)
+                    return;
+                this._anonymous = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(Anonymous));
+            }
+        }
+
+        /// <summary>
+        /// Client or partner, from PersonenTyp.
+        /// </summary>
+        public eZuordnung Zuordnung => this._personenTyp == ePersonTyp.Partner ? eZuordnung.Partner : eZuordnung.Kunde;
+
+        /// <summary>
+        /// The forecast date of the case; the age in Ergebnisse is taken at this date.
+        /// </summary>
+        public DateTime Prognosedatum
+        {
+            get => this._prognosedatum;
+            set
+            {
+                if (value == this._prognosedatum)
+                    return;
+                this._prognosedatum = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(Prognosedatum));
+            }
+        }
+
+        /// <summary>
+        /// The birth date the calculations use; without one, the forecast date (age 0).
+        /// </summary>
+        public DateTime GeburtsdatumFuerBerechnung => this._geburtsdatum == DateTime.MinValue ? this._prognosedatum : this._geburtsdatum;
+
+        /// <summary>
+        /// "Max Mustermann, geb. 15.03.1980 (44 J.)"; without a birth date only the name.
+        /// </summary>
+        [XMLParser(0, 1, "", NeverWrite = true)]
+        public string NameInklGeb
+        {
+            get
+            {
+                string name = (Vorname + " " + Nachname).Trim();
+                if (this._geburtsdatum == DateTime.MinValue)
+                    return name;
+                return name + ", geb. " + this._geburtsdatum.ToString("dd.MM.yyyy") + " (" + AlterErgebnis.Erstelle(this._geburtsdatum, this._prognosedatum, true).ToShortString() + ")";
+            }
+            set { }
+        }
+
+        /// <summary>
+        /// Civil servants see the pension inputs for civil servants.
+        /// </summary>
+        public eVisibility VisibilityBeamter => this._berufsgruppe.ToString().StartsWith("Beamte") ? eVisibility.Visible : eVisibility.Collapsed;
+
+        /// <summary>
+        /// The occupation group as printed, e.g. "Angestellter".
+        /// </summary>
+        public string GetPrintBerufText()
+        {
+            return StringValueEnumConverter.GetStringValueOfEnumItem(this._berufsgruppe);
+        }
+
+        /// <summary>
+        /// The name texts and the age at the forecast date in Ergebnisse.
+        /// </summary>
+        private void UpdateErgebnisse()
+        {
+            if (this._ergebnisse == null)
+                return;
+            string name = (Vorname + " " + Nachname).Trim();
+            this._ergebnisse.VollerName = name;
+            this._ergebnisse.VollerNameMitRolle = name + (this._personenTyp == ePersonTyp.Partner ? " (Partner)" : " (Kunde)");
+            if (this._geburtsdatum != DateTime.MinValue)
+                this._ergebnisse.Alter = AlterErgebnis.Erstelle(this._geburtsdatum, this._prognosedatum, true);
+        }
+
+        /// <summary>
+        /// Replaces the personal free texts with their anonymised form (names, contact data,
+        /// identity and tax numbers, employer); calculation data stay.
+        /// </summary>
+        internal void Anonymisieren()
+        {
+            this._vorname = StringHelper.GetAnonymousString(this._vorname);
+            this._nachname = StringHelper.GetAnonymousString(this._nachname);
+            this._titel = StringHelper.GetAnonymousString(this._titel);
+            this._namenszusatz = StringHelper.GetAnonymousString(this._namenszusatz);
+            Kontaktdaten k = this._kontaktdaten;
+            k.Anschrift.Anonymisieren();
+            k.TelefonPrivat = StringHelper.GetAnonymousString(k.TelefonPrivat);
+            k.TelefonGeschaeftlich = StringHelper.GetAnonymousString(k.TelefonGeschaeftlich);
+            k.Mobil = StringHelper.GetAnonymousString(k.Mobil);
+            k.Fax = StringHelper.GetAnonymousString(k.Fax);
+            k.EMail = StringHelper.GetAnonymousString(k.EMail);
+            k.EMailGeschaeftlich = StringHelper.GetAnonymousString(k.EMailGeschaeftlich);
+            k.Internet = StringHelper.GetAnonymousString(k.Internet);
+            k.Skype = StringHelper.GetAnonymousString(k.Skype);
+            Zusatzangaben z = this._zusatzangaben;
+            z.Geburtsname = StringHelper.GetAnonymousString(z.Geburtsname);
+            z.Geburtsort = StringHelper.GetAnonymousString(z.Geburtsort);
+            z.SteuerNr = StringHelper.GetAnonymousString(z.SteuerNr);
+            z.PersoenlicheIdentifikationsNr = StringHelper.GetAnonymousString(z.PersoenlicheIdentifikationsNr);
+            z.RentenversNr = StringHelper.GetAnonymousString(z.RentenversNr);
+            z.Arbeitgeberangaben.Firmenname = StringHelper.GetAnonymousString(z.Arbeitgeberangaben.Firmenname);
+            z.Arbeitgeberangaben.FirmennameKurz = StringHelper.GetAnonymousString(z.Arbeitgeberangaben.FirmennameKurz);
+            z.Arbeitgeberangaben.Anschrift.Anonymisieren();
+            this._lVRechnerEingaben.Notizen = StringHelper.GetAnonymousString(this._lVRechnerEingaben.Notizen);
+            this._anforderungsprofil.Notizen = StringHelper.GetAnonymousString(this._anforderungsprofil.Notizen);
+            UpdateErgebnisse();
+            OnPropertyChanged(string.Empty);
+        }
+
+        /// <summary>
+        /// A copy for another case or role (e.g. the client taken over as partner): new FP24ID,
+        /// the given case and type.
+        /// </summary>
+        public Erwachsener DeepCopy(Fall fall, ePersonTyp personenTyp)
+        {
+            Erwachsener kopie = DeepCopy();
+            kopie._fall = fall;
+            kopie._personenTyp = personenTyp;
+            kopie._fP24ID = Guid.NewGuid().ToString();
+            kopie.UpdateErgebnisse();
+            return kopie;
+        }
+
+        public Erwachsener DeepCopy()
+        {
+            // MemberwiseClone shares every reference; each sub-object is copied on its own.
+            Erwachsener output = (Erwachsener)this.MemberwiseClone();
+            output._gehaltsangaben = this._gehaltsangaben?.DeepCopy();
+            output._rentenangaben = this._rentenangaben?.DeepCopy();
+            output._krankenversicherung = this._krankenversicherung?.DeepCopy();
+            output._krankenversicherungImRuhestand = this._krankenversicherungImRuhestand?.DeepCopy();
+            output._zusatzangaben = this._zusatzangaben?.DeepCopy();
+            output._kontaktdaten = this._kontaktdaten?.DeepCopy();
+            output._sVAngaben = this._sVAngaben?.DeepCopy();
+            output._riesterangaben = this._riesterangaben?.DeepCopy();
+            output._lVRechnerEingaben = this._lVRechnerEingaben?.DeepCopy();
+            output._anforderungsprofil = this._anforderungsprofil?.DeepCopy();
+            output._kVLeistungen = this._kVLeistungen?.DeepCopy();
+            output._ergebnisse = this._ergebnisse?.DeepCopy();
+            output._fall = null;
+            return output;
+        }
+    }
+}

@@ -1,0 +1,606 @@
+using System;
+using System.Collections.Generic;
+using Finanzplaner.Allgemein;
+using Finanzplaner.ViewModel;
+
+namespace Finanzplaner.Kundenverwaltung
+{
+    /// <summary>
+    /// The salary data of an adult as the salary and tax calculators read them: gross salary, tax
+    /// class, capital-forming benefits, benefits in kind, sliding-zone and public-service
+    /// supplementary pension (ZVK) settings.
+    /// </summary>
+    public sealed class Gehaltsangaben : ViewModelBase, IDeepCopy<Gehaltsangaben>
+    {
+        private double _bruttogehalt;
+        private double _rentePension;
+        private int _stundenLohn;
+        private int _steuerklasse = 1;
+        private string _steuerklasse_IV_Faktor = string.Empty;
+        private eKinderfreibetragGesamt _kinderfreibetrag;
+        private bool _kinderfreibetragVorgeben;
+        private int _vWL_AG;
+        private double _vWL_AN;
+        private double _dynamik;
+        private double _einkuenfte;
+        private double _geltwerterVorteil;
+        private int _abweichendesNettogehalt;
+        private double _freiHinzurechnungBetrag;
+        private double _nettoGehalt;
+        private double _berufsgenossenschaftsbeitrag;
+        private bool _gleitzonenregelungAV;
+        private bool _gleitzonenregelungKV;
+        private bool _gleitzonenregelungPV;
+        private bool _gleitzonenregelungRV;
+        private bool _uebergangsregelungGleitzone;
+        private bool _werksstudentenregelungAnwenden;
+        private bool _zweitJob;
+        private bool _arbeitslosenversicherungsPflichtig = true;
+        private bool _rentenversicherungsPflichtig = true;
+        private eRVAnteilSelbstaendiger _rVAnteilSelbstaendiger;
+        private bool _rVZuschussSelbstaendiger;
+        private eRegelungUnter400 _regelungUnter400Euro;
+        private eZusatzversorgung _zusatzversorgung;
+        private double _zVKAGBeitragKapitaldeckung;
+        private double _zVKANBeitragKapitaldeckung;
+        private double _zVKArbeitgeberumlage;
+        private double _zVKArbeitnehmerumlage;
+        private double _zVKMaxPauschalversteuert;
+        private double _zVKPflichtigesBrutto;
+        private eBeamtenStatus _beamtenStatus;
+        private eBundeslandBesoldungstabelle _besoldungBundesland;
+        private int _stellenAmtszulage;
+        private GehaltsangabenErgebnisse _ergebnisse = new GehaltsangabenErgebnisse();
+
+        public Gehaltsangaben()
+        {
+        }
+
+        /// <summary>
+        /// Monthly gross salary.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double Bruttogehalt
+        {
+            get => this._bruttogehalt;
+            set
+            {
+                if (Equals(value, this._bruttogehalt))
+                    return;
+                this._bruttogehalt = value;
+                OnPropertyChanged(nameof(Bruttogehalt));
+            }
+        }
+
+        /// <summary>
+        /// Monthly pension or civil-servant pension (instead of a salary).
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double RentePension
+        {
+            get => this._rentePension;
+            set
+            {
+                if (Equals(value, this._rentePension))
+                    return;
+                this._rentePension = value;
+                OnPropertyChanged(nameof(RentePension));
+            }
+        }
+
+        /// <summary>
+        /// Hourly wage of a mini job.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public int StundenLohn
+        {
+            get => this._stundenLohn;
+            set
+            {
+                if (value == this._stundenLohn)
+                    return;
+                this._stundenLohn = value;
+                OnPropertyChanged(nameof(StundenLohn));
+            }
+        }
+
+        /// <summary>
+        /// Tax class 1 to 6.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public int Steuerklasse
+        {
+            get => this._steuerklasse;
+            set
+            {
+                if (value == this._steuerklasse)
+                    return;
+                this._steuerklasse = value;
+                OnPropertyChanged(nameof(Steuerklasse));
+            }
+        }
+
+        /// <summary>
+        /// Factor of the tax class IV with factor procedure, as entered.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public string Steuerklasse_IV_Faktor
+        {
+            get => this._steuerklasse_IV_Faktor;
+            set
+            {
+                if (value == this._steuerklasse_IV_Faktor)
+                    return;
+                this._steuerklasse_IV_Faktor = value;
+                OnPropertyChanged(nameof(Steuerklasse_IV_Faktor));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public eKinderfreibetragGesamt Kinderfreibetrag
+        {
+            get => this._kinderfreibetrag;
+            set
+            {
+                if (value == this._kinderfreibetrag)
+                    return;
+                this._kinderfreibetrag = value;
+                OnPropertyChanged(nameof(Kinderfreibetrag));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public bool KinderfreibetragVorgeben
+        {
+            get => this._kinderfreibetragVorgeben;
+            set
+            {
+                if (value == this._kinderfreibetragVorgeben)
+                    return;
+                this._kinderfreibetragVorgeben = value;
+                OnPropertyChanged(nameof(KinderfreibetragVorgeben));
+            }
+        }
+
+        /// <summary>
+        /// Employer's capital-forming benefit (VWL), monthly.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public int VWL_AG
+        {
+            get => this._vWL_AG;
+            set
+            {
+                if (value == this._vWL_AG)
+                    return;
+                this._vWL_AG = value;
+                OnPropertyChanged(nameof(VWL_AG));
+            }
+        }
+
+        /// <summary>
+        /// Employee's capital-forming saving (VWL), monthly.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double VWL_AN
+        {
+            get => this._vWL_AN;
+            set
+            {
+                if (Equals(value, this._vWL_AN))
+                    return;
+                this._vWL_AN = value;
+                OnPropertyChanged(nameof(VWL_AN));
+            }
+        }
+
+        /// <summary>
+        /// Yearly salary increase, percent.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double Dynamik
+        {
+            get => this._dynamik;
+            set
+            {
+                if (Equals(value, this._dynamik))
+                    return;
+                this._dynamik = value;
+                OnPropertyChanged(nameof(Dynamik));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public double Einkuenfte
+        {
+            get => this._einkuenfte;
+            set
+            {
+                if (Equals(value, this._einkuenfte))
+                    return;
+                this._einkuenfte = value;
+                OnPropertyChanged(nameof(Einkuenfte));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public double GeltwerterVorteil
+        {
+            get => this._geltwerterVorteil;
+            set
+            {
+                if (Equals(value, this._geltwerterVorteil))
+                    return;
+                this._geltwerterVorteil = value;
+                OnPropertyChanged(nameof(GeltwerterVorteil));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public int AbweichendesNettogehalt
+        {
+            get => this._abweichendesNettogehalt;
+            set
+            {
+                if (value == this._abweichendesNettogehalt)
+                    return;
+                this._abweichendesNettogehalt = value;
+                OnPropertyChanged(nameof(AbweichendesNettogehalt));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public double FreiHinzurechnungBetrag
+        {
+            get => this._freiHinzurechnungBetrag;
+            set
+            {
+                if (Equals(value, this._freiHinzurechnungBetrag))
+                    return;
+                this._freiHinzurechnungBetrag = value;
+                OnPropertyChanged(nameof(FreiHinzurechnungBetrag));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public double NettoGehalt
+        {
+            get => this._nettoGehalt;
+            set
+            {
+                if (Equals(value, this._nettoGehalt))
+                    return;
+                this._nettoGehalt = value;
+                OnPropertyChanged(nameof(NettoGehalt));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public double Berufsgenossenschaftsbeitrag
+        {
+            get => this._berufsgenossenschaftsbeitrag;
+            set
+            {
+                if (Equals(value, this._berufsgenossenschaftsbeitrag))
+                    return;
+                this._berufsgenossenschaftsbeitrag = value;
+                OnPropertyChanged(nameof(Berufsgenossenschaftsbeitrag));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public bool GleitzonenregelungAV
+        {
+            get => this._gleitzonenregelungAV;
+            set
+            {
+                if (value == this._gleitzonenregelungAV)
+                    return;
+                this._gleitzonenregelungAV = value;
+                OnPropertyChanged(nameof(GleitzonenregelungAV));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public bool GleitzonenregelungKV
+        {
+            get => this._gleitzonenregelungKV;
+            set
+            {
+                if (value == this._gleitzonenregelungKV)
+                    return;
+                this._gleitzonenregelungKV = value;
+                OnPropertyChanged(nameof(GleitzonenregelungKV));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public bool GleitzonenregelungPV
+        {
+            get => this._gleitzonenregelungPV;
+            set
+            {
+                if (value == this._gleitzonenregelungPV)
+                    return;
+                this._gleitzonenregelungPV = value;
+                OnPropertyChanged(nameof(GleitzonenregelungPV));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public bool GleitzonenregelungRV
+        {
+            get => this._gleitzonenregelungRV;
+            set
+            {
+                if (value == this._gleitzonenregelungRV)
+                    return;
+                this._gleitzonenregelungRV = value;
+                OnPropertyChanged(nameof(GleitzonenregelungRV));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public bool UebergangsregelungGleitzone
+        {
+            get => this._uebergangsregelungGleitzone;
+            set
+            {
+                if (value == this._uebergangsregelungGleitzone)
+                    return;
+                this._uebergangsregelungGleitzone = value;
+                OnPropertyChanged(nameof(UebergangsregelungGleitzone));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public bool WerksstudentenregelungAnwenden
+        {
+            get => this._werksstudentenregelungAnwenden;
+            set
+            {
+                if (value == this._werksstudentenregelungAnwenden)
+                    return;
+                this._werksstudentenregelungAnwenden = value;
+                OnPropertyChanged(nameof(WerksstudentenregelungAnwenden));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public bool ZweitJob
+        {
+            get => this._zweitJob;
+            set
+            {
+                if (value == this._zweitJob)
+                    return;
+                this._zweitJob = value;
+                OnPropertyChanged(nameof(ZweitJob));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public bool ArbeitslosenversicherungsPflichtig
+        {
+            get => this._arbeitslosenversicherungsPflichtig;
+            set
+            {
+                if (value == this._arbeitslosenversicherungsPflichtig)
+                    return;
+                this._arbeitslosenversicherungsPflichtig = value;
+                OnPropertyChanged(nameof(ArbeitslosenversicherungsPflichtig));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public bool RentenversicherungsPflichtig
+        {
+            get => this._rentenversicherungsPflichtig;
+            set
+            {
+                if (value == this._rentenversicherungsPflichtig)
+                    return;
+                this._rentenversicherungsPflichtig = value;
+                OnPropertyChanged(nameof(RentenversicherungsPflichtig));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public eRVAnteilSelbstaendiger RVAnteilSelbstaendiger
+        {
+            get => this._rVAnteilSelbstaendiger;
+            set
+            {
+                if (value == this._rVAnteilSelbstaendiger)
+                    return;
+                this._rVAnteilSelbstaendiger = value;
+                OnPropertyChanged(nameof(RVAnteilSelbstaendiger));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public bool RVZuschussSelbstaendiger
+        {
+            get => this._rVZuschussSelbstaendiger;
+            set
+            {
+                if (value == this._rVZuschussSelbstaendiger)
+                    return;
+                this._rVZuschussSelbstaendiger = value;
+                OnPropertyChanged(nameof(RVZuschussSelbstaendiger));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public eRegelungUnter400 RegelungUnter400Euro
+        {
+            get => this._regelungUnter400Euro;
+            set
+            {
+                if (value == this._regelungUnter400Euro)
+                    return;
+                this._regelungUnter400Euro = value;
+                OnPropertyChanged(nameof(RegelungUnter400Euro));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public eZusatzversorgung Zusatzversorgung
+        {
+            get => this._zusatzversorgung;
+            set
+            {
+                if (value == this._zusatzversorgung)
+                    return;
+                this._zusatzversorgung = value;
+                OnPropertyChanged(nameof(Zusatzversorgung));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public double ZVKAGBeitragKapitaldeckung
+        {
+            get => this._zVKAGBeitragKapitaldeckung;
+            set
+            {
+                if (Equals(value, this._zVKAGBeitragKapitaldeckung))
+                    return;
+                this._zVKAGBeitragKapitaldeckung = value;
+                OnPropertyChanged(nameof(ZVKAGBeitragKapitaldeckung));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public double ZVKANBeitragKapitaldeckung
+        {
+            get => this._zVKANBeitragKapitaldeckung;
+            set
+            {
+                if (Equals(value, this._zVKANBeitragKapitaldeckung))
+                    return;
+                this._zVKANBeitragKapitaldeckung = value;
+                OnPropertyChanged(nameof(ZVKANBeitragKapitaldeckung));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public double ZVKArbeitgeberumlage
+        {
+            get => this._zVKArbeitgeberumlage;
+            set
+            {
+                if (Equals(value, this._zVKArbeitgeberumlage))
+                    return;
+                this._zVKArbeitgeberumlage = value;
+                OnPropertyChanged(nameof(ZVKArbeitgeberumlage));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public double ZVKArbeitnehmerumlage
+        {
+            get => this._zVKArbeitnehmerumlage;
+            set
+            {
+                if (Equals(value, this._zVKArbeitnehmerumlage))
+                    return;
+                this._zVKArbeitnehmerumlage = value;
+                OnPropertyChanged(nameof(ZVKArbeitnehmerumlage));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public double ZVKMaxPauschalversteuert
+        {
+            get => this._zVKMaxPauschalversteuert;
+            set
+            {
+                if (Equals(value, this._zVKMaxPauschalversteuert))
+                    return;
+                this._zVKMaxPauschalversteuert = value;
+                OnPropertyChanged(nameof(ZVKMaxPauschalversteuert));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public double ZVKPflichtigesBrutto
+        {
+            get => this._zVKPflichtigesBrutto;
+            set
+            {
+                if (Equals(value, this._zVKPflichtigesBrutto))
+                    return;
+                this._zVKPflichtigesBrutto = value;
+                OnPropertyChanged(nameof(ZVKPflichtigesBrutto));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public eBeamtenStatus BeamtenStatus
+        {
+            get => this._beamtenStatus;
+            set
+            {
+                if (value == this._beamtenStatus)
+                    return;
+                this._beamtenStatus = value;
+                OnPropertyChanged(nameof(BeamtenStatus));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public eBundeslandBesoldungstabelle BesoldungBundesland
+        {
+            get => this._besoldungBundesland;
+            set
+            {
+                if (value == this._besoldungBundesland)
+                    return;
+                this._besoldungBundesland = value;
+                OnPropertyChanged(nameof(BesoldungBundesland));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public int StellenAmtszulage
+        {
+            get => this._stellenAmtszulage;
+            set
+            {
+                if (value == this._stellenAmtszulage)
+                    return;
+                this._stellenAmtszulage = value;
+                OnPropertyChanged(nameof(StellenAmtszulage));
+            }
+        }
+
+        public GehaltsangabenErgebnisse Ergebnisse
+        {
+            get => this._ergebnisse;
+            set
+            {
+                if (Equals(value, this._ergebnisse))
+                    return;
+                this._ergebnisse = value;
+                OnPropertyChanged(nameof(Ergebnisse));
+            }
+        }
+
+        /// <summary>
+        /// The tax class as enum value (1 = Eins ... 6 = Sechs).
+        /// </summary>
+        public eSteuerklasse SteuerklasseEnum
+        {
+            get => (eSteuerklasse)Math.Max(0, Math.Min(5, this._steuerklasse - 1));
+            set => Steuerklasse = (int)value + 1;
+        }
+
+        public Gehaltsangaben DeepCopy()
+        {
+            // MemberwiseClone shares every reference; each sub-object is copied on its own.
+            Gehaltsangaben output = (Gehaltsangaben)this.MemberwiseClone();
+            output._ergebnisse = this._ergebnisse?.DeepCopy();
+            return output;
+        }
+    }
+}
