@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using Finanzplaner.Allgemein;
+using static Finanzplaner.SharedEnums.enum_FinanzAssistentEnums;
 
 namespace GarviTra.Bauversicherung.Enums
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Finanzplaner.Allgemein;
+using static Finanzplaner.SharedEnums.enum_FinanzAssistentEnums;
 
 
 namespace GarviTra.HausUndGrundbesitzerhaftpflicht.Enums

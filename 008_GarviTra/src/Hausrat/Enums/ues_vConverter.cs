@@ -1,4 +1,5 @@
 using Finanzplaner.Allgemein;
+using static Finanzplaner.SharedEnums.enum_FinanzAssistentEnums;
 using System;
 using System.Collections.Generic;
 

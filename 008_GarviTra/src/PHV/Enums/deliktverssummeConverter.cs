@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Finanzplaner.Allgemein;
+using static Finanzplaner.SharedEnums.enum_FinanzAssistentEnums;
 
 namespace GarviTra.PHV.Enums
 {

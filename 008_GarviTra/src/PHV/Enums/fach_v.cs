@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Finanzplaner.Allgemein;
+using static Finanzplaner.SharedEnums.enum_FinanzAssistentEnums;
 using GarviTra.Unfall.Enums;
 
 namespace GarviTra.PHV.Enums

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Finanzplaner;
 using Finanzplaner.Allgemein;
+using static Finanzplaner.SharedEnums.enum_FinanzAssistentEnums;
 
 namespace GarviTra.Wohngebaeude.Enums
 {
