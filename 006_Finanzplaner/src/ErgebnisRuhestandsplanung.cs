@@ -1,7 +1,5 @@
 using Finanzplaner.Allgemein.Charts;
 using Finanzplaner.Rechner;
-using Finanzplaner.Resources;
-using Finanzplaner.Ressourcen.Properties;
 using Finanzplaner.ViewModel;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Newtonsoft.Json;

@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using Finanzplaner.Ressourcen;
-using Finanzplaner.Ressourcen.Elemente;
 using Finanzplaner.Data;
-using Finanzplaner.eVertraege;
 using Finanzplaner.ViewModel;
-using Finanzplaner.Bav;
-using Unterlagen = Finanzplaner.KonsistenzErgebnis.Unterlagen;
 using FinanzplanerWPF.Common;
 using FinanzplanerWPF.Common.Hilfsklassen;
 

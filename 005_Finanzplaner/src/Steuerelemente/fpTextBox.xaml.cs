@@ -1,4 +1,3 @@
-using Finanzplaner.WPF.Kern.Log;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using System;
 using System.Windows;

@@ -1,6 +1,5 @@
 using Finanzplaner.Allgemein;
 using Finanzplaner.ViewModel;
-using Finanzplaner.WPF.Kern.Beziehungen;
 
 namespace Finanzplaner.Data {
 	public sealed class OptionsErgebnisse : ViewModelBase {

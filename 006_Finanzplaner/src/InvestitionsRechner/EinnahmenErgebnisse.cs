@@ -1,4 +1,3 @@
-using Finanzplaner.Interfaces;
 using Finanzplaner.ViewModel;
 
 namespace Finanzplaner.InvestitionsRechner

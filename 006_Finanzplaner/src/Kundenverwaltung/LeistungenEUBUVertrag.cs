@@ -1,5 +1,4 @@
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Versicherungen;
 using Finanzplaner.Allgemein;
 namespace Finanzplaner.Kundenverwaltung
 {

@@ -1,7 +1,6 @@
 using Finanzplaner.Allgemein.Charts;
 using Finanzplaner.Rechner.Sidebar;
 using Finanzplaner.ViewModel;
-using Finanzplaner.WPF.Kern;
 using System.Collections.Generic;
 
 namespace Finanzplaner.Rechner

@@ -1,6 +1,5 @@
 using Finanzplaner.SharedEnums;
 using Finanzplaner.ViewModel;
-using DorroVio.Data.Model;
 using Newtonsoft.Json;
 
 namespace Finanzplaner.Rechner

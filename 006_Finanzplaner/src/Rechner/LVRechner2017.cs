@@ -1,7 +1,6 @@
 using System;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
-using Finanzplaner.Extensions;
 using Finanzplaner.ViewModel;
 using Finanzplaner.Allgemein;
 

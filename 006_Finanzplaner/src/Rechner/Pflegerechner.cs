@@ -3,11 +3,8 @@ using System.Xml.Serialization;
 using Newtonsoft.Json;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Allgemein.Charts;
-using Finanzplaner.Betreuung;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Maklerverwaltung;
 using Finanzplaner.ViewModel;
-using Finanzplaner.Globals;
 using Finanzplaner.Ressourcen;
 
 #if WPF

@@ -1,4 +1,3 @@
-using Finanzplaner.Statisch;
 using Finanzplaner.ViewModel;
 
 namespace Finanzplaner.Rechner

@@ -5,7 +5,6 @@ using GarviTra.Photovoltaik.Enums;
 
 using Newtonsoft.Json;
 
-using Finanzplaner.Enums;
 
 namespace GarviTra.Photovoltaik {
 	/// <summary>

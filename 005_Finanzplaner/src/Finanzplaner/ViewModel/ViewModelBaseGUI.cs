@@ -2,10 +2,6 @@ using System.Collections.Generic;
 
 namespace Finanzplaner.ViewModel
 {
-    using Finanzplaner.Kern.Utilities;
-    using Finanzplaner.WPF.Framework;
-    using Finanzplaner.WPF.WPFCode;
-    using Evtatia.Kern;
     using System;
     using System.Collections.Specialized;
     using System.Windows;

@@ -2,7 +2,6 @@ using Finanzplaner.ViewModel;
 using Evtatia;
 using System.Windows.Input;
 using System.Windows;
-using Finanzplaner.Navigation;
 using Finanzplaner.WPF;
 using Finanzplaner.Common;
 

@@ -7,7 +7,6 @@ using Finanzplaner.Rechner;
 using Finanzplaner.SharedEnums;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.WPF.Controls;
-using Finanzplaner.WPF.Kern;
 
 namespace Finanzplaner.WPF
 {

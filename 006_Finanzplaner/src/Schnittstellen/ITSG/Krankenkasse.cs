@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
 using System.Text;
-using Finanzplaner.Commands;
 using Finanzplaner.ViewModel;
 using Finanzplaner.Rechner;
-using Finanzplaner.Meldungen;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Data;
 using Finanzplaner.Allgemein;

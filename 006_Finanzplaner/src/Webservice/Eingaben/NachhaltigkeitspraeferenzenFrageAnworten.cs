@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System;
 using System.DirectoryServices;
-using Ressourcen;
 
 /*************************************************************
  * Eingaben des List< NachhaltigkeitspraeferenzenFrageAnwort >

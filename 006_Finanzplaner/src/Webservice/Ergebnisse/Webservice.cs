@@ -1,4 +1,3 @@
-using Finanzplaner.WPF.Kern;
 using System;
 
 namespace Webservice.Ergebnisse

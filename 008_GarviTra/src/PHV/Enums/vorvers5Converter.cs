@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Finanzplaner.Enums;
 using Finanzplaner.Allgemein;
 
 namespace GarviTra.PHV.Enums {

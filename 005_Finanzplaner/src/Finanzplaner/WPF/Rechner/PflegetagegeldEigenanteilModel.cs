@@ -1,5 +1,4 @@
 using Finanzplaner;
-using Finanzplaner.Helper;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;

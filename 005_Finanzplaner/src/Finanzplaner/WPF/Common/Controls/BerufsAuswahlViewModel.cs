@@ -7,7 +7,6 @@ using Finanzplaner.Allgemein;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Common;
 using System.Windows;
-using Finanzplaner.XML;
 
 namespace Finanzplaner.WPF.Common.Controls
 {
