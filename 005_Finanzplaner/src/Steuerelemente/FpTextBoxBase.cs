@@ -513,7 +513,7 @@ namespace Steuerelemente
                     }
                     else if (ToolTipText != null)
                     {
-                        var wnd = new fpToolTipWindow(ToolTipText);
+                        var wnd = new Finanzplaner.WPF.Common.fpToolTipWindow(ToolTipText);
                         wnd.ShowDialog();
                     }
                 };

@@ -207,7 +207,7 @@ namespace Steuerelemente
                     }
                     else if (this.ToolTipText is not null)
                     {
-                        fpToolTipWindow tt = new fpToolTipWindow(this.ToolTipText);
+                        Finanzplaner.WPF.Common.fpToolTipWindow tt = new Finanzplaner.WPF.Common.fpToolTipWindow(this.ToolTipText);
                         tt.ShowDialog();
                     }
                 };

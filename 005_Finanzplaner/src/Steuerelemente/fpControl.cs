@@ -312,7 +312,7 @@ namespace Steuerelemente
             }
             else if (ToolTipText != null)
             {
-                var w = new fpToolTipWindow(ToolTipText);
+                var w = new Finanzplaner.WPF.Common.fpToolTipWindow(ToolTipText);
                 var result = w.ShowDialog();
             }
         }

@@ -672,7 +672,7 @@ namespace Finanzplaner.WPF
             {
                 // A load failure is only reported, and startup continues with whatever settings
                 // are held in memory.
-                FinanzplanerWPF.Common.MessageBoxHelper.Error("Die Einstellungen konnten nicht geladen werden. Details: " + es.Message, "Fehler");
+                MessageBoxHelper.Error("Die Einstellungen konnten nicht geladen werden. Details: " + es.Message, "Fehler");
             }
 
 
@@ -706,7 +706,7 @@ namespace Finanzplaner.WPF
                                      if (mbVisible == false)
                                      {
                                          mbVisible = true;
-                                         FinanzplanerWPF.Common.MessageBoxHelper.Error("Es trat ein Fehler beim Login auf: " + x.ToString() + " " + errorText, "Onlinefreischaltung fehlgeschlagen");
+                                         MessageBoxHelper.Error("Es trat ein Fehler beim Login auf: " + x.ToString() + " " + errorText, "Onlinefreischaltung fehlgeschlagen");
                                          mbVisible = false;
                                      }
                                  },
@@ -717,7 +717,7 @@ namespace Finanzplaner.WPF
                                      if (mbVisible == false)
                                      {
                                          mbVisible = true;
-                                         FinanzplanerWPF.Common.MessageBoxHelper.Error("Es trat ein Fehler beim Aktivieren der Software auf. die Verbindung zum Lizenzserver konnte nicht hergestellt werden", "Onlinefreischaltung fehlgeschlagen");
+                                         MessageBoxHelper.Error("Es trat ein Fehler beim Aktivieren der Software auf. die Verbindung zum Lizenzserver konnte nicht hergestellt werden", "Onlinefreischaltung fehlgeschlagen");
                                          mbVisible = false;
                                      }
                                  },
