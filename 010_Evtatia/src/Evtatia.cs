@@ -420,7 +420,7 @@ namespace Evtatia
         public void KundeAufrufenBrowser(int kundeId)
         {
             string url = service.GetURL(kundeId);
-            ProcessHelper.StartProcess(url);
+            MiddlewareModel.Allgemein.ProcessHelper.StartProcess(url);
         }
 
         /// <summary>
@@ -429,7 +429,7 @@ namespace Evtatia
         /// <param name="url">Eine Adresse im Internet</param>
         public static void StartBrowser(string url)
         {
-            ProcessHelper.StartProcess(url);
+            MiddlewareModel.Allgemein.ProcessHelper.StartProcess(url);
         }
 
         public KundePerson GetKundePersonFromKind(Kind p, int kundeId)

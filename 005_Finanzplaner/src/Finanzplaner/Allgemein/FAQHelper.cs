@@ -22,7 +22,7 @@ public sealed class FAQHelper
             url = url + "/" + tool;
         }
 
-        ProcessHelper.StartProcess(url);
+        MiddlewareModel.Allgemein.ProcessHelper.StartProcess(url);
     }
 
 }

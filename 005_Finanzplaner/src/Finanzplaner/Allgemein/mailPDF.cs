@@ -194,7 +194,7 @@ internal sealed class mailPDF
             string[] files = Directory.GetFiles(tempDir, "*.eml");
             if (files.Length != 0)
             {
-                ProcessHelper.OpeneFile(files[0]);
+                MiddlewareModel.Allgemein.ProcessHelper.OpenFile(files[0]);
             }
         };
         mailWorker.RunWorkerAsync();

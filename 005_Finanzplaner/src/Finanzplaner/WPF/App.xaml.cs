@@ -58,7 +58,7 @@ namespace Finanzplaner.WPF
                 if (!Allgemein.DotNetVersion.GetHasVersion_46_OrHigherFromRegistry())
                 {
                     MessageBox.Show("Ihre Version des Microsoft .NET Frameworks ist veraltet. Bitte installierten Sie die aktuelle Version um dieses Programm nutzen zu können. Nach einem Klick auf OK wird die Software beendet und versucht unsere Download-Webseite zu öffnen. Dort finden Sie am Ende der Seite eine Tabelle mit Downloadlinks zu dem benötigten .NET Framework.\r\n\r\nDie URL der Seite lautet: https://download.example/Download-180.html");
-                    Allgemein.ProcessHelper.StartProcess("https://www.microsoft.com/de-de/download/details.aspx?id=48130");
+                    MiddlewareModel.Allgemein.ProcessHelper.StartProcess("https://www.microsoft.com/de-de/download/details.aspx?id=48130");
                     // Shutdown only queues the exit. The return keeps the constructor from
                     // attaching handlers or running the remaining checks.
                     Shutdown();

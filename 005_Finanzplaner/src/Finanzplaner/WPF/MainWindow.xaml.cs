@@ -474,8 +474,8 @@ namespace Finanzplaner.WPF
         private void InitCommands()
         {
             //hier die Commands der statischen Icons intializen
-            facebook.Command = new DelegateCommand(x => Allgemein.ProcessHelper.OpeneFile("https://www.facebook.com/velsavik"));
-            workshops.Command = new DelegateCommand(x => Allgemein.ProcessHelper.OpeneFile("http://velsavik.example/download/Anmeldung_Workshops_2017.pdf"));
+            facebook.Command = new DelegateCommand(x => MiddlewareModel.Allgemein.ProcessHelper.OpenFile("https://www.facebook.com/velsavik"));
+            workshops.Command = new DelegateCommand(x => MiddlewareModel.Allgemein.ProcessHelper.OpenFile("http://velsavik.example/download/Anmeldung_Workshops_2017.pdf"));
             OnChildWindowClose = new DelegateCommand(OnChildWindowCloseAction);
         }
 
@@ -1698,7 +1698,7 @@ namespace Finanzplaner.WPF
 
         private void StartGoConference()
         {
-            ProcessHelper.StartGoConference(false);
+            MiddlewareModel.Allgemein.ProcessHelper.StartGoConference(false);
         }
 
         /// <summary>

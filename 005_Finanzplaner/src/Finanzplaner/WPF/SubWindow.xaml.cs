@@ -1074,7 +1074,7 @@ namespace Finanzplaner.WPF
         public ICommand Video { get; set; }
         void VideoAction(object paramter)
         {
-            ProcessHelper.OpeneFile(@"https://portal.example/anwendungsvideos/");
+            MiddlewareModel.Allgemein.ProcessHelper.OpenFile(@"https://portal.example/anwendungsvideos/");
         }
 
         public ICommand CostAverage { get; set; }
@@ -1091,7 +1091,7 @@ namespace Finanzplaner.WPF
         public ICommand GOC { get; set; }
         void GOCAction(object parameter)
         {
-            ProcessHelper.StartGoConference(false);
+            MiddlewareModel.Allgemein.ProcessHelper.StartGoConference(false);
         }
 
 

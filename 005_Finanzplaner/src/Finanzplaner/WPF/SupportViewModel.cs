@@ -180,7 +180,7 @@ namespace Finanzplaner.WPF
 
         private void SupportsitzungCommandAction(object parameter)
         {
-            Finanzplaner.Allgemein.ProcessHelper.StartGoConference(true);
+            MiddlewareModel.Allgemein.ProcessHelper.StartGoConference(true);
         }
 
         public System.Windows.Input.ICommand TechSupportCommand { get; set; }
@@ -188,7 +188,7 @@ namespace Finanzplaner.WPF
         {
             // Downloads or opens the remote-support client through its URL; the result is not
             // checked.
-            bool ok = Finanzplaner.Allgemein.ProcessHelper.StartProcess("https://www.pcvisit.de/fileadmin/software/pcvisit_Support_15_Kunden_Modul.exe");
+            bool ok = MiddlewareModel.Allgemein.ProcessHelper.StartProcess("https://www.pcvisit.de/fileadmin/software/pcvisit_Support_15_Kunden_Modul.exe");
         }
 
 

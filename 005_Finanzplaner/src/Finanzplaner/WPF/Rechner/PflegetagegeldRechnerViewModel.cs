@@ -229,12 +229,12 @@ namespace Finanzplaner.WPF.Rechner
         {
             // The link comes from the last calculation result. It is only up to date after
             // Calculate has run.
-            Allgemein.ProcessHelper.OpeneFile(_rechner.Ergebnis.PflegeheimnavigatorLinkStationaer);
+            MiddlewareModel.Allgemein.ProcessHelper.OpenFile(_rechner.Ergebnis.PflegeheimnavigatorLinkStationaer);
         }
         public ICommand Pflegeheimnavigator2 { get; set; }
         private void Pflegeheimnavigator2Action(object parameter)
         {
-            Allgemein.ProcessHelper.OpeneFile(_rechner.Ergebnis.PflegeheimnavigatorLinkAmbulant);
+            MiddlewareModel.Allgemein.ProcessHelper.OpenFile(_rechner.Ergebnis.PflegeheimnavigatorLinkAmbulant);
         }
 
 

@@ -114,7 +114,7 @@ namespace Finanzplaner.WPF.Rechner
         {
             Pflegegeldrechner rechner = new Pflegegeldrechner(XmlDataWPF.Instance.Eingaben.Fall);
             rechner.Berechnen(eBerechnungsmodus.exakt);
-            ProcessHelper.OpeneFile(rechner.Ergebnis.PflegeheimnavigatorLinkStationaer);
+            MiddlewareModel.Allgemein.ProcessHelper.OpenFile(rechner.Ergebnis.PflegeheimnavigatorLinkStationaer);
         }
 
         public ICommand AddZahlungKunde

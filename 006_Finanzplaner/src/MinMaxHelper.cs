@@ -1,0 +1,39 @@
+using System;
+
+namespace Finanzplaner
+{
+    /// <summary>
+    /// Begrenzt Eingabewerte in den Settern der Eingabeklassen auf einen erlaubten Bereich.
+    /// Ohne Untergrenze ist 0 die Untergrenze.
+    /// </summary>
+    public static class MinMaxHelper
+    {
+        /// <summary>
+        /// Setzt value auf max, wenn er darüber liegt, und auf min, wenn er darunter liegt.
+        /// </summary>
+        public static void CheckMinMax(ref int value, int max, int min = 0)
+        {
+            if (value > max) value = max;
+            if (value < min) value = min;
+        }
+
+        /// <summary>
+        /// Setzt value auf max, wenn er darüber liegt, und auf min, wenn er darunter liegt;
+        /// eine ungültige Zahl (NaN) wird zu min.
+        /// </summary>
+        public static void CheckMinMax(ref double value, double max, double min = 0)
+        {
+            if (double.IsNaN(value)) value = min;
+            if (value > max) value = max;
+            if (value < min) value = min;
+        }
+
+        /// <summary>
+        /// Für vergleichbare Werte wie ein Alter: value wird höchstens max.
+        /// </summary>
+        public static void CheckMinMax<T>(ref T value, T max) where T : IComparable<T>
+        {
+            if (value != null && max != null && value.CompareTo(max) > 0) value = max;
+        }
+    }
+}
