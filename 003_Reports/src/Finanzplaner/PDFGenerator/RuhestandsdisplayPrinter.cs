@@ -40,6 +40,19 @@ namespace Finanzplaner.PDFGenerator
 
         private double _top = 4.8;
 
+        // The other pieces name these fields differently.
+        private Data.Einstellungen settings => _einstellungen;
+        private FromInterop.Pdf.Common.cPDFWrapper_NEU_Derived pdfWrapper => _pdf_wrapper;
+        private double currentY { get => _y; set => _y = value; }
+        private Kundenverwaltung.Fall currentCase => _fall;
+        private Kundenverwaltung.Erwachsener customer => _kunde;
+        private InvestitionsRechner.InvestitionsRechner investmentCalculator => _investitionsRechner;
+        private InvestitionsRechner.InvestitionsRechnerErgebnis customerResult => _ergebnis;
+        private InvestitionsRechner.InvestitionsRechnerErgebnis partnerResult => _ergebnisPartner;
+        private bool hasPartner => _printForPartner;
+        private List<ProductComparison> customerItems => _zuBeziehendeEinrichtungen;
+        private List<ProductComparison> partnerItems => _zuBeziehendeEinrichtungenPartner;
+
         #endregion
 
         public RuhestandsdisplayPrinter(Data.Daten daten, Data.Einstellungen einstellungen)
@@ -387,9 +400,9 @@ namespace Finanzplaner.PDFGenerator
 
             Assignment zuordnung = Assignment.Kunde;
             HeaderFooterCoverInfo hfci = new HeaderFooterCoverInfo(printDeckblatt, "Übersicht " + titel);
-            if (_fall.Familienstand.is2Personen()) { zuordnung = Assignment.PartnerIn; }
+            if (_fall.Familienstand.is2Personen()) { zuordnung = Assignment.Beide; }
             // The header, footer and cover page are created only after all content pages have been
-            // added. For a two-person household they are labelled for PartnerIn instead of Kunde.
+            // added. For a two-person household they are labelled for both persons (Beide) instead of Kunde.
             _pdf_wrapper.CreateHeaderFooterCoverpage(_einstellungen, _fall, hfci, zuordnung);
             return _pdf_wrapper.getDrawingWrapper();
         }
