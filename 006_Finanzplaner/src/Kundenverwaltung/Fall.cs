@@ -440,6 +440,7 @@ namespace Finanzplaner.Kundenverwaltung
         private SonstigeVersicherungen _sonstigeVersicherungen;
         private VermoegensWerte _vermoegenswerte;
         private Immobilien _immobilien;
+        private Darlehen _darlehen;
         private Beteiligungen _beteiligungen;
         private Ziele _ziele = new Ziele();
         private Zuordnungen _zuordnungen = new Zuordnungen();
@@ -470,6 +471,7 @@ namespace Finanzplaner.Kundenverwaltung
             this._sonstigeVersicherungen = new SonstigeVersicherungen(this);
             this._vermoegenswerte = new VermoegensWerte(this);
             this._immobilien = new Immobilien(this);
+            this._darlehen = new Darlehen(this);
             this._beteiligungen = new Beteiligungen(this);
         }
 
@@ -664,6 +666,13 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
+        public Darlehen Darlehen
+        {
+            get => this._darlehen;
+            set { this._darlehen = value; if (value != null) value.Fall = this; OnPropertyChanged(nameof(Darlehen)); }
+        }
+
+        [XMLParser(0, 1, "")]
         public Beteiligungen Beteiligungen
         {
             get => this._beteiligungen;
@@ -837,6 +846,7 @@ namespace Finanzplaner.Kundenverwaltung
             SonstigeVersicherungen.Fall = this;
             Vermoegenswerte.Fall = this;
             Immobilien.Fall = this;
+            Darlehen.Fall = this;
             Beteiligungen.Fall = this;
             foreach (Vorsorge v in this._vorsorgen.Liste)
                 v.Fall = this;
@@ -934,6 +944,7 @@ namespace Finanzplaner.Kundenverwaltung
             output._sonstigeVersicherungen = this._sonstigeVersicherungen.DeepCopy();
             output._vermoegenswerte = this._vermoegenswerte.DeepCopy();
             output._immobilien = this._immobilien.DeepCopy();
+            output._darlehen = this._darlehen.DeepCopy();
             output._beteiligungen = this._beteiligungen.DeepCopy();
             output._ziele = this._ziele.DeepCopy();
             output._zuordnungen = this._zuordnungen.DeepCopy();

@@ -416,7 +416,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         /// <summary>
-        /// Brings the insured persons of both benefit sets in line with the case.
+        /// Brings the insured persons and the covered objects of both benefit sets in line with the case.
         /// </summary>
         public void UpdateVersicherteRisiken(Fall fall)
         {
@@ -425,6 +425,8 @@ namespace Finanzplaner.Kundenverwaltung
                 return;
             this._leistungen.VersichertePersonen.Update(this._fall);
             this._leistungenNeu.VersichertePersonen.Update(this._fall);
+            this._leistungen.VersichertesRisiko.Update(this._fall);
+            this._leistungenNeu.VersichertesRisiko.Update(this._fall);
         }
 
         /// <summary>

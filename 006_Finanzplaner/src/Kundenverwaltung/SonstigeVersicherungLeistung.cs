@@ -12,6 +12,7 @@ namespace Finanzplaner.Kundenverwaltung
     public sealed class SonstigeVersicherungLeistung : ViewModelBase, IDeepCopy<SonstigeVersicherungLeistung>
     {
         private VersichertePersonen _versichertePersonen = new VersichertePersonen();
+        private VersichertesRisiko _versichertesRisiko = new VersichertesRisiko();
         private LeistungenHaftpflicht _haftpflicht = new LeistungenHaftpflicht();
         private LeistungenInvaliditaet _invaliditaet = new LeistungenInvaliditaet();
         private LeistungenDreadDisease _dreadDisease = new LeistungenDreadDisease();
@@ -40,6 +41,19 @@ namespace Finanzplaner.Kundenverwaltung
                     return;
                 this._versichertePersonen = value;
                 OnPropertyChanged(nameof(VersichertePersonen));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public VersichertesRisiko VersichertesRisiko
+        {
+            get => this._versichertesRisiko;
+            set
+            {
+                if (Equals(value, this._versichertesRisiko))
+                    return;
+                this._versichertesRisiko = value;
+                OnPropertyChanged(nameof(VersichertesRisiko));
             }
         }
 
@@ -216,6 +230,7 @@ namespace Finanzplaner.Kundenverwaltung
             // MemberwiseClone shares every reference; each sub-object is copied on its own.
             SonstigeVersicherungLeistung output = (SonstigeVersicherungLeistung)this.MemberwiseClone();
             output._versichertePersonen = this._versichertePersonen?.DeepCopy();
+            output._versichertesRisiko = this._versichertesRisiko?.DeepCopy();
             output._haftpflicht = this._haftpflicht?.DeepCopy();
             output._invaliditaet = this._invaliditaet?.DeepCopy();
             output._dreadDisease = this._dreadDisease?.DeepCopy();
