@@ -46,6 +46,7 @@ namespace Finanzplaner.Kundenverwaltung
         private Riesterangaben _riesterangaben = new Riesterangaben();
         private LVRechnerEingaben _lVRechnerEingaben = new LVRechnerEingaben();
         private Anforderungsprofil _anforderungsprofil = new Anforderungsprofil();
+        private VersorgungsstatusEingaben _versorgungsstatusEingaben = new VersorgungsstatusEingaben();
         private FinanzAnalyseNormKVLeistungen _kVLeistungen = new FinanzAnalyseNormKVLeistungen();
         private ErwachsenerErgebnisse _ergebnisse = new ErwachsenerErgebnisse();
         private Fall _fall;
@@ -496,6 +497,20 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
+        public VersorgungsstatusEingaben VersorgungsstatusEingaben
+        {
+            get => this._versorgungsstatusEingaben;
+            set
+            {
+                if (Equals(value, this._versorgungsstatusEingaben))
+                    return;
+                this._versorgungsstatusEingaben = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(VersorgungsstatusEingaben));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
         public FinanzAnalyseNormKVLeistungen KVLeistungen
         {
             get => this._kVLeistungen;
@@ -668,7 +683,7 @@ namespace Finanzplaner.Kundenverwaltung
 
         /// <summary>
         /// Replaces the personal free texts with their anonymised form (names, contact data,
-        /// identity and tax numbers, employer); calculation data stay.
+        /// identity, tax and account numbers, employer); calculation data stay.
         /// </summary>
         internal void Anonymisieren()
         {
@@ -695,6 +710,11 @@ namespace Finanzplaner.Kundenverwaltung
             z.Arbeitgeberangaben.Firmenname = StringHelper.GetAnonymousString(z.Arbeitgeberangaben.Firmenname);
             z.Arbeitgeberangaben.FirmennameKurz = StringHelper.GetAnonymousString(z.Arbeitgeberangaben.FirmennameKurz);
             z.Arbeitgeberangaben.Anschrift.Anonymisieren();
+            z.Bankverbindung.Inhaber = StringHelper.GetAnonymousString(z.Bankverbindung.Inhaber);
+            z.Bankverbindung.IBAN = StringHelper.GetAnonymousString(z.Bankverbindung.IBAN);
+            z.Bankverbindung.Kontonummer = StringHelper.GetAnonymousString(z.Bankverbindung.Kontonummer);
+            z.Ausweisdaten.AusweisNr = StringHelper.GetAnonymousString(z.Ausweisdaten.AusweisNr);
+            z.Berufsangaben.Personalnummer = StringHelper.GetAnonymousString(z.Berufsangaben.Personalnummer);
             this._lVRechnerEingaben.Notizen = StringHelper.GetAnonymousString(this._lVRechnerEingaben.Notizen);
             this._anforderungsprofil.Notizen = StringHelper.GetAnonymousString(this._anforderungsprofil.Notizen);
             UpdateErgebnisse();
@@ -731,6 +751,7 @@ namespace Finanzplaner.Kundenverwaltung
             output._anforderungsprofil = this._anforderungsprofil?.DeepCopy();
             output._kVLeistungen = this._kVLeistungen?.DeepCopy();
             output._ergebnisse = this._ergebnisse?.DeepCopy();
+            output._versorgungsstatusEingaben = this._versorgungsstatusEingaben.DeepCopy(false);
             output._fall = null;
             return output;
         }

@@ -15,6 +15,9 @@ namespace Finanzplaner.Kundenverwaltung
         private Bankverbindung _bankverbindung = new Bankverbindung();
         private HaftungsrisikoAusTaetigkeitUndEhrenamt _haftungsrisikoAusTaetigkeitUndEhrenamt = new HaftungsrisikoAusTaetigkeitUndEhrenamt();
         private Ausweisdaten _ausweisdaten = new Ausweisdaten();
+        private Berufsangaben _berufsangaben = new Berufsangaben();
+        private VorhandeneVollmachten _vorhandeneVollmachten = new VorhandeneVollmachten();
+        private Ausbildung _ausbildung = new Ausbildung();
         private eJaNeinUnbekannt _jagdAusuebung;
         private string _geburtsname = string.Empty;
         private string _geburtsort = string.Empty;
@@ -80,6 +83,45 @@ namespace Finanzplaner.Kundenverwaltung
                     return;
                 this._ausweisdaten = value;
                 OnPropertyChanged(nameof(Ausweisdaten));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public Berufsangaben Berufsangaben
+        {
+            get => this._berufsangaben;
+            set
+            {
+                if (Equals(value, this._berufsangaben))
+                    return;
+                this._berufsangaben = value;
+                OnPropertyChanged(nameof(Berufsangaben));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public VorhandeneVollmachten VorhandeneVollmachten
+        {
+            get => this._vorhandeneVollmachten;
+            set
+            {
+                if (Equals(value, this._vorhandeneVollmachten))
+                    return;
+                this._vorhandeneVollmachten = value;
+                OnPropertyChanged(nameof(VorhandeneVollmachten));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public Ausbildung Ausbildung
+        {
+            get => this._ausbildung;
+            set
+            {
+                if (Equals(value, this._ausbildung))
+                    return;
+                this._ausbildung = value;
+                OnPropertyChanged(nameof(Ausbildung));
             }
         }
 
@@ -277,6 +319,9 @@ namespace Finanzplaner.Kundenverwaltung
             output._bankverbindung = this._bankverbindung?.DeepCopy();
             output._haftungsrisikoAusTaetigkeitUndEhrenamt = this._haftungsrisikoAusTaetigkeitUndEhrenamt?.DeepCopy();
             output._ausweisdaten = this._ausweisdaten?.DeepCopy();
+            output._berufsangaben = this._berufsangaben?.DeepCopy();
+            output._vorhandeneVollmachten = this._vorhandeneVollmachten?.DeepCopy();
+            output._ausbildung = this._ausbildung?.DeepCopy();
             output._ergebnisse = this._ergebnisse?.DeepCopy();
             return output;
         }
