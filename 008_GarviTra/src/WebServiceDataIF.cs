@@ -3,6 +3,7 @@ namespace GarviTra
 	using System;
 	using System.Collections.Generic;
 	using System.Text;
+	using static Finanzplaner.SharedEnums.enum_FinanzAssistentEnums;
 	using GarviTra.Unfall.Enums;
     using Finanzplaner.SharedEnums.Enums;
     using GarviTra.Wohngebaeude;
@@ -160,7 +161,7 @@ namespace GarviTra
 	/// Only marks properties; reading it and writing the XML happen elsewhere.
 	/// </summary>
 	[AttributeUsage(AttributeTargets.Property)]
-	public sealed class MMXMLParser : Attribute
+	public sealed class MMXMLParserAttribute : Attribute
 	{
 		/// <summary>
 		/// Defaults to true, not null, so a property with no Defaultvalue set still has a non-null
@@ -243,7 +244,7 @@ namespace GarviTra
 			set { _Datentyp = value; }
 		}
 
-		public MMXMLParser(string Pfad, eDatentyp _datentyp)
+		public MMXMLParserAttribute(string Pfad, eDatentyp _datentyp)
 		{
 			_pfad = Pfad;
 			_Datentyp = _datentyp;
@@ -252,7 +253,7 @@ namespace GarviTra
 			_Kommentar = string.Empty;
 		}
 
-		public MMXMLParser(eDatentyp _datentyp)
+		public MMXMLParserAttribute(eDatentyp _datentyp)
 		{
 			_pfad = string.Empty;
 			_Datentyp = _datentyp;
@@ -261,7 +262,7 @@ namespace GarviTra
 			_Kommentar = string.Empty;
 		}
 
-		public MMXMLParser(string kommentar)
+		public MMXMLParserAttribute(string kommentar)
 		{
 			_pfad = string.Empty;
 			_Datentyp = eDatentyp.unbekannt;
@@ -274,7 +275,7 @@ namespace GarviTra
 		/// All optional arguments: [MMXMLParser(0, 1, "")] is the same as a bare [MMXMLParser],
 		/// meaning optional and at most once. Pfad stays empty and Datentyp is unbekannt.
 		/// </summary>
-		public MMXMLParser(int _minOccurs = 0, int _maxOccurs = 1, string kommentar = "")
+		public MMXMLParserAttribute(int _minOccurs = 0, int _maxOccurs = 1, string kommentar = "")
 		{
 			_pfad = string.Empty;
 			_Datentyp = eDatentyp.unbekannt;
