@@ -42,11 +42,65 @@ namespace Finanzplaner
         }
 
         /// <summary>
+        /// Limits of § 39b Abs. 2 Satz 7 EStG for wage tax classes V and VI per year from 2005:
+        /// above the first the tax rises by at most 42 %, above the second by 42 % and above the
+        /// third by 45 % (the BMF Programmablaufpläne of each year; 2015 and 2024 in the version
+        /// of December with the raised tariff).
+        /// </summary>
+        private static readonly double[][] GrenzwerteKlasse5und6 =
+        {
+            new[] { 9144d, 25812, double.MaxValue }, new[] { 9144d, 25812, double.MaxValue },
+            new[] { 9144d, 25812, 200000 }, new[] { 9144d, 25812, 200000 },
+            new[] { 9225d, 26276, 200320 }, new[] { 9429d, 26441, 200584 },
+            new[] { 9429d, 26441, 200584 }, new[] { 9429d, 26441, 200584 },
+            new[] { 9550d, 26441, 200584 }, new[] { 9763d, 26441, 200584 },
+            new[] { 9873d, 26441, 200584 }, new[] { 10070d, 26832, 203557 },
+            new[] { 10240d, 27029, 205043 }, new[] { 10440d, 27475, 208426 },
+            new[] { 10635d, 27980, 212261 }, new[] { 10898d, 28526, 216400 },
+            new[] { 11237d, 28959, 219690 }, new[] { 11793d, 29298, 222260 },
+            new[] { 12485d, 31404, 222260 }, new[] { 13432d, 33380, 222260 },
+        };
+
+        /// <summary>
+        /// Tax of class V/VI below the limits: twice the difference between the tax on 125 % and
+        /// on 75 % of the income, at least the entry rate on the income.
+        /// </summary>
+        private static double SteuerKlasse5und6Basis(double x, int jahr, double inflationierung)
+        {
+            double differenz = 2 * (Tarif(Math.Floor(x * 1.25), jahr, inflationierung) - Tarif(Math.Floor(x * 0.75), jahr, inflationierung));
+            double mindeststeuer = Math.Floor(x * Rechengroessen.EingangssteuerSatz(jahr) * 0.01);
+            return Math.Max(differenz, mindeststeuer);
+        }
+
+        /// <summary>Wage tax of classes V and VI by § 39b Abs. 2 Satz 7 EStG.</summary>
+        private static double SteuerKlasse5und6(double x, int jahr, double inflationierung)
+        {
+            double[] w = GrenzwerteKlasse5und6[Rechengroessen.JahrIndex(jahr)];
+            double faktor = jahr > Rechengroessen.LetztesJahr && inflationierung != 0 ? Math.Pow(1 + inflationierung * 0.01, jahr - Rechengroessen.LetztesJahr) : 1;
+            double w1 = Math.Floor(w[0] * faktor), w2 = Math.Floor(w[1] * faktor), w3 = w[2] == double.MaxValue ? w[2] : Math.Floor(w[2] * faktor);
+            if (x > w2)
+            {
+                double steuer = SteuerKlasse5und6Basis(w2, jahr, inflationierung);
+                if (x > w3)
+                {
+                    steuer = Math.Floor(steuer + (w3 - w2) * 0.42);
+                    return Math.Floor(steuer + (x - w3) * 0.45);
+                }
+                return Math.Floor(steuer + (x - w2) * 0.42);
+            }
+            double vergleich = SteuerKlasse5und6Basis(x, jahr, inflationierung);
+            if (x > w1)
+            {
+                double hoechstens = Math.Floor(SteuerKlasse5und6Basis(w1, jahr, inflationierung) + (x - w1) * 0.42);
+                return Math.Min(hoechstens, vergleich);
+            }
+            return vergleich;
+        }
+
+        /// <summary>
         /// Income tax by the tariff of <paramref name="jahr"/>. With the Grundtabelle the tax of
         /// <paramref name="zvE"/> (for wage tax: of one splitting half); for wage tax classes V and VI
-        /// by § 39b Abs. 2 Satz 7 EStG twice the difference between the tax on 125 % and on 75 %
-        /// of the income, at least the entry rate. With the Splittingtabelle twice the tax on half
-        /// the income.
+        /// by § 39b Abs. 2 Satz 7 EStG. With the Splittingtabelle twice the tax on half the income.
         /// </summary>
         public static double ESB(double zvE, eSteuerTabelle tabelle, int jahr, int steuerklasse, double inflationierung)
         {
@@ -57,9 +111,7 @@ namespace Finanzplaner
             }
             if (steuerklasse == 5 || steuerklasse == 6)
             {
-                double differenz = 2 * (Tarif(x * 1.25, jahr, inflationierung) - Tarif(x * 0.75, jahr, inflationierung));
-                double mindeststeuer = Math.Floor(x * Rechengroessen.EingangssteuerSatz(jahr) * 0.01);
-                return Math.Max(differenz, mindeststeuer);
+                return SteuerKlasse5und6(x, jahr, inflationierung);
             }
             return Tarif(x, jahr, inflationierung);
         }
