@@ -105,6 +105,20 @@ namespace Finanzplaner
             return wert;
         }
 
+        /// <summary>
+        /// Factor by which pay in the new Länder is raised for the pension (Anlage 10 SGB VI),
+        /// 2005 to 2024; for later years <paramref name="faktorNachTabelle"/> (by law 1 from 2025).
+        /// </summary>
+        public static double UmrechnungsfaktorRentenwert(int jahr, double faktorNachTabelle)
+        {
+            double[] anlage10 =
+            {
+                1.1827, 1.1827, 1.1841, 1.1857, 1.1712, 1.1726, 1.1740, 1.1785, 1.1762, 1.1665,
+                1.1502, 1.1415, 1.1374, 1.1339, 1.0840, 1.0700, 1.0560, 1.0420, 1.0280, 1.0140,
+            };
+            return jahr > LetztesJahr ? faktorNachTabelle : AusTabelle(anlage10, jahr);
+        }
+
         /// <summary>Returns the West or the Ost figure for a Land.</summary>
         public static double ReturnOstWest(eBundesland bundesland, double west, double ost)
         {
@@ -166,17 +180,22 @@ namespace Finanzplaner
 
         /// <summary>
         /// General contribution rate of the statutory health insurance as a fraction, without the
-        /// 0.9 points paid by the employee alone until 2014 (§ 241 SGB V; the uniform rate exists
-        /// from 2009, earlier years use the 2009 figure). With <paramref name="mitKrankengeld"/>
-        /// false the reduced rate (§ 243 SGB V) without a claim to sick pay.
+        /// 0.9 points paid by the employee alone from July 2005 to 2014: from 2009 the uniform
+        /// rate of § 241 SGB V, before it the average general rate of the funds published by the
+        /// BMG. With <paramref name="mitKrankengeld"/> false the reduced rate without a claim to
+        /// sick pay (§ 243 SGB V, 0.6 points lower; before 2009 there was no uniform reduced rate
+        /// and the same difference is used).
         /// </summary>
         public static double A(int jahr, bool mitKrankengeld)
         {
-            if (jahr == 2010)
-            {
-                return mitKrankengeld ? 0.14 : 0.134;
-            }
-            return mitKrankengeld ? 0.146 : 0.14;
+            double allgemein;
+            if (jahr <= 2005) allgemein = 0.142;
+            else if (jahr == 2006) allgemein = 0.133;
+            else if (jahr == 2007) allgemein = 0.139;
+            else if (jahr == 2008) allgemein = 0.14;
+            else if (jahr == 2010) allgemein = 0.14;
+            else allgemein = 0.146;
+            return mitKrankengeld ? allgemein : Math.Round(allgemein - 0.006, 4);
         }
 
         /// <summary>
@@ -338,13 +357,21 @@ namespace Finanzplaner
 
         /// <summary>
         /// Factor F of the Gleitzone / Übergangsbereich (§ 163 Abs. 10 SGB VI, § 20 Abs. 2a SGB IV)
-        /// as published for each year from 2009; earlier dates use the 2009 factor.
+        /// as published for each year from 2009. Before 2009 it follows the formula of the law:
+        /// the flat-rate contribution for mini jobs (25 %, from 2007 30 %) divided by the total
+        /// of the RV, ALV and PV rates and the average KV rate on 1 January of the previous year.
         /// </summary>
         public static double Gleitzonenfaktor(DateTime datum)
         {
-            if (datum.Year <= 2009) return 0.7472;
+            if (datum.Year < 2009)
+            {
+                int vorjahr = datum.Year - 1;
+                double gesamt = RV_Satz(vorjahr) + ALV_Satz(vorjahr) + PV_Grundsatz(new DateTime(vorjahr, 1, 1)) + A(vorjahr, true) * 100 + A(vorjahr, 0d);
+                return Math.Round((datum.Year < 2007 ? 25 : 30) / gesamt, 4);
+            }
             switch (datum.Year)
             {
+                case 2009: return 0.7472;
                 case 2010: return 0.7585;
                 case 2011: return 0.7435;
                 case 2012: return 0.7491;

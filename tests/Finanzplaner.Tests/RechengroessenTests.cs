@@ -70,6 +70,9 @@ namespace Finanzplaner.Tests
             Assert.Equal(632.01, Rechengroessen.B(datum, 1000, false), 2);
             // 2012 with the limits 400 / 800 and F = 0.7491: F × 400 + (2 − F) × 200.
             Assert.Equal(0.7491 * 400 + (2 - 0.7491) * 200, Rechengroessen.A(new DateTime(2012, 5, 1), 600, false), 6);
+            // Before 2009 F follows the formula of § 163 Abs. 10 SGB VI: for 2007 30 % over the
+            // rates of 1 January 2006 (19.5 + 6.5 + 1.7 + 13.3 + 0.9 = 41.9).
+            Assert.Equal(0.716, Rechengroessen.Gleitzonenfaktor(new DateTime(2007, 3, 1)), 4);
             // The transition rule keeps the 2012 limits up to 2014.
             Assert.Equal(0.7605 * 400 + (2 - 0.7605) * 200, Rechengroessen.A(new DateTime(2014, 5, 1), 600, true), 6);
         }
