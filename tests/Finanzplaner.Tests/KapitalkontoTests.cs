@@ -1,0 +1,55 @@
+using System;
+using Finanzplaner.Allgemein;
+using Finanzplaner.Rechner;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    public class KapitalkontoTests
+    {
+        [Fact]
+        public void EinzahlungenUndEntnahmeMitJaehrlicherZinsverrechnungUndEffektivzins()
+        {
+            var kk = new Kapitalkonto();
+            kk.J(new Date(2021, 1, 1), 1000.0, "Einzahlung");
+            kk.J(new Date(2023, 1, 1), -500.0, "Entnahme");
+            kk.J(new Date(2022, 1, 1), 1000.0, "Einzahlung");
+            kk.J(new Date(2024, 1, 1), 0.0, "Ende");
+            kk.N();
+            var keine = new KapitalkontoEingabenSteuerKostenInt();
+            // 1000 -> 1050 + 1000 = 2050 -> 2152.50 - 500 = 1652.50 -> 1735.125
+            Assert.Equal(1735.125, kk.J(5.0, keine).Kapital, 9);
+            Assert.Equal(2152.5, kk.J(2022, true), 9);
+            Assert.Equal(1050.0, kk.J(2022, false), 9);
+            Assert.Equal(2022, kk._zahlungen[1].Datum.Year);
+
+            // Taking the final balance out makes the account's own rate the effective rate.
+            kk.J(new Date(2024, 1, 1), -1735.125, "Auszahlung");
+            kk.N();
+            Assert.Equal(5.0, kk.BestimmeRenditeEU3042(), 6);
+            Assert.Equal(0.0, kk._zahlungen[kk._zahlungen.Count - 1].SummeBarwert, 6);
+
+            // Abgeltungsteuer of 25 % on the whole interest above an allowance of 20 per year.
+            var steuer = new KapitalkontoEingabenSteuerKostenInt { Steuerart = eSteuerart.Abgeltungssteuer, Steuersatz = 25.0, Sparerpauschbetrag = 20.0 };
+            kk.M();
+            kk.J(new Date(2021, 1, 1), 1000.0);
+            kk.J(new Date(2022, 1, 1), 0.0);
+            kk.N();
+            Assert.Equal(1000.0 + 50.0 - (50.0 - 20.0) * 0.25, kk.J(5.0, steuer).Kapital, 9);
+        }
+
+        [Fact]
+        public void AnfangskapitalIstBarwertDerEntnahmen()
+        {
+            var kk = new Kapitalkonto();
+            kk.J(new Date(2021, 1, 1), new Date(2030, 1, 1), -100.0, 0.0, 0, eZahlungsweise.Jahr, "Rente");
+            double erwartet = 0.0;
+            for (int k = 0; k < 10; k++)
+            {
+                erwartet += 100.0 / Math.Pow(1.04, k);
+            }
+            Assert.Equal(erwartet, kk.BestimmeAnfangskapital(4.0, 0.0, new KapitalkontoEingabenSteuerKostenInt()), 5);
+            Assert.Equal(0.0, kk._zahlungen[9].Kapital, 5);
+        }
+    }
+}
