@@ -37,7 +37,7 @@ namespace Finanzplaner.Rechner
 
         public string Bemerkung { get; set; }
 
-        /// <summary>Days since the first payment.</summary>
+        /// <summary>Interest days since the previous payment.</summary>
         public int Tage { get; set; }
 
         /// <summary>Years since the first payment by the EU method (days / 365).</summary>

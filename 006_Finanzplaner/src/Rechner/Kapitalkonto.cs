@@ -256,8 +256,7 @@ namespace Finanzplaner.Rechner
             DateTime erste = _zahlungen[0].Datum.toDateTime();
             foreach (KapitalKontoZahlung zahlung in _zahlungen)
             {
-                zahlung.Tage = (zahlung.Datum.toDateTime() - erste).Days;
-                zahlung.TageEU3042 = zahlung.Tage / 365.0;
+                zahlung.TageEU3042 = (zahlung.Datum.toDateTime() - erste).Days / 365.0;
             }
             Func<double, double> barwert = x =>
             {
@@ -381,6 +380,7 @@ namespace Finanzplaner.Rechner
             double summeSteuern = 0.0;
             Date vorher = _zahlungen[0].Datum;
             Date erste = vorher;
+            Date vorherigeZahlung = vorher;
             int jahr = vorher.Year;
             if (schreiben)
             {
@@ -426,11 +426,12 @@ namespace Finanzplaner.Rechner
                     zahlung.Kapital = kapital;
                     zahlung.SummeZinsen = zinsenOffen;
                     zahlung.SummeSteuern = summeSteuern;
-                    zahlung.Tage = (zahlung.Datum.toDateTime() - erste.toDateTime()).Days;
-                    zahlung.TageEU3042 = zahlung.Tage / 365.0;
+                    zahlung.Tage = (zahlung.Datum.toDateTime() - vorherigeZahlung.toDateTime()).Days;
+                    zahlung.TageEU3042 = (zahlung.Datum.toDateTime() - erste.toDateTime()).Days / 365.0;
                     zahlung.Tage360 = (zahlung.Datum.Year - erste.Year) * 360 + (zahlung.Datum.Month - erste.Month) * 30 + (Math.Min(zahlung.Datum.Day, 30) - Math.Min(erste.Day, 30));
                     _jahresende[jahr] = kapital;
                 }
+                vorherigeZahlung = zahlung.Datum;
             }
             return kapital;
         }
