@@ -309,7 +309,7 @@ namespace Reports
             XRect xrl = new XRect(new XPoint(xr.Left + 0, xr.Bottom + 1.6),
                                   new XPoint(xr.Right - 9, xr.Bottom + 2.6));
             Legend_NEU legend = new Legend_NEU(settings, pdf.GetGFXLast(), xrl, cd,
-                                          style: Legend_NEU.legend_style.normal);
+                                          legend_style: Legend_NEU.legend_style.normal);
             BuChartAlt bc = new BuChartAlt(settings, pdf.GetGFXLast(), xr, cd,
                        PrintHelpers.getHeadline("Lebensarbeitseinkommen", assignment, printBoth));
             bc.bu_model_neu =  pension.Ergebnisse.DiagrammSchemaLAE_NEU;
@@ -364,7 +364,7 @@ namespace Reports
             BarChart_ALT bc = new BarChart_ALT(settings, pdf.GetGFXLast(), xr, cd,
                PrintHelpers.getHeadline("Vergleich des Lebensarbeitseinkommen (Netto) mit der Summe Ruhegehalt bei Dienstunfähigkeit", assignment, printBoth));
             Legend_NEU legend = new Legend_NEU(settings, pdf.GetGFXLast(), xrl, cd,
-                                          style: Legend_NEU.legend_style.normal);
+                                          legend_style: Legend_NEU.legend_style.normal);
 
             if (b)
             {

@@ -101,7 +101,7 @@ namespace Reports
             if (!linechart1.is_valid)
                 return 0;
 
-            var legend1 = new Legend_NEU(settings, GFX, r2, cd, ColumnCount: 1, Finanzplaner.PdfSharp.Legend_NEU.legend_style.normal, max_rows_per_column: 9999);
+            var legend1 = new Legend_NEU(settings, GFX, r2, cd, columns: 1, Finanzplaner.PdfSharp.Legend_NEU.legend_style.normal, max_rows_per_column: 9999);
 
             if (commit)
             {

@@ -42,7 +42,7 @@ public sealed class BevölkerungsChartAlt : ChartBase_ALT
         // Width is two 800-unit sides plus a 160-unit gap (1760 total); height is one unit per age
         // slot, so bar index equals age.
         this._area.SetVirtualSize(2.0 * sideWidth + gapWidth, (double) this._chart_data.GetMaxXValueCount());
-        this._area.SetTextAlignment(DrawingArea_NEU.VAlignment.Centered, DrawingArea_NEU.HAlignment.ToRight);
+        this._area.SetTextAlignment(DrawingArea_NEU.VAlignment.center, DrawingArea_NEU.HAlignment.right);
         // One slot per age plus one spare; each age adds up the values of all bar lines.
         double[] sums = new double[this._chart_data.GetMaxXValueCount() + 1];
         double center;
@@ -138,7 +138,7 @@ public sealed class BevölkerungsChartAlt : ChartBase_ALT
         double topMargin = 1.0;
         double labelOffset = 3.3;
         this._area.SetFont(new XFont("Arial", 8.0));
-        this._area.SetTextAlignment(DrawingArea_NEU.VAlignment.Bottom, DrawingArea_NEU.HAlignment.ToRight);
+        this._area.SetTextAlignment(DrawingArea_NEU.VAlignment.bottom, DrawingArea_NEU.HAlignment.right);
         // Scale from 0 to 800 in steps of 100 on both sides; ticks and labels sit below the
         // baseline, at negative y.
         foreach (double scaleValue in scaleValues)
@@ -220,7 +220,7 @@ public sealed class BevölkerungsChartAlt : ChartBase_ALT
         // five years from 0 to 100.
         this._area.SetVirtualSize(2.0, 100.0);
         this._area.SetFont(Finanzplaner.PDFGenerator.PdfConstants.medium_normal_font);
-        this._area.SetTextAlignment(DrawingArea_NEU.VAlignment.Centered, DrawingArea_NEU.HAlignment.ToRight);
+        this._area.SetTextAlignment(DrawingArea_NEU.VAlignment.center, DrawingArea_NEU.HAlignment.right);
         for (int index = 0; index <= 100; index += 5)
             this._area.DrawText(new XPoint(1.0, (double) index), index.ToString(),
                 this._einstellungen.Optionen.UseBlueTheme ? XColors.White : XColors.Black);
