@@ -139,7 +139,7 @@ namespace Reports
             var headerinfo = new HeaderFooterCoverInfo(includeCover, includeTOC, "Erbfolge");
             // Marital status selects the text assignment: married cases use the one with the
             // revocation that dissolves gifts, all others the one without.
-            MPDF.CreateHeaderFooterCoverpage(MEinstellungen, MFall, headerinfo, MFall.Familienstand == Finanzplaner.eFamilienstand.Verheiratet ? Assignment.Beide : Assignment.keine);
+            MPDF.CreateHeaderFooterCoverpage(MEinstellungen, MFall, headerinfo, MFall.Familienstand == Finanzplaner.eFamilienstand.verheiratet ? Assignment.Beide : Assignment.keine);
 
             return MPDF.getDrawingWrapper();
 

@@ -402,7 +402,7 @@ namespace Reports
             pdf_.CreateHeaderFooterCoverpage(einstellungen_,
                     fall_,
                     hfci,
-                    fall_.Familienstand == Finanzplaner.eFamilienstand.Verheiratet ? Assignment.Beide : Assignment.keine,
+                    fall_.Familienstand == Finanzplaner.eFamilienstand.verheiratet ? Assignment.Beide : Assignment.keine,
                     false
                     );
             return pdf_.getDrawingWrapper();

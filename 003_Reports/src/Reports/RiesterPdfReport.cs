@@ -138,7 +138,7 @@ namespace Reports
             // For a single person the taxable income comes from whichever person the single
             // calculator is assigned to. For all other family states it comes from the joint
             // result. If the assignment is neither Kunde nor Partner, the cell stays empty.
-            if (fall.Familienstand == eFamilienstand.Ledig)
+            if (fall.Familienstand == eFamilienstand.ledig)
             {
                 if (fall.Zuordnungen.EinzelrechnerZuordnung == Assignment.Kunde)
                 {
@@ -559,8 +559,8 @@ namespace Reports
             t.get_cell(2).text = fall.BBGSteigerung.toProzentString();
             // && binds tighter than ||. The health-insurance row shows for a single person with
             // private cover, or for a spouse case where either person has private cover.
-            if (fall.AnzahlPersonen == 1 && fall.Kunde.Krankenversicherung.Versicherungstyp == eKrankenversicherung.PRIVAT || (has_spouse && (
-                fall.Kunde.Krankenversicherung.Versicherungstyp == eKrankenversicherung.PRIVAT || fall.Partner.Krankenversicherung.Versicherungstyp == eKrankenversicherung.PRIVAT)))
+            if (fall.AnzahlPersonen == 1 && fall.Kunde.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Privat || (has_spouse && (
+                fall.Kunde.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Privat || fall.Partner.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Privat)))
             {
                 t.add_row();
                 t.get_cell(1).text = "Erwartete Beitragssteigerung für PKV- und Pflege-Beitrag bis zum / ab Ruhestandsbeginn";
@@ -625,7 +625,7 @@ namespace Reports
             RiesterMelreVoErgebnisPerson person = riester_rechner.Ergebnis.Kunde;
             // For a single person assigned as Partner, the single value column shows the partner's
             // result.
-            if (fall.Familienstand == eFamilienstand.Ledig)
+            if (fall.Familienstand == eFamilienstand.ledig)
             {
                 if (fall.Zuordnungen.EinzelrechnerZuordnung == Assignment.Partner)
                 {
@@ -776,7 +776,7 @@ namespace Reports
             }
             // A single person shows one set of sums, taken from the assigned person. Other cases
             // list Kunde and, with two persons, Partner separately.
-            if (fall.Familienstand == eFamilienstand.Ledig)
+            if (fall.Familienstand == eFamilienstand.ledig)
             {
                 RiesterMelreVoErgebnisDetailPerson summe = riester_rechner.Ergebnis.AuswahlJahreSumme.Kunde;
                 if (fall.Zuordnungen.EinzelrechnerZuordnung == Assignment.Partner)
@@ -863,7 +863,7 @@ namespace Reports
                 if (outline != null)
                     outline.Add(t.headline, pdf.CurrPageNumber);
             }
-            if (fall.Familienstand == eFamilienstand.Ledig)
+            if (fall.Familienstand == eFamilienstand.ledig)
             {
                 RiesterMelreVoErgebnisDetailPerson perzu = riester_rechner.Ergebnis.AuswahlJahreSumme.Kunde;
                 Erwachsener person = fall.GetPersonFromZuordnung(fall.Zuordnungen.EinzelrechnerZuordnung);
@@ -1241,7 +1241,7 @@ namespace Reports
             }
             // A single person assigned as Partner with one visible block is shown in the partner's
             // columns.
-            if (fall.Familienstand == eFamilienstand.Ledig)
+            if (fall.Familienstand == eFamilienstand.ledig)
             {
                 if (fall.Zuordnungen.EinzelrechnerZuordnung == Assignment.Partner)
                 {

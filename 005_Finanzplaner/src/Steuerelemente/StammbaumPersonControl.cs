@@ -346,7 +346,7 @@ namespace Steuerelemente
 			}
 			// The tooltip goes on the first layer only, not on the second.
 			ebene1.ToolTipText = tooltip;
-			IsWeiblich = Person.Geschlecht == eGeschlecht.weiblich;
+			IsWeiblich = Person.Geschlecht == eGeschlecht.Weiblich;
 			IsErbeAusgeschlagen = Person.ErbeAusgeschlagen;
 			Zustand = Person.Ergebnis.Zustand;
 		}

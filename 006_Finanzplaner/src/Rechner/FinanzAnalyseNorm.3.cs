@@ -150,7 +150,7 @@ namespace Finanzplaner.Rechner
                     // contract.
                     if (gar.FinanzanalyseNormEingaben.PrivathaftpflichtVorhanden == eJaNeinUnbekannt.keineAngabe)                    
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Private Haftpflicht", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob eine private Haftpflicht vorhanden ist." });
-                    if (gar.FinanzanalyseNormEingaben.PrivathaftpflichtVorhanden == eJaNeinUnbekannt.ja)
+                    if (gar.FinanzanalyseNormEingaben.PrivathaftpflichtVorhanden == eJaNeinUnbekannt.Ja)
                     {
                         bool empfohlen = false;
                         bool alternative = false;
@@ -222,7 +222,7 @@ namespace Finanzplaner.Rechner
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Rechtsschutzversicherung", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob eine Rechtsschutzversicherung vorhanden ist." });
                     // The error needs both tests to fail: no active legal expenses entry in the
                     // list and no contract reported by VertragVorhanden.
-                    if (gar.FinanzanalyseNormEingaben.RechtsschutzversicherungVorhanden == eJaNeinUnbekannt.ja)
+                    if (gar.FinanzanalyseNormEingaben.RechtsschutzversicherungVorhanden == eJaNeinUnbekannt.Ja)
                         if (!rechtsschutzversicherung)
                             if (!gar.SonstigeVersicherungen.VertragVorhanden(eVersicherungssparte.Rechtsschutzversicherung))
                                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Rechtsschutzversicherung", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Rechtsschutzversicherung erfasst worden." });
@@ -252,7 +252,7 @@ namespace Finanzplaner.Rechner
                     // checked whatever the answer was.
                     if (gar.Vermoegenswerte.KFZVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - KFZ", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob KFZs vorhanden sind." });
-                    if (gar.Vermoegenswerte.KFZVorhanden == eJaNeinUnbekannt.ja)
+                    if (gar.Vermoegenswerte.KFZVorhanden == eJaNeinUnbekannt.Ja)
                         if (!gar.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.KFZ))
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - KFZ", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein KFZ erfasst." });
                     foreach (VermoegensWert vw in gar.Vermoegenswerte.Liste)
@@ -275,7 +275,7 @@ namespace Finanzplaner.Rechner
                 {
                     if (gar.Vermoegenswerte.WasserfahrzeugeVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Wasserfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Wasserfahrzeuge vorhanden sind." });
-                    if (gar.Vermoegenswerte.WasserfahrzeugeVorhanden == eJaNeinUnbekannt.ja)
+                    if (gar.Vermoegenswerte.WasserfahrzeugeVorhanden == eJaNeinUnbekannt.Ja)
                         if (!gar.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.Wasserfahrzeug))
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Wasserfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Wasserfahrzeug erfasst." });
                     foreach (VermoegensWert vw in gar.Vermoegenswerte.Liste)
@@ -298,7 +298,7 @@ namespace Finanzplaner.Rechner
                 {
                     if (gar.Vermoegenswerte.LuftfahrzeugeVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Luftfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Luftfahrzeuge vorhanden sind." });
-                    if (gar.Vermoegenswerte.LuftfahrzeugeVorhanden == eJaNeinUnbekannt.ja)
+                    if (gar.Vermoegenswerte.LuftfahrzeugeVorhanden == eJaNeinUnbekannt.Ja)
                         if (!gar.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.Luftfahrzeug))
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Luftfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Luftfahrzeug erfasst." });
                     foreach (VermoegensWert vw in gar.Vermoegenswerte.Liste)
@@ -321,7 +321,7 @@ namespace Finanzplaner.Rechner
                 {
                     if (gar.Vermoegenswerte.SonstigesLandfahrzeugeVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - SonstigeLandfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob weitere sonstige Landfahrzeuge wie z.B. Fahrräder vorhanden sind." });
-                    if (gar.Vermoegenswerte.SonstigesLandfahrzeugeVorhanden == eJaNeinUnbekannt.ja)
+                    if (gar.Vermoegenswerte.SonstigesLandfahrzeugeVorhanden == eJaNeinUnbekannt.Ja)
                         if (!gar.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.SonstigesLandfahrzeug))
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - SonstigeLandfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Sonstiges Landfahrzeug erfasst." });
                     foreach (VermoegensWert vw in gar.Vermoegenswerte.Liste)
@@ -346,7 +346,7 @@ namespace Finanzplaner.Rechner
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Tiere", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Tiere (Hunde/und oder Pferde) vorhanden sind." });
                     // Either a dog or a horse satisfies a yes answer; both kinds are checked in
                     // the loop below.
-                    if (gar.Vermoegenswerte.TiereVorhanden == eJaNeinUnbekannt.ja)
+                    if (gar.Vermoegenswerte.TiereVorhanden == eJaNeinUnbekannt.Ja)
                         if (!gar.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.Hund) && !gar.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.Pferd))
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Tiere", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Tier (Hund/Pferd) erfasst." });
                     foreach (VermoegensWert vw in gar.Vermoegenswerte.Liste)
@@ -371,7 +371,7 @@ namespace Finanzplaner.Rechner
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoEhrenamt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob ein Haushaltsmitglied auf ein Ehrenamt, oder eine besondere Tätigkeit ausübt." });
                     // A yes answer requires the activity details for customer and, with a second
                     // person, partner; children are not asked here, unlike hunting below.
-                    if (gar.FinanzanalyseNormEingaben.BesondereTaetigkeitenVorhanden == eJaNeinUnbekannt.ja)
+                    if (gar.FinanzanalyseNormEingaben.BesondereTaetigkeitenVorhanden == eJaNeinUnbekannt.Ja)
                     {
                         if (!gar.Kunde.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.isAusgefuellt())
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoEhrenamt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Kunde ein Ehrenamt, oder eine besondere Tätigkeit ausübt." });
@@ -388,7 +388,7 @@ namespace Finanzplaner.Rechner
                 {
                     if (gar.FinanzanalyseNormEingaben.Jagdausuebung == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoJagd", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob ein Haushaltsmitglied auf die Jagd geht." });
-                    if (gar.FinanzanalyseNormEingaben.Jagdausuebung == eJaNeinUnbekannt.ja)
+                    if (gar.FinanzanalyseNormEingaben.Jagdausuebung == eJaNeinUnbekannt.Ja)
                     {
                         if (gar.Kunde.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.keineAngabe)
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoJagd", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Kunde auf die Jagd geht." });

@@ -80,7 +80,7 @@ namespace Finanzplaner.Rechner
                     // Any level other than Keins turns EntwicklungHoechstrechnungszins on through
                     // its setter, so that notification fires before the one for GarantieNiveau.
                     // Switching back to Keins leaves it on.
-                    if (value != eGarantieNiveau.Keins && !_entwicklungHQuote)
+                    if (value != eGarantieNiveau.keins && !_entwicklungHQuote)
                     {
                         EntwicklungHoechstrechnungszins = true;
                     }

@@ -98,9 +98,9 @@ namespace Finanzplaner.PDFGenerator
                 var hunters = new List<ePerson3P_VI>();
                 // Only an explicit JA counts for customer and partner; NEIN and unknown both leave
                 // the person out.
-                if (currentCase.Kunde.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.JA)
+                if (currentCase.Kunde.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja)
                 { hunters.Add(ePerson3P_VI.Person1); }
-                if (hasPartner && currentCase.Partner.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.JA)
+                if (hasPartner && currentCase.Partner.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja)
                 { hunters.Add(ePerson3P_VI.Person2); }
                 for (int i = 0; i < Case3P.Kinder.Count; ++i)
                 {

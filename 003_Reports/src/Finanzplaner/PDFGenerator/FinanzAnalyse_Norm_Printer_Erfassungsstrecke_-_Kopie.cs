@@ -76,7 +76,7 @@ namespace Finanzplaner.PDFGenerator
         {
             List<(string, string)> list = new List<(string, string)>();
             // Falls back to monthly when the stored payment mode cannot be converted.
-            eZahlungsweise zahlweise = Zahlweise3pConverter.ToZahlweise(investment.Zahlweise, eZahlungsweise.Monatlich);
+            eZahlungsweise zahlweise = Zahlweise3pConverter.ToZahlweise(investment.Zahlweise, eZahlungsweise.Monat);
             if (investment.Kontoinhaber != null && investment.Kontoinhaber.Count > 0)
             {
                 list.Add(("Kontoinhaber", BuildFinanzthemaTable(investment.Kontoinhaber)));
@@ -134,7 +134,7 @@ namespace Finanzplaner.PDFGenerator
             }
             if (printMode != ePrintMode.VERSORGUNGSLUECKE)
             {
-                eZahlungsweise zahlweise = Zahlweise3pConverter.ToZahlweise(investment.Zahlweise, eZahlungsweise.Monatlich);
+                eZahlungsweise zahlweise = Zahlweise3pConverter.ToZahlweise(investment.Zahlweise, eZahlungsweise.Monat);
                 list.Add(("Zahlweise", zahlweise.Convert()));
             }
             double num = (double)investment.Einzahlung.Value;
@@ -170,7 +170,7 @@ namespace Finanzplaner.PDFGenerator
             }
             if (printMode != ePrintMode.VERSORGUNGSLUECKE)
             {
-                eZahlungsweise zahlweise = Zahlweise3pConverter.ToZahlweise(pension.Zahlweise, eZahlungsweise.Monatlich);
+                eZahlungsweise zahlweise = Zahlweise3pConverter.ToZahlweise(pension.Zahlweise, eZahlungsweise.Monat);
                 list.Add(("Zahlweise", zahlweise.Convert()));
             }
             // Year 1 again marks an unset date; only real payout dates are printed, and only in

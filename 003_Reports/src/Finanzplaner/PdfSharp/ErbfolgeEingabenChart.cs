@@ -287,7 +287,7 @@ namespace Finanzplaner.PdfSharp
                         this._area.DrawText(new XPoint(left + xleft7, xleft12), s);
                     }
                 }
-                if (item2.Geschlecht == eGeschlecht.maennlich)
+                if (item2.Geschlecht == eGeschlecht.Maennlich)
                     this._area.DrawImage(image_male_50x100, new XPoint(left + this._area.real_x_distance_to_virtual_x_distance(xleft8), bottom - this._area.real_y_distance_to_virtual_y_distance(xleft3)), f2);
                 else
                     this._area.DrawImage(image_female_50px_100px, new XPoint(left + this._area.real_x_distance_to_virtual_x_distance(xleft8), bottom - this._area.real_y_distance_to_virtual_y_distance(xleft3)), f2);

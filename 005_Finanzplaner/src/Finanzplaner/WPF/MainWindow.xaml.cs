@@ -2333,7 +2333,7 @@ namespace Finanzplaner.WPF
         {
             // Printing opens only when the new printers are enabled, which the Loaded handler
             // sets.
-            eZuordnung zuordnung = XmlDataWPF.Instance.Eingaben.Fall.Familienstand == eFamilienstand.Verheiratet ? eZuordnung.Ehepaar : eZuordnung.Kunde;
+            eZuordnung zuordnung = XmlDataWPF.Instance.Eingaben.Fall.Familienstand == eFamilienstand.verheiratet ? eZuordnung.Ehepaar : eZuordnung.Kunde;
             if (KernSingleton.Instance.use_new_printers)
             {
                 PrintOptions_NEU printOptions = new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetCombinedPO(), zuordnung, true, false);

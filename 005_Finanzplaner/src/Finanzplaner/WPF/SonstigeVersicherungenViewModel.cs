@@ -1028,7 +1028,7 @@ namespace Finanzplaner.WPF
             {
                 return new List<string>()
                 {
-                    ZahlungsweiseConverter.Convert(eZahlungsweise.Monatlich),
+                    ZahlungsweiseConverter.Convert(eZahlungsweise.Monat),
                     ZahlungsweiseConverter.Convert(eZahlungsweise.Vierteljaehrlich),
                     ZahlungsweiseConverter.Convert(eZahlungsweise.Halbjaehrlich),
                     ZahlungsweiseConverter.Convert(eZahlungsweise.Jaehrlich),

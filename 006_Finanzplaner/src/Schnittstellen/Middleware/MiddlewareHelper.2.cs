@@ -49,9 +49,9 @@ namespace Finanzplaner.Schnittstellen.Middleware
                             {
                                 case eSonstigeKomposit.BAULEISTUNGSVERSICHERUNG:
                                     return eVersicherungssparte.Bauleistungsversicherung;
-                                case eSonstigeKomposit.ELEKTRONIK:
+                                case eSonstigeKomposit.Elektronik:
                                     return eVersicherungssparte.Elektronik;
-                                case eSonstigeKomposit.ELEMENTAR:
+                                case eSonstigeKomposit.Elementar:
                                     return eVersicherungssparte.Elementar;
                                 case eSonstigeKomposit.KFZ:
                                     return eVersicherungssparte.KFZ;

@@ -418,7 +418,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                 case StammBerufsgruppe.Bundesfreiwilligendienst: return eBerufsgruppe.Bundesfreiwilligendienst;
                 case StammBerufsgruppe.Freiberufler: return eBerufsgruppe.Freiberufler;
                 case StammBerufsgruppe.Freiberufler_RVPflichtig: return eBerufsgruppe.Freiberufler_RVPflichtig;
-                case StammBerufsgruppe.Fremdgeschaeftsfuehrer: return eBerufsgruppe.Fremdgeschaeftsfuehrer;
+                case StammBerufsgruppe.Fremdgeschaeftsfuehrer: return eBerufsgruppe.FremdGeschaeftsfuehrer;
                 case StammBerufsgruppe.Gesellschafter: return eBerufsgruppe.Gesellschafter;
                 case StammBerufsgruppe.Gesellschafter_mit_bAV: return eBerufsgruppe.Gesellschafter_mit_bAV;
                 case StammBerufsgruppe.HausfrauHausmann: return eBerufsgruppe.HausfrauHausmann;

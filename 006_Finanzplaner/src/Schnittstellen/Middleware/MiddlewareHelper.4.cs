@@ -49,7 +49,7 @@ namespace Finanzplaner.Schnittstellen.Middleware {
                 return eZuordnung.Kind14;
             case ePerson.Kind15:
                 return eZuordnung.Kind15;
-            case ePerson.sonstige:
+            case ePerson.Sonstige:
             default:
                 return eZuordnung.Sonstige;
             }

@@ -171,7 +171,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     // Any other Variante leaves Kaskoversicherung at its previous value.
                     switch (haftpflichtDetails.Variante)
                     {
-                        case eVarianteKFZKasko.ohne:
+                        case eVarianteKFZKasko.Ohne:
                             sv.Leistungen.Haftpflicht.Kaskoversicherung = eKaskoversicherung.keine;
                             break;
                         case eVarianteKFZKasko.Teilkasko:

@@ -426,7 +426,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                             case eArtDerRente.fondsgebundenePrivateRentenversicherung:
                             case eArtDerRente.sonstigesAltersvorsorgeProdukt:
                                 return eVorsorgeart.PrivateRentenversicherungFondsgebunden;
-                            case eArtDerRente.fondsgebundeneBasisrente:
+                            case eArtDerRente.FondsgebundeneBasisrente:
                             case eArtDerRente.Basisrente:
                                 return eVorsorgeart.BasisRente;
                         }

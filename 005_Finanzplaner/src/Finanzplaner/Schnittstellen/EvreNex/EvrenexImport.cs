@@ -99,7 +99,7 @@ namespace Finanzplaner.Schnittstellen.EvreNex
                     try
                     {
                         eVorsorgeart dummy = row.ToVorsorgeartEnum();
-                        vertragsart = eVertragsart.vorsorge;
+                        vertragsart = eVertragsart.Vorsorge;
                     }
                     catch (Exception)
                     {
@@ -121,12 +121,12 @@ namespace Finanzplaner.Schnittstellen.EvreNex
                                 continue;
                             }
 
-                            if (result.EnumWert == eVertragsart.vorsorge)
-                                vertragsart = eVertragsart.vorsorge;
+                            if (result.EnumWert == eVertragsart.Vorsorge)
+                                vertragsart = eVertragsart.Vorsorge;
                             else if (result.EnumWert == eVertragsart.sonstige)
                                 vertragsart = eVertragsart.sonstige;
-                            else if (result.EnumWert == eVertragsart.darlehen)
-                                vertragsart = eVertragsart.darlehen;
+                            else if (result.EnumWert == eVertragsart.Darlehen)
+                                vertragsart = eVertragsart.Darlehen;
                             else
                                 throw new Exception("logic error!!");
 
@@ -135,7 +135,7 @@ namespace Finanzplaner.Schnittstellen.EvreNex
                     }
 
 
-                    if (vertragsart == eVertragsart.vorsorge)
+                    if (vertragsart == eVertragsart.Vorsorge)
                     {
                         Dispatcher.CurrentDispatcher.Invoke(() =>
                         {
@@ -151,7 +151,7 @@ namespace Finanzplaner.Schnittstellen.EvreNex
                         });
                         _countHuks++;
                     }
-                    else if (vertragsart == eVertragsart.darlehen)
+                    else if (vertragsart == eVertragsart.Darlehen)
                     {
                         Dispatcher.CurrentDispatcher.Invoke(() =>
                         {

@@ -228,13 +228,13 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 						try
 						{
 							if (wert == "V")
-								_f.Familienstand = eFamilienstand.Verheiratet;
+								_f.Familienstand = eFamilienstand.verheiratet;
 							else if (wert == "G")
-								_f.Familienstand = eFamilienstand.Geschieden;
+								_f.Familienstand = eFamilienstand.geschieden;
 							else if (wert == "L")
-								_f.Familienstand = eFamilienstand.Ledig;
+								_f.Familienstand = eFamilienstand.ledig;
 							else if (wert == "W")
-								_f.Familienstand = eFamilienstand.Verwitwet;
+								_f.Familienstand = eFamilienstand.verwitwet;
 							else
 								_f.Familienstand = FamilienstandConverter.Convert(wert);
 						}
@@ -516,7 +516,7 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 							// in turn override it.
 							if (_f.Kunde.Gehaltsangaben.Steuerklasse == 3 || _f.Kunde.Gehaltsangaben.Steuerklasse == 4 || _f.Kunde.Gehaltsangaben.Steuerklasse == 5)
 							{
-								_f.Familienstand = eFamilienstand.Verheiratet;
+								_f.Familienstand = eFamilienstand.verheiratet;
 							}
 						}
 						catch
@@ -606,7 +606,7 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 			// This takes precedence over the Familienstand column.
 			if (_f.Partner.Vorname != string.Empty || _f.Partner.Nachname != string.Empty)
 			{
-				_f.Familienstand = eFamilienstand.Verheiratet;
+				_f.Familienstand = eFamilienstand.verheiratet;
 			}
 			// Without an explicit occupation group, a nonzero gross salary classifies the client
 			// as employed.

@@ -302,7 +302,7 @@ namespace Finanzplaner.WPF.Controls
                         new AuswertungRuhestandShortViewModel() { ChildWindowViewModel = vm }, vm);
                     // The evaluation opens on tab 3 for divorced cases and on tab 2 otherwise, so
                     // the tab order of the AuwRuhest window must match these indexes.
-                    if (_Fall.Familienstand == eFamilienstand.Geschieden)
+                    if (_Fall.Familienstand == eFamilienstand.geschieden)
                     {
                         childWindow.SetTabIndex(3);
                     }

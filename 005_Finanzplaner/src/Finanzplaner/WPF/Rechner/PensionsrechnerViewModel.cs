@@ -215,7 +215,7 @@ namespace Finanzplaner.WPF.Rechner
 
             // A single person always gets the client, even when the assignment points to the
             // spouse, because no spouse is used for that family status.
-            if ((this.Fall.Zuordnungen.EinzelrechnerZuordnung == eZuordnung.Kunde) || (this.Fall.Familienstand == eFamilienstand.Ledig))
+            if ((this.Fall.Zuordnungen.EinzelrechnerZuordnung == eZuordnung.Kunde) || (this.Fall.Familienstand == eFamilienstand.ledig))
             {
                 this._rechner.Person = this.Fall.Kunde;
             }

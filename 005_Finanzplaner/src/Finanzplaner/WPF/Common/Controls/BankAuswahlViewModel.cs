@@ -9,7 +9,6 @@ using Finanzplaner.WPF.Rechner;
 using Finanzplaner.Allgemein;
 using System.Windows;
 using Finanzplaner.Common;
-using Finanzplaner.XML;
 
 namespace Finanzplaner.WPF.Common.Controls
 {
