@@ -68,6 +68,78 @@ namespace Finanzplaner
         }
 
         /// <summary>
+        /// Regelaltersgrenze by birth year (§ 235 SGB VI): 65 up to 1946, one month more for each
+        /// year from 1947 to 1958 (66), two months more for each year from 1959 (67 from 1964).
+        /// With a degree of disability of 50 or more the age of the Altersrente für schwerbehinderte
+        /// Menschen without deductions (§ 236a SGB VI): 63 for births before 1952, raised by birth
+        /// month in 1952 and then like the Regelaltersgrenze to 65 from 1964.
+        /// </summary>
+        public static AlterErgebnis ErmittleRentenbeginnAlter(DateTime geburtsdatum, double gradDerBehinderung)
+        {
+            int anhebung = AnhebungMonate(geburtsdatum);
+            if (gradDerBehinderung >= 50)
+            {
+                // § 236a raises its ages only for births from 1952, within 1952 by birth month.
+                if (geburtsdatum.Year < 1952) anhebung = 0;
+                else if (geburtsdatum.Year == 1952) anhebung = Math.Min(geburtsdatum.Month, 6);
+                return new AlterErgebnis(63, anhebung);
+            }
+            return new AlterErgebnis(65, anhebung);
+        }
+
+        /// <summary>Months by which the age limits of § 235 and § 236a SGB VI are raised for a birth date.</summary>
+        private static int AnhebungMonate(DateTime geburtsdatum)
+        {
+            int jahr = geburtsdatum.Year;
+            if (jahr < 1947) return 0;
+            if (jahr <= 1958) return jahr - 1946;
+            if (jahr < 1964) return 12 + (jahr - 1958) * 2;
+            return 24;
+        }
+
+        /// <summary>
+        /// Earliest start of an old-age pension with deductions: at 63 as a long-term insured
+        /// person (§ 236 SGB VI), with a degree of disability of 50 or more three years before the
+        /// age of § 236a SGB VI without deductions (60, raised to 62 for births from 1964).
+        /// </summary>
+        public static DateTime A(DateTime geburtsdatum, double gradDerBehinderung)
+        {
+            if (gradDerBehinderung >= 50)
+            {
+                AlterErgebnis ohneAbschlag = ErmittleRentenbeginnAlter(geburtsdatum, gradDerBehinderung);
+                return geburtsdatum.AddMonths(ohneAbschlag.MonateGesamt - 36);
+            }
+            return geburtsdatum.AddYears(63);
+        }
+
+        /// <summary>
+        /// Age up to which the Zurechnungszeit runs for a pension starting in a year (§ 59 and
+        /// § 253a SGB VI): 60 until 2014, 62 from 2015, 62 years 3 months in 2018, 65 years 8 months
+        /// in 2019 and one month more each year to 66 years 4 months in 2027, then two months a year
+        /// to 67 in 2031.
+        /// </summary>
+        public static AlterErgebnis A(int jahr)
+        {
+            if (jahr <= 2014) return new AlterErgebnis(60, 0);
+            if (jahr <= 2017) return new AlterErgebnis(62, 0);
+            if (jahr == 2018) return new AlterErgebnis(62, 3);
+            if (jahr <= 2027) return new AlterErgebnis(65, 8).AddMonths(jahr - 2019);
+            return new AlterErgebnis(66, 4).AddMonths(Math.Min(jahr - 2027, 4) * 2);
+        }
+
+        /// <summary>
+        /// Age from which a surviving spouse gets the große Witwenrente for a death in a year
+        /// (§ 46 and § 242a Abs. 5 SGB VI): 45 until 2011, one month more each year to 46 in 2023,
+        /// then two months a year to 47 from 2029.
+        /// </summary>
+        public static AlterErgebnis AnspruchAlterGrosseWitwenrente(int todesjahr)
+        {
+            if (todesjahr <= 2011) return new AlterErgebnis(45, 0);
+            if (todesjahr <= 2023) return new AlterErgebnis(45, todesjahr - 2011);
+            return new AlterErgebnis(46, Math.Min(todesjahr - 2023, 6) * 2);
+        }
+
+        /// <summary>
         /// Monthly Pflegesachleistung (§ 36 SGB XI) by Pflegegrad, from 2017 when the Pflegegrade
         /// were introduced (earlier dates use the 2017 amounts). Pflegegrad 1 has none.
         /// </summary>

@@ -78,6 +78,22 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void RegelaltersgrenzeNachGeburtsjahr()
+        {
+            Assert.Equal(65 * 12, Rechengroessen.ErmittleRentenbeginnAlter(new DateTime(1946, 5, 1), 0).MonateGesamt);
+            Assert.Equal(65 * 12 + 6, Rechengroessen.ErmittleRentenbeginnAlter(new DateTime(1952, 2, 1), 0).MonateGesamt);
+            Assert.Equal(66 * 12, Rechengroessen.ErmittleRentenbeginnAlter(new DateTime(1958, 9, 1), 0).MonateGesamt);
+            Assert.Equal(66 * 12 + 10, Rechengroessen.ErmittleRentenbeginnAlter(new DateTime(1963, 1, 1), 0).MonateGesamt);
+            Assert.Equal(67 * 12, Rechengroessen.ErmittleRentenbeginnAlter(new DateTime(1970, 1, 1), 0).MonateGesamt);
+            // Severely disabled: 63 before 1952, raised by birth month in 1952, 65 from 1964;
+            // the earliest start with deductions three years before.
+            Assert.Equal(63 * 12, Rechengroessen.ErmittleRentenbeginnAlter(new DateTime(1950, 3, 1), 50).MonateGesamt);
+            Assert.Equal(63 * 12 + 2, Rechengroessen.ErmittleRentenbeginnAlter(new DateTime(1952, 2, 1), 50).MonateGesamt);
+            Assert.Equal(new DateTime(2026, 1, 1), Rechengroessen.A(new DateTime(1964, 1, 1), 60));
+            Assert.Equal(new DateTime(2033, 1, 1), Rechengroessen.A(new DateTime(1970, 1, 1), 0));
+        }
+
+        [Fact]
         public void AltersentlastungsbetragNachJahrDes64Geburtstags()
         {
             // 64 in 2004: 2005 figures, 40 % of at most 1,900 €.
