@@ -94,6 +94,21 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void KindergeldHochrechnungNachMonatUndKinderzahl()
+        {
+            var kinder = new System.Collections.Generic.List<DateTime>
+            {
+                new DateTime(1990, 1, 1), new DateTime(2005, 4, 1), new DateTime(2008, 8, 1), new DateTime(2010, 2, 1), new DateTime(2015, 6, 1),
+            };
+            // June 2019: the first child is over 25, four children at 194 + 194 + 200 + 225 €.
+            Assert.Equal(813, Finanzplaner.RechnerOnline.KindergeldHochrechnung.BerechneKindergeld(new DateTime(2019, 6, 1), kinder));
+            // From July 2019 10 € more per child.
+            Assert.Equal(853, Finanzplaner.RechnerOnline.KindergeldHochrechnung.BerechneKindergeld(new DateTime(2019, 7, 1), kinder));
+            // 2023: 250 € for every child.
+            Assert.Equal(1000, Finanzplaner.RechnerOnline.KindergeldHochrechnung.BerechneKindergeld(new DateTime(2023, 1, 1), kinder));
+        }
+
+        [Fact]
         public void AltersentlastungsbetragNachJahrDes64Geburtstags()
         {
             // 64 in 2004: 2005 figures, 40 % of at most 1,900 €.
