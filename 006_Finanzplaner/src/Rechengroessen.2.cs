@@ -125,6 +125,21 @@ namespace Finanzplaner
             return IstOst(bundesland) ? ost : west;
         }
 
+        /// <summary>Annual contribution ceiling of the pension and unemployment insurance West.</summary>
+        public static double BBG_zur_SV(int jahr)
+        {
+            return BBG_zur_SV(jahr, eBundesland.West, 0, 12);
+        }
+
+        /// <summary>
+        /// Lowest monthly contribution of a voluntary member of the pension insurance (§ 167 SGB
+        /// VI): the RV rate on the mini job limit of 1 January of the year.
+        /// </summary>
+        public static double MinBeitragRV(int jahr)
+        {
+            return Math.Round(MinijobGrenze(new DateTime(jahr, 1, 1)) * RV_Satz(jahr) * 0.01, 2);
+        }
+
         /// <summary>Annual contribution ceiling of the pension and unemployment insurance of a Land.</summary>
         public static double BBG_zur_SV(int jahr, eBundesland bundesland)
         {
