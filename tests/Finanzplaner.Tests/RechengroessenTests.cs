@@ -78,6 +78,37 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void RegelaltersgrenzeNachGeburtsjahr()
+        {
+            Assert.Equal(65 * 12, Rechengroessen.ErmittleRentenbeginnAlter(new DateTime(1946, 5, 1), 0).MonateGesamt);
+            Assert.Equal(65 * 12 + 6, Rechengroessen.ErmittleRentenbeginnAlter(new DateTime(1952, 2, 1), 0).MonateGesamt);
+            Assert.Equal(66 * 12, Rechengroessen.ErmittleRentenbeginnAlter(new DateTime(1958, 9, 1), 0).MonateGesamt);
+            Assert.Equal(66 * 12 + 10, Rechengroessen.ErmittleRentenbeginnAlter(new DateTime(1963, 1, 1), 0).MonateGesamt);
+            Assert.Equal(67 * 12, Rechengroessen.ErmittleRentenbeginnAlter(new DateTime(1970, 1, 1), 0).MonateGesamt);
+            // Severely disabled: 63 before 1952, raised by birth month in 1952, 65 from 1964;
+            // the earliest start with deductions three years before.
+            Assert.Equal(63 * 12, Rechengroessen.ErmittleRentenbeginnAlter(new DateTime(1950, 3, 1), 50).MonateGesamt);
+            Assert.Equal(63 * 12 + 2, Rechengroessen.ErmittleRentenbeginnAlter(new DateTime(1952, 2, 1), 50).MonateGesamt);
+            Assert.Equal(new DateTime(2026, 1, 1), Rechengroessen.A(new DateTime(1964, 1, 1), 60));
+            Assert.Equal(new DateTime(2033, 1, 1), Rechengroessen.A(new DateTime(1970, 1, 1), 0));
+        }
+
+        [Fact]
+        public void KindergeldHochrechnungNachMonatUndKinderzahl()
+        {
+            var kinder = new System.Collections.Generic.List<DateTime>
+            {
+                new DateTime(1990, 1, 1), new DateTime(2005, 4, 1), new DateTime(2008, 8, 1), new DateTime(2010, 2, 1), new DateTime(2015, 6, 1),
+            };
+            // June 2019: the first child is over 25, four children at 194 + 194 + 200 + 225 €.
+            Assert.Equal(813, Finanzplaner.RechnerOnline.KindergeldHochrechnung.BerechneKindergeld(new DateTime(2019, 6, 1), kinder));
+            // From July 2019 10 € more per child.
+            Assert.Equal(853, Finanzplaner.RechnerOnline.KindergeldHochrechnung.BerechneKindergeld(new DateTime(2019, 7, 1), kinder));
+            // 2023: 250 € for every child.
+            Assert.Equal(1000, Finanzplaner.RechnerOnline.KindergeldHochrechnung.BerechneKindergeld(new DateTime(2023, 1, 1), kinder));
+        }
+
+        [Fact]
         public void AltersentlastungsbetragNachJahrDes64Geburtstags()
         {
             // 64 in 2004: 2005 figures, 40 % of at most 1,900 €.
