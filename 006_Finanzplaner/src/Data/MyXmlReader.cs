@@ -724,6 +724,11 @@ namespace Finanzplaner.Data
         private MemoryStream output_stream;
         private string RootNodeName;
 
+        /// <summary>
+        /// Der geschriebene XML-Text, gesetzt von write()
+        /// </summary>
+        public string xml_string;
+
         #endregion
         #endregion
         #region Write
@@ -740,6 +745,7 @@ namespace Finanzplaner.Data
             this.xml_writer.Flush();
             this.xml_writer.Close();
             this.output_stream.Flush();
+            this.xml_string = get_xml_string();
         }
 
         /// <summary>
