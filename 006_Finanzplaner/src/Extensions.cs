@@ -25,6 +25,14 @@ namespace Finanzplaner
         }
 
         /// <summary>
+        /// Ganzzahliger Betrag wie bei double, z. B. "1.234,00 €".
+        /// </summary>
+        public static string toEuroString(this int i, eStringFormatZero format = eStringFormatZero.value, bool canBeNeg = true)
+        {
+            return toEuroString((double)i, format, canBeNeg);
+        }
+
+        /// <summary>
         /// Betrag auf ganze Euro gerundet, z. B. "1.235 €".
         /// </summary>
         /// <param name="d">Betrag</param>
@@ -42,9 +50,19 @@ namespace Finanzplaner
         /// <summary>
         /// Prozentwert mit zwei Nachkommastellen, z. B. 3 → "3,00 %". Der Wert ist bereits in Prozent.
         /// </summary>
-        public static string toProzentString(this double d, bool mitProzentzeichen = true)
+        /// <param name="d">Wert in Prozent</param>
+        /// <param name="bInklusiveRelativ">true: mit " %"</param>
+        public static string toProzentString(this double d, bool bInklusiveRelativ = true)
         {
-            return Formatiere(d, 2, mitProzentzeichen ? " %" : "", eStringFormatZero.value, true);
+            return Formatiere(d, 2, bInklusiveRelativ ? " %" : "", eStringFormatZero.value, true);
+        }
+
+        /// <summary>
+        /// Ganzzahliger Prozentwert wie bei double, z. B. 5 → "5,00 %".
+        /// </summary>
+        public static string toProzentString(this int i, bool bInklusiveRelativ = true)
+        {
+            return toProzentString((double)i, bInklusiveRelativ);
         }
 
         /// <summary>
@@ -61,6 +79,14 @@ namespace Finanzplaner
         public static string toProzentString0(this double d, eStringFormatZero format = eStringFormatZero.value)
         {
             return Formatiere(d, 0, " %", format, true);
+        }
+
+        /// <summary>
+        /// Prozentwert mit einer Nachkommastelle, z. B. "12,5 %".
+        /// </summary>
+        public static string toProzentString1(this double d, eStringFormatZero format = eStringFormatZero.value)
+        {
+            return Formatiere(d, 1, " %", format, true);
         }
 
         /// <summary>
