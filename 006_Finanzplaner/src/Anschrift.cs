@@ -16,6 +16,7 @@ namespace Finanzplaner
         private string _ort = string.Empty;
         private string _land = string.Empty;
         private eBundesland _bundesland;
+        private bool _anonymous;
         private AnschriftErgebnisse _ergebnisse = new AnschriftErgebnisse();
 
         public Anschrift()
@@ -106,6 +107,22 @@ namespace Finanzplaner
             }
         }
 
+        /// <summary>
+        /// While set, the texts in Ergebnisse show street, house number and town anonymised; the parts stay.
+        /// </summary>
+        public bool Anonymous
+        {
+            get => this._anonymous;
+            set
+            {
+                if (value == this._anonymous)
+                    return;
+                this._anonymous = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(Anonymous));
+            }
+        }
+
         public AnschriftErgebnisse Ergebnisse
         {
             get => this._ergebnisse;
@@ -151,8 +168,9 @@ namespace Finanzplaner
         {
             if (this._ergebnisse == null)
                 return;
-            string strasse = GET_Strasse_Hausnummer();
-            string plzOrt = ((this._pLZ ?? string.Empty) + " " + (this._ort ?? string.Empty)).Trim();
+            string strasse = this._anonymous ? StringHelper.GetAnonymousString(GET_Strasse_Hausnummer()) : GET_Strasse_Hausnummer();
+            string ort = this._anonymous ? StringHelper.GetAnonymousString(this._ort) : (this._ort ?? string.Empty);
+            string plzOrt = ((this._pLZ ?? string.Empty) + " " + ort).Trim();
             this._ergebnisse.StrasseMitHausnummer = strasse;
             this._ergebnisse.PLZOrt = plzOrt;
             if (strasse.Length > 0 && plzOrt.Length > 0)

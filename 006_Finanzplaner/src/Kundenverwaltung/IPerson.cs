@@ -1,16 +1,12 @@
 using System;
-using Finanzplaner.Benutzerverwaltung;
 using Finanzplaner.Common;
 using Newtonsoft.Json;
-using Finanzplaner.Common.Crypto;
 using Finanzplaner.Mail;
-using Finanzplaner.Schnittstellen.ProvisionsABCde.Produktschluessel;
 using Finanzplaner.Daten3P.VI;
 using Finanzplaner.Daten3P.VI.Konverter;
 using System.Security.Cryptography;
 using Finanzplaner.Rechner;
 using Finanzplaner.Allgemein;
-using Finanzplaner.DebugHelper;
 using System.Security.Cryptography.X509Certificates;
 
 namespace Finanzplaner.Kundenverwaltung

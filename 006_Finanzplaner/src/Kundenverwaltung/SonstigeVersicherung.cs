@@ -478,6 +478,19 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         /// <summary>
+        /// The captions of the contract: its description, or the line when there is none, and
+        /// the labels of the insurer and contract number fields.
+        /// </summary>
+        public void SetzeBeschriftung()
+        {
+            this._ergebnisse.Beschriftung = string.IsNullOrWhiteSpace(this._beschreibung)
+                ? StringValueEnumConverter.GetStringValueOfEnumItem(this._versicherungssparte)
+                : this._beschreibung;
+            this._ergebnisse.BeschriftungGesellschaft = "Gesellschaft";
+            this._ergebnisse.BeschriftungVertragsnummer = "Vertragsnummer";
+        }
+
+        /// <summary>
         /// Saves line, insurer and benefits as a contract template (XML).
         /// </summary>
         public void Save(string dateiname)

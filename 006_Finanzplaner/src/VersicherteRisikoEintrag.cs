@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Finanzplaner.Allgemein;
 using Finanzplaner.ViewModel;
 
-namespace Finanzplaner.Kundenverwaltung
+namespace Finanzplaner
 {
     /// <summary>
     /// One object or risk a non-pension contract may cover (a vehicle, an animal, a property, a flat

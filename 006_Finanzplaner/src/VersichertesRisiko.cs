@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using Finanzplaner.Allgemein;
 using Finanzplaner.ViewModel;
 using System.Linq;
+using Finanzplaner.Kundenverwaltung;
 
-namespace Finanzplaner.Kundenverwaltung
+namespace Finanzplaner
 {
     /// <summary>
     /// What a non-pension contract covers: one entry per object of the case (properties, flats,
