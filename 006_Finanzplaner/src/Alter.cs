@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Finanzplaner.ViewModel;
 
 namespace Finanzplaner
@@ -7,7 +8,7 @@ namespace Finanzplaner
     /// An age or a duration in whole years and months, entered by the user (e.g. the desired
     /// retirement age). MonateGesamt holds the value; Jahre and Monate are its two parts.
     /// </summary>
-    public class Alter : ViewModelBase
+    public class Alter : ViewModelBase, IComparable<Alter>
     {
         private int monateGesamt;
 
@@ -125,6 +126,19 @@ namespace Finanzplaner
         }
 
         public static bool operator !=(Alter a, Alter b) => !(a == b);
+
+        /// <summary>
+        /// Orders by the total months; null comes first.
+        /// </summary>
+        public int CompareTo(Alter other) => other is null ? 1 : this.monateGesamt.CompareTo(other.monateGesamt);
+
+        public static bool operator <(Alter a, Alter b) => Comparer<Alter>.Default.Compare(a, b) < 0;
+
+        public static bool operator >(Alter a, Alter b) => Comparer<Alter>.Default.Compare(a, b) > 0;
+
+        public static bool operator <=(Alter a, Alter b) => Comparer<Alter>.Default.Compare(a, b) <= 0;
+
+        public static bool operator >=(Alter a, Alter b) => Comparer<Alter>.Default.Compare(a, b) >= 0;
 
         #region Rechnung und Texte (auch für AlterErgebnis)
 
