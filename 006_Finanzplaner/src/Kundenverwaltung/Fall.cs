@@ -444,6 +444,7 @@ namespace Finanzplaner.Kundenverwaltung
         private Beteiligungen _beteiligungen;
         private Ziele _ziele = new Ziele();
         private Zuordnungen _zuordnungen = new Zuordnungen();
+        private FallErgebnisse _ergebnisse;
         private BedarfLiquiditaet _bedarfLiquiditaet = new BedarfLiquiditaet();
         private RuhestandsplanungEingaben _eingabenRuhestandsplanung = new RuhestandsplanungEingaben();
         private GehaltsrechnerAGEingaben _eingabenFirmenberechnung = new GehaltsrechnerAGEingaben();
@@ -462,6 +463,7 @@ namespace Finanzplaner.Kundenverwaltung
         /// </summary>
         private void ErstelleTeile()
         {
+            this._ergebnisse = new FallErgebnisse(this);
             this._kunde = new Erwachsener(this, ePersonTyp.Kunde);
             this._partner = new Erwachsener(this, ePersonTyp.Partner);
             this._kinder = new Kinder(this);
@@ -781,6 +783,11 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         /// <summary>
+        /// The time frame of the case (retirement start, planning horizon, phase durations).
+        /// </summary>
+        public FallErgebnisse Ergebnisse => this._ergebnisse;
+
+        /// <summary>
         /// Case of a web session (no local files).
         /// </summary>
         public bool IstOnline => this._istOnline;
@@ -933,6 +940,7 @@ namespace Finanzplaner.Kundenverwaltung
         public Fall DeepCopy()
         {
             Fall output = (Fall)this.MemberwiseClone();
+            output._ergebnisse = new FallErgebnisse(output);
             output._kunde = this._kunde.DeepCopy(output, ePersonTyp.Kunde);
             output._kunde.FP24ID = this._kunde.FP24ID;
             output._partner = this._partner.DeepCopy(output, ePersonTyp.Partner);
