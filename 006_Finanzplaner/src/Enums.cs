@@ -1,4 +1,4 @@
-namespace Finanzplaner
+﻿namespace Finanzplaner
 {
     using Finanzplaner.Allgemein;
 
@@ -899,6 +899,98 @@ namespace Finanzplaner
         /// </summary>
         [StringValue("FinanzPlaner PROfessional")]
         PROfessional,
+
+        // Further names of the editions that callers use; each has the value and text of its edition.
+        [StringValue("FinanzPlaner PROfessional")]
+        Pro = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        Professional = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        AllIn = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        FPV_V1519 = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        FPLight = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        PlanerPro = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        FinanzPlaner = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        FPExpert = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        Vollversion = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        FP_EXPERTEN = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        FPArchitekt = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        Profiversion = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        Profi = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        FPPro = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        FPPRO = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        FP_Pro = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        ePro = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        pro = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        professionell = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        Premium = PROfessional,
+        [StringValue("FinanzPlaner PROfessional")]
+        P = PROfessional,
+        [StringValue("FinanzPlaner Standard")]
+        FinanzplanerStd = Standard,
+        [StringValue("FinanzPlaner Standard")]
+        FP_Standard = Standard,
+        [StringValue("FinanzPlaner Standard")]
+        FPStandard = Standard,
+        [StringValue("FinanzPlaner Standard")]
+        STD = Standard,
+        [StringValue("FinanzPlaner Standard")]
+        Std = Standard,
+        [StringValue("FinanzPlaner Standard")]
+        standard = Standard,
+        [StringValue("FinanzPlaner Standard")]
+        eStandard = Standard,
+        [StringValue("FinanzPlaner Standard")]
+        STANDARD = Standard,
+        [StringValue("FinanzPlaner Standard")]
+        fpS = Standard,
+        [StringValue("FinanzPlaner Basic")]
+        FPBasis = Basic,
+        [StringValue("FinanzPlaner Basic")]
+        basic = Basic,
+        [StringValue("FinanzPlaner Basic")]
+        eBasic = Basic,
+        [StringValue("FinanzPlaner Basic")]
+        BASIC = Basic,
+        [StringValue("FinanzPlaner Basic")]
+        fpB = Basic,
+
+        // Names that callers test for and that name no edition above: no licence sets them.
+        [StringValue("Unregistriert")]
+        Unregistriert = 4,
+        [StringValue("Starter")]
+        Starter = 5,
+        [StringValue("Einsteiger")]
+        Einsteiger = 6,
+        [StringValue("Megalight")]
+        Megalight = 7,
+        [StringValue("Free")]
+        Free = 8,
+        [StringValue("ECON")]
+        ECON = 9,
+        [StringValue("Mieter")]
+        Mieter = 10,
+        [StringValue("Steuerberater")]
+        Steuerberater = 11,
+        [StringValue("Unternehmerversion")]
+        Unternehmerversion = 12,
     }
 
     /// <summary>
