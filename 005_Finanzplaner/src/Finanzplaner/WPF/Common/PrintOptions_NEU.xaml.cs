@@ -53,7 +53,7 @@ namespace Finanzplaner.WPF.Common
             {
                 tabStapelverarbeitung.Visibility = Visibility.Visible;
                 // Non-Professional versions still see the batch tab but locked.
-                if (Registrierung.FPVersionStatic != eFPVersion.Professional)
+                if (Finanzplaner.Registrierung.FPVersionStatic != eFPVersion.Professional)
                 {
                     tabStapelverarbeitung.ProLock = true;
                 }
@@ -65,7 +65,7 @@ namespace Finanzplaner.WPF.Common
 
             this.print_to_printer = print_to_printer2;
 
-            if (Registrierung.FPVersionStatic != eFPVersion.Professional)
+            if (Finanzplaner.Registrierung.FPVersionStatic != eFPVersion.Professional)
             {
                 mailTab.ProLock = true;
             }
@@ -249,7 +249,7 @@ namespace Finanzplaner.WPF.Common
             // lower edition.
             Func<print_args_entry, bool> filter_options = (print_args_entry e) =>
             {
-                return (int)e.MinVersion <= (int)Registrierung.FPVersionStatic;
+                return (int)e.MinVersion <= (int)Finanzplaner.Registrierung.FPVersionStatic;
             };
 
             for (int i = 0; i < list.Count; i++)

@@ -49,7 +49,7 @@ namespace Finanzplaner.WPF.Common
                 onCancel.Invoke();
 
             // The open/save flag is cleared after the cancel listeners have run.
-            Registrierung.IsOpenSaveUsed = false;
+            Finanzplaner.Registrierung.IsOpenSaveUsed = false;
         }
 
         private void fpButton_Click_2(object sender, RoutedEventArgs e)

@@ -216,7 +216,7 @@ namespace Finanzplaner.WPF.Common
             get
             {
                 // Every version other than Pro counts as the light version.
-                return Registrierung.FPVersionStatic != eFPVersion.Pro;
+                return Finanzplaner.Registrierung.FPVersionStatic != eFPVersion.Pro;
             }
         }
 
@@ -339,7 +339,7 @@ namespace Finanzplaner.WPF.Common
         {
             // Printing is only available in the Pro version; other versions show a warning and
             // stop.
-            if (Registrierung.FPVersionStatic != eFPVersion.Pro)
+            if (Finanzplaner.Registrierung.FPVersionStatic != eFPVersion.Pro)
             {
                 MessageBoxHelper.FPProWarning();
                 return;
@@ -351,7 +351,7 @@ namespace Finanzplaner.WPF.Common
         private void ExcelAction(object parameter)
         {
             // Excel export is also only available in the Pro version.
-            if (Registrierung.FPVersionStatic != eFPVersion.Pro)
+            if (Finanzplaner.Registrierung.FPVersionStatic != eFPVersion.Pro)
             {
                 MessageBoxHelper.FPProWarning();
                 return;

@@ -46,14 +46,14 @@ namespace Finanzplaner.WPF.Common.Controls
         {
             get
             {
-                return (Registrierung.FPVersionStatic != eFPVersion.FPPRO);
+                return (Finanzplaner.Registrierung.FPVersionStatic != eFPVersion.FPPRO);
             }
         }
         public bool IsFPPRO
         {
             get
             {
-                return (Registrierung.FPVersionStatic == eFPVersion.FPPRO);
+                return (Finanzplaner.Registrierung.FPVersionStatic == eFPVersion.FPPRO);
             }
         }
         public BerechnungsoptionenTexte Texte { get; set; }
