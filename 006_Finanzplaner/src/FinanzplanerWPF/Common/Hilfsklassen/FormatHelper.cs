@@ -1,9 +1,6 @@
 using Finanzplaner.Common;
 using System.Windows;
 using System.Windows.Controls;
-using FinanzplanerWPF.Bilanz_und_Eigenkapital;
-using FinanzplanerWPF.Fondsetwicklungswesen;
-using FinanzplanerWPF.Kondition;
 
 namespace FinanzplanerWPF.Common.Hilfsklassen
 {

@@ -1,0 +1,45 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+
+namespace Steuerelemente
+{
+    /// <summary>
+    /// Button that shows only an image; ToolTipText is shown as its tooltip.
+    /// </summary>
+    public class fpImageButton : Button
+    {
+        public static readonly DependencyProperty ImageSourceProperty = DependencyProperty.Register(nameof(ImageSource), typeof(ImageSource), typeof(fpImageButton), new PropertyMetadata(null, ImageSourceChanged));
+        public static readonly DependencyProperty ToolTipTextProperty = DependencyProperty.Register(nameof(ToolTipText), typeof(string), typeof(fpImageButton), new PropertyMetadata(null, ToolTipTextChanged));
+
+        private readonly Image _image = new Image { Stretch = Stretch.Uniform };
+
+        public fpImageButton()
+        {
+            Content = _image;
+            Cursor = System.Windows.Input.Cursors.Hand;
+        }
+
+        public ImageSource ImageSource
+        {
+            get => (ImageSource)GetValue(ImageSourceProperty);
+            set => SetValue(ImageSourceProperty, value);
+        }
+
+        public string ToolTipText
+        {
+            get => (string)GetValue(ToolTipTextProperty);
+            set => SetValue(ToolTipTextProperty, value);
+        }
+
+        private static void ImageSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ((fpImageButton)d)._image.Source = e.NewValue as ImageSource;
+        }
+
+        private static void ToolTipTextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ((fpImageButton)d).ToolTip = e.NewValue;
+        }
+    }
+}
