@@ -1,0 +1,52 @@
+using System;
+using A;
+using Finanzplaner;
+
+namespace Finanzmathematik
+{
+    /// <summary>
+    /// Value at the end of the term of a start capital and a series of rates (compound interest
+    /// with the conformal rate per payment period, see A.QN).
+    /// </summary>
+    public static class KapitalwertRechner
+    {
+        /// <summary>
+        /// Capital value after Laufzeit months; the rates are paid at the start of their period
+        /// (vorschuessig) or at its end.
+        /// </summary>
+        public static double CalculateKapitalwert(KapitalwertEingabe eingabe, bool vorschuessig)
+        {
+            var parameter = new JN(eingabe.Anfangskapital, 0.0)
+            {
+                E = eingabe.Rendite,
+                ahj = eingabe.Laufzeit,
+                ahm = eingabe.Zahlungsdauer,
+                ahn = eingabe.Zahlungsweise
+            };
+            double kapital = QN.A(parameter, false);
+            parameter.ahf = 0.0;
+            parameter.I = eingabe.Rate;
+            double raten = QN.A(parameter, false);
+            if (!vorschuessig)
+            {
+                int periode = PeriodeMonate(eingabe.Zahlungsweise);
+                raten /= Math.Pow(1.0 + eingabe.Rendite / 100.0, periode / 12.0);
+            }
+            return kapital + raten;
+        }
+
+        private static int PeriodeMonate(eZahlungsweise zahlungsweise)
+        {
+            switch (zahlungsweise)
+            {
+                case eZahlungsweise.ZweiMonate: return 2;
+                case eZahlungsweise.Quartal: return 3;
+                case eZahlungsweise.Halbjahr: return 6;
+                case eZahlungsweise.Jahr: return 12;
+                case eZahlungsweise.Zweijahr: return 24;
+                case eZahlungsweise.Dreijahr: return 36;
+                default: return 1;
+            }
+        }
+    }
+}
