@@ -403,7 +403,7 @@ namespace Finanzplaner.Rechner
 			_parameter.aho.Clear();
 			switch (_berechnungsTyp)
 			{
-				case eBerechnungsTypMultitool.Endkapital:
+				case eBerechnungsTypMultitool.Ablaufleistung:
 					// The result is written back to EndKapital. This raises PropertyChanged and
 					// replaces whatever target value was entered before.
 					Ergebnisse.Ergebnis = global::A.QN.A(_parameter, true);
@@ -626,7 +626,7 @@ namespace Finanzplaner.Rechner
 			}
 			// The link to the inflation calculator is shown only after Endkapital, because
 			// ToInflationsRechner passes Ergebnis on as a capital amount.
-			if (BerechnungsTyp == eBerechnungsTypMultitool.Endkapital)
+			if (BerechnungsTyp == eBerechnungsTypMultitool.Ablaufleistung)
 			{
 				Ergebnisse.ZeigeTTTInflationsRechner = eVisibility.Visible;
 			}
@@ -711,7 +711,7 @@ namespace Finanzplaner.Rechner
 			Ergebnisse.HinweisText = Ergebnisse.HinweisText.Replace("  ", " ");
 			switch (_berechnungsTyp)
 			{
-				case eBerechnungsTypMultitool.Endkapital:
+				case eBerechnungsTypMultitool.Ablaufleistung:
 				case eBerechnungsTypMultitool.Rendite:
 				case eBerechnungsTypMultitool.Sparrate:
 				case eBerechnungsTypMultitool.Einmalanlage:
@@ -1432,7 +1432,7 @@ namespace Finanzplaner.Rechner
 
 		private void PropertyAenderungen()
 		{
-			if (_berechnungsTyp == eBerechnungsTypMultitool.Endkapital)
+			if (_berechnungsTyp == eBerechnungsTypMultitool.Ablaufleistung)
 			{
 				Ergebnisse.ZeigeSummeEinzahlung = eVisibility.Visible;
 			}
@@ -1464,7 +1464,7 @@ namespace Finanzplaner.Rechner
 			// it, and the withdrawal types use Restkapital instead.
 			switch (_berechnungsTyp)
 			{
-				case eBerechnungsTypMultitool.Endkapital:
+				case eBerechnungsTypMultitool.Ablaufleistung:
 				case eBerechnungsTypMultitool.Kapitalbedarf:
 				case eBerechnungsTypMultitool.Kapitalentnahme:
 				case eBerechnungsTypMultitool.Kapitalverlauf:
@@ -1551,7 +1551,7 @@ namespace Finanzplaner.Rechner
 			{
 				_ergebnisse.ZeigeBerechnungsdauer = eVisibility.Collapsed;
 			}
-			if (_berechnungsTyp == eBerechnungsTypMultitool.Endkapital || _berechnungsTyp == eBerechnungsTypMultitool.Rendite || _berechnungsTyp == eBerechnungsTypMultitool.Sparrate || _berechnungsTyp == eBerechnungsTypMultitool.Einmalanlage)
+			if (_berechnungsTyp == eBerechnungsTypMultitool.Ablaufleistung || _berechnungsTyp == eBerechnungsTypMultitool.Rendite || _berechnungsTyp == eBerechnungsTypMultitool.Sparrate || _berechnungsTyp == eBerechnungsTypMultitool.Einmalanlage)
 			{
 				_ergebnisse.ZeigeEinzahlungsundBerechnungsdauer = eVisibility.Visible;
 			}
@@ -1559,7 +1559,7 @@ namespace Finanzplaner.Rechner
 			{
 				_ergebnisse.ZeigeEinzahlungsundBerechnungsdauer = eVisibility.Collapsed;
 			}
-			if (_berechnungsTyp == eBerechnungsTypMultitool.Endkapital || _berechnungsTyp == eBerechnungsTypMultitool.Einmalanlage || _berechnungsTyp == eBerechnungsTypMultitool.Rendite || _berechnungsTyp == eBerechnungsTypMultitool.Sparrate)
+			if (_berechnungsTyp == eBerechnungsTypMultitool.Ablaufleistung || _berechnungsTyp == eBerechnungsTypMultitool.Einmalanlage || _berechnungsTyp == eBerechnungsTypMultitool.Rendite || _berechnungsTyp == eBerechnungsTypMultitool.Sparrate)
 			{
 				Ergebnisse.ZeigeEinzahlungsdauer = eVisibility.Visible;
 			}
