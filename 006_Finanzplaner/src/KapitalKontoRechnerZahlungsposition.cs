@@ -1,8 +1,9 @@
 using System;
 using Finanzplaner.Allgemein;
+using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
 
-namespace Finanzplaner.Rechner
+namespace Finanzplaner
 {
     /// <summary>
     /// One input line of the capital-account calculator: a one-off payment or a series of

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using Finanzplaner.Allgemein;
 using Finanzplaner.ViewModel;
 
-namespace Finanzplaner.Rechner
+namespace Finanzplaner
 {
     /// <summary>
     /// Inputs of the capital-account calculator: the payment positions, what is calculated
