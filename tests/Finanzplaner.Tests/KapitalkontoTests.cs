@@ -28,6 +28,8 @@ namespace Finanzplaner.Tests
             kk.N();
             Assert.Equal(5.0, kk.BestimmeRenditeEU3042(), 6);
             Assert.Equal(0.0, kk._zahlungen[kk._zahlungen.Count - 1].SummeBarwert, 6);
+            // With yearly payments on 1 January the account method gives the same rate.
+            Assert.Equal(5.0, kk.J(new KapitalkontoEingabenSteuerKostenInt()), 6);
 
             // Abgeltungsteuer of 25 % on the whole interest above an allowance of 20 per year.
             var steuer = new KapitalkontoEingabenSteuerKostenInt { Steuerart = eSteuerart.Abgeltungssteuer, Steuersatz = 25.0, Sparerpauschbetrag = 20.0 };

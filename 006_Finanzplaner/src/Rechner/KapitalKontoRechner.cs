@@ -72,7 +72,7 @@ namespace Finanzplaner.Rechner
                 }
                 else
                 {
-                    Ergebnis.Effektivzins = euMethode ? konto.BestimmeRenditeEU3042() : Kontomethode(konto, keine);
+                    Ergebnis.Effektivzins = euMethode ? konto.BestimmeRenditeEU3042() : konto.J(keine);
                     konto.J(Ergebnis.Effektivzins, keine);
                     Ergebnis.HinweisEffektivzins = "Der Effektivzins der Zahlungen beträgt " + Ergebnis.Effektivzins.ToString("0.000") + " % p. a. (" + Ergebnis.MethodeUeberschrift + ").";
                 }
@@ -101,35 +101,6 @@ namespace Finanzplaner.Rechner
                 dt.Rows.Add(new string[] { zahlung.Nummer.ToString(), zahlung.Datum.ToShortDateString(), zahlung.Tage.ToString(), zahlung.Bemerkung, zahlung.Betrag.toEuroString(), zahlung.Zinsen.toEuroString(), zahlung.Kapital.toEuroString(), zahlung.Barwert.toEuroString() });
             }
             ExcelHelper.ExportDataTableToWorksheet(dt, filename);
-        }
-
-        /// <summary>
-        /// Rate at which the account, run with yearly crediting, ends at a balance of 0.
-        /// </summary>
-        private static double Kontomethode(Kapitalkonto konto, KapitalkontoEingabenSteuerKostenInt keine)
-        {
-            double unten = -99.0;
-            double oben = 1000.0;
-            double wertUnten = konto.J(unten, keine).Kapital;
-            if (wertUnten * konto.J(oben, keine).Kapital > 0.0)
-            {
-                return 0.0;
-            }
-            for (int i = 0; i < 200 && oben - unten > 1e-10; i++)
-            {
-                double mitte = (unten + oben) / 2.0;
-                double wertMitte = konto.J(mitte, keine).Kapital;
-                if (wertMitte * wertUnten > 0.0)
-                {
-                    unten = mitte;
-                    wertUnten = wertMitte;
-                }
-                else
-                {
-                    oben = mitte;
-                }
-            }
-            return (unten + oben) / 2.0;
         }
 
         private void MethodeBeschreiben(bool euMethode)

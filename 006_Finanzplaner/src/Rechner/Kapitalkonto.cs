@@ -238,6 +238,78 @@ namespace Finanzplaner.Rechner
         }
 
         /// <summary>
+        /// Return p. a. in percent at which the account, with the given taxes and costs, ends at a
+        /// balance of 0 (the deposits just pay for the withdrawals). The run at that return stays
+        /// in the payments; 0 when no return between -99 % and 1000 % balances the account.
+        /// </summary>
+        public double J(KapitalkontoEingabenSteuerKostenInt steuerKosten)
+        {
+            double ergebnis = Nullstelle(x => Lauf(x, steuerKosten, 0.0, false), -99.0, 1000.0);
+            Lauf(ergebnis, steuerKosten, 0.0, true);
+            return ergebnis;
+        }
+
+        /// <summary>
+        /// Yearly increase in percent of the payments marked "Rate" (which start at the amount
+        /// rate and rise every intervall years) that makes the account reach zielkapital at the
+        /// end at the return rendite. The rates found stay in the account.
+        /// </summary>
+        public double J(double rate, double rendite, int intervall, double zielkapital, KapitalkontoEingabenSteuerKostenInt steuerKosten)
+        {
+            if (!_sortiert)
+            {
+                N();
+            }
+            var raten = _zahlungen.FindAll(z => z.Bemerkung == "Rate");
+            if (raten.Count == 0 || intervall <= 0)
+            {
+                return 0.0;
+            }
+            Date erste = raten[0].Datum;
+            Func<double, double> lauf = dynamik =>
+            {
+                foreach (KapitalKontoZahlung zahlung in raten)
+                {
+                    int monate = (zahlung.Datum.Year - erste.Year) * 12 + zahlung.Datum.Month - erste.Month;
+                    zahlung.Betrag = rate * Math.Pow(1.0 + dynamik / 100.0, monate / 12 / intervall);
+                }
+                return Lauf(rendite, steuerKosten, 0.0, false) - zielkapital;
+            };
+            double ergebnis = Nullstelle(lauf, -99.0, 1000.0);
+            lauf(ergebnis);
+            Lauf(rendite, steuerKosten, 0.0, true);
+            return ergebnis;
+        }
+
+        /// <summary>
+        /// Bisection for a root of an increasing function between unten and oben; 0 when the
+        /// function does not change its sign there.
+        /// </summary>
+        private static double Nullstelle(Func<double, double> f, double unten, double oben)
+        {
+            double wertUnten = f(unten);
+            if (wertUnten * f(oben) > 0.0)
+            {
+                return 0.0;
+            }
+            for (int i = 0; i < 200 && oben - unten > 1e-10; i++)
+            {
+                double mitte = (unten + oben) / 2.0;
+                double wertMitte = f(mitte);
+                if (wertMitte * wertUnten > 0.0)
+                {
+                    unten = mitte;
+                    wertUnten = wertMitte;
+                }
+                else
+                {
+                    oben = mitte;
+                }
+            }
+            return (unten + oben) / 2.0;
+        }
+
+        /// <summary>
         /// Effective yearly rate in percent of the payments by the method of the EU consumer
         /// credit directive (PAngV): the rate at which the present values of all payments, each
         /// discounted over its days since the first payment / 365, add up to 0. The present values
