@@ -234,7 +234,8 @@ namespace A
         }
 
         /// <summary>
-        /// Months between two payments: 0 for none, -1 for weekly payments (booked monthly).
+        /// Months between two payments: 0 for none (premium-free), -1 for weekly payments (booked
+        /// monthly); a one-off payment falls into the first month only.
         /// </summary>
         private static int PeriodeMonate(eZahlungsweise zahlungsweise)
         {
@@ -256,6 +257,8 @@ namespace A
                     return 24;
                 case eZahlungsweise.Dreijahr:
                     return 36;
+                case eZahlungsweise.Einmal:
+                    return int.MaxValue;
                 default:
                     return 0;
             }
