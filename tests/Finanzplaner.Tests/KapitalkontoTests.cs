@@ -53,5 +53,16 @@ namespace Finanzplaner.Tests
             Assert.Equal(erwartet, kk.BestimmeAnfangskapital(4.0, 0.0, new KapitalkontoEingabenSteuerKostenInt()), 5);
             Assert.Equal(0.0, kk._zahlungen[9].Kapital, 5);
         }
+
+        [Fact]
+        public void ZahlungspositionZaehltRatenMitJaehrlicherDynamik()
+        {
+            var position = new KapitalKontoRechnerZahlungsposition("Sparrate", eZahlungstyp.Einzahlung, 100.0, eZahlungsweise.Monat, 10.0, new DateTime(2021, 1, 1), new DateTime(2022, 12, 1));
+            Assert.Equal(24, position.Raten);
+            Assert.Equal(12 * 100.0 + 12 * 110.0, position.ZahlungenGesamt, 9);
+            position.Zahlungsweise = eZahlungsweise.Einmal;
+            Assert.Equal(1, position.Raten);
+            Assert.Equal(100.0, position.ZahlungenGesamt, 9);
+        }
     }
 }
