@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+
+namespace Finanzplaner.PDFGenerator
+{
+    /// <summary>
+    /// One selectable section of a printout: its title (description), whether it is checked (b),
+    /// the lowest program version that offers it, and for a group its entries (args; null for a
+    /// single section).
+    /// </summary>
+    public sealed class print_args_entry
+    {
+        public string description;
+        public bool b;
+        public List<print_args_entry> args;
+
+        public eFPVersion MinVersion { get; set; } = eFPVersion.Basic;
+
+        public print_args_entry(string description, bool b)
+        {
+            this.description = description;
+            this.b = b;
+        }
+
+        public print_args_entry(string description, bool b, List<print_args_entry> args)
+            : this(description, b)
+        {
+            this.args = args;
+        }
+
+        public print_args_entry(string description, bool b, eFPVersion minVersion)
+            : this(description, b)
+        {
+            MinVersion = minVersion;
+        }
+
+        public print_args_entry(string description, bool b, eFPVersion minVersion, List<print_args_entry> args)
+            : this(description, b, args)
+        {
+            MinVersion = minVersion;
+        }
+    }
+}

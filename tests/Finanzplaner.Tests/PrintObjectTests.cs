@@ -1,0 +1,52 @@
+using System.Linq;
+using Finanzplaner.PDFGenerator;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    public class PrintObjectTests
+    {
+        [Fact]
+        public void PrintStringsBecomeTheSectionTree()
+        {
+            var po = new stammdaten_print_object();
+            var list = po.PrintArgsList;
+
+            Assert.Equal(new[] { "Deckblatt", "Inhaltsverzeichnis", "Stammdaten", "Anhang", "Notizen" }, list.Select(e => e.description));
+            var stammdaten = list[2];
+            Assert.Equal("Persönliche Daten", stammdaten.args[0].description);
+            var darlehen = stammdaten.args.Single(e => e.description == "Darlehen (Immobilien- und Konsumentenkredite)");
+            Assert.Equal(eFPVersion.Standard, darlehen.args.Single(e => e.description == "Tilgungspläne").MinVersion);
+            Assert.False(po.is_option_set("Vertragsübersicht"));
+        }
+
+        [Fact]
+        public void OptionsAreFoundInGroupsAndAnEmptySelectionIsCheckedAgain()
+        {
+            var po = new stammdaten_print_object();
+            Assert.True(po.is_option_set("Geldanlagen"));
+
+            var versicherungen = po.PrintArgsList[2].args.Single(e => e.description == "Versicherungen & Anlagen");
+            print_object.uncheck_rec(versicherungen.args);
+            Assert.False(po.is_option_set("Geldanlagen"));
+            Assert.True(po.is_option_set("Kinder"));
+
+            print_object.uncheck_rec(po.PrintArgsList);
+            po.check_all_if_all_empty();
+            Assert.True(po.is_option_set("Geldanlagen"));
+        }
+
+        [Fact]
+        public void CombinedPrintoutSharesTheCalculatorsSelection()
+        {
+            var combined = new combined_print_object();
+            var praemiensparen = new praemiensparen_print_object();
+            combined.Add("Prämiensparen", praemiensparen);
+
+            combined.PrintArgsList.Last().args.Single(e => e.description == "Diagramm").b = false;
+
+            Assert.False(praemiensparen.is_option_set("Diagramm"));
+            Assert.True(praemiensparen.is_option_set("Tabelle"));
+        }
+    }
+}
