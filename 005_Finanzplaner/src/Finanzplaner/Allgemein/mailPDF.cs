@@ -11,7 +11,6 @@ using System.Net.Mail;
 
 using PDFGenerator;
 
-using Finanzplaner.Update;
 using Finanzplaner.Allgemein.Update;
 using DocumentFormat.OpenXml.Presentation;
 using System.Xml.Serialization;
@@ -194,7 +193,7 @@ internal sealed class mailPDF
             string[] files = Directory.GetFiles(tempDir, "*.eml");
             if (files.Length != 0)
             {
-                ProcessHelper.OpeneFile(files[0]);
+                MiddlewareModel.Allgemein.ProcessHelper.OpenFile(files[0]);
             }
         };
         mailWorker.RunWorkerAsync();
