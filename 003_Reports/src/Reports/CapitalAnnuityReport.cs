@@ -622,7 +622,7 @@ namespace Reports
 						// This sets the font and colour of the selected cell only, while the row
 						// background below marks the whole row.
 						var d10 = table.get_cell(eingaben.AuswahlSpalte).FgColor(XColors.Blue).Font(PdfConstants.bold_font);
-						if (einstellungen.Optionen.UseBlueTheme) table.row.BgColor(XColors.LightCyanBlueTheme);
+						if (einstellungen.Optionen.UseBlueTheme) table.row.BgColor(XColorsBlueTheme.LightCyan);
 						else table.row.BgColor(XColors.LightCyan);
 
 					}

@@ -302,7 +302,7 @@ namespace Reports
 
                             if (_einstellungen.Optionen.UseBlueTheme)
                             {
-                                table.row.BgColor(XColors.LightCyanBlueTheme);
+                                table.row.BgColor(XColorsBlueTheme.LightCyan);
                             }
                             else
                             {

@@ -484,7 +484,7 @@ namespace Finanzplaner.Rechner
                 // Reverse would put the later Add in front, so the later one would be returned.
                 if (silberDaten[i].Date == datum)
                 {
-                    return silberDaten[i].Wert1;
+                    return silberDaten[i].Wert;
                 }
                 i++;
             }

@@ -172,7 +172,7 @@ namespace Finanzplaner.PDFGenerator {
 			tableNEU.get_cell (1).text = "Bruttoeinkünfte";
 			tableNEU.get_cell (2).text = results.SummeBruttoeinnahmenMonat.toEuroString ();
 			tableNEU.get_cell (3).text = results.SummeBruttoeinnahmenJahr.toEuroString ();
-			tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColors.WheatBlueTheme : XColors.Wheat).Font (font);
+			tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColorsBlueTheme.Wheat : XColors.Wheat).Font (font);
 			tableNEU.add_row ();
 			tableNEU.row_height = height_fixed;
 			tableNEU.add_row ();
@@ -193,7 +193,7 @@ namespace Finanzplaner.PDFGenerator {
 			tableNEU.get_cell (1).text = "Nettoeinkünfte nach Steuern und SV";
 			tableNEU.get_cell (2).text = results.SummeNettoeinnahmenMonat.toEuroString ();
 			tableNEU.get_cell (3).text = results.SummeNettoeinnahmenJahr.toEuroString ();
-			tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColors.WheatBlueTheme : XColors.Wheat).Font (font);
+			tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColorsBlueTheme.Wheat : XColors.Wheat).Font (font);
 			tableNEU.get_column (2).HAlign (HAlignment.Right);
 			tableNEU.get_column (3).HAlign (HAlignment.Right);
 			// Negative amounts are coloured red. This must run after all cells are filled, because
@@ -234,7 +234,7 @@ namespace Finanzplaner.PDFGenerator {
 			tableNEU.get_cell (1).text = "Netto-Saldo nach Einnahmen/Ausgaben";
 			tableNEU.get_cell (2).text = results.SummeNettoSaldoMonat.toEuroString ();
 			tableNEU.get_cell (3).text = results.SummeNettoSaldoJahr.toEuroString ();
-			tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColors.WheatBlueTheme : XColors.Wheat).Font (fonT);
+			tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColorsBlueTheme.Wheat : XColors.Wheat).Font (fonT);
 			tableNEU.add_row ();
 			tableNEU.row_height = height_fixed;
 			tableNEU.add_row ();
@@ -270,7 +270,7 @@ namespace Finanzplaner.PDFGenerator {
 			tableNEU.get_cell (1).text = "Differenz (Überschuss / Fehlbetrag)";
 			tableNEU.get_cell (2).text = results.MonatsSaldo.toEuroString ();
 			tableNEU.get_cell (3).text = results.Differenz.toEuroString ();
-			tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColors.WheatBlueTheme : XColors.Wheat).Font (fonT);
+			tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColorsBlueTheme.Wheat : XColors.Wheat).Font (fonT);
 			// The first-year row shows only a monthly value. Its explanation row is widened to
 			// 17.5 so that it spans all columns, and its line breaks are flattened to keep it on
 			// one line of flow.
@@ -280,7 +280,7 @@ namespace Finanzplaner.PDFGenerator {
 				tableNEU.add_row ();
 				tableNEU.get_cell (1).text = "Differenz erstes Rentenjahr (Überschuss / Fehlbetrag)";
 				tableNEU.get_cell (2).text = results.MonatsSaldoJahresAnteilig.toEuroString ();
-				tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColors.LightPinkBlueTheme : XColors.LightPink).Font (fonT);
+				tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColorsBlueTheme.LightPink : XColors.LightPink).Font (fonT);
 				tableNEU.add_row ();
 				tableNEU.get_cell (1).Width (17.5).Font (PdfConstants.not_so_small_font).text = results.HinweisSummeBruttoMonatJahresanteilig.Replace ("\r\n", " ");
 			}
@@ -300,7 +300,7 @@ namespace Finanzplaner.PDFGenerator {
 			// The year-end capital-account value is a stock figure rather than a flow, so the
 			// monthly column is left empty.
 			tableNEU.get_cell (3).text = results.KapitalKontoJahresEnde.toEuroString ();
-			tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColors.WheatBlueTheme : XColors.Wheat).Font (fonT);
+			tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColorsBlueTheme.Wheat : XColors.Wheat).Font (fonT);
 			tableNEU.add_row ();
 			tableNEU.row_height = height_fixed;
 			tableNEU.add_row ();

@@ -98,8 +98,8 @@ namespace Finanzplaner.PdfSharp
                     {
                         if (_einstellungen.Optionen.UseBlueTheme)
                         {
-                            _chart_data._highlight_color = PdfSharpColors.LightYellowBlueTheme;
-                            _chart_data._highlight_color_2 = PdfSharpColors.YellowBlueTheme;
+                            _chart_data._highlight_color = XColorsBlueTheme.LightYellow;
+                            _chart_data._highlight_color_2 = XColorsBlueTheme.Yellow;
                         }
 
                         int highlight_bar_i = _chart_data._highlight_bar;

@@ -119,7 +119,7 @@ namespace Finanzplaner.WPF.Rechner
                 {
                     if (DP.Date >= ChartMinValue)
                     {
-                        URLine.Add(new LineAreaChartData(DP.Wert1, DP.Date));
+                        URLine.Add(new LineAreaChartData(DP.Wert, DP.Date));
                         // The guarantee-interest series uses the Step1 value of the same data
                         // points, so both lines share the same dates.
                         HCHLine.Add(new LineAreaChartData(DP.Step1, DP.Date));
