@@ -484,7 +484,7 @@ namespace Reports
             drawer.FillColor = XColor.FromArgb(80, 80, 80);
             drawer.FillColor2 = XColor.FromArgb(180, 180, 180);
             drawer.TextFont = PdfConstants.Arial14_BU;
-            drawer.DrawBralarexMatrixTextblock(position, string.Empty, XStringFormats.Center, color, !this.settings.Optionen.UseBlueTheme);
+            drawer.DrawYposMatrixTextblock(position, string.Empty, XStringFormats.Center, color, !this.settings.Optionen.UseBlueTheme);
             // The second heading line is drawn at y + 0.9 and the first at y + 0.4, so these calls
             // run in reverse of the reading order.
             drawer.DrawText("BRALAREX Vermögensmatrix", x, y + 0.9, width, XStringFormats.Center);
@@ -502,7 +502,7 @@ namespace Reports
             drawer.FillColor = XColor.FromArgb(0xa4, 5, 5);
             drawer.FillColor2 = XColor.FromArgb(210, 5, 5);
             drawer.TextFont = PdfConstants.Arial7;
-            drawer.DrawBralarexMatrixTextblock(rect2, text, color, !this.settings.Optionen.UseBlueTheme);
+            drawer.DrawYposMatrixTextblock(rect2, text, color, !this.settings.Optionen.UseBlueTheme);
             x = position.Left - (width / 2.0);
             XRect rect3 = new XRect(x, y, width, height);
             string str2 = "Sachwerte (Reale Vermögenswerte)" + Environment.NewLine + "Bsp.: Aktien, Immobilien, Rohstoffe" + Environment.NewLine + "+ Partizipation an wirtschaftlichen Erträgen und Wertsteigerungen" + Environment.NewLine + "+ Nicht beliebig vermehrbar" + Environment.NewLine + "- Preisrisiken (Schwankungen)" + Environment.NewLine + "- Verlauf nicht kalkulierbar";
@@ -510,20 +510,20 @@ namespace Reports
             // follow; only the fill colours change.
             drawer.FillColor = XColor.FromArgb(5, 0x3a, 5);
             drawer.FillColor2 = XColor.FromArgb(5, 0x75, 5);
-            drawer.DrawBralarexMatrixTextblock(rect3, str2, color, !this.settings.Optionen.UseBlueTheme);
+            drawer.DrawYposMatrixTextblock(rect3, str2, color, !this.settings.Optionen.UseBlueTheme);
             x = rect3.Left;
             y = rect3.Bottom + 1.5;
             width = 3.3;
             height = 3.7;
             XRect rect4 = new XRect(x, y, width, height);
             string str3 = "Produktivkapital" + Environment.NewLine + Environment.NewLine + "Ertragsgenerierung durch" + Environment.NewLine + "Teilnahme am" + Environment.NewLine + "Wirtschaftsverkehr" + Environment.NewLine + "Partizipation: Dividende," + Environment.NewLine + "Miete, Pacht, Veräußerung" + Environment.NewLine + "- Aktien" + Environment.NewLine + "- Vermietete Immobilie" + Environment.NewLine + "- Schiffe, Flugzeuge" + Environment.NewLine + "- Private Equity";
-            drawer.DrawBralarexMatrixTextblock(rect4, str3, color, !this.settings.Optionen.UseBlueTheme);
+            drawer.DrawYposMatrixTextblock(rect4, str3, color, !this.settings.Optionen.UseBlueTheme);
             XRect rect5 = new XRect(rect4.Right + 0.4, y, width, height);
             string str4 = "Rohstoffe" + Environment.NewLine + Environment.NewLine + "Grundstoffe zur" + Environment.NewLine + "Herstellung von Waren" + Environment.NewLine + "und Gütern" + Environment.NewLine + "Partizipation:" + Environment.NewLine + "Veräußerungserlös" + Environment.NewLine + "- Agrarrohstoffe" + Environment.NewLine + "- Fossile Energieträger" + Environment.NewLine + "- Industriemetalle";
-            drawer.DrawBralarexMatrixTextblock(rect5, str4, color, !this.settings.Optionen.UseBlueTheme);
+            drawer.DrawYposMatrixTextblock(rect5, str4, color, !this.settings.Optionen.UseBlueTheme);
             XRect rect6 = new XRect(rect5.Right + 0.4, y, width, height);
             string str5 = "Intrinsische Werte" + Environment.NewLine + Environment.NewLine + "Stellen einen Wert \"aus" + Environment.NewLine + "sich heraus\" dar" + Environment.NewLine + "Partizipation:" + Environment.NewLine + "Veräußerungserlös" + Environment.NewLine + "- Edelmetalle" + Environment.NewLine + "- Kunst";
-            drawer.DrawBralarexMatrixTextblock(rect6, str5, color, !this.settings.Optionen.UseBlueTheme);
+            drawer.DrawYposMatrixTextblock(rect6, str5, color, !this.settings.Optionen.UseBlueTheme);
             drawer.PenThickness = 0.0706;
             drawer.PenColor = this.settings.Optionen.UseBlueTheme ? XColor.FromArgb(0xff, 200, 200, 200) : XColors.Black;
             // Each connector is 0.7 to 0.8 cm long, and the horizontal lines at Top - 0.7 link the

@@ -19,6 +19,9 @@ namespace Finanzplaner.PDFGenerator
 
         public string DefaultFilename { get; set; } = "";
 
+        /// <summary>File name chosen for this printout; null until set (the reports then take DefaultFilename).</summary>
+        public string Filename;
+
         public List<print_args_entry> PrintArgsList
         {
             get { return _print_args_list; }

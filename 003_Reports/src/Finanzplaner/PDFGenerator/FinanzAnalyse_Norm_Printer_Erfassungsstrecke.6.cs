@@ -150,7 +150,7 @@ namespace Finanzplaner.PDFGenerator
 
             tableNeu_NEU2.get_cell(1).Text("Ö");
 
-            tableNeu_NEU2.get_cell(1).Font(PdfConstants.FontFipo40);
+            tableNeu_NEU2.get_cell(1).Font(PdfConstants.FontDranevel40);
 
             tableNeu_NEU2.get_cell(1).Y_TextOffset(-0.85);
 

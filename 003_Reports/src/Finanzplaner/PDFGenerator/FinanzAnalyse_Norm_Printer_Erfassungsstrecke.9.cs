@@ -85,7 +85,7 @@ namespace Finanzplaner.PDFGenerator
                     // this row.
                     Table.add_row();
                     PdfSharp.Extensions.IsFipoFontImage(Table.get_cell(1).Text(iconGlyph), true)
-                        .Font(PdfConstants.FontFipo40)
+                        .Font(PdfConstants.FontDranevel40)
                         .Y_TextOffset(0.0)
                         .FgColor(iconColor);
                     string themaName = FinanzthemaNormConverter.Convert(Theme.Finanzthema);
@@ -316,7 +316,7 @@ namespace Finanzplaner.PDFGenerator
                 Table.row.Font(PdfConstants.FontRoboto10Regular).VAlign(VAlignment.top);
                 Table.get_cell(1).text = analysisRow.Prefix;
                 Table.get_cell(2).text = analysisRow.Title;
-                Table.get_cell(2).Font(PdfConstants.FontFipo30);
+                Table.get_cell(2).Font(PdfConstants.FontDranevel30);
                 Table.get_cell(2).FgColor(analysisRow.Background);
                 Table.get_cell(3).text = analysisRow.Suffix;
                 Table.get_cell(4).text = analysisRow.Foreground;
@@ -420,7 +420,7 @@ namespace Finanzplaner.PDFGenerator
                 Table.add_row();
                 Table.get_cell(1).IsFipoFontImage = true;
                 Table.get_cell(1).Text("Î");
-                Table.get_cell(1).Font(PdfConstants.FontFipo40);
+                Table.get_cell(1).Font(PdfConstants.FontDranevel40);
                 Table.get_cell(1).FgColor(HeaderColor);
                 Table.get_cell(1).Y_TextOffset(-0.55);
                 Table.get_cell(2).width += Table.get_cell(3).width;

@@ -341,7 +341,7 @@ namespace Finanzplaner.PDFGenerator
                 {
                     table.get_cell(1).IsFipoFontImage = true;
                     table.get_cell(1).Text(icon);
-                    table.get_cell(1).Font(PdfConstants.FontFipo20);
+                    table.get_cell(1).Font(PdfConstants.FontDranevel20);
                     table.get_cell(1).Y_TextOffset(-0.05);
                     table.get_cell(1).XOffset(-0.1);
                     table.get_cell(1).FgColor(style.NeutralColor);

@@ -187,7 +187,7 @@ namespace Finanzplaner.PdfSharp
             }
             _area.SetFont(BarLabelFontTop ?? (_chart_data.use_big_label_font ? PdfConstants.not_so_small_font : PdfConstants.small_font));
             _area.SetTextAlignment(DrawingArea_NEU.VAlignment.bottom, DrawingArea_NEU.HAlignment.center);
-            _area.DrawText(new XPoint(i + 0.5, top + _area.real_y_distance_to_virtual_y_distance(0.05)), text, XColors.Black);
+            _area.DrawText(new XPoint(i + 0.5, top + _area.real_y_distance_to_virtual_y_distance(0.05)), text, TextColor);
         }
 
         private void draw_lines()

@@ -19,12 +19,14 @@ namespace Finanzplaner.PdfSharp
         private readonly DrawingArea_NEU _area;
         private readonly ChartData _chart_data;
         private readonly int _x_segment_count;
+        private readonly XColor _text_color;
         private double _min;
         private double _max = 1.0;
         private double _step = 1.0;
 
-        public ChartAxises_ALT(DrawingArea_NEU area, ChartData chart_data, int x_segment_count)
+        public ChartAxises_ALT(DrawingArea_NEU area, ChartData chart_data, int x_segment_count, XColor text_color)
         {
+            _text_color = text_color;
             _area = area;
             _chart_data = chart_data;
             _x_segment_count = x_segment_count;
@@ -91,11 +93,11 @@ namespace Finanzplaner.PdfSharp
                 double y = v - _min;
                 _area.ChangeColor(XColors.LightGray);
                 _area.DrawLine(new XPoint(0, y), new XPoint(_x_segment_count, y));
-                _area.DrawText(new XPoint(-label_gap, y), v.ToString(format, German), XColors.Black);
+                _area.DrawText(new XPoint(-label_gap, y), v.ToString(format, German), _text_color);
             }
 
             // axis lines: left and at zero
-            _area.ChangeColor(XColors.Black);
+            _area.ChangeColor(_text_color);
             _area.DrawLine(new XPoint(0, 0), new XPoint(0, GetMaxHeight()));
             double zero = Math.Max(0.0, -_min);
             _area.DrawLine(new XPoint(0, zero), new XPoint(_x_segment_count, zero));
@@ -132,11 +134,11 @@ namespace Finanzplaner.PdfSharp
                 bool empty = string.IsNullOrEmpty(labels[i]);
                 if (_chart_data.draw_small_lines && (!empty || _chart_data.draw_lines_for_empty_labels))
                 {
-                    _area.ChangeColor(XColors.Black);
+                    _area.ChangeColor(_text_color);
                     _area.DrawLine(new XPoint(i, 0), new XPoint(i, -tick));
                 }
                 if (i % every == 0 && !empty)
-                    _area.DrawText(new XPoint(x, -below), labels[i], XColors.Black);
+                    _area.DrawText(new XPoint(x, -below), labels[i], _text_color);
             }
         }
     }

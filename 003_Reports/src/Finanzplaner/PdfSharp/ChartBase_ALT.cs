@@ -69,7 +69,7 @@ namespace Finanzplaner.PdfSharp
             _lowest_value = allow_negativ ? chart_data.GetLowestValue() * chart_data.adjust_highest_value_factor : 0.0;
             _is_valid = chart_data.GetMaxXValueCount() > 0 && (_highest_value != 0.0 || _lowest_value != 0.0);
 
-            _axises = new ChartAxises_ALT(_area, chart_data, _x_segment_count);
+            _axises = new ChartAxises_ALT(_area, chart_data, _x_segment_count, TextColor);
             double lowest = _allow_negativ ? _lowest_value : (min_value > 0.0 && min_value < _highest_value ? min_value : 0.0);
             _axises.calculate_y_axis(lowest, _highest_value);
             _min_max_offset = -_axises.Min;
@@ -77,13 +77,19 @@ namespace Finanzplaner.PdfSharp
             _area.SetVirtualSize(_x_segment_count, _axises.GetMaxHeight());
         }
 
-        /// <summary>Light background of the plot area, unless the data asks for a transparent one.</summary>
+        /// <summary>Text on the page: white on the dark pages of the blue theme, else black.</summary>
+        protected XColor TextColor => _einstellungen.Optionen.UseBlueTheme ? XColors.White : XColors.Black;
+
+        /// <summary>
+        /// Light background of the plot area (a translucent white on the blue theme's dark page),
+        /// unless the data asks for a transparent one.
+        /// </summary>
         protected void draw_background()
         {
             if (_chart_data.transparent_background)
                 return;
             _area.SetVirtualSize(_x_segment_count, _axises.GetMaxHeight());
-            _area.ChangeFillColors(_einstellungen.Optionen.UseBlueTheme ? XColor.FromArgb(235, 241, 248) : XColor.FromArgb(245, 245, 245));
+            _area.ChangeFillColors(_einstellungen.Optionen.UseBlueTheme ? XColor.FromArgb(40, 255, 255, 255) : XColor.FromArgb(245, 245, 245));
             _area.DrawFilledRect(new XRect(0, 0, _x_segment_count, _axises.GetMaxHeight()));
         }
 
@@ -93,7 +99,7 @@ namespace Finanzplaner.PdfSharp
                 return;
             PdfCentimeterDrawer_NEU drawer = _area.GetDrawer();
             drawer.TextFont = _chart_data.headline_font;
-            drawer.TextColor = XColors.Black;
+            drawer.TextColor = TextColor;
             drawer.DrawText(_headline, _rect.Left, _rect.Top, XStringFormats.TopLeft);
         }
 
@@ -101,7 +107,7 @@ namespace Finanzplaner.PdfSharp
         {
             PdfCentimeterDrawer_NEU drawer = _area.GetDrawer();
             drawer.TextFont = PdfConstants.not_so_small_font;
-            drawer.TextColor = XColors.Black;
+            drawer.TextColor = TextColor;
             drawer.DrawText("Keine Daten vorhanden", _rect.Left + _rect.Width / 2.0, _rect.Top + _rect.Height / 2.0, XStringFormats.Center);
         }
     }

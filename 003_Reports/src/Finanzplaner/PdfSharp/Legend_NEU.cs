@@ -61,7 +61,7 @@ namespace Finanzplaner.PdfSharp
 
             PdfCentimeterDrawer_NEU drawer = new PdfCentimeterDrawer_NEU(_dwrapper);
             drawer.TextFont = _chart_data.use_big_label_font ? PdfConstants.not_so_small_font : PdfConstants.small_font;
-            drawer.TextColor = XColors.Black;
+            drawer.TextColor = _einstellungen.Optionen.UseBlueTheme ? XColors.White : XColors.Black;
             for (int i = 0; i < entries.Count; i++)
             {
                 double x = _rect.Left + (i / rows) * column_width;
