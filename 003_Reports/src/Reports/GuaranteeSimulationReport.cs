@@ -561,7 +561,7 @@ namespace Reports
                 // The Unicode font encoding is what lets the "∑" character in the first cell be
                 // written into the PDF.
                 var fontOptions = new PdfSharp.Drawing.XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode);
-                var sumFont = new PdfSharp.Drawing.XFont("Arial", 9, PdfSharp.Drawing.XFontStyle.Bold, fontOptions);
+                var sumFont = new PdfSharp.Drawing.XFont("Arial", 9, PdfSharp.Drawing.XFontStyleEx.Bold, fontOptions);
 
                 int col = 1;
 

@@ -42,14 +42,14 @@ namespace Reports
         private XColor productiveColor = XColor.FromArgb(5, 0x3a, 5);
         private XColor commodityColor = XColor.FromArgb(5, 0x4e, 5);
         private XColor intrinsicColor = XColor.FromArgb(5, 0x6c, 5);
-        private XFont font8 = new XFont("Arial", 8.0, XFontStyle.Regular, fontOptions);
-        private XFont font9 = new XFont("Arial", 9.0, XFontStyle.Regular, fontOptions);
-        private XFont font10 = new XFont("Arial", 10.0, XFontStyle.Regular, fontOptions);
-        private XFont font11Bold = new XFont("Arial", 11.0, XFontStyle.Bold, fontOptions);
-        private XFont font12Bold = new XFont("Arial", 12.0, XFontStyle.Bold, fontOptions);
-        private XFont font14Bold = new XFont("Arial", 14.0, XFontStyle.Bold, fontOptions);
-        private XFont headerFont = new XFont("Arial", 6.5, XFontStyle.Bold, fontOptions);
-        private XFont cellFont = new XFont("Arial", 6.5, XFontStyle.Regular, fontOptions);
+        private XFont font8 = new XFont("Arial", 8.0, XFontStyleEx.Regular, fontOptions);
+        private XFont font9 = new XFont("Arial", 9.0, XFontStyleEx.Regular, fontOptions);
+        private XFont font10 = new XFont("Arial", 10.0, XFontStyleEx.Regular, fontOptions);
+        private XFont font11Bold = new XFont("Arial", 11.0, XFontStyleEx.Bold, fontOptions);
+        private XFont font12Bold = new XFont("Arial", 12.0, XFontStyleEx.Bold, fontOptions);
+        private XFont font14Bold = new XFont("Arial", 14.0, XFontStyleEx.Bold, fontOptions);
+        private XFont headerFont = new XFont("Arial", 6.5, XFontStyleEx.Bold, fontOptions);
+        private XFont cellFont = new XFont("Arial", 6.5, XFontStyleEx.Regular, fontOptions);
 
         /// <summary>
         /// Runs the VSA calculation once here, so every draw method reads the same result; the text
@@ -433,7 +433,7 @@ namespace Reports
             PieChart chart = new PieChart(this.wrapper.GetGFXLast(), this.settings);
             chart.Titles.Add(new TitleBlock(this.vsaResult.AusgabenStruktur.Titel1));
             TitleBlock item = new TitleBlock(this.vsaResult.AusgabenStruktur.Titel2) {
-                Font = new XFont("Arial", 10.0, XFontStyle.Bold, fontOptions)
+                Font = new XFont("Arial", 10.0, XFontStyleEx.Bold, fontOptions)
             };
             chart.Titles.Add(item);
             chart.Footer.Text = "Quelle: Bundesministerium der Finanzen";
@@ -446,7 +446,7 @@ namespace Reports
             PieChart chart = new PieChart(this.wrapper.GetGFXLast(), this.settings);
             chart.Titles.Add(new TitleBlock(this.vsaResult.AufteilungLV.Titel1));
             TitleBlock item = new TitleBlock(this.vsaResult.AufteilungLV.Titel2) {
-                Font = new XFont("Arial", 10.0, XFontStyle.Bold, fontOptions)
+                Font = new XFont("Arial", 10.0, XFontStyleEx.Bold, fontOptions)
             };
             chart.Titles.Add(item);
             // Each slice takes its colour from its own data element rather than from a fixed

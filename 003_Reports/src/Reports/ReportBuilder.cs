@@ -367,7 +367,7 @@ namespace Reports
 			internal void AddTotals()
 			{
 				XPdfFontOptions poptions = new(PdfSharp.Pdf.PdfFontEncoding.Unicode);
-				XFont bold = new("Arial", 9, PdfSharp.Drawing.XFontStyle.Bold, poptions);
+				XFont bold = new("Arial", 9, PdfSharp.Drawing.XFontStyleEx.Bold, poptions);
 
 				Table.add_row();
 				// Columns 2, 3 and 7 stay empty in the totals row, since a sum of dates, remarks

@@ -36,39 +36,39 @@ namespace Reports
     sealed partial class SalaryReportWriter
     {
         private readonly string lineBreak = Environment.NewLine;
-        private PdfSharp.Drawing.XFont TextFontBold10 = new PdfSharp.Drawing.XFont("Arial", 10.0, PdfSharp.Drawing.XFontStyle.Bold, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont TextFontBold12 = new PdfSharp.Drawing.XFont("Arial", 12.0, PdfSharp.Drawing.XFontStyle.Bold, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont TextFontBold11 = new PdfSharp.Drawing.XFont("Arial", 11.0, PdfSharp.Drawing.XFontStyle.Bold, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont titleFont = new PdfSharp.Drawing.XFont("Arial", 14.0, PdfSharp.Drawing.XFontStyle.Bold, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont TextFontBold16 = new PdfSharp.Drawing.XFont("Arial", 16.0, PdfSharp.Drawing.XFontStyle.Bold, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont TextFontBold20 = new PdfSharp.Drawing.XFont("Arial", 20.0, PdfSharp.Drawing.XFontStyle.Bold, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont TextFontBold24 = new PdfSharp.Drawing.XFont("Arial", 24.0, PdfSharp.Drawing.XFontStyle.Bold, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontBold10 = new PdfSharp.Drawing.XFont("Arial", 10.0, PdfSharp.Drawing.XFontStyleEx.Bold, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontBold12 = new PdfSharp.Drawing.XFont("Arial", 12.0, PdfSharp.Drawing.XFontStyleEx.Bold, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontBold11 = new PdfSharp.Drawing.XFont("Arial", 11.0, PdfSharp.Drawing.XFontStyleEx.Bold, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont titleFont = new PdfSharp.Drawing.XFont("Arial", 14.0, PdfSharp.Drawing.XFontStyleEx.Bold, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontBold16 = new PdfSharp.Drawing.XFont("Arial", 16.0, PdfSharp.Drawing.XFontStyleEx.Bold, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontBold20 = new PdfSharp.Drawing.XFont("Arial", 20.0, PdfSharp.Drawing.XFontStyleEx.Bold, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontBold24 = new PdfSharp.Drawing.XFont("Arial", 24.0, PdfSharp.Drawing.XFontStyleEx.Bold, Finanzplaner.PDFGenerator.PdfConstants.options);
 
-        private PdfSharp.Drawing.XFont TextFontRegular9 = new PdfSharp.Drawing.XFont("Arial", 9.0, PdfSharp.Drawing.XFontStyle.Regular, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont bodyFont = new PdfSharp.Drawing.XFont("Arial", 10.0, PdfSharp.Drawing.XFontStyle.Regular, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont TextFontRegular11 = new PdfSharp.Drawing.XFont("Arial", 11.0, PdfSharp.Drawing.XFontStyle.Regular, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont TextFontRegular12 = new PdfSharp.Drawing.XFont("Arial", 12.0, PdfSharp.Drawing.XFontStyle.Regular, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont TextFontRegular14 = new PdfSharp.Drawing.XFont("Arial", 14.0, PdfSharp.Drawing.XFontStyle.Regular, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont TextFontRegular16 = new PdfSharp.Drawing.XFont("Arial", 16.0, PdfSharp.Drawing.XFontStyle.Regular, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont TextFontRegular18 = new PdfSharp.Drawing.XFont("Arial", 18.0, PdfSharp.Drawing.XFontStyle.Regular, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont TextFontItalic11 = new PdfSharp.Drawing.XFont("Arial", 11.0, PdfSharp.Drawing.XFontStyle.Italic, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont TextFontItalic12 = new PdfSharp.Drawing.XFont("Arial", 12.0, PdfSharp.Drawing.XFontStyle.Italic, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont TextFontItalic13 = new PdfSharp.Drawing.XFont("Arial", 13.0, PdfSharp.Drawing.XFontStyle.Italic, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont TextFontItalic16 = new PdfSharp.Drawing.XFont("Arial", 16.0, PdfSharp.Drawing.XFontStyle.Italic, Finanzplaner.PDFGenerator.PdfConstants.options);
-        private PdfSharp.Drawing.XFont TextFontItalic22 = new PdfSharp.Drawing.XFont("Arial", 22.0, PdfSharp.Drawing.XFontStyle.Italic, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontRegular9 = new PdfSharp.Drawing.XFont("Arial", 9.0, PdfSharp.Drawing.XFontStyleEx.Regular, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont bodyFont = new PdfSharp.Drawing.XFont("Arial", 10.0, PdfSharp.Drawing.XFontStyleEx.Regular, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontRegular11 = new PdfSharp.Drawing.XFont("Arial", 11.0, PdfSharp.Drawing.XFontStyleEx.Regular, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontRegular12 = new PdfSharp.Drawing.XFont("Arial", 12.0, PdfSharp.Drawing.XFontStyleEx.Regular, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontRegular14 = new PdfSharp.Drawing.XFont("Arial", 14.0, PdfSharp.Drawing.XFontStyleEx.Regular, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontRegular16 = new PdfSharp.Drawing.XFont("Arial", 16.0, PdfSharp.Drawing.XFontStyleEx.Regular, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontRegular18 = new PdfSharp.Drawing.XFont("Arial", 18.0, PdfSharp.Drawing.XFontStyleEx.Regular, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontItalic11 = new PdfSharp.Drawing.XFont("Arial", 11.0, PdfSharp.Drawing.XFontStyleEx.Italic, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontItalic12 = new PdfSharp.Drawing.XFont("Arial", 12.0, PdfSharp.Drawing.XFontStyleEx.Italic, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontItalic13 = new PdfSharp.Drawing.XFont("Arial", 13.0, PdfSharp.Drawing.XFontStyleEx.Italic, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontItalic16 = new PdfSharp.Drawing.XFont("Arial", 16.0, PdfSharp.Drawing.XFontStyleEx.Italic, Finanzplaner.PDFGenerator.PdfConstants.options);
+        private PdfSharp.Drawing.XFont TextFontItalic22 = new PdfSharp.Drawing.XFont("Arial", 22.0, PdfSharp.Drawing.XFontStyleEx.Italic, Finanzplaner.PDFGenerator.PdfConstants.options);
         /// <summary>
         /// Fixed height used for one table row.
         /// </summary>
         private const double RowHeight = 24.5;
 
-        private PdfSharp.Drawing.XFont SmallFont6 = new PdfSharp.Drawing.XFont("Arial", 6.0, PdfSharp.Drawing.XFontStyle.Regular, SalaryReportWriter.pdfFontOptions);
-        private PdfSharp.Drawing.XFont SmallFont7 = new PdfSharp.Drawing.XFont("Arial", 7.0, PdfSharp.Drawing.XFontStyle.Regular, SalaryReportWriter.pdfFontOptions);
-        private PdfSharp.Drawing.XFont SmallFont8 = new PdfSharp.Drawing.XFont("Arial", 8.0, PdfSharp.Drawing.XFontStyle.Regular, SalaryReportWriter.pdfFontOptions);
-        private PdfSharp.Drawing.XFont SmallFont9 = new PdfSharp.Drawing.XFont("Arial", 9.0, PdfSharp.Drawing.XFontStyle.Regular, SalaryReportWriter.pdfFontOptions);
-        private PdfSharp.Drawing.XFont SmallFont10 = new PdfSharp.Drawing.XFont("Arial", 10.0, PdfSharp.Drawing.XFontStyle.Regular, SalaryReportWriter.pdfFontOptions);
-        private PdfSharp.Drawing.XFont SmallFontBold8 = new PdfSharp.Drawing.XFont("Arial", 8.0, PdfSharp.Drawing.XFontStyle.Bold, SalaryReportWriter.pdfFontOptions);
-        private PdfSharp.Drawing.XFont HeadingFont14 = new PdfSharp.Drawing.XFont("Arial", 14.0, PdfSharp.Drawing.XFontStyle.Bold, SalaryReportWriter.pdfFontOptions);
-        private PdfSharp.Drawing.XFont HeadingFont12 = new PdfSharp.Drawing.XFont("Arial", 12.0, PdfSharp.Drawing.XFontStyle.Bold, SalaryReportWriter.pdfFontOptions);
+        private PdfSharp.Drawing.XFont SmallFont6 = new PdfSharp.Drawing.XFont("Arial", 6.0, PdfSharp.Drawing.XFontStyleEx.Regular, SalaryReportWriter.pdfFontOptions);
+        private PdfSharp.Drawing.XFont SmallFont7 = new PdfSharp.Drawing.XFont("Arial", 7.0, PdfSharp.Drawing.XFontStyleEx.Regular, SalaryReportWriter.pdfFontOptions);
+        private PdfSharp.Drawing.XFont SmallFont8 = new PdfSharp.Drawing.XFont("Arial", 8.0, PdfSharp.Drawing.XFontStyleEx.Regular, SalaryReportWriter.pdfFontOptions);
+        private PdfSharp.Drawing.XFont SmallFont9 = new PdfSharp.Drawing.XFont("Arial", 9.0, PdfSharp.Drawing.XFontStyleEx.Regular, SalaryReportWriter.pdfFontOptions);
+        private PdfSharp.Drawing.XFont SmallFont10 = new PdfSharp.Drawing.XFont("Arial", 10.0, PdfSharp.Drawing.XFontStyleEx.Regular, SalaryReportWriter.pdfFontOptions);
+        private PdfSharp.Drawing.XFont SmallFontBold8 = new PdfSharp.Drawing.XFont("Arial", 8.0, PdfSharp.Drawing.XFontStyleEx.Bold, SalaryReportWriter.pdfFontOptions);
+        private PdfSharp.Drawing.XFont HeadingFont14 = new PdfSharp.Drawing.XFont("Arial", 14.0, PdfSharp.Drawing.XFontStyleEx.Bold, SalaryReportWriter.pdfFontOptions);
+        private PdfSharp.Drawing.XFont HeadingFont12 = new PdfSharp.Drawing.XFont("Arial", 12.0, PdfSharp.Drawing.XFontStyleEx.Bold, SalaryReportWriter.pdfFontOptions);
         /// <summary>
         /// The small and heading fonts above read this static field when each instance is built. It
         /// is never assigned in the code shown here.

@@ -162,7 +162,7 @@ namespace Reports
         double getTable2()
         {
             PdfSharp.Drawing.XPdfFontOptions fontOptions = new PdfSharp.Drawing.XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode);
-            PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Arial", 8, PdfSharp.Drawing.XFontStyle.Bold, fontOptions);
+            PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Arial", 8, PdfSharp.Drawing.XFontStyleEx.Bold, fontOptions);
 
             // Seven product-area columns of 2.24 plus a first column of 1.5 give 17.18 in total.
             // Some cells later widen with Width(...) and span the columns to their right.

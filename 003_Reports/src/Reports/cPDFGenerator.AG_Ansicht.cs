@@ -81,7 +81,7 @@ namespace Reports
             armeTabelle.add_row();
             armeTabelle.row_height = 0.02;
             armeTabelle.add_row();
-            armeTabelle.row.Font(new PdfSharp.Drawing.XFont("Arial", 9, PdfSharp.Drawing.XFontStyle.Bold)).Set_Border_TB();
+            armeTabelle.row.Font(new PdfSharp.Drawing.XFont("Arial", 9, PdfSharp.Drawing.XFontStyleEx.Bold)).Set_Border_TB();
             armeTabelle.get_cell(2).text = aktuelleVarianten[0].Beschreibung;
             if (varianten > 1)
             {

@@ -199,7 +199,7 @@ namespace Finanzplaner.PdfSharp
 			_pos = pos;
 		}
 
-		public TableNeu_NEU(DWrapperOptions options, List<double> col_width_list, XPoint pos, DWrapper graphics, double width, string headline, bool auto_adjust_start_height = false)
+		public TableNeu_NEU(DWrapperOptions options, List<double> col_width_list, XPoint pos, DWrapper graphics, double width, string headline = "", bool auto_adjust_start_height = false)
 		{
 			_options = options;
 			_auto_adjust_start_height = auto_adjust_start_height;
