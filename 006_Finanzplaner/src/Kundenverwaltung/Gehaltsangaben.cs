@@ -50,6 +50,9 @@ namespace Finanzplaner.Kundenverwaltung
         private eBeamtenStatus _beamtenStatus;
         private eBundeslandBesoldungstabelle _besoldungBundesland;
         private int _stellenAmtszulage;
+        private Sonderzahlung _sonderzahlung1 = new Sonderzahlung();
+        private Sonderzahlung _sonderzahlung2 = new Sonderzahlung();
+        private Sonderzahlung _sonderzahlung3 = new Sonderzahlung();
         private GehaltsangabenErgebnisse _ergebnisse = new GehaltsangabenErgebnisse();
 
         public Gehaltsangaben()
@@ -574,6 +577,45 @@ namespace Finanzplaner.Kundenverwaltung
             }
         }
 
+        [XMLParser(0, 1, "")]
+        public Sonderzahlung Sonderzahlung1
+        {
+            get => this._sonderzahlung1;
+            set
+            {
+                if (Equals(value, this._sonderzahlung1))
+                    return;
+                this._sonderzahlung1 = value;
+                OnPropertyChanged(nameof(Sonderzahlung1));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public Sonderzahlung Sonderzahlung2
+        {
+            get => this._sonderzahlung2;
+            set
+            {
+                if (Equals(value, this._sonderzahlung2))
+                    return;
+                this._sonderzahlung2 = value;
+                OnPropertyChanged(nameof(Sonderzahlung2));
+            }
+        }
+
+        [XMLParser(0, 1, "")]
+        public Sonderzahlung Sonderzahlung3
+        {
+            get => this._sonderzahlung3;
+            set
+            {
+                if (Equals(value, this._sonderzahlung3))
+                    return;
+                this._sonderzahlung3 = value;
+                OnPropertyChanged(nameof(Sonderzahlung3));
+            }
+        }
+
         public GehaltsangabenErgebnisse Ergebnisse
         {
             get => this._ergebnisse;
@@ -599,6 +641,9 @@ namespace Finanzplaner.Kundenverwaltung
         {
             // MemberwiseClone shares every reference; each sub-object is copied on its own.
             Gehaltsangaben output = (Gehaltsangaben)this.MemberwiseClone();
+            output._sonderzahlung1 = this._sonderzahlung1?.DeepCopy();
+            output._sonderzahlung2 = this._sonderzahlung2?.DeepCopy();
+            output._sonderzahlung3 = this._sonderzahlung3?.DeepCopy();
             output._ergebnisse = this._ergebnisse?.DeepCopy();
             return output;
         }
