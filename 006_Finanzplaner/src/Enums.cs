@@ -1,4 +1,4 @@
-﻿namespace Finanzplaner
+namespace Finanzplaner
 {
     using Finanzplaner.Allgemein;
 

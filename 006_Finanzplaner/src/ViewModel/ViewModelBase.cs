@@ -174,6 +174,17 @@ namespace Finanzplaner.ViewModel
         }
 
         /// <summary>
+        /// Trennt eine Kopie (MemberwiseClone) von allen Empfängern des Originals: Änderungen an der
+        /// Kopie melden sich danach bei niemandem mehr.
+        /// </summary>
+        public void ClearEventHandlers()
+        {
+            this.PropertyChanged = null;
+            this.CalculationNeeded = null;
+            this.mBeobachter = null;
+        }
+
+        /// <summary>
         /// Wird aufgerufen, wenn das Fenster des Objekts geschlossen wird. Die Basis hält nichts, was
         /// sie freigeben müsste; die abgeleiteten Klassen lösen hier ihre Verbindungen.
         /// </summary>
