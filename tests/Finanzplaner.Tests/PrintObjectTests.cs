@@ -12,12 +12,12 @@ namespace Finanzplaner.Tests
             var po = new stammdaten_print_object();
             var list = po.PrintArgsList;
 
-            Assert.Equal(new[] { "Deckblatt", "Inhaltsverzeichnis", "Stammdaten", "Anhang", "Notizen" }, list.Select(e => e.description));
+            Assert.Equal(new[] { "Deckblatt", "Inhaltsverzeichnis", "Stammdaten", "Anhang", "Notizen" }, list.Where(e => e.Show).Select(e => e.description));
             var stammdaten = list[2];
             Assert.Equal("Persönliche Daten", stammdaten.args[0].description);
             var darlehen = stammdaten.args.Single(e => e.description == "Darlehen (Immobilien- und Konsumentenkredite)");
             Assert.Equal(eFPVersion.Standard, darlehen.args.Single(e => e.description == "Tilgungspläne").MinVersion);
-            Assert.False(po.is_option_set("Vertragsübersicht"));
+            Assert.False(list.Single(e => e.description == "Vertragsübersicht").Show);
         }
 
         [Fact]

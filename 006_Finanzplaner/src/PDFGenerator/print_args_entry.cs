@@ -4,8 +4,8 @@ namespace Finanzplaner.PDFGenerator
 {
     /// <summary>
     /// One selectable section of a printout: its title (description), whether it is checked (b),
-    /// the lowest program version that offers it, and for a group its entries (args; null for a
-    /// single section).
+    /// the lowest program version that offers it, whether the print options show it, and for a
+    /// group its entries (args; null for a single section).
     /// </summary>
     public sealed class print_args_entry
     {
@@ -14,6 +14,9 @@ namespace Finanzplaner.PDFGenerator
         public List<print_args_entry> args;
 
         public eFPVersion MinVersion { get; set; } = eFPVersion.Basic;
+
+        /// <summary>False for a hidden section: it keeps its default and is not offered for choice.</summary>
+        public bool Show { get; set; } = true;
 
         public print_args_entry(string description, bool b)
         {

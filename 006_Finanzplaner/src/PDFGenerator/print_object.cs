@@ -41,9 +41,10 @@ namespace Finanzplaner.PDFGenerator
 
         /// <summary>
         /// The entries of a PrintStrings class: its static string fields in declaration order,
-        /// with [Print]: IsHidden leaves a field out, IsChecked gives the default, MinVersion the
-        /// version, IsRootLabel marks the title of a group class, and HasSubnodes a field whose
-        /// class is a nested group (its root label becomes the group's entry).
+        /// with [Print]: IsHidden keeps an entry out of sight (Show false), IsChecked gives the
+        /// default, MinVersion the version, IsRootLabel marks the title of a group class, and
+        /// HasSubnodes a field whose class is a nested group (its root label becomes the group's
+        /// entry).
         /// </summary>
         protected IEnumerable<print_args_entry> FillPrintList(Type printStrings)
         {
@@ -60,17 +61,18 @@ namespace Finanzplaner.PDFGenerator
             foreach (FieldInfo field in fields)
             {
                 PrintAttribute attribute = field.GetCustomAttribute<PrintAttribute>() ?? new PrintAttribute();
-                if (attribute.IsHidden)
-                    continue;
                 if (attribute.HasSubnodes)
                 {
                     List<print_args_entry> children = FillPrintList(field.FieldType, out print_args_entry label);
                     string title = label != null ? label.description : field.Name;
-                    list.Add(new print_args_entry(title, attribute.IsChecked, attribute.MinVersion, children));
+                    list.Add(new print_args_entry(title, attribute.IsChecked, attribute.MinVersion, children) { Show = !attribute.IsHidden });
                 }
                 else if (field.FieldType == typeof(string))
                 {
-                    print_args_entry entry = new print_args_entry((string)field.GetValue(null), attribute.IsChecked, attribute.MinVersion);
+                    print_args_entry entry = new print_args_entry((string)field.GetValue(null), attribute.IsChecked, attribute.MinVersion)
+                    {
+                        Show = !attribute.IsHidden
+                    };
                     if (attribute.IsRootLabel)
                         rootLabel = entry;
                     else

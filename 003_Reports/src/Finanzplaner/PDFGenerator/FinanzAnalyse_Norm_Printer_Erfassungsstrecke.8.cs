@@ -83,8 +83,8 @@ public sealed partial class FinanzAnalyse_Norm_Printer_Erfassungsstrecke
     context.bfb.get_cell(2).BgColor(XColors.LightGray);
     // The border flag 2U is set on both the label and the amount cell of the sum row, so the sum
     // row is set off from the values above it.
-    context.bfb.get_cell(4).borders(2U);
-    context.bfb.get_cell(5).borders(2U);
+    context.bfb.get_cell(4).borders(2);
+    context.bfb.get_cell(5).borders(2);
   }
 
   /// <summary>
@@ -189,15 +189,15 @@ public sealed partial class FinanzAnalyse_Norm_Printer_Erfassungsstrecke
     table.row_height = num;
     if (leftColumns)
     {
-      table.get_cell(1).borders(2U);
-      table.get_cell(2).borders(2U);
-      table.get_cell(3).borders(2U);
+      table.get_cell(1).borders(2);
+      table.get_cell(2).borders(2);
+      table.get_cell(3).borders(2);
     }
     if (rightColumns)
     {
-      table.get_cell(5).borders(2U);
-      table.get_cell(6).borders(2U);
-      table.get_cell(7).borders(2U);
+      table.get_cell(5).borders(2);
+      table.get_cell(6).borders(2);
+      table.get_cell(7).borders(2);
     }
     table.add_row();
     table.row_height = num;
@@ -269,15 +269,15 @@ public sealed partial class FinanzAnalyse_Norm_Printer_Erfassungsstrecke
     table.row_height = num;
     if (leftColumns)
     {
-      table.get_cell(1).borders(2U);
-      table.get_cell(2).borders(2U);
-      table.get_cell(3).borders(2U);
+      table.get_cell(1).borders(2);
+      table.get_cell(2).borders(2);
+      table.get_cell(3).borders(2);
     }
     if (rightColumns)
     {
-      table.get_cell(5).borders(2U);
-      table.get_cell(6).borders(2U);
-      table.get_cell(7).borders(2U);
+      table.get_cell(5).borders(2);
+      table.get_cell(6).borders(2);
+      table.get_cell(7).borders(2);
     }
     table.add_row();
     table.row_height = num;
