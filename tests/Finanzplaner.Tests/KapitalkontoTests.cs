@@ -28,6 +28,8 @@ namespace Finanzplaner.Tests
             kk.N();
             Assert.Equal(5.0, kk.BestimmeRenditeEU3042(), 6);
             Assert.Equal(0.0, kk._zahlungen[kk._zahlungen.Count - 1].SummeBarwert, 6);
+            // With yearly payments on 1 January the account method gives the same rate.
+            Assert.Equal(5.0, kk.J(new KapitalkontoEingabenSteuerKostenInt()), 6);
 
             // Abgeltungsteuer of 25 % on the whole interest above an allowance of 20 per year.
             var steuer = new KapitalkontoEingabenSteuerKostenInt { Steuerart = eSteuerart.Abgeltungssteuer, Steuersatz = 25.0, Sparerpauschbetrag = 20.0 };
@@ -50,6 +52,17 @@ namespace Finanzplaner.Tests
             }
             Assert.Equal(erwartet, kk.BestimmeAnfangskapital(4.0, 0.0, new KapitalkontoEingabenSteuerKostenInt()), 5);
             Assert.Equal(0.0, kk._zahlungen[9].Kapital, 5);
+        }
+
+        [Fact]
+        public void ZahlungspositionZaehltRatenMitJaehrlicherDynamik()
+        {
+            var position = new KapitalKontoRechnerZahlungsposition("Sparrate", eZahlungstyp.Einzahlung, 100.0, eZahlungsweise.Monat, 10.0, new DateTime(2021, 1, 1), new DateTime(2022, 12, 1));
+            Assert.Equal(24, position.Raten);
+            Assert.Equal(12 * 100.0 + 12 * 110.0, position.ZahlungenGesamt, 9);
+            position.Zahlungsweise = eZahlungsweise.Einmal;
+            Assert.Equal(1, position.Raten);
+            Assert.Equal(100.0, position.ZahlungenGesamt, 9);
         }
     }
 }
