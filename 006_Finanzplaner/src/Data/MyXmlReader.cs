@@ -370,6 +370,54 @@ namespace Finanzplaner.Data
             return this.xml_entries.ContainsKey(path);
         }
 
+        /// <summary>
+        /// The value of a node read as its type (numbers and dates also in German notation, with
+        /// unit text such as "€" or "%"). Like get_value, base_path is applied. A missing, empty or
+        /// unreadable value gives valueDefault.
+        /// </summary>
+        public bool getNodeValueMitText(string key, bool valueDefault)
+        {
+            string s = get_value(key).Trim();
+            if (s.Length == 0)
+            {
+                return valueDefault;
+            }
+            string t = s.ToLowerInvariant();
+            if (t == "false" || t == "0" || t == "nein" || t == "falsch")
+            {
+                return false;
+            }
+            return s.toBoolean() || valueDefault;
+        }
+
+        public DateTime getNodeValueMitText(string key, DateTime valueDefault)
+        {
+            DateTime d = get_value(key).toDateTime();
+            return d == DateTime.MinValue ? valueDefault : d;
+        }
+
+        public int getNodeValueMitText(string key, int valueDefault)
+        {
+            return get_value(key).toInt(valueDefault);
+        }
+
+        public double getNodeValueMitText(string key, double valueDefault)
+        {
+            string s = get_value(key);
+            if (string.IsNullOrWhiteSpace(s))
+            {
+                return valueDefault;
+            }
+            try
+            {
+                return s.toDouble(true);
+            }
+            catch (FormatException)
+            {
+                return valueDefault;
+            }
+        }
+
 
         /// <summary>
         /// All typed overloads run through the string overload. The callback runs only for an

@@ -72,6 +72,14 @@ namespace Finanzplaner.Data
                 }
                 return;
             }
+            ReadFppxFileFromFile(errorHandler, infoHandler, filename, false);
+        }
+
+        /// <summary>
+        /// Reads a case file (binary or XML text) into Eingaben.Fall; see ReadFppxFileFromString.
+        /// </summary>
+        public void ReadFppxFileFromFile(Action<string> errorHandler, Action<string> infoHandler, string filename, bool tauscheKundePartner)
+        {
             if (!File.Exists(filename))
             {
                 errorHandler?.Invoke("Die Datei " + filename + " wurde nicht gefunden.");
@@ -83,7 +91,7 @@ namespace Finanzplaner.Data
                 errorHandler?.Invoke("Die Datei " + filename + " konnte nicht gelesen werden.");
                 return;
             }
-            ReadFppxFileFromString(errorHandler, infoHandler, inhalt, false);
+            ReadFppxFileFromString(errorHandler, infoHandler, inhalt, tauscheKundePartner);
         }
 
         /// <summary>
