@@ -1,4 +1,5 @@
 using Finanzplaner.Data;
+using Finanzplaner.Kundenverwaltung;
 
 namespace Finanzplaner.Allgemein
 {
@@ -22,13 +23,62 @@ namespace Finanzplaner.Allgemein
         }
 
         /// <summary>
-        /// Reads the case of a case file into daten.Fall and brings a case of an older file layout
-        /// up to date. Errors in single values are skipped.
+        /// Reads the case of case file XML into daten.Fall. With tauscheKundePartner, client and
+        /// partner change places; with konvertiereAlteDaten, a case of an older file layout is
+        /// brought up to date. A text that is no case file leaves daten.Fall as it was and goes to
+        /// errorHandler; a case written by a newer program is read with a hint to infoHandler.
+        /// Either handler may be null.
         /// </summary>
-        public void ReadFall(Daten daten, MyXmlReader reader)
+        public void ReadFpkxFileFromString(System.Action<string> errorHandler, System.Action<string> infoHandler, string xml, Daten daten, bool tauscheKundePartner, bool konvertiereAlteDaten)
         {
-            ReadProperties(reader, daten.Fall, "/Finanzplaner/Fall", true);
-            ConvertAlteEingabeDaten(daten, reader);
+            Fall alterFall = daten.Fall;
+            try
+            {
+                MyXmlReader reader = new MyXmlReader((xml ?? "").TrimStart('\uFEFF'));
+                if (!reader.node_exists("/Finanzplaner/Fall"))
+                {
+                    errorHandler?.Invoke("Die Datei enthält keinen Fall.");
+                    return;
+                }
+                daten.Fall = new Fall(true);
+                ReadProperties(reader, daten.Fall, "/Finanzplaner/Fall", true);
+                if (konvertiereAlteDaten)
+                {
+                    ConvertAlteEingabeDaten(daten, reader);
+                }
+                if (tauscheKundePartner)
+                {
+                    Erwachsener kunde = daten.Fall.Kunde;
+                    daten.Fall.Kunde = daten.Fall.Partner;
+                    daten.Fall.Partner = kunde;
+                }
+                daten.Fall.UpdateNachImport();
+                HinweisNeuereVersion(reader, infoHandler);
+            }
+            catch (System.Exception ex)
+            {
+                daten.Fall = alterFall;
+                errorHandler?.Invoke("Die Falldatei ist beschädigt: " + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// A case written by a newer program may hold data this program does not know.
+        /// </summary>
+        private static void HinweisNeuereVersion(MyXmlReader reader, System.Action<string> infoHandler)
+        {
+            try
+            {
+                int datei = int.Parse(reader.get_value("/Finanzplaner/General/Version").Split('.')[2]);
+                int programm = int.Parse(General.AktuelleVersion.Split('.')[2]);
+                if (datei > programm)
+                {
+                    infoHandler?.Invoke("Der Fall wurde mit einer neueren Version gespeichert. Daten, die diese Version nicht kennt, fehlen.");
+                }
+            }
+            catch
+            {
+            }
         }
 
         /// <summary>

@@ -144,13 +144,13 @@ namespace Finanzplaner.Data
             string xml;
             try
             {
-                if (daten != null && daten.Length > 0 && daten[0] != (byte)'<' && daten[0] != 0xEF)
+                if (daten != null && daten.Length >= 4 && Encoding.ASCII.GetString(daten, 0, 4) == "FPBX")
                 {
                     xml = new BinaryFppxWriterReader(enable_Base64_encryption).ReadBinaryFppxToString(daten);
                 }
                 else
                 {
-                    xml = new System.Text.UTF8Encoding(false).GetString(daten ?? new byte[0]);
+                    xml = new UTF8Encoding(false).GetString(daten ?? new byte[0]);
                 }
             }
             catch (Exception ex)
@@ -162,56 +162,13 @@ namespace Finanzplaner.Data
         }
 
         /// <summary>
-        /// Reads a case from case file XML into Eingaben.Fall. With tauscheKundePartner, client and
-        /// partner change places. A file that cannot be read leaves the open case as it was and is
-        /// reported to errorHandler.
+        /// Reads a case from case file XML into Eingaben.Fall (older layouts are converted). With
+        /// tauscheKundePartner, client and partner change places. A file that cannot be read
+        /// leaves the open case as it was and is reported to errorHandler.
         /// </summary>
         public void ReadFppxFileFromString(Action<string> errorHandler, Action<string> infoHandler, string xml, bool tauscheKundePartner)
         {
-            Fall alterFall = Eingaben.Fall;
-            try
-            {
-                MyXmlReader reader = new MyXmlReader((xml ?? "").TrimStart('\uFEFF'));
-                if (!reader.node_exists("/Finanzplaner/Fall"))
-                {
-                    errorHandler?.Invoke("Die Datei enthält keinen Fall.");
-                    return;
-                }
-                Eingaben.Fall = new Fall(true);
-                new XMlWriterReader().ReadFall(Eingaben, reader);
-                if (tauscheKundePartner)
-                {
-                    Erwachsener kunde = Eingaben.Fall.Kunde;
-                    Eingaben.Fall.Kunde = Eingaben.Fall.Partner;
-                    Eingaben.Fall.Partner = kunde;
-                }
-                UpdateNachFallGeladen();
-                HinweisNeuereVersion(reader, infoHandler);
-            }
-            catch (Exception ex)
-            {
-                Eingaben.Fall = alterFall;
-                errorHandler?.Invoke("Die Falldatei ist beschädigt: " + ex.Message);
-            }
-        }
-
-        /// <summary>
-        /// A case written by a newer program may hold data this program does not know.
-        /// </summary>
-        private static void HinweisNeuereVersion(MyXmlReader reader, Action<string> infoHandler)
-        {
-            try
-            {
-                int datei = int.Parse(reader.get_value("/Finanzplaner/General/Version").Split('.')[2]);
-                int programm = int.Parse(General.AktuelleVersion.Split('.')[2]);
-                if (datei > programm)
-                {
-                    infoHandler?.Invoke("Der Fall wurde mit einer neueren Version gespeichert. Daten, die diese Version nicht kennt, fehlen.");
-                }
-            }
-            catch
-            {
-            }
+            new XMlWriterReader().ReadFpkxFileFromString(errorHandler, infoHandler, xml, Eingaben, tauscheKundePartner, true);
         }
 
         /// <summary>
