@@ -29,11 +29,11 @@ namespace Finanzplaner
         }
 
         /// <summary>
-        /// Für vergleichbare Werte wie ein Alter: value wird höchstens max.
+        /// Ein Alter wird höchstens max (verglichen in Monaten); value erhält dann eine Kopie von max.
         /// </summary>
-        public static void CheckMinMax<T>(ref T value, T max) where T : IComparable<T>
+        public static void CheckMinMax(ref Alter value, Alter max)
         {
-            if (value != null && max != null && value.CompareTo(max) > 0) value = max;
+            if (value != null && max != null && value.MonateGesamt > max.MonateGesamt) value = max.DeepCopy();
         }
     }
 }
