@@ -48,7 +48,7 @@ namespace Finanzplaner.WPF
             this.Rentenwerte = new DelegateCommand(this.RentenwerteAction);
             EstimateRenteCommand = new DelegateCommand(this.EstimateRenteCommandAction);
             VersorgungswerkBeitragCommand = new DelegateCommand(this.VersorgungswerkBeitragAction);
-            RenteninformationAnfragen = new DelegateCommand(x => ProcessHelper.OpenRentenauskunft());
+            RenteninformationAnfragen = new DelegateCommand(x => MiddlewareModel.Allgemein.ProcessHelper.OpenRentenauskunft());
             // Only the item passed in here is subscribed. Assigning SelectedItem later does not
             // move this handler, so Person would stop updating for a new item.
             this.SelectedItem.PropertyChanged += SelectedItem_PropertyChanged;

@@ -167,8 +167,8 @@ namespace Finanzplaner.WPF
 
             ImportExport = new DelegateCommand(ImportExportAction);
 
-            RenteninformationAnfragen = new DelegateCommand(x => ProcessHelper.OpenRentenauskunft());
-            PersoenlicheIDAnfragen = new DelegateCommand(x => ProcessHelper.OpenSteuerIDInfo());
+            RenteninformationAnfragen = new DelegateCommand(x => MiddlewareModel.Allgemein.ProcessHelper.OpenRentenauskunft());
+            PersoenlicheIDAnfragen = new DelegateCommand(x => MiddlewareModel.Allgemein.ProcessHelper.OpenSteuerIDInfo());
 
             BerufKunde = new DelegateCommand(BerufKundeAction);
             ErlernterBerufKunde = new DelegateCommand(ErlernterBerufKundeAction);

@@ -74,7 +74,7 @@ namespace Finanzplaner.WPF.Common
             this.KVdRCommand = new DelegateCommand(this.KVdRCommandAction);
             this.Excel = new DelegateCommand(ExcelAction);
             this.CopyVersorgung = new DelegateCommand(CopyVersorgungAction);
-            this.RenteninformationAnfragen = new DelegateCommand(x=> ProcessHelper.OpenRentenauskunft());
+            this.RenteninformationAnfragen = new DelegateCommand(x=> MiddlewareModel.Allgemein.ProcessHelper.OpenRentenauskunft());
             this.AlleAktivieren = new DelegateCommand(this.AlleAktivierenCommand);
             this.AlleDeaktivieren = new DelegateCommand(this.AlleDeaktivierenCommand);
             this.RuhestandsbeginnJahr = new DelegateCommand(this.RuhestandsbeginnJahrAction);

@@ -86,7 +86,7 @@ namespace Finanzplaner.WPF.Rechner
             FAQ = new DelegateCommand(x => FAQHelper.OpenLink("fragen-zum-erwerbsminderungsrenten-rechner"));
             ShowEvtaTia = XmlDataWPF.Instance.Einstellungen.Optionen.EvtaTiaAnzeigen;
             EvtaTia = new DelegateCommand(ShowEvtaTiaAction);
-            RenteninformationAnfragen = new DelegateCommand(x => ProcessHelper.OpenRentenauskunft());
+            RenteninformationAnfragen = new DelegateCommand(x => MiddlewareModel.Allgemein.ProcessHelper.OpenRentenauskunft());
 
             //BU
 

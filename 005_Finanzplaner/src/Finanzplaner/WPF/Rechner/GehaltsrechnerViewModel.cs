@@ -459,7 +459,7 @@ namespace Finanzplaner.WPF.Rechner
         {
             get
             {
-                eStringFormat f = FormatHelper.GetFormat(eStringFormat.Full_Euro);
+                string f = FormatHelper.GetFormat(eStringFormat.Full_Euro);
                 List<fpFooterCell> sumcells = new List<fpFooterCell>();
                 sumcells.Add(new fpFooterCell("Σ"));
                 sumcells.Add(new fpFooterCell(string.Empty));
@@ -476,7 +476,7 @@ namespace Finanzplaner.WPF.Rechner
         {
             get
             {
-                eStringFormat f = FormatHelper.GetFormat(eStringFormat.Full_Euro);
+                string f = FormatHelper.GetFormat(eStringFormat.Full_Euro);
 
                 List<fpFooterCell> sumcells = new List<fpFooterCell>();
 

@@ -49,7 +49,7 @@ namespace Finanzplaner.WPF.Rechner
             Example = new DelegateCommand(BeispielCommandAction);
             //Ausschnitt aus den FAQ, für den Rentenchecker
             FAQ = new DelegateCommand((x) => FAQHelper.OpenLink("fragen-zum-altersrenten-check"));
-            RenteninformationAnfragen = new DelegateCommand((x) => ProcessHelper.OpenRentenauskunft());
+            RenteninformationAnfragen = new DelegateCommand((x) => MiddlewareModel.Allgemein.ProcessHelper.OpenRentenauskunft());
             CopyRenteCommand = new DelegateCommand(CopyRenteCommandAction);
             CopyRenteCommand2 = new DelegateCommand(CopyRenteCommand2Action);
 

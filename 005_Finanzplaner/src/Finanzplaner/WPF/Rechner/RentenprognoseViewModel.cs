@@ -65,7 +65,7 @@ namespace Finanzplaner.WPF.Rechner
             ShowKVRuhestandKundeCommand = new DelegateCommand(ShowKVRuhestandKundeCommandAction);
             RuhestandsbeginnJahr = new DelegateCommand(RuhestandsbeginnJahrAction);
             ShowZVE = new DelegateCommand(x => ChildWindowContent = new ChildWindow(eRechner.Rente_lang, new AuswertungRuhestandShortViewModel(Ergebnis.GPErgebnisse, true), this, eChildWindowTyp.DragableClose, eChildWindowButtonsVisibility.Empty));
-            RenteninformationAnfragen = new DelegateCommand((x) => ProcessHelper.OpenRentenauskunft());
+            RenteninformationAnfragen = new DelegateCommand((x) => MiddlewareModel.Allgemein.ProcessHelper.OpenRentenauskunft());
             ///Einkommen wird bei allen Änderungen neu berechnet
             this.ObserveCollection<Einnahme>(Fall.Einnahmen.Liste);
             this.ObserveCollection<Vorsorge>(Fall.Vorsorgen.Liste);
