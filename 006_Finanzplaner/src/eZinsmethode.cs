@@ -17,6 +17,11 @@ namespace Finanzplaner
         [Finanzplaner.Allgemein.StringValue("Moosmüller")]
         Moosmueller, 
         [Finanzplaner.Allgemein.StringValue("AIBD/ISMA")]
-        ISMA
+        ISMA,
+        /// <summary>
+        /// Net present value of the payments at the given return instead of an effective rate.
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("Barwert")]
+        Barwert
     }
 }

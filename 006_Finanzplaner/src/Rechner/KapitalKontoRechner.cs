@@ -6,7 +6,8 @@ namespace Finanzplaner.Rechner
     /// <summary>
     /// Capital-account calculator: books the active payment positions into a Kapitalkonto and
     /// computes either the effective rate of the payments or the balance at the end at a given
-    /// return. The EU method (PAngV, act/365) and ISMA discount every payment exponentially; the
+    /// return. The EU method (PAngV, act/365) and ISMA discount every payment exponentially (the
+    /// Barwert method also shows the present values at the given return); the
     /// old PAngV, Braeß and Moosmüller methods are taken as the account method, in which
     /// interest accrues simply within the year and is credited at each change of year.
     /// </summary>
@@ -52,7 +53,7 @@ namespace Finanzplaner.Rechner
             Ergebnis.Auszahlung = 0.0;
             Ergebnis.Warnung = string.Empty;
             Ergebnis.HinweisEffektivzins = string.Empty;
-            bool euMethode = Eingaben.Zinsmethode == eZinsmethode.EU_3042_365 || Eingaben.Zinsmethode == eZinsmethode.ISMA;
+            bool euMethode = Eingaben.Zinsmethode == eZinsmethode.EU_3042_365 || Eingaben.Zinsmethode == eZinsmethode.ISMA || Eingaben.Zinsmethode == eZinsmethode.Barwert;
             MethodeBeschreiben(euMethode);
             bool effektivzins = Eingaben.Berechnungsmodus == eKapitalkontoBerechnungsmodus.Effektivzins;
             Ergebnis.EffektivzinsVisible = effektivzins ? eVisibility.Visible : eVisibility.Collapsed;
@@ -82,6 +83,10 @@ namespace Finanzplaner.Rechner
                 Ergebnis.Auszahlung = konto.J(Eingaben.Rendite, keine).Kapital;
                 Ergebnis.HinweisEffektivzins = "Bei einer Rendite von " + Eingaben.Rendite.ToString("0.00") + " % p. a. beträgt das Kapital am Ende " + Ergebnis.Auszahlung.ToString("#,##0.00") + " €.";
             }
+            if (Eingaben.Zinsmethode == eZinsmethode.Barwert)
+            {
+                Barwerte(konto, Eingaben.Rendite);
+            }
             Ergebnis.ZeigeWarnung = Ergebnis.Warnung.Length > 0 ? eVisibility.Visible : eVisibility.Collapsed;
             Ergebnis.PlausibilitätVisible = Ergebnis.ZeigeWarnung;
             Ergebnis.Zahlungen = konto._zahlungen;
@@ -103,11 +108,32 @@ namespace Finanzplaner.Rechner
             ExcelHelper.ExportDataTableToWorksheet(dt, filename);
         }
 
+        /// <summary>
+        /// Present value of every payment at the return rendite, discounted over its days since
+        /// the first payment / 365; SummeBarwert is the net present value up to the payment.
+        /// </summary>
+        private static void Barwerte(Kapitalkonto konto, double rendite)
+        {
+            if (konto._zahlungen.Count == 0)
+            {
+                return;
+            }
+            System.DateTime erste = konto._zahlungen[0].Datum.toDateTime();
+            double summe = 0.0;
+            foreach (KapitalKontoZahlung zahlung in konto._zahlungen)
+            {
+                zahlung.TageEU3042 = (zahlung.Datum.toDateTime() - erste).Days / 365.0;
+                zahlung.Barwert = zahlung.Betrag * System.Math.Pow(1.0 + rendite / 100.0, -zahlung.TageEU3042);
+                summe += zahlung.Barwert;
+                zahlung.SummeBarwert = summe;
+            }
+        }
+
         private void MethodeBeschreiben(bool euMethode)
         {
             if (euMethode)
             {
-                Ergebnis.MethodeUeberschrift = Eingaben.Zinsmethode == eZinsmethode.ISMA ? "AIBD/ISMA" : "PAngV";
+                Ergebnis.MethodeUeberschrift = Eingaben.Zinsmethode == eZinsmethode.ISMA ? "AIBD/ISMA" : (Eingaben.Zinsmethode == eZinsmethode.Barwert ? "Barwert" : "PAngV");
                 Ergebnis.MethodeText1 = "Der Effektivzins ist der Zinssatz, bei dem die Summe der Barwerte aller Zahlungen null ergibt:";
                 Ergebnis.MethodePunkt1 = "Jede Zahlung wird auf den Tag der ersten Zahlung abgezinst.";
                 Ergebnis.MethodePunkt2 = "Die Zeit wird in Jahren zu 365 Tagen gemessen.";
