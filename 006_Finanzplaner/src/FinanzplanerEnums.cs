@@ -442,6 +442,11 @@ namespace Finanzplaner
     {
         [StringValue(value: "keine Angabe")]
         keineAngabe,
+        /// <summary>
+        /// The name most callers use for keineAngabe; same value, so Doppelhaus stays 1.
+        /// </summary>
+        [StringValue(value: "keine Angabe")]
+        Keine = keineAngabe,
         [StringValue(value: "Doppelhaus")]
         Doppelhaus,
         [StringValue(value: "Doppelhaushälfte")]

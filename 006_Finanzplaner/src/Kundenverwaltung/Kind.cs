@@ -1001,6 +1001,14 @@ namespace Finanzplaner.Kundenverwaltung
             UpdateUserInterface();
         }
 
+        /// <summary>
+        /// Rebuilds the derived values once the case has been loaded (called through Kinder).
+        /// </summary>
+        public void UpdateNachFallGeladen()
+        {
+            UpdateErgebnisse();
+        }
+
         private void UpdatePflegeAbsicherung()
         {
             if(KrankenversicherungConverter.ISPKVOrBeihilfe(this.krankenversicherungstyp))

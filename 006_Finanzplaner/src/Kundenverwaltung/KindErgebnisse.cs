@@ -16,7 +16,7 @@ namespace Finanzplaner.Kundenverwaltung
         private string _vollerNameMitRolle = string.Empty;
         private string _berechnungBis = string.Empty;
         private string _berechnungBisZeitpunkt = string.Empty;
-        private int _kinderfreibetrag;
+        private double _kinderfreibetrag;
         private string _kinderfreibetragText = string.Empty;
         private eVisibility _zeigeEingabenAusbildung = eVisibility.Collapsed;
         private eVisibility _zeigePKVEingaben = eVisibility.Collapsed;
@@ -89,7 +89,7 @@ namespace Finanzplaner.Kundenverwaltung
             }
         }
 
-        public int Kinderfreibetrag
+        public double Kinderfreibetrag
         {
             get => this._kinderfreibetrag;
             set

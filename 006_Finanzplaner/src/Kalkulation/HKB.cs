@@ -1,0 +1,108 @@
+namespace Finanzplaner.Kalkulation
+{
+    /// <summary>
+    /// One person's incomes of one year, booked by kind (Einnahmen.SetJahreswerte). Each field is
+    /// a yearly amount in euros; Zeitmonate collects the amounts that count as time in work.
+    /// </summary>
+    public sealed class HKB
+    {
+        public double AbfindungAusserordentlichEinkuenfte;
+        public double Zeitmonate;
+        public double BruttogehaltAN;
+        public double BruttoGehalt_An_Kammerberuf;
+        public double Beamtenbezuege;
+        public double Wehrsold;
+        public double BerufssoldatenGehalt;
+        public double Richtersold;
+        public double EinkuenfteSelbststaendig;
+        public double Freiwilliges_letztes_Beschäftigungsjahr;
+        public double Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp;
+        public double Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_halberRegelBeitrag;
+        public double Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_vollerRegelBeitrag;
+        public double Minijobgehalt;
+        public double Minijobgehalt_RV_Pflichtig;
+        public double Mieteinnahmen;
+        public double Kapitalvermoegen;
+        public double Land_und_Forstwirtschaft;
+        public double JahrsbruttogehaltGGF;
+        public double Fremdgeschaeftsfuehrergehalt;
+        public double Aufsichtsratgehalt;
+        public double Beiratgehalt;
+        public double JahrsbruttogehaltGGFmitbAV;
+        public double BruttogehaltAusbildung;
+        public double BruttogehaltVorstandSVPflichtig;
+        public double BruttogehaltVorstandSVFrei;
+        public double BruttogehaltVorstandRVpflichtig;
+        public double BruttogehaltVorstandAVpflichtig;
+        public double Einkommensersatzleistungen_ALG;
+        public double Werbungskosten;
+        public double Nichtumlagefaehige_Vermieterkosten;
+        public double Sonderausgabe;
+        public double Abschreibung;
+        public double steuerpflichtig;
+        public double SVpflichtig;
+        public double BruttoErhoehung;
+        public double Pauschalversteuert_20_Prozent;
+        public double Pauschalversteuer20Prozent_SVfrei;
+        public double Pauschalversteuer20Prozent_SVpflichtig;
+        public double ZVKSteuerUndSVpflichtig;
+        public double ZVKSVpflichtig;
+        public double Nettoeinkuenfte;
+        public double halberRentenAnteil;
+
+        /// <summary>
+        /// Sets every amount back to zero before a year is booked.
+        /// </summary>
+        public void ClearWerte()
+        {
+            AbfindungAusserordentlichEinkuenfte = 0;
+            Zeitmonate = 0;
+            BruttogehaltAN = 0;
+            BruttoGehalt_An_Kammerberuf = 0;
+            Beamtenbezuege = 0;
+            Wehrsold = 0;
+            BerufssoldatenGehalt = 0;
+            Richtersold = 0;
+            EinkuenfteSelbststaendig = 0;
+            Freiwilliges_letztes_Beschäftigungsjahr = 0;
+            Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp = 0;
+            Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_halberRegelBeitrag = 0;
+            Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_vollerRegelBeitrag = 0;
+            Minijobgehalt = 0;
+            Minijobgehalt_RV_Pflichtig = 0;
+            Mieteinnahmen = 0;
+            Kapitalvermoegen = 0;
+            Land_und_Forstwirtschaft = 0;
+            JahrsbruttogehaltGGF = 0;
+            Fremdgeschaeftsfuehrergehalt = 0;
+            Aufsichtsratgehalt = 0;
+            Beiratgehalt = 0;
+            JahrsbruttogehaltGGFmitbAV = 0;
+            BruttogehaltAusbildung = 0;
+            BruttogehaltVorstandSVPflichtig = 0;
+            BruttogehaltVorstandSVFrei = 0;
+            BruttogehaltVorstandRVpflichtig = 0;
+            BruttogehaltVorstandAVpflichtig = 0;
+            Einkommensersatzleistungen_ALG = 0;
+            Werbungskosten = 0;
+            Nichtumlagefaehige_Vermieterkosten = 0;
+            Sonderausgabe = 0;
+            Abschreibung = 0;
+            steuerpflichtig = 0;
+            SVpflichtig = 0;
+            BruttoErhoehung = 0;
+            Pauschalversteuert_20_Prozent = 0;
+            Pauschalversteuer20Prozent_SVfrei = 0;
+            Pauschalversteuer20Prozent_SVpflichtig = 0;
+            ZVKSteuerUndSVpflichtig = 0;
+            ZVKSVpflichtig = 0;
+            Nettoeinkuenfte = 0;
+            halberRentenAnteil = 0;
+        }
+
+        public HKB Copy()
+        {
+            return (HKB)this.MemberwiseClone();
+        }
+    }
+}
