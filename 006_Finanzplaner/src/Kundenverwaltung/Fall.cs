@@ -446,6 +446,7 @@ namespace Finanzplaner.Kundenverwaltung
         private Zuordnungen _zuordnungen = new Zuordnungen();
         private FallErgebnisse _ergebnisse;
         private BedarfLiquiditaet _bedarfLiquiditaet = new BedarfLiquiditaet();
+        private WohnsituationAngaben _wohnsituation = new WohnsituationAngaben();
         private RuhestandsplanungEingaben _eingabenRuhestandsplanung = new RuhestandsplanungEingaben();
         private GehaltsrechnerAGEingaben _eingabenFirmenberechnung = new GehaltsrechnerAGEingaben();
 
@@ -706,6 +707,16 @@ namespace Finanzplaner.Kundenverwaltung
             set { this._bedarfLiquiditaet = value; OnPropertyChanged(nameof(BedarfLiquiditaet)); }
         }
 
+        /// <summary>
+        /// How the household lives and whether it wants to own its home (Finanzanalyse Norm).
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public WohnsituationAngaben Wohnsituation
+        {
+            get => this._wohnsituation;
+            set { this._wohnsituation = value; OnPropertyChanged(nameof(Wohnsituation)); }
+        }
+
         [XMLParser(0, 1, "")]
         public RuhestandsplanungEingaben EingabenRuhestandsplanung
         {
@@ -957,6 +968,7 @@ namespace Finanzplaner.Kundenverwaltung
             output._ziele = this._ziele.DeepCopy();
             output._zuordnungen = this._zuordnungen.DeepCopy();
             output._bedarfLiquiditaet = this._bedarfLiquiditaet.DeepCopy();
+            output._wohnsituation = this._wohnsituation.DeepCopy();
             output._eingabenRuhestandsplanung = this._eingabenRuhestandsplanung.DeepCopy();
             output._eingabenFirmenberechnung = this._eingabenFirmenberechnung.DeepCopy();
             output.UpdateNachImport();

@@ -408,12 +408,12 @@ namespace Finanzplaner.Kundenverwaltung
                 ErstelleFehler(eSidebarEintrag.Warnung, "Kinder", 1, "Sie haben beim " + typ + " noch keinen Nachnamen erfasst.");
             if(geburtsdatum.IsMinValue())
                 ErstelleFehler(eSidebarEintrag.Fehler, "Kinder", 1, "Sie haben beim " + typ + " noch kein Geburtsdatum erfasst.");
-            if(this.Krankenversicherungstyp == eKrankenversicherung.keine)
+            if(this.Krankenversicherungstyp == eKrankenversicherung.keineAngabe)
                 ErstelleFehler(eSidebarEintrag.Fehler, "Kinder", 1, "Sie haben beim " + typ + " noch keinen Krankenversicherungsstatus erfasst.");
             // This branch is for households that are neither separated, single nor divorced, and
             // it reads both Kunde and Partner birth dates. Any other status falls to the branch
             // below, which compares against the client only.
-            if(this.Fall != null && this.Fall.Familienstand != eFamilienstand.Getrennt && this.Fall.Familienstand != eFamilienstand.ledig && this.Fall.Familienstand != eFamilienstand.geschieden)
+            if(this.Fall != null && this.Fall.Familienstand != eFamilienstand.getrenntLebend && this.Fall.Familienstand != eFamilienstand.ledig && this.Fall.Familienstand != eFamilienstand.geschieden)
             {
                 // The child must be born after the younger parent: Math.Max over the ticks picks
                 // the later of the two birth dates. The check runs only when all three dates are

@@ -1,0 +1,120 @@
+using System;
+using Finanzplaner.Allgemein;
+
+namespace Finanzplaner
+{
+    /// <summary>
+    /// Display text of a provision type and the groups it belongs to: statutory provision
+    /// (layer 1), occupational provision (bAV, layer 2), life and private pension insurance (LV/RV)
+    /// and money investments (Geldanlage).
+    /// </summary>
+    public static class VorsorgeartConverter
+    {
+        /// <summary>
+        /// The display text, e.g. "Basisrente".
+        /// </summary>
+        public static string Convert(eVorsorgeart vorsorgeart)
+        {
+            return FastStringEnumHelper.stringValueOf(vorsorgeart);
+        }
+
+        /// <summary>
+        /// The provision type for a display text or a member name.
+        /// </summary>
+        public static eVorsorgeart Convert(string s)
+        {
+            string t = (s ?? "").Trim();
+            foreach (eVorsorgeart e in Enum.GetValues(typeof(eVorsorgeart)))
+            {
+                if (Convert(e) == t || e.ToString() == t)
+                {
+                    return e;
+                }
+            }
+            throw new ArgumentException("Ungültige Vorsorgeart: " + s, "s");
+        }
+
+        /// <summary>
+        /// Statutory and comparable mandatory provision: statutory pension in all its forms,
+        /// professional pension schemes and civil servants' pensions.
+        /// </summary>
+        public static bool isGesetzlicheAltersvorsorge(eVorsorgeart vorsorgeart)
+        {
+            switch (vorsorgeart)
+            {
+                case eVorsorgeart.Beamtenpension:
+                case eVorsorgeart.BerufsstaendigeVersorgung:
+                case eVorsorgeart.BerufsstaendigeVersorgung_alt:
+                case eVorsorgeart.GesetzlicheAltersrente:
+                case eVorsorgeart.GesetzlicheAltersrente_alt:
+                case eVorsorgeart.GesetzlicheAltersrenteFreiwilligerBeitrag:
+                case eVorsorgeart.LandwirtschaftlicheAlterskasse:
+                case eVorsorgeart.Knappschaft:
+                case eVorsorgeart.Kuenstlersozialkasse:
+                case eVorsorgeart.Seekasse:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Occupational provision: the five ways of bAV and the public-sector supplementary
+        /// pension. Riester contracts, also the occupational one, are a group of their own.
+        /// </summary>
+        public static bool isBAV(eVorsorgeart vorsorgeart)
+        {
+            switch (vorsorgeart)
+            {
+                case eVorsorgeart.DirektversicherungNach363:
+                case eVorsorgeart.DirektversicherungNach40B_AN_PSt:
+                case eVorsorgeart.DirektversicherungNach40B_AG_PSt:
+                case eVorsorgeart.FirmenrenteAbeitgeberfinanziert:
+                case eVorsorgeart.Pensionszusage:
+                case eVorsorgeart.Direktzusage:
+                case eVorsorgeart.Pensionsfonds:
+                case eVorsorgeart.Pensionskasse:
+                case eVorsorgeart.UKasse:
+                case eVorsorgeart.ZusatzversorgungOeffentlicherDienst:
+                case eVorsorgeart.ZusatzversorgungOeffentlicherDienstNachgelagerteBesteuerung:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Private life and pension insurance, with or without funds and capital option.
+        /// </summary>
+        public static bool isLVRV(eVorsorgeart vorsorgeart)
+        {
+            switch (vorsorgeart)
+            {
+                case eVorsorgeart.LebensversicherungKapitalgebunden:
+                case eVorsorgeart.LebensversicherungFondsgebunden:
+                case eVorsorgeart.PrivateRentenversicherung:
+                case eVorsorgeart.PrivateRentenversicherungKW:
+                case eVorsorgeart.PrivateRentenversicherungFondsgebunden:
+                case eVorsorgeart.PrivateRentenversicherungFondsgebundenKW:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Money investments: funds, shares, deposits, bonds, savings plans, participations and
+        /// the other investments from Rentenfonds to Sonstige Beteiligung, plus Sonstige Geldanlage.
+        /// The owner-occupied property (Immobilie) belongs to the properties, the valuables (KFZ,
+        /// Kunst, ...) to the assets.
+        /// </summary>
+        public static bool isGeldanlage(eVorsorgeart vorsorgeart)
+        {
+            if (vorsorgeart == eVorsorgeart.SonstigeGeldanlage)
+                return true;
+            if (vorsorgeart == eVorsorgeart.Immobilie)
+                return false;
+            return vorsorgeart >= eVorsorgeart.Rentenfonds && vorsorgeart <= eVorsorgeart.SonstigeBeteiligung;
+        }
+    }
+}
