@@ -13,7 +13,9 @@ namespace Finanzplaner.PdfSharp
         /// </summary>
         left = 1,
         center,
-        right
+        right,
+        // Spellings the reports use for the same three alignments.
+        Left = left, LEFT = left, Center = center, CENTER = center, Right = right, RIGHT = right
     };
 
     /// <summary>
@@ -27,5 +29,7 @@ namespace Finanzplaner.PdfSharp
         top = 1,
         center,
         bottom,
+        // Spellings the reports use; middle is the vertical centre.
+        Top = top, Center = center, CENTER = center, middle = center, Middle = center, MIDDLE = center, Bottom = bottom, BOTTOM = bottom
     };
 }

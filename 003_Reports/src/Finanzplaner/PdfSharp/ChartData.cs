@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Finanzplaner.Allgemein.Charts;
 using Finanzplaner.PDFGenerator;
 using PdfSharp.Drawing;
 
@@ -42,6 +43,48 @@ namespace Finanzplaner.PdfSharp
         public int _highlight_bar;
         public XColor _highlight_color = XColors.LightYellow;
         public XColor _highlight_color_2 = XColors.LightGoldenrodYellow;
+
+        public ChartData()
+        {
+        }
+
+        /// <summary>
+        /// Takes the label type from the description (the value above the bars, if it asks for
+        /// one). With fill the description's bars, lines and x labels come in too; otherwise the
+        /// caller adds them. text_in_bars writes each bar's TextinBalken inside the bar.
+        /// </summary>
+        public ChartData(BarChartDescription description, bool fill = false, eBarLabelType text_top_type = eBarLabelType.undefined, bool text_in_bars = false)
+        {
+            TextTopType = text_top_type != eBarLabelType.undefined || !description.TextTop
+                ? text_top_type : (eBarLabelType)(int)description.TextTopType;
+            if (!fill)
+                return;
+            foreach (BarSequence sequence in description.BarSequences)
+            {
+                BarLine bar_line = new BarLine(ToXColor(sequence.DefaultBackgroundColorVerlauf ?? sequence.DefaultBackgroundColor), sequence.BeschriftungLegende);
+                foreach (BarEntry entry in sequence.EntriesList)
+                    bar_line.Add(new Bar(entry.Value, null, text_in_bars ? entry.TextinBalken : null));
+                AddBarLine(bar_line);
+            }
+            foreach (LineSequence sequence in description.LineSequences)
+            {
+                Line line = new Line(ToXColor(sequence.DefaultForegroundColor ?? sequence.DefaultBackgroundColorVerlauf), sequence.BeschriftungLegende);
+                foreach (LineEntry entry in sequence.EntriesList)
+                    line.Add(entry.Value);
+                AddLine(line);
+            }
+            foreach (XAxisTextEntry entry in description.XAxisSequence.EntriesList)
+                AddXLabel(entry.Value);
+            if (description.XAxisSequence.EntriesList.Count == 0)
+                foreach (XAxisDateEntry entry in description.XAxisDateSequence.EntriesList)
+                    AddXLabel(entry.Value.ToShortDateString());
+        }
+
+        /// <summary>A series without a colour is drawn in gray.</summary>
+        private static XColor ToXColor(FinanzplanerWPF.Common.Hilfsklassen.fpColor color)
+        {
+            return color == null ? XColors.Gray : XColor.FromArgb(color.A, color.R, color.G, color.B);
+        }
 
         public void AddXLabel(string label)
         {
