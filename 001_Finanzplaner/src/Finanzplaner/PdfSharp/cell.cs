@@ -195,6 +195,11 @@ namespace Finanzplaner.PdfSharp
             return cell;
         }
 
+        /// <summary>
+        /// Called with the horizontal alignment only: the cells keep their vertical alignment.
+        /// </summary>
+        public static IEnumerable<Cell> HVAlign(this IEnumerable<Cell> cells, HAlignment ha) => cells.HAlign(ha);
+
         public static IEnumerable<Cell> HVAlign(this IEnumerable<Cell> cells, HAlignment ha, VAlignment va)
         {
             foreach (Cell c in cells)

@@ -61,14 +61,14 @@ namespace Finanzplaner.PdfSharp
                 return;
             foreach (BarSequence sequence in description.BarSequences)
             {
-                BarLine bar_line = new BarLine(ToXColor(sequence.DefaultBackgroundColorVerlauf ?? sequence.DefaultBackgroundColor), sequence.BeschriftungLegende);
+                BarLine bar_line = new BarLine(BrushFactory.A(sequence.DefaultBackgroundColorVerlauf ?? sequence.DefaultBackgroundColor), sequence.BeschriftungLegende);
                 foreach (BarEntry entry in sequence.EntriesList)
                     bar_line.Add(new Bar(entry.Value, null, text_in_bars ? entry.TextinBalken : null));
                 AddBarLine(bar_line);
             }
             foreach (LineSequence sequence in description.LineSequences)
             {
-                Line line = new Line(ToXColor(sequence.DefaultForegroundColor ?? sequence.DefaultBackgroundColorVerlauf), sequence.BeschriftungLegende);
+                Line line = new Line(BrushFactory.A(sequence.DefaultForegroundColor ?? sequence.DefaultBackgroundColorVerlauf), sequence.BeschriftungLegende);
                 foreach (LineEntry entry in sequence.EntriesList)
                     line.Add(entry.Value);
                 AddLine(line);
@@ -78,12 +78,6 @@ namespace Finanzplaner.PdfSharp
             if (description.XAxisSequence.EntriesList.Count == 0)
                 foreach (XAxisDateEntry entry in description.XAxisDateSequence.EntriesList)
                     AddXLabel(entry.Value.ToShortDateString());
-        }
-
-        /// <summary>A series without a colour is drawn in gray.</summary>
-        private static XColor ToXColor(FinanzplanerWPF.Common.Hilfsklassen.fpColor color)
-        {
-            return color == null ? XColors.Gray : XColor.FromArgb(color.A, color.R, color.G, color.B);
         }
 
         public void AddXLabel(string label)

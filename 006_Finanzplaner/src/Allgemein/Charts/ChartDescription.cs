@@ -14,6 +14,10 @@ namespace Finanzplaner.Allgemein.Charts
 
         public ChartHeadline Headline;
 
+        /// <summary>Wie die Werte des Diagramms als Text geschrieben werden.</summary>
+        [JsonIgnore]
+        public FinanzplanerWPF.Common.Hilfsklassen.eStringFormat StringFormat;
+
         /// <summary>Alle Datenreihen in der Reihenfolge, in der sie hinzugefügt wurden.</summary>
         [JsonIgnore]
         public List<ISequenceBase> Sequences = new List<ISequenceBase>();

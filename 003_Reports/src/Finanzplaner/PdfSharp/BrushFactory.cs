@@ -1,0 +1,22 @@
+using FinanzplanerWPF.Common.Hilfsklassen;
+using PdfSharp.Drawing;
+
+namespace Finanzplaner.PdfSharp
+{
+    /// <summary>
+    /// Turns the colours of the chart descriptions (fpColor) into PDF colours. The reports call it
+    /// under three names.
+    /// </summary>
+    public static class BrushFactory
+    {
+        /// <summary>A series without a colour is drawn in gray.</summary>
+        public static XColor A(fpColor color)
+        {
+            return color == null ? XColors.Gray : XColor.FromArgb(color.A, color.R, color.G, color.B);
+        }
+
+        public static XColor Convert(fpColor color) => A(color);
+
+        public static XColor ConvertIBrushesStructToBrushesObject(fpColor color) => A(color);
+    }
+}
