@@ -18,13 +18,13 @@ namespace Finanzplaner
             {
                 // No is the default button, so pressing Enter without choosing answers No and
                 // returns false.
-                if (MessageBox.Show(frage, titel, MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No) == MessageBoxResult.Yes)
+                if (System.Windows.MessageBox.Show(frage, titel, MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No) == MessageBoxResult.Yes)
                     return true;
             }
             else
             {
                 // With an owner the box stays centred and modal over that window.
-                if (MessageBox.Show(owner, frage, titel, MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No) == MessageBoxResult.Yes)
+                if (System.Windows.MessageBox.Show(owner, frage, titel, MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No) == MessageBoxResult.Yes)
                     return true;
             }
 
@@ -33,7 +33,7 @@ namespace Finanzplaner
 
         internal static void Error(string text, string titel)
         {
-            MessageBoxResult mbr = MessageBox.Show(text, titel, MessageBoxButton.OK, MessageBoxImage.Error);
+            MessageBoxResult mbr = System.Windows.MessageBox.Show(text, titel, MessageBoxButton.OK, MessageBoxImage.Error);
         }
         internal static void Error(string text)
         {
@@ -41,24 +41,24 @@ namespace Finanzplaner
         }
         internal static void Exclamation(string text, string titel)
         {
-            MessageBox.Show(text, titel, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+            System.Windows.MessageBox.Show(text, titel, MessageBoxButton.OK, MessageBoxImage.Exclamation);
         }
         /// <summary>
         /// Shows the same exclamation icon as Exclamation; the two are interchangeable.
         /// </summary>
         internal static void Warning(string text, string titel)
         {
-            MessageBox.Show(text, titel, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+            System.Windows.MessageBox.Show(text, titel, MessageBoxButton.OK, MessageBoxImage.Exclamation);
         }
         internal static void Information(string text, string titel)
         {
-            MessageBoxResult mbr = MessageBox.Show(text, titel, MessageBoxButton.OK, MessageBoxImage.Information);
+            MessageBoxResult mbr = System.Windows.MessageBox.Show(text, titel, MessageBoxButton.OK, MessageBoxImage.Information);
         }
 
         internal static bool ResetEingaben()
         {
             // Defaults to No so inputs are not reset by accident.
-            if (MessageBox.Show("Möchten Sie die Eingaben jetzt zurücksetzen?", "Eingaben zurücksetzen?", MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No) == MessageBoxResult.Yes)
+            if (System.Windows.MessageBox.Show("Möchten Sie die Eingaben jetzt zurücksetzen?", "Eingaben zurücksetzen?", MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No) == MessageBoxResult.Yes)
                 return true;
 
             return false;
@@ -67,7 +67,7 @@ namespace Finanzplaner
         internal static bool SetExample()
         {
             // Defaults to No because Yes overwrites the current inputs.
-            if (MessageBox.Show("Möchten Sie jetzt die Eingaben mit Beispieldaten vorbelegen?\r\nAchtung: Die aktuellen Eingaben werden dann überschrieben!", "Beispieldaten setzen?", MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No) == MessageBoxResult.Yes)
+            if (System.Windows.MessageBox.Show("Möchten Sie jetzt die Eingaben mit Beispieldaten vorbelegen?\r\nAchtung: Die aktuellen Eingaben werden dann überschrieben!", "Beispieldaten setzen?", MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No) == MessageBoxResult.Yes)
                 return true;
 
             return false;
@@ -76,11 +76,11 @@ namespace Finanzplaner
         internal static void FPProWarning()
         {
             // Empty title, unlike the other helpers.
-            MessageBox.Show("Diese Funktion steht nur in der Finanzplaner Software PROfessional zur Verfügung!", "", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+            System.Windows.MessageBox.Show("Diese Funktion steht nur in der Finanzplaner Software PROfessional zur Verfügung!", "", MessageBoxButton.OK, MessageBoxImage.Exclamation);
         }
         internal static void FPSTDWarning()
         {
-            MessageBox.Show("Diese Funktion steht erst ab der Finanzplaner Software Standard zur Verfügung!", "", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+            System.Windows.MessageBox.Show("Diese Funktion steht erst ab der Finanzplaner Software Standard zur Verfügung!", "", MessageBoxButton.OK, MessageBoxImage.Exclamation);
         }
         #endregion Methods
     }

@@ -356,7 +356,7 @@ namespace Finanzplaner.Common
                 }
                 catch (Exception e)
                 {
-                    MessageBox.Show(e.InnerException.Message);
+                    System.Windows.Forms.MessageBox.Show(e.InnerException.Message);
                 }
             }
 		    // The document and the application references are released. Word stays open and
@@ -401,7 +401,7 @@ namespace Finanzplaner.Common
                 }
                 catch (Exception e)
                 {
-                    DialogResult dialogResult = MessageBox.Show(e.InnerException.Message);
+                    DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(e.InnerException.Message);
                 }
             }
 		    int documentResult = System.Runtime.InteropServices.Marshal.ReleaseComObject(documentObject);
@@ -454,7 +454,7 @@ namespace Finanzplaner.Common
                 }
                 catch (Exception e)
                 {
-                    MessageBox.Show(e.InnerException.Message);
+                    System.Windows.Forms.MessageBox.Show(e.InnerException.Message);
                 }
 			}
             
@@ -543,7 +543,7 @@ namespace Finanzplaner.Common
                 }
                 catch (Exception e)
                 {
-                    MessageBox.Show(e.InnerException.Message);
+                    System.Windows.Forms.MessageBox.Show(e.InnerException.Message);
                 }
 
 			    }
@@ -632,7 +632,7 @@ namespace Finanzplaner.Common
                 }
                 catch (Exception e)
                 {
-                    MessageBox.Show(e.InnerException.Message);
+                    System.Windows.Forms.MessageBox.Show(e.InnerException.Message);
                 }
 
 			    }

@@ -5,7 +5,6 @@ using System.Windows;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Finanzplaner.Allgemein;
 using Finanzplaner.WPF.Common;
-using Finanzplaner.WPF.Common.Dialog;
 using System.Threading;
 using System.Windows.Controls;
 using System.Resources;
@@ -55,7 +54,7 @@ namespace Finanzplaner.WPF
             {
                 if (!Allgemein.DotNetVersion.GetHasVersion_46_OrHigherFromRegistry())
                 {
-                    MessageBox.Show("Ihre Version des Microsoft .NET Frameworks ist veraltet. Bitte installierten Sie die aktuelle Version um dieses Programm nutzen zu können. Nach einem Klick auf OK wird die Software beendet und versucht unsere Download-Webseite zu öffnen. Dort finden Sie am Ende der Seite eine Tabelle mit Downloadlinks zu dem benötigten .NET Framework.\r\n\r\nDie URL der Seite lautet: https://download.example/Download-180.html");
+                    System.Windows.MessageBox.Show("Ihre Version des Microsoft .NET Frameworks ist veraltet. Bitte installierten Sie die aktuelle Version um dieses Programm nutzen zu können. Nach einem Klick auf OK wird die Software beendet und versucht unsere Download-Webseite zu öffnen. Dort finden Sie am Ende der Seite eine Tabelle mit Downloadlinks zu dem benötigten .NET Framework.\r\n\r\nDie URL der Seite lautet: https://download.example/Download-180.html");
                     MiddlewareModel.Allgemein.ProcessHelper.StartProcess("https://www.microsoft.com/de-de/download/details.aspx?id=48130");
                     // Shutdown only queues the exit. The return keeps the constructor from
                     // attaching handlers or running the remaining checks.
@@ -93,7 +92,7 @@ namespace Finanzplaner.WPF
 
                 if (!zweiteInstanzErlaubt)
                 {
-                    MessageBox.Show("Finanzplaner Software wird bereits ausgeführt!");
+                    System.Windows.MessageBox.Show("Finanzplaner Software wird bereits ausgeführt!");
                     Shutdown();
                     return;
                 }
@@ -114,7 +113,7 @@ namespace Finanzplaner.WPF
                 {
                     versionName = "PROfessional";
                 }
-                MessageBox.Show("Auf diesem Computer wird bereits die maximale Anzahl Instanzen (" + XmlDataWPF.Instance.Einstellungen.Registrierung.AnzahlGleichzeitigerNutzer.ToString() + ") von Finanzplaner " + versionName + " ausgeführt!");
+                System.Windows.MessageBox.Show("Auf diesem Computer wird bereits die maximale Anzahl Instanzen (" + XmlDataWPF.Instance.Einstellungen.Registrierung.AnzahlGleichzeitigerNutzer.ToString() + ") von Finanzplaner " + versionName + " ausgeführt!");
                 Shutdown();
                 return;
             }
@@ -130,7 +129,7 @@ namespace Finanzplaner.WPF
             {
                 if (exeName != "finanzplaner standard.exe" && exeName != "finanzplaner software.exe")
                 {
-                    MessageBox.Show("Die Datei \"Finanzplaner Software.exe\" kann nicht gefunden werden");
+                    System.Windows.MessageBox.Show("Die Datei \"Finanzplaner Software.exe\" kann nicht gefunden werden");
                     Shutdown();
                     return;
                 }
@@ -139,14 +138,14 @@ namespace Finanzplaner.WPF
             {
                 if (exeName != "finanzplaner basic.exe" && exeName != "finanzplaner software.exe")
                 {
-                    MessageBox.Show("Die Datei \"Finanzplaner Software.exe\" kann nicht gefunden werden");
+                    System.Windows.MessageBox.Show("Die Datei \"Finanzplaner Software.exe\" kann nicht gefunden werden");
                     Shutdown();
                     return;
                 }
             }
             else if (exeName != "finanzplaner pro.exe" && exeName != "finanzplaner software.exe")
             {
-                MessageBox.Show("Die Datei \"Finanzplaner Software.exe\" kann nicht gefunden werden");
+                System.Windows.MessageBox.Show("Die Datei \"Finanzplaner Software.exe\" kann nicht gefunden werden");
                 Shutdown();
                 return;
             }
@@ -672,7 +671,7 @@ namespace Finanzplaner.WPF
             {
                 // A load failure is only reported, and startup continues with whatever settings
                 // are held in memory.
-                FinanzplanerWPF.Common.MessageBoxHelper.Error("Die Einstellungen konnten nicht geladen werden. Details: " + es.Message, "Fehler");
+                MessageBoxHelper.Error("Die Einstellungen konnten nicht geladen werden. Details: " + es.Message, "Fehler");
             }
 
 
@@ -706,7 +705,7 @@ namespace Finanzplaner.WPF
                                      if (mbVisible == false)
                                      {
                                          mbVisible = true;
-                                         FinanzplanerWPF.Common.MessageBoxHelper.Error("Es trat ein Fehler beim Login auf: " + x.ToString() + " " + errorText, "Onlinefreischaltung fehlgeschlagen");
+                                         MessageBoxHelper.Error("Es trat ein Fehler beim Login auf: " + x.ToString() + " " + errorText, "Onlinefreischaltung fehlgeschlagen");
                                          mbVisible = false;
                                      }
                                  },
@@ -717,7 +716,7 @@ namespace Finanzplaner.WPF
                                      if (mbVisible == false)
                                      {
                                          mbVisible = true;
-                                         FinanzplanerWPF.Common.MessageBoxHelper.Error("Es trat ein Fehler beim Aktivieren der Software auf. die Verbindung zum Lizenzserver konnte nicht hergestellt werden", "Onlinefreischaltung fehlgeschlagen");
+                                         MessageBoxHelper.Error("Es trat ein Fehler beim Aktivieren der Software auf. die Verbindung zum Lizenzserver konnte nicht hergestellt werden", "Onlinefreischaltung fehlgeschlagen");
                                          mbVisible = false;
                                      }
                                  },

@@ -1,9 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using Finanzplaner.Translation;
 using Steuerelemente;
-using Finanzplaner.WPF.Abfrage;
-using Finanzplaner.WPF.Kundendaten;
 
 namespace Finanzplaner.WPF.Common
 {
