@@ -1703,7 +1703,7 @@ namespace Finanzplaner
             get { return _Grundstueckswert; }
             set { MinMaxHelper.CheckMinMax(ref value, 100000000); if (value != _Grundstueckswert) { _Grundstueckswert = value; OnPropertyChanged("Grundstueckswert"); } }
         }
-        public string Image { get { return "/Finanzplaner.Ressourcen;component/Bilder/Icons/nur_Immo_64.png"; } }
+        public string Image { get { return "/Bilder/Icons/nur_Immo_64.png"; } }
         public string ImageEdit { get { return "/Resources/Bilder/Icons/edit.png"; } }
         public string Tooltip { get { return "Immobilie bearbeiten"; } }
         [XMLParser(0, 1, "")]

@@ -797,15 +797,15 @@ namespace Steuerelemente
         private void DrawEuro()
         {
             Image img = new Image();
-            BitmapImage bmp = new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/VSA/euromuenze.png", UriKind.Relative));
+            BitmapImage bmp = new BitmapImage(new Uri("/Bilder/VSA/euromuenze.png", UriKind.Relative));
             img.Source = bmp;
 
             Image img1 = new Image();
-            BitmapImage bmp1 = new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/VSA/euromuenze-viertel.png", UriKind.Relative));
+            BitmapImage bmp1 = new BitmapImage(new Uri("/Bilder/VSA/euromuenze-viertel.png", UriKind.Relative));
             img1.Source = bmp1;
 
             Image img2 = new Image();
-            BitmapImage bmp2 = new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/VSA/euromuenze-halb.png", UriKind.Relative));
+            BitmapImage bmp2 = new BitmapImage(new Uri("/Bilder/VSA/euromuenze-halb.png", UriKind.Relative));
             img2.Source = bmp2;
 
             img.Width = 80;

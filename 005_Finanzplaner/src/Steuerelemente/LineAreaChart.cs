@@ -698,10 +698,10 @@ namespace Steuerelemente
             if (LineChartModel.ZusatzKaufkraft)
             {
                 Image image = new Image();
-                BitmapImage bitmapImage = new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/VSA/euromuenze.png", UriKind.Relative));
+                BitmapImage bitmapImage = new BitmapImage(new Uri("/Bilder/VSA/euromuenze.png", UriKind.Relative));
                 image.Source = bitmapImage;
                 Image image2 = new Image();
-                BitmapImage bitmapImage2 = new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/VSA/euromuenze_dreiviertel.png", UriKind.Relative));
+                BitmapImage bitmapImage2 = new BitmapImage(new Uri("/Bilder/VSA/euromuenze_dreiviertel.png", UriKind.Relative));
                 image2.Source = bitmapImage2;
                 image.Width = 80.0;
                 image.Height = 80.0;
@@ -1819,7 +1819,7 @@ namespace Steuerelemente
             foreach (DaxToolTip daxToolTip in LineChartModel.DaxToolTips)
             {
                 Image image = new Image();
-                image.Source = new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/pro_colored/ausrufezeichen.png", UriKind.Relative));
+                image.Source = new BitmapImage(new Uri("/Bilder/pro_colored/ausrufezeichen.png", UriKind.Relative));
                 double num = (daxToolTip.xDate - FirstDate).TotalDays * Pixel_Pro_X + ChartLeft - (double)daxToolTip.Xdiff;
                 double num2 = ChartBottom - GetValueFromDateTime(daxToolTip.xDate) * OffsetFactor - (double)daxToolTip.Ydiff;
                 image.Margin = new Thickness(num, num2, 0.0, 0.0);

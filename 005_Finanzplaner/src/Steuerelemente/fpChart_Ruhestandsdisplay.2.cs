@@ -67,15 +67,15 @@ namespace Steuerelemente
             int jahr = 0;
 
 
-            fpContextMenuItem item5 = new fpContextMenuItem("Jahresbetrachtung", new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/Icons/lupe2klein.png", UriKind.Relative)), delegate
+            fpContextMenuItem item5 = new fpContextMenuItem("Jahresbetrachtung", new BitmapImage(new Uri("/Bilder/Icons/lupe2klein.png", UriKind.Relative)), delegate
             {
                 this.ExtraCommands.Execute(jahr.ToString() + "jahr");
             });
-            fpContextMenuItem item6 = new fpContextMenuItem("Saldenliste", new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/Icons/lupe2klein.png", UriKind.Relative)), delegate
+            fpContextMenuItem item6 = new fpContextMenuItem("Saldenliste", new BitmapImage(new Uri("/Bilder/Icons/lupe2klein.png", UriKind.Relative)), delegate
             {
                 this.ExtraCommands.Execute(jahr.ToString() + "Saldenliste");
             });
-            fpContextMenuItem item8 = new fpContextMenuItem("Kapitalkonto", new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/Icons/lupe2klein.png", UriKind.Relative)), delegate
+            fpContextMenuItem item8 = new fpContextMenuItem("Kapitalkonto", new BitmapImage(new Uri("/Bilder/Icons/lupe2klein.png", UriKind.Relative)), delegate
             {
                 this.ExtraCommands.Execute(jahr.ToString() + "Kapitalkonto");
             });

@@ -472,7 +472,7 @@ namespace Steuerelemente
 
                     fpTooltipImage tt_img = new fpTooltipImage
                     {
-                        ImageSource = new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/icons/Warning_32x32_72.png", UriKind.Relative)),
+                        ImageSource = new BitmapImage(new Uri("/Bilder/icons/Warning_32x32_72.png", UriKind.Relative)),
                         Width = 22
                     };
                     tt_img.Margin = new Thickness(

@@ -329,7 +329,7 @@ namespace Steuerelemente
                 ImageButtonContextMenu.IsOpen = true;
             });
 
-            fpContextMenuItem cmDeleteItem = new fpContextMenuItem(action + " löschen", new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/Icons/muelleimer.png", UriKind.Relative)),
+            fpContextMenuItem cmDeleteItem = new fpContextMenuItem(action + " löschen", new BitmapImage(new Uri("/Bilder/Icons/muelleimer.png", UriKind.Relative)),
                 ((ref_object, ev) =>
                 {
                     TriggerFileChanged();
@@ -358,7 +358,7 @@ namespace Steuerelemente
                     TriggerRuhestandsdisplay();
                 }));
 
-            fpContextMenuItem cmActivateItem = new fpContextMenuItem(action + " aktivieren", new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/Icons/haken.png", UriKind.Relative)),
+            fpContextMenuItem cmActivateItem = new fpContextMenuItem(action + " aktivieren", new BitmapImage(new Uri("/Bilder/Icons/haken.png", UriKind.Relative)),
                 ((ref_object, ev) =>
                 {
                     TriggerFileChanged();
@@ -385,7 +385,7 @@ namespace Steuerelemente
                     WP = null;
                     TriggerRuhestandsdisplay();
                 }));
-            fpContextMenuItem cmDisactivateItem = new fpContextMenuItem(action + " deaktivieren", new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/Icons/haken.png", UriKind.Relative)),
+            fpContextMenuItem cmDisactivateItem = new fpContextMenuItem(action + " deaktivieren", new BitmapImage(new Uri("/Bilder/Icons/haken.png", UriKind.Relative)),
                 ((ref_object, ev) =>
                 {
                     TriggerFileChanged();

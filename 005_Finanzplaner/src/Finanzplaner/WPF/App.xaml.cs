@@ -636,7 +636,7 @@ namespace Finanzplaner.WPF
         {
             // The window given as StartupUri in App.xaml is replaced here by MainWindow before the
             // first window opens.
-            StartupUri = new Uri("/Finanzplaner.WPF;component/MainWindow.xaml", UriKind.Relative);
+            StartupUri = new Uri("/005_Finanzplaner/src/Finanzplaner/WPF/MainWindow.xaml", UriKind.Relative);
             var testInDesignMode = UIHelper.IsInDesignMode();
             InDesignMode = testInDesignMode;
 

@@ -47,7 +47,7 @@ namespace Finanzplaner.WPF
         private bool _updatehinweisWeggeklickt = false;
         private bool IsActualSearchingForUpdates = false;
 
-        private const string PathLogo = "pack://application:,,,/Finanzplaner.Ressourcen;component/Bilder/Allgemein/logo_fp.png";
+        private const string PathLogo = "pack://application:,,,/Bilder/Allgemein/logo_fp.png";
 
         private Storyboard _scrollMenuInStoryboardM;
         private Storyboard _scrollMenuOutStoryboardM;
@@ -1391,7 +1391,7 @@ namespace Finanzplaner.WPF
                 else
                 {
                     // Hintergrund
-                    var brush = new BitmapImage(new Uri("pack://application:,,,/Finanzplaner.WPF;component/Resources/Bilder/pro/bg_grey.jpg", UriKind.Absolute));
+                    var brush = new BitmapImage(new Uri("pack://application:,,,/Resources/Bilder/pro/bg_grey.jpg", UriKind.Absolute));
 
                     var ibrush = new ImageBrush
                     {
@@ -2607,8 +2607,8 @@ namespace Finanzplaner.WPF
             path += "Vorlagen\\";
             string[] directories = Directory.GetDirectories(path);
             StringComparison sc = StringComparison.OrdinalIgnoreCase;
-            BitmapImage folderImage = new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/Icons/datei.png", UriKind.RelativeOrAbsolute));
-            BitmapImage plusImage = new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/Icons/plus.png", UriKind.RelativeOrAbsolute));
+            BitmapImage folderImage = new BitmapImage(new Uri("/Bilder/Icons/datei.png", UriKind.RelativeOrAbsolute));
+            BitmapImage plusImage = new BitmapImage(new Uri("/Bilder/Icons/plus.png", UriKind.RelativeOrAbsolute));
             List<FrameworkElement> buttons = new List<FrameworkElement>();
 
             foreach (string directory in directories)
@@ -2664,9 +2664,9 @@ namespace Finanzplaner.WPF
         /// </summary>
         private fpSubMenuButton GetfpSubMenuButton(string filename, string pfad, StringComparison sc)
         {
-            BitmapImage wordImage = new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/Icons/worddoc.png", UriKind.RelativeOrAbsolute));
-            BitmapImage excelImage = new BitmapImage(new Uri("/Finanzplaner.Ressourcen;component/Bilder/Icons/icon_excel.png", UriKind.RelativeOrAbsolute));
-            BitmapImage pdfImage = new BitmapImage(new Uri("/Finanzplaner.WPF;component/Resources/Bilder/Icons/icon_pdf.png", UriKind.RelativeOrAbsolute));
+            BitmapImage wordImage = new BitmapImage(new Uri("/Bilder/Icons/worddoc.png", UriKind.RelativeOrAbsolute));
+            BitmapImage excelImage = new BitmapImage(new Uri("/Bilder/Icons/icon_excel.png", UriKind.RelativeOrAbsolute));
+            BitmapImage pdfImage = new BitmapImage(new Uri("/Resources/Bilder/Icons/icon_pdf.png", UriKind.RelativeOrAbsolute));
             BitmapImage editImage = new BitmapImage(new Uri("/Resources/Bilder/Icons/edit.png", UriKind.RelativeOrAbsolute));
 
             fpSubMenuButton button = new fpSubMenuButton { Height = 26 };
