@@ -16,6 +16,15 @@ namespace Finanzplaner
         [StringValue("Bei Hover")]
         normal,
         [StringValue("Immer verstecken")]
-        hide
+        hide,
+
+        // The same three settings under the names the text boxes use; each carries the same
+        // text, so stringValueOf gives it whichever name ToString picks.
+        [StringValue("Immer anzeigen")]
+        Always = show,
+        [StringValue("Bei Hover")]
+        Rollover = normal,
+        [StringValue("Immer verstecken")]
+        Never = hide
     }
 }

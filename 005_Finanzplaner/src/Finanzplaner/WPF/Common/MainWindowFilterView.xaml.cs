@@ -1,7 +1,4 @@
-using Finanzplaner.WPF.Dialog;
-using Finanzplaner.WPF.Kern;
 using Steuerelemente;
-using SharedEnums;
 using System.Windows.Input;
 using System.Windows.Controls;
 using System.Diagnostics;
