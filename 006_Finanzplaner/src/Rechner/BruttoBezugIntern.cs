@@ -1,0 +1,56 @@
+using System;
+
+namespace Finanzplaner.Rechner
+{
+    /// <summary>
+    /// Ein Bruttobezug innerhalb der Gehaltsrechnung (KJB). Ohne Angabe von GB zählt der Bezug
+    /// zum Gesamtbrutto (J), wie das Gehalt selbst.
+    /// </summary>
+    public sealed class BruttoBezugIntern : IDeepCopy<BruttoBezugIntern>
+    {
+        public BruttoBezugIntern(string bezeichnung, eBezugsart st, eBezugsart sv, double betrag)
+            : this(bezeichnung, st, sv, eBezugsart.J, betrag)
+        {
+        }
+
+        public BruttoBezugIntern(string bezeichnung, eBezugsart st, eBezugsart sv, eBezugsart gb, double betrag)
+        {
+            Aktiv = true;
+            Bezeichnung = bezeichnung ?? string.Empty;
+            Lohnart = string.Empty;
+            St = st;
+            SV = sv;
+            GB = gb;
+            Betrag = betrag;
+        }
+
+        /// <summary>
+        /// Übernimmt einen in den Gehaltsangaben erfassten Bezug.
+        /// </summary>
+        public BruttoBezugIntern(BruttoBezug bezug)
+            : this(bezug.Bezeichnung, bezug.St, bezug.SV, bezug.GB, bezug.Betrag)
+        {
+            Aktiv = bezug.Aktiv;
+            Lohnart = bezug.Lohnart ?? string.Empty;
+        }
+
+        public bool Aktiv { get; set; }
+
+        public string Bezeichnung { get; set; }
+
+        public string Lohnart { get; set; }
+
+        public eBezugsart St { get; set; }
+
+        public eBezugsart SV { get; set; }
+
+        public eBezugsart GB { get; set; }
+
+        public double Betrag { get; set; }
+
+        public BruttoBezugIntern DeepCopy()
+        {
+            return (BruttoBezugIntern)MemberwiseClone();
+        }
+    }
+}
