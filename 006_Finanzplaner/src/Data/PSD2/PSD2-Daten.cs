@@ -1,4 +1,3 @@
-using MiddlewareModel.Models.Params;
 
 using System.Collections.Generic;
 

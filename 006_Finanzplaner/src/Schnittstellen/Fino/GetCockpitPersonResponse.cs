@@ -27,7 +27,7 @@ namespace Finanzplaner.Schnittstellen.Fino
 
         public List<Insurance> insurances { get; set; }
 
-        public List<doubleernalContract> doubleernalContracts { get; set; }
+        public List<internalContract> internalContracts { get; set; }
 
         public Liquidity liquidity { get; set; }
 

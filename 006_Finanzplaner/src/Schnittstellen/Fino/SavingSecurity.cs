@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Finanzplaner.Schnittstellen.Fino
 {
     /// <summary>
-    /// Field set matches doubleernalContract; keep both in step when the format changes.
+    /// Field set matches internalContract; keep both in step when the format changes.
     /// </summary>
     public class SavingSecurity
     {

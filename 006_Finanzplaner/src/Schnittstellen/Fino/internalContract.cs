@@ -6,7 +6,7 @@ namespace Finanzplaner.Schnittstellen.Fino
     /// <summary>
     /// Field set matches SavingSecurity; keep both in step when the format changes.
     /// </summary>
-    public class doubleernalContract
+    public class internalContract
     {
         /// <summary>
         /// Amount is text, not a number, and must be parsed before any arithmetic.

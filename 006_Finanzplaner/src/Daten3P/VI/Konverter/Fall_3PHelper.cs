@@ -1,0 +1,268 @@
+using Finanzplaner.Allgemein;
+using System;
+
+namespace Finanzplaner.Daten3P.VI.Konverter
+{
+    /// <summary>
+    /// Hilfsfunktionen der VI-Konverter (Fall3P_VI &lt;-&gt; Fall). Gleiche Regeln wie der
+    /// V3-Helper, aber mit der VI-Richtung <see cref="eDirection"/>.
+    /// </summary>
+    public sealed class Fall_3PHelper
+    {
+        #region Fall
+
+        /// <summary>
+        /// Only the double overloads of SetGet and ConvertToKern read this flag. int, bool, string
+        /// and date values are transferred even when they are zero or false.
+        /// </summary>
+        readonly bool dontImportZero;
+
+        /// <summary>
+        /// Die Einstellung gibt an, ob 0 Beträge aus der Eingabe in 
+        /// die Kern Plausi rhein importiert werden sollen
+        /// oder ob die Beträge mit 0 importiert werden sollen.
+        /// </summary>
+        /// <param name="dontImportZero">Die Einstellung gibt an, ob 0 Beträge aus der Eingabe in die Kern Plausi rhein importiert werden sollen oder ob die Beträge mit 0 importiert werden sollen.</param>
+        public Fall_3PHelper(bool dontImportZero)
+        {
+            this.dontImportZero = dontImportZero;
+        }
+
+        /// <summary>
+        /// Entfernt alle Zeichen aus einem Strang um eine Number
+        /// zu extrahieren. Sollte der String z.B. 480€ sein wäre die
+        /// Number dann 480.
+        /// </summary>
+        public static int ExtractInt32(string s)
+        {
+            // Diese Methode muss so geschrieben werden, da der String auch 480.8 sein kann und somit nicht einfach so geparst wird.
+            int Number = 0;
+            s = s.Trim();
+
+            // Plain integers such as "480" or "-12" parse directly; only otherwise are the digits
+            // collected.
+            if (!Int32.TryParse(s, out Number))
+            {
+                System.Text.StringBuilder sb = new System.Text.StringBuilder();
+                // All digits are joined in order and every other character is dropped, so "480€"
+                // gives 480 and "1 200 €" gives 1200. A string without digits gives 0. More digits
+                // than an int can hold make Convert.ToInt32 throw an OverflowException.
+                for (int i = 0; i < s.Length; i++)
+                {
+                    if (Char.IsDigit(s[i]))
+                    {
+                        // A minus is kept only when it stands directly before the first digit:
+                        // "-480€" gives -480, but "- 480" gives 480.
+                        if (sb.Length == 0 && i > 0 && s[i - 1] == '-')
+                            sb.Append('-');
+                        sb.Append(s[i]);
+                    }
+                }
+                Number = sb.Length == 0 ? 0 : Convert.ToInt32(sb.ToString());
+
+            }
+            return Number;
+        }
+
+        #region SetGet
+
+        /// <summary>
+        /// Convention for all SetGet overloads: b1 is the 3P value and b2 the kern value. ToKern
+        /// copies b1 into the kern only when b1 is set, so a null 3P value leaves the kern value
+        /// untouched. The other direction always writes b2 into the 3P side.
+        /// </summary>
+        public static void SetGet(string b1, string b2, Action<string> Setb1, Action<string> Setb2, eDirection direction)
+        {
+            if (direction == eDirection.toKern)
+            {
+                if (b1 == null)
+                {
+                    return;
+                }
+                Setb2(b1);
+            }
+            else
+            {
+                Setb1(b2);
+            }
+        }
+
+        public void SetGet(double? b1, double b2, Action<double?> Setb1, Action<double> Setb2, eDirection direction)
+        {
+            if (direction == eDirection.toKern)
+            {
+                // With dontImportZero, a 3P amount of exactly 0 is treated like a missing one and
+                // the kern keeps its current value.
+                if (!b1.HasValue || (dontImportZero && b1 == 0))
+                {
+                    return;
+                }
+                Setb2((double)b1);
+            }
+            else
+            {
+                Setb1(b2);
+            }
+        }
+
+        public static void SetGet(bool? b1, bool b2, Action<bool> Setb1, Action<bool> Setb2, eDirection direction)
+        {
+            if (direction == eDirection.toKern)
+            {
+                if (!b1.HasValue)
+                {
+                    return;
+                }
+                Setb2((bool)b1);
+            }
+            else
+            {
+                Setb1(b2);
+            }
+        }
+
+        public static void SetGet(int? b1, int b2, Action<int> Setb1, Action<int> Setb2, eDirection direction)
+        {
+            if (direction == eDirection.toKern)
+            {
+                if (!b1.HasValue)
+                {
+                    return;
+                }
+                Setb2((int)b1);
+            }
+            else
+            {
+                Setb1(b2);
+            }
+        }
+
+        public static void SetGet(DateTime? b1, DateTime b2, Action<DateTime?> Setb1, Action<DateTime> Setb2, eDirection direction)
+        {
+            if (direction == eDirection.toKern)
+            {
+                if (!b1.HasValue)
+                {
+                    return;
+                }
+                Setb2((DateTime)b1);
+            }
+            else
+            {
+                Setb1(b2);
+            }
+        }
+
+        #endregion SetGet
+
+        #region ConvertToKern
+
+        /// <summary>
+        /// One-way counterparts of the ToKern branch of SetGet, with the same skipping of null and,
+        /// for double, of zero.
+        /// </summary>
+        public static void ConvertToKern(string b1, Action<string> Setb2)
+        {
+            if (b1 != null)
+            {
+                Setb2((string)b1);
+            }
+
+        }
+
+        public void ConvertToKern(double? b1, Action<double> Setb2)
+        {
+            if (b1.HasValue && (!dontImportZero || b1 != 0))
+            {
+                Setb2((double)b1);
+            }
+        }
+
+        public static void ConvertToKern(bool? b1, Action<bool> Setb2)
+        {
+            if (b1.HasValue)
+            {
+                Setb2((bool)b1);
+            }
+        }
+
+        public static void ConvertToKern(int? b1, Action<int> Setb2)
+        {
+            if (b1.HasValue)
+            {
+                Setb2((int)b1);
+            }
+        }
+
+        public static void ConvertToKern(DateTime? b1, Action<DateTime> Setb2)
+        {
+            if (b1.HasValue)
+            {
+                Setb2((DateTime)b1);
+            }
+        }
+
+
+        /// <summary>
+        /// Übergibt eine fremde ID (z.B. von Evtatia) unverändert an den Kern;
+        /// Fehler beim Setzen werden protokolliert.
+        /// </summary>
+        public static void ConvertEvtatiaIDToKern(string b1, Action<string> Setb2)
+        {
+            if (b1 != null)
+            {
+                try
+                {
+                    Setb2(b1);
+                }
+                catch (Exception ex)
+                {
+                    // The exception is logged and not rethrown, so a failing setter does not abort
+                    // the surrounding conversion.
+                    Logger.LogExecption(ex);
+                }
+            }
+        }
+
+        #endregion ConvertTokern
+
+
+        public static class NullableBoolConverter
+        {
+            /// <summary>
+            /// Konvertiert einen nullable bool in ein eJaNeinUnbekannt
+            /// </summary>
+            public static eJaNeinUnbekannt ToJaNeinUnbekannt(bool? b, eJaNeinUnbekannt istWert)
+            {
+                // A missing value keeps the current value istWert instead of turning it into
+                // unbekannt.
+                if (!b.HasValue)
+                    return istWert;
+                return b.Value ? eJaNeinUnbekannt.Ja : eJaNeinUnbekannt.Nein;
+            }
+
+            /// <summary>Konvertiert ein eJaNeinUnbekannt in einen nullable bool</summary>
+            public static bool? FromJaNeinUnbekannt(eJaNeinUnbekannt e)
+            {
+                switch (e)
+                {
+                    case eJaNeinUnbekannt.Ja:
+                        return true;
+                    case eJaNeinUnbekannt.Nein:
+                        return false;
+                    case eJaNeinUnbekannt.keineAngabe:
+                    case eJaNeinUnbekannt.keineAngabeAbkuerzung:
+                    case eJaNeinUnbekannt.unbekannt:
+                        return null;
+                    // Values not listed above throw, so a new eJaNeinUnbekannt member must be
+                    // added to this switch.
+                    default:
+                        throw new ArgumentException(string.Format("failed to convert eJaNeinUnbekannt: {0}", e), nameof(e));
+                }
+            }
+
+        }
+
+        #endregion Fall
+    }
+}
