@@ -1,7 +1,5 @@
-using Finanzplaner.AppKomponenten;
 using Finanzplaner.SharedEnums;
 using MiddlewareModel;
-using SharedClasses.AufrufKinderbonus.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -325,7 +323,7 @@ namespace Finanzplaner.Schnittstellen.DigitaleRenteninfo
         {
             Vorsorge v = new Vorsorge()
             {
-                Aktion = AppKomponenten.eVersicherungAktion.keine,
+                Aktion = eVersicherungAktion.keine,
                 Aktiv = true,
                 Beschreibung = CreateDescriptionFromContact(),
                 Gesellschaft = BezeichnungderGesellschaftMarkeFirma,
