@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Finanzplaner.SharedStructures.Attributes;
-using Finanzplaner.SharedStructures.FP24PropertyAttribute;
 using Finanzplaner.Daten3P.VI.Enums;
 using Finanzplaner.Daten3P.VI.Konverter;
 

@@ -1,6 +1,4 @@
 using System;
-using Finanzplaner.WPF.Eigenschaften;
-using Finanzplaner.WPF.Extensions;
 
 namespace Finanzplaner.Daten3P.V3.Enums
 {

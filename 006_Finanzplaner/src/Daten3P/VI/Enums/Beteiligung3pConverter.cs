@@ -1,5 +1,4 @@
 using System;
-using DataModel;
 
 namespace Finanzplaner.Daten3P.VI.Enums
 {

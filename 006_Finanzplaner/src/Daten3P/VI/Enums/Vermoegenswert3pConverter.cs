@@ -1,4 +1,3 @@
-using Finanzplaner.WPF.Kern.Interfaces.Helpers;
 using System;
 
 namespace Finanzplaner.Daten3P.VI.Enums

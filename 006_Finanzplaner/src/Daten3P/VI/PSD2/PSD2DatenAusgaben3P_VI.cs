@@ -1,5 +1,4 @@
 using Finanzplaner.Daten3P.VI.Konverter;
-using Finanzplaner.Daten3P.VI.Tools;
 
 namespace Finanzplaner.Daten3P.VI.PSD2
 {
