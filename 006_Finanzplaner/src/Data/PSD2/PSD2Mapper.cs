@@ -137,7 +137,7 @@ namespace Finanzplaner.Data.PSD2
             if (transaktion.tags.Contains("insurance_care"))
                 return ePSD2Vertragsart.Pflegeversicherung;
 
-            if (transaktion.tags.Contains("insurance_commercial_credit,"))
+            if (transaktion.tags.Contains("insurance_commercial_credit"))
                 return ePSD2Vertragsart.Warenkreditversicherung;
 
             if (transaktion.tags.Contains("insurance_contents"))
