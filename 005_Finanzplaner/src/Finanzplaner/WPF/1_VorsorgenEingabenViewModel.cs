@@ -490,7 +490,7 @@ namespace Finanzplaner.WPF
             }
         }
 
-        public System.Collections.Generic.List<Finanzplaner.WPF.VorsorgeHochrechnungMonat> RkwList
+        public System.Collections.Generic.List<Finanzplaner.VorsorgeHochrechnungMonat> RkwList
         {
             get
             {
