@@ -3,7 +3,6 @@ using System.Windows.Automation.Peers;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
-using Finanzplaner.WPF.Common.SharedStyle;
 
 namespace Steuerelemente
 {

@@ -7,7 +7,6 @@ using Finanzplaner.Kalkulation;
 using Newtonsoft.Json;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Messaging;
 using Finanzplaner.Common.Interfaces;
 
 namespace Finanzplaner.InvestitionsRechner

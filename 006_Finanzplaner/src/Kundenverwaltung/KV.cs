@@ -3,7 +3,6 @@ using System.Windows;
 using Finanzplaner.Allgemein;
 using Finanzplaner.SharedEnums;
 using Finanzplaner.ViewModel;
-using Finanzplaner.WPF.Kern.Administration;
 
 namespace Finanzplaner.Kundenverwaltung
 {

@@ -1,5 +1,4 @@
 using Finanzplaner.Allgemein;
-using Finanzplaner.KI;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.ViewModel;
 

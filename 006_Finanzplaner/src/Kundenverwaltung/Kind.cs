@@ -1,18 +1,12 @@
 using System;
 using System.Collections.Generic;
-using FrageBausteine.Interfaces;
 using Newtonsoft.Json;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Common;
 using Finanzplaner.Common.Interfaces;
-using Finanzplaner.Common.Interfaces.Kunde;
-using Finanzplaner.Logging;
 using Finanzplaner.Rechner.Sidebar;
 using Finanzplaner.ViewModel;
-using Finanzplaner.Middleware;
 using Finanzplaner.SharedEnums;
-using Finanzplaner.WPF.Kern;
-using Finanzplaner.WPF.Kern.BackgroundData;
 
 namespace Finanzplaner.Kundenverwaltung
 {

@@ -1,5 +1,4 @@
 using Finanzplaner.Allgemein;
-using Finanzplaner.KI;
 using Finanzplaner.Ressourcen;
 using Finanzplaner.ViewModel;
 using System.Xml.Serialization;

@@ -1,4 +1,3 @@
-using Finanzplaner.Rechner.ChildZ.Personenkreis;
 
 namespace Finanzplaner.PDFGenerator
 {

@@ -1,4 +1,3 @@
-using Finanzplaner.Rechner.Data.Versorgungswerk;
 using System.Collections.Generic;
 
 namespace Finanzplaner.PDFGenerator

@@ -1,4 +1,3 @@
-using Finanzplaner.Rechner.Gehaltsoptimierung3;
 
 namespace Finanzplaner.PDFGenerator
 {

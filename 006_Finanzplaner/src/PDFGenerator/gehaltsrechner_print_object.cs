@@ -1,5 +1,4 @@
 using Finanzplaner.Rechner.Data.Drucken.PrintStrings.Foerderrechner;
-using SharedEnums;
 using System.Collections.Generic;
 
 namespace Finanzplaner.PDFGenerator

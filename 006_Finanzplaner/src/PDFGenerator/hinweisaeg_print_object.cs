@@ -1,4 +1,3 @@
-using Finanzplaner.Rechner.HinweisAEG;
 
 namespace Finanzplaner.PDFGenerator
 {

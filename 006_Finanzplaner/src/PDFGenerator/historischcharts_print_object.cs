@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Finanzplaner.Rechner.HistorischeCharts;
 using Finanzplaner.SharedEnums;
 
 namespace Finanzplaner.PDFGenerator

@@ -1,4 +1,3 @@
-using Finanzplaner.Rechner.InsolvenzgeldUmlage;
 
 namespace Finanzplaner.PDFGenerator
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Finanzplaner.Rechner.EkstLeistung;
 
 namespace Finanzplaner.PDFGenerator
 {

@@ -1,4 +1,3 @@
-using Finanzplaner.Rechner.Data.Module;
 using System.Collections.Generic;
 
 

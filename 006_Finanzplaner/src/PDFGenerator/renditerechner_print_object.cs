@@ -1,4 +1,3 @@
-using Finanzplaner.Rechner.Data.Anlagestrategie.Drucken;
 using Finanzplaner.Rechner.Data.Drucken.PrintStrings.Anlagestrategie;
 using System.Collections.Generic;
 

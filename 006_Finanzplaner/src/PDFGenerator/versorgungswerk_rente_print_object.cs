@@ -1,5 +1,3 @@
-using Finanzplaner.Rechner.Data.Versorgungswerk;
-using Finanzplaner.Rechner.Data.Drucken.PrintStrings.Versorgungswerk;
 using System.Collections.Generic;
 
 namespace Finanzplaner.PDFGenerator

@@ -4,7 +4,6 @@ using System.Linq;
 
 
 using Finanzplaner.Allgemein;
-using Finanzplaner.Codierungen;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.ViewModel;
 

@@ -1,6 +1,5 @@
 using Finanzplaner.Allgemein;
 using Finanzplaner.Allgemein.Charts;
-using Finanzplaner.Serialization;
 using Finanzplaner.ViewModel;
 using System.Collections.Generic;
 using System.ComponentModel;

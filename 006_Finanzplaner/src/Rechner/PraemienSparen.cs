@@ -2,7 +2,6 @@ using Finanzplaner;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Allgemein.Charts;
 using Finanzplaner.ViewModel;
-using Finanzplaner.ViewModel.Beratung;
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using Finanzplaner.Enums;
 using System;
 
 namespace Finanzplaner.Schnittstellen

@@ -9,15 +9,12 @@ using System.ComponentModel;
 using System.IO;
 using System.Net.Mail;
 
-using PDFGenerator;
 
 using Finanzplaner.Allgemein.Update;
 using DocumentFormat.OpenXml.Presentation;
 using System.Xml.Serialization;
 using Finanzplaner.Data;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Tools;
-using Finanzplaner.WPF.Common.Mailer;
 
 namespace Finanzplaner.Allgemein;
 

@@ -4,7 +4,6 @@ using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Controls;
 using System.Windows.Input;
-using Finanzplaner.WPF.Kern;
 using System.Windows;
 
 namespace Finanzplaner.WPF

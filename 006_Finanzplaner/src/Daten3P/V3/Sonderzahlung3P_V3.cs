@@ -3,7 +3,6 @@ using Finanzplaner.Daten3P.V3.Comparer;
 using Finanzplaner.Daten3P.V3.Enums;
 using Finanzplaner.Daten3P.V3.Konverter;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Shared.Shared.Story;
 
 namespace Finanzplaner.Daten3P.V3
 {

@@ -1,8 +1,6 @@
 using Finanzplaner;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner.Sidebar;
-using Finanzplaner.Service;
-using Finanzplaner.Vergleichsrechner;
 using System;
 using System.Collections.Generic;
 using Webservice.Ergebnisse;

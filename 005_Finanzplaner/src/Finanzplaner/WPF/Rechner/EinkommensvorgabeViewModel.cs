@@ -2,7 +2,6 @@ using Finanzplaner.Allgemein;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
 using Finanzplaner.SharedEnums;
-using Finanzplaner.SharedInterfaces;
 using Steuerelemente;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
