@@ -18,7 +18,6 @@ namespace Finanzplaner.WPF.Common
         public fpToolTipWindow(string text)
         {
             InitializeComponent();
-            this.DataContext = this;
             WindowStartupLocation = WindowStartupLocation.CenterScreen;
 
             // The text is wrapped in a full HTML page with a UTF-8 declaration and the tooltip
@@ -31,6 +30,8 @@ namespace Finanzplaner.WPF.Common
                 text +
                 "</body></html>";
             copyText = text;
+            // Set last: Text raises no change notice, so the binding must first read it here.
+            this.DataContext = this;
         }
 
         /// <summary>
@@ -42,8 +43,8 @@ namespace Finanzplaner.WPF.Common
             // This constructor sets only Obj; Text stays null and copyText stays empty, so copying
             // yields an empty string.
             InitializeComponent();
-            this.DataContext = this;
             Obj = obj;
+            this.DataContext = this;
         }
 
         /// <summary>
