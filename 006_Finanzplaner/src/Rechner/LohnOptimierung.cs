@@ -221,7 +221,8 @@ namespace Finanzplaner.Rechner
                 return false;
             }
 
-            if (Monat != eMonat.AlleMonate)
+            // eMonat has no AlleMonate; its first value Keine (no single month) stands for it.
+            if (Monat != eMonat.Keine)
             {
                 return false;
             }
