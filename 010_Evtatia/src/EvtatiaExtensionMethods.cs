@@ -53,22 +53,22 @@ namespace Evtatia
             switch (steuerklasse)
             {
                 // I
-                case eSteuerklasse.I:
+                case eSteuerklasse.Eins:
                     return 1;
                 // II
-                case eSteuerklasse.II:
+                case eSteuerklasse.Zwei:
                     return 2;
                 // III
-                case eSteuerklasse.III:
+                case eSteuerklasse.Drei:
                     return 3;
                 // IV
-                case eSteuerklasse.IV:
+                case eSteuerklasse.Vier:
                     return 4;
                 // V
-                case eSteuerklasse.V:
+                case eSteuerklasse.Fuenf:
                     return 5;
                 // VI
-                case eSteuerklasse.VI:
+                case eSteuerklasse.Sechs:
                     return 6;
                 default:
                     throw new ArgumentException("Fehler bei der Umwandlung von eSteuerklasse in die entsprechende Steuerklassen-ID von evtatia.");
@@ -110,8 +110,8 @@ namespace Evtatia
                 case eBundesland.Bayern:
                     return 2;
                 // Berlin (West und Ost)
-                case eBundesland.Berlin_West:
-                case eBundesland.Berlin_Ost:
+                case eBundesland.BerlinWest:
+                case eBundesland.BerlinOst:
                     // Both Berlin values deliberately fall through to the single ID 3, so this
                     // mapping cannot be reversed to tell West from East.
                     return 3;
@@ -128,16 +128,16 @@ namespace Evtatia
                 case eBundesland.Hessen:
                     return 7;
                 // Mecklenburg-Vorpommern
-                case eBundesland.Mecklenburg_Vorpommern:
+                case eBundesland.MecklenburgVorpommern:
                     return 8;
                 // Niedersachsen
                 case eBundesland.Niedersachsen:
                     return 9;
                 // Nordrhein-Westfalen
-                case eBundesland.Nordrhein_Westphalen:
+                case eBundesland.NordrheinWestfalen:
                     return 10;
                 // Rheinland-Pfalz
-                case eBundesland.Rheinland_Pfalz:
+                case eBundesland.RheinlandPfalz:
                     return 11;
                 // Saarland
                 case eBundesland.Saarland:
@@ -146,10 +146,10 @@ namespace Evtatia
                 case eBundesland.Sachsen:
                     return 13;
                 // Sachsen-Anhalt
-                case eBundesland.Sachsen_Anhalt:
+                case eBundesland.SachsenAnhalt:
                     return 14;
                 // Schleswig-Holstein
-                case eBundesland.Schleswig_Holstein:
+                case eBundesland.SchleswigHolstein:
                     return 15;
                 // Thüringen
                 case eBundesland.Thueringen:

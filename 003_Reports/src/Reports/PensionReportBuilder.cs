@@ -584,7 +584,7 @@ namespace Reports
             IEnumerable<Cell> col3 = tabelle.get_column(3).HAlign(HAlignment.right);
             IEnumerable<Cell> col4 = tabelle.get_column(4).HAlign(HAlignment.right);
 
-            if (pension.Ergebnisse.ZeigeHinweisInflation == eVisibility.Ja)
+            if (pension.Ergebnisse.ZeigeHinweisInflation == eVisibility.Visible)
             {
                 tabelle.add_row();
                 tabelle.get_cell(1).Width(12).text = pension.Ergebnisse.HinweisInflation;
@@ -675,7 +675,7 @@ namespace Reports
             {
                 t.add_row();
 
-                if (person.Gehaltsangaben.Ergebnisse.ZeigeBesoldungsStufe == eVisibility.Ja)
+                if (person.Gehaltsangaben.Ergebnisse.ZeigeBesoldungsStufe == eVisibility.Visible)
                 {
                     t.get_cell(1).text = "mtl. Bruttodienstbezüge heute (Besoldungsordnung / Gruppe / Stufe)";
                     t.get_cell(4).text = "(" + BesoldungsgruppenAllConverter.Convert(person.Gehaltsangaben.BesoldungsgruppeRuhestand) + " / Stufe " + person.Gehaltsangaben.Besoldungsstufe.ToString() + ")";
@@ -706,7 +706,7 @@ namespace Reports
             t.get_cell(1).text = "Netto-Einkommen";
             t.get_cell(2).text = pension.Ergebnisse.NettoGehalt.toEuroString();
 
-            if (pension.Ergebnisse.ZeigeNettoBedarf == eVisibility.Ja)
+            if (pension.Ergebnisse.ZeigeNettoBedarf == eVisibility.Visible)
             {
                 t.add_row();
                 t.get_cell(1).text = "Nettobedarf (nach PKV)";
@@ -772,7 +772,7 @@ namespace Reports
             t.get_cell(1).text = "Versorgungssatz zum Alter 65";
             t.get_cell(2).text = pension.Ergebnisse.PensionRuhestand.Versorgungssatz.toProzentString(true);
 
-            if (pension.Ergebnisse.PensionRuhestand.ZeigeMinderungVersorgungssatz == eVisibility.Ja)
+            if (pension.Ergebnisse.PensionRuhestand.ZeigeMinderungVersorgungssatz == eVisibility.Visible)
             {
                 t.add_row();
 
@@ -792,7 +792,7 @@ namespace Reports
 
             t.get_cell(1).text = "Letzte Stufe vor Pensionierung";
 
-            if (person.Gehaltsangaben.Ergebnisse.ZeigeBesoldungsStufeRuhestand == eVisibility.Ja)
+            if (person.Gehaltsangaben.Ergebnisse.ZeigeBesoldungsStufeRuhestand == eVisibility.Visible)
             {
                 t.get_cell(4).text = "(" + BesoldungsgruppenAllConverter.Convert(person.Gehaltsangaben.BesoldungsgruppeRuhestand) +
                                            " / Stufe " + person.Gehaltsangaben.BesoldungsstufeRuhestand.ToString() + ")";
@@ -821,7 +821,7 @@ namespace Reports
             t.row.Font(PdfConstants.bold_font);
 
             // This warning spans the full table width, so its text is not cut to the first column.
-            if (pension.Ergebnisse.PensionRuhestand.ZeigeHinweisKeinAnspruch == eVisibility.Ja)
+            if (pension.Ergebnisse.PensionRuhestand.ZeigeHinweisKeinAnspruch == eVisibility.Visible)
             {
                 t.add_row();
                 t.get_cell(1).Font(PdfConstants.bold_font).FgColor(XColors.Red).Width(

@@ -108,7 +108,7 @@ namespace Reports
             // pass, and the loop ends.
             do
             {
-                if (krankenGeldRechnerErgebnis.ZeigeErgebnisse == eVisibility.ZeigeFeld)
+                if (krankenGeldRechnerErgebnis.ZeigeErgebnisse == eVisibility.Visible)
                 {
                     if (print_object.is_option_set(PrintStrings.BiometrischeRisiken.
                         KrankentagegeldPrintStrings._print_text_str))
@@ -255,7 +255,7 @@ namespace Reports
             table.get_cell(1).text = krankenGeldRechnerErgebnis.WichtigerHinweis2;
 
             //----Dritter Absatz----
-            if (krankenGeldRechnerErgebnis.ZeigeHinweisGesetzlichVersicherteArbeitnehmer == eVisibility.ZeigeFeld)
+            if (krankenGeldRechnerErgebnis.ZeigeHinweisGesetzlichVersicherteArbeitnehmer == eVisibility.Visible)
             {
                 table.add_row();
                 table.get_cell(1).Font(PdfConstants.bold_font).text =
@@ -290,7 +290,7 @@ namespace Reports
         {
             // Private insurance (pkv) has no conclusion table. Returning 0 makes the caller's fit
             // check and advance treat the section as empty.
-            if (ErwachseneRechner.Krankenversicherung.Versicherungstyp == eKrankenversicherung.pkv)
+            if (ErwachseneRechner.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Privat)
             {
                 return 0;
             }
@@ -512,7 +512,7 @@ namespace Reports
             }
 
             //show only if gesetzliche Krankenversicherung or freiwillig Krankenversichert
-            if (ErwachseneRechner.Krankenversicherung.Versicherungstyp != eKrankenversicherung.pkv)
+            if (ErwachseneRechner.Krankenversicherung.Versicherungstyp != eKrankenversicherung.Privat)
             {
 
                 //----Netto aus Job----
@@ -549,7 +549,7 @@ namespace Reports
             }
 
             //Zeige folgende Felder nur für keine GKV und Arbeitnehmer
-            if (ErwachseneRechner.Krankenversicherung.Versicherungstyp == eKrankenversicherung.pkv)
+            if (ErwachseneRechner.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Privat)
             {
                 table.add_row();
                 table.get_cell(1).text = krankengeldRechner.Ergebnis.BeschriftungNettoeinkommenPKV;
@@ -560,7 +560,7 @@ namespace Reports
                 table.get_cell(2).text = "+";
                 table.get_cell(3).text = krankenGeldRechnerErgebnis.Beitrag_PKV.toEuroString(eStringFormatZero.DefaultWerte);
 
-                if (krankenGeldRechnerErgebnis.ZeigeBeitragRV == eVisibility.ZeigeFeld)
+                if (krankenGeldRechnerErgebnis.ZeigeBeitragRV == eVisibility.Visible)
                 {
                     table.add_row();
                     table.get_cell(1).text = "Beitrag zur Rentenversicherung (AG + AN)";
@@ -568,7 +568,7 @@ namespace Reports
                     table.get_cell(3).text = krankenGeldRechnerErgebnis.Beitrag_RV.toEuroString(eStringFormatZero.DefaultWerte);
                 }
 
-                if (krankenGeldRechnerErgebnis.ZeigeBeitragVersorgungswerk == eVisibility.ZeigeFeld)
+                if (krankenGeldRechnerErgebnis.ZeigeBeitragVersorgungswerk == eVisibility.Visible)
                 {
                     table.add_row();
                     table.get_cell(1).text = "Beitrag zum berufsst. Versorgungswerk";

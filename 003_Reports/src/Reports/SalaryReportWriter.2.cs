@@ -262,7 +262,7 @@ new List<double>() { 8.35, 8.35
                 // The row is shown when both a month and an amount are set. It is also shown
                 // whenever the item is not active, in which case the amount and month text come
                 // from whatever values it holds.
-                if ((optimization.Monat != eMonat.Nichts && optimization.Betrag != 0) || optimization.Aktiv == false)
+                if ((optimization.Monat != eMonat.Keine && optimization.Betrag != 0) || optimization.Aktiv == false)
                 {
                     tb_head.add_row();
                     tb_head.get_cell(1).Text("Erholungsbeihilfe");

@@ -135,7 +135,7 @@ namespace Reports
             // Only an active recreation allowance with a payment month and a nonzero amount is
             // printed. The amount, the month and whether it is paid from gross pay or on top are
             // shown.
-            if (erholungsbeihilfe.Monat != eMonat.ohne_Jahreszahlung && erholungsbeihilfe.Betrag != 0)
+            if (erholungsbeihilfe.Monat != eMonat.Keine && erholungsbeihilfe.Betrag != 0)
             {
                 if (erholungsbeihilfe.Aktiv == true)
                 {

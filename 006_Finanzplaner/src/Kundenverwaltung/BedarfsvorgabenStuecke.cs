@@ -53,7 +53,7 @@ namespace Finanzplaner.Kundenverwaltung
             }
             else
             {
-                if (_vorgabeAls == eVorgabeNettobedarf.inEuro)
+                if (_vorgabeAls == eVorgabeNettobedarf.AlsBetrag)
                 {
                     Ergebnisse.Bedarf = _nettobedarf;
                     // WertInProzent is the fixed amount as a share of net, e.g. 1500 of 2000 gives
@@ -96,7 +96,7 @@ namespace Finanzplaner.Kundenverwaltung
 
                 // Shows the input field that matches the chosen mode. The two percentage modes
                 // share the percentage input, and any other mode shows neither field.
-                if (_vorgabeAls == eVorgabeNettobedarf.inEuro)
+                if (_vorgabeAls == eVorgabeNettobedarf.AlsBetrag)
                 {
                     Ergebnisse.ZeigeEingabeEuro = eVisibility.Visible;
                     Ergebnisse.ZeigeEingabeProzent = eVisibility.Collapsed;
@@ -114,7 +114,7 @@ namespace Finanzplaner.Kundenverwaltung
             }
         }
 
-        private eVorgabeNettobedarf _vorgabeAls = eVorgabeNettobedarf.inEuro;
+        private eVorgabeNettobedarf _vorgabeAls = eVorgabeNettobedarf.AlsBetrag;
 
         [XMLParser()]
         public double Nettobedarf
@@ -186,7 +186,7 @@ namespace Finanzplaner.Kundenverwaltung
             }
             else
             {
-                if (_vorgabeAls == eVorgabeNettobedarf.inEuro)
+                if (_vorgabeAls == eVorgabeNettobedarf.AlsBetrag)
                 {
                     // In euro mode the amount comes from the input, while the percentage is the
                     // one last computed in Ergebnisse.

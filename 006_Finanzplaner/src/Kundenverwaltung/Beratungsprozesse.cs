@@ -82,7 +82,7 @@ namespace Finanzplaner.Kundenverwaltung
                 // appears in the list.
                 this.Liste.Add(p);
             }
-            else if (anlass == eBeratungsanlass.Auto)
+            else if (anlass == eBeratungsanlass.Kauf_eines_KFZ)
             {
                 // The car purchase process is built the same way, again starting today.
                 Beratungsprozess p = new Beratungsprozess() { Titel = "Auftrag zur Klärung des Beratungsumfangs für den Versicherungsbereich und den Vermögensaufbau anlässlich eines Kfz-Erwerbs", Beschreibung = "Sie haben den Wunsch geäußert, sich anlässlich des Erwerbs eines Kraftfahrzeugs von uns beraten zu lassen. Nachfolgend wollen wir mit Ihnen klären, auf welche Bereiche sich die künftige Beratung erstrecken soll.", StartDatum = System.DateTime.Today };

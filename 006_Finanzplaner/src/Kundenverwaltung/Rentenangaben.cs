@@ -192,7 +192,7 @@ namespace Finanzplaner.Kundenverwaltung
                 {
                     switch (f.Sterbetafel)
                     {
-                        case eSterbetafeln.DAV2004R_1920:
+                        case eSterbetafeln.DAV2004R:
                             alter = person.Rentenangaben.Ergebnisse.Lebenserwartung_nach_DAV2004R;
                             break;
                         case eSterbetafeln.Stat20162018:
@@ -222,7 +222,7 @@ namespace Finanzplaner.Kundenverwaltung
             {
                 switch (fall.Sterbetafel)
                 {
-                    case eSterbetafeln.DAV2004R_1920:
+                    case eSterbetafeln.DAV2004R:
                         zeitpunkt = person.Rentenangaben.Ergebnisse.Lebenserwartung_nach_DAV2004R_Zeitpunkt;
                         break;
                     case eSterbetafeln.Stat20162018:

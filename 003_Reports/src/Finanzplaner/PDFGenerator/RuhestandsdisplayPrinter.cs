@@ -131,7 +131,7 @@ namespace Finanzplaner.PDFGenerator
             {
                 // A product is listed only when it is active in the inputs and visible in the
                 // result. The order of these blocks fixes the order of the list.
-                if (_ergebnis.BasisRente.Sichtbar == eVisibility.Sichtbar)
+                if (_ergebnis.BasisRente.Sichtbar == eVisibility.Visible)
                 {
                     _zuBeziehendeEinrichtungen.Add(new ProductComparison(_ergebnis.BasisRente,
                                                             _ergebnis.BasisRenteSoll,
@@ -142,7 +142,7 @@ namespace Finanzplaner.PDFGenerator
 
             if (_fall.SchichtenvergleichEingaben.Direktversicherung.Aktiv)
             {
-                if (_ergebnis.Direktversicherung.Sichtbar == eVisibility.Sichtbar)
+                if (_ergebnis.Direktversicherung.Sichtbar == eVisibility.Visible)
                 {
                     _zuBeziehendeEinrichtungen.Add(new ProductComparison(_ergebnis.Direktversicherung,
                                                             _ergebnis.DirektversicherungSoll,
@@ -153,7 +153,7 @@ namespace Finanzplaner.PDFGenerator
 
             if (_fall.SchichtenvergleichEingaben.UKasse.Aktiv)
             {
-                if (_ergebnis.UKasse.Sichtbar == eVisibility.Sichtbar)
+                if (_ergebnis.UKasse.Sichtbar == eVisibility.Visible)
                 {
                     _zuBeziehendeEinrichtungen.Add(new ProductComparison(_ergebnis.UKasse,
                                                             _ergebnis.UKasseSoll,
@@ -164,7 +164,7 @@ namespace Finanzplaner.PDFGenerator
 
             if (_fall.SchichtenvergleichEingaben.RiesterRente.Aktiv)
             {
-                if (_ergebnis.RiesterRente.Sichtbar == eVisibility.Sichtbar)
+                if (_ergebnis.RiesterRente.Sichtbar == eVisibility.Visible)
                 {
                     _zuBeziehendeEinrichtungen.Add(new ProductComparison(_ergebnis.RiesterRente,
                                                             _ergebnis.RiesterRenteSoll,
@@ -175,7 +175,7 @@ namespace Finanzplaner.PDFGenerator
 
             if (_fall.SchichtenvergleichEingaben.Leibrente.Aktiv)
             {
-                if (_ergebnis.Leibrente.Sichtbar == eVisibility.Sichtbar)
+                if (_ergebnis.Leibrente.Sichtbar == eVisibility.Visible)
                 {
                     _zuBeziehendeEinrichtungen.Add(new ProductComparison(_ergebnis.Leibrente,
                                                             _ergebnis.LeibrenteSoll,
@@ -186,7 +186,7 @@ namespace Finanzplaner.PDFGenerator
 
             if (_fall.SchichtenvergleichEingaben.InvestmentAuszahlplan.Aktiv)
             {
-                if (_ergebnis.InvestmentAuszahlplan.Sichtbar == eVisibility.Sichtbar)
+                if (_ergebnis.InvestmentAuszahlplan.Sichtbar == eVisibility.Visible)
                 {
                     _zuBeziehendeEinrichtungen.Add(new ProductComparison(_ergebnis.InvestmentAuszahlplan,
                                                             _ergebnis.InvestmentAuszahlplanSoll,
@@ -204,7 +204,7 @@ namespace Finanzplaner.PDFGenerator
                     // The partner list checks the same Aktiv flags and takes BruttoBeitrag from
                     // _shEingabenKunde. Only the visibility and the result objects come from the
                     // partner run.
-                    if (_ergebnisPartner.BasisRente.Sichtbar == eVisibility.Sichtbar)
+                    if (_ergebnisPartner.BasisRente.Sichtbar == eVisibility.Visible)
                     {
                         _zuBeziehendeEinrichtungenPartner.Add(new ProductComparison(_ergebnisPartner.BasisRente,
                                                                 _ergebnisPartner.BasisRenteSoll,
@@ -215,7 +215,7 @@ namespace Finanzplaner.PDFGenerator
 
                 if (_fall.SchichtenvergleichEingaben.Direktversicherung.Aktiv)
                 {
-                    if (_ergebnisPartner.Direktversicherung.Sichtbar == eVisibility.Sichtbar)
+                    if (_ergebnisPartner.Direktversicherung.Sichtbar == eVisibility.Visible)
                     {
                         _zuBeziehendeEinrichtungenPartner.Add(new ProductComparison(_ergebnisPartner.Direktversicherung,
                                                                 _ergebnisPartner.DirektversicherungSoll,
@@ -226,7 +226,7 @@ namespace Finanzplaner.PDFGenerator
 
                 if (_fall.SchichtenvergleichEingaben.UKasse.Aktiv)
                 {
-                    if (_ergebnisPartner.UKasse.Sichtbar == eVisibility.Sichtbar)
+                    if (_ergebnisPartner.UKasse.Sichtbar == eVisibility.Visible)
                     {
                         _zuBeziehendeEinrichtungenPartner.Add(new ProductComparison(_ergebnisPartner.UKasse,
                                                                 _ergebnisPartner.UKasseSoll,
@@ -237,7 +237,7 @@ namespace Finanzplaner.PDFGenerator
 
                 if (_fall.SchichtenvergleichEingaben.RiesterRente.Aktiv)
                 {
-                    if (_ergebnisPartner.RiesterRente.Sichtbar == eVisibility.Sichtbar)
+                    if (_ergebnisPartner.RiesterRente.Sichtbar == eVisibility.Visible)
                     {
                         _zuBeziehendeEinrichtungenPartner.Add(new ProductComparison(_ergebnisPartner.RiesterRente,
                                                                 _ergebnisPartner.RiesterRenteSoll,
@@ -248,7 +248,7 @@ namespace Finanzplaner.PDFGenerator
 
                 if (_fall.SchichtenvergleichEingaben.Leibrente.Aktiv)
                 {
-                    if (_ergebnisPartner.Leibrente.Sichtbar == eVisibility.Sichtbar)
+                    if (_ergebnisPartner.Leibrente.Sichtbar == eVisibility.Visible)
                     {
                         _zuBeziehendeEinrichtungenPartner.Add(new ProductComparison(_ergebnisPartner.Leibrente,
                                                                 _ergebnisPartner.LeibrenteSoll,
@@ -259,7 +259,7 @@ namespace Finanzplaner.PDFGenerator
 
                 if (_fall.SchichtenvergleichEingaben.InvestmentAuszahlplan.Aktiv)
                 {
-                    if (_ergebnisPartner.InvestmentAuszahlplan.Sichtbar == eVisibility.Sichtbar)
+                    if (_ergebnisPartner.InvestmentAuszahlplan.Sichtbar == eVisibility.Visible)
                     {
                         _zuBeziehendeEinrichtungenPartner.Add(new ProductComparison(_ergebnisPartner.InvestmentAuszahlplan,
                                                                 _ergebnisPartner.InvestmentAuszahlplanSoll,

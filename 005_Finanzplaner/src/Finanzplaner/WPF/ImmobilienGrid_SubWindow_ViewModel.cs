@@ -204,11 +204,11 @@ namespace Finanzplaner.WPF
                 // selected. The collection handler keeps this true.
                 if (this.SelectedImmobilie.Ergebnisse.DarlehenListe.Count == 0)
                 {
-                    return eVisibility.Verstecke;
+                    return eVisibility.Collapsed;
                 }
                 else
                 {
-                    return eVisibility.Zeige;
+                    return eVisibility.Visible;
                 }
             }
         }

@@ -135,13 +135,13 @@ namespace Finanzplaner.WPF
                     switch (this.SelectedAnfrageArt)
                     {
                         case "Technisches Problem":
-                            smt = Allgemein.eSupportMailType.TechSupport;
+                            smt = Allgemein.eSupportMailType.tech_problem;
                             break;
                         case "Frage zur Berechnung":
-                            smt = Allgemein.eSupportMailType.Support;
+                            smt = Allgemein.eSupportMailType.frage_berechnung;
                             break;
                         case "Frage zum Produkt":
-                            smt = Allgemein.eSupportMailType.ProduktSupport;
+                            smt = Allgemein.eSupportMailType.frage_produkt;
                             break;
                         // Any other selection, including "-" or null, aborts before anything is
                         // sent.

@@ -23,7 +23,7 @@ namespace Finanzplaner.WPF.Common
             get
             {
                 // Empty or null Rechner hides the calculator link; any other text shows it.
-                return string.IsNullOrEmpty(Rechner) ? eVisibility.NichtSichtbar : eVisibility.Sichtbar;
+                return string.IsNullOrEmpty(Rechner) ? eVisibility.Collapsed : eVisibility.Visible;
             }
         }
 

@@ -194,7 +194,7 @@ namespace Finanzplaner.WPF.Rechner
             Rentenwerte rentenwerte = new Rentenwerte();
             this.SchichtenvergleichStandard.Rentenwert_Steigerung = rentenwerte.DurchschnittlicheSteigerung20;
             this.SchichtenvergleichStandard.NeueFoerderhoechstgrenze = false;
-            this.SchichtenvergleichStandard.Sterbetafel = eSterbetafeln.DAV_2004_R_BM_Frauen;
+            this.SchichtenvergleichStandard.Sterbetafel = eSterbetafeln.DAV2004R;
             this.SchichtenvergleichStandard.BRSG_Beruecksichtigen = false;
             // An empty property name tells WPF bindings that every property may have changed. This
             // refreshes all fields set above in one notification.

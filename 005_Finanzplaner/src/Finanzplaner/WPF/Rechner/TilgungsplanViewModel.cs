@@ -22,11 +22,11 @@ namespace Finanzplaner.WPF.Rechner
             isT2 = Tilgungsplan2;
             if (isT2)
             {
-                ZeigeBankSpalten = eVisibility.Sichtbar;
+                ZeigeBankSpalten = eVisibility.Visible;
             }
             else
             {
-                ZeigeBankSpalten = eVisibility.Nicht_sichtbar;
+                ZeigeBankSpalten = eVisibility.Collapsed;
             }
             rechner = new Vorfaelligkeitsrechner();
             rechner.Eingaben = XmlDataWPF.Instance.Eingaben.Vorfaelligkeitsrechner;
