@@ -359,8 +359,8 @@ namespace Evtatia
 
             if (!Login()) throw new EvtatiaException("Zugriff verweigert: Benutzername und/oder Passwort falsch");
 
-            UserKunde kunde = GetKundeFromFall(f, eZuordnung.Person);
-            UserKundeZusatzdaten zusatzdaten = GetKundeZusatzdatenFromFall(f, eZuordnung.Person);
+            UserKunde kunde = GetKundeFromFall(f, eZuordnung.Kunde);
+            UserKundeZusatzdaten zusatzdaten = GetKundeZusatzdatenFromFall(f, eZuordnung.Kunde);
 
             if (f.Kunde.EvtatiaID != 0)
                 kunde.user_kunde_id = f.Kunde.EvtatiaID;
@@ -371,10 +371,10 @@ namespace Evtatia
 
             if (f.AnzahlPersonen == 2)
             {
-                KundePerson kp = GetKundePersonFromFall(f, kundeId, eZuordnung.EhepartnerIn);
-                zusatzdaten = GetKundeZusatzdatenFromFall(f, eZuordnung.EhepartnerIn);
+                KundePerson kp = GetKundePersonFromFall(f, kundeId, eZuordnung.Partner);
+                zusatzdaten = GetKundeZusatzdatenFromFall(f, eZuordnung.Partner);
                 produktKundenZuordnung = service.CreateProduktKundenZuordnung();
-                service.AddPerson(kp, zusatzdaten, produktKundenZuordnung, eZuordnung.EhepartnerIn);
+                service.AddPerson(kp, zusatzdaten, produktKundenZuordnung, eZuordnung.Partner);
                 f.Partner.EvtatiaID = kundeId;
             }
 
@@ -406,7 +406,7 @@ namespace Evtatia
                     strasse      = "Musterweg 1"
                 };
             else
-                kunde = GetKundeFromFall(fall, eZuordnung.Person);
+                kunde = GetKundeFromFall(fall, eZuordnung.Kunde);
             ProduktKundenZuordnung pkz = service.CreateProduktKundenZuordnung(0, "12345");
             return service.AddKundeAndGetId(kunde, new UserKundeZusatzdaten(), pkz);
         }
@@ -504,7 +504,7 @@ namespace Evtatia
             double kifreibetr = p.Gehaltsangaben.Ergebnisse.Kinderfreibetrag;
             var z = new UserKundeZusatzdaten()
                 {
-                    rolle_im_haushalt_id                     = zuordnung == eZuordnung.EhepartnerIn ? 8 : 0,     // falls Partner -> Ehepartner
+                    rolle_im_haushalt_id                     = zuordnung == eZuordnung.Partner ? 8 : 0,     // falls Partner -> Ehepartner
                     anteil_buerotaetigkeit                   = buerotaet,
                     anteil_koeperliche_taetigkeit            = 100 - buerotaet,
                     anzahl_kinderfreibetraege                = (decimal)kifreibetr,

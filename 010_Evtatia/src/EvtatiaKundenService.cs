@@ -159,7 +159,7 @@ namespace Evtatia
                         sb.Append("beim Anlegen ");
                         switch (zuordnung)
                         {
-                            case eZuordnung.EhepartnerIn:
+                            case eZuordnung.Partner:
                                 sb.Append("des Ehepartners");
                                 break;
                             case eZuordnung.Kind:

@@ -45,7 +45,7 @@ namespace Finanzplaner.Allgemein
             // laden der dynamischen, veränderbaren Objekte
 
 
-            if (zuordnung == eZuordnung.Person1)
+            if (zuordnung == eZuordnung.Kunde)
             {
                 // Person1 reads the KUNDE node into the client. Every other assignment reads
                 // EHEPARTNER into the spouse.
@@ -175,7 +175,7 @@ namespace Finanzplaner.Allgemein
             path = ("/FINANZPLANER/STAMMDATEN/" + base_name + "/GEHALT/");
 
             // The different taxable annual income is taken only for the first person.
-            if (zuordnung == eZuordnung.Person1)
+            if (zuordnung == eZuordnung.Kunde)
             {
                 reader.get_value_Action(path + "ABWEICHENDES_ZU_VERSTEUERNDES_JAHRESEINKOMMEN", x => kunde.Gehaltsangaben.AbweichendesZuvJahreseinkommen = x);
             }

@@ -204,7 +204,7 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.Partner.beitrag120telRegelung = 0d;
             foreach (Vorsorge vorsorge in fdd.Liste)
             {
-                if (!vorsorge.Aktiv || vorsorge.ZahlungsstromAuszahlungsphase.Zahlungsweise != eZahlungsweise.Einmalig)
+                if (!vorsorge.Aktiv || vorsorge.ZahlungsstromAuszahlungsphase.Zahlungsweise != eZahlungsweise.Einmal)
                     continue;
 
                 // && binds tighter than ||. Every bAV contract paid as a lump sum qualifies. A

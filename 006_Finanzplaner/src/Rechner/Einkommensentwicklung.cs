@@ -435,7 +435,7 @@ namespace Finanzplaner.Rechner
                     if (sl.Grundfaehigkeit.Rente != 0)
                     {
                         weitereLimitLeistungen += sl.Grundfaehigkeit.Rente;
-                        _Guenstigerpruefung.fdc.Liste.Add(new Einnahme(ldf, "", zuordnung, sl.Grundfaehigkeit.Rente, eZahlungsweise.monatlich, 0.0, new DateTime(ldf.Prognosedatum.Year, 1, 1), new DateTime(ldf.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.Grundfähigkeitsrente, eVerrentungBis.eigeneVorgabe));
+                        _Guenstigerpruefung.fdc.Liste.Add(new Einnahme(ldf, "", zuordnung, sl.Grundfaehigkeit.Rente, eZahlungsweise.Monat, 0.0, new DateTime(ldf.Prognosedatum.Year, 1, 1), new DateTime(ldf.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.Grundfähigkeitsrente, eVerrentungBis.eigeneVorgabe));
                     }
                 }
                 else if (sv.Versicherungssparte == eVersicherungssparte.Berufsunfaehigkeit || sv.Versicherungssparte == eVersicherungssparte.Erwerbsunfaehigkeit)
@@ -448,7 +448,7 @@ namespace Finanzplaner.Rechner
                         if (sl.EUBU.Rente != 0)
                         {
                             weitereLimitLeistungen += sl.EUBU.Rente;
-                            _Guenstigerpruefung.fdc.Liste.Add(new Einnahme(ldf, "", zuordnung, sl.EUBU.Rente, eZahlungsweise.monatlich, 0.0, new DateTime(ldf.Prognosedatum.Year, 1, 1), new DateTime(ldf.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.BerufsunfaehigkeitsrenteSchicht3, eVerrentungBis.eigeneVorgabe));
+                            _Guenstigerpruefung.fdc.Liste.Add(new Einnahme(ldf, "", zuordnung, sl.EUBU.Rente, eZahlungsweise.Monat, 0.0, new DateTime(ldf.Prognosedatum.Year, 1, 1), new DateTime(ldf.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.BerufsunfaehigkeitsrenteSchicht3, eVerrentungBis.eigeneVorgabe));
                         }
                     }
                 }

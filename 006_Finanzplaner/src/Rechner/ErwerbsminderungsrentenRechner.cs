@@ -115,7 +115,7 @@ namespace Finanzplaner.Rechner
                                 if (einnahmeart == eEinnahmeart.ohne || rente <= 0)
                                     continue;
 
-                                Einnahme einnahme = new Einnahme(fall, string.Format(@""), zuordnung, rente, eZahlungsweise.monatlich,
+                                Einnahme einnahme = new Einnahme(fall, string.Format(@""), zuordnung, rente, eZahlungsweise.Monat,
                                  vorsorge.LeistungenEUBU.SteigerungImLeistungsfall, new DateTime(fall.Prognosedatum.Year, 1, 1), dtEnde, einnahmeart, eVerrentungBis.eigeneVorgabe);
                                 einnahme.IsVorschlag = vorsorge.Aktion == eVersicherungAktion.neuabschluss;
                                 einnahme.Beschreibung = "(" + vorsorge.LeistungenEUBU.GetTextLeistungVersicherungsDauer() + ")";
@@ -138,7 +138,7 @@ namespace Finanzplaner.Rechner
                             if (!keinAnspruch && rente != 0)
                             {
                                 Einnahme einnahme = new Einnahme(fall, string.Format(@"{0}", "BU-Rente aus Versorgungswerk"),
-                                zuordnung, rente, eZahlungsweise.monatlich, 0,
+                                zuordnung, rente, eZahlungsweise.Monat, 0,
                                  new DateTime(fall.Prognosedatum.Year, 1, 1), ed.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt, eEinnahmeart.BerufsunfaehigkeitsrenteSchicht1, eVerrentungBis.eigeneVorgabe);
 
                                 // Günstigerprüfung hinzufügen
@@ -166,7 +166,7 @@ namespace Finanzplaner.Rechner
                             {
                                 Einnahme einnahme = new Einnahme(fall, string.Format(@"{0}", "aus Zusatzversorgung Öffentlicher Dienst"),
                                 zuordnung, rente,
-                                 eZahlungsweise.monatlich, 0, new DateTime(fall.Prognosedatum.Year, 1, 1),
+                                 eZahlungsweise.Monat, 0, new DateTime(fall.Prognosedatum.Year, 1, 1),
                                  ed.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt, eEinnahmeart.BerufsunfaehigkeitsrenteSchicht1, eVerrentungBis.eigeneVorgabe);
 
                                 // Günstigerprüfung hinzufügen
@@ -217,7 +217,7 @@ namespace Finanzplaner.Rechner
                                 rente = GetBURenteZumZeitpunkt(rente, sonVs.Einzahlung, fall.Prognosedatum); 
                                 
                                 Einnahme einnahme = new Einnahme(fall, string.Format(@""), zuordnung, rente, 
-                                eZahlungsweise.monatlich, sonVs.Leistungen.EUBU.SteigerungImLeistungsfall, new DateTime(fall.Prognosedatum.Year, 1, 1), 
+                                eZahlungsweise.Monat, sonVs.Leistungen.EUBU.SteigerungImLeistungsfall, new DateTime(fall.Prognosedatum.Year, 1, 1), 
                                 dtEnde, einnahmeart, eVerrentungBis.eigeneVorgabe);
 
                                 einnahme.Beschreibung = "(" + sonVs.Leistungen.EUBU.GetTextLeistungVersicherungsDauer() + ")";
@@ -236,7 +236,7 @@ namespace Finanzplaner.Rechner
                             {
                                 if (sonstigeVersicherungLeistung.Grundfaehigkeit.LeistungAb != eEMLeistung.keine && rente != 0)
                                 {                                    
-                                    Einnahme einnahme = new Einnahme(fall, string.Format(@""), zuordnung, rente, eZahlungsweise.monatlich,
+                                    Einnahme einnahme = new Einnahme(fall, string.Format(@""), zuordnung, rente, eZahlungsweise.Monat,
                                     0, new DateTime(fall.Prognosedatum.Year, 1, 1),
                                     ed.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt, eEinnahmeart.Grundfähigkeitsrente, eVerrentungBis.eigeneVorgabe);
                                     einnahme.IsVorschlag = sonVs.Aktion == eVersicherungAktion.neuabschluss;

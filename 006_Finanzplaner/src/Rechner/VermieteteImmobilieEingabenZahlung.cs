@@ -124,7 +124,7 @@ public sealed class VermieteteImmobilieEingabenZahlung : ViewModelBaseAskDelete,
 				// A one-off payment has no end date, so the end-date input in Ergebnisse is
 				// switched off. Ergebnisse is non-null here because the constructor creates it.
 				// This only runs when the value changes.
-				if (_Zahlungsweise == eZahlungsweise.Einmalig)
+				if (_Zahlungsweise == eZahlungsweise.Einmal)
 				{
 					Ergebnisse.bisEnabled = false;
 				}

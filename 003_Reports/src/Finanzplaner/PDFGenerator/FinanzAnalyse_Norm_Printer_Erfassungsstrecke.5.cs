@@ -16,9 +16,9 @@ namespace Finanzplaner.PDFGenerator
 
             var Rohdaten = GetVerfuegbarkeitHaftungsrisiken(out bool hasVehicles, out bool hasWatercraft, out bool hasAircraft, out bool hasOtherLandVehicles, out bool hasAnimals, out bool hasHunting, out bool hasVolunteering, out bool hasRealEstate, out bool hasPhotovoltaic, out bool hasOilTank);
 
-            var betroffenePersonen = new List<ePerson3P_VI>() { ePerson3P_VI.Person1 };
+            var betroffenePersonen = new List<ePerson3P_VI>() { ePerson3P_VI.Kunde };
             if (hasPartner)
-            { betroffenePersonen.Add(ePerson3P_VI.Person2); }
+            { betroffenePersonen.Add(ePerson3P_VI.Partner); }
             int kindIndex = 0;
             foreach (var kind in Case3P.Kinder)
             {
@@ -47,7 +47,7 @@ namespace Finanzplaner.PDFGenerator
                 // entry is dropped before printing; the same filter follows each ownership lookup
                 // below.
                 if (hasPartner == false)
-                { vehicleOwners.RemoveAll(e => e == ePerson3P_VI.Person2); }
+                { vehicleOwners.RemoveAll(e => e == ePerson3P_VI.Partner); }
                 // A section is printed only when at least one holder remains, so a flag set by
                 // GetVerfuegbarkeitHaftungsrisiken alone does not produce an empty heading.
                 if (vehicleOwners.Count > 0)
@@ -61,7 +61,7 @@ namespace Finanzplaner.PDFGenerator
             {
                 var watercraftOwners = PersonsForAssetType(eArtVermoegenswert.Wasserfahrzeug);
                 if (hasPartner == false)
-                { watercraftOwners.RemoveAll(e => e == ePerson3P_VI.Person2); }
+                { watercraftOwners.RemoveAll(e => e == ePerson3P_VI.Partner); }
                 if (watercraftOwners.Count > 0)
                 {
                     sections.Add(("Wasserfahrzeuge", new List<(string, string)>() { ("Halter", WerteFuerPersonen(watercraftOwners)) }, 0));
@@ -73,7 +73,7 @@ namespace Finanzplaner.PDFGenerator
             {
                 var aircraftOwners = PersonsForAssetType(eArtVermoegenswert.Luftfahrzeug);
                 if (hasPartner == false)
-                { aircraftOwners.RemoveAll(e => e == ePerson3P_VI.Person2); }
+                { aircraftOwners.RemoveAll(e => e == ePerson3P_VI.Partner); }
                 if (aircraftOwners.Count > 0)
                 {
                     sections.Add(("Luftfahrzeuge", new List<(string, string)>() { ("Halter", WerteFuerPersonen(aircraftOwners)) }, 0));
@@ -85,7 +85,7 @@ namespace Finanzplaner.PDFGenerator
             {
                 var landVehicleOwners = PersonsForAssetType(eArtVermoegenswert.SonstigesLandfahrzeug);
                 if (hasPartner == false)
-                { landVehicleOwners.RemoveAll(e => e == ePerson3P_VI.Person2); }
+                { landVehicleOwners.RemoveAll(e => e == ePerson3P_VI.Partner); }
                 if (landVehicleOwners.Count > 0)
                 {
                     sections.Add(("Sonstige Landfahrzeuge", new List<(string, string)>() { ("Halter", WerteFuerPersonen(landVehicleOwners)) }, 0));
@@ -99,9 +99,9 @@ namespace Finanzplaner.PDFGenerator
                 // Only an explicit JA counts for customer and partner; NEIN and unknown both leave
                 // the person out.
                 if (currentCase.Kunde.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja)
-                { hunters.Add(ePerson3P_VI.Person1); }
+                { hunters.Add(ePerson3P_VI.Kunde); }
                 if (hasPartner && currentCase.Partner.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja)
-                { hunters.Add(ePerson3P_VI.Person2); }
+                { hunters.Add(ePerson3P_VI.Partner); }
                 for (int i = 0; i < Case3P.Kinder.Count; ++i)
                 {
                     var kind = Case3P.Kinder[i];
@@ -127,7 +127,7 @@ namespace Finanzplaner.PDFGenerator
                 // holding both types can appear twice.
                 animalOwners.AddRange(PersonsForAssetType(eArtVermoegenswert.TierhaltungKleintierZucht));
                 if (hasPartner == false)
-                { animalOwners.RemoveAll(e => e == ePerson3P_VI.Person2); }
+                { animalOwners.RemoveAll(e => e == ePerson3P_VI.Partner); }
                 if (animalOwners.Count > 0)
                 {
                     sections.Add(("Tierhaltung", new List<(string, string)>() { ("Besitzer", WerteFuerPersonen(animalOwners)) }, 0));
@@ -139,13 +139,13 @@ namespace Finanzplaner.PDFGenerator
             {
                 var volunteers = new List<ePerson3P_VI>();
                 if (hasPartner == false)
-                { volunteers.RemoveAll(e => e == ePerson3P_VI.Person2); }
+                { volunteers.RemoveAll(e => e == ePerson3P_VI.Partner); }
                 if (currentCase.Kunde.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.isAusgefuellt())
-                { volunteers.Add(ePerson3P_VI.Person1); }
+                { volunteers.Add(ePerson3P_VI.Kunde); }
                 if (hasPartner)
                 {
                     if (currentCase.Partner.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.isAusgefuellt())
-                    { volunteers.Add(ePerson3P_VI.Person2); }
+                    { volunteers.Add(ePerson3P_VI.Partner); }
                 }
                 for (int i = 0; i < Case3P.Kinder.Count; i++)
                 {
@@ -169,11 +169,11 @@ namespace Finanzplaner.PDFGenerator
                 // Rented property is not tied to a specific owner here: if any property is rented,
                 // Person1 is listed, and Person2 as well when a partner exists.
                 if (currentCase.Immobilien.Liste.Any(e => e.isVermietet))
-                    owners.Add(ePerson3P_VI.Person1);
+                    owners.Add(ePerson3P_VI.Kunde);
                 if (hasPartner)
                 {
                     if (currentCase.Immobilien.Liste.Any(e => e.isVermietet))
-                        owners.Add(ePerson3P_VI.Person2);
+                        owners.Add(ePerson3P_VI.Partner);
                 }
 
                 // The rows list the rented properties themselves, one row per property, rather
@@ -201,11 +201,11 @@ namespace Finanzplaner.PDFGenerator
                 // Same rule as for rented property: any property with a photovoltaic system marks
                 // both persons, and each such property gets its own row.
                 if (currentCase.Immobilien.Liste.Any(e => e.hatPhotovoltaikanlage))
-                    pvOwners.Add(ePerson3P_VI.Person1);
+                    pvOwners.Add(ePerson3P_VI.Kunde);
                 if (hasPartner)
                 {
                     if (currentCase.Immobilien.Liste.Any(e => e.hatPhotovoltaikanlage))
-                        pvOwners.Add(ePerson3P_VI.Person2);
+                        pvOwners.Add(ePerson3P_VI.Partner);
                 }
 
                 if (pvOwners.Count > 0)
@@ -230,11 +230,11 @@ namespace Finanzplaner.PDFGenerator
                 // Same rule for a fixed oil tank: any matching property marks both persons, and
                 // each property is listed.
                 if (currentCase.Immobilien.Liste.Any(e => e.hatFestgelegenenÖltank))
-                    tankOwners.Add(ePerson3P_VI.Person1);
+                    tankOwners.Add(ePerson3P_VI.Kunde);
                 if (hasPartner)
                 {
                     if (currentCase.Immobilien.Liste.Any(e => e.hatFestgelegenenÖltank))
-                        tankOwners.Add(ePerson3P_VI.Person2);
+                        tankOwners.Add(ePerson3P_VI.Partner);
                 }
 
                 if (tankOwners.Count > 0)

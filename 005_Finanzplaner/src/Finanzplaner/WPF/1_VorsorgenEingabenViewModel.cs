@@ -458,7 +458,7 @@ namespace Finanzplaner.WPF
         /// </summary>
         public bool ZahlungsendeAuszahlungsphaseEnabled
         {
-            get { return (SelectedItem.ZahlungsstromAuszahlungsphase.Zahlungsweise != eZahlungsweise.Einmalzahlung); }
+            get { return (SelectedItem.ZahlungsstromAuszahlungsphase.Zahlungsweise != eZahlungsweise.Einmal); }
         }
 
         /// <summary>

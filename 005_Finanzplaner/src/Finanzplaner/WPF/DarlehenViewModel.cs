@@ -337,9 +337,9 @@ namespace Finanzplaner.WPF
         if (zuordnungenList == null)
         {
           if (FamilienstandConverter.is2Personen(Fall.Familienstand))
-            zuordnungenList = new string[] { ZuordnungsConverter.Convert(eZuordnung.Hauptberson), ZuordnungsConverter.Convert(eZuordnung.Person_2) };
+            zuordnungenList = new string[] { ZuordnungsConverter.Convert(eZuordnung.Kunde), ZuordnungsConverter.Convert(eZuordnung.Person_2) };
           else
-            zuordnungenList = new string[] { ZuordnungsConverter.Convert(eZuordnung.Hauptberson) };
+            zuordnungenList = new string[] { ZuordnungsConverter.Convert(eZuordnung.Kunde) };
         }
         return zuordnungenList;
       }

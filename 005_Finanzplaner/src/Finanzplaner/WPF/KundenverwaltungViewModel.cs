@@ -385,14 +385,14 @@ namespace Finanzplaner.WPF
                 foreach (Vorsorge vors in fallGeladen.Vorsorgen.Liste)
                 {
                     Vorsorge copy = vors.DeepCopy();
-                    copy.Zuordnung = eZuordnung.Ehepartner;
+                    copy.Zuordnung = eZuordnung.Partner;
                     fallAktuell.Vorsorgen.Liste.Add(copy);
                 }
 
                 foreach (SonstigeVersicherung sonstvers in fallGeladen.SonstigeVersicherungen.Liste)
                 {
                     SonstigeVersicherung copy = sonstvers.DeepCopy();
-                    copy.Zuordnung = eZuordnung.Ehepartner;
+                    copy.Zuordnung = eZuordnung.Partner;
                     fallAktuell.SonstigeVersicherungen.Liste.Add(copy);
                 }
 
@@ -401,35 +401,35 @@ namespace Finanzplaner.WPF
                 foreach (Finanzierungsrechner.Finanzierungsrechner fi in fallGeladen.Darlehen.Liste)
                 {
                     Finanzierungsrechner.Finanzierungsrechner copy = fi.DeepCopy();
-                    copy.Eingaben.Zuordnung = eZuordnung.Ehepartner;
+                    copy.Eingaben.Zuordnung = eZuordnung.Partner;
                     fallAktuell.Darlehen.Liste.Add(copy);
                 }
 
                 foreach (Einnahme ein in fallGeladen.Einnahmen.Liste)
                 {
                     Einnahme copy = ein.DeepCopy();
-                    copy.Zuordnung = eZuordnung.Ehepartner;
+                    copy.Zuordnung = eZuordnung.Partner;
                     fallAktuell.Einnahmen.Liste.Add(copy);
                 }
 
                 foreach (Ausgabe ein in fallGeladen.Ausgaben.Liste)
                 {
                     Ausgabe copy = ein.DeepCopy();
-                    copy.Zuordnung = eZuordnung.Ehepartner;
+                    copy.Zuordnung = eZuordnung.Partner;
                     fallAktuell.Ausgaben.Liste.Add(copy);
                 }
                 
                 foreach(Kind kind in fallGeladen.Kinder.Liste)
                 {
                     Kind copy = kind.DeepCopy();
-                    copy.Zuordnung = eZuordnung.Ehepartner;
+                    copy.Zuordnung = eZuordnung.Partner;
                     fallAktuell.Kinder.Liste.Add(copy);
                 }
 
                 foreach (Immobilie immo in fallGeladen.Immobilien.Liste)
                 {
                     Immobilie copy = immo.DeepCopy();
-                    copy.Zuordnung = eZuordnung.Ehepartner;
+                    copy.Zuordnung = eZuordnung.Partner;
                     fallAktuell.Immobilien.Liste.Add(copy);
                 }
 

@@ -62,7 +62,7 @@ namespace Finanzplaner.WPF
                     var ZuordnungenList = new System.Collections.Generic.List<string>()
                     {
                       (ZuordnungsConverter.Convert(eZuordnung.AV)),
-                      (ZuordnungsConverter.Convert(eZuordnung.PersonB))
+                      (ZuordnungsConverter.Convert(eZuordnung.Partner))
                     };
                     return ZuordnungenList;
                 }
@@ -71,7 +71,7 @@ namespace Finanzplaner.WPF
                     var ZuordnungenList = new System.Collections.Generic.List<string>()
                     {
                       (ZuordnungsConverter.Convert(eZuordnung.AV)),
-                      (ZuordnungsConverter.Convert(eZuordnung.PersonB)),
+                      (ZuordnungsConverter.Convert(eZuordnung.Partner)),
                       (ZuordnungsConverter.Convert(eZuordnung.PersonZ))
                     };
                     return ZuordnungenList;

@@ -201,7 +201,7 @@ namespace Finanzplaner.WPF
             get
             {
                 if (_typ == eSonstigeVersicherungenViewModelTyp.VersorgungsstatusNeuVertraege)
-                    return new string[] { VersicherungAktionConverter.Convert(eVersicherungAktion.NeuAbschluss) };
+                    return new string[] { VersicherungAktionConverter.Convert(eVersicherungAktion.neuabschluss) };
                 else
                     return VersicherungAktionConverter.EnumItems;
             }
@@ -256,7 +256,7 @@ namespace Finanzplaner.WPF
                     return s;
                 if (_typ == eSonstigeVersicherungenViewModelTyp.VersorgungsstatusNeuVertraege)
                 {
-                    s = new FpList<SonstigeVersicherung>(s.Where(m => m.Aktion == eVersicherungAktion.NeuAbschluss).ToList());
+                    s = new FpList<SonstigeVersicherung>(s.Where(m => m.Aktion == eVersicherungAktion.neuabschluss).ToList());
                 }
                 if (DynamicZuordnung && _typ != eSonstigeVersicherungenViewModelTyp.VersorgungsstatusNeuVertraege)
                 {
@@ -468,7 +468,7 @@ namespace Finanzplaner.WPF
             {
                 if (sv.Aktiv == true)
                 {
-                    if (sv.Aktion == eVersicherungAktion.NeuAbschluss)
+                    if (sv.Aktion == eVersicherungAktion.neuabschluss)
                     {
                         if (sv.Zuordnung == zuordnung)
                         {
@@ -817,7 +817,7 @@ namespace Finanzplaner.WPF
             if (_typ == eSonstigeVersicherungenViewModelTyp.VersorgungsstatusNeuVertraege)
             {
                 neu.Versicherungssparte = eVersicherungssparte.Allgemein;
-                neu.Aktion = eVersicherungAktion.NeuAbschluss;
+                neu.Aktion = eVersicherungAktion.neuabschluss;
                 neu.IsVorschlag = true;
             }
             Fall.SonstigeVersicherungen.Liste.Add(neu);
@@ -838,7 +838,7 @@ namespace Finanzplaner.WPF
                     for (int i = SonstigeVersicherungen.Count - 1; i > -1; i--)
                     {
                         var item = SonstigeVersicherungen[i];
-                        if (item.Zuordnung == Zuordnung && item.Aktion == eVersicherungAktion.NeuAbschluss)
+                        if (item.Zuordnung == Zuordnung && item.Aktion == eVersicherungAktion.neuabschluss)
                         {
                             SonstigeVersicherungen.RemoveAt(i);
                         }
@@ -1032,7 +1032,7 @@ namespace Finanzplaner.WPF
                     ZahlungsweiseConverter.Convert(eZahlungsweise.Vierteljaehrlich),
                     ZahlungsweiseConverter.Convert(eZahlungsweise.Halbjaehrlich),
                     ZahlungsweiseConverter.Convert(eZahlungsweise.Jaehrlich),
-                    ZahlungsweiseConverter.Convert(eZahlungsweise.Einmalzahlung),
+                    ZahlungsweiseConverter.Convert(eZahlungsweise.Einmal),
                     ZahlungsweiseConverter.Convert(eZahlungsweise.PeriodischeEinmalzahlung)
                 };
             }

@@ -391,12 +391,12 @@ namespace Finanzplaner.WPF
                 {
                     if (Fall.AnzahlPersonen == 2)
                         zuordnungenList = new string[] {
-                            ZuordnungsConverter.Convert(eZuordnung.Person1)
-                        ,   ZuordnungsConverter.Convert(eZuordnung.Person2)
+                            ZuordnungsConverter.Convert(eZuordnung.Kunde)
+                        ,   ZuordnungsConverter.Convert(eZuordnung.Partner)
                         };
                     else
                         zuordnungenList = new string[] {
-                            ZuordnungsConverter.Convert(eZuordnung.Person1) };
+                            ZuordnungsConverter.Convert(eZuordnung.Kunde) };
                 }
                 return zuordnungenList;
             }
@@ -443,7 +443,7 @@ namespace Finanzplaner.WPF
         {
             // A contract assigned to anyone other than Person1 uses the spouse's birth date, so
             // Ehepartner must be set for those contracts.
-            var geb = (SelectedVorsorge.Zuordnung == eZuordnung.Person1) ? this.Fall.Kunde.Geburtsdatum : this.Fall.Ehepartner.Geburtsdatum;
+            var geb = (SelectedVorsorge.Zuordnung == eZuordnung.Kunde) ? this.Fall.Kunde.Geburtsdatum : this.Fall.Ehepartner.Geburtsdatum;
             // The dialog takes the computed age and the birth date, and returns a date. That date
             // is written to the payout phase only when the user confirms.
             var box = new Controls.AlterInputBox(SelectedVorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.BeginnAlter, geb);
@@ -457,7 +457,7 @@ namespace Finanzplaner.WPF
         }
         public void VorsorgeAlterEndAuszahlungCommandAction(object parameter)
         {
-            var geb = (SelectedVorsorge.Zuordnung == eZuordnung.Person1) ? this.Fall.Kunde.Geburtsdatum : this.Fall.Ehepartner.Geburtsdatum;
+            var geb = (SelectedVorsorge.Zuordnung == eZuordnung.Kunde) ? this.Fall.Kunde.Geburtsdatum : this.Fall.Ehepartner.Geburtsdatum;
             var box = new Controls.AlterInputBox(SelectedVorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.EndAlter, geb);
             var win = new ChildWindow(box, this, VM, new ChildWindowOptions { Typ = eChildWindowTyp.Empty, BtnVisi = eChildWindowButtonsVisibility.OkAbbrechen });
             win.InnerSaveCommand = new DelegateCommand((a) =>
@@ -470,7 +470,7 @@ namespace Finanzplaner.WPF
 
         public void VorsorgeAlterBeginnEinzahlungCommandAction(object parameter)
         {
-            var geb = (SelectedVorsorge.Zuordnung == eZuordnung.Person1) ? this.Fall.Kunde.Geburtsdatum : this.Fall.Ehepartner.Geburtsdatum;
+            var geb = (SelectedVorsorge.Zuordnung == eZuordnung.Kunde) ? this.Fall.Kunde.Geburtsdatum : this.Fall.Ehepartner.Geburtsdatum;
             // Same as the payout variant, but it writes to the contribution phase. The constructor
             // argument decides which pair of commands is used.
             var box = new Controls.AlterInputBox(SelectedVorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.BeginnAlter, geb);
@@ -484,7 +484,7 @@ namespace Finanzplaner.WPF
         }
         public void VorsorgeAlterEndEinzahlungCommandAction(object parameter)
         {
-            var geb = (SelectedVorsorge.Zuordnung == eZuordnung.Person1) ? this.Fall.Kunde.Geburtsdatum : this.Fall.Ehepartner.Geburtsdatum;
+            var geb = (SelectedVorsorge.Zuordnung == eZuordnung.Kunde) ? this.Fall.Kunde.Geburtsdatum : this.Fall.Ehepartner.Geburtsdatum;
             var box = new Controls.AlterInputBox(SelectedVorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.EndAlter, geb);
             var win = new ChildWindow(box, this, VM, new ChildWindowOptions { Typ = eChildWindowTyp.Empty, BtnVisi = eChildWindowButtonsVisibility.OkAbbrechen });
             win.InnerSaveCommand = new DelegateCommand((a) =>

@@ -185,7 +185,7 @@ namespace Finanzplaner.WPF.Controls
             EinkommensteuerRechnerEingaben.zvE = _gpErgebnisse.Partner.ErgebnisJahr.Einkommen;
             EinkommensteuerRechnerEingaben.Bundesland = Fall.Ehepartner.Bundesland;
             EinkommensteuerRechnerEingaben.Kirchensteuerpflichtig = Fall.Ehepartner.Kirchensteuerpflichtig;
-            EinkommensteuerRechnerEingaben.KinderFreibetrag = KinderfreibetragConverterGesamt.ConvertFromDouble(Fall.Kinder.GetKinderFreibetrag(jahr, eZuordnung.Ehepartner));
+            EinkommensteuerRechnerEingaben.KinderFreibetrag = KinderfreibetragConverterGesamt.ConvertFromDouble(Fall.Kinder.GetKinderFreibetrag(jahr, eZuordnung.Partner));
             EinkommensteuerRechnerEingaben.Steuerberechnung_nach = 0;  // Partner ist Einzeln veranlagt
             EinkommensteuerRechnerEingaben.Einkommensersatzleistungen = _gpErgebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen;
             if (_gpErgebnisse.Partner.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG != 0 && _gpErgebnisse.Partner.ErgebnisJahr.AbzugBeiEinkommensteuer)

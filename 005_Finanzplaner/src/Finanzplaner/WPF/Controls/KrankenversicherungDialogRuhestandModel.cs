@@ -119,7 +119,7 @@ namespace Finanzplaner.WPF.Controls
 		{
 			eZuordnung zuordnung = eZuordnung.Kunde;
 			if(Person.PersonenTyp == ePersonTyp.Ehepartner)
-			{ zuordnung = eZuordnung.Ehepartner; }
+			{ zuordnung = eZuordnung.Partner; }
 
 			rechner.Berechnen(zuordnung);
 

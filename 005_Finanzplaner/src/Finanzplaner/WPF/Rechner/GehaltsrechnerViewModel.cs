@@ -380,7 +380,7 @@ namespace Finanzplaner.WPF.Rechner
                     // Steps must stay in this order. An employee is added first, so Angestellte[0]
                     // exists when it is selected below. The flag is set before the selection, so
                     // Fall, Person and Rechner already read from the selected employee.
-                    _GehaltsrechnerFirmenberechnung.AddAngestellten(XmlDataWPF.Instance.XmlData, eZuordnung.Person1);
+                    _GehaltsrechnerFirmenberechnung.AddAngestellten(XmlDataWPF.Instance.XmlData, eZuordnung.Kunde);
                     XmlDataWPF.Instance.IsFirmenberechnung = true;
                     _IsFirmenberechnung = true;
                     _GehaltsrechnerFirmenberechnung.SelectAngestellten(_GehaltsrechnerFirmenberechnung.Angestellte[0]);
@@ -769,12 +769,12 @@ namespace Finanzplaner.WPF.Rechner
                             // Files are read and calculated one after another. Each file gets its
                             // own XmlData, so employees never share input data.
                             data.ReadFppxFileFromFile(null, null, filename, false);
-                            var angestellter = new GehaltsrechnerFirmenberechnungAngestellter(data, eZuordnung.Person1);
+                            var angestellter = new GehaltsrechnerFirmenberechnungAngestellter(data, eZuordnung.Kunde);
                             angestellter.Rechner.Berechnen(false);
                             temp_list_angestellt.Add(angestellter);
                             if (data.Eingaben.Fall.AnzahlPersonen > 1)
                             {
-                                angestellter = new GehaltsrechnerFirmenberechnungAngestellter(data, eZuordnung.Person2);
+                                angestellter = new GehaltsrechnerFirmenberechnungAngestellter(data, eZuordnung.Partner);
                                 angestellter.Rechner.Berechnen(false);
                                 angestellter.UpdateErgebnisse();
                                 temp_list_angestellt.Add(angestellter);
@@ -1454,7 +1454,7 @@ namespace Finanzplaner.WPF.Rechner
                 }
                 else
                 {
-                    if (Zuordnung == eZuordnung.Person1)
+                    if (Zuordnung == eZuordnung.Kunde)
                         return Fall.Kunde;
                     else
                         return Fall.Ehepartner;

@@ -113,7 +113,7 @@ namespace Finanzplaner.WPF.Rechner
                                     "",
                                     eZahlungstyp.Entnahme,
                                     0,
-                                    eZahlungsweise.Einmalig,
+                                    eZahlungsweise.Einmal,
                                     0,
                                     new DateTime(DateTime.Today.Year, 1, 1),
                                     new DateTime(DateTime.Today.Year, 1, 1))

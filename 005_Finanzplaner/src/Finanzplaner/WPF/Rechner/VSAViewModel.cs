@@ -147,9 +147,9 @@ namespace Finanzplaner.WPF.Rechner
             {
                 return isVorsorge
                     ? vorsorgeart == eVorsorgeart.Bausparvertrag
-                        ? new[] { ZuordnungsConverter.Convert(eZuordnung.Kunde), ZuordnungsConverter.Convert(eZuordnung.Ehepartner), ZuordnungsConverter.Convert(eZuordnung.Beide) }
-                        : new[] { ZuordnungsConverter.Convert(eZuordnung.Kunde), ZuordnungsConverter.Convert(eZuordnung.Ehepartner) }
-                    : new[] { ZuordnungsConverter.Convert(eZuordnung.Kunde), ZuordnungsConverter.Convert(eZuordnung.Ehepartner), ZuordnungsConverter.Convert(eZuordnung.Beide) };
+                        ? new[] { ZuordnungsConverter.Convert(eZuordnung.Kunde), ZuordnungsConverter.Convert(eZuordnung.Partner), ZuordnungsConverter.Convert(eZuordnung.Beide) }
+                        : new[] { ZuordnungsConverter.Convert(eZuordnung.Kunde), ZuordnungsConverter.Convert(eZuordnung.Partner) }
+                    : new[] { ZuordnungsConverter.Convert(eZuordnung.Kunde), ZuordnungsConverter.Convert(eZuordnung.Partner), ZuordnungsConverter.Convert(eZuordnung.Beide) };
             }
             else
             {
