@@ -119,8 +119,8 @@ namespace Finanzplaner
                 }
 
 
-                eSupportMailType typ = eSupportMailType.fatalerFehler;
-                if (isPrint) typ = eSupportMailType.fatalerFehlerWährendDruck;
+                eSupportMailType typ = eSupportMailType.crash;
+                if (isPrint) typ = eSupportMailType.druck_crash;
 
 
                 MessageBoxHelper.Error("Unsere Software hatte einen unerwarteten Fehler.\r\nEin Fehlerbericht wurde unter folgenem Pfad abgespeichert:\n" + fullname, "Finanzplaner : 'unhandled exception'");

@@ -52,7 +52,7 @@ namespace Finanzplaner.Allgemein
             var familienstand = p.get_value("Familienstand");
             // Only the exact text "true" maps to married. Anything else, including a missing
             // value, gives single.
-            daten.Fall.Familienstand = (familienstand == "true") ? eFamilienstand.Stand_verheiratet : eFamilienstand.Stand_ledig;
+            daten.Fall.Familienstand = (familienstand == "true") ? eFamilienstand.verheiratet : eFamilienstand.ledig;
             e.Kirchensteuerpflichtig = p.get_value("Kirchensteuersatz").toDouble() > 0;
             e.Gehaltsangaben.Bruttogehalt = p.get_value("MonatlichesBruttogehalt").toDouble();
             var rentenbeginn = p.get_value("Ruhestandsalter").toInt();

@@ -317,7 +317,7 @@ namespace Finanzplaner.PDFGenerator
             TableNeu_NEU.add_row();
             TableNeu_NEU.get_cell(1).text = "Einzahlungs- / Berechnungsdauer";
             TableNeu_NEU.get_cell(2).text = this.inputs.DauerEinzahlung.ToString() + " / " + this.inputs.DauerBerechnung.ToString();
-            if (this.inputs.Steuerart != eSteuerart.KEINE_STEUERN)
+            if (this.inputs.Steuerart != eSteuerart.Keine)
             {
                 TableNeu_NEU.add_row();
                 TableNeu_NEU.get_cell(1).text = "Steuern";
