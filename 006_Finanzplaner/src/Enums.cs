@@ -851,6 +851,12 @@ namespace Finanzplaner
         /// </summary>
         [StringValue("nicht Ausweisen")]
         NichtAusweisen,
+
+        /// <summary>
+        /// Nicht angegeben
+        /// </summary>
+        [StringValue("keine Angabe")]
+        keineAngabe,
     }
 
     /// <summary>

@@ -186,7 +186,7 @@ namespace A
 
             // These groups get an empty result. The return comes before any flag or field is
             // updated, so those keep the values of the previous run.
-            if (this.hrf.hsf == eBerufsgruppe.Keine || this.hrf.hsf == eBerufsgruppe.Unbekannt
+            if (this.hrf.hsf == eBerufsgruppe.Keine || this.hrf.hsf == eBerufsgruppe.keineAngabe
                 || this.hrf.hsf == eBerufsgruppe.Arbeitslos || this.hrf.hsf == eBerufsgruppe.HausfrauHausmann || this.hrf.hsf == eBerufsgruppe.Schueler)
             {
                 hrg.Clear();
@@ -1338,7 +1338,7 @@ namespace A
                     {
                         if (tmpLoptim.Steuervorschrift != Finanzplaner.eOptimierungSteuervorschrift.Nettolohnversteuerung)
                         {
-                            if (tmpLoptim.Steuervorschrift == Finanzplaner.eOptimierungSteuervorschrift.AGPauschStr)
+                            if (tmpLoptim.Steuervorschrift == Finanzplaner.eOptimierungSteuervorschrift.steuerfrei)
                             {
                                 hrg.Bruttobezuege.Add(new Finanzplaner.Rechner.BruttoBezugIntern(tmpLoptim.Beschreibung, Finanzplaner.eBezugsart.F, Finanzplaner.eBezugsart.F, tmpLoptim.Betrag));
                             }
@@ -1397,7 +1397,7 @@ namespace A
             // Replaced from hrf.hrz when a ZVK is set; only the ZVK branch uses it.
             double dwZVKuneingeschraenztPauschalVersteuert = 92.03;
 
-            if (hrf.hrz.Zusatzversorgung != Zusatzversorgung.kein)
+            if (hrf.hrz.Zusatzversorgung != eZusatzversorgung.keine)
             {
                 // Ermittlung der Zusatzversorgung
                 dwZVKUmlageZusatzAG = hrf.hrz.UmlageAG;
@@ -1509,7 +1509,7 @@ namespace A
 
             // jetzt kommt die ZVK-Sonderbehandlung nach dem BMF-Schreiben vom 11.11.2004 dazu
 
-            if (this.hrf.hrz.Zusatzversorgung != Zusatzversorgung.kein)
+            if (this.hrf.hrz.Zusatzversorgung != eZusatzversorgung.keine)
             {
                 // The ZVK taxable base is GesamtBrutto unless hrf.B is set.
                 var dwZVKsteuerpflichtiges = this.hrg.GesamtBrutto;
@@ -1866,7 +1866,7 @@ namespace A
             hrg.ErgebnisseE.SV_Brutto = Math.Max(this.hrg.ErgebnisseE.RV_Brutto, this.hrg.ErgebnisseE.AV_Brutto);
 
             // private Kv und Pv haben keine BBG
-            if (KrankenversicherungConverter.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp) || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.FamilienMitversicherung || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.keineKrankenversicherung || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.keine)
+            if (KrankenversicherungConverter.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp) || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.FamilienMitversicherung || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.keineKrankenversicherung || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.keineKrankenversicherung)
             {
                 hrg.ErgebnisseL.KV_Brutto = 0;
                 hrg.ErgebnisseE.KV_Brutto = 0;

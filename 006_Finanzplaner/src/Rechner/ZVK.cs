@@ -15,6 +15,11 @@ namespace Finanzplaner.Rechner
 
         public eZVKModell ZVKModell { get; set; }
 
+        /// <summary>
+        /// Die Zusatzversorgungskasse; keine: es werden keine Umlagen/Beiträge gerechnet.
+        /// </summary>
+        public eZusatzversorgung Zusatzversorgung { get; set; }
+
         public double UmlageAG { get; set; }
 
         public double UmlageAN { get; set; }

@@ -1,0 +1,69 @@
+namespace Finanzplaner
+{
+    /// <summary>
+    /// Fasst Berufsgruppen zu den Gruppen zusammen, nach denen Gehalts- und Vorsorgerechnungen
+    /// unterscheiden (Arbeitnehmer, Beamte, Gesellschafter-Geschäftsführer, Minijobber, Selbstständige).
+    /// </summary>
+    public class BerufsgruppeConverter
+    {
+        /// <summary>
+        /// Sozialversicherungspflichtiger Arbeitnehmer: Angestellter (auch im öffentlichen Dienst) oder Arbeiter.
+        /// Kammerberufe, Auszubildende und Fremd-Geschäftsführer prüfen die Aufrufer eigens.
+        /// </summary>
+        public static bool isAN(eBerufsgruppe berufsgruppe)
+        {
+            return berufsgruppe == eBerufsgruppe.Angestellter
+                || berufsgruppe == eBerufsgruppe.AngestellterOeffentlichenDienst
+                || berufsgruppe == eBerufsgruppe.Arbeiter;
+        }
+
+        /// <summary>
+        /// Besoldeter Dienst ohne Sozialversicherungspflicht: Beamter, Richter, Staatsanwalt, Soldat.
+        /// </summary>
+        public static bool isBeamter(eBerufsgruppe berufsgruppe)
+        {
+            return berufsgruppe == eBerufsgruppe.Beamter
+                || berufsgruppe == eBerufsgruppe.Richter
+                || berufsgruppe == eBerufsgruppe.Staatsanwalt
+                || berufsgruppe == eBerufsgruppe.Soldat_auf_Zeit
+                || berufsgruppe == eBerufsgruppe.Berufssoldat;
+        }
+
+        /// <summary>
+        /// Gesellschafter-Geschäftsführer (SV-frei), mit oder ohne bAV.
+        /// </summary>
+        public static bool isGGF(eBerufsgruppe berufsgruppe)
+        {
+            return berufsgruppe == eBerufsgruppe.Gesellschafter
+                || berufsgruppe == eBerufsgruppe.Gesellschafter_mit_bAV;
+        }
+
+        /// <summary>
+        /// Minijobber, RV-frei oder RV-pflichtig.
+        /// </summary>
+        public static bool isMinijobber(eBerufsgruppe berufsgruppe)
+        {
+            return berufsgruppe == eBerufsgruppe.Minijobber
+                || berufsgruppe == eBerufsgruppe.MinijobberRVpflichtig;
+        }
+
+        /// <summary>
+        /// Selbstständiger oder Freiberufler, RV-frei oder RV-pflichtig.
+        /// </summary>
+        public static bool isFreiberuflerSelbstaendiger(eBerufsgruppe berufsgruppe)
+        {
+            return berufsgruppe == eBerufsgruppe.Selbstaendiger
+                || berufsgruppe == eBerufsgruppe.Freiberufler
+                || isFreiberuflerSelbstaendigerRVPflichtig(berufsgruppe);
+        }
+
+        /// <summary>
+        /// Selbstständiger oder Freiberufler mit Rentenversicherungspflicht.
+        /// </summary>
+        public static bool isFreiberuflerSelbstaendigerRVPflichtig(eBerufsgruppe berufsgruppe)
+        {
+            return berufsgruppe == eBerufsgruppe.Selbstaendiger_RVPflichtig
+                || berufsgruppe == eBerufsgruppe.Freiberufler_RVPflichtig;
+        }
+    }
+}
