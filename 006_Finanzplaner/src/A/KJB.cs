@@ -1866,11 +1866,7 @@ namespace A
             hrg.ErgebnisseE.SV_Brutto = Math.Max(this.hrg.ErgebnisseE.RV_Brutto, this.hrg.ErgebnisseE.AV_Brutto);
 
             // private Kv und Pv haben keine BBG
-<<<<<<< HEAD
             if (KrankenversicherungConverter.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp) || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.FamilienMitversicherung || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.keineKrankenversicherung || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.keineAngabe)
-=======
-            if (KrankenversicherungConverter.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp) || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.FamilienMitversicherung || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.keineKrankenversicherung || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.keineKrankenversicherung)
->>>>>>> wt-015b
             {
                 hrg.ErgebnisseL.KV_Brutto = 0;
                 hrg.ErgebnisseE.KV_Brutto = 0;
