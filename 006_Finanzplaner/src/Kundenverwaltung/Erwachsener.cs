@@ -752,8 +752,41 @@ namespace Finanzplaner.Kundenverwaltung
             output._kVLeistungen = this._kVLeistungen?.DeepCopy();
             output._ergebnisse = this._ergebnisse?.DeepCopy();
             output._versorgungsstatusEingaben = this._versorgungsstatusEingaben.DeepCopy(false);
+            output._bAVAngaben = this._bAVAngaben?.DeepCopy();
+            output._lohnOptimierungen = this._lohnOptimierungen?.DeepCopy();
             output._fall = null;
             return output;
+        }
+            // Gehaltsrechner (bAV und Lohnoptimierungen)
+        private bAVAngaben _bAVAngaben = new bAVAngaben();
+        private LohnOptimierungen _lohnOptimierungen = new LohnOptimierungen();
+
+        /// <summary>Angaben zur neuen betrieblichen Altersversorgung im Gehaltsrechner</summary>
+        [XMLParser(0, 1, "")]
+        public bAVAngaben bAVAngaben
+        {
+            get => this._bAVAngaben;
+            set
+            {
+                if (Equals(value, this._bAVAngaben))
+                    return;
+                this._bAVAngaben = value;
+                OnPropertyChanged(nameof(bAVAngaben));
+            }
+        }
+
+        /// <summary>Steuer- und SV-begünstigte Gehaltsbestandteile</summary>
+        [XMLParser(0, 1, "")]
+        public LohnOptimierungen LohnOptimierungen
+        {
+            get => this._lohnOptimierungen;
+            set
+            {
+                if (Equals(value, this._lohnOptimierungen))
+                    return;
+                this._lohnOptimierungen = value;
+                OnPropertyChanged(nameof(LohnOptimierungen));
+            }
         }
     }
 }

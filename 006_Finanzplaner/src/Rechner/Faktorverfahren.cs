@@ -518,7 +518,7 @@ namespace Finanzplaner.Rechner
             kjb.hrf.K = Erwachsener.Gehaltsangaben.VWL_AG;
             kjb.hrf.L = Erwachsener.Gehaltsangaben.GeltwerterVorteil;
             kjb.hrf.H = Erwachsener.Gehaltsangaben.FreiHinzurechnungBetrag;
-            kjb.hrf.hsm = Erwachsener.Krankenversicherung.lkm();
+            kjb.hrf.hsm = Erwachsener.Krankenversicherung.ToKVIntern();
         }
         #endregion
     }

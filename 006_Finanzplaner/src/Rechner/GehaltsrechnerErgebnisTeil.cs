@@ -36,6 +36,12 @@ namespace Finanzplaner.Rechner
         public double NettoZuschussAG { get; set; }
         public double PKVZuschussAG { get; set; }
 
+        /// <summary>Lohnsteuer, Solidaritätszuschlag und Kirchensteuer dieses Teils</summary>
+        public double steuerrechtliche_Abzuege => Lohnsteuer + Solidaritaetszuschlag + Kirchensteuer;
+
+        /// <summary>Arbeitnehmerbeiträge zu RV, AV, KV und PV dieses Teils</summary>
+        public double SV_rechtliche_Abzuege => RV_Beitrag + AV_Beitrag + KV_Beitrag + PV_Beitrag;
+
         /// <summary>
         /// Ein sozialversicherungspflichtiger Bezug erhöht das Brutto aller vier Zweige (RV, AV, KV, PV).
         /// </summary>

@@ -121,7 +121,7 @@ namespace Finanzplaner.Rechner {
 
 			if (this.person.bAVAngaben.Krankenkassenwechsel) {
 				Ergebnisse.ZeigeKVWechselEingaben = eVisibility.Visible;
-				this.person.bAVAngaben.Krankenversicherung.J(this.person.Krankenversicherung.GKV_KinderlosAb23);
+				this.person.bAVAngaben.Krankenversicherung.GKV_KinderlosAb23 = this.person.Krankenversicherung.GKV_KinderlosAb23;
 			} else {
 				Ergebnisse.ZeigeKVWechselEingaben = eVisibility.Collapsed;
 			}
@@ -273,7 +273,7 @@ namespace Finanzplaner.Rechner {
 			}
 			this.rechner.hrf.hsb = this.fall.Prognosedatum;
 			if (this.person.bAVAngaben.Krankenkassenwechsel) {
-				this.rechner.hrf.hsm = this.person.bAVAngaben.Krankenversicherung.lkm();
+				this.rechner.hrf.hsm = this.person.bAVAngaben.Krankenversicherung.ToKVIntern();
 			}
 			if (this.person.bAVAngaben.Kirchenaustritt) {
 				this.rechner.hrf.hsx = false;

@@ -188,7 +188,7 @@ namespace Finanzplaner.Rechner.Lohnsteuer
             this.Steuerklasse = erwachsener.Gehaltsangaben.Steuerklasse;
             this.SteuerklasseIVFaktor = erwachsener.Gehaltsangaben.Steuerklasse_IV_Faktor;
             this.KinderPkvBeitraegeErmitteln(fall);
-            this.Krankenversicherung = erwachsener.Krankenversicherung.lkm();
+            this.Krankenversicherung = erwachsener.Krankenversicherung.ToKVIntern();
             this.GeldwerterVorteil = erwachsener.Gehaltsangaben.GeltwerterVorteil;
             this.FreiHinzurechnungBetrag = erwachsener.Gehaltsangaben.FreiHinzurechnungBetrag;
             this.Kirchensteuerpflichtig = erwachsener.Kirchensteuerpflichtig;
