@@ -296,7 +296,7 @@ namespace Reports {
 
             // The funding-rate row is omitted when no funding-rate calculation was selected. With
             // two pensions, each gets its own rate.
-            if (calculatorInput.FoerderquotenBerechnung != eFoerderquote.KeineBerechnung) {
+            if (calculatorInput.FoerderquotenBerechnung != eFoerderquote.keine) {
                 table.add_row();
                 table.get_cell(1).text = "Förderquote";
                 table.get_cell(2).text = calculationResult.Foerderquote.toProzentString(true);

@@ -1,8 +1,6 @@
 using A;
-using Enums;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Verwaltung;
 using System;
 namespace Finanzplaner.Rechner {
 	public sealed partial class GehaltsrechnerKomplett {
@@ -86,7 +84,7 @@ namespace Finanzplaner.Rechner {
 			this.SetzeAbweichendeBruttogehaelter(0, 0);
 			if (this.person.Gehaltsangaben.AbweichendeBruttoGehaelterVorgeben) {
 				if (this.person.Gehaltsangaben.SteuerpflichtigesBruttogehalt != 0 || this.person.Gehaltsangaben.SozialversicherungspflichtigesBruttogehalt != 0) {
-					this.rechner.rA();
+					this.rechner.D();
 					if (this.person.Gehaltsangaben.SteuerpflichtigesBruttogehalt != 0) {
 						if (this.person.Gehaltsangaben.SozialversicherungspflichtigesBruttogehalt != 0) {
 							// Each offset is the target minus the value in hrg. A target taxable
@@ -208,7 +206,7 @@ namespace Finanzplaner.Rechner {
 			// returns to the forecast date, so only this slip sees the change.
 			this.rechner.hrf.hsb = new DateTime(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), 12, 1);
 			this.rechner.hrf.hsm.GKV_Beitragssatz = Rechengroessen.A(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), true) * 100;
-			this.rechner.rA();
+			this.rechner.D();
 			this.rechner.hrf.hsm.GKV_Beitragssatz = alterBeitrag;
 			this.rechner.hrg.CopyValues(Ergebnisse.Abrechnung_Vorjahr);
 			Ergebnisse.Abrechnung_Vorjahr.Beschreibung = "Abrechnung aus " + JahrConverter.Convert(Eingabe.JahrVergleichsBerechnung);
@@ -218,7 +216,7 @@ namespace Finanzplaner.Rechner {
 			// The current slip is the reference for every later stage. It is taken before any
 			// optimisation, salary increase or plan is applied to hrf.
 			CalcHRBerechnung();
-			this.rechner.rA();
+			this.rechner.D();
 			this.rechner.hrg.CopyValues(Ergebnisse.aktuelle_Abrechnung);
 			Ergebnisse.aktuelle_Abrechnung.Beschreibung = "aktuelle\r\nAbrechnung";
 			Ergebnisse.DurchfuehrungswegeHinweisAnzeigen = (!this.rechner.hrg.durchfuehrungswegeValide).SetzeVisibility();	
@@ -537,7 +535,7 @@ namespace Finanzplaner.Rechner {
 				if (this.person.LohnOptimierungen.Sachzuwendung37b.AGUebernimmtSV) {
 					// This rA() sets the baseline that av_bemso_nachher is measured from, so it
 					// must run before the temporary entry is added.
-					this.rechner.rA();
+					this.rechner.D();
 					double av_knbst = 7.3;
 					double av_kvzst = Rechengroessen.KV_AN_Zusatzbeitrag(this.rechner.hrf.hsb.Year, this.rechner.hrf.hsm.GKV_ZusatzbeitragProzent, true, 0);
 					double av_pvbst = Rechengroessen.PV_Satz(this.rechner.hrf.hsb, this.rechner.hrf.hsd, this.rechner.hrf.hsm.GKV_KinderlosAb23, eBeitragsanteil.AN, 0);
@@ -567,7 +565,7 @@ namespace Finanzplaner.Rechner {
 					// av_bemso_nachher therefore ends up as the increase in
 					// SVPflichtigesBruttogehalt, not as a total.
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("", eBezugsart.P, eBezugsart.L, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
-					this.rechner.rA();
+					this.rechner.D();
 					this.rechner.hrf.hrv.RemoveAt(this.rechner.hrf.hrv.Count - 1);
 					av_bemso_nachher = this.rechner.hrg.SVPflichtigesBruttogehalt - av_bemso_nachher;
 					double av_arvzhist = av_bemso_nachher * av_fak / 100;
@@ -797,7 +795,7 @@ namespace Finanzplaner.Rechner {
 			Ergebnisse.SummeOptimierungenAusUmwandlung = brmo.A;
 			Ergebnisse.SummeOptimierungenOnTop = brmo.B + werbeflaecheOnTop;
 
-			this.rechner.rA();
+			this.rechner.D();
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_Aenderung);
 			Ergebnisse.Differenz_Aktuell_nach_Aenderung = GehaltsrechnerErgebnis.Diff(Ergebnisse.nach_Aenderung, Ergebnisse.aktuelle_Abrechnung);
 
@@ -1078,7 +1076,7 @@ namespace Finanzplaner.Rechner {
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAN = 0;
 			}
 			Ergebnisse.neue_Bav.HinweisMaximalMoeglicheBeitraege = this.rechner.hrg.HinweisMaximalMoeglicheBeitraege;
-			this.rechner.rA();
+			this.rechner.D();
 			bavRechner.A(this.person.bAVAngaben.neuebAV1, Ergebnisse.neue_Bav, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, bavErgebnis1);
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_neuer_bAV);
 			// An unchanged slip keeps the current label. Without optimisation the plan alone names
@@ -1281,7 +1279,7 @@ namespace Finanzplaner.Rechner {
 	
 				if (this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner) {
 					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV2.bAV_ANAnteil, this.person.bAVAngaben.neuebAV2.bAV_AGAnteil + Ergebnisse.AGZuschussProzentual2));
-					this.rechner.rA();
+					this.rechner.D();
 					bavRechner.A(this.person.bAVAngaben.neuebAV2, Ergebnisse.neue_Bav_2, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, bavErgebnis2);
 					this.rechner.hrg.CopyValues(Ergebnisse.nach_neuer_bAV_2);
 					Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt = this.rechner.hrf.hrx[this.rechner.hrf.hrx.Count - 1].Ergebnis.Gesamtbeitrag;
@@ -1414,7 +1412,7 @@ namespace Finanzplaner.Rechner {
 			// overwritten.
 			this.rechner.hrf.N = bZk;
 			this.rechner.hrf.O = zuschussAGZwk;
-			this.rechner.rA();
+			this.rechner.D();
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_Zeitwertkonto);
 			// The label is taken from the first earlier slip that compares equal. An unchanged
 			// slip is therefore shown under the name of the stage it matches.
@@ -1955,7 +1953,7 @@ namespace Finanzplaner.Rechner {
 			Ergebnisse.JahresergebnisDiffNettoausMonat = ((Ergebnisse.aktuelle_Abrechnung.NettoNachPKV - Ergebnisse.nach_neuer_bAV_2.NettoNachPKV) * (13 - this.fall.Prognosedatum.Month));
 
 			sw.Start("bAV Rente schätzen");
-			if (Hochrechnung_belviVia) { // hochrechnung
+			if (Hochrechnung_eliQa) { // hochrechnung
 				int monate_jn = this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.MonateGesamt;
 				// Leistungswert at 1.25 % for the AG part and 2.25 % for the AN part, the rates
 				// named in the text below.
