@@ -32,5 +32,34 @@ namespace Finanzplaner
                     return "keiner";
             }
         }
+            /// <summary>
+        /// Vorsorgeart, unter der ein Vertrag dieses Durchführungswegs in den Vorsorgen steht
+        /// (Direktversicherung nach § 3 Nr. 63 bzw. § 40b EStG nach Träger der Pauschalsteuer).
+        /// "keiner" hat keine eigene Vorsorgeart und wird zur Firmenrente.
+        /// </summary>
+        public static eVorsorgeart toVorsorgeart(this eDurchfuehrungsweg_bAV weg)
+        {
+            switch (weg)
+            {
+                case eDurchfuehrungsweg_bAV.Direktversicherung:
+                    return eVorsorgeart.DirektversicherungNach363;
+                case eDurchfuehrungsweg_bAV.Direktversicherung_40b_AN:
+                    return eVorsorgeart.DirektversicherungNach40B_AN_PSt;
+                case eDurchfuehrungsweg_bAV.Direktversicherung_40b_AG:
+                    return eVorsorgeart.DirektversicherungNach40B_AG_PSt;
+                case eDurchfuehrungsweg_bAV.Pensionsfonds:
+                    return eVorsorgeart.Pensionsfonds;
+                case eDurchfuehrungsweg_bAV.Pensionskasse:
+                    return eVorsorgeart.Pensionskasse;
+                case eDurchfuehrungsweg_bAV.Pensionszusage:
+                    return eVorsorgeart.Pensionszusage;
+                case eDurchfuehrungsweg_bAV.Direktzusage:
+                    return eVorsorgeart.Direktzusage;
+                case eDurchfuehrungsweg_bAV.Unterstüzungskasse:
+                    return eVorsorgeart.UKasse;
+                default:
+                    return eVorsorgeart.FirmenrenteAbeitgeberfinanziert;
+            }
+        }
     }
 }

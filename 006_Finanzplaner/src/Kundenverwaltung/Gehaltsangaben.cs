@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Finanzplaner.Allgemein;
+using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
 
 namespace Finanzplaner.Kundenverwaltung
@@ -16,15 +17,15 @@ namespace Finanzplaner.Kundenverwaltung
         private double _rentePension;
         private int _stundenLohn;
         private int _steuerklasse = 1;
-        private string _steuerklasse_IV_Faktor = string.Empty;
+        private double _steuerklasse_IV_Faktor = 1.0;
         private eKinderfreibetragGesamt _kinderfreibetrag;
         private bool _kinderfreibetragVorgeben;
-        private int _vWL_AG;
+        private double _vWL_AG;
         private double _vWL_AN;
         private double _dynamik;
         private double _einkuenfte;
         private double _geltwerterVorteil;
-        private int _abweichendesNettogehalt;
+        private double _abweichendesNettogehalt;
         private double _freiHinzurechnungBetrag;
         private double _nettoGehalt;
         private double _berufsgenossenschaftsbeitrag;
@@ -127,7 +128,7 @@ namespace Finanzplaner.Kundenverwaltung
         /// Factor of the tax class IV with factor procedure, as entered.
         /// </summary>
         [XMLParser(0, 1, "")]
-        public string Steuerklasse_IV_Faktor
+        public double Steuerklasse_IV_Faktor
         {
             get => this._steuerklasse_IV_Faktor;
             set
@@ -169,7 +170,7 @@ namespace Finanzplaner.Kundenverwaltung
         /// Employer's capital-forming benefit (VWL), monthly.
         /// </summary>
         [XMLParser(0, 1, "")]
-        public int VWL_AG
+        public double VWL_AG
         {
             get => this._vWL_AG;
             set
@@ -240,7 +241,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public int AbweichendesNettogehalt
+        public double AbweichendesNettogehalt
         {
             get => this._abweichendesNettogehalt;
             set
@@ -645,7 +646,117 @@ namespace Finanzplaner.Kundenverwaltung
             output._sonderzahlung2 = this._sonderzahlung2?.DeepCopy();
             output._sonderzahlung3 = this._sonderzahlung3?.DeepCopy();
             output._ergebnisse = this._ergebnisse?.DeepCopy();
+            output._bruttobezuege = new FpList<BruttoBezug>();
+            foreach (BruttoBezug b in this._bruttobezuege) output._bruttobezuege.Add(b.DeepCopy());
+            output._nettobezuege = new FpList<NettoBezug>();
+            foreach (NettoBezug n in this._nettobezuege) output._nettobezuege.Add(n.DeepCopy());
             return output;
+        }
+            // Gehaltsrechner: weitere Bezüge und Vorgaben
+        private FpList<BruttoBezug> _bruttobezuege = new FpList<BruttoBezug>();
+        private FpList<NettoBezug> _nettobezuege = new FpList<NettoBezug>();
+        private bool _abweichendeBruttoGehaelterVorgeben;
+        private double _steuerpflichtigesBruttogehalt;
+        private double _sozialversicherungspflichtigesBruttogehalt;
+        private double _arbeitsstundenProMonat;
+        private double _mindestLohn;
+
+        /// <summary>Weitere Bruttobezüge (Zulagen, Sachbezüge, Einmalzahlungen)</summary>
+        [XMLParser(0, 1, "")]
+        public FpList<BruttoBezug> Bruttobezuege
+        {
+            get => this._bruttobezuege;
+            set
+            {
+                if (Equals(value, this._bruttobezuege))
+                    return;
+                this._bruttobezuege = value;
+                OnPropertyChanged(nameof(Bruttobezuege));
+            }
+        }
+
+        /// <summary>Netto-Bezüge (+) und Netto-Abzüge (-)</summary>
+        [XMLParser(0, 1, "")]
+        public FpList<NettoBezug> Nettobezuege
+        {
+            get => this._nettobezuege;
+            set
+            {
+                if (Equals(value, this._nettobezuege))
+                    return;
+                this._nettobezuege = value;
+                OnPropertyChanged(nameof(Nettobezuege));
+            }
+        }
+
+        /// <summary>Steuer- und SV-pflichtiges Bruttogehalt abweichend vorgeben</summary>
+        [XMLParser(0, 1, "")]
+        public bool AbweichendeBruttoGehaelterVorgeben
+        {
+            get => this._abweichendeBruttoGehaelterVorgeben;
+            set
+            {
+                if (value == this._abweichendeBruttoGehaelterVorgeben)
+                    return;
+                this._abweichendeBruttoGehaelterVorgeben = value;
+                OnPropertyChanged(nameof(AbweichendeBruttoGehaelterVorgeben));
+            }
+        }
+
+        /// <summary>Vorgegebenes steuerpflichtiges Bruttogehalt (0: wie errechnet)</summary>
+        [XMLParser(0, 1, "")]
+        public double SteuerpflichtigesBruttogehalt
+        {
+            get => this._steuerpflichtigesBruttogehalt;
+            set
+            {
+                if (value == this._steuerpflichtigesBruttogehalt)
+                    return;
+                this._steuerpflichtigesBruttogehalt = value;
+                OnPropertyChanged(nameof(SteuerpflichtigesBruttogehalt));
+            }
+        }
+
+        /// <summary>Vorgegebenes SV-pflichtiges Bruttogehalt (0: wie errechnet)</summary>
+        [XMLParser(0, 1, "")]
+        public double SozialversicherungspflichtigesBruttogehalt
+        {
+            get => this._sozialversicherungspflichtigesBruttogehalt;
+            set
+            {
+                if (value == this._sozialversicherungspflichtigesBruttogehalt)
+                    return;
+                this._sozialversicherungspflichtigesBruttogehalt = value;
+                OnPropertyChanged(nameof(SozialversicherungspflichtigesBruttogehalt));
+            }
+        }
+
+        /// <summary>Arbeitsstunden im Monat (für den Stundenlohn)</summary>
+        [XMLParser(0, 1, "")]
+        public double ArbeitsstundenProMonat
+        {
+            get => this._arbeitsstundenProMonat;
+            set
+            {
+                if (value == this._arbeitsstundenProMonat)
+                    return;
+                this._arbeitsstundenProMonat = value;
+                OnPropertyChanged(nameof(ArbeitsstundenProMonat));
+            }
+        }
+
+        /// <summary>Tariflicher oder gesetzlicher Mindestlohn je Stunde</summary>
+        [XMLParser(0, 1, "")]
+        public double MindestLohn
+        {
+            get => this._mindestLohn;
+            set
+            {
+                if (value == this._mindestLohn)
+                    return;
+                this._mindestLohn = value;
+                OnPropertyChanged(nameof(MindestLohn));
+            }
         }
     }
 }

@@ -837,7 +837,7 @@ namespace Finanzplaner.Rechner {
 				var erhoehung = 0d;
 				var bruttobezug = new BruttoBezugIntern("Gehaltserhöhung", eBezugsart.L, eBezugsart.L, 0);
 				vergleichsRechner.hrf.hrv.Add(bruttobezug);
-				vergleichsRechner.rA();
+				vergleichsRechner.D();
 				// Bisection for the gross raise that gives the same NettoNachPKV as
 				// nach_Aenderung. It runs on the copy taken before any optimisation. The bracket
 				// starts at −nettoDifferenz to five times nettoDifferenz. Each step rounds the
@@ -848,7 +848,7 @@ namespace Finanzplaner.Rechner {
 				for (int i = 0; i < 30; i++) {
 					erhoehung = Math.Round((untereGrenze + obereGrenze) * 0.5, 2);
 					bruttobezug.Betrag = erhoehung;
-					vergleichsRechner.rA();
+					vergleichsRechner.D();
 					if (vergleichsRechner.hrg.NettoNachPKV > Ergebnisse.nach_Aenderung.NettoNachPKV) {
 						obereGrenze = (untereGrenze + obereGrenze) * 0.5;
 					} else {
@@ -874,12 +874,12 @@ namespace Finanzplaner.Rechner {
 				vergleichsRechner.hrf = this.rechner.hrf.DeepCopy();
 				bruttobezug = new BruttoBezugIntern("Gehaltsverzicht", eBezugsart.L, eBezugsart.L, 0);
 				vergleichsRechner.hrf.hrv.Add(bruttobezug);
-				vergleichsRechner.rA();
+				vergleichsRechner.D();
 				var verzicht = 0d;
 				for (int i = 0; i < 30; i++) {
 					verzicht = Math.Round((untereGrenze + obereGrenze) * 0.5, 2);
 					bruttobezug.Betrag = verzicht;
-					vergleichsRechner.rA();
+					vergleichsRechner.D();
 					if (vergleichsRechner.hrg.NettoNachPKV > Ergebnisse.aktuelle_Abrechnung.NettoNachPKV) {
 						obereGrenze = (untereGrenze + obereGrenze) * 0.5;
 					} else {
