@@ -93,7 +93,7 @@ namespace Finanzplaner.Schnittstellen.EvreNex
 
                 foreach (var row in rows)
                 {
-                    eVertragsart vertragsart = eVertragsart.sonstige;
+                    eVertragsart vertragsart = eVertragsart.Huks;
 
                     // Vorsorge
                     try
@@ -107,7 +107,7 @@ namespace Finanzplaner.Schnittstellen.EvreNex
                         try
                         {
                             eVersicherungssparte dummy = row.ToVersicherungssparteEnum();
-                            vertragsart = eVertragsart.sonstige;
+                            vertragsart = eVertragsart.Huks;
                         }
                         catch (Exception)
                         {
@@ -123,8 +123,8 @@ namespace Finanzplaner.Schnittstellen.EvreNex
 
                             if (result.EnumWert == eVertragsart.Vorsorge)
                                 vertragsart = eVertragsart.Vorsorge;
-                            else if (result.EnumWert == eVertragsart.sonstige)
-                                vertragsart = eVertragsart.sonstige;
+                            else if (result.EnumWert == eVertragsart.Huks)
+                                vertragsart = eVertragsart.Huks;
                             else if (result.EnumWert == eVertragsart.Darlehen)
                                 vertragsart = eVertragsart.Darlehen;
                             else
@@ -143,7 +143,7 @@ namespace Finanzplaner.Schnittstellen.EvreNex
                         });
                         _countVorsorgen++;
                     }
-                    else if (vertragsart == eVertragsart.sonstige)
+                    else if (vertragsart == eVertragsart.Huks)
                     {
                         Dispatcher.CurrentDispatcher.Invoke(() =>
                         {

@@ -48,7 +48,7 @@ namespace Finanzplaner.Schnittstellen.EvreNex
 
         public eVorsorgeart ToVorsorgeartEnum()
         {
-            eVorsorgeart result = eVorsorgeart.keineAngabe;
+            eVorsorgeart result = eVorsorgeart.Undefiniert;
 
             if (_merkenVorsorgeart.Get(Tarif, ref result))
                 return result;
@@ -58,7 +58,7 @@ namespace Finanzplaner.Schnittstellen.EvreNex
 
         public eVersicherungssparte ToVersicherungssparteEnum()
         {
-            eVersicherungssparte result = eVersicherungssparte.keineAngabe;
+            eVersicherungssparte result = eVersicherungssparte.Undefiniert;
 
             if (_merkenVersicherungssparte.Get(Tarif, ref result))
                 return result;
@@ -85,7 +85,7 @@ namespace Finanzplaner.Schnittstellen.EvreNex
             double.TryParse(Jahresbeitrag_Brutto.Replace("€", "").Trim(), out jahresbeitrag);
 
             zahlungsstrom.Betrag = jahresbeitrag;
-            zahlungsstrom.Zahlungsweise = eZahlungsweise.jaehrlich;
+            zahlungsstrom.Zahlungsweise = eZahlungsweise.Jahr;
 
             return zahlungsstrom;
         }
