@@ -7,6 +7,29 @@ namespace Finanzplaner
     public class BerufsgruppeConverter
     {
         /// <summary>
+        /// Der Anzeigetext der Berufsgruppe, z. B. "Angestellter".
+        /// </summary>
+        public static string Convert(eBerufsgruppe berufsgruppe)
+        {
+            return Finanzplaner.Allgemein.StringValueEnumConverter.GetStringValueOfEnumItem(berufsgruppe);
+        }
+
+        /// <summary>
+        /// Die Berufsgruppe mit dem Anzeigetext s; ein anderer Text wirft.
+        /// </summary>
+        public static eBerufsgruppe Convert(string s)
+        {
+            foreach (eBerufsgruppe berufsgruppe in System.Enum.GetValues(typeof(eBerufsgruppe)))
+            {
+                if (Convert(berufsgruppe) == s)
+                {
+                    return berufsgruppe;
+                }
+            }
+            throw new System.ArgumentException("Unbekannte Berufsgruppe: " + s);
+        }
+
+        /// <summary>
         /// Sozialversicherungspflichtiger Arbeitnehmer: Angestellter (auch im öffentlichen Dienst) oder Arbeiter.
         /// Kammerberufe, Auszubildende und Fremd-Geschäftsführer prüfen die Aufrufer eigens.
         /// </summary>

@@ -11,23 +11,38 @@ namespace Finanzplaner
         /// <summary>
         /// The display text, e.g. "verheiratet".
         /// </summary>
-        public static string Convert(eFamilienstand familienstand)
+        public static string Convert(this eFamilienstand familienstand)
         {
             return StringValueEnumConverter.GetStringValueOfEnumItem(familienstand);
+        }
+
+        /// <summary>
+        /// The status whose display text is s; any other text throws.
+        /// </summary>
+        public static eFamilienstand Convert(string s)
+        {
+            foreach (eFamilienstand familienstand in System.Enum.GetValues(typeof(eFamilienstand)))
+            {
+                if (Convert(familienstand) == s)
+                {
+                    return familienstand;
+                }
+            }
+            throw new System.ArgumentException("Unbekannter Familienstand: " + s);
         }
 
         /// <summary>
         /// Client and partner form one household: married, civil partnership or living together.
         /// Separated, divorced, widowed and single households have one person.
         /// </summary>
-        public static bool is2Personen(eFamilienstand familienstand)
+        public static bool is2Personen(this eFamilienstand familienstand)
         {
             return familienstand == eFamilienstand.verheiratet
                 || familienstand == eFamilienstand.eingetrageneLebenspartnerschaft
                 || familienstand == eFamilienstand.eheaehnlicheGemeinschaft;
         }
 
-        public static bool is1Person(eFamilienstand familienstand)
+        public static bool is1Person(this eFamilienstand familienstand)
         {
             return !is2Personen(familienstand);
         }
@@ -36,7 +51,7 @@ namespace Finanzplaner
         /// Married or civil partners (joint taxation is possible); a couple living together
         /// without marriage is not.
         /// </summary>
-        public static bool isVerheiratetOrLebenspartnerschaft(eFamilienstand familienstand)
+        public static bool isVerheiratetOrLebenspartnerschaft(this eFamilienstand familienstand)
         {
             return familienstand == eFamilienstand.verheiratet
                 || familienstand == eFamilienstand.eingetrageneLebenspartnerschaft;

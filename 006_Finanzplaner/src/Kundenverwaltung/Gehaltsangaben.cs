@@ -16,15 +16,15 @@ namespace Finanzplaner.Kundenverwaltung
         private double _rentePension;
         private int _stundenLohn;
         private int _steuerklasse = 1;
-        private string _steuerklasse_IV_Faktor = string.Empty;
+        private double _steuerklasse_IV_Faktor = 1.0;
         private eKinderfreibetragGesamt _kinderfreibetrag;
         private bool _kinderfreibetragVorgeben;
-        private int _vWL_AG;
+        private double _vWL_AG;
         private double _vWL_AN;
         private double _dynamik;
         private double _einkuenfte;
         private double _geltwerterVorteil;
-        private int _abweichendesNettogehalt;
+        private double _abweichendesNettogehalt;
         private double _freiHinzurechnungBetrag;
         private double _nettoGehalt;
         private double _berufsgenossenschaftsbeitrag;
@@ -127,7 +127,7 @@ namespace Finanzplaner.Kundenverwaltung
         /// Factor of the tax class IV with factor procedure, as entered.
         /// </summary>
         [XMLParser(0, 1, "")]
-        public string Steuerklasse_IV_Faktor
+        public double Steuerklasse_IV_Faktor
         {
             get => this._steuerklasse_IV_Faktor;
             set
@@ -169,7 +169,7 @@ namespace Finanzplaner.Kundenverwaltung
         /// Employer's capital-forming benefit (VWL), monthly.
         /// </summary>
         [XMLParser(0, 1, "")]
-        public int VWL_AG
+        public double VWL_AG
         {
             get => this._vWL_AG;
             set
@@ -240,7 +240,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public int AbweichendesNettogehalt
+        public double AbweichendesNettogehalt
         {
             get => this._abweichendesNettogehalt;
             set

@@ -466,7 +466,7 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 								// Verwendung von Fall ==> Classname + Vorsorgen ==> List
 								Vorsorge vorsorge = new Vorsorge(_f, true); // Standartfelder vorbelegen
 								vorsorge.Aktiv = true; // Aktiv
-								vorsorge.Vorsorgeart = eVorsorgeart.AlternativeBandbreite;
+								vorsorge.Vorsorgeart = eVorsorgeart.Undefiniert;
 								vorsorge.ZahlungsstromEinzahlungsphase.Betrag = value;
 								vorsorge.ZahlungsstromEinzahlungsphase.BeginnZeitpunkt = new DateTime(DateTime.Now.Year, 1, 1);
 
@@ -487,7 +487,7 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 							// Verwendung von Fall ==> Classname + Vorsorgen ==> List
 							Vorsorge vorsorge = new Vorsorge(_f, true); // Standartfelder vorbelegen
 							vorsorge.Aktiv = true; // Aktiv
-							vorsorge.Vorsorgeart = eVorsorgeart.AlternativeBandbreite;
+							vorsorge.Vorsorgeart = eVorsorgeart.Undefiniert;
 							vorsorge.ZahlungsstromEinzahlungsphase.BetragAG = value;
 							vorsorge.ZahlungsstromEinzahlungsphase.BeginnZeitpunkt = new DateTime(DateTime.Now.Year, 1, 1);
 
@@ -532,8 +532,8 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 						{
 							Kind k = new Kind();
 							k.Prognosedatum = _f.Prognosedatum;
-							if (value >= 1) k.KinderfreibetragKunde = eKinderfreibetrag.VollerFreibetrag;
-							else k.KinderfreibetragKunde = eKinderfreibetrag.HalberFreibetrag;
+							if (value >= 1) k.KinderfreibetragKunde = eKinderfreibetrag.Ganz;
+							else k.KinderfreibetragKunde = eKinderfreibetrag.Halb;
 							_f.Kinder.Liste.Add(k);
 							--value;
 						}
@@ -610,11 +610,11 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 			}
 			// Without an explicit occupation group, a nonzero gross salary classifies the client
 			// as employed.
-			if (_f.Kunde.Berufsgruppe == eBerufsgruppe.Unbekannt || _f.Kunde.Berufsgruppe == default(eBerufsgruppe))
+			if (_f.Kunde.Berufsgruppe == eBerufsgruppe.keineAngabe || _f.Kunde.Berufsgruppe == default(eBerufsgruppe))
 			{
 				if (_f.Kunde.Gehaltsangaben.Bruttogehalt != 0)
 				{
-					_f.Kunde.Berufsgruppe = eBerufsgruppe.abhaengig;
+					_f.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
 				}
 			}
 		}
@@ -1063,7 +1063,7 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 			f.Notizen = _log;
 			XMlWriterReader writer = new XMlWriterReader(); // writes the values
 			Finanzplaner.Data.MyXmlWriter doc = new Finanzplaner.Data.MyXmlWriter("Finanzplaner");
-			General g = new General();
+			Finanzplaner.Data.General g = new Finanzplaner.Data.General();
 			g.Version = "2018.1.1081.0";
 			writer.WriteProperties(doc, g, "/Finanzplaner/General");
 			writer.WriteProperties(doc, f, "/Finanzplaner/Fall");
