@@ -1572,13 +1572,13 @@ namespace Finanzplaner.Rechner {
 						ber.Gehaltsangaben.VWL_AN = 0;
 						ber.Gehaltsangaben.GeltwerterVorteil = 0;
 						ber.Gehaltsangaben.Bruttobezuege.Clear();
-						if (ber.Gehaltsangaben.Sonderzahlung1.SonderzahlungMonat != eMonat.Keine && MonatConverter.Monat(ber.Gehaltsangaben.Sonderzahlung1.SonderzahlungMonat) == ber.Prognosedatum.Month) {
+						if (ber.Gehaltsangaben.Sonderzahlung1.SonderzahlungMonat != eMonat.Keine && MonatConverter.ToInt(ber.Gehaltsangaben.Sonderzahlung1.SonderzahlungMonat) == ber.Prognosedatum.Month) {
 							ber.Gehaltsangaben.Bruttogehalt -= ber.Gehaltsangaben.Sonderzahlung1.Betrag;
 						}
-						if (ber.Gehaltsangaben.Sonderzahlung2.SonderzahlungMonat != eMonat.Keine && MonatConverter.Monat(ber.Gehaltsangaben.Sonderzahlung2.SonderzahlungMonat) == ber.Prognosedatum.Month) {
+						if (ber.Gehaltsangaben.Sonderzahlung2.SonderzahlungMonat != eMonat.Keine && MonatConverter.ToInt(ber.Gehaltsangaben.Sonderzahlung2.SonderzahlungMonat) == ber.Prognosedatum.Month) {
 							ber.Gehaltsangaben.Bruttogehalt -= ber.Gehaltsangaben.Sonderzahlung2.Betrag;
 						}
-						if (ber.Gehaltsangaben.Sonderzahlung3.SonderzahlungMonat != eMonat.Keine && MonatConverter.Monat(ber.Gehaltsangaben.Sonderzahlung3.SonderzahlungMonat) == ber.Prognosedatum.Month) {
+						if (ber.Gehaltsangaben.Sonderzahlung3.SonderzahlungMonat != eMonat.Keine && MonatConverter.ToInt(ber.Gehaltsangaben.Sonderzahlung3.SonderzahlungMonat) == ber.Prognosedatum.Month) {
 							ber.Gehaltsangaben.Bruttogehalt -= ber.Gehaltsangaben.Sonderzahlung3.Betrag;
 						}
 						// The dummy's salary is replaced by the current SV gross and its net by
