@@ -386,7 +386,7 @@ namespace Reports
         table.get_cell(2).text = "-";
         table.get_cell(3).text = "Einkünfte p. a. (vor Steuern und SV): " + this.person.Gehaltsangaben.Einkuenfte.toEuroString(eStringFormatZero.KeineNachkommaStellen, false);
       }
-      if (this.person.Gehaltsangaben.Zusatzversorgung != eZusatzversorgung.Nein)
+      if (this.person.Gehaltsangaben.Zusatzversorgung != eZusatzversorgung.keine)
       {
         // The border goes on the last row before the ZVK block, to set the block apart.
         table.row.borders(2);

@@ -33,6 +33,15 @@ namespace Finanzplaner.Rechner
 
         public double Betrag { get; set; }
 
+        /// <summary>Der Bezug kann in eine Entgeltoptimierung umgewandelt werden</summary>
+        public bool Umschichtbar { get; set; }
+
+        /// <summary>Die Optimierung ändert den Bezug auf BetragNachOptimierung</summary>
+        public bool AenderungDurchOptimierung { get; set; }
+
+        /// <summary>Betrag des Bezugs nach der Optimierung (0: der Bezug entfällt)</summary>
+        public double BetragNachOptimierung { get; set; }
+
         public BruttoBezug DeepCopy()
         {
             return (BruttoBezug)MemberwiseClone();

@@ -32,6 +32,9 @@ namespace Finanzplaner.Rechner
         {
             Aktiv = bezug.Aktiv;
             Lohnart = bezug.Lohnart ?? string.Empty;
+            Umschichtbar = bezug.Umschichtbar;
+            AenderungDurchOptimierung = bezug.AenderungDurchOptimierung;
+            BetragNachOptierung = bezug.BetragNachOptimierung;
         }
 
         public bool Aktiv { get; set; }
@@ -47,6 +50,15 @@ namespace Finanzplaner.Rechner
         public eBezugsart GB { get; set; }
 
         public double Betrag { get; set; }
+
+        /// <summary>Der Bezug kann in eine Entgeltoptimierung umgewandelt werden</summary>
+        public bool Umschichtbar { get; set; }
+
+        /// <summary>Die Optimierung ändert den Bezug auf BetragNachOptierung</summary>
+        public bool AenderungDurchOptimierung { get; set; }
+
+        /// <summary>Betrag nach der Optimierung (0: der Bezug entfällt)</summary>
+        public double BetragNachOptierung { get; set; }
 
         public BruttoBezugIntern DeepCopy()
         {

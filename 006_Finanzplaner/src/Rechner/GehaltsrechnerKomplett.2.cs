@@ -80,5 +80,51 @@ namespace Finanzplaner.Rechner {
 			return !lo.AlleLohnoptimierungenOhneWeitereLohnoptimierungenLanvaRen.Any(o => o.IsAusgewaehlt || o.FahrtkostenBeruecksichtigen())
 				&& !lo.WeitereOptimierungen.Any(o => o.Aktiv);
 		}
+			/// <summary>
+		/// Sammelt beim Anwenden der Lohnoptimierungen die Beträge aus Umwandlung (A, aus dem
+		/// bestehenden Brutto) und on top (B).
+		/// </summary>
+		private struct Memento {
+			public GehaltsrechnerKomplett Besitzer;
+			public double A;
+			public double B;
+		}
+
+		/// <summary>
+		/// Ob ein Baustein in dieser Abrechnung gilt: aus Brutto, wenn Umwandlung möglich und
+		/// gewählt ist und der Baustein aus Brutto kommt; sonst on top, wenn on top gewählt ist.
+		/// </summary>
+		private bool LohnopKorrektur(LohnOptimierung optimierung, ref Memento brmo) {
+			LohnOptimierungen lo = brmo.Besitzer.person.LohnOptimierungen;
+			if (optimierung.AusBrutto && lo.AusBruttoMoeglich) {
+				return lo.ausBruttoAktiv;
+			}
+			return lo.onTopAktiv;
+		}
+
+		/// <summary>
+		/// Zählt den Betrag eines Bausteins zur Umwandlung aus Brutto (A), wenn er aus Brutto kommt
+		/// und Umwandlung möglich ist, sonst zu den Beträgen on top (B).
+		/// </summary>
+		private void LohnopUmrechnungBrutto(LohnOptimierung optimierung, bool ausBruttoMoeglich, ref Memento brmo) {
+			if (optimierung.AusBrutto && ausBruttoMoeglich) {
+				brmo.A += optimierung.Betrag;
+			} else {
+				brmo.B += optimierung.Betrag;
+			}
+		}
+
+		/// <summary>
+		/// Bucht die Kosten eines Bausteins als Arbeitgeberkosten (Netto-Eintrag ohne Auszahlung):
+		/// Kosten in Prozent des Betrags plus Kosten in Euro. Bei jeTag ist der Betrag ein Satz je
+		/// Tag und zählt Menge mal. Ohne Kosten entsteht kein Eintrag.
+		/// </summary>
+		private void LohnopUmrechnungNetto(LohnOptimierung optimierung, string bezeichnung, bool jeTag) {
+			double betrag = jeTag ? optimierung.Menge * optimierung.Betrag : optimierung.Betrag;
+			double kosten = betrag * optimierung.Kosten / 100 + optimierung.KostenEuro;
+			if (kosten != 0) {
+				this.rechner.hrf.hrw.Add(new NettoBezug(bezeichnung, 0, true, kosten));
+			}
+		}
 	}
 }

@@ -50,7 +50,7 @@ namespace Finanzplaner.Rechner {
 
 			Ergebnisse.ZeigeKirchenAustritt = this.person.Kirchensteuerpflichtig.SetzeVisibility();
 
-			if (this.person.Gehaltsangaben.Zusatzversorgung != eAnzuwendendesVers.Nein && (this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg == eDurchfuehrungsweg_bAV.Pensionskasse || this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg == eDurchfuehrungsweg_bAV.Unterstüzungskasse) && this.person.bAVAngaben.neuebAV1.bAV_ANAnteil != 0) {
+			if (this.person.Gehaltsangaben.Zusatzversorgung != eZusatzversorgung.keine && (this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg == eDurchfuehrungsweg_bAV.Pensionskasse || this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg == eDurchfuehrungsweg_bAV.Unterstüzungskasse) && this.person.bAVAngaben.neuebAV1.bAV_ANAnteil != 0) {
 				Ergebnisse.ZeigeWechselPZDV = eVisibility.Visible;
 			} else {
 				Ergebnisse.ZeigeWechselPZDV = eVisibility.Collapsed;
@@ -911,7 +911,7 @@ namespace Finanzplaner.Rechner {
 			if (nettoDifferenz > 0) {
 				Ergebnisse.Fazit_Optimierung = "Durch die Maßnahme(n) ergibt sich ein Netto-Vorteil von " + nettoDifferenz.toEuroString() + ". Diesen Nettobetrag können Sie dazu verwenden um Ihre Altersvorsorge aufzustocken.";
 				if (bruttoErhoehungAlternative > 0 && this.person.bAVAngaben.VergleichsbruttoAusweisen) {
-					if (this.person.bAVAngaben.VergleichVorNeuerBav == eVergleich_Vor_neuer_bAV.Aktuelle_Abrechnung) {
+					if (this.person.bAVAngaben.VergleichVorNeuerBav == eGehaltsansicht.aktuelleAbrechnung) {
 						Ergebnisse.aktuelle_Abrechnung.CopyValues(Ergebnisse.vor_neuer_bAV);
 					} else {
 						Ergebnisse.nach_Aenderung.CopyValues(Ergebnisse.vor_neuer_bAV);
@@ -950,7 +950,7 @@ namespace Finanzplaner.Rechner {
 			Ergebnisse.SummeAGErsparnisAGAusOptimierung = nettoDifferenz;
 			// vor_neuer_bAV is the base the first plan is compared with: the current slip or the
 			// optimised one, as chosen.
-			if (this.person.bAVAngaben.VergleichVorNeuerBav == eVergleich_Vor_neuer_bAV.Aktuelle_Abrechnung) {
+			if (this.person.bAVAngaben.VergleichVorNeuerBav == eGehaltsansicht.aktuelleAbrechnung) {
 				Ergebnisse.aktuelle_Abrechnung.CopyValues(Ergebnisse.vor_neuer_bAV);
 			} else {
 				Ergebnisse.nach_Aenderung.CopyValues(Ergebnisse.vor_neuer_bAV);
@@ -1119,7 +1119,7 @@ namespace Finanzplaner.Rechner {
 
 				// Positive means the employee's net falls, i.e. a cost.
 				double nettoAufwand = Ergebnisse.vor_neuer_bAV.NettoNachPKV - Ergebnisse.nach_neuer_bAV.NettoNachPKV;
-				if (this.person.bAVAngaben.VergleichVorNeuerBav == eVergleich_Vor_neuer_bAV.Aktuelle_Abrechnung) {
+				if (this.person.bAVAngaben.VergleichVorNeuerBav == eGehaltsansicht.aktuelleAbrechnung) {
 					Ergebnisse.Fazit_Durchfuehrungsweg += "aktuellen Abrechnung";
 				} else {
 					Ergebnisse.Fazit_Durchfuehrungsweg += "Abrechnung nach Optimierung";
@@ -1156,7 +1156,7 @@ namespace Finanzplaner.Rechner {
 				} else {
 					Ergebnisse.Fazit_Durchfuehrungsweg += Ergebnisse.neue_Bav.UmwandlungsbetragGesamt.toEuroString() + " aus dem Brutto-EK für Ihre betriebliche Altersversorgung zur Verfügung.\r\n";
 				}
-				if (Eingabe.FoerderquotenBerechnung == eFoerderquoteBerechnungsarten.Leistungswertverhaeltnis) {
+				if (Eingabe.FoerderquotenBerechnung != eFoerderquote.keine) {
 					if (nettoAufwand > 0) {
 						if (Ergebnisse.neue_Bav.UmwandlungsbetragGesamt + this.person.bAVAngaben.neuebAV1.bAV_AGAnteil == 0 || nettoAufwand == 0) {
 							Ergebnisse.Fazit_Durchfuehrungsweg += "Ihre Förderquote beträgt 0,00%";
@@ -1241,7 +1241,7 @@ namespace Finanzplaner.Rechner {
 
 			sw.Start("2. Durchführungsweg");
 			// The second plan's base: the current slip or the slip after the first plan.
-			if (this.person.bAVAngaben.VergleichVorNeuerBav2 == eVergleich_Vor_neuer_bAV.Aktuelle_Abrechnung) {
+			if (this.person.bAVAngaben.VergleichVorNeuerBav2 == eGehaltsansicht.aktuelleAbrechnung) {
 				Ergebnisse.aktuelle_Abrechnung.CopyValues(Ergebnisse.vor_neuer_bAV_2);
 			} else {
 				Ergebnisse.nach_neuer_bAV.CopyValues(Ergebnisse.vor_neuer_bAV_2);
@@ -1292,7 +1292,7 @@ namespace Finanzplaner.Rechner {
 				// plans' cost and both totals are used.
 				double nettoAufwand2 = Ergebnisse.nach_neuer_bAV.NettoNachPKV - Ergebnisse.nach_neuer_bAV_2.NettoNachPKV;
 				double umwandlung2 = Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt;
-				if (this.person.bAVAngaben.VergleichVorNeuerBav2 == eVergleich_Vor_neuer_bAV.Aktuelle_Abrechnung) {
+				if (this.person.bAVAngaben.VergleichVorNeuerBav2 == eGehaltsansicht.aktuelleAbrechnung) {
 					nettoAufwand2 = Ergebnisse.aktuelle_Abrechnung.NettoNachPKV - Ergebnisse.nach_neuer_bAV_2.NettoNachPKV;
 					umwandlung2 = Ergebnisse.neue_Bav.UmwandlungsbetragGesamt + Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt;
 				}
@@ -1303,7 +1303,7 @@ namespace Finanzplaner.Rechner {
 				}
 				Ergebnisse.Fazit_Durchfuehrungsweg2 += umwandlung2.toEuroString() + " aus dem Brutto-EK für Ihre betriebliche Altersversorgung zur Verfügung.\r\n";
 				
-				if (Eingabe.FoerderquotenBerechnung == eFoerderquoteBerechnungsarten.Leistungswertverhaeltnis) {
+				if (Eingabe.FoerderquotenBerechnung != eFoerderquote.keine) {
 					if (nettoAufwand2 > 0) {
 						if (umwandlung2 + this.person.bAVAngaben.neuebAV1.bAV_AGAnteil == 0 || nettoAufwand2 == 0) {
 							Ergebnisse.Foerderquote2 = 0;
@@ -1917,7 +1917,7 @@ namespace Finanzplaner.Rechner {
 			if (brmo.A > 0) {
 				// The gross conversion enters the year view as a negative one-off income for the
 				// months still ahead. Example: 200 € from April gives −200 · 9 = −1.800 €.
-				dummyPerson_zve.Einnahmen.Liste.Add(new Einnahme(this.fall, "Verzicht aus Entgeltoptimierung", eZuordnung.keine, -(brmo.A * (13 - this.fall.Prognosedatum.Month)), eZahlungsweise.einmalig, 0, new DateTime(this.fall.Prognosedatum.Year, 1, 1), new DateTime(this.fall.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.JahresbruttogehaltAN, eVerrentungBis.eigeneVorgabe));
+				dummyPerson_zve.Einnahmen.Liste.Add(new Einnahme(this.fall, "Verzicht aus Entgeltoptimierung", eZuordnung.keine, -(brmo.A * (13 - this.fall.Prognosedatum.Month)), eZahlungsweise.Einmal, 0, new DateTime(this.fall.Prognosedatum.Year, 1, 1), new DateTime(this.fall.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.JahresbruttogehaltAN, eVerrentungBis.eigeneVorgabe));
 			}
 
 			dummyPerson_zve.CanCalculate = true;

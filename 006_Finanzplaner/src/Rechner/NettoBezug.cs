@@ -40,6 +40,12 @@ namespace Finanzplaner.Rechner
 
         public double ZusatzKostenAG { get; set; }
 
+        /// <summary>Die Optimierung ändert den Bezug auf BetragNachOptimierung</summary>
+        public bool AenderungDurchOptimierung { get; set; }
+
+        /// <summary>Betrag nach der Optimierung (0: der Bezug entfällt)</summary>
+        public double BetragNachOptimierung { get; set; }
+
         public NettoBezug DeepCopy()
         {
             return (NettoBezug)MemberwiseClone();
