@@ -56,22 +56,16 @@ namespace Finanzplaner
             return liste;
         }
 
-        /// <summary>
-        /// true für die eigene gesetzliche Krankenversicherung: pflichtversichert, freiwillig
-        /// gesetzlich oder selbst pflichtversichert (nicht die beitragsfreie Familienversicherung).
-        /// </summary>
+        /// <summary>Eigene gesetzliche Krankenversicherung (siehe KrankenversicherungHelper).</summary>
         public static bool ISGKVOrFGKV(eKrankenversicherung e)
         {
-            return e == eKrankenversicherung.Pflicht || e == eKrankenversicherung.Freiwillig
-                || e == eKrankenversicherung.selbstPflichtversichert;
+            return KrankenversicherungHelper.ISGKVOrFGKV(e);
         }
 
-        /// <summary>
-        /// true für privat versichert und Beihilfe mit PKV.
-        /// </summary>
+        /// <summary>Privat versichert oder Beihilfe mit PKV (siehe KrankenversicherungHelper).</summary>
         public static bool ISPKVOrBeihilfe(eKrankenversicherung e)
         {
-            return e == eKrankenversicherung.Privat || e == eKrankenversicherung.BeihilfeMitPKV;
+            return KrankenversicherungHelper.ISPKVOrBeihilfe(e);
         }
     }
 }

@@ -357,7 +357,7 @@ namespace A
 
             // For non-statutory types both rates stay 0. BerechneSVBeitraege then skips the KV
             // rate block, and the AN KV rate stays 0.
-            if (KrankenversicherungConverter.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+            if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
             {
                 kvBeitragssatz = this.hrf.hsm.GKV_Beitragssatz;
                 kvZusatzbeitrag = this.hrf.hsm.GKV_ZusatzbeitragProzent;
@@ -511,7 +511,7 @@ namespace A
                 hrg.ErgebnisseAG.RV_Brutto = 0;
             }
 
-            if (KrankenversicherungConverter.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+            if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
             {
                 hrg.ErgebnisseL.KV_Beitrag = Math.Round(svBeitraegeAN[1] / 12, 2);
                 hrg.ErgebnisseAG.KV_Beitrag = Math.Round(svBeitraegeAG[1] / 12, 2);
@@ -577,7 +577,7 @@ namespace A
                     hrg.ErgebnisseE.RV_Brutto = 0;
                 }
 
-                if (KrankenversicherungConverter.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+                if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
                 {
                     // With hrf.Q present, one-off KV/PV is the capped one-off base times the rate,
                     // instead of a difference of annual amounts.
@@ -598,7 +598,7 @@ namespace A
 
                         // Same childless rule as in BerechneSVBeitraege: statutory type, flag set,
                         // and age above 22.
-                        bool kinderlos = KrankenversicherungConverter.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp) && this.hrf.hsm.GKV_KinderlosAb23 && hrg.Alter.Jahre > 22;
+                        bool kinderlos = KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp) && this.hrf.hsm.GKV_KinderlosAb23 && hrg.Alter.Jahre > 22;
                         double pvSatzAN = this.A(this.hrf.hsb, this.hrf.hsd, kinderlos, eBeitragsanteil.AN) * 0.01;
                         double pvSatzAG = this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AG) * 0.01;
 
@@ -757,7 +757,7 @@ namespace A
                 hrg.Auszahlungsbetrag += hrg.Nettobezuege[index].Betrag;
             }
 
-            if (KrankenversicherungConverter.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp))
+            if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp))
             {
                 // A GGF whose KV is outside the payroll has no PKV premium deducted here.
                 if (BerufsgruppeConverter.isGGF(this.hrf.hsf) && !this.hrf.hsm.GGF_KV_In_Gehaltsabrechnung)
@@ -825,7 +825,7 @@ namespace A
             // With private KV or Beihilfe, GGF and Beamte get no SV-free room.
             if (BerufsgruppeConverter.isGGF(hrf.hsf) || BerufsgruppeConverter.isBeamter(hrf.hsf))
             {
-                if (KrankenversicherungConverter.ISPKVOrBeihilfe(hrf.hsm.Versicherungstyp))
+                if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.hsm.Versicherungstyp))
                 {
                     // keine sozialversicherungsfreie Umwandlung möglich
                     sumOfMidiJobGrenzeKV = 0;
@@ -885,7 +885,7 @@ namespace A
 
                     // Per-payment amounts are annualised with this count. Four quarterly payments
                     // of 500 give 2,000, which exceeds 1,752, so each is capped to 438.
-                    int zahlungenImJahr = ZahlungsweiseConverter.ZahlungenImJahr(drw.Zahlweise);
+                    int zahlungenImJahr = ZahlungsweiseHelper.ZahlungenImJahr(drw.Zahlweise);
 
                     if (drw.Zahlweise != eZahlungsweise.Monat)
                     {
@@ -1199,7 +1199,7 @@ namespace A
             // shortened.
             if (BerufsgruppeConverter.isGGF(hrf.hsf) || BerufsgruppeConverter.isBeamter(hrf.hsf))
             {
-                if (KrankenversicherungConverter.ISPKVOrBeihilfe(hrf.hsm.Versicherungstyp))
+                if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.hsm.Versicherungstyp))
                 {
                     foreach (var item in hrg.Bruttobezuege)
                     {
@@ -1765,7 +1765,7 @@ namespace A
 
             zvkPauschalversteuert = hrg.ZVK.ZVK_pauschalversteuert;
 
-            if (KrankenversicherungConverter.ISPKVOrBeihilfe(hrf.hsm.Versicherungstyp) && hrf.hsm.SteuerfreierArbeitgeberAnteil)
+            if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.hsm.Versicherungstyp) && hrf.hsm.SteuerfreierArbeitgeberAnteil)
             {
                 if (BerufsgruppeConverter.isAN(hrf.hsf) || hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf || hrf.hsf == eBerufsgruppe.Auszubildender)
                 {
@@ -1866,7 +1866,7 @@ namespace A
             hrg.ErgebnisseE.SV_Brutto = Math.Max(this.hrg.ErgebnisseE.RV_Brutto, this.hrg.ErgebnisseE.AV_Brutto);
 
             // private Kv und Pv haben keine BBG
-            if (KrankenversicherungConverter.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp) || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.FamilienMitversicherung || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.keineKrankenversicherung || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.keineAngabe)
+            if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp) || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.FamilienMitversicherung || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.keineKrankenversicherung || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.keineAngabe)
             {
                 hrg.ErgebnisseL.KV_Brutto = 0;
                 hrg.ErgebnisseE.KV_Brutto = 0;
@@ -2024,7 +2024,7 @@ namespace A
                         kvPvVorsorge = 1900;
                     }
 
-                    if (KrankenversicherungConverter.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp))
+                    if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp))
                     {
                         if (this.hrf.hsm.SteuerfreierArbeitgeberAnteil
                             && (BerufsgruppeConverter.isAN(this.hrf.hsf) || BerufsgruppeConverter.isBeamter(this.hrf.hsf) || this.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf || this.hrf.hsf == eBerufsgruppe.Auszubildender))
@@ -2048,7 +2048,7 @@ namespace A
                             kvPvVorsorge = 12 * (this.hrf.hsm.PKV_BeitragBasisleistungen + this.hrf.hsm.PKV_BeitragPflege + this.hrf.F);
                         }
                     }
-                    else if (KrankenversicherungConverter.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+                    else if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
                     {
                         // Uses the values left by the BerechneSVBeitraege call that
                         // BerechneLohnsteuer makes first.
@@ -2277,7 +2277,7 @@ namespace A
             double rvSatz = Rechengroessen.RV_Satz(jahr) * 0.01;
             double avSatz = Rechengroessen.ALV_Satz(jahr) * 0.01;
 
-            bool kinderlos = KrankenversicherungConverter.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp) && this.hrf.hsm.GKV_KinderlosAb23 && hrg.Alter.Jahre > 22;
+            bool kinderlos = KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp) && this.hrf.hsm.GKV_KinderlosAb23 && hrg.Alter.Jahre > 22;
             double pvSatzAN = this.A(this.hrf.hsb, this.hrf.hsd, kinderlos, eBeitragsanteil.AN) * 0.01;
             double pvSatzANOhneZuschlag = this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AN) * 0.01;
             double pvSatzAG = this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AG) * 0.01;
@@ -2575,7 +2575,7 @@ namespace A
                 }
                 else
                 {
-                    if (KrankenversicherungConverter.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+                    if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
                     {
                         svBeitraegeAN[2] = kvBemessung * pvSatzAN;
                     }
@@ -2854,7 +2854,7 @@ namespace A
                 hrg.ErgebnisseL.KV_Beitrag = 0;
                 hrg.ErgebnisseL.PV_Beitrag = 0;
 
-                if (KrankenversicherungConverter.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+                if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
                 {
                     if (this.hrf.hta)
                     {

@@ -1,0 +1,53 @@
+using System;
+using A;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    /// <summary>
+    /// The payroll core (KJB) as the salary calculator runs it: inputs in hrf, one D() run, the
+    /// slip in hrg. Social insurance figures by hand from the 2024 rates.
+    /// </summary>
+    public class GehaltsabrechnungTests
+    {
+        private static KJB Abrechnung(double brutto, DateTime datum, bool kinderlos, int steuerklasse = 1)
+        {
+            var kjb = new KJB();
+            kjb.hrf.hsb = datum;
+            kjb.hrf.hsc = new DateTime(1980, 5, 1);
+            kjb.hrf.hsd = eBundesland.NordrheinWestfalen;
+            kjb.hrf.hse = eBundesland.NordrheinWestfalen;
+            kjb.hrf.hsf = eBerufsgruppe.Angestellter;
+            kjb.hrf.hsp = steuerklasse;
+            kjb.hrf.hsx = false;
+            kjb.hrf.C = brutto;
+            kjb.hrf.hsm.Versicherungstyp = eKrankenversicherung.Pflicht;
+            kjb.hrf.hsm.GKV_Beitragssatz = 14.6;
+            kjb.hrf.hsm.GKV_ZusatzbeitragProzent = 1.7;
+            kjb.hrf.hsm.GKV_KinderlosAb23 = kinderlos;
+            kjb.hrf.hsm.SteuerfreierArbeitgeberAnteil = true;
+            kjb.D();
+            return kjb;
+        }
+
+        [Fact]
+        public void Sozialversicherung_2024_West_kinderlos_4000()
+        {
+            var kjb = Abrechnung(4000, new DateTime(2024, 6, 1), true);
+
+            // RV 9.3 % = 372, AV 1.3 % = 52, KV 7.3 % + 0.85 % = 326, PV 1.7 % + 0.6 % = 92.
+            Assert.Equal(372.00, kjb.hrg.RV_Beitrag, 2);
+            Assert.Equal(52.00, kjb.hrg.AV_Beitrag, 2);
+            Assert.Equal(326.00, kjb.hrg.KV_Beitrag, 2);
+            Assert.Equal(92.00, kjb.hrg.PV_Beitrag, 2);
+            Assert.Equal(842.00, kjb.hrg.SV_rechtliche_Abzuege, 2);
+            // Wage tax: 48,000 - 1,230 - 36 - Vorsorgepauschale (RV 4,464 + KV 7.85 % 3,768 + PV
+            // 2.3 % 1,104) = 37,398; 2024 tariff (Grundfreibetrag 11,784): z = 2.0393,
+            // (181.19 z + 2,397) z + 991.21 = 6,632 a year, a twelfth rounded down to the cent.
+            Assert.Equal(552.66, kjb.hrg.Lohnsteuer, 2);
+            Assert.Equal(0, kjb.hrg.Solidaritaetszuschlag, 2);
+            // The net is the gross less the tax and social insurance deductions.
+            Assert.Equal(4000 - kjb.hrg.steuerrechtliche_Abzuege - 842.00, kjb.hrg.Nettoverdienst, 2);
+        }
+    }
+}
