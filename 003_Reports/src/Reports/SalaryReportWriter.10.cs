@@ -42,10 +42,10 @@ namespace Reports {
                 }
             }
             // Each new pension column is added only when that pension has a type set.
-            if (client.bAVAngaben.neuebAV1.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.Nichts) {
+            if (client.bAVAngaben.neuebAV1.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner) {
                 results.Add(calculationResult.nach_neuer_bAV);
             }
-            if (client.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.Nichts) {
+            if (client.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner) {
                 results.Add(calculationResult.nach_neuer_bAV_2);
             }
             if (hasTimeAccount) {
@@ -182,7 +182,7 @@ namespace Reports {
 
             // A second pension counts only when its type is set and its total contribution is
             // non-zero. A chosen type with a zero total is laid out like a single pension.
-            var hasSecondBav = person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.Nichts
+            var hasSecondBav = person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner
                    && calculationResult.Erklaerungen_nach_neuer_bAV2.Gesamt != 0;
 
             // With two pensions, column 3 is a narrow empty spacer. Values go into columns 2 and

@@ -58,7 +58,7 @@ namespace Reports
             // Unlike the other conditional rows, variant C's setting only counts here when C is
             // shown, so a leftover value in a hidden C cannot produce a row of empty cells for A
             // and B.
-            if (person.bAVAngaben.neuebAV1A.bAV_VWL_Umschichten != eVWLUmschichtung.Keine || person.bAVAngaben.neuebAV1B.bAV_VWL_Umschichten != eVWLUmschichtung.Keine || (person.bAVAngaben.neuebAV1C.bAV_VWL_Umschichten != eVWLUmschichtung.Keine && hasVariantC))
+            if (person.bAVAngaben.neuebAV1A.bAV_VWL_Umschichten != eVWLUmschichtung.Nein || person.bAVAngaben.neuebAV1B.bAV_VWL_Umschichten != eVWLUmschichtung.Nein || (person.bAVAngaben.neuebAV1C.bAV_VWL_Umschichten != eVWLUmschichtung.Nein && hasVariantC))
             {
                 table.add_row();
 

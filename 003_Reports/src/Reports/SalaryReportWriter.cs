@@ -302,12 +302,12 @@ namespace Reports
             // Compares the two payroll results by reference unless their type overloads !=. The
             // wording of the descriptions below depends on this flag.
             this.hasOptimization = this.calculationResult.aktuelle_Abrechnung != this.calculationResult.nach_Aenderung;
-            this.hasNewBav = this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.unbekannt && 0.0 != this.calculationResult.neue_Bav.UmwandlungsbetragGesamt;
+            this.hasNewBav = this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner && 0.0 != this.calculationResult.neue_Bav.UmwandlungsbetragGesamt;
             // This tests the same total as hasNewBav rather than a separate figure for the second
             // conversion. The two flags differ only in the route of the second conversion.
-            this.hasTwoNewBav = this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.unbekannt && 0.0 != this.calculationResult.neue_Bav.UmwandlungsbetragGesamt;
+            this.hasTwoNewBav = this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner && 0.0 != this.calculationResult.neue_Bav.UmwandlungsbetragGesamt;
             this.hasTimeAccount = this.person.bAVAngaben.BeitragZeitwertkonto != 0.0;
-            this.hasBavRoute = this.person.bAVAngaben.neuebAV1A.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.unbekannt;
+            this.hasBavRoute = this.person.bAVAngaben.neuebAV1A.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner;
             // A second new pension conversion is only reported alongside a first one. Both flags
             // test the same total conversion amount, so this step clears the second flag whenever
             // the first is false.

@@ -32,6 +32,8 @@ namespace Finanzplaner.Rechner
         public double SOKA_BAU_Buero { get; set; }
         public double SOKA_BAU_Gewerbliche_AN { get; set; }
         public double ZVKBeitragAG { get; set; }
+        /// <summary>SOKA-BAU gesamt: gewerbliche Arbeitnehmer und Büro</summary>
+        public double SOKA_BAU => SOKA_BAU_Gewerbliche_AN + SOKA_BAU_Buero;
         public double GeltwerterVorteilAG { get; set; }
         public double NettoZuschussAG { get; set; }
         public double PKVZuschussAG { get; set; }
