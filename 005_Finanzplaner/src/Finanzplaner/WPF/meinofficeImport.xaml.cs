@@ -300,7 +300,7 @@ namespace Finanzplaner.WPF
                 BoxedFpMessageboxResult re = new BoxedFpMessageboxResult();
                 bool result = aks_override_delegate((filename), re);
 
-                if (re.result == eFpMessageboxResult.JaDiese) return true;
+                if (re.result == eFpMessageboxResult.Ja) return true;
                 if (re.result == eFpMessageboxResult.JaAlle)
                 {
                     override_all = true;
