@@ -30,6 +30,14 @@ namespace Finanzplaner
         }
 
         /// <summary>
+        /// Berufsgruppe aus einer Fenmelia-CSV-Datei: der Anzeigetext; ein anderer Text wirft.
+        /// </summary>
+        public static eBerufsgruppe ConvertFromFenmeliaCSV(string s)
+        {
+            return Convert(s);
+        }
+
+        /// <summary>
         /// Sozialversicherungspflichtiger Arbeitnehmer: Angestellter (auch im öffentlichen Dienst) oder Arbeiter.
         /// Kammerberufe, Auszubildende und Fremd-Geschäftsführer prüfen die Aufrufer eigens.
         /// </summary>

@@ -32,6 +32,14 @@ namespace Finanzplaner
         }
 
         /// <summary>
+        /// Familienstand aus einer Fenmelia-CSV-Datei: der Anzeigetext; ein anderer Text wirft.
+        /// </summary>
+        public static eFamilienstand ConvertFromFenmeliaCSV(string s)
+        {
+            return Convert(s);
+        }
+
+        /// <summary>
         /// Client and partner form one household: married, civil partnership or living together.
         /// Separated, divorced, widowed and single households have one person.
         /// </summary>

@@ -35,6 +35,14 @@ namespace Finanzplaner
         }
 
         /// <summary>
+        /// Produkt aus einer Fenmelia-CSV-Datei: Anzeigetext oder Name der Vorsorgeart; ein anderes Produkt wirft, es wird dann nicht übernommen.
+        /// </summary>
+        public static eVorsorgeart ConvertFromFenmeliaCSV(string s)
+        {
+            return Convert(s);
+        }
+
+        /// <summary>
         /// Statutory and comparable mandatory provision: statutory pension in all its forms,
         /// professional pension schemes and civil servants' pensions.
         /// </summary>

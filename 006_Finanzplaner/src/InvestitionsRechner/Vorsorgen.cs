@@ -24,6 +24,11 @@ namespace Finanzplaner.InvestitionsRechner
         {
         }
 
+        /// <summary>
+        /// Die Einträge der Liste, damit foreach direkt über die Sammlung laufen kann.
+        /// </summary>
+        public IEnumerator<Vorsorge> GetEnumerator() => this._liste.GetEnumerator();
+
         [XMLParser(0, 1, "")]
         public FpList<Vorsorge> Liste
         {

@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using Finanzplaner.ViewModel;
 using System.IO;
-using Finanzplaner.exceptions;
 using System.Windows;
-using Finanzplaner.Messages;
 using Finanzplaner;
-using Finanzplaner.Versicherungsmathematik;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Data;
 using Finanzplaner.InvestitionsRechner;
@@ -935,7 +932,7 @@ namespace Finanzplaner.Allgemein
                 // first.
                 if (vertrag.Riester_Dauerzulagenvertrag_Vorhanden == "Ja")
                 {
-                    vorsorge.Vorsorgeart=eVorsorgeart.Riesterversicherung;
+                    vorsorge.Vorsorgeart=eVorsorgeart.RiesterRentePrivat;
                 }
             }
             catch

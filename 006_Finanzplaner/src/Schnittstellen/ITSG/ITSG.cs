@@ -1,8 +1,6 @@
 using System.Text;
-using Finanzplaner.Commands;
 using Finanzplaner.ViewModel;
 using Finanzplaner.Rechner;
-using Finanzplaner.Meldungen;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Data;
 using MiddlewareModel.Allgemein;

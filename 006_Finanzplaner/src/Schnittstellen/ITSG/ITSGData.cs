@@ -1,7 +1,5 @@
-using Finanzplaner.Commands;
 using Finanzplaner.ViewModel;
 using Finanzplaner.Rechner;
-using Finanzplaner.Meldungen;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Data;
 
