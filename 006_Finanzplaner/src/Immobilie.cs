@@ -117,6 +117,13 @@ namespace Finanzplaner
             get => _Fp24ID;
             set => _Fp24ID = value;
         }
+        /// <summary>
+        /// Die Kennung, unter der ältere Falldateien Verweise auf dieses Objekt speichern; beim
+        /// Laden werden solche Verweise über sie auf die FP24ID umgestellt.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public string StringId { get; set; }
+
         [XMLParser(0, 1, "")]
         public int ID // Platz für z.B. ID aus Maklerdatenbank
         {

@@ -155,6 +155,13 @@ namespace Finanzplaner
             set => mErgebnisse = value;
         }
         #endregion
+        /// <summary>
+        /// Die Kennung, unter der ältere Falldateien Verweise auf dieses Objekt speichern; beim
+        /// Laden werden solche Verweise über sie auf die FP24ID umgestellt.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public string StringId { get; set; }
+
         public Wohnung()
         {
             // Every new apartment gets its own GUID; DeepCopy then overwrites it with the source's

@@ -57,6 +57,13 @@ namespace Finanzplaner
             }
         }
 
+        /// <summary>
+        /// Die Kennung, unter der ältere Falldateien Verweise auf dieses Objekt speichern; beim
+        /// Laden werden solche Verweise über sie auf die FP24ID umgestellt.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public string StringId { get; set; }
+
         [XMLParser(0, 1, "")]
         public string FP24ID
         {

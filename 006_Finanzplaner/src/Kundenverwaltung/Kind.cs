@@ -44,6 +44,13 @@ namespace Finanzplaner.Kundenverwaltung
         [XMLParser(0, 1, "")]
         public string FP24ID { get; set; }
 
+        /// <summary>
+        /// Die Kennung, unter der ältere Falldateien Verweise auf dieses Objekt speichern; beim
+        /// Laden werden solche Verweise über sie auf die FP24ID umgestellt.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public string StringId { get; set; }
+
         [XMLParser(0, 1, "")]
         public string ExternalID { get; set; }
         public bool IsUpdate(Kind k)
