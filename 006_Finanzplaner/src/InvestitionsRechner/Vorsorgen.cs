@@ -192,5 +192,16 @@ namespace Finanzplaner.InvestitionsRechner
             output._fall = null;
             return output;
         }
+
+        /// <summary>Entfernt den zuletzt angefügten Vertrag (z. B. einen nur vorübergehend angelegten).</summary>
+        public void RemoveLast()
+        {
+            if (this._liste.Count > 0)
+            {
+                this._liste.RemoveAt(this._liste.Count - 1);
+                OnPropertyChanged(nameof(BeschriftungVorsorge));
+                OnPropertyChanged(nameof(InfoVisible));
+            }
+        }
     }
 }
