@@ -268,7 +268,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
 
         public void ExportToExcel(string filename)
         {
-            byte[] bytes = TabellenRechnerHilfe.ExcelErstellen(this.Eingaben, this.Ergebnisse, "Erforderliche Sparrate");
+            byte[] bytes = TabellenRechnerHilfe.ExcelDatenErzeugen(this.Eingaben, this.Ergebnisse, "Erforderliche Sparrate");
 
             // File.Create replaces any existing file with that name.
             using (BinaryWriter writer = new BinaryWriter(File.Create(filename)))

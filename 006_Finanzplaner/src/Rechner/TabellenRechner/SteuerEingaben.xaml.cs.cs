@@ -3,7 +3,6 @@ namespace Finanzplaner.Rechner.TabellenRechner
     using System;
     using System.Text;
     using Finanzplaner.Allgemein;
-    using ressmann;
 
     /// <summary>
     /// Holds the tax inputs of the table calculator. Every setter that affects the display calls
@@ -343,11 +342,11 @@ namespace Finanzplaner.Rechner.TabellenRechner
         }
 
         /// <summary>
-        /// Copies the inputs into the calculation's SteuerParameter. Steuerart, Steueranteil and
+        /// Copies the inputs into the calculation data (KapitalberechnungDaten). Steuerart, Steueranteil and
         /// Sparerfreibetrag are written first as defaults, and the branches override them. Any
         /// regime without a branch, Keine included, is passed on as Keine with rate and share zero.
         /// </summary>
-        internal void SteuerEingabenInObjektUebernehmen(SteuerParameter support)
+        internal void SteuerEingabenInObjektUebernehmen(Finanzplaner.Berechnung.KapitalberechnungDaten support)
         {
             support.Steuerart = this.steuern;
             support.Steueranteil = this.steueranteil;

@@ -175,31 +175,31 @@ namespace Finanzplaner.WPF.Rechner
         {
             // Unlike the capital-requirement screen, the tax dialog here gets an explicit list of
             // tax types that includes Ertragsanteil.
-            var vm1 = new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details1.Steuern, Steuern.SteuerartConverter.EnumsItems5inklErtragsanteil);
+            var vm1 = new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details1.Steuern, SteuerartConverter.EnumsItems5inklErtragsanteil);
             ChildWindowContent = new ChildWindow(eRechner.KapiSteuererfassung, vm1, this, null, "Steuern, Berechnung 1");
         }
 
         private void OpenSteuern2Action(object a)
         {
-            var vm1 = new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details2.Steuern, Steuern.SteuerartConverter.EnumsItems5inklErtragsanteil);
+            var vm1 = new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details2.Steuern, SteuerartConverter.EnumsItems5inklErtragsanteil);
             ChildWindowContent = new ChildWindow(eRechner.KapiSteuererfassung, vm1, this, null, "Steuern, Berechnung 2");
         }
 
         private void OpenSteuern3Action(object a)
         {
-            var vm1 = new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details3.Steuern, Steuern.SteuerartConverter.EnumsItems5inklErtragsanteil);
+            var vm1 = new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details3.Steuern, SteuerartConverter.EnumsItems5inklErtragsanteil);
             ChildWindowContent = new ChildWindow(eRechner.KapiSteuererfassung, vm1, this, null, "Steuern, Berechnung 3");
         }
 
         private void OpenSteuern4Action(object a)
         {
-            var vm1 = new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details4.Steuern, Steuern.SteuerartConverter.EnumsItems5inklErtragsanteil);
+            var vm1 = new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details4.Steuern, SteuerartConverter.EnumsItems5inklErtragsanteil);
             ChildWindowContent = new ChildWindow(eRechner.KapiSteuererfassung, vm1, this, null, "Steuern, Berechnung 4");
         }
 
         private void OpenSteuern5Action(object a)
         {
-            var vm1 = new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details5.Steuern, Steuern.SteuerartConverter.EnumsItems5inklErtragsanteil);
+            var vm1 = new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details5.Steuern, SteuerartConverter.EnumsItems5inklErtragsanteil);
             ChildWindowContent = new ChildWindow(eRechner.KapiSteuererfassung, vm1, this, null, "Steuern, Berechnung 5");
         }
 

@@ -11,7 +11,7 @@ namespace Finanzplaner.WPF.Rechner
     /// </summary>
     internal sealed class TabellenRechnerSteuererfassungModel : ViewModelBaseGUI
     {
-        internal TabellenRechnerSteuererfassungModel( SteuerEingaben steuern, List<string> auswahl)
+        internal TabellenRechnerSteuererfassungModel( SteuerEingaben steuern, List<string> auswahl = null)
         {
             SteuerEingaben = steuern;
             // Without a list of its own, the five standard tax types from SteuerartConverter are

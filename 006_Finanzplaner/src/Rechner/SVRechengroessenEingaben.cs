@@ -1,0 +1,61 @@
+using Finanzplaner.Allgemein;
+using Finanzplaner.ViewModel;
+using System;
+
+namespace Finanzplaner.Rechner
+{
+    /// <summary>
+    /// Inputs of the social-insurance figures screen: the two years whose figures are set side by side
+    /// (RG and RG2 of the results, with their difference).
+    /// </summary>
+    public sealed class SVRechengroessenEingaben : ViewModelBase, IDeepCopy<SVRechengroessenEingaben>
+    {
+        private int _Jahr = DateTime.Today.Year;
+        private int _Vergleichsjahr = DateTime.Today.Year - 1;
+
+        public SVRechengroessenEingaben()
+        {
+        }
+
+        /// <summary>
+        /// Year of the first column (RG).
+        /// </summary>
+        [XMLParser]
+        public int Jahr
+        {
+            get { return _Jahr; }
+            set
+            {
+                if (_Jahr != value)
+                {
+                    _Jahr = value;
+                    OnPropertyChanged("Jahr");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Year of the second column (RG2).
+        /// </summary>
+        [XMLParser]
+        public int Vergleichsjahr
+        {
+            get { return _Vergleichsjahr; }
+            set
+            {
+                if (_Vergleichsjahr != value)
+                {
+                    _Vergleichsjahr = value;
+                    OnPropertyChanged("Vergleichsjahr");
+                }
+            }
+        }
+
+        public SVRechengroessenEingaben DeepCopy()
+        {
+            var copy = (SVRechengroessenEingaben)MemberwiseClone();
+            copy.ClearEventHandlers();
+            return copy;
+        }
+    }
+}
