@@ -348,6 +348,8 @@ namespace Finanzplaner
         /// </summary>
         [StringValue("Bürgschaft")]
         Buergschaft,
+        [StringValue("Annuitätendarlehen")]
+        AnnuitaetenDarlehen,
     }
 
     /// <summary>

@@ -28,6 +28,11 @@ namespace Finanzplaner
         /// interval.
         /// </summary>
         [Finanzplaner.Allgemein.StringValue("beitragsfrei")]
-        Beitragsfrei
+        Beitragsfrei,
+        /// <summary>
+        /// No frequency chosen; setters that need one replace it with their default.
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("keine")]
+        None
     }
 }

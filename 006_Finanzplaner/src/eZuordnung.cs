@@ -64,5 +64,7 @@ namespace Finanzplaner
         Sonstige,
         [Finanzplaner.Allgemein.StringValue("keine Angabe")]
         keineAngabe,
+        [Finanzplaner.Allgemein.StringValue("selbstgenutzt")]
+        Selbstgenutzt,
     }
 }

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Common.Interfaces;
-using Finanzplaner.Controls;
-using Finanzplaner.Gebuehr;
-using Finanzplaner.HelperClasses;
 using Finanzplaner.Rechner.TabellenRechner;
 using Finanzplaner.ViewModel;
 using Newtonsoft.Json;
@@ -1685,5 +1682,14 @@ namespace Finanzplaner.Finanzierungsrechner
             OnPropertyChanged(e.PropertyName);
         }
         #endregion Standardfunktionen und Events
+
+        /// <summary>
+        /// ImmobilienID als Text; ältere Dateien verknüpfen das Darlehen darüber mit der Immobilie
+        /// (Immobilie.StringId).
+        /// </summary>
+        public string StringImmobilienID
+        {
+            get { return ImmobilienID.ToString(); }
+        }
     }
 }

@@ -22,7 +22,7 @@ namespace Finanzplaner.Rechner
         /// run. Each run overwrites frechner.Ergebnis, so results must be read before the next
         /// Berechnen.
         /// </summary>
-        Finanzplaner.Finanzierungsrechner.Finanzierungsrechner frechner = new Finanzierungsrechner.Finanzierungsrechner();
+        Finanzplaner.Finanzierungsrechner.Finanzierungsrechner frechner = new Finanzplaner.Finanzierungsrechner.Finanzierungsrechner();
 
 
         public Vorfaelligkeitsrechner()
