@@ -116,7 +116,7 @@ namespace Finanzplaner.Rechner
             return x;
         }
 
-        private static double RenditeWert(eFinanzAnalyseRenditeKlasse renditeKlasse,
+        internal static double RenditeWert(eFinanzAnalyseRenditeKlasse renditeKlasse,
             eRenditeSpannbreite renditeSpannbreite)
         {
             if (renditeKlasse == eFinanzAnalyseRenditeKlasse.RenditeKlasse1)
