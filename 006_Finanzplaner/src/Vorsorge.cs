@@ -900,5 +900,40 @@ namespace Finanzplaner
             output.onChangeValue = null;
             return output;
         }
+
+        private Finanzplaner.Rechner.LVRVAnalyseVorgaben _lvrvAnalyseVorgaben = new Finanzplaner.Rechner.LVRVAnalyseVorgaben();
+        private Finanzplaner.Rechner.LVCheckVertragErgebnis _lvCheckErgebnisse = new Finanzplaner.Rechner.LVCheckVertragErgebnis();
+
+        /// <summary>
+        /// Vorgaben der LV-/RV-Analyse (LV-Check) für diesen Vertrag.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public Finanzplaner.Rechner.LVRVAnalyseVorgaben LVRVAnalyseVorgaben
+        {
+            get => this._lvrvAnalyseVorgaben;
+            set
+            {
+                if (Equals(value, this._lvrvAnalyseVorgaben))
+                    return;
+                this._lvrvAnalyseVorgaben = value;
+                OnPropertyChanged(nameof(LVRVAnalyseVorgaben));
+            }
+        }
+
+        /// <summary>
+        /// Ergebnisse der LV-/RV-Analyse für diesen Vertrag; nicht gespeichert.
+        /// </summary>
+        [JsonIgnore]
+        public Finanzplaner.Rechner.LVCheckVertragErgebnis LVCheckErgebnisse
+        {
+            get => this._lvCheckErgebnisse;
+            set
+            {
+                if (Equals(value, this._lvCheckErgebnisse))
+                    return;
+                this._lvCheckErgebnisse = value;
+                OnPropertyChanged(nameof(LVCheckErgebnisse));
+            }
+        }
     }
 }

@@ -36,6 +36,11 @@ namespace Finanzplaner.Charts
         public List<PieChartDatenElement> Elemente { get; set; }
 
         /// <summary>
+        /// Normal (full pie) or Donought (ring); a new chart is Normal.
+        /// </summary>
+        public ePieChartTyp ChartTyp { get; set; }
+
+        /// <summary>
         /// Adds a slice after the existing ones; the label also serves as short label.
         /// </summary>
         public void AddElement(string beschriftung, double wert, fpColor farbe)

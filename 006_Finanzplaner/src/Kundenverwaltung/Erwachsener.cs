@@ -755,5 +755,23 @@ namespace Finanzplaner.Kundenverwaltung
             output._fall = null;
             return output;
         }
+
+        private Finanzplaner.Rechner.PKVvsGKVEingaben _pKVvsGKVEingaben = new Finanzplaner.Rechner.PKVvsGKVEingaben();
+
+        /// <summary>
+        /// Eingaben des Vergleichs PKV gegen GKV für diese Person.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public Finanzplaner.Rechner.PKVvsGKVEingaben PKVvsGKVEingaben
+        {
+            get => this._pKVvsGKVEingaben;
+            set
+            {
+                if (Equals(value, this._pKVvsGKVEingaben))
+                    return;
+                this._pKVvsGKVEingaben = value;
+                OnPropertyChanged(nameof(PKVvsGKVEingaben));
+            }
+        }
     }
 }

@@ -8,6 +8,42 @@ internal sealed class KrankengeldRechner
 
     public KrankengeldRechnerErgebnis Ergebnis = new();
 
+    private readonly Kundenverwaltung.Fall _fall;
+
+    /// <summary>Person des Falls, für die Berechnen(modus) rechnet.</summary>
+    public eZuordnung Zuordnung = eZuordnung.Kunde;
+
+    public KrankengeldRechner()
+    {
+    }
+
+    /// <summary>
+    /// Rechner für eine Person des Falls (Zuordnung): Berechnen(modus) lädt deren Daten und rechnet.
+    /// </summary>
+    public KrankengeldRechner(Kundenverwaltung.Fall fall)
+    {
+        _fall = fall;
+    }
+
+    /// <summary>
+    /// Lädt die Daten der Person (vorhandenes Krankentagegeld im Ist-Stand oder nach Vorschlägen)
+    /// und rechnet.
+    /// </summary>
+    public void Berechnen(eBerechnungsmodus modus)
+    {
+        Daten.Laden(_fall, Zuordnung, modus);
+        Berechnen();
+    }
+
+    /// <summary>
+    /// Wie Berechnen(eBerechnungsmodus.IstStand); die Darstellung (ausführlich oder kurz) ändert
+    /// die Rechnung nicht.
+    /// </summary>
+    public void Berechnen(bool darstellungAusfuehrlich)
+    {
+        Berechnen(eBerechnungsmodus.IstStand);
+    }
+
     /// <summary>
     /// Rounds up to the next multiple of 5 for daily sick pay. An exact multiple such as 35 must
     /// return early, because the formula below would turn it into 40. A value of 31 becomes 35.

@@ -23,9 +23,10 @@ internal sealed class KrankengeldRechnerDatenModel
     public double SVPflichtigesBruttogehalt;
 
     /// <summary>
-    /// Anything other than Kunde loads the partner's data.
+    /// Anything other than Kunde loads the partner's data. The existing daily cover is taken in
+    /// the given mode (current state unless told otherwise).
     /// </summary>
-    public void Laden(Kundenverwaltung.Fall fall, eZuordnung zuordnung)
+    public void Laden(Kundenverwaltung.Fall fall, eZuordnung zuordnung, eBerechnungsmodus modus = eBerechnungsmodus.IstStand)
     {
         var erwachsener = zuordnung == eZuordnung.Kunde ? fall.Kunde : fall.Partner;
         Prognosedatum = erwachsener.Prognosedatum;
@@ -36,8 +37,7 @@ internal sealed class KrankengeldRechnerDatenModel
         Berufsgruppe = erwachsener.Berufsgruppe;
         Bundesland = erwachsener.Bundesland;
         Kundenverwaltung.KrankenTageGelder krankenTageGelder = new();
-        // Existing daily cover comes from the current state, not a planned one.
-        krankenTageGelder.Berechnen(fall, zuordnung, eBerechnungsmodus.IstStand);
+        krankenTageGelder.Berechnen(fall, zuordnung, modus);
         VorhandenesKrankentagegeld = krankenTageGelder.LeistungenKrankengeld1;
         EinmalzahlungKTG = erwachsener.SVAngaben.EinmalzahlungKTG;
         SVPflichtigesBruttogehalt = erwachsener.Gehaltsangaben.Ergebnisse.SV_pflichtigesBruttogehalt;
