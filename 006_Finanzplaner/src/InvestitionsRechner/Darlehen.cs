@@ -86,5 +86,32 @@ namespace Finanzplaner.InvestitionsRechner
             output._fall = null;
             return output;
         }
+
+        private DarlehenErgebnisse _ergebnisse = new DarlehenErgebnisse();
+
+        /// <summary>
+        /// Jahressummen aller aktiven Darlehen; Berechnen füllt sie.
+        /// </summary>
+        [JsonIgnore]
+        public DarlehenErgebnisse Ergebnisse
+        {
+            get => this._ergebnisse;
+            set
+            {
+                this._ergebnisse = value;
+                OnPropertyChanged(nameof(Ergebnisse));
+            }
+        }
+
+        /// <summary>
+        /// Berechnet jedes Darlehen und fasst die Tilgungspläne der aktiven je Jahr zusammen.
+        /// </summary>
+        public void Berechnen()
+        {
+            foreach (Finanzierungsrechner.Finanzierungsrechner d in this._liste)
+                d.Berechnen();
+            this._ergebnisse.Setze(this._liste);
+            OnPropertyChanged(nameof(Ergebnisse));
+        }
     }
 }
