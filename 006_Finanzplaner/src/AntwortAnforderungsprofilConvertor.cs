@@ -5,9 +5,10 @@ namespace Finanzplaner
 {
     /// <summary>
     /// Texte der Antworten des Anforderungsprofils und die Auswahllisten je Frageart. Das
-    /// Anforderungsprofil vergleicht die Antworten über diese Texte mit seiner Antwortmatrix.
+    /// Anforderungsprofil vergleicht die Antworten über diese Texte mit seiner Antwortmatrix. Wie
+    /// AnlagetypConverter nur statisch, ohne EnumConverterBase, damit die Regelprüfung ohne WPF läuft.
     /// </summary>
-    public sealed class AntwortAnforderungsprofilConvertor : EnumConverterBase<eAntwortAnforderungsprofil>
+    public static class AntwortAnforderungsprofilConvertor
     {
         private static List<string> _EnumValues;
 
@@ -20,18 +21,6 @@ namespace Finanzplaner
             {
                 _EnumValues.Add(FastStringEnumHelper.stringValueOf(value));
             }
-        }
-
-        public AntwortAnforderungsprofilConvertor() {}
-
-        public override string ConvertFromBase(int i)
-        {
-            return Convert((eAntwortAnforderungsprofil)i);
-        }
-
-        public override eAntwortAnforderungsprofil ConvertFromBase(string s)
-        {
-            return Convert(s);
         }
 
         /// <summary>Beruflicher Status.</summary>
