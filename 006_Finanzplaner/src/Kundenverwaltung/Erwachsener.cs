@@ -757,7 +757,7 @@ namespace Finanzplaner.Kundenverwaltung
             output._fall = null;
             return output;
         }
-            // Gehaltsrechner (bAV und Lohnoptimierungen)
+        // Gehaltsrechner (bAV und Lohnoptimierungen)
         private bAVAngaben _bAVAngaben = new bAVAngaben();
         private LohnOptimierungen _lohnOptimierungen = new LohnOptimierungen();
 
@@ -786,6 +786,24 @@ namespace Finanzplaner.Kundenverwaltung
                     return;
                 this._lohnOptimierungen = value;
                 OnPropertyChanged(nameof(LohnOptimierungen));
+            }
+        }
+
+        private Finanzplaner.Rechner.PKVvsGKVEingaben _pKVvsGKVEingaben = new Finanzplaner.Rechner.PKVvsGKVEingaben();
+
+        /// <summary>
+        /// Eingaben des Vergleichs PKV gegen GKV für diese Person.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public Finanzplaner.Rechner.PKVvsGKVEingaben PKVvsGKVEingaben
+        {
+            get => this._pKVvsGKVEingaben;
+            set
+            {
+                if (Equals(value, this._pKVvsGKVEingaben))
+                    return;
+                this._pKVvsGKVEingaben = value;
+                OnPropertyChanged(nameof(PKVvsGKVEingaben));
             }
         }
     }
