@@ -2,7 +2,6 @@ using Finanzplaner.Allgemein;
 using Finanzplaner.Rechner;
 using Finanzplaner.Rechner.Data.Daten;
 using Finanzplaner.ViewModel;
-using IWOOLib;
 using MiddlewareModel;
 using Newtonsoft.Json;
 using System.Collections.Generic;

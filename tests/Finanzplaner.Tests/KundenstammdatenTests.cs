@@ -1,0 +1,45 @@
+using System.Linq;
+using Finanzplaner.Allgemein;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    public class KundenstammdatenTests
+    {
+        [Fact]
+        public void CountryListReadsTheShippedFileWithUmlauts()
+        {
+            Laender at = LaenderListe.Liste.Single(l => l.ISO_2 == "AT");
+            Assert.Equal("Österreich", at.Laendername);
+            Assert.Equal("AUT", at.ISO_3);
+            Assert.Contains("deutsch", LaenderListe.ListeStaatsangehoerigkeit);
+            // The header line is not a country.
+            Assert.DoesNotContain("Land", LaenderListe.ListeLaender);
+            Assert.Equal("KeineAngabe", LaenderListe.GetMuMCodeFromStaatsangehörigkeit("marsianisch"));
+        }
+
+        [Fact]
+        public void DogBreedListHoldsOneSearchableEntryPerLine()
+        {
+            Hunderasse rasse = HunderassenListe.Liste.Single(h => h.Rasse == "Deutscher Schäferhund");
+            Assert.Equal("deutscher schäferhund", rasse.filterText);
+            Assert.DoesNotContain(HunderassenListe.Liste, h => h.Rasse.Length == 0);
+        }
+
+        [Fact]
+        public void InsuranceLinesSplitIntoPersonalAndPropertyInsurance()
+        {
+            Assert.True(VersicherungsspartenConverter.isPersonenversicherung(eVersicherungssparte.Berufsunfaehigkeit));
+            Assert.True(eVersicherungssparte.PrivatHaftpflicht.isSachversicherung());
+            Assert.True(eVersicherungssparte.PrivatHaftpflicht.isHaftpflicht());
+            // Nothing chosen yet is neither kind.
+            Assert.False(eVersicherungssparte.Undefiniert.isSachversicherung());
+            Assert.False(eVersicherungssparte.Undefiniert.isPersonenversicherung());
+            Assert.False(VersicherungsspartenConverter.isPflegeOhnePflicht(eVersicherungssparte.Pflegepflichtversicherung));
+            // Text round trip, also for a text stored with a trailing blank.
+            Assert.Equal(eVersicherungssparte.Anwartschaftsversicherung, VersicherungsspartenConverter.Convert("Anwartschaftsversicherung"));
+            Assert.Equal(eVersicherungssparte.Hausrat, VersicherungsspartenConverter.Convert(VersicherungsspartenConverter.Convert(eVersicherungssparte.Hausrat)));
+            Assert.Contains("Rechtsschutzversicherung", VersicherungsspartenConverter.EnumJuristischeStreitigkeiten);
+        }
+    }
+}
