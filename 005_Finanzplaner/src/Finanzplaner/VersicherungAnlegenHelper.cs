@@ -42,7 +42,7 @@ namespace Finanzplaner
             });
             cw.SaveCommand = new ViewModel.DelegateCommand(delegate (Object b)
             {
-                if (auswahl.Versicherungssparte != eVersicherungssparte.Null)
+                if (auswahl.Versicherungssparte != eVersicherungssparte.Undefiniert)
                 {
                     SonstigeVersicherung sv = new SonstigeVersicherung(fall);
                     sv.Versicherungssparte = auswahl.Versicherungssparte;
@@ -55,7 +55,7 @@ namespace Finanzplaner
                         svvm,
                         vm);
                 }
-                else if(auswahl.Vorsorgeart != eVorsorgeart.Null)
+                else if(auswahl.Vorsorgeart != eVorsorgeart.Undefiniert)
                 {
                     Vorsorge vorsorge = new Vorsorge(fall, true);
                     vorsorge.Vorsorgeart = auswahl.Vorsorgeart;

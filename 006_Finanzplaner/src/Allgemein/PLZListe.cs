@@ -27,6 +27,7 @@ public static class PLZListe
                 neuesItem.Postleitzahl = spalte[0];
                 neuesItem.Ort = spalte[1];
                 neuesItem.Bundesland = BundeslandConverter.Convert(spalte[2]);
+                neuesItem.filterText = (neuesItem.Postleitzahl + " " + neuesItem.Ort).ToLower();
                 Liste.Add(neuesItem);
             }
         }

@@ -187,6 +187,7 @@ namespace Finanzplaner.WPF
 
             // The swap button is bound to KundeLaden, which swaps client and partner rather than
             // loading a client.
+            ExtraCommand = new DelegateCommand(ExtraCommandAction);
             SwapKunde = new DelegateCommand(x => KundeLaden());
             LadePartner = new DelegateCommand(whatever => PartnerLaden());
             LadeErfassungsbogen = new DelegateCommand(whatever => ErfassungsbogenLaden());

@@ -472,7 +472,7 @@ namespace Finanzplaner.WPF
                     {
                         if (sv.Zuordnung == zuordnung)
                         {
-                            sv.Aktion = eVersicherungAktion.Bestand;
+                            sv.Aktion = eVersicherungAktion.keine;
                             sv.Beschreibung += " Übernommen aus Vorschlägen!";
                         }
                     }

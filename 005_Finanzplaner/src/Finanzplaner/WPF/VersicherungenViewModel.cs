@@ -183,7 +183,7 @@ namespace Finanzplaner.WPF
         /// </summary>
         public void ResetFilterAction(object parametre)
         {
-            Filter = eVersicherungenFilter.Alle;
+            Filter = eVersicherungenFilter.AlleAnzeigen;
             ZuordnungFilter = eZuordnung.Alle;
             // A star is the start value of the free text filter and is how the reset restores it.
             FilterText = "*";
@@ -272,7 +272,7 @@ namespace Finanzplaner.WPF
             {
                 // A property or personal insurance branch is checked first; an entry carrying both
                 // a line and a provision kind becomes an insurance.
-                if (a.Versicherungssparte != eVersicherungssparte.Unbekannt)
+                if (a.Versicherungssparte != eVersicherungssparte.Undefiniert)
                 {
                     var sv = new SonstigeVersicherung(Fall)
                     {
@@ -287,7 +287,7 @@ namespace Finanzplaner.WPF
                     VM.ChildWindowContent = new ChildWindow(eRechner.SonstigeVersicherung, SonstigeVersicherungenViewModel, VM);
                     Calculate();
                 }
-                else if (a.Vorsorgeart != eVorsorgeart.Unbekannt)
+                else if (a.Vorsorgeart != eVorsorgeart.Undefiniert)
                 {
                     var sv = new Vorsorge(Fall, true)
                     {
@@ -461,7 +461,7 @@ namespace Finanzplaner.WPF
             foreach (var versicherung in Fall.SonstigeVersicherungen.Liste)
             {
                 // Cancelled contracts are left out of the personal and property counts.
-                if (versicherung.Aktion != eVersicherungAktion.Gekuendigt)
+                if (versicherung.Aktion != eVersicherungAktion.kuendigen)
                 {
                     if (VersicherungsspartenConverter.isPersonenversicherung(versicherung.Versicherungssparte))
                     {

@@ -147,7 +147,7 @@ namespace Finanzplaner.WPF.Common
             chkPDFPotenzialanalyseErzeugen.IsChecked = _optionen.StapelverarbeitungPDFPotenzialanalyseErzeugen;
            
 
-            Kundenverwaltung.Erwachsener erw = e == eZuordnung.Kunde ? XmlDataWPF.Instance.Eingaben.Fall.Kunde : XmlDataWPF.Instance.Eingaben.Fall.Partner;
+            Finanzplaner.Kundenverwaltung.Erwachsener erw = e == eZuordnung.Kunde ? XmlDataWPF.Instance.Eingaben.Fall.Kunde : XmlDataWPF.Instance.Eingaben.Fall.Partner;
             #region zusätzliche Pfade ermitteln
             if (!String.IsNullOrEmpty(erw.Zusatzangaben.Arbeitgeberangaben.FirmennameKurz))
             {
@@ -792,7 +792,7 @@ namespace Finanzplaner.WPF.Common
                     {
                         e2 = ZuordnungsConverter.Convert(cbZuordnung.SelectedValue.ToString());
                     }
-                    Kundenverwaltung.Erwachsener erw = e2 == eZuordnung.Kunde ? XmlDataWPF.Instance.Eingaben.Fall.Kunde : XmlDataWPF.Instance.Eingaben.Fall.Partner;
+                    Finanzplaner.Kundenverwaltung.Erwachsener erw = e2 == eZuordnung.Kunde ? XmlDataWPF.Instance.Eingaben.Fall.Kunde : XmlDataWPF.Instance.Eingaben.Fall.Partner;
 
                     #region zusätzliche Pfade ermitteln
                     if (!String.IsNullOrEmpty(erw.Zusatzangaben.Arbeitgeberangaben.FirmennameKurz))

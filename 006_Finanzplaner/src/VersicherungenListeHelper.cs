@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+
+namespace Finanzplaner
+{
+    /// <summary>
+    /// The contract types offered when a new contract is added: the insurance lines and
+    /// provision kinds that belong to the chosen contract filter.
+    /// </summary>
+    public static class VersicherungenListeHelper
+    {
+        public static List<VersicherungArtEintrag> GetListe(eVersicherungenFilter filter)
+        {
+            List<VersicherungArtEintrag> liste = new List<VersicherungArtEintrag>();
+            foreach (eVersicherungssparte s in Enum.GetValues(typeof(eVersicherungssparte)))
+            {
+                if (s != eVersicherungssparte.Undefiniert && VersicherungenListe.Passt(filter, s))
+                {
+                    liste.Add(new VersicherungArtEintrag(s, s.isPersonenversicherung() ? "Personenversicherungen" : "Sachversicherungen"));
+                }
+            }
+            foreach (eVorsorgeart a in Enum.GetValues(typeof(eVorsorgeart)))
+            {
+                if (a == eVorsorgeart.Undefiniert || a == eVorsorgeart.undefiniert)
+                {
+                    continue;
+                }
+                bool geldanlage = VorsorgeartConverter.isGeldanlage(a);
+                bool passt = filter == eVersicherungenFilter.AlleAnzeigen
+                    || (filter == eVersicherungenFilter.Altersvorsorgen && !geldanlage)
+                    || (filter == eVersicherungenFilter.Geldanlagen && geldanlage)
+                    || (filter == eVersicherungenFilter.LVRV && VorsorgeartConverter.isLVRV(a))
+                    || (filter == eVersicherungenFilter.Riestervertraege && (a == eVorsorgeart.RiesterRenteBetrieblich || a == eVorsorgeart.RiesterRentePrivat));
+                if (passt)
+                {
+                    liste.Add(new VersicherungArtEintrag(a, geldanlage ? "Geldanlagen" : "Altersvorsorge"));
+                }
+            }
+            return liste;
+        }
+    }
+}
