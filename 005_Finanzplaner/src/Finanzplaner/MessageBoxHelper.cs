@@ -39,6 +39,21 @@ namespace Finanzplaner
         {
             Error(text, "Fehler");
         }
+        /// <summary>
+        /// Question with the standard title, for callers that give only the question.
+        /// </summary>
+        internal static bool Question(string frage)
+        {
+            return Question(frage, "Frage");
+        }
+        internal static void Exclamation(string text)
+        {
+            Exclamation(text, "Hinweis");
+        }
+        internal static void Information(string text)
+        {
+            Information(text, "Information");
+        }
         internal static void Exclamation(string text, string titel)
         {
             System.Windows.MessageBox.Show(text, titel, MessageBoxButton.OK, MessageBoxImage.Exclamation);

@@ -1,9 +1,7 @@
 using System.ServiceModel;
 using System.Windows;
 using System.Windows.Controls;
-using Finanzplaner_SharedEnums_Enums;
 using Microsoft.Win32;
-using Finanzplaner_Rechner_Library;
 
 namespace Finanzplaner.WPF.Controls
 {

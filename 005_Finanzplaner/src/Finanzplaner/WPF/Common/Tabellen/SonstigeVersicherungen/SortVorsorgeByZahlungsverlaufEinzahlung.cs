@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+
+namespace Finanzplaner.WPF.Common.Tabellen.SonstigeVersicherungen
+{
+    /// <summary>
+    /// Orders provisions by the start of the pay-in phase. Without the flag the order is descending; a true flag turns it
+    /// ascending, as with the loan comparers.
+    /// </summary>
+    public sealed class SortVorsorgeByZahlungsverlaufEinzahlung : IComparer<Vorsorge>
+    {
+        private bool Sort;
+
+        public SortVorsorgeByZahlungsverlaufEinzahlung(bool sort)
+        {
+            this.Sort = sort;
+        }
+
+        public int Compare(Vorsorge x, Vorsorge y)
+        {
+            int result = y.ZahlungsstromEinzahlungsphase.BeginnZeitpunkt.CompareTo(x.ZahlungsstromEinzahlungsphase.BeginnZeitpunkt);
+            if (this.Sort)
+            {
+                result = result * -1;
+            }
+            return result;
+        }
+    }
+}
