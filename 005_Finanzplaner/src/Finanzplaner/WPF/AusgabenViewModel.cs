@@ -7,10 +7,8 @@ using System.Windows.Input;
 using Finanzplaner.Rechner;
 using Finanzplaner.SharedEnums;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Steuerlogik;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Controls;
-using Finanzplaner.WPF.Kern;
 using Finanzplaner.WPF.Rechner;
 
 namespace Finanzplaner.WPF

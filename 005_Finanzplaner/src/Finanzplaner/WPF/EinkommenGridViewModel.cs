@@ -1,11 +1,8 @@
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
 using Finanzplaner.SharedEnums;
-using FP.Interfaces;
-using FP.Kern;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Controls;
-using Finanzplaner.WPF.Kern;
 using Finanzplaner.WPF.Rechner;
 using System;
 using System.Collections.Specialized;
@@ -95,7 +92,7 @@ namespace Finanzplaner.WPF
                 var r = new ChildWindow(eRechner.Ruhestandsplanung, new AuswertungRuhestandShortViewModel { ChildWindowViewModel = ParentVM }, ParentVM, null);
                 // A couple gets tab index 3 and everyone else gets tab index 2. The summary has
                 // one more tab for couples, so this lands on the same view in both cases.
-                if (Fall.Familienstand == eFamilienstand.Paar)
+                if (FamilienstandConverter.is2Personen(Fall.Familienstand))
                 {
                     r.SetTabIndex(3);
                 }

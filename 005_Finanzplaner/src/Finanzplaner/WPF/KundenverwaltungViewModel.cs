@@ -375,7 +375,7 @@ namespace Finanzplaner.WPF
                 xmlDataAktuell.Eingaben.Fall.Familienstand = eFamilienstand.verheiratet;
                 // The loaded client is deep-copied as a person of type Ehepartner, so the loaded
                 // case and the current case share no person object.
-                xmlDataAktuell.Eingaben.Fall.Ehepartner = fallGeladen.Kunde.DeepCopy(fallGeladen, ePersonTyp.Ehepartner);
+                xmlDataAktuell.Eingaben.Fall.Ehepartner = fallGeladen.Kunde.DeepCopy(fallGeladen, ePersonTyp.Partner);
                 // The copy still points back to the loaded case, so its owner is reset to the
                 // current case before any further use.
                 xmlDataAktuell.Eingaben.Fall.Ehepartner.Fall = xmlDataAktuell.Eingaben.Fall;

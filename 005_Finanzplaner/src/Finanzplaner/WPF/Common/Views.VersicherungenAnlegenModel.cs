@@ -2,12 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
-using Finanzplaner.Allgemein.Kern;
-using Finanzplaner.Allgemein.Konstanten;
-using Finanzplaner.Bilanz.ValueObjects;
 using Finanzplaner.Rechner;
-using Finanzplaner.Rechner.Produkte;
-using Finanzplaner.Reflections;
 using Finanzplaner.ViewModel;
 
 namespace Finanzplaner.WPF.Common
@@ -24,7 +19,7 @@ namespace Finanzplaner.WPF.Common
 
         #region Constructors
 
-        public VersicherungenAnlegenModel(eVersicherungenFilter filter, eVisibility zeigeVordefinierteFilter, string filtertext)
+        public VersicherungenAnlegenModel(eVersicherungenFilter filter, eVisibility zeigeVordefinierteFilter = eVisibility.Collapsed, string filtertext = "")
         {
             ZeigevordefinierteFilter = zeigeVordefinierteFilter;
             _Filter = filter;

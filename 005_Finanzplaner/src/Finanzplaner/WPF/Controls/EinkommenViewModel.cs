@@ -85,7 +85,7 @@ namespace Finanzplaner.WPF.Controls
 
 
                     childInputBox cib;
-                    if (Fall.Kunde.Berufsgruppe==eBerufsgruppe.Rente|| Fall.Kunde.Berufsgruppe == eBerufsgruppe.Rentner)
+                    if (Fall.Kunde.Berufsgruppe==eBerufsgruppe.Rentner|| Fall.Kunde.Berufsgruppe == eBerufsgruppe.Rentner)
                     {
                         cib = new childInputBox(Steuerelemente.ColumnType.Euro, "Eingabe",
                         "Bitte geben Sie Jahresrente/Pension ein!", "JahreseinkommenInputValue");
@@ -136,7 +136,7 @@ namespace Finanzplaner.WPF.Controls
 
                     // The prompt text checks Ehepartner's Berufsgruppe, while the save below
                     // writes to Partner.
-                    if (Fall.Ehepartner.Berufsgruppe == eBerufsgruppe.Rente || Fall.Ehepartner.Berufsgruppe == eBerufsgruppe.Rentner)
+                    if (Fall.Ehepartner.Berufsgruppe == eBerufsgruppe.Rentner || Fall.Ehepartner.Berufsgruppe == eBerufsgruppe.Rentner)
                     {
                         cib = new childInputBox(Steuerelemente.ColumnType.Euro, "Eingabe",
                        "Bitte geben Sie Jahresrente/Pension ein!", "JahreseinkommenInputValue");

@@ -87,7 +87,7 @@ namespace Finanzplaner.WPF.Controls
 		{
 			get
 			{
-				if (BerufsgruppeConverter.isAN(Person.Berufsgruppe) || Person.Berufsgruppe == eBerufsgruppe.sonstAN || Person.Berufsgruppe == eBerufsgruppe.Azubi)
+				if (BerufsgruppeConverter.isAN(Person.Berufsgruppe) || Person.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || Person.Berufsgruppe == eBerufsgruppe.Auszubildender)
 					return true;
 				else
 					return false;
@@ -118,7 +118,7 @@ namespace Finanzplaner.WPF.Controls
 		protected override void Calculate()
 		{
 			eZuordnung zuordnung = eZuordnung.Kunde;
-			if(Person.PersonenTyp == ePersonTyp.Ehepartner)
+			if(Person.PersonenTyp == ePersonTyp.Partner)
 			{ zuordnung = eZuordnung.Partner; }
 
 			rechner.Berechnen(zuordnung);

@@ -6,7 +6,6 @@ using Finanzplaner.PDFGenerator;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Finanzplaner.Rechner;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Rechner.ZVE;
 using Finanzplaner.Allgemein.Charts;
 using Finanzplaner.ViewModel;
 using Steuerelemente;
