@@ -1,5 +1,6 @@
 using System.Linq;
 using Finanzplaner.Allgemein;
+using Finanzplaner.Kundenverwaltung;
 using Xunit;
 
 namespace Finanzplaner.Tests
@@ -40,6 +41,21 @@ namespace Finanzplaner.Tests
             Assert.Equal(eVersicherungssparte.Anwartschaftsversicherung, VersicherungsspartenConverter.Convert("Anwartschaftsversicherung"));
             Assert.Equal(eVersicherungssparte.Hausrat, VersicherungsspartenConverter.Convert(VersicherungsspartenConverter.Convert(eVersicherungssparte.Hausrat)));
             Assert.Contains("Rechtsschutzversicherung", VersicherungsspartenConverter.EnumJuristischeStreitigkeiten);
+        }
+
+        [Fact]
+        public void InactiveExpenseLinesAreLeftOutOfTheNeed()
+        {
+            BedarfLiquiditaet bedarf = new BedarfLiquiditaet();
+            bedarf.Zahlungen.Add(new BedarfLiquiditaetZahlung("Miete", 900, true));
+            bedarf.Zahlungen.Add(new BedarfLiquiditaetZahlung("Kita", 300, false));
+            BedarfLiquiditaetZahlung urlaub = new BedarfLiquiditaetZahlung("Urlaub", 150, true);
+            bedarf.Zahlungen.Add(urlaub);
+            Assert.Equal(1350, bedarf.SummeHeute);
+            Assert.Equal(1050, bedarf.SummeRuhestand);
+            urlaub.Aktiv = false;
+            Assert.Equal(1200, bedarf.SummeHeute);
+            Assert.Equal(900, bedarf.SummeRuhestand);
         }
     }
 }

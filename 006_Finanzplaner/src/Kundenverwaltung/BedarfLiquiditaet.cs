@@ -77,9 +77,9 @@ namespace Finanzplaner.Kundenverwaltung
             return zahlung;
         }
 
-        public double SummeHeute => this._zahlungen.Sum(z => z.BetragHeute);
+        public double SummeHeute => this._zahlungen.Where(z => z.Aktiv).Sum(z => z.BetragHeute);
 
-        public double SummeRuhestand => this._zahlungen.Where(z => z.RelevantImRuhestand).Sum(z => z.BetragRuhestand);
+        public double SummeRuhestand => this._zahlungen.Where(z => z.Aktiv && z.RelevantImRuhestand).Sum(z => z.BetragRuhestand);
 
         /// <summary>
         /// The sample household: the standard lines with typical monthly amounts.

@@ -82,6 +82,24 @@ namespace Finanzplaner.Kundenverwaltung
             this._betragRuhestand = relevantImRuhestand ? betragHeute : 0;
         }
 
+        /// <summary>
+        /// Only active lines count in the sums; new lines start active.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public bool Aktiv
+        {
+            get => this._aktiv;
+            set
+            {
+                if (value == this._aktiv)
+                    return;
+                this._aktiv = value;
+                OnPropertyChanged(nameof(Aktiv));
+            }
+        }
+
+        private bool _aktiv = true;
+
         public BedarfLiquiditaetZahlung Clone() => DeepCopy();
 
         public BedarfLiquiditaetZahlung DeepCopy()
