@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using src.Windows.Global;
 
 namespace Steuerelemente;
 
@@ -102,9 +101,9 @@ internal sealed class ColumnChart3D : Chart
                 fpBorder.Margin = new Thickness(left, bottom - columnHeight, 0.0, 0.0);
                 fpBorder.Background = (Brush) new SolidColorBrush(Colors.Transparent);
                 fpBorder.ToolTipText = item.ToolTip;
-                FrameworkElement front = this.Graphics.DrawObject((Steuerelemente.Graphics.Pen) new Steuerelemente.Graphics.FiPoPen((Brush) ColorHelp.getLinearGradientBrush(ColorHelp.ColorDarkenLighten(farbe, 40.0), ColorHelp.ColorDarkenLighten(farbe, 80.0), true, false), ColorHelp.ColorDarkenLighten(farbe, -50.0), 1.0), frontPoints, (object) null);
-                FrameworkElement top = this.Graphics.DrawObject((Steuerelemente.Graphics.Pen) new Steuerelemente.Graphics.FiPoPen(ColorHelp.ColorDarkenLighten(farbe, 40.0), ColorHelp.ColorDarkenLighten(farbe, -50.0), 1.0), topPoints, (object) null);
-                FrameworkElement side = this.Graphics.DrawObject((Steuerelemente.Graphics.Pen) new Steuerelemente.Graphics.FiPoPen(ColorHelp.ColorDarkenLighten(farbe, -20.0), ColorHelp.ColorDarkenLighten(farbe, -50.0), 1.0), sidePoints, (object) null);
+                FrameworkElement front = this.Graphics.DrawObject(new Steuerelemente.Graphics.FiPoPen((Brush) ColorHelp.getLinearGradientBrush(ColorHelp.ColorDarkenLighten(farbe, 40.0), ColorHelp.ColorDarkenLighten(farbe, 80.0), true, false), ColorHelp.ColorDarkenLighten(farbe, -50.0), 1.0), frontPoints, (object) null);
+                FrameworkElement top = this.Graphics.DrawObject(new Steuerelemente.Graphics.FiPoPen(ColorHelp.ColorDarkenLighten(farbe, 40.0), ColorHelp.ColorDarkenLighten(farbe, -50.0), 1.0), topPoints, (object) null);
+                FrameworkElement side = this.Graphics.DrawObject(new Steuerelemente.Graphics.FiPoPen(ColorHelp.ColorDarkenLighten(farbe, -20.0), ColorHelp.ColorDarkenLighten(farbe, -50.0), 1.0), sidePoints, (object) null);
                 // The label anchor is the vertical centre of the segment, shifted up by the depth
                 // offset to line up with the slanted side.
                 labelPositions[index] = bottom - columnHeight / 2.0 - depth;
@@ -168,7 +167,7 @@ internal sealed class ColumnChart3D : Chart
             {
                 // The leader line runs from the segment's side face to the label, which starts 20
                 // pixels to the right of the column.
-                FrameworkElement line = this.Graphics.DrawLine((Steuerelemente.Graphics.Pen) new Steuerelemente.Graphics.FiPoPen(item.Farbe, 1.0), ChartLeft + columnWidth + depth, lineStartY, ChartLeft + columnWidth + depth + 15.0, labelY);
+                FrameworkElement line = this.Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(item.Farbe, 1.0), ChartLeft + columnWidth + depth, lineStartY, ChartLeft + columnWidth + depth + 15.0, labelY);
                 // The percentage is taken against the positive total. For a value of 300 out of
                 // 1200 it is 25.
                 double percent = 100.0 / total * item.Value;

@@ -12,7 +12,6 @@ using FinanzplanerWPF.Common.Hilfsklassen;
 using System.Windows.Media.Animation;
 using Finanzplaner.InvestitionsRechner;
 using System.Windows.Data;
-using Steuerelemente.Layout;
 using System.Windows.Media.Imaging;
 
 namespace Steuerelemente

@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 using FinanzplanerWPF.Common.Hilfsklassen;
 
 namespace Steuerelemente
@@ -41,6 +42,39 @@ namespace Steuerelemente
         {
             get => (TextAlignment)GetValue(TextAlignmentProperty);
             set => SetValue(TextAlignmentProperty, value);
+        }
+
+        /// <summary>
+        /// Wrapping of the shown text (wraps by default).
+        /// </summary>
+        public TextWrapping TextWrapping
+        {
+            get => _textBlock.TextWrapping;
+            set => _textBlock.TextWrapping = value;
+        }
+
+        /// <summary>
+        /// Text shown as the label's tooltip; empty shows none.
+        /// </summary>
+        public string ToolTipText
+        {
+            get => ToolTip as string;
+            set => ToolTip = string.IsNullOrEmpty(value) ? null : value;
+        }
+
+        /// <summary>
+        /// Runs on a left click on the label (with the label's Text as parameter).
+        /// </summary>
+        public ICommand Command { get; set; }
+
+        protected override void OnMouseLeftButtonUp(MouseButtonEventArgs e)
+        {
+            base.OnMouseLeftButtonUp(e);
+            if (Command != null && Command.CanExecute(Text))
+            {
+                Command.Execute(Text);
+                e.Handled = true;
+            }
         }
 
         private static void Refresh(DependencyObject d, DependencyPropertyChangedEventArgs e)

@@ -1,4 +1,3 @@
-using FinanzplanerWPF.Common.Hilfsmethoden;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -11,7 +10,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using Finanzplaner.WPF;
-using Finanzplaner.SharedStructures;
 using System.Dynamic;
 using System.Windows.Threading;
 
