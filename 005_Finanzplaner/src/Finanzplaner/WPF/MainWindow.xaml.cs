@@ -1617,7 +1617,7 @@ namespace Finanzplaner.WPF
 
             // Two-person marital states show the couple icon. The print action below uses the
             // Ehepaar assignment only for Verheiratet.
-            if (XmlDataWPF.Instance.Eingaben.Fall.Familienstand.is2Personen())
+            if (FamilienstandConverter.is2Personen(XmlDataWPF.Instance.Eingaben.Fall.Familienstand))
                 imgEhestand.Source = new BitmapImage(new System.Uri(@"pack://application:,,,/Resources/Bilder/kunden_icons/ico_ehepaar_64_04.png", UriKind.Absolute));
             else
                 imgEhestand.Source = new BitmapImage(new System.Uri(@"pack://application:,,,/Resources/Bilder/kunden_icons/ico_ledig_64_02.png", UriKind.Absolute));
@@ -2333,7 +2333,7 @@ namespace Finanzplaner.WPF
         {
             // Printing opens only when the new printers are enabled, which the Loaded handler
             // sets.
-            eZuordnung zuordnung = XmlDataWPF.Instance.Eingaben.Fall.Familienstand == eFamilienstand.verheiratet ? eZuordnung.Ehepaar : eZuordnung.Kunde;
+            eZuordnung zuordnung = XmlDataWPF.Instance.Eingaben.Fall.Familienstand == eFamilienstand.verheiratet ? eZuordnung.Beide : eZuordnung.Kunde;
             if (KernSingleton.Instance.use_new_printers)
             {
                 PrintOptions_NEU printOptions = new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetCombinedPO(), zuordnung, true, false);

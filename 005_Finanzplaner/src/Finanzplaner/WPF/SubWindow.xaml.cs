@@ -251,7 +251,7 @@ namespace Finanzplaner.WPF
             this._State = state;
 
             // Passes the given model on; the assignment defaults to Ehemann.
-            Start(rechner, state, eZuordnung.Ehemann, viewModel);
+            Start(rechner, state, eZuordnung.Kunde, viewModel);
         }
 
         ~SubWindow()
@@ -279,7 +279,7 @@ namespace Finanzplaner.WPF
         /// <summary>
         ///     Erzeugt die Ansicht des Rechners und richtet das Fenster ein.
         /// </summary>
-        private void Start(eRechner rechner, SubWindowState state, eZuordnung Zuordnung = eZuordnung.Ehemann, ViewModelBaseGUI model = null)
+        private void Start(eRechner rechner, SubWindowState state, eZuordnung Zuordnung = eZuordnung.Kunde, ViewModelBaseGUI model = null)
         {
             InitCommands();
             InitializeComponent();
@@ -1311,20 +1311,20 @@ namespace Finanzplaner.WPF
                     {
                         (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.TabSelectedIndex = 2;
                         if (filter == "unfall")
-                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.Unfall;
+                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.Unfallversicherungen;
                         else if (filter == "eubu")
-                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.EUBU;
+                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.EUBUVertraege;
                         else if (filter == "altersvorsorge")
-                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.ZuordnungRV;//bisher Alter als Vorsorge
+                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.Altersvorsorgen;//bisher Alter als Vorsorge
                         else if (filter == "pflege")
-                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.Pflege;
+                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.PflegeVersicherungen;
                         else if (filter == "todesfall")
-                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.Todesfall;
+                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.Todesfallleistungen;
                         else if (filter == "ktg")
-                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.KTG;
+                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.LohnEinkommenssicherungImKrankheitsfall;
                         else if (filter == "altersvorsorgen s1")
                         {
-                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.ZuordnungRV;
+                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.Altersvorsorgen;
                             (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.FilterText = "S1";
                             (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.ZuordnungFilter = eZuordnung.Beide;
                             (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.TabIndex = 0;
@@ -1332,7 +1332,7 @@ namespace Finanzplaner.WPF
                         }
                         else if (filter == "altersvorsorgen s2")
                         {
-                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.ZuordnungRV;
+                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.Altersvorsorgen;
                             (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.FilterText = "S2";
                             (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.ZuordnungFilter = eZuordnung.Beide;
                             (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.TabIndex = 0;
@@ -1340,7 +1340,7 @@ namespace Finanzplaner.WPF
                         }
                         else if (filter == "altersvorsorgen s3")
                         {
-                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.ZuordnungRV;
+                            (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.Filter = eVersicherungenFilter.Altersvorsorgen;
                             (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.FilterText = "S3";
                             (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.ZuordnungFilter = eZuordnung.Beide;
                             (KundenverwaltungVM as KundenverwaltungViewModel).VersicherungenViewModel.TabIndex = 0;

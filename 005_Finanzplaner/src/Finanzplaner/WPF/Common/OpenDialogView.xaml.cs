@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows;
-using Finanzplaner.WPF.Common.Dialog.OpenDialog;
 using System.Windows.Controls;
 using Steuerelemente;
 using System.IO;
@@ -13,7 +12,6 @@ using System.Windows.Threading;
 using System.IO.Pipes;
 using System.Security.Cryptography;
 using Evtatia;
-using IWshRuntimeLibrary;
 using File = System.IO.File;
 using Application = System.Windows.Application;
 using MessageBox = System.Windows.Forms.MessageBox;

@@ -7,11 +7,7 @@ using Finanzplaner.Allgemein;
 
 using System.IO;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.WPF.Enums;
-using Finanzplaner.WPF.Kern.Contracts;
 using System.ServiceModel;
-using Finanzplaner.WPF.BackEndService;
-using Finanzplaner.WPF.DataBase;
 using DataSet = System.Data.DataSet;
 
 namespace Finanzplaner.WPF.Common

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using Finanzplaner.Common.Diverses;
 using Finanzplaner.Data;
 using Finanzplaner.ViewModel;
 using DrawingWrapper;
