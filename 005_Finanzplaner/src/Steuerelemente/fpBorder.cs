@@ -4,7 +4,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Input;
 using Finanzplaner.WPF.Common;
-using Finanzplaner.WPF.Common.Models;
 
 namespace Steuerelemente
 {

@@ -7,12 +7,9 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Input;
 using Finanzplaner.Allgemein;
-using Finanzplaner.Common.Types;
 using Finanzplaner.WPF;
 using Finanzplaner.WPF.Common.Controls;
-using Finanzplaner.WPF.Common.Enumerations;
 using Finanzplaner.ViewModel;
-using Finanzplaner.WPF.ViewModel.Common;
 
 namespace Steuerelemente
 {
@@ -216,21 +213,21 @@ namespace Steuerelemente
                 // effect only when this method runs again.
                 switch (XmlDataWPF.Instance.Einstellungen.Optionen.ToolTipVisibility)
                 {
-                    case Finanzplaner.eToolTipOption.onHover:
+                    case Finanzplaner.eToolTipOption.Rollover:
                         // The info marker is shown only when there is something to show: a popup
                         // or a command.
                         this.MouseEnter += (a, __) => { if (this.ToolTipInfoBorder is not null && (this.FpPopup is not null || this.ToolTipCommand is not null)) { this.ToolTipInfoBorder.Visibility = Visibility.Visible; } };
                         this.MouseLeave += (a, __) => { if (this.ToolTipInfoBorder is not null && (this.FpPopup is not null || this.ToolTipCommand is not null)) { this.ToolTipInfoBorder.Visibility = Visibility.Hidden; } };
                         break;
 
-                    case Finanzplaner.eToolTipOption.immer:
+                    case Finanzplaner.eToolTipOption.Always:
                         if (this.FpPopup is not null || this.ToolTipCommand is not null)
                         {
                             this.ToolTipInfoBorder.Visibility = Visibility.Visible;
                         }
                         break;
 
-                    case Finanzplaner.eToolTipOption.nie:
+                    case Finanzplaner.eToolTipOption.Never:
                         if (this.FpPopup is not null || this.ToolTipCommand is not null)
                         {
                             this.ToolTipInfoBorder.Visibility = Visibility.Hidden;

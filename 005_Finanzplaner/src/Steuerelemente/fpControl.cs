@@ -7,8 +7,6 @@ using Finanzplaner;
 using Finanzplaner.WPF;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF.Common.Controls;
-using Finanzplaner.WPF.Common.Converters;
-using Finanzplaner.WPF.Common.SharedStyle;
 using Style = System.Windows.Style;
  
 
@@ -268,17 +266,17 @@ namespace Steuerelemente
                 // or a command.
                 switch (XmlDataWPF.Instance.Einstellungen.Optionen.ToolTipVisibility)
                 {
-                    case eToolTipOption.useToolTipInEachControl:
+                    case eToolTipOption.Rollover:
                         MouseEnter += ToolTipInfoBorder_MouseEnter;
                         MouseLeave += ToolTipInfoBorder_MouseLeave;
                         break;
-                    case eToolTipOption.FixedToolTipBorder:
+                    case eToolTipOption.Always:
                         if (FpPopup != null || ToolTipCommand != null)
                         {
                             ToolTipInfoBorder.Visibility = Visibility.Visible;
                         }
                         break;
-                    case eToolTipOption.TooltipBorder_OnlyActive:
+                    case eToolTipOption.Never:
                         if (FpPopup != null || ToolTipCommand != null)
                         {
                             ToolTipInfoBorder.Visibility = Visibility.Collapsed;

@@ -61,9 +61,9 @@ namespace Steuerelemente
             }
             if (Text != null)
             {
-                if (Text.StartsWith("www."))
+                if (Text.ToString().StartsWith("www."))
                 {
-                    ToolTipText = Text;
+                    ToolTipText = Text.ToString();
                 }
             }
         }
@@ -155,9 +155,9 @@ namespace Steuerelemente
                 {
                     try
                     {
-                        if (Text.StartsWith("www."))
+                        if (Text.ToString().StartsWith("www."))
                         {
-                            var p = Process.Start(new ProcessStartInfo(Text));
+                            var p = Process.Start(new ProcessStartInfo(Text.ToString()));
                         }
                     }
                     catch (Exception)

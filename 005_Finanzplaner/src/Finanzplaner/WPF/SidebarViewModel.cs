@@ -34,7 +34,7 @@ namespace Finanzplaner.WPF
         /// </summary>
         public string Partner
         {
-            get { return Fall != null && Fall.Partner != null && Fall.Familienstand.is2Personen() ? Fall.Partner.NameInklGeb : ""; }
+            get { return Fall != null && Fall.Partner != null && FamilienstandConverter.is2Personen(Fall.Familienstand) ? Fall.Partner.NameInklGeb : ""; }
         }
     }
 }

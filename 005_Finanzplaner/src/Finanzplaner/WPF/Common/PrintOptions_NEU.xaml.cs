@@ -11,9 +11,6 @@ using System.Windows.Documents;
 
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.Data;
-using Finanzplaner.WPF.Common.Dialog;
-using Finanzplaner.WPF.Dialog;
-using Finanzplaner.SharedData;
 using Finanzplaner.Allgemein;
 using Finanzplaner.WPF.Common;
 using Steuerelemente;
