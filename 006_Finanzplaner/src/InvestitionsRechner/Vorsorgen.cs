@@ -24,6 +24,11 @@ namespace Finanzplaner.InvestitionsRechner
         {
         }
 
+        /// <summary>
+        /// Die Einträge der Liste, damit foreach direkt über die Sammlung laufen kann.
+        /// </summary>
+        public IEnumerator<Vorsorge> GetEnumerator() => this._liste.GetEnumerator();
+
         [XMLParser(0, 1, "")]
         public FpList<Vorsorge> Liste
         {
@@ -186,6 +191,17 @@ namespace Finanzplaner.InvestitionsRechner
                 output._liste.Add(v.DeepCopy());
             output._fall = null;
             return output;
+        }
+
+        /// <summary>Entfernt den zuletzt angefügten Vertrag (z. B. einen nur vorübergehend angelegten).</summary>
+        public void RemoveLast()
+        {
+            if (this._liste.Count > 0)
+            {
+                this._liste.RemoveAt(this._liste.Count - 1);
+                OnPropertyChanged(nameof(BeschriftungVorsorge));
+                OnPropertyChanged(nameof(InfoVisible));
+            }
         }
     }
 }
