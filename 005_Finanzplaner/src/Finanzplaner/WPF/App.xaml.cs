@@ -846,8 +846,7 @@ namespace Finanzplaner.WPF
         }
 
         /// <summary>
-        /// Applies the saved theme colours to the application resources. UiBorderBrush takes its
-        /// value from UiFocusColor.
+        /// Applies the saved theme colours to the application resources.
         /// </summary>
         public void LoadFarben()
         {
@@ -860,7 +859,7 @@ namespace Finanzplaner.WPF
             LoadEineFarben(options.UiForegroundColor, "UiForegroundBrush");
             LoadEineFarben(options.UiHoverColor, "UiHoverBrush");
             LoadEineFarben(options.UiFocusColor, "UiFocusBrush");
-            LoadEineFarben(options.UiFocusColor, "UiBorderBrush");
+            LoadEineFarben(options.UiBorderColor, "UiBorderBrush");
         }
 
         /// <summary>
