@@ -3,7 +3,6 @@ using Finanzplaner.Rechner;
 using Finanzplaner.WPF;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF.Rechner;
-using SharedEnums;
 using System;
 
 namespace Finanzplaner

@@ -1,7 +1,6 @@
 using Finanzplaner.Allgemein;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
-using Finanzplaner.Rentenanalyse;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF.Common.Tabellen.Vorsorgen.Child;

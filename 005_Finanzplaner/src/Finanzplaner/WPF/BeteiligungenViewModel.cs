@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Input;
-using Finanzplaner.Characters;
-using Finanzplaner.FPProzessObjekte.WPF;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common.Tabellen.Vorsorgen.Child;
 using Finanzplaner.WPF.Controls;

@@ -1,5 +1,4 @@
 using Finanzplaner.Data;
-using Finanzplaner.FinanzanalyseRechner;
 using Finanzplaner.InvestitionsRechner;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
@@ -7,7 +6,6 @@ using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF.Common.Tabellen.SonstigeVersicherungen;
 using Finanzplaner.WPF.Controls;
-using Finanzplaner.WPF.Properties;
 using Finanzplaner.WPF.Rechner;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Steuerelemente;
@@ -1029,9 +1027,9 @@ namespace Finanzplaner.WPF
                 return new List<string>()
                 {
                     ZahlungsweiseConverter.Convert(eZahlungsweise.Monat),
-                    ZahlungsweiseConverter.Convert(eZahlungsweise.Vierteljaehrlich),
-                    ZahlungsweiseConverter.Convert(eZahlungsweise.Halbjaehrlich),
-                    ZahlungsweiseConverter.Convert(eZahlungsweise.Jaehrlich),
+                    ZahlungsweiseConverter.Convert(eZahlungsweise.Quartal),
+                    ZahlungsweiseConverter.Convert(eZahlungsweise.Halbjahr),
+                    ZahlungsweiseConverter.Convert(eZahlungsweise.Jahr),
                     ZahlungsweiseConverter.Convert(eZahlungsweise.Einmal),
                     ZahlungsweiseConverter.Convert(eZahlungsweise.PeriodischeEinmalzahlung)
                 };

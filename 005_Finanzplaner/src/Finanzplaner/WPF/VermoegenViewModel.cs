@@ -210,7 +210,7 @@ namespace Finanzplaner.WPF
                     // inactive 3,000 give 15,000.
                     if (item.Aktiv == true)
                     {
-                        temp += item.Betrag;
+                        temp += item.Betrag ?? 0;
                     }
                 }
                 return temp;

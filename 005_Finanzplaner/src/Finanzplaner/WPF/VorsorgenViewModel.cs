@@ -1,5 +1,4 @@
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Rechenkern;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common.Tabellen.SonstigeVersicherungen;
 using Finanzplaner.WPF.Controls;

@@ -7,6 +7,10 @@ namespace Finanzplaner.WPF
   internal enum eSonstigeVersicherungenViewModelTyp
   {
     Alle,
-    VersorgungsstatusNeuVertraege
+    VersorgungsstatusNeuVertraege,
+    /// <summary>
+    /// The case's whole list, without the person filters of the calculators.
+    /// </summary>
+    StandardRechner
   }
 }
