@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Finanzplaner.Allgemein;
 
 namespace Finanzplaner
@@ -123,6 +124,46 @@ namespace Finanzplaner
             if (vorsorgeart == eVorsorgeart.Immobilie)
                 return false;
             return vorsorgeart >= eVorsorgeart.Rentenfonds && vorsorgeart <= eVorsorgeart.SonstigeBeteiligung;
+        }
+
+        /// <summary>
+        /// Layer 1 of the three-layer model: statutory and comparable provision and the Basisrente.
+        /// </summary>
+        public static List<string> EnumItemsSchicht1
+        {
+            get { return Texte(a => isGesetzlicheAltersvorsorge(a) || a == eVorsorgeart.BasisRente); }
+        }
+
+        /// <summary>
+        /// Layer 2: occupational provision and the Riester contracts.
+        /// </summary>
+        public static List<string> EnumItemsSchicht2
+        {
+            get { return Texte(a => isBAV(a) || a == eVorsorgeart.RiesterRenteBetrieblich || a == eVorsorgeart.RiesterRentePrivat); }
+        }
+
+        /// <summary>
+        /// Layer 3: private life and pension insurance and money investments.
+        /// </summary>
+        public static List<string> EnumItemsSchicht3
+        {
+            get { return Texte(a => isLVRV(a) || isGeldanlage(a)); }
+        }
+
+        /// <summary>
+        /// Texts of the provision kinds that pass the test, in the order of the enum.
+        /// </summary>
+        private static List<string> Texte(Func<eVorsorgeart, bool> test)
+        {
+            List<string> l = new List<string>();
+            foreach (eVorsorgeart a in Enum.GetValues(typeof(eVorsorgeart)))
+            {
+                if (test(a))
+                {
+                    l.Add(Convert(a));
+                }
+            }
+            return l;
         }
     }
 }

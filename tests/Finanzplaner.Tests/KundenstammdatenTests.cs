@@ -57,5 +57,18 @@ namespace Finanzplaner.Tests
             Assert.Equal(1200, bedarf.SummeHeute);
             Assert.Equal(900, bedarf.SummeRuhestand);
         }
+
+        [Fact]
+        public void ProvisionKindsFallIntoTheThreeLayers()
+        {
+            Assert.Contains(VorsorgeartConverter.Convert(eVorsorgeart.BasisRente), VorsorgeartConverter.EnumItemsSchicht1);
+            Assert.Contains(VorsorgeartConverter.Convert(eVorsorgeart.RiesterRentePrivat), VorsorgeartConverter.EnumItemsSchicht2);
+            Assert.Contains(VorsorgeartConverter.Convert(eVorsorgeart.Pensionskasse), VorsorgeartConverter.EnumItemsSchicht2);
+            Assert.Contains(VorsorgeartConverter.Convert(eVorsorgeart.PrivateRentenversicherung), VorsorgeartConverter.EnumItemsSchicht3);
+            // Each kind stands in one layer only, and "please choose" in none.
+            Assert.Empty(VorsorgeartConverter.EnumItemsSchicht1.Intersect(VorsorgeartConverter.EnumItemsSchicht2));
+            Assert.Empty(VorsorgeartConverter.EnumItemsSchicht2.Intersect(VorsorgeartConverter.EnumItemsSchicht3));
+            Assert.DoesNotContain(VorsorgeartConverter.Convert(eVorsorgeart.Undefiniert), VorsorgeartConverter.EnumItemsSchicht3);
+        }
     }
 }
