@@ -1,28 +1,20 @@
 namespace Finanzplaner
 {
-    using System;
-    using Finanzplaner.Allgemein;
-
     /// <summary>
-    /// Jahr ab 2000 und sein Anzeigetext ("2024"); der Wert jedes Eintrags ist das Jahr minus 2000.
+    /// Ein Jahr der Auswahlliste (eJahr, Wert = Jahr - 2000) als Jahreszahl und als Text.
     /// </summary>
-    public sealed class JahrConverter : EnumConverterBase<eJahr>
+    public static class JahrConverter
     {
-        #region class EnumConverterBase<XEnumType> : IValueConverter
-        public override string ConvertFromBase(int i)
+        /// <summary>Die Jahreszahl, z. B. 2024 für Jahr2024.</summary>
+        public static int toInt(eJahr jahr)
         {
-            return Convert((eJahr)i);
+            return 2000 + (int)jahr;
         }
 
-        public override eJahr ConvertFromBase(string s)
+        /// <summary>Die Jahreszahl als Text, z. B. "2024".</summary>
+        public static string Convert(eJahr jahr)
         {
-            return Convert(s);
-        }
-        #endregion
-
-        public static string Convert(eJahr e)
-        {
-            return FastStringEnumHelper.stringValueOf(e);
+            return toInt(jahr).ToString();
         }
 
         /// <summary>
@@ -31,22 +23,14 @@ namespace Finanzplaner
         public static eJahr Convert(string s)
         {
             string t = (s ?? "").Trim();
-            foreach (eJahr e in Enum.GetValues(typeof(eJahr)))
+            foreach (eJahr e in System.Enum.GetValues(typeof(eJahr)))
             {
-                if (Convert(e) == t || string.Equals(e.ToString(), t, StringComparison.OrdinalIgnoreCase))
+                if (Convert(e) == t || string.Equals(e.ToString(), t, System.StringComparison.OrdinalIgnoreCase))
                 {
                     return e;
                 }
             }
-            throw new ArgumentException("Ungültiges Jahr: " + s, "s");
-        }
-
-        /// <summary>
-        /// Das Jahr als Zahl, z.B. 2024 für Jahr2024.
-        /// </summary>
-        public static int toInt(eJahr e)
-        {
-            return 2000 + (int)e;
+            throw new System.ArgumentException("Ungültiges Jahr: " + s, "s");
         }
     }
 }

@@ -1,71 +1,45 @@
+using System;
+using Finanzplaner.SharedEnums;
+
 namespace Finanzplaner
 {
-    using System;
-    using System.Globalization;
-    using Finanzplaner.Allgemein;
-
     /// <summary>
-    /// Monat und sein Anzeigetext ("Januar" ... "Dezember", "Keine"), dazu die Monatszahl 1 bis 12.
+    /// Ein Monat (eMonat) als Zahl 1 bis 12 wie DateTime.Month, als angezeigter Name und zurück.
     /// </summary>
-    public sealed class MonatConverter : EnumConverterBase<eMonat>
+    public static class MonatConverter
     {
-        #region class EnumConverterBase<XEnumType> : IValueConverter
-        public override string ConvertFromBase(int i)
+        /// <summary>Januar 1 ... Dezember 12; Keine 0.</summary>
+        public static int ToInt(eMonat monat)
         {
-            return Convert((eMonat)i);
+            return (int)monat;
         }
 
-        public override eMonat ConvertFromBase(string s)
+        /// <summary>Der Monatsname, z. B. "März"; Keine als "Keine".</summary>
+        public static string Convert(eMonat monat)
         {
-            return Convert(s);
-        }
-        #endregion
-
-        public static string Convert(eMonat e)
-        {
-            return FastStringEnumHelper.stringValueOf(e);
+            return monat.stringValueOf();
         }
 
         /// <summary>
-        /// Anzeigetext, Name des Werts oder deutscher Monatsname (auch ohne Beachtung der
-        /// Groß-/Kleinschreibung); Zahlen 1 bis 12 stehen für den Monat. Leer ergibt Keine.
+        /// Monatsname ("März", auch "Maerz", Groß-/Kleinschreibung egal) oder Zahl 1 bis 12;
+        /// jeder andere Text ergibt Keine.
         /// </summary>
-        public static eMonat Convert(string s)
+        public static eMonat Convert(string text)
         {
-            string t = (s ?? "").Trim();
-            if (t.Length == 0)
+            string wert = (text ?? string.Empty).Trim();
+            if (int.TryParse(wert, out int zahl))
             {
-                return eMonat.Keine;
+                return zahl >= 1 && zahl <= 12 ? (eMonat)zahl : eMonat.Keine;
             }
-            int zahl;
-            if (int.TryParse(t, NumberStyles.Integer, CultureInfo.InvariantCulture, out zahl) && zahl >= 0 && zahl <= 12)
+            foreach (eMonat monat in Enum.GetValues(typeof(eMonat)))
             {
-                return (eMonat)zahl;
-            }
-            foreach (eMonat e in Enum.GetValues(typeof(eMonat)))
-            {
-                if (string.Equals(Convert(e), t, StringComparison.OrdinalIgnoreCase) || string.Equals(e.ToString(), t, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(monat.stringValueOf(), wert, StringComparison.OrdinalIgnoreCase)
+                    || string.Equals(monat.ToString(), wert, StringComparison.OrdinalIgnoreCase))
                 {
-                    return e;
+                    return monat;
                 }
             }
-            throw new ArgumentException("Ungültiger Monat: " + s, "s");
-        }
-
-        /// <summary>
-        /// Monatszahl 1 (Januar) bis 12 (Dezember); 0 für Keine.
-        /// </summary>
-        public static int ToInt(eMonat e)
-        {
-            return (int)e;
-        }
-
-        /// <summary>
-        /// Monatszahl wie bei <see cref="ToInt"/>, zum Vergleich mit DateTime.Month.
-        /// </summary>
-        public static int Monat(eMonat e)
-        {
-            return ToInt(e);
+            return eMonat.Keine;
         }
     }
 }

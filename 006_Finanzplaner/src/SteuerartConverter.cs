@@ -1,16 +1,30 @@
+using System;
+using System.Collections.Generic;
+using Finanzplaner.Allgemein;
+
 namespace Finanzplaner
 {
-    using System;
-    using System.Collections.Generic;
-    using Finanzplaner.Allgemein;
-
     /// <summary>
-    /// Steuerart und ihr Anzeigetext ("Abgeltungssteuer", "steuerpflichtiger Anteil" ...), dazu eine
-    /// Kurzform für Tabellenspalten und die Auswahllisten der Steuererfassung.
+    /// Converts the kinds of taxation of capital income (eSteuerart) to their display texts and
+    /// back, gives the short texts of the report tables and the choice lists of the tax dialogs.
     /// </summary>
     public sealed class SteuerartConverter : EnumConverterBase<eSteuerart>
     {
-        #region class EnumConverterBase<XEnumType> : IValueConverter
+        private static List<string> _items = new List<String>();
+
+        static SteuerartConverter()
+        {
+            eSteuerart[] values = (eSteuerart[])Enum.GetValues(typeof(eSteuerart));
+            for (int i = 0; i <= values.GetUpperBound(0); i++)
+            {
+                _items.Add(FastStringEnumHelper.stringValueOf(values[i]));
+            }
+        }
+
+        public SteuerartConverter()
+        {
+        }
+
         public override string ConvertFromBase(int i)
         {
             return Convert((eSteuerart)i);
@@ -20,10 +34,10 @@ namespace Finanzplaner
         {
             return Convert(s);
         }
-        #endregion
 
         /// <summary>
-        /// Die fünf Standard-Steuerarten der Steuererfassung.
+        /// The five kinds the table calculators offer: none, flat-rate tax, a taxable share, and
+        /// the fund taxation from 2018 (accumulating and distributing).
         /// </summary>
         public static List<string> EnumsItems5
         {
@@ -33,68 +47,70 @@ namespace Finanzplaner
                 {
                     Convert(eSteuerart.Keine),
                     Convert(eSteuerart.Abgeltungssteuer),
-                    Convert(eSteuerart.Halbeinkuenfteverfahren),
                     Convert(eSteuerart.Normal),
-                    Convert(eSteuerart.Vollsteuerpflichtig)
+                    Convert(eSteuerart.FondsbesteuerungAb2018Thesaurierend),
+                    Convert(eSteuerart.FondsbesteuerungAb2018Ausschuettend)
                 };
             }
         }
 
         /// <summary>
-        /// Die fünf Standard-Steuerarten und die Ertragsanteilbesteuerung (für Auszahlungen).
+        /// The five kinds of EnumsItems5 and the taxation of annuities by their Ertragsanteil, for
+        /// the payout of a capital as a pension.
         /// </summary>
         public static List<string> EnumsItems5inklErtragsanteil
         {
             get
             {
-                List<string> l = EnumsItems5;
-                l.Insert(2, Convert(eSteuerart.Ertragsanteil));
-                return l;
+                List<string> liste = EnumsItems5;
+                liste.Insert(2, Convert(eSteuerart.Ertragsanteil));
+                return liste;
             }
         }
 
         public static string Convert(eSteuerart e)
         {
-            return FastStringEnumHelper.stringValueOf(e);
+            return _items[(int)e];
         }
 
-        /// <summary>
-        /// Anzeigetext (auch ohne Beachtung der Groß-/Kleinschreibung) oder Name des Werts.
-        /// </summary>
         public static eSteuerart Convert(string s)
         {
-            string t = (s ?? "").Trim();
-            foreach (eSteuerart e in Enum.GetValues(typeof(eSteuerart)))
-            {
-                if (string.Equals(Convert(e), t, StringComparison.OrdinalIgnoreCase) || string.Equals(e.ToString(), t, StringComparison.OrdinalIgnoreCase))
-                {
-                    return e;
-                }
-            }
-            throw new ArgumentException("Ungültige Steuerart: " + s, "s");
+            int index = s.StringtoEnum(_items);
+            return (eSteuerart)index;
         }
 
         /// <summary>
-        /// Kurzform für schmale Tabellenspalten, z.B. "AgSt." für Abgeltungssteuer.
+        /// Short text for the narrow columns of the report tables.
         /// </summary>
         public static string ConvertToShort(eSteuerart e)
         {
             switch (e)
             {
-                case eSteuerart.Keine: return "keine";
-                case eSteuerart.Abgeltungssteuer: return "AgSt.";
-                case eSteuerart.Ertragsanteil: return "Ertragsanteil";
-                case eSteuerart.Halbeinkuenfteverfahren: return "HEV";
-                case eSteuerart.HalbeinkuenfteverfahrenAgST: return "HEV (AgSt.)";
-                case eSteuerart.Normal: return "stpfl. Anteil";
-                case eSteuerart.Vollsteuerpflichtig: return "voll stpfl.";
-                case eSteuerart.VollsteuerpflichtigbAV: return "voll stpfl. (bAV)";
-                case eSteuerart.FondsbesteuerungAb2018Thesaurierend: return "Fonds thes.";
-                case eSteuerart.FondsbesteuerungAb2018Ausschuettend: return "Fonds aussch.";
-                case eSteuerart.FondspoliceAb2018HEK: return "Fondspolice (HEV)";
-                case eSteuerart.FondspoliceAb2018AgSt: return "Fondspolice (AgSt.)";
+                case eSteuerart.Keine:
+                    return "keine";
+                case eSteuerart.Abgeltungssteuer:
+                    return "AgSt.";
+                case eSteuerart.Ertragsanteil:
+                    return "Ertragsant.";
+                case eSteuerart.Halbeinkuenfteverfahren:
+                    return "HEV";
+                case eSteuerart.HalbeinkuenfteverfahrenAgST:
+                    return "HEV (AgSt.)";
+                case eSteuerart.Normal:
+                    return "stpfl. Ant.";
+                case eSteuerart.Vollsteuerpflichtig:
+                    return "voll stpfl.";
+                case eSteuerart.VollsteuerpflichtigbAV:
+                    return "voll (bAV)";
+                case eSteuerart.FondsbesteuerungAb2018Thesaurierend:
+                    return "Fonds thes.";
+                case eSteuerart.FondsbesteuerungAb2018Ausschuettend:
+                    return "Fonds aussch.";
+                case eSteuerart.FondspoliceAb2018HEK:
+                    return "FP (HEV)";
+                default:
+                    return "FP (AgSt.)";
             }
-            return Convert(e);
         }
     }
 }

@@ -1,14 +1,32 @@
+using System;
+using System.Collections.Generic;
+using Finanzplaner.Allgemein;
+
 namespace Finanzplaner
 {
-    using System;
-    using Finanzplaner.Allgemein;
-
     /// <summary>
-    /// Genaues Verwandtschaftsverhältnis und sein Anzeigetext ("Tochter", "Stief-Enkelsohn" ...).
+    /// Texte des detaillierten Verwandtschaftsverhältnisses im Stammbaum der Erbfolge; die Texte
+    /// stehen in den StringValue-Attributen der Enum-Werte.
     /// </summary>
     public sealed class VerwandschaftsverhaeltnisDetailConverter : EnumConverterBase<eVerwandschaftsverhaeltnisDetail>
     {
-        #region class EnumConverterBase<XEnumType> : IValueConverter
+        static readonly Dictionary<eVerwandschaftsverhaeltnisDetail, string> texte = new Dictionary<eVerwandschaftsverhaeltnisDetail, string>();
+        static readonly List<string> liste = new List<string>();
+
+        static VerwandschaftsverhaeltnisDetailConverter()
+        {
+            foreach (eVerwandschaftsverhaeltnisDetail wert in Enum.GetValues(typeof(eVerwandschaftsverhaeltnisDetail)))
+            {
+                string text = FastStringEnumHelper.stringValueOf(wert);
+                texte[wert] = text;
+                liste.Add(text);
+            }
+        }
+
+        public VerwandschaftsverhaeltnisDetailConverter()
+        {
+        }
+
         public override string ConvertFromBase(int i)
         {
             return Convert((eVerwandschaftsverhaeltnisDetail)i);
@@ -18,27 +36,23 @@ namespace Finanzplaner
         {
             return Convert(s);
         }
-        #endregion
 
         public static string Convert(eVerwandschaftsverhaeltnisDetail e)
         {
-            return FastStringEnumHelper.stringValueOf(e);
+            string text;
+            return texte.TryGetValue(e, out text) ? text : e.ToString();
         }
 
-        /// <summary>
-        /// Anzeigetext (auch ohne Beachtung der Groß-/Kleinschreibung) oder Name des Werts.
-        /// </summary>
         public static eVerwandschaftsverhaeltnisDetail Convert(string s)
         {
-            string t = (s ?? "").Trim();
-            foreach (eVerwandschaftsverhaeltnisDetail e in Enum.GetValues(typeof(eVerwandschaftsverhaeltnisDetail)))
+            foreach (KeyValuePair<eVerwandschaftsverhaeltnisDetail, string> eintrag in texte)
             {
-                if (string.Equals(Convert(e), t, StringComparison.OrdinalIgnoreCase) || string.Equals(e.ToString(), t, StringComparison.OrdinalIgnoreCase))
+                if (eintrag.Value == s)
                 {
-                    return e;
+                    return eintrag.Key;
                 }
             }
-            throw new ArgumentException("Ungültiges Verwandtschaftsverhältnis: " + s, "s");
+            return eVerwandschaftsverhaeltnisDetail.ManSelbst;
         }
     }
 }

@@ -42,10 +42,10 @@ namespace Reports {
                 }
             }
             // Each new pension column is added only when that pension has a type set.
-            if (client.bAVAngaben.neuebAV1.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.Nichts) {
+            if (client.bAVAngaben.neuebAV1.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner) {
                 results.Add(calculationResult.nach_neuer_bAV);
             }
-            if (client.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.Nichts) {
+            if (client.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner) {
                 results.Add(calculationResult.nach_neuer_bAV_2);
             }
             if (hasTimeAccount) {
@@ -182,7 +182,7 @@ namespace Reports {
 
             // A second pension counts only when its type is set and its total contribution is
             // non-zero. A chosen type with a zero total is laid out like a single pension.
-            var hasSecondBav = person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.Nichts
+            var hasSecondBav = person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner
                    && calculationResult.Erklaerungen_nach_neuer_bAV2.Gesamt != 0;
 
             // With two pensions, column 3 is a narrow empty spacer. Values go into columns 2 and
@@ -296,7 +296,7 @@ namespace Reports {
 
             // The funding-rate row is omitted when no funding-rate calculation was selected. With
             // two pensions, each gets its own rate.
-            if (calculatorInput.FoerderquotenBerechnung != eFoerderquote.KeineBerechnung) {
+            if (calculatorInput.FoerderquotenBerechnung != eFoerderquote.keine) {
                 table.add_row();
                 table.get_cell(1).text = "Förderquote";
                 table.get_cell(2).text = calculationResult.Foerderquote.toProzentString(true);

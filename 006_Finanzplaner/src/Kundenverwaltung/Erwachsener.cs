@@ -752,8 +752,59 @@ namespace Finanzplaner.Kundenverwaltung
             output._kVLeistungen = this._kVLeistungen?.DeepCopy();
             output._ergebnisse = this._ergebnisse?.DeepCopy();
             output._versorgungsstatusEingaben = this._versorgungsstatusEingaben.DeepCopy(false);
+            output._bAVAngaben = this._bAVAngaben?.DeepCopy();
+            output._lohnOptimierungen = this._lohnOptimierungen?.DeepCopy();
             output._fall = null;
             return output;
+        }
+        // Gehaltsrechner (bAV und Lohnoptimierungen)
+        private bAVAngaben _bAVAngaben = new bAVAngaben();
+        private LohnOptimierungen _lohnOptimierungen = new LohnOptimierungen();
+
+        /// <summary>Angaben zur neuen betrieblichen Altersversorgung im Gehaltsrechner</summary>
+        [XMLParser(0, 1, "")]
+        public bAVAngaben bAVAngaben
+        {
+            get => this._bAVAngaben;
+            set
+            {
+                if (Equals(value, this._bAVAngaben))
+                    return;
+                this._bAVAngaben = value;
+                OnPropertyChanged(nameof(bAVAngaben));
+            }
+        }
+
+        /// <summary>Steuer- und SV-begünstigte Gehaltsbestandteile</summary>
+        [XMLParser(0, 1, "")]
+        public LohnOptimierungen LohnOptimierungen
+        {
+            get => this._lohnOptimierungen;
+            set
+            {
+                if (Equals(value, this._lohnOptimierungen))
+                    return;
+                this._lohnOptimierungen = value;
+                OnPropertyChanged(nameof(LohnOptimierungen));
+            }
+        }
+
+        private Finanzplaner.Rechner.PKVvsGKVEingaben _pKVvsGKVEingaben = new Finanzplaner.Rechner.PKVvsGKVEingaben();
+
+        /// <summary>
+        /// Eingaben des Vergleichs PKV gegen GKV für diese Person.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public Finanzplaner.Rechner.PKVvsGKVEingaben PKVvsGKVEingaben
+        {
+            get => this._pKVvsGKVEingaben;
+            set
+            {
+                if (Equals(value, this._pKVvsGKVEingaben))
+                    return;
+                this._pKVvsGKVEingaben = value;
+                OnPropertyChanged(nameof(PKVvsGKVEingaben));
+            }
         }
     }
 }

@@ -32,9 +32,17 @@ namespace Finanzplaner.Rechner
         public double SOKA_BAU_Buero { get; set; }
         public double SOKA_BAU_Gewerbliche_AN { get; set; }
         public double ZVKBeitragAG { get; set; }
+        /// <summary>SOKA-BAU gesamt: gewerbliche Arbeitnehmer und Büro</summary>
+        public double SOKA_BAU => SOKA_BAU_Gewerbliche_AN + SOKA_BAU_Buero;
         public double GeltwerterVorteilAG { get; set; }
         public double NettoZuschussAG { get; set; }
         public double PKVZuschussAG { get; set; }
+
+        /// <summary>Lohnsteuer, Solidaritätszuschlag und Kirchensteuer dieses Teils</summary>
+        public double steuerrechtliche_Abzuege => Lohnsteuer + Solidaritaetszuschlag + Kirchensteuer;
+
+        /// <summary>Arbeitnehmerbeiträge zu RV, AV, KV und PV dieses Teils</summary>
+        public double SV_rechtliche_Abzuege => RV_Beitrag + AV_Beitrag + KV_Beitrag + PV_Beitrag;
 
         /// <summary>
         /// Ein sozialversicherungspflichtiger Bezug erhöht das Brutto aller vier Zweige (RV, AV, KV, PV).
