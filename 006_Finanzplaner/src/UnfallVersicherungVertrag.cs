@@ -231,5 +231,23 @@ namespace Finanzplaner
             output._ergebnis = this._ergebnis?.DeepCopy();
             return output;
         }
+
+        private UnfallTarifEingaben _unfallTarifEingaben = new UnfallTarifEingaben();
+
+        /// <summary>
+        /// Progressionstarif des Vertrags (vorgegebene Progression oder eigener Tarif).
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public UnfallTarifEingaben UnfallTarifEingaben
+        {
+            get => this._unfallTarifEingaben;
+            set
+            {
+                if (Equals(value, this._unfallTarifEingaben))
+                    return;
+                this._unfallTarifEingaben = value;
+                OnPropertyChanged(nameof(UnfallTarifEingaben));
+            }
+        }
     }
 }

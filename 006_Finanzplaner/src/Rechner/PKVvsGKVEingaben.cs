@@ -44,6 +44,18 @@ namespace Finanzplaner.Rechner
         }
 
         /// <summary>
+        /// Der Verlauf zeigt die Beiträge (Arbeitnehmer- und Arbeitgeberanteil) statt des
+        /// Nettoaufwands.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public bool DarstellungGrafik
+        {
+            get { return _DarstellungGrafik; }
+            set { if (value != _DarstellungGrafik) { _DarstellungGrafik = value; OnPropertyChanged("DarstellungGrafik"); } }
+        }
+        private bool _DarstellungGrafik;
+
+        /// <summary>
         /// Setzt das Jahr ohne Änderungsmeldung: die Jahreswerte hängen nicht davon ab, der Aufrufer
         /// baut nur die Grafik neu.
         /// </summary>
@@ -86,7 +98,8 @@ namespace Finanzplaner.Rechner
             {
                 Szenario1 = Szenario1.DeepCopy(),
                 Szenario2 = Szenario2.DeepCopy(),
-                _AusgewaehltesJahr = _AusgewaehltesJahr
+                _AusgewaehltesJahr = _AusgewaehltesJahr,
+                _DarstellungGrafik = _DarstellungGrafik
             };
         }
 

@@ -379,7 +379,7 @@ namespace Finanzplaner.PDFGenerator
 
             Cell cell2 = tableNeu_NEU.get_cell(1).Text(isAusgaben ? "Gesamtausgaben des Haushalts" : "Gesamteinkommen / Einnahmen des Haushalts");
 
-            _ = tableNeu_NEU.get_cell(5).Text(kreditListe.Sum((FinanzAnalyseNormEinAusgabe p) => p.Betrag).toEuroStringOhneCents());
+            _ = tableNeu_NEU.get_cell(5).Text(kreditListe.Sum((FinanzAnalyseNormEinAusgabe p) => p.Wert).toEuroStringOhneCents());
 
             tableNeu_NEU.row.borders(2);
 
