@@ -3,7 +3,7 @@
 # rest compiles, then builds. Run from the project root: bash .ci/pending.sh
 set -euo pipefail
 proj=Finanzplaner.csproj
-T=${TMPDIR:-/tmp}/pendingfix-$(id -u)
+T=${TMPDIR:-/tmp}/pendingfix-$(id -u)-$(echo "$PWD" | md5sum | cut -c1-8)
 dotnet build "$(dirname "$0")/pendingfix" -c Release -o $T/bin -v q -nologo > /dev/null
 w=$(mktemp -d)
 : > $w/badxaml
