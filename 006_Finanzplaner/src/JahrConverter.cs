@@ -16,5 +16,21 @@ namespace Finanzplaner
         {
             return toInt(jahr).ToString();
         }
+
+        /// <summary>
+        /// Anzeigetext ("2024") oder Name des Werts ("Jahr2024").
+        /// </summary>
+        public static eJahr Convert(string s)
+        {
+            string t = (s ?? "").Trim();
+            foreach (eJahr e in System.Enum.GetValues(typeof(eJahr)))
+            {
+                if (Convert(e) == t || string.Equals(e.ToString(), t, System.StringComparison.OrdinalIgnoreCase))
+                {
+                    return e;
+                }
+            }
+            throw new System.ArgumentException("Ungültiges Jahr: " + s, "s");
+        }
     }
 }
