@@ -1,6 +1,5 @@
 using System;
 using Finanzplaner.Allgemein;
-using Finanzplaner.Jahreszinsen;
 using Finanzplaner.ViewModel;
 
 namespace Finanzplaner.Rechner
@@ -97,7 +96,7 @@ namespace Finanzplaner.Rechner
             SummeAktiv = false;
             SummeAktivCDC = false;
         }
-        private eZahlungsweise _intervallRebalancing = Jahreszinsen.eZahlungsweise.Monat;
+        private eZahlungsweise _intervallRebalancing = eZahlungsweise.Monat;
         [XMLParser(0, 1)]
         public eZahlungsweise IntervallRebalancing
         {
