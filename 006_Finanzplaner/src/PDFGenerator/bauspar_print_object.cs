@@ -5,7 +5,7 @@ namespace Finanzplaner.PDFGenerator
     /// </summary>
     public sealed class bauspar_print_object : print_object
     {
-        // Print Args (the texts the report asks is_option_set for)
+        // Print Args
         public const string _print_bauspar_str = "Bausparrechner";
 
         public bauspar_print_object() : base()

@@ -3,7 +3,8 @@ using Finanzplaner.Rechner.Data.Drucken.PrintStrings.Anlagestrategie;
 namespace Finanzplaner.PDFGenerator
 {
     /// <summary>
-    /// Print settings for the cover fund of life insurers; the sections come from DeckungsstockLVPrintStrings.
+    /// Print settings for the cover fund of life insurers; the sections come from
+    /// DeckungsstockLVPrintStrings.
     /// </summary>
     public sealed class deckungsstock_lv_print_object : print_object
     {

@@ -3,7 +3,8 @@ using Finanzplaner.Rechner.Data.Drucken.PrintStrings.Generationenberatung;
 namespace Finanzplaner.PDFGenerator
 {
     /// <summary>
-    /// Print settings for the inheritance tax calculator; the sections come from ErbschaftsteuerPrintStrings.
+    /// Print settings for the inheritance tax calculator; the sections come from
+    /// ErbschaftsteuerPrintStrings.
     /// </summary>
     public sealed class erbschaftsteuer_print_object : print_object
     {

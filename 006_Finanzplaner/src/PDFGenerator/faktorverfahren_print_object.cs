@@ -1,11 +1,12 @@
 namespace Finanzplaner.PDFGenerator
 {
     /// <summary>
-    /// Print settings for the factor method for married couples: cover page, master data, result and the wage tax comparison.
+    /// Print settings for the factor method for married couples: cover page, master data,
+    /// result and the wage tax comparison.
     /// </summary>
     public sealed class faktorverfahren_print_object : print_object
     {
-        // Print Args (the texts the report asks is_option_set for)
+        // Print Args
         public const string _print_stammdaten_str = "Stammdaten";
         public const string _print_ergebnis_str = "Ergebnis Faktorverfahren";
         public const string _print_lohnsteuervergleich_str = "Lohnsteuervergleich";

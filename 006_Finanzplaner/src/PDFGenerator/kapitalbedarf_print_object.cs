@@ -1,11 +1,12 @@
 namespace Finanzplaner.PDFGenerator
 {
     /// <summary>
-    /// Print settings for the capital requirement: table, the area around the selection only, chart and the hint.
+    /// Print settings for the capital requirement: table, the area around the selection only,
+    /// chart and the hint.
     /// </summary>
     public sealed class kapitalbedarf_print_object : print_object
     {
-        // Print Args (the texts the report asks is_option_set for)
+        // Print Args
         public const string _print_tabelle_str = "Tabelle";
         public const string _print_nur_auswahl_str = "Nur Bereich um Auswahl drucken";
         public const string _print_diagramm_str = "Diagramm";

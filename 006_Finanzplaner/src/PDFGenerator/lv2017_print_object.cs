@@ -1,11 +1,12 @@
 namespace Finanzplaner.PDFGenerator
 {
     /// <summary>
-    /// Print settings for the life insurance check: cover page, master data, current yield, the lowered guaranteed rate and notes.
+    /// Print settings for the life insurance check: cover page, master data, current yield, the
+    /// lowered guaranteed rate and notes.
     /// </summary>
     public sealed class lv2017_print_object : print_object
     {
-        // Print Args (the texts the report asks is_option_set for)
+        // Print Args
         public const string _print_stammdaten_str = "Stammdaten";
         public const string _print_umlaufrendite_str = "Umlaufrendite";
         public const string _print_absenkung_garantiezins_str = "Absenkung Garantiezins";

@@ -1,11 +1,12 @@
 namespace Finanzplaner.PDFGenerator
 {
     /// <summary>
-    /// Print settings for the civil servants' pension: cover page, contents, the calculation pages, both persons, notes and hint.
+    /// Print settings for the civil servants' pension: cover page, contents, the calculation
+    /// pages, both persons, notes and hint.
     /// </summary>
     public sealed class pensionsrechner_print_object : print_object
     {
-        // Print Args (the texts the report asks is_option_set for)
+        // Print Args
         public const string _print_pensionsrechner_str = "Pensions-Rechner für Beamte";
         public const string _print_dienstbezuege_str = "Dienstbezüge vs. Ruhegehalt";
         public const string _print_lebensarbeitseinkommen_str = "Lebensarbeitseinkommen";

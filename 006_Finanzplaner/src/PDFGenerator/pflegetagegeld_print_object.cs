@@ -3,7 +3,8 @@ using Finanzplaner.Rechner.Data.Drucken.PrintStrings.BiometrischeRisiken;
 namespace Finanzplaner.PDFGenerator
 {
     /// <summary>
-    /// Print settings for the daily long-term care allowance; the sections come from PflegetagegeldPrintStrings.
+    /// Print settings for the daily long-term care allowance; the sections come from
+    /// PflegetagegeldPrintStrings.
     /// </summary>
     public sealed class pflegetagegeld_print_object : print_object
     {

@@ -1,14 +1,15 @@
 namespace Finanzplaner.PDFGenerator
 {
     /// <summary>
-    /// Print settings for private versus statutory health insurance: one section; ActualPlanungsJahr is the year shown on screen.
+    /// Print settings for private versus statutory health insurance: one section;
+    /// ActualPlanungsJahr is the year shown on screen.
     /// </summary>
     public sealed class pkvvsgkv_print_object : print_object
     {
         /// <summary>The planning year selected on screen, printed the same.</summary>
         public int ActualPlanungsJahr;
 
-        // Print Args (the texts the report asks is_option_set for)
+        // Print Args
         public const string _print_pkvvsgkv_str = "PKV vs GKV";
 
         public pkvvsgkv_print_object() : base()

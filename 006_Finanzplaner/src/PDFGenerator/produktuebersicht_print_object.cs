@@ -5,7 +5,7 @@ namespace Finanzplaner.PDFGenerator
     /// </summary>
     public sealed class produktübersicht_print_object : print_object
     {
-        // Print Args (the texts the report asks is_option_set for)
+        // Print Args
         public const string _print_produktuebersicht_str = "Produktübersicht";
 
         public produktübersicht_print_object() : base()

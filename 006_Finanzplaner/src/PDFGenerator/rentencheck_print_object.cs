@@ -1,11 +1,12 @@
 namespace Finanzplaner.PDFGenerator
 {
     /// <summary>
-    /// Print settings for the pension check: cover page, contents, evaluation, chart, both persons, notes and hints.
+    /// Print settings for the pension check: cover page, contents, evaluation, chart, both
+    /// persons, notes and hints.
     /// </summary>
     public sealed class rentencheck_print_object : print_object
     {
-        // Print Args (the texts the report asks is_option_set for)
+        // Print Args
         public const string _print_auswertung_str = "Auswertung";
         public const string _print_diagramm_str = "Diagramm";
         public const string _print_kunde_partner_str = "Kunde und Partner drucken";

@@ -3,7 +3,8 @@ using Finanzplaner.Rechner.Data.Drucken.PrintStrings.BiometrischeRisiken;
 namespace Finanzplaner.PDFGenerator
 {
     /// <summary>
-    /// Print settings for the old-age pension forecast; the sections come from AltersrentenprognosePrintStrings.
+    /// Print settings for the old-age pension forecast; the sections come from
+    /// AltersrentenprognosePrintStrings.
     /// </summary>
     public sealed class rentenprognose_print_object : print_object
     {

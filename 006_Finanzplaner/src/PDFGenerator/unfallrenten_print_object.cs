@@ -3,7 +3,8 @@ using Finanzplaner.Rechner.Data.Drucken.PrintStrings.BiometrischeRisiken;
 namespace Finanzplaner.PDFGenerator
 {
     /// <summary>
-    /// Print settings for the accident pension calculator; the sections come from UnfallrentenrechnerPrintStrings.
+    /// Print settings for the accident pension calculator; the sections come from
+    /// UnfallrentenrechnerPrintStrings.
     /// </summary>
     public sealed class unfallrenten_print_object : print_object
     {

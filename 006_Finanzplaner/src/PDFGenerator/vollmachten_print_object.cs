@@ -3,7 +3,8 @@ using Finanzplaner.Rechner.Data.Drucken.PrintStrings.Generationenberatung;
 namespace Finanzplaner.PDFGenerator
 {
     /// <summary>
-    /// Print settings for the powers of attorney and advance directives; the sections come from VorsorgeverfuegungenPrintStrings.
+    /// Print settings for the powers of attorney and advance directives; the sections come from
+    /// VorsorgeverfuegungenPrintStrings.
     /// </summary>
     public sealed class vollmachten_print_object : print_object
     {

@@ -1,11 +1,12 @@
 namespace Finanzplaner.PDFGenerator
 {
     /// <summary>
-    /// Print settings for the survivors' pension: cover page, contents, calculation, course table, chart of causes of death, both persons, notes and hint.
+    /// Print settings for the survivors' pension: cover page, contents, calculation, course
+    /// table, chart of causes of death, both persons, notes and hint.
     /// </summary>
     public sealed class witwenrenten_print_object : print_object
     {
-        // Print Args (the texts the report asks is_option_set for)
+        // Print Args
         public const string _print_berechnung_str = "Berechnung";
         public const string _print_verlauf_tabelle_str = "Verlauf Tabelle";
         public const string _print_chart_todesursachen_str = "Chart Todesursachen";

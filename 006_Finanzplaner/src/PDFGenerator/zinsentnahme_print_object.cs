@@ -5,7 +5,7 @@ namespace Finanzplaner.PDFGenerator
     /// </summary>
     public sealed class zinsentnahme_print_object : print_object
     {
-        // Print Args (the texts the report asks is_option_set for)
+        // Print Args
         public const string _print_tabelle_str = "Tabelle";
         public const string _print_wichtiger_hinweis_str = "Wichtiger Hinsweis";
 
