@@ -353,5 +353,34 @@ namespace Finanzplaner.InvestitionsRechner
             // This runs for the partner even in a one-person case.
             Beitrag_Rentenversicherung_TEXT(eZuordnung.Partner, results, bbgSvWest);
         }
+
+        #region Namen der Teile für dieselben Felder
+        // Die Teile der Klasse und ihre Aufrufer führen die Felder unter weiteren Namen.
+
+        /// <summary>Eingaben (Jahr, Kapitalkonto zum Jahresanfang, Personen).</summary>
+        internal GuenstigerpruefungEingaben fdb { get => Eingaben; set => Eingaben = value; }
+        internal GuenstigerpruefungEingaben Einstellungen { get => Eingaben; set => Eingaben = value; }
+        internal GuenstigerpruefungEingaben KapitalKontoM { get => Eingaben; set => Eingaben = value; }
+
+        internal Einnahmen fdc { get => Einnahmen; set => Einnahmen = value; }
+        internal Einnahmen BruttoeinkuenfteM { get => Einnahmen; set => Einnahmen = value; }
+
+        internal Vorsorgen fdd { get => Vorsorgen; set => Vorsorgen = value; }
+        internal Vorsorgen VorsorgenM { get => Vorsorgen; set => Vorsorgen = value; }
+
+        internal Ausgaben fde { get => Ausgaben; set => Ausgaben = value; }
+        internal Ausgaben AusgabenM { get => Ausgaben; set => Ausgaben = value; }
+
+        internal Kundenverwaltung.Kinder fdf { get => Kinder2; set => Kinder2 = value; }
+        internal Kundenverwaltung.Kinder KinderM { get => Kinder2; set => Kinder2 = value; }
+        internal Kundenverwaltung.Kinder Kinder { get => Kinder2; set => Kinder2 = value; }
+
+        /// <summary>Die Kundenakte.</summary>
+        private Kundenverwaltung.Fall fdh => Fall;
+
+        /// <summary>Die Einkommensteuerberechnung.</summary>
+        private Steuerberechnung.Steuern fdi => Steuern;
+
+        #endregion
     }
 }

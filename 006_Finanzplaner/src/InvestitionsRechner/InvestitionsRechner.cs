@@ -27,6 +27,37 @@ namespace Finanzplaner.InvestitionsRechner
 
         private Kundenverwaltung.Fall fall => m_fall;
 
+        private Kundenverwaltung.Fall fgo => m_fall;
+
+        /// <summary>
+        /// Die Günstigerprüfung, mit der jedes Planungsjahr gerechnet wird; die Teile nennen sie
+        /// fgp und guenstigerpruefung.
+        /// </summary>
+        private Guenstigerpruefung fgp;
+
+        private Guenstigerpruefung guenstigerpruefung => fgp;
+
+        /// <summary>
+        /// Monatsraster der Ruhestandsplanung: Beginn (Prognosedatum), Ruhestandsbeginn, frühestes
+        /// und spätestes Berechnungsende der Personen.
+        /// </summary>
+        private Finanzplaner.Allgemein.Date fgs;
+        private Finanzplaner.Allgemein.Date fgt;
+        private Finanzplaner.Allgemein.Date fgu;
+        private Finanzplaner.Allgemein.Date fgv;
+
+        /// <summary>
+        /// Ergebnisse aller Planungsjahre, der Vorschläge und des Ruhestandsdisplays.
+        /// </summary>
+        public InvestitionsRechnerErgebnis Ergebnis { get; private set; }
+
+        public InvestitionsRechner(Kundenverwaltung.Fall fall)
+        {
+            m_fall = fall;
+            Ergebnis = new InvestitionsRechnerErgebnis(fall);
+            fgp = new Guenstigerpruefung(fall);
+        }
+
         /// <summary>
         /// Optimiert die vorhandenen Vorschläge für die bestmögliche Rente oder Kapital auf 0 am Ende der Berechnung.
         /// </summary>
