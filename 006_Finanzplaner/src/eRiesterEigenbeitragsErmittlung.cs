@@ -16,6 +16,12 @@ namespace Finanzplaner
         [StringValue("vorgegebener Eigenbeitrag")]
         vorgegebener_Eigenbeitrag,
         [StringValue("vorgegebene Sparleistung")]
-        Sparleistung
+        Sparleistung,
+        /// <summary>
+        /// Der Rechner führt den Mindesteigenbeitrag für die volle Zulage (4 % des Vorjahreseinkommens)
+        /// auch unter diesem Namen.
+        /// </summary>
+        [StringValue("Mindesteigenbeitrag für volle Zulage")]
+        Nichts_wurde_vorgegeben = Mindesteigenbeitrag_fuer_volle_zulage
     }
 }

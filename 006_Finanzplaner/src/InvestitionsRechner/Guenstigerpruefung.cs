@@ -381,6 +381,9 @@ namespace Finanzplaner.InvestitionsRechner
         /// <summary>Die Einkommensteuerberechnung.</summary>
         private Steuerberechnung.Steuern fdi => Steuern;
 
+        /// <summary>Riester-Zulagen und Sonderausgabenabzug je Jahr.</summary>
+        private readonly RiesterAltRechner fdj = new RiesterAltRechner();
+
         #endregion
     }
 }
