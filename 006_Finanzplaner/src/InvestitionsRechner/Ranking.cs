@@ -1,0 +1,9 @@
+namespace Finanzplaner.InvestitionsRechner
+{
+    /// <summary>
+    /// Rangfolge der Durchführungswege eines Ruhestandsplans (InvestitionsRechnerErgebnis.Ranking).
+    /// </summary>
+    public sealed class Ranking
+    {
+    }
+}
