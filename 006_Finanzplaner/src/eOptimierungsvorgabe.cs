@@ -13,6 +13,7 @@ namespace Finanzplaner
         [StringValueAttribute("Max. Netto-Beitrag")] NettoBeitrag,
         [StringValueAttribute("Max. Brutto-Beitrag")] BruttoBeitrag,
         [StringValueAttribute("Netto-Rente")] NettoRente,
-        [StringValueAttribute("Brutto-Rente")] BruttoRente
+        [StringValueAttribute("Brutto-Rente")] BruttoRente,
+        [StringValueAttribute("Kapitalkonto mit 85")] KapitalkontoAm85
     }
 }

@@ -13,6 +13,9 @@ namespace Finanzplaner.InvestitionsRechner
         public double BruttoBeitrag;
         public double BruttoBeitragAG;
         public double NettoBeitrag;
+        public double RenditeAnsparphase;
+        public double RenditeAuszahlungsphase;
+        public double Effektivzins;
 
         public void Clear()
         {
@@ -23,6 +26,9 @@ namespace Finanzplaner.InvestitionsRechner
             BruttoBeitrag = 0;
             BruttoBeitragAG = 0;
             NettoBeitrag = 0;
+            RenditeAnsparphase = 0;
+            RenditeAuszahlungsphase = 0;
+            Effektivzins = 0;
         }
     }
 }

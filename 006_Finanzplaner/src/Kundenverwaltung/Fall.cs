@@ -976,5 +976,15 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         #endregion
+
+        #region Ruhestandsplanung und Basis-Rente (Schichtenvergleich, Vorschläge, Beiträge)
+
+        /// <summary>Vorgaben des Schichtenvergleichs und die Vorschläge der Ruhestandsplanung.</summary>
+        public SchichtenvergleichEingaben SchichtenvergleichEingaben { get; set; } = new SchichtenvergleichEingaben();
+
+        /// <summary>Eingaben des Basis-Renten-Rechners.</summary>
+        public InvestitionsRechner.BasisRenteEingaben BasisRenteneingaben { get; set; } = new InvestitionsRechner.BasisRenteEingaben();
+
+        #endregion
     }
 }
