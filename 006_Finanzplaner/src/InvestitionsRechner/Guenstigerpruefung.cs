@@ -381,6 +381,12 @@ namespace Finanzplaner.InvestitionsRechner
         /// <summary>Die Einkommensteuerberechnung.</summary>
         private Steuerberechnung.Steuern fdi => Steuern;
 
+        /// <summary>Die Jahresberechnung ruft die Kranken- und Pflegeversicherungsabgaben einer Person unter diesem Namen.</summary>
+        private void A(GuenstigerpruefungEingaben eingaben, GuenstigerpruefungErgebnisse ergebnis, GuenstigerpruefungEingabenPerson eingabenPerson, GuenstigerpruefungErgebnisPerson ausgabenPerson, eZuordnung zuordnung)
+        {
+            BerechneAbgabenKrankenversicherung(eingaben, ergebnis, eingabenPerson, ausgabenPerson, zuordnung);
+        }
+
         /// <summary>Riester-Zulagen und Sonderausgabenabzug je Jahr.</summary>
         private readonly RiesterAltRechner fdj = new RiesterAltRechner();
 
