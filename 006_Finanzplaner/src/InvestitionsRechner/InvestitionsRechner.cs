@@ -59,6 +59,34 @@ namespace Finanzplaner.InvestitionsRechner
         }
 
         /// <summary>
+        /// Setzt die Steuer- und Kostenvorgaben einer Phase der Ruhestandsplanung in die wiederverwendeten
+        /// Kapitalkonto-Einstellungen ks; vorher wird ks geleert. Beide führen Sätze und Anteile in Prozent.
+        /// </summary>
+        private static void A(RuhestandsplanungEingabenSteuern steuern, Finanzplaner.Rechner.KapitalkontoEingabenSteuerKostenInt ks)
+        {
+            ks.Clear();
+            ks.Steuerart = steuern.Steuerart;
+            ks.Steuersatz = steuern.SteuerSatz;
+            ks.SteuerpflichtigerAnteil = steuern.SteuerpflichtigerAnteil;
+            ks.Sparerpauschbetrag = steuern.Sparerpauschbetrag;
+            ks.LaufendeKosten = steuern.KostenAufKapital;
+            ks.StueckKosten = steuern.Stueckkosten;
+        }
+
+        /// <summary>Die Teile rufen die Berechnung eines Durchführungswegs unter diesem Namen.</summary>
+        private DurchfuehrungswegErgebnis A(eVorsorgeart vorsorgeart, eZuordnung zuordnung, double beitrag, List<Vorsorge> vorsorgen, double vorgabeRente,
+            bool berechneEffektivzins, double beitragAG, bool vwlUmschichten, eZahlungsweise auszahlungsweise, bool rentenkuerzungBeruecksichtigen)
+        {
+            return BerechneDurchfuehrungsweg(vorsorgeart, zuordnung, beitrag, vorsorgen, vorgabeRente, berechneEffektivzins, beitragAG, vwlUmschichten, auszahlungsweise, rentenkuerzungBeruecksichtigen);
+        }
+
+        /// <summary>Die Teile rufen die Berechnung des Ruhestandsdisplays unter diesem Namen.</summary>
+        private void A(Ausgaben ausgaben, double eps, ErgebnisRuhestandsplanung eg, List<GuenstigerpruefungErgebnisse> jahre)
+        {
+            BerechneDisplay(ausgaben, eps, eg, jahre);
+        }
+
+        /// <summary>
         /// Optimiert die vorhandenen Vorschläge für die bestmögliche Rente oder Kapital auf 0 am Ende der Berechnung.
         /// </summary>
         /// <param name="useExistingVorschlaege">true = Es werden bereits definierte Vorschläge, ohne Änderung, mit in die Berechnungen einbezogen.</param>
