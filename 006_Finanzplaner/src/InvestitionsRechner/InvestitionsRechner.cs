@@ -73,6 +73,21 @@ namespace Finanzplaner.InvestitionsRechner
             ks.StueckKosten = steuern.Stueckkosten;
         }
 
+        /// <summary>
+        /// Beginn der Auszahlung eines neuen Vertrags der Person: ihr gewünschter Rentenbeginn. Die
+        /// Ansparphase endet im Monat davor.
+        /// </summary>
+        private DateTime ErmittleAuszahlungsbeginn(eZuordnung zuordnung, eVorsorgeart vorsorgeart)
+        {
+            Erwachsener person = zuordnung == eZuordnung.Partner ? m_fall.Partner : m_fall.Kunde;
+            return person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt;
+        }
+
+        private DateTime A(eZuordnung zuordnung, eVorsorgeart vorsorgeart)
+        {
+            return ErmittleAuszahlungsbeginn(zuordnung, vorsorgeart);
+        }
+
         /// <summary>Die Teile rufen die Berechnung eines Durchführungswegs unter diesem Namen.</summary>
         private DurchfuehrungswegErgebnis A(eVorsorgeart vorsorgeart, eZuordnung zuordnung, double beitrag, List<Vorsorge> vorsorgen, double vorgabeRente,
             bool berechneEffektivzins, double beitragAG, bool vwlUmschichten, eZahlungsweise auszahlungsweise, bool rentenkuerzungBeruecksichtigen)
