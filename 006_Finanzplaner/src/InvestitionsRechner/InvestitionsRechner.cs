@@ -27,6 +27,80 @@ namespace Finanzplaner.InvestitionsRechner
 
         private Kundenverwaltung.Fall fall => m_fall;
 
+        private Kundenverwaltung.Fall fgo => m_fall;
+
+        /// <summary>
+        /// Die Günstigerprüfung, mit der jedes Planungsjahr gerechnet wird; die Teile nennen sie
+        /// fgp und guenstigerpruefung.
+        /// </summary>
+        private Guenstigerpruefung fgp;
+
+        private Guenstigerpruefung guenstigerpruefung => fgp;
+
+        /// <summary>
+        /// Monatsraster der Ruhestandsplanung: Beginn (Prognosedatum), Ruhestandsbeginn, frühestes
+        /// und spätestes Berechnungsende der Personen.
+        /// </summary>
+        private Finanzplaner.Allgemein.Date fgs;
+        private Finanzplaner.Allgemein.Date fgt;
+        private Finanzplaner.Allgemein.Date fgu;
+        private Finanzplaner.Allgemein.Date fgv;
+
+        /// <summary>
+        /// Ergebnisse aller Planungsjahre, der Vorschläge und des Ruhestandsdisplays.
+        /// </summary>
+        public InvestitionsRechnerErgebnis Ergebnis { get; private set; }
+
+        public InvestitionsRechner(Kundenverwaltung.Fall fall)
+        {
+            m_fall = fall;
+            Ergebnis = new InvestitionsRechnerErgebnis(fall);
+            fgp = new Guenstigerpruefung(fall);
+        }
+
+        /// <summary>
+        /// Setzt die Steuer- und Kostenvorgaben einer Phase der Ruhestandsplanung in die wiederverwendeten
+        /// Kapitalkonto-Einstellungen ks; vorher wird ks geleert. Beide führen Sätze und Anteile in Prozent.
+        /// </summary>
+        private static void A(RuhestandsplanungEingabenSteuern steuern, Finanzplaner.Rechner.KapitalkontoEingabenSteuerKostenInt ks)
+        {
+            ks.Clear();
+            ks.Steuerart = steuern.Steuerart;
+            ks.Steuersatz = steuern.SteuerSatz;
+            ks.SteuerpflichtigerAnteil = steuern.SteuerpflichtigerAnteil;
+            ks.Sparerpauschbetrag = steuern.Sparerpauschbetrag;
+            ks.LaufendeKosten = steuern.KostenAufKapital;
+            ks.StueckKosten = steuern.Stueckkosten;
+        }
+
+        /// <summary>
+        /// Beginn der Auszahlung eines neuen Vertrags der Person: ihr gewünschter Rentenbeginn. Die
+        /// Ansparphase endet im Monat davor.
+        /// </summary>
+        private DateTime ErmittleAuszahlungsbeginn(eZuordnung zuordnung, eVorsorgeart vorsorgeart)
+        {
+            Erwachsener person = zuordnung == eZuordnung.Partner ? m_fall.Partner : m_fall.Kunde;
+            return person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt;
+        }
+
+        private DateTime A(eZuordnung zuordnung, eVorsorgeart vorsorgeart)
+        {
+            return ErmittleAuszahlungsbeginn(zuordnung, vorsorgeart);
+        }
+
+        /// <summary>Die Teile rufen die Berechnung eines Durchführungswegs unter diesem Namen.</summary>
+        private DurchfuehrungswegErgebnis A(eVorsorgeart vorsorgeart, eZuordnung zuordnung, double beitrag, List<Vorsorge> vorsorgen, double vorgabeRente,
+            bool berechneEffektivzins, double beitragAG, bool vwlUmschichten, eZahlungsweise auszahlungsweise, bool rentenkuerzungBeruecksichtigen)
+        {
+            return BerechneDurchfuehrungsweg(vorsorgeart, zuordnung, beitrag, vorsorgen, vorgabeRente, berechneEffektivzins, beitragAG, vwlUmschichten, auszahlungsweise, rentenkuerzungBeruecksichtigen);
+        }
+
+        /// <summary>Die Teile rufen die Berechnung des Ruhestandsdisplays unter diesem Namen.</summary>
+        private void A(Ausgaben ausgaben, double eps, ErgebnisRuhestandsplanung eg, List<GuenstigerpruefungErgebnisse> jahre)
+        {
+            BerechneDisplay(ausgaben, eps, eg, jahre);
+        }
+
         /// <summary>
         /// Optimiert die vorhandenen Vorschläge für die bestmögliche Rente oder Kapital auf 0 am Ende der Berechnung.
         /// </summary>
