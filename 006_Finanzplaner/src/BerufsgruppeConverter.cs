@@ -65,5 +65,28 @@ namespace Finanzplaner
             return berufsgruppe == eBerufsgruppe.Selbstaendiger_RVPflichtig
                 || berufsgruppe == eBerufsgruppe.Freiberufler_RVPflichtig;
         }
+
+        /// <summary>
+        /// Die Berufsstatus-ID im Kundencenter von Evtatia, nach den Gruppen dieses Converters:
+        /// 1 Arbeitnehmer, 2 Beamte, 3 Selbstständige und Freiberufler, 4 Gesellschafter-Geschäftsführer,
+        /// 5 Minijobber, 0 alle übrigen.
+        /// </summary>
+        public static int ConvertToEvtaTia(eBerufsgruppe berufsgruppe)
+        {
+            if (isAN(berufsgruppe)) return 1;
+            if (isBeamter(berufsgruppe)) return 2;
+            if (isFreiberuflerSelbstaendiger(berufsgruppe)) return 3;
+            if (isGGF(berufsgruppe)) return 4;
+            if (isMinijobber(berufsgruppe)) return 5;
+            return 0;
+        }
+
+        /// <summary>
+        /// Der Berufsstatus als Text für das Kundencenter von Evtatia (Feld lv_berufsstatus bzw. beruf), z. B. "Angestellter".
+        /// </summary>
+        public static string ConvertToEvtaTia_lv_berufsstatus(eBerufsgruppe berufsgruppe)
+        {
+            return Finanzplaner.Allgemein.StringValueEnumConverter.GetStringValueOfEnumItem(berufsgruppe);
+        }
     }
 }

@@ -49,5 +49,13 @@ namespace Finanzplaner
         {
             return isVerheiratetOrLebenspartnerschaft(familienstand) ? eSteuerTabelle.Splittingtabelle : eSteuerTabelle.Grundtabelle;
         }
+
+        /// <summary>
+        /// Der Familienstand als Text für das Kundencenter von Evtatia, z. B. "verheiratet".
+        /// </summary>
+        public static string ConvertToEvtaTia(eFamilienstand familienstand)
+        {
+            return Convert(familienstand);
+        }
     }
 }

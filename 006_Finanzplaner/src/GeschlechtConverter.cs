@@ -36,5 +36,13 @@ namespace Finanzplaner
                     return eAnrede.Herr;
             }
         }
+
+        /// <summary>
+        /// Die Anrede-ID im Kundencenter von Evtatia (Herr 3, Frau 4), über die Anrede, die zum Geschlecht gehört.
+        /// </summary>
+        public static int ConvertToEvtaTia(eGeschlecht geschlecht)
+        {
+            return global::Evtatia.EvtatiaExtensionMethods.ToEvtatia(ConvertToAnrede(geschlecht));
+        }
     }
 }

@@ -9,7 +9,6 @@ using Finanzplaner.Data;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.SharedEnums.Enums.Evtatia;
 using Finanzplaner.EvtaTia;
-using Finanzplaner.WPF.Kern.Liste;
 using Evtatia.EvtatiaService;
 
 namespace Evtatia
@@ -182,7 +181,7 @@ namespace Evtatia
             /// </summary>
             public static ProduktSparte CreateAC()
             {
-                return new ProduktSparte(eProdukt.AC, null);
+                return new ProduktSparte(eProdukt.AkquiseCenter, null);
             }
 
             /// <summary>
@@ -190,7 +189,7 @@ namespace Evtatia
             /// </summary>
             public static ProduktSparte CreateVL()
             {
-                return new ProduktSparte(eProdukt.VL, null);
+                return new ProduktSparte(eProdukt.VersicherungsLotse, null);
             }
 
             public void Deconstruct(out int produktId, out string sparte)
@@ -284,13 +283,16 @@ namespace Evtatia
         {
             switch (kvTyp)
             {
-                case eKrankenversicherung.GKV:
-                case eKrankenversicherung.ohneKV:
+                case eKrankenversicherung.Pflicht:
+                case eKrankenversicherung.Freiwillig:
+                case eKrankenversicherung.selbstPflichtversichert:
+                case eKrankenversicherung.FamilienMitversicherung:
+                case eKrankenversicherung.keineKrankenversicherung:
                     return 1;
-                case eKrankenversicherung.PKV:
+                case eKrankenversicherung.Privat:
                     if (steuerfreierArbeitgeberAnteil) return 6;
                     return 4;
-                case eKrankenversicherung.GKV_PKV:
+                case eKrankenversicherung.BeihilfeMitPKV:
                     return 3;
                 default:
                     return 0;
@@ -304,7 +306,7 @@ namespace Evtatia
         {
             if (!person.Kirchensteuerpflichtig)
                 return 1;
-            if (person.BundeslandFuerKirchensteuer == eBundesland.Baden || person.BundeslandFuerKirchensteuer == eBundesland.Bayern)
+            if (person.BundeslandFuerKirchensteuer == eBundesland.BadenWuerttemberg || person.BundeslandFuerKirchensteuer == eBundesland.Bayern)
                 return 2;
             return 3;
         }
@@ -551,11 +553,11 @@ namespace Evtatia
                 if (!v.Aktiv || v.Zuordnung != p.Zuordnung) continue;
                 switch (v.Vorsorgeart)
                 {
-                    case eVorsorgeart.Versorgungswerk:
+                    case eVorsorgeart.BerufsstaendigeVersorgung:
                         z.beitraege_bs_versorgungswerk += (decimal)(v.ZahlungsstromEinzahlungsphase.Betrag * 12);
                         z.rente_bs_versorgungswerk += (decimal)v.ZahlungsstromAuszahlungsphase.Betrag;
                         break;
-                    case eVorsorgeart.Ruerup:
+                    case eVorsorgeart.BasisRente:
                         z.freiwillige_beitraege_ges_rentenversicherung += (decimal)(v.ZahlungsstromEinzahlungsphase.Betrag * 12);
                         break;
                     case eVorsorgeart.LandwirtschaftlicheAlterskasse:

@@ -5,7 +5,6 @@ using System.Text;
 using Finanzplaner;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Data;
-using Finanzplaner.Exceptions;
 using Finanzplaner.Kundenverwaltung;
 using Evtatia.EvtatiaService;
 
@@ -15,7 +14,6 @@ namespace Evtatia
     {
         private sealed class EvtatiaKundenService
         {
-            private const string URL_AC = "https://www.evtatia-server.de/dotnet2/akquisecenter/default.aspx";
             private const string ACCESS_DENIED = "Zugriff verweigert";
 
             private readonly string userName;
@@ -66,7 +64,7 @@ namespace Evtatia
                 }
                 catch (Exception ex)
                 {
-                    throw new EvtatiaException(functionName, details: $" Details: {ex}");
+                    throw new EvtatiaException(functionName, additionalText2: $" Details: {ex}");
                 }
             }
 
@@ -78,7 +76,7 @@ namespace Evtatia
                 }
                 catch (Exception ex)
                 {
-                    throw new EvtatiaException(functionName, details: $" Details: {ex}");
+                    throw new EvtatiaException(functionName, additionalText2: $" Details: {ex}");
                 }
             }
 
@@ -188,7 +186,7 @@ namespace Evtatia
                     produkt_id = produktId,
                     user_id = -1
                 };
-                service = new KundenService { Url = "https://ws.evtatia-server.de/usercenter/userkunden.asmx" };
+                service = new KundenService();
                 try
                 {
                     NetworkCredential credentials = new NetworkCredential(Evtatia.USER_NAME_GARVITIA, Evtatia.PASSWORD_GARVITIA);
@@ -211,9 +209,9 @@ namespace Evtatia
                 return (login.login_status == "");
             }
 
-            public string GetURL(int kundeId, string baseURL = URL_AC, string sso = "false", int personenId = 0, string mode = "aendern")
+            public string GetURL(int kundeId, string baseURL = null, string sso = "false", int personenId = 0, string mode = "aendern")
             {
-                var sb = new StringBuilder(baseURL).Append("?sso=").Append(sso)
+                var sb = new StringBuilder(baseURL ?? global::Evtatia.Properties.Settings.Default.Evtatia_AkquiseCenter).Append("?sso=").Append(sso)
                                                .Append("&username=").Append(userName)
                                                .Append("&nonssopasswort=").Append(passwordMd5)
                                                .Append("&kunde_id=").Append(kundeId)

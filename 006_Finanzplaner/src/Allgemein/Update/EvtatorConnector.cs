@@ -5,7 +5,16 @@ namespace Finanzplaner.Allgemein.Update
 {
     public class EvtatorConnector
     {
-        static bool useSSL = true;
+        /// <summary>
+        /// The https server, unless Settings.ProductionEnvironment names a local environment
+        /// (Local…): then the service on this machine at <see cref="LocalServiceUrl" />.
+        /// </summary>
+        static bool useSSL => !global::Settings.Settings.ProductionEnvironment.ToString().StartsWith("Local");
+
+        /// <summary>
+        /// Address of the service on this machine, used without SSL.
+        /// </summary>
+        public static string LocalServiceUrl = "http://localhost/valiupservice/valiupservice.svc";
 
         /// <summary>
         /// Entry point for callers; it returns the same client as GetHttpClient.
@@ -58,7 +67,7 @@ namespace Finanzplaner.Allgemein.Update
             }
             else
             {
-                client = new EvtatorService.EvtatorServiceClient(binding, new System.ServiceModel.EndpointAddress("http://localhost/valiupservice/valiupservice.svc"));
+                client = new EvtatorService.EvtatorServiceClient(binding, new System.ServiceModel.EndpointAddress(LocalServiceUrl));
             }
 
             if (proxy != null)

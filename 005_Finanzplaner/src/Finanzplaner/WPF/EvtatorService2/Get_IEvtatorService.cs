@@ -16,6 +16,8 @@ namespace Finanzplaner.EvtatorService
     [EnumMember] RemoteServiceUnavailable,
     [EnumMember] InvalidMailAddress,
     [EnumMember] Undefined,
+    // Name des Programms für None; ohne [EnumMember], damit auf der Leitung "None" steht.
+    KeinFehler = None,
   }
   [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
   [DataContract(
@@ -31,6 +33,16 @@ namespace Finanzplaner.EvtatorService
     [EnumMember] crash,
     [EnumMember] druck,
     [EnumMember] druck_crash,
+    // Namen des Programms (mailer) für die Werte des Dienstes; ohne [EnumMember], damit auf der
+    // Leitung die Namen des Dienstes stehen.
+    AbsturzProgramm = crash,
+    AbsturzDruck = druck_crash,
+    FrageDruck = druck,
+    FrageBerechnung = frage_berechnung,
+    FrageProdukt = frage_produkt,
+    FrageSonstiges = result_help,
+    AndereVersicherungFehlt = tech_problem,
+    VerbesserungsvorschlagBei = vorschlag_help,
   }
   [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
   [DataContract(
@@ -80,6 +92,10 @@ namespace Finanzplaner.EvtatorService
     [EnumMember] Locked,
     [EnumMember] DBAccessError,
     [EnumMember] Undefined,
+    // Nur im Programm: die Anfrage selbst ist gescheitert (keine Antwort des Dienstes).
+    ExceptionBeimAbfrageDerDaten,
+    // Name des Programms für None; ohne [EnumMember], damit auf der Leitung "None" steht.
+    KeinFehler = None,
   }
   [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
   [DataContract(

@@ -1,0 +1,29 @@
+namespace Evtatia.EvtatiaService {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    public delegate void Get_ProduktKundeZuordnungCompletedEventHandler(object sender, Get_ProduktKundeZuordnungCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class Get_ProduktKundeZuordnungCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal Get_ProduktKundeZuordnungCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public ProduktKundenZuordnung Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((ProduktKundenZuordnung)(this.results[0]));
+            }
+        }
+    }
+}
