@@ -18,6 +18,11 @@ namespace Finanzplaner
         internal readonly Guid IID = new Guid("1b3f1032-a78c-4ee6-83d9-02ed3d594c09");
 
         /// <summary>
+        /// Writes a log line to the console (handed to helpers that report errors as text).
+        /// </summary>
+        public readonly Action<string> LogDelegate_Console = text => Console.WriteLine(text);
+
+        /// <summary>
         /// Only use_new_printers starts true.
         /// </summary>
         private KernSingleton()

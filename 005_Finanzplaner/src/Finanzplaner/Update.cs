@@ -9,7 +9,6 @@ using System.Net;
 using System.Security.Principal;
 using System.Text;
 using System.Threading;
-using SharedEnums;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;
 using Finanzplaner.Allgemein;
@@ -26,6 +25,13 @@ namespace Finanzplaner
         private string _DataString = string.Empty;
 
         private string _UrlTextFile = null;
+
+        /// <summary>
+        /// The update script and the download folder of the update server; pointed at another
+        /// server (e.g. the stand-in on this machine) before the search starts.
+        /// </summary>
+        public static string UpdateScriptUrl = "http://www.update.example/evtator.php";
+        public static string DownloadUrl = "http://update.example/download/";
 
         public string ServerVersion = string.Empty;
 
@@ -62,7 +68,7 @@ namespace Finanzplaner
         public Update(int CurrentVersion_Major, int CurrentVersion_Minor, int rev, XmlData xmldata)
         {
             _xmldata = xmldata;
-            _UrlTextFile = "http://www.update.example/evtator.php?v=" + update_verfahren_version;
+            _UrlTextFile = UpdateScriptUrl + "?v=" + update_verfahren_version;
             _CurrentVersion_Major = CurrentVersion_Major;
             _CurrentVersion_Minor = CurrentVersion_Minor;
             _CurrentVersionRev = rev;
@@ -180,7 +186,7 @@ namespace Finanzplaner
                 if (!string.IsNullOrEmpty(_DataString)) data_string = "&" + data_string;
                 datavalue dv = new datavalue(new AESEncrypterKern("00000000-0000-0000-0000-000000000000"));
                 Int64 mode = (Int64)mode_as_int;
-                string states = Allgemein.Base64StringConverter.Encode(data_string);
+                string states = Allgemein.Base64StringConverter.EncodeTo64(data_string);
                 string data_string_urlenc = dv.buildup(mode, DateTime.Now.Ticks, states);
                 string urlString = _UrlTextFile + "&data=" + data_string_urlenc;
                 uri = new Uri(urlString);
@@ -287,7 +293,7 @@ namespace Finanzplaner
             _fehler_gui_handler_schreibrechte = fehlerSchreibrechte;
             _good_client.DownloadDataCompleted += OnDownloadSetupComplete;
             _good_client.DownloadProgressChanged += fortschritt;
-            Uri url = new Uri("http://update.example/download/" + name_of_exe.Replace("Finanzplaner_Basic/", ""));
+            Uri url = new Uri(DownloadUrl + name_of_exe.Replace("Finanzplaner_Basic/", ""));
             _good_client.DownloadDataAsync(url);
             
         }

@@ -10,14 +10,12 @@ using System.Windows.Documents;
 using System.IO;
 using System.Net.Mail;
 
-using PDFGenerator;
 
 using Finanzplaner.Allgemein.Update;
 using DocumentFormat.OpenXml.Presentation;
 using System.Xml.Serialization;
 using Finanzplaner.Data;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Tools;
 using Finanzplaner.WPF.Common.Mailer;
 
 namespace Finanzplaner.Allgemein;
