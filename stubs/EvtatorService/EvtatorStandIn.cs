@@ -116,6 +116,11 @@ namespace Finanzplaner.Stubs.Evtator
                     Senden(ctx, 500, Fault("s:Client", "Unbekannte Operation " + op));
                     return;
             }
+            // The reply is named after the request's wrapper element (<Op> gives <OpResponse><OpResult>);
+            // Mono's WCF client names the wrapper of a Task operation <OpAsync> and expects that name back.
+            string wrapper = aufruf.Name.LocalName;
+            ergebnis.Name = XName.Get(wrapper + "Response", Tempuri);
+            ergebnis.Elements().First().Name = XName.Get(wrapper + "Result", Tempuri);
             Senden(ctx, 200, Umschlag(ergebnis));
         }
 
