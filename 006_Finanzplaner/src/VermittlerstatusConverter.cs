@@ -3,13 +3,14 @@ using Finanzplaner.Allgemein;
 namespace Finanzplaner
 {
     /// <summary>
-    /// The text of an adviser's status, e.g. "Versicherungsmakler (§34d GewO)".
+    /// Der Anzeigetext des Vermittlerstatus mit seinem GewO-Paragraphen, z. B. für die
+    /// Beratungsdokumentation und die Statistik.
     /// </summary>
     public static class VermittlerstatusConverter
     {
-        public static string Convert(eVermittlerstatus vermittlerstatus)
+        public static string Convert(eVermittlerstatus status)
         {
-            return StringValueEnumConverter.GetStringValueOfEnumItem(vermittlerstatus);
+            return StringValueEnumConverter.GetStringValueOfEnumItem(status);
         }
     }
 }
