@@ -8,31 +8,31 @@ using Finanzplaner.ViewModel;
 namespace Finanzplaner.Kundenverwaltung
 {
     /// <summary>
-    /// Cover of a liability insurance. The sums and the covered risks are texts, as entered and as
-    /// the exchange formats carry them; the deductibles are amounts.
+    /// Cover of a liability insurance: the cover sums and deductibles are amounts, the covered
+    /// risks are flags.
     /// </summary>
     public sealed class LeistungenHaftpflicht : ViewModelBase, IDeepCopy<LeistungenHaftpflicht>
     {
         private eDeckungssummeArt _deckungssummeArt;
-        private string _pauschaleDeckungssumme = string.Empty;
-        private string _personenschaeden = string.Empty;
-        private string _sachschaeden = string.Empty;
-        private string _vermoegensschaeden = string.Empty;
+        private double _pauschaleDeckungssumme;
+        private double _personenschaeden;
+        private double _sachschaeden;
+        private double _vermoegensschaeden;
         private double _selbstbehalt;
         private double _selbstbehaltTeilkasko;
         private double _selbstbehaltVollkasko;
         private eKaskoversicherung _kaskoversicherung;
         private bool _privatHP;
-        private string _hausUndGrund = string.Empty;
-        private string _bauherrentaetigkeit = string.Empty;
-        private string _betreiberHP = string.Empty;
-        private string _gewaesser = string.Empty;
-        private string _diensthaftpflicht = string.Empty;
-        private string _ehrenamt = string.Empty;
-        private string _jagdhaftpflicht = string.Empty;
-        private string _luftsport = string.Empty;
-        private string _tierhalterHP = string.Empty;
-        private string _wassersport = string.Empty;
+        private bool _hausUndGrund;
+        private bool _bauherrentaetigkeit;
+        private bool _betreiberHP;
+        private bool _gewaesser;
+        private bool _diensthaftpflicht;
+        private bool _ehrenamt;
+        private bool _jagdhaftpflicht;
+        private bool _luftsport;
+        private bool _tierhalterHP;
+        private bool _wassersport;
         private LeistungenHaftpflichtErgebnisse _ergebnisse = new LeistungenHaftpflichtErgebnisse();
 
         public LeistungenHaftpflicht()
@@ -53,7 +53,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string PauschaleDeckungssumme
+        public double PauschaleDeckungssumme
         {
             get => this._pauschaleDeckungssumme;
             set
@@ -66,7 +66,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string Personenschaeden
+        public double Personenschaeden
         {
             get => this._personenschaeden;
             set
@@ -79,7 +79,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string Sachschaeden
+        public double Sachschaeden
         {
             get => this._sachschaeden;
             set
@@ -92,7 +92,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string Vermoegensschaeden
+        public double Vermoegensschaeden
         {
             get => this._vermoegensschaeden;
             set
@@ -170,7 +170,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string HausUndGrund
+        public bool HausUndGrund
         {
             get => this._hausUndGrund;
             set
@@ -183,7 +183,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string Bauherrentaetigkeit
+        public bool Bauherrentaetigkeit
         {
             get => this._bauherrentaetigkeit;
             set
@@ -196,7 +196,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string BetreiberHP
+        public bool BetreiberHP
         {
             get => this._betreiberHP;
             set
@@ -209,7 +209,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string Gewaesser
+        public bool Gewaesser
         {
             get => this._gewaesser;
             set
@@ -222,7 +222,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string Diensthaftpflicht
+        public bool Diensthaftpflicht
         {
             get => this._diensthaftpflicht;
             set
@@ -235,7 +235,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string Ehrenamt
+        public bool Ehrenamt
         {
             get => this._ehrenamt;
             set
@@ -248,7 +248,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string Jagdhaftpflicht
+        public bool Jagdhaftpflicht
         {
             get => this._jagdhaftpflicht;
             set
@@ -261,7 +261,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string Luftsport
+        public bool Luftsport
         {
             get => this._luftsport;
             set
@@ -274,7 +274,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string TierhalterHP
+        public bool TierhalterHP
         {
             get => this._tierhalterHP;
             set
@@ -287,7 +287,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string Wassersport
+        public bool Wassersport
         {
             get => this._wassersport;
             set

@@ -8,18 +8,18 @@ using Finanzplaner.ViewModel;
 namespace Finanzplaner.Kundenverwaltung
 {
     /// <summary>
-    /// Cover of a household contents insurance; values as entered (text), as the exchange formats carry them.
+    /// Cover of a household contents insurance: sums and areas are amounts, the covered extras are flags.
     /// </summary>
     public sealed class LeistungenHausrat : ViewModelBase, IDeepCopy<LeistungenHausrat>
     {
-        private string _versicherungssumme = string.Empty;
-        private string _wohnflaeche = string.Empty;
-        private string _selbstbeteiligung = string.Empty;
-        private string _elementarschaeden = string.Empty;
-        private string _fahrraddiebstahlAbgesichert = string.Empty;
-        private string _unterversicherungsverzicht = string.Empty;
-        private string _unbegrenzteDeckung = string.Empty;
-        private string _unbenannteGefahren = string.Empty;
+        private double _versicherungssumme;
+        private double _wohnflaeche;
+        private double _selbstbeteiligung;
+        private bool _elementarschaeden;
+        private bool _fahrraddiebstahlAbgesichert;
+        private bool _unterversicherungsverzicht;
+        private bool _unbegrenzteDeckung;
+        private bool _unbenannteGefahren;
         private bool _elektroschaeden;
         private bool _glasbruch;
         private double _fahrraddiebstahlVersicherungssumme;
@@ -30,7 +30,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string Versicherungssumme
+        public double Versicherungssumme
         {
             get => this._versicherungssumme;
             set
@@ -43,7 +43,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string Wohnflaeche
+        public double Wohnflaeche
         {
             get => this._wohnflaeche;
             set
@@ -56,7 +56,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string Selbstbeteiligung
+        public double Selbstbeteiligung
         {
             get => this._selbstbeteiligung;
             set
@@ -69,7 +69,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string Elementarschaeden
+        public bool Elementarschaeden
         {
             get => this._elementarschaeden;
             set
@@ -82,7 +82,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string FahrraddiebstahlAbgesichert
+        public bool FahrraddiebstahlAbgesichert
         {
             get => this._fahrraddiebstahlAbgesichert;
             set
@@ -95,7 +95,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string Unterversicherungsverzicht
+        public bool Unterversicherungsverzicht
         {
             get => this._unterversicherungsverzicht;
             set
@@ -108,7 +108,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string UnbegrenzteDeckung
+        public bool UnbegrenzteDeckung
         {
             get => this._unbegrenzteDeckung;
             set
@@ -121,7 +121,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string UnbenannteGefahren
+        public bool UnbenannteGefahren
         {
             get => this._unbenannteGefahren;
             set
