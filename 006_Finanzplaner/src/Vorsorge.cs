@@ -47,8 +47,8 @@ namespace Finanzplaner
         private eRentengarantiezeitVorgabe _rentengarantiezeitVorgabe;
         private bool _eUBULeistungen;
         private bool _todesfallLeistungen;
-        private string _renteBerufsunfaehigkeit = string.Empty;
-        private string _renteErwerbsminderung = string.Empty;
+        private double _renteBerufsunfaehigkeit;
+        private double _renteErwerbsminderung;
         private double _versorgungswerkBURente;
         private double _letztesBruttogehalt;
         private bool _nachtraegeUeberschuesseBerechnet;
@@ -468,7 +468,7 @@ namespace Finanzplaner
         }
 
         [XMLParser(0, 1, "")]
-        public string RenteBerufsunfaehigkeit
+        public double RenteBerufsunfaehigkeit
         {
             get => this._renteBerufsunfaehigkeit;
             set
@@ -481,7 +481,7 @@ namespace Finanzplaner
         }
 
         [XMLParser(0, 1, "")]
-        public string RenteErwerbsminderung
+        public double RenteErwerbsminderung
         {
             get => this._renteErwerbsminderung;
             set

@@ -1,0 +1,56 @@
+using System;
+
+namespace Finanzplaner.Daten3P.V3.Enums
+{
+    /// <summary>
+    /// Konvertiert eImmobilieOeltank3P_V3 in eImmobilieOeltank und zurück.
+    /// </summary>
+    public class ImmobilieOeltank3pConverter : EnumConverter3PBase<eImmobilieOeltank3P_V3>
+    {
+        /// <summary>
+        /// null lässt den bisherigen Kern-Wert istWert stehen; ein unbekannter Wert wirft.
+        /// </summary>
+        public static eImmobilieOeltank ToImmobilieOeltank(eImmobilieOeltank3P_V3? wert3p, eImmobilieOeltank istWert)
+        {
+            switch (wert3p)
+            {
+                case null:
+                    return istWert;
+                case eImmobilieOeltank3P_V3.keineAngabe:
+                    return eImmobilieOeltank.keineAngabe;
+                case eImmobilieOeltank3P_V3.keinOeltank:
+                    return eImmobilieOeltank.keinOeltank;
+                case eImmobilieOeltank3P_V3.oberirdisch:
+                    return eImmobilieOeltank.oberirdisch;
+                case eImmobilieOeltank3P_V3.unterirdisch:
+                    return eImmobilieOeltank.unterirdisch;
+                case eImmobilieOeltank3P_V3.Kellertank:
+                    return eImmobilieOeltank.Kellertank;
+                default:
+                    throw new Exception($"failed to convert Nullable<eImmobilieOeltank3P_V3>: {wert3p}");
+            }
+        }
+
+        /// <summary>
+        /// Ein Kern-Wert ohne 3P-Gegenstück ergibt null.
+        /// </summary>
+        public static eImmobilieOeltank3P_V3? FromImmobilieOeltank(eImmobilieOeltank wert)
+        {
+            switch (wert)
+            {
+                case eImmobilieOeltank.keineAngabe:
+                    return eImmobilieOeltank3P_V3.keineAngabe;
+                case eImmobilieOeltank.keinOeltank:
+                    return eImmobilieOeltank3P_V3.keinOeltank;
+                case eImmobilieOeltank.oberirdisch:
+                    return eImmobilieOeltank3P_V3.oberirdisch;
+                case eImmobilieOeltank.unterirdisch:
+                    return eImmobilieOeltank3P_V3.unterirdisch;
+                case eImmobilieOeltank.Kellertank:
+                    return eImmobilieOeltank3P_V3.Kellertank;
+                default:
+                    return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+
+namespace Finanzplaner.Daten3P.VI.Enums
+{
+    /// <summary>
+    /// Konvertiert eAltersvorsorge3P_VI in eVorsorgeart und zurück. Die Arten tragen auf beiden Seiten dieselben Namen; nur die arbeitgeberfinanzierte Firmenrente heißt im Kern FirmenrenteAbeitgeberfinanziert.
+    /// </summary>
+    public class Altersvorsorge3pConverter : EnumConverter3PBase<eAltersvorsorge3P_VI>
+    {
+        /// <summary>
+        /// null lässt den bisherigen Kern-Wert istWert stehen; ein unbekannter Wert wirft.
+        /// </summary>
+        public static eVorsorgeart ToVorsorgeart(eAltersvorsorge3P_VI? wert3p, eVorsorgeart istWert)
+        {
+            if (wert3p == null)
+                return istWert;
+            string name = wert3p.Value.ToString();
+            if (name == "FirmenrenteArbeitgeberfinanziert")
+                name = nameof(eVorsorgeart.FirmenrenteAbeitgeberfinanziert);
+            if (Enum.TryParse(name, out eVorsorgeart wert))
+                return wert;
+            throw new Exception($"failed to convert Nullable<eAltersvorsorge3P_VI>: {wert3p}");
+        }
+
+        /// <summary>
+        /// Eine Vorsorgeart ohne Gegenstück in eAltersvorsorge3P_VI ergibt null.
+        /// </summary>
+        public static eAltersvorsorge3P_VI? FromVorsorgeart(eVorsorgeart vorsorgeart)
+        {
+            string name = vorsorgeart.ToString();
+            if (name == nameof(eVorsorgeart.FirmenrenteAbeitgeberfinanziert))
+                name = "FirmenrenteArbeitgeberfinanziert";
+            if (Enum.TryParse(name, out eAltersvorsorge3P_VI wert3p))
+                return wert3p;
+            return null;
+        }
+    }
+}
