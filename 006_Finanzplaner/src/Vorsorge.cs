@@ -900,5 +900,12 @@ namespace Finanzplaner
             output.onChangeValue = null;
             return output;
         }
+    
+        /// <summary>
+        /// Whether a kind of provision is a pension (statutory, company or private) rather than an
+        /// investment, without an instance.
+        /// </summary>
+        public static bool IsAltersvorsorgeart(eVorsorgeart vorsorgeart) =>
+            Gesetzlich.Contains(vorsorgeart) || Betrieblich.Contains(vorsorgeart) || Privat.Contains(vorsorgeart);
     }
 }

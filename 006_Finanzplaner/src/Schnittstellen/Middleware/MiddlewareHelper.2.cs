@@ -19,6 +19,8 @@ using DACIM_PARTNER = MiddlewareModel.Stammdaten.PersonBase;
 
 namespace Finanzplaner.Schnittstellen.Middleware
 {
+    using eVertragsart = MiddlewareModel.Vertragsdaten.eVertragsart;
+
     public static partial class MiddlewareHelper
     {
         #region VersicherungsSparte und DarlehenTyp getter
@@ -83,13 +85,13 @@ namespace Finanzplaner.Schnittstellen.Middleware
             if (vertragsart.HasValue)
             {
                 MiddlewareModel.Vertragsdaten.eVertragsart vA = vertragsart.Value;
-                if (aww.ContainsKey(vA))
+                if (_vertragsartMapping.ContainsKey(vA))
                 {
-                    DO vADO = aww[vA];
+                    Entry vADO = _vertragsartMapping[vA];
 
-                    if (vADO.Type != BO.E) { throw new ArgumentException(String.Format("Can't convert {0} to eVersicherungssparte (!IsSonstigeVersicherung)", vertragsart)); }
+                    if (vADO.Type != eEntryType.Versicherung) { throw new ArgumentException(String.Format("Can't convert {0} to eVersicherungssparte (!IsSonstigeVersicherung)", vertragsart)); }
 
-                    return vADO.MyEnum;
+                    return vADO.Versicherungssparte;
                 }
             }
 
@@ -117,13 +119,13 @@ namespace Finanzplaner.Schnittstellen.Middleware
             if (vertragsart.HasValue)
             {
                 MiddlewareModel.Vertragsdaten.eVertragsart vA = vertragsart.Value;
-                if (aww.ContainsKey(vA))
+                if (_vertragsartMapping.ContainsKey(vA))
                 {
-                    DO vADO = aww[vA];
+                    Entry vADO = _vertragsartMapping[vA];
 
-                    if (vADO.Type != BO.C) { throw new ArgumentException(String.Format("Can't convert {0} to eDarlehenTyp (!IsDarlehen)", vertragsart)); }
+                    if (vADO.Type != eEntryType.Darlehen) { throw new ArgumentException(String.Format("Can't convert {0} to eDarlehenTyp (!IsDarlehen)", vertragsart)); }
 
-                    return vADO.MyEnum;
+                    return vADO.DarlehenTyp;
                 }
             }
 
@@ -144,13 +146,13 @@ namespace Finanzplaner.Schnittstellen.Middleware
             if (vertragsart.HasValue)
             {
                 MiddlewareModel.Vertragsdaten.eVertragsart vA = vertragsart.Value;
-                if (aww.ContainsKey(vA))
+                if (_vertragsartMapping.ContainsKey(vA))
                 {
-                    DO vADO = aww[vA];
+                    Entry vADO = _vertragsartMapping[vA];
 
-                    if (vADO.Type != BO.B) { throw new ArgumentException(String.Format("Can't convert {0} to eBeteiligungsart (!IsBeteiligung)", vertragsart)); }
+                    if (vADO.Type != eEntryType.Beteiligung) { throw new ArgumentException(String.Format("Can't convert {0} to eBeteiligungsart (!IsBeteiligung)", vertragsart)); }
 
-                    return vADO.MyEnum;
+                    return vADO.Beteiligungsart;
                 }
             }
 

@@ -18,6 +18,8 @@ using System.Web.Configuration;
 
 namespace Finanzplaner.Schnittstellen.Middleware
 {
+    using eVertragsart = MiddlewareModel.Vertragsdaten.eVertragsart;
+
     public static partial class MiddlewareHelper
     {
         #region EINGANGSSEITIG: Middleware -> Finanzplaner

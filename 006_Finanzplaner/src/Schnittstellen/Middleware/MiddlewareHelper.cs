@@ -9,6 +9,8 @@ using System.Runtime.CompilerServices;
 
 namespace Finanzplaner.Schnittstellen.Middleware
 {
+    using eVertragsart = MiddlewareModel.Vertragsdaten.eVertragsart;
+
     /// <summary>
     /// Provides methods to compare <see cref="Vertrag"/> instances to <see cref="Versicherung"/> instances.
     /// </summary>
