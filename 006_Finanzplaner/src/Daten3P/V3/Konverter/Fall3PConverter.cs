@@ -78,7 +78,7 @@ namespace Finanzplaner.Daten3P.V3.Konverter
         /// copies b1 into the kern only when b1 is set, so a null 3P value leaves the kern value
         /// untouched. The other direction always writes b2 into the 3P side.
         /// </summary>
-        public static void SetGet(string b1, string b2, Action<string> Setb1, Action<string> Setb2, eDirection direction)
+        public static void SetGet(string b1, string b2, Action<string> Setb1, Action<string> Setb2, eDirection direction = eDirection.toKern)
         {
             if (direction == eDirection.toKern)
             {
@@ -94,7 +94,7 @@ namespace Finanzplaner.Daten3P.V3.Konverter
             }
         }
 
-        public void SetGet(double? b1, double b2, Action<double?> Setb1, Action<double> Setb2, eDirection direction)
+        public void SetGet(double? b1, double b2, Action<double?> Setb1, Action<double> Setb2, eDirection direction = eDirection.toKern)
         {
             if (direction == eDirection.toKern)
             {
@@ -112,7 +112,7 @@ namespace Finanzplaner.Daten3P.V3.Konverter
             }
         }
 
-        public static void SetGet(bool? b1, bool b2, Action<bool> Setb1, Action<bool> Setb2, eDirection direction)
+        public static void SetGet(bool? b1, bool b2, Action<bool> Setb1, Action<bool> Setb2, eDirection direction = eDirection.toKern)
         {
             if (direction == eDirection.toKern)
             {
@@ -128,7 +128,7 @@ namespace Finanzplaner.Daten3P.V3.Konverter
             }
         }
 
-        public static void SetGet(int? b1, int b2, Action<int> Setb1, Action<int> Setb2, eDirection direction)
+        public static void SetGet(int? b1, int b2, Action<int> Setb1, Action<int> Setb2, eDirection direction = eDirection.toKern)
         {
             if (direction == eDirection.toKern)
             {
@@ -144,7 +144,7 @@ namespace Finanzplaner.Daten3P.V3.Konverter
             }
         }
 
-        public static void SetGet(DateTime? b1, DateTime b2, Action<DateTime?> Setb1, Action<DateTime> Setb2, eDirection direction)
+        public static void SetGet(DateTime? b1, DateTime b2, Action<DateTime?> Setb1, Action<DateTime> Setb2, eDirection direction = eDirection.toKern)
         {
             if (direction == eDirection.toKern)
             {
