@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Finanzplaner.Daten3P.Comparer;
 using Finanzplaner.Daten3P.Enums;
-using Finanzplaner.SharedEnums.ImmobilieEnums;
 
 namespace Finanzplaner.Daten3P
 {

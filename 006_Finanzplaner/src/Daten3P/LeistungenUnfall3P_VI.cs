@@ -1,5 +1,4 @@
 using System;
-using Finanzplaner.Daten3P.Attributes;
 using Finanzplaner.Ressourcen;
 using Kern = Finanzplaner;
 

@@ -1,7 +1,6 @@
 using Finanzplaner.Daten3P.V3.Enums;
 using Finanzplaner.Daten3P.V3.Konverter;
 using Finanzplaner.Finanzierungsrechner;
-using Finanzplaner.Kernfinanzrechner;
 using Finanzplaner.Kundenverwaltung;
 using System;
 using System.Collections.Generic;

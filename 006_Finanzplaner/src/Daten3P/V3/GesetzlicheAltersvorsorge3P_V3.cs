@@ -1,6 +1,4 @@
 using System;
-using Finanzplaner.CD3.FP3;
-using Finanzplaner.CD3.FP3.Vorsorgen;
 using Finanzplaner.Daten3P.V3.Enums;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Daten3P.V3.Konverter;

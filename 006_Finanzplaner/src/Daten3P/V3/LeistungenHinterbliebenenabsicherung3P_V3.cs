@@ -4,7 +4,6 @@ using Finanzplaner.Kundenverwaltung;
 
 using Finanzplaner.Daten3P.V3.Konverter;
 using Finanzplaner.Daten3P.V3.Enums;
-using Finanzplaner.Daten3P.V3.Deserialisierung;
 
 namespace Finanzplaner.Daten3P.V3
 {

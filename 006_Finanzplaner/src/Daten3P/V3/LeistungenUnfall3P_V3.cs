@@ -1,6 +1,5 @@
 using Finanzplaner.Daten3P.V3.Enums;
 using Finanzplaner.Daten3P.V3.Konverter;
-using KernHinzufuegenBearbeiten;
 
 namespace Finanzplaner.Daten3P.V3
 {

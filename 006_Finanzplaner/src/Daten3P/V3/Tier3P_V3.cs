@@ -1,13 +1,8 @@
 using Finanzplaner.Daten3P.V3.Comparer;
 using Finanzplaner.Daten3P.V3.Enums;
-using Finanzplaner.Daten3P.V3.Interfaces;
-using Finanzplaner.Shared.Shared.Story;
 using Newtonsoft.Json;
 using System;
 using Finanzplaner.Daten3P.V3.Konverter;
-using Finanzplaner.Kundenverwaltung.MIRINIA;
-using Finanzplaner.Shared.Shared.Impression;
-using Finanzplaner.Shared.Shared.Impression.Comparison;
 
 namespace Finanzplaner.Daten3P.V3
 {

@@ -1,11 +1,6 @@
 using Finanzplaner.Daten3P.VI.Comparer;
 using Finanzplaner.Daten3P.VI.Enums;
 using Finanzplaner.Daten3P.VI.Konverter;
-using Finanzplaner.WPF.Kern;
-using Finanzplaner.WPF.Kern.ModelToModel.VerwaltungsObjekte;
-using Finanzplaner.WPF.Kern.Nav3PDiffAnalyse;
-using Finanzplaner.WPF.Kern.R_Extensions;
-using Finanzplaner.WPF.Kern.Styles.DateTimePicker;
 using System;
 using System.Collections.Generic;
 using System.Linq;

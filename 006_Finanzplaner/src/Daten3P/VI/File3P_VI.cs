@@ -1,6 +1,4 @@
 using System;
-using Finanzplaner.SharedStructures.Attributes;
-using Finanzplaner.SharedStructures.FP24PropertyAttribute;
 using Finanzplaner.Daten3P.VI.Enums;
 using Finanzplaner.Daten3P.VI.Konverter;
 

@@ -1,5 +1,3 @@
-using Finanzplaner.SharedStructures.Attributes;
-using Finanzplaner.SharedStructures.FP24PropertyAttribute;
 using Finanzplaner.Daten3P.VI.Enums;
 using Finanzplaner.Daten3P.VI.Konverter;
 using Finanzplaner.Rechner;

@@ -4,10 +4,8 @@ using System.Linq;
 using Finanzplaner.Daten3P.VI.Comparer;
 using Finanzplaner.Daten3P.VI.Enums;
 using Finanzplaner.Daten3P.VI.Konverter;
-using Finanzplaner.View.Verweise.DBO;
 using Finanzplaner.ViewModel;
 using Newtonsoft.Json;
-using FP24Core.Model.Extensions;
 
 namespace Finanzplaner.Daten3P.VI
 {

@@ -4,7 +4,6 @@ using Finanzplaner.Kundenverwaltung;
 
 using Finanzplaner.Daten3P.VI.Konverter;
 using Finanzplaner.Daten3P.VI.Enums;
-using Finanzplaner.Daten3P.VI.Deserialisierung;
 
 namespace Finanzplaner.Daten3P.VI
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Finanzplaner.Daten3P.V3;
-using Finanzplaner.Daten3P.V3.Liste;
 using Finanzplaner.Daten3P.V3.Enums;
 using Finanzplaner.SharedEnums;
 using Finanzplaner.Ressourcen;

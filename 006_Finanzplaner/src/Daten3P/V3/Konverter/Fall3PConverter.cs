@@ -1,12 +1,7 @@
 using Finanzplaner.Allgemein;
-using Finanzplaner.CalendarAddIn;
 using Finanzplaner.Daten3P.V3.Enums;
-using Finanzplaner.KommonSoftware;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.SharedEnums;
-using Finanzplaner.Tools;
-using Finanzplaner.Zertifizierer;
-using Finanzplaner.ApplicationBase.Types;
 using System;
 using System.Collections.Generic;
 using System.Linq;
