@@ -1,8 +1,6 @@
 using A;
-using Enums;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Verwaltung;
 using System;
 namespace Finanzplaner.Rechner {
 	public sealed partial class GehaltsrechnerKomplett {
@@ -52,7 +50,7 @@ namespace Finanzplaner.Rechner {
 
 			Ergebnisse.ZeigeKirchenAustritt = this.person.Kirchensteuerpflichtig.SetzeVisibility();
 
-			if (this.person.Gehaltsangaben.Zusatzversorgung != eAnzuwendendesVers.Nein && (this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg == eDurchfuehrungsweg_bAV.Pensionskasse || this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg == eDurchfuehrungsweg_bAV.Unterstüzungskasse) && this.person.bAVAngaben.neuebAV1.bAV_ANAnteil != 0) {
+			if (this.person.Gehaltsangaben.Zusatzversorgung != eZusatzversorgung.keine && (this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg == eDurchfuehrungsweg_bAV.Pensionskasse || this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg == eDurchfuehrungsweg_bAV.Unterstüzungskasse) && this.person.bAVAngaben.neuebAV1.bAV_ANAnteil != 0) {
 				Ergebnisse.ZeigeWechselPZDV = eVisibility.Visible;
 			} else {
 				Ergebnisse.ZeigeWechselPZDV = eVisibility.Collapsed;
@@ -86,7 +84,7 @@ namespace Finanzplaner.Rechner {
 			this.SetzeAbweichendeBruttogehaelter(0, 0);
 			if (this.person.Gehaltsangaben.AbweichendeBruttoGehaelterVorgeben) {
 				if (this.person.Gehaltsangaben.SteuerpflichtigesBruttogehalt != 0 || this.person.Gehaltsangaben.SozialversicherungspflichtigesBruttogehalt != 0) {
-					this.rechner.rA();
+					this.rechner.D();
 					if (this.person.Gehaltsangaben.SteuerpflichtigesBruttogehalt != 0) {
 						if (this.person.Gehaltsangaben.SozialversicherungspflichtigesBruttogehalt != 0) {
 							// Each offset is the target minus the value in hrg. A target taxable
@@ -121,7 +119,7 @@ namespace Finanzplaner.Rechner {
 
 			if (this.person.bAVAngaben.Krankenkassenwechsel) {
 				Ergebnisse.ZeigeKVWechselEingaben = eVisibility.Visible;
-				this.person.bAVAngaben.Krankenversicherung.J(this.person.Krankenversicherung.GKV_KinderlosAb23);
+				this.person.bAVAngaben.Krankenversicherung.GKV_KinderlosAb23 = this.person.Krankenversicherung.GKV_KinderlosAb23;
 			} else {
 				Ergebnisse.ZeigeKVWechselEingaben = eVisibility.Collapsed;
 			}
@@ -208,7 +206,7 @@ namespace Finanzplaner.Rechner {
 			// returns to the forecast date, so only this slip sees the change.
 			this.rechner.hrf.hsb = new DateTime(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), 12, 1);
 			this.rechner.hrf.hsm.GKV_Beitragssatz = Rechengroessen.A(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), true) * 100;
-			this.rechner.rA();
+			this.rechner.D();
 			this.rechner.hrf.hsm.GKV_Beitragssatz = alterBeitrag;
 			this.rechner.hrg.CopyValues(Ergebnisse.Abrechnung_Vorjahr);
 			Ergebnisse.Abrechnung_Vorjahr.Beschreibung = "Abrechnung aus " + JahrConverter.Convert(Eingabe.JahrVergleichsBerechnung);
@@ -218,7 +216,7 @@ namespace Finanzplaner.Rechner {
 			// The current slip is the reference for every later stage. It is taken before any
 			// optimisation, salary increase or plan is applied to hrf.
 			CalcHRBerechnung();
-			this.rechner.rA();
+			this.rechner.D();
 			this.rechner.hrg.CopyValues(Ergebnisse.aktuelle_Abrechnung);
 			Ergebnisse.aktuelle_Abrechnung.Beschreibung = "aktuelle\r\nAbrechnung";
 			Ergebnisse.DurchfuehrungswegeHinweisAnzeigen = (!this.rechner.hrg.durchfuehrungswegeValide).SetzeVisibility();	
@@ -273,7 +271,7 @@ namespace Finanzplaner.Rechner {
 			}
 			this.rechner.hrf.hsb = this.fall.Prognosedatum;
 			if (this.person.bAVAngaben.Krankenkassenwechsel) {
-				this.rechner.hrf.hsm = this.person.bAVAngaben.Krankenversicherung.lkm();
+				this.rechner.hrf.hsm = this.person.bAVAngaben.Krankenversicherung.ToKVIntern();
 			}
 			if (this.person.bAVAngaben.Kirchenaustritt) {
 				this.rechner.hrf.hsx = false;
@@ -537,7 +535,7 @@ namespace Finanzplaner.Rechner {
 				if (this.person.LohnOptimierungen.Sachzuwendung37b.AGUebernimmtSV) {
 					// This rA() sets the baseline that av_bemso_nachher is measured from, so it
 					// must run before the temporary entry is added.
-					this.rechner.rA();
+					this.rechner.D();
 					double av_knbst = 7.3;
 					double av_kvzst = Rechengroessen.KV_AN_Zusatzbeitrag(this.rechner.hrf.hsb.Year, this.rechner.hrf.hsm.GKV_ZusatzbeitragProzent, true, 0);
 					double av_pvbst = Rechengroessen.PV_Satz(this.rechner.hrf.hsb, this.rechner.hrf.hsd, this.rechner.hrf.hsm.GKV_KinderlosAb23, eBeitragsanteil.AN, 0);
@@ -567,7 +565,7 @@ namespace Finanzplaner.Rechner {
 					// av_bemso_nachher therefore ends up as the increase in
 					// SVPflichtigesBruttogehalt, not as a total.
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("", eBezugsart.P, eBezugsart.L, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
-					this.rechner.rA();
+					this.rechner.D();
 					this.rechner.hrf.hrv.RemoveAt(this.rechner.hrf.hrv.Count - 1);
 					av_bemso_nachher = this.rechner.hrg.SVPflichtigesBruttogehalt - av_bemso_nachher;
 					double av_arvzhist = av_bemso_nachher * av_fak / 100;
@@ -797,7 +795,7 @@ namespace Finanzplaner.Rechner {
 			Ergebnisse.SummeOptimierungenAusUmwandlung = brmo.A;
 			Ergebnisse.SummeOptimierungenOnTop = brmo.B + werbeflaecheOnTop;
 
-			this.rechner.rA();
+			this.rechner.D();
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_Aenderung);
 			Ergebnisse.Differenz_Aktuell_nach_Aenderung = GehaltsrechnerErgebnis.Diff(Ergebnisse.nach_Aenderung, Ergebnisse.aktuelle_Abrechnung);
 
@@ -839,7 +837,7 @@ namespace Finanzplaner.Rechner {
 				var erhoehung = 0d;
 				var bruttobezug = new BruttoBezugIntern("Gehaltserhöhung", eBezugsart.L, eBezugsart.L, 0);
 				vergleichsRechner.hrf.hrv.Add(bruttobezug);
-				vergleichsRechner.rA();
+				vergleichsRechner.D();
 				// Bisection for the gross raise that gives the same NettoNachPKV as
 				// nach_Aenderung. It runs on the copy taken before any optimisation. The bracket
 				// starts at −nettoDifferenz to five times nettoDifferenz. Each step rounds the
@@ -850,7 +848,7 @@ namespace Finanzplaner.Rechner {
 				for (int i = 0; i < 30; i++) {
 					erhoehung = Math.Round((untereGrenze + obereGrenze) * 0.5, 2);
 					bruttobezug.Betrag = erhoehung;
-					vergleichsRechner.rA();
+					vergleichsRechner.D();
 					if (vergleichsRechner.hrg.NettoNachPKV > Ergebnisse.nach_Aenderung.NettoNachPKV) {
 						obereGrenze = (untereGrenze + obereGrenze) * 0.5;
 					} else {
@@ -876,12 +874,12 @@ namespace Finanzplaner.Rechner {
 				vergleichsRechner.hrf = this.rechner.hrf.DeepCopy();
 				bruttobezug = new BruttoBezugIntern("Gehaltsverzicht", eBezugsart.L, eBezugsart.L, 0);
 				vergleichsRechner.hrf.hrv.Add(bruttobezug);
-				vergleichsRechner.rA();
+				vergleichsRechner.D();
 				var verzicht = 0d;
 				for (int i = 0; i < 30; i++) {
 					verzicht = Math.Round((untereGrenze + obereGrenze) * 0.5, 2);
 					bruttobezug.Betrag = verzicht;
-					vergleichsRechner.rA();
+					vergleichsRechner.D();
 					if (vergleichsRechner.hrg.NettoNachPKV > Ergebnisse.aktuelle_Abrechnung.NettoNachPKV) {
 						obereGrenze = (untereGrenze + obereGrenze) * 0.5;
 					} else {
@@ -913,7 +911,7 @@ namespace Finanzplaner.Rechner {
 			if (nettoDifferenz > 0) {
 				Ergebnisse.Fazit_Optimierung = "Durch die Maßnahme(n) ergibt sich ein Netto-Vorteil von " + nettoDifferenz.toEuroString() + ". Diesen Nettobetrag können Sie dazu verwenden um Ihre Altersvorsorge aufzustocken.";
 				if (bruttoErhoehungAlternative > 0 && this.person.bAVAngaben.VergleichsbruttoAusweisen) {
-					if (this.person.bAVAngaben.VergleichVorNeuerBav == eVergleich_Vor_neuer_bAV.Aktuelle_Abrechnung) {
+					if (this.person.bAVAngaben.VergleichVorNeuerBav == eGehaltsansicht.aktuelleAbrechnung) {
 						Ergebnisse.aktuelle_Abrechnung.CopyValues(Ergebnisse.vor_neuer_bAV);
 					} else {
 						Ergebnisse.nach_Aenderung.CopyValues(Ergebnisse.vor_neuer_bAV);
@@ -952,7 +950,7 @@ namespace Finanzplaner.Rechner {
 			Ergebnisse.SummeAGErsparnisAGAusOptimierung = nettoDifferenz;
 			// vor_neuer_bAV is the base the first plan is compared with: the current slip or the
 			// optimised one, as chosen.
-			if (this.person.bAVAngaben.VergleichVorNeuerBav == eVergleich_Vor_neuer_bAV.Aktuelle_Abrechnung) {
+			if (this.person.bAVAngaben.VergleichVorNeuerBav == eGehaltsansicht.aktuelleAbrechnung) {
 				Ergebnisse.aktuelle_Abrechnung.CopyValues(Ergebnisse.vor_neuer_bAV);
 			} else {
 				Ergebnisse.nach_Aenderung.CopyValues(Ergebnisse.vor_neuer_bAV);
@@ -1078,7 +1076,7 @@ namespace Finanzplaner.Rechner {
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAN = 0;
 			}
 			Ergebnisse.neue_Bav.HinweisMaximalMoeglicheBeitraege = this.rechner.hrg.HinweisMaximalMoeglicheBeitraege;
-			this.rechner.rA();
+			this.rechner.D();
 			bavRechner.A(this.person.bAVAngaben.neuebAV1, Ergebnisse.neue_Bav, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, bavErgebnis1);
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_neuer_bAV);
 			// An unchanged slip keeps the current label. Without optimisation the plan alone names
@@ -1121,7 +1119,7 @@ namespace Finanzplaner.Rechner {
 
 				// Positive means the employee's net falls, i.e. a cost.
 				double nettoAufwand = Ergebnisse.vor_neuer_bAV.NettoNachPKV - Ergebnisse.nach_neuer_bAV.NettoNachPKV;
-				if (this.person.bAVAngaben.VergleichVorNeuerBav == eVergleich_Vor_neuer_bAV.Aktuelle_Abrechnung) {
+				if (this.person.bAVAngaben.VergleichVorNeuerBav == eGehaltsansicht.aktuelleAbrechnung) {
 					Ergebnisse.Fazit_Durchfuehrungsweg += "aktuellen Abrechnung";
 				} else {
 					Ergebnisse.Fazit_Durchfuehrungsweg += "Abrechnung nach Optimierung";
@@ -1158,7 +1156,7 @@ namespace Finanzplaner.Rechner {
 				} else {
 					Ergebnisse.Fazit_Durchfuehrungsweg += Ergebnisse.neue_Bav.UmwandlungsbetragGesamt.toEuroString() + " aus dem Brutto-EK für Ihre betriebliche Altersversorgung zur Verfügung.\r\n";
 				}
-				if (Eingabe.FoerderquotenBerechnung == eFoerderquoteBerechnungsarten.Leistungswertverhaeltnis) {
+				if (Eingabe.FoerderquotenBerechnung != eFoerderquote.keine) {
 					if (nettoAufwand > 0) {
 						if (Ergebnisse.neue_Bav.UmwandlungsbetragGesamt + this.person.bAVAngaben.neuebAV1.bAV_AGAnteil == 0 || nettoAufwand == 0) {
 							Ergebnisse.Fazit_Durchfuehrungsweg += "Ihre Förderquote beträgt 0,00%";
@@ -1243,7 +1241,7 @@ namespace Finanzplaner.Rechner {
 
 			sw.Start("2. Durchführungsweg");
 			// The second plan's base: the current slip or the slip after the first plan.
-			if (this.person.bAVAngaben.VergleichVorNeuerBav2 == eVergleich_Vor_neuer_bAV.Aktuelle_Abrechnung) {
+			if (this.person.bAVAngaben.VergleichVorNeuerBav2 == eGehaltsansicht.aktuelleAbrechnung) {
 				Ergebnisse.aktuelle_Abrechnung.CopyValues(Ergebnisse.vor_neuer_bAV_2);
 			} else {
 				Ergebnisse.nach_neuer_bAV.CopyValues(Ergebnisse.vor_neuer_bAV_2);
@@ -1281,7 +1279,7 @@ namespace Finanzplaner.Rechner {
 	
 				if (this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner) {
 					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV2.bAV_ANAnteil, this.person.bAVAngaben.neuebAV2.bAV_AGAnteil + Ergebnisse.AGZuschussProzentual2));
-					this.rechner.rA();
+					this.rechner.D();
 					bavRechner.A(this.person.bAVAngaben.neuebAV2, Ergebnisse.neue_Bav_2, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, bavErgebnis2);
 					this.rechner.hrg.CopyValues(Ergebnisse.nach_neuer_bAV_2);
 					Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt = this.rechner.hrf.hrx[this.rechner.hrf.hrx.Count - 1].Ergebnis.Gesamtbeitrag;
@@ -1294,7 +1292,7 @@ namespace Finanzplaner.Rechner {
 				// plans' cost and both totals are used.
 				double nettoAufwand2 = Ergebnisse.nach_neuer_bAV.NettoNachPKV - Ergebnisse.nach_neuer_bAV_2.NettoNachPKV;
 				double umwandlung2 = Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt;
-				if (this.person.bAVAngaben.VergleichVorNeuerBav2 == eVergleich_Vor_neuer_bAV.Aktuelle_Abrechnung) {
+				if (this.person.bAVAngaben.VergleichVorNeuerBav2 == eGehaltsansicht.aktuelleAbrechnung) {
 					nettoAufwand2 = Ergebnisse.aktuelle_Abrechnung.NettoNachPKV - Ergebnisse.nach_neuer_bAV_2.NettoNachPKV;
 					umwandlung2 = Ergebnisse.neue_Bav.UmwandlungsbetragGesamt + Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt;
 				}
@@ -1305,7 +1303,7 @@ namespace Finanzplaner.Rechner {
 				}
 				Ergebnisse.Fazit_Durchfuehrungsweg2 += umwandlung2.toEuroString() + " aus dem Brutto-EK für Ihre betriebliche Altersversorgung zur Verfügung.\r\n";
 				
-				if (Eingabe.FoerderquotenBerechnung == eFoerderquoteBerechnungsarten.Leistungswertverhaeltnis) {
+				if (Eingabe.FoerderquotenBerechnung != eFoerderquote.keine) {
 					if (nettoAufwand2 > 0) {
 						if (umwandlung2 + this.person.bAVAngaben.neuebAV1.bAV_AGAnteil == 0 || nettoAufwand2 == 0) {
 							Ergebnisse.Foerderquote2 = 0;
@@ -1414,7 +1412,7 @@ namespace Finanzplaner.Rechner {
 			// overwritten.
 			this.rechner.hrf.N = bZk;
 			this.rechner.hrf.O = zuschussAGZwk;
-			this.rechner.rA();
+			this.rechner.D();
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_Zeitwertkonto);
 			// The label is taken from the first earlier slip that compares equal. An unchanged
 			// slip is therefore shown under the name of the stage it matches.
@@ -1574,13 +1572,13 @@ namespace Finanzplaner.Rechner {
 						ber.Gehaltsangaben.VWL_AN = 0;
 						ber.Gehaltsangaben.GeltwerterVorteil = 0;
 						ber.Gehaltsangaben.Bruttobezuege.Clear();
-						if (ber.Gehaltsangaben.Sonderzahlung1.SonderzahlungMonat != eMonat.Keine && MonatConverter.Monat(ber.Gehaltsangaben.Sonderzahlung1.SonderzahlungMonat) == ber.Prognosedatum.Month) {
+						if (ber.Gehaltsangaben.Sonderzahlung1.SonderzahlungMonat != eMonat.Keine && MonatConverter.ToInt(ber.Gehaltsangaben.Sonderzahlung1.SonderzahlungMonat) == ber.Prognosedatum.Month) {
 							ber.Gehaltsangaben.Bruttogehalt -= ber.Gehaltsangaben.Sonderzahlung1.Betrag;
 						}
-						if (ber.Gehaltsangaben.Sonderzahlung2.SonderzahlungMonat != eMonat.Keine && MonatConverter.Monat(ber.Gehaltsangaben.Sonderzahlung2.SonderzahlungMonat) == ber.Prognosedatum.Month) {
+						if (ber.Gehaltsangaben.Sonderzahlung2.SonderzahlungMonat != eMonat.Keine && MonatConverter.ToInt(ber.Gehaltsangaben.Sonderzahlung2.SonderzahlungMonat) == ber.Prognosedatum.Month) {
 							ber.Gehaltsangaben.Bruttogehalt -= ber.Gehaltsangaben.Sonderzahlung2.Betrag;
 						}
-						if (ber.Gehaltsangaben.Sonderzahlung3.SonderzahlungMonat != eMonat.Keine && MonatConverter.Monat(ber.Gehaltsangaben.Sonderzahlung3.SonderzahlungMonat) == ber.Prognosedatum.Month) {
+						if (ber.Gehaltsangaben.Sonderzahlung3.SonderzahlungMonat != eMonat.Keine && MonatConverter.ToInt(ber.Gehaltsangaben.Sonderzahlung3.SonderzahlungMonat) == ber.Prognosedatum.Month) {
 							ber.Gehaltsangaben.Bruttogehalt -= ber.Gehaltsangaben.Sonderzahlung3.Betrag;
 						}
 						// The dummy's salary is replaced by the current SV gross and its net by
@@ -1919,7 +1917,7 @@ namespace Finanzplaner.Rechner {
 			if (brmo.A > 0) {
 				// The gross conversion enters the year view as a negative one-off income for the
 				// months still ahead. Example: 200 € from April gives −200 · 9 = −1.800 €.
-				dummyPerson_zve.Einnahmen.Liste.Add(new Einnahme(this.fall, "Verzicht aus Entgeltoptimierung", eZuordnung.keine, -(brmo.A * (13 - this.fall.Prognosedatum.Month)), eZahlungsweise.einmalig, 0, new DateTime(this.fall.Prognosedatum.Year, 1, 1), new DateTime(this.fall.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.JahresbruttogehaltAN, eVerrentungBis.eigeneVorgabe));
+				dummyPerson_zve.Einnahmen.Liste.Add(new Einnahme(this.fall, "Verzicht aus Entgeltoptimierung", eZuordnung.keine, -(brmo.A * (13 - this.fall.Prognosedatum.Month)), eZahlungsweise.Einmal, 0, new DateTime(this.fall.Prognosedatum.Year, 1, 1), new DateTime(this.fall.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.JahresbruttogehaltAN, eVerrentungBis.eigeneVorgabe));
 			}
 
 			dummyPerson_zve.CanCalculate = true;
@@ -1955,7 +1953,7 @@ namespace Finanzplaner.Rechner {
 			Ergebnisse.JahresergebnisDiffNettoausMonat = ((Ergebnisse.aktuelle_Abrechnung.NettoNachPKV - Ergebnisse.nach_neuer_bAV_2.NettoNachPKV) * (13 - this.fall.Prognosedatum.Month));
 
 			sw.Start("bAV Rente schätzen");
-			if (Hochrechnung_belviVia) { // hochrechnung
+			if (Hochrechnung_eliQa) { // hochrechnung
 				int monate_jn = this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.MonateGesamt;
 				// Leistungswert at 1.25 % for the AG part and 2.25 % for the AN part, the rates
 				// named in the text below.
