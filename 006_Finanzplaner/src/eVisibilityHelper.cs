@@ -1,12 +1,12 @@
 /// <summary>
-/// Die Sichtbarkeit unter dem Namen, mit dem die Rechner sie aufrufen ("using static
-/// eVisibilityHelper" bzw. eVisibilityHelper.SetzeVisibility); gerechnet wird in
-/// Finanzplaner.VisibilityExtensions.
+/// Wandelt einen Wahrheitswert in die Sichtbarkeit der Oberfläche: true sichtbar, false
+/// ausgeblendet. Liegt im globalen Namensraum, weil Aufrufer es mit "using static
+/// eVisibilityHelper" einbinden.
 /// </summary>
 public static class eVisibilityHelper
 {
     public static Finanzplaner.eVisibility SetzeVisibility(this bool sichtbar)
     {
-        return Finanzplaner.VisibilityExtensions.SetzeVisibility(sichtbar);
+        return sichtbar ? Finanzplaner.eVisibility.Visible : Finanzplaner.eVisibility.Collapsed;
     }
 }
