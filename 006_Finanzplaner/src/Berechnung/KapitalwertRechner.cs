@@ -29,24 +29,10 @@ namespace Finanzmathematik
             double raten = QN.A(parameter, false);
             if (!vorschuessig)
             {
-                int periode = PeriodeMonate(eingabe.Zahlungsweise);
+                int periode = Math.Max(1, ZahlungsweiseHelper.ConvertToMonate(eingabe.Zahlungsweise));
                 raten /= Math.Pow(1.0 + eingabe.Rendite / 100.0, periode / 12.0);
             }
             return kapital + raten;
-        }
-
-        private static int PeriodeMonate(eZahlungsweise zahlungsweise)
-        {
-            switch (zahlungsweise)
-            {
-                case eZahlungsweise.ZweiMonate: return 2;
-                case eZahlungsweise.Quartal: return 3;
-                case eZahlungsweise.Halbjahr: return 6;
-                case eZahlungsweise.Jahr: return 12;
-                case eZahlungsweise.Zweijahr: return 24;
-                case eZahlungsweise.Dreijahr: return 36;
-                default: return 1;
-            }
         }
     }
 }

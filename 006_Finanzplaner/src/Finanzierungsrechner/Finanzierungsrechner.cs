@@ -147,8 +147,8 @@ namespace Finanzplaner.Finanzierungsrechner
             r.Bemerkungen = e.Beschreibung;
             SetzeSichtbarkeiten(e, r);
 
-            int monateRate = MonateJePeriode(e.Zahlungsweise_Annuitaet);
-            int monateZins = MonateJePeriode(e.Zahlungsweise_Zinsabschluesse);
+            int monateRate = Math.Max(1, ZahlungsweiseHelper.ConvertToMonate(e.Zahlungsweise_Annuitaet));
+            int monateZins = Math.Max(1, ZahlungsweiseHelper.ConvertToMonate(e.Zahlungsweise_Zinsabschluesse));
             double ratenJeJahr = 12.0 / monateRate;
             double zins1 = e.SollZinssatz / 100.0;
             double zins2 = e.Sollzins_nach_Bindung > 0 ? e.Sollzins_nach_Bindung / 100.0 : zins1;
@@ -448,7 +448,7 @@ namespace Finanzplaner.Finanzierungsrechner
             }
             if (e.Variable_Gebuehren > 0 && rest > 0.005 && IstTermin(e.Datum_erster_Gebuehrenverrechnung, e.Zahlungsweise_Gebuehren, 0, datum))
             {
-                gebuehr += rest * e.Variable_Gebuehren / 100.0 * MonateJePeriode(e.Zahlungsweise_Gebuehren) / 12.0;
+                gebuehr += rest * e.Variable_Gebuehren / 100.0 * Math.Max(1, ZahlungsweiseHelper.ConvertToMonate(e.Zahlungsweise_Gebuehren)) / 12.0;
             }
             gebuehr = Math.Round(gebuehr, 2);
             if (gebuehr <= 0)
@@ -481,7 +481,7 @@ namespace Finanzplaner.Finanzierungsrechner
             {
                 return abstand == 0;
             }
-            int monate = MonateJePeriode(zahlungsweise);
+            int monate = Math.Max(1, ZahlungsweiseHelper.ConvertToMonate(zahlungsweise));
             if (abstand % monate != 0)
             {
                 return false;
@@ -663,20 +663,6 @@ namespace Finanzplaner.Finanzierungsrechner
         private static int MonatsIndex(DateTime datum)
         {
             return datum.Year * 12 + datum.Month - 1;
-        }
-
-        private static int MonateJePeriode(eZahlungsweise zahlungsweise)
-        {
-            switch (zahlungsweise)
-            {
-                case eZahlungsweise.ZweiMonate: return 2;
-                case eZahlungsweise.Quartal: return 3;
-                case eZahlungsweise.Halbjahr: return 6;
-                case eZahlungsweise.Jahr: return 12;
-                case eZahlungsweise.Zweijahr: return 24;
-                case eZahlungsweise.Dreijahr: return 36;
-                default: return 1;
-            }
         }
     }
 }

@@ -218,23 +218,6 @@ namespace Finanzplaner.Rechner.Renditerechner
             d.Ergebnisse = erg;
         }
 
-        /// <summary>
-        /// Months between two savings rates; weekly rates are added up per month.
-        /// </summary>
-        private static int PeriodeMonate(eZahlungsweise zahlungsweise)
-        {
-            switch (zahlungsweise)
-            {
-                case eZahlungsweise.ZweiMonate: return 2;
-                case eZahlungsweise.Quartal: return 3;
-                case eZahlungsweise.Halbjahr: return 6;
-                case eZahlungsweise.Jahr: return 12;
-                case eZahlungsweise.Zweijahr: return 24;
-                case eZahlungsweise.Dreijahr: return 36;
-                default: return 1;
-            }
-        }
-
         private static List<Zahlung> Zahlungen(RenditerechnerDetail d)
         {
             List<Zahlung> liste = new List<Zahlung>();
@@ -243,7 +226,7 @@ namespace Finanzplaner.Rechner.Renditerechner
                 liste.Add(new Zahlung { Monat = 0, Betrag = d.EinmalanlageBrutto, Ausgabeaufschlag = d.EinmalanlageBrutto * d.AusgabekostenEinmal / 100.0 });
             }
             bool sparplan = d.SparrrateBrutto > 0.0 && d.Zahlungen_pa != eZahlungsweise.Einmal && d.Zahlungen_pa != eZahlungsweise.Beitragsfrei;
-            int periode = PeriodeMonate(d.Zahlungen_pa);
+            int periode = Math.Max(1, ZahlungsweiseHelper.ConvertToMonate(d.Zahlungen_pa));
             double faktor = d.Zahlungen_pa == eZahlungsweise.Woche ? 52.0 / 12.0 : 1.0;
             int intervall = Math.Max(1, d.DynamikJahre) * 12;
             List<Zahlung> raten = new List<Zahlung>();
