@@ -1,15 +1,9 @@
-using Finanzplaner.Allgemein.Abstract;
-using Finanzplaner.Allgemein.Berechnung;
 using Finanzplaner.Allgemein.Charts;
-using Finanzplaner.Datenspeicher;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Privatkunden;
 using Finanzplaner.Rechner;
-using Finanzplaner.Rechner.Krankenversicherung;
-using Finanzplaner.Ressourcen.Texte;
 using Finanzplaner.ViewModel;
 using System.Collections.Generic;
-using static Finanzplaner.Allgemein.Extensions;
+using static Finanzplaner.Extensions;
 
 namespace Finanzplaner.Kundenverwaltung
 {

@@ -424,7 +424,7 @@ namespace Finanzplaner.Kundenverwaltung
             zusatzbeitrag_wert = pers.KrankenversicherungImRuhestand.GKV_Zusatzbeitrag;
           }
 
-          var newWert = new GKVZusatzbeitragJahr()
+          var newWert = new GKVZusatzbeitragsInfo()
           {
             Jahr = jahr,
             GKVZusatzbeitrag = zusatzbeitrag_wert,
