@@ -36,5 +36,26 @@ namespace Finanzplaner.Rechner
             get { return _ZeigeBeitragsDetails; }
             set { if (value != _ZeigeBeitragsDetails) { _ZeigeBeitragsDetails = value; OnPropertyChanged(nameof(ZeigeBeitragsDetails)); } }
         }
+
+        /// <summary>
+        /// Die Einstellung "Details anzeigen" der Optionen (Daten.SetzeOptionen); derselbe Schalter wie
+        /// ZeigeBeitragsDetails und nur unter diesem gespeichert.
+        /// </summary>
+        public bool ZeigeDetails
+        {
+            get { return ZeigeBeitragsDetails; }
+            set { ZeigeBeitragsDetails = value; }
+        }
+
+        /// <summary>
+        /// Kopie für Daten.DeepCopy. Alle Felder sind Werttypen; die Kopie meldet ihre Änderungen
+        /// niemandem, der am Original angemeldet ist.
+        /// </summary>
+        public GehaltsrechnerKomplettEingaben DeepCopy()
+        {
+            GehaltsrechnerKomplettEingaben kopie = (GehaltsrechnerKomplettEingaben)MemberwiseClone();
+            kopie.ClearEventHandlers();
+            return kopie;
+        }
     }
 }

@@ -203,5 +203,10 @@ namespace Finanzplaner.Rechner
         public GehaltsabrechnungRow GehaltsabrechnungRownachbAVAG { get; set; }
         public GehaltsabrechnungRow GehaltsabrechnungRowStaffelKomplett { get; set; }
         public ArbeitgebersichtViewRow ArbeitgeberRowStaffel { get; set; }
+        /// <summary>
+        /// Hinweistext für die Vertriebspartner-Erweiterung (Options.ZeigeHinweisDicker); die
+        /// Optionen übernehmen ihn als Startwert.
+        /// </summary>
+        public string DisclaimerDicker { get; set; } = "Bei der Gehaltsberechnung handelt es sich um eine modellhafte Darstellung. Sie ersetzt weder die Lohnabrechnung des Arbeitgebers noch eine steuerliche oder rechtliche Beratung. Die Berechnungen erfolgen ohne Gewähr.";
     }
 }
