@@ -2,7 +2,7 @@ using Finanzplaner.Allgemein;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-namespace Finanzplaner
+namespace Finanzplaner.ABVVertragsoptimierung
 {
 	public class VertragsoptimierungEingaben
 	{
