@@ -36,6 +36,11 @@ namespace Finanzplaner
         [StringValueAttribute("Honorar auf Einzahlung in %")] HonorarInProzentSparleistung,
         [StringValueAttribute("Honorar auf Gesamteinzahlung")] HonorarAufEinzahlung,
         [StringValueAttribute("laufender Bonus")] laufenderBonus,
-        [StringValueAttribute("einmaliger Bonus")] einmaligerBonus
+        [StringValueAttribute("einmaliger Bonus")] einmaligerBonus,
+        /// <summary>
+        /// Default kind of a new cost entry; it takes neither a euro nor a percent amount. Appended
+        /// last so the stored numbers of the kinds above stay as they were.
+        /// </summary>
+        [StringValueAttribute("Abschlusskostenbeitrag")] Abschlusskostenbeitrag
     }
 }

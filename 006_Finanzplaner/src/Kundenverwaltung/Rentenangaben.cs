@@ -866,9 +866,9 @@ namespace Finanzplaner.Kundenverwaltung
                 Ergebnisse.HinterbliebenenversorgungAuszahlungsdauerAlter = AlterErgebnis.Erstelle(p1.Geburtsdatum,
                     Ergebnisse.HinterbliebenenversorgungAuszahlungsdauerZeitpunkt, true);
             }
-            else if (eVerrentungBis == eVerrentungBis.Renteneintritt)
+            else if (eVerrentungBis == eVerrentungBis.Rentenbeginn)
             {
-                // Renteneintritt: the duration runs up to the desired retirement date. The age and
+                // Rentenbeginn: the duration runs up to the desired retirement date. The age and
                 // date shown are taken from the regular retirement start.
                 AlterErgebnis auszahlungsdauer = AlterErgebnis.Erstelle(pZeitpunkt,
                     Ergebnisse.GewuenschterRentenbeginnZeitpunkt, true);

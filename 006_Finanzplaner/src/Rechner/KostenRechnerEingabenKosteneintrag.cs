@@ -144,7 +144,7 @@ namespace Finanzplaner.Rechner
             }
          }
 
-      private eKostenPVerrechnung _kostenVerechnung = eKostenPVerrechnung.zusaetzlich;
+      private eKostenPVerrechnung _kostenVerechnung = eKostenPVerrechnung.AnteilVon;
 
       [XMLParser(nodeType: XMLParser.NodeType.Element)]
       public eKostenPVerrechnung KostenVerechnung
