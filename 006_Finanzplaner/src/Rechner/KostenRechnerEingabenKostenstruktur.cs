@@ -1,3 +1,6 @@
+using System;
+using System.Globalization;
+using System.Xml.Linq;
 using Finanzplaner.Allgemein;
 using Finanzplaner.ViewModel;
 
@@ -53,6 +56,75 @@ namespace Finanzplaner.Rechner
         {
             Beschreibung = string.Empty;
             _kosten.Clear();
+        }
+
+        /// <summary>
+        /// Writes the entries as a cost template (XML file, extension .fpkv), in list order.
+        /// </summary>
+        public void Save(string dateiname)
+        {
+            var root = new XElement("Kostenstruktur", new XElement("Beschreibung", Beschreibung));
+            foreach (KostenRechnerEingabenKosteneintrag eintrag in _kosten)
+            {
+                root.Add(new XElement("Kosteneintrag",
+                    new XAttribute("Aktiv", eintrag.Aktiv),
+                    new XAttribute("Beschreibung", eintrag.Beschreibung ?? string.Empty),
+                    new XAttribute("Kostenart", eintrag.Kostenart.ToString()),
+                    new XAttribute("KostenVerechnung", eintrag.KostenVerechnung.ToString()),
+                    new XAttribute("GesamteLaufzeit", eintrag.GesamteLaufzeit),
+                    new XAttribute("vonMonate", eintrag.von.MonateGesamt),
+                    new XAttribute("bisMonate", eintrag.bis.MonateGesamt),
+                    new XAttribute("Zahlweise", eintrag.Zahlweise.ToString()),
+                    new XAttribute("BetragEuro", eintrag.BetragEuro.ToString(CultureInfo.InvariantCulture)),
+                    new XAttribute("BetragProzent", eintrag.BetragProzent.ToString(CultureInfo.InvariantCulture)),
+                    new XAttribute("Dynamik", eintrag.Dynamik.ToString(CultureInfo.InvariantCulture)),
+                    new XAttribute("Steigerung", eintrag.Steigerung.ToString(CultureInfo.InvariantCulture))));
+            }
+            root.Save(dateiname);
+        }
+
+        /// <summary>
+        /// Replaces the entries with those of a template written by Save. The list is refilled in
+        /// place, so observers of Kosten see the change. Kostenart is set first on each entry,
+        /// because its setter adjusts frequency, period and amounts that the later values then
+        /// overwrite.
+        /// </summary>
+        public void Load(string dateiname)
+        {
+            XElement root = XElement.Load(dateiname);
+            Beschreibung = (string)root.Element("Beschreibung") ?? string.Empty;
+            _kosten.Clear();
+            foreach (XElement element in root.Elements("Kosteneintrag"))
+            {
+                var eintrag = new KostenRechnerEingabenKosteneintrag();
+                eintrag.Kostenart = Wert(element, "Kostenart", eKostenArt.keine);
+                eintrag.KostenVerechnung = Wert(element, "KostenVerechnung", eKostenPVerrechnung.AnteilVon);
+                eintrag.GesamteLaufzeit = (bool?)element.Attribute("GesamteLaufzeit") ?? true;
+                int von = (int?)element.Attribute("vonMonate") ?? 0;
+                int bis = (int?)element.Attribute("bisMonate") ?? 0;
+                eintrag.von = new Alter(von / 12, von % 12);
+                eintrag.bis = new Alter(bis / 12, bis % 12);
+                eintrag.Zahlweise = Wert(element, "Zahlweise", eZahlungsweise.Jahr);
+                eintrag.Aktiv = (bool?)element.Attribute("Aktiv") ?? true;
+                eintrag.Beschreibung = (string)element.Attribute("Beschreibung") ?? string.Empty;
+                eintrag.BetragEuro = Zahl(element, "BetragEuro");
+                eintrag.BetragProzent = Zahl(element, "BetragProzent");
+                eintrag.Dynamik = Zahl(element, "Dynamik");
+                eintrag.Steigerung = Zahl(element, "Steigerung");
+                _kosten.Add(eintrag);
+            }
+        }
+
+        private static double Zahl(XElement element, string name)
+        {
+            double wert;
+            return double.TryParse((string)element.Attribute(name), NumberStyles.Float, CultureInfo.InvariantCulture, out wert) ? wert : 0.0;
+        }
+
+        private static T Wert<T>(XElement element, string name, T vorgabe) where T : struct
+        {
+            T wert;
+            return Enum.TryParse((string)element.Attribute(name), out wert) ? wert : vorgabe;
         }
 
         /// <summary>
