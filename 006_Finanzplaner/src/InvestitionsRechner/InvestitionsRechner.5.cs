@@ -20,9 +20,8 @@ public sealed partial class InvestitionsRechner
 
     private DurchfuehrungswegErgebnis ErmittleSichtbaresErgebnis(DurchfuehrungswegErgebnis ergebnis, eVorsorgeart vorsorgeart)
     {
-        // Only eSelected.Nein triggers replacement; any other Sichtbar value returns the same
-        // instance unchanged.
-        return ergebnis.Sichtbar == eSelected.Nein ? llc(vorsorgeart) : ergebnis;
+        // A result that is not visible is replaced; a visible one is returned unchanged.
+        return ergebnis.Sichtbar != eVisibility.Visible ? llc(vorsorgeart) : ergebnis;
     }
 
     private static void UebernehmeRenditen(DurchfuehrungswegEingaben eingaben, DurchfuehrungswegErgebnis ergebnis)

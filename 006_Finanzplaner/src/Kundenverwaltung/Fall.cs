@@ -986,5 +986,12 @@ namespace Finanzplaner.Kundenverwaltung
         public InvestitionsRechner.BasisRenteEingaben BasisRenteneingaben { get; set; } = new InvestitionsRechner.BasisRenteEingaben();
 
         #endregion
+
+        #region Vermögensstrukturanalyse
+
+        /// <summary>Optionen der VSA, beim Anlegen des Falls aus dem Standard der Optionen kopiert.</summary>
+        public VSAOptionen VSAOptionen { get; set; } = new VSAOptionen();
+
+        #endregion
     }
 }
