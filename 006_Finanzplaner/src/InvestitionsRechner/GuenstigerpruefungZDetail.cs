@@ -2,7 +2,6 @@
 
 using System;
 using Finanzplaner.Common.Interfaces;
-using Finanzplaner.SharedEnums.KonverterExtentions;
 
 #endregion
 

@@ -2,9 +2,7 @@ using Finanzplaner.ViewModel;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
 using Finanzplaner.Allgemein;
-using Finanzplaner.SharedModules;
 using FinanzplanerWPF.Common.Hilfsklassen;
-using FinanzplanerWPF.Controls.SchichtenvergleichViews.ViewModels;
 using System;
 using System.Collections.Generic;
 
