@@ -333,7 +333,7 @@ namespace Finanzplaner.WPF
             else if (rechner == eRechner.Gehaltsrechner_Insolvenzumlage)
                 rtn.DataContext = new childInsolvenzgeldumlageViewModel();
             else if (rechner == eRechner.O_Dial_Durchschnitt)
-                ((rtn as OpenDialogView).ActivateGF());
+                (rtn as OpenDialogView).ActivateGF();
             else if (rechner == eRechner.UmlaufRenditeHoechstrechnungszins)
                 XmlDataWPF.Instance.Eingaben.UmlaufRenditeEingaben.EntwicklungHoechstrechnungszins = true;
             else if (rechner == eRechner.ROptionenFreemium)
