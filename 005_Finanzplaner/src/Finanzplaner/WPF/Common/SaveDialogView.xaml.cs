@@ -215,7 +215,7 @@ namespace Finanzplaner.WPF.Common
             // saving stops because of an empty folder or name.
             XmlDataWPF.Instance.Eingaben.Fall.Beschreibung = Beschreibung.Text;
 
-            if (Pfad.Text == "" || Dateiname.Text == "")
+            if (Convert.ToString(Pfad.Text) == "" || Dateiname.Text == "")
                 return;
 
             if (Dateiname.Text.Length == 0)
@@ -246,7 +246,7 @@ namespace Finanzplaner.WPF.Common
             {
                 // A separator is added only when the folder lacks a trailing one. ".fppx" is
                 // appended when none of the four known extensions appears anywhere in the path.
-                filename = Pfad.Text.EndsWith("\\") ? Pfad.Text + Dateiname.Text : Pfad.Text + "\\" + Dateiname.Text;
+                filename = Convert.ToString(Pfad.Text).EndsWith("\\") ? Pfad.Text + Dateiname.Text : Pfad.Text + "\\" + Dateiname.Text;
 
                 if (!filename.ToLower().Contains(".fppx") && !filename.ToLower().Contains(".fpkx") && !filename.ToLower().Contains(".fpbx") && !filename.ToLower().Contains(".fpsx"))
                 {
