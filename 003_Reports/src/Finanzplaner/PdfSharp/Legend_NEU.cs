@@ -41,17 +41,27 @@ namespace Finanzplaner.PdfSharp
             _max_rows_per_column = Math.Max(1, max_rows_per_column);
         }
 
-        public void Draw()
+        /// <summary>
+        /// The named BarLines and Lines of the chart data with their colours, in the order the
+        /// legend shows them.
+        /// </summary>
+        internal static List<(XColor color, string name)> Eintraege(ChartData chart_data)
         {
             List<(XColor color, string name)> entries = new List<(XColor, string)>();
-            foreach (BarLine bl in _chart_data.GetBarLines())
+            foreach (BarLine bl in chart_data.GetBarLines())
                 if (!string.IsNullOrEmpty(bl.GetName()))
                     entries.Add((bl.GetColor(), bl.GetName()));
-            foreach (Line l in _chart_data.GetLines())
+            foreach (Line l in chart_data.GetLines())
                 if (!string.IsNullOrEmpty(l.GetName()))
                     entries.Add((l.GetColor(), l.GetName()));
-            if (_chart_data.reverse_label_order)
+            if (chart_data.reverse_label_order)
                 entries.Reverse();
+            return entries;
+        }
+
+        public void Draw()
+        {
+            List<(XColor color, string name)> entries = Eintraege(_chart_data);
             if (entries.Count == 0)
                 return;
 

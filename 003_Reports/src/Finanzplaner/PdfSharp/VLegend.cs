@@ -34,15 +34,7 @@ namespace Finanzplaner.PdfSharp
         /// <summary>Draws the legend (with real_run false it only measures) and returns its height.</summary>
         public double Draw(bool real_run = true)
         {
-            List<(XColor color, string name)> entries = new List<(XColor, string)>();
-            foreach (BarLine bl in _chart_data.GetBarLines())
-                if (!string.IsNullOrEmpty(bl.GetName()))
-                    entries.Add((bl.GetColor(), bl.GetName()));
-            foreach (Line l in _chart_data.GetLines())
-                if (!string.IsNullOrEmpty(l.GetName()))
-                    entries.Add((l.GetColor(), l.GetName()));
-            if (_chart_data.reverse_label_order)
-                entries.Reverse();
+            List<(XColor color, string name)> entries = Legend_NEU.Eintraege(_chart_data);
 
             PdfCentimeterDrawer_NEU drawer = new PdfCentimeterDrawer_NEU(_dwrapper);
             drawer.TextFont = _chart_data.use_big_label_font ? PdfConstants.not_so_small_font : PdfConstants.small_font;
