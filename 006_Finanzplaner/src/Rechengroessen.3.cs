@@ -254,5 +254,22 @@ namespace Finanzplaner
         {
             return jahr < 2020 ? 24 : 28;
         }
+
+        /// <summary>
+        /// Monthly care share (private Pflegepflichtversicherung, PPV) of a private health premium
+        /// by the insured's age, used to split an entered PKV premium. PPV premiums are calculated
+        /// by age like the PKV premium itself; the table holds typical monthly premiums of adult
+        /// PPV tariffs without Beihilfe (estimates) at the ages 20, 30, ... 80, linear in between,
+        /// the end values below 20 and above 80.
+        /// </summary>
+        public static double PKVPflegfeBeitragFromAlter(int alter)
+        {
+            double[] beitraege = { 20, 28, 38, 52, 70, 90, 110 };
+            if (alter <= 20) return beitraege[0];
+            if (alter >= 80) return beitraege[beitraege.Length - 1];
+            int stufe = (alter - 20) / 10;
+            double anteil = ((alter - 20) % 10) / 10.0;
+            return Math.Round(beitraege[stufe] + (beitraege[stufe + 1] - beitraege[stufe]) * anteil, 2);
+        }
     }
 }

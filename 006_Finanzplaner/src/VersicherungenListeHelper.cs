@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Finanzplaner
 {
@@ -12,7 +13,8 @@ namespace Finanzplaner
         public static List<VersicherungArtEintrag> GetListe(eVersicherungenFilter filter)
         {
             List<VersicherungArtEintrag> liste = new List<VersicherungArtEintrag>();
-            foreach (eVersicherungssparte s in Enum.GetValues(typeof(eVersicherungssparte)))
+            // Distinct: several names stand for the same line and would list it more than once.
+            foreach (eVersicherungssparte s in Enum.GetValues(typeof(eVersicherungssparte)).Cast<eVersicherungssparte>().Distinct())
             {
                 if (s != eVersicherungssparte.Undefiniert && VersicherungenListe.Passt(filter, s))
                 {

@@ -41,7 +41,8 @@ namespace Finanzplaner
         {
             eVersicherungssparte.KrankenversicherungPrivat, eVersicherungssparte.Krankenzusatzversicherung, eVersicherungssparte.Anwartschaftsversicherung,
             eVersicherungssparte.Pflegepflichtversicherung, eVersicherungssparte.Pflegetagegeldversicherung, eVersicherungssparte.Pflege_Rentenversicherung,
-            eVersicherungssparte.Pflegekostenversicherung, eVersicherungssparte.Pflege_BahrRente
+            eVersicherungssparte.Pflegekostenversicherung, eVersicherungssparte.Pflege_BahrRente,
+            eVersicherungssparte.Krankentagegeld, eVersicherungssparte.SGB_V_Krankenversicherung
         };
 
         private static readonly eVersicherungssparte[] _immobilieWohnen =
@@ -83,7 +84,8 @@ namespace Finanzplaner
             eVersicherungssparte.Krankenzusatzversicherung, eVersicherungssparte.Pflegepflichtversicherung, eVersicherungssparte.Pflegetagegeldversicherung,
             eVersicherungssparte.Pflege_Rentenversicherung, eVersicherungssparte.Pflegekostenversicherung, eVersicherungssparte.Pflege_BahrRente,
             eVersicherungssparte.KrankenversicherungPrivat, eVersicherungssparte.RisikoLebensversicherung, eVersicherungssparte.Sterbegeld,
-            eVersicherungssparte.SonstigePersonenversicherung, eVersicherungssparte.Anwartschaftsversicherung
+            eVersicherungssparte.SonstigePersonenversicherung, eVersicherungssparte.Anwartschaftsversicherung,
+            eVersicherungssparte.Krankentagegeld, eVersicherungssparte.SGB_V_Krankenversicherung
         };
 
         public static List<string> EnumHaftpflicht { get { return Texte(_haftpflicht); } }

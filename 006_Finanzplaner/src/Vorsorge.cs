@@ -896,6 +896,7 @@ namespace Finanzplaner
             output._leistungenTodesfall = this._leistungenTodesfall?.DeepCopy();
             output._versichertePersonen = this._versichertePersonen?.DeepCopy();
             output._ergebnisse = this._ergebnisse?.DeepCopy();
+            output._bausparvertrag = this._bausparvertrag?.DeepCopy();
             output._fall = null;
             output.onChangeValue = null;
             return output;
@@ -933,6 +934,24 @@ namespace Finanzplaner
                     return;
                 this._lvCheckErgebnisse = value;
                 OnPropertyChanged(nameof(LVCheckErgebnisse));
+            }
+        }
+
+        private LeistungenBausparvertrag _bausparvertrag = new LeistungenBausparvertrag();
+
+        /// <summary>
+        /// Angaben zum Bausparvertrag (Bausparsumme, Darlehen); nur bei Vorsorgeart Bausparvertrag belegt.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public LeistungenBausparvertrag Bausparvertrag
+        {
+            get => this._bausparvertrag;
+            set
+            {
+                if (Equals(value, this._bausparvertrag))
+                    return;
+                this._bausparvertrag = value;
+                OnPropertyChanged(nameof(Bausparvertrag));
             }
         }
 

@@ -151,6 +151,44 @@ namespace Finanzplaner
         }
 
         /// <summary>
+        /// The kinds a contract of the LV/RV analysis can have: the private life and pension
+        /// insurances.
+        /// </summary>
+        public static List<string> EnumItemsLVRVAnalyse
+        {
+            get { return Texte(isLVRV); }
+        }
+
+        /// <summary>
+        /// The kinds a money investment can be changed to (see isGeldanlage).
+        /// </summary>
+        public static List<string> VorsorgeartenVermögenText
+        {
+            get { return Texte(isGeldanlage); }
+        }
+
+        /// <summary>
+        /// The kinds a life or pension insurance can be changed to (see isLVRV).
+        /// </summary>
+        public static List<string> VorsorgeartenVersicherungText
+        {
+            get { return Texte(isLVRV); }
+        }
+
+        /// <summary>
+        /// The kinds a pension can be changed to: statutory, occupational and the private pensions
+        /// that are no life or pension insurance (Basisrente, Riester).
+        /// </summary>
+        public static List<string> VorsorgeartenRentenText
+        {
+            get
+            {
+                return Texte(a => isGesetzlicheAltersvorsorge(a) || isBAV(a) || a == eVorsorgeart.BasisRente
+                    || a == eVorsorgeart.RiesterRenteBetrieblich || a == eVorsorgeart.RiesterRentePrivat);
+            }
+        }
+
+        /// <summary>
         /// Texts of the provision kinds that pass the test, in the order of the enum.
         /// </summary>
         private static List<string> Texte(Func<eVorsorgeart, bool> test)

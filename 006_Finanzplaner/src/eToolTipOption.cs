@@ -25,6 +25,15 @@ namespace Finanzplaner
         [StringValue("Bei Hover")]
         Rollover = normal,
         [StringValue("Immer verstecken")]
-        Never = hide
+        Never = hide,
+
+        // The three settings under the names of the options screen's combobox (positions 0, 1,
+        // 2 in the order of the members above; Standard is the default, show).
+        [StringValue("Immer anzeigen")]
+        Standard = show,
+        [StringValue("Bei Hover")]
+        Alle = normal,
+        [StringValue("Immer verstecken")]
+        Erweitert = hide
     }
 }

@@ -39,6 +39,8 @@ namespace Finanzplaner
         [StringValue("Bau/Sanierung")]
         BauSanierung = 11,
         [StringValue("Haus und Grund")]
-        HausUndGrund = 12
+        HausUndGrund = 12,
+        [StringValue("kein versichertes Risiko gegeben")]
+        KeinVersichertesRisikoGegeben = 13
     }
 }

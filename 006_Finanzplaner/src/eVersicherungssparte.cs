@@ -130,6 +130,29 @@ namespace Finanzplaner
         /// The label ends with a space, so an exact string comparison must include it.
         /// </summary>
         [StringValue("Anwartschaftsversicherung ")]
-        Anwartschaftsversicherung = 54 
+        Anwartschaftsversicherung = 54,
+        [StringValue("Krankentagegeldversicherung")]
+        Krankentagegeld = 55,
+        [StringValue("Gesetzliche Krankenversicherung (SGB V)")]
+        SGB_V_Krankenversicherung = 56,
+
+        // The names the short list of proposed new contracts uses for lines above; each carries
+        // the text of the line it stands for, so either name shows and converts the same.
+        [StringValue("bitte Versicherungssparte auswählen")]
+        Allgemein = Undefiniert,
+        [StringValue("Wohngebäudeversicherung")]
+        Wohngebaeude = Wohngebaeudeversicherung,
+        [StringValue("Wohngebäudeversicherung")]
+        Wohngebaeude2 = Wohngebaeudeversicherung,
+        [StringValue("Unfallversicherung")]
+        Unfall2 = Unfallversicherung,
+        [StringValue("Krankenzusatzversicherung")]
+        Krankenhauszusatzversicherung = Krankenzusatzversicherung,
+        [StringValue("Pflegetagegeldversicherung")]
+        Pflege = Pflegetagegeldversicherung,
+        [StringValue("Risikolebensversicherung")]
+        Risikoleben = RisikoLebensversicherung,
+        [StringValue("Sonstige Personenversicherung")]
+        SonstigeRisikoversicherung = SonstigePersonenversicherung
     }
 }

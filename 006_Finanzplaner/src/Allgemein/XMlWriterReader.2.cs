@@ -8,7 +8,6 @@ using Finanzplaner.Rechner;
 using Finanzplaner.Rechner.TabellenRechner;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.ViewModel;
-using Finanzplaner.ViewModel.Einzelrechner;
 
 namespace Finanzplaner.Allgemein
 {

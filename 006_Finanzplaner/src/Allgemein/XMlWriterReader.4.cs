@@ -82,6 +82,37 @@ namespace Finanzplaner.Allgemein
         }
 
         /// <summary>
+        /// The list entry of a case file without loading the case: the client's name, place and
+        /// employer, the case description, the file's path and time and a hash of its content (so
+        /// a changed file can be told from an unchanged one). A file that cannot be read gives the
+        /// entry with path and time only.
+        /// </summary>
+        public OpenData ReadFallQuick(CodeProject.FileData fileData)
+        {
+            OpenData od = new OpenData();
+            od.Datei = fileData.Path;
+            od.LetzteÄnderung = fileData.LastWriteTime;
+            try
+            {
+                using (System.Security.Cryptography.SHA256 sha = System.Security.Cryptography.SHA256.Create())
+                {
+                    od.HashWert = System.BitConverter.ToString(sha.ComputeHash(System.IO.File.ReadAllBytes(fileData.Path))).Replace("-", "");
+                }
+                MyXmlReader reader = new MyXmlReader(MyXmlReader.file_to_string(fileData.Path).TrimStart('\uFEFF'));
+                od.Name = reader.get_value("/Finanzplaner/Fall/Kunde/Nachname");
+                od.Vorname = reader.get_value("/Finanzplaner/Fall/Kunde/Vorname");
+                od.PLZ = reader.get_value("/Finanzplaner/Fall/Kunde/Kontaktdaten/Anschrift/PLZ");
+                od.Ort = reader.get_value("/Finanzplaner/Fall/Kunde/Kontaktdaten/Anschrift/Ort");
+                od.Firma = reader.get_value("/Finanzplaner/Fall/Kunde/Zusatzangaben/Arbeitgeberangaben/Firmenname");
+                od.Beschreibung = reader.get_value("/Finanzplaner/Fall/Beschreibung");
+            }
+            catch (System.Exception)
+            {
+            }
+            return od;
+        }
+
+        /// <summary>
         /// After the adviser profile is read: its derived values follow the read inputs.
         /// </summary>
         private void A(Vermittler vermittler, MyXmlReader reader)

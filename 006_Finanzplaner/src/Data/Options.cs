@@ -2508,5 +2508,28 @@ namespace Finanzplaner.Data
         [XMLParser]
         [JsonIgnore]
         public bool AlternativesUpdateNutzen { get; set; }
+
+        private bool fipo24Logo = true;
+
+        /// <summary>
+        /// Whether the product logo is shown besides the adviser's own (branding option, saved
+        /// with the customizing file); on by default, like the main window's option.
+        /// </summary>
+        [XMLParser]
+        public bool Fipo24Logo
+        {
+            get
+            {
+                return fipo24Logo;
+            }
+            set
+            {
+                if (value != fipo24Logo)
+                {
+                    fipo24Logo = value;
+                    OnPropertyChanged("Fipo24Logo");
+                }
+            }
+        }
     }
 }

@@ -49,7 +49,7 @@ namespace Finanzplaner.Hilfsklassen
 		{
 			if ( immobilie.Verkaufsdatum.IsNotMinValue() )
 				return immobilie.Verkaufsdatum;
-			return fall.Ergebnisse.BerechnungBisZeitpunkt.toDateTime();
+			return fall.Ergebnisse.BerechnungBisZeitpunkt;
 		}
 
 		/// <summary>

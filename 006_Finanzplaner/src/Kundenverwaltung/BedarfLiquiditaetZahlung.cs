@@ -83,6 +83,14 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         /// <summary>
+        /// A line of a sample list: only the label and whether it counts in retirement, the amount
+        /// is left at 0 for the adviser to fill in.
+        /// </summary>
+        public BedarfLiquiditaetZahlung(string beschriftung, bool relevantImRuhestand) : this(beschriftung, 0, relevantImRuhestand)
+        {
+        }
+
+        /// <summary>
         /// Only active lines count in the sums; new lines start active.
         /// </summary>
         [XMLParser(0, 1, "")]

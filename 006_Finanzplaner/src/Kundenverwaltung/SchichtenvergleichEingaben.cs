@@ -38,6 +38,7 @@ namespace Finanzplaner.Kundenverwaltung
         public double Rentenwert_Steigerung { get; set; }
         public double PKVSteigerung { get; set; } = 4.0;
         public double PKVSteigerungRuhestand { get; set; } = 3.0;
+        public double GKVSteigerungDurchschnittlicherZusatzbeitrag { get; set; }
         public eSterbetafeln Sterbetafel { get; set; } = eSterbetafeln.DAV2004R;
         public bool NeueFoerderhoechstgrenze { get; set; }
         public bool BRSG_Beruecksichtigen { get; set; }
@@ -69,6 +70,7 @@ namespace Finanzplaner.Kundenverwaltung
             Rentenwert_Steigerung = 0;
             PKVSteigerung = 4.0;
             PKVSteigerungRuhestand = 3.0;
+            GKVSteigerungDurchschnittlicherZusatzbeitrag = 0;
             Sterbetafel = eSterbetafeln.DAV2004R;
             NeueFoerderhoechstgrenze = false;
             BRSG_Beruecksichtigen = false;

@@ -115,6 +115,17 @@ namespace Finanzplaner.Kundenverwaltung
 
         public System.Windows.Input.ICommand IsReadedCommand { get; set; }
         public System.Windows.Input.ICommand IsAllReadedCommand { get; set; }
+
+        /// <summary>
+        /// Copy without the receivers of the original. The flow document and the commands are
+        /// shared: the document is not stored and is rebuilt from Filename.
+        /// </summary>
+        public NewsEintrag DeepCopy()
+        {
+            NewsEintrag output = (NewsEintrag)this.MemberwiseClone();
+            output.ClearEventHandlers();
+            return output;
+        }
     }
 
 
@@ -237,6 +248,19 @@ namespace Finanzplaner.Kundenverwaltung
         public void Clear()
         {
             AllNews.Clear();
+        }
+
+        /// <summary>
+        /// A new list holding a copy of every entry.
+        /// </summary>
+        public News DeepCopy()
+        {
+            News output = new News();
+            foreach (NewsEintrag eintrag in AllNews)
+            {
+                output.Add(eintrag.DeepCopy());
+            }
+            return output;
         }
 
         public void Add(NewsEintrag item)

@@ -16,7 +16,6 @@ namespace Finanzplaner.WPF
     public sealed class VorsorgenEingabenViewModel : ViewModelBaseGUI
     {
         #region "members...."
-        private VorsorgeartConverter _c = new VorsorgeartConverter();
         public bool IsGesammtVorsorgen = false;
         private eVorsorgenViewModelTyp typ;
         #endregion
@@ -384,23 +383,23 @@ namespace Finanzplaner.WPF
                 {
                     // The checks run in this order, so a type matching more than one group gets
                     // the first match. A type in none of the groups gives an empty list.
-                    if (VorsorgeartConverter.IsLqiuide(SelectedItem.Vorsorgeart))
+                    if (VorsorgeartConverter.isGeldanlage(SelectedItem.Vorsorgeart))
                     {
-                        foreach (var item in _c.VorsorgeartenVermögenText)
+                        foreach (var item in VorsorgeartConverter.VorsorgeartenVermögenText)
                         {
                             obj.Add(new fpComboBoxItem { Content = item });
                         }
                     }
-                    else if (VorsorgeartConverter.IsVersicherung(SelectedItem.Vorsorgeart))
+                    else if (VorsorgeartConverter.isLVRV(SelectedItem.Vorsorgeart))
                     {
-                        foreach (var item in _c.VorsorgeartenVersicherungText)
+                        foreach (var item in VorsorgeartConverter.VorsorgeartenVersicherungText)
                         {
                             obj.Add(new fpComboBoxItem { Content = item });
                         }
                     }
-                    else if (VorsorgeartConverter.IsRente(SelectedItem.Vorsorgeart))
+                    else if (Vorsorge.IsAltersvorsorgeart(SelectedItem.Vorsorgeart))
                     {
-                        foreach (var item in _c.VorsorgeartenRentenText)
+                        foreach (var item in VorsorgeartConverter.VorsorgeartenRentenText)
                         {
                             obj.Add(new fpComboBoxItem { Content = item });
                         }

@@ -20,7 +20,7 @@ namespace Finanzplaner.WPF
             this.SetKontaktInfo();
         }
 
-        public eJaNein Hilfreich { get; set; }
+        public eJaNeinUnbekannt Hilfreich { get; set; }
 
         /// <summary>
         /// Prefers the registration e-mail and phone over the adviser's; each field falls back
@@ -92,9 +92,9 @@ namespace Finanzplaner.WPF
             }
 
             if (hilfreich == "Ja")
-                Hilfreich = eJaNein.Ja;
+                Hilfreich = eJaNeinUnbekannt.Ja;
             if (hilfreich == "Nein")
-                Hilfreich = eJaNein.Nein;
+                Hilfreich = eJaNeinUnbekannt.Nein;
 
             OnPropertyChanged("Hilfreich");
         }
