@@ -47,7 +47,7 @@ namespace Finanzplaner
         /// Statutory and comparable mandatory provision: statutory pension in all its forms,
         /// professional pension schemes and civil servants' pensions.
         /// </summary>
-        public static bool isGesetzlicheAltersvorsorge(eVorsorgeart vorsorgeart)
+        public static bool isGesetzlicheAltersvorsorge(this eVorsorgeart vorsorgeart)
         {
             switch (vorsorgeart)
             {
@@ -71,7 +71,7 @@ namespace Finanzplaner
         /// Occupational provision: the five ways of bAV and the public-sector supplementary
         /// pension. Riester contracts, also the occupational one, are a group of their own.
         /// </summary>
-        public static bool isBAV(eVorsorgeart vorsorgeart)
+        public static bool isBAV(this eVorsorgeart vorsorgeart)
         {
             switch (vorsorgeart)
             {
@@ -113,13 +113,13 @@ namespace Finanzplaner
 
         /// <summary>
         /// Money investments: funds, shares, deposits, bonds, savings plans, participations and
-        /// the other investments from Rentenfonds to Sonstige Beteiligung, plus Sonstige Geldanlage.
-        /// The owner-occupied property (Immobilie) belongs to the properties, the valuables (KFZ,
+        /// the other investments from Rentenfonds to Sonstige Beteiligung, plus Sonstige Geldanlage
+        /// and Investmentfonds. The owner-occupied property (Immobilie) belongs to the properties, the valuables (KFZ,
         /// Kunst, ...) to the assets.
         /// </summary>
         public static bool isGeldanlage(eVorsorgeart vorsorgeart)
         {
-            if (vorsorgeart == eVorsorgeart.SonstigeGeldanlage)
+            if (vorsorgeart == eVorsorgeart.SonstigeGeldanlage || vorsorgeart == eVorsorgeart.Investmentfonds)
                 return true;
             if (vorsorgeart == eVorsorgeart.Immobilie)
                 return false;

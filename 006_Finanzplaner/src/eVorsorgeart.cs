@@ -185,10 +185,76 @@ namespace Finanzplaner
         [StringValue("Sammlung (en)")]
         Sammlungen,
         /// <summary>
-        /// SonstigeGeldanlage is last; appending new members here keeps all existing numbers
-        /// unchanged.
+        /// SonstigeGeldanlage closes the original members; new members go after the last one,
+        /// which keeps all existing numbers unchanged.
         /// </summary>
         [StringValue("Sonstige Geldanlage")]
-        SonstigeGeldanlage
+        SonstigeGeldanlage,
+        // Appended in session 3 for the names other screens use and no member above means (the
+        // names that do have one point at it). Appended only, so stored numbers keep their meaning.
+        [StringValue("Private Rente (UFA)")]
+        PrivateRenteUfa,
+        [StringValue("Private Rente (GF)")]
+        PrivateRenteGF,
+        [StringValue("Private Rente (Non-UFA)")]
+        PrivateRenteNonUfa,
+        [StringValue("Investmentfonds")]
+        Investmentfonds,
+        [StringValue("Risikolebensversicherung")]
+        Risikolebensversicherung,
+        [StringValue("Altersvorsorgevertrag")]
+        Altersvorsorgevertrag,
+        [StringValue("Fondsgebundene Rentenversicherung")]
+        FondsgebundeneRentenversicherung,
+        [StringValue("Berufsunfähigkeitsrente")]
+        Berufsunfaehigkeitsrente,
+        [StringValue("Rücklage")]
+        Ruecklage,
+        [StringValue("Kapitalanlage")]
+        Kapitalanlage,
+        [StringValue("Geschlossener Fonds")]
+        Geschlossener_Fonds,
+        [StringValue("Dividendenausschüttung")]
+        Dividendenausschuettung,
+        [StringValue("ETF-Sparplan")]
+        ETF_Sparplan,
+        [StringValue("ETF-Fonds")]
+        ETF_Fonds,
+        [StringValue("Wertsicherung")]
+        Wertsicherung,
+        [StringValue("Einzelventures")]
+        Einzelventures,
+        [StringValue("Anwaltliche Beratung")]
+        Anwaltliche_Beratung,
+        [StringValue("Ärztliche Beratung")]
+        Arztliche_Beratung,
+        [StringValue("Steuerliche Beratung")]
+        Steuerliche_Beratung,
+        [StringValue("Immobilienmakler")]
+        Immobilienmakler,
+        [StringValue("Versicherungsmakler")]
+        Versicherungsmakler,
+        [StringValue("Finanzmakler")]
+        Finanzmakler,
+        [StringValue("Nah- und haushaltsnahe Dienstleistungen")]
+        NahUndHaushaltsnahe_Dienstleistungen,
+        [StringValue("Einzelunternehmen")]
+        Einzelunternehmen,
+        [StringValue("Weiteres")]
+        Weiteres,
+        [StringValue("bAV (eSA)")]
+        bAVeSA,
+        [StringValue("Basis-Basis")]
+        BasisBasis,
+        [StringValue("Vorsorgen gesamt")]
+        VorsorgenGesamt,
+        [StringValue("Vorsorge nicht gefördert")]
+        VorsorgeNichtGefordert,
+        [StringValue("Versorgung bei BU / Unfalltod (BBV)")]
+        versorgungbeiBUUnfalltodBBV,
+        [StringValue("Vermögenswirksame Leistungen")]
+        VermoegenswirksameLeistungen,
+        [StringValue("sonstige LV-Versicherung")]
+        sonstigeLvVersicherung
     }
 }

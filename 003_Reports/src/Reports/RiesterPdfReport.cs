@@ -1217,7 +1217,7 @@ namespace Reports
             // visibility flags from the calculation.
             if (!has_spouse)
             {
-                if (fall.Kunde.Riesterangaben.EigenerRiestervertrag || fall.Vorsorgen.Liste.Any(vs => (vs.Vorsorgeart == eVorsorgeart.RENTE || vs.Vorsorgeart == eVorsorgeart.DIREKT) && vs.Aktiv))
+                if (fall.Kunde.Riesterangaben.EigenerRiestervertrag || fall.Vorsorgen.Liste.Any(vs => (vs.Vorsorgeart == eVorsorgeart.RiesterRentePrivat || vs.Vorsorgeart == eVorsorgeart.RiesterRenteBetrieblich) && vs.Aktiv))
                 {
                     counter = 1;
                     has_kunde = true;

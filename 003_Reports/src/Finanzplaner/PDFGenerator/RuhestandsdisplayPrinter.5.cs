@@ -28,7 +28,7 @@ namespace Finanzplaner.PDFGenerator
             Assignment darstellungFuerBezeichnung = customerResult.DarstellungFuer2;
 
             var personendaten = new List<List<string>>();
-            if (dew.Vorsorgeart == eVorsorgeart.bLStaatlich_GRV || dew.Vorsorgeart == eVorsorgeart.bLSonstige || dew.Vorsorgeart == eVorsorgeart.selbstbestimmt) // nicht Riester
+            if (dew.Vorsorgeart == eVorsorgeart.BasisRente || dew.Vorsorgeart == eVorsorgeart.DirektversicherungNach363 || dew.Vorsorgeart == eVorsorgeart.UKasse) // nicht Riester
             {
                 // Every row must have exactly four strings, because the layout loop below reads
                 // p[0] to p[3] without a bounds check.
@@ -38,7 +38,7 @@ namespace Finanzplaner.PDFGenerator
                 personendaten.Add(new List<string>() { "Beruf:", BerufsgruppeConverter.Convert(kunde.Berufsgruppe), "Steigerung zur BBG (RV/KV):", Extensions.toProzentString(currentCase.BBGSteigerung, true) });
             }
 
-            if (dew.Vorsorgeart == eVorsorgeart.bLSonstige || dew.Vorsorgeart == eVorsorgeart.selbstbestimmt)
+            if (dew.Vorsorgeart == eVorsorgeart.DirektversicherungNach363 || dew.Vorsorgeart == eVorsorgeart.UKasse)
             {
                 personendaten.Add(new List<string>() { "Zusammenveranlagung:", currentCase.Familienstand.isVerheiratetOrLebenspartnerschaft() ? "Ja" : "Nein", "", "" });
 
@@ -55,7 +55,7 @@ namespace Finanzplaner.PDFGenerator
                 personendaten.Add(new List<string>() { "Ergebnisse", "", "", "" });
                 personendaten.Add(new List<string>() { "durchschnittlicher monatlicher Nettoaufwand:", dew.Durchschnitt.Netto.toEuroString(), "", "" });
             }
-            else if (dew.Vorsorgeart == eVorsorgeart.bLStaatlich_GRV) // Ab hier: bLS+GRV==Basisrente
+            else if (dew.Vorsorgeart == eVorsorgeart.BasisRente) // Ab hier: bLS+GRV==Basisrente
             {
                 personendaten.Add(new List<string>() { "Zusammenveranlagung:", currentCase.Familienstand.isVerheiratetOrLebenspartnerschaft() ? "Ja" : "Nein", "", "" });
 
@@ -69,7 +69,7 @@ namespace Finanzplaner.PDFGenerator
                 personendaten.Add(new List<string>() { "Ergebnisse", "", "", "" });
                 personendaten.Add(new List<string>() { "durchschnittlicher monatlicher Nettoaufwand zur BR:", dew.Durchschnitt.Netto.toEuroString(), "", "" });
             }
-            else if (dew.Vorsorgeart == eVorsorgeart.Riester)
+            else if (dew.Vorsorgeart == eVorsorgeart.RiesterRentePrivat)
             {
                 personendaten.Add(new List<string>() { "", "", "", "" });
                 personendaten.Add(new List<string>() { "Kundendaten", "", "Prognoseannahmen", "" });
@@ -87,7 +87,7 @@ namespace Finanzplaner.PDFGenerator
                 personendaten.Add(new List<string>() { "Ergebnisse", "", "", "" });
                 personendaten.Add(new List<string>() { "durchschnittliche mtl. Sparleistung:", dew.Durchschnitt.Brutto.toEuroString(), "durchschnittliche mtl. Nettobelastung", dew.Durchschnitt.Netto.toEuroString() });
             }
-            else if (dew.Vorsorgeart == eVorsorgeart.renLVDirektversicherung || dew.Vorsorgeart == eVorsorgeart.bAV_LV)
+            else if (dew.Vorsorgeart == eVorsorgeart.PrivateRentenversicherungKW || dew.Vorsorgeart == eVorsorgeart.InvestmentAuszahlplan)
             {
                 personendaten.Add(new List<string>() { "", "", "", "" });
                 personendaten.Add(new List<string>() { "Kundendaten", "", "", "" });
@@ -211,13 +211,13 @@ namespace Finanzplaner.PDFGenerator
             state.Result = result;
             state.Printer = this;
             state.Title = title;
-            state.HasAdditionalTaxBenefit = state.Result.Vorsorgeart == eVorsorgeart.bLStaatlich_GRV;
-            state.UsesSavingsLabel = state.Result.Vorsorgeart == eVorsorgeart.Riester || state.Result.Vorsorgeart == eVorsorgeart.RiesterDV;
+            state.HasAdditionalTaxBenefit = state.Result.Vorsorgeart == eVorsorgeart.BasisRente;
+            state.UsesSavingsLabel = state.Result.Vorsorgeart == eVorsorgeart.RiesterRentePrivat || state.Result.Vorsorgeart == eVorsorgeart.RiesterRenteBetrieblich;
             // LastColumnIndex starts at 6 base columns and grows by 3 for Riester allowances, by 2
             // for the employer subsidy and by 1 for social-security savings. For bLStaatlich_GRV,
             // one column is dropped and 3 are added, so that type ends at 6 - 1 + 3 = 8.
             state.LastColumnIndex = 6;
-            if (state.Result.Vorsorgeart == eVorsorgeart.Riester)
+            if (state.Result.Vorsorgeart == eVorsorgeart.RiesterRentePrivat)
             {
                 state.HasAllowances = true;
                 state.LastColumnIndex += 3;
@@ -226,7 +226,7 @@ namespace Finanzplaner.PDFGenerator
             {
                 state.HasAllowances = false;
             }
-            if (state.Result.Vorsorgeart == eVorsorgeart.bLSonstige || state.Result.Vorsorgeart == eVorsorgeart.selbstbestimmt)
+            if (state.Result.Vorsorgeart == eVorsorgeart.DirektversicherungNach363 || state.Result.Vorsorgeart == eVorsorgeart.UKasse)
             {
                 state.HasEmployerSubsidy = true;
                 state.LastColumnIndex += 2;
@@ -235,7 +235,7 @@ namespace Finanzplaner.PDFGenerator
             {
                 state.HasEmployerSubsidy = false;
             }
-            if (state.Result.Vorsorgeart == eVorsorgeart.bLStaatlich_GRV || state.Result.Vorsorgeart == eVorsorgeart.Riester || state.Result.Vorsorgeart == eVorsorgeart.bAV_LV || state.Result.Vorsorgeart == eVorsorgeart.renLVDirektversicherung)
+            if (state.Result.Vorsorgeart == eVorsorgeart.BasisRente || state.Result.Vorsorgeart == eVorsorgeart.RiesterRentePrivat || state.Result.Vorsorgeart == eVorsorgeart.InvestmentAuszahlplan || state.Result.Vorsorgeart == eVorsorgeart.PrivateRentenversicherungKW)
             {
                 state.HasSocialSecuritySavings = false;
             }

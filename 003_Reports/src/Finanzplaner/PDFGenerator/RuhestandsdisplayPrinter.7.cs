@@ -21,8 +21,8 @@ public sealed partial class RuhestandsdisplayPrinter {
 				// Without a detail row, nothing is rendered above the header and no check on the
 				// Vorsorgeart is made.
 				if (HasDetailRow) {
-					if (!(Result.Vorsorgeart == eVorsorgeart.Unterstuetzungskasse || Result.Vorsorgeart == eVorsorgeart.Direktversicherung || Result.Vorsorgeart == eVorsorgeart.Pensionsfonds
-						|| Result.Vorsorgeart == eVorsorgeart.Direktversicherung40b || Result.Vorsorgeart == eVorsorgeart.Pensionskasse || Result.Vorsorgeart == eVorsorgeart.Direktzusage))
+					if (!(Result.Vorsorgeart == eVorsorgeart.UKasse || Result.Vorsorgeart == eVorsorgeart.DirektversicherungNach363 || Result.Vorsorgeart == eVorsorgeart.Pensionsfonds
+						|| Result.Vorsorgeart == eVorsorgeart.DirektversicherungNach40B_AN_PSt || Result.Vorsorgeart == eVorsorgeart.Pensionskasse || Result.Vorsorgeart == eVorsorgeart.Direktzusage))
 						throw new Exception("Diese Tabelle funktioniert nur bei den 6 üblichen Durchführungswegen");
 					// This runs only after the Vorsorgeart check has passed, so no other kind of
 					// provision ever gets this table drawn above its header.
@@ -119,8 +119,8 @@ public sealed partial class RuhestandsdisplayPrinter {
 			// On the first page the result table opens the table. Every later page gets a black
 			// title bar marked as a continuation instead.
 			if (HeaderPending) {
-				if (!(Result.Vorsorgeart == eVorsorgeart.Unterstuetzungskasse || Result.Vorsorgeart == eVorsorgeart.Direktversicherung || Result.Vorsorgeart == eVorsorgeart.Pensionsfonds
-					|| Result.Vorsorgeart == eVorsorgeart.Direktversicherung40b || Result.Vorsorgeart == eVorsorgeart.Pensionskasse || Result.Vorsorgeart == eVorsorgeart.Direktzusage))
+				if (!(Result.Vorsorgeart == eVorsorgeart.UKasse || Result.Vorsorgeart == eVorsorgeart.DirektversicherungNach363 || Result.Vorsorgeart == eVorsorgeart.Pensionsfonds
+					|| Result.Vorsorgeart == eVorsorgeart.DirektversicherungNach40B_AN_PSt || Result.Vorsorgeart == eVorsorgeart.Pensionskasse || Result.Vorsorgeart == eVorsorgeart.Direktzusage))
 					throw new Exception("Diese Tabelle funktioniet nur bei den 6 üblichen Durchführungswegen");
 				Printer.RenderResultTable(Result, Table, Title, ColumnWidths);
 				HeaderPending = false;

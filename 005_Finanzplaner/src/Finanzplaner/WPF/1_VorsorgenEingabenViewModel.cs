@@ -257,13 +257,13 @@ namespace Finanzplaner.WPF
         public ICommand EstimateRenteCommand { get; set; }
         /// <summary>
         /// For the two pension types, the dynamics of the payout phase are copied into the shared
-        /// case data before the calculator opens. nbOrg sets the assumed pension increase and
-        /// nbVers the assumed company pension increase. The calculator also reads whose data to use
+        /// case data before the calculator opens. The statutory pension (GesetzlicheAltersrente) sets the assumed pension increase and
+        /// the Pensionszusage the assumed company pension increase. The calculator also reads whose data to use
         /// from EinzelrechnerZuordnung.
         /// </summary>
         public void EstimateRenteCommandAction(object parameter)
         {
-            if (_SelectedItem.Vorsorgeart == eVorsorgeart.nbOrg)
+            if (_SelectedItem.Vorsorgeart == eVorsorgeart.GesetzlicheAltersrente)
             {
                 XmlDataWPF.Instance.Eingaben.Fall.Zuordnungen.EinzelrechnerZuordnung = this.SelectedItem.Zuordnung;
                 // Any Zuordnung other than Kunde is treated as the spouse.
@@ -278,7 +278,7 @@ namespace Finanzplaner.WPF
                 }
                 new SubWindow(eRechner.EinzelOGA);
             }
-            else if (_SelectedItem.Vorsorgeart == eVorsorgeart.nbVers)
+            else if (_SelectedItem.Vorsorgeart == eVorsorgeart.Pensionszusage)
             {
                 XmlDataWPF.Instance.Eingaben.Fall.Zuordnungen.EinzelrechnerZuordnung = this.SelectedItem.Zuordnung;
                 if (this.SelectedItem.Zuordnung == eZuordnung.Kunde)
@@ -306,12 +306,12 @@ namespace Finanzplaner.WPF
 
         public ICommand Rentenwerte { get; set; }
         /// <summary>
-        /// Only the nbOrg type has a pension value calculator. For every other type this does
+        /// Only the statutory pension (GesetzlicheAltersrente) has a pension value calculator. For every other type this does
         /// nothing.
         /// </summary>
         public void RentenwerteAction(object parameter)
         {
-            if (_SelectedItem.Vorsorgeart == eVorsorgeart.nbOrg)
+            if (_SelectedItem.Vorsorgeart == eVorsorgeart.GesetzlicheAltersrente)
             {
                 new SubWindow(eRechner.Rentenwerte);
             }

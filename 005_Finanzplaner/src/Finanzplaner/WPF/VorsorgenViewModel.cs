@@ -285,12 +285,12 @@ namespace Finanzplaner.WPF
                 {
                     // Only the contract types listed here appear on the LvCheck screen.
                     x = new FpList<Vorsorge>(x.Where(m => m.Vorsorgeart == eVorsorgeart.sonstigeLvVersicherung
-                    || m.Vorsorgeart == eVorsorgeart.privateRentCheck
-                    || m.Vorsorgeart == eVorsorgeart.KapitalCheck
-                    || m.Vorsorgeart == eVorsorgeart.BausparCheck
-                    || m.Vorsorgeart == eVorsorgeart.KlassischerSparvertragCheck
-                    || m.Vorsorgeart == eVorsorgeart.FondsCheck
-                    || m.Vorsorgeart == eVorsorgeart.RiesterCheck
+                    || m.Vorsorgeart == eVorsorgeart.PrivateRentenversicherung
+                    || m.Vorsorgeart == eVorsorgeart.LebensversicherungKapitalgebunden
+                    || m.Vorsorgeart == eVorsorgeart.Bausparvertrag
+                    || m.Vorsorgeart == eVorsorgeart.Sparplan
+                    || m.Vorsorgeart == eVorsorgeart.LebensversicherungFondsgebunden
+                    || m.Vorsorgeart == eVorsorgeart.RiesterRentePrivat
                     ).ToList());
                 }
 

@@ -241,7 +241,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         {
                             FPVertragVorsorge = fv.First(v => GetIdVorsorge(v) == mwvv.Id);
                             var NeueVorsorgeart = mwvv.ConvertToVorsorgeart();
-                            if (FPVertragVorsorge.Vorsorgeart != eVorsorgeart.undefiniert && FPVertragVorsorge.Vorsorgeart != eVorsorgeart.keineAngabe)
+                            if (FPVertragVorsorge.Vorsorgeart != eVorsorgeart.undefiniert && FPVertragVorsorge.Vorsorgeart != eVorsorgeart.Undefiniert)
                             { 
                                 FPVertragVorsorge.Vorsorgeart = NeueVorsorgeart;
                             }
@@ -258,7 +258,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         else
                         {
                             FPVertragVorsorge = new Vorsorge() { Vorsorgeart = mwvv.ConvertToVorsorgeart() };
-                            if (FPVertragVorsorge.Vorsorgeart == eVorsorgeart.undefiniert || FPVertragVorsorge.Vorsorgeart == eVorsorgeart.keineAngabe)
+                            if (FPVertragVorsorge.Vorsorgeart == eVorsorgeart.undefiniert || FPVertragVorsorge.Vorsorgeart == eVorsorgeart.Undefiniert)
                             {
                                 string pruef = $"Vorsorgevertrag vom Typ {mwvv.Vertragsart} " +
                                     $"(VSN: {mwvv.Versicherungsscheinnummer}) wurde ignoriert.";

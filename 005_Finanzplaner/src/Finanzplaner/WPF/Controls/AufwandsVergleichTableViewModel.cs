@@ -77,33 +77,33 @@ namespace Finanzplaner.WPF.Controls
         {
             if (_IstAufwandsvergleich)
             {
-                if (_Vorsorgeart == eVorsorgeart.Rürup)
+                if (_Vorsorgeart == eVorsorgeart.BasisRente)
                     Erg = RuhestandModel.Ergebnis.BasisRente;
-                else if (_Vorsorgeart == eVorsorgeart.BAV_Selbst)
+                else if (_Vorsorgeart == eVorsorgeart.DirektversicherungNach363)
                     Erg = RuhestandModel.Ergebnis.Direktversicherung;
-                else if (_Vorsorgeart == eVorsorgeart.UnternehmerPlus)
+                else if (_Vorsorgeart == eVorsorgeart.UKasse)
                     Erg = RuhestandModel.Ergebnis.UKasse;
-                else if (_Vorsorgeart == eVorsorgeart.Riester)
+                else if (_Vorsorgeart == eVorsorgeart.RiesterRentePrivat)
                     Erg = RuhestandModel.Ergebnis.RiesterRente;
-                else if (_Vorsorgeart == eVorsorgeart.Leibrente)
+                else if (_Vorsorgeart == eVorsorgeart.PrivateRentenversicherungKW)
                     Erg = RuhestandModel.Ergebnis.Leibrente;
-                else if (_Vorsorgeart == eVorsorgeart.Investmentfirstprivat___Auszahlplan)
+                else if (_Vorsorgeart == eVorsorgeart.InvestmentAuszahlplan)
                     Erg = RuhestandModel.Ergebnis.InvestmentAuszahlplan;
 
             }
             else if (_IstBenoetigeBruttoRente)
             {
-                if (_Vorsorgeart == eVorsorgeart.Rürup)
+                if (_Vorsorgeart == eVorsorgeart.BasisRente)
                     Erg = RuhestandModel.Ergebnis.BasisRenteSoll;
-                else if (_Vorsorgeart == eVorsorgeart.BAV_Selbst)
+                else if (_Vorsorgeart == eVorsorgeart.DirektversicherungNach363)
                     Erg = RuhestandModel.Ergebnis.DirektversicherungSoll;
-                else if (_Vorsorgeart == eVorsorgeart.UnternehmerPlus)
+                else if (_Vorsorgeart == eVorsorgeart.UKasse)
                     Erg = RuhestandModel.Ergebnis.UKasseSoll;
-                else if (_Vorsorgeart == eVorsorgeart.Riester)
+                else if (_Vorsorgeart == eVorsorgeart.RiesterRentePrivat)
                     Erg = RuhestandModel.Ergebnis.RiesterRenteSoll;
-                else if (_Vorsorgeart == eVorsorgeart.Leibrente)
+                else if (_Vorsorgeart == eVorsorgeart.PrivateRentenversicherungKW)
                     Erg = RuhestandModel.Ergebnis.LeibrenteSoll;
-                else if (_Vorsorgeart == eVorsorgeart.Investmentfirstprivat___Auszahlplan)
+                else if (_Vorsorgeart == eVorsorgeart.InvestmentAuszahlplan)
                     Erg = RuhestandModel.Ergebnis.InvestmentAuszahlplanSoll;
             }
             else if(_VorsorgenIndex != -1 )
@@ -117,7 +117,7 @@ namespace Finanzplaner.WPF.Controls
             // This branches on the type of the chosen result, which in the proposal case can
             // differ from _Vorsorgeart. Only the footer pair for the visible table is rebuilt. The
             // other pairs keep their earlier lists, or null on the first run.
-            if (Erg.Vorsorgeart == eVorsorgeart.Rürup)
+            if (Erg.Vorsorgeart == eVorsorgeart.BasisRente)
             {
                 ZeigeBasisRentetabelle = Visibility.Visible;
                 ZeigeDVTabelle = Visibility.Collapsed;
@@ -125,7 +125,7 @@ namespace Finanzplaner.WPF.Controls
                 FooterCellsSummeAnsparung1 = FuelleSummenListenAnsparung(Erg.SummeAnsparung, Erg.Vorsorgeart);
                 FooterCellsDSAnsparung1 = FuelleSummenListenAnsparung(Erg.DurchschnittAnsparung, Erg.Vorsorgeart, true);
             }
-            else if (Erg.Vorsorgeart == eVorsorgeart.BAV_Selbst || Erg.Vorsorgeart == eVorsorgeart.UnternehmerPlus)
+            else if (Erg.Vorsorgeart == eVorsorgeart.DirektversicherungNach363 || Erg.Vorsorgeart == eVorsorgeart.UKasse)
             {
                 ZeigeBasisRentetabelle = Visibility.Collapsed;
                 ZeigeDVTabelle = Visibility.Visible;
@@ -133,7 +133,7 @@ namespace Finanzplaner.WPF.Controls
                 FooterCellsSummeAnsparung2 = FuelleSummenListenAnsparung(Erg.SummeAnsparung, Erg.Vorsorgeart);
                 FooterCellsDSAnsparung2 = FuelleSummenListenAnsparung(Erg.DurchschnittAnsparung, Erg.Vorsorgeart, true);
             }
-            else if (Erg.Vorsorgeart == eVorsorgeart.Riester)
+            else if (Erg.Vorsorgeart == eVorsorgeart.RiesterRentePrivat)
             {
                 ZeigeBasisRentetabelle = Visibility.Collapsed;
                 ZeigeDVTabelle = Visibility.Collapsed;
@@ -148,7 +148,7 @@ namespace Finanzplaner.WPF.Controls
                 ZeigeRiesterTabelle = Visibility.Collapsed;
 
             }
-            if( Erg.Vorsorgeart == eVorsorgeart.Riester)
+            if( Erg.Vorsorgeart == eVorsorgeart.RiesterRentePrivat)
             {
                 // Allowances exist only for Riester, so the column is hidden for every other type.
                 ZeigeZulagen = Visibility.Visible;
@@ -160,14 +160,14 @@ namespace Finanzplaner.WPF.Controls
             
             // The average row uses Durchschnitt, the sum row uses Summe, and both use the same
             // column order.
-            FooterCellsSumme = FuelleSummenListen(Erg.Summe, Erg.Vorsorgeart == eVorsorgeart.Riester);
-            FooterCellsDS = FuelleSummenListen(Erg.Durchschnitt, Erg.Vorsorgeart == eVorsorgeart.Riester, true); 
+            FooterCellsSumme = FuelleSummenListen(Erg.Summe, Erg.Vorsorgeart == eVorsorgeart.RiesterRentePrivat);
+            FooterCellsDS = FuelleSummenListen(Erg.Durchschnitt, Erg.Vorsorgeart == eVorsorgeart.RiesterRentePrivat, true); 
             // New collections are built on each run, so the grids get a copy of the year lists as
             // they are now.
             ZahlungenDetailsAnsparrung = new ObservableCollection<DurchfuehrungswegErgebnisAnsparJahr>(this.Erg.JahreAnsparung);
             ZahlungenDetails = new ObservableCollection<DurchfuehrungswegErgebnisJahr>(this.Erg.Jahre);
             // The comparison column is only filled for Riester.
-            ShowAufwandsvergleichColumn =  Erg.Vorsorgeart == eVorsorgeart.Riester;
+            ShowAufwandsvergleichColumn =  Erg.Vorsorgeart == eVorsorgeart.RiesterRentePrivat;
 
             // The setters raise no change events, so every bound property must be announced here.
             // All six savings-phase footers are announced even though only one pair changed.
@@ -276,7 +276,7 @@ namespace Finanzplaner.WPF.Controls
                 li.Add(new fpFooterCell("Σ"));
             }
 
-            if (Vorsorgeart == eVorsorgeart.Rürup)
+            if (Vorsorgeart == eVorsorgeart.BasisRente)
             {
                 li.Add(new fpFooterCell(dw.Bruttobeitrag, str));
                 li.Add(new fpFooterCell(dw.Steuervorteil, str));
@@ -292,7 +292,7 @@ namespace Finanzplaner.WPF.Controls
                 li.Add(new fpFooterCell(dw.SummeSteuervorteile, str));
                 li.Add(new fpFooterCell(dw.NettoaufwandNachSteuervorteilen, str));
             }
-            else if (Vorsorgeart == eVorsorgeart.BAV_Selbst || Vorsorgeart == eVorsorgeart.UnternehmerPlus)
+            else if (Vorsorgeart == eVorsorgeart.DirektversicherungNach363 || Vorsorgeart == eVorsorgeart.UKasse)
             {
                 li.Add(new fpFooterCell(dw.Bruttobeitrag, str));
                 li.Add(new fpFooterCell(dw.VWLUmschichtung, str));
@@ -306,7 +306,7 @@ namespace Finanzplaner.WPF.Controls
                 else
                     li.Add(new fpFooterCell(""));
             }
-            else if (Vorsorgeart == eVorsorgeart.Riester)
+            else if (Vorsorgeart == eVorsorgeart.RiesterRentePrivat)
             {
                 li.Add(new fpFooterCell(dw.Bruttobeitrag, str));
                 li.Add(new fpFooterCell(dw.Grundzulage, str));
@@ -320,7 +320,7 @@ namespace Finanzplaner.WPF.Controls
                 else
                     li.Add(new fpFooterCell(""));
             }
-            else if (Vorsorgeart == eVorsorgeart.Leibrente || Vorsorgeart == eVorsorgeart.Investmentfirstprivat___Auszahlplan)
+            else if (Vorsorgeart == eVorsorgeart.PrivateRentenversicherungKW || Vorsorgeart == eVorsorgeart.InvestmentAuszahlplan)
             {
                 li.Add(new fpFooterCell(dw.Bruttobeitrag, str));
 

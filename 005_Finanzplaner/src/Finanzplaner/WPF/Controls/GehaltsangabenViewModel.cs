@@ -232,7 +232,7 @@ namespace Finanzplaner.WPF.Controls
 				//Nur Vorsorgen, die über einen AG laufen (oder Riester), der aktuellen Zuordnung
 				return new FpList<Vorsorge>(
 					new FpList<Vorsorge>(
-						((from m in Fall.Vorsorgen.Liste where (m.Vorsorgeart == eVorsorgeart.Riester || m.Vorsorgeart == eVorsorgeart.BasisrenteArbeitgeber || m.Vorsorgeart == eVorsorgeart.ZusatzrenteArbeitgeber || m.Vorsorgeart == eVorsorgeart.DirektversicherungArbeitgeber || m.Vorsorgeart == eVorsorgeart.UnterstuetzungskasseArbeitgeber || m.Vorsorgeart == eVorsorgeart.PensionsfondsArbeitgeber || m.Vorsorgeart == eVorsorgeart.PensionskasseArbeitgeber || m.Vorsorgeart == eVorsorgeart.DirektzusageArbeitgeber) select m).ToList())
+						((from m in Fall.Vorsorgen.Liste where (m.Vorsorgeart == eVorsorgeart.RiesterRentePrivat || m.Vorsorgeart == eVorsorgeart.BasisRente || m.Vorsorgeart == eVorsorgeart.ZusatzversorgungOeffentlicherDienst || m.Vorsorgeart == eVorsorgeart.DirektversicherungNach363 || m.Vorsorgeart == eVorsorgeart.UKasse || m.Vorsorgeart == eVorsorgeart.Pensionsfonds || m.Vorsorgeart == eVorsorgeart.Pensionskasse || m.Vorsorgeart == eVorsorgeart.Direktzusage) select m).ToList())
 						.Where(m => m.Zuordnung == Zuordnung).ToList()));
 			}
 		}

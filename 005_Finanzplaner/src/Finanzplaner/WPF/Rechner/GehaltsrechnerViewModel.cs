@@ -510,10 +510,10 @@ namespace Finanzplaner.WPF.Rechner
                 var temp = Fall.Vorsorgen.Liste;
                 return new FpList<Vorsorge>((from m in
                                                  new FpList<Vorsorge>((from m in temp
-                                                                       where m.Vorsorgeart == eVorsorgeart.bAV || m.Vorsorgeart == eVorsorgeart.bAVeSA || m.Vorsorgeart == eVorsorgeart.Basis || m.Vorsorgeart == eVorsorgeart.BasisBasis
-                                                                             || m.Vorsorgeart == eVorsorgeart.Direktzusage || m.Vorsorgeart == eVorsorgeart.Unterstuetzungskasse
+                                                                       where m.Vorsorgeart == eVorsorgeart.DirektversicherungNach363 || m.Vorsorgeart == eVorsorgeart.bAVeSA || m.Vorsorgeart == eVorsorgeart.BasisRente || m.Vorsorgeart == eVorsorgeart.BasisBasis
+                                                                             || m.Vorsorgeart == eVorsorgeart.Direktzusage || m.Vorsorgeart == eVorsorgeart.UKasse
                                                                              || m.Vorsorgeart == eVorsorgeart.Pensionskasse || m.Vorsorgeart == eVorsorgeart.Pensionsfonds
-                                                                             || m.Vorsorgeart == eVorsorgeart.ZVK
+                                                                             || m.Vorsorgeart == eVorsorgeart.ZusatzversorgungOeffentlicherDienst
                                                                        select m).ToList())
                                              where m.Zuordnung == Fall.Zuordnungen.EinzelrechnerZuordnung
                                              select m).ToList());

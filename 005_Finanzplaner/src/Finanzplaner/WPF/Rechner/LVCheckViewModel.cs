@@ -562,7 +562,7 @@ namespace Finanzplaner.WPF.Rechner
         {
             // A new contract starts as another provider's life insurance. It is calculated before
             // it is added, so the collection change handlers see filled results.
-            var vorsorge = new Vorsorge(Fall, true) { Vorsorgeart = eVorsorgeart.LV_Anderer_Anbieter };
+            var vorsorge = new Vorsorge(Fall, true) { Vorsorgeart = eVorsorgeart.LebensversicherungKapitalgebunden };
             LVCheckVertrag.Berechnen(vorsorge);
 
             Fall.Vorsorgen.Liste.Add(vorsorge);

@@ -198,7 +198,7 @@ namespace Finanzplaner.WPF.Rechner
             // The branch is chosen from the art of the last selected item. Immobilien open the
             // property editor, and all other arts except the plain asset arts open the provision
             // editor. Plain asset arts open no window.
-            if (SelectedVSAVorsorge.Vorsorgeart == eVorsorgeart.Immobilien)
+            if (SelectedVSAVorsorge.Vorsorgeart == eVorsorgeart.Immobilie)
             {
                 Immobilie i = SelectedVSAVorsorge as Immobilie;
                 // A fresh editor view model is built for this one property; the long-lived
@@ -210,13 +210,13 @@ namespace Finanzplaner.WPF.Rechner
                     };
                 ChildWindowContent = new ChildWindow(eRechner.ImmobilienKapitalwert, viewmodel, this);
             }
-            else if (_vorsorgeArtLastSelectedItem != eVorsorgeart.KassenbestandGuthaben
-                  && _vorsorgeArtLastSelectedItem != eVorsorgeart.Tagesgeldkonto
-                  && _vorsorgeArtLastSelectedItem != eVorsorgeart.FestgeldkontoSpareinlagen
-                  && _vorsorgeArtLastSelectedItem != eVorsorgeart.Bundeswertpapiere
-                  && _vorsorgeArtLastSelectedItem != eVorsorgeart.Wertpapiere
-                  && _vorsorgeArtLastSelectedItem != eVorsorgeart.Aktie
-                  && _vorsorgeArtLastSelectedItem != eVorsorgeart.Zertifikat
+            else if (_vorsorgeArtLastSelectedItem != eVorsorgeart.Girokonto
+                  && _vorsorgeArtLastSelectedItem != eVorsorgeart.Tagesgeld
+                  && _vorsorgeArtLastSelectedItem != eVorsorgeart.Festgeld
+                  && _vorsorgeArtLastSelectedItem != eVorsorgeart.StaatsLaenderanleihe
+                  && _vorsorgeArtLastSelectedItem != eVorsorgeart.Wertpapierdepot
+                  && _vorsorgeArtLastSelectedItem != eVorsorgeart.Aktien
+                  && _vorsorgeArtLastSelectedItem != eVorsorgeart.ZertifikatAufAktienOderAktienindizes
                   && _vorsorgeArtLastSelectedItem != eVorsorgeart.Investmentfonds)
 
             {
@@ -253,7 +253,7 @@ namespace Finanzplaner.WPF.Rechner
 
         private void AddVorsorgeAction(object parameter)
         {
-            Vorsorge v = new Vorsorge(Fall, true) { Vorsorgeart = eVorsorgeart.Lebensversicherung, ZuordnungenListVermoegen = GetZuordnung(true, eVorsorgeart.Lebensversicherung) };
+            Vorsorge v = new Vorsorge(Fall, true) { Vorsorgeart = eVorsorgeart.LebensversicherungKapitalgebunden, ZuordnungenListVermoegen = GetZuordnung(true, eVorsorgeart.LebensversicherungKapitalgebunden) };
             if (Zuordnung != eZuordnung.Beide)
             {
                 v.Zuordnung = Zuordnung;
@@ -268,8 +268,8 @@ namespace Finanzplaner.WPF.Rechner
 
         private void AddImmobilieAction(object parameter)
         {
-            Immobilie i = new Immobilie { Vorsorgeart = eVorsorgeart.Immobilien };
-            i.ZuordnungenListVermoegen = GetZuordnung(false, eVorsorgeart.Immobilien);
+            Immobilie i = new Immobilie { Vorsorgeart = eVorsorgeart.Immobilie };
+            i.ZuordnungenListVermoegen = GetZuordnung(false, eVorsorgeart.Immobilie);
             if (Zuordnung != eZuordnung.Beide)
             {
                 i.Zuordnung = Zuordnung;
@@ -287,8 +287,8 @@ namespace Finanzplaner.WPF.Rechner
         {
             // New asset entries always start as KassenbestandGuthaben. The user changes the art
             // afterwards in the grid.
-            VermoegensWert v = new VermoegensWert { Vorsorgeart = eVorsorgeart.KassenbestandGuthaben };
-            v.ZuordnungenListVermoegen = GetZuordnung(false, eVorsorgeart.KassenbestandGuthaben);
+            VermoegensWert v = new VermoegensWert { Vorsorgeart = eVorsorgeart.Girokonto };
+            v.ZuordnungenListVermoegen = GetZuordnung(false, eVorsorgeart.Girokonto);
             if (Zuordnung != eZuordnung.Beide)
             {
                 v.Zuordnung = Zuordnung;
@@ -307,7 +307,7 @@ namespace Finanzplaner.WPF.Rechner
 
         private void AddRenteAction(object parameter)
         {
-            Vorsorge v = new Vorsorge(Fall, true) { Vorsorgeart = eVorsorgeart.GesetzlicheRente };
+            Vorsorge v = new Vorsorge(Fall, true) { Vorsorgeart = eVorsorgeart.GesetzlicheAltersrente };
             if (Zuordnung != eZuordnung.Beide)
             {
                 v.Zuordnung = Zuordnung;
@@ -329,17 +329,17 @@ namespace Finanzplaner.WPF.Rechner
         {
             get
             {
-                if (_vorsorgeArtLastSelectedItem == eVorsorgeart.Immobilien)
+                if (_vorsorgeArtLastSelectedItem == eVorsorgeart.Immobilie)
                 {
                     return Fall.Immobilien.SelectedImmobilie;
                 }
-                else if (_vorsorgeArtLastSelectedItem == eVorsorgeart.KassenbestandGuthaben
-                      || _vorsorgeArtLastSelectedItem == eVorsorgeart.Tagesgeldkonto
-                      || _vorsorgeArtLastSelectedItem == eVorsorgeart.FestgeldkontoSpareinlagen
-                      || _vorsorgeArtLastSelectedItem == eVorsorgeart.Bundeswertpapiere
-                      || _vorsorgeArtLastSelectedItem == eVorsorgeart.Wertpapiere
-                      || _vorsorgeArtLastSelectedItem == eVorsorgeart.Aktie
-                      || _vorsorgeArtLastSelectedItem == eVorsorgeart.Zertifikat
+                else if (_vorsorgeArtLastSelectedItem == eVorsorgeart.Girokonto
+                      || _vorsorgeArtLastSelectedItem == eVorsorgeart.Tagesgeld
+                      || _vorsorgeArtLastSelectedItem == eVorsorgeart.Festgeld
+                      || _vorsorgeArtLastSelectedItem == eVorsorgeart.StaatsLaenderanleihe
+                      || _vorsorgeArtLastSelectedItem == eVorsorgeart.Wertpapierdepot
+                      || _vorsorgeArtLastSelectedItem == eVorsorgeart.Aktien
+                      || _vorsorgeArtLastSelectedItem == eVorsorgeart.ZertifikatAufAktienOderAktienindizes
                       || _vorsorgeArtLastSelectedItem == eVorsorgeart.Investmentfonds)
                 {
                     return Fall.Vermoegenswerte.SelectedVermoegen;
@@ -360,7 +360,7 @@ namespace Finanzplaner.WPF.Rechner
                     VermoegensWert v;
                     Vorsorge x;
                     Vorsorge vorsorge;
-                    if (value.Vorsorgeart == eVorsorgeart.Immobilien)
+                    if (value.Vorsorgeart == eVorsorgeart.Immobilie)
                     {
                         i = value as Immobilie;
                         i.AskDelete = true;
@@ -368,13 +368,13 @@ namespace Finanzplaner.WPF.Rechner
                         OnPropertyChanged("SelectedImmobilie");
                         OnPropertyChanged("SelectedVorsorge");
                     }
-                    else if (_vorsorgeArtLastSelectedItem == eVorsorgeart.KassenbestandGuthaben
-                          || _vorsorgeArtLastSelectedItem == eVorsorgeart.Tagesgeldkonto
-                          || _vorsorgeArtLastSelectedItem == eVorsorgeart.FestgeldkontoSpareinlagen
-                          || _vorsorgeArtLastSelectedItem == eVorsorgeart.Bundeswertpapiere
-                          || _vorsorgeArtLastSelectedItem == eVorsorgeart.Aktie
-                          || _vorsorgeArtLastSelectedItem == eVorsorgeart.Wertpapiere
-                          || _vorsorgeArtLastSelectedItem == eVorsorgeart.Zertifikat
+                    else if (_vorsorgeArtLastSelectedItem == eVorsorgeart.Girokonto
+                          || _vorsorgeArtLastSelectedItem == eVorsorgeart.Tagesgeld
+                          || _vorsorgeArtLastSelectedItem == eVorsorgeart.Festgeld
+                          || _vorsorgeArtLastSelectedItem == eVorsorgeart.StaatsLaenderanleihe
+                          || _vorsorgeArtLastSelectedItem == eVorsorgeart.Aktien
+                          || _vorsorgeArtLastSelectedItem == eVorsorgeart.Wertpapierdepot
+                          || _vorsorgeArtLastSelectedItem == eVorsorgeart.ZertifikatAufAktienOderAktienindizes
                           || _vorsorgeArtLastSelectedItem == eVorsorgeart.Investmentfonds)
                     {
                         // An item with an asset art can still be a Vorsorge, for example a
