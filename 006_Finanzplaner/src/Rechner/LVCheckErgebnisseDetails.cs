@@ -190,7 +190,7 @@ namespace Finanzplaner.Rechner
 
             ret.Zahlungspositionen.Clear();
 
-            HJB hjb = new HJB();
+            ZahlungsPlan hjb = new ZahlungsPlan();
 
             if (_zahlungenZins.Count > 0)
             {
@@ -210,7 +210,7 @@ namespace Finanzplaner.Rechner
             {
                 foreach (var item in _zahlungen)
                 {
-                    // NOTE: HJB ist immer positiv, tritt eine negative Zahlung auf wird der Zeitstrahl falsch berechnet
+                    // NOTE: ZahlungsPlan ist immer positiv, tritt eine negative Zahlung auf wird der Zeitstrahl falsch berechnet
                     var val = item.Betrag;
                     // Zero amounts are left out of the timeline.
                     if (val != 0)
@@ -229,7 +229,7 @@ namespace Finanzplaner.Rechner
                             wert = Math.Abs(val);
                             typ = eZahlungstyp.Auszahlung;
                         }
-                        hjb.Add(new Eintrag(item.Datum, wert, typ, item.Bemerkung));
+                        hjb.Add(new eintrag(item.Datum, wert, typ, item.Bemerkung));
                     }
                 }
 
