@@ -1,4 +1,4 @@
-using Finanzplaner.Allgemein;
+﻿using Finanzplaner.Allgemein;
 using System;
 
 namespace Finanzplaner
@@ -155,6 +155,11 @@ namespace Finanzplaner
         RF41_SchaffungEigenkapitalImmobilie,
         [StringValue(value: "Weitere individuelle Ziele")]
         RF42_WeitereIndividuelleZiele,
+        /// <summary>
+        /// Kein Finanzthema: das Ergebnis von FinanzthemaNormConverter.Convert für einen unbekannten Namen.
+        /// </summary>
+        [StringValue(value: "")]
+        Undefined,
     }
     public enum eFinanzthemaStatus
     {

@@ -993,5 +993,13 @@ namespace Finanzplaner.Kundenverwaltung
         public VSAOptionen VSAOptionen { get; set; } = new VSAOptionen();
 
         #endregion
+
+        #region Finanzanalyse (Norm)
+
+        /// <summary>Eingaben und Themenliste der Finanzanalyse nach DIN 77230.</summary>
+        [XMLParser(0, 1, "")]
+        public FinanzAnalyseNorm_Eingaben FinanzanalyseNormEingaben { get; set; } = new FinanzAnalyseNorm_Eingaben();
+
+        #endregion
     }
 }

@@ -331,7 +331,7 @@ namespace Finanzplaner.Rechner
                 // Hunting applies to a person only when the household answer is Ja and that
                 // person's own answer is also Ja.
                 bool mitEintrag = false;
-                if (gas.Jagdausuebung == eLaienUnbekannt.Ja)
+                if (gas.Jagdausuebung == eJaNeinUnbekannt.Ja)
                     if (gar.Kunde.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja)
                         mitEintrag = true;
                 var neuEintrag = SetzeRF14_Jagdausuebung(eZuordnung.Kunde);
@@ -339,7 +339,7 @@ namespace Finanzplaner.Rechner
 
                 mitEintrag = false;
                 if (mitPartner)
-                    if (gas.Jagdausuebung == eLaienUnbekannt.Ja)
+                    if (gas.Jagdausuebung == eJaNeinUnbekannt.Ja)
                         if (gar.Partner.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja)
                             mitEintrag = true;
                 neuEintrag = SetzeRF14_Jagdausuebung(eZuordnung.Partner);
@@ -432,7 +432,7 @@ namespace Finanzplaner.Rechner
                 bool mitEintrag = true;
                 // Excluded when a stay abroad has been ruled out with Ja. Unknown still counts as
                 // applicable.
-                if (gar.Kunde.Haftungsrisiken.AuslandsaufenthaltAusgeschlossen == eLaienUnbekannt.Ja)
+                if (gar.Kunde.Haftungsrisiken.AuslandsaufenthaltAusgeschlossen == eJaNeinUnbekannt.Ja)
                     mitEintrag = false;
                 var neuEintrag = SetzeRF22_Krankenversicherungausland(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
@@ -441,7 +441,7 @@ namespace Finanzplaner.Rechner
                 if (this.mitPartner)
                 {
                     mitEintrag = true;
-                    if (gar.Partner.Haftungsrisiken.AuslandsaufenthaltAusgeschlossen == eLaienUnbekannt.Ja)
+                    if (gar.Partner.Haftungsrisiken.AuslandsaufenthaltAusgeschlossen == eJaNeinUnbekannt.Ja)
                         mitEintrag = false;
                 }
                 neuEintrag = SetzeRF22_Krankenversicherungausland(eZuordnung.Partner);
@@ -801,8 +801,8 @@ namespace Finanzplaner.Rechner
                 Ergebnisse.FinanzScore.Haushalt.AddThema(eintrag);
                 switch (eintrag.Zuordnung)
                 {
-                    case eZuordnung.Unbekannt:
-                    case eZuordnung.Keine:
+                    case eZuordnung.keineAngabe:
+                    case eZuordnung.keine:
                         break;
                     case eZuordnung.Kunde:
                         Ergebnisse.FinanzScore.Kunde.AddThema(eintrag);

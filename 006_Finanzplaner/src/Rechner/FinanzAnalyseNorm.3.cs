@@ -28,7 +28,7 @@ namespace Finanzplaner.Rechner
         /// <summary>
         /// Rebuilds the sidebar list of missing or incomplete entries for the standardised
         /// analysis. Each section after the household is checked only while its Zeige flag equals
-        /// eParamFalsch.unwahr. Every entry is filed under Tab 1, with SubTab 1 to 10 naming the
+        /// eVisibility.Visible. Every entry is filed under Tab 1, with SubTab 1 to 10 naming the
         /// section: household, housing, health cover, liability, savings goals, pensions,
         /// insurance, assets, loans, income and spending.
         /// </summary>
@@ -45,9 +45,9 @@ namespace Finanzplaner.Rechner
             FehlerHelper.FehlerHelper FHlp = new FehlerHelper.FehlerHelper(gar);
 
             // Haushalt
-            if (gar.Familienstand == Person.eFamilienstand.keineAngabe)
+            if (gar.Familienstand == eFamilienstand.keineAngabe)
                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Beziehungsstatus der Haushaltsverantwortlichen erfasst." });
-            if (gar.Kunde.Anrede == Person2.eAnrede.keineAngabe)
+            if (gar.Kunde.Anrede == eAnrede.keine)
                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Anrede für den Kunden erfasst." });
             if (String.IsNullOrEmpty(gar.Kunde.Vorname))
                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Name für den Kunden erfasst." });
@@ -60,7 +60,7 @@ namespace Finanzplaner.Rechner
             // alone.
             if (gar.Familienstand.is2Personen() && zweitperson)
             {
-                if (gar.Partner.Anrede == Person2.eAnrede.keineAngabe)
+                if (gar.Partner.Anrede == eAnrede.keine)
                     Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Anrede für den Partner erfasst." });
                 if (String.IsNullOrEmpty(gar.Partner.Vorname))
                     Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Name für den Partner erfasst." });
@@ -101,7 +101,7 @@ namespace Finanzplaner.Rechner
             if (zweitperson)
                 CheckTabKonkreteBeratungErwuenschtFehler(eZuordnung.Partner);
             // 1.2 Wohnen
-            if (Ergebnisse.ZeigeTabWohnen == eParamFalsch.unwahr)
+            if (Ergebnisse.ZeigeTabWohnen == eVisibility.Visible)
             {
                 // No property gives one error; otherwise the detailed property checks run instead,
                 // so the two outcomes never occur together.
@@ -121,7 +121,7 @@ namespace Finanzplaner.Rechner
                
             }
             // 1.3 Krankenversicherung
-            if (Ergebnisse.ZeigeTabKV == eParamFalsch.unwahr)
+            if (Ergebnisse.ZeigeTabKV == eVisibility.Visible)
             {
                 CheckFehlerKrankenversicherung(gar.Kunde.Krankenversicherung, "Kunde", "Krankenversicherung Kunde");
                 CheckFehlerKVLeistungen(gar.Kunde.KVLeistungen, "den Kunden", "Krankenversicherung Kunde");
@@ -136,15 +136,15 @@ namespace Finanzplaner.Rechner
                 {
                     Kind K = gar.Kinder.Liste[i];
                     CheckFehlerKVLeistungen(K.KVLeistungen, "das Kind " + (i + 1), "Krankenversicherung Kind " + (i + 1));
-                    if (K.Krankenversicherungstyp == Kind.eKrankenversicherung.keineAngabe)
+                    if (K.Krankenversicherungstyp == eKrankenversicherung.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 3, TabName = kzs, Rahmen = "Krankenversicherung Kind " + (i + 1), Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Krankenversicherungsstatus für das Kind " + (i + 1) + " erfasst." });
                 }
             }
             // 1.4 Haftung
-            if (Ergebnisse.ZeigeTabHaftung == eParamFalsch.unwahr)
+            if (Ergebnisse.ZeigeTabHaftung == eVisibility.Visible)
             {
                 // Private Haftpflicht
-                if (Ergebnisse.ZeigePrivateHaftpflicht == eParamFalsch.unwahr)
+                if (Ergebnisse.ZeigePrivateHaftpflicht == eVisibility.Visible)
                 {
                     // No answer is an error; only a yes answer leads to the search for a matching
                     // contract.
@@ -216,7 +216,7 @@ namespace Finanzplaner.Rechner
                 foreach (SonstigeVersicherung entry in gar.SonstigeVersicherungen.Liste)
                     if (entry.Aktiv && (entry.Versicherungssparte == eVersicherungssparte.Rechtsschutzversicherung))
                         rechtsschutzversicherung = true;
-                if (Ergebnisse.ZeigeRechtsschutzversicherung == eParamFalsch.unwahr)
+                if (Ergebnisse.ZeigeRechtsschutzversicherung == eVisibility.Visible)
                 {
                     if (gar.FinanzanalyseNormEingaben.RechtsschutzversicherungVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Rechtsschutzversicherung", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob eine Rechtsschutzversicherung vorhanden ist." });
@@ -245,7 +245,7 @@ namespace Finanzplaner.Rechner
                     }
                 }
                 // 1.4.3 Haftung - KFZs
-                if (Ergebnisse.ZeigeKFZ == eParamFalsch.unwahr)
+                if (Ergebnisse.ZeigeKFZ == eVisibility.Visible)
                 {
                     // Same three steps for every asset kind below: no answer is an error, yes with
                     // no such asset recorded is an error, and every active asset of that kind is
@@ -271,7 +271,7 @@ namespace Finanzplaner.Rechner
                             }
                 }
                 // 1.4.3 Haftung - WasserFahrzeuge
-                if (Ergebnisse.ZeigeWasserfahrzeuge == eParamFalsch.unwahr)
+                if (Ergebnisse.ZeigeWasserfahrzeuge == eVisibility.Visible)
                 {
                     if (gar.Vermoegenswerte.WasserfahrzeugeVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Wasserfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Wasserfahrzeuge vorhanden sind." });
@@ -294,7 +294,7 @@ namespace Finanzplaner.Rechner
                             }
                 }
                 // 1.4.3 Haftung - Luftfahrzeuge
-                if (Ergebnisse.ZeigeLuftfahrzeuge == eParamFalsch.unwahr)
+                if (Ergebnisse.ZeigeLuftfahrzeuge == eVisibility.Visible)
                 {
                     if (gar.Vermoegenswerte.LuftfahrzeugeVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Luftfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Luftfahrzeuge vorhanden sind." });
@@ -317,7 +317,7 @@ namespace Finanzplaner.Rechner
                             }
                 }
                 // 1.4.3 Haftung - Sonstige Fahrzeuge
-                if (Ergebnisse.ZeigeSonstigeFahrzeuge == eParamFalsch.unwahr)
+                if (Ergebnisse.ZeigeSonstigeFahrzeuge == eVisibility.Visible)
                 {
                     if (gar.Vermoegenswerte.SonstigesLandfahrzeugeVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - SonstigeLandfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob weitere sonstige Landfahrzeuge wie z.B. Fahrräder vorhanden sind." });
@@ -340,7 +340,7 @@ namespace Finanzplaner.Rechner
                             }
                 }
                 // Tiere
-                if (Ergebnisse.ZeigeTiere == eParamFalsch.unwahr)
+                if (Ergebnisse.ZeigeTiere == eVisibility.Visible)
                 {
                     if (gar.Vermoegenswerte.TiereVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Tiere", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Tiere (Hunde/und oder Pferde) vorhanden sind." });
@@ -365,7 +365,7 @@ namespace Finanzplaner.Rechner
                             }
                 }
                 // Besondere Tätigkeit
-                if (Ergebnisse.ZeigeBesondereTaetigkeiten == eParamFalsch.unwahr)
+                if (Ergebnisse.ZeigeBesondereTaetigkeiten == eVisibility.Visible)
                 {
                     if (gar.FinanzanalyseNormEingaben.BesondereTaetigkeitenVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoEhrenamt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob ein Haushaltsmitglied auf ein Ehrenamt, oder eine besondere Tätigkeit ausübt." });
@@ -384,7 +384,7 @@ namespace Finanzplaner.Rechner
                     }
                 }
                 // Jagdausübung
-                if (Ergebnisse.ZeigeJagdausuebung == eParamFalsch.unwahr)
+                if (Ergebnisse.ZeigeJagdausuebung == eVisibility.Visible)
                 {
                     if (gar.FinanzanalyseNormEingaben.Jagdausuebung == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoJagd", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob ein Haushaltsmitglied auf die Jagd geht." });
@@ -404,7 +404,7 @@ namespace Finanzplaner.Rechner
                     }
                 }
                 // Auslandsaufenthalt
-                if (Ergebnisse.ZeigeAuslandsaufenthalt == eParamFalsch.unwahr)
+                if (Ergebnisse.ZeigeAuslandsaufenthalt == eVisibility.Visible)
                 {
                     // There is no household question for stays abroad; each person's answer is
                     // required whenever the frame is shown.
@@ -421,7 +421,7 @@ namespace Finanzplaner.Rechner
                 }
             }
             // 1.5 Sparziele
-            if (Ergebnisse.ZeigeTabSparziele == eParamFalsch.unwahr)
+            if (Ergebnisse.ZeigeTabSparziele == eVisibility.Visible)
             {
                 foreach (Ziel entry in gar.Ziele.Liste)
                 {
@@ -463,7 +463,7 @@ namespace Finanzplaner.Rechner
             }
             // Pension checks file under SubTab 6; the helper's own checks come first, then the
             // statutory pension warnings.
-            if (Ergebnisse.ZeigeTabAltersvorsorgen == eParamFalsch.unwahr)
+            if (Ergebnisse.ZeigeTabAltersvorsorgen == eVisibility.Visible)
             {
                 FHlp.CheckFehlerAltersvorsorgen(Ergebnisse.FehlerListe, "", "Altersvorsorge", 1, 6);
                 bool gesetzkunde = false;
@@ -486,7 +486,7 @@ namespace Finanzplaner.Rechner
                     if (berechtigteVersorgung(gar.Partner.Berufsgruppe))
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 6, TabName = kzs, Rahmen = "Altersvorsorge", Typ = eSidebarEintrag.Warnung, Text = "Für den Partner ist noch keine gesetzliche Altersvorsorge erfasst!" });
             }
-            if (Ergebnisse.ZeigeTabVersicherungen == eParamFalsch.unwahr)
+            if (Ergebnisse.ZeigeTabVersicherungen == eVisibility.Visible)
             {
                 // Only active recommended contracts are checked. A line that is a personal
                 // insurance goes to the personal frame even if it is also a property insurance; a
@@ -526,17 +526,17 @@ namespace Finanzplaner.Rechner
                 }
             }
             // Money investments and holdings share SubTab 8 and are filed under separate frames.
-            if (Ergebnisse.ZeigeTabVermoegen == eParamFalsch.unwahr)
+            if (Ergebnisse.ZeigeTabVermoegen == eVisibility.Visible)
             {
                 FHlp.CheckFehlerGeldanlagen(Ergebnisse.FehlerListe, "", "Geldanlagen", 1, 8);
                 FHlp.CheckFehlerBeteiligungen(Ergebnisse.FehlerListe, "", "Beteiligungen", 1, 8);
             }
-            if (Ergebnisse.ZeigeTabDarlehen == eParamFalsch.unwahr)
+            if (Ergebnisse.ZeigeTabDarlehen == eVisibility.Visible)
             {
                 FHlp.CheckFehlerDarlehen(Ergebnisse.FehlerListe, "", "Darlehen", 1, 9);
             }
             // 1.8 Einnahmen, Ausgaben
-            if (Ergebnisse.ZeigeTabEinnahmenAusgaben == eParamFalsch.unwahr)
+            if (Ergebnisse.ZeigeTabEinnahmenAusgaben == eVisibility.Visible)
             {
                 // A zero household total gives one error and skips the per person checks. Those
                 // run only with a second person, so a single customer is covered by the total
