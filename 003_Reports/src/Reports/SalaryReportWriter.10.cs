@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using DrawingWrapper;
 using Finanzplaner;
 using Finanzplaner.Data;
-using Finanzplaner.FromInterop.Data_Common;
 using Finanzplaner.FromInterop.Pdf.Common;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.PDFGenerator;

@@ -19,7 +19,7 @@ namespace Reports
 
     internal sealed partial class SalaryReportWriter
     {
-        public enum ClauseKind { First = 0, Second = 1, Third = 2, Fourth = 3, Fifth = 4, Sixth = 5, Seventh = 6, Eighth = 7 };
+        public enum ClauseKind { First = 0, Second = 1, Third = 2, Fourth = 3, Fifth = 4, Sixth = 5, Seventh = 6, Eighth = 7, Auflistungspunkt = 8 };
 
         [StructLayout(LayoutKind.Auto)]
         private struct OffsetState

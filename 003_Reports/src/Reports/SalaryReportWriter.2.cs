@@ -4,7 +4,6 @@ using Finanzplaner.FromInterop.Pdf.Common;
 using Finanzplaner.PdfSharp;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.Rechner;
-using Finanzplaner.Repositories;
 using Finanzplaner.Ressourcen;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
@@ -266,7 +265,7 @@ new List<double>() { 8.35, 8.35
                 {
                     tb_head.add_row();
                     tb_head.get_cell(1).Text("Erholungsbeihilfe");
-                    var cell_head_inner_right = tb_head.get_cell(2).Text(optimization.Betrag.toEuroString(format: eStringFormatZero.Standard) + " (im Monat " + optimization.Monat.Convert() + ")");
+                    var cell_head_inner_right = tb_head.get_cell(2).Text(optimization.Betrag.toEuroString(format: eStringFormatZero.Standard) + " (im Monat " + MonatConverter.Convert(optimization.Monat) + ")");
                 }
             }
 

@@ -188,7 +188,7 @@ namespace Reports
             h.table.row.Font(TextFontBold12);
             // When there is no first company pension, the employee conversion row is still
             // printed, with no amount.
-            if (person.bAVAngaben.neuebAV1.Durchfuehrungsweg == eDurchfuehrungsweg_bAV.gibtNicht)
+            if (person.bAVAngaben.neuebAV1.Durchfuehrungsweg == eDurchfuehrungsweg_bAV.keiner)
             {
                 tabSV("AN-Entgeltumwandlung", null);
             }
@@ -203,7 +203,7 @@ namespace Reports
                 tabSV("Summe der Einzahlungen bis gesetzl. Rentenbeginn", calculationResult.Hochrechnung.SummeBeitraege);
             }
 
-            if (person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.gibtNicht)
+            if (person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner)
             {
                 tabSVN("Durchführungsweg", DurchführungswegConverter.Convert(person.bAVAngaben.neuebAV2.Durchfuehrungsweg));
                 // The second pension is measured against the state after the first one, not

@@ -140,15 +140,15 @@ namespace Reports
                     t.row.HVAlign().Font(TextFontBold10);
                     if (bold)
                     {
-                        t.row.border_background(ColorHelper.Silver);
+                        t.row.BgColor(XColors.Silver);
                         bold = false;
                     }
                 }
 
                 if (t.get_cell(3).text == "x")
                 {
-                    t.get_cell(5).border_top();
-                    t.get_cell(5).border(false, false, true, false);
+                    t.get_cell(5).b_top(true);
+                    t.get_cell(5).borders(false, false, true, false);
                     bold = true;
                 }
 
@@ -227,9 +227,9 @@ namespace Reports
 
             // Columns 5 to 7 hold check marks and amounts, and are right-aligned after all rows
             // exist so the setting reaches every row.
-            t.get_column(5).HVAlign(cellalign.right);
-            t.get_column(6).HVAlign(cellalign.right);
-            t.get_column(7).HVAlign(cellalign.right);
+            t.get_column(5).HVAlign(HAlignment.right);
+            t.get_column(6).HVAlign(HAlignment.right);
+            t.get_column(7).HVAlign(HAlignment.right);
 
             t.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen));
             currentY += t.GetHeight();
@@ -287,7 +287,7 @@ namespace Reports
             t.get_cell(5).text = "Arbeitnehmer";
 
 
-            t.row.HVAlign(cellalign.centered);
+            t.row.HVAlign(HAlignment.center);
             // The table's own grid is turned off, so only the signature lines set on the cells are
             // visible.
             t._draw_border = false;

@@ -175,7 +175,7 @@ namespace Reports
             c.Table.get_cell(1).text = "Ort, Datum";
             c.Table.get_cell(3).text = "Werbende/r";
             c.Table.get_cell(5).text = "Unternehmen";
-            System.Collections.Generic.IEnumerable<Finanzplaner.PdfSharp.Cell> enumerable8 = Finanzplaner.PdfSharp.Extensions.HVAlign(c.Table.row, Finanzplaner.PdfSharp.eAlignV.Center);
+            System.Collections.Generic.IEnumerable<Finanzplaner.PdfSharp.Cell> enumerable8 = Finanzplaner.PdfSharp.Extensions.HVAlign(c.Table.row, Finanzplaner.PdfSharp.HAlignment.center);
             // Table borders are switched off so only the signature lines set on single cells show.
             c.Table._draw_border = false;
             Finanzplaner.PdfSharp.Extensions.Font(c.Table.all, this.TextFontRegular11);

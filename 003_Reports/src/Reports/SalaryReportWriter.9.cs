@@ -180,10 +180,10 @@ namespace Reports
             results.Add(calculationResult.vor_neuer_bAV);
             results.Add(calculationResult.nach_neuer_bAVA);
             // Variant B is tested against 0 here and variant C against
-            // eDurchfuehrungsweg_bAV.Keine; both mean the variant is not set up.
+            // eDurchfuehrungsweg_bAV.keiner; both mean the variant is not set up.
             if (person.bAVAngaben.neuebAV1B.Durchfuehrungsweg != 0)
                 results.Add(calculationResult.nach_neuer_bAVB);
-            if (person.bAVAngaben.neuebAV1C.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.Keine)
+            if (person.bAVAngaben.neuebAV1C.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner)
                 results.Add(calculationResult.nach_neuer_bAVC);
             double height = DrawSalaryResultsTable(results, bwe() + " Variantenberechnung für " + person.Ergebnisse.VollerNameMitAnrede + ", geb. am " + person.Geburtsdatum.ToShortDateString() + ",", "", "Variantenberechnung", draw, true);
             // The outline entry is added after drawing, so CurrPageNumber reflects the page the

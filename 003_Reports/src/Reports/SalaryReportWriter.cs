@@ -11,7 +11,6 @@ using System.Drawing.Text;
 using System.Drawing.Imaging;
 using Finanzplaner.Rechner;
 using Finanzplaner.Kundenverwaltung;
-using static Finanzplaner.Data.Aufstellung_des_Ist_Gehaltes;
 using Finanzplaner.FromInterop.Pdf.Common;
 using System.Reflection.Emit;
 
@@ -19,12 +18,9 @@ using System.Reflection.Emit;
 
 
 
-using Finanzplaner.Kundenverwaltung.Beratungsprotokoll_Old;
 using System.Windows.Documents;
-using Finanzplaner.Kundenverwaltung.Beratungsprotokoll_Neu;
 using System.Windows.Controls;
 using System.Windows.Media.Effects;
-using Finanzplaner.Kundenverwaltung.Classes.Schulden;
 
 using DrawingWrapper;
 using Finanzplaner.PDFGenerator;

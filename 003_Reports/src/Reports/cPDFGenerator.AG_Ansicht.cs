@@ -32,11 +32,11 @@ namespace Reports
                 {
                     aktuelleVarianten.Add(this.calculationResult.nach_Aenderung);
                 }
-                if (this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keine)
+                if (this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner)
                 {
                     aktuelleVarianten.Add(this.calculationResult.nach_neuer_bAV);
                 }
-                if (this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keine)
+                if (this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner)
                 {
                     aktuelleVarianten.Add(this.calculationResult.nach_neuer_bAV_2);
                 }

@@ -464,6 +464,14 @@ namespace Finanzplaner.Rechner
         }
 
         /// <summary>
+        /// Monatlicher Wert eines Bausteins je Stück oder Tag: Betrag mal Menge.
+        /// </summary>
+        public double GetWert()
+        {
+            return Betrag * Menge;
+        }
+
+        /// <summary>
         /// Employer flat-rate tax on Betrag only. For example, Betrag 200 under AGPauschStr25 gives
         /// 50. AGPauschStr30 and AGPauschStr30SV both use 30%. Any other rule, such as steuerfrei,
         /// gives 0, and a negative Betrag gives a negative tax.

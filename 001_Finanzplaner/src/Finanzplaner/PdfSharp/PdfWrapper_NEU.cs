@@ -513,6 +513,16 @@ namespace Finanzplaner.PdfSharp
     }
 
     /// <summary>
+    /// TextInArea with its own font; null keeps the font last set with SetFont_Object.
+    /// </summary>
+    public void TextInArea(double x1, double x2, double y, double sOffset, XStringAlignment style, string strText, XFont font)
+    {
+      if (font != null)
+        m_lastFont = font;
+      TextInArea(x1, x2, y, sOffset, style, strText);
+    }
+
+    /// <summary>
     /// Moves the y stored by the last TextInArea or TextBelow down by yOffset. An empty string
     /// leaves that y unchanged.
     /// </summary>

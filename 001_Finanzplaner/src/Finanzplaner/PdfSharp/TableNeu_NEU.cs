@@ -720,7 +720,8 @@ namespace Finanzplaner.PdfSharp
 		/// ---------------------------------------
 		/// Fügt eine neue Zeile den Zellen hinzu.
 		/// ---------------------------------------
-		public void add_row()
+		/// <returns>Die Tabelle selbst, damit get_cell direkt folgen kann.</returns>
+		public TableNeu_NEU add_row()
 		{
 			// für jede Spalte wird in der jeweiligen
 			// Spaltenliste die neue Zeile hinzugefügt.
@@ -749,6 +750,7 @@ namespace Finanzplaner.PdfSharp
 			// Every new row starts at the default height and is only grown later, while it is
 			// measured and drawn.
 			_row_height_list.Add(_default_row_height);
+			return this;
 		}
 
 		/// <summary>
@@ -771,6 +773,21 @@ namespace Finanzplaner.PdfSharp
 			_Cells[0][_current_row - 1].text = t1;
 			_Cells[1][_current_row - 1].text = t2;
 			_Cells[2][_current_row - 1].text = t3;
+		}
+
+		/// <summary>
+		/// Neue Zeile: Beschriftung in Spalte 1, die Werte ab Spalte 2. Werte ohne eigene Spalte
+		/// entfallen; mit font wird die ganze Zeile in dieser Schrift gesetzt.
+		/// </summary>
+		public void add_row_2cols(string label, string v1, string v2, string v3, string v4, string v5, XFont font)
+		{
+			add_row();
+			_Cells[0][_current_row - 1].text = label;
+			string[] werte = { v1, v2, v3, v4, v5 };
+			for (int i = 0; i < werte.Length && i + 1 < _Cells.Count; i++)
+				_Cells[i + 1][_current_row - 1].text = werte[i];
+			if (font != null)
+				row.Font(font);
 		}
 
 		/// <summary>

@@ -169,27 +169,27 @@ namespace Finanzplaner.PdfSharp
             return cell;
         }
 
-        public static IEnumerable<Cell> HAlign(this IEnumerable<Cell> cells, HAlignment a)
+        public static IEnumerable<Cell> HAlign(this IEnumerable<Cell> cells, HAlignment a = HAlignment.right)
         {
             foreach (Cell c in cells)
                 c.h_alignment = a;
             return cells;
         }
 
-        public static Cell HAlign(this Cell cell, HAlignment a)
+        public static Cell HAlign(this Cell cell, HAlignment a = HAlignment.right)
         {
             cell.h_alignment = a;
             return cell;
         }
 
-        public static IEnumerable<Cell> VAlign(this IEnumerable<Cell> cells, VAlignment a)
+        public static IEnumerable<Cell> VAlign(this IEnumerable<Cell> cells, VAlignment a = VAlignment.top)
         {
             foreach (Cell c in cells)
                 c.v_alignment = a;
             return cells;
         }
 
-        public static Cell VAlign(this Cell cell, VAlignment a)
+        public static Cell VAlign(this Cell cell, VAlignment a = VAlignment.top)
         {
             cell.v_alignment = a;
             return cell;
@@ -215,7 +215,7 @@ namespace Finanzplaner.PdfSharp
         /// the row picks the vertical alignment (7-9 bottom, 1-3 top, 4-6 center). For example, 9
         /// gives right and bottom.
         /// </summary>
-        public static IEnumerable<Cell> HVAlign(this IEnumerable<Cell> cells, int i)
+        public static IEnumerable<Cell> HVAlign(this IEnumerable<Cell> cells, int i = 5)
         {
             // Only 1 to 9 are accepted. Zero, negatives and values over 9 throw before any cell is
             // changed.
@@ -278,26 +278,26 @@ namespace Finanzplaner.PdfSharp
             return cells;
         }
 
-        public static Cell b_top(this Cell cell, bool b)
+        public static Cell b_top(this Cell cell, bool b = true)
         {
             cell.b_top = b;
             return cell;
         }
 
-        public static IEnumerable<Cell> b_top(this IEnumerable<Cell> cells, bool b)
+        public static IEnumerable<Cell> b_top(this IEnumerable<Cell> cells, bool b = true)
         {
             foreach (Cell c in cells)
                 c.b_top = b;
             return cells;
         }
 
-        public static Cell b_bottom(this Cell cell, bool b)
+        public static Cell b_bottom(this Cell cell, bool b = true)
         {
             cell.b_bottom = b;
             return cell;
         }
 
-        public static IEnumerable<Cell> b_bottom(this IEnumerable<Cell> cells, bool b)
+        public static IEnumerable<Cell> b_bottom(this IEnumerable<Cell> cells, bool b = true)
         {
             foreach (Cell c in cells)
                 c.b_bottom = b;
@@ -347,7 +347,7 @@ namespace Finanzplaner.PdfSharp
         /// the right for 3/6/9. A negative value inverts the result, so -5 means none and -8 means
         /// everything except the top.
         /// </summary>
-        public static IEnumerable<Cell> borders(this IEnumerable<Cell> cells, int i)
+        public static IEnumerable<Cell> borders(this IEnumerable<Cell> cells, int i = 5)
         {
             bool inverted = false;
             if (i < 0)
@@ -405,7 +405,7 @@ namespace Finanzplaner.PdfSharp
         /// This follows the same numpad rules as the IEnumerable overload. For example, 1 gives
         /// bottom and left, and -1 gives top and right.
         /// </summary>
-        public static Cell borders(this Cell cell, int i)
+        public static Cell borders(this Cell cell, int i = 5)
         {
 
             bool inverted = false;
