@@ -66,5 +66,16 @@ namespace Finanzplaner
         keineAngabe,
         [Finanzplaner.Allgemein.StringValue("selbstgenutzt")]
         Selbstgenutzt,
+        /// <summary>
+        /// Appended: a printout for no person of the case (historical charts, inflation).
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("Extern")]
+        Extern,
+        /// <summary>
+        /// Appended: the life expectancy calculator opened from the calculation options, to look
+        /// up the mortality tables rather than a person of the case.
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("Sterbetafeln")]
+        sterbetafeln,
     }
 }

@@ -202,7 +202,7 @@ namespace DrawingWrapper
                     {
                         XColor c = defaultTextColor;
 
-                        HtmlEntry entry = new HtmlEntry(content, tags.ToArray().Reverse().ToList());
+                        HtmlEntry entry = new HtmlEntry(content, Enumerable.Reverse(tags.ToArray()).ToList());
                         if (!stylage)
                         {
                             // The stack is read from the innermost tag outward and each match

@@ -15,6 +15,7 @@ namespace Finanzplaner.Kundenverwaltung
         private string _nachname = string.Empty;
         private string _pLZ = string.Empty;
         private string _ort = string.Empty;
+        private string _beschreibung = string.Empty;
         private DateTime _letzteÄnderung = DateTime.MinValue;
         private bool _isOnline;
 
@@ -114,15 +115,18 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         /// <summary>
-        /// "Mustermann, Max (12345 Musterstadt)".
+        /// The description of the case (Fall.Beschreibung) when it was loaded or saved.
         /// </summary>
+        [XMLParser(0, 1, "")]
         public string Beschreibung
         {
-            get
+            get => this._beschreibung;
+            set
             {
-                string name = string.IsNullOrEmpty(this._vorname) ? this._nachname : this._nachname + ", " + this._vorname;
-                string ort = (this._pLZ + " " + this._ort).Trim();
-                return ort.Length == 0 ? name : name + " (" + ort + ")";
+                if (value == this._beschreibung)
+                    return;
+                this._beschreibung = value;
+                OnPropertyChanged(nameof(Beschreibung));
             }
         }
     }

@@ -107,7 +107,7 @@ namespace Finanzplaner.WPF.Rechner
 
         private void DruckerAction(object parameter)
         {
-            PrintOptions_NEU po = XmlDataWPF.Instance.XmlData.GetHistorischeChartsPO();
+            var po = XmlDataWPF.Instance.XmlData.GetHistorischeChartsPO();
             PrintOptions_NEU x = new PrintOptions_NEU(po, eZuordnung.Extern, true,false);
 
             ChildWindowContent = new ChildWindow(x, this, "Historische Charts drucken", false, true, true);

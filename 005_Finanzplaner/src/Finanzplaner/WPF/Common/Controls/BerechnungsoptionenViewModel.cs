@@ -5,11 +5,7 @@ using Finanzplaner.Allgemein;
 
 using Finanzplaner.Rechner;
 using Finanzplaner.Kundenverwaltung;
-using Helfer = Finanzplaner.Kundenverwaltung.Helfer;
-using Finanzplaner.Xml;
 using Evtatia;
-using Finanzplaner.Common.XmlClasses.Beratungsprotokoll;
-using Finanzplaner.XML;
 
 namespace Finanzplaner.WPF.Common.Controls
 {
