@@ -185,6 +185,18 @@ namespace Finanzplaner
             }
         }
 
+        /// <summary>
+        /// Opens the address in the map search of the web browser (street, postcode, place and
+        /// country as the search text). An empty address opens nothing.
+        /// </summary>
+        public void ShowInGoogleMaps()
+        {
+            string adresse = (GET_Strasse_Hausnummer() + " " + ((this._pLZ ?? string.Empty) + " " + (this._ort ?? string.Empty)).Trim() + " " + (this._land ?? string.Empty)).Trim();
+            if (adresse.Length == 0)
+                return;
+            MiddlewareModel.Allgemein.ProcessHelper.OpenFile("https://www.google.com/maps/search/?api=1&query=" + Uri.EscapeDataString(adresse));
+        }
+
         public Anschrift DeepCopy()
         {
             // MemberwiseClone shares every reference; each sub-object is copied on its own.

@@ -77,6 +77,28 @@ namespace Finanzplaner
             _Ergebnisse.VollerName = ((Vorname ?? "") + " " + (Nachname ?? "")).Trim();
         }
 
+        /// <summary>
+        /// Resets every input of the adviser tab to the value of a new profile (all texts empty,
+        /// the first salutation and status) and tells the screen that all values changed.
+        /// </summary>
+        public void setzeStandardWerteFuerRegister()
+        {
+            anrede = default(eAnrede);
+            Vorname = string.Empty;
+            Nachname = string.Empty;
+            Firma = string.Empty;
+            Strasse = string.Empty;
+            PLZ = string.Empty;
+            Ort = string.Empty;
+            Telefon = string.Empty;
+            mobil = string.Empty;
+            EMail = string.Empty;
+            registernummer = string.Empty;
+            vermittlerstatus = default(eVermittlerstatus);
+            Update();
+            OnPropertyChanged(string.Empty);
+        }
+
         public Vermittler DeepCopy()
         {
             Vermittler kopie = (Vermittler)MemberwiseClone();

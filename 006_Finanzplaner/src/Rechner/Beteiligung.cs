@@ -337,8 +337,27 @@ namespace Finanzplaner.Rechner
             Beteiligung output = (Beteiligung)this.MemberwiseClone();
             output._beitraege = this._beitraege?.DeepCopy();
             output._ausschuettungen = this._ausschuettungen?.DeepCopy();
+            output._abschreibungen = this._abschreibungen?.DeepCopy();
             output._fall = null;
             return output;
+        }
+
+        private Abschreibungen _abschreibungen = new Abschreibungen();
+
+        /// <summary>
+        /// Die Abschreibungen der Beteiligung (je Zeile Betrag und Zeitraum, Summe in Ergebnisse).
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public Abschreibungen Abschreibungen
+        {
+            get => this._abschreibungen;
+            set
+            {
+                if (Equals(value, this._abschreibungen))
+                    return;
+                this._abschreibungen = value;
+                OnPropertyChanged(nameof(Abschreibungen));
+            }
         }
     }
 }

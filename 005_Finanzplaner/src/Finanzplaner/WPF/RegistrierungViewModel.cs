@@ -3,7 +3,6 @@ using Finanzplaner.SharedEnums;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF.Common.Controls;
-using Finanzplaner.WPF.Common.Html;
 using Finanzplaner.WPF.Controls;
 using Finanzplaner.WPF.Rechner;
 using System;

@@ -1,11 +1,9 @@
 using Finanzplaner.PDFGenerator;
-using Finanzplaner.PDFGenerator.HTMLElements;
 using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF.Controls;
 using Finanzplaner.WPF.Rechner;
-using Finanzplaner.WPF.Common.Html;
 using Steuerelemente;
 using System.Windows.Input;
 using System.Windows;

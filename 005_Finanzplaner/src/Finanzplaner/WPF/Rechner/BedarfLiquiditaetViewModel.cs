@@ -10,7 +10,6 @@ using Finanzplaner.Allgemein.Charts;
 using Finanzplaner.ViewModel;
 using Steuerelemente;
 using Finanzplaner.WPF.Controls;
-using Finanzplaner.Allgemein.Sidebar;
 
 namespace Finanzplaner.WPF.Rechner
 {

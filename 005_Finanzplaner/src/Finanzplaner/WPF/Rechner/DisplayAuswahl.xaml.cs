@@ -1,8 +1,6 @@
 using System.Windows.Controls;
 
-using Extensions;
 
-using SharedEnums;
 
 
 namespace Finanzplaner.WPF.Rechner {

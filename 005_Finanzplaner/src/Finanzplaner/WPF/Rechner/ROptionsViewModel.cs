@@ -3,7 +3,6 @@ using Finanzplaner.Allgemein;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
 using Finanzplaner.SharedEnums;
-using Finanzplaner.SharedInterfaces;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF.Rechner.Gehaltsrechner.Childs;
