@@ -942,5 +942,10 @@ namespace Finanzplaner
         /// </summary>
         public static bool IsAltersvorsorgeart(eVorsorgeart vorsorgeart) =>
             Gesetzlich.Contains(vorsorgeart) || Betrieblich.Contains(vorsorgeart) || Privat.Contains(vorsorgeart);
+
+        /// <summary>
+        /// Leistungen eines Bausparvertrags (Bausparsumme, verknüpftes Bauspardarlehen).
+        /// </summary>
+        public LeistungenBausparvertrag Bausparvertrag { get; set; } = new LeistungenBausparvertrag();
     }
 }

@@ -1,14 +1,7 @@
-using Finanzplaner.Bewertung;
-using Finanzplaner.Bewertung.Formatierer;
-using Finanzplaner.Bewertung.Steuerung;
-using Finanzplaner.Bewertung.Steuerung.BerufsunfaehigkeitVorsorge;
-using Finanzplaner.Bewertung.Steuerung.BetriebUndFirma;
-using Finanzplaner.Bewertung.Steuerung.PrivatrechtsschutzVorsorge;
 using Finanzplaner.Finanzierungsrechner;
 using Finanzplaner.Kundenverwaltung;
 using MiddlewareModel.Vertragsdaten;
 using MiddlewareModel.Vertragsdaten.VertragsDetails;
-using MiddlewareModel.Vertragsdaten.Wertermittlung;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -35,7 +28,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
             {
                 switch (vertragsart.Value)
                 {
-                    case eVertragsart.TIERVORSORGE:
+                    case eVertragsart.TierlebenKranken:
                         if (isTiervorsorge)
                         {
                             if (isVSLLebensversicherung)
@@ -44,30 +37,30 @@ namespace Finanzplaner.Schnittstellen.Middleware
                                 return eVersicherungssparte.TierKV;
                         }
                         break;
-                    case eVertragsart.SONSTIGE_KOMPOSITE:
+                    case eVertragsart.SonstigeKomposit:
                         if (sonstigeKompositVertragsart.HasValue)
                         {
                             switch (sonstigeKompositVertragsart.Value)
                             {
-                                case eSonstigeKomposit.BAULEISTUNGSVERSICHERUNG:
+                                case eSonstigeKomposit.Bauleistung:
                                     return eVersicherungssparte.Bauleistungsversicherung;
                                 case eSonstigeKomposit.Elektronik:
                                     return eVersicherungssparte.Elektronik;
                                 case eSonstigeKomposit.Elementar:
                                     return eVersicherungssparte.Elementar;
-                                case eSonstigeKomposit.KFZ:
+                                case eSonstigeKomposit.Kasko:
                                     return eVersicherungssparte.KFZ;
-                                case eSonstigeKomposit.TIERVORSORGE:
+                                case eSonstigeKomposit.Tierkranken:
                                     return eVersicherungssparte.TierKV;
                                 // Any further sub-kind becomes the general property line, so
-                                // SONSTIGE_KOMPOSITE with a known sub-kind never reaches the table
+                                // SonstigeKomposit with a known sub-kind never reaches the table
                                 // lookup below.
                                 default:
                                     return eVersicherungssparte.SonstigeSachversicherung;
                             }
                         }
                         break;
-                    case eVertragsart.RENTEN_ZEITL:
+                    case eVertragsart.Berufsunfaehigkeit:
                         // When a contract has both EU and BU details, Erwerbsunfaehigkeit is
                         // checked first and wins.
                         if (isErwerbsunfaehigkeit)
@@ -78,8 +71,8 @@ namespace Finanzplaner.Schnittstellen.Middleware
                 }
             }
 
-            // The special cases above did not decide. This covers TIERVORSORGE without a VSL flag,
-            // SONSTIGE_KOMPOSITE without a sub-kind, RENTEN_ZEITL without EU/BU details, and all
+            // The special cases above did not decide. This covers TierlebenKranken without a VSL flag,
+            // SonstigeKomposit without a sub-kind, Berufsunfaehigkeit without EU/BU details, and all
             // other contract kinds. They fall back to the table, and an entry of another kind
             // throws instead of being reinterpreted.
             if (vertragsart.HasValue)
@@ -108,6 +101,18 @@ namespace Finanzplaner.Schnittstellen.Middleware
             eSonstigeKomposit? sonstigeKompositVertragsart = vertrag?.SonstigeKompositDetails?.KompositVertragsart;
 
             return GetVersicherungsSparte(vertragsart, isErwerbsunfaehigkeit, isBerufsunfaehigkeit, isTiervorsorge, isVSLLebensversicherung, isVSLKrankenversicherung, sonstigeKompositVertragsart);
+        }
+
+        /// <summary>
+        /// Die Sparte eines Vertrags für den Import: <see cref="eVersicherungssparte.Undefiniert"/>,
+        /// wenn die Vertragsart keiner übernommenen Versicherung zugeordnet ist (statt der
+        /// ArgumentException von <see cref="GetVersicherungsSparte(Vertrag)"/>).
+        /// </summary>
+        static eVersicherungssparte GetVersicherungssparte(this Vertrag vertrag)
+        {
+            if (vertrag == null || !IsEntryType(eEntryType.Versicherung, vertrag.Vertragsart))
+                return eVersicherungssparte.Undefiniert;
+            return GetVersicherungsSparte(vertrag);
         }
 
         /// <summary>
@@ -274,6 +279,46 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     result = fall.SetRSVVersicherungsnehmer(kundefirst, kundelast, out bool _, @this, forceChange: true);
             }
         }
+        /// <summary>
+        /// Marks the person of the case with the given first and last name as insured in
+        /// <paramref name="vp"/>: the Kunde, the Partner or a child. Names are compared without
+        /// regard to case. With <paramref name="forceChange"/> the first name alone decides when no
+        /// last name is given. Returns false when no person matches; <paramref name="geaendert"/>
+        /// tells whether the flag was not set before.
+        /// </summary>
+        static bool SetRSVVersicherungsnehmer(this Fall fall, string vorname, string nachname, out bool geaendert, VersichertePersonen vp, bool forceChange)
+        {
+            geaendert = false;
+            if (fall == null || vp == null || string.IsNullOrWhiteSpace(vorname))
+                return false;
+
+            bool passt(string v, string n) =>
+                string.Equals(v?.Trim(), vorname.Trim(), StringComparison.OrdinalIgnoreCase)
+                && ((forceChange && string.IsNullOrWhiteSpace(nachname))
+                    || string.Equals(n?.Trim() ?? "", nachname?.Trim() ?? "", StringComparison.OrdinalIgnoreCase));
+
+            if (fall.Kunde != null && passt(fall.Kunde.Vorname, fall.Kunde.Nachname))
+            {
+                geaendert = !vp.Kunde;
+                vp.Kunde = true;
+                return true;
+            }
+            if (fall.Partner != null && passt(fall.Partner.Vorname, fall.Partner.Nachname))
+            {
+                geaendert = !vp.Partner;
+                vp.Partner = true;
+                return true;
+            }
+            var kind = fall.Kinder?.Liste.FirstOrDefault(k => passt(k.Vorname, k.Nachname));
+            var eintrag = kind == null ? null : vp.VPKinder.FirstOrDefault(v => v.KindFP24ID == kind.FP24ID);
+            if (eintrag != null)
+            {
+                geaendert = !eintrag.Aktiv;
+                eintrag.Aktiv = true;
+                return true;
+            }
+            return false;
+        }
         static void SetVersichertePersonenRechtsschutzVorsorge(this SonstigeVersicherung @this, Fall fall, PrivatrechtsschutzDetails details)
         {
             var vp = SetVersichertePersonenEigeneBeschreibung(@this.Leistungen.VersichertePersonen, fall);
@@ -281,23 +326,23 @@ namespace Finanzplaner.Schnittstellen.Middleware
 
             switch (details.Personenkreis)
             {
-                // Family and business cover insure the partner and every child. The Kunde is
+                // Family cover (also for seniors) insures the partner and every child. The Kunde is
                 // insured for every group.
                 case ePersonenkreisRechtsschutz.Familie:
-                case ePersonenkreisRechtsschutz.Gewerblicher_Bereich:
+                case ePersonenkreisRechtsschutz.SeniorFamilie:
                     vp.Partner = true;
                     foreach (var item in vp.VPKinder)
                     {
                         item.Aktiv = true;
                     }
                     break;
-                case ePersonenkreisRechtsschutz.Privat:
+                case ePersonenkreisRechtsschutz.Single:
                     SetVersicherungsnehmerVonRechtsschutzVorsorgeDetails(vp, fall, details);
                     break;
                 default: break;
             }
 
-            // This applies after the switch, so for Privat and unknown groups the partner is still
+            // This applies after the switch, so for Single and other groups the partner is still
             // insured when the contract names them.
             if (details.VRWLebenspartnerIstVersichertePerson)
                 vp.Partner = true;
@@ -697,7 +742,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
             @this.Leistungen.Unfall.UnfallTarifEingaben.ProgressionvorhandeneUnfallversicherung = UnfallProgressionConverter.Convert(details.VSLProgression);
             @this.Leistungen.Unfall.UnfallRente = details.VSLUnfallrenteMtl;
             @this.Leistungen.Unfall.Todesfallleistung = details.VSLUnfalltod;
-            @this.Leistungen.Unfall.Abdeckung = ConvertAbdeckung(details.Abdeckung);
+            @this.Leistungen.Unfall.Abdeckung = Convert(details.Abdeckung);
             @this.Leistungen.Unfall.Krankenhaustagegeld = details.VSLKrankenhaustagegeld;
             @this.Leistungen.Unfall.Genesungsgeld = details.VSLGenesungsgeld;
             @this.Leistungen.Unfall.Bergungskosten = details.VSLBergungskosten;

@@ -6,7 +6,6 @@ using Finanzplaner.ViewModel;
 using System.Linq;
 using Finanzplaner.Common;
 using Finanzplaner.Ressourcen;
-using Finanzplaner.VersicherungswertHelpers;
 using Newtonsoft.Json;
 using System.Text;
 using MwUnfallAbdeckung = MiddlewareModel.Vertragsdaten.VertragsDetails.eUnfallAbdeckung;
@@ -26,7 +25,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
 
             info.Rentengarantiezeit = vertragsDetails.Rentengarantiezeit;
 
-            info.ZahlungsstromAuszahlungsphase.Betrag = GetErwartungswertUeberschussbeteiligungSchaetzung(vertragsDetails, e => { info.NachtraegeUeberschuesseBerechnet = false; }) * FrequenzForicht(Convert(vertragsDetails.Rentenzahlweise));
+            info.ZahlungsstromAuszahlungsphase.Betrag = vertragsDetails.GetRente(e => { info.NachtraegeUeberschuesseBerechnet = false; }) * FrequenzForicht(Convert(vertragsDetails.Rentenzahlweise));
             info.ZahlungsstromAuszahlungsphase.Zahlungsweise = Convert(vertragsDetails.Rentenzahlweise);
 
             if (vertragsDetails.VSLTodesfallLeistung > 0)
@@ -49,18 +48,18 @@ namespace Finanzplaner.Schnittstellen.Middleware
             if (vertragsDetails.BeginnAbrufphase != default)
                 info.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = vertragsDetails.BeginnAbrufphase;
             else if (geburtsdatumVP != default && vertragsDetails.Endalter > 0)
-                info.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = vertragsDetails.BeginnRentenbezug(geburtsdatumVP);
+                info.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = vertragsDetails.GetRentenbeginn(geburtsdatumVP);
 
-            info.Map(vertragsDetails.BUZ, geburtsdatumVP, vertrag);
+            info.SetDetails(vertragsDetails.BUZ, geburtsdatumVP, vertrag);
 
 #pragma warning disable CS0612
-            info.LeistungenTodesfall.Bezugsberechtigter = vertragsDetails.BezugsberechtigterTodesfall.Convert();
+            info.LeistungenTodesfall.Bezugsberechtigter = _MapPerson2Zuordnung(vertragsDetails.BezugsberechtigterTodesfall);
 #pragma warning restore CS0612
             info.VererbbarerAnteil = vertragsDetails.BezugsrechtsanteilImTodesfall;
 
-            info.Map(vertragsDetails, false);
+            info.SetVorsorgePersonen(vertragsDetails, false);
 
-            info.SchreibeKennDaten(vertragsDetails, vertragsDetails.Tarifbezeichnung);
+            info.SetBeschreibung(vertragsDetails, vertragsDetails.Tarifbezeichnung);
         }
 
 
@@ -92,7 +91,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                 if (vertragsDetails.VSLTodesfallLeistung > 0)
                 {
                     info.LeistungenTodesfall.TodesfallleistungGarantiert = info.LeistungenTodesfall.TodesfallleistungUeberschuss = vertragsDetails.VSLTodesfallLeistung;
-                    Assert(info.LeistungenTodesfall.Zahlungsweise == eZahlungsweise.Einmal);
+                    Debug_Assert(info.LeistungenTodesfall.Zahlungsweise == eZahlungsweise.Einmal);
                     info.TodesfallLeistungen = true;
                 }
 
@@ -111,7 +110,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                 {
                     info.ZahlungsstromAuszahlungsphase.Zahlungsweise = eZahlungsweise.Monat;
 
-                    var betrag = GetErwartungswertUeberschussbeteiligungSchaetzung(vertragsDetails, e => { info.NachtraegeUeberschuesseBerechnet = false; });
+                    var betrag = vertragsDetails.GetRente(e => { info.NachtraegeUeberschuesseBerechnet = false; });
                     info.ZahlungsstromAuszahlungsphase.Betrag = betrag;
                     if (betrag <= 0 && vertragsDetails.VSLGarantieKapital > 0)
                     {
@@ -157,7 +156,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
 
                 if (dataGeburtsdatum != default)
                 {
-                    info.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = vertragsDetails.BeginnRentenbezug(dataGeburtsdatum);
+                    info.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = vertragsDetails.GetRentenbeginn(dataGeburtsdatum);
 
                     if (vertragsDetails.LeistungsdauerBis != default)
                         info.LeistungenEUBU.Leistungsdauer = Alter.Erstelle(dataGeburtsdatum, vertragsDetails.LeistungsdauerBis);
@@ -167,16 +166,16 @@ namespace Finanzplaner.Schnittstellen.Middleware
                 }
             }
 
-            info.Map(vertragsDetails.BUZ, dataGeburtsdatum);
+            info.SetDetails(vertragsDetails.BUZ, dataGeburtsdatum);
 
 #pragma warning disable CS0612
-            info.LeistungenTodesfall.Bezugsberechtigter = vertragsDetails.BezugsberechtigterTodesfall.Convert();
+            info.LeistungenTodesfall.Bezugsberechtigter = _MapPerson2Zuordnung(vertragsDetails.BezugsberechtigterTodesfall);
 #pragma warning restore CS0612
             info.VererbbarerAnteil = vertragsDetails.BezugsrechtsanteilImTodesfall;
 
-            info.Map(vertragsDetails, false);
+            info.SetVorsorgePersonen(vertragsDetails, false);
 
-            info.SchreibeKennDaten(vertragsDetails, vertragsDetails.Tarif);
+            info.SetBeschreibung(vertragsDetails, vertragsDetails.Tarif);
         }
 
         private static void Map(this SonstigeVersicherung ergebnis, RechtsschutzDetails VSLrs)
@@ -191,7 +190,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
 
             ergebnis.Leistungen.Rechtsschutz.Deckungssumme = VSLrs.VSLDeckungssumme;
 
-            ergebnis.SchreibeKennDaten(VSLrs, null);
+            ergebnis.SetBeschreibung(VSLrs, null);
         }
 
         private static SonstigeVersicherung MapVSLvertragsDetails(Fall parentFall, eZuordnung zuordnung, Action<SonstigeVersicherung, string> mapper, Func<SonstigeVersicherung, string> prepare, FpList<SonstigeVersicherung> sonstige, string id)
@@ -213,11 +212,11 @@ namespace Finanzplaner.Schnittstellen.Middleware
             SonstigeVersicherung ergebnis = null;
 
             eVersicherungssparte versSparte = src.GetVersicherungssparte();
-            if (versSparte == eVersicherungssparte.Unbekannt)
+            if (versSparte == eVersicherungssparte.Undefiniert)
             {
                 string comment = $"Versicherungsvertrag vom Typ {src.Vertragsart} " + $"(VSN: {src.Versicherungsscheinnummer}) wurde ignoriert.";
-                AddComment(comment);
-                AddComment("", comment);
+                CreateProtokollEintrag(comment);
+                CreateProtokollEintrag("", comment);
                 return null;
             }
             if (detailsIndex >= 0)
@@ -234,8 +233,8 @@ namespace Finanzplaner.Schnittstellen.Middleware
 
                                 if (ergebnis != null)
                                 {
-                                    ergebnis.Map(unfallDetails.BeitragLautZahlweise,  unfallDetails);
-                                    ergebnis.Map(unfallDetails, false);
+                                    ergebnis.SetDetails(unfallDetails.BeitragLautZahlweise, unfallDetails);
+                                    ergebnis.SetSonstigeVersicherungPersonen(unfallDetails, false);
                                 }
                             }
                         }
@@ -252,9 +251,9 @@ namespace Finanzplaner.Schnittstellen.Middleware
                                 {
                                     ergebnis.Einzahlung.Betrag = details.Tarifbeitrag;
 
-                                    ergebnis.Leistungen.KV.AmbulanteLeistungen = details.EP == eKrankenzusatz.AmbulanteLeistungen || details.VSLAmbulant;
-                                    ergebnis.Leistungen.KV.StationaereLeistungen = details.EP == eKrankenzusatz.StationaereLeistungen || details.VSLStationaer;
-                                    ergebnis.Leistungen.KV.Zahnzusatzversicherung = details.EP == eKrankenzusatz.zahnLeistungen || details.VSLZahnzusatz;
+                                    ergebnis.Leistungen.KV.AmbulanteLeistungen = details.EP == eKrankenzusatz.AmbulanterZusatzTarifE || details.VSLAmbulant;
+                                    ergebnis.Leistungen.KV.StationaereLeistungen = details.EP == eKrankenzusatz.StationaererZusatzTarifE || details.VSLStationaer;
+                                    ergebnis.Leistungen.KV.Zahnzusatzversicherung = details.EP == eKrankenzusatz.Zahnzusatz || details.VSLZahnzusatz;
                                     ergebnis.Leistungen.KV.Auslandskrankenversicherung = false;
 
                                     StringBuilder comment = new StringBuilder();
@@ -264,13 +263,13 @@ namespace Finanzplaner.Schnittstellen.Middleware
 
                                     switch (details.EP)
                                     {
-                                        case eKrankenzusatz.keineAngabe: break;
-                                        case eKrankenzusatz.AmbulanteLeistungen: break;
+                                        case eKrankenzusatz.Unbekannt: break;
+                                        case eKrankenzusatz.AmbulanterZusatzTarifE: break;
                                         case eKrankenzusatz.Krankentagegeld:
                                             ergebnis.Leistungen.KV.Krankengeld = details.Tagessatz;
                                             ergebnis.Leistungen.KV.KrankengeldAbTag = details.Karenzzeit;
                                             break;
-                                        case eKrankenzusatz.StationaereLeistungen: break;
+                                        case eKrankenzusatz.StationaererZusatzTarifE: break;
                                         case eKrankenzusatz.Pflegezusatz:
                                             {
                                                 comment.Append(" Pflegezusatz");
@@ -281,25 +280,25 @@ namespace Finanzplaner.Schnittstellen.Middleware
                                                 ergebnis.Leistungen.Pflege.AmbulantPflegedienst.BetragPG5 = ergebnis.Leistungen.Pflege.Stationaer.BetragPG5 = details.Pflegegrad5;
                                             }
                                             break;
-                                        case eKrankenzusatz.SonstigerZusatztarif:
+                                        case eKrankenzusatz.SonstigeZusatztarife:
                                             {
                                                 comment.Append(" Sonstiger Zusatztarif");
                                             }
                                             break;
-                                        case eKrankenzusatz.zahnLeistungen: break;
-                                        case eKrankenzusatz.Stationaerehoehergestufte: break;
-                                        default: Assert("details.EP", details.EP, null); break;
+                                        case eKrankenzusatz.Zahnzusatz: break;
+                                        case eKrankenzusatz.Allgemein: break;
+                                        default: Debug_UnexpectedValue("details.EP", details.EP, null); break;
                                     }
 
-                                    ergebnis.Map(details, false);
-                                    ergebnis.SchreibeKennDaten(details, comment.ToString());
+                                    ergebnis.SetSonstigeVersicherungPersonen(details, false);
+                                    ergebnis.SetBeschreibung(details, comment.ToString());
                                 }
                             }
                         }
                         break;
 
                     default:
-                        Assert("versicherungssparte", versSparte, "detailsIndex >= 0");
+                        Debug_UnexpectedValue("versicherungssparte", versSparte, "detailsIndex >= 0");
                         break;
                 }
             }
@@ -320,19 +319,18 @@ namespace Finanzplaner.Schnittstellen.Middleware
             return ergebnis;
         }
 
-        private static eZahlungsweise Convert(eZahlweise zw)
+        private static eZahlungsweise Convert(this eZahlweise zw)
         {
             switch (zw)
             {
                 case eZahlweise.einmalig: return eZahlungsweise.Einmal;
                 case eZahlweise.monatlich: return eZahlungsweise.Monat;
-                case eZahlweise.Vierteljaehrlich: return eZahlungsweise.Quartal;
-                case eZahlweise.Halbjaehrlich: return eZahlungsweise.Halbjahr;
-                case eZahlweise.Jaehrlich: return eZahlungsweise.Jahr;
-                case eZahlweise.zweiteljaehrlich: return eZahlungsweise.Zweijahr;
-                case eZahlweise.dreiteljaehrlich: return eZahlungsweise.Dreijahr;
+                case eZahlweise.vierteljaehig: return eZahlungsweise.Quartal;
+                case eZahlweise.halbjaerig: return eZahlungsweise.Halbjahr;
+                case eZahlweise.einjaehrig: return eZahlungsweise.Jahr;
+                case eZahlweise.zweijaehig: return eZahlungsweise.Zweijahr;
+                case eZahlweise.dreijaehrlich: return eZahlungsweise.Dreijahr;
 
-                case eZahlweise.standard:
                 default:
                     return eZahlungsweise.Monat;
             }
@@ -341,17 +339,17 @@ namespace Finanzplaner.Schnittstellen.Middleware
         {
             switch (zw)
             {
-                case MwUnfallAbdeckung.deckungAllgemein: return eUnfallAbdeckung.Deckung24Stunden;
-                case MwUnfallAbdeckung.deckungArt12: return eUnfallAbdeckung.ArbeitsWegeunfall;
-                case MwUnfallAbdeckung.deckungArt24: return eUnfallAbdeckung.Freizeitunfall;
-                case MwUnfallAbdeckung.deckungNK: break;
+                case MwUnfallAbdeckung.Deckung24Stunden: return eUnfallAbdeckung.Deckung24Stunden;
+                case MwUnfallAbdeckung.BerufsunfallMitWegeunfall: return eUnfallAbdeckung.ArbeitsWegeunfall;
+                case MwUnfallAbdeckung.Freizeitunfall: return eUnfallAbdeckung.Freizeitunfall;
+                case MwUnfallAbdeckung.Unbekannt: break;
 
-                case MwUnfallAbdeckung.deckungArt123:
-                case MwUnfallAbdeckung.deckungArt124:
+                case MwUnfallAbdeckung.NurBerufsunfall:
+                case MwUnfallAbdeckung.NurWegeunfall:
                     return eUnfallAbdeckung.ArbeitsWegeunfall;
 
-                case MwUnfallAbdeckung.unbekanntT508: return eUnfallAbdeckung.Deckung24Stunden;
-                case MwUnfallAbdeckung.meldenRepariert: return eUnfallAbdeckung.Deckung24Stunden;
+                case MwUnfallAbdeckung.EhrenamtlicheTaetigkeit: return eUnfallAbdeckung.Deckung24Stunden;
+                case MwUnfallAbdeckung.Sonstige: return eUnfallAbdeckung.Deckung24Stunden;
             }
 
             return eUnfallAbdeckung.Deckung24Stunden;
@@ -405,20 +403,20 @@ namespace Finanzplaner.Schnittstellen.Middleware
                 case StammBerufsgruppe.BeamterAufZeit:
                     beamtenStatus = eBeamtenStatus.aufZeit;
                     return eBerufsgruppe.Beamter;
-                case StammBerufsgruppe.BeamterSonstige:
+                case StammBerufsgruppe.BeamterStatusUnbekannt:
                     beamtenStatus = eBeamtenStatus.keineAngabe;
                     return eBerufsgruppe.Beamter;
                 case StammBerufsgruppe.Beirat: return eBerufsgruppe.Beirat;
                 case StammBerufsgruppe.Berufssoldat: return eBerufsgruppe.Berufssoldat;
                 case StammBerufsgruppe.BezieherEinerBUEM_Rente: return eBerufsgruppe.BezieherEinerBUEM_Rente;
                 case StammBerufsgruppe.BezieherEinerDienstunfaehigkeitsrente: return eBerufsgruppe.BezieherEinerDienstunfaehigkeitsrente;
-                case StammBerufsgruppe.BezieherEinerPflegerenten: return eBerufsgruppe.BezieherEinerPflegerenten;
+                case StammBerufsgruppe.BezieherEinerPflegerente: return eBerufsgruppe.BezieherEinerPflegerenten;
                 case StammBerufsgruppe.BezieherEinerWeiterenDauerhaftenRente: return eBerufsgruppe.BezieherEinerWeiterenDauerhaftenRente;
                 case StammBerufsgruppe.BezieherEinerWitwenWaisenrente: return eBerufsgruppe.BezieherEinerWitwenWaisenrente;
                 case StammBerufsgruppe.Bundesfreiwilligendienst: return eBerufsgruppe.Bundesfreiwilligendienst;
                 case StammBerufsgruppe.Freiberufler: return eBerufsgruppe.Freiberufler;
                 case StammBerufsgruppe.Freiberufler_RVPflichtig: return eBerufsgruppe.Freiberufler_RVPflichtig;
-                case StammBerufsgruppe.Fremdgeschaeftsfuehrer: return eBerufsgruppe.FremdGeschaeftsfuehrer;
+                case StammBerufsgruppe.FremdGeschaeftsfuehrer: return eBerufsgruppe.Fremdgeschaeftsfuehrer;
                 case StammBerufsgruppe.Gesellschafter: return eBerufsgruppe.Gesellschafter;
                 case StammBerufsgruppe.Gesellschafter_mit_bAV: return eBerufsgruppe.Gesellschafter_mit_bAV;
                 case StammBerufsgruppe.HausfrauHausmann: return eBerufsgruppe.HausfrauHausmann;
@@ -435,7 +433,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                 case StammBerufsgruppe.Selbstaendiger_RVPflichtig: return eBerufsgruppe.Selbstaendiger_RVPflichtig;
                 case StammBerufsgruppe.SelbstaendigerHandwerker: return eBerufsgruppe.Selbstaendiger;
                 case StammBerufsgruppe.Soldat_auf_Zeit: return eBerufsgruppe.Soldat_auf_Zeit;
-                case StammBerufsgruppe.Sonstige: return eBerufsgruppe.keineAngabe;
+                case StammBerufsgruppe.Sonstiges: return eBerufsgruppe.keineAngabe;
                 case StammBerufsgruppe.Staatsanwalt: return eBerufsgruppe.Staatsanwalt;
                 case StammBerufsgruppe.Student: return eBerufsgruppe.Student;
                 case StammBerufsgruppe.Vorstand: return eBerufsgruppe.Vorstand;
@@ -443,7 +441,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
             }
         }
 
-        private static eVertragsKennzeichnung Convert(MwVertragsKennzeichnung kennzeichnung)
+        private static eVertragsKennzeichnung Convert(this MwVertragsKennzeichnung kennzeichnung)
         {
             switch (kennzeichnung)
             {

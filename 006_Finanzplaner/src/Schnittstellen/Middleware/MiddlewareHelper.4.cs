@@ -1,7 +1,6 @@
 using System;
 using System.ServiceModel.Channels;
 using Finanzplaner.Rechner;
-using Finanzplaner.SharedEnums.Middleware;
 using Finanzplaner.Ressourcen;
 using MiddlewareModel.Vertragsdaten;
 using MiddlewareModel.Vertragsdaten.VertragsDetails;
@@ -56,24 +55,24 @@ namespace Finanzplaner.Schnittstellen.Middleware {
         }
 
         /// <summary>
-        /// Both undefiniert and unknown values collapse to keineAngabe, so this mapping never
+        /// Both AuslaendischeGKV and unknown values collapse to keineAngabe, so this mapping never
         /// throws.
         /// </summary>
         private static eKrankenversicherung _MapToKrankenversicherungsart(MiddlewareModel.Vertragsdaten.VertragsDetails.eArtDerKrankenversicherung kvArt) {
             switch (kvArt) {
-            case eArtDerKrankenversicherung.keineAngabe:
+            case eArtDerKrankenversicherung.Unbekannt:
                 return eKrankenversicherung.keineAngabe;
-            case eArtDerKrankenversicherung.Pflicht:
+            case eArtDerKrankenversicherung.GKVPflichtversichert:
                 return eKrankenversicherung.Pflicht;
-            case eArtDerKrankenversicherung.FamilienMitversicherung:
+            case eArtDerKrankenversicherung.GKVFamilienversichert:
                 return eKrankenversicherung.FamilienMitversicherung;
-            case eArtDerKrankenversicherung.Freiwillig:
+            case eArtDerKrankenversicherung.GKVFreiwilligVersichert:
                 return eKrankenversicherung.Freiwillig;
-            case eArtDerKrankenversicherung.Privat:
+            case eArtDerKrankenversicherung.PKV:
                 return eKrankenversicherung.Privat;
-            case eArtDerKrankenversicherung.freie_Heilfuersorge:
+            case eArtDerKrankenversicherung.Heilfuersorge:
                 return eKrankenversicherung.freie_Heilfuersorge;
-            case eArtDerKrankenversicherung.undefiniert:
+            case eArtDerKrankenversicherung.AuslaendischeGKV:
                 return eKrankenversicherung.keineAngabe;
             default:
                 return eKrankenversicherung.keineAngabe;
@@ -90,7 +89,7 @@ namespace Finanzplaner.Schnittstellen.Middleware {
                 return eAnrede.Herr;
             case MiddlewareModel.Stammdaten.eAnrede.Frau:
                 return eAnrede.Frau;
-            case MiddlewareModel.Stammdaten.eAnrede.Divers:
+            case MiddlewareModel.Stammdaten.eAnrede.Diverse:
                 return eAnrede.Divers;
             default:
                 throw new ArgumentOutOfRangeException(nameof(anrede), anrede, "Unerwarteter Wert für Enum 'MiddlewareModel.Stammdaten.eAnrede'.");
@@ -104,15 +103,15 @@ namespace Finanzplaner.Schnittstellen.Middleware {
                 ) {
             // Null inputs are a silent no-op. Any other mismatch throws or asserts instead.
             if ((null == zahl) || (null == fall) || (null == vertrag)) return;
-            Assert(ReferenceEquals(zahl.Fall, fall));
+            Debug_Assert(ReferenceEquals(zahl.Fall, fall));
             // This throws for contract types outside the holding range, so callers must only route
             // holding contracts here.
-            if (!_IsBeteiligungsVertrag(vertrag.Vertragsart)) {
+            if (!IsEntryType(eEntryType.Beteiligung, vertrag.Vertragsart)) {
                 throw new Exception($"{vertrag.Vertragsart} not mappable to Beteiligung");
             }
             // The holding type must already be set on zahl and must match the contract. This
             // method never changes it.
-            Assert(zahl.Beteiligungsart == _Convert2Beteiligungsart(vertrag) && zahl.Beteiligungsart != Rechner.eBeteiligungsart.undefiniert);
+            Debug_Assert(zahl.Beteiligungsart == GetBeteiligungsart(vertrag) && zahl.Beteiligungsart != eBeteiligungsart.keineAngabe);
             zahl.Gesellschaft = vertrag.Gesellschaft;
             zahl.Vertragsnummer = vertrag.Versicherungsscheinnummer;
             var details = vertrag.KapitalanlagenDetails;
@@ -124,7 +123,7 @@ namespace Finanzplaner.Schnittstellen.Middleware {
                     BeginnZeitpunkt = details.Vertragsbeginn,
                     EndZeitpunkt = details.Vertragsende,
                     Rendite = details.Rendite,
-                    Zahlungsweise = _MapToZahlung(details.Zahlweise)
+                    Zahlungsweise = Convert(details.Zahlweise)
                 };
                 zahl.Wert = details.Wert;
                 zahl.WertDatum = details.WertDatum;
@@ -138,35 +137,35 @@ namespace Finanzplaner.Schnittstellen.Middleware {
                 string vertragsliste
                 ) {
             if ((null == vorsorge) || (null == fall) || (null == vertrag)) return;
-            Assert(ReferenceEquals(vorsorge.Fall, fall));
+            Debug_Assert(ReferenceEquals(vorsorge.Fall, fall));
 
             // Only an assignment to Kunde picks the customer. Every other assignment, including
             // children, keine or Sonstige, takes the partner, whose birth date then drives every
             // age-based payout start below.
             var erwachsener = eZuordnung.Kunde == vorsorge.Zuordnung ? fall.Kunde : fall.Partner;
             // Both occupational and private pension types are accepted here. Anything else throws.
-            if (!_IsVorsorgeVertrag(vertrag.Vertragsart) && !_IsPrivateVorsorgeVertrag(vertrag.Vertragsart)) {
+            if (!IsEntryType(eEntryType.Vorsorge, vertrag.Vertragsart) && !IsEntryType(eEntryType.Geldanlage, vertrag.Vertragsart)) {
                 throw new Exception($"{vertrag.Vertragsart} not mappable to Vorsorge");
             }
             // The kind must already be set on vorsorge and match the contract. The switch below
             // dispatches on it and never changes it.
-            Assert(vorsorge.Vorsorgeart == vertrag._Convert2Vorsorgeart() && vorsorge.Vorsorgeart != eVorsorgeart.undefiniert && vorsorge.Vorsorgeart != eVorsorgeart.Undefiniert);
+            Debug_Assert(vorsorge.Vorsorgeart == GetVorsorgeart(vertrag) && vorsorge.Vorsorgeart != eVorsorgeart.undefiniert && vorsorge.Vorsorgeart != eVorsorgeart.Undefiniert);
 
             // These top-level contract fields are applied before the switch, so every kind gets
             // them, including those that are only logged or ignored below.
             vorsorge.ZahlungsstromEinzahlungsphase.BeginnZeitpunkt = vertrag.Vertragsbeginn;
             vorsorge.ZahlungsstromEinzahlungsphase.EndZeitpunkt = vertrag.Vertragsende;
             vorsorge.ZahlungsstromEinzahlungsphase.Betrag = vertrag.BruttoBeitrag;
-            vorsorge.ZahlungsstromEinzahlungsphase.Zahlungsweise = _MapToZahlung(vertrag.Zahlweise);
+            vorsorge.ZahlungsstromEinzahlungsphase.Zahlungsweise = Convert(vertrag.Zahlweise);
             vorsorge.Gesellschaft = vertrag.Gesellschaft;
             vorsorge.Vertragsnummer = vertrag.Versicherungsscheinnummer;
-            vorsorge.Kennzeichnung = _MapToKennzeichnung(vertrag.Bestandskennzeichnung);
+            vorsorge.Kennzeichnung = Convert(vertrag.Bestandskennzeichnung);
 
             switch (vorsorge.Vorsorgeart) {
             case eVorsorgeart.BasisRente:
                 if (null != vertrag.BasisrenteDetails) {
                     // Basis pension benefits are added only when the matching details exist.
-                    _AddLeistungenAlterLeistungen(vorsorge, vertrag, vertrag.BasisrenteDetails, erwachsener.Geburtsdatum);
+                    vorsorge.Map(vertrag, vertrag.BasisrenteDetails, erwachsener.Geburtsdatum);
                 }
                 break;
             case eVorsorgeart.PrivateRentenversicherung:
@@ -177,10 +176,10 @@ namespace Finanzplaner.Schnittstellen.Middleware {
                     var renten = vertrag.RentenDetails;
                     vorsorge.ZahlungsstromEinzahlungsphase.Betrag = vertrag.BruttoBeitrag;
                     vorsorge.ZahlungsstromEinzahlungsphase.Dynamik = renten.Dynamik;
-                    // The periodic rent from _GetRentenzahlung is multiplied by the factor
-                    // _MapToNumberOfYears returns for the mapped payout frequency, so Betrag is no
+                    // The periodic rent from GetRente is multiplied by the factor
+                    // FrequenzForicht returns for the mapped payout frequency, so Betrag is no
                     // longer a per-payment amount.
-                    vorsorge.ZahlungsstromAuszahlungsphase.Betrag = _GetRentenzahlung(renten, _SetRentenzahlung) * _MapToNumberOfYears(_MapToZahlung(renten.Rentenzahlweise));
+                    vorsorge.ZahlungsstromAuszahlungsphase.Betrag = renten.GetRente(e => { vorsorge.NachtraegeUeberschuesseBerechnet = false; }) * FrequenzForicht(Convert(renten.Rentenzahlweise));
                     if (renten.VSLTodesfallLeistung > 0d) {
                         // The chained assignment gives the guaranteed and the surplus death
                         // benefit the same value. With no positive amount, both keep whatever they
@@ -225,18 +224,18 @@ namespace Finanzplaner.Schnittstellen.Middleware {
                     // each counts only with a positive Zahlbeitrag. Without either, the BUZ block
                     // of the rent details is used instead.
                     if (null != vertrag.ErwerbsunfaehigkeitsDetails && vertrag.ErwerbsunfaehigkeitsDetails.Zahlbeitrag > 0d) {
-                        _AddLeistungenEUBU(vorsorge.LeistungenEUBU, vertrag.ErwerbsunfaehigkeitsDetails, erwachsener.Geburtsdatum);
+                        vorsorge.LeistungenEUBU.SetDetails(vertrag.ErwerbsunfaehigkeitsDetails, erwachsener.Geburtsdatum);
                         vorsorge.BeitragBU = vertrag.ErwerbsunfaehigkeitsDetails.Zahlbeitrag;
                     } else if (null != vertrag.BerufsunfaehigkeitsDetails && vertrag.BerufsunfaehigkeitsDetails.Zahlbeitrag > 0d) {
-                        _AddLeistungenEUBU(vorsorge.LeistungenEUBU, vertrag.BerufsunfaehigkeitsDetails, erwachsener.Geburtsdatum);
+                        vorsorge.LeistungenEUBU.SetDetails(vertrag.BerufsunfaehigkeitsDetails, erwachsener.Geburtsdatum);
                         vorsorge.BeitragBU = vertrag.BerufsunfaehigkeitsDetails.Zahlbeitrag;
                     } else {
-                        _AddDreiOptionen(vorsorge, renten.BUZ, erwachsener.Geburtsdatum, null);
+                        vorsorge.SetDetails(renten.BUZ, erwachsener.Geburtsdatum, null);
                     }
-                    vorsorge.LeistungenTodesfall.Bezugsberechtigter = _MapBezugsberechtigterDreiOptionen(renten.BezugsberechtigterTodesfall);
+                    vorsorge.LeistungenTodesfall.Bezugsberechtigter = _MapPerson2Zuordnung(renten.BezugsberechtigterTodesfall);
                     vorsorge.VererbbarerAnteil = renten.BezugsrechtsanteilImTodesfall;
-                    _UpdatePolicenDetails(vorsorge, renten, false);
-                    _UpdateAllgemeineRisikopruefung(vorsorge, renten, renten.Tarifbezeichnung);
+                    vorsorge.SetVorsorgePersonen(renten, false);
+                    vorsorge.SetBeschreibung(renten, renten.Tarifbezeichnung);
                 }
                 break;
             case eVorsorgeart.DirektversicherungNach363:
@@ -249,16 +248,16 @@ namespace Finanzplaner.Schnittstellen.Middleware {
             case eVorsorgeart.UKasse:
                 // These occupational kinds are mapped from the contract itself with true, without
                 // checking for any details block.
-                _AddLeistungenAlterLeistungen(vorsorge, vertrag, erwachsener.Geburtsdatum, true);
+                vorsorge.Map(vertrag, erwachsener.Geburtsdatum, true);
                 break;
             case eVorsorgeart.RiesterRenteBetrieblich:
                 // The occupational Riester kind uses the same call but passes false.
-                _AddLeistungenAlterLeistungen(vorsorge, vertrag, erwachsener.Geburtsdatum, false);
+                vorsorge.Map(vertrag, erwachsener.Geburtsdatum, false);
                 break;
             case eVorsorgeart.RiesterRentePrivat:
                 if (null != vertrag.RiesterrenteDetails) {
                     var rieren = vertrag.RiesterrenteDetails;
-                    _AddLeistungenAlterLeistungen(vorsorge, vertrag, rieren, erwachsener.Geburtsdatum);
+                    vorsorge.Map(vertrag, rieren, erwachsener.Geburtsdatum);
                     // This stays default unless a payout start was found. In that case the one-off
                     // top-up payment keeps no start date of its own.
                     DateTime _fälligkeit = default(DateTime);
@@ -310,15 +309,15 @@ namespace Finanzplaner.Schnittstellen.Middleware {
                         vorsorge.TodesfallLeistungen = true;
                     }
                     if (null != vertrag.ErwerbsunfaehigkeitsDetails && vertrag.ErwerbsunfaehigkeitsDetails.Zahlbeitrag > 0d) {
-                        _AddLeistungenEUBU(vorsorge.LeistungenEUBU, vertrag.ErwerbsunfaehigkeitsDetails, erwachsener.Geburtsdatum);
+                        vorsorge.LeistungenEUBU.SetDetails(vertrag.ErwerbsunfaehigkeitsDetails, erwachsener.Geburtsdatum);
                         vorsorge.BeitragBU = vertrag.ErwerbsunfaehigkeitsDetails.Zahlbeitrag;
                     } else if (null != vertrag.BerufsunfaehigkeitsDetails && vertrag.BerufsunfaehigkeitsDetails.Zahlbeitrag > 0d) {
-                        _AddLeistungenEUBU(vorsorge.LeistungenEUBU, vertrag.BerufsunfaehigkeitsDetails, erwachsener.Geburtsdatum);
+                        vorsorge.LeistungenEUBU.SetDetails(vertrag.BerufsunfaehigkeitsDetails, erwachsener.Geburtsdatum);
                         vorsorge.BeitragBU = vertrag.BerufsunfaehigkeitsDetails.Zahlbeitrag;
                     } else {
-                        _AddDreiOptionen(vorsorge, le.BUZ, erwachsener.Geburtsdatum, null);
+                        vorsorge.SetDetails(le.BUZ, erwachsener.Geburtsdatum, null);
                     }
-                    vorsorge.LeistungenTodesfall.Bezugsberechtigter = _MapBezugsberechtigterDreiOptionen(le.BezugsberechtigterTodesfall);
+                    vorsorge.LeistungenTodesfall.Bezugsberechtigter = _MapPerson2Zuordnung(le.BezugsberechtigterTodesfall);
                     vorsorge.VererbbarerAnteil = le.BezugsrechtsanteilImTodesfall;
                     if (le.VSLRueckkaufswert > 0d) {
                         vorsorge.Rueckkaufswert = le.VSLRueckkaufswert;
@@ -327,8 +326,8 @@ namespace Finanzplaner.Schnittstellen.Middleware {
                             vorsorge.GarantiekapitalBeitragsfreistellung = le.VSLGarantieKapital;
                         }
                     }
-                    _UpdatePolicenDetails(vorsorge, le, false);
-                    _UpdateAllgemeineRisikopruefung(vorsorge, le, le.Tarifbezeichnung);
+                    vorsorge.SetVorsorgePersonen(le, false);
+                    vorsorge.SetBeschreibung(le, le.Tarifbezeichnung);
                 }
                 break;
             case eVorsorgeart.ImmobilieImmobilienbeteiligung:
@@ -339,7 +338,7 @@ namespace Finanzplaner.Schnittstellen.Middleware {
             case eVorsorgeart.SonstigeBeteiligung:
                 // These kinds are only logged. The common fields set above still remain on
                 // vorsorge.
-                _ERRORLOG("Diese Vorsorgearten sollten eigentlich nicht mehr verwendet werden (weil durch entsprechende Beteiligungsarten ersetzt).");
+                Debug_Fail("Diese Vorsorgearten sollten eigentlich nicht mehr verwendet werden (weil durch entsprechende Beteiligungsarten ersetzt).");
                 break;
             case eVorsorgeart.Rentenfonds:
             case eVorsorgeart.Aktienfonds:
@@ -380,7 +379,7 @@ namespace Finanzplaner.Schnittstellen.Middleware {
                     var bs = vertrag.BausparDetails;
                     vorsorge.ZahlungsstromEinzahlungsphase.Rendite = bs.Guthabenzins;
                     vorsorge.Bausparvertrag.Bausparsumme = bs.VSLBausparsumme;
-                    _UpdateAllgemeineRisikopruefung(vorsorge, bs, null);
+                    vorsorge.SetBeschreibung(bs, null);
                 } else if (null != vertrag.KapitalanlagenDetails) {
                     _UpdateCommonKapitalanlage();
                 }
@@ -420,11 +419,21 @@ namespace Finanzplaner.Schnittstellen.Middleware {
             default:
                 // Kinds missing from both lists are logged with their value and otherwise handled
                 // like ignored kinds.
-                _ERRORLOG("vorsorge.Vorsorgeart", vorsorge.Vorsorgeart);
+                Debug_UnexpectedValue("vorsorge.Vorsorgeart", vorsorge.Vorsorgeart);
                 break;
             }
             // This runs for every kind, including the ignored and logged ones.
-            _UpdateVerträgeliste(vorsorge, vertrag.Beschreibung, vertragsliste);
+            vorsorge.SetBeschreibung(vertrag.Beschreibung, vertragsliste);
+
+            // Übernimmt Rendite und Wert (zum Wertdatum) einer Geldanlage aus den
+            // Kapitalanlagedetails des Vertrags.
+            void _UpdateCommonKapitalanlage()
+            {
+                var details = vertrag.KapitalanlagenDetails;
+                vorsorge.ZahlungsstromEinzahlungsphase.Rendite = details.Rendite;
+                vorsorge.Rueckkaufswert = details.Wert;
+                vorsorge.RueckkaufswertDatum = details.WertDatum;
+            }
         }
     }
 }

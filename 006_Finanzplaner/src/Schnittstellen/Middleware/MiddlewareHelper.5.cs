@@ -1,28 +1,13 @@
 using System;
 using System.Linq;
 using System.Windows;
-using Datenhaltung.Enumerationstypen;
-using Finanzplaner.Base;
+using System.Diagnostics;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Kundenverwaltung.Enumerationen;
-using Finanzplaner.Kundenverwaltung.Liquiditaet;
-using Finanzplaner.LiquiPlaner;
-using Finanzplaner.LiquiPlaner.Grundstruktur;
-using Finanzplaner.Pensionsplaner;
-using Finanzplaner.PraeferenzenUndEinstellungen;
-using Finanzplaner.Schnittstellen.FinanzPlaus;
-using Finanzplaner.Schnittstellen.IdsSecure;
 using Finanzplaner.SharedEnums;
-using MiddlewareModel.Kundendaten;
-using MiddlewareModel.MDFData;
 using MiddlewareModel.Stammdaten;
 using Newtonsoft.Json;
-using SharedEnums;
-using Attribute = MiddlewareModel.Vertragsdaten.VertragsDetails.Attribute;
-using Finanzplaner.Ressourcen.Texte;
 using MiddlewareModel.Vertragsdaten;
 using MiddlewareModel.Vertragsdaten.VertragsDetails;
-using Versicherungssparte = Datenhaltung.Enumerationstypen.Versicherungssparte;
 
 namespace Finanzplaner.Schnittstellen.Middleware
 {
@@ -36,27 +21,26 @@ namespace Finanzplaner.Schnittstellen.Middleware
         private static void UpdateSonstigeVersicherung(SonstigeVersicherung sv, Fall fall, Vertrag vertrag, string beschreibung)
         {
             // Precondition: sv must belong to fall. The check runs only in debug builds.
-            Debug.Assert(sv.Fall == fall);
+            Debug_Assert(sv.Fall == fall);
             // Any Zuordnung other than Kunde resolves to the partner. The policyholder is only
             // read for the birth date in the EUBU branches.
             Erwachsener versicherungsnehmer = (sv.Zuordnung == eZuordnung.Kunde) ? fall.Kunde : fall.Partner;
 
-            // Only contracts whose Vertragsart is one of these five types get past this point.
+            // Only contracts whose Vertragsart is taken over as an insurance get past this point.
             // Every other contract returns with sv untouched, including the payment fields and the
             // description step at the end. The check reads the contract's Vertragsart, while the
             // switch below reads sv.Versicherungssparte.
-            if (!new[] {Versicherungssparte.RisikoLebensversicherung, Versicherungssparte.EinkommenRenteVersicherung, Versicherungssparte.ZielUeberschussverwendungLebensPensionsversicherung, Versicherungssparte.Sterbegeld, Versicherungssparte.SterbegeldMitGarantie }
-                .Contains(vertrag.Vertragsart))
+            if (!IsEntryType(eEntryType.Versicherung, vertrag.Vertragsart))
                 return;
 
             // Payment and contract data are copied before the Sparte-specific details, so later
             // branches may overwrite them (see the risk life case).
             sv.Einzahlung.BeginnZeitpunkt = vertrag.Vertragsbeginn;
             sv.Einzahlung.EndZeitpunkt = vertrag.Vertragsende;
-            sv.Einzahlung.Zahlungsweise = ConvertZahlweise(vertrag.Zahlweise);
+            sv.Einzahlung.Zahlungsweise = Convert(vertrag.Zahlweise);
             sv.Gesellschaft = vertrag.Gesellschaft;
             sv.Vertragsnummer = vertrag.Versicherungsscheinnummer;
-            sv.Kennzeichnung = ConvertBestandskennzeichnung(vertrag.Bestandskennzeichnung);
+            sv.Kennzeichnung = Convert(vertrag.Bestandskennzeichnung);
 
             switch (sv.Versicherungssparte)
             {
@@ -67,15 +51,15 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     if(vertrag.PrivathaftpflichtDetails == null)
                         break;
                     PrivathaftpflichtDetails haftpflichtDetails = vertrag.PrivathaftpflichtDetails;
-                    UpdateVersicherungsDetails(sv.Leistungen.Haftpflicht, haftpflichtDetails);
+                    sv.Leistungen.Haftpflicht.SetDeckungssummen(haftpflichtDetails);
                     // True whenever the contract also carries Haus-/Grundstueckshaftpflicht
                     // details, regardless of the Sparte being filled.
                     sv.Leistungen.Haftpflicht.HausUndGrund = (vertrag.HausGrundstueckshaftpflichtDetails != null);
                     sv.Leistungen.Haftpflicht.Selbstbehalt = haftpflichtDetails.Selbstbeteiligung;
                     // The third argument says whether the partner is an insured person under this
                     // contract.
-                    UpdateVersicherteRisiken(sv, haftpflichtDetails, haftpflichtDetails.VRWLebenspartnerIstVersichertePerson);
-                    UpdateConsultingOptionsIfNecessary(sv, haftpflichtDetails, null);
+                    sv.SetSonstigeVersicherungPersonen(haftpflichtDetails, haftpflichtDetails.VRWLebenspartnerIstVersichertePerson);
+                    sv.SetBeschreibung(haftpflichtDetails, null);
                 }
                     break;
                 case eVersicherungssparte.TierhalterHaftpflicht:
@@ -84,23 +68,23 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     if (vertrag.HundehaftpflichtDetails != null)
                     {
                         HundehaftpflichtDetails hundehaftpflicht = vertrag.HundehaftpflichtDetails;
-                        UpdateVersicherungsDetails(sv.Leistungen.Haftpflicht, hundehaftpflicht);
+                        sv.Leistungen.Haftpflicht.SetDeckungssummen(hundehaftpflicht);
                         sv.Leistungen.Haftpflicht.Selbstbehalt = hundehaftpflicht.Selbstbeteiligung;
-                        UpdateConsultingOptionsIfNecessary(sv, hundehaftpflicht, null);
+                        sv.SetBeschreibung(hundehaftpflicht, null);
                     }
                     else if (vertrag.PferdehaftpflichtDetails != null)
                     {
                         PferdehaftpflichtDetails pferdehaftpflicht = vertrag.PferdehaftpflichtDetails;
-                        UpdateVersicherungsDetails(sv.Leistungen.Haftpflicht, pferdehaftpflicht);
+                        sv.Leistungen.Haftpflicht.SetDeckungssummen(pferdehaftpflicht);
                         sv.Leistungen.Haftpflicht.Selbstbehalt = pferdehaftpflicht.Selbstbeteiligung;
-                        UpdateConsultingOptionsIfNecessary(sv, pferdehaftpflicht, null);
+                        sv.SetBeschreibung(pferdehaftpflicht, null);
                     }
                     else if (vertrag.TierhalterhaftpflichtDetails != null)
                     {
                         TierhalterhaftpflichtDetails tierhalterDetails = vertrag.TierhalterhaftpflichtDetails;
-                        UpdateVersicherungsDetails(sv.Leistungen.Haftpflicht, tierhalterDetails);
+                        sv.Leistungen.Haftpflicht.SetDeckungssummen(tierhalterDetails);
                         sv.Leistungen.Haftpflicht.Selbstbehalt = tierhalterDetails.Selbstbeteiligung;
-                        UpdateConsultingOptionsIfNecessary(sv, tierhalterDetails, null);
+                        sv.SetBeschreibung(tierhalterDetails, null);
                     }
                     break;
                 case eVersicherungssparte.JagdHaftpflicht:
@@ -108,10 +92,10 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     if(vertrag.JagdhaftpflichtDetails == null)
                         break;
                     var jagdhaftpflichtDetails = vertrag.JagdhaftpflichtDetails;
-                    UpdateVersicherungsDetails(sv.Leistungen.Haftpflicht, jagdhaftpflichtDetails);
+                    sv.Leistungen.Haftpflicht.SetDeckungssummen(jagdhaftpflichtDetails);
                     // The client is flagged as insured regardless of the contract's Zuordnung.
                     sv.Leistungen.VersichertePersonen.Kunde = true;
-                    UpdateConsultingOptionsIfNecessary(sv, jagdhaftpflichtDetails, null);
+                    sv.SetBeschreibung(jagdhaftpflichtDetails, null);
                 }
                     break;
                 case eVersicherungssparte.GewaesserschadenHaftplficht:
@@ -119,8 +103,8 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     if(vertrag.GewaesserschadenhaftpflichtDetails == null)
                         break;
                     GewaesserschadenhaftpflichtDetails gseDetails = vertrag.GewaesserschadenhaftpflichtDetails;
-                    UpdateVersicherungsDetails(sv.Leistungen.Haftpflicht, gseDetails);
-                    UpdateConsultingOptionsIfNecessary(sv, gseDetails, null);
+                    sv.Leistungen.Haftpflicht.SetDeckungssummen(gseDetails);
+                    sv.SetBeschreibung(gseDetails, null);
                     break;
                 }
                 case eVersicherungssparte.HausGrundHP:
@@ -128,11 +112,11 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     if(vertrag.HausGrundstueckshaftpflichtDetails == null)
                         break;
                     HausGrundstueckshaftpflichtDetails hausGrundDetails = vertrag.HausGrundstueckshaftpflichtDetails;
-                    UpdateVersicherungsDetails(sv.Leistungen.Haftpflicht, hausGrundDetails);
+                    sv.Leistungen.Haftpflicht.SetDeckungssummen(hausGrundDetails);
                     // The client is flagged as insured regardless of the contract's Zuordnung.
                     sv.Leistungen.VersichertePersonen.Kunde = true;
                     sv.Leistungen.Haftpflicht.Selbstbehalt = hausGrundDetails.Selbstbeteiligung;
-                    UpdateConsultingOptionsIfNecessary(sv, hausGrundDetails, null);
+                    sv.SetBeschreibung(hausGrundDetails, null);
                     break;
                 }
                 case eVersicherungssparte.BerufHP:
@@ -140,13 +124,13 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     if(vertrag.BerufshaftpflichtDetails == null)
                         break;
                     BerufshaftpflichtDetails berufshaftpflichtDetails = vertrag.BerufshaftpflichtDetails;
-                    UpdateVersicherungsDetails(sv.Leistungen.Haftpflicht, berufshaftpflichtDetails);
+                    sv.Leistungen.Haftpflicht.SetDeckungssummen(berufshaftpflichtDetails);
                     // Insured persons come from the private liability details only when they name
                     // a client value. Otherwise only the client is flagged as insured.
                     if (vertrag.PrivathaftpflichtDetails?.VRWKunde != null)
-                        UpdateVersicherteRisiken(sv, vertrag.PrivathaftpflichtDetails, false);
+                        sv.SetSonstigeVersicherungPersonen(vertrag.PrivathaftpflichtDetails, false);
                     else sv.Leistungen.VersichertePersonen.Kunde = true;
-                    UpdateConsultingOptionsIfNecessary(sv, berufshaftpflichtDetails, null);
+                    sv.SetBeschreibung(berufshaftpflichtDetails, null);
                     break;
                 }
                 case eVersicherungssparte.GewerbeHP:
@@ -156,7 +140,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     if(vertrag.GewerblicheWohngebaeudeDetails == null)
                         break;
                     var gewerblicheWohngebaeudeDetails = vertrag.GewerblicheWohngebaeudeDetails;
-                    UpdateConsultingOptionsIfNecessary(sv, gewerblicheWohngebaeudeDetails, null);
+                    sv.SetBeschreibung(gewerblicheWohngebaeudeDetails, null);
                     break;
                 }
                 case eVersicherungssparte.KFZ:
@@ -167,7 +151,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     // Consulting options from the tariff are applied only when a tariff name is
                     // present. The description step at the end runs either way.
                     if(!string.IsNullOrEmpty(haftpflichtDetails.Tarifbezeichnung))
-                        UpdateConsultingOptionsIfNecessary(sv, haftpflichtDetails, haftpflichtDetails.Tarifbezeichnung);
+                        sv.SetBeschreibung(haftpflichtDetails, haftpflichtDetails.Tarifbezeichnung);
                     // Any other Variante leaves Kaskoversicherung at its previous value.
                     switch (haftpflichtDetails.Variante)
                     {
@@ -183,7 +167,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     }
                     sv.Leistungen.Haftpflicht.SelbstbehaltTeilkasko = haftpflichtDetails.SelbstbehaltTeilkasko;
                     sv.Leistungen.Haftpflicht.SelbstbehaltVollkasko = haftpflichtDetails.SelbstbehaltVollkasko;
-                    UpdateVersicherungsDetails(sv.Leistungen.Haftpflicht, haftpflichtDetails);
+                    sv.Leistungen.Haftpflicht.SetDeckungssummen(haftpflichtDetails);
                     // Links the vehicle asset back to this contract through sv.FP24ID and records
                     // that liability cover exists.
                     var haftpflichtAngaben = new FinanzAnalyseNormHaftplichtAngaben()
@@ -200,11 +184,11 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         Betrag = haftpflichtDetails.VRWNeuwert,
                         BetragsDatum = haftpflichtDetails.VRWErstzulassung
                     };
-                    // Matching uses ObjektIstEindeutigID, so importing the same vehicle again does
+                    // Matching uses IsKFZHaftpflichtDetailsIntern, so importing the same vehicle again does
                     // not add a second asset. When a match exists, the new object and its
                     // Haftpflicht link are discarded, and the existing asset keeps its old Betrag
                     // and BetragsDatum.
-                    VermoegensWert existingVW = fall.Vermoegenswerte.Liste.FirstOrDefault(vw => vw.ObjektIstEindeutigID(newVW));
+                    VermoegensWert existingVW = fall.Vermoegenswerte.Liste.FirstOrDefault(vw => vw.IsKFZHaftpflichtDetailsIntern(haftpflichtDetails));
                     if (existingVW == null)
                         fall.Vermoegenswerte.AddItem(newVW);
                     else
@@ -212,7 +196,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     // This refresh from fall comes after the asset is added, so the next line can
                     // mark the vehicle by its FP24ID. That FP24ID is the existing asset's whenever
                     // a match was found.
-                    sv.UpdateVersicherteRisiken(fall);
+                    sv.Leistungen.VersichertesRisiko.Update(fall);
                     sv.Leistungen.VersichertesRisiko.SetzeObjektByFP24ID(newVW.FP24ID, true);
                     break;
                 }
@@ -221,10 +205,10 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     if(vertrag.DundO_VersicherungsDetails == null)
                         break;
                     DundO_VersicherungsDetails dundO_VersicherungsDetails = vertrag.DundO_VersicherungsDetails;
-                    UpdateVersicherungsDetails(sv.Leistungen.Haftpflicht, dundO_VersicherungsDetails);
+                    sv.Leistungen.Haftpflicht.SetDeckungssummen(dundO_VersicherungsDetails);
                     sv.Leistungen.Haftpflicht.Selbstbehalt = dundO_VersicherungsDetails.Selbstbeteiligung;
-                    UpdateVersicherteRisiken(sv, dundO_VersicherungsDetails, false);
-                    UpdateConsultingOptionsIfNecessary(sv, dundO_VersicherungsDetails, null);
+                    sv.SetSonstigeVersicherungPersonen(dundO_VersicherungsDetails, false);
+                    sv.SetBeschreibung(dundO_VersicherungsDetails, null);
                     break;
                 }
                 case eVersicherungssparte.Vermoegensschadenhaftpflicht:
@@ -232,10 +216,10 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     if(vertrag.VermoegenshaftpflichtDetails == null)
                         break;
                     VermoegenshaftpflichtDetails vermoegensschadenhaftpflichtDetails = vertrag.VermoegenshaftpflichtDetails;
-                    UpdateVersicherungsDetails(sv.Leistungen.Haftpflicht, vermoegensschadenhaftpflichtDetails);
+                    sv.Leistungen.Haftpflicht.SetDeckungssummen(vermoegensschadenhaftpflichtDetails);
                     sv.Leistungen.Haftpflicht.Selbstbehalt = vermoegensschadenhaftpflichtDetails.Selbstbeteiligung;
-                    UpdateVersicherteRisiken(sv, vermoegensschadenhaftpflichtDetails, false);
-                    UpdateConsultingOptionsIfNecessary(sv, vermoegensschadenhaftpflichtDetails, null);
+                    sv.SetSonstigeVersicherungPersonen(vermoegensschadenhaftpflichtDetails, false);
+                    sv.SetBeschreibung(vermoegensschadenhaftpflichtDetails, null);
                     break;
                 }
                 case eVersicherungssparte.Berufsunfaehigkeit:
@@ -246,21 +230,21 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     // Dynamik is taken over only in the EUBU and risk life branches. Other Sparten
                     // keep their previous value.
                     sv.Einzahlung.Dynamik = eubuDetails.Dynamik;
-                    UpdateEUBUDetails(sv.Leistungen.EUBU, eubuDetails, versicherungsnehmer.Geburtsdatum);
+                    sv.Leistungen.EUBU.SetDetails(eubuDetails, versicherungsnehmer.Geburtsdatum);
                     // If the care-pension exemption from Pflegestufe1 carries any value, the EUBU
                     // benefit is set to start at Pflegestufe1. Otherwise LeistungAbPflegeStufe
-                    // keeps whatever UpdateEUBUDetails left.
+                    // keeps whatever SetDetails left.
                     if (vertrag.PflegerentenDetails != null)
                     {
                         // zusätzlich eine PflegeGrad1 evtl
-                        if (vertrag.PflegerentenDetails.BeitragsbefreiungAbPflegestufe1.AllesWarNull() == false)
+                        if (!string.IsNullOrWhiteSpace(vertrag.PflegerentenDetails.BeitragsbefreiungAbPflegestufe1))
                         {
                             sv.Leistungen.EUBU.LeistungAbPflegeStufe = ePflegeStufe.Pflegestufe1;
                         }
                     }
 
-                    UpdateVersicherteRisiken(sv, eubuDetails, false);
-                    UpdateConsultingOptionsIfNecessary(sv, eubuDetails, eubuDetails.Tarifbezeichnung);
+                    sv.SetSonstigeVersicherungPersonen(eubuDetails, false);
+                    sv.SetBeschreibung(eubuDetails, eubuDetails.Tarifbezeichnung);
                     break;
                 }
                 case eVersicherungssparte.Erwerbsunfaehigkeit:
@@ -269,20 +253,20 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         break;
                     EUBUDetails eubuDetails = vertrag.ErwerbsunfaehigkeitsDetails;
                     sv.Einzahlung.Dynamik = eubuDetails.Dynamik;
-                    UpdateEUBUDetails(sv.Leistungen.EUBU, eubuDetails, versicherungsnehmer.Geburtsdatum);
+                    sv.Leistungen.EUBU.SetDetails(eubuDetails, versicherungsnehmer.Geburtsdatum);
                     // Same rule as for Berufsunfaehigkeit: any value in the exemption from
                     // Pflegestufe1 sets the EUBU benefit start to Pflegestufe1.
                     if (vertrag.PflegerentenDetails != null)
                     {
                         // zusätzlich eine PflegeGrad1 evtl
-                        if (vertrag.PflegerentenDetails.BeitragsbefreiungAbPflegestufe1.AllesWarNull() == false)
+                        if (!string.IsNullOrWhiteSpace(vertrag.PflegerentenDetails.BeitragsbefreiungAbPflegestufe1))
                         {
                             sv.Leistungen.EUBU.LeistungAbPflegeStufe = ePflegeStufe.Pflegestufe1;
                         }
                     }
 
-                    UpdateVersicherteRisiken(sv, eubuDetails, false);
-                    UpdateConsultingOptionsIfNecessary(sv, eubuDetails, eubuDetails.Tarifbezeichnung);
+                    sv.SetSonstigeVersicherungPersonen(eubuDetails, false);
+                    sv.SetBeschreibung(eubuDetails, eubuDetails.Tarifbezeichnung);
                     break;
                 }
 
@@ -299,7 +283,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         sv.Leistungen.Wohngebaeude.Leitungswasser = wohngebaeudedetails.Leitungswasser;
                         sv.Leistungen.Wohngebaeude.SturmHagel = wohngebaeudedetails.SturmHagel;
                         sv.Leistungen.Wohngebaeude.Elementar = wohngebaeudedetails.Elementar;
-                        UpdateConsultingOptionsIfNecessary(sv, wohngebaeudedetails, null);
+                        sv.SetBeschreibung(wohngebaeudedetails, null);
                     }
                     else if (vertrag.GewerblicheWohngebaeudeDetails != null)
                     {
@@ -310,7 +294,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         sv.Leistungen.Wohngebaeude.Leitungswasser = wohngebaeudedetails.Leitungswasser;
                         sv.Leistungen.Wohngebaeude.SturmHagel = wohngebaeudedetails.SturmHagel;
                         sv.Leistungen.Wohngebaeude.Elementar = wohngebaeudedetails.Elementar;
-                        UpdateConsultingOptionsIfNecessary(sv, wohngebaeudedetails, null);
+                        sv.SetBeschreibung(wohngebaeudedetails, null);
                     }
                     break;
                 }
@@ -336,7 +320,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         // The Hausrat waiver is also written into the Wohngebaeude block of the
                         // same sv.
                         sv.Leistungen.Wohngebaeude.Unterversicherungsverzicht = hausratDetails.Unterversicherungsverzicht;
-                        UpdateConsultingOptionsIfNecessary(sv, hausratDetails, hausratDetails.Tarifbezeichnung);
+                        sv.SetBeschreibung(hausratDetails, hausratDetails.Tarifbezeichnung);
                         break;
                     }
                     case eVersicherungssparte.Glasbruch:
@@ -344,7 +328,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         if(vertrag.GlasDetails == null)
                             break;
                         var glasDetails = vertrag.GlasDetails;
-                        UpdateConsultingOptionsIfNecessary(sv, glasDetails, null);
+                        sv.SetBeschreibung(glasDetails, null);
                         break;
                     }
                     case eVersicherungssparte.Inhalt:
@@ -352,7 +336,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         if(vertrag.InhaltsDetails == null)
                             break;
                         var inhaltsDetails = vertrag.InhaltsDetails;
-                        UpdateConsultingOptionsIfNecessary(sv, inhaltsDetails, null);
+                        sv.SetBeschreibung(inhaltsDetails, null);
                         break;
                     }
                     case eVersicherungssparte.Rechtsschutzversicherung:
@@ -363,19 +347,19 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         if (vertrag.PrivatrechtsschutzDetails != null)
                         {
                             var privatrechtsschutzDetails = vertrag.PrivatrechtsschutzDetails;
-                            UpdateVersicherteRisiken(sv, fall, privatrechtsschutzDetails);
+                            sv.SetVersichertePersonenRechtsschutzVorsorge(fall, privatrechtsschutzDetails);
                             sv.Leistungen.Rechtsschutz.PrivatRechtsschutz = privatrechtsschutzDetails.Privatrechtsschutz;
                             sv.Leistungen.Rechtsschutz.ArbeitsRechtsschutz = privatrechtsschutzDetails.Berufsrechtsschutz;
                             sv.Leistungen.Rechtsschutz.WohnungGrundstueckRechtsschutz = privatrechtsschutzDetails.WohnungsHausrechtsschutz;
                             sv.Leistungen.Rechtsschutz.VerkehrsRechtsschutz = privatrechtsschutzDetails.Verkehrsrechtsschutz;
                             sv.Leistungen.Rechtsschutz.VermieterRechtsschutz = privatrechtsschutzDetails.Vermieterrechtsschutz;
-                            UpdateVersicherungsDetails(sv, privatrechtsschutzDetails);
+                            sv.Map(privatrechtsschutzDetails);
                         }
                         else if (vertrag.FirmenrechtsschutzDetails != null)
                         {
                             var firmenrechtsschutzDetails = vertrag.FirmenrechtsschutzDetails;
                             sv.Leistungen.VersichertePersonen.Kunde = true;
-                            UpdateVersicherungsDetails(sv, firmenrechtsschutzDetails);
+                            sv.Map(firmenrechtsschutzDetails);
                         }
                         break;
                     }
@@ -383,11 +367,11 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     {
                         // Stops at the first call that reports success. SonstigeHaftpflichtDetails
                         // is tried only when both earlier calls did not.
-                        if(TryUpdateVersicherungsDetails(vertrag.SonstigeKompositDetails, sv))
+                        if(UpdateVersicherungBeschreibung(vertrag.SonstigeKompositDetails, sv))
                             break;
-                        if (TryUpdateVersicherungsDetails(vertrag.BetriebshaftpflichtDetails, sv))
+                        if (UpdateVersicherungBeschreibung(vertrag.BetriebshaftpflichtDetails, sv))
                             break;
-                        TryUpdateVersicherungsDetails(vertrag.SonstigeHaftpflichtDetails, sv);
+                        UpdateVersicherungBeschreibung(vertrag.SonstigeHaftpflichtDetails, sv);
                         break;
                     }
                     case eVersicherungssparte.Pflege_Rentenversicherung:
@@ -398,10 +382,10 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         // The same source condition as in the EUBU branches is mapped here to
                         // PflegeGrad2, not to a first level. If the source holds no value, the
                         // field is left unchanged.
-                        if(pflegerentenDetails.BeitragsbefreiungAbPflegestufe1.AllesWarNull() == false)
+                        if(!string.IsNullOrWhiteSpace(pflegerentenDetails.BeitragsbefreiungAbPflegestufe1))
                             sv.Leistungen.Pflege.BeitragsfreiheitImPflegefallPG = ePflegegrad.PflegeGrad2;
-                        UpdateVersicherteRisiken(sv, pflegerentenDetails, false);
-                        UpdateConsultingOptionsIfNecessary(sv, pflegerentenDetails, pflegerentenDetails.Tarifbezeichnung);
+                        sv.SetSonstigeVersicherungPersonen(pflegerentenDetails, false);
+                        sv.SetBeschreibung(pflegerentenDetails, pflegerentenDetails.Tarifbezeichnung);
                         break;
                     }
                     case eVersicherungssparte.KrankenversicherungPrivat:
@@ -417,9 +401,9 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         sv.Leistungen.KV.Zahnzusatzversicherung = pkvDetails.VSLZahnzusatz;
                         // Always cleared on import, whatever the contract data says.
                         sv.Leistungen.KV.Auslandskrankenversicherung = false;
-                        UpdateVersicherteRisiken(sv, pkvDetails, false);
+                        sv.SetSonstigeVersicherungPersonen(pkvDetails, false);
                         // The tariff name is trimmed before use. A null name stays null.
-                        UpdateConsultingOptionsIfNecessary(sv, pkvDetails, pkvDetails.Tarifbezeichnung?.Trim());
+                        sv.SetBeschreibung(pkvDetails, pkvDetails.Tarifbezeichnung?.Trim());
                         break;
                     }
                     case eVersicherungssparte.RisikoLebensversicherung:
@@ -438,9 +422,9 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         // Overrides the Vertragsende written above with the term end from the risk
                         // life details.
                         sv.Einzahlung.EndZeitpunkt = risikolebensDetails.VersicherungsdauerBis;
-                        UpdateVersicherteRisiken(sv, risikolebensDetails, false);
-                        UpdateConsultingOptionsIfNecessary(sv, risikolebensDetails, risikolebensDetails.Tarifbezeichnung);
-                        sv.Leistungen.Todesfall.Bezugsberechtigter = ConvertBezugsberechtigter(risikolebensDetails.BezugsberechtigterTodesfall);
+                        sv.SetSonstigeVersicherungPersonen(risikolebensDetails, false);
+                        sv.SetBeschreibung(risikolebensDetails, risikolebensDetails.Tarifbezeichnung);
+                        sv.Leistungen.Todesfall.Bezugsberechtigter = _MapPerson2Zuordnung(risikolebensDetails.BezugsberechtigterTodesfall);
                         break;
                     }
                     case eVersicherungssparte.Sterbegeld:
@@ -453,18 +437,18 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         // surplus, paid once.
                         sv.Leistungen.Todesfall.TodesfallleistungGarantiert = sterbegeldDetails.VSLVersicherungssumme;
                         sv.Leistungen.Todesfall.TodesfallleistungUeberschuss = sterbegeldDetails.VSLVersicherungssumme;
-                        sv.Leistungen.Todesfall.Bezugsberechtigter = ConvertBezugsberechtigter(sterbegeldDetails, fall);
-                        UpdateVersicherteRisiken(sv, sterbegeldDetails, false);
-                        UpdateConsultingOptionsIfNecessary(sv, sterbegeldDetails, sterbegeldDetails.Tarifbezeichnung);
+                        sv.Leistungen.Todesfall.Bezugsberechtigter = sterbegeldDetails.GetAsZuordnung(fall);
+                        sv.SetSonstigeVersicherungPersonen(sterbegeldDetails, false);
+                        sv.SetBeschreibung(sterbegeldDetails, sterbegeldDetails.Tarifbezeichnung);
                         break;
                     }
                     // Both building-site Sparten are passed to the helper for unsupported Sparten
                     // instead of being mapped.
                     case eVersicherungssparte.BauherrenHP:
-                        UpdateSonstigeVersicherungNotSupportedSparte(sv);
+                        UpdateFPBauherrenhaftpflicht(sv, vertrag);
                         break;
                     case eVersicherungssparte.Bauleistungsversicherung:
-                        UpdateSonstigeVersicherungNotSupportedSparte(sv);
+                        UpdateFPBauleistung(sv, vertrag);
                         break;
                     // These Sparten keep only the payment and contract fields set above. Listing a
                     // Sparte here avoids the support warning raised in default.
@@ -527,15 +511,14 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     // Any Sparte not listed above triggers a warning that asks the user to inform
                     // support. The import still continues.
                     default:
-                        Warnung.BeiUnerwartetemParameterNachSupportInformieren(
-                            "sv.Versicherungssparte", sv.Versicherungssparte);
+                        Debug_UnexpectedValue("sv.Versicherungssparte", sv.Versicherungssparte);
                         break;
                 }
                 
                 // This runs for every Sparte that reaches the switch, including when a branch
                 // found no details. A break inside a case block leaves only the switch, not the
                 // method.
-                UpdateConsultingOptionsIfNecessary(sv, vertrag.Beschreibung, beschreibung);
+                sv.SetBeschreibung(vertrag.Beschreibung, beschreibung);
         }
 
         /// <summary>
@@ -544,7 +527,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
         /// </summary>
         private static void UpdateSonstigeVersicherungByVertrag(Fall fall, Vertrag vertrag, eZuordnung zuordnung, Func<string, SonstigeVersicherung> createSonstigeVersicherung, string beschreibung, int vertragsart = -1)
         {
-            var sv = CreateOrUpdateSonstigeVersicherungByVertrag(vertrag, zuordnung, createSonstigeVersicherung, vertragsart);
+            var sv = MapVSLvertrag(vertrag, zuordnung, createSonstigeVersicherung, vertragsart);
             if (sv != null)
                 UpdateSonstigeVersicherung(sv, fall, vertrag, beschreibung);
         }

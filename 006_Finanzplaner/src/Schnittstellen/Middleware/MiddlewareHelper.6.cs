@@ -1,20 +1,14 @@
-using Finanzplaner.Analyse.Cashflow;
-using Finanzplaner.Exceptions.MiddlewareSchnittstelle;
 using Finanzplaner.Finanzierungsrechner;
-using Finanzplaner.JsonSchnittstellen;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
-using MiddlewareModel.Faktenfinder;
 using MiddlewareModel.Stammdaten;
 using MiddlewareModel.Vertragsdaten.VertragsDetails;
-using SharedEnums.Protokoll;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
-using System.Web.Configuration;
 
 namespace Finanzplaner.Schnittstellen.Middleware
 {
@@ -26,7 +20,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
 
         private partial class ZuordnungsKategorie
         {
-            public readonly eMiddlewareZuordnungskategorie Kategorie;
+            public readonly eEntryType Kategorie;
             public readonly bool HOError;
             private readonly int objektartWert;
 
@@ -34,25 +28,25 @@ namespace Finanzplaner.Schnittstellen.Middleware
             {
                 objektartWert = (int)Vorsorgeart;
                 this.HOError = HOError;
-                Kategorie = Vorsorgeart.MiddlewareZuordnungskategorie();
+                Kategorie = Vorsorge.IsAltersvorsorgeart(Vorsorgeart) ? eEntryType.Vorsorge : eEntryType.Geldanlage;
             }
             public ZuordnungsKategorie(eVersicherungssparte Versicherungssparte, bool HOError = true)
             {
                 objektartWert = (int)Versicherungssparte;
                 this.HOError = HOError;
-                Kategorie = eMiddlewareZuordnungskategorie.Versicherung;
+                Kategorie = eEntryType.Versicherung;
             }
             public ZuordnungsKategorie(eDarlehenTyp DarlehenTyp, bool HOError = true)
             {
                 objektartWert = (int)DarlehenTyp;
                 this.HOError = HOError;
-                Kategorie = eMiddlewareZuordnungskategorie.Darlehen;
+                Kategorie = eEntryType.Darlehen;
             }
             public ZuordnungsKategorie(eBeteiligungsart Beteiligungsart, bool HOError = true)
             {
                 objektartWert = (int)Beteiligungsart;
                 this.HOError = HOError;
-                Kategorie = eMiddlewareZuordnungskategorie.Beteiligung;
+                Kategorie = eEntryType.Beteiligung;
             }
         }
 
@@ -76,9 +70,9 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     UnfallDetails mwUnfallVertragDetails = mwUnfallVertrag.UnfallDetailsListe[0];
                     FPVertragUnfall = GetExistingOrCreateNewUnfallVersicherung(mwUnfallVertragDetails.Id);
                     // MW => FP
-                    UpdateVersicherungPropertiesFP(FPVertragUnfall, mwUnfallVertrag.BruttoBeitrag, mwUnfallVertragDetails);
+                    FPVertragUnfall.SetDetails(mwUnfallVertrag.BruttoBeitrag, mwUnfallVertragDetails);
                     // Mitversicherte Personen an Vertragsbeschreibung ankleben.
-                    if (UpdateVersicherungVersichertePersonen(FPVertragUnfall.Leistungen.VersichertePersonen, FPVertragUnfall.Fall, mwUnfallVertrag.UnfallDetailsListe))
+                    if (FPVertragUnfall.Leistungen.VersichertePersonen.SetVertragsteilnehmerAndReturnTrue(FPVertragUnfall.Fall, mwUnfallVertrag.UnfallDetailsListe))
                     {
                         StringBuilder stringBuilder = new StringBuilder();
                         if (!string.IsNullOrEmpty(FPVertragUnfall.Beschreibung?.Trim()))
@@ -99,9 +93,9 @@ namespace Finanzplaner.Schnittstellen.Middleware
             FPVertragUnfall.Zuordnung = ZuordnungFP;
             if (FPVertragUnfall != null)
             {
-                Assert(FPVertragUnfall.Fall == FPFall, nameof(UpdateSpecialUnfallVersicherung));
+                Debug_Assert(FPVertragUnfall.Fall == FPFall, nameof(UpdateSpecialUnfallVersicherung));
             }
-            if (!IsZuordnungskategorie(eMiddlewareZuordnungskategorie.Versicherung, mwUnfallVertrag.Vertragsart))
+            if (!IsEntryType(eEntryType.Versicherung, mwUnfallVertrag.Vertragsart))
             {
                 return;
             }
@@ -110,7 +104,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
             FPVertragUnfall.Einzahlung.Zahlungsweise = mwUnfallVertrag.Zahlweise.Convert();
             FPVertragUnfall.Gesellschaft = mwUnfallVertrag.Gesellschaft;
             FPVertragUnfall.Vertragsnummer = mwUnfallVertrag.Versicherungsscheinnummer;
-            FPVertragUnfall.UpdateKeineForeignKeysOrViewModelProperties(mwUnfallVertrag.Beschreibung, InterfaceName);
+            FPVertragUnfall.SetBeschreibung(mwUnfallVertrag.Beschreibung, InterfaceName);
             FPVertragUnfall.Kennzeichnung = mwUnfallVertrag.Bestandskennzeichnung.Convert();
         } // UpdateSpecialUnfallVersicherung(...)
 
@@ -123,14 +117,14 @@ namespace Finanzplaner.Schnittstellen.Middleware
         {
             if (mwUnfallVertrag.UnfallDetailsListe == null)
             {
-                UpdateGenericVersicherung(FPFall, mwUnfallVertrag, ZuordnungFP, GetExistingOrCreateNewUnfallVersicherung, InterfaceName, -1);
+                UpdateSonstigeVersicherungByVertrag(FPFall, mwUnfallVertrag, ZuordnungFP, GetExistingOrCreateNewUnfallVersicherung, InterfaceName, -1);
             }
             else if (mwUnfallVertrag.UnfallDetailsListe.Count < 2 || 
                     !UnfallDetailsEquals(mwUnfallVertrag.UnfallDetailsListe))
             {
                 for (int i = 0; i < mwUnfallVertrag.UnfallDetailsListe.Count; i++)
                 {
-                    UpdateGenericVersicherung(FPFall, mwUnfallVertrag, ZuordnungFP, GetExistingOrCreateNewUnfallVersicherung, InterfaceName, i);
+                    UpdateSonstigeVersicherungByVertrag(FPFall, mwUnfallVertrag, ZuordnungFP, GetExistingOrCreateNewUnfallVersicherung, InterfaceName, i);
                 }
             }
             else
@@ -141,11 +135,11 @@ namespace Finanzplaner.Schnittstellen.Middleware
 
         private static void UpdateDarlehen(Finanzierungsrechner.Finanzierungsrechner FPDarlehen, MiddlewareModel.Vertragsdaten.Vertrag mwVertrag)
         {
-            if (!IsZuordnungskategorie(eMiddlewareZuordnungskategorie.Darlehen, mwVertrag.Vertragsart))
+            if (!IsEntryType(eEntryType.Darlehen, mwVertrag.Vertragsart))
             {
-                throw new Exception($"{mwVertrag.Vertragsart} not mappable to {nameof(Darlehen)}");
+                throw new Exception($"{mwVertrag.Vertragsart} not mappable to Darlehen");
             }
-            var FPDarlehenTyp = mwVertrag.ConvertToDarlehenTyp();
+            var FPDarlehenTyp = GetDarlehenTyp(mwVertrag);
             FPDarlehen.Eingaben.Datum_Kapitalauszahlung = mwVertrag.Vertragsbeginn;
             FPDarlehen.Eingaben.Zahlungsweise_Annuitaet = mwVertrag.Zahlweise.Convert();
             FPDarlehen.Eingaben.Darlehensgeber = mwVertrag.Gesellschaft;
@@ -190,13 +184,31 @@ namespace Finanzplaner.Schnittstellen.Middleware
             var fb = fall.Beteiligungen.Liste;
             foreach (var mwvv in vertraege)
             {
+                // Legt für einen Teil eines Bauvertrags (Bauleistung oder Bauherrenhaftpflicht) eine
+                // eigene Sonstige Versicherung an oder aktualisiert sie. false, wenn der Teil fehlt.
+                bool AddUpdateFPSonstigeVersicherung(MiddlewareModel.Vertragsdaten.VertragsDetails.VertragsDetails details)
+                {
+                    if (details == null)
+                        return false;
+                    bool istBauherrenHP = details is BauherrenhaftpflichtDetails;
+                    string id = (details as BauherrenhaftpflichtDetails)?.Id ?? (details as BauleistungsDetails)?.Id;
+                    if (string.IsNullOrEmpty(id))
+                        id = mwvv.Id + (istBauherrenHP ? "/BauherrenHP" : "/Bauleistung");
+                    var sv = MapVSLvertragsDetails(fall, zuordnung, SetIdSonstigeVersicherung, GetIdSonstigeVersicherung, fsv, id);
+                    sv.Versicherungssparte = istBauherrenHP ? eVersicherungssparte.BauherrenHP : eVersicherungssparte.Bauleistungsversicherung;
+                    sv.Zuordnung = zuordnung;
+                    sv.Einzahlung.Betrag = mwvv.BruttoBeitrag;
+                    UpdateSonstigeVersicherung(sv, fall, mwvv, interfaceName);
+                    return true;
+                }
+
                 Vorsorge FPVertragVorsorge;
                 Finanzierungsrechner.Finanzierungsrechner FPVertragDarlehen;
                 Beteiligung FPVertragBeteiligung;
-                switch (mwvv.Vertragsart.GetMajorVersicherungstypZuordnung())
+                switch (GetEntryType(mwvv.Vertragsart))
                 {
                     // VERTRÄGE, die normalerweise als "Versicherung" erkannt werden.
-                    case eMiddlewareZuordnungskategorie.Versicherung:
+                    case eEntryType.Versicherung:
                         switch (mwvv.Vertragsart)
                         {
                             case eVertragsart.Bauversicherung:
@@ -205,22 +217,22 @@ namespace Finanzplaner.Schnittstellen.Middleware
                                 var bauleistungsVerhanden = AddUpdateFPSonstigeVersicherung(mwvv.BauleistungsDetails);
                                 var bauherrenhaftpflichtVerhanden = AddUpdateFPSonstigeVersicherung(mwvv.BauherrenhaftpflichtDetails);
                                 break;
-                            case eVertragsart.Unfallversicherung:
+                            case eVertragsart.Unfall:
                                 UpdateSpecialUnfallVersicherungerifInternalListe(
-                                    fall, mwvv, zuordnung, guid => fsv.GetExisting(GetIdSonstigeVersicherung, guid), interfaceName);
+                                    fall, mwvv, zuordnung, guid => MapVSLvertragsDetails(fall, zuordnung, SetIdSonstigeVersicherung, GetIdSonstigeVersicherung, fsv, guid), interfaceName);
                                 break;
-                            case eVertragsart.Krankenzusatzversicherung:
+                            case eVertragsart.Krankenzusatz:
                                 if (mwvv.KrankenzusatzDetailsListe == null)
                                 {
-                                    UpdateGenericVersicherung(fall, mwvv, zuordnung, guid => fsv.GetExisting(GetIdSonstigeVersicherung, guid), interfaceName);
+                                    UpdateSonstigeVersicherungByVertrag(fall, mwvv, zuordnung, guid => MapVSLvertragsDetails(fall, zuordnung, SetIdSonstigeVersicherung, GetIdSonstigeVersicherung, fsv, guid), interfaceName);
                                 }
                                 else
                                 {
                                     for (int i = 0; i < mwvv.KrankenzusatzDetailsListe.Count; i++)
                                     {
                                         eKrankenzusatz pruef = mwvv.KrankenzusatzDetailsListe[i].EP;
-                                        if (pruef != eKrankenzusatz.keineAngabe && pruef <= eKrankenzusatz.KRANKENHAUSSONDERTARIF)
-                                            UpdateGenericVersicherung(fall, mwvv, zuordnung, guid => fsv.GetExisting(GetIdSonstigeVersicherung, guid), interfaceName, i);
+                                        if (pruef != eKrankenzusatz.Unbekannt && pruef <= eKrankenzusatz.Allgemein)
+                                            UpdateSonstigeVersicherungByVertrag(fall, mwvv, zuordnung, guid => MapVSLvertragsDetails(fall, zuordnung, SetIdSonstigeVersicherung, GetIdSonstigeVersicherung, fsv, guid), interfaceName, i);
                                         else
                                             CreateProtokollEintrag("Unerwartetes dordetec-Elementarprodukt " +
                                                     $"'{pruef}' für die Sparte 'Krankenzusatz (013)'!",
@@ -229,18 +241,18 @@ namespace Finanzplaner.Schnittstellen.Middleware
                                 }
                                 break;
                             default:
-                                UpdateGenericVersicherung(fall, mwvv, zuordnung, guid => fsv.GetExisting(GetIdSonstigeVersicherung, guid), interfaceName);
+                                UpdateSonstigeVersicherungByVertrag(fall, mwvv, zuordnung, guid => MapVSLvertragsDetails(fall, zuordnung, SetIdSonstigeVersicherung, GetIdSonstigeVersicherung, fsv, guid), interfaceName);
                                 break;
                         }
                         break;
 
                     // VERTRÄGE, die normalerweise als "Vorsorgeart" oder "Sonstige Kapitalanlage" erkannt werden.
-                    case eMiddlewareZuordnungskategorie.Vorsorge:
-                    case eMiddlewareZuordnungskategorie.SonstigeKapitalanlage:
+                    case eEntryType.Vorsorge:
+                    case eEntryType.Geldanlage:
                         if (fv.Any(v => GetIdVorsorge(v) == mwvv.Id))
                         {
                             FPVertragVorsorge = fv.First(v => GetIdVorsorge(v) == mwvv.Id);
-                            var NeueVorsorgeart = mwvv.ConvertToVorsorgeart();
+                            var NeueVorsorgeart = GetVorsorgeart(mwvv);
                             if (FPVertragVorsorge.Vorsorgeart != eVorsorgeart.undefiniert && FPVertragVorsorge.Vorsorgeart != eVorsorgeart.keineAngabe)
                             { 
                                 FPVertragVorsorge.Vorsorgeart = NeueVorsorgeart;
@@ -257,7 +269,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         }
                         else
                         {
-                            FPVertragVorsorge = new Vorsorge() { Vorsorgeart = mwvv.ConvertToVorsorgeart() };
+                            FPVertragVorsorge = new Vorsorge() { Vorsorgeart = GetVorsorgeart(mwvv) };
                             if (FPVertragVorsorge.Vorsorgeart == eVorsorgeart.undefiniert || FPVertragVorsorge.Vorsorgeart == eVorsorgeart.keineAngabe)
                             {
                                 string pruef = $"Vorsorgevertrag vom Typ {mwvv.Vertragsart} " +
@@ -270,11 +282,11 @@ namespace Finanzplaner.Schnittstellen.Middleware
                             fv.Add(FPVertragVorsorge);
                         }
                         FPVertragVorsorge.Zuordnung = zuordnung;
-                        UpdateVorsorgePropertiesFP(FPVertragVorsorge, fall, mwvv, interfaceName);
+                        _UpdateVorsorge(FPVertragVorsorge, fall, mwvv, interfaceName);
                         break;
 
                     // VERTRÄGE, die normalerweise als "Finanzierung" erkannt werden.
-                    case eMiddlewareZuordnungskategorie.Darlehen:
+                    case eEntryType.Darlehen:
                         if (SetIdDarlehen != null && GetIdDarlehen != null)
                         {
                             if (fd.Any(v => GetIdDarlehen(v) == mwvv.Id))
@@ -290,13 +302,13 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         break;
 
                     // VERTRÄGE, die normalerweise als "Beteiligung" erkannt werden.
-                    case eMiddlewareZuordnungskategorie.Beteiligung:
+                    case eEntryType.Beteiligung:
                         if (SetIdBeteiligung != null && GetIdBeteiligung != null)
                         {
                             if (fb.Any(v => GetIdBeteiligung(v) == mwvv.Id))
                             {
                                 FPVertragBeteiligung = fb.First(v => GetIdBeteiligung(v) == mwvv.Id);
-                                eBeteiligungsart NeueBeteiligungsart = mwvv.ConvertToBeteiligungsart();
+                                eBeteiligungsart NeueBeteiligungsart = GetBeteiligungsart(mwvv);
                                 if (FPVertragBeteiligung.Beteiligungsart != eBeteiligungsart.keineAngabe)
                                 {
                                     FPVertragBeteiligung.Beteiligungsart = NeueBeteiligungsart;
@@ -313,7 +325,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                             }
                             else
                             {
-                                FPVertragBeteiligung = new Beteiligung() { Beteiligungsart = mwvv.ConvertToBeteiligungsart() };
+                                FPVertragBeteiligung = new Beteiligung() { Beteiligungsart = GetBeteiligungsart(mwvv) };
                                 if (FPVertragBeteiligung.Beteiligungsart == eBeteiligungsart.keineAngabe)
                                 {
                                     string pruef = $"Beteiligungsvertrag vom Typ {mwvv.Vertragsart} " +
@@ -326,7 +338,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                                 fb.Add(FPVertragBeteiligung);
                             }
                             FPVertragBeteiligung.Zuordnung = zuordnung;
-                            UpdateBeteiligungPropertiesFP(FPVertragBeteiligung, fall, mwvv);
+                            _UpdateBeteiligung(FPVertragBeteiligung, fall, mwvv);
                         }
                         break;
                 }
@@ -341,11 +353,11 @@ namespace Finanzplaner.Schnittstellen.Middleware
             if (personFP == null || personMW == null)
                 return;
             personFP.SitID = personMW.SitId;
-            personFP.Vorname = Convert(personMW.Vorname);
-            personFP.Nachname = Convert(personMW.Nachname);
+            personFP.Vorname = Sanitize(personMW.Vorname);
+            personFP.Nachname = Sanitize(personMW.Nachname);
             personFP.Geburtsdatum = personMW.Geburtsdatum;
-            personFP.Anrede = personMW.Anrede.Convert();
-            personFP.Krankenversicherungstyp = personMW.KVType.Convert();
+            personFP.Anrede = _Anrede2Anrede(personMW.Anrede);
+            personFP.Krankenversicherungstyp = _MapToKrankenversicherungsart(personMW.KVType);
             if (personMW.PKV != null)
             {
                 if (personFP is Erwachsener erwachsener)
@@ -390,7 +402,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
             if (!string.IsNullOrEmpty(Partner.Geburtsname?.Trim()))
                 personFP.Zusatzangaben.Geburtsname = Partner.Geburtsname;
             var sb = new StringBuilder();
-            bool isAuslaenderTittel = Partner.TitelCode == eTitel.keineAngabe;
+            bool isAuslaenderTittel = Partner.TitelCode == eTitel.keinen;
             if (!isAuslaenderTittel)
                 sb.Append(Partner.TitelCode.ToString()).Append('.');
             if (!string.IsNullOrEmpty(Partner.Titel) && !isAuslaenderTittel)
@@ -398,7 +410,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
             personFP.Titel = sb.ToString();
             personFP.Kirchensteuerpflichtig = Partner.Kirchensteuerpflichtig;
             eBeamtenStatus? eBSt = null;
-            if (Partner.Berufsgruppe != eBerufsgruppe.Beamter_o_OeD && Partner.Berufsgruppe != eBerufsgruppe.Beamter_m_OeD)
+            if (Partner.Berufsgruppe != MiddlewareModel.Stammdaten.eBerufsgruppe.Unbekannt && Partner.Berufsgruppe != MiddlewareModel.Stammdaten.eBerufsgruppe.keineAngabe)
                 personFP.Berufsgruppe = Convert(Partner.Berufsgruppe, out eBSt);
             int Gehaltszahlungen = Math.Max(Partner.AnzahlGehaelterJaehrl, 12); 
             if (!BerufsgruppeConverter.isFreiberuflerSelbstaendiger(personFP.Berufsgruppe))
@@ -426,34 +438,34 @@ namespace Finanzplaner.Schnittstellen.Middleware
             if (eBSt.HasValue)
                 personFP.Gehaltsangaben.BeamtenStatus = eBSt.Value;
 
-            personFP.Zusatzangaben.Berufsangaben.AusgeuebterBeruf = Convert(Partner.Beruf);
-            personFP.Zusatzangaben.Arbeitgeberangaben.Firmenname = Convert(Partner.Firma);
-            personFP.Zusatzangaben.Staatsangehoerigkeit = Convert(Partner.Staatangehoerigkeit);
+            personFP.Zusatzangaben.Berufsangaben.AusgeuebterBeruf = Sanitize(Partner.Beruf);
+            personFP.Zusatzangaben.Arbeitgeberangaben.Firmenname = Sanitize(Partner.Firma);
+            personFP.Zusatzangaben.Staatsangehoerigkeit = Sanitize(Partner.Staatangehoerigkeit);
 
             if (Partner.Adresse != null)
             {
                 personFP.Kontaktdaten.Anschrift.Hausnummer = "";
-                personFP.Kontaktdaten.Anschrift.Strasse = Convert(Partner.Adresse.StrasseHausnummer);
-                personFP.Kontaktdaten.Anschrift.PLZ = Convert(Partner.Adresse.PLZ);
-                personFP.Kontaktdaten.Anschrift.Ort = Convert(Partner.Adresse.Ort);
+                personFP.Kontaktdaten.Anschrift.Strasse = Sanitize(Partner.Adresse.StrasseHausnummer);
+                personFP.Kontaktdaten.Anschrift.PLZ = Sanitize(Partner.Adresse.PLZ);
+                personFP.Kontaktdaten.Anschrift.Ort = Sanitize(Partner.Adresse.Ort);
             }
 
-            personFP.Kontaktdaten.EMail = Convert(Partner.EMailPrivat);
-            personFP.Kontaktdaten.EMailGeschaeftlich = Convert(Partner.EMailGeschaeftlich);
-            personFP.Kontaktdaten.TelefonPrivat = Convert(Partner.TelefonPrivat);
-            personFP.Kontaktdaten.TelefonGeschaeftlich = Convert(Partner.TelefonGeschaeftlich);
-            personFP.Kontaktdaten.Fax = !string.IsNullOrEmpty(Partner.FaxPrivat) ? Partner.FaxPrivat : Convert(Partner.FaxGeschaeftlich);
-            personFP.Kontaktdaten.Mobil = !string.IsNullOrEmpty(Partner.MobilPrivat) ? Partner.MobilPrivat : Convert(Partner.MobilGeschaeftlich);
-            personFP.Kontaktdaten.Internet = !string.IsNullOrEmpty(Partner.InternetPrivat) ? Partner.InternetPrivat : Convert(Partner.InternetGeschaeftlich);
+            personFP.Kontaktdaten.EMail = Sanitize(Partner.EMailPrivat);
+            personFP.Kontaktdaten.EMailGeschaeftlich = Sanitize(Partner.EMailGeschaeftlich);
+            personFP.Kontaktdaten.TelefonPrivat = Sanitize(Partner.TelefonPrivat);
+            personFP.Kontaktdaten.TelefonGeschaeftlich = Sanitize(Partner.TelefonGeschaeftlich);
+            personFP.Kontaktdaten.Fax = !string.IsNullOrEmpty(Partner.FaxPrivat) ? Partner.FaxPrivat : Sanitize(Partner.FaxGeschaeftlich);
+            personFP.Kontaktdaten.Mobil = !string.IsNullOrEmpty(Partner.MobilPrivat) ? Partner.MobilPrivat : Sanitize(Partner.MobilGeschaeftlich);
+            personFP.Kontaktdaten.Internet = !string.IsNullOrEmpty(Partner.InternetPrivat) ? Partner.InternetPrivat : Sanitize(Partner.InternetGeschaeftlich);
 
             if (Partner.Bankverbindung != null)
             {
-                personFP.Zusatzangaben.Bankverbindung.BIC = Convert(Partner.Bankverbindung.BIC);
-                personFP.Zusatzangaben.Bankverbindung.BLZ = Convert(Partner.Bankverbindung.BLZ);
-                personFP.Zusatzangaben.Bankverbindung.Kontonummer = Convert(Partner.Bankverbindung.Kontonummer);
-                personFP.Zusatzangaben.Bankverbindung.IBAN = Convert(Partner.Bankverbindung.IBAN);
-                personFP.Zusatzangaben.Bankverbindung.Institut = Convert(Partner.Bankverbindung.Bank);
-                personFP.Zusatzangaben.Bankverbindung.Inhaber = Convert(Partner.Bankverbindung.Kontoinhaber);
+                personFP.Zusatzangaben.Bankverbindung.BIC = Sanitize(Partner.Bankverbindung.BIC);
+                personFP.Zusatzangaben.Bankverbindung.BLZ = Sanitize(Partner.Bankverbindung.BLZ);
+                personFP.Zusatzangaben.Bankverbindung.Kontonummer = Sanitize(Partner.Bankverbindung.Kontonummer);
+                personFP.Zusatzangaben.Bankverbindung.IBAN = Sanitize(Partner.Bankverbindung.IBAN);
+                personFP.Zusatzangaben.Bankverbindung.Institut = Sanitize(Partner.Bankverbindung.Bank);
+                personFP.Zusatzangaben.Bankverbindung.Inhaber = Sanitize(Partner.Bankverbindung.Kontoinhaber);
             }
 
             double Sanit(double? refOrNull)
@@ -468,7 +480,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
             }
         }
 
-        private static bool UpdateFPPartnerOrKind(Kundenverwaltung.Fall fall, string PersonVorname, string Nachname, VPPerson vpPerson, bool addIfNew = false)
+        private static bool UpdateFPPartnerOrKind(Kundenverwaltung.Fall fall, string PersonVorname, string Nachname, VersichertePersonen vpPerson, bool addIfNew = false)
         {
             if (fall.Partner.Vorname == PersonVorname)
             {

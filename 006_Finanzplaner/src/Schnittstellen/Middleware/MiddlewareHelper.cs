@@ -36,89 +36,89 @@ namespace Finanzplaner.Schnittstellen.Middleware
             // them.
             _vertragsartMapping = new Dictionary<eVertragsart, Entry> {
             { eVertragsart.Bauherrenhaftpflicht, new Entry(eVersicherungssparte.BauherrenHP, true) },
-            { eVertragsart.Bauleistung, new Entry(eVersicherungssparte.Bauleistungsversicherung, true) },
+            { eVertragsart.Bauversicherung, new Entry(eVersicherungssparte.Bauleistungsversicherung, true) },
             { eVertragsart.Berufshaftpflicht, new Entry(eVersicherungssparte.BerufHP, true) },
             { eVertragsart.Berufsunfaehigkeit, new Entry(eVersicherungssparte.Berufsunfaehigkeit, true) },
             { eVertragsart.Bootsversicherung, new Entry(eVersicherungssparte.SonstigeSachversicherung, true) },
-            { eVertragsart.BuergschaftS3, new Entry(eVersicherungssparte.SonstigePersonenversicherung, true) },
-            { eVertragsart.Bürgschaftsversicherung, new Entry(eVersicherungssparte.Wassersporthaftpflicht, true) },
-            { eVertragsart.Baufinanzierung, new Entry(eVersicherungssparte.SonstigeSachversicherung, true) },
-            { eVertragsart.DO, new Entry(eVersicherungssparte.DundO_Versicherung, true) },
+            { eVertragsart.Dienstunfaehigkeit, new Entry(eVersicherungssparte.SonstigePersonenversicherung, true) },
+            { eVertragsart.Kaution, new Entry(eVersicherungssparte.Wassersporthaftpflicht, true) },
+            { eVertragsart.Cyberversicherung, new Entry(eVersicherungssparte.SonstigeSachversicherung, true) },
+            { eVertragsart.DundO_Versicherung, new Entry(eVersicherungssparte.DundO_Versicherung, true) },
             { eVertragsart.Elektronik, new Entry(eVersicherungssparte.Elektronik, true) },
-            { eVertragsart.Elementarschaden, new Entry(eVersicherungssparte.Elementar, true) },
-            { eVertragsart.ErweiterteProduktHaftpflicht, new Entry(eVersicherungssparte.Undefiniert, false) },
-            { eVertragsart.EU, new Entry(eVersicherungssparte.Erwerbsunfaehigkeit, true) },
-            { eVertragsart.Fahrraddiebstahl, new Entry(eVersicherungssparte.Wohngebaeudeversicherung, true) },
-            { eVertragsart.Gewaesserschaden, new Entry(eVersicherungssparte.GewaesserschadenHaftplficht, true) },
-            { eVertragsart.GlasBruch, new Entry(eVersicherungssparte.Glasbruch, true) },
-            { eVertragsart.Hausbau, new Entry(eVersicherungssparte.HausGrundHP, true) },
+            { eVertragsart.Elementar, new Entry(eVersicherungssparte.Elementar, true) },
+            { eVertragsart.Betriebshaftpflicht, new Entry(eVersicherungssparte.Undefiniert, false) },
+            { eVertragsart.Erwerbsunfaehigkeit, new Entry(eVersicherungssparte.Erwerbsunfaehigkeit, true) },
+            { eVertragsart.GebaeudeGewerblich, new Entry(eVersicherungssparte.Wohngebaeudeversicherung, true) },
+            { eVertragsart.Gewaesserschadenhaftpflicht, new Entry(eVersicherungssparte.GewaesserschadenHaftplficht, true) },
+            { eVertragsart.Glasversicherung, new Entry(eVersicherungssparte.Glasbruch, true) },
+            { eVertragsart.HausUndGrundstueckshaftpflicht, new Entry(eVersicherungssparte.HausGrundHP, true) },
             { eVertragsart.Hausrat, new Entry(eVersicherungssparte.Hausrat, true) },
             { eVertragsart.Inhaltsversicherung, new Entry(eVersicherungssparte.Inhalt, true) },
             { eVertragsart.Jagdhaftpflicht, new Entry(eVersicherungssparte.JagdHaftpflicht, true) },
-            { eVertragsart.KaskoBau, new Entry(eVersicherungssparte.SonstigeSachversicherung, true) },
-            { eVertragsart.KaskoVersicherung, new Entry(eVersicherungssparte.KFZ, true) },
-            { eVertragsart.Kraftfahrt, new Entry(eVersicherungssparte.KFZ, true) },
-            { eVertragsart.Kraftfahrzeug, new Entry(eVersicherungssparte.KFZ, true) },
-            { eVertragsart.KFZ_Versicherung, new Entry(eVersicherungssparte.KFZ, true) },
-            { eVertragsart.KH, new Entry(eVersicherungssparte.KFZ, true) },
-            { eVertragsart.KZ, new Entry(eVersicherungssparte.KFZ, true) },
-            { eVertragsart.OGH, new Entry(eVersicherungssparte.KFZ, true) },
-            { eVertragsart.Teilkasko, new Entry(eVersicherungssparte.KFZ, true) },
-            { eVertragsart.Vollkasko, new Entry(eVersicherungssparte.KFZ, true) },
-            { eVertragsart.PflegeRente, new Entry(eVersicherungssparte.Pflege_Rentenversicherung, true) },
-            { eVertragsart.PHV, new Entry(eVersicherungssparte.Undefiniert, false) },
+            { eVertragsart.TechnischeVersicherung, new Entry(eVersicherungssparte.SonstigeSachversicherung, true) },
+            { eVertragsart.KFZAllgemein, new Entry(eVersicherungssparte.KFZ, true) },
+            { eVertragsart.KFZAnhaenger, new Entry(eVersicherungssparte.KFZ, true) },
+            { eVertragsart.KFZGewerblichePKW, new Entry(eVersicherungssparte.KFZ, true) },
+            { eVertragsart.KFZLKW, new Entry(eVersicherungssparte.KFZ, true) },
+            { eVertragsart.KFZMotorrad, new Entry(eVersicherungssparte.KFZ, true) },
+            { eVertragsart.KFZPrivatPKW, new Entry(eVersicherungssparte.KFZ, true) },
+            { eVertragsart.KFZTraktor, new Entry(eVersicherungssparte.KFZ, true) },
+            { eVertragsart.KFZWohnmobil, new Entry(eVersicherungssparte.KFZ, true) },
+            { eVertragsart.KFZWohnwagenAnhaenger, new Entry(eVersicherungssparte.KFZ, true) },
+            { eVertragsart.Pflegerente, new Entry(eVersicherungssparte.Pflege_Rentenversicherung, true) },
+            { eVertragsart.MultiRiskGewerblich, new Entry(eVersicherungssparte.Undefiniert, false) },
             { eVertragsart.Privathaftpflicht, new Entry(eVersicherungssparte.PrivatHaftpflicht, true) },
-            { eVertragsart.Rechtsschutzversicherung, new Entry(eVersicherungssparte.Rechtsschutzversicherung, true) },
-            { eVertragsart.Rente, new Entry(eVersicherungssparte.SonstigeSachversicherung, true) },
-            { eVertragsart.KVZusatz, new Entry(eVersicherungssparte.Krankenzusatzversicherung, true) },
-            { eVertragsart.Reisegepaeckversicherung, new Entry(eVersicherungssparte.Undefiniert, false) },
-            { eVertragsart.Reiserechtschutz, new Entry(eVersicherungssparte.SonstigeSachversicherung, true) },
-            { eVertragsart.Reiseruecktritt, new Entry(eVersicherungssparte.SonstigeSachversicherung, true) },
-            { eVertragsart.Reisekrankenversicherung, new Entry(eVersicherungssparte.SonstigeSachversicherung, true) },
-            { eVertragsart.RisikoAlsTodesfall, new Entry(eVersicherungssparte.TierhalterHaftpflicht, true) },
-            { eVertragsart.TH, new Entry(eVersicherungssparte.TierhalterHaftpflicht, true) },
-            { eVertragsart.Tierhalterhaftpflichtversicherung, new Entry(eVersicherungssparte.TierhalterHaftpflicht, true) },
-            { eVertragsart.Tier, new Entry(eVersicherungssparte.TierLeben, true) },
-            { eVertragsart.Tvk, new Entry(eVersicherungssparte.SonstigeSachversicherung, true) },
+            { eVertragsart.Rechtsschutz, new Entry(eVersicherungssparte.Rechtsschutzversicherung, true) },
+            { eVertragsart.SonstigeKomposit, new Entry(eVersicherungssparte.SonstigeSachversicherung, true) },
+            { eVertragsart.KrankenversicherungAllgemein, new Entry(eVersicherungssparte.Krankenzusatzversicherung, true) },
+            { eVertragsart.SonstigeHaftpflicht, new Entry(eVersicherungssparte.Undefiniert, false) },
+            { eVertragsart.RechtsschutzFuerFirmen, new Entry(eVersicherungssparte.SonstigeSachversicherung, true) },
+            { eVertragsart.Reiseversicherung, new Entry(eVersicherungssparte.SonstigeSachversicherung, true) },
+            { eVertragsart.Reisekranken, new Entry(eVersicherungssparte.SonstigeSachversicherung, true) },
+            { eVertragsart.Tierhalterhaftpflicht, new Entry(eVersicherungssparte.TierhalterHaftpflicht, true) },
+            { eVertragsart.TierhalterHundehaftpflicht, new Entry(eVersicherungssparte.TierhalterHaftpflicht, true) },
+            { eVertragsart.TierhalterPferdehaftpflicht, new Entry(eVersicherungssparte.TierhalterHaftpflicht, true) },
+            { eVertragsart.TierlebenKranken, new Entry(eVersicherungssparte.TierLeben, true) },
+            { eVertragsart.Transportversicherung, new Entry(eVersicherungssparte.SonstigeSachversicherung, true) },
             { eVertragsart.Vermoegensschadenhaftpflicht, new Entry(eVersicherungssparte.Vermoegensschadenhaftpflicht, true) },
-            { eVertragsart.WoGeKA, new Entry(eVersicherungssparte.Wohngebaeudeversicherung, true) },
-            { eVertragsart.RentenbezugDurchAbtretung, new Entry(eVorsorgeart.BasisRente, true) },
-            { eVertragsart.AbgekuerzteLV, new Entry(eVorsorgeart.DirektversicherungNach363, true) },
+            { eVertragsart.Wohngebaeude, new Entry(eVersicherungssparte.Wohngebaeudeversicherung, true) },
+            { eVertragsart.Basisrente, new Entry(eVorsorgeart.BasisRente, true) },
+            { eVertragsart.BAV, new Entry(eVorsorgeart.DirektversicherungNach363, true) },
             { eVertragsart.DreadDisease, new Entry(eVersicherungssparte.DreadDisease, true) },
-            { eVertragsart.KapitalLeibrente, new Entry(eVersicherungssparte.SonstigePersonenversicherung, true) },
-            { eVertragsart.LVMitAufgeschobenerRente, new Entry(eVersicherungssparte.Undefiniert, false) },
-            { eVertragsart.Grundfaehigkeitsversicherung, new Entry(eVersicherungssparte.Grundfaehigkeit, true) },
-            { eVertragsart.AktiveLebensversicherung, new Entry(eVorsorgeart.LebensversicherungKapitalgebunden, true) },
-            { eVertragsart.LebensversicherungKapital, new Entry(eVorsorgeart.LebensversicherungKapitalgebunden, true) },
-            { eVertragsart.LebensversicherungKapitalUeberlebensversicherung, new Entry(eVorsorgeart.LebensversicherungKapitalgebunden, true) },
-            { eVertragsart.LebensversicherungRente, new Entry(eVersicherungssparte.Undefiniert, false) },
-            { eVertragsart.Risikolebensversicherung, new Entry(eVersicherungssparte.RisikoLebensversicherung, true) },
-            { eVertragsart.Krankenzusatzversicherung, new Entry(eVersicherungssparte.Krankenzusatzversicherung, true) },
-            { eVertragsart.Krankenhaustagegeld, new Entry(eVersicherungssparte.KrankenversicherungPrivat, true) }, // Nur in Doku vorhanden Vertragsart
-            { eVertragsart.Krankenvoll, new Entry(eVersicherungssparte.Krankenzusatzversicherung, true) }, // Nur in Doku vorhanden Vertragsart
-            { eVertragsart.Sterbegeldversicherung, new Entry(eVersicherungssparte.Sterbegeld, true) },
+            { eVertragsart.Kombinationsversicherung, new Entry(eVersicherungssparte.SonstigePersonenversicherung, true) },
+            { eVertragsart.SonstigesOhneVst, new Entry(eVersicherungssparte.Undefiniert, false) },
+            { eVertragsart.Grundfaehigkeiten, new Entry(eVersicherungssparte.Grundfaehigkeit, true) },
+            { eVertragsart.Kapitalleben, new Entry(eVorsorgeart.LebensversicherungKapitalgebunden, true) },
+            { eVertragsart.LebensversicherungMitBUZ, new Entry(eVorsorgeart.LebensversicherungKapitalgebunden, true) },
+            { eVertragsart.LebensversicherungGebraucht, new Entry(eVorsorgeart.LebensversicherungKapitalgebunden, true) },
+            { eVertragsart.AltersvorsorgeAllgemein, new Entry(eVersicherungssparte.Undefiniert, false) },
+            { eVertragsart.Risikoleben, new Entry(eVersicherungssparte.RisikoLebensversicherung, true) },
+            { eVertragsart.Krankenzusatz, new Entry(eVersicherungssparte.Krankenzusatzversicherung, true) },
+            { eVertragsart.Krankentagegeld, new Entry(eVersicherungssparte.KrankenversicherungPrivat, true) }, // Nur in Doku vorhanden Vertragsart
+            { eVertragsart.Krankenvollversicherung, new Entry(eVersicherungssparte.Krankenzusatzversicherung, true) }, // Nur in Doku vorhanden Vertragsart
+            { eVertragsart.Sterbegeld, new Entry(eVersicherungssparte.Sterbegeld, true) },
             { eVertragsart.Unfall, new Entry(eVersicherungssparte.Unfallversicherung, true) },
             { eVertragsart.Immobilienbeteiligung, new Entry(eBeteiligungsart.Immobilienbeteiligung, true) },
             { eVertragsart.Schiffsbeteiligung, new Entry(eBeteiligungsart.Schiffsbeteiligung, true) },
             { eVertragsart.Unternehmensbeteiligung, new Entry(eBeteiligungsart.Unternehmensbeteiligung, true) },
             { eVertragsart.PrivateEquity, new Entry(eBeteiligungsart.PrivateEquity, true) },
-            { eVertragsart.SonstigeUnternehmensbeteiligung, new Entry(eBeteiligungsart.Containerbeteiligung, true) },
+            { eVertragsart.Containerbeteiligung, new Entry(eBeteiligungsart.Containerbeteiligung, true) },
             { eVertragsart.Photovoltaik, new Entry(eBeteiligungsart.Photovoltaik, true) },
-            { eVertragsart.Windkraftbeteiligung, new Entry(eBeteiligungsart.Windkraft, true) },
+            { eVertragsart.Windkraft, new Entry(eBeteiligungsart.Windkraft, true) },
             { eVertragsart.SonstigeBeteiligung, new Entry(eBeteiligungsart.SonstigeBeteiligung, true) },
-            { eVertragsart.AktienPortfolio, new Entry(eVorsorgeart.Aktien, true) },
+            { eVertragsart.Aktien, new Entry(eVorsorgeart.Aktien, true) },
             { eVertragsart.Aktienfonds, new Entry(eVorsorgeart.Aktienfonds, true) },
             { eVertragsart.Edelmetallfonds, new Entry(eVorsorgeart.Edelmetallfonds, true) },
             { eVertragsart.Fondssparplan, new Entry(eVorsorgeart.Fondssparplan, true) },
             { eVertragsart.Geldmarktfonds, new Entry(eVorsorgeart.Geldmarktfonds, true) },
             { eVertragsart.ImmobilienfondsGeschlossen, new Entry(eVorsorgeart.ImmobilienfondsGeschlossen, true) },
-            { eVertragsart.Immobilienfonds, new Entry(eVorsorgeart.ImmobilienfondsOffen, true) },
-            { eVertragsart.InvestmentAuszahlplan, new Entry(eVorsorgeart.InvestmentAuszahlplan, true) },
+            { eVertragsart.ImmobilienfondsOffen, new Entry(eVorsorgeart.ImmobilienfondsOffen, true) },
+            { eVertragsart.InvestmentFonds, new Entry(eVorsorgeart.InvestmentAuszahlplan, true) },
             { eVertragsart.Mischfonds, new Entry(eVorsorgeart.Mischfonds, true) },
             { eVertragsart.Rentenfonds, new Entry(eVorsorgeart.Rentenfonds, true) },
             { eVertragsart.Rohstofffonds, new Entry(eVorsorgeart.Rohstofffonds, true) },
             { eVertragsart.Rohstoffzertifikat, new Entry(eVorsorgeart.Rohstoffzertifikat, true) },
-            { eVertragsart.Investmentfonds, new Entry(eVorsorgeart.SonstigeGeldanlage, true) },
+            { eVertragsart.SonstigeGeldanlage, new Entry(eVorsorgeart.SonstigeGeldanlage, true) },
             { eVertragsart.Sparplan, new Entry(eVorsorgeart.Sparplan, true) },
             { eVertragsart.StaatsLaenderanleihe, new Entry(eVorsorgeart.StaatsLaenderanleihe, true) },
             { eVertragsart.Stiftung, new Entry(eVorsorgeart.Stiftung, true) },
@@ -132,16 +132,14 @@ namespace Finanzplaner.Schnittstellen.Middleware
             { eVertragsart.Sparbuch , new Entry(eVorsorgeart.Sparbuch , true) },
             { eVertragsart.Tagesgeld, new Entry(eVorsorgeart.Tagesgeld, true) },
             { eVertragsart.Termingeld , new Entry(eVorsorgeart.Termingeld , true) },
-            { eVertragsart.Bausparvertrag, new Entry(eVorsorgeart.Bausparvertrag , true) },
+            { eVertragsart.Bausparen, new Entry(eVorsorgeart.Bausparvertrag , true) },
             { eVertragsart.PhysischeEdelmetalle, new Entry(eVorsorgeart.PhysischeEdelmetalle , true) },
-            { eVertragsart.ImmobilienDarlehen, new Entry(eDarlehenTyp.ImmobilienDarlehen , true) },
-            { eVertragsart.Darlehen, new Entry(eDarlehenTyp.keineAngabe , true) },
-            { eVertragsart.RentenVersicherung, new Entry(eVersicherungssparte.Undefiniert, false) },
-            { eVertragsart.PrivateRentenversicherung, new Entry(eVorsorgeart.PrivateRentenversicherung, true) },
-            { eVertragsart.RiesterRentePrivat, new Entry(eVorsorgeart.RiesterRentePrivat, true) },
-            { eVertragsart.Unbekannt, new Entry(eVersicherungssparte.Undefiniert, false) },
-            { eVertragsart.Undefiniert, new Entry(eVersicherungssparte.Undefiniert, false) },
-            { eVertragsart.NULL, new Entry(eVersicherungssparte.Undefiniert, false) } // für AssistiererV2_MiddlewareDummy
+            { eVertragsart.Baufinanzierung, new Entry(eDarlehenTyp.ImmobilienDarlehen , true) },
+            { eVertragsart.Kredit, new Entry(eDarlehenTyp.keineAngabe , true) },
+            { eVertragsart.Sonstiges, new Entry(eVersicherungssparte.Undefiniert, false) },
+            { eVertragsart.Rente, new Entry(eVorsorgeart.PrivateRentenversicherung, true) },
+            { eVertragsart.Riesterrente, new Entry(eVorsorgeart.RiesterRentePrivat, true) },
+            { eVertragsart.Undefiniert, new Entry(eVersicherungssparte.Undefiniert, false) }
          };
         }
 
@@ -295,6 +293,19 @@ namespace Finanzplaner.Schnittstellen.Middleware
         #endregion end assertion methods (copied from Finanzplaner2018)
 
         /// <summary>
+        /// Schreibt einen Eintrag in das Protokoll des Imports (Trace-Ausgabe des Programms):
+        /// eine Überschrift, darunter eingerückt die Einzelheiten. Ein leerer Text schreibt nur die
+        /// Einzelheiten.
+        /// </summary>
+        private static void CreateProtokollEintrag(string text, string details = null)
+        {
+            if (!string.IsNullOrWhiteSpace(text))
+                Trace.WriteLine(text, "Middleware-Import");
+            if (!string.IsNullOrWhiteSpace(details))
+                Trace.WriteLine("    " + details, "Middleware-Import");
+        }
+
+        /// <summary>
         /// Determines whether a provided <see cref="eVertragsart"/> instance
         /// can be used for a specific <see cref="eEntryType"/>.
         /// </summary>
@@ -352,28 +363,28 @@ namespace Finanzplaner.Schnittstellen.Middleware
             {
                 // The `when` guards mean a special case applies only if its detail value is
                 // non-null. Otherwise no case matches and control drops to the dictionary lookup
-                // below. For example, AbgekuerzteLV with a null durchfuehrungsweg takes the mapped
+                // below. For example, BAV with a null durchfuehrungsweg takes the mapped
                 // Vorsorgeart from the table.
                 switch (vertragsart)
                 {
-                    case eVertragsart.AbgekuerzteLV when durchfuehrungsweg != null:
+                    case eVertragsart.BAV when durchfuehrungsweg != null:
                         switch (durchfuehrungsweg)
                         {
-                            case eDurchfuehrungswegBAV.AktuellerVersicherer:
+                            case eDurchfuehrungswegBAV.Unbekannt:
                                 // Leaving the inner switch here does not fall back to the
                                 // dictionary. It ends at the return after this switch, so
-                                // AktuellerVersicherer yields DirektversicherungNach363.
+                                // Unbekannt yields DirektversicherungNach363.
                                 break;
-                            case eDurchfuehrungswegBAV.Direktversicherung:
+                            case eDurchfuehrungswegBAV.Direktversicherung3Nr63EStG:
                                 return eVorsorgeart.DirektversicherungNach363;
-                            case eDurchfuehrungswegBAV.Entgeldumwandlung:
+                            case eDurchfuehrungswegBAV.Direkt_Pensionszusage6aEStG:
                                 return eVorsorgeart.Pensionszusage;
-                            case eDurchfuehrungswegBAV.Pensionskasse:
+                            case eDurchfuehrungswegBAV.Unterstuetzungskasse4dEStG:
                                 return eVorsorgeart.UKasse;
-                            case eDurchfuehrungswegBAV.UKasse:
+                            case eDurchfuehrungswegBAV.Direktversicherung40bEStGAltzusage:
                                 // A null finanzierungsart, or any other value, selects the AN
                                 // variant.
-                                if (finanzierungsart != null && (finanzierungsart == eFinanzierungsartBAV.Arbeitgeberdarlehen || finanzierungsart == eFinanzierungsartBAV.Unterstuetzungskasse))
+                                if (finanzierungsart != null && (finanzierungsart == eFinanzierungsartBAV.Arbeitgeberfinanziert || finanzierungsart == eFinanzierungsartBAV.Mischfinanziert))
                                 {
                                     return eVorsorgeart.DirektversicherungNach40B_AG_PSt;
                                 }
@@ -381,55 +392,55 @@ namespace Finanzplaner.Schnittstellen.Middleware
                                 {
                                     return eVorsorgeart.DirektversicherungNach40B_AN_PSt;
                                 }
-                            case eDurchfuehrungswegBAV.RiesterFoerderung:
+                            case eDurchfuehrungswegBAV.Direktversicherung10aEStGRiester:
                                 return eVorsorgeart.RiesterRenteBetrieblich;
-                            case eDurchfuehrungswegBAV.Pensionsfonds:
+                            case eDurchfuehrungswegBAV.Pensionskasse3Nr63EStG:
                                 return eVorsorgeart.Pensionskasse;
-                            case eDurchfuehrungswegBAV.Zusatzversorgung:
+                            case eDurchfuehrungswegBAV.Pensionskasse40bEStGAltzusage:
                                 return eVorsorgeart.DirektversicherungNach40B_AG_PSt;
-                            case eDurchfuehrungswegBAV.VBL:
+                            case eDurchfuehrungswegBAV.Pensionskasse10aEStGRiester:
                                 return eVorsorgeart.Pensionskasse;
-                            case eDurchfuehrungswegBAV.KV:
+                            case eDurchfuehrungswegBAV.Pensionsfonds3Nr63EStG:
                                 return eVorsorgeart.Pensionsfonds;
-                            case eDurchfuehrungswegBAV.vwl:
+                            case eDurchfuehrungswegBAV.Pensionsfonds10aEStGRiester:
                                 return eVorsorgeart.Pensionsfonds;
-                            case eDurchfuehrungswegBAV.sonstiges:
+                            case eDurchfuehrungswegBAV.RiesterRentePrivat:
                                 return eVorsorgeart.RiesterRentePrivat;
-                            case eDurchfuehrungswegBAV.noDetails_:
+                            case eDurchfuehrungswegBAV.Direktzusage_OBROVIO:
                                 return eVorsorgeart.Direktzusage;
                         }
                         // Also returned for any durchfuehrungsweg value not listed above, once the
                         // guard has passed.
                         return eVorsorgeart.DirektversicherungNach363;
-                    case eVertragsart.AktiveLebensversicherung when kapitalLVart != null:
+                    case eVertragsart.Kapitalleben when kapitalLVart != null:
                         switch (kapitalLVart)
                         {
-                            case eArtDerKapitalLV.noDetails_:
-                                // Like AktuellerVersicherer, noDetails_ ends at the return after
+                            case eArtDerKapitalLV.Unbekannt:
+                                // Like the BAV case, Unbekannt ends at the return after
                                 // this switch rather than at the dictionary.
                                 break;
-                            case eArtDerKapitalLV.klv:
+                            case eArtDerKapitalLV.KlassischeLebensversicherung:
                                 return eVorsorgeart.LebensversicherungKapitalgebunden;
-                            case eArtDerKapitalLV.klv_FP:
-                            case eArtDerKapitalLV.fondsgebundene:
-                            case eArtDerKapitalLV.klv_BL:
+                            case eArtDerKapitalLV.FondsgebundeneLebensversicherung:
+                            case eArtDerKapitalLV.FondsgebundeneVermoegensbildungsversicherung:
+                            case eArtDerKapitalLV.BritischeLebensversicherung:
                                 return eVorsorgeart.LebensversicherungFondsgebunden;
                         }
                         return eVorsorgeart.LebensversicherungKapitalgebunden;
-                    case eVertragsart.PrivateRentenversicherung when rentenart != null:
+                    case eVertragsart.Rente when rentenart != null:
                         switch (rentenart)
                         {
-                            case eArtDerRente.noDetails_:
-                                // noDetails_ ends at the return after this switch, giving
+                            case eArtDerRente.Unbekannt:
+                                // Unbekannt ends at the return after this switch, giving
                                 // PrivateRentenversicherung.
                                 break;
-                            case eArtDerRente.fondsgebundenerPrivaterRentenvertrag:
+                            case eArtDerRente.KlassischeRente:
                                 return eVorsorgeart.PrivateRentenversicherung;
-                            case eArtDerRente.fondsgebundenePrivateRentenversicherung:
-                            case eArtDerRente.sonstigesAltersvorsorgeProdukt:
+                            case eArtDerRente.FondsgebundeneRente:
+                            case eArtDerRente.BritischeRente:
                                 return eVorsorgeart.PrivateRentenversicherungFondsgebunden;
                             case eArtDerRente.FondsgebundeneBasisrente:
-                            case eArtDerRente.Basisrente:
+                            case eArtDerRente.KlassischeBasisrente:
                                 return eVorsorgeart.BasisRente;
                         }
                         return eVorsorgeart.PrivateRentenversicherung;
