@@ -253,7 +253,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         {
                             FPVertragVorsorge = fv.First(v => GetIdVorsorge(v) == mwvv.Id);
                             var NeueVorsorgeart = GetVorsorgeart(mwvv);
-                            if (FPVertragVorsorge.Vorsorgeart != eVorsorgeart.undefiniert && FPVertragVorsorge.Vorsorgeart != eVorsorgeart.keineAngabe)
+                            if (FPVertragVorsorge.Vorsorgeart != eVorsorgeart.undefiniert && FPVertragVorsorge.Vorsorgeart != eVorsorgeart.Undefiniert)
                             { 
                                 FPVertragVorsorge.Vorsorgeart = NeueVorsorgeart;
                             }
@@ -270,7 +270,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         else
                         {
                             FPVertragVorsorge = new Vorsorge() { Vorsorgeart = GetVorsorgeart(mwvv) };
-                            if (FPVertragVorsorge.Vorsorgeart == eVorsorgeart.undefiniert || FPVertragVorsorge.Vorsorgeart == eVorsorgeart.keineAngabe)
+                            if (FPVertragVorsorge.Vorsorgeart == eVorsorgeart.undefiniert || FPVertragVorsorge.Vorsorgeart == eVorsorgeart.Undefiniert)
                             {
                                 string pruef = $"Vorsorgevertrag vom Typ {mwvv.Vertragsart} " +
                                     $"(VSN: {mwvv.Versicherungsscheinnummer}) wurde ignoriert.";
