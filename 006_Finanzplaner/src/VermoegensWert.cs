@@ -480,5 +480,23 @@ namespace Finanzplaner
             output.onChangeValue = null;
             return output;
         }
+
+        /// <summary>
+        /// Betrag der Ersatzinvestition (z. B. für ein Fahrzeug), wenn eine notwendig ist.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double Zielkapital { get; set; }
+
+        /// <summary>
+        /// Zeitpunkt der Ersatzinvestition.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public DateTime ZielZeitpunkt { get; set; }
+
+        /// <summary>
+        /// Eigentumsverhältnis des Vermögenswerts (z. B. Eigentum oder Leasing bei Fahrzeugen).
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public eEigentumsverhaeltnis Eigentumsverhaeltnis { get; set; }
     }
 }

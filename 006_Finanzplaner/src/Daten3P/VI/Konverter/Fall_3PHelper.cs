@@ -153,6 +153,62 @@ namespace Finanzplaner.Daten3P.VI.Konverter
             }
         }
 
+        /// <summary>
+        /// For kern amounts that may be empty (null): like the double overload, a null or, with
+        /// dontImportZero, a zero 3P amount leaves the kern value untouched.
+        /// </summary>
+        public void SetGet(double? b1, double? b2, Action<double?> Setb1, Action<double?> Setb2, eDirection direction = eDirection.toKern)
+        {
+            if (direction == eDirection.toKern)
+            {
+                if (!b1.HasValue || (dontImportZero && b1 == 0))
+                {
+                    return;
+                }
+                Setb2(b1);
+            }
+            else
+            {
+                Setb1(b2);
+            }
+        }
+
+        /// <summary>
+        /// For kern amounts held as text: toKern writes the number as text, fromKern reads the text
+        /// as a number (current culture); a text that is no number gives null.
+        /// </summary>
+        public void SetGet(double? b1, string b2, Action<double?> Setb1, Action<string> Setb2, eDirection direction = eDirection.toKern)
+        {
+            if (direction == eDirection.toKern)
+            {
+                if (!b1.HasValue || (dontImportZero && b1 == 0))
+                {
+                    return;
+                }
+                Setb2(b1.Value.ToString(System.Globalization.CultureInfo.CurrentCulture));
+            }
+            else
+            {
+                Setb1(double.TryParse(b2, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out double d) ? d : (double?)null);
+            }
+        }
+
+        public static void SetGet(bool? b1, bool? b2, Action<bool?> Setb1, Action<bool?> Setb2, eDirection direction = eDirection.toKern)
+        {
+            if (direction == eDirection.toKern)
+            {
+                if (!b1.HasValue)
+                {
+                    return;
+                }
+                Setb2(b1);
+            }
+            else
+            {
+                Setb1(b2);
+            }
+        }
+
         #endregion SetGet
 
         #region ConvertToKern
