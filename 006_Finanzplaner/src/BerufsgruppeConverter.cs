@@ -4,7 +4,7 @@ namespace Finanzplaner
     /// Fasst Berufsgruppen zu den Gruppen zusammen, nach denen Gehalts- und Vorsorgerechnungen
     /// unterscheiden (Arbeitnehmer, Beamte, Gesellschafter-Geschäftsführer, Minijobber, Selbstständige).
     /// </summary>
-    public class BerufsgruppeConverter
+    public static class BerufsgruppeConverter
     {
         /// <summary>
         /// Der Anzeigetext der Berufsgruppe, z. B. "Angestellter".
@@ -41,7 +41,7 @@ namespace Finanzplaner
         /// Sozialversicherungspflichtiger Arbeitnehmer: Angestellter (auch im öffentlichen Dienst) oder Arbeiter.
         /// Kammerberufe, Auszubildende und Fremd-Geschäftsführer prüfen die Aufrufer eigens.
         /// </summary>
-        public static bool isAN(eBerufsgruppe berufsgruppe)
+        public static bool isAN(this eBerufsgruppe berufsgruppe)
         {
             return berufsgruppe == eBerufsgruppe.Angestellter
                 || berufsgruppe == eBerufsgruppe.AngestellterOeffentlichenDienst

@@ -7,6 +7,14 @@ namespace Finanzplaner
     public static class ZahlungsweiseHelper
     {
         /// <summary>
+        /// Anzeigetext der Zahlungsweise ("monatlich" ...), wie ZahlungsweiseConverter.Convert.
+        /// </summary>
+        public static string Convert(this eZahlungsweise e)
+        {
+            return Finanzplaner.Allgemein.FastStringEnumHelper.stringValueOf(e);
+        }
+
+        /// <summary>
         /// Monate zwischen zwei Zahlungen; 0 bei einmaliger Zahlung und beitragsfrei, bei
         /// wöchentlicher Zahlung 0 (weniger als ein Monat).
         /// </summary>

@@ -4,7 +4,6 @@ using Finanzplaner.PdfSharp;
 using Finanzplaner.Rechner.TabellenRechner;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.PdfSharp;
-using Finanzplaner.PdfSharp.View.Memory;
 using PdfSharp.Drawing;
 using System;
 using System.Collections.Generic;

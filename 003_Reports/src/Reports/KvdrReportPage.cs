@@ -6,7 +6,6 @@ using Finanzplaner.PdfSharp;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.Rechner;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.WPF.WPFInterop;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -121,14 +120,14 @@ namespace Reports
             // All borders are set first, then rows 1 and 2 are cleared. Only the cells that
             // actually carry text get their borders back, so empty cells under the spanning
             // headers show no border.
-            tab.all.borders(CellSide.All);
-            tab.get_row(1).borders(CellSide.None);
-            IEnumerable<Cell> right = tab.get_row(2).borders(CellSide.None);
+            tab.all.borders(5);
+            tab.get_row(1).borders(0);
+            IEnumerable<Cell> right = tab.get_row(2).borders(0);
             // In row 1, cell 1 spans the whole table width and is the only cell given a border.
-            tab.get_cell(1, 1).borders(CellSide.All);
-            tab.get_cell(1, 2).borders(CellSide.All);
-            tab.get_cell(2, 2).borders(CellSide.All);
-            tab.get_cell(4, 2).borders(CellSide.All);
+            tab.get_cell(1, 1).borders(5);
+            tab.get_cell(1, 2).borders(5);
+            tab.get_cell(2, 2).borders(5);
+            tab.get_cell(4, 2).borders(5);
             tab.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(print_options.Optionen), true);
             // y moves below the first table plus the standard gap, so the notes table starts under
             // it. This has to happen before the second table is created, because y is read when

@@ -150,8 +150,8 @@ namespace Reports
                 table1.get_cell(3).text = data_rentenbesteuerung.Besteurungsanteil[i].Spalte3;
             }
 
-            var temp1 = table1.all.HAlign(HAlignment.center).borders(thickness: 5);
-            pdf.AlternateTableColors(table1, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, colors_per_step: 1);
+            var temp1 = table1.all.HAlign(HAlignment.center).borders(5);
+            pdf.AlternateTableColors(table1, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, blockSize: 1);
             table1._draw_border = false;
             if (add_outline)
             {
@@ -177,7 +177,7 @@ namespace Reports
 
             pdf.AlternateTableColors(table2, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, 1);
 
-            var temp2 = table2.all.HAlign(HAlignment.center).borders(thickness: 5);
+            var temp2 = table2.all.HAlign(HAlignment.center).borders(5);
             table2._draw_border = false;
 
             if (add_outline)
@@ -341,10 +341,10 @@ namespace Reports
                 table1.get_cell(4).text = data_rentenbesteuerung.ZeitrentenBesteuerung[i].Spalte4;
             }
 
-            var temp1 = table1.all.HAlign(HAlignment.center).borders(thickness: 5);
+            var temp1 = table1.all.HAlign(HAlignment.center).borders(5);
             table1._draw_border = false;
 
-            pdf.AlternateTableColors(table1, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, colors_per_step: 1);
+            pdf.AlternateTableColors(table1, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, blockSize: 1);
             if (add_outline)
             {
                 table1.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen));
@@ -367,9 +367,9 @@ namespace Reports
                 table2.get_cell(4).text = data_rentenbesteuerung.ZeitrentenBesteuerung[i].Spalte4;
             }
 
-            var temp02 = table2.all.HAlign(HAlignment.center).borders(thickness: 5);
+            var temp02 = table2.all.HAlign(HAlignment.center).borders(5);
             table2._draw_border = false;
-            pdf.AlternateTableColors(table2, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, colors_per_step: 1);
+            pdf.AlternateTableColors(table2, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, blockSize: 1);
             if (add_outline)
             {
                 table2.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen));
@@ -401,10 +401,10 @@ namespace Reports
                 table3.get_cell(4).text = data_rentenbesteuerung.ZeitrentenBesteuerung[i].Spalte4;
             }
 
-            var temp03 = table3.all.HAlign(HAlignment.center).borders(thickness: 5);
+            var temp03 = table3.all.HAlign(HAlignment.center).borders(5);
 
             table3._draw_border = false;
-            pdf.AlternateTableColors(table3, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, colors_per_step: 1);
+            pdf.AlternateTableColors(table3, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, blockSize: 1);
             if (add_outline)
             {
                 table3.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen));
@@ -427,16 +427,16 @@ namespace Reports
                 table3b.get_cell(4).text = data_rentenbesteuerung.ZeitrentenBesteuerung[i].Spalte4;
             }
 
-            var temp04 = table3b.all.HAlign(HAlignment.center).borders(thickness: 5);
+            var temp04 = table3b.all.HAlign(HAlignment.center).borders(5);
 
             // Zeile ab 80
 
             table3b.add_row();
-            var Zeile_ab_80 = table3b.get_cell(1).Text("ab 80").borders(thickness: 5).HAlign(HAlignment.center);
-            var Ertragsanteil_ab_80 = table3b.get_cell(2).Text("Ertragsanteil gem. § 22 EStG").Width(6).borders(thickness: 5).HAlign(HAlignment.center);
+            var Zeile_ab_80 = table3b.get_cell(1).Text("ab 80").borders(5).HAlign(HAlignment.center);
+            var Ertragsanteil_ab_80 = table3b.get_cell(2).Text("Ertragsanteil gem. § 22 EStG").Width(6).borders(5).HAlign(HAlignment.center);
 
             table3b._draw_border = false;
-            pdf.AlternateTableColors(table3b, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, colors_per_step: 1);
+            pdf.AlternateTableColors(table3b, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, blockSize: 1);
 
             if (add_outline)
             {
@@ -513,9 +513,9 @@ namespace Reports
                 table1.get_cell(3).text = data_rentenbesteuerung.Ertragsanteilbesteuerung[i].Spalte3;
             }
 
-            var temp1 = table1.all.HAlign(HAlignment.center).borders(thickness: 5);
+            var temp1 = table1.all.HAlign(HAlignment.center).borders(5);
             table1._draw_border = false;
-            pdf.AlternateTableColors(table1, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, colors_per_step: 1);
+            pdf.AlternateTableColors(table1, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, blockSize: 1);
             if (add_outline)
             {
                 table1.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen));
@@ -536,9 +536,9 @@ namespace Reports
                 table2.get_cell(3).text = data_rentenbesteuerung.Ertragsanteilbesteuerung[i].Spalte3;
             }
 
-            var temp02 = table2.all.HAlign(HAlignment.center).borders(thickness: 5);
+            var temp02 = table2.all.HAlign(HAlignment.center).borders(5);
             table2._draw_border = false;
-            pdf.AlternateTableColors(table2, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, colors_per_step: 1);
+            pdf.AlternateTableColors(table2, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, blockSize: 1);
             if (add_outline)
             {
                 table2.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen));
@@ -568,9 +568,9 @@ namespace Reports
                 table3.get_cell(3).text = data_rentenbesteuerung.Ertragsanteilbesteuerung[i].Spalte3;
             }
 
-            var temp13 = table3.all.HAlign(HAlignment.center).borders(thickness: 5);
+            var temp13 = table3.all.HAlign(HAlignment.center).borders(5);
             table3._draw_border = false;
-            pdf.AlternateTableColors(table3, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, colors_per_step: 1);
+            pdf.AlternateTableColors(table3, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, blockSize: 1);
             if (add_outline)
             {
                 table3.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen));
@@ -591,9 +591,9 @@ namespace Reports
                 table3b.get_cell(3).text = data_rentenbesteuerung.Ertragsanteilbesteuerung[i].Spalte3;
             }
 
-            var temp133 = table3b.all.HAlign(HAlignment.center).borders(thickness: 5);
+            var temp133 = table3b.all.HAlign(HAlignment.center).borders(5);
             table3b._draw_border = false;
-            pdf.AlternateTableColors(table3b, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, colors_per_step: 1);
+            pdf.AlternateTableColors(table3b, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, blockSize: 1);
             if (add_outline)
             {
                 table3b.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen));
@@ -667,9 +667,9 @@ namespace Reports
             {
             }, () => //Einzeichnen
             {
-                var temp1 = table1.all.HAlign(HAlignment.center).borders(thickness: 5);
+                var temp1 = table1.all.HAlign(HAlignment.center).borders(5);
                 table1._draw_border = false;
-                pdf.AlternateTableColors(table1, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, colors_per_step: 1);
+                pdf.AlternateTableColors(table1, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, blockSize: 1);
             },
             data_rentenbesteuerung.Altersentlastungsbetrag.Count, pdf, top, cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen));
 
@@ -754,16 +754,16 @@ namespace Reports
             },
             () => // Einzeichnen
             {
-                table1.all.HAlign(HAlignment.center).borders(thickness: 5);
+                table1.all.HAlign(HAlignment.center).borders(5);
                 table1._draw_border = false;
-                pdf.AlternateTableColors(table1, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, colors_per_step: 1);
+                pdf.AlternateTableColors(table1, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, blockSize: 1);
             }, data_rentenbesteuerung.Altersentlastungsbetrag.Count, pdf, top, cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen));
 
             // Alignment, borders and shading are applied again after the paged draw, on whatever
             // rows table1 holds at that point.
-            table1.all.HAlign(HAlignment.center).borders(thickness: 5);
+            table1.all.HAlign(HAlignment.center).borders(5);
             table1._draw_border = false;
-            pdf.AlternateTableColors(table1, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, colors_per_step: 1);
+            pdf.AlternateTableColors(table1, XColors.White, settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 0, blockSize: 1);
 
             var hinweis_tabelle = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), new List<double> { 0.5, 16 }, new XPoint(PdfConstants.distance_border_left, top), pdf.GetGFXLast(), PdfConstants.table_width, "", false);
 

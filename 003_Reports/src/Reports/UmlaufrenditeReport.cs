@@ -129,7 +129,7 @@ namespace Reports
             firstdate = liste[0].Date;
             DateTime lastdate = liste[liste.Count - 1].Date;
             List<int> fillemptyarea = new List<int>();
-            List<DatenPunktCompact> liste_inflationsrate = new Finanzplaner.Verbraucherpreisindex().GetWerte(eInflationswerteTyp.monatlich);
+            List<DatenPunktCompact> liste_inflationsrate = new Finanzplaner.Verbraucherpreisindex().GetWerte(eInflationswerteTyp.Monatswerte);
             DateTime garantieStartDate = Finanzplaner.GarantieNiveauConverter.GetStartDate(umlaufrenditeeingaben.GarantieNiveau);
             double garantieWert = Finanzplaner.GarantieNiveauConverter.Convert2Double(umlaufrenditeeingaben.GarantieNiveau);
             // Start dates before May 1956 are moved to May 1956. Only points from 1970 on are

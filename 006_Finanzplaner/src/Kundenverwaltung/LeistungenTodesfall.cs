@@ -16,8 +16,8 @@ namespace Finanzplaner.Kundenverwaltung
     {
         private double _todesfallleistungGarantiert;
         private double _todesfallleistungUeberschuss;
-        private string _todesfallrenteGarantiert = string.Empty;
-        private string _todesfallrenteUeberschuss = string.Empty;
+        private double _todesfallrenteGarantiert;
+        private double _todesfallrenteUeberschuss;
         private eZuordnung _bezugsberechtigter;
         private eZahlungsweise _zahlungsweise = eZahlungsweise.Einmal;
         private bool _flipper;
@@ -55,12 +55,12 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string TodesfallrenteGarantiert
+        public double TodesfallrenteGarantiert
         {
             get => this._todesfallrenteGarantiert;
             set
             {
-                if (value == this._todesfallrenteGarantiert)
+                if (value.Equals(this._todesfallrenteGarantiert))
                     return;
                 this._todesfallrenteGarantiert = value;
                 OnPropertyChanged(nameof(TodesfallrenteGarantiert));
@@ -68,12 +68,12 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public string TodesfallrenteUeberschuss
+        public double TodesfallrenteUeberschuss
         {
             get => this._todesfallrenteUeberschuss;
             set
             {
-                if (value == this._todesfallrenteUeberschuss)
+                if (value.Equals(this._todesfallrenteUeberschuss))
                     return;
                 this._todesfallrenteUeberschuss = value;
                 OnPropertyChanged(nameof(TodesfallrenteUeberschuss));
@@ -149,22 +149,20 @@ namespace Finanzplaner.Kundenverwaltung
         {
             TodesfallleistungGarantiert = 0;
             TodesfallleistungUeberschuss = 0;
-            TodesfallrenteGarantiert = string.Empty;
-            TodesfallrenteUeberschuss = string.Empty;
+            TodesfallrenteGarantiert = 0;
+            TodesfallrenteUeberschuss = 0;
             Bezugsberechtigter = default(eZuordnung);
             Zahlungsweise = eZahlungsweise.Einmal;
             UpdateErgebnis();
         }
 
         /// <summary>
-        /// Sums guaranteed and surplus parts into Ergebnis; a pension text that is no number counts 0.
+        /// Sums guaranteed and surplus parts into Ergebnis.
         /// </summary>
         public void UpdateErgebnis()
         {
-            System.Globalization.CultureInfo de = System.Globalization.CultureInfo.GetCultureInfo("de-DE");
-            double Zahl(string s) => double.TryParse(s, System.Globalization.NumberStyles.Any, de, out double d) ? d : 0;
             this._ergebnis.TodesfallLeistungErstesJahr = this._todesfallleistungGarantiert + this._todesfallleistungUeberschuss;
-            this._ergebnis.Rente = Zahl(this._todesfallrenteGarantiert) + Zahl(this._todesfallrenteUeberschuss);
+            this._ergebnis.Rente = this._todesfallrenteGarantiert + this._todesfallrenteUeberschuss;
         }
 
         public LeistungenTodesfall DeepCopy()

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Finanzplaner.Allgemein.Charts;
-using Finanzplaner.EF;
 using Finanzplaner.Rechner.Sidebar;
 using Finanzplaner.ViewModel;
 using Newtonsoft.Json;

@@ -3,17 +3,11 @@
 using System;
 using System.IO.IsolatedStorage;
 using Finanzplaner.Allgemein;
-using Finanzplaner.Globals;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.BestandVerwaltung;
-using Finanzplaner.VerwaltungsFunktionen;
-using Finanzplaner.Maklerverwaltung;
 using Finanzplaner.ViewModel;
-using Finanzplaner.Meldungen;
 
 
 using Finanzplaner.InvestitionsRechner;
-using Finanzplaner.DataConnect;
 using Finanzplaner.Allgemein.Charts;
 
 #if WPF

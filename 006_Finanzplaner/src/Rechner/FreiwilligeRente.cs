@@ -128,7 +128,7 @@ namespace Finanzplaner.Rechner
         {
             get
             {
-                return Constants.Rechengroessen.BBG_zur_SV(Jahr); 
+                return Rechengroessen.BBG_zur_SV(Jahr); 
             }
         }
         public double NettoBeitrag { get => nettoBeitrag; set => nettoBeitrag = value; }
@@ -136,7 +136,7 @@ namespace Finanzplaner.Rechner
         {
             get
             {
-                return Constants.Rechengroessen.MinBeitragRV(Jahr);
+                return Rechengroessen.MinBeitragRV(Jahr);
             }
         }
 

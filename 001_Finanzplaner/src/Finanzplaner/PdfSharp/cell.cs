@@ -182,14 +182,18 @@ namespace Finanzplaner.PdfSharp
             return cell;
         }
 
-        public static IEnumerable<Cell> VAlign(this IEnumerable<Cell> cells, VAlignment a)
+        /// <summary>
+        /// Without an argument the cells are centred vertically, as the numpad default 5 of
+        /// HVAlign and borders.
+        /// </summary>
+        public static IEnumerable<Cell> VAlign(this IEnumerable<Cell> cells, VAlignment a = VAlignment.center)
         {
             foreach (Cell c in cells)
                 c.v_alignment = a;
             return cells;
         }
 
-        public static Cell VAlign(this Cell cell, VAlignment a)
+        public static Cell VAlign(this Cell cell, VAlignment a = VAlignment.center)
         {
             cell.v_alignment = a;
             return cell;
@@ -215,7 +219,7 @@ namespace Finanzplaner.PdfSharp
         /// the row picks the vertical alignment (7-9 bottom, 1-3 top, 4-6 center). For example, 9
         /// gives right and bottom.
         /// </summary>
-        public static IEnumerable<Cell> HVAlign(this IEnumerable<Cell> cells, int i)
+        public static IEnumerable<Cell> HVAlign(this IEnumerable<Cell> cells, int i = 5)
         {
             // Only 1 to 9 are accepted. Zero, negatives and values over 9 throw before any cell is
             // changed.

@@ -1,6 +1,5 @@
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.PDFGenerator;
-using Finanzplaner.PDFGenerator.HTMLElements;
 using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;

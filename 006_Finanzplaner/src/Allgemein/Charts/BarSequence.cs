@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using System;
 
@@ -80,6 +81,20 @@ namespace Finanzplaner.Allgemein.Charts
         public void Add(double value, string textinBalken, string toolTipText, bool textTop = false)
         {
             this.Add(new BarEntry(value, textinBalken, toolTipText, textTop));
+        }
+
+        /// <summary>
+        /// Fügt einen Wert hinzu, dessen Tooltip aus Bezeichnung und Wert je Zeile besteht
+        /// ("Jahr: 2024"), in der Reihenfolge des Dictionary.
+        /// </summary>
+        public void Add(double value, string textinBalken, Dictionary<string, string> toolTipZeilen)
+        {
+            List<string> zeilen = new List<string>();
+            foreach (KeyValuePair<string, string> zeile in toolTipZeilen)
+            {
+                zeilen.Add(zeile.Key + ": " + zeile.Value);
+            }
+            this.Add(value, textinBalken, string.Join("\r\n", zeilen));
         }
 
         /// <summary>

@@ -10,7 +10,11 @@ namespace Finanzplaner.Allgemein.Charts
     /// </summary>
     public class ChartDescription
     {
-        public readonly eChartType ChartType;
+        /// <summary>
+        /// Set by the constructor of the derived description; callers may switch it afterwards,
+        /// e.g. a bar chart to DreiDBarChart.
+        /// </summary>
+        public eChartType ChartType;
 
         public ChartHeadline Headline;
 

@@ -7,7 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 
 using Finanzplaner.Rechner;
-using Finanzplaner.WPF.Common.Hilfsklassen;
+using FinanzplanerWPF.Common.Hilfsklassen;
 
 namespace Finanzplaner.WPF.Controls;
 

@@ -1,6 +1,7 @@
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.Rechner;
+using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 using Steuerelemente;
 using System.Collections.ObjectModel;

@@ -7,7 +7,6 @@ using Finanzplaner.PDFGenerator;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Finanzplaner.Rechner;
 using Finanzplaner.Allgemein.Charts;
-using Finanzplaner.Rechner.ZVE;
 using Finanzplaner.ViewModel;
 using Steuerelemente;
 

@@ -1,18 +1,12 @@
 using System;
 using System.Windows.Input;
 using System.Windows.Threading;
-using Finanzplaner.Accessors;
 using Finanzplaner.Allgemein;
-using Finanzplaner.Dokument;
 using Finanzplaner.Rechner;
-using Finanzplaner.StatischeKlassen;
-using Finanzplaner.Typen;
 using Finanzplaner.ViewModel;
 using Steuerelemente;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF.Controls;
-using SharedEnums.Controls;
-using Finanzplaner.WPF.Controls.PrintOptions;
 
 namespace Finanzplaner.WPF.Rechner
 {

@@ -1,7 +1,6 @@
 using System;
 using Finanzplaner.ViewModel;
 using Finanzplaner.Rechner;
-using Finanzplaner.Rechner.Enums;
 using Finanzplaner.WPF.Common;
 using Steuerelemente;
 using System.Windows;

@@ -3,7 +3,6 @@ using Finanzplaner.Rechner.TabellenRechner;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 using Finanzplaner.WPF.Common;
-using Xml;
 using Finanzplaner.ViewModel;
 
 namespace Finanzplaner.WPF.Rechner

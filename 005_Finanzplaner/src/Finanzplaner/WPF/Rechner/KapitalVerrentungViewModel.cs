@@ -3,7 +3,6 @@ using Finanzplaner.WPF.Common;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
-using Xml;
 using Finanzplaner.ViewModel;
 
 namespace Finanzplaner.WPF.Rechner

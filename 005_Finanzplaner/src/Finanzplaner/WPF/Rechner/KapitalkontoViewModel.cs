@@ -1,4 +1,3 @@
-using Finanzplaner.Common.Hilfsklassen;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.Rechner;
@@ -12,7 +11,6 @@ namespace Finanzplaner.WPF.Rechner
 {
     using Common;
     using FinanzplanerWPF.Common.Hilfsklassen;
-    using Pflichten.UI.Sidebar;
     using Rechner;
     using ViewModel;
     using Steuerelemente;

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Input;
-using Finanzplaner.WPF.Rechner.Finanzrechner;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Steuerelemente;
 using Finanzplaner.WPF.Common;
-using Finanzplaner.WPF.Kern;
 using Finanzplaner.ViewModel;
 using Finanzplaner.Kundenverwaltung;
 using System.IO;
@@ -13,7 +11,6 @@ using Finanzplaner.WPF.Controls;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Finanzplaner.Kern;
 using Finanzplaner.Data;
 
 namespace Finanzplaner.WPF.Rechner

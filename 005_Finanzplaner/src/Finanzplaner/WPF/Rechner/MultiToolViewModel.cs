@@ -4,15 +4,10 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Input;
 
-using Finanzplaner.Helper;
 using Finanzplaner.Rechner;
-using Evtatia.Xml;
-using Evtatia.Exception;
-using EvtatiaWPF;
 using ComboBoxItem = EvtatiaWPF.ComboBoxItem;
 using GroupedComboBox = EvtatiaWPF.GroupedComboBox;
 using Finanzplaner.WPF.Common;
-using Finanzplaner.Grafiken;
 using Finanzplaner.ViewModel;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Finanzplaner.Data;

@@ -3,7 +3,6 @@ using Finanzplaner.WPF.Common;
 using System.Windows.Threading;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Controls;
-using Finanzplaner.ExceptionHandling;
 using Steuerelemente;
 
 namespace Finanzplaner.WPF.Rechner

@@ -1,4 +1,3 @@
-using Finanzplaner.EnumsUndHelfer;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.Rechner.Renditerechner;
 using Finanzplaner.SharedEnums;
@@ -6,7 +5,6 @@ using Steuerelemente;
 using Steuerelemente.Graphics;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
-using Finanzplaner.WPF.Rechner.Finanzrechner;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,10 +1,8 @@
-using Finanzplaner.EnumsUndHelfer;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.Rechner;
 using Steuerelemente;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
-using Finanzplaner.WPF.UI;
 
 namespace Finanzplaner.WPF.Rechner
 { 

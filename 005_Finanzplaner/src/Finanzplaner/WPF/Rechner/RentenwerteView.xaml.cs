@@ -1,6 +1,4 @@
 using System.Windows.Controls;
-using Finanzplaner.WPF.Rechner.Basis;
-using Finanzplaner.WPF.Resources.BenutzerControls;
 
 namespace Finanzplaner.WPF.Rechner
 {

@@ -2,7 +2,6 @@ using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Steuerelemente;
-using Steuerelemente.ExtendedChart.Commands;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;

@@ -146,7 +146,7 @@ namespace Finanzplaner.WPF.Rechner
                 {
                     LineChart.Add(HCHLine);
                 }
-                if (_eingaben.GarantieNiveau != eGarantieNiveau.Nicht_zeigen)
+                if (_eingaben.GarantieNiveau != eGarantieNiveau.keins)
                 {
                     double MyGarantieNiveau = GarantieNiveauConverter.Convert2Double(Eingaben.GarantieNiveau);
                     DateTime StartDatum = GarantieNiveauConverter.GetStartDate(Eingaben.GarantieNiveau);

@@ -1,0 +1,33 @@
+using System.Linq;
+using Finanzplaner.Rechner;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    /// <summary>
+    /// The table of statutory pension values as its view model shows it, against the values of
+    /// the Rentenwertbestimmungsverordnungen (from 1 July of each year).
+    /// </summary>
+    public class RentenwerteTests
+    {
+        [Fact]
+        public void RentenwerteUndDurchschnittlicheSteigerung()
+        {
+            Rentenwerte rechner = new Rentenwerte();
+
+            Assert.Equal(32, rechner.ListeRentenwerte.Count);
+            RentenberechnungRentenwerte r2022 = rechner.ListeRentenwerte.Single(r => r.Jahr == 2022);
+            RentenberechnungRentenwerte r2023 = rechner.ListeRentenwerte.Single(r => r.Jahr == 2023);
+            Assert.Equal(36.02, r2022.RentenwertWest);
+            Assert.Equal(35.52, r2022.RentenwertOst);
+            // West and Ost are equal from 1 July 2023.
+            Assert.Equal(37.60, r2023.RentenwertWest);
+            Assert.Equal(37.60, r2023.RentenwertOst);
+            // 37.60 / 36.02 - 1 = 4.39 %; over 20 years from 26.13 € (West) and 22.97 € (Ost).
+            Assert.Equal(4.39, rechner.DurchschnittlicheSteigerung1);
+            Assert.Equal(5.86, rechner.DurchschnittlicheSteigerungOst1);
+            Assert.Equal(1.84, rechner.DurchschnittlicheSteigerung20);
+            Assert.Equal(2.49, rechner.DurchschnittlicheSteigerungOst20);
+        }
+    }
+}
