@@ -106,7 +106,7 @@ namespace Finanzplaner.Rechner
                                     }
                                 }
 
-                                if (einnahmeart == eEinnahmeart.ohne || rente <= 0)
+                                if (einnahmeart == eEinnahmeart.keineAngabe || rente <= 0)
                                     continue;
 
                                 Einnahme einnahme = new Einnahme(fall, string.Format(@""), zuordnung, rente, eZahlungsweise.Monat,
@@ -228,7 +228,7 @@ namespace Finanzplaner.Rechner
                             double rente = sonstigeVersicherungLeistung.Grundfaehigkeit.Rente;                            
                             if (gradBU != 50 || sonstigeVersicherungLeistung.Grundfaehigkeit.LeistungAb != eEMLeistung.volleErwerbsminderung)
                             {
-                                if (sonstigeVersicherungLeistung.Grundfaehigkeit.LeistungAb != eEMLeistung.keine && rente != 0)
+                                if (sonstigeVersicherungLeistung.Grundfaehigkeit.LeistungAb != eEMLeistung.nie && rente != 0)
                                 {                                    
                                     Einnahme einnahme = new Einnahme(fall, string.Format(@""), zuordnung, rente, eZahlungsweise.Monat,
                                     0, new DateTime(fall.Prognosedatum.Year, 1, 1),

@@ -97,7 +97,7 @@ namespace Finanzplaner.WPF.Rechner
           new fpFooterCell(Ergebnis.SummeJahre.Effektivzins, FinanzplanerWPF.Common.Hilfsklassen.eStringFormat.fpStringFormatPercent6Places)
         };
 
-        public ColumnAreaChartModel ChartModel => Chart2GUIHelper.GetColumnAreaChartModel(_rechner.Ergebnis.Diagramm);
+        public ColumnAreaChartModel ChartModel => Chart2GUIHelper.GetColumnAreaChartModel(_rechner.Ergebnis.Diagramm, new Chart2GUIHelperOptions());
 
         public Fall Fall { get; set; }
 
