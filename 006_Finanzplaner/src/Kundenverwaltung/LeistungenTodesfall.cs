@@ -60,7 +60,7 @@ namespace Finanzplaner.Kundenverwaltung
             get => this._todesfallrenteGarantiert;
             set
             {
-                if (value == this._todesfallrenteGarantiert)
+                if (value.Equals(this._todesfallrenteGarantiert))
                     return;
                 this._todesfallrenteGarantiert = value;
                 OnPropertyChanged(nameof(TodesfallrenteGarantiert));
@@ -73,7 +73,7 @@ namespace Finanzplaner.Kundenverwaltung
             get => this._todesfallrenteUeberschuss;
             set
             {
-                if (value == this._todesfallrenteUeberschuss)
+                if (value.Equals(this._todesfallrenteUeberschuss))
                     return;
                 this._todesfallrenteUeberschuss = value;
                 OnPropertyChanged(nameof(TodesfallrenteUeberschuss));
