@@ -1,6 +1,3 @@
-using Finanzplaner.DeepCopy;
-using Finanzplaner.Hilfsklassen.Families;
-using Finanzplaner.KVPV;
 using System;
 
 namespace Finanzplaner

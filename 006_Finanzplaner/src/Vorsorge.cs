@@ -942,5 +942,34 @@ namespace Finanzplaner
         /// </summary>
         public static bool IsAltersvorsorgeart(eVorsorgeart vorsorgeart) =>
             Gesetzlich.Contains(vorsorgeart) || Betrieblich.Contains(vorsorgeart) || Privat.Contains(vorsorgeart);
+
+        /// <summary>
+        /// A contract given by its two payment streams, as the retirement planning and the salary
+        /// calculator build their proposals and temporary contracts: contributions (own and
+        /// employer share) from beginnEinzahlung to endeEinzahlung, the pension from
+        /// beginnAuszahlung to endeAuszahlung. berechneHochrechnung stays false for these
+        /// contracts, because their pension is given.
+        /// </summary>
+        public Vorsorge(Fall fall, string beschreibung, eZuordnung zuordnung, double beitrag, double beitragAG, eZahlungsweise zahlungsweiseEinzahlung,
+            double dynamikEinzahlung, DateTime beginnEinzahlung, DateTime endeEinzahlung, double rente, eZahlungsweise zahlungsweiseAuszahlung,
+            double dynamikAuszahlung, DateTime beginnAuszahlung, DateTime endeAuszahlung, eVorsorgeart vorsorgeart, bool berechneHochrechnung = false)
+            : this(fall, false)
+        {
+            Beschreibung = beschreibung;
+            Zuordnung = zuordnung;
+            Vorsorgeart = vorsorgeart;
+            BerechneHochrechnung = berechneHochrechnung;
+            ZahlungsstromEinzahlungsphase.Betrag = beitrag;
+            ZahlungsstromEinzahlungsphase.BetragAG = beitragAG;
+            ZahlungsstromEinzahlungsphase.Zahlungsweise = zahlungsweiseEinzahlung;
+            ZahlungsstromEinzahlungsphase.Dynamik = dynamikEinzahlung;
+            ZahlungsstromEinzahlungsphase.BeginnZeitpunkt = beginnEinzahlung;
+            ZahlungsstromEinzahlungsphase.EndZeitpunkt = endeEinzahlung;
+            ZahlungsstromAuszahlungsphase.Betrag = rente;
+            ZahlungsstromAuszahlungsphase.Zahlungsweise = zahlungsweiseAuszahlung;
+            ZahlungsstromAuszahlungsphase.Dynamik = dynamikAuszahlung;
+            ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = beginnAuszahlung;
+            ZahlungsstromAuszahlungsphase.EndZeitpunkt = endeAuszahlung;
+        }
     }
 }

@@ -1,5 +1,4 @@
 using Finanzplaner.InvestitionsRechner;
-using Finanzplaner.WPF.Berechnung;
 using System;
 using System.Collections.Generic;
 using Finanzplaner;

@@ -10,7 +10,6 @@ using System.Windows.Media;
 using Steuerelemente.Graphics;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Imaging;
-using Steuerelemente.Arrows;
 using Finanzplaner.ViewModel;
 
 namespace Steuerelemente

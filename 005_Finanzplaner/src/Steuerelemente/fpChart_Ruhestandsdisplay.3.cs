@@ -7,14 +7,7 @@ using System.Windows.Media.Imaging;
 
 using Finanzplaner;
 using FinanzplanerWPF.Common.Hilfsklassen;
-using FinFormatConverter;
-using FinTools;
-using OutputDataModels.Output_Rechnung;
-using Finanzplaner.DataModels.control;
-using Steuerelemente.Fipochart;
-using Steuerelemente.Fipochart.Daten;
 using Steuerelemente.Graphics;
-using Steuerelemente.Funk;
 
 namespace Steuerelemente
 {

@@ -11,7 +11,6 @@ using System.Windows.Shapes;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using Finanzplaner.WPF;
-using Finanzplaner.WPF.View;
 using Finanzplaner;
 
 using Finanzplaner.InvestitionsRechner;

@@ -1,8 +1,5 @@
 using Finanzplaner;
 using Finanzplaner.Allgemein;
-using Finanzplaner.Ressourcen.Bilder;
-using Finanzplaner.Steuer;
-using Finanzplaner.Styles.Theme;
 using Finanzplaner.ViewModel;
 using System;
 using System.Collections.Generic;
@@ -13,11 +10,7 @@ using System.Windows.Input;
 using Finanzplaner.SharedEnums;
 using System.Runtime.CompilerServices;
 using Finanzplaner.Allgemein.Charts;
-using Finanzplaner.Eingabe;
-using Finanzplaner.Fonts.MaterialDesignIcons;
-using Finanzplaner.JahresBilanz;
 using Finanzplaner.Rechner.Sidebar;
-using MiddlewareModel.BasisDatenverwaltung;
 using Newtonsoft.Json;
 using static Finanzplaner.Steuer.Beitraege;
 

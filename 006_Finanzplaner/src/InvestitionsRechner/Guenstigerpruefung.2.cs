@@ -1,4 +1,3 @@
-using Finanzplaner.Globals;
 using Finanzplaner.Ressourcen;
 using Finanzplaner.SharedEnums;
 using System;

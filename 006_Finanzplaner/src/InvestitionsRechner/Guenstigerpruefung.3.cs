@@ -1,8 +1,5 @@
-using Finanzplaner.BestandsRechner;
 using Finanzplaner.Data;
-using Finanzplaner.Kernmodule;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.WPF.Kern.InvestitionsRechner;
 using System;
 using System.Text;
 

@@ -354,6 +354,36 @@ namespace Finanzplaner.InvestitionsRechner
             Beitrag_Rentenversicherung_TEXT(eZuordnung.Partner, results, bbgSvWest);
         }
 
+        /// <summary>
+        /// Rechnet das Jahr Eingaben.Jahr und gibt seine Ergebnisse zurück: bucht die Einnahmen des
+        /// Jahres je Person, setzt die Rechengrößen des Jahres (Beitragsbemessungsgrenzen und
+        /// Beitragssätze), begrenzt die geförderten bAV-Beiträge und rechnet dann das Jahr
+        /// (BerechneJahr). Das Kapitalkonto beginnt mit Eingaben.KapitalKontoJahresAnfang;
+        /// kapitalkontoBerechnen führt es durch die Monate, ueberschussInKapitalkonto legt die
+        /// Monatsüberschüsse hinein.
+        /// </summary>
+        public GuenstigerpruefungErgebnisse Berechne(bool kapitalkontoBerechnen, bool ueberschussInKapitalkonto)
+        {
+            GuenstigerpruefungErgebnisse ergebnisse = new GuenstigerpruefungErgebnisse();
+            int jahr = Eingaben.Jahr;
+            ergebnisse.Jahr = jahr;
+            ergebnisse.AnzahlPersonen = Eingaben.AnzahlPersonen;
+            ergebnisse.KapitalKontoJahresAnfang = Eingaben.KapitalKontoJahresAnfang;
+            // Jahreswerte; nach dem letzten Tabellenjahr mit den Steigerungen des Falls.
+            ergebnisse.BBG_SV_West = Rechengroessen.BBG_zur_SV(jahr, eBundesland.West, Fall.BBGSteigerung, 12);
+            ergebnisse.BBG_SV_Ost = Rechengroessen.BBG_zur_SV(jahr, eBundesland.Ost, Fall.BBGSteigerung, 12);
+            ergebnisse.BBG_SV_Kunde = Rechengroessen.BBG_zur_SV(jahr, Eingaben.Kunde.Bundesland, Fall.BBGSteigerung, 12);
+            ergebnisse.BBG_SV_Partner = Eingaben.AnzahlPersonen == 2 ? Rechengroessen.BBG_zur_SV(jahr, Eingaben.Partner.Bundesland, Fall.BBGSteigerung, 12) : 0d;
+            ergebnisse.BBG_KV = Rechengroessen.BBG_zur_KV(jahr, Fall.BBGSteigerungKV);
+            ergebnisse.RV_Satz = Rechengroessen.RV_Satz(jahr);
+            ergebnisse.AV_Satz = Rechengroessen.ALV_Satz(jahr);
+
+            Einnahmen.SetJahreswerte(jahr);
+            Maxima_bestimmen(ergebnisse);
+            BerechneJahr(ergebnisse, kapitalkontoBerechnen, ueberschussInKapitalkonto);
+            return ergebnisse;
+        }
+
         #region Namen der Teile für dieselben Felder
         // Die Teile der Klasse und ihre Aufrufer führen die Felder unter weiteren Namen.
 

@@ -5,7 +5,6 @@ using Finanzplaner.Ressourcen;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Finanzplaner.SchichtenvergleichModul;
 
 namespace Finanzplaner.InvestitionsRechner
 {

@@ -1,6 +1,4 @@
 using Finanzplaner.Kundenverwaltung;
-using FinanzplanerBasis.Common.Hilfsklassen;
-using FinanzplanerCore;
 using FinanzplanerWPF.Common.Hilfsklassen;
 #nullable disable
 namespace Finanzplaner.InvestitionsRechner;

@@ -1,10 +1,7 @@
 using Finanzplaner.Allgemein;
-using Finanzplaner.Config;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Ressourcen;
 using Finanzplaner.ViewModel;
-using FPStandard;
-using Ressourcen;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -93,6 +90,25 @@ namespace Finanzplaner.InvestitionsRechner
             bool berechneEffektivzins, double beitragAG, bool vwlUmschichten, eZahlungsweise auszahlungsweise, bool rentenkuerzungBeruecksichtigen)
         {
             return BerechneDurchfuehrungsweg(vorsorgeart, zuordnung, beitrag, vorsorgen, vorgabeRente, berechneEffektivzins, beitragAG, vwlUmschichten, auszahlungsweise, rentenkuerzungBeruecksichtigen);
+        }
+
+        /// <summary>Die Optimierung ruft die Berechnung eines Durchführungswegs unter diesem Namen.</summary>
+        private DurchfuehrungswegErgebnis GetDFWErgebnis_BV(eVorsorgeart vorsorgeart, eZuordnung zuordnung, double beitrag, List<Vorsorge> vorsorgen, double vorgabeRente,
+            bool berechneEffektivzins, double beitragAG, bool vwlUmschichten, eZahlungsweise auszahlungsweise, bool rentenkuerzungBeruecksichtigen)
+        {
+            return BerechneDurchfuehrungsweg(vorsorgeart, zuordnung, beitrag, vorsorgen, vorgabeRente, berechneEffektivzins, beitragAG, vwlUmschichten, auszahlungsweise, rentenkuerzungBeruecksichtigen);
+        }
+
+        /// <summary>Die Optimierung ruft die Berechnung aller Vorschläge ab startIndex unter diesem Namen.</summary>
+        private BerechneVorschlaegeErgebnis GetDFWErgebnis_BV(List<Vorschlag> vorschlaege, int startIndex)
+        {
+            return A(vorschlaege, startIndex);
+        }
+
+        /// <summary>Beginn der Auszahlung (Deckungsbeginn) eines Vorschlags der Person.</summary>
+        private DateTime GetDeckungsbeginnZeitpunkt(eZuordnung zuordnung, eVorsorgeart vorsorgeart)
+        {
+            return ErmittleAuszahlungsbeginn(zuordnung, vorsorgeart);
         }
 
         /// <summary>Die Teile rufen die Berechnung des Ruhestandsdisplays unter diesem Namen.</summary>

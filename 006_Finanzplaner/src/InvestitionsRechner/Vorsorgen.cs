@@ -203,5 +203,10 @@ namespace Finanzplaner.InvestitionsRechner
                 OnPropertyChanged(nameof(InfoVisible));
             }
         }
+
+        /// <summary>
+        /// Die Rechner und Ansichten reichen die Vorsorgen eines Falls als ihre Liste weiter.
+        /// </summary>
+        public static implicit operator FpList<Vorsorge>(Vorsorgen vorsorgen) => vorsorgen?._liste;
     }
 }

@@ -4,7 +4,6 @@ using Finanzplaner.Allgemein;
 using Finanzplaner.Allgemein.Charts;
 using Finanzplaner.InvestitionsRechner;
 using Finanzplaner.Ressourcen;
-using Finanzplaner.Rücklagenrechner.JSONModels;
 using Finanzplaner.Rechner.Sidebar;
 using Finanzplaner.ViewModel;
 using System.Collections.Generic;

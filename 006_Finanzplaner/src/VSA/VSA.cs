@@ -2,7 +2,6 @@ using System;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Rechner;
 using Finanzplaner.Allgemein.Charts;
-using Finanzplaner.Rentenversicherung;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Allgemein.Bundeshalt;
 using Finanzplaner.Barwertrechnung;

@@ -1,17 +1,8 @@
-using Finanzplaner.Colors;
 using Finanzplaner.Data;
-using Finanzplaner.Ergebnisfunktionen.Oeffentlich;
 using Finanzplaner.FromInterop.Pdf;
 using Finanzplaner.FromInterop.Pdf.Common;
-using Finanzplaner.FromInterop.Pdf.Converter;
 using Finanzplaner.InvestitionsRechner;
 using Finanzplaner.PdfSharp;
-using Finanzplaner.Properties;
-using Finanzplaner.Rechner.Ruhestand;
-using Finanzplaner.WPF.FinanzKern;
-using Finanzplaner.WPF.FinanzKern.Grafiken;
-using Finanzplaner.WPF.FinanzKern.Render.Aktuelles;
-using Finanzplaner.WPF.FinanzKern.VMRenderItem.Display;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using System;

@@ -8,11 +8,8 @@ using Finanzplaner.WPF.Controls;
 using Steuerelemente;
 using Finanzplaner.WPF.Common.Kundenverwaltung.Children;
 using System.ServiceModel;
-using Finanzplaner.WPF.GUIHelper;
-using Finanzplaner.WPF.Common.Hilfsklassen;
 using Finanzplaner.Allgemein;
 using FinanzplanerWPF.Common.Hilfsklassen;
-using FinanzplanerWPF.Common.GUIHelper;
 
 namespace Finanzplaner.WPF.Common
 {

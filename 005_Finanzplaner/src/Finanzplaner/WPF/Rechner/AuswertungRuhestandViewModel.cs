@@ -1,7 +1,6 @@
 using FinanzplanerWPF.Common.Hilfsklassen;
 using System.Windows.Input;
 
-using Finanzplaner.Objekte.Kunde;
 using Finanzplaner.SharedEnums;
 
 using Finanzplaner.InvestitionsRechner;

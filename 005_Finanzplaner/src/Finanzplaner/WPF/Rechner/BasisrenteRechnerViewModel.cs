@@ -10,7 +10,6 @@ using Finanzplaner.Rechner;
 using System.Windows.Controls;
 using Steuerelemente;
 using Finanzplaner.ViewModel;
-using Finanzplaner.Keys;
 using System.IO;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Finanzplaner.Allgemein;

@@ -4,7 +4,6 @@ using Finanzplaner.WPF.Common;
 using Finanzplaner.PDFGenerator;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Finanzplaner.InvestitionsRechner;
-using Finanzplaner.Rechner.BasisRente;
 using Steuerelemente;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Allgemein.Charts;

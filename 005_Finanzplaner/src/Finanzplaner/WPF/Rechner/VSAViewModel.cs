@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
 using Finanzplaner.Charts;
-using Finanzplaner.Copyright;
 using Finanzplaner.InvestitionsRechner;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.ViewModel;

@@ -1,9 +1,7 @@
-using Finanzplaner.Allgemein.Helfer;
 using Finanzplaner.Daten3P.VI;
 using Finanzplaner.InvestitionsRechner;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
-using Finanzplaner.Rechner.GehaltsRechner;
 using Finanzplaner.Allgemein.Charts;
 using System;
 
