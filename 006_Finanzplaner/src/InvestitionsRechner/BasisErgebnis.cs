@@ -19,6 +19,13 @@ namespace Finanzplaner.InvestitionsRechner
         public double Sozialversicherungsabgaben;
         public double SteuervorteilAEG;
 
+        /// <summary>
+        /// Ein leeres Basisjahr (alle Werte 0), für Jahre ohne Vergleichsrechnung.
+        /// </summary>
+        public BasisErgebnis()
+        {
+        }
+
         public BasisErgebnis(GuenstigerpruefungErgebnisse jahr)
         {
             SummeEinkuenfte = jahr.ErgebnisJahr.Summe_aus_allen_Einkunftsarten;
