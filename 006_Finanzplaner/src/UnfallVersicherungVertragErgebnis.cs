@@ -1,10 +1,6 @@
 using Finanzplaner.Ressourcen;
-using Finanzplaner.Ressourcen.Elemente;
 using Finanzplaner.Data;
-using Finanzplaner.eVertraege;
 using Finanzplaner.ViewModel;
-using Finanzplaner.Bav;
-using Unterlagen = Finanzplaner.KonsistenzErgebnis.Unterlagen;
 
 namespace Finanzplaner
 {

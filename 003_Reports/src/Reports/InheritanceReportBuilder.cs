@@ -204,7 +204,7 @@ namespace Reports
                 table.get_cell(9).HAlign(HAlignment.RIGHT).text = person.Ergebnis.Versorgungsfreibetrag.toEuroStringOhneCents();
             }
             // startrow 1 leaves the header row white and alternates colors only on heir rows.
-            MPDF.AlternateTableColors(table, XColors.White, MEinstellungen.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, startrow: 1, startcolumn: 0);
+            MPDF.AlternateTableColors(table, XColors.White, MEinstellungen.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, numHeaderLines: 1);
             if (includeTitle)
             {
                 var outline = MPDF.add_outline(table.headline);

@@ -8,7 +8,6 @@ using Finanzplaner.FromInterop.Pdf.Common;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.PdfSharp;
-using Finanzplaner.PdfSharp.Wrappers;
 using PdfSharp.Pdf;
 using Finanzplaner.Rechner.Produktuebersicht;
 

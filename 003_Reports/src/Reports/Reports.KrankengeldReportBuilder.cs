@@ -13,6 +13,7 @@ using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.Rechner.Data.Drucken;
+using PrintStrings = Finanzplaner.Rechner.Data.Drucken.PrintStrings;
 using Finanzplaner.Allgemein.Charts;
 using Finanzplaner.PdfSharp;
 
@@ -360,7 +361,7 @@ namespace Reports
                     }
                     for (int cnt = 0; cnt < count; cnt++)
                     {
-                        chart_data.GetBarLines().Last().GetValues()[cnt].text_top = arrEntriesLists[cnt].toEuroString(eStringFormatZero.DefaultWerte);
+                        chart_data.GetBarLines().Last().GetValues()[cnt].BarTopText = arrEntriesLists[cnt].toEuroString(eStringFormatZero.DefaultWerte);
                     }
                     // Raising the highest value by a factor of 1.2 leaves room above the tallest
                     // bar for the total label.
@@ -448,7 +449,7 @@ namespace Reports
 
             table.add_row();
             table.get_cell(2).text = "-";
-            table.get_cell(3).text = "Bundesland: " + ErwachseneRechner.Bundesland.Convert();
+            table.get_cell(3).text = "Bundesland: " + BundeslandConverter.Convert(ErwachseneRechner.Bundesland);
 
             table.add_row();
             table.get_cell(2).text = "-";

@@ -69,7 +69,7 @@ internal sealed class KrankengeldRechner
         Ergebnis.BeschriftungNettoeinkommenPKV = "Nettoeinkommen";
         // Only employee groups, apprentices and the GGF groups are calculated. All others get a
         // warning in the branches at the end.
-        if (Daten.Berufsgruppe.isAN() || Daten.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || Daten.Berufsgruppe == eBerufsgruppe.Auszubildender || Daten.Berufsgruppe.isGGF())
+        if (BerufsgruppeConverter.isAN(Daten.Berufsgruppe) || Daten.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || Daten.Berufsgruppe == eBerufsgruppe.Auszubildender || BerufsgruppeConverter.isGGF(Daten.Berufsgruppe))
         {
             Ergebnis.Berufswarnung = string.Empty;
             Ergebnis.ZeigeBerufswarnung = eVisibility.Collapsed;
@@ -83,7 +83,7 @@ internal sealed class KrankengeldRechner
                 Ergebnis.Beitrag_PKV = Daten.Krankenversicherung.PKV_GesamtBeitrag;
                 Ergebnis.BeschriftungNettoeinkommenPKV = "Nettoeinkommen (nach Abzug der PKV)";
                 double rvBemessung;
-                if (Daten.Berufsgruppe.isAN() || Daten.Berufsgruppe == eBerufsgruppe.Auszubildender)
+                if (BerufsgruppeConverter.isAN(Daten.Berufsgruppe) || Daten.Berufsgruppe == eBerufsgruppe.Auszubildender)
                 {
                     // The RV base is capped at the monthly contribution ceiling. With 4000 € gross
                     // and a rate of 18.6, 4000 × 0.8 × 0.186 gives 595.20 €.
@@ -91,7 +91,7 @@ internal sealed class KrankengeldRechner
                     Ergebnis.HinweisBeitrag_RV = "Der Beitrag zur RV wird auf Basis von 80% des sv-pflichtigen Bruttogehalts berechnet. Dies sind  " + rvBemessung.toEuroString();
                     Ergebnis.Beitrag_RV = rvBemessung * 0.8 * Rechengroessen.RV_Satz(year) * 0.01;
                 }
-                else if (Daten.Berufsgruppe.isGGF())
+                else if (BerufsgruppeConverter.isGGF(Daten.Berufsgruppe))
                 {
                     Ergebnis.Beitrag_RV = 0.0;
                 }
@@ -142,7 +142,7 @@ internal sealed class KrankengeldRechner
             // open.
             Ergebnis.ZuVersichernderBedarf = nettoGehalt;
             var svBemessung = Daten.SVPflichtigesBruttogehalt * 0.8;
-            if (Daten.Berufsgruppe.isAN() || Daten.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || Daten.Berufsgruppe == eBerufsgruppe.Auszubildender)
+            if (BerufsgruppeConverter.isAN(Daten.Berufsgruppe) || Daten.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || Daten.Berufsgruppe == eBerufsgruppe.Auszubildender)
             {
                 var rvSatz = Rechengroessen.RV_Satz(year);
                 var alvSatz = Rechengroessen.ALV_Satz(year);
@@ -165,7 +165,7 @@ internal sealed class KrankengeldRechner
                 Ergebnis.AbzuegeText = "(RV: " + (rvSatz * 0.01).ToString("0.00\\%") + " + ALV: " + (alvSatz * 0.01).ToString("0.00\\%") + " + PV: " + (pvSatz * 0.01).ToString("0.00#\\%") + ")";
                 Ergebnis.AbzuegeText += " = " + (rvSatz + alvSatz + pvSatz).ToString("0.00#\\%");
             }
-            else if (Daten.Berufsgruppe.isGGF())
+            else if (BerufsgruppeConverter.isGGF(Daten.Berufsgruppe))
             {
                 // GGF pay no RV or ALV, only PV on the claim. They pay the AN share when the
                 // employer share is tax-free, otherwise the full rate.
@@ -223,7 +223,7 @@ internal sealed class KrankengeldRechner
 
             Ergebnis.HinweisGrundsaetzlicherAnspruchKTG += "\r\n\r\nNach Abzug von Rentenvers., Arbeitslosenvers. und Pflegevers. von " + Ergebnis.SVAbgaben.toEuroString() + " verbleiben monatlich " + Ergebnis.Anspruch_nach_Abzuegen.toEuroString() + " netto. Es ergibt sich eine monatliche Lücke von " + Ergebnis.Nettoluecke_nach_Vorhandenem_KTG.toEuroString() + ".";
         }
-        else if (!Daten.Berufsgruppe.isBeamter() && Daten.Berufsgruppe != eBerufsgruppe.Keine && Daten.Berufsgruppe != eBerufsgruppe.Rentner && Daten.Berufsgruppe != eBerufsgruppe.Pensionaer)
+        else if (!BerufsgruppeConverter.isBeamter(Daten.Berufsgruppe) && Daten.Berufsgruppe != eBerufsgruppe.Keine && Daten.Berufsgruppe != eBerufsgruppe.Rentner && Daten.Berufsgruppe != eBerufsgruppe.Pensionaer)
         {
             Ergebnis.Clear();
             Ergebnis.ZeigeBerufswarnung = eVisibility.Visible;

@@ -41,6 +41,6 @@ internal sealed class KrankengeldRechnerDatenModel
         VorhandenesKrankentagegeld = krankenTageGelder.LeistungenKrankengeld1;
         EinmalzahlungKTG = erwachsener.SVAngaben.EinmalzahlungKTG;
         SVPflichtigesBruttogehalt = erwachsener.Gehaltsangaben.Ergebnisse.SV_pflichtigesBruttogehalt;
-        Krankenversicherung = erwachsener.Krankenversicherung.lkm();
+        Krankenversicherung = erwachsener.Krankenversicherung.ToKVIntern();
     }
 }

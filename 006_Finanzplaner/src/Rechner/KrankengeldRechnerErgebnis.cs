@@ -1,8 +1,5 @@
-using Drawing.Utils;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Allgemein.Charts;
-using Finanzplaner.Allgemein.Export;
-using Finanzplaner.Globals;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner.Sidebar;
 using Finanzplaner.Ressourcen;

@@ -1,4 +1,3 @@
-using Allgemein;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Allgemein.Charts;
 using Finanzplaner.InvestitionsRechner;

@@ -1,6 +1,5 @@
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Finanzplaner.InvestitionsRechner;
-using Finanzplaner.PDF.Tabellen;
 
 
 namespace Finanzplaner.Rechner

@@ -1,5 +1,4 @@
 using FinanzplanerWPF.Common.Hilfsklassen;
-using Finanzplaner.Mathematik;
 
 namespace Finanzplaner.Rechner
 {

@@ -299,7 +299,8 @@ namespace Finanzplaner.Rechner
 				}
 			}
 
-			Ergebnisse.ChartModel.CreateChartData(Eingaben, Ergebnisse);
+			Ergebnisse.ChartModel = new VollmachtenChartModel();
+			Ergebnisse.ChartModel.BerechneChartWerte(Eingaben, Ergebnisse);
 		}
 
 	}

@@ -1,6 +1,5 @@
 using FinanzplanerWPF.Common.Hilfsklassen;
 using System.Collections.Generic;
-using System.Windows;
 using System.Linq;
 
 namespace Finanzplaner.Rechner;
@@ -56,7 +55,7 @@ public class VollmachtenChartModel
             SubHeadline = "Welche Dinge sollten geregelt werden"
         };
 
-        if (ergebnisse.ZeigeAlltagsangelegenheiten == Visibility.Visible)
+        if (ergebnisse.ZeigeAlltagsangelegenheiten == eVisibility.Visible)
         {
             Saeulen.Add(new Saeule
             {
@@ -77,7 +76,7 @@ public class VollmachtenChartModel
 
             // Power of attorney and care directive live only inside the everyday column. When that
             // column is hidden, neither is shown, whatever their own flags say.
-            if (ergebnisse.ZeigeVorsogeVollmacht == Visibility.Visible)
+            if (ergebnisse.ZeigeVorsogeVollmacht == eVisibility.Visible)
             {
                 // Last() is the column added just above. Its small boxes must be added before the
                 // next Saeule is added, or they land in the wrong column.
@@ -90,7 +89,7 @@ public class VollmachtenChartModel
                     }
                 );
             }
-            if (ergebnisse.ZeigeBetreuungsverfuegung == Visibility.Visible)
+            if (ergebnisse.ZeigeBetreuungsverfuegung == eVisibility.Visible)
             {
                 Saeulen.Last().Kasten.KleinerKaesten.Add(
                     new KleinerKasten
@@ -103,7 +102,7 @@ public class VollmachtenChartModel
             }
         }
 
-        if (ergebnisse.ZeigeKrankheitsituation == Visibility.Visible)
+        if (ergebnisse.ZeigeKrankheitsituation == eVisibility.Visible)
         {
             Saeulen.Add(new Saeule
             {
@@ -133,7 +132,7 @@ public class VollmachtenChartModel
                 }
             );
 
-            if (ergebnisse.ZeigeOrganspendeVerfuegung == Visibility.Visible)
+            if (ergebnisse.ZeigeOrganspendeVerfuegung == eVisibility.Visible)
             {
                 Saeulen.Last().Kasten.KleinerKaesten.Add(
                     new KleinerKasten
@@ -146,7 +145,7 @@ public class VollmachtenChartModel
 
         }
 
-        if (ergebnisse.ZeigeKinder == Visibility.Visible)
+        if (ergebnisse.ZeigeKinder == eVisibility.Visible)
         {
             Saeulen.Add(new Saeule
             {
@@ -172,7 +171,7 @@ public class VollmachtenChartModel
             );
         }
 
-        if (ergebnisse.ZeigeNachlassregelung == Visibility.Visible)
+        if (ergebnisse.ZeigeNachlassregelung == eVisibility.Visible)
         {
             Saeulen.Add(new Saeule
             {
@@ -201,7 +200,7 @@ public class VollmachtenChartModel
             );
         }
 
-        if (ergebnisse.ZeigeUnternehmen == Visibility.Visible)
+        if (ergebnisse.ZeigeUnternehmen == eVisibility.Visible)
         {
             Saeulen.Add(new Saeule
             {

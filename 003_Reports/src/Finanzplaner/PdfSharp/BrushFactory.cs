@@ -5,7 +5,7 @@ namespace Finanzplaner.PdfSharp
 {
     /// <summary>
     /// Turns the colours of the chart descriptions (fpColor) into PDF colours. The reports call it
-    /// under three names.
+    /// under four names; the Vorsorge chart as an extension method.
     /// </summary>
     public static class BrushFactory
     {
@@ -18,5 +18,7 @@ namespace Finanzplaner.PdfSharp
         public static XColor Convert(fpColor color) => A(color);
 
         public static XColor ConvertIBrushesStructToBrushesObject(fpColor color) => A(color);
+
+        public static XColor ToXColor(this fpColor color) => A(color);
     }
 }

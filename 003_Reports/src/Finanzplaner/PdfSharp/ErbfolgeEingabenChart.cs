@@ -198,7 +198,7 @@ namespace Finanzplaner.PdfSharp
                     // Vertical offset from the line into the box margin: (1 - 0.4) / 4 = 0.15
                     // virtual units.
                     double num23 = (1.0 - 2.0 * rand_X_oben) / 4.0;
-                    if (m_eingaben.getPersonByID(item.ID1).Gueterstand == eGueterstand.Verheiratet)
+                    if (m_eingaben.getPersonByID(item.ID1).Gueterstand == eGueterstand.Guetergemeinschaft)
                     {
                         double scale = 1.0 / this._area.real_x_distance_to_virtual_x_distance(13.0);
                         double num25 = (double)XUnit.FromPoint(image_gemeinsam.XUnitHeight) / 30.0 * scale;
@@ -216,7 +216,7 @@ namespace Finanzplaner.PdfSharp
                         double num32 = num23 + num16 + this._area.real_y_distance_to_virtual_y_distance(num29 / 2.0);
                         this._area.DrawImage(image_guetertrennung, new XPoint(num31, num32), scale2);
                     }
-                    else if (this.m_eingaben.getPersonByID(item.ID1).Gueterstand == eGueterstand.Zugewinn)
+                    else if (this.m_eingaben.getPersonByID(item.ID1).Gueterstand == eGueterstand.Zugewinngemeinschaft)
                     {
                         double scale3 = 1.0 / this._area.real_x_distance_to_virtual_x_distance(13.0);
                         double num33 = (double)XUnit.FromPoint(image_zugewinn.XUnitHeight) / 30.0 * scale3;

@@ -15,6 +15,14 @@ namespace Finanzplaner.Allgemein.Charts
         /// </summary>
         public bool TextTop;
 
+        /// <summary>
+        /// Beschriftung oben und unten im Balken, wie sie das BU-Schema und der Druck des
+        /// Lebensarbeitseinkommens zeigen.
+        /// </summary>
+        public string BarTopText = "";
+
+        public string BarBottomText = "";
+
         public BarEntry(double value)
             : base(eValueType.DoubleValue)
         {

@@ -13,7 +13,6 @@ using FinanzplanerWPF.Common.Hilfsklassen;
 using System.Windows.Controls.Primitives;
 using Steuerelemente.Graphics;
 using System.Windows.Input;
-using Finanzplaner.WPF.Properties;
 using System.Windows.Media.Imaging;
 using System.Windows.Resources;
 
@@ -255,7 +254,7 @@ namespace Finanzplaner.WPF.Controls
 				// The property-regime icon is only shown for same-row relationships that have a
 				// regime and are not child relationships. It sits centred on the midpoint, with
 				// its bottom on the line.
-				if (y == y1 && item.Gueterstand != eGueterstand.KeineZuweisung && item.Beziehungverhaeltnis != eStammbaumHelper.Kindverhaeltnis)
+				if (y == y1 && item.Gueterstand != eGueterstand.Undefiniert && item.Beziehungverhaeltnis != eStammbaumHelper.Kind)
 				{
 					var width = x1 - x;
 					double middle_x = width * 0.5;
@@ -266,7 +265,7 @@ namespace Finanzplaner.WPF.Controls
 					b.BorderThickness = new Thickness(0);
 					var uri = new Uri("/Resources/Bilder/Icons/gemeinsamVeranlagt_64.png", UriKind.Relative);
 					var i1 = new Image();
-					if (item.Gueterstand == eGueterstand.Gütertrennung)
+					if (item.Gueterstand == eGueterstand.Guetertrennung)
 					{
 						uri = new Uri("/Resources/Bilder/Icons/guetertrennung_64.png", UriKind.Relative);
 						b.ToolTipText = "Gütertrennung";
@@ -295,7 +294,7 @@ namespace Finanzplaner.WPF.Controls
 					mItemGuetergemeinschaft.Header = "Gütergemeinschaft";
 					mItemGuetertrennung.Click += (s, e) =>
 					{
-						item.Gueterstand = eGueterstand.Gütertrennung;
+						item.Gueterstand = eGueterstand.Guetertrennung;
 					};
 
 					mItemZugewinngemeinschaft.Click += (s, e) =>
@@ -305,11 +304,11 @@ namespace Finanzplaner.WPF.Controls
 
 					mItemGuetergemeinschaft.Click += (s, e) =>
 					{
-						item.Gueterstand = eGueterstand.Gütergemeinschaft;
+						item.Gueterstand = eGueterstand.Guetergemeinschaft;
 					};
 
 					// The menu offers only the two regimes other than the current one.
-					if (item.Gueterstand == eGueterstand.Gütertrennung)
+					if (item.Gueterstand == eGueterstand.Guetertrennung)
 					{
 						var z = cm.Items.Add(mItemZugewinngemeinschaft);
 						var q = cm.Items.Add(mItemGuetergemeinschaft);
@@ -319,7 +318,7 @@ namespace Finanzplaner.WPF.Controls
 						var a = cm.Items.Add(mItemGuetertrennung);
 						var b1 = cm.Items.Add(mItemGuetergemeinschaft);
 					}
-					else if (item.Gueterstand == eGueterstand.Gütergemeinschaft)
+					else if (item.Gueterstand == eGueterstand.Guetergemeinschaft)
 					{
 						var cd = cm.Items.Add(mItemGuetertrennung);
 						var cc = cm.Items.Add(mItemZugewinngemeinschaft);
@@ -386,7 +385,7 @@ namespace Finanzplaner.WPF.Controls
 			spc.AddEltern = new CustomCommand(delegate
 			{
 
-				this.ChartModel.AddPersonAction(p, eVerwandschaftsverhaeltnisDetail.BeideElternteile, false, false);
+				this.ChartModel.AddPersonAction(p, eVerwandschaftsverhaeltnisDetail.Sonstige, false, false);
 			});
 			spc.AddVater = new CustomCommand(delegate
 			{
@@ -402,17 +401,17 @@ namespace Finanzplaner.WPF.Controls
 			{
 				// The partner's gender is the opposite of the person's. Any value other than M
 				// gets a male partner.
-				this.ChartModel.AddPersonAction(p, p.Geschlecht == eGeschlecht.M ? eVerwandschaftsverhaeltnisDetail.Ehefrau : eVerwandschaftsverhaeltnisDetail.Ehemann, false, false);
+				this.ChartModel.AddPersonAction(p, p.Geschlecht == eGeschlecht.Maennlich ? eVerwandschaftsverhaeltnisDetail.Ehefrau : eVerwandschaftsverhaeltnisDetail.Ehemann, false, false);
 			});
 
 			spc.AddPartnerEingetragen = new CustomCommand(delegate
 			{
-				this.ChartModel.AddPersonAction(p, p.Geschlecht == eGeschlecht.M ? eVerwandschaftsverhaeltnisDetail.EingetrageneLebenspartnerin : eVerwandschaftsverhaeltnisDetail.EingetragenerLebenspartner, false, false);
+				this.ChartModel.AddPersonAction(p, p.Geschlecht == eGeschlecht.Maennlich ? eVerwandschaftsverhaeltnisDetail.Eingetragene_Lebenspartnerin : eVerwandschaftsverhaeltnisDetail.Eingetragener_Lebenspartner, false, false);
 			});
 
 			spc.AddPartnerNichtEingetragen = new CustomCommand(delegate
 			{
-				this.ChartModel.AddPersonAction(p, p.Geschlecht == eGeschlecht.M ? eVerwandschaftsverhaeltnisDetail.Freundin : eVerwandschaftsverhaeltnisDetail.Freund, false, false);
+				this.ChartModel.AddPersonAction(p, p.Geschlecht == eGeschlecht.Maennlich ? eVerwandschaftsverhaeltnisDetail.Nicht_Eingetragene_Lebenspartnerin : eVerwandschaftsverhaeltnisDetail.Nicht_Eingetragener_Lebenspartner, false, false);
 			});
 			spc.AddSohn = new CustomCommand(delegate
 			{
@@ -486,10 +485,10 @@ namespace Finanzplaner.WPF.Controls
 				spc.SetIsAusschlagendVisibility = Visibility.Visible;
 			}
 
-			var beziehungen = this.ChartModel.Beziehungen.Where(m => (m.ID1 == p.ID && (m.Beziehungverhaeltnis == eStammbaumHelper.Partner || m.Beziehungverhaeltnis == eStammbaumHelper.Geschwisterverhaeltnis || m.Beziehungverhaeltnis == eStammbaumHelper.Kindverhaeltnis)))
+			var beziehungen = this.ChartModel.Beziehungen.Where(m => (m.ID1 == p.ID && m.Beziehungverhaeltnis != eStammbaumHelper.Elternteil))
 					.ToList();
 
-			var beziehungen2 = this.ChartModel.Beziehungen.Where(m => (m.ID2 == p.ID && (m.Beziehungverhaeltnis == eStammbaumHelper.Partner || m.Beziehungverhaeltnis == eStammbaumHelper.Geschwisterverhaeltnis || m.Beziehungverhaeltnis == eStammbaumHelper.Kindverhaeltnis)))
+			var beziehungen2 = this.ChartModel.Beziehungen.Where(m => (m.ID2 == p.ID && m.Beziehungverhaeltnis != eStammbaumHelper.Elternteil))
 				.ToList();
 					
 			// A person with any partner, sibling or child relationship in either direction cannot

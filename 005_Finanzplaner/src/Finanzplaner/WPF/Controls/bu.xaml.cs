@@ -1,7 +1,4 @@
 using Finanzplaner.Allgemein.Charts;
-using Finanzplaner.Allgemein.Charts.BUSchemaChartModel;
-using Finanzplaner.Allgemein.Charts.JaehrlichChartModel;
-using Finanzplaner.Allgemein.Charts.PieChart;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Steuerelemente;
 using Steuerelemente.Graphics;

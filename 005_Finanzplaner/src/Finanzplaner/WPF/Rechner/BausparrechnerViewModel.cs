@@ -1,5 +1,6 @@
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.Rechner;
+using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 using Steuerelemente;
 using System.Collections.Generic;

@@ -1,11 +1,8 @@
 using Finanzplaner.Data;
-using Finanzplaner.Data.Pdf;
 using Finanzplaner.FromInterop.Pdf.Common;
-using Finanzplaner.Interop;
 using Finanzplaner.PdfSharp;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.Rechner;
-using Rechner;
 using PdfSharp.Drawing;
 using System;
 using System.Collections.Generic;
@@ -15,14 +12,9 @@ using DrawingWrapper;
 using System.Drawing;
 using System.Windows.Media;
 using PdfSharp;
-using Finanzplaner.WPF.Kern.Shapes._2D;
-using Finanzplaner.WPF.Kern.Shapes._2D.FlowChart.CrossShadowed;
 using System.Windows;
 using System.Windows.Controls;
-using Extensions;
-using Finanzplaner.WPF.Kern.Shapes._2D.FlowChart;
 using Reports;
-using Colors = Finanzplaner.Interop.Colors;
 
 
 
@@ -58,7 +50,7 @@ namespace Finanzplaner.FromInterop.Pdf.Charts
             double kasten_unten_start = kasten_mitte_end + kastenHeight;
             double kasten_unten_end = kasten_unten_start + this.model.KaestenUntenPercentY;
 
-            this._area.Orientation = DrawingArea_NEU.eOrientation.Vertical;
+            this._area.Orientation = DrawingArea_NEU.eOrientation.top_bottom;
             this._area.ChangeColor(model.BgColorDunkel.ToXColor(), model.BgColorHell.ToXColor());
             this._area.SetVirtualSize(100, 100, false);
 
