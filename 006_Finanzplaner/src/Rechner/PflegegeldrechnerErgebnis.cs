@@ -4,7 +4,6 @@ using Finanzplaner.Allgemein;
 using Finanzplaner.Allgemein.Charts;
 using Finanzplaner.Rechner.Sidebar;
 using FinanzplanerWPF.Common.Hilfsklassen;
-using FinanzplanerWPF.Visi;
 using System.Collections.Generic;
 
 #endregion

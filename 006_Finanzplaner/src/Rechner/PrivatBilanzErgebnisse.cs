@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using FinanzplanerWPF.GUS.DataModel;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Finanzplaner.Charts;
 using Finanzplaner.Rechner.Sidebar;

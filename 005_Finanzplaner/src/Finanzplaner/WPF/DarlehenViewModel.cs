@@ -337,7 +337,7 @@ namespace Finanzplaner.WPF
         if (zuordnungenList == null)
         {
           if (FamilienstandConverter.is2Personen(Fall.Familienstand))
-            zuordnungenList = new string[] { ZuordnungsConverter.Convert(eZuordnung.Kunde), ZuordnungsConverter.Convert(eZuordnung.Person_2) };
+            zuordnungenList = new string[] { ZuordnungsConverter.Convert(eZuordnung.Kunde), ZuordnungsConverter.Convert(eZuordnung.Partner) };
           else
             zuordnungenList = new string[] { ZuordnungsConverter.Convert(eZuordnung.Kunde) };
         }

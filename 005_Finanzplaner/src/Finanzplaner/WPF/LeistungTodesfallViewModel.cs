@@ -55,13 +55,13 @@ namespace Finanzplaner.WPF
         {
             get
             {
-                // A single-person household offers only the main person and PersonB. Any other
-                // status also offers PersonZ.
+                // A single-person household offers only Kunde and Partner. Any other
+                // status also offers Beide.
                 if (_fall.Familienstand.is1Person())
                 {
                     var ZuordnungenList = new System.Collections.Generic.List<string>()
                     {
-                      (ZuordnungsConverter.Convert(eZuordnung.AV)),
+                      (ZuordnungsConverter.Convert(eZuordnung.Kunde)),
                       (ZuordnungsConverter.Convert(eZuordnung.Partner))
                     };
                     return ZuordnungenList;
@@ -70,9 +70,9 @@ namespace Finanzplaner.WPF
                 {
                     var ZuordnungenList = new System.Collections.Generic.List<string>()
                     {
-                      (ZuordnungsConverter.Convert(eZuordnung.AV)),
+                      (ZuordnungsConverter.Convert(eZuordnung.Kunde)),
                       (ZuordnungsConverter.Convert(eZuordnung.Partner)),
-                      (ZuordnungsConverter.Convert(eZuordnung.PersonZ))
+                      (ZuordnungsConverter.Convert(eZuordnung.Beide))
                     };
                     return ZuordnungenList;
                 }

@@ -10,7 +10,7 @@ namespace Finanzplaner.Allgemein.Charts
     /// </summary>
     public class ChartDescription
     {
-        public readonly eChartType ChartType;
+        public eChartType ChartType;
 
         public ChartHeadline Headline;
 

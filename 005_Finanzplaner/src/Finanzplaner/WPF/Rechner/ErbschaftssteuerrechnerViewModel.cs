@@ -149,7 +149,7 @@ namespace Finanzplaner.WPF.Rechner
                 MessageBoxHelper.FPProWarning();
                 return;
             }
-            this.ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetErbschaftPO(), eZuordnung.Rob_Beratung, true, false), this, "Erbschaftsteuer drucken", false, true, true);
+            this.ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetErbschaftPO(), eZuordnung.Kunde, true, false), this, "Erbschaftsteuer drucken", false, true, true);
         }
         #endregion
         #region Example

@@ -330,7 +330,7 @@ namespace Finanzplaner.WPF.Rechner
                 return;
 
             }
-            var PO = new Common.PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetLVRVAnalysePO(), eZuordnung.K, true);
+            var PO = new Common.PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetLVRVAnalysePO(), eZuordnung.Kunde, true);
 
             ChildWindowContent = new ChildWindow(PO, this, "LV-Rechner drucken");
         }

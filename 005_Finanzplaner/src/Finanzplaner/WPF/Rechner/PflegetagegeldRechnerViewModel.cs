@@ -298,9 +298,9 @@ namespace Finanzplaner.WPF.Rechner
         {
             get
             {
-                // Every assignment other than Einzel maps to the spouse, and only Einzel maps to
+                // Every assignment other than Kunde maps to the spouse, and only Kunde maps to
                 // the client. The reset actions also work on this person.
-                if (Zuordnung != eZuordnung.Einzel)
+                if (Zuordnung != eZuordnung.Kunde)
                     return Fall.Ehepartner;
                 else
                     return Fall.Kunde;

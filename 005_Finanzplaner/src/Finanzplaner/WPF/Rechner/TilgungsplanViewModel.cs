@@ -130,7 +130,7 @@ namespace Finanzplaner.WPF.Rechner
 
         private void DruckerAction(object parameter)
         {
-            WPF.Common.PrintOptions_NEU po = new Common.PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetVorfaelligkeitPO(), eZuordnung.Inflationsbereinigt);
+            WPF.Common.PrintOptions_NEU po = new Common.PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetVorfaelligkeitPO(), eZuordnung.Kunde);
             ChildWindowContent = new ChildWindow(po, this, "Vorfälligkeitsrechner drucken");
         }
     }

@@ -554,7 +554,7 @@ namespace Finanzplaner.WPF.Rechner
 				MessageBoxHelper.FPProWarning();
 			} else
 			{
-				ChildWindowContent = new ChildWindow( new PrintOptions_NEU( XmlDataWPF.Instance.XmlData.GetVermieteteImmobiliePO(), eZuordnung.Einzeln, true, false ), this, "Vermietete Immobilie drucken", false, true, true );
+				ChildWindowContent = new ChildWindow( new PrintOptions_NEU( XmlDataWPF.Instance.XmlData.GetVermieteteImmobiliePO(), eZuordnung.Kunde, true, false ), this, "Vermietete Immobilie drucken", false, true, true );
 			}
 		}
 
