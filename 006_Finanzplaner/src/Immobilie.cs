@@ -1796,5 +1796,20 @@ namespace Finanzplaner
         /// </summary>
         public delegate void ColorChanged();
         #endregion
+
+        #region Finanzanalyse (Norm)
+
+        /// <summary>Die Immobilie hat einen fest eingebauten Heizöltank (Gewässerschadenrisiko, RF 12).</summary>
+        [XMLParser(0, 1, "")]
+        public bool hatFestgelegenenÖltank { get; set; }
+
+        /// <summary>Auf der Immobilie wird eine Photovoltaikanlage betrieben (Betreiberhaftpflicht, RF 13).</summary>
+        [XMLParser(0, 1, "")]
+        public bool hatPhotovoltaikanlage { get; set; }
+
+        /// <summary>Die Immobilie ist ganz oder teilweise fremdgenutzt.</summary>
+        public bool isVermietet => Ergebnisse.AnteilFremdgenutzt > 0;
+
+        #endregion
     }
 }

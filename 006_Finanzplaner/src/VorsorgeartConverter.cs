@@ -47,7 +47,7 @@ namespace Finanzplaner
         /// Statutory and comparable mandatory provision: statutory pension in all its forms,
         /// professional pension schemes and civil servants' pensions.
         /// </summary>
-        public static bool isGesetzlicheAltersvorsorge(eVorsorgeart vorsorgeart)
+        public static bool isGesetzlicheAltersvorsorge(this eVorsorgeart vorsorgeart)
         {
             switch (vorsorgeart)
             {

@@ -85,5 +85,11 @@ namespace Finanzplaner.InvestitionsRechner
             output._fall = null;
             return output;
         }
+
+        /// <summary>Ob ein aktiver, nicht gekündigter Vertrag dieser Sparte erfasst ist.</summary>
+        public bool VertragVorhanden(eVersicherungssparte sparte)
+        {
+            return this._liste.Any(v => v.Aktiv && v.Aktion != eVersicherungAktion.kuendigen && v.Versicherungssparte == sparte);
+        }
     }
 }

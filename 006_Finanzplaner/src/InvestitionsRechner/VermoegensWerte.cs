@@ -144,5 +144,27 @@ namespace Finanzplaner.InvestitionsRechner
             output._fall = null;
             return output;
         }
+
+        #region Finanzanalyse (Norm)
+
+        /// <summary>Antworten des Haushalts in der Finanzanalyse, ob solche Vermögenswerte vorhanden sind.</summary>
+        [XMLParser(0, 1, "")]
+        public eJaNeinUnbekannt KFZVorhanden { get; set; } = eJaNeinUnbekannt.keineAngabe;
+        [XMLParser(0, 1, "")]
+        public eJaNeinUnbekannt WasserfahrzeugeVorhanden { get; set; } = eJaNeinUnbekannt.keineAngabe;
+        [XMLParser(0, 1, "")]
+        public eJaNeinUnbekannt LuftfahrzeugeVorhanden { get; set; } = eJaNeinUnbekannt.keineAngabe;
+        [XMLParser(0, 1, "")]
+        public eJaNeinUnbekannt SonstigesLandfahrzeugeVorhanden { get; set; } = eJaNeinUnbekannt.keineAngabe;
+        [XMLParser(0, 1, "")]
+        public eJaNeinUnbekannt TiereVorhanden { get; set; } = eJaNeinUnbekannt.keineAngabe;
+
+        /// <summary>Ob ein aktiver Vermögenswert dieser Art erfasst ist.</summary>
+        public bool VermoegenswertVorhanden(eArtVermoegenswert art)
+        {
+            return this._liste.Any(v => v.Aktiv && v.ArtVermoegenswert == art);
+        }
+
+        #endregion
     }
 }

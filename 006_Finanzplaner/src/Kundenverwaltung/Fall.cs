@@ -1000,6 +1000,9 @@ namespace Finanzplaner.Kundenverwaltung
         [XMLParser(0, 1, "")]
         public FinanzAnalyseNorm_Eingaben FinanzanalyseNormEingaben { get; set; } = new FinanzAnalyseNorm_Eingaben();
 
+        /// <summary>Die Zahl der aktiven Kinder des Haushalts.</summary>
+        public int AnzahlKinder => this._kinder.Liste.Count(k => k.Aktiv);
+
         #endregion
     }
 }

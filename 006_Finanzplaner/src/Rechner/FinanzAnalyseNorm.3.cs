@@ -188,7 +188,7 @@ namespace Finanzplaner.Rechner
                     // existing cover.
                     foreach (SonstigeVersicherung entry in gar.SonstigeVersicherungen.Liste)
                     {
-                        if (entry.Aktion == Finanzplaner.eVersicherungAktion.empfehlung)
+                        if (entry.Aktion == Finanzplaner.eVersicherungAktion.neuabschluss)
                             if (entry.Aktiv)
                                 if (entry.Versicherungssparte == Finanzplaner.eVersicherungssparte.PrivatHaftpflicht)
                                 {
@@ -228,7 +228,7 @@ namespace Finanzplaner.Rechner
                                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Rechtsschutzversicherung", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Rechtsschutzversicherung erfasst worden." });
                     foreach (SonstigeVersicherung entry in gar.SonstigeVersicherungen.Liste)
                     {
-                        if (entry.Aktion == Finanzplaner.eVersicherungAktion.empfehlung)
+                        if (entry.Aktion == Finanzplaner.eVersicherungAktion.neuabschluss)
                             if (entry.Aktiv)
                                 if (entry.Versicherungssparte == Finanzplaner.eVersicherungssparte.Rechtsschutzversicherung)
                                 {
@@ -493,7 +493,7 @@ namespace Finanzplaner.Rechner
                 // line that is neither is not checked here.
                 foreach (SonstigeVersicherung entry in gar.SonstigeVersicherungen.Liste)
                 {
-                    if (entry.Aktion == Finanzplaner.eVersicherungAktion.empfehlung)
+                    if (entry.Aktion == Finanzplaner.eVersicherungAktion.neuabschluss)
                         if (entry.Aktiv)
                         {
                             if (entry.Versicherungssparte.isPersonenversicherung())

@@ -21,7 +21,7 @@ public sealed partial class FinanzAnalyseNorm
 		{
 			// Only active contracts marked as existing are taken over. Planned or inactive
 			// contracts leave the inputs unchanged.
-			if (sTeVetrag.Aktiv && sTeVetrag.Aktion == eAktion.vorhanden)
+			if (sTeVetrag.Aktiv && sTeVetrag.Aktion != eVersicherungAktion.neuabschluss)
 			{
 				// A professional liability contract counts as private liability only if it
 				// includes private liability cover.

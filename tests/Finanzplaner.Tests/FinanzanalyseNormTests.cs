@@ -1,0 +1,96 @@
+using System.Collections.Generic;
+using Finanzplaner.Rechner;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    public class FinanzanalyseNormTests
+    {
+        private static FinanzanalyseNormEintrag Eintrag(eFinanzthemaNorm thema, eZuordnung zuordnung, double zielerreichung)
+        {
+            return new FinanzanalyseNormEintrag()
+            {
+                FinanzThemaNorm = thema,
+                FinanzThema = FinanzthemaNormConverter.Convert(thema),
+                Rangfolge = (int)thema + 1,
+                Zuordnung = zuordnung,
+                ZuordnungSort = (int)zuordnung,
+                Zielerreichung = zielerreichung
+            };
+        }
+
+        [Fact]
+        public void OnlyTopicsOfTheChosenNeedFieldsAreEvaluated()
+        {
+            // Haftung chosen: vehicle liability (Haftung + Mobilität) is evaluated, retirement
+            // provision (Vorsorge für das Alter) is only "possibly relevant".
+            var cluster = new FinanzanalyseNormThemencluster() { Haftung = true };
+            Assert.False(cluster.GetMoeglicherweiseRelevanz(eFinanzthemaNorm.RF08_HaftungsrisikoKraftfahrzeuge));
+            Assert.False(cluster.GetMoeglicherweiseRelevanz(eFinanzthemaNorm.RF02_AllgemeinesHaftungsrisiko));
+            Assert.True(cluster.GetMoeglicherweiseRelevanz(eFinanzthemaNorm.RF20_AltersvorsorgeGrundschutz));
+            Assert.True(cluster.GetMoeglicherweiseRelevanz(eFinanzthemaNorm.RF32_RisikoAusVerlustBeschaedigungHausrat));
+
+            // Mobilität alone also reaches vehicle liability through its second need field.
+            var mobil = new FinanzanalyseNormThemencluster() { Mobilitaet = true };
+            Assert.False(mobil.GetMoeglicherweiseRelevanz(eFinanzthemaNorm.RF08_HaftungsrisikoKraftfahrzeuge));
+            Assert.True(mobil.GetMoeglicherweiseRelevanz(eFinanzthemaNorm.RF02_AllgemeinesHaftungsrisiko));
+
+            var alle = new FinanzanalyseNormThemencluster() { AlleThemen = true };
+            Assert.False(alle.GetMoeglicherweiseRelevanz(eFinanzthemaNorm.RF20_AltersvorsorgeGrundschutz));
+            Assert.Equal("H & R = Haftung und Rechtsschutz / Vermögensschutz (H & R)", cluster.GetAuswahlString());
+        }
+
+        [Fact]
+        public void TopicNamesConvertBackAndUnknownNamesGiveUndefined()
+        {
+            string name = FinanzthemaNormConverter.Convert(eFinanzthemaNorm.RF27_AufbauLiquiditaetsreserve);
+            Assert.Equal("Aufbau Liquiditätsreserve", name);
+            Assert.Equal(eFinanzthemaNorm.RF27_AufbauLiquiditaetsreserve, FinanzthemaNormConverter.Convert(name));
+            Assert.Equal(eFinanzthemaNorm.Undefined, FinanzthemaNormConverter.Convert("kein Finanzthema"));
+            Assert.Empty(BedarfsfeldConverter.GetBedarfsfelderFromFinanzthemthema(eFinanzthemaNorm.Undefined));
+        }
+
+        [Fact]
+        public void ScoreAveragesRatedTopicsPerStageWithoutWeights()
+        {
+            var score = new FinanzAnalyseNormFinanzscoreEintrag("Haushalt");
+            score.AddThema(Eintrag(eFinanzthemaNorm.RF02_AllgemeinesHaftungsrisiko, eZuordnung.Kunde, 100));
+            score.AddThema(Eintrag(eFinanzthemaNorm.RF03_ArbeitskraftverlustErwerbsunfaehigkeitGrundschutz, eZuordnung.Kunde, 40));
+            score.AddThema(Eintrag(eFinanzthemaNorm.RF20_AltersvorsorgeGrundschutz, eZuordnung.Kunde, 70));
+            // -1: not rateable; it is listed in its stage but left out of every mean.
+            score.AddThema(Eintrag(eFinanzthemaNorm.RF23_ArbeitskraftverlustErwerbsunfaehigkeit, eZuordnung.Kunde, -1));
+            score.AddThema(Eintrag(eFinanzthemaNorm.RF42_WeitereIndividuelleZiele, eZuordnung.Kunde, 10));
+
+            score.Update();
+
+            Assert.Equal(70.0, score.Bedarfsstufe1.Score, 6);
+            Assert.True(score.Bedarfsstufe2.Vorhanden);
+            Assert.Equal(0.0, score.Bedarfsstufe2.Score, 6);
+            Assert.Equal(10.0, score.Bedarfsstufe3.Score, 6);
+            Assert.Equal(55.0, score.Gesamt, 6);
+            Assert.Equal(70.0, score.Absicherung.Score, 6);
+            Assert.Equal(70.0, score.Vorsorge.Score, 6);
+            Assert.Equal(10.0, score.Vermoegensplanung.Score, 6);
+        }
+
+        [Fact]
+        public void SortedTopicsAreNumberedOncePerTopic()
+        {
+            var eingaben = new FinanzAnalyseNorm_Eingaben();
+            eingaben.Liste.AddRange(new List<FinanzanalyseNormEintrag>
+            {
+                Eintrag(eFinanzthemaNorm.RF05_ArbeitskraftverlustArbeitsunfaehigkeitGrundschutz, eZuordnung.Partner, 0),
+                Eintrag(eFinanzthemaNorm.RF02_AllgemeinesHaftungsrisiko, eZuordnung.Kunde, 100),
+                Eintrag(eFinanzthemaNorm.RF05_ArbeitskraftverlustArbeitsunfaehigkeitGrundschutz, eZuordnung.Kunde, 100)
+            });
+
+            eingaben.Liste.Sort();
+            eingaben.SetzteGruppierung(eingaben.Liste);
+
+            Assert.Equal(new[] { 2, 5, 5 }, eingaben.Liste.ConvertAll(e => e.Rangfolge).ToArray());
+            Assert.Equal(eZuordnung.Kunde, eingaben.Liste[1].Zuordnung);
+            Assert.Equal(new[] { 1, 2, 2 }, eingaben.Liste.ConvertAll(e => e.Position).ToArray());
+            Assert.Equal(new[] { false, false, true }, eingaben.Liste.ConvertAll(e => e.IsDetail).ToArray());
+        }
+    }
+}
