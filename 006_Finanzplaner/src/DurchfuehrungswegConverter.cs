@@ -1,6 +1,7 @@
 namespace Finanzplaner
 {
     using System;
+    using System.Collections.Generic;
     using Finanzplaner.Allgemein;
 
     /// <summary>
@@ -20,6 +21,33 @@ namespace Finanzplaner
             return Convert(s);
         }
         #endregion
+
+        /// <summary>
+        /// Die Wege, die eine neue bAV durch Entgeltumwandlung nehmen kann (Auswahl im Gehaltsrechner).
+        /// </summary>
+        public static List<string> EnumsItemsNeuebAV => new List<string>
+        {
+            Convert(eDurchfuehrungsweg_bAV.keiner),
+            Convert(eDurchfuehrungsweg_bAV.Direktversicherung),
+            Convert(eDurchfuehrungsweg_bAV.Pensionsfonds),
+            Convert(eDurchfuehrungsweg_bAV.Pensionskasse),
+            Convert(eDurchfuehrungsweg_bAV.Direktzusage),
+            Convert(eDurchfuehrungsweg_bAV.Unterstüzungskasse)
+        };
+
+        /// <summary>
+        /// Die Wege einer neuen bAV in Steuerklasse VI bzw. im Zweitjob: § 3 Nr. 63 EStG gilt nur im
+        /// ersten Dienstverhältnis, es bleiben die pauschal versteuerte Direktversicherung (§ 40b),
+        /// die Direktzusage und die Unterstützungskasse.
+        /// </summary>
+        public static List<string> EnumsItemsNeuebAVbeiSTkl6 => new List<string>
+        {
+            Convert(eDurchfuehrungsweg_bAV.keiner),
+            Convert(eDurchfuehrungsweg_bAV.Direktversicherung_40b_AN),
+            Convert(eDurchfuehrungsweg_bAV.Direktversicherung_40b_AG),
+            Convert(eDurchfuehrungsweg_bAV.Direktzusage),
+            Convert(eDurchfuehrungsweg_bAV.Unterstüzungskasse)
+        };
 
         public static string Convert(eDurchfuehrungsweg_bAV e)
         {

@@ -72,8 +72,8 @@ namespace Reports
       // With two plans, the heading row names each plan's Durchfuehrungsweg above its own column.
       if (this.hasTwoNewBav)
       {
-        table.get_cell(2).text = this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg.toString(false);
-        table.get_cell(3).text = this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg.toString(false);
+        table.get_cell(2).text = DurchführungswegConverter.Convert(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg);
+        table.get_cell(3).text = DurchführungswegConverter.Convert(this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg);
       }
       // Top alignment keeps the bold label level with the plan names when those wrap onto several
       // lines.

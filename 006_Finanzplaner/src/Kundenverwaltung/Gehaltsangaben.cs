@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
@@ -757,6 +758,56 @@ namespace Finanzplaner.Kundenverwaltung
                 this._mindestLohn = value;
                 OnPropertyChanged(nameof(MindestLohn));
             }
+        }
+
+        /// <summary>Minijob: Beschäftigung in einem Privathaushalt</summary>
+        [XMLParser(0, 1, "")]
+        public bool Minijob_Beschaeftigung_Privathaushalt { get; set; }
+
+        /// <summary>Minijob: der Arbeitnehmer stockt den Beitrag zur Rentenversicherung auf (rentenversicherungspflichtig)</summary>
+        [XMLParser(0, 1, "")]
+        public bool Minijob_Beitragsaufstockung_GRV { get; set; }
+
+        /// <summary>ZVK: der Arbeitgeber trägt die volle Pauschalsteuer</summary>
+        [XMLParser(0, 1, "")]
+        public bool ZVKAGVollePauschalsteuer { get; set; }
+
+        /// <summary>Setzt alle Bruttobezüge aktiv oder inaktiv.</summary>
+        public void SetBruttoAktiv(bool value)
+        {
+            foreach (BruttoBezug bezug in this._bruttobezuege)
+                bezug.Aktiv = value;
+            OnPropertyChanged(nameof(Bruttobezuege));
+        }
+
+        /// <summary>true: alle Bruttobezüge aktiv, false: keiner oder keine Bezüge, null: gemischt.</summary>
+        public bool? GetBruttoAktivStatus()
+        {
+            if (this._bruttobezuege.Count == 0)
+                return false;
+            int aktiv = this._bruttobezuege.Count(b => b.Aktiv);
+            if (aktiv == this._bruttobezuege.Count)
+                return true;
+            return aktiv == 0 ? false : (bool?)null;
+        }
+
+        /// <summary>Setzt alle Nettobezüge aktiv oder inaktiv.</summary>
+        public void SetNettoAktiv(bool value)
+        {
+            foreach (NettoBezug bezug in this._nettobezuege)
+                bezug.Aktiv = value;
+            OnPropertyChanged(nameof(Nettobezuege));
+        }
+
+        /// <summary>true: alle Nettobezüge aktiv, false: keiner oder keine Bezüge, null: gemischt.</summary>
+        public bool? GetNettoAktivStatus()
+        {
+            if (this._nettobezuege.Count == 0)
+                return false;
+            int aktiv = this._nettobezuege.Count(b => b.Aktiv);
+            if (aktiv == this._nettobezuege.Count)
+                return true;
+            return aktiv == 0 ? false : (bool?)null;
         }
     }
 }
