@@ -60,7 +60,7 @@ namespace Finanzplaner.WPF.Controls
                 return;
             }
 
-            Klassenbibliothek.Kundenverwaltung.eFamilienstand e = btnFamilienstand.ValueFamilienstand;
+            eFamilienstand e = btnFamilienstand.ValueFamilienstand;
 
             int AnzahlPersonen = 1;
             if (FamilienstandConverter.is2Personen(e))
