@@ -940,7 +940,7 @@ namespace Finanzplaner
         private LeistungenBausparvertrag _bausparvertrag = new LeistungenBausparvertrag();
 
         /// <summary>
-        /// Angaben zum Bausparvertrag (Bausparsumme, Darlehen); nur bei Vorsorgeart Bausparvertrag belegt.
+        /// The building-society contract's data (contract sum, loan); filled for building-society contracts only.
         /// </summary>
         [XMLParser(0, 1, "")]
         public LeistungenBausparvertrag Bausparvertrag
@@ -961,11 +961,6 @@ namespace Finanzplaner
         /// </summary>
         public static bool IsAltersvorsorgeart(eVorsorgeart vorsorgeart) =>
             Gesetzlich.Contains(vorsorgeart) || Betrieblich.Contains(vorsorgeart) || Privat.Contains(vorsorgeart);
-
-        /// <summary>
-        /// Leistungen eines Bausparvertrags (Bausparsumme, verknüpftes Bauspardarlehen).
-        /// </summary>
-        public LeistungenBausparvertrag Bausparvertrag { get; set; } = new LeistungenBausparvertrag();
 
         /// <summary>
         /// A contract given by its two payment streams, as the retirement planning and the salary
