@@ -205,6 +205,26 @@ namespace Finanzplaner.InvestitionsRechner
         }
 
         /// <summary>
+        /// Summe der Auszahlungen des laufenden Jahres (aktueller Wert der Auszahlungsphase) aller
+        /// aktiven Verträge der Person.
+        /// </summary>
+        public double JahresSumme(eZuordnung zuordnung)
+        {
+            return this._liste.Where(v => v.Aktiv && v.Zuordnung == zuordnung)
+                .Sum(v => v.ZahlungsstromAuszahlungsphase.Ergebnis.aktuellerWert);
+        }
+
+        /// <summary>
+        /// Summe der laufenden Auszahlungen des Jahres aus aktiven bAV-Verträgen der Person, ohne
+        /// Verträge, die als Einmalbetrag ausgezahlt werden.
+        /// </summary>
+        public double SummebAVOhneEinmalauszahlung(eZuordnung zuordnung)
+        {
+            return this._liste.Where(v => v.Aktiv && v.Zuordnung == zuordnung && v.IsbAV() && v.ZahlungsstromAuszahlungsphase.Zahlungsweise != eZahlungsweise.Einmal)
+                .Sum(v => v.ZahlungsstromAuszahlungsphase.Ergebnis.aktuellerWert);
+        }
+
+        /// <summary>
         /// Die Rechner und Ansichten reichen die Vorsorgen eines Falls als ihre Liste weiter.
         /// </summary>
         public static implicit operator FpList<Vorsorge>(Vorsorgen vorsorgen) => vorsorgen?._liste;

@@ -104,5 +104,31 @@ namespace Finanzplaner.Kalkulation
         {
             return (HKB)this.MemberwiseClone();
         }
+
+        // Die Günstigerprüfung liest einige Einkünfte unter diesen Namen.
+
+        /// <summary>Bruttogehalt als Arbeitnehmer (SV-pflichtig).</summary>
+        public double C => BruttogehaltAN;
+
+        /// <summary>Bruttogehalt als Arbeitnehmer in einem Kammerberuf (SV-pflichtig).</summary>
+        public double D => BruttoGehalt_An_Kammerberuf;
+
+        /// <summary>Minijobgehalt.</summary>
+        public double J => Minijobgehalt;
+
+        /// <summary>Minijobgehalt mit Rentenversicherungspflicht.</summary>
+        public double K => Minijobgehalt_RV_Pflichtig;
+
+        /// <summary>Einkommensersatzleistungen (Arbeitslosengeld u. ä.).</summary>
+        public double Q => Einkommensersatzleistungen_ALG;
+
+        /// <summary>Außergewöhnliche Belastungen des Jahres.</summary>
+        public double U => Sonderausgabe;
+
+        /// <summary>Nettoeinkünfte (nicht steuerpflichtige Zuflüsse).</summary>
+        public double NB => Nettoeinkuenfte;
+
+        /// <summary>Abfindungen und außerordentliche Einkünfte.</summary>
+        public double jey => AbfindungAusserordentlichEinkuenfte;
     }
 }

@@ -806,5 +806,25 @@ namespace Finanzplaner.Kundenverwaltung
                 OnPropertyChanged(nameof(PKVvsGKVEingaben));
             }
         }
+
+        private bool _blindOderTaubblind;
+
+        /// <summary>
+        /// Die Person ist blind oder taubblind (Merkzeichen Bl/TBl); die Günstigerprüfung gibt ihr
+        /// den erhöhten Pauschbetrag für Menschen mit Behinderungen.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public bool BlindOderTaubblind
+        {
+            get => this._blindOderTaubblind;
+            set
+            {
+                if (value == this._blindOderTaubblind)
+                    return;
+                this._blindOderTaubblind = value;
+                UpdateErgebnisse();
+                OnPropertyChanged(nameof(BlindOderTaubblind));
+            }
+        }
     }
 }

@@ -208,7 +208,7 @@ namespace Finanzplaner.WPF.Controls
                 fall.EingabenRuhestandsplanung.IndexAusdruckAufwandsvergleich = this._VorsorgenIndex;
             }
             ChildWindowContent = new Rechner.ChildWindow(new Common.PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetAufwandsvergleichPO(),
-                eZuordnung.Ohne, true, false), this);
+                eZuordnung.keine, true, false), this);
         }
         /// <summary>
         /// Export nach Excel
