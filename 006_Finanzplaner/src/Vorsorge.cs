@@ -896,6 +896,7 @@ namespace Finanzplaner
             output._leistungenTodesfall = this._leistungenTodesfall?.DeepCopy();
             output._versichertePersonen = this._versichertePersonen?.DeepCopy();
             output._ergebnisse = this._ergebnisse?.DeepCopy();
+            output._bausparvertrag = this._bausparvertrag?.DeepCopy();
             output._fall = null;
             output.onChangeValue = null;
             return output;
@@ -936,12 +937,35 @@ namespace Finanzplaner
             }
         }
 
+        private LeistungenBausparvertrag _bausparvertrag = new LeistungenBausparvertrag();
+
+        /// <summary>
+        /// Angaben zum Bausparvertrag (Bausparsumme, Darlehen); nur bei Vorsorgeart Bausparvertrag belegt.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public LeistungenBausparvertrag Bausparvertrag
+        {
+            get => this._bausparvertrag;
+            set
+            {
+                if (Equals(value, this._bausparvertrag))
+                    return;
+                this._bausparvertrag = value;
+                OnPropertyChanged(nameof(Bausparvertrag));
+            }
+        }
+
         /// <summary>
         /// Whether a kind of provision is a pension (statutory, company or private) rather than an
         /// investment, without an instance.
         /// </summary>
         public static bool IsAltersvorsorgeart(eVorsorgeart vorsorgeart) =>
             Gesetzlich.Contains(vorsorgeart) || Betrieblich.Contains(vorsorgeart) || Privat.Contains(vorsorgeart);
+
+        /// <summary>
+        /// Leistungen eines Bausparvertrags (Bausparsumme, verknüpftes Bauspardarlehen).
+        /// </summary>
+        public LeistungenBausparvertrag Bausparvertrag { get; set; } = new LeistungenBausparvertrag();
 
         /// <summary>
         /// A contract given by its two payment streams, as the retirement planning and the salary
