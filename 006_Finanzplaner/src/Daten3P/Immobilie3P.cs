@@ -246,7 +246,7 @@ namespace Finanzplaner.Daten3P
       /// FP24ID, then address with object type. The first key present on both sides decides the
       /// result alone.
       /// </summary>
-      public Boolean IsUpdate(Daten.Immobilie.Immobilie immobilie)
+      public Boolean IsUpdate(Finanzplaner.Immobilie immobilie)
       {
          if (immobilie == null)
          { return false; }

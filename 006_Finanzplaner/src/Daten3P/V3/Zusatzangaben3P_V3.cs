@@ -9,8 +9,8 @@ namespace Finanzplaner.Daten3P.V3
     /// Zusatzangaben and back.
     /// </summary>
     public sealed class Zusatzangaben3P_V3 :
-        ISimpleConvertibleToKern<Zusatzangaben>,
-        ISimpleConvertibleFromKern<Zusatzangaben,Zusatzangaben3P_V3>
+        IConvertibleToKern<Zusatzangaben, Fall_3PHelper>,
+        IConvertibleFromKern<Zusatzangaben, Zusatzangaben3P_V3, Fall_3PHelper>
     {
         [Fall3PProp(NameGUI = "Einkommen aus Haupt­beschäfti­gung ...",
             PfadGUI = "Beruf / Einkommen / KV | 1. Beruf / Einkommen / KV",
@@ -55,7 +55,7 @@ namespace Finanzplaner.Daten3P.V3
         /// Any nested block missing from the exchange data is skipped, so the matching core section
         /// keeps its current values.
         /// </summary>
-        public void ConvertToKern(Kundenverwaltung.Zusatzangaben za)
+        public void ConvertToKern(Kundenverwaltung.Zusatzangaben za, Fall_3PHelper helper)
         {
             if (za == null) return;
             // The current core value is passed in with the exchange value, so the conversion sees
@@ -64,7 +64,7 @@ namespace Finanzplaner.Daten3P.V3
 
             this.Bankverbindung?.ConvertToKern(za.Bankverbindung);
             this.Arbeitgeber?.ConvertToKern(za.Arbeitgeberangaben);
-            this.Berufsangaben?.ConvertToKern(za.Berufsangaben);
+            this.Berufsangaben?.ConvertToKern(za.Berufsangaben, helper);
             this.HaftungsrisikoAusTaetigkeitUndEhrenamt?.ConvertToKern(za.HaftungsrisikoAusTaetigkeitUndEhrenamt);
             this.Vollmachten?.ConvertToKern(za.VorhandeneVollmachten);
 
@@ -77,11 +77,11 @@ namespace Finanzplaner.Daten3P.V3
         /// Fills this instance from the core data and returns it for chaining. A null source
         /// returns null and leaves this instance untouched.
         /// </summary>
-        public Zusatzangaben3P_V3 ConvertFromKern(Kundenverwaltung.Zusatzangaben za)
+        public Zusatzangaben3P_V3 ConvertFromKern(Kundenverwaltung.Zusatzangaben za, Fall_3PHelper helper)
         {
             if (za == null) return null;
 
-            this.Berufsangaben = new Berufsangaben3P_V3()?.ConvertFromKern(za.Berufsangaben);
+            this.Berufsangaben = new Berufsangaben3P_V3()?.ConvertFromKern(za.Berufsangaben, helper);
             this.Bankverbindung = new Bankverbindung3P_V3()?.ConvertFromKern(za.Bankverbindung);
             this.HaftungsrisikoAusTaetigkeitUndEhrenamt = new HaftungsrisikoAusTaetigkeitUndEhrenamt3P_V3().ConvertFromKern(za.HaftungsrisikoAusTaetigkeitUndEhrenamt);
             this.Arbeitgeber = new Arbeitgeberangaben3P_V3()?.ConvertFromKern(za.Arbeitgeberangaben);

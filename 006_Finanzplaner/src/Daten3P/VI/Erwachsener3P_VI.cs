@@ -35,6 +35,12 @@ namespace Finanzplaner.Daten3P.VI
             get => _ExternalID; 
             set => _ExternalID = value; 
         }
+
+        /// <summary>
+        /// Kennung der Person im Austausch (wie beim Kind); nicht für den Vergleich.
+        /// </summary>
+        [Fall3PProp(UseForComparisonMIRINIA = false)]
+        public string Id { get; set; }
         #endregion
         #region Fall 3P Nr. 597
 
@@ -550,7 +556,7 @@ namespace Finanzplaner.Daten3P.VI
                 p.Haftungsrisiken.AuslandsaufenthaltAusgeschlossen = Fall_3PHelper.NullableBoolConverter.ToJaNeinUnbekannt(this.Zusatzangaben?.AuslandsaufenthaltAusgeschlossen, p.Haftungsrisiken.AuslandsaufenthaltAusgeschlossen);
             // This runs after the Haftungsrisiken flag has been set, so that flag is not taken
             // from Zusatzangaben's own conversion.
-            this.Zusatzangaben?.ConvertToKern(p.Zusatzangaben);
+            this.Zusatzangaben?.ConvertToKern(p.Zusatzangaben, helper);
             this.Krankenversicherung?.ConvertToKern(p.Krankenversicherung, helper);
             this.bAVAngaben?.ConvertToKern(p.bAVAngaben, helper);
             this.Rentenangaben?.ConvertToKern(p.Rentenangaben, helper);
@@ -600,7 +606,7 @@ namespace Finanzplaner.Daten3P.VI
             // Contact data, additional data and health insurance are always rebuilt from the core
             // record. Any earlier values on this object are replaced, not merged.
             this.Kontaktdaten = new Kontaktdaten3P_VI().ConvertFromKern(p.Kontaktdaten);
-            this.Zusatzangaben = new Zusatzangaben3P_VI().ConvertFromKern(p.Zusatzangaben);
+            this.Zusatzangaben = new Zusatzangaben3P_VI().ConvertFromKern(p.Zusatzangaben, helper);
             // This must follow the line above, because that line replaces Zusatzangaben with a new
             // object. Set earlier, the value would be lost with the old object. The flag lives in
             // Haftungsrisiken in the core record but in Zusatzangaben here.

@@ -91,7 +91,7 @@ namespace Finanzplaner.Daten3P.VI
             // entry's type, mapped with the core type as fallback, equals the core type. Otherwise
             // two different pensions sharing a number would be merged.
             if (!string.IsNullOrWhiteSpace(Vertragsnummer) && !string.IsNullOrWhiteSpace(vorsorge.Vertragsnummer)
-                && !Vertragsnummer.CouldBePseudonymisedVertragsnummer()
+                && !StringHelper.CouldBePseudonymisedVertragsnummer(Vertragsnummer)
                 && ArtDerVorsorge.ToVorsorgeart(vorsorge.Vorsorgeart) == vorsorge.Vorsorgeart)
             {
                 return Vertragsnummer == vorsorge.Vertragsnummer;

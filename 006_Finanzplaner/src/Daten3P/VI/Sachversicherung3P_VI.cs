@@ -445,7 +445,7 @@ namespace Finanzplaner.Daten3P.VI
                         bool Add = false;
 
                         // je nach Typ des Risikos:
-                        var nRisk = new VersichertesRisiko3P_VI() { FP24ID = kdRisk.FP24ID, VersichertesRisiko = VersichertesRisiko3pConverter.FromKern(kdRisk.VersichertesRisiko) };
+                        var nRisk = new VersichertesRisiko3P_VI() { FP24ID = kdRisk.ObjectFP24ID, VersichertesRisiko = VersichertesRisiko3pConverter.FromKern(kdRisk.VersichertesRisiko) };
 
                         // These types resolve against properties only. A type outside all three
                         // groups is never copied back.

@@ -15,6 +15,9 @@ namespace Finanzplaner.Daten3P.VI.Enums
         public static eGesetzlicheAltersvorsorge3P_VI? FromVorsorgeart(this eVorsorgeart vorsorgeart)
             => GesetzlicheAltersvorsorge3pConverter.FromVorsorgeart(vorsorgeart);
 
+        public static eVorsorgeart ToVorsorgeart(this eAltersvorsorge3P_VI? wert3p, eVorsorgeart istWert)
+            => Altersvorsorge3pConverter.ToVorsorgeart(wert3p, istWert);
+
         public static eVorsorgeart ToVorsorgeart(this eGeldanlage3P_VI? wert3p, eVorsorgeart istWert)
             => Geldanlage3pConverter.ToVorsorgeart(wert3p, istWert);
 
