@@ -498,5 +498,17 @@ namespace Finanzplaner
         /// </summary>
         [XMLParser(0, 1, "")]
         public eEigentumsverhaeltnis Eigentumsverhaeltnis { get; set; }
+
+        /// <summary>
+        /// Whether v is the same asset: same FP24ID, or else the same kind and the same description.
+        /// </summary>
+        public bool IsUpdate(VermoegensWert v)
+        {
+            if (v == null)
+                return false;
+            if (!string.IsNullOrEmpty(FP24ID) && FP24ID == v.FP24ID)
+                return true;
+            return ArtVermoegenswert == v.ArtVermoegenswert && !string.IsNullOrEmpty(Beschreibung) && Beschreibung == v.Beschreibung;
+        }
     }
 }

@@ -33,7 +33,7 @@ namespace Finanzplaner.Allgemein
             string path = String.Empty;
 
             Person person = daten.Fall;
-            Gehaltsrechner gehalt = m_daten.Gehaltsrechner;
+            Gehaltsrechner gehalt = m_Daten.Gehaltsrechner;
 
             reader.base_path = "/FINANZPLANER/EINZELRECHNER/GEHALTSRECHNER/";
             // path is still empty here, so the key resolves under the base path set just above.
@@ -329,17 +329,17 @@ namespace Finanzplaner.Allgemein
             if (kunde.PersonenTyp == ePersonenTyp.Person1)
             {
                 path = "/FINANZPLANER/EINZELRECHNER/LV_STEUERRECHNER/";
-                reader.get_value_Action(path + "ABLAUFSALTER", x => m_daten.Fall.EingabenRuhestandsplanung.Ablaufalter = x);
-                reader.get_value_Action(path + "BEITRAG", x => m_daten.Fall.EingabenRuhestandsplanung.BeitragVersicherung = x);
-                reader.get_value_Action(path + "DYNAMIKSATZ", x => m_daten.Fall.EingabenRuhestandsplanung.DynamikSatz = x);
-                reader.get_value_Action(path + "DYNAMIKINTERVALL", x => m_daten.Fall.EingabenRuhestandsplanung.DynamikIntervall = x);
-                reader.get_value_Action(path + "EINMALANLAGE", x => m_daten.Fall.EingabenRuhestandsplanung.Vermoegenswert = x);
-                reader.get_value_Action(path + "INFLATIONSRATE", x => m_daten.Fall.EingabenRuhestandsplanung.InflationsRate = x);
-                reader.get_value_Action(path + "LV-RENDITE", x => m_daten.Fall.EingabenRuhestandsplanung.Rendite = x);
-                reader.get_value_Action(path + "VERSICHERUNGSBEGINN", x => m_daten.Fall.EingabenRuhestandsplanung.VersicherungsbeginnLV = x);
-                reader.get_value_Action(path + "ZU_VERSTEUERNDES_EINKOMMEN", x => m_daten.Fall.EingabenRuhestandsplanung.ZuVersteuerndesEinkommen = x);
-                reader.get_value_Action(path + "NOTIZEN", x => m_daten.Fall.EingabenRuhestandsplanung.Notizen = x);
-                reader.get_value_Action(path + "BERECHNEN_NACH", x => m_daten.Fall.EingabenRuhestandsplanung.BerechnungslogikLV = (BerechnungslogikLV)Enum.Parse(typeof(BerechnungslogikLV), x));
+                reader.get_value_Action(path + "ABLAUFSALTER", x => m_Daten.Fall.EingabenRuhestandsplanung.Ablaufalter = x);
+                reader.get_value_Action(path + "BEITRAG", x => m_Daten.Fall.EingabenRuhestandsplanung.BeitragVersicherung = x);
+                reader.get_value_Action(path + "DYNAMIKSATZ", x => m_Daten.Fall.EingabenRuhestandsplanung.DynamikSatz = x);
+                reader.get_value_Action(path + "DYNAMIKINTERVALL", x => m_Daten.Fall.EingabenRuhestandsplanung.DynamikIntervall = x);
+                reader.get_value_Action(path + "EINMALANLAGE", x => m_Daten.Fall.EingabenRuhestandsplanung.Vermoegenswert = x);
+                reader.get_value_Action(path + "INFLATIONSRATE", x => m_Daten.Fall.EingabenRuhestandsplanung.InflationsRate = x);
+                reader.get_value_Action(path + "LV-RENDITE", x => m_Daten.Fall.EingabenRuhestandsplanung.Rendite = x);
+                reader.get_value_Action(path + "VERSICHERUNGSBEGINN", x => m_Daten.Fall.EingabenRuhestandsplanung.VersicherungsbeginnLV = x);
+                reader.get_value_Action(path + "ZU_VERSTEUERNDES_EINKOMMEN", x => m_Daten.Fall.EingabenRuhestandsplanung.ZuVersteuerndesEinkommen = x);
+                reader.get_value_Action(path + "NOTIZEN", x => m_Daten.Fall.EingabenRuhestandsplanung.Notizen = x);
+                reader.get_value_Action(path + "BERECHNEN_NACH", x => m_Daten.Fall.EingabenRuhestandsplanung.BerechnungslogikLV = (BerechnungslogikLV)Enum.Parse(typeof(BerechnungslogikLV), x));
             }
 
                     // The next key is relative and resolves under this base path.
@@ -539,42 +539,42 @@ namespace Finanzplaner.Allgemein
 
         void set_Inflationsrate(double wert)
         {
-            m_daten.Fall.Inflationsrate = wert;
+            m_Daten.Fall.Inflationsrate = wert;
         }
 
         void set_GewuenschteKaufkraftImRuhestand(double wert)
         {
-            m_daten.Fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand = wert;
+            m_Daten.Fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand = wert;
         }
 
         void set_BasisRente_BruttoBeitrag(double wert)
         {
-            m_daten.Fall.SchichtenvergleichEingaben.BasisRente.BruttoBeitrag = wert;
+            m_Daten.Fall.SchichtenvergleichEingaben.BasisRente.BruttoBeitrag = wert;
         }
 
         void set_Direktversicherung_BruttoBeitrag(double wert)
         {
-            m_daten.Fall.SchichtenvergleichEingaben.Direktversicherung.BruttoBeitrag = wert;
+            m_Daten.Fall.SchichtenvergleichEingaben.Direktversicherung.BruttoBeitrag = wert;
         }
 
         void set_UKasse_BruttoBeitrag(double wert)
         {
-            m_daten.Fall.SchichtenvergleichEingaben.UKasse.BruttoBeitrag = wert;
+            m_Daten.Fall.SchichtenvergleichEingaben.UKasse.BruttoBeitrag = wert;
         }
 
         void set_Leibrente_BruttoBeitrag(double wert)
         {
-            m_daten.Fall.SchichtenvergleichEingaben.Leibrente.BruttoBeitrag = wert;
+            m_Daten.Fall.SchichtenvergleichEingaben.Leibrente.BruttoBeitrag = wert;
         }
 
         void set_InvestmentAuszahlplan_BruttoBeitrag(double wert)
         {
-            m_daten.Fall.SchichtenvergleichEingaben.InvestmentAuszahlplan.BruttoBeitrag = wert;
+            m_Daten.Fall.SchichtenvergleichEingaben.InvestmentAuszahlplan.BruttoBeitrag = wert;
         }
 
         void set_BasisRente_Aktiv(bool aktiv)
         {
-            m_daten.Fall.SchichtenvergleichEingaben.BasisRente.Aktiv = aktiv;
+            m_Daten.Fall.SchichtenvergleichEingaben.BasisRente.Aktiv = aktiv;
         }
 
     }

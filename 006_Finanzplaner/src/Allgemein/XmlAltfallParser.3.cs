@@ -15,12 +15,12 @@ public sealed partial class XmlAltfallParser : ViewModelBase
     /// </summary>
     private void SetBasisRenteRenditeAnsparphase(double wert)
     {
-        A.Fall.SchichtenvergleichEingaben.BasisRente.RenditeAnsparphase = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.BasisRente.RenditeAnsparphase = wert;
     }
 
     private void SetBasisRenteRenditeEntnahmephase(double wert)
     {
-        A.Fall.SchichtenvergleichEingaben.BasisRente.RenditeEntnahmephase = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.BasisRente.RenditeEntnahmephase = wert;
     }
 
     /// <summary>
@@ -28,92 +28,92 @@ public sealed partial class XmlAltfallParser : ViewModelBase
     /// </summary>
     private void SetDirektversicherungAktiv(bool wert)
     {
-        A.Fall.SchichtenvergleichEingaben.Direktversicherung.Aktiv = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.Direktversicherung.Aktiv = wert;
     }
 
     private void SetDirektversicherungRenditeAnsparphase(double wert)
     {
-        A.Fall.SchichtenvergleichEingaben.Direktversicherung.RenditeAnsparphase = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.Direktversicherung.RenditeAnsparphase = wert;
     }
 
     private void SetDirektversicherungRenditeEntnahmephase(double wert)
     {
-        A.Fall.SchichtenvergleichEingaben.Direktversicherung.RenditeEntnahmephase = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.Direktversicherung.RenditeEntnahmephase = wert;
     }
 
     private void SetInvestmentAuszahlplanAktiv(bool wert)
     {
-        A.Fall.SchichtenvergleichEingaben.InvestmentAuszahlplan.Aktiv = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.InvestmentAuszahlplan.Aktiv = wert;
     }
 
     private void SetInvestmentAuszahlplanRenditeAnsparphase(double wert)
     {
-        A.Fall.SchichtenvergleichEingaben.InvestmentAuszahlplan.RenditeAnsparphase = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.InvestmentAuszahlplan.RenditeAnsparphase = wert;
     }
 
     private void SetInvestmentAuszahlplanRenditeEntnahmephase(double wert)
     {
-        A.Fall.SchichtenvergleichEingaben.InvestmentAuszahlplan.RenditeEntnahmephase = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.InvestmentAuszahlplan.RenditeEntnahmephase = wert;
     }
 
     private void SetLeibrenteAktiv(bool wert)
     {
-        A.Fall.SchichtenvergleichEingaben.Leibrente.Aktiv = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.Leibrente.Aktiv = wert;
     }
 
     private void SetLeibrenteRenditeAnsparphase(double wert)
     {
-        A.Fall.SchichtenvergleichEingaben.Leibrente.RenditeAnsparphase = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.Leibrente.RenditeAnsparphase = wert;
     }
 
     private void SetLeibrenteRenditeEntnahmephase(double wert)
     {
-        A.Fall.SchichtenvergleichEingaben.Leibrente.RenditeEntnahmephase = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.Leibrente.RenditeEntnahmephase = wert;
     }
 
     private void SetRiesterRenteAktiv(bool wert)
     {
-        A.Fall.SchichtenvergleichEingaben.RiesterRente.Aktiv = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.RiesterRente.Aktiv = wert;
     }
 
     private void SetRiesterRenteRenditeAnsparphase(double wert)
     {
-        A.Fall.SchichtenvergleichEingaben.RiesterRente.RenditeAnsparphase = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.RiesterRente.RenditeAnsparphase = wert;
     }
 
     private void SetRiesterRenteRenditeEntnahmephase(double wert)
     {
-        A.Fall.SchichtenvergleichEingaben.RiesterRente.RenditeEntnahmephase = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.RiesterRente.RenditeEntnahmephase = wert;
     }
 
     private void SetSystemvergleichAktiv(bool wert)
     {
-        A.Fall.SchichtenvergleichEingaben.Systemvergleich.Aktiv = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.Systemvergleich.Aktiv = wert;
     }
 
     private void SetSystemvergleichRenditeAnsparphase(double wert)
     {
-        A.Fall.SchichtenvergleichEingaben.Systemvergleich.RenditeAnsparphase = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.Systemvergleich.RenditeAnsparphase = wert;
     }
 
     private void SetSystemvergleichRenditeEntnahmephase(double wert)
     {
-        A.Fall.SchichtenvergleichEingaben.Systemvergleich.RenditeEntnahmephase = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.Systemvergleich.RenditeEntnahmephase = wert;
     }
 
     private void SetUKasseAktiv(bool wert)
     {
-        A.Fall.SchichtenvergleichEingaben.UKasse.Aktiv = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.UKasse.Aktiv = wert;
     }
 
     private void SetUKasseRenditeAnsparphase(double wert)
     {
-        A.Fall.SchichtenvergleichEingaben.UKasse.RenditeAnsparphase = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.UKasse.RenditeAnsparphase = wert;
     }
 
     private void SetUKasseRenditeEntnahmephase(double wert)
     {
-        A.Fall.SchichtenvergleichEingaben.UKasse.RenditeEntnahmephase = wert;
+        m_Daten.Fall.SchichtenvergleichEingaben.UKasse.RenditeEntnahmephase = wert;
     }
 
     /// <summary>
@@ -121,34 +121,34 @@ public sealed partial class XmlAltfallParser : ViewModelBase
     /// </summary>
     private void SetDynamikKunde(double wert)
     {
-        A.Fall.Kunde.Gehaltsangaben.Dynamik = wert;
+        m_Daten.Fall.Kunde.Gehaltsangaben.Dynamik = wert;
     }
 
     /// <summary>
-    /// Writes through A.Fall.Ehepartner, so the spouse object must exist when this runs.
+    /// Writes through m_Daten.Fall.Ehepartner, so the spouse object must exist when this runs.
     /// </summary>
     private void SetDynamikPartner(double wert)
     {
-        A.Fall.Ehepartner.Gehaltsangaben.Dynamik = wert;
+        m_Daten.Fall.Ehepartner.Gehaltsangaben.Dynamik = wert;
     }
 
     /// <summary>
     /// These case-wide growth rates (assessment ceiling, private health insurance, pension value)
-    /// are stored on A.Fall itself, not per person.
+    /// are stored on m_Daten.Fall itself, not per person.
     /// </summary>
     private void SetBBGSteigerung(double wert)
     {
-        A.Fall.BBGSteigerung = wert;
+        m_Daten.Fall.BBGSteigerung = wert;
     }
 
     private void SetPKVSteigerung(double wert)
     {
-        A.Fall.PKV_Steigerung = wert;
+        m_Daten.Fall.PKV_Steigerung = wert;
     }
 
     private void SetRentenwertSteigerung(double wert)
     {
-        A.Fall.Rentenwert_Steigerung = wert;
+        m_Daten.Fall.Rentenwert_Steigerung = wert;
     }
 
     /// <summary>
@@ -159,26 +159,26 @@ public sealed partial class XmlAltfallParser : ViewModelBase
     /// </summary>
     private void SetSteuernBeruecksichtigenMitSteuerart(bool wert)
     {
-        A.Fall.EingabenRuhestandsplanung.SteuernBeruecksichtigen = wert;
+        m_Daten.Fall.EingabenRuhestandsplanung.SteuernBeruecksichtigen = wert;
 
         // The four blocks always end up with the same Steuerart. True gives Abgeltungssteuer to
         // all of them and false gives Keine to all of them, so no mixed state remains after this
         // method.
         if (wert)
         {
-            A.Fall.EingabenRuhestandsplanung.SteuernZielsparrate.Steuerart = eSteuerart.Abgeltungssteuer;
-            A.Fall.EingabenRuhestandsplanung.SteuernZieleinmalanlage.Steuerart = eSteuerart.Abgeltungssteuer;
-            A.Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.Steuerart = eSteuerart.Abgeltungssteuer;
-            A.Fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase.Steuerart = eSteuerart.Abgeltungssteuer;
+            m_Daten.Fall.EingabenRuhestandsplanung.SteuernZielsparrate.Steuerart = eSteuerart.Abgeltungssteuer;
+            m_Daten.Fall.EingabenRuhestandsplanung.SteuernZieleinmalanlage.Steuerart = eSteuerart.Abgeltungssteuer;
+            m_Daten.Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.Steuerart = eSteuerart.Abgeltungssteuer;
+            m_Daten.Fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase.Steuerart = eSteuerart.Abgeltungssteuer;
             // Without this return, the Keine assignments below would run as well and undo the
             // Abgeltungssteuer values just set.
             return;
         }
 
-        A.Fall.EingabenRuhestandsplanung.SteuernZielsparrate.Steuerart = eSteuerart.Keine;
-        A.Fall.EingabenRuhestandsplanung.SteuernZieleinmalanlage.Steuerart = eSteuerart.Keine;
-        A.Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.Steuerart = eSteuerart.Keine;
-        A.Fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase.Steuerart = eSteuerart.Keine;
+        m_Daten.Fall.EingabenRuhestandsplanung.SteuernZielsparrate.Steuerart = eSteuerart.Keine;
+        m_Daten.Fall.EingabenRuhestandsplanung.SteuernZieleinmalanlage.Steuerart = eSteuerart.Keine;
+        m_Daten.Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.Steuerart = eSteuerart.Keine;
+        m_Daten.Fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase.Steuerart = eSteuerart.Keine;
     }
 
     /// <summary>
@@ -187,7 +187,7 @@ public sealed partial class XmlAltfallParser : ViewModelBase
     /// </summary>
     private void SetSteuernBeruecksichtigen(bool wert)
     {
-        A.Fall.EingabenRuhestandsplanung.SteuernBeruecksichtigen = wert;
+        m_Daten.Fall.EingabenRuhestandsplanung.SteuernBeruecksichtigen = wert;
     }
 
     /// <summary>
@@ -196,37 +196,37 @@ public sealed partial class XmlAltfallParser : ViewModelBase
     /// </summary>
     private void SetSparerpauschbetragZielsparrate(double wert)
     {
-        A.Fall.EingabenRuhestandsplanung.SteuernZielsparrate.Sparerpauschbetrag = wert;
+        m_Daten.Fall.EingabenRuhestandsplanung.SteuernZielsparrate.Sparerpauschbetrag = wert;
     }
 
     private void SetSteueranteilZielsparrate(double wert)
     {
-        A.Fall.EingabenRuhestandsplanung.SteuernZielsparrate.SteuerpflichtigerAnteil = wert;
+        m_Daten.Fall.EingabenRuhestandsplanung.SteuernZielsparrate.SteuerpflichtigerAnteil = wert;
     }
 
     private void SetSparerpauschbetragZieleinmalanlage(double wert)
     {
-        A.Fall.EingabenRuhestandsplanung.SteuernZieleinmalanlage.Sparerpauschbetrag = wert;
+        m_Daten.Fall.EingabenRuhestandsplanung.SteuernZieleinmalanlage.Sparerpauschbetrag = wert;
     }
 
     private void SetSteueranteilZieleinmalanlage(double wert)
     {
-        A.Fall.EingabenRuhestandsplanung.SteuernZieleinmalanlage.SteuerpflichtigerAnteil = wert;
+        m_Daten.Fall.EingabenRuhestandsplanung.SteuernZieleinmalanlage.SteuerpflichtigerAnteil = wert;
     }
 
     private void SetSparerpauschbetragEinmalanlage(double wert)
     {
-        A.Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.Sparerpauschbetrag = wert;
+        m_Daten.Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.Sparerpauschbetrag = wert;
     }
 
     private void SetSteueranteilEinmalanlage(double wert)
     {
-        A.Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.SteuerpflichtigerAnteil = wert;
+        m_Daten.Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.SteuerpflichtigerAnteil = wert;
     }
 
     private void SetSparerpauschbetragAuszahlungsphase(double wert)
     {
-        A.Fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase.Sparerpauschbetrag = wert;
+        m_Daten.Fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase.Sparerpauschbetrag = wert;
     }
 
     /// <summary>
@@ -240,11 +240,11 @@ public sealed partial class XmlAltfallParser : ViewModelBase
         public Rentenangaben rentenangaben;
 
         /// <summary>
-        /// Always writes to A.Fall.Kunde, whichever Rentenangaben instance this setter was given.
+        /// Always writes to m_Daten.Fall.Kunde, whichever Rentenangaben instance this setter was given.
         /// </summary>
         internal void SetNotizenWitwenrente(string wert)
         {
-            parser.A.Fall.Kunde.SVAngaben.Notizen_Witwenrente = wert;
+            parser.m_Daten.Fall.Kunde.SVAngaben.Notizen_Witwenrente = wert;
         }
 
         internal void SetAlterBeiTod(Alter wert)

@@ -14,6 +14,42 @@ namespace Finanzplaner.Allgemein
     public sealed partial class XmlAltfallParser : ViewModelBase
     {
         /// <summary>
+        /// Die Beratungsdaten, in die der alte Fall geladen wird.
+        /// </summary>
+        private readonly Daten m_Daten;
+
+        /// <summary>
+        /// Parser für einen alten XML-Fall (Programmversion 2.x), der in <paramref name="daten"/> geladen wird.
+        /// </summary>
+        public XmlAltfallParser(Daten daten)
+        {
+            m_Daten = daten;
+        }
+
+        /// <summary>
+        /// Lädt den alten Fall aus dem bereits geöffneten <paramref name="reader"/>: Kunde und
+        /// Ehepartner, die Ruhestandsplanung und den Vermögens-/Steuerteil.
+        /// </summary>
+        public void Laden(MyXmlReader reader)
+        {
+            load_xml_before_Program_version3(reader, m_Daten, eZuordnung.Kunde);
+            load_xml_before_Program_version3(reader, m_Daten, eZuordnung.Partner);
+            Parse_Ruhestand(reader, m_Daten);
+            Parse_Steuerrechner(reader, m_Daten);
+        }
+
+        /// <summary>
+        /// Liest eine monatliche Position der Bedarfsplanung (Schlüssel unter dem aktuellen
+        /// Basis-Pfad) als Zahlung mit der gegebenen Beschriftung; fehlt der Wert, bleibt der Betrag 0.
+        /// </summary>
+        private BedarfLiquiditaetZahlung Ladeliste(string schluessel, string beschriftung, MyXmlReader reader)
+        {
+            var zahlung = new BedarfLiquiditaetZahlung { Beschriftung = beschriftung };
+            reader.get_value_Action(schluessel, (double betrag) => zahlung.BetragHeute = betrag);
+            return zahlung;
+        }
+
+        /// <summary>
         /// Reads the retirement-planning display of the old case file into the current case. It
         /// adds pension and capital entries, two extra income entries, bound capital amounts for
         /// the planning targets, and the monthly household payments. Entries whose amount stays 0
@@ -316,12 +352,12 @@ namespace Finanzplaner.Allgemein
                     // These callbacks only fill the loop locals. v is built from those locals
                     // afterwards, so all reads must stay ahead of its construction.
                     reader.get_value_Action(Basis1 + "ISACTIVE", (s1) => CB_Isactive_Action(s1));
-                    reader.get_value_Action(Basis1 + "BETRAG", (s1) => TB_Betrag_Action(s1));
+                    reader.get_value_Action(Basis1 + "BETRAG", (double s1) => TB_Betrag_Action(s1));
                     reader.get_value_Action(Basis1 + "VERMOEGENSART", (s1) => CB_Vermoegensart(s1));
-                    reader.get_value_Action(Basis1 + "ANTEILINTRINSISCHE", (s1) => CB_AnteilIntrinsische_Action(s1));
-                    reader.get_value_Action(Basis1 + "ANTEILNOMINAL", (s1) => CB_AnteilNominal_Action(s1));
-                    reader.get_value_Action(Basis1 + "ANTEILPRODUKTIV", (s1) => CB_AnteilProduktiv_Action(s1));
-                    reader.get_value_Action(Basis1 + "ANTEILROHSTOFFE", (s1) => CB_AnteilRohstoffe_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILINTRINSISCHE", (double s1) => CB_AnteilIntrinsische_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILNOMINAL", (double s1) => CB_AnteilNominal_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILPRODUKTIV", (double s1) => CB_AnteilProduktiv_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILROHSTOFFE", (double s1) => CB_AnteilRohstoffe_Action(s1));
                     reader.get_value_Action(Basis1 + "BESCHREIBUNG", (s1) => TB_Beschreibung_Action(s1));
                     reader.get_value_Action(Basis1 + "ZUORDNUNG", (s1) => TB_Zuordnung_Action(s1));
 
@@ -406,11 +442,11 @@ namespace Finanzplaner.Allgemein
                     // Rueckkaufswert is nonzero.
                     reader.get_value_Action(Basis1 + "VERMOEGENSART", (s1) => CB_Vermoegensart(s1));
                     reader.get_value_Action(Basis1 + "ISACTIVE", (s1) => CB_Isactive_Action(s1));
-                    reader.get_value_Action(Basis1 + "BETRAG", (s1) => TB_Betrag_Action(s1));
-                    reader.get_value_Action(Basis1 + "ANTEILINTRINSISCHE", (s1) => CB_AnteilIntrinsische_Action(s1));
-                    reader.get_value_Action(Basis1 + "ANTEILNOMINAl", (s1) => CB_AnteilNominal_Action(s1));
-                    reader.get_value_Action(Basis1 + "ANTEILPRODUKTIV", (s1) => CB_AnteilProduktiv_Action(s1));
-                    reader.get_value_Action(Basis1 + "ANTEILROHSTOFFE", (s1) => CB_AnteilRohstoffe_Action(s1));
+                    reader.get_value_Action(Basis1 + "BETRAG", (double s1) => TB_Betrag_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILINTRINSISCHE", (double s1) => CB_AnteilIntrinsische_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILNOMINAl", (double s1) => CB_AnteilNominal_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILPRODUKTIV", (double s1) => CB_AnteilProduktiv_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILROHSTOFFE", (double s1) => CB_AnteilRohstoffe_Action(s1));
                     reader.get_value_Action(Basis1 + "BESCHREIBUNG", (s1) => TB_Beschreibung_Action(s1));
                     reader.get_value_Action(Basis1 + "ZUORDNUNG", (s1) => TB_Zuordnung_Action(s1));
 
@@ -476,8 +512,8 @@ namespace Finanzplaner.Allgemein
                     // A pension entry is only added when it is active and its payout amount is
                     // nonzero.
                     reader.get_value_Action(Basis1 + "ISACTIVE", (s1) => CB_Isactive_Action(s1));
-                    reader.get_value_Action(Basis1 + "ANWARTSCHAFT", (s1) => TB_Anwartschaft_Action(s1));
-                    reader.get_value_Action(Basis1 + "DISKONT", (s1) => TB_Diskont_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANWARTSCHAFT", (double s1) => TB_Anwartschaft_Action(s1));
+                    reader.get_value_Action(Basis1 + "DISKONT", (double s1) => TB_Diskont_Action(s1));
                     reader.get_value_Action(Basis1 + "RENTENART", (s1) => CB_Rentenart_Action(s1));
                     reader.get_value_Action(Basis1 + "BESCHREIBUNG", (s1) => TB_Beschreibung_Action(s1));
                     reader.get_value_Action(Basis1 + "ZUORDNUNG", (s1) => TB_Zuordnung_Action(s1));
@@ -532,8 +568,8 @@ namespace Finanzplaner.Allgemein
                 // the default.
                 this.m_Daten.VSA.Staatsverschuldung = 1920;
                 this.m_Daten.VSA.Zinssatz = 2.5;
-                reader.get_value_Action("BETRAG", (v) => this.m_Daten.VSA.Staatsverschuldung = v);
-                reader.get_value_Action("SCHULDZINS", (v) => this.m_Daten.VSA.Zinssatz = v);
+                reader.get_value_Action("BETRAG", (double v) => this.m_Daten.VSA.Staatsverschuldung = v);
+                reader.get_value_Action("SCHULDZINS", (double v) => this.m_Daten.VSA.Zinssatz = v);
             }
 
             // Ausgabenstruktur
@@ -545,8 +581,8 @@ namespace Finanzplaner.Allgemein
                 this.m_Daten.VSA.ZinssatzNeuverschuldung = 2.5;
                 this.m_Daten.VSA.JahrAusgabenstruktur = eJahr.Jahr2014;
 
-                reader.get_value_Action("BETRAG", (v) => this.m_Daten.VSA.Neuverschuldung = v);
-                reader.get_value_Action("SOLLZINS", (v) => this.m_Daten.VSA.ZinssatzNeuverschuldung = v);
+                reader.get_value_Action("BETRAG", (double v) => this.m_Daten.VSA.Neuverschuldung = v);
+                reader.get_value_Action("SOLLZINS", (double v) => this.m_Daten.VSA.ZinssatzNeuverschuldung = v);
                 // JAHR is mapped by name onto eJahr.
                 reader.get_value_Action("JAHR", (v) => this.m_Daten.VSA.JahrAusgabenstruktur = Common.get_enum_value<eJahr>(v));
             }

@@ -1,10 +1,6 @@
 using Finanzplaner.Allgemein;
 using Finanzplaner.Daten3P;
-using Finanzplaner.Data.BenutzeroberflaecheDaten;
-using Finanzplaner.Data.BenutzeroberflaecheDaten.Deckungslücke;
-using Finanzplaner.Data.Freistellung;
 using Finanzplaner.Data.PSD2;
-using Finanzplaner.Data.Zahlungsstroeme;
 using System;
 
 namespace Finanzplaner.Common.Interfaces

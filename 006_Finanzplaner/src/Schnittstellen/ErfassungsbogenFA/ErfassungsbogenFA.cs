@@ -8,9 +8,6 @@ using Finanzplaner.Data;
 using System.IO;
 using System.Text.RegularExpressions;
 using Finanzplaner.Finanzierungsrechner;
-using ParameterFinanzen = Finanzplaner.Versicherungsrechner.ParameterFinanzen;
-using ParameterPerson = Finanzplaner.Versicherungsrechner.ParameterPerson;
-using StaticHelper = Finanzplaner.Allgemein.StaticHelper;
 
 namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
 {

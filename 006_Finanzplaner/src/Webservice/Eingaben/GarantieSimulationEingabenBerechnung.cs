@@ -1,6 +1,5 @@
 using System;
 using System.DirectoryServices;
-using Ressourcen;
 
 /*************************************************************
  * Eingaben des GarantieSimulationEingaben_Berechnung

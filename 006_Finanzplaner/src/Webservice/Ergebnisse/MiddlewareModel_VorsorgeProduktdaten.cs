@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using Finanzplaner;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner.Sidebar;
-using Finanzplaner.Rechner.Versicherung;
-using Finanzplaner.Service;
-using Finanzplaner.Vergleichsrechner;
+using Webservice.Mittel;
 
 namespace Webservice.Ergebnisse {
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Finanzplaner;
-using middleware;
 
 namespace Webservice.Ergebnisse {
     /// <summary>

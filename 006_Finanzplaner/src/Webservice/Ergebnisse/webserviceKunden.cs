@@ -1,12 +1,7 @@
 using System;
 using Finanzplaner;
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.Kundenverwaltung.Kunden;
-using Finanzplaner.Rechner.Kleinansiedlung;
-using Finanzplaner.Exporter;
-using Finanzplaner.Kernwerte;
 using System.Collections.Generic;
-using Finanzplaner.Finanzanalyse;
 using Finanzplaner.Finanzierungsrechner;
 using Webservice.Ergebnisse;
 
@@ -34,7 +29,7 @@ namespace Webservice.Ergebnisse
         /// The parameter type is fully qualified because the unqualified name resolves to this
         /// class, not the engine class.
         /// </summary>
-        public void fromFinanzplanerKern(Finanzplaner.InvestitionsRechner.Darlehenergebnisse f)
+        public void fromFinanzplanerKern(Finanzplaner.InvestitionsRechner.DarlehenErgebnisse f)
         {
             SummeDarlehen = f.SummeDarlehen;
             SummeAnnuitaet = f.SummeAnnuitaet;
