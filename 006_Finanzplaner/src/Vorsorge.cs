@@ -896,6 +896,7 @@ namespace Finanzplaner
             output._leistungenTodesfall = this._leistungenTodesfall?.DeepCopy();
             output._versichertePersonen = this._versichertePersonen?.DeepCopy();
             output._ergebnisse = this._ergebnisse?.DeepCopy();
+            output._bausparvertrag = this._bausparvertrag?.DeepCopy();
             output._fall = null;
             output.onChangeValue = null;
             return output;
@@ -936,6 +937,24 @@ namespace Finanzplaner
             }
         }
 
+        private LeistungenBausparvertrag _bausparvertrag = new LeistungenBausparvertrag();
+
+        /// <summary>
+        /// The building-society contract's data (contract sum, loan); filled for building-society contracts only.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public LeistungenBausparvertrag Bausparvertrag
+        {
+            get => this._bausparvertrag;
+            set
+            {
+                if (Equals(value, this._bausparvertrag))
+                    return;
+                this._bausparvertrag = value;
+                OnPropertyChanged(nameof(Bausparvertrag));
+            }
+        }
+
         /// <summary>
         /// Whether a kind of provision is a pension (statutory, company or private) rather than an
         /// investment, without an instance.
@@ -944,8 +963,32 @@ namespace Finanzplaner
             Gesetzlich.Contains(vorsorgeart) || Betrieblich.Contains(vorsorgeart) || Privat.Contains(vorsorgeart);
 
         /// <summary>
-        /// Leistungen eines Bausparvertrags (Bausparsumme, verknüpftes Bauspardarlehen).
+        /// A contract given by its two payment streams, as the retirement planning and the salary
+        /// calculator build their proposals and temporary contracts: contributions (own and
+        /// employer share) from beginnEinzahlung to endeEinzahlung, the pension from
+        /// beginnAuszahlung to endeAuszahlung. berechneHochrechnung stays false for these
+        /// contracts, because their pension is given.
         /// </summary>
-        public LeistungenBausparvertrag Bausparvertrag { get; set; } = new LeistungenBausparvertrag();
+        public Vorsorge(Fall fall, string beschreibung, eZuordnung zuordnung, double beitrag, double beitragAG, eZahlungsweise zahlungsweiseEinzahlung,
+            double dynamikEinzahlung, DateTime beginnEinzahlung, DateTime endeEinzahlung, double rente, eZahlungsweise zahlungsweiseAuszahlung,
+            double dynamikAuszahlung, DateTime beginnAuszahlung, DateTime endeAuszahlung, eVorsorgeart vorsorgeart, bool berechneHochrechnung = false)
+            : this(fall, false)
+        {
+            Beschreibung = beschreibung;
+            Zuordnung = zuordnung;
+            Vorsorgeart = vorsorgeart;
+            BerechneHochrechnung = berechneHochrechnung;
+            ZahlungsstromEinzahlungsphase.Betrag = beitrag;
+            ZahlungsstromEinzahlungsphase.BetragAG = beitragAG;
+            ZahlungsstromEinzahlungsphase.Zahlungsweise = zahlungsweiseEinzahlung;
+            ZahlungsstromEinzahlungsphase.Dynamik = dynamikEinzahlung;
+            ZahlungsstromEinzahlungsphase.BeginnZeitpunkt = beginnEinzahlung;
+            ZahlungsstromEinzahlungsphase.EndZeitpunkt = endeEinzahlung;
+            ZahlungsstromAuszahlungsphase.Betrag = rente;
+            ZahlungsstromAuszahlungsphase.Zahlungsweise = zahlungsweiseAuszahlung;
+            ZahlungsstromAuszahlungsphase.Dynamik = dynamikAuszahlung;
+            ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = beginnAuszahlung;
+            ZahlungsstromAuszahlungsphase.EndZeitpunkt = endeAuszahlung;
+        }
     }
 }
