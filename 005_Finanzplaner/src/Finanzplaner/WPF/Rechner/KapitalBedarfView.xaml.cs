@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace Finanzplaner.WPF.Rechner
+{
+    /// <summary>
+    /// Interaktionslogik für KapitalBedarfView.xaml: the table calculator for the capital a monthly pay-out needs, bound to KapitalBedarfViewModel.
+    /// </summary>
+    internal sealed partial class KapitalBedarfView : UserControl
+    {
+        public KapitalBedarfView()
+        {
+            InitializeComponent();
+        }
+    }
+}
