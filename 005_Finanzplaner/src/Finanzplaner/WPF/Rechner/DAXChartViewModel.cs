@@ -134,7 +134,7 @@ namespace Finanzplaner.WPF.Rechner
 		//106 Drucken
 		private void DruckerAction(object parameter)
         {
-			PrintOptions_NEU pdfpage = new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetDAXPO(), eZuordnung.Customer, true, false);
+			PrintOptions_NEU pdfpage = new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetDAXPO(), eZuordnung.Kunde, true, false);
 			ChildWindowContent = new ChildWindow(pdfpage, this, "DAX-Chart drucken", close: false);
 		}
 

@@ -58,7 +58,7 @@ namespace Finanzplaner.WPF.Rechner
 
         private void DruckerAction(object parameter)
         {
-            this.ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetDeckungsstockLV_PO(), eZuordnung.Zuordnung_keine, true, false), this, "Einkommensteuer drucken", false, true, true);
+            this.ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetDeckungsstockLV_PO(), eZuordnung.Kunde, true, false), this, "Einkommensteuer drucken", false, true, true);
         }
 
         protected override void Calculate()

@@ -50,7 +50,7 @@ namespace Finanzplaner.WPF.Rechner
 
         private void DruckerAction(object parameter)
         {
-            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetEinkommensentwicklungPO(), eZuordnung.Mandant, true, false), this,"Einkommensteuer drucken", false,true,true);
+            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetEinkommensentwicklungPO(), eZuordnung.Kunde, true, false), this,"Einkommensteuer drucken", false,true,true);
         }
 
         public ColumnAreaChart3DModel ChartModelGrundfreibetrag

@@ -109,7 +109,7 @@ namespace Finanzplaner.WPF.Rechner
                 _rechner.Eingaben.Zahlungspositionen.Add(
                         new KapitalKontoRechnerZahlungsposition(
                                     "",
-                                    eZahlungstyp.Entnahme,
+                                    eZahlungstyp.Auszahlung,
                                     0,
                                     eZahlungsweise.Einmal,
                                     0,
@@ -242,7 +242,7 @@ namespace Finanzplaner.WPF.Rechner
             // mode as the screen.
             data._berechnungmodus = Rechner.Eingaben.Berechnungsmodus;
             ChildWindowContent = new ChildWindow(
-                new PrintOptions_NEU(data, eZuordnung.Keine, true),
+                new PrintOptions_NEU(data, eZuordnung.Kunde, true),
                 this, "Kapitalkonto drucken");
         }
 

@@ -63,7 +63,7 @@ namespace Finanzplaner.WPF.Rechner
             }
             // The print options are always built for Einzel, because this screen has no assignment
             // to choose from.
-            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetPfändungsschutzPO(), eZuordnung.Einzel, isLoeschbar: true, showGruppe: false), this, "Pfändungsschutz drucken", osize: false, removeSize: true, showExport: true);
+            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetPfändungsschutzPO(), eZuordnung.Kunde, isLoeschbar: true, showGruppe: false), this, "Pfändungsschutz drucken", osize: false, removeSize: true, showExport: true);
         }
 
         public ColumnAreaChartModel ChartModel

@@ -292,7 +292,7 @@ namespace Finanzplaner.WPF.Rechner
 		void DruckerAction(object parameter)
 		{
 			renditerechner_print_object rpo = XmlDataWPF.Instance.XmlData.GetRenditePO();
-			ChildWindowContent = new ChildWindow(new PrintOptions_NEU(rpo, eZuordnung.Auswertung, true, false), this, "Renditerechner drucken", false, true, true);
+			ChildWindowContent = new ChildWindow(new PrintOptions_NEU(rpo, eZuordnung.Kunde, true, false), this, "Renditerechner drucken", false, true, true);
 		}
 
 		#endregion Neue Steuererfassung 28.02.2017

@@ -70,7 +70,7 @@ namespace Finanzplaner.WPF.Rechner
         void DruckerAction(object parameter)
         {
             rentenbesteuerung_print_object rpo = XmlDataWPF.Instance.XmlData.GetRentenbesteuerungPO();
-            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(rpo, eZuordnung.Auswertung, true, false), this, "Rentenbesteuerung drucken", false, true, true);
+            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(rpo, eZuordnung.Kunde, true, false), this, "Rentenbesteuerung drucken", false, true, true);
         }
 
         /// <summary>

@@ -144,7 +144,7 @@ namespace Finanzplaner.WPF.Rechner
         private void DruckerAction(object parameter)
         {
             
-            var content = new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetSparplanAnlagePO(), eZuordnung.Modelhaus, true, false);
+            var content = new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetSparplanAnlagePO(), eZuordnung.Kunde, true, false);
             ChildWindowContent = new ChildWindow(content, this, "Sparplan + Anlage drucken", isModal: false, titelbalkenAnzeigen: true);
 
         }

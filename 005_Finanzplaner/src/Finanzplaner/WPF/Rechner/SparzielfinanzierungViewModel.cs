@@ -137,7 +137,7 @@ namespace Finanzplaner.WPF.Rechner
 
         private void DruckerAction(object parameter)
         {
-            WPF.Common.PrintOptions_NEU p = new Common.PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetSparzielfinanzierungPO(), eZuordnung.Inflationsbereinigt);
+            WPF.Common.PrintOptions_NEU p = new Common.PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetSparzielfinanzierungPO(), eZuordnung.Kunde);
             ChildWindowContent = new ChildWindow(p, this, "Sparzielfinanzierung drucken");
         }
 

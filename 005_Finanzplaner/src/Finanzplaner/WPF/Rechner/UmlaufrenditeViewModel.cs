@@ -37,7 +37,7 @@ namespace Finanzplaner.WPF.Rechner
 
         private void DruckerAction(object parameter)
         {
-            WPF.Common.PrintOptions_NEU po = new Common.PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetUmlaufrenditePO(), eZuordnung.Inflationsbereinigt);
+            WPF.Common.PrintOptions_NEU po = new Common.PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetUmlaufrenditePO(), eZuordnung.Kunde);
             ChildWindowContent = new ChildWindow(po, this, "Umlaufrendite drucken");
         }
 

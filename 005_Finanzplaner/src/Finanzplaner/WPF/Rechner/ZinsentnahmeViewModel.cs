@@ -53,7 +53,7 @@ namespace Finanzplaner.WPF.Rechner
 
         private void DruckerAction(object parameter)
         {
-            var content = new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetZinsentnahmePO(), eZuordnung.Modelhaus, true, false);
+            var content = new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetZinsentnahmePO(), eZuordnung.Kunde, true, false);
             ChildWindowContent = new ChildWindow(content, this, "Zinsentnahme drucken", isModal: false, titelbalkenAnzeigen: true);
         }
         public ICommand OpenSteuern1 { get; set; }
