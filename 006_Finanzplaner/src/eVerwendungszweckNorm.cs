@@ -32,6 +32,9 @@ namespace Finanzplaner
         [StringValue("weitere Individuelle Sparziele")]
         weitere_Individuelle_Ziele= 9,
         [StringValue("Sonstiges")]
-        Sonstiges= 10
+        Sonstiges= 10,
+        /// <summary>Eine Rentenversicherung, die zur Tilgung eines Darlehens dient.</summary>
+        [StringValue("Tilgungsanteil Rentenversicherung")]
+        TilgungsanteilRentenversicherung = 11
     }
 }

@@ -77,7 +77,7 @@ namespace Finanzplaner
         /// </summary>
         internal static string GetBerufText(Erwachsener p)
         {
-            var a = $"Beruf: {p.Berufsgruppe.Convert()}";
+            var a = $"Beruf: {BerufsgruppeConverter.Convert(p.Berufsgruppe)}";
             if (string.IsNullOrEmpty(p.Zusatzangaben.Berufsangaben.AusgeuebterBeruf) == false)
             {
                 a += $", {p.Zusatzangaben.Berufsangaben.AusgeuebterBeruf}";
@@ -153,11 +153,11 @@ namespace Finanzplaner
         {
             tabelle.add_row();
             tabelle.get_cell(2).text = "-";
-            tabelle.get_cell(3).text = $"Bundesland (Arbeitsstätte): {fall.Kunde.Bundesland.Convert()}";
+            tabelle.get_cell(3).text = $"Bundesland (Arbeitsstätte): {BundeslandConverter.Convert(fall.Kunde.Bundesland)}";
             if (fall.Familienstand.is2Personen())
             {
                 tabelle.get_cell(4).text = "-";
-                tabelle.get_cell(5).text = $"Bundesland (Arbeitsstätte): {fall.Partner.Bundesland.Convert()}";
+                tabelle.get_cell(5).text = $"Bundesland (Arbeitsstätte): {BundeslandConverter.Convert(fall.Partner.Bundesland)}";
             }
             var row = tabelle.row.VAlign(VAlignment.center);
         }
@@ -166,11 +166,11 @@ namespace Finanzplaner
         {
             tabelle.add_row();
             tabelle.get_cell(2).text = "-";
-            tabelle.get_cell(3).text = $"Krankenversicherung: {fall.Kunde.Krankenversicherung.Versicherungstyp.Convert()}";
+            tabelle.get_cell(3).text = $"Krankenversicherung: {KrankenversicherungConverter.Convert(fall.Kunde.Krankenversicherung.Versicherungstyp)}";
             if (fall.Familienstand.is2Personen())
             {
                 tabelle.get_cell(4).text = "-";
-                tabelle.get_cell(5).text = $"Krankenversicherung: {fall.Partner.Krankenversicherung.Versicherungstyp.Convert()}";
+                tabelle.get_cell(5).text = $"Krankenversicherung: {KrankenversicherungConverter.Convert(fall.Partner.Krankenversicherung.Versicherungstyp)}";
             }
             var row = tabelle.row.VAlign(VAlignment.center);
         }
@@ -179,11 +179,11 @@ namespace Finanzplaner
         {
             tabelle.add_row();
             tabelle.get_cell(2).text = "-";
-            tabelle.get_cell(3).text = $"Krankenversicherung: {fall.Kunde.KrankenversicherungImRuhestand.Versicherungstyp.Convert()}";
+            tabelle.get_cell(3).text = $"Krankenversicherung: {KrankenversicherungConverter.Convert(fall.Kunde.KrankenversicherungImRuhestand.Versicherungstyp)}";
             if (fall.Familienstand.is2Personen())
             {
                 tabelle.get_cell(4).text = "-";
-                tabelle.get_cell(5).text = $"Krankenversicherung: {fall.Partner.KrankenversicherungImRuhestand.Versicherungstyp.Convert()}";
+                tabelle.get_cell(5).text = $"Krankenversicherung: {KrankenversicherungConverter.Convert(fall.Partner.KrankenversicherungImRuhestand.Versicherungstyp)}";
             }
             var row = tabelle.row.VAlign(VAlignment.center);
         }

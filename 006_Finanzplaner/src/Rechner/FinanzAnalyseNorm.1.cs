@@ -112,7 +112,8 @@ namespace Finanzplaner.Rechner
                 Status = eFinanzthemaStatus.BetrachtetRelevant,
                 Bedarfsstufe = rangfolge <= 22 ? 1 : (rangfolge <= 40 ? 2 : 3)
             };
-            eintrag.BedarfsstufeText = "Bedarfsstufe " + eintrag.Bedarfsstufe;
+            eintrag.BedarfsstufeText = eintrag.Bedarfsstufe == 1 ? "Sicherung des finanziellen Grundbedarfs"
+                : (eintrag.Bedarfsstufe == 2 ? "Erhaltung des Lebensstandards" : "Verbesserung des Lebensstandards");
             eintrag.FilterThema = string.Join(", ", BedarfsfeldConverter.GetBedarfsfelderFromFinanzthemthema(thema).Select(BedarfsfeldConverter.ToShortString));
             return eintrag;
         }

@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Finanzplaner.Auftrag;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Allgemein;
-using Finanzplaner.ErfassungsHelfer;
-using Finanzplaner.FinanzrechnerNorm;
 using Newtonsoft.Json;
-using EntityBaseModelSocialCare;
 using A;
-using static Finanzplaner.Kundenverwaltung.Ziel.DeckungsDefinition;
 
 namespace Finanzplaner.Rechner
 {

@@ -4,19 +4,8 @@ using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Allgemein;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using eBA_XML_4_2;
-using SharedEnums;
-using FPCustomMessageBox;
 using Finanzplaner.Rechner.Sidebar;
-using ePages;
-using FinanzAnalyseLayers;
-using static Finanzplaner.Rechner.UnwetterEmpfehlung;
-using Component.Pcl;
-using static Finanzplaner.Allgemein.ImportHelper;
 using System.Dynamic;
-using FinanzAnalyseModel;
-using static Finanzplaner.Kundenverwaltung.Vermoegen;
-using Finanzplaner.Rechner.Erfassung;
 
 namespace Finanzplaner.Rechner
 {

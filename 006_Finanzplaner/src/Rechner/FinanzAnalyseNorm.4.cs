@@ -28,7 +28,7 @@ namespace Finanzplaner.Rechner
             {
                 // Items that are not relevant to the calculation are skipped before any type
                 // check.
-                if (!vo.Berechnungsrelevant(gaw))
+                if (!vo.Berechnungsrelevant(berechnungsmodus))
                     continue;
 
                 // These are statutory and public-service pensions. They use the contract's own
@@ -740,7 +740,7 @@ namespace Finanzplaner.Rechner
                 {
                     if (vw.FinanzAnalyseNormZuordnung.Finanzthema == eVerwendungszweckNorm.Altersvorsorge || vw.FinanzAnalyseNormZuordnung.Zuordnung == zuordnung)
                     {
-                        double wert = vw.Betrag;
+                        double wert = vw.Betrag ?? 0.0;
                         // Only positive amounts are projected and turned into a pension.
                         if (wert > 0)
                         {
@@ -898,7 +898,7 @@ namespace Finanzplaner.Rechner
             {
                 if (immo.Aktiv && immo.Eigentumsverhaeltnis == eEigentumsverhaeltnis.Eigentum)
                 {
-                    if (immo.Altersimmobilie == eJaNein.Ja)
+                    if (immo.Altersimmobilie == eJaNeinUnbekannt.Ja)
                     {
                         hasAltersimmo = true;
                     }

@@ -12,7 +12,7 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public static double RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse renditeKlasse, eRenditeSpannbreite renditeSpannbreite)
         {
-            return FinanzAnalyseNorm.RenditeWert(renditeKlasse, renditeSpannbreite);
+            return FinanzAnalyseNormHorechnungHelper.RenditeWert(renditeKlasse, renditeSpannbreite);
         }
 
         /// <summary>
