@@ -176,39 +176,42 @@ namespace Finanzplaner.PDFGenerator
 
             double yOffset = 0.05;
 
+            // The colours and spacing above are the balance sheet style that its rows share.
+            var style = new BalanceSheetStyle { NeutralColor = bgColorCell, MidDarkColor = fgColorCell, DarkestColor = fgColorSumme, LightColor = bgColorSumme, MidColor = bgGain, Padding2 = yOffset, ColumnWidthRatio = num6 };
+
             AddHeadingRow(tableNeu_NEU3, "");
 
             IEnumerable<Cell> cells = tableNeu_NEU3.get_column(3).HAlign(HAlignment.Right);
 
-            AddAmountRow(tableNeu_NEU3, "Barvermögen (Giro-, Spar,- Fest-, Termingeld-Konten)", Results.Barvermoegen, "Ú", null, 0.0);
+            AddAmountRow(tableNeu_NEU3, "Barvermögen (Giro-, Spar,- Fest-, Termingeld-Konten)", Results.Barvermoegen, "Ú", null, 0.0, style: ref style);
 
             AddSpacerRow(tableNeu_NEU3, true, false);
 
-            AddAmountRow(tableNeu_NEU3, "Kapitalanlagen (Wertpapierdepots)", Results.Wertpapiervermoegen, "Õ", null, 0.0);
+            AddAmountRow(tableNeu_NEU3, "Kapitalanlagen (Wertpapierdepots)", Results.Wertpapiervermoegen, "Õ", null, 0.0, style: ref style);
 
             AddSpacerRow(tableNeu_NEU3, true, false);
 
-            AddAmountRow(tableNeu_NEU3, "Rückkaufswerte aus Lebens-/Rentenversicherungen", Results.LebensRentenversicherungen, "Ý", null, 0.0);
+            AddAmountRow(tableNeu_NEU3, "Rückkaufswerte aus Lebens-/Rentenversicherungen", Results.LebensRentenversicherungen, "Ý", null, 0.0, style: ref style);
 
             AddSpacerRow(tableNeu_NEU3, true, false);
 
-            AddAmountRow(tableNeu_NEU3, "Immobilienvermögen", Results.ImmobilienVermoegen, "Ü", null, 0.0);
+            AddAmountRow(tableNeu_NEU3, "Immobilienvermögen", Results.ImmobilienVermoegen, "Ü", null, 0.0, style: ref style);
 
-            AddSubtotalRow(tableNeu_NEU3, "Anteil eigengenutzte Immobilien", Results.ImmobilienVermoegenEigengenutzt, true, false);
+            AddSubtotalRow(tableNeu_NEU3, "Anteil eigengenutzte Immobilien", Results.ImmobilienVermoegenEigengenutzt, true, false, style: ref style);
 
-            AddSubtotalRow(tableNeu_NEU3, "Anteil fremdvermietete Immobilien", Results.ImmobilienVermoegenFremdgenutzt, false, true);
+            AddSubtotalRow(tableNeu_NEU3, "Anteil fremdvermietete Immobilien", Results.ImmobilienVermoegenFremdgenutzt, false, true, style: ref style);
 
             AddSpacerRow(tableNeu_NEU3, true, false);
 
-            AddAmountRow(tableNeu_NEU3, "Sonstige Vermögenswerte", Results.SonstigeVermoegenswerte, "Û", null, 0.0);
+            AddAmountRow(tableNeu_NEU3, "Sonstige Vermögenswerte", Results.SonstigeVermoegenswerte, "Û", null, 0.0, style: ref style);
 
-            AddSubtotalRow(tableNeu_NEU3, "Vermögenswerte (Kunst, Schmuck, Edelmetalle)", Results.Sonstige, true, false);
+            AddSubtotalRow(tableNeu_NEU3, "Vermögenswerte (Kunst, Schmuck, Edelmetalle)", Results.Sonstige, true, false, style: ref style);
 
-            AddSubtotalRow(tableNeu_NEU3, "Fahrzeuge", Results.Fahrzeuge, false, false);
+            AddSubtotalRow(tableNeu_NEU3, "Fahrzeuge", Results.Fahrzeuge, false, false, style: ref style);
 
-            AddSubtotalRow(tableNeu_NEU3, "Bausparguthaben", Results.Bausparvermoegen, false, false);
+            AddSubtotalRow(tableNeu_NEU3, "Bausparguthaben", Results.Bausparvermoegen, false, false, style: ref style);
 
-            AddSubtotalRow(tableNeu_NEU3, "Beteiligungen", Results.Beteiligungen, false, true);
+            AddSubtotalRow(tableNeu_NEU3, "Beteiligungen", Results.Beteiligungen, false, true, style: ref style);
 
             AddSpacerRow(tableNeu_NEU3, true, false);
 
@@ -216,23 +219,23 @@ namespace Finanzplaner.PDFGenerator
 
             AddHeadingRow(table, "");
 
-            AddAmountRow(table, "Dispositionskredite", Results.Dispositionskredite, "ß", null, 0.0);
+            AddAmountRow(table, "Dispositionskredite", Results.Dispositionskredite, "ß", null, 0.0, style: ref style);
 
             AddSpacerRow(table, true, false);
 
-            AddAmountRow(table, "Konsumentenkredite", Results.Konsumentenkredite, "Ø", null, 0.0);
+            AddAmountRow(table, "Konsumentenkredite", Results.Konsumentenkredite, "Ø", null, 0.0, style: ref style);
 
             AddSpacerRow(table, true, false);
 
-            AddAmountRow(table, "Immobiliendarlehen", Results.Immobiliendarlehen, "Ü", null, 0.0);
+            AddAmountRow(table, "Immobiliendarlehen", Results.Immobiliendarlehen, "Ü", null, 0.0, style: ref style);
 
-            AddSubtotalRow(table, "Anteil eigengenutzte Immobilien", Results.ImmobiliendarlehenEigengenutzt, true, false);
+            AddSubtotalRow(table, "Anteil eigengenutzte Immobilien", Results.ImmobiliendarlehenEigengenutzt, true, false, style: ref style);
 
-            AddSubtotalRow(table, "Anteil fremdvermietete Immobilien", Results.ImmobiliendarlehenFremdgenutzt, false, true);
+            AddSubtotalRow(table, "Anteil fremdvermietete Immobilien", Results.ImmobiliendarlehenFremdgenutzt, false, true, style: ref style);
 
             AddSpacerRow(table, true, false);
 
-            AddAmountRow(table, "Sonstige Darlehen", Results.SonstigeDarlehen, "Ù", null, 0.0);
+            AddAmountRow(table, "Sonstige Darlehen", Results.SonstigeDarlehen, "Ù", null, 0.0, style: ref style);
 
             AddSpacerRow(table, true, false);
 
@@ -251,15 +254,15 @@ namespace Finanzplaner.PDFGenerator
 
             AddSpacerRow(tableNeu_NEU4, true, true);
 
-            AddAmountRow(tableNeu_NEU4, "Summe Vermögen", Results.Bruttovermoegen, "", "Summe Verbindlichkeiten", Results.SummeVerbindlichkeiten);
+            AddAmountRow(tableNeu_NEU4, "Summe Vermögen", Results.Bruttovermoegen, "", "Summe Verbindlichkeiten", Results.SummeVerbindlichkeiten, style: ref style);
 
             AddSpacerRow(tableNeu_NEU4, false, true);
 
-            AddAmountRow(tableNeu_NEU4, null, 0.0, "", "Nicht bilanzierbare Vermögenspositionen", Results.NichtBilanzierbarePositionen);
+            AddAmountRow(tableNeu_NEU4, null, 0.0, "", "Nicht bilanzierbare Vermögenspositionen", Results.NichtBilanzierbarePositionen, style: ref style);
 
             AddSpacerRow(tableNeu_NEU4, false, true);
 
-            AddAmountRow(tableNeu_NEU4, null, 0.0, "", (Results.Nettovermoegen >= 0.0) ? "Überschuss" : "Unterdeckung", Results.Nettovermoegen);
+            AddAmountRow(tableNeu_NEU4, null, 0.0, "", (Results.Nettovermoegen >= 0.0) ? "Überschuss" : "Unterdeckung", Results.Nettovermoegen, style: ref style);
 
             tableNeu_NEU4.get_column(3).HAlign(HAlignment.Right);
 

@@ -63,7 +63,7 @@ namespace Finanzplaner.PDFGenerator
                         case eFinanzAnalyseThemenbereich.Absicherung:
                             iconGlyph = "Ð";
                             break;
-                        case eFinanzAnalyseThemenbereich.Baufinanzierung:
+                        case eFinanzAnalyseThemenbereich.Vermögensplanung:
                             iconGlyph = "Ñ";
                             break;
                     }
@@ -73,7 +73,7 @@ namespace Finanzplaner.PDFGenerator
                         case eFinanzAnalyseThemenbereich.Absicherung:
                             iconColor = Owner.themeTealColor;
                             break;
-                        case eFinanzAnalyseThemenbereich.Baufinanzierung:
+                        case eFinanzAnalyseThemenbereich.Vermögensplanung:
                             iconColor = Owner.themeBlueColor;
                             break;
                         case eFinanzAnalyseThemenbereich.Vorsorge:

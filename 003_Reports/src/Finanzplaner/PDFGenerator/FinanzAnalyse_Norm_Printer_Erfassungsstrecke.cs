@@ -157,15 +157,15 @@ namespace Finanzplaner.PDFGenerator
                         // background.
                         switch (ft.Themenbereich)
                         {
-                            case Finanzplaner.eFinanzAnalyseThemenbereich.ABSICHERUNG:
+                            case Finanzplaner.eFinanzAnalyseThemenbereich.Absicherung:
                                 data_item.Title = "Ò";
                                 data_item.Background = themeGreenColor;
                                 break;
-                            case Finanzplaner.eFinanzAnalyseThemenbereich.VERMOEGEN:
+                            case Finanzplaner.eFinanzAnalyseThemenbereich.Vermögensplanung:
                                 data_item.Title = "Ð";
                                 data_item.Background = themeTealColor;
                                 break;
-                            case Finanzplaner.eFinanzAnalyseThemenbereich.VORSORGE:
+                            case Finanzplaner.eFinanzAnalyseThemenbereich.Vorsorge:
                                 data_item.Title = "Ñ";
                                 data_item.Background = themeBlueColor;
                                 break;

@@ -95,19 +95,19 @@ namespace Finanzplaner.PDFGenerator
             {
                 list.Add(("Einzahlungsbetrag", ((double)investment.Einzahlung.Value).toEuroStringOhneCents()));
             }
-            // The VERSORGUNGSLUECKE layout shows the payout side (start and amount) instead of the
+            // The RdLight (pension gap) layout shows the payout side (start and amount) instead of the
             // payment mode.
-            if (printMode != ePrintMode.VERSORGUNGSLUECKE)
+            if (printMode != ePrintMode.RdLight)
             {
-                list.Add(("Zahlweise", zahlweise.Convert()));
+                list.Add(("Zahlweise", ZahlungsweiseConverter.Convert(zahlweise)));
             }
             // A year of 1 means DateTime.MinValue, a date that was never set, so it is suppressed
             // just like a missing value.
-            if (investment.Auszahlungsbeginn.HasValue && investment.Auszahlungsbeginn.Value.Year != 1 && printMode == ePrintMode.VERSORGUNGSLUECKE)
+            if (investment.Auszahlungsbeginn.HasValue && investment.Auszahlungsbeginn.Value.Year != 1 && printMode == ePrintMode.RdLight)
             {
                 list.Add(("Auszahlungsbeginn", investment.Auszahlungsbeginn.Value.toShortGermanDateString()));
             }
-            if (investment.Auszahlung.HasValue && investment.Auszahlung != 0.0 && printMode == ePrintMode.VERSORGUNGSLUECKE)
+            if (investment.Auszahlung.HasValue && investment.Auszahlung != 0.0 && printMode == ePrintMode.RdLight)
             {
                 // Unlike the other amounts this keeps cents and prints an explicit zero format,
                 // although zero payouts are already filtered out above.
@@ -132,10 +132,10 @@ namespace Finanzplaner.PDFGenerator
             {
                 list.Add(("Institut", investment.Institut));
             }
-            if (printMode != ePrintMode.VERSORGUNGSLUECKE)
+            if (printMode != ePrintMode.RdLight)
             {
                 eZahlungsweise zahlweise = Zahlweise3pConverter.ToZahlweise(investment.Zahlweise, eZahlungsweise.Monat);
-                list.Add(("Zahlweise", zahlweise.Convert()));
+                list.Add(("Zahlweise", ZahlungsweiseConverter.Convert(zahlweise)));
             }
             double num = (double)investment.Einzahlung.Value;
             if (num != 0.0)
@@ -159,7 +159,7 @@ namespace Finanzplaner.PDFGenerator
             // The contribution is shown only outside VERSORGUNGSLUECKE and only when it is not
             // zero; the pension amount is shown only inside that mode.
             double num = (double)pension.Beitrag.Value;
-            if (num != 0.0 && printMode != ePrintMode.VERSORGUNGSLUECKE)
+            if (num != 0.0 && printMode != ePrintMode.RdLight)
             {
                 list.Add(("Beitrag", num.toEuroStringOhneCents()));
             }
@@ -168,14 +168,14 @@ namespace Finanzplaner.PDFGenerator
             {
                 list.Add(("Gesellschaft", pension.Gesellschaft));
             }
-            if (printMode != ePrintMode.VERSORGUNGSLUECKE)
+            if (printMode != ePrintMode.RdLight)
             {
                 eZahlungsweise zahlweise = Zahlweise3pConverter.ToZahlweise(pension.Zahlweise, eZahlungsweise.Monat);
-                list.Add(("Zahlweise", zahlweise.Convert()));
+                list.Add(("Zahlweise", ZahlungsweiseConverter.Convert(zahlweise)));
             }
             // Year 1 again marks an unset date; only real payout dates are printed, and only in
             // the VERSORGUNGSLUECKE layout.
-            if (pension.AuszahlungAb.HasValue && pension.AuszahlungAb.Value.Year != 1 && printMode == ePrintMode.VERSORGUNGSLUECKE)
+            if (pension.AuszahlungAb.HasValue && pension.AuszahlungAb.Value.Year != 1 && printMode == ePrintMode.RdLight)
             {
                 list.Add(("Auszahlungsbeginn", pension.AuszahlungAb.Value.toShortGermanDateString()));
             }
@@ -199,7 +199,7 @@ namespace Finanzplaner.PDFGenerator
                     list.Add(("Versicherungsende", pension.Versicherungsablauf.Value.toShortGermanDateString()));
                 }
             }
-            if (printMode == ePrintMode.VERSORGUNGSLUECKE && pension.Rente.HasValue)
+            if (printMode == ePrintMode.RdLight && pension.Rente.HasValue)
             {
                 double num2 = (double)pension.Rente.Value;
                 if (num2 != 0.0)
@@ -246,12 +246,12 @@ namespace Finanzplaner.PDFGenerator
             double num = (double)provision.Rueckkaufswert;
             list.Add(("Wert", num.toEuroStringOhneCents()));
             list.Add(("Institut", provision.Gesellschaft));
-            if (printMode != ePrintMode.VERSORGUNGSLUECKE)
+            if (printMode != ePrintMode.RdLight)
             {
-                list.Add(("Zahlweise", provision.ZahlungsstromEinzahlungsphase.Zahlungsweise.Convert()));
+                list.Add(("Zahlweise", ZahlungsweiseConverter.Convert(provision.ZahlungsstromEinzahlungsphase.Zahlungsweise)));
             }
             num = (double)provision.ZahlungsstromEinzahlungsphase.Betrag;
-            if (num != 0.0 && printMode != ePrintMode.VERSORGUNGSLUECKE)
+            if (num != 0.0 && printMode != ePrintMode.RdLight)
             {
                 list.Add(("Einzahlungsbetrag", num.toEuroStringOhneCents()));
             }
@@ -267,9 +267,9 @@ namespace Finanzplaner.PDFGenerator
             list.Add(("Kontoinhaber", BuildFinanzthemaTable(participation.Zuordnung.ListFromZuordnung())));
             double num = (double)participation.Wert;
             list.Add(("aktueller Wert", num.toEuroStringOhneCents()));
-            if (printMode != ePrintMode.VERSORGUNGSLUECKE)
+            if (printMode != ePrintMode.RdLight)
             {
-                list.Add(("Zahlweise", participation.Beitraege.Zahlungsweise.Convert()));
+                list.Add(("Zahlweise", ZahlungsweiseConverter.Convert(participation.Beitraege.Zahlungsweise)));
             }
             num = (double)participation.Beitraege.Betrag;
             list.Add(("Einzahlungsbetrag", num.toEuroStringOhneCents()));
@@ -284,7 +284,7 @@ namespace Finanzplaner.PDFGenerator
         {
             List<(string, string)> list = new List<(string, string)>();
             double num = (double)calculator.Ergebnis.GetRestschuld(new Allgemein.Date(System.DateTime.Now));
-            string item = calculator.Eingaben.Zahlungsweise_Annuitaet.Convert();
+            string item = ZahlungsweiseConverter.Convert(calculator.Eingaben.Zahlungsweise_Annuitaet);
             num = (double)calculator.Eingaben.Annuitaet;
             if (num != 0.0)
             {
