@@ -956,6 +956,39 @@ namespace Finanzplaner
         }
 
         /// <summary>
+        /// Sets the monthly contribution to a professional pension scheme (Versorgungswerk) from the
+        /// income of the person the contract belongs to: the schemes charge the rate of the
+        /// statutory pension insurance on the gross salary up to its contribution ceiling, both of
+        /// the forecast year (e.g. 18.6 % of 5,000 = 930). Self-employed members and freelancers
+        /// pay it alone, an employee half of it with the other half from the employer (BetragAG).
+        /// </summary>
+        public void ScheatzeVersorgungswerkBeitrag()
+        {
+            if (this._fall == null)
+                return;
+            Erwachsener person = this._fall.GetPersonFromZuordnung(this.Zuordnung);
+            if (person == null)
+                return;
+            int jahr = this._fall.Prognosedatum.Year;
+            double bemessung = Math.Min(person.Gehaltsangaben.Bruttogehalt, Rechengroessen.BBG_zur_SV(jahr, person.Bundesland) / 12);
+            double beitrag = Math.Round(Math.Max(bemessung, 0) * Rechengroessen.RV_Satz(jahr) / 100, 2);
+            bool selbstZahler = person.Berufsgruppe == eBerufsgruppe.Selbstaendiger || person.Berufsgruppe == eBerufsgruppe.Selbstaendiger_RVPflichtig
+                || person.Berufsgruppe == eBerufsgruppe.Freiberufler || person.Berufsgruppe == eBerufsgruppe.Freiberufler_RVPflichtig;
+            this.ZahlungsstromEinzahlungsphase.Zahlungsweise = eZahlungsweise.Monat;
+            if (selbstZahler)
+            {
+                this.ZahlungsstromEinzahlungsphase.Betrag = beitrag;
+                this.ZahlungsstromEinzahlungsphase.BetragAG = 0;
+            }
+            else
+            {
+                double anteil = Math.Round(beitrag / 2, 2);
+                this.ZahlungsstromEinzahlungsphase.Betrag = anteil;
+                this.ZahlungsstromEinzahlungsphase.BetragAG = beitrag - anteil;
+            }
+        }
+
+        /// <summary>
         /// Whether a kind of provision is a pension (statutory, company or private) rather than an
         /// investment, without an instance.
         /// </summary>

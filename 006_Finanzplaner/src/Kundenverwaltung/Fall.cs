@@ -1001,5 +1001,51 @@ namespace Finanzplaner.Kundenverwaltung
         public FinanzAnalyseNorm_Eingaben FinanzanalyseNormEingaben { get; set; } = new FinanzAnalyseNorm_Eingaben();
 
         #endregion
+
+        #region Förderanalyse
+
+        /// <summary>Eingaben der Förderanalyse des Falls, beim Setzen der Standardwerte aus den Vorgaben der Optionen kopiert.</summary>
+        [XMLParser(0, 1, "")]
+        public FoerderAnalyseRechnerEingaben FoerderRechnerEingaben { get; set; } = new FoerderAnalyseRechnerEingaben();
+
+        #endregion
+
+        #region Export der Kundendaten
+
+        /// <summary>
+        /// Writes the master data of the case to one Excel sheet: a row per item with the client's
+        /// and, in a two-person household, the partner's value, then the family status and one row
+        /// per child.
+        /// </summary>
+        public void ExportToExcel(string filename)
+        {
+            bool zweiPersonen = FamilienstandConverter.is2Personen(Familienstand);
+            Erwachsener partner = zweiPersonen ? Partner : null;
+            FipoDataTable dt = new FipoDataTable();
+            dt.TableName = "Kundendaten";
+            dt.Columns.Add("Angabe", "Kunde", "Partner");
+            Func<Func<Erwachsener, string>, string[]> zeile = wert => new string[] { wert(Kunde), partner != null ? wert(partner) : string.Empty };
+            string[] z;
+            z = zeile(p => AnredeConverter.Convert(p.Anrede)); dt.Rows.Add("Anrede", z[0], z[1]);
+            z = zeile(p => p.Titel); dt.Rows.Add("Titel", z[0], z[1]);
+            z = zeile(p => p.Vorname); dt.Rows.Add("Vorname", z[0], z[1]);
+            z = zeile(p => p.Nachname); dt.Rows.Add("Nachname", z[0], z[1]);
+            z = zeile(p => p.Geburtsdatum.ToString("dd.MM.yyyy")); dt.Rows.Add("Geburtsdatum", z[0], z[1]);
+            z = zeile(p => p.Kontaktdaten.Anschrift.GET_Strasse_Hausnummer()); dt.Rows.Add("Straße", z[0], z[1]);
+            z = zeile(p => p.Kontaktdaten.Anschrift.PLZ); dt.Rows.Add("PLZ", z[0], z[1]);
+            z = zeile(p => p.Kontaktdaten.Anschrift.Ort); dt.Rows.Add("Ort", z[0], z[1]);
+            z = zeile(p => p.Kontaktdaten.TelefonPrivat); dt.Rows.Add("Telefon", z[0], z[1]);
+            z = zeile(p => p.Kontaktdaten.EMail); dt.Rows.Add("E-Mail", z[0], z[1]);
+            z = zeile(p => BerufsgruppeConverter.Convert(p.Berufsgruppe)); dt.Rows.Add("Berufsgruppe", z[0], z[1]);
+            z = zeile(p => p.Zusatzangaben.Berufsangaben.AusgeuebterBeruf); dt.Rows.Add("Beruf", z[0], z[1]);
+            dt.Rows.Add("Familienstand", FamilienstandConverter.Convert(Familienstand), string.Empty);
+            foreach (Kind kind in Kinder.Liste)
+            {
+                dt.Rows.Add("Kind", kind.Vorname, kind.Geburtsdatum.ToString("dd.MM.yyyy"));
+            }
+            ExcelHelper.ExportDataTableToWorksheet(dt, filename);
+        }
+
+        #endregion
     }
 }
