@@ -996,11 +996,6 @@ namespace Finanzplaner
             Gesetzlich.Contains(vorsorgeart) || Betrieblich.Contains(vorsorgeart) || Privat.Contains(vorsorgeart);
 
         /// <summary>
-        /// Leistungen eines Bausparvertrags (Bausparsumme, verknüpftes Bauspardarlehen).
-        /// </summary>
-        public LeistungenBausparvertrag Bausparvertrag { get; set; } = new LeistungenBausparvertrag();
-
-        /// <summary>
         /// A contract given by its two payment streams, as the retirement planning and the salary
         /// calculator build their proposals and temporary contracts: contributions (own and
         /// employer share) from beginnEinzahlung to endeEinzahlung, the pension from

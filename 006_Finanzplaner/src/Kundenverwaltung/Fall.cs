@@ -1013,6 +1013,47 @@ namespace Finanzplaner.Kundenverwaltung
 
         #endregion
 
+        #region Darlehen je Immobilie
+
+        /// <summary>
+        /// Lists in the results of every property the loans that finance it (linked by the loan's
+        /// ImmobilienFP24ID): each with its rate, the remaining debt at the end of the property's
+        /// evaluation (the sale date, else the end of the plan) and the date of its last payment,
+        /// and their sum. Runs after loans were changed, added or removed.
+        /// </summary>
+        public void DarlehenImmobilienZuordnung()
+        {
+            foreach (Immobilie immobilie in Immobilien.Liste)
+            {
+                immobilie.Ergebnisse.DarlehenListe.Clear();
+                immobilie.Ergebnisse.DarlehenSumme.Clear();
+                DateTime ende = Hilfsklassen.ImmobilienHilfsfunktionen.DatumLetzteZahlung(this, immobilie);
+                foreach (Finanzierungsrechner.Finanzierungsrechner darlehen in Darlehen.Liste)
+                {
+                    if (string.IsNullOrEmpty(darlehen.Eingaben.ImmobilienFP24ID) || darlehen.Eingaben.ImmobilienFP24ID != immobilie.FP24ID)
+                        continue;
+                    ImmomilieErgebnisseDarlehen eintrag = new ImmomilieErgebnisseDarlehen();
+                    eintrag.ID = darlehen.Ergebnis.DarlehenID;
+                    eintrag.FP24ID = darlehen.FP24ID;
+                    eintrag.Rate = darlehen.Ergebnis.Rate;
+                    if (darlehen.Ergebnis.Zahlungen != null)
+                    {
+                        foreach (Finanzierungsrechner.FinanzierungsRechnerBerechnungJahr zahlung in darlehen.Ergebnis.Zahlungen)
+                        {
+                            if (zahlung.Datum.toDateTime() <= ende)
+                                eintrag.Restschuld = zahlung.Restkapital;
+                            if (zahlung.Datum > eintrag.Bis)
+                                eintrag.Bis = zahlung.Datum.DeepCopy();
+                        }
+                    }
+                    immobilie.Ergebnisse.DarlehenListe.Add(eintrag);
+                    immobilie.Ergebnisse.DarlehenSumme.Add(eintrag);
+                }
+            }
+        }
+
+        #endregion
+
         #region Export der Kundendaten
 
         /// <summary>
