@@ -989,6 +989,58 @@ namespace Finanzplaner
         }
 
         /// <summary>
+        /// Sets the payout of the payout phase to what the contract can pay at the given returns:
+        /// the capital at the payout start (DepotWert plus the contributions of the payment phase,
+        /// own and employer share, each paid at the start of its period, raised by Dynamik after
+        /// every full year, growing monthly at its Rendite) is spread over the payouts from their
+        /// start to their end, paid at the start of each period, raised by their Dynamik after
+        /// every full year and discounted at the payout phase's Rendite. A single payout gets the
+        /// whole capital. Without a payout start, or a regular payout without periods before its
+        /// end, nothing changes.
+        /// </summary>
+        public void BestimmeEntnahme()
+        {
+            Zahlungsstrom ein = this.ZahlungsstromEinzahlungsphase;
+            Zahlungsstrom aus = this.ZahlungsstromAuszahlungsphase;
+            if (ein == null || aus == null || aus.BeginnZeitpunkt == DateTime.MinValue)
+                return;
+            DateTime rentenbeginn = new DateTime(aus.BeginnZeitpunkt.Year, aus.BeginnZeitpunkt.Month, 1);
+            DateTime start = ein.BeginnZeitpunkt == DateTime.MinValue ? rentenbeginn : new DateTime(ein.BeginnZeitpunkt.Year, ein.BeginnZeitpunkt.Month, 1);
+            double kapital = ein.DepotWert;
+            double zinsMonat = Math.Pow(1 + ein.Rendite / 100, 1.0 / 12) - 1;
+            int intervall = ZahlungsweiseConverter.ConvertToMonate(ein.Zahlungsweise);
+            // A stream without an end date is open: contributions run up to the payout start.
+            DateTime einEnde = ein.EndZeitpunkt == DateTime.MinValue ? rentenbeginn : ein.EndZeitpunkt;
+            DateTime ausEnde = aus.EndZeitpunkt == DateTime.MinValue ? aus.Ergebnis.EndZeitpunktErrechnet : aus.EndZeitpunkt;
+            int monat = 0;
+            for (DateTime t = start; t < rentenbeginn; t = t.AddMonths(1), monat++)
+            {
+                bool zahlung = t < einEnde
+                    && (ein.Zahlungsweise == eZahlungsweise.Einmal ? monat == 0 : intervall > 0 && monat % intervall == 0);
+                if (zahlung)
+                    kapital += (ein.Betrag + ein.BetragAG) * Math.Pow(1 + ein.Dynamik / 100, monat / 12);
+                kapital *= 1 + zinsMonat;
+            }
+            if (aus.Zahlungsweise == eZahlungsweise.Einmal)
+            {
+                aus.Betrag = Math.Round(kapital, 2);
+                return;
+            }
+            int intervallAus = ZahlungsweiseConverter.ConvertToMonate(aus.Zahlungsweise);
+            if (intervallAus <= 0)
+                return;
+            double zinsAus = Math.Pow(1 + aus.Rendite / 100, 1.0 / 12) - 1;
+            double barwertFaktoren = 0;
+            int m = 0;
+            for (DateTime t = rentenbeginn; t < ausEnde; t = t.AddMonths(intervallAus), m += intervallAus)
+            {
+                barwertFaktoren += Math.Pow(1 + aus.Dynamik / 100, m / 12) / Math.Pow(1 + zinsAus, m);
+            }
+            if (barwertFaktoren > 0)
+                aus.Betrag = Math.Round(kapital / barwertFaktoren, 2);
+        }
+
+        /// <summary>
         /// Whether a kind of provision is a pension (statutory, company or private) rather than an
         /// investment, without an instance.
         /// </summary>
