@@ -940,7 +940,7 @@ namespace Finanzplaner
         private LeistungenBausparvertrag _bausparvertrag = new LeistungenBausparvertrag();
 
         /// <summary>
-        /// Angaben zum Bausparvertrag (Bausparsumme, Darlehen); nur bei Vorsorgeart Bausparvertrag belegt.
+        /// The building-society contract's data (contract sum, loan); filled for building-society contracts only.
         /// </summary>
         [XMLParser(0, 1, "")]
         public LeistungenBausparvertrag Bausparvertrag
