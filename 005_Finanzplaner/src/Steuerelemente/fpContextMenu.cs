@@ -88,7 +88,7 @@ namespace Steuerelemente
         }
 
         /// <summary>
-        /// Gibt zurück, ob das Menu sichtbar ist, oder nicht.
+        /// Gibt zurück, ob das Menu sichtbar ist, oder nicht. Setting it shows or hides the menu.
         /// </summary>
         public bool IsOpen
         {
@@ -96,6 +96,13 @@ namespace Steuerelemente
             {
                 // This reflects that self-closing, so it can turn false without Hide being called.
                 return this.PopupMenu.IsOpen;
+            }
+            set
+            {
+                if (value)
+                    this.Show();
+                else
+                    this.Hide();
             }
         }
 
@@ -114,6 +121,39 @@ namespace Steuerelemente
         public void Hide()
         {
             this.PopupMenu.IsOpen = false;
+        }
+
+        /// <summary>
+        /// Abstand des Menus, an das Popup weitergegeben.
+        /// </summary>
+        public Thickness Margin
+        {
+            get { return this.PopupMenu.Margin; }
+            set { this.PopupMenu.Margin = value; }
+        }
+
+        /// <summary>
+        /// Das Element, an dem das Menu geöffnet wird.
+        /// </summary>
+        public UIElement PlacementTarget
+        {
+            get { return this.PopupMenu.PlacementTarget; }
+            set { this.PopupMenu.PlacementTarget = value; }
+        }
+
+        /// <summary>
+        /// Der Menüeintrag mit dieser Beschriftung (der beim Anlegen gegebenen, auch wenn SetHeader
+        /// den angezeigten Text seither geändert hat), oder null.
+        /// </summary>
+        public fpContextMenuItem GetContextMenuItem(string caption)
+        {
+            foreach (var item in this.Items)
+            {
+                fpContextMenuItem menuItem = item as fpContextMenuItem;
+                if ((menuItem != null) && (menuItem.Caption == caption))
+                    return menuItem;
+            }
+            return null;
         }
         #endregion
     }

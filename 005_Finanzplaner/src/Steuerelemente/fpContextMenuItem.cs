@@ -62,7 +62,20 @@ namespace Steuerelemente {
 			this.DefaultStyleKey = typeof(fpContextMenuItem);
 			this.ImageSource = Source;
 			this.Header = caption;
+			this.Caption = caption;
 			this.innerFunc = func;
+		}
+
+		/// <summary>
+		/// The caption given at construction; fpContextMenu.GetContextMenuItem finds the item by it.
+		/// </summary>
+		public string Caption { get; private set; }
+
+		/// <summary>
+		/// Changes the shown text; the item keeps its Caption.
+		/// </summary>
+		public void SetHeader(string header) {
+			this.Header = header;
 		}
 
 		public delegate void ContextMenuItemDelegate();

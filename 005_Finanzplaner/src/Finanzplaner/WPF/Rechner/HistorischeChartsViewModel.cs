@@ -11,7 +11,6 @@ using Steuerelemente.Graphics;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
-using static Finanzplaner.ViewModel.ViewModelBaseGUIContainer;
 
 #endregion Using Directives
 
