@@ -47,7 +47,7 @@ namespace Finanzplaner
         /// Statutory and comparable mandatory provision: statutory pension in all its forms,
         /// professional pension schemes and civil servants' pensions.
         /// </summary>
-        public static bool isGesetzlicheAltersvorsorge(eVorsorgeart vorsorgeart)
+        public static bool isGesetzlicheAltersvorsorge(this eVorsorgeart vorsorgeart)
         {
             switch (vorsorgeart)
             {
@@ -71,7 +71,7 @@ namespace Finanzplaner
         /// Occupational provision: the five ways of bAV and the public-sector supplementary
         /// pension. Riester contracts, also the occupational one, are a group of their own.
         /// </summary>
-        public static bool isBAV(eVorsorgeart vorsorgeart)
+        public static bool isBAV(this eVorsorgeart vorsorgeart)
         {
             switch (vorsorgeart)
             {
@@ -113,13 +113,13 @@ namespace Finanzplaner
 
         /// <summary>
         /// Money investments: funds, shares, deposits, bonds, savings plans, participations and
-        /// the other investments from Rentenfonds to Sonstige Beteiligung, plus Sonstige Geldanlage.
-        /// The owner-occupied property (Immobilie) belongs to the properties, the valuables (KFZ,
+        /// the other investments from Rentenfonds to Sonstige Beteiligung, plus Sonstige Geldanlage
+        /// and Investmentfonds. The owner-occupied property (Immobilie) belongs to the properties, the valuables (KFZ,
         /// Kunst, ...) to the assets.
         /// </summary>
         public static bool isGeldanlage(eVorsorgeart vorsorgeart)
         {
-            if (vorsorgeart == eVorsorgeart.SonstigeGeldanlage)
+            if (vorsorgeart == eVorsorgeart.SonstigeGeldanlage || vorsorgeart == eVorsorgeart.Investmentfonds)
                 return true;
             if (vorsorgeart == eVorsorgeart.Immobilie)
                 return false;
@@ -148,6 +148,44 @@ namespace Finanzplaner
         public static List<string> EnumItemsSchicht3
         {
             get { return Texte(a => isLVRV(a) || isGeldanlage(a)); }
+        }
+
+        /// <summary>
+        /// The kinds a contract of the LV/RV analysis can have: the private life and pension
+        /// insurances.
+        /// </summary>
+        public static List<string> EnumItemsLVRVAnalyse
+        {
+            get { return Texte(isLVRV); }
+        }
+
+        /// <summary>
+        /// The kinds a money investment can be changed to (see isGeldanlage).
+        /// </summary>
+        public static List<string> VorsorgeartenVermögenText
+        {
+            get { return Texte(isGeldanlage); }
+        }
+
+        /// <summary>
+        /// The kinds a life or pension insurance can be changed to (see isLVRV).
+        /// </summary>
+        public static List<string> VorsorgeartenVersicherungText
+        {
+            get { return Texte(isLVRV); }
+        }
+
+        /// <summary>
+        /// The kinds a pension can be changed to: statutory, occupational and the private pensions
+        /// that are no life or pension insurance (Basisrente, Riester).
+        /// </summary>
+        public static List<string> VorsorgeartenRentenText
+        {
+            get
+            {
+                return Texte(a => isGesetzlicheAltersvorsorge(a) || isBAV(a) || a == eVorsorgeart.BasisRente
+                    || a == eVorsorgeart.RiesterRenteBetrieblich || a == eVorsorgeart.RiesterRentePrivat);
+            }
         }
 
         /// <summary>

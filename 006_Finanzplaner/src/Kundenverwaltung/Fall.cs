@@ -993,5 +993,16 @@ namespace Finanzplaner.Kundenverwaltung
         public VSAOptionen VSAOptionen { get; set; } = new VSAOptionen();
 
         #endregion
+
+        #region Finanzanalyse (Norm)
+
+        /// <summary>Eingaben und Themenliste der Finanzanalyse nach DIN 77230.</summary>
+        [XMLParser(0, 1, "")]
+        public FinanzAnalyseNorm_Eingaben FinanzanalyseNormEingaben { get; set; } = new FinanzAnalyseNorm_Eingaben();
+
+        /// <summary>Die Zahl der aktiven Kinder des Haushalts.</summary>
+        public int AnzahlKinder => this._kinder.Liste.Count(k => k.Aktiv);
+
+        #endregion
     }
 }

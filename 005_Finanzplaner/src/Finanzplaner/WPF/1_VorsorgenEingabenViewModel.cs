@@ -16,7 +16,6 @@ namespace Finanzplaner.WPF
     public sealed class VorsorgenEingabenViewModel : ViewModelBaseGUI
     {
         #region "members...."
-        private VorsorgeartConverter _c = new VorsorgeartConverter();
         public bool IsGesammtVorsorgen = false;
         private eVorsorgenViewModelTyp typ;
         #endregion
@@ -257,13 +256,13 @@ namespace Finanzplaner.WPF
         public ICommand EstimateRenteCommand { get; set; }
         /// <summary>
         /// For the two pension types, the dynamics of the payout phase are copied into the shared
-        /// case data before the calculator opens. nbOrg sets the assumed pension increase and
-        /// nbVers the assumed company pension increase. The calculator also reads whose data to use
+        /// case data before the calculator opens. The statutory pension (GesetzlicheAltersrente) sets the assumed pension increase and
+        /// the Pensionszusage the assumed company pension increase. The calculator also reads whose data to use
         /// from EinzelrechnerZuordnung.
         /// </summary>
         public void EstimateRenteCommandAction(object parameter)
         {
-            if (_SelectedItem.Vorsorgeart == eVorsorgeart.nbOrg)
+            if (_SelectedItem.Vorsorgeart == eVorsorgeart.GesetzlicheAltersrente)
             {
                 XmlDataWPF.Instance.Eingaben.Fall.Zuordnungen.EinzelrechnerZuordnung = this.SelectedItem.Zuordnung;
                 // Any Zuordnung other than Kunde is treated as the spouse.
@@ -278,7 +277,7 @@ namespace Finanzplaner.WPF
                 }
                 new SubWindow(eRechner.EinzelOGA);
             }
-            else if (_SelectedItem.Vorsorgeart == eVorsorgeart.nbVers)
+            else if (_SelectedItem.Vorsorgeart == eVorsorgeart.Pensionszusage)
             {
                 XmlDataWPF.Instance.Eingaben.Fall.Zuordnungen.EinzelrechnerZuordnung = this.SelectedItem.Zuordnung;
                 if (this.SelectedItem.Zuordnung == eZuordnung.Kunde)
@@ -306,12 +305,12 @@ namespace Finanzplaner.WPF
 
         public ICommand Rentenwerte { get; set; }
         /// <summary>
-        /// Only the nbOrg type has a pension value calculator. For every other type this does
+        /// Only the statutory pension (GesetzlicheAltersrente) has a pension value calculator. For every other type this does
         /// nothing.
         /// </summary>
         public void RentenwerteAction(object parameter)
         {
-            if (_SelectedItem.Vorsorgeart == eVorsorgeart.nbOrg)
+            if (_SelectedItem.Vorsorgeart == eVorsorgeart.GesetzlicheAltersrente)
             {
                 new SubWindow(eRechner.Rentenwerte);
             }
@@ -384,23 +383,23 @@ namespace Finanzplaner.WPF
                 {
                     // The checks run in this order, so a type matching more than one group gets
                     // the first match. A type in none of the groups gives an empty list.
-                    if (VorsorgeartConverter.IsLqiuide(SelectedItem.Vorsorgeart))
+                    if (VorsorgeartConverter.isGeldanlage(SelectedItem.Vorsorgeart))
                     {
-                        foreach (var item in _c.VorsorgeartenVermögenText)
+                        foreach (var item in VorsorgeartConverter.VorsorgeartenVermögenText)
                         {
                             obj.Add(new fpComboBoxItem { Content = item });
                         }
                     }
-                    else if (VorsorgeartConverter.IsVersicherung(SelectedItem.Vorsorgeart))
+                    else if (VorsorgeartConverter.isLVRV(SelectedItem.Vorsorgeart))
                     {
-                        foreach (var item in _c.VorsorgeartenVersicherungText)
+                        foreach (var item in VorsorgeartConverter.VorsorgeartenVersicherungText)
                         {
                             obj.Add(new fpComboBoxItem { Content = item });
                         }
                     }
-                    else if (VorsorgeartConverter.IsRente(SelectedItem.Vorsorgeart))
+                    else if (Vorsorge.IsAltersvorsorgeart(SelectedItem.Vorsorgeart))
                     {
-                        foreach (var item in _c.VorsorgeartenRentenText)
+                        foreach (var item in VorsorgeartConverter.VorsorgeartenRentenText)
                         {
                             obj.Add(new fpComboBoxItem { Content = item });
                         }

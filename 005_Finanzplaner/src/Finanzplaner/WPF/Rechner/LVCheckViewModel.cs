@@ -330,7 +330,7 @@ namespace Finanzplaner.WPF.Rechner
                 return;
 
             }
-            var PO = new Common.PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetLVRVAnalysePO(), eZuordnung.K, true);
+            var PO = new Common.PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetLVRVAnalysePO(), eZuordnung.Kunde, true);
 
             ChildWindowContent = new ChildWindow(PO, this, "LV-Rechner drucken");
         }
@@ -562,7 +562,7 @@ namespace Finanzplaner.WPF.Rechner
         {
             // A new contract starts as another provider's life insurance. It is calculated before
             // it is added, so the collection change handlers see filled results.
-            var vorsorge = new Vorsorge(Fall, true) { Vorsorgeart = eVorsorgeart.LV_Anderer_Anbieter };
+            var vorsorge = new Vorsorge(Fall, true) { Vorsorgeart = eVorsorgeart.LebensversicherungKapitalgebunden };
             LVCheckVertrag.Berechnen(vorsorge);
 
             Fall.Vorsorgen.Liste.Add(vorsorge);
