@@ -8,7 +8,11 @@ namespace Finanzplaner.WPF.Common
         public ReleaseNotesView()
         {
             InitializeComponent();
-            (this.DataContext as ReleaseNotesViewModel).Box = (fpRichTextViewer)rtb;
+            ReleaseNotesViewModel vm = this.DataContext as ReleaseNotesViewModel;
+            vm.Box = (fpRichTextViewer)rtb;
+            // The document is built only once Box is set: show the newest version.
+            if (vm.ReleaseNotes.Count > 0)
+                vm.SelectedReleaseNote = vm.ReleaseNotes[0];
         }
     }
 }

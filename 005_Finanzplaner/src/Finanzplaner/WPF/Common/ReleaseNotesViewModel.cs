@@ -170,9 +170,10 @@ public sealed class ReleaseNotesViewModel : ViewModelBaseGUI
         if (t == "")
         {
             List<ReleaseNotesVersion> v = new List<ReleaseNotesVersion>();
-            // _SelectedReleaseNote may still be null here; LoadDocument then lists one null
-            // version, not the empty case.
-            v.Add(_SelectedReleaseNote);
+            // With no version chosen yet the list stays empty, so LoadDocument shows its
+            // no-match text instead of reading a null version.
+            if (_SelectedReleaseNote != null)
+                v.Add(_SelectedReleaseNote);
             LoadDocument(v);
             ZeigeVersionAuswahl = Visibility.Visible;
             DokWidth = 843;
