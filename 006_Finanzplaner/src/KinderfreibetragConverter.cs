@@ -10,7 +10,7 @@ namespace Finanzplaner
         /// <summary>
         /// The allowance as a count: Kein 0, Halb 0.5, Ganz 1.
         /// </summary>
-        public static double ConvertToDouble(eKinderfreibetrag kinderfreibetrag)
+        public static double ConvertToDouble(this eKinderfreibetrag kinderfreibetrag)
         {
             switch (kinderfreibetrag)
             {

@@ -12,9 +12,17 @@ namespace Finanzplaner
         private const int ErsterVierundzwanzigstel = (int)eKinderfreibetragGesamt.Freibetrag00_24;
 
         /// <summary>
+        /// The allowance as shown, e.g. "1,5" for Freibetrag15.
+        /// </summary>
+        public static string Convert(this eKinderfreibetragGesamt kinderfreibetrag)
+        {
+            return Finanzplaner.Allgemein.FastStringEnumHelper.stringValueOf(kinderfreibetrag);
+        }
+
+        /// <summary>
         /// The allowance count, e.g. 3.5 for Freibetrag35 and 5/24 for Freibetrag05_24.
         /// </summary>
-        public static double ConvertToDouble(eKinderfreibetragGesamt kinderfreibetrag)
+        public static double ConvertToDouble(this eKinderfreibetragGesamt kinderfreibetrag)
         {
             int wert = (int)kinderfreibetrag;
             if (wert >= ErsterVierundzwanzigstel)

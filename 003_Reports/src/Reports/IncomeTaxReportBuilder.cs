@@ -115,7 +115,7 @@ namespace Reports
             Assignment nr = Assignment.keine;
             // Only the splitting table (joint assessment) selects both persons; the base table leaves it at
             // keine.
-            if (eingaben.Steuerberechnung_nach == eSteuerTabelle.Splitting)
+            if (eingaben.Steuerberechnung_nach == eSteuerTabelle.Splittingtabelle)
                 nr = Assignment.Beide;
             // Header, footer, cover page and table of contents are created only after all content
             // pages exist, so they can cover every page added above, including breaks inside the
@@ -206,7 +206,7 @@ namespace Reports
         /// </summary>
         double Table_EStBerechnung(bool draw = true)
         {
-            TableNeu_NEU tn = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(cfg.Optionen), new List<double>() { 10.0, 4.5, 0.4, 1.5 }, new XPoint(PdfConstants.distance_border_left, cursor), PDF_Creator.GetGFXLast(), PdfConstants.table_width, "Einkommensteuer nach § 32a, b und § 34 EStG im Steuerjahr " + eingaben.Steuerjahr.Convert(), false);
+            TableNeu_NEU tn = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(cfg.Optionen), new List<double>() { 10.0, 4.5, 0.4, 1.5 }, new XPoint(PdfConstants.distance_border_left, cursor), PDF_Creator.GetGFXLast(), PdfConstants.table_width, "Einkommensteuer nach § 32a, b und § 34 EStG im Steuerjahr " + SteuerjahreConverter.Convert(eingaben.Steuerjahr), false);
             if (draw) PDF_Creator.add_outline(tn.headline);
             tn.add_row();
             tn.get_cell(1).text = "Steuerberechnung nach";
@@ -222,12 +222,12 @@ namespace Reports
             if (eingaben.UnterjaehrigerKinderfreibetragAnzeigen)
             {
                 string str_KFB = "";
-                if (eingaben.UnterjaehrigerKinderfreibetrag != eAnzahl.Null)
-                    str_KFB = eingaben.UnterjaehrigerKinderfreibetrag.Convert() + ", ";
+                if (eingaben.UnterjaehrigerKinderfreibetrag != eAnzahl.Anzahl0)
+                    str_KFB = AnzahlConverter.Convert(eingaben.UnterjaehrigerKinderfreibetrag) + ", ";
                 str_KFB += eingaben.UnterjaehrigerKinderfreibetragNachkomma.Convert();
                 tn.get_cell(2).text = (eingaben.Kirchensteuerpflichtig ? "Ja" : "Nein") + " / " + str_KFB;
                 tn.get_cell(3).text = "=";
-                tn.get_cell(4).text = (eingaben.UnterjaehrigerKinderfreibetrag.ToInt() + eingaben.UnterjaehrigerKinderfreibetragNachkomma.ConvertToDouble()).ToString("0.0##");
+                tn.get_cell(4).text = (AnzahlConverter.ToInt(eingaben.UnterjaehrigerKinderfreibetrag) + eingaben.UnterjaehrigerKinderfreibetragNachkomma.ConvertToDouble()).ToString("0.0##");
             }
             else
                 tn.get_cell(2).text = (eingaben.Kirchensteuerpflichtig ? "Ja" : "Nein") + " / " + eingaben.KinderFreibetrag.Convert();
@@ -235,7 +235,7 @@ namespace Reports
             {
                 tn.add_row();
                 tn.get_cell(1).text = "Bundesland";
-                tn.get_cell(2).text = eingaben.Bundesland.Convert();
+                tn.get_cell(2).text = BundeslandConverter.Convert(eingaben.Bundesland);
             }
             // Income and taxable income are listed separately only when they differ; otherwise a
             // single combined row is shown.
@@ -330,7 +330,7 @@ namespace Reports
         /// </summary>
         double Table_Steueraenderung(bool draw = true)
         {
-            TableNeu_NEU tn = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(cfg.Optionen), new List<double>() { 10.0, 4.5, 0.4, 1.5 }, new XPoint(PdfConstants.distance_border_left, cursor), PDF_Creator.GetGFXLast(), PdfConstants.table_width, "Steuer nach Einkommensveränderung im Steuerjahr " + eingaben.SteuerjahrVergleich.Convert(), false);
+            TableNeu_NEU tn = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(cfg.Optionen), new List<double>() { 10.0, 4.5, 0.4, 1.5 }, new XPoint(PdfConstants.distance_border_left, cursor), PDF_Creator.GetGFXLast(), PdfConstants.table_width, "Steuer nach Einkommensveränderung im Steuerjahr " + SteuerjahreConverter.Convert(eingaben.SteuerjahrVergleich), false);
             if (draw) PDF_Creator.add_outline(tn.headline);
             tn.add_row();
             tn.get_cell(1).text = "Einkommensmehrung(+) / -minderung(-)";

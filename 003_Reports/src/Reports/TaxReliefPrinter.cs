@@ -127,16 +127,16 @@ namespace Reports
       T.get_cell(2).text = "";
       T.get_cell(3).text = "";
       T.get_cell(4).text = "";
-      IEnumerable<Cell> allCells = T.all.BgColor(PdfConstants.oddRowColor).borders(5).VAlign(VAlignment.p);
+      IEnumerable<Cell> allCells = T.all.BgColor(PdfConstants.oddRowColor).borders(5).VAlign(VAlignment.center);
       // With the header as row 1, rows 3, 5 and 7 are the taxable income, solidarity surcharge and
       // total tax rows, which gives alternating shading. The shade depends on the blue theme
       // option.
       IEnumerable<Cell> cells1 = T.get_row(3).BgColor(this._arbeitskopie.Optionen.UseBlueTheme ? XColorsBlueTheme.Wheat : XColors.Wheat);
       IEnumerable<Cell> cells2 = T.get_row(5).BgColor(this._arbeitskopie.Optionen.UseBlueTheme ? XColorsBlueTheme.Wheat : XColors.Wheat);
       IEnumerable<Cell> cells3 = T.get_row(7).BgColor(this._arbeitskopie.Optionen.UseBlueTheme ? XColorsBlueTheme.Wheat : XColors.Wheat);
-      IEnumerable<Cell> cells4 = T.get_column(2).HAlign(HAlignment.c);
-      IEnumerable<Cell> cells5 = T.get_column(3).HAlign(HAlignment.c);
-      IEnumerable<Cell> cells6 = T.get_column(4).HAlign(HAlignment.c);
+      IEnumerable<Cell> cells4 = T.get_column(2).HAlign(HAlignment.right);
+      IEnumerable<Cell> cells5 = T.get_column(3).HAlign(HAlignment.right);
+      IEnumerable<Cell> cells6 = T.get_column(4).HAlign(HAlignment.right);
       // An empty row is added before each explanatory text block to leave a gap under the figures.
       T.add_row();
       T.add_row();

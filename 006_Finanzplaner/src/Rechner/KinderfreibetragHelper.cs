@@ -1,5 +1,4 @@
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.ModelaccessKomponenten;
 
 namespace Finanzplaner.Rechner
 {
@@ -63,9 +62,9 @@ namespace Finanzplaner.Rechner
                         {
                             if ((zuordnung == eZuordnung.Kunde &&
                                  kind.KinderfreibetragKunde == eKinderfreibetrag.Halb &&
-                                 kind.KinderfreibetragEhepartner == eKinderfreibetrag.Keiner) ||
+                                 kind.KinderfreibetragEhepartner == eKinderfreibetrag.Kein) ||
                                 (zuordnung == eZuordnung.Partner &&
-                                 kind.KinderfreibetragKunde == eKinderfreibetrag.Keiner &&
+                                 kind.KinderfreibetragKunde == eKinderfreibetrag.Kein &&
                                  kind.KinderfreibetragEhepartner == eKinderfreibetrag.Halb))
                             {
                                 fBetrag -= 0.5;
