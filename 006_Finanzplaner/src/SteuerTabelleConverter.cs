@@ -11,5 +11,11 @@ namespace Finanzplaner
         {
             return FastStringEnumHelper.stringValueOf(wert);
         }
+
+        /// <summary>Der Tarif der Tabelle: "Grundtarif" oder "Splittingtarif".</summary>
+        public static string ConvertToTarifString(eSteuerTabelle wert)
+        {
+            return wert == eSteuerTabelle.Splittingtabelle ? "Splittingtarif" : "Grundtarif";
+        }
     }
 }
