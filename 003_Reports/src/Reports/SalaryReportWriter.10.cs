@@ -199,7 +199,7 @@ namespace Reports {
 
             // In gross comparison view, the split comes from the post-optimisation explanation.
             // Otherwise it comes from the first new pension.
-            if (person.bAVAngaben.VergleichVorNeuerBav == eGehaltsansicht.Brutto) {
+            if (person.bAVAngaben.VergleichVorNeuerBav == eGehaltsansicht.optimierteAbrechnung) {
                 explanation = calculationResult.Erklaerungen_nach_Optimierung;
             } else {
                 explanation = calculationResult.Erklaerungen_nach_neuer_bAV1;
@@ -280,11 +280,11 @@ namespace Reports {
                 table.add_row();
                 table.get_cell(1).text = "Gesamtbeitrag bAV";
                 // A top border on the total cells marks them as the sum of the rows above.
-                table.get_cell(2).Text(explanation.Gesamt.toEuroString()).borders(BorderFlags.top);
+                table.get_cell(2).Text(explanation.Gesamt.toEuroString()).borders(8);
 
 
                 if (hasSecondBav) {
-                    table.get_cell(4).Text(calculationResult.Erklaerungen_nach_neuer_bAV2.Gesamt.toEuroString()).borders(BorderFlags.top);
+                    table.get_cell(4).Text(calculationResult.Erklaerungen_nach_neuer_bAV2.Gesamt.toEuroString()).borders(8);
                 }
 
                 table.row.Font(PdfConstants.medium_bold_font);
@@ -340,7 +340,7 @@ namespace Reports {
                 // Writes the total above the last bar of the last bar line added, which is the
                 // topmost group. This relies on at least one group having a non-zero value.
                 var lastLine = chart.GetBarLines()[chart.GetBarLines().Count - 1];
-                lastLine.GetValues()[lastLine.GetValues().Count - 1].text_top = totalText;
+                lastLine.GetValues()[lastLine.GetValues().Count - 1].BarTopText = totalText;
             } else {
                 var netCostLine = new BarLine(XColor.FromArgb(248, 248, 0), "Netto-Aufwand");
                 var fundedLine = new BarLine(XColors.Blue, "geförderter Betrag");

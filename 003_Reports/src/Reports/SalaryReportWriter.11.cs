@@ -365,14 +365,8 @@ namespace Reports
             // Rows alternate starting at row 2, so the header row keeps no stripe pattern, and
             // nolast: 1 leaves the last row unstriped. Negative amounts in any cell are then shown
             // in red.
-            _ = pdfWrapper.
-                AlternateTableColors(table1,
-                                        XColors.White,
-                                        settings.Optionen.UseBlueTheme == true ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor,
-                                        2,
-                                        nofirst: 0,
-                                        nolast: 1).
-                RedIfNeg(table1.all);
+            pdfWrapper.AlternateTableColors(table1, XColors.White, settings.Optionen.UseBlueTheme == true ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 2, 1);
+            pdfWrapper.RedIfNeg(table1.all);
 
 
 
@@ -417,14 +411,8 @@ namespace Reports
 
             _ = table1.get_column(2).HAlign(HAlignment.right);
             // Alternation starts at row 1 here because this table has no header row.
-            _ = pdfWrapper.
-                AlternateTableColors(table1,
-                                        XColors.White,
-                                        settings.Optionen.UseBlueTheme == true ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor,
-                                        1,
-                                        nofirst: 0,
-                                        nolast: 1).
-                RedIfNeg(table1.all);
+            pdfWrapper.AlternateTableColors(table1, XColors.White, settings.Optionen.UseBlueTheme == true ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor, 1, 1);
+            pdfWrapper.RedIfNeg(table1.all);
 
 
 

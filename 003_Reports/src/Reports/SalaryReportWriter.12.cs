@@ -222,7 +222,7 @@ namespace Reports
         }
         // The height is returned in both modes so the caller can place whatever follows or plan a
         // page break.
-        return state.table.GetHeight(-1.0);
+        return state.table.GetHeight(-1);
 								}
     }
 }

@@ -1648,7 +1648,7 @@ namespace Finanzplaner.WPF.Rechner
             {
                 // When the comparison basis is the optimised pay slip, the chart explains the
                 // result after optimisation instead of the result after the first new bAV.
-                if (Person.bAVAngaben.VergleichVorNeuerBav == eGehaltsansicht.Optimiert)
+                if (Person.bAVAngaben.VergleichVorNeuerBav == eGehaltsansicht.optimierteAbrechnung)
                     return SetzeChartModel(Rechner.Ergebnisse.Erklaerungen_nach_Optimierung);
                 else
                     return SetzeChartModel(Rechner.Ergebnisse.Erklaerungen_nach_neuer_bAV1);
