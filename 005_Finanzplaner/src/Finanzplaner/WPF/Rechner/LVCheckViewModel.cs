@@ -3,8 +3,6 @@ using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
 
 using Finanzplaner.WPF.Common;
-using Finanzplaner.WPF.Common.Models;
-using Finanzplaner.WPF.Common.Tabellen.Klasse;
 using Finanzplaner.WPF.Common.Tabellen.Vorsorgen.Child;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Microsoft.Win32;
@@ -14,11 +12,8 @@ using System.Windows.Input;
 using System.Linq;
 using System.Reflection;
 using Finanzplaner.Allgemein;
-using Hilfsklassen;
 using System.Windows;
 using Finanzplaner.WPF.Controls;
-using Finanzplaner.WPF.Kern.Kundenverwaltung;
-using SharedEnums;
 
 namespace Finanzplaner.WPF.Rechner
 {

@@ -1,11 +1,9 @@
-using Finanzplaner.Kernel;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 using FinanzplanerWPF.Common.Hilfsklassen;
-using Finanzplaner.WPF.Properties;
 using Steuerelemente;
 using System;
 using System.Collections.Generic;
@@ -164,7 +162,7 @@ namespace Finanzplaner.WPF.Rechner
         {
             // Export is offered only in the Professional edition; other editions get a warning and
             // nothing is written.
-            if (Registrierung.FPVersionStatic != Kernel.eFPVersion.Professional)
+            if (Registrierung.FPVersionStatic != eFPVersion.Professional)
             {
                 MessageBoxHelper.FPProWarning();
                 return;
@@ -340,7 +338,7 @@ namespace Finanzplaner.WPF.Rechner
         {
             // Printing is offered only in the Professional edition, the same rule as for the Excel
             // export.
-            if (Registrierung.FPVersionStatic != Kernel.eFPVersion.Professional)
+            if (Registrierung.FPVersionStatic != eFPVersion.Professional)
             {
                 MessageBoxHelper.FPProWarning();
                 return;

@@ -1,4 +1,3 @@
-using Finanzplaner.ExceptionHandling;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF.Controls;

@@ -196,7 +196,7 @@ internal sealed class PrivatbilanzViewModel : ViewModelBaseGUIRechentool
     public void RentenbeginnAction(object parameter)
     {
         // Jumps to the year of the retirement start in the case results.
-        Eingaben.BilanzDatum = _fall.Ergebnisse.Rentenbeginnzeitpunkt.toDateTime();
+        Eingaben.BilanzDatum = _fall.Ergebnisse.Rentenbeginnzeitpunkt;
     }
 
     public PrivatBilanzEingaben Eingaben => _rechner.Eingaben;
@@ -299,7 +299,7 @@ internal sealed class PrivatbilanzViewModel : ViewModelBaseGUIRechentool
             return;
         }
 
-        PrintOptions po = XmlDataWPF.Instance.XmlData.GetPrivatbilanzkPO();
+        var po = XmlDataWPF.Instance.XmlData.GetPrivatbilanzkPO();
         ChildWindowContent =
             new ChildWindow(new PrintOptions_NEU(po, eZuordnung.Kunde, true, false),
                 this, "Privatbilanz", false, true, true);
@@ -344,8 +344,8 @@ internal sealed class PrivatbilanzViewModel : ViewModelBaseGUIRechentool
         get
         {
             PieModel pieModel = new PieModel();
-            FiPoPen pen = new FiPoPen(System.Windows.Media.Colors.Red, System.Windows.Media.Colors.Red);
-            FiPoPen pen2 = new FiPoPen(System.Windows.Media.Colors.Green, System.Windows.Media.Colors.Green);
+            FiPoPen pen = new FiPoPen(System.Windows.Media.Colors.Red, System.Windows.Media.Colors.Red, 1);
+            FiPoPen pen2 = new FiPoPen(System.Windows.Media.Colors.Green, System.Windows.Media.Colors.Green, 1);
             PrivatBilanzErgebnisseDetails privatBilanzErgebnisseDetails = Rechner.Ergebnisse.Beide;
             if (Eingaben.Zuordnung == eZuordnung.Kunde)
             {

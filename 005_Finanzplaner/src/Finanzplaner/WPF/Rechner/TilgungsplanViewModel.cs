@@ -1,7 +1,6 @@
 using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
 using FinanzplanerWPF.Common.Hilfsklassen;
-using Steuerelemente.ExtendedChart.Commands;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows.Input;

@@ -11,13 +11,10 @@ using Finanzplaner.Finanzierungsrechner;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Steuerelemente;
 using System.Windows;
-using Finanzplaner.WPF.Common.Charts;
-using Finanzplaner.PDFGenerator.WPF.Funktionen;
 using Finanzplaner.Data;
 
 using FinanzplanerLib = Finanzplaner.Finanzierungsrechner;
 using Finanzplaner.ViewModel;
-using Finanzplaner.WPF.Radio;
 using Finanzplaner.Kundenverwaltung;
 using System.Windows.Forms;
 using System.Windows.Input;
