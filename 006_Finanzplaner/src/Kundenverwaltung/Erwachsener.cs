@@ -806,5 +806,23 @@ namespace Finanzplaner.Kundenverwaltung
                 OnPropertyChanged(nameof(PKVvsGKVEingaben));
             }
         }
+
+        private UnfallrentenRechnerEingaben _unfallrentenRechnerEingaben = new UnfallrentenRechnerEingaben();
+
+        /// <summary>
+        /// Eingaben des Unfallrenten-Rechners für diese Person.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public UnfallrentenRechnerEingaben UnfallrentenRechnerEingaben
+        {
+            get => this._unfallrentenRechnerEingaben;
+            set
+            {
+                if (Equals(value, this._unfallrentenRechnerEingaben))
+                    return;
+                this._unfallrentenRechnerEingaben = value;
+                OnPropertyChanged(nameof(UnfallrentenRechnerEingaben));
+            }
+        }
     }
 }
