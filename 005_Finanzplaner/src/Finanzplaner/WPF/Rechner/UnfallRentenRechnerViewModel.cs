@@ -538,9 +538,9 @@ namespace Finanzplaner.WPF.Rechner
                 if (File.Exists(filename))
                 {
                     Person.SVAngaben.UnfallTarif.Load(filename);
-                    // The progression is switched to Individuell so the loaded tariff is used. The
+                    // The progression is switched to selbst_definiert so the loaded tariff is used. The
                     // recalculation then refreshes the charts.
-                    Person.SVAngaben.ProgressionvorhandeneUnfallversicherung = eUnfallProgression.Individuell;
+                    Person.SVAngaben.ProgressionvorhandeneUnfallversicherung = eUnfallProgression.selbst_definiert;
                     Calculate();
 
 
