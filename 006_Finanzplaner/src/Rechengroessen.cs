@@ -404,5 +404,19 @@ namespace Finanzplaner
         {
             return C(jahr);
         }
+
+        /// <summary>
+        /// Schulden des Öffentlichen Gesamthaushalts (Bund, Länder, Gemeinden und ihre
+        /// Extrahaushalte) beim nicht-öffentlichen Bereich in Mio. Euro, wie sie zur Mitte des
+        /// Jahres jahr zuletzt veröffentlicht sind: der Stand zum Ende des Vorjahres (Statistisches
+        /// Bundesamt, gerundet). Vor dem ersten Tabellenjahr gilt dessen Wert, danach der letzte.
+        /// </summary>
+        public static double Staatsverschuldung(int jahr)
+        {
+            // Stand zum 31.12. der Jahre 2010 bis 2024 in Mrd. Euro.
+            double[] stand = { 2011.7, 2025.4, 2068.3, 2043.0, 2048.1, 2024.5, 2006.7, 1965.5, 1917.0, 1898.6, 2172.6, 2319.9, 2368.1, 2445.1, 2509.3 };
+            int index = Math.Max(0, Math.Min(stand.Length - 1, jahr - 1 - 2010));
+            return stand[index] * 1000.0;
+        }
     }
 }

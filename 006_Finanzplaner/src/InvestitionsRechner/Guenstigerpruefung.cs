@@ -384,6 +384,16 @@ namespace Finanzplaner.InvestitionsRechner
             return ergebnisse;
         }
 
+        /// <summary>
+        /// Rechnet das Jahr Eingaben.Jahr wie <see cref="Berechne"/>. Ein Vergleichslauf über die
+        /// Planungsjahre (isVergleich) führt das Kapitalkonto durch die Monate; die
+        /// Monatsüberschüsse fließen hinein, außer im Lauf eines Vorschlags (isVorschlag).
+        /// </summary>
+        public GuenstigerpruefungErgebnisse A(bool isVorschlag, bool isVergleich)
+        {
+            return Berechne(isVergleich, !isVorschlag);
+        }
+
         #region Namen der Teile für dieselben Felder
         // Die Teile der Klasse und ihre Aufrufer führen die Felder unter weiteren Namen.
 

@@ -1106,5 +1106,86 @@ namespace Finanzplaner.InvestitionsRechner
             sw.WriteDebug();
             return LRet;
         }
+
+        /// <summary>
+        /// Rechnet die Ruhestandsplanung des Falls ohne Vorschläge: Planungszeitraum, Einnahmen,
+        /// Ausgaben und Vorsorgen der Personen, dann jedes Planungsjahr vom ersten bis zum letzten
+        /// mit dem Kapitalkonto, zuletzt das Ruhestandsdisplay. Ergebnis.Jahre hält danach ein
+        /// Ergebnis je Jahr ab Ergebnis.ErstesJahr.
+        /// </summary>
+        public void Berechnen()
+        {
+            Ergebnis.Jahre.Clear();
+            B();
+            lks();
+            Initialisiere(fgp, -1);
+            fgp.fdc = Ergebnis.Bruttoeinkuenfte;
+            fgp.fdd = Ergebnis.Vorsorgen;
+            fgp.fde = Ergebnis.Ausgaben;
+            fgp.fdf = fgo.Kinder;
+            // Die Jahre bauen aufeinander auf: das Kapitalkonto beginnt leer und jedes Jahr
+            // übernimmt den Stand vom Ende des Vorjahres.
+            fgp.fdb.KapitalKontoJahresAnfang = 0.0;
+            for (int jahr = Ergebnis.ErstesJahr; jahr <= Ergebnis.LetztesJahr; jahr++)
+            {
+                fgp.fdb.Jahr = jahr;
+                Ergebnis.Jahre.Add(fgp.A(isVorschlag: false, isVergleich: true));
+            }
+            BerechneDisplay(fgo.Ausgaben, fgo.EingabenRuhestandsplanung.Restkapital, Ergebnis.ErgebnisRuhestandsplanung, Ergebnis.Jahre);
+            Ergebnis.ErgebnisRuhestandsplanungAusgewaehlt = Ergebnis.ErgebnisRuhestandsplanung;
+        }
+
+        /// <summary>
+        /// Füllt die Einnahmen, Ausgaben und Vorsorgen des Ergebnisses neu aus dem Fall: erst die
+        /// des Kunden, bei zwei Personen dann die des Partners.
+        /// </summary>
+        private void lks()
+        {
+            Ergebnis.Bruttoeinkuenfte.Liste.Clear();
+            Ergebnis.Ausgaben.Liste.Clear();
+            Ergebnis.Vorsorgen.Liste.Clear();
+            A(fgo, fgo.Kunde, Ergebnis);
+            if (fgo.AnzahlPersonen == 2)
+            {
+                A(fgo, fgo.Partner, Ergebnis);
+            }
+        }
+
+        /// <summary>
+        /// Stellt die Eingaben der Günstigerprüfung gp auf den Fall ein: Familienstand, Personen
+        /// mit ihren steuer- und versicherungsrelevanten Angaben, Prognosedatum und Inflationierung
+        /// der Steuertabelle. Gerechnet wird danach das Jahr jahr, mit -1 das erste Planungsjahr;
+        /// das Kapitalkonto beginnt leer.
+        /// </summary>
+        private void Initialisiere(Guenstigerpruefung gp, int jahr)
+        {
+            GuenstigerpruefungEingaben eingaben = gp.fdb;
+            eingaben.Familienstand = fgo.Familienstand;
+            eingaben.AnzahlPersonen = fgo.AnzahlPersonen;
+            eingaben.Prognosedatum = fgo.Prognosedatum;
+            eingaben.Inflationierung_Steuertabelle = fgo.Inflationierung_Steuertabelle;
+            eingaben.Kunde.SetzteDatenAusPerson(fgo.Kunde);
+            if (fgo.AnzahlPersonen == 2)
+            {
+                eingaben.Partner.SetzteDatenAusPerson(fgo.Partner);
+            }
+            eingaben.Jahr = jahr == -1 ? Ergebnis.ErstesJahr : jahr;
+            eingaben.KapitalKontoJahresAnfang = 0.0;
+        }
+
+        /// <summary>Die Teile rufen <see cref="Initialisiere"/> unter diesem Namen.</summary>
+        private void A(Guenstigerpruefung gp, int jahr)
+        {
+            Initialisiere(gp, jahr);
+        }
+
+        /// <summary>
+        /// Übernimmt aus den Eingaben eines Durchführungswegs, ob er gezeigt wird: ein nicht
+        /// aktiver Weg bleibt unsichtbar.
+        /// </summary>
+        private static void UebernehmeEingaben(DurchfuehrungswegErgebnis ergebnis, DurchfuehrungswegEingaben eingaben)
+        {
+            ergebnis.Sichtbar = eingaben.Aktiv ? eVisibility.Visible : eVisibility.Collapsed;
+        }
     }
 }
