@@ -7,9 +7,10 @@ namespace Finanzplaner
     /// <summary>
     /// Display text of a provision type and the groups it belongs to: statutory provision
     /// (layer 1), occupational provision (bAV, layer 2), life and private pension insurance (LV/RV)
-    /// and money investments (Geldanlage).
+    /// and money investments (Geldanlage). An instance hands the VSA screen the provision types
+    /// of its three lists; the checks stand also as extension methods (VorsorgeartErweiterungen).
     /// </summary>
-    public static class VorsorgeartConverter
+    public sealed class VorsorgeartConverter
     {
         /// <summary>
         /// The display text, e.g. "Basisrente".
@@ -47,7 +48,7 @@ namespace Finanzplaner
         /// Statutory and comparable mandatory provision: statutory pension in all its forms,
         /// professional pension schemes and civil servants' pensions.
         /// </summary>
-        public static bool isGesetzlicheAltersvorsorge(this eVorsorgeart vorsorgeart)
+        public static bool isGesetzlicheAltersvorsorge(eVorsorgeart vorsorgeart)
         {
             switch (vorsorgeart)
             {
@@ -71,7 +72,7 @@ namespace Finanzplaner
         /// Occupational provision: the five ways of bAV and the public-sector supplementary
         /// pension. Riester contracts, also the occupational one, are a group of their own.
         /// </summary>
-        public static bool isBAV(this eVorsorgeart vorsorgeart)
+        public static bool isBAV(eVorsorgeart vorsorgeart)
         {
             switch (vorsorgeart)
             {
@@ -183,9 +184,71 @@ namespace Finanzplaner
         {
             get
             {
-                return Texte(a => isGesetzlicheAltersvorsorge(a) || isBAV(a) || a == eVorsorgeart.BasisRente
-                    || a == eVorsorgeart.RiesterRenteBetrieblich || a == eVorsorgeart.RiesterRentePrivat);
+                return Texte(IsRente);
             }
+        }
+
+        /// <summary>
+        /// Pensions: statutory, occupational and the private pensions that are no life or pension
+        /// insurance (Basisrente, Riester); the kinds of <see cref="VorsorgeartenRentenText"/>.
+        /// </summary>
+        public static bool IsRente(eVorsorgeart vorsorgeart)
+        {
+            return isGesetzlicheAltersvorsorge(vorsorgeart) || isBAV(vorsorgeart) || vorsorgeart == eVorsorgeart.BasisRente
+                || vorsorgeart == eVorsorgeart.RiesterRenteBetrieblich || vorsorgeart == eVorsorgeart.RiesterRentePrivat;
+        }
+
+        /// <summary>Insurance assets of the VSA: the life and pension insurances (see isLVRV).</summary>
+        public static bool IsVersicherung(eVorsorgeart vorsorgeart)
+        {
+            return isLVRV(vorsorgeart);
+        }
+
+        /// <summary>Liquid assets of the VSA: the money investments (see isGeldanlage).</summary>
+        public static bool IsLqiuide(eVorsorgeart vorsorgeart)
+        {
+            return isGeldanlage(vorsorgeart);
+        }
+
+        /// <summary>The entry of a VSA list is a provision contract of the case.</summary>
+        public static bool IsVorsorge(IVSAVorsorge eintrag)
+        {
+            return eintrag is Vorsorge;
+        }
+
+        /// <summary>The entry of a VSA list is a property of the case.</summary>
+        public static bool IsImmobilie(IVSAVorsorge eintrag)
+        {
+            return eintrag is Immobilie;
+        }
+
+        /// <summary>The entry of a VSA list is a valuable asset of the case.</summary>
+        public static bool IsVermoegenswert(IVSAVorsorge eintrag)
+        {
+            return eintrag is VermoegensWert;
+        }
+
+        /// <summary>Provision types of the VSA list of insurances (see <see cref="IsVersicherung"/>).</summary>
+        public List<eVorsorgeart> VorsorgeartenVersicherung { get; } = Arten(IsVersicherung);
+
+        /// <summary>Provision types of the VSA list of liquid assets (see <see cref="IsLqiuide"/>).</summary>
+        public List<eVorsorgeart> VorsorgeartenVermögen { get; } = Arten(IsLqiuide);
+
+        /// <summary>Provision types of the VSA list of pensions (see <see cref="IsRente"/>).</summary>
+        public List<eVorsorgeart> VorsorgeartenRenten { get; } = Arten(IsRente);
+
+        /// <summary>The provision kinds that pass the test, in the order of the enum.</summary>
+        private static List<eVorsorgeart> Arten(Func<eVorsorgeart, bool> test)
+        {
+            List<eVorsorgeart> l = new List<eVorsorgeart>();
+            foreach (eVorsorgeart a in Enum.GetValues(typeof(eVorsorgeart)))
+            {
+                if (test(a))
+                {
+                    l.Add(a);
+                }
+            }
+            return l;
         }
 
         /// <summary>

@@ -47,5 +47,20 @@ namespace Finanzplaner.Tests
             Assert.Contains("Unterstützungskasse", VorsorgeartConverter.EnumItemsSchicht2);
             Assert.DoesNotContain("Private Rente (UFA)", VorsorgeartConverter.EnumItemsSchicht2);
         }
+
+        [Fact]
+        public void VsaListsFileEachContractUnderItsKind()
+        {
+            // The VSA screen sorts the case's contracts into insurances, liquid assets and
+            // pensions by kind; a Riester contract is a pension, not an insurance or an asset.
+            var c = new VorsorgeartConverter();
+            Assert.Contains(eVorsorgeart.RiesterRentePrivat, c.VorsorgeartenRenten);
+            Assert.DoesNotContain(eVorsorgeart.RiesterRentePrivat, c.VorsorgeartenVersicherung);
+            Assert.DoesNotContain(eVorsorgeart.RiesterRentePrivat, c.VorsorgeartenVermögen);
+            Assert.Contains(eVorsorgeart.PrivateRentenversicherungKW, c.VorsorgeartenVersicherung);
+            Assert.Contains(eVorsorgeart.Tagesgeld, c.VorsorgeartenVermögen);
+            Assert.True(VorsorgeartConverter.IsLqiuide(eVorsorgeart.Investmentfonds));
+            Assert.False(VorsorgeartConverter.IsRente(eVorsorgeart.Immobilie));
+        }
     }
 }
