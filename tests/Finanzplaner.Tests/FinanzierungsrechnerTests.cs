@@ -1,0 +1,88 @@
+using System;
+using Finanzplaner.Finanzierungsrechner;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    public class FinanzierungsrechnerTests
+    {
+        /// <summary>
+        /// 100.000 € zu 3 % Sollzins mit 2 % anfänglicher Tilgung, monatliche Raten und
+        /// Zinsabschlüsse ab Februar 2024, 10 Jahre Sollzinsbindung.
+        /// </summary>
+        static Finanzierungsrechner.Finanzierungsrechner Annuitaetendarlehen()
+        {
+            var rechner = new Finanzierungsrechner.Finanzierungsrechner();
+            FinanzierungsRechnerEingaben e = rechner.Eingaben;
+            e.Darlehen = 100000;
+            e.SollZinssatz = 3;
+            e.Art_der_Rueckzahlung = eVorgabeRückzahlung.AnfaenglicheTilgung;
+            e.TilgungSatz = 2;
+            e.Datum_Kapitalauszahlung = new DateTime(2024, 1, 1);
+            e.Datum_erster_Ratenzahlung = new DateTime(2024, 2, 1);
+            e.Datum_erster_Zinsabschluss = new DateTime(2024, 2, 1);
+            e.Zahlungsweise_Annuitaet = eZahlungsweise.Monat;
+            e.Zahlungsweise_Zinsabschluesse = eZahlungsweise.Monat;
+            e.Dauer_der_Sollzinsbindung = new Alter(10);
+            return rechner;
+        }
+
+        [Fact]
+        public void TilgungsplanEinesAnnuitaetendarlehens()
+        {
+            var rechner = Annuitaetendarlehen();
+
+            rechner.Berechnen();
+            FinanzierungsRechnerErgebnis r = rechner.Ergebnis;
+
+            // Rate = 100.000 × (3 % + 2 %) / 12; erste Rate: 250,00 € Zinsen, 166,67 € Tilgung.
+            Assert.Equal(416.67, r.Annuitaet, 2);
+            Assert.Equal("Auszahlung", r.Zahlungen[0].Bemerkung);
+            Assert.Equal(250.00, r.Zahlungen[1].Zinsen, 2);
+            Assert.Equal(166.67, r.Zahlungen[1].Tilgung, 2);
+            Assert.Equal(99833.33, r.Zahlungen[1].Restkapital, 2);
+            // Restschuld nach 120 Raten: K·q^120 − R·(q^120 − 1)/(q − 1) mit q = 1,0025, monatlich gerundet.
+            Assert.Equal(76709.30, r.ErgebnisseSollzinsbindung.Restschuld, 2);
+            Assert.Equal(26709.70, r.ErgebnisseSollzinsbindung.SummeZinszahlungen, 2);
+            // Ohne Gebühren und Disagio: effektiv (1 + 0,03/12)^12 − 1 = 3,042 %.
+            Assert.Equal(3.042, r.ErgebnisseSollzinsbindung.Effektivzins, 3);
+            // n = −ln(1 − 250/416,67) / ln(1,0025) ≈ 366,97 → 367 Raten.
+            Assert.Equal(367, r.Tatsaechliche_Laufzeit_in_Monaten);
+            Assert.Equal(0, r.ErgebnisseGesamt.Restschuld, 2);
+        }
+
+        [Fact]
+        public void SondertilgungenVerkuerzenDieLaufzeit()
+        {
+            var rechner = Annuitaetendarlehen();
+            rechner.Eingaben.AddItem(new FinanzierungsRechnerSondertilgung
+            {
+                Datum = new DateTime(2025, 1, 1),
+                Zahlungsweise = eZahlungsweise.Jahr,
+                AnzahlSondertilgungen = 10,
+                Betrag = 5000
+            });
+
+            rechner.Berechnen();
+            FinanzierungsRechnerErgebnis r = rechner.Ergebnis;
+
+            Assert.Equal(50000, r.SummeSondertilgungen, 2);
+            Assert.Equal(19279.97, r.ErgebnisseSollzinsbindung.Restschuld, 2);
+            Assert.Equal(170, r.Tatsaechliche_Laufzeit_in_Monaten);
+        }
+
+        [Fact]
+        public void RateUnterDenZinsenIstEinFehler()
+        {
+            var rechner = Annuitaetendarlehen();
+            rechner.Eingaben.Art_der_Rueckzahlung = eVorgabeRückzahlung.AnnuitaetischeTilgung;
+            rechner.Eingaben.Annuitaet = 200;
+
+            rechner.Berechnen();
+
+            Assert.True(rechner.Ergebnis.HatFehlerRate);
+            Assert.Equal(0, rechner.Ergebnis.Tatsaechliche_Laufzeit_in_Monaten);
+            Assert.Empty(rechner.Ergebnis.Zahlungen);
+        }
+    }
+}
