@@ -971,6 +971,9 @@ namespace Finanzplaner.Kundenverwaltung
             output._wohnsituation = this._wohnsituation.DeepCopy();
             output._eingabenRuhestandsplanung = this._eingabenRuhestandsplanung.DeepCopy();
             output._eingabenFirmenberechnung = this._eingabenFirmenberechnung.DeepCopy();
+            output.SchichtenvergleichEingaben = this.SchichtenvergleichEingaben.DeepCopy();
+            output.VSAOptionen = this.VSAOptionen.DeepCopy();
+            output.FoerderRechnerEingaben = this.FoerderRechnerEingaben.DeepCopy();
             output.UpdateNachImport();
             return output;
         }
