@@ -41,6 +41,29 @@ namespace Finanzplaner
         /// Default kind of a new cost entry; it takes neither a euro nor a percent amount. Appended
         /// last so the stored numbers of the kinds above stay as they were.
         /// </summary>
-        [StringValueAttribute("Abschlusskostenbeitrag")] Abschlusskostenbeitrag
+        [StringValueAttribute("Abschlusskostenbeitrag")] Abschlusskostenbeitrag,
+        /// <summary>
+        /// Kinds of the cost entry list (KostenChildListe) and the bonus list (BonusChild). Appended
+        /// last so the stored numbers of the kinds above stay as they were.
+        /// </summary>
+        [StringValueAttribute("Managementkosten Anlagen (Abschluss)")] ManagementkostenAnlagenAbschluss,
+        [StringValueAttribute("Allgemeine Verwaltungskosten")] AllgemeineVerwaltungskosten,
+        [StringValueAttribute("Abschlusskosten")] Abschlusskosten,
+        [StringValueAttribute("Inkassokosten")] Inkassokosten,
+        [StringValueAttribute("Anlagemanagementkosten")] AnlageManagementKosten,
+        [StringValueAttribute("Abschlusskosten im zweiten Jahr")] Abschlusskosten_zweite_Jahr,
+        [StringValueAttribute("Abschlusskosten ab dem dritten Jahr")] Abschlusskosten_ab_dritten_Jahr,
+        [StringValueAttribute("Staffelprovisionen")] Staffelprovisionen,
+        [StringValueAttribute("Ausgabeaufschlag Fonds")] AusgabeaufschlagFonds,
+        [StringValueAttribute("Ausgabeaufschlag VwV")] AusgabeaufschlagVwV,
+        [StringValueAttribute("Ausschüttung Festbetrag")] AusschüttungFestbetrag,
+        [StringValueAttribute("Ausschüttungsringtausch")] Ausschüttungsringtausch,
+        [StringValueAttribute("Verwaltungsvergütung")] Verwaltungsvergütung,
+        [StringValueAttribute("Pauschalhonorar einmalig")] Pauschalhonorar_Einmalig,
+        [StringValueAttribute("Provision / Honorar auf Anlagebetrag")] Provisions_Honorar_Anlagebetrag,
+        [StringValueAttribute("Anlagemanagementkosten Prognose")] AnlageManagementKostenPrognose,
+        [StringValueAttribute("Provision / Honorar Rate im zweiten Jahr")] ProvisionsHonorar_Rate_2_Jahr,
+        [StringValueAttribute("Provision / Honorar Rate ab dem dritten Jahr")] ProvisionsHonorar_Rate_ab_3_Jahr,
+        [StringValueAttribute("Verwaltungskosten")] Verwaltungskosten
     }
 }

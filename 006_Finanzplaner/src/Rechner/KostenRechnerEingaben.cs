@@ -14,6 +14,7 @@ namespace Finanzplaner.Rechner
             _steuerEingaben = new TabellenRechner.SteuerEingaben();
             _kostenStruktur = new KostenRechnerEingabenKostenstruktur();
             _bonusZahlungen = new KostenRechnerEingabenKostenstruktur();
+            _weitereZahlungen = new FpList<KostenRechnerEingabenWeitereZahlung>();
         }
 
         private bool _anonymous = false;
@@ -99,14 +100,36 @@ namespace Finanzplaner.Rechner
             }
         }
 
+        private FpList<KostenRechnerEingabenWeitereZahlung> _weitereZahlungen;
+
         /// <summary>
-        /// Resets the tax inputs and empties both entry lists in place. The name stays.
+        /// The extra payments (Zuzahlungen) of the calculation. The view model observes this list
+        /// itself, so the list object is kept and only its entries change.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public FpList<KostenRechnerEingabenWeitereZahlung> WeitereZahlungen
+        {
+            get { return _weitereZahlungen; }
+            set
+            {
+                if (!ReferenceEquals(value, _weitereZahlungen))
+                {
+                    _weitereZahlungen = value;
+                    OnPropertyChanged("WeitereZahlungen");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Resets the tax inputs and empties the entry lists and the extra payments in place. The
+        /// name stays.
         /// </summary>
         public void Clear()
         {
             _steuerEingaben.Clear();
             _kostenStruktur.Clear();
             _bonusZahlungen.Clear();
+            _weitereZahlungen.Clear();
         }
 
         public KostenRechnerEingaben DeepCopy()
@@ -116,6 +139,11 @@ namespace Finanzplaner.Rechner
             copy._steuerEingaben = _steuerEingaben.DeepCopy();
             copy._kostenStruktur = _kostenStruktur.DeepCopy();
             copy._bonusZahlungen = _bonusZahlungen.DeepCopy();
+            copy._weitereZahlungen = new FpList<KostenRechnerEingabenWeitereZahlung>();
+            foreach (KostenRechnerEingabenWeitereZahlung zahlung in _weitereZahlungen)
+            {
+                copy._weitereZahlungen.Add(zahlung.DeepCopy());
+            }
             return copy;
         }
     }

@@ -74,8 +74,8 @@ Zahlweise beträgt die monatliche Rate 105 € mit 5% Ratenzuschlag.";
                 return new Collection()
                 {
                    new fpComboBoxItem(){ Content = KostenArtConverter.Convert(eKostenArt.Verwaltungskosten)},
-                    new fpComboBoxItem(){ Content = KostenArtConverter.Convert(eKostenArt.Beta)},
-                    new fpComboBoxItem(){ Content = KostenArtConverter.Convert(eKostenArt.Gamma)}
+                    new fpComboBoxItem(){ Content = KostenArtConverter.Convert(eKostenArt.VerwaltungskostenAufSparrate)},
+                    new fpComboBoxItem(){ Content = KostenArtConverter.Convert(eKostenArt.GammaKosten)}
                 };
             }
         }

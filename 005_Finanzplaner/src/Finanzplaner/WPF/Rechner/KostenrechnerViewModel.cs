@@ -12,6 +12,7 @@ using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Finanzplaner.Data;
+using Kern = Finanzplaner;
 
 namespace Finanzplaner.WPF.Rechner
 {
