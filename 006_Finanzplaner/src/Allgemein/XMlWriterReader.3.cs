@@ -359,6 +359,30 @@ namespace Finanzplaner.Allgemein
             return max + 1;
         }
 
+        /// <summary>
+        /// Ein Text als Wert vom Typ des vorhandenen Werts, das Gegenstück zu <see cref="Serialize"/>
+        /// (Formularfelder, die per Reflection gesetzt werden).
+        /// </summary>
+        /// <param name="text">Text des Werts</param>
+        /// <param name="vorhanden">bisheriger Wert; sein Typ ist der Zieltyp, er darf nicht null sein</param>
+        /// <param name="deutschesDatum">true: Datum als "dd.MM.yyyy" erwartet; ISO-Datumswerte werden ebenso gelesen</param>
+        /// <param name="werfeFehler">true: ein nicht lesbarer Text wirft; false: er ergibt den bisherigen Wert</param>
+        public static object StringToObject(string text, object vorhanden, bool deutschesDatum, bool werfeFehler)
+        {
+            try
+            {
+                return Deserialize(text, vorhanden.GetType());
+            }
+            catch (FormatException)
+            {
+                if (werfeFehler)
+                {
+                    throw;
+                }
+                return vorhanden;
+            }
+        }
+
         private static object Deserialize(string text, Type typ)
         {
             Type basis = Nullable.GetUnderlyingType(typ);
