@@ -226,7 +226,7 @@ namespace Finanzplaner.WPF.Rechner
         public void VorschlagBetriebsunfallLadenAction(object parameter)
         {
             // loadData false only resolves the user file paths; it does not read the stored data.
-            XmlFiles xf = new XmlFiles(loadData: false);
+            XmlFiles xf = new XmlFiles(false);
             System.Windows.Forms.OpenFileDialog opendlg = new System.Windows.Forms.OpenFileDialog();
             opendlg.InitialDirectory = xf.UserFiles + "\\UnfallTarife";
             opendlg.Filter = "FinanzPlaner Unfall-Tarif (*.fput)|*.fput";
@@ -278,7 +278,7 @@ namespace Finanzplaner.WPF.Rechner
 
         public void VorschlagFreizeitunfallLadenAction(object parameter)
         {
-            XmlFiles xf = new XmlFiles(loadData: false);
+            XmlFiles xf = new XmlFiles(false);
             System.Windows.Forms.OpenFileDialog opendlg = new System.Windows.Forms.OpenFileDialog();
             opendlg.InitialDirectory = xf.UserFiles + "\\UnfallTarife";
             opendlg.Filter = "FinanzPlaner Unfall-Tarif (*.fput)|*.fput";
@@ -303,7 +303,7 @@ namespace Finanzplaner.WPF.Rechner
 
         public void EditProgressionCommandAction(object parameter)
         {
-            XmlFiles xf = new XmlFiles(loadData: false);
+            XmlFiles xf = new XmlFiles(false);
             System.Windows.Forms.OpenFileDialog opendlg = new System.Windows.Forms.OpenFileDialog();
             opendlg.InitialDirectory = xf.UserFiles + "\\UnfallTarife";
             opendlg.Filter = "FinanzPlaner Unfall-Tarif (*.fput)|*.fput";
@@ -524,7 +524,7 @@ namespace Finanzplaner.WPF.Rechner
 
         public void LoadUnfallTarifCommand(object parameter)
         {
-            XmlFiles xf = new XmlFiles(loadData: false);
+            XmlFiles xf = new XmlFiles(false);
             System.Windows.Forms.OpenFileDialog opendlg = new System.Windows.Forms.OpenFileDialog();
             opendlg.InitialDirectory = xf.UserFiles + "\\UnfallTarife";
             opendlg.Filter = "FinanzPlaner Unfall-Tarif (*.fput)|*.fput";
