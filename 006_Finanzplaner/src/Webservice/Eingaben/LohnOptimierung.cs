@@ -26,15 +26,6 @@ namespace Webservice.Eingaben
         public double Kosten;
         public double KostenEuro;
 
-        public LohnOptimierung()
-        {
-            init();
-        }
-
-        public void init()
-        {
-        }
-
         /// <summary>
         /// Writes to f only the fields that differ from kopie, or every field when force_overwrite
         /// is set (kopie is then not read).

@@ -2,6 +2,7 @@ using Finanzplaner;
 
 using System;
 using System.Collections.Generic;
+using Webservice.Mittel;
 
 namespace Webservice.Ergebnisse
 {
