@@ -574,19 +574,19 @@ namespace Finanzplaner.InvestitionsRechner
                         {
                           
                             int Monatanzahl = ausgabenPerson.RentenbeginnZeitpunkt.Month; 
-                            ausgabenPerson.PKV_Zuschuss_KV = Math.Min(eingabenPerson.Krankenversicherung.PKV_BeitragKVGesamt * 0.5, Grenze_Zuschuss_KV) * Monatanzahl;
+                            ausgabenPerson.PKV_Zuschuss_KV = Math.Min(eingabenPerson.Krankenversicherung.Ergebnisse.PKV_BeitragKVGesamt * 0.5, Grenze_Zuschuss_KV) * Monatanzahl;
                             // In the year the pension starts, the employer subsidy runs for
                             // Monatanzahl months. The pension-based subsidy is capped at half the
                             // premium for 13 - Monatanzahl months. A start in April gives 4 months
                             // of employer subsidy and a cap of 9 months on the pension part.
-                            ausgabenPerson.PKV_Zuschuss_KV += Math.Min(Math.Min(ausgabenPerson.summeRentenAuszahlung, Basis_KV) * Auf_Rente_Beitrag * 0.5, eingabenPerson.Krankenversicherung.PKV_BeitragKVGesamt * 0.5 * (13 - Monatanzahl));
+                            ausgabenPerson.PKV_Zuschuss_KV += Math.Min(Math.Min(ausgabenPerson.summeRentenAuszahlung, Basis_KV) * Auf_Rente_Beitrag * 0.5, eingabenPerson.Krankenversicherung.Ergebnisse.PKV_BeitragKVGesamt * 0.5 * (13 - Monatanzahl));
                             ausgabenPerson.PKV_Zuschuss_Pflege = Math.Min(eingabenPerson.Krankenversicherung.PKV_BeitragPflege * 0.5, Grenze_Zuschuss_Pflege) * Monatanzahl;
                         }
                         else
                         {
                             // After the start year only the pension-based KV subsidy is paid, and
                             // the care subsidy is 0.
-                            ausgabenPerson.PKV_Zuschuss_KV = Math.Min(Math.Min(ausgabenPerson.summeRentenAuszahlung, Basis_KV) * Auf_Rente_Beitrag * 0.5, eingabenPerson.Krankenversicherung.PKV_BeitragKVGesamt * 0.5 * 12);
+                            ausgabenPerson.PKV_Zuschuss_KV = Math.Min(Math.Min(ausgabenPerson.summeRentenAuszahlung, Basis_KV) * Auf_Rente_Beitrag * 0.5, eingabenPerson.Krankenversicherung.Ergebnisse.PKV_BeitragKVGesamt * 0.5 * 12);
                             ausgabenPerson.PKV_Zuschuss_Pflege = 0;
                         }
                     }
@@ -599,7 +599,7 @@ namespace Finanzplaner.InvestitionsRechner
                     {
                         // Employees get half of each premium, capped per month at the subsidy
                         // limit and then annualised.
-                        ausgabenPerson.PKV_Zuschuss_KV = Math.Min(eingabenPerson.Krankenversicherung.PKV_BeitragKVGesamt * 0.5, Grenze_Zuschuss_KV) * 12;
+                        ausgabenPerson.PKV_Zuschuss_KV = Math.Min(eingabenPerson.Krankenversicherung.Ergebnisse.PKV_BeitragKVGesamt * 0.5, Grenze_Zuschuss_KV) * 12;
                         ausgabenPerson.PKV_Zuschuss_Pflege = Math.Min(eingabenPerson.Krankenversicherung.PKV_BeitragPflege * 0.5, Grenze_Zuschuss_Pflege) * 12;
                     }
 
@@ -624,7 +624,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                     // The employee outlay is the whole PKV premium minus the subsidy, plus the
                     // employee half of unemployment insurance on C, capped at Basis_SV.
-                    ausgabenPerson.AN_Anteil = eingabenPerson.Krankenversicherung.PKV_GesamtBeitrag * 12 - ausgabenPerson.PKV_Zuschuss + Math.Min(this.fdc.J(zuordnung).C, Basis_SV) * av * 0.5;
+                    ausgabenPerson.AN_Anteil = eingabenPerson.Krankenversicherung.Ergebnisse.PKV_GesamtBeitrag * 12 - ausgabenPerson.PKV_Zuschuss + Math.Min(this.fdc.J(zuordnung).C, Basis_SV) * av * 0.5;
 
                     ausgabenPerson.Summe_KV_BasisLeistungen = eingabenPerson.Krankenversicherung.PKV_BeitragBasisleistungen * 12;
                     ausgabenPerson.Summe_KV_BasisPflege = eingabenPerson.Krankenversicherung.PKV_BeitragPflege * 12;
@@ -653,7 +653,7 @@ namespace Finanzplaner.InvestitionsRechner
                 }
                 else
                 {
-                    ausgabenPerson.AN_Anteil = eingabenPerson.Krankenversicherung.PKV_GesamtBeitrag * 12;
+                    ausgabenPerson.AN_Anteil = eingabenPerson.Krankenversicherung.Ergebnisse.PKV_GesamtBeitrag * 12;
                     ausgabenPerson.Summe_KV_BasisLeistungen = eingabenPerson.Krankenversicherung.PKV_BeitragBasisleistungen * 12;
                     ausgabenPerson.Summe_KV_BasisPflege = eingabenPerson.Krankenversicherung.PKV_BeitragPflege * 12;
                     ausgabenPerson.Summe_BasisAbsicherung = (eingabenPerson.Krankenversicherung.PKV_BeitragBasisleistungen + eingabenPerson.Krankenversicherung.PKV_BeitragPflege) * 12;
@@ -669,7 +669,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                 }
 
-                ausgabenPerson.PKV_GesamtBeitrag = eingabenPerson.Krankenversicherung.PKV_BeitragKVGesamt;
+                ausgabenPerson.PKV_GesamtBeitrag = eingabenPerson.Krankenversicherung.Ergebnisse.PKV_BeitragKVGesamt;
                 ausgabenPerson.PKV_BeitragBasisleistungen = eingabenPerson.Krankenversicherung.PKV_BeitragBasisleistungen;
                 ausgabenPerson.PKV_BeitragPflege = eingabenPerson.Krankenversicherung.PKV_BeitragPflege;
 

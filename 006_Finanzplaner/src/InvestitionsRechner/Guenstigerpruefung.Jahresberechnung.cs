@@ -696,7 +696,7 @@ namespace Finanzplaner.InvestitionsRechner
             }
             Finanzplaner.Rechner.GuenstigerpruefungVorsorgeaufwendungenHelper.BerechneGuenstigerpruefungVorsorgeaufwendungen(eingabenGesamt, ergebnisse.GPDetails, fdb.Jahr);
 
-            if (fdh.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommen != 0d && fdb.Jahr < fdh.lkl().Year)
+            if (fdh.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommen != 0d && fdb.Jahr < fdh.Ergebnisse.Rentenbeginnzeitpunkt.Year)
             {
                 ergebnisse.GPDetails.J(fdh.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommen);
             }

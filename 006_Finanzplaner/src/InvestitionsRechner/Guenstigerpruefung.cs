@@ -394,6 +394,84 @@ namespace Finanzplaner.InvestitionsRechner
             return Berechne(isVergleich, !isVorschlag);
         }
 
+        /// <summary>
+        /// Übernimmt das Einkommen der Person aus ihren Gehaltsangaben in die Einnahmen (fdc), wie
+        /// es die Rechner nach SetzteDatenAusPerson brauchen: das monatliche Bruttogehalt mit der
+        /// Dynamik der Gehaltsangaben vom Monat des Prognosedatums bis zum Monat vor dem
+        /// Rentenbeginn der Person, in der Einnahmeart ihrer Berufsgruppe. Führen die Einnahmen
+        /// schon ein aktives Gehalt dieser Art für die Person oder für gemeinsam (i. d. R. Beide),
+        /// zählt jenes und es kommt nichts hinzu. Berufsgruppen ohne Gehalt (Selbständige,
+        /// Rentner, …) und ein Bruttogehalt von 0 fügen nichts hinzu.
+        /// </summary>
+        internal void A(eZuordnung zuordnung, eZuordnung gemeinsam)
+        {
+            Erwachsener person = fdh.GetPersonFromZuordnung(zuordnung);
+            if (person == null || person.Gehaltsangaben == null || person.Gehaltsangaben.Bruttogehalt == 0d)
+                return;
+
+            eEinnahmeart einnahmeart;
+            switch (person.Berufsgruppe)
+            {
+                case eBerufsgruppe.Angestellter:
+                case eBerufsgruppe.AngestellterOeffentlichenDienst:
+                case eBerufsgruppe.Arbeiter:
+                    einnahmeart = eEinnahmeart.JahresbruttogehaltAN; break;
+                case eBerufsgruppe.Arbeitnehmer_Kammerberuf: einnahmeart = eEinnahmeart.BruttoGehaltAN_Kammerberuf; break;
+                case eBerufsgruppe.Beamter: einnahmeart = eEinnahmeart.Beamtenbezuege; break;
+                case eBerufsgruppe.Soldat_auf_Zeit: einnahmeart = eEinnahmeart.Wehrsold; break;
+                case eBerufsgruppe.Berufssoldat: einnahmeart = eEinnahmeart.BerufssoldatenGehalt; break;
+                case eBerufsgruppe.Richter:
+                case eBerufsgruppe.Staatsanwalt:
+                    einnahmeart = eEinnahmeart.Richtersold; break;
+                case eBerufsgruppe.Fremdgeschaeftsfuehrer: einnahmeart = eEinnahmeart.FremdgeschaeftsfuehrerGehalt; break;
+                case eBerufsgruppe.Gesellschafter: einnahmeart = eEinnahmeart.JahrsbruttogehaltGGF; break;
+                case eBerufsgruppe.Gesellschafter_mit_bAV: einnahmeart = eEinnahmeart.JahrsbruttogehaltGGFmitbAV; break;
+                default: return;
+            }
+
+            foreach (Einnahme einnahme in fdc.Liste)
+            {
+                if (einnahme.Aktiv && einnahme.Einnahmeart == einnahmeart && (einnahme.Zuordnung == zuordnung || einnahme.Zuordnung == gemeinsam))
+                    return;
+            }
+
+            DateTime beginn = new DateTime(fdh.Prognosedatum.Year, fdh.Prognosedatum.Month, 1);
+            DateTime rentenbeginn = Rentenangaben.RentenbeginnZeitpunktFuerBerechnung(person.Rentenangaben);
+            DateTime ende = rentenbeginn > beginn ? rentenbeginn.AddMonths(-1) : beginn;
+            fdc.Liste.Add(new Einnahme(fdh, string.Empty, zuordnung, person.Gehaltsangaben.Bruttogehalt, eZahlungsweise.Monat, person.Gehaltsangaben.Dynamik, beginn, ende, einnahmeart, eVerrentungBis.eigeneVorgabe));
+        }
+
+        /// <summary>
+        /// Beschreibt den Rentenversicherungsbeitrag der Person aus rentenversicherungspflichtiger
+        /// selbständiger Tätigkeit als Text (HinweisRVAnteilSelbstaendiger): der
+        /// einkommensgerechte Beitrag auf das Monatseinkommen bis zur Beitragsbemessungsgrenze
+        /// (bbgSvWestMonat), der halbe und der volle Regelbeitrag auf die monatliche Bezugsgröße,
+        /// jeweils mit dem Beitragssatz des Jahres. Ohne solche Einkünfte bleibt der Text leer.
+        /// </summary>
+        private void Beitrag_Rentenversicherung_TEXT(eZuordnung zuordnung, GuenstigerpruefungErgebnisse results, double bbgSvWestMonat)
+        {
+            GuenstigerpruefungErgebnisPerson person = zuordnung == eZuordnung.Kunde ? results.Kunde : results.Partner;
+            GuenstigerpruefungEingabenPerson eingabenPerson = zuordnung == eZuordnung.Kunde ? Eingaben.Kunde : Eingaben.Partner;
+            var hkb = fdc.J(zuordnung);
+            double rvSatz = Rechengroessen.RV_Satz(Eingaben.Jahr);
+            double bezugsgroesse = Rechengroessen.Bezugsgroesse(Eingaben.Jahr, eingabenPerson.Bundesland, Fall.BezugsgroesseSteigerung);
+            System.Collections.Generic.List<string> teile = new System.Collections.Generic.List<string>();
+            if (hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp != 0d)
+            {
+                double monatseinkommen = Math.Min(hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp / 12d, bbgSvWestMonat);
+                teile.Add("einkommensgerecht " + monatseinkommen.toEuroString(eStringFormatZero.value, false) + " mtl. * " + rvSatz.toProzentString(true) + " (höchstens bis zur Beitragsbemessungsgrenze von " + bbgSvWestMonat.toEuroString(eStringFormatZero.value, false) + " mtl.)");
+            }
+            if (hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_halberRegelBeitrag != 0d)
+            {
+                teile.Add("halber Regelbeitrag " + (bezugsgroesse * 0.5).toEuroString(eStringFormatZero.value, false) + " mtl. * " + rvSatz.toProzentString(true));
+            }
+            if (hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_vollerRegelBeitrag != 0d)
+            {
+                teile.Add("Regelbeitrag " + bezugsgroesse.toEuroString(eStringFormatZero.value, false) + " mtl. * " + rvSatz.toProzentString(true));
+            }
+            person.HinweisRVAnteilSelbstaendiger = teile.Count == 0 ? string.Empty : "Beitrag Rentenversicherung (selbständige Tätigkeit): " + string.Join("; ", teile);
+        }
+
         #region Namen der Teile für dieselben Felder
         // Die Teile der Klasse und ihre Aufrufer führen die Felder unter weiteren Namen.
 
@@ -414,6 +492,18 @@ namespace Finanzplaner.InvestitionsRechner
         internal Kundenverwaltung.Kinder fdf { get => Kinder2; set => Kinder2 = value; }
         internal Kundenverwaltung.Kinder KinderM { get => Kinder2; set => Kinder2 = value; }
         internal Kundenverwaltung.Kinder Kinder { get => Kinder2; set => Kinder2 = value; }
+
+        /// <summary>Die Jahresberechnung liest den Schalter fWirkLog unter diesem Namen.</summary>
+        private bool fdg => fWirkLog;
+
+        /// <summary>
+        /// Das sozialversicherungspflichtige Ausbildungsgehalt der Person im Jahr (Einnahmen der
+        /// Art Ausbildungsgehalt).
+        /// </summary>
+        private double GetSvpflichtigesAusbildungsgehalt(eZuordnung zuordnung)
+        {
+            return fdc.J(zuordnung).BruttogehaltAusbildung;
+        }
 
         /// <summary>Die Kundenakte.</summary>
         private Kundenverwaltung.Fall fdh => Fall;

@@ -130,5 +130,57 @@ namespace Finanzplaner.Kalkulation
 
         /// <summary>Abfindungen und außerordentliche Einkünfte.</summary>
         public double jey => AbfindungAusserordentlichEinkuenfte;
+
+        /// <summary>Weitere sozialversicherungspflichtige Entgeltbestandteile (SV-pflichtige Zuflüsse, Bruttoerhöhung, freiwilliges letztes Beschäftigungsjahr).</summary>
+        public double O => SVpflichtig + BruttoErhoehung + Freiwilliges_letztes_Beschäftigungsjahr;
+
+        /// <summary>Weitere sozialversicherungspflichtige Gehälter (Fremdgeschäftsführer, Vorstand sv-pflichtig).</summary>
+        public double P => Fremdgeschaeftsfuehrergehalt + BruttogehaltVorstandSVPflichtig;
+
+        /// <summary>Steuer- und sozialversicherungspflichtige Sonderzahlungen (pauschal versteuert sv-pflichtig, ZVK steuer- und sv-pflichtig).</summary>
+        public double OB => Pauschalversteuer20Prozent_SVpflichtig + ZVKSteuerUndSVpflichtig;
+
+        /// <summary>Bruttogehalt als Gesellschafter-Geschäftsführer (sv-frei; KV-Bemessung nur mit Arbeitgeberzuschuss).</summary>
+        public double G => JahrsbruttogehaltGGF;
+
+        /// <summary>Bruttogehalt als Gesellschafter-Geschäftsführer mit bAV-Anspruch (sv-frei; KV-Bemessung nur mit Arbeitgeberzuschuss).</summary>
+        public double H => JahrsbruttogehaltGGFmitbAV;
+
+        /// <summary>Bruttogehalt als Vorstand, soweit nicht voll sv-pflichtig (KV-Bemessung nur mit Arbeitgeberzuschuss).</summary>
+        public double I => BruttogehaltVorstandSVFrei + BruttogehaltVorstandRVpflichtig + BruttogehaltVorstandAVpflichtig;
+
+        /// <summary>Übriger Arbeitslohn neben dem Bruttogehalt als Arbeitnehmer (Altersentlastungsbetrag).</summary>
+        public double E => BruttoGehalt_An_Kammerberuf + Beamtenbezuege + Wehrsold + BerufssoldatenGehalt + Richtersold + JahrsbruttogehaltGGF + JahrsbruttogehaltGGFmitbAV + Fremdgeschaeftsfuehrergehalt + Aufsichtsratgehalt + Beiratgehalt + BruttogehaltAusbildung + BruttogehaltVorstandSVPflichtig + BruttogehaltVorstandSVFrei + BruttogehaltVorstandRVpflichtig + BruttogehaltVorstandAVpflichtig;
+
+        /// <summary>Einkünfte aus selbständiger Tätigkeit, mit und ohne Rentenversicherungspflicht (Altersentlastungsbetrag).</summary>
+        public double Z => EinkuenfteSelbststaendig + Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp + Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_halberRegelBeitrag + Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_vollerRegelBeitrag;
+
+        /// <summary>Miet-, Kapital- und land- und forstwirtschaftliche Einkünfte (Altersentlastungsbetrag).</summary>
+        public double BB => Mieteinnahmen + Kapitalvermoegen + Land_und_Forstwirtschaft;
+
+        /// <summary>Pauschal mit 20 % versteuerte, sozialversicherungsfreie Zuflüsse.</summary>
+        public double KB => Pauschalversteuert_20_Prozent + Pauschalversteuer20Prozent_SVfrei;
+
+        /// <summary>Pauschal mit 20 % versteuerte, sozialversicherungspflichtige Zuflüsse.</summary>
+        public double LB => Pauschalversteuer20Prozent_SVpflichtig;
+
+        /// <summary>
+        /// Laufende Einnahmen des Jahres: die in Zeitmonate gebuchten Beträge (alle Einnahmen ohne
+        /// Minijobs, Einkommensersatzleistungen, Abfindungen und die gesondert gebuchten Steuer-,
+        /// SV-, Kosten- und Pauschalarten).
+        /// </summary>
+        public double RB => Zeitmonate;
+
+        /// <summary>
+        /// Steuerpflichtige Zuflüsse, die nicht in Zeitmonate stehen: Bruttoerhöhung und ZVK
+        /// (steuer- und sv-pflichtig); mit RB die Summe aus allen Einkunftsarten.
+        /// </summary>
+        public double GB => BruttoErhoehung + ZVKSteuerUndSVpflichtig;
+
+        /// <summary>
+        /// Einkommensersatzleistungen (Insolvenzgeld, Arbeitslosengeld I), nach denen die
+        /// Krankenversicherung der Person bemessen wird.
+        /// </summary>
+        public double lmy() => Einkommensersatzleistungen_ALG;
     }
 }

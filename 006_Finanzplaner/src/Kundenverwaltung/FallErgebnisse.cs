@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Finanzplaner.InvestitionsRechner;
 using Finanzplaner.ViewModel;
 
 namespace Finanzplaner.Kundenverwaltung
@@ -84,5 +85,28 @@ namespace Finanzplaner.Kundenverwaltung
                 return liste;
             }
         }
+
+        /// <summary>
+        /// The desired purchasing power in retirement per calendar year, as the retirement
+        /// planning books it; calculators that simulate without it empty it on their copy.
+        /// </summary>
+        public JahresWerte GewuenschteKaufkraft { get; } = new JahresWerte();
+
+        /// <summary>
+        /// Deviation of the household's taxable income entered for the case from the one the
+        /// inputs give; the Günstigerprüfung adds it to the income of every legal state before
+        /// the retirement start.
+        /// </summary>
+        public double AbweichungZuVersteuerndesJahreseinkommen { get; set; }
+
+        /// <summary>
+        /// The client's own deviation (unmarried couples are assessed per person).
+        /// </summary>
+        public double AbweichungZuVersteuerndesJahreseinkommenKunde => this._fall.Kunde.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommen;
+
+        /// <summary>
+        /// The partner's own deviation (unmarried couples are assessed per person).
+        /// </summary>
+        public double AbweichungZuVersteuerndesJahreseinkommenPartner => this._fall.Partner.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommen;
     }
 }

@@ -294,6 +294,24 @@ namespace Finanzplaner.Kundenverwaltung
             }
         }
 
+        /// <summary>
+        /// Yearly other provision expenses of the person (liability, accident, unemployment
+        /// insurance …) that the Günstigerprüfung adds to the deductible other provision expenses.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double SonstigeVorsorgeaufwendungen
+        {
+            get => this._sonstigeVorsorgeaufwendungen;
+            set
+            {
+                if (Equals(value, this._sonstigeVorsorgeaufwendungen))
+                    return;
+                this._sonstigeVorsorgeaufwendungen = value;
+                OnPropertyChanged(nameof(SonstigeVorsorgeaufwendungen));
+            }
+        }
+        private double _sonstigeVorsorgeaufwendungen;
+
         public SVAngaben DeepCopy()
         {
             // MemberwiseClone shares every reference; each sub-object is copied on its own.

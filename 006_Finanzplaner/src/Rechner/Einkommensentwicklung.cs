@@ -415,7 +415,9 @@ namespace Finanzplaner.Rechner
 
             GuenstigerpruefungErgebnisse der;
 
-            global::A.IGB.A(f, _Guenstigerpruefung.fdc, _Guenstigerpruefung.fde);
+            // Rent and non-recoverable costs of the case's let properties (rents not entered as
+            // an income of their own).
+            global::Finanzplaner.Hilfsklassen.ImmobilienHilfsfunktionen.MieteinnahmenErfassen(f, _Guenstigerpruefung.fdc, _Guenstigerpruefung.fde);
 
             // Sum of the monthly rents added from the policies below. It ends up in
             // SummeLeistungen.
