@@ -428,6 +428,30 @@ namespace Finanzplaner
         /// </summary>
         [StringValue("Ein/Ausgaben Gesamt")]
         EinAusgabenKomplett,
+
+        /// <summary>
+        /// Schutzbrief: nur die Jahre der Rentenphase sind markierbar (fpChart_Ruhestandsdisplay)
+        /// </summary>
+        [StringValue("Schutzbrief")]
+        Schutzbrief,
+
+        /// <summary>
+        /// Tabelle ohne Aufteilung nach Zuständen; ein Klick öffnet keine Jahresansicht
+        /// </summary>
+        [StringValue("Tabelle")]
+        TableWithoutStates,
+
+        /// <summary>
+        /// Tabelle mit Aufteilung nach Zuständen; ein Klick öffnet keine Jahresansicht
+        /// </summary>
+        [StringValue("Tabelle mit Zuständen")]
+        TableWithStates,
+
+        /// <summary>
+        /// Wertverlauf: die Jahre zählen ab dem Rentenbeginn
+        /// </summary>
+        [StringValue("Wertverlauf")]
+        Wertverlauf,
     }
 
     /// <summary>

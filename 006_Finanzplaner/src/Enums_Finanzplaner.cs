@@ -260,6 +260,12 @@ namespace Finanzplaner
         
         [Finanzplaner.Allgemein.StringValue("Bezieher einer weiteren dauerhaften Rente")]
         BezieherEinerWeiterenDauerhaftenRente = 36,
+
+        /// <summary>
+        /// Landwirt (landwirtschaftliche Unfall- und Alterssicherung)
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("Landwirt")]
+        Landwirt = 37,
     }
     
     /// <summary>

@@ -7,6 +7,11 @@ namespace Finanzplaner
     {
         Visible,
         Collapsed,
-        Hidden
+        Hidden,
+        /// <summary>
+        /// Sichtbar, aber nur zum Lesen (die Förderanalyse zeigt die Versicherungen so an);
+        /// VisibilityConverter zeigt es wie Visible.
+        /// </summary>
+        ReadOnly
     }
 }

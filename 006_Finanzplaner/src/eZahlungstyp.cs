@@ -10,6 +10,21 @@ namespace Finanzplaner
         [Finanzplaner.Allgemein.StringValue("Einzahlung")]
         Einzahlung,
         [Finanzplaner.Allgemein.StringValue("Auszahlung")]
-        Auszahlung
+        Auszahlung,
+        /// <summary>
+        /// Eintrag der Ausgabenliste des Falls (Vertragsansicht des Ruhestandsdisplays)
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("Ausgabe")]
+        Ausgabe,
+        /// <summary>
+        /// Eintrag der Vorsorgeliste des Falls (Vertragsansicht des Ruhestandsdisplays)
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("Vorsorge")]
+        Vorsorge,
+        /// <summary>
+        /// Darlehen des Falls (Vertragsansicht des Ruhestandsdisplays)
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("Darlehen")]
+        Darlehen
     }
 }

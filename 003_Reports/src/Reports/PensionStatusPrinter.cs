@@ -75,7 +75,7 @@ namespace Reports {
             {
                 // Only active contracts whose action is "keep" are listed; inactive contracts and
                 // every other action are skipped.
-                if (!versicherung.Aktiv || versicherung.Aktion != eVersicherungAktion.Beibehalten)
+                if (!versicherung.Aktiv || versicherung.Aktion != eVersicherungAktion.keine)
                 {
                     continue;
                 }
@@ -110,7 +110,7 @@ namespace Reports {
             foreach (Finanzplaner.Vorsorge vorsorge in fall.Vorsorgen.Liste)
             {
                 // Same activity and keep filter as for the insurances above.
-                if (vorsorge.Aktiv && vorsorge.Aktion == eVersicherungAktion.Beibehalten && vorsorge.Zuordnung == zuordnung)
+                if (vorsorge.Aktiv && vorsorge.Aktion == eVersicherungAktion.keine && vorsorge.Zuordnung == zuordnung)
                 {
                     versicherungen.Add(new InsuranceEntry
                     {

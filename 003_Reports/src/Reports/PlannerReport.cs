@@ -87,13 +87,13 @@ namespace Reports
         /// </summary>
         private double DrawAssetTable(double x, double y, eVermoegensart assetType)
         {
-            if (assetType == eVermoegensart.LiquideWerte)
+            if (assetType == eVermoegensart.Liquide)
             {
                 return this.DrawEntryTable(x, y, this.vsaResult.ListeLiquidesvermoegen, "Liquide Vermögenswerte");
             }
             // This branch returns first, so the ZusammengefassteVersicherung case in the switch
             // below is never reached.
-            if (assetType == eVermoegensart.ZusammengefassteVersicherung)
+            if (assetType == eVermoegensart.Versicherung)
             {
                 return this.DrawEntryTable(x, y, this.vsaResult.ListeVersicherungsvermoegen, "Versicherungsvermögen");
             }
@@ -102,7 +102,7 @@ namespace Reports
             int localIndex = 0;
             switch (assetType)
             {
-                case eVermoegensart.ZusammengefassteVersicherung:
+                case eVermoegensart.Versicherung:
                     foreach (Vorsorge vorsorge in this.planningCase.Vorsorgen.Versicherung)
                     {
                         // Keeps an active provision unless it belongs to one person while the VSA
@@ -115,7 +115,7 @@ namespace Reports
                         }
                     }
                     break;
-                case eVermoegensart.Vorsorgerenten:
+                case eVermoegensart.Rente:
                     foreach (Vorsorge vorsorge2 in this.planningCase.Vorsorgen.Renten)
                     {
                         if (vorsorge2.Aktiv && ((vorsorge2.Zuordnung != Assignment.Kunde) || (this.planningCase.Zuordnungen.VSA != Assignment.Partner)) && ((vorsorge2.Zuordnung != Assignment.Partner) || (this.planningCase.Zuordnungen.VSA != Assignment.Kunde)))
@@ -209,7 +209,7 @@ namespace Reports
         private double DrawPensionTable(double x, double y, List<IVSAVorsorge> provisions, ref int drawnCount, eVermoegensart assetType)
         {
             TableNeu_NEU table;
-            if (assetType != eVermoegensart.Vorsorgerenten)
+            if (assetType != eVermoegensart.Rente)
             {
                 throw new Exception("no valid value fpr assetType!!");
             }
@@ -238,7 +238,7 @@ namespace Reports
                 {
                     table.row.BgColor(this.settings.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor);
                 }
-                if (assetType == eVermoegensart.Vorsorgerenten)
+                if (assetType == eVermoegensart.Rente)
                 {
                     // The cast result is used without a null check, so every provision passed in
                     // has to be a Vorsorge.
@@ -286,7 +286,7 @@ namespace Reports
             }
             // The else branch cannot run, because any type other than Vorsorgerenten has already
             // thrown.
-            if (assetType == eVermoegensart.Vorsorgerenten)
+            if (assetType == eVermoegensart.Rente)
             {
                 table.get_column(3).HAlign(HAlignment.Right);
                 table.get_column(4).HAlign(HAlignment.Right);
@@ -431,8 +431,8 @@ namespace Reports
         private void DrawExpenditureChart(double x, double y, double width, double height)
         {
             PieChart chart = new PieChart(this.wrapper.GetGFXLast(), this.settings);
-            chart.Titles.Add(new TitleBlock(this.vsaResult.AusgabenStruktur.Titel1));
-            TitleBlock item = new TitleBlock(this.vsaResult.AusgabenStruktur.Titel2) {
+            chart.Titles.Add(new TextBlock { Text = this.vsaResult.AusgabenStruktur.Titel1 });
+            TextBlock item = new TextBlock { Text = this.vsaResult.AusgabenStruktur.Titel2,
                 Font = new XFont("Arial", 10.0, XFontStyleEx.Bold, fontOptions)
             };
             chart.Titles.Add(item);
@@ -444,8 +444,8 @@ namespace Reports
         private void DrawLifeInsuranceChart(double x, double y, double width, double height)
         {
             PieChart chart = new PieChart(this.wrapper.GetGFXLast(), this.settings);
-            chart.Titles.Add(new TitleBlock(this.vsaResult.AufteilungLV.Titel1));
-            TitleBlock item = new TitleBlock(this.vsaResult.AufteilungLV.Titel2) {
+            chart.Titles.Add(new TextBlock { Text = this.vsaResult.AufteilungLV.Titel1 });
+            TextBlock item = new TextBlock { Text = this.vsaResult.AufteilungLV.Titel2,
                 Font = new XFont("Arial", 10.0, XFontStyleEx.Bold, fontOptions)
             };
             chart.Titles.Add(item);

@@ -750,7 +750,7 @@ namespace Reports
         private double Print_Gesamtergebnis_Diagramm(bool drucken = true)
         {
             PieChart pie_chart = new PieChart(pdf.GetGFXLast(), e);
-            pie_chart.Titles.Add(new TitleBlock("Gesamtergebnis der Riester-Förderung") { Font = PdfConstants.bold_font_10 });
+            pie_chart.Titles.Add(new TextBlock { Text = "Gesamtergebnis der Riester-Förderung", Font = PdfConstants.bold_font_10 });
             // The data points are cached, so the chart always reflects the first calculation read
             // by this instance.
             pie_chart.DataPoints.AddRange(GetDataPointCollection());

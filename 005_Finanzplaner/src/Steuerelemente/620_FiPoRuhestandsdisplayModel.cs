@@ -69,6 +69,14 @@ namespace Steuerelemente {
 		public Vorsorgen VorsorgenErgebnis;
 		public Darlehen DarlehenErgebnis;
 		public Finanzplaner.Rechner.RuhestandsdisplayChart rdChart;
+		/// <summary>
+		/// Schaltet die Kontextmenüpunkte Saldenliste, Jahresbetrachtung und Kapitalkonto frei.
+		/// </summary>
+		public bool HatVermögensaufstellung;
+		/// <summary>
+		/// Schaltet den Kontextmenüpunkt "Jahreswerte ein-/ausschalten" frei.
+		/// </summary>
+		public bool ShowDurchschnittswerte;
 	}
 
 	/// <summary>

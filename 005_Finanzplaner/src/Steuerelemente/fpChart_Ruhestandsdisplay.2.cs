@@ -38,8 +38,8 @@ namespace Steuerelemente
                         RuhestandContextMenu.Margin = new Thickness(p.GetPosition(Zeichenbereich.Parent as Canvas).X, p.GetPosition(Zeichenbereich.Parent as Canvas).Y, 0, 0);
                         if (ActualToolTipJahr <= 0)
                             ActualToolTipJahr = 1;
-                        if (ActualToolTipJahr > RuhestandsdisplayModel.VerrentungsendeMax - RuhestandsdisplayModel.Rentenbeginn)
-                            ActualToolTipJahr = RuhestandsdisplayModel.VerrentungsendeMax - RuhestandsdisplayModel.Rentenbeginn + 1;
+                        if (ActualToolTipJahr > VerrentungsendeMax - Rentenbeginn)
+                            ActualToolTipJahr = VerrentungsendeMax - Rentenbeginn + 1;
 
                         fpContextMenuItem item1b = this.RuhestandContextMenu.GetContextMenuItem("Vorsorgen in jahr hinzufügen");
                         fpContextMenuItem item2b = this.RuhestandContextMenu.GetContextMenuItem("Ausgabe in jahr hinzufügen");
@@ -47,13 +47,13 @@ namespace Steuerelemente
                         int menuJahr = ActualToolTipJahr;
                         if (item1b != null)
                         {
-                            menuJahr += RuhestandsdisplayModel.Rentenbeginn - 1;
+                            menuJahr += Rentenbeginn - 1;
                             item1b.SetHeader("Vorsorgen in " + menuJahr.ToString() + " hinzufügen");
                         }
 
                         if (item2b != null)
                         {
-                            menuJahr = ActualToolTipJahr + RuhestandsdisplayModel.Rentenbeginn - 1;
+                            menuJahr = ActualToolTipJahr + Rentenbeginn - 1;
                             item2b.SetHeader("Ausgabe in " + menuJahr.ToString() + " hinzufügen");
                         }
                     }
@@ -147,7 +147,7 @@ namespace Steuerelemente
             double x = e.GetPosition(Zeichenbereich).X;
             double y = e.GetPosition(Zeichenbereich).Y;
 
-            if (y > ArrowSurface && DisplayDarstellung == eDarstellungRuhestandsdisplay.BarGraphicWithoutStates)
+            if (y > ArrowSurface && DisplayDarstellung == eDarstellungRuhestandsdisplay.Kapitalkonto)
             {
 
                 BuidGrayHover(-1);
@@ -169,7 +169,7 @@ namespace Steuerelemente
             // the right of the axis origin.
             var pixelToStart = ArrowX + A_zu_B * pixel_pro_jahr;
 
-            if (DisplayDarstellung == eDarstellungRuhestandsdisplay.BarGraphicWithoutStates)
+            if (DisplayDarstellung == eDarstellungRuhestandsdisplay.Kapitalkonto)
             {
                 //Wenn Cursor der letzten Balken ist und es nur eine Balken verschoben werden soll
                 if (x > (pixelToStart + BalkenWidth + (pixel_pro_jahr)))
@@ -211,7 +211,7 @@ namespace Steuerelemente
             ActualToolTipJahr = ToolTipJahr;
 
             // Kaufkraftdarstellung Bereich
-            if (DisplayDarstellung == eDarstellungRuhestandsdisplay.GraphicKaufkraftOhneKapitalverzehr)
+            if (DisplayDarstellung == eDarstellungRuhestandsdisplay.Kaufkraft)
             {
                 test = Math.Round(StartJahr + (position_click_in_pixel + (pixel_pro_jahr * 0.5)) / pixel_pro_jahr - 1);
                 ToolTipJahr = int.Parse(test.ToString("0"));
@@ -253,7 +253,7 @@ namespace Steuerelemente
             }
             if (ToolTipJahr >= StartJahr
                   && ToolTipJahr <= VerrentungsendeMax
-                  && DisplayDarstellung == eDarstellungRuhestandsdisplay.BarGraphicWithoutStates)
+                  && DisplayDarstellung == eDarstellungRuhestandsdisplay.Kapitalkonto)
             {
 
                 // Wenn der Mouse über der Anufbauphase und auch über den Rentenbalken geht
@@ -352,7 +352,7 @@ namespace Steuerelemente
             {
                 // Table and purchasing-power views open no year view on a click; the marker is
                 // still updated.
-                if ((DisplayDarstellung != eDarstellungRuhestandsdisplay.TableWithoutStates) && (DisplayDarstellung != eDarstellungRuhestandsdisplay.TableWithStates) && (DisplayDarstellung != eDarstellungRuhestandsdisplay.GraphicKaufkraft))
+                if ((DisplayDarstellung != eDarstellungRuhestandsdisplay.TableWithoutStates) && (DisplayDarstellung != eDarstellungRuhestandsdisplay.TableWithStates) && (DisplayDarstellung != eDarstellungRuhestandsdisplay.Kaufkraft))
                     this.ExtraCommands.Execute(ActualToolTipJahr.ToString() + "jahr");
             }
             SetAktualJahrMarker();
@@ -387,7 +387,7 @@ namespace Steuerelemente
                 return;
             }
 
-            if (DisplayDarstellung == eDarstellungRuhestandsdisplay.BarGraphicWithoutStates)
+            if (DisplayDarstellung == eDarstellungRuhestandsdisplay.Kapitalkonto)
             {
 
                 // The retirement year sits beside the capital bar and needs the split outline.
@@ -456,7 +456,7 @@ namespace Steuerelemente
                 }
 
             }
-            else if (DisplayDarstellung == eDarstellungRuhestandsdisplay.BarGraphicWithStates)
+            else if (DisplayDarstellung == eDarstellungRuhestandsdisplay.Differenz)
             {
 
                 // The state bars leave a 6 px gap, and the outline runs above and below the axis
@@ -479,7 +479,7 @@ namespace Steuerelemente
                 TTCanvas.Children.Add(Graphics.DrawObject(HoverPen, points, x, ArrowSurface + BiggestValue + ArrowHeight));
 
             }
-            else if (DisplayDarstellung == eDarstellungRuhestandsdisplay.GraphicKaufkraftOhneKapitalverzehr)
+            else if (DisplayDarstellung == eDarstellungRuhestandsdisplay.Kaufkraft)
             {
                 double widthRect = pixel_pro_jahr;
                 PointCollection points = new PointCollection();

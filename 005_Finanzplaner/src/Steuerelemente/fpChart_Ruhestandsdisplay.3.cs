@@ -52,7 +52,7 @@ namespace Steuerelemente
 
             if (!firstStart && manualDisyplayDarstellung)
             {
-                RuhestandsdisplayModel.SwitchValue = eDarstellungRuhestandsdisplay.klassich;
+                RuhestandsdisplayModel.SwitchValue = eDarstellungRuhestandsdisplay.Klassisch;
                 firstStart = true;
             }
 
@@ -300,7 +300,7 @@ namespace Steuerelemente
             // each case matters.
             switch (DisplayDarstellung)
             {
-                case eDarstellungRuhestandsdisplay.vertrag:
+                case eDarstellungRuhestandsdisplay.Vertragsansicht:
                     ArrowY = Height - 5;
                     ArrowSurface = ArrowY - ArrowheadHeight + ArrowheadUnitHeight;
                     BalkenWidth = 0;
@@ -309,7 +309,7 @@ namespace Steuerelemente
                     if (isValid) DrawVerträgeAnsicht();
                     DrawVerträgePfeil(ArrowX, ArrowY - 0.5, ArrowWidth, ArrowHeight, ArrowheadWidth, ArrowheadHeight);
                     break;
-                case eDarstellungRuhestandsdisplay.vorsorge:
+                case eDarstellungRuhestandsdisplay.Versorgungssituation:
                     OffsetFactor(Height - 90);
                     if (isValid) DrawVersorgungssituation();
                     ArrowY = Height;
@@ -325,7 +325,7 @@ namespace Steuerelemente
                     // that content uses the values from the default layout above.
                     DrawKlassischPfeil(ArrowX, ArrowY - 0.5, true);
                     break;
-                case eDarstellungRuhestandsdisplay.klassich:
+                case eDarstellungRuhestandsdisplay.Klassisch:
                     ArrowY = Height - 5;
                     ArrowSurface = ArrowY - ArrowheadHeight + ArrowheadUnitHeight;
                     A_zu_B = 32;
@@ -336,7 +336,7 @@ namespace Steuerelemente
                     DrawKlassischAnsicht(ArrowX + (pixel_pro_jahr * A_zu_B));
                     DrawKlassischPfeil(ArrowX, ArrowY - 0.5, false);
                     break;
-                case eDarstellungRuhestandsdisplay.normal:
+                case eDarstellungRuhestandsdisplay.Kapitalkonto:
                     if (ZeigePartner)
                     {
                         OffsetFactor(Height - 90);
@@ -356,7 +356,7 @@ namespace Steuerelemente
                     }
                     break;
 
-                case eDarstellungRuhestandsdisplay.differenz:
+                case eDarstellungRuhestandsdisplay.Differenz:
                     if (ZeigePartner)
                     {
                         // The difference view centres the arrow vertically. Example: Height 400
@@ -373,7 +373,7 @@ namespace Steuerelemente
                         DrawDifferenz(ArrowX, ArrowY - 0.5, ArrowWidth, ArrowHeight, ArrowheadWidth, ArrowheadHeight);
                     }
                     break;
-                case eDarstellungRuhestandsdisplay.einausgaben:
+                case eDarstellungRuhestandsdisplay.EinAusgaben:
                     if (ZeigePartner)
                     {
                         OffsetFactor(Height - 90);
@@ -392,7 +392,7 @@ namespace Steuerelemente
                         DrawEinAusgaben(ArrowY - 0.5);
                     }
                     break;
-                case eDarstellungRuhestandsdisplay.einausgaben_nicht_skaliert:
+                case eDarstellungRuhestandsdisplay.EinAusgabenKomplett:
                     if (ZeigePartner)
                     {
                         BalkenWidth = 0;
@@ -457,7 +457,7 @@ namespace Steuerelemente
             // The warning icon only appears in the normal view before optimisation, and only when
             // WunschsparrateJahr holds a year offset; -1 means no such year. It is placed on the
             // year scale and shifted right by the bar width.
-            if (DisplayDarstellung == eDarstellungRuhestandsdisplay.normal &&
+            if (DisplayDarstellung == eDarstellungRuhestandsdisplay.Kapitalkonto &&
                 RuhestandsdisplayModel.NachOptimierung == false)
             {
                 if (WunschsparrateJahr != -1)

@@ -68,7 +68,7 @@ namespace Steuerelemente
             for (int i = 0; i < RuhestandsdisplayModel.rdChart.Vertraege.Count; i++)
             {
                 var item = RuhestandsdisplayModel.rdChart.Vertraege[i];
-                DateTime Beginn = item.Beginn;
+                DateTime Beginn = item.VertragsBeginn;
                 AlterErgebnis d = item.Dauer;
 
                 FiPoFont font = new FiPoFont("Arial", 10, Colors.White);
@@ -105,7 +105,7 @@ namespace Steuerelemente
                 double y = ArrowSurface - ofs * i - 5;
                 FiPoPen pen = BlackPen;
 
-                if (item.Schicht == eSchicht.Undefiniert)
+                if (item.Schicht == eSchicht.keine)
                 {
                     pen = PenDarlehen;
                 }
@@ -796,7 +796,7 @@ namespace Steuerelemente
             AlterErgebnis a = new AlterErgebnis();
             AlterErgebnis s = new AlterErgebnis();
 
-            if (type == PfeilType.Gesamt)
+            if (type == PfeilType.Beide)
             {
                 renteErster = true;
                 Name1 = StartJahr.ToString();
@@ -897,7 +897,7 @@ namespace Steuerelemente
 
             // If the full text "phase: duration" starts before the gap, the overall arrow falls
             // back to the bare phase name. If even that does not fit, the text is dropped.
-            if (type == PfeilType.Gesamt)
+            if (type == PfeilType.Beide)
             {
                 if (lm > lml2)
                 {
@@ -961,7 +961,7 @@ namespace Steuerelemente
             }
 
             // The texts are only refreshed while the display shows the expected pension situation.
-            if (RuhestandsdisplayModel.SwitchValue != eDarstellungRuhestandsdisplay.Erwartete_Versorgungssituation)
+            if (RuhestandsdisplayModel.SwitchValue != eDarstellungRuhestandsdisplay.Versorgungssituation)
             {
                 return;
             }

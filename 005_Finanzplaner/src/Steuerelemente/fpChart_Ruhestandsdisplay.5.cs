@@ -331,28 +331,28 @@ namespace Steuerelemente
         FiPoPen Pen1 = new FiPoPen((Brush) ColorHelp.getLinearGradientBrush(ColorHelp.ConvertStringToColor("3a3a4d"), ColorHelp.ConvertStringToColor("868672"), true, false), ColorHelp.ConvertStringToColor("868672"), 1.0);
         // Each box lies num1 + 2 pixels above the one below it, so the six boxes end num2 above
         // ArrowSurface, where the curves meet.
-        this.DrawObject((UIElement) this.DrawKasten(BalkenX, this.ArrowSurface - 1.0 * num1 - 2.0, this.BalkenWidth, num1, -4.0, "Immobilie", Pen1, 10, false, false), false);
+        this.DrawObject(this.DrawKasten(BalkenX, this.ArrowSurface - 1.0 * num1 - 2.0, this.BalkenWidth, num1, -4.0, "Immobilie", Pen1, 10, false, false), false);
         FiPoPen Pen2 = new FiPoPen((Brush) ColorHelp.getLinearGradientBrush(ColorHelp.ConvertStringToColor("454557"), ColorHelp.ConvertStringToColor("979785"), true, false), ColorHelp.ConvertStringToColor("979785"), 1.0);
-        this.DrawObject((UIElement) this.DrawKasten(BalkenX, this.ArrowSurface - 2.0 * num1 - 4.0, this.BalkenWidth, num1, -4.0, "Private Vorsorge", Pen2, 10, false, false), false);
+        this.DrawObject(this.DrawKasten(BalkenX, this.ArrowSurface - 2.0 * num1 - 4.0, this.BalkenWidth, num1, -4.0, "Private Vorsorge", Pen2, 10, false, false), false);
         FiPoPen Pen3 = new FiPoPen((Brush) ColorHelp.getLinearGradientBrush(ColorHelp.ConvertStringToColor("565664"), ColorHelp.ConvertStringToColor("a6a697"), true, false), ColorHelp.ConvertStringToColor("a6a697"), 1.0);
-        this.DrawObject((UIElement) this.DrawKasten(BalkenX, this.ArrowSurface - 3.0 * num1 - 6.0, this.BalkenWidth, num1, -4.0, "Betriebliche Vorsorge", Pen3, 10, false, false), false);
+        this.DrawObject(this.DrawKasten(BalkenX, this.ArrowSurface - 3.0 * num1 - 6.0, this.BalkenWidth, num1, -4.0, "Betriebliche Vorsorge", Pen3, 10, false, false), false);
         FiPoPen Pen4 = new FiPoPen((Brush) ColorHelp.getLinearGradientBrush(ColorHelp.ConvertStringToColor("63636e"), ColorHelp.ConvertStringToColor("b5b5a9"), true, false), ColorHelp.ConvertStringToColor("b5b5a9"), 1.0);
-        this.DrawObject((UIElement) this.DrawKasten(BalkenX, this.ArrowSurface - 4.0 * num1 - 8.0, this.BalkenWidth, num1, -4.0, "Wertpapiere", Pen4, 10, false, false), false);
+        this.DrawObject(this.DrawKasten(BalkenX, this.ArrowSurface - 4.0 * num1 - 8.0, this.BalkenWidth, num1, -4.0, "Wertpapiere", Pen4, 10, false, false), false);
         FiPoPen Pen5 = new FiPoPen((Brush) ColorHelp.getLinearGradientBrush(ColorHelp.ConvertStringToColor("74747c"), ColorHelp.ConvertStringToColor("c3c3bb"), true, false), ColorHelp.ConvertStringToColor("c3c3bb"), 1.0);
-        this.DrawObject((UIElement) this.DrawKasten(BalkenX, this.ArrowSurface - 5.0 * num1 - 10.0, this.BalkenWidth, num1, -4.0, "Investmentfonds", Pen5, 10, false, false), false);
+        this.DrawObject(this.DrawKasten(BalkenX, this.ArrowSurface - 5.0 * num1 - 10.0, this.BalkenWidth, num1, -4.0, "Investmentfonds", Pen5, 10, false, false), false);
         FiPoPen Pen6 = new FiPoPen((Brush) ColorHelp.getLinearGradientBrush(ColorHelp.ConvertStringToColor("838388"), ColorHelp.ConvertStringToColor("d4d4cf"), true, false), ColorHelp.ConvertStringToColor("d4d4cf"), 1.0);
-        this.DrawObject((UIElement) this.DrawKasten(BalkenX, this.ArrowSurface - 6.0 * num1 - 12.0, this.BalkenWidth, num1, -4.0, "Kapitalbeteiligungen", Pen6, 10, false, false), false);
+        this.DrawObject(this.DrawKasten(BalkenX, this.ArrowSurface - 6.0 * num1 - 12.0, this.BalkenWidth, num1, -4.0, "Kapitalbeteiligungen", Pen6, 10, false, false), false);
         if (flag2)
         {
           FiPoPen Pen7 = new FiPoPen((Brush) ColorHelp.getLinearGradientBrush(ColorHelp.ConvertStringToColor("3a3a4d"), ColorHelp.ConvertStringToColor("868672"), true, false), ColorHelp.ConvertStringToColor("868672"), 1.0);
           // The offset of 304 places the residual capital box by a fixed pixel distance, not by
           // the year scale pixel_pro_jahr.
           double BalkenX2 = BalkenX + 304.0;
-          this.DrawObject((UIElement) this.DrawKasten(BalkenX2, this.ArrowSurface - 1.0 * num1 - 2.0, this.BalkenWidth, num1, -4.0, "Restkapital", Pen7, 10, false, false), false);
+          this.DrawObject(this.DrawKasten(BalkenX2, this.ArrowSurface - 1.0 * num1 - 2.0, this.BalkenWidth, num1, -4.0, "Restkapital", Pen7, 10, false, false), false);
         }
       }
       StackPanel texte = this.DrawTexteÜberVermöegensturm();
-      this.DrawObject((UIElement) texte, true);
+      this.DrawObject(texte, true);
       // The margin is set after the panel is handed to DrawObject. It places the texts 250 pixels
       // to the left of point B and 110 pixels above the top of the curves.
       texte.Margin = new Thickness(this.ArrowX + this.pixel_pro_jahr * (double) this.A_zu_B - 250.0, this.ArrowSurface - num2 - 110.0, 0.0, 0.0);

@@ -632,7 +632,7 @@ namespace Steuerelemente
                 // position is pinned.
                 if (!ToolTipCanvas.IsMouseOver && SavedToolTipPosition == new Point(0, 0))
                 {
-                    if (DisplayDarstellung == eDarstellungRuhestandsdisplay.Standard && ToolTipCanvas != null)
+                    if (DisplayDarstellung == eDarstellungRuhestandsdisplay.Kapitalkonto && ToolTipCanvas != null)
                     {
                         ToolTipCanvas.Visibility = Visibility.Collapsed;
                         BuildToolTipHover(-1);

@@ -219,7 +219,7 @@ namespace Steuerelemente
                 // SwitchValue decides.
                 if (Finanzplaner.WPF.App.InDesignMode || RuhestandsdisplayModel.NachOptimierung)
                 {
-                    return eDarstellungRuhestandsdisplay.Normal;
+                    return eDarstellungRuhestandsdisplay.Kapitalkonto;
                 }
 
                 return this.RuhestandsdisplayModel.SwitchValue;
@@ -605,7 +605,7 @@ namespace Steuerelemente
                 }
             }
 
-            if (this.DisplayDarstellung == eDarstellungRuhestandsdisplay.Normal)
+            if (this.DisplayDarstellung == eDarstellungRuhestandsdisplay.Kapitalkonto)
             {
                 // From retirement start onward the chart is shifted right by the separating bar,
                 // so the highlight moves with it.
@@ -797,7 +797,7 @@ namespace Steuerelemente
                 this.Zeichenbereich.Children.Add(this.AktualJahrMarker);
             }
 
-            if (this.DisplayDarstellung != eDarstellungRuhestandsdisplay.Normal && this.DisplayDarstellung != eDarstellungRuhestandsdisplay.Schutzbrief)
+            if (this.DisplayDarstellung != eDarstellungRuhestandsdisplay.Kapitalkonto && this.DisplayDarstellung != eDarstellungRuhestandsdisplay.Schutzbrief)
             {
                 this.AktualJahrMarker.Visibility = System.Windows.Visibility.Collapsed;
             }
@@ -821,7 +821,7 @@ namespace Steuerelemente
                 jahr = this.VerrentungsendeMax;
             }
 
-            if (this.DisplayDarstellung == eDarstellungRuhestandsdisplay.Normal)
+            if (this.DisplayDarstellung == eDarstellungRuhestandsdisplay.Kapitalkonto)
             {
                 var jahrNew = this.ActualToolTipJahr;
                 // An explicit year takes priority, and the last hovered year is used only as a

@@ -14,5 +14,16 @@ namespace Finanzplaner.InvestitionsRechner
         public double Lebensversicherungen { get; set; }
         public double Fondspolicen { get; set; }
         public double Geldanlagen { get; set; }
+
+        // Tooltip-Texte je Versorgungsquelle (Aufschlüsselung des Betrags); null zeigt einen leeren Tooltip.
+        public string SonstigeEinkuenfteTTT { get; set; }
+        public string GesetzlicheRentenTTT { get; set; }
+        public string BasisrenteTTT { get; set; }
+        public string betrieblichenAVTTT { get; set; }
+        public string RiesterRentenTTT { get; set; }
+        public string privateRentenversicherungenTTT { get; set; }
+        public string LebensversicherungenTTT { get; set; }
+        public string FondspolicenTTT { get; set; }
+        public string GeldanlagenTTT { get; set; }
     }
 }

@@ -298,18 +298,18 @@ namespace Finanzplaner.PDFGenerator
         /// </summary>
         private void DrawEvaluationChart(int year)
         {
-            if (currentCase.EingabenRuhestandsplanung.AuswertungChart == eAuswertungChart.ANSPARPHASE)
+            if (currentCase.EingabenRuhestandsplanung.AuswertungChart == eAuswertungChart.Aufteilung)
             {
                 DrawYearlyBreakdownChart(year);
                 return;
             }
-            if (currentCase.EingabenRuhestandsplanung.AuswertungChart == eAuswertungChart.VERRENTUNGSPHASE)
+            if (currentCase.EingabenRuhestandsplanung.AuswertungChart == eAuswertungChart.Verlauf)
             {
                 DrawPurchasingPowerLineChart(year);
                 DrawCapitalAccountChart(year);
                 return;
             }
-            if (currentCase.EingabenRuhestandsplanung.AuswertungChart == eAuswertungChart.NONE)
+            if (currentCase.EingabenRuhestandsplanung.AuswertungChart == eAuswertungChart.Lücke)
             {
                 DrawMonthlyBalanceChart(year);
                 return;

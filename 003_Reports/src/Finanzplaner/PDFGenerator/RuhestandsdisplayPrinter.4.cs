@@ -105,6 +105,7 @@ namespace Finanzplaner.PDFGenerator {
 		/// the PDF outline.
 		/// </summary>
 		void DrawYearReview (DrawingWrapper.OutlineContainer outline, GuenstigerpruefungErgebnisse results) {
+			this.UmlageRechner = results;
 			var builder = new DemandTableBuilder ();
 			builder.printer = this;
 			builder.results = results;
@@ -129,7 +130,7 @@ namespace Finanzplaner.PDFGenerator {
 			}
 			// The number of detail rows drives how many times AddDetailRow is called. The returned
 			// value becomes the new currentY, which may lie on a later page.
-			this.currentY = builder.table.draw_with_pagebreak (new Action (builder.AddDemandHeader), new Action<int> (builder.AddDetailRow), new Action (DelegateCache.Instance.NoOpFirst), new Action (builder.MarkNegatives), builder.results.ZDetails.Count, this.pdfWrapper, this.currentY, cPDFWrapper_NEU_Derived.GetDWrapperOptions (this.settings.Optionen), 1);
+			this.currentY = builder.table.draw_with_pagebreak (new Action (builder.AddDemandHeader), new Action<int> (builder.AddDetailRow), new Action (() => { }), new Action (builder.MarkNegatives), builder.results.ZDetails.Count, this.pdfWrapper, this.currentY, cPDFWrapper_NEU_Derived.GetDWrapperOptions (this.settings.Optionen), 1);
 		}
 
 		/// <summary>
@@ -326,7 +327,7 @@ namespace Finanzplaner.PDFGenerator {
 			context.table = new Finanzplaner.PdfSharp.TableNeu_NEU (cPDFWrapper_NEU_Derived.GetDWrapperOptions (settings.Optionen), new List<double> { 1.7, 3.1, 3.1, 3d, 3d, 3d, 3d, 3d, 3d }, new XPoint (PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast (), PdfConstants.table_width, "Verlauf Entnahme", false);
 			var outlinecontainer = pdfWrapper.add_outline (context.table.headline);
 			context.table.isQuerformat = true;
-			return context.table.draw_with_pagebreak (new Action (context.AddSaldoHeader), new Action<int> (context.AddYearRow), new Action (DelegateCache.Instance.NoOpSecond), new Action (context.ApplyBorders), investmentCalculator.Ergebnis.SaldenListe.Count, pdfWrapper, currentY, cPDFWrapper_NEU_Derived.GetDWrapperOptions (settings.Optionen), 1);
+			return context.table.draw_with_pagebreak (new Action (context.AddSaldoHeader), new Action<int> (context.AddYearRow), new Action (() => { }), new Action (context.ApplyBorders), investmentCalculator.Ergebnis.SaldenListe.Count, pdfWrapper, currentY, cPDFWrapper_NEU_Derived.GetDWrapperOptions (settings.Optionen), 1);
 		}
 
 		/// <summary>

@@ -356,7 +356,7 @@ namespace Finanzplaner.PDFGenerator
             // The list is copied so that sorting by position does not reorder customerItems or
             // partnerItems, which the charts also read.
             var top5 = new List<ProductComparison>(zuordnung == Assignment.Kunde ? customerItems : partnerItems);
-            top5.Sort(DelegateCache.Instance.CompareByPosition);
+            top5.Sort((a, b) => a.position.CompareTo(b.position));
 
             int i = 1;
 

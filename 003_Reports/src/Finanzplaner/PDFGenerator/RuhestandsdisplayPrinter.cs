@@ -621,5 +621,100 @@ namespace Finanzplaner.PDFGenerator
             // returns 5.5.
             return height + 5.5;
         }
+
+        #region Jahreszeilen der Aufwandsvergleiche
+
+        /// <summary>
+        /// Schreibt eine Zeile der Auszahlungstabelle in die zuletzt angefügte Zeile. Die Spalten
+        /// folgen den Überschriften von PayoutRowsWriter.WriteHeader: Jahr, Bruttobetrag,
+        /// Steuerersparnis, SV-Ersparnis, (Zulagen), Nettobelastung, Bruttorente,
+        /// Steuerbelastung, SV-Belastung, Nettoauszahlung. Die Durchschnittszeile trägt "Ø p.M.",
+        /// die Summenzeile "Σ" statt des Jahres.
+        /// </summary>
+        private void WritePayoutYearRow(TableNeu_NEU table, InvestitionsRechner.DurchfuehrungswegErgebnisJahr jahr, bool hasAllowances, bool isDurchschnitt, bool isSumme)
+        {
+            List<Cell> col = table.row;
+            int index = 0;
+            col[index++].text = isDurchschnitt ? "Ø p.M." : isSumme ? "Σ" : jahr.Jahr.ToString();
+            col[index++].text = Extensions.toEuroString(jahr.Brutto, eStringFormatZero.Normal);
+            col[index++].text = Extensions.toEuroString(jahr.Steuern, eStringFormatZero.Normal);
+            col[index++].text = Extensions.toEuroString(jahr.SV, eStringFormatZero.Normal);
+            if (hasAllowances)
+                col[index++].text = Extensions.toEuroString(jahr.Zulagen, eStringFormatZero.Normal);
+            col[index++].text = Extensions.toEuroString(jahr.Netto, eStringFormatZero.Normal);
+            col[index++].text = Extensions.toEuroString(jahr.BruttoAuszahlung, eStringFormatZero.Normal);
+            col[index++].text = Extensions.toEuroString(jahr.SteuerAuszahlung, eStringFormatZero.Normal);
+            col[index++].text = Extensions.toEuroString(jahr.SVAuszahlung, eStringFormatZero.Normal);
+            col[index++].text = Extensions.toEuroString(jahr.NettoAuszahlung, eStringFormatZero.Normal);
+        }
+
+        /// <summary>
+        /// Schreibt eine Zeile der Ansparphasen-Tabelle in die zuletzt angefügte Zeile, in der
+        /// Spaltenfolge von PageDrawState.WriteHeader. Die Förderquote steht nur in Jahres- und
+        /// Durchschnittszeilen; in der Summenzeile bleibt die Zelle leer.
+        /// </summary>
+        private void WriteSavingsYearRow(TableNeu_NEU table, InvestitionsRechner.DurchfuehrungswegErgebnisAnsparJahr jahr, bool hasAllowances, bool hasEmployerSubsidy, bool hasSocialSecuritySavings, bool hasAdditionalTaxBenefit, bool isDurchschnitt, bool isSumme)
+        {
+            List<Cell> col = table.row;
+            int index = 0;
+            col[index++].text = isDurchschnitt ? "Ø p.M." : isSumme ? "Σ" : jahr.Jahr.ToString();
+            col[index++].text = Extensions.toEuroString(jahr.Bruttobeitrag, eStringFormatZero.Normal);
+            if (hasEmployerSubsidy)
+            {
+                col[index++].text = Extensions.toEuroString(jahr.AGzuschuss, eStringFormatZero.Normal);
+                col[index++].text = Extensions.toEuroString(jahr.VWLUmschichtung, eStringFormatZero.Normal);
+            }
+            if (hasSocialSecuritySavings)
+                col[index++].text = Extensions.toEuroString(jahr.SVErsparnisse, eStringFormatZero.Normal);
+            if (hasAllowances)
+            {
+                col[index++].text = Extensions.toEuroString(jahr.Grundzulage, eStringFormatZero.Normal);
+                col[index++].text = Extensions.toEuroString(jahr.Kinderzulage, eStringFormatZero.Normal);
+                col[index++].text = Extensions.toEuroString(jahr.Eigenbeitrag, eStringFormatZero.Normal);
+            }
+            col[index++].text = Extensions.toEuroString(jahr.Steuervorteil, eStringFormatZero.Normal);
+            if (!hasAdditionalTaxBenefit)
+                col[index++].text = Extensions.toEuroString(jahr.Gesamtfoerderung, eStringFormatZero.Normal);
+            col[index++].text = Extensions.toEuroString(jahr.Nettoaufwand, eStringFormatZero.Normal);
+            col[index++].text = isSumme ? "" : jahr.Foerderquote.toProzentString(true);
+            if (hasAdditionalTaxBenefit)
+            {
+                col[index++].text = Extensions.toEuroString(jahr.SteuervorteilAEG, eStringFormatZero.Normal);
+                col[index++].text = Extensions.toEuroString(jahr.SummeSteuervorteile, eStringFormatZero.Normal);
+                col[index++].text = Extensions.toEuroString(jahr.NettoaufwandNachSteuervorteilen, eStringFormatZero.Normal);
+            }
+        }
+
+        #endregion
+
+        #region Diagrammbereich der Jahresbetrachtung (Querformat)
+
+        /// <summary>
+        /// Linker Rand der Diagramme rechts neben den Tabellen der Jahresbetrachtung.
+        /// </summary>
+        private double chartLeft => _border_left;
+
+        /// <summary>
+        /// Rechter Rand der Diagramme der Jahresbetrachtung.
+        /// </summary>
+        private double chartRight => _border_right;
+
+        /// <summary>
+        /// Höhe eines Liniendiagramms: zwei passen mit Legende untereinander (ab 5.0 und 12.5).
+        /// </summary>
+        private double chartHeight => 5.5;
+
+        /// <summary>
+        /// Wird bei jedem Seitenumbruch der Jahresbetrachtung gesetzt.
+        /// </summary>
+        private bool isFirstPage;
+
+        /// <summary>
+        /// Günstigerprüfungsergebnis des Jahres, dessen Monatsübersicht (DrawTable) gedruckt wird;
+        /// DrawYearReview setzt es.
+        /// </summary>
+        private InvestitionsRechner.GuenstigerpruefungErgebnisse UmlageRechner;
+
+        #endregion
     }
 }

@@ -69,7 +69,7 @@ namespace Finanzplaner.PdfSharp
             this.fall = fall;
             this.verheiratet = verheiratet;
 
-            this.Chartzeichner = new DrawingArea_NEU(drawing_rect, new PdfCentimeterDrawer_NEU(graphics), DrawingArea_NEU.eOrientation.only_x_positive_y_negative);
+            this.Chartzeichner = new DrawingArea_NEU(drawing_rect, new PdfCentimeterDrawer_NEU(graphics), DrawingArea_NEU.eOrientation.bottom_top);
 
             this.rechner = rechner;
             this.ergebnis = ergebnis;
@@ -153,12 +153,12 @@ namespace Finanzplaner.PdfSharp
                 // a dark red colour.
                 if (!string.IsNullOrEmpty(ergebnis.RuhestandsdisplayChart.Vertraege[i].VorsorgeFP24ID))
                 {
-                    if (ergebnis.RuhestandsdisplayChart.Vertraege[i].Schicht == eSchicht.Eins)
+                    if (ergebnis.RuhestandsdisplayChart.Vertraege[i].Schicht == eSchicht.Schicht1)
                     {
                         helfer.BgColor = XColor.FromArgb(255, 102, 0);
                         helfer.FgColor = XColors.White;
                     }
-                    else if (ergebnis.RuhestandsdisplayChart.Vertraege[i].Schicht == eSchicht.Zwei)
+                    else if (ergebnis.RuhestandsdisplayChart.Vertraege[i].Schicht == eSchicht.Schicht2)
                     {
                         helfer.BgColor = XColor.FromArgb(158, 163, 113);
                         helfer.FgColor = XColors.White;

@@ -72,7 +72,7 @@ namespace Finanzplaner.PdfSharp
 
             this.verheiratet = verheiratet;
 
-            this.Chartzeichner = new DrawingArea_NEU(drawing_rect, new PdfCentimeterDrawer_NEU(graphics), DrawingArea_NEU.eOrientation.only_x_positive_y_negative);
+            this.Chartzeichner = new DrawingArea_NEU(drawing_rect, new PdfCentimeterDrawer_NEU(graphics), DrawingArea_NEU.eOrientation.bottom_top);
 
             this.rechner = rechner;
 

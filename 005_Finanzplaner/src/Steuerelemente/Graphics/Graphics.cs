@@ -33,14 +33,14 @@ namespace Steuerelemente.Graphics
             this.PenBackBrush = background;
         }
 
-        public FiPoPen(Brush background, System.Windows.Media.Color color, double thickness)
+        public FiPoPen(Brush background, System.Windows.Media.Color color, double thickness = 1)
         {
             PenBrush = new SolidColorBrush(color);
             this.PenThickness = thickness;
             this.PenBackBrush = background;
         }
 
-        public FiPoPen(System.Windows.Media.Color background, System.Windows.Media.Color color, double thickness)
+        public FiPoPen(System.Windows.Media.Color background, System.Windows.Media.Color color, double thickness = 1)
         {
             PenBrush = new SolidColorBrush(color);
             this.PenThickness = thickness;

@@ -76,7 +76,7 @@ namespace Finanzplaner.WPF.Common
             this.AlleDeaktivieren = new DelegateCommand(this.AlleDeaktivierenCommand);
             this.RuhestandsbeginnJahr = new DelegateCommand(this.RuhestandsbeginnJahrAction);
 
-            this.VorhandeneBUCommand = new DelegateCommand(x => VersicherungAnlegenHelper.VertragAnlegen(eVersicherungenFilter.InvUnfall, this, Fall));
+            this.VorhandeneBUCommand = new DelegateCommand(x => VersicherungAnlegenHelper.VertragAnlegen(eVersicherungenFilter.Unfallversicherungen, this, Fall));
 
             this.ZeigeTM = Visibility.Collapsed;
 
@@ -280,13 +280,13 @@ namespace Finanzplaner.WPF.Common
         public ICommand OpenKVListe { get; set; }
         public void OpenKVListeAction(object parameter)
         {
-            VersicherungAnlegenHelper.VertragAnlegen(eVersicherungenFilter.Krank, this, Fall);
+            VersicherungAnlegenHelper.VertragAnlegen(eVersicherungenFilter.AbsicherungKostenrisikoKrankheit, this, Fall);
         }
 
         public ICommand UnfallProgressionGridCommand { get; set; }
         public void UnfallProgressionGridCommandAction(object parameter)
         {
-            VersicherungAnlegenHelper.VertragAnlegen(eVersicherungenFilter.MissingUnfallProgression, this, Fall);
+            VersicherungAnlegenHelper.VertragAnlegen(eVersicherungenFilter.Unfallversicherungen, this, Fall);
         }
 
         public ICommand GliedertaxeCommand { get; set; }
@@ -329,7 +329,7 @@ namespace Finanzplaner.WPF.Common
         public ICommand KapitalVerrentungCommand2 { get; set; }
         private void KapitalVerrentungCommand2Action(object o)
         {
-            VersicherungAnlegenHelper.VertragAnlegen(eVersicherungenFilter.KapitalFinden, this, Fall);
+            VersicherungAnlegenHelper.VertragAnlegen(eVersicherungenFilter.Geldanlagen, this, Fall);
         }
 
         private void DruckerAction(object parameter)
@@ -386,7 +386,7 @@ namespace Finanzplaner.WPF.Common
         /// Der von diesem Versorgungs-Status Rechner betroffene Erwachsene. Normal ist dies der Kunde, wenn
         /// der Ehepartner angesprochen wird, ist es allerdings der Ehepartner.
         /// </summary>
-        public Erwachsener Person { get { return Zuordnung != eZuordnung.KundeRechner ? Fall.Ehepartner : Fall.Kunde; } }
+        public Erwachsener Person { get { return Zuordnung != eZuordnung.Kunde ? Fall.Ehepartner : Fall.Kunde; } }
 
         public eZuordnung Zuordnung
         {

@@ -102,7 +102,7 @@ namespace Finanzplaner.WPF.Controls
         {
             var EinkommensteuerRechnerEingaben = XmlDataWPF.Instance.Eingaben.Einkommensteuerrechner;
             Int32 jahr = Fall.Prognosedatum.Year;
-            EinkommensteuerRechnerEingaben.EinkommenVorgabe = eEinkommenVorgabe.Eingabe;
+            EinkommensteuerRechnerEingaben.EinkommenVorgabe = eEinkommenVorgabe.Einkommen;
             EinkommensteuerRechnerEingaben.Steuerjahr = SteuerjahreConverter.ConvertFromInt(jahr);
             // The comparison year is set to the tax year, so both sides of the calculator use the
             // same year.
@@ -144,7 +144,7 @@ namespace Finanzplaner.WPF.Controls
         {
             var EinkommensteuerRechnerEingaben = XmlDataWPF.Instance.Eingaben.Einkommensteuerrechner;
             Int32 jahr = Fall.Prognosedatum.Year;
-            EinkommensteuerRechnerEingaben.EinkommenVorgabe = eEinkommenVorgabe.Eingabe;
+            EinkommensteuerRechnerEingaben.EinkommenVorgabe = eEinkommenVorgabe.Einkommen;
             EinkommensteuerRechnerEingaben.Steuerjahr = SteuerjahreConverter.ConvertFromInt(jahr);
             EinkommensteuerRechnerEingaben.SteuerjahrVergleich = EinkommensteuerRechnerEingaben.Steuerjahr;
 
@@ -178,7 +178,7 @@ namespace Finanzplaner.WPF.Controls
         {
             var EinkommensteuerRechnerEingaben = XmlDataWPF.Instance.Eingaben.Einkommensteuerrechner;
             Int32 jahr = Fall.Prognosedatum.Year;
-            EinkommensteuerRechnerEingaben.EinkommenVorgabe = eEinkommenVorgabe.Eingabe;
+            EinkommensteuerRechnerEingaben.EinkommenVorgabe = eEinkommenVorgabe.Einkommen;
             EinkommensteuerRechnerEingaben.Steuerjahr = SteuerjahreConverter.ConvertFromInt(jahr);
             EinkommensteuerRechnerEingaben.SteuerjahrVergleich = EinkommensteuerRechnerEingaben.Steuerjahr;
 
