@@ -229,8 +229,16 @@ namespace Finanzplaner
             // MemberwiseClone shares every reference; each sub-object is copied on its own.
             UnfallVersicherungVertrag output = (UnfallVersicherungVertrag)this.MemberwiseClone();
             output._ergebnis = this._ergebnis?.DeepCopy();
+            output.UnfallRenteStaffel = this.UnfallRenteStaffel?.DeepCopy();
             return output;
         }
+
+        /// <summary>
+        /// Rentenstaffel of the accident pension: share of UnfallRente paid by degree of
+        /// invalidity.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public RentenStaffel UnfallRenteStaffel { get; set; } = new RentenStaffel();
 
         private UnfallTarifEingaben _unfallTarifEingaben = new UnfallTarifEingaben();
 

@@ -84,7 +84,7 @@ namespace Finanzplaner
             CultureInfo kultur = CultureInfo.CurrentCulture;
             CompareOptions optionen = CompareOptions.StringSort;
             // Sorts by the converted display text of the layer, not by its underlying value.
-            ergebnis = string.Compare(SchichtConverter.Convert(x.Schicht), SchichtConverter.Convert(y.Schicht), kultur, optionen);
+            ergebnis = string.Compare(SchichtConverterShort.Convert(x.Schicht), SchichtConverterShort.Convert(y.Schicht), kultur, optionen);
             if (Sort)
             {
                 ergebnis *= -1;

@@ -59,7 +59,7 @@ namespace Steuerelemente
                     }
                     catch (Exception e)
                     {
-                        ErrorLogging.ErrorLog.LogToFile(e);
+                        Finanzplaner.Allgemein.Logger.LogExecption(e);
                     }
                 };
 

@@ -360,7 +360,7 @@ namespace Steuerelemente {
         /// spitze draws the arrowhead; without it the shaft ends bluntly and is shortened by
         /// diff_width, so a shorter phase gets a shorter arrow.
         /// </summary>
-        private void DrawPfeilObject(double x, double y, bool spitze, FiPoPen pen, double diff_width) {
+        private void DrawPfeilObject(double x, double y, bool spitze, FiPoPen pen, double diff_width = 0) {
             double w = 20;
             double ww = 0;
             PointCollection pp = new PointCollection();

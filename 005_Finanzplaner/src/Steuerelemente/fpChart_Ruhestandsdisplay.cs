@@ -141,7 +141,7 @@ namespace Steuerelemente
             // The mouse-leave handler is attached on every template application. If the template
             // is applied again, Zeichenbereich is a new canvas, so the handler is not attached
             // twice to the same one.
-            Zeichenbereich.MouseLeave += new MouseEventHandler(this.Zeichenbereich_MouseLeave);
+            Zeichenbereich.MouseLeave += new MouseEventHandler(this.ZeichenbereichChart_MouseLeave);
 
             // Draw runs only after the template parts exist. Before that,
             // RuhestandsdisplayModelPropertyChanged also calls Draw, which therefore must cope

@@ -330,7 +330,31 @@ namespace Finanzplaner.Kundenverwaltung
             output._leistungsdauer = this._leistungsdauer?.DeepCopy();
             output._versicherungsdauer = this._versicherungsdauer?.DeepCopy();
             output._diagramm = null;
+            output.Staffel = this.Staffel?.DeepCopy();
             return output;
+        }
+
+        /// <summary>
+        /// Rentenstaffel: share of the pension paid by degree of disability (empty: always the
+        /// full pension).
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public FpList<RentenStaffelEintrag> Staffel { get; set; } = new FpList<RentenStaffelEintrag>();
+
+        /// <summary>
+        /// Appends a step to the Rentenstaffel.
+        /// </summary>
+        public void AddStaffelEintrag()
+        {
+            RentenStaffel.AddStaffelEintrag(Staffel);
+        }
+
+        /// <summary>
+        /// Percent of the pension paid at the degree of disability grad (see RentenStaffel).
+        /// </summary>
+        public double GetWertNachStaffel(double grad)
+        {
+            return RentenStaffel.GetWertNachStaffel(Staffel, grad);
         }
     }
 }

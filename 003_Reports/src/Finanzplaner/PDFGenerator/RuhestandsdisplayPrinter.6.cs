@@ -313,7 +313,7 @@ namespace Finanzplaner.PDFGenerator
                     printer.UmlageRechner.MonatsMatrixNetto[index];
                 table.add_row();
                 table.get_cell(1).text =
-                    ZuordnungsConverterShort.Convert(monatsMatrixZeile.Zuordnung);
+                    ZuordnungsConverter.Convert(monatsMatrixZeile.Zuordnung);
                 table.get_cell(2).text =
                     monatsMatrixZeile.Beschreibung;
                 // Cells 3 to 14 take Monate[0] to Monate[11], so each matrix row needs at least 12

@@ -584,7 +584,7 @@ namespace Finanzplaner.PDFGenerator
                 IEnumerable<Cell> ce_tmp = table_out.get_column(2).HAlign(HAlignment.Right);
 
                 height += table_out.GetHeight();
-                if (really_print) { table_out.Draw(FromInterop.Pdf.Common.cPDFWrapper_NEU_Derived.GetDWrapperOptions(_einstellungen.Optionen), drawCompleteTable: true); }
+                if (really_print) { table_out.Draw(FromInterop.Pdf.Common.cPDFWrapper_NEU_Derived.GetDWrapperOptions(_einstellungen.Optionen), true); }
             }
             #endregion
 
@@ -611,8 +611,7 @@ namespace Finanzplaner.PDFGenerator
                 new global::PdfSharp.Drawing.XPoint(isChartForWord ? 14.7 : 18.5, _y + height + 4.5));
             BarChart_ALT chart_1 = new BarChart_ALT(_einstellungen, _pdf_wrapper.GetGFXLast(), rect_diagram, cdata,
                                                 "Rentenbedarf",
-                                                draw_data_labels: false,
-                                                minimum_y: 0);
+                                                min_value: 0);
             #endregion
             if (really_print) { chart_1.Draw(); }
 
@@ -683,6 +682,54 @@ namespace Finanzplaner.PDFGenerator
                 col[index++].text = Extensions.toEuroString(jahr.SummeSteuervorteile, eStringFormatZero.Normal);
                 col[index++].text = Extensions.toEuroString(jahr.NettoaufwandNachSteuervorteilen, eStringFormatZero.Normal);
             }
+        }
+
+        /// <summary>
+        /// The whole course (savings and payout years) of one product as a table with page
+        /// breaks; returns the y position after it. For a product result (is1P) the result table
+        /// opens the table; a stored proposal prints the year rows only.
+        /// </summary>
+        private double draw_aufwandsvergleich_gesamt(string title, InvestitionsRechner.DurchfuehrungswegErgebnis result, bool is1P)
+        {
+            var writer = new PayoutRowsWriter();
+            writer.Result = result;
+            writer.Printer = this;
+            writer.Title = title;
+            writer.HasDetailRow = is1P;
+            writer.HasAllowances = result.Vorsorgeart == eVorsorgeart.RiesterRentePrivat;
+            writer.YearResults = result.Jahre;
+            writer.SummaryYear = result.Summe;
+            writer.TotalYear = result.Durchschnitt;
+            var fontOptions = new global::PdfSharp.Drawing.XPdfFontOptions(global::PdfSharp.Pdf.PdfFontEncoding.Unicode);
+            writer.BodyFont = new global::PdfSharp.Drawing.XFont("Arial", 7, global::PdfSharp.Drawing.XFontStyleEx.Regular, fontOptions);
+            writer.HeaderFont = new global::PdfSharp.Drawing.XFont("Arial", 7, global::PdfSharp.Drawing.XFontStyleEx.Bold, fontOptions);
+            writer.ColumnWidths = new List<double>();
+            double gesamtBreite = 0;
+            // Jahr, Brutto, Steuer, SV, (Zulagen), Netto, Bruttorente, Steuer, SV, Nettoauszahlung
+            writer.Table = CreateResultTable(title, writer.HasAllowances ? 10 : 9, false, writer.ColumnWidths, ref gesamtBreite);
+            writer.HeaderPending = true;
+            return writer.Table.draw_with_pagebreak(new Action(writer.WriteHeader), new Action<int>(writer.WriteYearRow), new Action(writer.WriteSummaryRows), new Action(writer.FormatTable),
+                writer.YearResults.Count, _pdf_wrapper, _y, FromInterop.Pdf.Common.cPDFWrapper_NEU_Derived.GetDWrapperOptions(_einstellungen.Optionen), 1);
+        }
+
+        /// <summary>
+        /// Creates the savings-phase table with columnCount columns over the table width: the
+        /// year column 1.0 wide, the others sharing the rest equally. valueColumnWidth gets the
+        /// whole width, which the continuation title on later pages spans.
+        /// </summary>
+        private TableNeu_NEU CreateResultTable(string title, int columnCount, bool hasAdditionalTaxBenefit, List<double> columnWidths, ref double valueColumnWidth)
+        {
+            double jahrBreite = 1.0;
+            double breite = (PdfConstants.table_width - jahrBreite) / Math.Max(1, columnCount - 1);
+            columnWidths.Clear();
+            columnWidths.Add(jahrBreite);
+            for (int i = 1; i < columnCount; i++)
+            {
+                columnWidths.Add(breite);
+            }
+            valueColumnWidth = PdfConstants.table_width;
+            return new TableNeu_NEU(FromInterop.Pdf.Common.cPDFWrapper_NEU_Derived.GetDWrapperOptions(_einstellungen.Optionen), columnWidths,
+                new global::PdfSharp.Drawing.XPoint(PdfConstants.distance_border_left, _y), _pdf_wrapper.GetGFXLast(), PdfConstants.table_width, title, false);
         }
 
         #endregion
