@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using DrawingWrapper;
-using Finanzplaner.Daten3P.VI.Comparer;
+using Finanzplaner.Daten3P.Comparer;
 using Finanzplaner.Data;
 using Finanzplaner.FromInterop.Pdf.Common;
 using Finanzplaner.Kundenverwaltung;
@@ -357,53 +357,53 @@ namespace Finanzplaner
             if (value == null || value == "null" || string.IsNullOrEmpty(value)) return null;
 			switch (type)
 			{
-				case eValueType.vtBool:
+				case eValueType.Boolean:
 				{
 					// Only a case-insensitive "true" maps to "Ja"; any other text prints "Nein".
 					string display_value = value.ToLower() == "true" ? "Ja" : "Nein";
 
 					return display_value;
 				}
-				case eValueType.vtDate:
+				case eValueType.Date:
 					return ConvertDateTime(value);
-				case eValueType.vtFahrtdauer:
+				case eValueType.Days:
 				{
 					var display_value = value + " Tage";
 					return display_value;
 				}
-				case eValueType.vtMoney:
+				case eValueType.EuroMitCent:
 				{
 					var format = eStringFormatZero.NormalWithCents;
 					var display_value = value.toBetrag().toEuroString(format);
 					return display_value;
 				}
-				case eValueType.vtMoneyToFullYear:
+				case eValueType.EuroOhneCent:
 				{
 					var display_value = value.toBetrag().toEuroStringOhneCents();
 					return display_value;
 				}
-				case eValueType.vtNumber:
+				case eValueType.Integer:
 				{
 					var display_value = value.toInt().ToString();
 					return display_value;
 				}
-				case eValueType.vtMonat:
+				case eValueType.Months:
 				{
 					var display_value = value.toInt() + " Monate";
 					return display_value;
 				}
-				case eValueType.vtProzent:
+				case eValueType.Prozent:
 				{
 					var display_value = value.toBetrag().toProzentString();
 					return display_value;
 				}
-				case eValueType.vtLiter:
+				case eValueType.Liter:
 				{
 					var display_value = value.toBetrag() + " Liter";
 					return display_value;
 				}
 				#region ValueType.bvProzentOhneKomma
-				case eValueType.vtProzentOhneKomma:
+				case eValueType.Prozenz3Decimals:
 				{
 					var format = eStringFormatZero.NormalWithCents;
 					var display_value = value.toBetrag().toProzentString3(format);

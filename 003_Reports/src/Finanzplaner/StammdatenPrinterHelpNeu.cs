@@ -106,8 +106,8 @@ namespace Finanzplaner
         /// </summary>
         private string JaehrlicheBruttoeinkuenfte(Assignment zuord)
         {
-            var p = fall.GetPerson(zuord);
-            if (p.Berufsgruppe.isFreiberuflerSelbstaendiger())
+            var p = fall.GetPersonFromZuordnung(zuord);
+            if (BerufsgruppeConverter.isFreiberuflerSelbstaendiger(p.Berufsgruppe))
             {
                 return "jährliche Bruttoeinkünfte: " + p.Gehaltsangaben.Einkuenfte.toEuroString((eStringFormatZero)0, false);
             }
@@ -132,7 +132,7 @@ namespace Finanzplaner
 
         private string MonatlichesNettoOhneSonderzahlungen(Assignment zuord)
         {
-            var p = fall.GetPerson(zuord);
+            var p = fall.GetPersonFromZuordnung(zuord);
             return "monatliches Nettogehalt (ohne Sonderzahlungen): " + p.Gehaltsangaben.Ergebnisse.NettoGehalt_ohne_Sonderzahlungen.toEuroString((eStringFormatZero)0, false);
         }
 

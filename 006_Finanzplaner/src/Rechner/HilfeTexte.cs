@@ -1,5 +1,4 @@
 using Finanzplaner.Kundenverwaltung;
-using Finanzplaner.ModelaccessKomponenten;
 
 namespace Finanzplaner.Rechner
 {

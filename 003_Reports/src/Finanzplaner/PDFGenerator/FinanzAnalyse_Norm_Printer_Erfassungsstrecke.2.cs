@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DrawingWrapper.FromPDFGenerator;
 using Finanzplaner.Allgemein;
-using Finanzplaner.Converter.FromInterop;
 using Finanzplaner.Data;
 using Finanzplaner.FromInterop.Pdf.Common;
 using Finanzplaner.Kundenverwaltung;
@@ -110,7 +109,7 @@ namespace Finanzplaner.PDFGenerator
         {
             var table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen),
                 columnWidths, new XPoint(PdfConstants.RandLochung + 7, currentY - 2),
-                drawingWrapper.GetGFXLast(), PdfConstants.table_width, hideLastspalte: false);
+                drawingWrapper.GetGFXLast(), PdfConstants.table_width);
 
             if (shouldDraw)
             {
@@ -128,7 +127,7 @@ namespace Finanzplaner.PDFGenerator
 
             table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen),
                 columnWidths, new XPoint(PdfConstants.RandLochung, currentY),
-                drawingWrapper.GetGFXLast(), PdfConstants.table_width, hideLastspalte: false);
+                drawingWrapper.GetGFXLast(), PdfConstants.table_width);
             var kurzTexte = new FinanzAnalyseNorm_KurzTexte();
             var str1 = kurzTexte.VorwortWasKannErwartetWerdenUeberschrift;
             if (shouldDraw)
@@ -174,7 +173,7 @@ namespace Finanzplaner.PDFGenerator
         {
             var table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen),
                 columnWidths, new XPoint(PdfConstants.RandLochung, currentY),
-                drawingWrapper.GetGFXLast(), PdfConstants.table_width, hideLastspalte: false);
+                drawingWrapper.GetGFXLast(), PdfConstants.table_width);
 
             var kurzTexte = new FinanzAnalyseNorm_KurzTexte();
             var str1 = kurzTexte.VorwortWasKannNichtErwartetWerdenUeberschrift;
@@ -218,7 +217,7 @@ namespace Finanzplaner.PDFGenerator
         {
             var table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen),
                 columnWidths, new XPoint(PdfConstants.RandLochung + 5.6, 27.5),
-                drawingWrapper.GetGFXLast(), PdfConstants.table_width, hideLastspalte: false)
+                drawingWrapper.GetGFXLast(), PdfConstants.table_width)
             {
                 IsMIRINIA = true
             };
@@ -244,7 +243,7 @@ namespace Finanzplaner.PDFGenerator
             if (shouldDraw)
             {
                 // An empty row list is passed, so DrawTable is used here only for its heading.
-                DrawTable(text, "", d, "Ú", false, false, "Gesamtwert");
+                DrawDetailsSection(text, "", d, "Ú", false, false, "Gesamtwert");
             }
 
             if (shouldDraw)
@@ -255,7 +254,7 @@ namespace Finanzplaner.PDFGenerator
 
             var table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen),
                 columnWidths, new XPoint(PdfConstants.RandLochung, currentY + 1),
-                drawingWrapper.GetGFXLast(), PdfConstants.table_width, hideLastspalte: false) {IsMIRINIA = true};
+                drawingWrapper.GetGFXLast(), PdfConstants.table_width) {IsMIRINIA = true};
             table.add_row();
             table.get_cell(1).Width(PdfConstants.table_width);
             table.get_cell(1).Text("Je später Sie anfangen zu sparen, desto höher steigt das Risiko für Altersarmut.");
@@ -277,7 +276,7 @@ namespace Finanzplaner.PDFGenerator
 
             table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen),
                 columnWidths, new XPoint(PdfConstants.RandLochung, currentY),
-                drawingWrapper.GetGFXLast(), PdfConstants.table_width, hideLastspalte: false) {IsMIRINIA = true};
+                drawingWrapper.GetGFXLast(), PdfConstants.table_width) {IsMIRINIA = true};
             table.add_row();
             table.get_cell(1).Width(PdfConstants.table_width);
             // The text comes from the retirement plan results, so its length depends on the data.
@@ -350,7 +349,7 @@ namespace Finanzplaner.PDFGenerator
 
             var arztType = "á";
 
-            return this.DrawTable("Allgemeines", "", d, arztType, true, false, "Gesamtwert");
+            return this.DrawDetailsSection("Allgemeines", "", d, arztType, true, false, "Gesamtwert");
         }
 
         private double DrawFamilySection()
@@ -387,7 +386,7 @@ namespace Finanzplaner.PDFGenerator
             var str2 = printMode == global::DrawingWrapper.FromPDFGenerator.FinanzSelbstCheck.ePrintMode.WITH_ACH_IMP
                 ? "Haushaltsverantwortliche, Familienstand und Kinder"
                 : "Familienstand";
-            return DrawTable(str2, "", d, arztType, true, false, "Gesamtwert");
+            return DrawDetailsSection(str2, "", d, arztType, true, false, "Gesamtwert");
         }
 
         /// <summary>
@@ -401,7 +400,7 @@ namespace Finanzplaner.PDFGenerator
                 {
                     PdfConstants.table_width
                 }, new XPoint(PdfConstants.RandLochung, currentY - 0.5), drawingWrapper.GetGFXLast(),
-                PdfConstants.table_width, hideLastspalte: false);
+                PdfConstants.table_width);
 
             table.add_row();
             var cell = table.get_cell(1).Text(str);

@@ -8,7 +8,6 @@ using Finanzplaner;
 using Finanzplaner.PdfSharp;
 using Finanzplaner.FromInterop.Pdf.Common;
 using static Finanzplaner.FinanzAnalyseNormToDeckblattAdapter;
-using Finanzplaner.Ressourcen.Fonts;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Daten3P.VI.Enums;
 

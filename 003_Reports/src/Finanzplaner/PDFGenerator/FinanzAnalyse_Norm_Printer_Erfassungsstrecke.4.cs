@@ -1,9 +1,6 @@
-using FinClassLibrary.PDF;
 
 namespace Finanzplaner.PDFGenerator
 {
-    using FinClass;
-    using FinClassLibrary;
     using Finanzplaner.Ressourcen;
     using System.Collections.Generic;
     using System.Linq;

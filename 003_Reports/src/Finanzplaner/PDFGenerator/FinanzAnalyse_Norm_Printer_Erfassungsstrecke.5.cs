@@ -37,7 +37,7 @@ namespace Finanzplaner.PDFGenerator
             }
             // Private liability is always the first section, whatever else is selected, and
             // carries no amount; every liability section adds 0 to the total.
-            sections.Add(("Privathaftpflicht", new List<(string, string)>() { ("Betroffene Personen", WerteFuerPersonen(betroffenePersonen)) }, 0));
+            sections.Add(("Privathaftpflicht", new List<(string, string)>() { ("Betroffene Personen", PersonNamesOf(betroffenePersonen)) }, 0));
 
             #region KFZ
             if (hasVehicles)
@@ -52,7 +52,7 @@ namespace Finanzplaner.PDFGenerator
                 // GetVerfuegbarkeitHaftungsrisiken alone does not produce an empty heading.
                 if (vehicleOwners.Count > 0)
                 {
-                    sections.Add(("KFZ / Krafträder", new List<(string, string)>() { ("Halter", WerteFuerPersonen(vehicleOwners)) }, 0));
+                    sections.Add(("KFZ / Krafträder", new List<(string, string)>() { ("Halter", PersonNamesOf(vehicleOwners)) }, 0));
                 }
             }
             #endregion
@@ -64,7 +64,7 @@ namespace Finanzplaner.PDFGenerator
                 { watercraftOwners.RemoveAll(e => e == ePerson3P_VI.Partner); }
                 if (watercraftOwners.Count > 0)
                 {
-                    sections.Add(("Wasserfahrzeuge", new List<(string, string)>() { ("Halter", WerteFuerPersonen(watercraftOwners)) }, 0));
+                    sections.Add(("Wasserfahrzeuge", new List<(string, string)>() { ("Halter", PersonNamesOf(watercraftOwners)) }, 0));
                 }
             }
             #endregion
@@ -76,7 +76,7 @@ namespace Finanzplaner.PDFGenerator
                 { aircraftOwners.RemoveAll(e => e == ePerson3P_VI.Partner); }
                 if (aircraftOwners.Count > 0)
                 {
-                    sections.Add(("Luftfahrzeuge", new List<(string, string)>() { ("Halter", WerteFuerPersonen(aircraftOwners)) }, 0));
+                    sections.Add(("Luftfahrzeuge", new List<(string, string)>() { ("Halter", PersonNamesOf(aircraftOwners)) }, 0));
                 }
             }
             #endregion
@@ -88,7 +88,7 @@ namespace Finanzplaner.PDFGenerator
                 { landVehicleOwners.RemoveAll(e => e == ePerson3P_VI.Partner); }
                 if (landVehicleOwners.Count > 0)
                 {
-                    sections.Add(("Sonstige Landfahrzeuge", new List<(string, string)>() { ("Halter", WerteFuerPersonen(landVehicleOwners)) }, 0));
+                    sections.Add(("Sonstige Landfahrzeuge", new List<(string, string)>() { ("Halter", PersonNamesOf(landVehicleOwners)) }, 0));
                 }
             }
             #endregion
@@ -110,12 +110,12 @@ namespace Finanzplaner.PDFGenerator
                     if (kind.JagdAusuebung != null)
                     {
                         if ((bool)kind.JagdAusuebung)
-                        { AddKindPerson(i, hunters); }
+                        { AddChildPerson(i, hunters); }
                     }
                 }
                 if (hunters.Count > 0)
                 {
-                    sections.Add(("Jagdausübung", new List<(string, string)>() { ("Ausübende Personen", WerteFuerPersonen(hunters)) }, 0));
+                    sections.Add(("Jagdausübung", new List<(string, string)>() { ("Ausübende Personen", PersonNamesOf(hunters)) }, 0));
                 }
             }
             #endregion
@@ -130,7 +130,7 @@ namespace Finanzplaner.PDFGenerator
                 { animalOwners.RemoveAll(e => e == ePerson3P_VI.Partner); }
                 if (animalOwners.Count > 0)
                 {
-                    sections.Add(("Tierhaltung", new List<(string, string)>() { ("Besitzer", WerteFuerPersonen(animalOwners)) }, 0));
+                    sections.Add(("Tierhaltung", new List<(string, string)>() { ("Besitzer", PersonNamesOf(animalOwners)) }, 0));
                 }
             }
             #endregion
@@ -153,12 +153,12 @@ namespace Finanzplaner.PDFGenerator
                     if (kind.HaftungsrisikoAusTaetigkeitUndEhrenamt.Ehrenamt != null)
                     {
                         if ((bool)kind.HaftungsrisikoAusTaetigkeitUndEhrenamt.Ehrenamt)
-                        { AddKindPerson(i, volunteers); }
+                        { AddChildPerson(i, volunteers); }
                     }
                 }
                 if (volunteers.Count > 0)
                 {
-                    sections.Add(("Ehrenamt", new List<(string, string)>() { ("Ausübende Personen", WerteFuerPersonen(volunteers)) }, 0));
+                    sections.Add(("Ehrenamt", new List<(string, string)>() { ("Ausübende Personen", PersonNamesOf(volunteers)) }, 0));
                 }
             }
             #endregion
@@ -259,7 +259,7 @@ namespace Finanzplaner.PDFGenerator
             string title = MIRINIAUglifySettings.PersoenlicheAnredeInTitel == true ? "Ihre Haftungsrisiken" : "Haftungsrisiken";
             // The returned total is the sum of the section amounts, which are all 0 here, so this
             // report contributes nothing to the asset totals.
-            double total = DruckeFuerAbschnitt(title, "Die folgenden Haftungsrisiken wurden von Ihnen ausgewählt.", sections, "Ý", false, false, "Gesamtwert");
+            double total = DrawDetailsSection(title, "Die folgenden Haftungsrisiken wurden von Ihnen ausgewählt.", sections, "Ý", false, false, "Gesamtwert");
             return total;
         }
 
@@ -308,14 +308,14 @@ namespace Finanzplaner.PDFGenerator
                 var rows = SavingsGoalRows(sparziel);
                 // The person row is inserted at position 0 so it always comes before the goal's
                 // own rows.
-                rows.Insert(0, ("Person", WerteFuerPersonen(sparziel.Zuordnung)));
+                rows.Insert(0, ("Person", PersonNameOf(sparziel.Zuordnung)));
                 // Savings goals print without an amount, so they add nothing to this section's
                 // total.
                 sections.Add((sparziel.Beschreibung ?? "", rows, 0));
             }
 
             string title = MIRINIAUglifySettings.PersoenlicheAnredeInTitel == true ? "Ihre Sparziele" : "Sparziele";
-            double total = DruckeFuerAbschnitt(title, "Sparziele", sections, "Ú", false, false, "Gesamtwert");
+            double total = DrawDetailsSection(title, "Sparziele", sections, "Ú", false, false, "Gesamtwert");
             return total;
         }
         #endregion
@@ -338,7 +338,7 @@ namespace Finanzplaner.PDFGenerator
             }
 
             string title = MIRINIAUglifySettings.PersoenlicheAnredeInTitel == true ? "Ihr Barvermögen" : "Barvermögen";
-            double total = DruckeFuerAbschnitt(title, "Vermögenswerte", sections, "Ú", false, false, "Gesamtwert");
+            double total = DrawDetailsSection(title, "Vermögenswerte", sections, "Ú", false, false, "Gesamtwert");
             return total;
         }
         #endregion
@@ -357,7 +357,7 @@ namespace Finanzplaner.PDFGenerator
             }
 
             string title = MIRINIAUglifySettings.PersoenlicheAnredeInTitel == true ? "Ihre Wertpapierdepots" : "Wertpapierdepots";
-            double total = DruckeFuerAbschnitt(title, "Vermögenswerte", sections, "Õ", false, false, "Gesamtwert");
+            double total = DrawDetailsSection(title, "Vermögenswerte", sections, "Õ", false, false, "Gesamtwert");
             return total;
         }
         #endregion
@@ -377,7 +377,7 @@ namespace Finanzplaner.PDFGenerator
             }
 
             string title = MIRINIAUglifySettings.PersoenlicheAnredeInTitel == true ? "Ihre Lebens- & Rentenversicherungen" : "Lebens- & Rentenversicherungen";
-            double total = DruckeFuerAbschnitt(title, "Vermögenswerte", sections, "Ý", false, true, "Gesamtwert");
+            double total = DrawDetailsSection(title, "Vermögenswerte", sections, "Ý", false, true, "Gesamtwert");
             return total;
         }
         #endregion
@@ -398,7 +398,7 @@ namespace Finanzplaner.PDFGenerator
             }
 
             string title = MIRINIAUglifySettings.PersoenlicheAnredeInTitel == true ? "Ihre Immobilien" : "Immobilien";
-            double total = DruckeFuerAbschnitt(title, "Vermögenswerte", sections, "Ï", false, false, "Gesamtwert");
+            double total = DrawDetailsSection(title, "Vermögenswerte", sections, "Ï", false, false, "Gesamtwert");
             return total;
         }
         #endregion
@@ -417,7 +417,7 @@ namespace Finanzplaner.PDFGenerator
             }
 
             string title = MIRINIAUglifySettings.PersoenlicheAnredeInTitel == true ? "Ihre Vermögenswerte" : "Vermögenswerte";
-            double total = DruckeFuerAbschnitt(title, "Vermögenswerte Kunst sowie Schmuck & Edelmetalle", sections, "Û", false, false, "Gesamtwert");
+            double total = DrawDetailsSection(title, "Vermögenswerte Kunst sowie Schmuck & Edelmetalle", sections, "Û", false, false, "Gesamtwert");
             return total;
         }
         #endregion

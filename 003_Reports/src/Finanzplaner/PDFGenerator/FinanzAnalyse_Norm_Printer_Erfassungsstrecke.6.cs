@@ -26,12 +26,12 @@ namespace Finanzplaner.PDFGenerator
 
                 string key = text ?? "";
 
-                items.Add((key, AssetHolderRows(item), item.Betrag));
+                items.Add((key, AssetHolderRows(item), item.Betrag ?? 0.0));
             }
 
             string str = MIRINIAUglifySettings.PersoenlicheAnredeInTitel ? "Ihre Fahrzeuge" : "Fahrzeuge";
 
-            return ErstelleBereich(str, "Vermögenswerte zum Marktwert (geschätzt)", items, "Ó", false, false, "Gesamtwert");
+            return DrawDetailsSection(str, "Vermögenswerte zum Marktwert (geschätzt)", items, "Ó", false, false, "Gesamtwert");
         }
 
         private double TotalBuildingSavings()
@@ -49,7 +49,7 @@ namespace Finanzplaner.PDFGenerator
 
             string str = MIRINIAUglifySettings.PersoenlicheAnredeInTitel ? "Ihre Bausparguthaben" : "Bausparguthaben";
 
-            return ErstelleBereich(str, "Vermögenswerte", items, "Ï", false, false, "Gesamtwert");
+            return DrawDetailsSection(str, "Vermögenswerte", items, "Ï", false, false, "Gesamtwert");
         }
 
         private double TotalInvestments()
@@ -73,7 +73,7 @@ namespace Finanzplaner.PDFGenerator
 
             string str = MIRINIAUglifySettings.PersoenlicheAnredeInTitel ? "Ihre Vermögenswerte" : "Vermögenswerte";
 
-            return ErstelleBereich(str, "Beteiligungen", items, "Ú", false, false, "Gesamtwert");
+            return DrawDetailsSection(str, "Beteiligungen", items, "Ú", false, false, "Gesamtwert");
         }
 
         private double DrawLoanSection(eDarlehenTyp v, string title, string color = "+", string bestandsLabel = "Gesamtwert")
@@ -89,7 +89,7 @@ namespace Finanzplaner.PDFGenerator
                 items.Add((text ?? "", LoanRows(item, v), item.Ergebnis.GetRestschuld(new Date(DateTime.Now))));
             }
 
-            return ErstelleBereich(title, "Verbindlichkeiten", items, color, false, false, bestandsLabel);
+            return DrawDetailsSection(title, "Verbindlichkeiten", items, color, false, false, bestandsLabel);
         }
 
         private void DrawBalanceSheet()
@@ -291,7 +291,7 @@ namespace Finanzplaner.PDFGenerator
 
             if (withRedirect)
             {
-                _ = ErstelleBereich(nodeTitle, "", new List<(string, List<(string, string)>, double)>(), "à", false, false, "Gesamtwert");
+                _ = DrawDetailsSection(nodeTitle, "", new List<(string, List<(string, string)>, double)>(), "à", false, false, "Gesamtwert");
             }
 
             currentY += num;
@@ -340,9 +340,11 @@ namespace Finanzplaner.PDFGenerator
                 list.Add(list2);
             }
 
+            IncomeSectionContext context = new IncomeSectionContext { Table = tableNeu_NEU, ColumnWidths = widths, Caption = nodeTitle, Entries = kreditListe };
+
             if (!isAusgaben)
             {
-                AddIncomeSection(Assignment.Kunde, tableNeu_NEU);
+                AddIncomeSection(Assignment.Kunde, ref context);
 
                 if (currentCase.AnzahlPersonen > 1)
                 {
@@ -350,14 +352,14 @@ namespace Finanzplaner.PDFGenerator
 
                     tableNeu_NEU.add_row();
 
-                    AddIncomeSection(Assignment.Partner, tableNeu_NEU);
+                    AddIncomeSection(Assignment.Partner, ref context);
                 }
             }
             else
             {
                 foreach (List<FinanzAnalyseNormEinAusgabe> item in list)
                 {
-                    AddAnalysisRows(item, tableNeu_NEU);
+                    AddAnalysisRows(item, ref context);
 
                     tableNeu_NEU.add_row();
 

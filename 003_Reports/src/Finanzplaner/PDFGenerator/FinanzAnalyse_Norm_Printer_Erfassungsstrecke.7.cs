@@ -1,4 +1,3 @@
-using Data.Sonstige;
 
 using DrawingWrapper;
 
@@ -6,15 +5,12 @@ using Finanzplaner.Daten3P.VI;
 using Finanzplaner.Daten3P.VI.Enums;
 using Finanzplaner.Daten3P.VI.Konverter;
 using Finanzplaner.Data;
-using Finanzplaner.Data.Enums;
-using Finanzplaner.Eigenes.GDV;
 using Finanzplaner.FromInterop.Pdf.Common;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.PdfSharp;
 using Finanzplaner.Rechner;
 using Finanzplaner.Ressourcen;
 using Finanzplaner.RechnerOnline;
-using Finanzplaner.WPF.Kern.WPF_Kern.ViewModels.Tabelle;
 
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
@@ -62,7 +58,7 @@ namespace Finanzplaner.PDFGenerator
             tableHeader.IsMIRINIA = true;
             tableHeader.add_row();
 
-            tableHeader.get_cell(1).IsDranevelFontImage = true;
+            tableHeader.get_cell(1).IsFipoFontImage = true;
             tableHeader.get_cell(1).Text("Ö");
             tableHeader.get_cell(1).Font(PdfConstants.FontDranevel40);
             tableHeader.get_cell(1).Y_TextOffset(-0.85);
@@ -205,7 +201,7 @@ namespace Finanzplaner.PDFGenerator
             tableHeader.IsMIRINIA = true;
             tableHeader.add_row();
 
-            tableHeader.get_cell(1).IsDranevelFontImage = true;
+            tableHeader.get_cell(1).IsFipoFontImage = true;
             tableHeader.get_cell(1).Text("Ö");
             tableHeader.get_cell(1).Font(PdfConstants.FontDranevel40);
             tableHeader.get_cell(1).Y_TextOffset(-0.85);
@@ -247,7 +243,7 @@ namespace Finanzplaner.PDFGenerator
                 if (fae.Ueberschrift)
                 {
                     if (!first)
-                        EmptyRow(ltable, true, false);
+                        AddBorderRow2(ltable, true, false);
 
                     AddCapitalValueRow(ltable, fae.Beschreibung, fae.Wert, "Ú", null, 0.0, ref barcolors);
 
@@ -268,7 +264,7 @@ namespace Finanzplaner.PDFGenerator
                 if (fae.Ueberschrift)
                 {
                     if (!first)
-                        EmptyRow(rtable, true, false);
+                        AddBorderRow2(rtable, true, false);
                     AddCapitalValueRow(rtable, fae.Beschreibung, fae.Wert, "Ú", null, 0.0, ref barcolors);
                     first = false;
                 }
@@ -285,7 +281,7 @@ namespace Finanzplaner.PDFGenerator
             cltable.IsMIRINIA = true;
             cltable.add_row();
 
-            EmptyRow(cltable, true, true);
+            AddBorderRow2(cltable, true, true);
 
             // The totals add up every item, including those skipped in the lists above. For
             // example, income of 3000 against expenses of 3200 gives -200, which is labelled
@@ -297,7 +293,7 @@ namespace Finanzplaner.PDFGenerator
 
             AddCapitalValueRow(cltable, "Summe Einnahmen", einnahmen1, "",
                                 "Summe Ausgaben", ausgaben1, ref barcolors);
-            EmptyRow(cltable, false, true);
+            AddBorderRow2(cltable, false, true);
             AddCapitalValueRow(cltable, null, 0,
                                 "", Unterdeckung >= 0 ? "Überschuss" : "Unterdeckung", Unterdeckung, ref barcolors);
 
@@ -371,7 +367,7 @@ namespace Finanzplaner.PDFGenerator
 
             // The third tuple value is passed as 0 for every row. The returned value comes from
             // the shared printer method.
-            return PDF_Vermoegenserfassungstrecke_Printer_Erfassungsstrecke2(title, "", vermoegenserfassungsstrecken, "Þ", false, false, "Gesamtwert");
+            return DrawDetailsSection(title, "", vermoegenserfassungsstrecken, "Þ", false, false, "Gesamtwert");
         }
 
         /// <summary>
@@ -392,7 +388,7 @@ namespace Finanzplaner.PDFGenerator
                     // The label carries the insured persons in brackets only when that list is
                     // set.
                     if (item.VersichertePersonen != null)
-                        vermoegenserfassungsstrecken.Add(new ValueTuple<string, List<ValueTuple<string, string>>, double>(VorsorgeartConverter.Convert(v.Vorsorgeart) + " (" + BuildFinanzthemaTable(item.VersichertePersonen) + ")", BuildVorsorgeDetailsWithPayments(v), 0));
+                        vermoegenserfassungsstrecken.Add(new ValueTuple<string, List<ValueTuple<string, string>>, double>(VorsorgeartConverter.Convert(v.Vorsorgeart) + " (" + PersonNamesOf(item.VersichertePersonen) + ")", BuildVorsorgeDetailsWithPayments(v), 0));
                     else
                         vermoegenserfassungsstrecken.Add(new ValueTuple<string, List<ValueTuple<string, string>>, double>(VorsorgeartConverter.Convert(v.Vorsorgeart) ?? "", BuildVorsorgeDetailsWithPayments(v), 0));
                 }
@@ -400,7 +396,7 @@ namespace Finanzplaner.PDFGenerator
 
             string title = MIRINIAUglifySettings.PersoenlicheAnredeInTitel ? "Ihre betrieblichen und privaten Altersvorsorgen" : "betriebliche und private Altersvorsorgen";
 
-            return PDF_Vermoegenserfassungstrecke_Printer_Erfassungsstrecke2(title, "", vermoegenserfassungsstrecken, "Þ", false, false, "Gesamtwert");
+            return DrawDetailsSection(title, "", vermoegenserfassungsstrecken, "Þ", false, false, "Gesamtwert");
         }
 
         /// <summary>
@@ -425,7 +421,7 @@ namespace Finanzplaner.PDFGenerator
                     v.SetzeBeschriftung();
 
                     if (item.VersichertePersonen != null)
-                        vermoegenserfassungsstrecken.Add(new ValueTuple<string, List<ValueTuple<string, string>>, double>(VersicherungsspartenConverter.Convert(v.Versicherungssparte) + " (" + BuildFinanzthemaTable(item.VersichertePersonen) + ")", BuildOtherInsuranceDetails(v), 0));
+                        vermoegenserfassungsstrecken.Add(new ValueTuple<string, List<ValueTuple<string, string>>, double>(VersicherungsspartenConverter.Convert(v.Versicherungssparte) + " (" + PersonNamesOf(item.VersichertePersonen) + ")", BuildOtherInsuranceDetails(v), 0));
                     else
                         vermoegenserfassungsstrecken.Add(new ValueTuple<string, List<ValueTuple<string, string>>, double>(VersicherungsspartenConverter.Convert(v.Versicherungssparte) ?? "", BuildOtherInsuranceDetails(v), 0));
                 }
@@ -433,7 +429,7 @@ namespace Finanzplaner.PDFGenerator
 
             string title = MIRINIAUglifySettings.PersoenlicheAnredeInTitel ? "Ihre Sachversicherungen" : "Sachversicherungen";
 
-            return PDF_Vermoegenserfassungstrecke_Printer_Erfassungsstrecke2(title, "", vermoegenserfassungsstrecken, "¼", false, false, "Gesamtwert");
+            return DrawDetailsSection(title, "", vermoegenserfassungsstrecken, "¼", false, false, "Gesamtwert");
         }
 
         /// <summary>
@@ -481,7 +477,7 @@ namespace Finanzplaner.PDFGenerator
             {
                 if (item.Item1 != null)
                 {
-                    vermoegenserfassungsstrecken.Add(new ValueTuple<string, List<ValueTuple<string, string>>, double>(VersicherungsspartenConverter.Convert(item.Item1.Versicherungssparte) + " (" + BuildFinanzthemaTable(item.Item2) + ")", BuildOtherInsuranceSummary(item.Item1), 0)); ;
+                    vermoegenserfassungsstrecken.Add(new ValueTuple<string, List<ValueTuple<string, string>>, double>(VersicherungsspartenConverter.Convert(item.Item1.Versicherungssparte) + " (" + PersonNamesOf(item.Item2) + ")", BuildOtherInsuranceSummary(item.Item1), 0)); ;
                 }
                 else
                 {
@@ -491,7 +487,7 @@ namespace Finanzplaner.PDFGenerator
 
             string title = MIRINIAUglifySettings.PersoenlicheAnredeInTitel ? "Ihre Personenversicherungen" : "Personenversicherungen";
 
-            return PDF_Vermoegenserfassungstrecke_Printer_Erfassungsstrecke2(title, "", vermoegenserfassungsstrecken, "Þ", false, false, "Gesamtwert");
+            return DrawDetailsSection(title, "", vermoegenserfassungsstrecken, "Þ", false, false, "Gesamtwert");
         }
     }
 }

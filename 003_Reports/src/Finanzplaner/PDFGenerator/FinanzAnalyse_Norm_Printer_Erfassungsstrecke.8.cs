@@ -1,23 +1,14 @@
 #nullable disable
-using DrawingWrapper.Data;
 using DrawingWrapper.FromPDFGenerator;
 using DrawingWrapper.FromPDFGenerator.FinanzSelbstCheck;
 using Finanzplaner;
-using Finanzplaner.Analysen.GewichteterAbgleich;
-using Finanzplaner.Config;
 using Finanzplaner.Daten3P.VI;
 using Finanzplaner.Daten3P.VI.Enums;
-using Finanzplaner.KalkulationsCache;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.PdfSharp;
-using Finanzplaner.PdfSharpExtension;
 using Finanzplaner.Rechner;
-using Finanzplaner.RentenAnpassung;
 using Finanzplaner.Ressourcen;
-using Finanzplaner.Utils;
-using Finanzplaner.WasserzeichenHelper;
-using Finanzplaner.Werkzeuge;
 using PdfSharp.Drawing;
 using PdfSharp.Fonts;
 using PdfSharp.Pdf;
@@ -51,40 +42,40 @@ public sealed partial class FinanzAnalyse_Norm_Printer_Erfassungsstrecke
       if (analyseNormEinAusgabe.Ueberschrift)
       {
         heading = analyseNormEinAusgabe.Beschreibung;
-        context.bfb.add_row();
-        // The heading cell spans the summed widths of all columns in context.bfc, so the title is
+        context.Table.add_row();
+        // The heading cell spans the summed widths of all columns in context.ColumnWidths, so the title is
         // not clipped to the narrow first column.
-        context.bfb.get_cell(1).Width(context.bfc.Sum());
-        context.bfb.get_cell(1).Text(analyseNormEinAusgabe.Beschreibung ?? "");
-        context.bfb.row.Font(PdfConstants.FontRoboto13Regular);
+        context.Table.get_cell(1).Width(context.ColumnWidths.Sum());
+        context.Table.get_cell(1).Text(analyseNormEinAusgabe.Beschreibung ?? "");
+        context.Table.row.Font(PdfConstants.FontRoboto13Regular);
         // This empty row adds space between the heading and the first value row.
-        context.bfb.add_row();
+        context.Table.add_row();
       }
       else
       {
-        context.bfb.add_row();
-        context.bfb.get_cell(4).Text(analyseNormEinAusgabe.Beschreibung);
-        context.bfb.row.Font(PdfConstants.FontRoboto9Regular);
-        context.bfb.get_cell(5).Text(analyseNormEinAusgabe.Wert.toEuroStringOhneCents());
+        context.Table.add_row();
+        context.Table.get_cell(4).Text(analyseNormEinAusgabe.Beschreibung);
+        context.Table.row.Font(PdfConstants.FontRoboto9Regular);
+        context.Table.get_cell(5).Text(analyseNormEinAusgabe.Wert.toEuroStringOhneCents());
         // Sets the height of the value row just added, overriding its default height.
-        context.bfb.row_height = 1.0;
+        context.Table.row_height = 1.0;
         // Column 2 gets a gray fill on every value row and on the sum row, which draws a
         // continuous vertical bar beside the block.
-        context.bfb.get_cell(2).BgColor(XColors.LightGray);
+        context.Table.get_cell(2).BgColor(XColors.LightGray);
       }
     }
     // The total comes from the delegate, not from summing Wert directly. Judging by its name, it
     // skips heading entries, so their Wert does not enter the sum.
     double num = entries.Sum<FinanzAnalyseNormEinAusgabe>(new Func<FinanzAnalyseNormEinAusgabe, double>(FinanzAnalyse_Norm_Printer_Erfassungsstrecke.DelegateCache.Instance.GetNonHeadingAmount));
-    context.bfb.add_row();
-    context.bfb.get_cell(4).Text("Summe " + heading);
-    context.bfb.row.Font(PdfConstants.FontRoboto9Bold);
-    context.bfb.get_cell(5).Text(num.toEuroStringOhneCents());
-    context.bfb.get_cell(2).BgColor(XColors.LightGray);
+    context.Table.add_row();
+    context.Table.get_cell(4).Text("Summe " + heading);
+    context.Table.row.Font(PdfConstants.FontRoboto9Bold);
+    context.Table.get_cell(5).Text(num.toEuroStringOhneCents());
+    context.Table.get_cell(2).BgColor(XColors.LightGray);
     // The border flag 2U is set on both the label and the amount cell of the sum row, so the sum
     // row is set off from the values above it.
-    context.bfb.get_cell(4).borders(2);
-    context.bfb.get_cell(5).borders(2);
+    context.Table.get_cell(4).borders(2);
+    context.Table.get_cell(5).borders(2);
   }
 
   /// <summary>
@@ -112,7 +103,7 @@ public sealed partial class FinanzAnalyse_Norm_Printer_Erfassungsstrecke
       {
         // This flag marks the text in cell 1 as an icon-font glyph rather than ordinary text, and
         // the Dranevel font is applied to it.
-        table.get_cell(1).IsDranevelFontImage = true;
+        table.get_cell(1).IsFipoFontImage = true;
         table.get_cell(1).Text(icon).Font(PdfConstants.FontDranevel20).Y_TextOffset(-0.05).XOffset(-0.1).FgColor(style.NeutralColor);
         // The label is only moved right when an icon occupies cell 1. Without an icon, the label
         // starts at its normal position.
@@ -237,7 +228,7 @@ public sealed partial class FinanzAnalyse_Norm_Printer_Erfassungsstrecke
     {
       if (!string.IsNullOrWhiteSpace(icon))
       {
-        table.get_cell(1).IsDranevelFontImage = true;
+        table.get_cell(1).IsFipoFontImage = true;
         table.get_cell(1).Text(icon).Font(PdfConstants.FontDranevel20).Y_TextOffset(-0.05).XOffset(-0.1).FgColor(style.NeutralColor);
         table.get_cell(2).XOffset(0.65);
       }
@@ -333,7 +324,7 @@ public sealed partial class FinanzAnalyse_Norm_Printer_Erfassungsstrecke
   private List<(string Typ, string Info)> BuildOtherInsuranceDetails(SonstigeVersicherung versicherung)
   {
     List<(string, string)> valueTupleList = new List<(string, string)>();
-    valueTupleList.Add(("Versicherungsnehmer", this.BuildFinanzthemaTable(Person3pConverter.ListFromZuordnung(versicherung.Zuordnung))));
+    valueTupleList.Add(("Versicherungsnehmer", this.PersonNamesOf(Person3pConverter.ListFromZuordnung(versicherung.Zuordnung))));
     double betrag = versicherung.Einzahlung.Betrag;
     if (betrag != 0.0)
       valueTupleList.Add(("Beitrag", betrag.toEuroStringOhneCents() + " (" + ZahlungsweiseConverter.Convert(versicherung.Einzahlung.Zahlungsweise) + ")"));
@@ -348,11 +339,10 @@ public sealed partial class FinanzAnalyse_Norm_Printer_Erfassungsstrecke
         eVersichertesRisiko versichertesRisiko = riskFilter.Risk.VersichertesRisiko;
         switch (versichertesRisiko)
         {
-          case eVersichertesRisiko.HausratOderElementarversicherung:
-          case eVersichertesRisiko.WohngAndererEigentuemer:
-          case eVersichertesRisiko.BaustellenInstallationsrisiko:
-          case eVersichertesRisiko.GewerbeImmobilie:
-          case eVersichertesRisiko.Wohngebaeude:
+          case eVersichertesRisiko.HausUndGrund:
+          case eVersichertesRisiko.Immobilie:
+          case eVersichertesRisiko.Oeltank:
+          case eVersichertesRisiko.BauSanierung:
           case eVersichertesRisiko.Photovoltaikanlage:
             // Risk objects without a matching property in the case are skipped without adding
             // anything.
@@ -366,8 +356,13 @@ public sealed partial class FinanzAnalyse_Norm_Printer_Erfassungsstrecke
           default:
             switch (versichertesRisiko)
             {
-              case eVersichertesRisiko.FahrzeugkaskoOderHaftpflicht:
-              case eVersichertesRisiko.FahrzeugkaskoOderHaftpflicht_Neu:
+              case eVersichertesRisiko.KFZ:
+              case eVersichertesRisiko.Luftfahrzeug:
+              case eVersichertesRisiko.Wasserfahrzeug:
+              case eVersichertesRisiko.SonstigesLandfahrzeug:
+              case eVersichertesRisiko.Hund:
+              case eVersichertesRisiko.BesondereTaetigkeit:
+              case eVersichertesRisiko.Pferd:
                 VermoegensWert vermoegensWert = this.currentCase.Vermoegenswerte.Liste.FirstOrDefault<VermoegensWert>(new Func<VermoegensWert, bool>(riskFilter.MatchesRiskObjectAsset));
                 if (vermoegensWert != null)
                 {
@@ -415,7 +410,7 @@ public sealed partial class FinanzAnalyse_Norm_Printer_Erfassungsstrecke
   private List<(string Typ, string Info)> BuildOtherInsuranceSummary(SonstigeVersicherung versicherung)
   {
     List<(string, string)> valueTupleList = new List<(string, string)>();
-    valueTupleList.Add(("Versicherungsnehmer", this.BuildFinanzthemaTable(Person3pConverter.ListFromZuordnung(versicherung.Zuordnung))));
+    valueTupleList.Add(("Versicherungsnehmer", this.PersonNamesOf(Person3pConverter.ListFromZuordnung(versicherung.Zuordnung))));
     double betrag = versicherung.Einzahlung.Betrag;
     if (betrag != 0.0 && this.printMode != ePrintMode.Rentenphase)
       valueTupleList.Add(("Beitrag", betrag.toEuroStringOhneCents() + " (" + ZahlungsweiseConverter.Convert(versicherung.Einzahlung.Zahlungsweise) + ")"));

@@ -5,21 +5,9 @@ using System.Text;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
 using Finanzplaner.Finanzierungsrechner;
-using Finanzplaner.Instrumentenauswahl;
-using Finanzplaner.Liquiditaetsrechner;
-using Finanzplaner.MIRINIA_Rechner;
 using Finanzplaner.PdfSharp;
 using Finanzplaner.Allgemein;
 using System.Drawing.Drawing2D;
-using Finanzplaner.Vertrieb;
-using Finanzplaner.Erfassung.Eingaben;
-using Finanzplaner.Erfassung.Finanzanalyse.Norm;
-using Finanzplaner.Erfassung.Gesellschafter;
-using Finanzplaner.Erfassung.Firmenkunden;
-using Finanzplaner.Erfassung.Angebot;
-using Finanzplaner.Ressourcen.Inhaltsverzeichnis;
-using Finanzplaner.Erfassung;
-using Finanzplaner.Erfassung.Versicherungen;
 using PdfSharp.Drawing;
 
 namespace Finanzplaner.PDFGenerator

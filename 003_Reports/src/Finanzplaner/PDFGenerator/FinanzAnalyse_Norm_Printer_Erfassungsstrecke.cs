@@ -268,7 +268,7 @@ namespace Finanzplaner.PDFGenerator
                         (cPDFWrapper_NEU)drawingWrapper, currentY,
                         cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen),
                         1,
-                        false, true, table_max_lines_per_page: 50);
+                        false, true, PageBreakHeightFirstPage: 50);
         }
 
         /// <summary>
@@ -301,7 +301,7 @@ namespace Finanzplaner.PDFGenerator
                                                                 { 
                                                                     print_logo_DIN77230 = true, 
                                                                     HasCoverPage = false, 
-                                                                    PrintMode = DrawingWrapper.FromPDFGenerator.FinanzSelbstCheck.ePrintMode.MODE_STANDARD, 
+                                                                    PrintMode = DrawingWrapper.FromPDFGenerator.FinanzSelbstCheck.ePrintMode.Standard, 
                                                                     finanzcheck_score = (int)Math.Round(shortAnalysisResults.FinanzScore, 0), 
                                                                     finanzcheck_score_absicherung = (int)Math.Round(shortAnalysisResults.FinanzScoreAbsicherung, 0), 
                                                                     finanzcheck_score_vermoegen = (int)Math.Round(shortAnalysisResults.FinanzScoreVermoegensplanung, 0), 

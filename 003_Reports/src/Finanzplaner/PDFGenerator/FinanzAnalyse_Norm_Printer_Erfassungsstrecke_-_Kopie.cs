@@ -18,6 +18,19 @@ namespace Finanzplaner.PDFGenerator
     public sealed partial class FinanzAnalyse_Norm_Printer_Erfassungsstrecke
     {
         /// <summary>
+        /// Adds the child at the given position of Case3P.Kinder (0 for the first) as Kind1,
+        /// Kind2 ... to the list, once; past Kind15 there is no value and nothing is added.
+        /// </summary>
+        private static void AddChildPerson(int index, List<ePerson3P_VI> list)
+        {
+            ePerson3P_VI kind = ePerson3P_VI.Kind1 + index;
+            if (index >= 0 && kind <= ePerson3P_VI.Kind15 && !list.Contains(kind))
+            {
+                list.Add(kind);
+            }
+        }
+
+        /// <summary>
         /// Returns the people who own at least one asset of the given kind, in the order first
         /// person, partner, then children by index. Partner assets are ignored unless hasPartner is
         /// set, and an empty list comes back when nobody owns such an asset.
@@ -27,7 +40,7 @@ namespace Finanzplaner.PDFGenerator
             List<ePerson3P_VI> list = new List<ePerson3P_VI>();
             if (currentCase.Vermoegenswerte.Liste.Any((VermoegensWert x) => x.ArtVermoegenswert == kind && x.Zuordnung == Assignment.Kunde))
             {
-                list.Add(ePerson3P_VI.Erstperson);
+                list.Add(ePerson3P_VI.Kunde);
             }
             if (hasPartner && currentCase.Vermoegenswerte.Liste.Any((VermoegensWert x) => x.ArtVermoegenswert == kind && x.Zuordnung == Assignment.Partner))
             {
@@ -79,7 +92,7 @@ namespace Finanzplaner.PDFGenerator
             eZahlungsweise zahlweise = Zahlweise3pConverter.ToZahlweise(investment.Zahlweise, eZahlungsweise.Monat);
             if (investment.Kontoinhaber != null && investment.Kontoinhaber.Count > 0)
             {
-                list.Add(("Kontoinhaber", BuildFinanzthemaTable(investment.Kontoinhaber)));
+                list.Add(("Kontoinhaber", PersonNamesOf(investment.Kontoinhaber)));
             }
             // A zero current value is left out rather than printed as 0 €; the same rule applies
             // to the deposit below.
@@ -125,7 +138,7 @@ namespace Finanzplaner.PDFGenerator
             List<(string, string)> list = new List<(string, string)>();
             if (investment.Kontoinhaber != null && investment.Kontoinhaber.Count > 0)
             {
-                list.Add(("Kontoinhaber", BuildFinanzthemaTable(investment.Kontoinhaber)));
+                list.Add(("Kontoinhaber", PersonNamesOf(investment.Kontoinhaber)));
             }
             _ = (double)investment.AktuellerWert.Value;
             if (!string.IsNullOrWhiteSpace(investment.Institut))
@@ -154,7 +167,7 @@ namespace Finanzplaner.PDFGenerator
             }
             if (pension.VersichertePersonen != null && pension.VersichertePersonen.Count > 0)
             {
-                list.Add(("Versicherte Personen", BuildFinanzthemaTable(pension.VersichertePersonen)));
+                list.Add(("Versicherte Personen", PersonNamesOf(pension.VersichertePersonen)));
             }
             // The contribution is shown only outside VERSORGUNGSLUECKE and only when it is not
             // zero; the pension amount is shown only inside that mode.
@@ -221,7 +234,7 @@ namespace Finanzplaner.PDFGenerator
             {
                 list.Add(("Beschreibung", asset.Beschreibung));
             }
-            list.Add(("Eigentümer", BuildFinanzthemaTable(asset.Zuordnung.ListFromZuordnung())));
+            list.Add(("Eigentümer", PersonNamesOf(Person3pConverter.ListFromZuordnung(asset.Zuordnung))));
             return list;
         }
 
@@ -229,7 +242,7 @@ namespace Finanzplaner.PDFGenerator
         {
             return new List<(string, string)>
 			{
-				("Halter", BuildFinanzthemaTable(asset.Zuordnung.ListFromZuordnung()))
+				("Halter", PersonNamesOf(Person3pConverter.ListFromZuordnung(asset.Zuordnung)))
 			};
         }
 
@@ -241,7 +254,7 @@ namespace Finanzplaner.PDFGenerator
         {
             List<(string, string)> list = new List<(string, string)>
 			{
-				("Kontoinhaber", BuildFinanzthemaTable(provision.Zuordnung.ListFromZuordnung()))
+				("Kontoinhaber", PersonNamesOf(Person3pConverter.ListFromZuordnung(provision.Zuordnung)))
 			};
             double num = (double)provision.Rueckkaufswert;
             list.Add(("Wert", num.toEuroStringOhneCents()));
@@ -264,7 +277,7 @@ namespace Finanzplaner.PDFGenerator
         private List<(string, string)> ParticipationRows(Rechner.Beteiligung participation)
         {
             List<(string, string)> list = new List<(string, string)>();
-            list.Add(("Kontoinhaber", BuildFinanzthemaTable(participation.Zuordnung.ListFromZuordnung())));
+            list.Add(("Kontoinhaber", PersonNamesOf(Person3pConverter.ListFromZuordnung(participation.Zuordnung))));
             double num = (double)participation.Wert;
             list.Add(("aktueller Wert", num.toEuroStringOhneCents()));
             if (printMode != ePrintMode.RdLight)
@@ -280,7 +293,7 @@ namespace Finanzplaner.PDFGenerator
         /// The annuity and its payment mode share one row; when the annuity is zero, only the
         /// payment mode is printed.
         /// </summary>
-        private List<(string, string)> LoanRows(Finanzplaner.Finanzierungsrechner.Finanzierungsrechner calculator, ref LoanFilter2 filter)
+        private List<(string, string)> LoanRows(Finanzplaner.Finanzierungsrechner.Finanzierungsrechner calculator, eDarlehenTyp loanType)
         {
             List<(string, string)> list = new List<(string, string)>();
             double num = (double)calculator.Ergebnis.GetRestschuld(new Allgemein.Date(System.DateTime.Now));
@@ -296,7 +309,7 @@ namespace Finanzplaner.PDFGenerator
             }
             // Property loans get an extra row naming the property linked by DarlehenId_Immobilie;
             // when no property matches that id, the row is left out.
-            if (filter.LoanType == eDarlehenTyp.Immobilie)
+            if (loanType == eDarlehenTyp.Immobilie)
             {
                 Immobilie immobilie = currentCase.Immobilien.Liste.FirstOrDefault((Immobilie x) => x.Id == calculator.Eingaben.DarlehenId_Immobilie);
                 if (immobilie != null)
@@ -449,7 +462,7 @@ namespace Finanzplaner.PDFGenerator
             context.Table.get_cell(1).Width(context.ColumnWidths.Sum()).Text(context.Caption + " " + item);
             context.Table.row.Font(PdfConstants.FontRoboto13Regular);
             context.Table.add_row();
-            System.Collections.Generic.IEnumerable<Rechner.FinanzAnalyseNormEinAusgabe> enumerable = context.Entries.Where((Rechner.FinanzAnalyseNormEinAusgabe x) => x.Person == assignment);
+            System.Collections.Generic.IEnumerable<Rechner.FinanzAnalyseNormEinAusgabe> enumerable = context.Entries.Where((Rechner.FinanzAnalyseNormEinAusgabe x) => x.Zuordnung == assignment);
             // Heading entries get no detail row, but they still belong to the filtered set and so
             // their Wert is included in the total below.
             foreach (Rechner.FinanzAnalyseNormEinAusgabe item2 in enumerable)

@@ -34,6 +34,16 @@ namespace Finanzplaner.Daten3P.Comparer
         public bool UseForComparisonMIRINIA { get; set; }
 
         /// <summary>
+        /// Ob der Knoten im Vergleich der Ruhestandsplanung zählt (wie UseForComparisonRp der Attribute).
+        /// </summary>
+        public bool UseForComparisonRp { get; set; }
+
+        /// <summary>
+        /// Ob der Knoten im Vergleich der bAV zählt (wie UseForComparisonBav der Attribute).
+        /// </summary>
+        public bool UseForComparisonBav { get; set; }
+
+        /// <summary>
         /// Ob der Unterschied übernommen wird (zunächst ja).
         /// </summary>
         public bool IsAccepted { get; set; }

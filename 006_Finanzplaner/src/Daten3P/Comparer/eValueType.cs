@@ -66,6 +66,9 @@ namespace Finanzplaner.Daten3P.Comparer
         List,
 
         [StringValueAttribute("Text")]
-        Text
+        Text,
+
+        [StringValueAttribute("Liter")]
+        Liter
     }
 }
