@@ -92,5 +92,21 @@ namespace Finanzplaner.Tests
             Assert.Equal(new[] { 1, 2, 2 }, eingaben.Liste.ConvertAll(e => e.Position).ToArray());
             Assert.Equal(new[] { false, false, true }, eingaben.Liste.ConvertAll(e => e.IsDetail).ToArray());
         }
+
+        [Fact]
+        public void CapitalPensionRisesWithInflationAndUsesTheCapitalUp()
+        {
+            // 100,000 € over 24 months at 0 % return, rising 2 % after the first year:
+            // 12 R + 12 * 1.02 R = 100,000, so R = 100,000 / 24.24 = 4,125.41 €.
+            Assert.Equal(4125.41, FinanzAnalyseNormHorechnungHelper.ErmittleRente(100000, 24, 0.0, 2.0), 2);
+            // No payout months give no pension instead of a division by zero.
+            Assert.Equal(0.0, FinanzAnalyseNormHorechnungHelper.ErmittleRente(100000, 0, 1.0, 2.0));
+
+            // The three scenarios use 1 %, 0 % and 2 %: the lower bound is the plain share of the
+            // capital (100,000 / 240), a higher return pays more.
+            double[] renten = FinanzAnalyseNormHorechnungHelper.ErmittleRenten(100000, 100000, 100000, 240, 0.0);
+            Assert.Equal(416.67, renten[1], 2);
+            Assert.True(renten[1] < renten[0] && renten[0] < renten[2]);
+        }
     }
 }

@@ -52,7 +52,7 @@ namespace Finanzplaner.PDFGenerator
             {
                 // Partner items are removed after all groups are added, so the group order stays
                 // the same.
-                l.RemoveAll(x => x.SparendePerson == eSparendePerson.Partner);
+                l.RemoveAll(x => x.Zuordnung == eZuordnung.Partner);
             }
 
             return l;
@@ -80,7 +80,7 @@ namespace Finanzplaner.PDFGenerator
             var l = currentCase.Beteiligungen.Liste.ToList();
             if (!hasPartner)
             {
-                l.RemoveAll(v => v.HauptperDies == eHauptperDies.Partner);
+                l.RemoveAll(v => v.Zuordnung == eZuordnung.Partner);
             }
             return l;
         }
@@ -94,7 +94,7 @@ namespace Finanzplaner.PDFGenerator
             var l = currentCase.Darlehen.Liste.Where(x => x.DarlehenTyp == darlehenTyp).ToList();
             if (!hasPartner)
             {
-                l.RemoveAll(x => x.EingabenDarlehen.Darlehensnehmer == eDarlehensnehmer.Partner);
+                l.RemoveAll(x => x.Eingaben.Zuordnung == eZuordnung.Partner);
             }
             return l;
         }

@@ -132,7 +132,7 @@ namespace Finanzplaner.PDFGenerator
         {
             // Hidden boxes are removed from the caller's list itself, so the list passed in is
             // changed after this call.
-            boxes.RemoveAll(x => x.Hidden);
+            boxes.RemoveAll(x => !x.Sichtbar);
             // The outline entry is made only when drawing and only if at least one visible box is
             // left, so a section whose boxes are all hidden gets no entry.
             if (boxes.Count > 0)

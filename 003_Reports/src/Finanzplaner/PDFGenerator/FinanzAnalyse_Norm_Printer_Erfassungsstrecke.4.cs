@@ -43,33 +43,33 @@ namespace Finanzplaner.PDFGenerator
             bool ret = false;
 
             // Every flag is always assigned before any return, as the out parameters require. Each
-            // asset check asks only whether any entry in the asset list carries the given module.
+            // asset check asks only whether any entry in the asset list is of the given kind.
             // The count does not matter, and an empty list yields false.
-            KFZ_VorhandenOderBeantragt = currentCase.Vermoegenswerte.Liste.Any(WListeSuch => (WListeSuch.Modul == VermoegensWertModul.KFZ_KRAFTRAD));
+            KFZ_VorhandenOderBeantragt = currentCase.Vermoegenswerte.Liste.Any(WListeSuch => (WListeSuch.ArtVermoegenswert == eArtVermoegenswert.KFZ));
             if (KFZ_VorhandenOderBeantragt)
             {
                 ret = true;
             }
 
-            Wasserfahrzeuge_VorhandenOderBeantragt = currentCase.Vermoegenswerte.Liste.Any(WListeSuch => (WListeSuch.Modul == VermoegensWertModul.WASSERFAHRZEUG));
+            Wasserfahrzeuge_VorhandenOderBeantragt = currentCase.Vermoegenswerte.Liste.Any(WListeSuch => (WListeSuch.ArtVermoegenswert == eArtVermoegenswert.Wasserfahrzeug));
             if (Wasserfahrzeuge_VorhandenOderBeantragt)
             {
                 ret = true;
             }
 
-            SonstigeLuftfahrzeuge_VorhandenOderBeantragt = currentCase.Vermoegenswerte.Liste.Any(WListeSuch => (WListeSuch.Modul == VermoegensWertModul.SONSTIGES_LUFTFAHRZEUG));
+            SonstigeLuftfahrzeuge_VorhandenOderBeantragt = currentCase.Vermoegenswerte.Liste.Any(WListeSuch => (WListeSuch.ArtVermoegenswert == eArtVermoegenswert.Luftfahrzeug));
             if (SonstigeLuftfahrzeuge_VorhandenOderBeantragt)
             {
                 ret = true;
             }
 
-            SonstigeLandfahrzeuge_VorhandenOderBeantragt = currentCase.Vermoegenswerte.Liste.Any(WListeSuch => (WListeSuch.Modul == VermoegensWertModul.SONSTIGES_LANDFAHRZEUG));
+            SonstigeLandfahrzeuge_VorhandenOderBeantragt = currentCase.Vermoegenswerte.Liste.Any(WListeSuch => (WListeSuch.ArtVermoegenswert == eArtVermoegenswert.SonstigesLandfahrzeug));
             if (SonstigeLandfahrzeuge_VorhandenOderBeantragt)
             {
                 ret = true;
             }
 
-            Tierhaltung_VorhandenOderBeantragt = currentCase.Vermoegenswerte.Liste.Any(WListeSuch => (WListeSuch.Modul == VermoegensWertModul.SONSTIGE_SACHWERTE));
+            Tierhaltung_VorhandenOderBeantragt = currentCase.Vermoegenswerte.Liste.Any(WListeSuch => (WListeSuch.ArtVermoegenswert == eArtVermoegenswert.Pferd || WListeSuch.ArtVermoegenswert == eArtVermoegenswert.Hund));
             if (Tierhaltung_VorhandenOderBeantragt)
             {
                 ret = true;
@@ -78,7 +78,7 @@ namespace Finanzplaner.PDFGenerator
             // The customer, the partner and every child count. The partner is read only when
             // hasPartner is set, so a missing partner is not touched. Only an explicit Ja counts;
             // Nein and Unbekannt both leave the risk undeclared.
-            Jagdausuebung_VorhandenOderBeantragt = currentCase.Kunde.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja || (hasPartner && currentCase.Partner.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja) || currentCase.Kinder.Liste.Any(kDALO => (kDALO.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja));
+            Jagdausuebung_VorhandenOderBeantragt = currentCase.Kunde.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja || (hasPartner && currentCase.Partner.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja) || currentCase.Kinder.Liste.Any(kDALO => (kDALO.JagdAusuebung == eJaNeinUnbekannt.Ja));
             if (Jagdausuebung_VorhandenOderBeantragt)
             {
                 ret = true;
@@ -98,7 +98,7 @@ namespace Finanzplaner.PDFGenerator
                         currentCase.Partner.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.Ehrenamt == eJaNeinUnbekannt.Ja
                     )
                     ||
-                    currentCase.Kinder.Liste.Any(kDALO => (kDALO.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt != null && kDALO.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.Ehrenamt == eJaNeinUnbekannt.Ja))
+                    currentCase.Kinder.Liste.Any(kDALO => (kDALO.HaftungsrisikoAusTaetigkeitUndEhrenamt != null && kDALO.HaftungsrisikoAusTaetigkeitUndEhrenamt.Ehrenamt == eJaNeinUnbekannt.Ja))
                 );
 
             if (Ehrenamt_VorhandenOderBeantragt)
@@ -108,7 +108,7 @@ namespace Finanzplaner.PDFGenerator
 
             // Immobilien and its Liste are both null-checked first, so a case without property
             // data gives false here and the risk is listed as not considered.
-            HausUndGrundbesitz_VorhandenOderBeantragt = (currentCase.Immobilien != null && currentCase.Immobilien.Liste != null && currentCase.Immobilien.Liste.Any(hTT => (hTT.Art == eImmobilienPersArt.Unbekannt)));
+            HausUndGrundbesitz_VorhandenOderBeantragt = (currentCase.Immobilien != null && currentCase.Immobilien.Liste != null && currentCase.Immobilien.Liste.Any(hTT => (hTT.Objektart != eImmobilieObjektart.Mietwohnung)));
             if (HausUndGrundbesitz_VorhandenOderBeantragt)
             {
                 ret = true;
@@ -116,13 +116,13 @@ namespace Finanzplaner.PDFGenerator
 
             // Uses the same null guards as the property check above. Only entries whose Art is
             // exactly PVAnlage count.
-            PVAnlage_VorhandenOderBeantragt = (currentCase.Immobilien != null && currentCase.Immobilien.Liste != null && currentCase.Immobilien.Liste.Any(hTT => (hTT.Art == eImmobilienPersArt.PVAnlage)));
+            PVAnlage_VorhandenOderBeantragt = (currentCase.Immobilien != null && currentCase.Immobilien.Liste != null && currentCase.Immobilien.Liste.Any(hTT => (hTT.Photovoltaikanlage == eJaNeinUnbekannt.Ja)));
             if (PVAnlage_VorhandenOderBeantragt)
             {
                 ret = true;
             }
 
-            Oeltank_VorhandenOderBeantragt = (currentCase.Immobilien != null && currentCase.Immobilien.Liste != null && currentCase.Immobilien.Liste.Any(hTT => (hTT.Art == eImmobilienPersArt.Oeltank)));
+            Oeltank_VorhandenOderBeantragt = (currentCase.Immobilien != null && currentCase.Immobilien.Liste != null && currentCase.Immobilien.Liste.Any(hTT => (hTT.Oeltankvorhanden())));
             if (Oeltank_VorhandenOderBeantragt)
             {
                 ret = true;
@@ -215,7 +215,7 @@ namespace Finanzplaner.PDFGenerator
 
             // The list may be empty when every risk was declared, and it is passed on unchanged.
             // The overload's result is returned as this method's value.
-            return GetCBRisikenErstesBlatt(headline, $"Die folgenden Haftungsrisiken wurden von Ihnen nicht ausgewählt. Bitte prüfen Sie die Liste.", vorhandeneRisiken, "Ý", false, false, "Gesamtwert");
+            return DrawDetailsSection(headline, $"Die folgenden Haftungsrisiken wurden von Ihnen nicht ausgewählt. Bitte prüfen Sie die Liste.", vorhandeneRisiken, "Ý", false, false, "Gesamtwert");
         }
     }
 }

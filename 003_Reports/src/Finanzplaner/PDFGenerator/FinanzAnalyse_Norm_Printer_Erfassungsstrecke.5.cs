@@ -14,7 +14,7 @@ namespace Finanzplaner.PDFGenerator
         {
             List<(string, List<(string, string)>, double)> sections = new List<(string, List<(string, string)>, double)>();
 
-            var Rohdaten = GetVerfuegbarkeitHaftungsrisiken(out bool hasVehicles, out bool hasWatercraft, out bool hasAircraft, out bool hasOtherLandVehicles, out bool hasAnimals, out bool hasHunting, out bool hasVolunteering, out bool hasRealEstate, out bool hasPhotovoltaic, out bool hasOilTank);
+            var Rohdaten = GetBetroffeneWerteErstesBlatt(out bool hasVehicles, out bool hasWatercraft, out bool hasAircraft, out bool hasOtherLandVehicles, out bool hasAnimals, out bool hasHunting, out bool hasVolunteering, out bool hasRealEstate, out bool hasPhotovoltaic, out bool hasOilTank);
 
             var betroffenePersonen = new List<ePerson3P_VI>() { ePerson3P_VI.Kunde };
             if (hasPartner)
@@ -42,7 +42,7 @@ namespace Finanzplaner.PDFGenerator
             #region KFZ
             if (hasVehicles)
             {
-                var vehicleOwners = PersonsForAssetType(eArtVermoegenswert.KraftfahrzeugKraftrad);
+                var vehicleOwners = PersonsForAssetType(eArtVermoegenswert.KFZ);
                 // Asset ownership may still name Person2 when no partner is recorded, so that
                 // entry is dropped before printing; the same filter follows each ownership lookup
                 // below.
@@ -122,10 +122,10 @@ namespace Finanzplaner.PDFGenerator
             #region Tierhaltung
             if (hasAnimals)
             {
-                var animalOwners = PersonsForAssetType(eArtVermoegenswert.TierhaltungNutztier);
+                var animalOwners = PersonsForAssetType(eArtVermoegenswert.Pferd);
                 // Livestock and small-animal breeding are merged into one owner list, so a person
                 // holding both types can appear twice.
-                animalOwners.AddRange(PersonsForAssetType(eArtVermoegenswert.TierhaltungKleintierZucht));
+                animalOwners.AddRange(PersonsForAssetType(eArtVermoegenswert.Hund));
                 if (hasPartner == false)
                 { animalOwners.RemoveAll(e => e == ePerson3P_VI.Partner); }
                 if (animalOwners.Count > 0)
@@ -181,7 +181,6 @@ namespace Finanzplaner.PDFGenerator
                 if (owners.Count > 0)
                 {
                     var immobs = currentCase.Immobilien.Liste.Where(e => e.isVermietet).ToList();
-                    _ = currentCase.Immobilien.Liste.Where(e => e.istVermietetAnVerein).ToList();
                     if (immobs.Count > 0)
                     {
                         var rows = new List<(string, string)>();
@@ -391,7 +390,7 @@ namespace Finanzplaner.PDFGenerator
             {
                 // Property types that cannot be mapped fall back to Sonstige, so every property
                 // gets a heading.
-                string art = ImmobilieObjektartConverter.Convert(immobilie.Objektart.ToImmobilieObjektart(eImmobilieObjektart.Sonstige));
+                string art = ImmobilieObjektartConverter.Convert(ImmobilieObjektart3pConverter.ToImmobilieObjektart(immobilie.Objektart, eImmobilieObjektart.Sonstiges));
                 var details = ErstelleImmobilienDetails(immobilie);
                 // The market value is the amount that feeds the real-estate total.
                 sections.Add((art ?? "", details, (double)immobilie.Verkehrswert));

@@ -410,7 +410,7 @@ namespace Finanzplaner.PDFGenerator
             {
                 if (item != null)
                 {
-                    if (item.Versicherungssparte == null || item.Versicherungssparte == eSachversicherung3P_VI.PHV)
+                    if (item.Versicherungssparte == null || item.Versicherungssparte == eSachversicherung3P_VI.PrivatHaftpflicht)
                         continue;
 
                     Fall_3PHelper helper = new Fall_3PHelper(false);
@@ -460,7 +460,7 @@ namespace Finanzplaner.PDFGenerator
                 {
                     // Only PHV is taken from the property insurances; the property page leaves
                     // exactly these out.
-                    if (item.Versicherungssparte == eSachversicherung3P_VI.PHV)
+                    if (item.Versicherungssparte == eSachversicherung3P_VI.PrivatHaftpflicht)
                     {
                         Fall_3PHelper helper = new Fall_3PHelper(false);
                         SonstigeVersicherung v = new SonstigeVersicherung();

@@ -500,7 +500,7 @@ namespace Finanzplaner.PDFGenerator
                     // An empty string is passed, so only the filled rectangle is drawn. The
                     // headline text itself has to be drawn separately, after this call, to stay on
                     // top.
-                    drawer.DrawYposMatrixTextblock(area, string.Empty, XStringFormats.Center, fillColor);
+                    drawer.DrawYposMatrixTextblock(area, string.Empty, XStringFormats.Center, fillColor, false);
                 }
             }
         }

@@ -109,7 +109,7 @@ namespace Finanzplaner.PDFGenerator
 
             // The portfolio view Case3P is filled from the current case after the update above;
             // the filters at the end of this file read only Case3P.
-            Fall_3PHelper.ConvertFall3PFromKern(Case3P, currentCase);
+            Case3P.ConvertFromKern(currentCase, new Fall_3PHelper(false));
 
             // Children are set to an empty list so later code can enumerate them without a null
             // check.

@@ -307,11 +307,11 @@ namespace Finanzplaner.PDFGenerator
             {
                 list.Add(("Zahlweise", item));
             }
-            // Property loans get an extra row naming the property linked by DarlehenId_Immobilie;
+            // Property loans get an extra row naming the property linked by ImmobilienFP24ID;
             // when no property matches that id, the row is left out.
-            if (loanType == eDarlehenTyp.Immobilie)
+            if (loanType == eDarlehenTyp.ImmobilienDarlehen)
             {
-                Immobilie immobilie = currentCase.Immobilien.Liste.FirstOrDefault((Immobilie x) => x.Id == calculator.Eingaben.DarlehenId_Immobilie);
+                Immobilie immobilie = currentCase.Immobilien.Liste.FirstOrDefault((Immobilie x) => x.FP24ID == calculator.Eingaben.ImmobilienFP24ID);
                 if (immobilie != null)
                 {
                     list.Add((DescribePropertyType(immobilie), DescribeProperty(immobilie)));

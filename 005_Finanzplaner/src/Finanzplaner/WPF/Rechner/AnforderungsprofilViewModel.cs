@@ -137,7 +137,7 @@ namespace Finanzplaner.WPF.Rechner
 
         public void OptionenAction(object parameter)
         {
-            ChildWindow cw = new ChildWindow(Common.eRechner.AnforderungsprofilOptionen, this, this);
+            ChildWindow cw = new ChildWindow(Finanzplaner.eRechner.Anforderungsprofil_Optionen, this, this);
             // When the options window closes, the column captions are refreshed, since the options
             // may have changed the display flag.
             cw.ClosedCommand = new DelegateCommand((object a) =>
