@@ -772,6 +772,10 @@ namespace Finanzplaner.Kundenverwaltung
         [XMLParser(0, 1, "")]
         public bool ZVKAGVollePauschalsteuer { get; set; }
 
+        /// <summary>ZVK: Finanzierungsmodell der Zusatzversorgungskasse (Aufzehr- oder Verteilmodell)</summary>
+        [XMLParser(0, 1, "")]
+        public eZVKModell ZVKModell { get; set; } = eZVKModell.Verteillmodell;
+
         /// <summary>Setzt alle Bruttobezüge aktiv oder inaktiv.</summary>
         public void SetBruttoAktiv(bool value)
         {

@@ -58,6 +58,53 @@ namespace Finanzplaner.Rechner {
 		}
 
 		/// <summary>
+		/// Setzt den AN-Beitrag der ersten neuen bAV so, dass ihr Gesamtbeitrag (AN, AG, prozentualer
+		/// und BRSG-Zuschuss, umgeschichtete VWL) dem gewünschten Betrag entspricht, und rechnet neu.
+		/// </summary>
+		public void Gesamtoptimierung(double gesamtbeitrag) {
+			WertSuchen(b => this.person.bAVAngaben.neuebAV1.bAV_ANAnteil = b, gesamtbeitrag,
+				() => Ergebnisse.neue_Bav.UmwandlungsbetragGesamt, gesamtbeitrag);
+		}
+
+		/// <summary>Wie Gesamtoptimierung für die Variante A.</summary>
+		public void GesamtoptimierungA(double gesamtbeitrag) {
+			WertSuchen(b => this.person.bAVAngaben.neuebAV1A.bAV_ANAnteil = b, gesamtbeitrag,
+				() => Ergebnisse.neue_Bav_A.UmwandlungsbetragGesamt, gesamtbeitrag);
+		}
+
+		/// <summary>Wie Gesamtoptimierung für die Variante B.</summary>
+		public void GesamtoptimierungB(double gesamtbeitrag) {
+			WertSuchen(b => this.person.bAVAngaben.neuebAV1B.bAV_ANAnteil = b, gesamtbeitrag,
+				() => Ergebnisse.neue_Bav_B.UmwandlungsbetragGesamt, gesamtbeitrag);
+		}
+
+		/// <summary>Wie Gesamtoptimierung für die Variante C.</summary>
+		public void GesamtoptimierungC(double gesamtbeitrag) {
+			WertSuchen(b => this.person.bAVAngaben.neuebAV1C.bAV_ANAnteil = b, gesamtbeitrag,
+				() => Ergebnisse.neue_Bav_C.UmwandlungsbetragGesamt, gesamtbeitrag);
+		}
+
+		/// <summary>Wie Gesamtoptimierung für die zweite neue bAV.</summary>
+		public void Gesamtoptimierung2(double gesamtbeitrag) {
+			WertSuchen(b => this.person.bAVAngaben.neuebAV2.bAV_ANAnteil = b, gesamtbeitrag,
+				() => Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt, gesamtbeitrag);
+		}
+
+		/// <summary>
+		/// Ermittelt bei privat Versicherten den Beitrag der Basisabsicherung zur PKV, bei dem die
+		/// Lohnsteuer der aktuellen Abrechnung der Lohnsteuer laut Gehaltszettel entspricht (der
+		/// Beitrag mindert über die Vorsorgepauschale die Lohnsteuer), und rechnet neu. startwert
+		/// ist der erste Versuch der Suche (0: 100 €). Gesetzlich Versicherte bleiben unverändert.
+		/// </summary>
+		public void ErmittlePKVBeitrag(double lohnsteuer, double startwert) {
+			if (this.person.Krankenversicherung.Versicherungstyp != eKrankenversicherung.Privat) {
+				return;
+			}
+			WertSuchen(b => this.person.Krankenversicherung.PKV_BeitragBasisleistungen = b, lohnsteuer,
+				() => Ergebnisse.aktuelle_Abrechnung.Lohnsteuer, startwert);
+		}
+
+		/// <summary>
 		/// Sucht mit dem Sekantenverfahren über die schnelle Berechnung den Eingabewert, bei dem
 		/// wert() das Ziel erreicht (auf den Cent genau, höchstens 20 Schritte, nicht negativ),
 		/// setzt ihn auf den Cent gerundet und rechnet vollständig neu.

@@ -72,6 +72,9 @@ namespace Finanzplaner.Rechner {
 				Ergebnisse.BeschriftungSteuerklasse = "Steuerklasse";
 			}
 			sw.Start("Eingaben zuweisen");
+			// The inputs are taken from the person afresh, so edits made since the last run reach
+			// the offsets and the prior-year slip below as well.
+			CalcHRBerechnung();
 
 			// W, Y, Z, AB and X are set below only when their optimisation applies. AB and X are
 			// added to with +=, so without this reset each call would build on the last one.

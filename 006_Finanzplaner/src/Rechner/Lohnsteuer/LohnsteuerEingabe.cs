@@ -268,11 +268,11 @@ namespace Finanzplaner.Rechner.Lohnsteuer
                                                     BeitragAN = v.ZahlungsstromEinzahlungsphase.Betrag,
                                                     BeitragAG = v.ZahlungsstromEinzahlungsphase.BetragAG
                                                 };
-                                                // A Durchführungsweg of NichtDefiniert is left out
+                                                // A Durchführungsweg of keiner is left out
                                                 // of the list. The check below does not depend on
                                                 // it, so a berufsständische Versorgung still adds to
                                                 // its sums either way.
-                                                if (item.DurchfuehrungswegbAV != eDurchführungsweg.NichtDefiniert)
+                                                if (item.DurchfuehrungswegbAV != eDurchfuehrungsweg_bAV.keiner)
                                                 {
                                                     this.Durchfuehrungswege.Add(item);
                                                 }

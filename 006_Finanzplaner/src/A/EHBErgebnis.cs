@@ -1,0 +1,14 @@
+namespace A
+{
+    /// <summary>
+    /// Stand vor einer neuen bAV, den EHB.A(baVVorgaben, ...) für die Berechnung des
+    /// BRSG-Zuschusses nach dem Lauf mit der bAV festhält.
+    /// </summary>
+    internal sealed class EHBErgebnis
+    {
+        /// <summary>Monatliche Entgeltumwandlung des Arbeitnehmers in die neue bAV</summary>
+        public double Umwandlungsbetrag;
+        /// <summary>SV-Belastung des Arbeitgebers (BRSG-relevant) vor der neuen bAV</summary>
+        public double SVBelastungAGVorher;
+    }
+}

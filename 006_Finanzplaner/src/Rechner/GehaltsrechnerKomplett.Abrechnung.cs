@@ -1,0 +1,136 @@
+using A;
+using Finanzplaner.Kundenverwaltung;
+using System;
+
+namespace Finanzplaner.Rechner {
+	public sealed partial class GehaltsrechnerKomplett {
+		/// <summary>
+		/// Übernimmt die Gehaltsangaben der berechneten Person in die Eingaben der Gehaltsrechnung
+		/// (rechner.hrf), wie LohnsteuerEingabe.AusFallUebernehmen es für die Lohnsteuer tut. Die
+		/// Listen der Bezüge und Durchführungswege werden neu gefüllt, so dass nichts von einem
+		/// früheren Lauf (Optimierungen, neue bAV, Gehaltserhöhung) stehen bleibt. Die Korrekturen
+		/// der Bruttogehälter (hrf.D, hrf.E) und das Abrechnungsdatum hsb bleiben, wie Berechnen()
+		/// sie gesetzt hat.
+		/// </summary>
+		private void CalcHRBerechnung() {
+			LJB hrf = this.rechner.hrf;
+			Erwachsener p = this.person;
+			Gehaltsangaben g = p.Gehaltsangaben;
+			// An unset birth date falls back to today, as in LohnsteuerEingabe.
+			hrf.hsc = p.Geburtsdatum < new DateTime(1900, 1, 1) ? DateTime.Today : p.Geburtsdatum;
+			hrf.hsf = p.Berufsgruppe;
+			hrf.hsd = p.Bundesland;
+			hrf.hse = p.BundeslandFuerKirchensteuer;
+			hrf.hsx = p.Kirchensteuerpflichtig;
+			hrf.hsg = g.RVAnteilSelbstaendiger;
+			hrf.hsh = g.RVZuschussSelbstaendiger;
+			hrf.hsi = eRegelungUnter400.Minijobregelung;
+			// A second job is always taxed with class 6.
+			hrf.hsp = g.ZweitJob ? 6 : g.Steuerklasse;
+			hrf.R = g.Steuerklasse_IV_Faktor == 0 ? 1.0 : g.Steuerklasse_IV_Faktor;
+			hrf.S = g.Ergebnisse.Kinderfreibetrag;
+			hrf.htf = this.fall.Kinder.Liste.Count;
+			// Self-employed income is entered per year; the payroll works with months.
+			hrf.C = BerufsgruppeConverter.isFreiberuflerSelbstaendiger(p.Berufsgruppe) ? g.Einkuenfte / 12.0 : g.Bruttogehalt;
+			hrf.hsz = p.Berufsgruppe != eBerufsgruppe.Vorstand || g.RentenversicherungsPflichtig;
+			hrf.hsy = p.Berufsgruppe != eBerufsgruppe.Vorstand || g.ArbeitslosenversicherungsPflichtig;
+			hrf.hsw = g.WerksstudentenregelungAnwenden;
+			hrf.hsj = g.UebergangsregelungGleitzone;
+			hrf.hsu = g.GleitzonenregelungAV;
+			hrf.hsr = g.GleitzonenregelungRV;
+			hrf.hss = g.GleitzonenregelungKV;
+			hrf.hst = g.GleitzonenregelungPV;
+			hrf.K = g.VWL_AG;
+			hrf.hsn = g.VWL_AN;
+			hrf.L = g.GeltwerterVorteil;
+			hrf.H = g.FreiHinzurechnungBetrag;
+			hrf.M = 0;
+			hrf.N = 0;
+			hrf.O = 0;
+			hrf.BB = 0;
+			hrf.CB = 0;
+			hrf.hsm = p.Krankenversicherung.ToKVIntern();
+			hrf.hrz.Zusatzversorgung = g.Zusatzversorgung;
+			hrf.hrz.UmlageAG = g.ZVKArbeitgeberumlage;
+			hrf.hrz.UmlageAN = g.ZVKArbeitnehmerumlage;
+			hrf.hrz.BeitragKapitaldeckungAG = g.ZVKAGBeitragKapitaldeckung;
+			hrf.hrz.BeitragKapitaldeckungAN = g.ZVKANBeitragKapitaldeckung;
+			hrf.hrz.MaxPauschalversteuert = g.ZVKMaxPauschalversteuert;
+			hrf.hrz.ZVKModell = g.ZVKModell;
+			hrf.B = g.ZVKPflichtigesBrutto;
+
+			// One-off payments: those due in the month of the slip are paid now (P), those due
+			// earlier in the year are already settled (Q).
+			hrf.P = 0;
+			hrf.Q = 0;
+			foreach (Sonderzahlung sz in new[] { g.Sonderzahlung1, g.Sonderzahlung2, g.Sonderzahlung3 }) {
+				if (sz == null || sz.IsEmpty() || sz.SonderzahlungMonat == eMonat.Keine) {
+					continue;
+				}
+				int monat = MonatConverter.ToInt(sz.SonderzahlungMonat);
+				if (monat == this.fall.Prognosedatum.Month) {
+					hrf.P += sz.Betrag;
+				} else if (monat < this.fall.Prognosedatum.Month) {
+					hrf.Q += sz.Betrag;
+				}
+			}
+
+			hrf.hrv.Clear();
+			foreach (BruttoBezug bezug in g.Bruttobezuege) {
+				if (bezug.Aktiv && bezug.Betrag != 0) {
+					hrf.hrv.Add(new BruttoBezugIntern(bezug));
+				}
+			}
+			hrf.hrw.Clear();
+			foreach (NettoBezug bezug in g.Nettobezuege) {
+				if (bezug.Aktiv && bezug.Betrag != 0) {
+					hrf.hrw.Add(bezug.DeepCopy());
+				}
+			}
+			hrf.hry.Clear();
+			// The person's running monthly company pensions that are paid at the date of the slip.
+			hrf.hrx.Clear();
+			foreach (Vorsorge v in this.fall.Vorsorgen.Liste) {
+				if (!v.Aktiv || v.Zuordnung != this.Zuordnung || v.ZahlungsstromEinzahlungsphase.Betrag == 0 || v.ZahlungsstromEinzahlungsphase.Zahlungsweise != eZahlungsweise.Monat) {
+					continue;
+				}
+				if (v.ZahlungsstromEinzahlungsphase.Ergebnis.BeginnZeitpunktErrechnet > this.fall.Prognosedatum || this.fall.Prognosedatum > v.ZahlungsstromEinzahlungsphase.Ergebnis.EndZeitpunktErrechnet) {
+					continue;
+				}
+				eDurchfuehrungsweg_bAV weg = DurchführungswegConverter.ConvertFromVorsorgeart(v.Vorsorgeart);
+				if (weg != eDurchfuehrungsweg_bAV.keiner) {
+					hrf.hrx.Add(new Durchfuehrungsweg(weg, eZahlungsweise.Monat, v.ZahlungsstromEinzahlungsphase.Betrag, v.ZahlungsstromEinzahlungsphase.BetragAG));
+				}
+			}
+		}
+
+		/// <summary>
+		/// Nettolohnversteuerung eines Bausteins: der Arbeitgeber zahlt den Betrag netto und trägt
+		/// Lohnsteuer (und mit svPflichtig die SV-Beiträge des Arbeitnehmers) darauf. Der Betrag
+		/// wird dazu auf ein Brutto hochgerechnet, das den Nettoverdienst genau um den Betrag hebt;
+		/// dieses Brutto kommt als Bezug ans Ende von hrf.hrv. Ans Ende von hrf.hrw kommt ein
+		/// Netto-Eintrag: bei einem Sachbezug der Abzug des Betrags (er wird nicht ausgezahlt),
+		/// sonst ein Eintrag ohne Betrag. Rückgabe: der Teil des Bruttos über dem Betrag, also die
+		/// vom Arbeitgeber übernommenen Abgaben.
+		/// </summary>
+		private double LohnopNettoVersteuerung(LohnOptimierung optimierung, bool svPflichtig) {
+			this.rechner.D();
+			double nettoVorher = this.rechner.hrg.Nettoverdienst;
+			var bezug = new BruttoBezugIntern(optimierung.Beschreibung + " (Nettolohnversteuerung)", eBezugsart.L, svPflichtig ? eBezugsart.L : eBezugsart.F, optimierung.Betrag);
+			this.rechner.hrf.hrv.Add(bezug);
+			// Fixed-point search: raise the gross by what the net still falls short. Taxes grow
+			// with the gross, so the steps shrink; 30 steps reach the cent.
+			for (int i = 0; i < 30; i++) {
+				this.rechner.D();
+				double fehlt = optimierung.Betrag - (this.rechner.hrg.Nettoverdienst - nettoVorher);
+				if (Math.Abs(fehlt) < 0.005) {
+					break;
+				}
+				bezug.Betrag += fehlt;
+			}
+			bezug.Betrag = Math.Round(bezug.Betrag, 2);
+			this.rechner.hrf.hrw.Add(new NettoBezug(optimierung.Beschreibung, optimierung.Sachbezug ? -optimierung.Betrag : 0));
+			return bezug.Betrag - optimierung.Betrag;
+		}
+	}
+}
