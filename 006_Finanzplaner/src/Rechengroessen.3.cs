@@ -42,6 +42,67 @@ namespace Finanzplaner
             return 1;
         }
 
+        /// <summary>
+        /// Ertragsanteil in percent of an annuity limited to <paramref name="laufzeit"/> years
+        /// (abgekürzte Leibrente, table of § 55 Abs. 2 EStDV, column 2). From 80 years on the table
+        /// of § 22 EStG applies instead (<see cref="ljx(int)"/>), so larger terms return 59.
+        /// </summary>
+        public static int lju(int laufzeit)
+        {
+            if (laufzeit <= 1) return 0;
+            if (laufzeit >= 80) return 59;
+            return AbgekuerzteLeibrente[laufzeit - 2, 1];
+        }
+
+        /// <summary>
+        /// Age completed at the start of an annuity limited to <paramref name="laufzeit"/> years
+        /// from which the Ertragsanteil is taken from the table of § 22 EStG (<see cref="ljx(int)"/>)
+        /// instead (§ 55 Abs. 2 EStDV, column 3). Terms of 1 and 2 years have no such age: 0.
+        /// </summary>
+        public static int ljv(int laufzeit)
+        {
+            if (laufzeit <= 2 || laufzeit >= 80) return 0;
+            return AbgekuerzteLeibrente[laufzeit - 2, 2];
+        }
+
+        /// <summary>
+        /// § 55 Abs. 2 EStDV: highest term in years of a row, its Ertragsanteil in percent and the
+        /// age from which § 22 EStG applies (0: entfällt). Terms 2 to 79; a term of 1 year has 0 %.
+        /// </summary>
+        private static readonly int[,] AbgekuerzteLeibrenteZeilen =
+        {
+            { 2, 1, 0 }, { 3, 2, 97 }, { 4, 4, 92 }, { 5, 5, 88 }, { 6, 7, 83 }, { 7, 8, 81 }, { 8, 9, 80 },
+            { 9, 10, 78 }, { 10, 12, 75 }, { 11, 13, 74 }, { 12, 14, 72 }, { 13, 15, 71 }, { 15, 16, 69 },
+            { 17, 18, 67 }, { 18, 19, 65 }, { 19, 20, 64 }, { 20, 21, 63 }, { 21, 22, 62 }, { 22, 23, 60 },
+            { 23, 24, 59 }, { 24, 25, 58 }, { 25, 26, 57 }, { 26, 27, 55 }, { 27, 28, 54 }, { 28, 29, 53 },
+            { 30, 30, 51 }, { 31, 31, 50 }, { 32, 32, 49 }, { 33, 33, 48 }, { 34, 34, 46 }, { 36, 35, 45 },
+            { 37, 36, 43 }, { 38, 37, 42 }, { 39, 38, 41 }, { 41, 39, 39 }, { 42, 40, 38 }, { 44, 41, 36 },
+            { 45, 42, 35 }, { 47, 43, 33 }, { 48, 44, 32 }, { 50, 45, 30 }, { 52, 46, 28 }, { 53, 47, 27 },
+            { 55, 48, 25 }, { 57, 49, 23 }, { 59, 50, 21 }, { 61, 51, 19 }, { 63, 52, 17 }, { 65, 53, 15 },
+            { 67, 54, 13 }, { 69, 55, 11 }, { 71, 56, 9 }, { 74, 57, 6 }, { 76, 58, 4 }, { 79, 59, 2 }
+        };
+
+        /// <summary>
+        /// The rows of <see cref="AbgekuerzteLeibrenteZeilen"/> spread to one row per term from 2 to
+        /// 79: term, Ertragsanteil, age.
+        /// </summary>
+        private static readonly int[,] AbgekuerzteLeibrente = ZeilenJeLaufzeit();
+
+        private static int[,] ZeilenJeLaufzeit()
+        {
+            int[,] tabelle = new int[78, 3];
+            int zeile = 0;
+            for (int laufzeit = 2; laufzeit <= 79; laufzeit++)
+            {
+                while (AbgekuerzteLeibrenteZeilen[zeile, 0] < laufzeit)
+                    zeile++;
+                tabelle[laufzeit - 2, 0] = laufzeit;
+                tabelle[laufzeit - 2, 1] = AbgekuerzteLeibrenteZeilen[zeile, 1];
+                tabelle[laufzeit - 2, 2] = AbgekuerzteLeibrenteZeilen[zeile, 2];
+            }
+            return tabelle;
+        }
+
         /// <summary>Ertragsanteil of a life annuity in percent by the age when it starts (see <see cref="ljx(int)"/>).</summary>
         public static double Ertragsanteil(int alter)
         {

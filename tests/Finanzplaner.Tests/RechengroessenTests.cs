@@ -25,6 +25,24 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void ZeitrentenErtragsanteil()
+        {
+            // § 55 Abs. 2 EStDV, the example of the pension-tax tables: 10 years give 12 %; from a
+            // starting age of 75 the life-annuity table (11 %) applies instead.
+            Assert.Equal(12, Rechengroessen.lju(10));
+            Assert.Equal(75, Rechengroessen.ljv(10));
+            Assert.Equal(11, Rechengroessen.ljx(Rechengroessen.ljv(10)));
+            // Rows spanning several terms, and the short terms without an age column.
+            Assert.Equal(16, Rechengroessen.lju(14));
+            Assert.Equal(16, Rechengroessen.lju(15));
+            Assert.Equal(18, Rechengroessen.lju(16));
+            Assert.Equal(0, Rechengroessen.lju(1));
+            Assert.Equal(1, Rechengroessen.lju(2));
+            Assert.Equal(59, Rechengroessen.lju(79));
+            Assert.Equal(2, Rechengroessen.ljv(79));
+        }
+
+        [Fact]
         public void Beitragssaetze2024()
         {
             Assert.Equal(18.6, Rechengroessen.RV_Satz(2024));

@@ -681,6 +681,21 @@ namespace Finanzplaner.Data
             return GetPrintObject<historischcharts_print_object>();
         }
 
+        public bevölkerungspyramide_print_object GetBevölkerungspyramidePO()
+        {
+            return GetPrintObject<bevölkerungspyramide_print_object>();
+        }
+
+        public pfaendungsschutz_print_object GetPfändungsschutzPO()
+        {
+            return GetPrintObject<pfaendungsschutz_print_object>();
+        }
+
+        public svrechengrössen_print_object GetSVRechengrössenPO()
+        {
+            return GetPrintObject<svrechengrössen_print_object>();
+        }
+
         #endregion
     }
 }
