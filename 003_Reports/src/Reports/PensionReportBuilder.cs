@@ -849,6 +849,27 @@ namespace Reports
             return t.GetHeight();
         }
         /// <summary>
+        /// Note on the pension for incapacity for service, the first of the three calculation
+        /// notes. Like the two after it, it adds its outline entry only when drawing.
+        /// </summary>
+        double DrawDisabilityPensionNote(bool b, OutlineContainer oc)
+        {
+            TableNeu_NEU t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen),
+                 new List<double> { PdfConstants.table_width },
+                  new XPoint(PdfConstants.distance_border_left, yPos), pdf.GetGFXLast(), PdfConstants.table_width);
+
+            if (b && oc != null) oc.Add("Ruhegehalt Dienstunfähigkeit", pdf.CurrPageNumber);
+            t.add_row();
+            t.get_cell(1).Font(PdfConstants.bold_font).text = "Ruhegehalt Dienstunfähigkeit";
+
+            t.add_row();
+            t.get_cell(1).Font(PdfConstants.medium_normal_font).text = StringHelper.RemoveHTMLTags(pension.Ergebnisse.HinweisBerechnungPensionDienstunfaehigkeit);
+
+            if (b) t.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), true);
+
+            return t.GetHeight();
+        }
+        /// <summary>
         /// Note on the accident pension. It adds its outline entry under "Berechnungshinweise" only
         /// when drawing, so the measuring call leaves no trace in the outline.
         /// </summary>

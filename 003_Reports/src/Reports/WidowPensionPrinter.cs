@@ -311,7 +311,7 @@ namespace Reports
             {
                 table.add_row();
                 table.get_cell(1).text = "Hochzeitsdatum, Verheiratet seit";
-                if (caseData.Familienstand == eFamilienstand.Eingetragene_Lebenspartnerschaft)
+                if (caseData.Familienstand == eFamilienstand.eingetrageneLebenspartnerschaft)
                 {
                     // For a registered partnership the label keeps its wording but replaces the
                     // marital term.

@@ -4,7 +4,7 @@ using Finanzplaner.ViewModel;
 namespace Finanzplaner.Rechner
 {
     /// <summary>
-    /// One of the three calculations of the cost calculator. It holds the calculation's inputs;
+    /// One of the three calculations of the cost calculator. It holds the calculation's inputs and results;
     /// the Anonymous flag is handed on to them.
     /// </summary>
     public sealed class KostenRechnerBerechnung : ViewModelBase, IDeepCopy<KostenRechnerBerechnung>
@@ -12,6 +12,7 @@ namespace Finanzplaner.Rechner
         public KostenRechnerBerechnung()
         {
             _eingaben = new KostenRechnerEingaben();
+            Ergebnisse = new KostenRechnerBerechnungErgebnisse();
         }
 
         private bool _anonymous = false;
@@ -45,9 +46,25 @@ namespace Finanzplaner.Rechner
             }
         }
 
+        /// <summary>
+        /// The results of the last calculation; not saved with the case.
+        /// </summary>
+        public KostenRechnerBerechnungErgebnisse Ergebnisse { get; set; }
+
         public void Clear()
         {
             _eingaben.Clear();
+        }
+
+        /// <summary>
+        /// The payment rows of the results as capital-account inputs: deposits (contribution and
+        /// fee, and the tax on the advance lump sum when it is not offset) and the final capital
+        /// as the payout, in the same form as the capital-gains-tax calculator hands them over.
+        /// </summary>
+        public KapitalKontoRechnerEingaben CopyToKapitalkonto()
+        {
+            AGStErgebnis zahlungen = new AGStErgebnis { Zahlungen = Ergebnisse.Zahlungen };
+            return zahlungen.CopyToKapitalkonto(_eingaben.SteuerEingaben.VorabpauschaleVerrechnen);
         }
 
         public KostenRechnerBerechnung DeepCopy()
@@ -55,6 +72,7 @@ namespace Finanzplaner.Rechner
             KostenRechnerBerechnung copy = (KostenRechnerBerechnung)MemberwiseClone();
             copy.ClearEventHandlers();
             copy._eingaben = _eingaben.DeepCopy();
+            copy.Ergebnisse = new KostenRechnerBerechnungErgebnisse();
             return copy;
         }
     }

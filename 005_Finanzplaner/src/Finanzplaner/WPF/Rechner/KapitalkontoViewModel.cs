@@ -122,7 +122,7 @@ namespace Finanzplaner.WPF.Rechner
                                     "",
                                     eZahlungstyp.Einzahlung,
                                     0,
-                                    eZahlungsweise.MonatlichMonatsersterFällig,
+                                    eZahlungsweise.Monat,
                                     0,
                                     new DateTime(DateTime.Today.Year, 1, 1),
                                     new DateTime(DateTime.Today.Year, 1, 1))

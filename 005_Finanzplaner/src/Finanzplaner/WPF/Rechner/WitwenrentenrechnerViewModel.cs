@@ -196,9 +196,8 @@ namespace Finanzplaner.WPF.Rechner
 
         private void ShowDetailsAction(object parameter)
         {
-            // The enum value from eSteuerelemente is cast to eRechner so ChildWindow can resolve
-            // the details view.
-            ChildWindowContent = new ChildWindow((eRechner)eSteuerelemente.WitwenrentenrechnerZuordnungDetails,
+            // ChildWindow resolves the details view (WitwenRentenRechnerGP) through VVM.
+            ChildWindowContent = new ChildWindow(eRechner.WitwenrentenRechnerDetails,
                 this, this, null, "");
         }
         public GuenstigerpruefungErgebnisse GpErgebnisse
