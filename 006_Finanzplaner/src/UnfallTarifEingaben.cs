@@ -124,6 +124,36 @@ namespace Finanzplaner
             OnPropertyChanged("Zeilen");
         }
 
+        /// <summary>
+        /// Die Leistung des Tarifs in Prozent der Grundsumme beim Invaliditätsgrad grad (0 bis 100).
+        /// Die Zeilen gelten der Reihe nach, jede vom bis der vorigen bis zu ihrem bis: die Leistung
+        /// steigt alle LeistungJe Grade (0 oder 1: bei jedem Grad) um Schrittweite Prozentpunkte, und
+        /// beim bis der Zeile kommt ihre Mehrleistung hinzu (Bsp.: bis 25 linear, dann Schrittweite 1,
+        /// bis 50, Mehrleistung 50: 25 + (50 - 25) x 1 + 50 = 100). Zeilen, deren bis nicht über dem
+        /// der vorigen liegt, sind leer; über die letzte Zeile hinaus steigt die Leistung wie ohne
+        /// Progression um einen Punkt je Grad.
+        /// </summary>
+        public double Leistung(int grad)
+        {
+            double leistung = 0;
+            int von = 0;
+            foreach (UnfallTarifEingabenZeile zeile in Zeilen)
+            {
+                if (zeile.bis <= von)
+                {
+                    continue;
+                }
+                int je = zeile.LeistungJe < 1 ? 1 : zeile.LeistungJe;
+                if (grad < zeile.bis)
+                {
+                    return leistung + ((grad - von) / je) * zeile.Schrittweite;
+                }
+                leistung += ((zeile.bis - von) / je) * zeile.Schrittweite + zeile.Mehrleistung;
+                von = zeile.bis;
+            }
+            return leistung + (grad - von);
+        }
+
         private static double Zahl(XElement element, string name)
         {
             double wert;

@@ -4,8 +4,8 @@ namespace Finanzplaner
 {
     /// <summary>
     /// Eine Zeile eines eigenen Unfall-Progressionstarifs: bis zum Invaliditätsgrad bis (in %) steigt
-    /// die Leistung je LeistungJe Prozentpunkte Invalidität um Mehrleistung Prozent; Schrittweite ist
-    /// die Stufung, in der der Tarif ausgewiesen wird.
+    /// die Leistung alle LeistungJe Grade um Schrittweite Prozentpunkte; beim bis kommt die
+    /// Mehrleistung (Prozentpunkte) hinzu (siehe UnfallTarifEingaben.Leistung).
     /// </summary>
     public sealed class UnfallTarifEingabenZeile : ViewModelBase, IDeepCopy<UnfallTarifEingabenZeile>
     {

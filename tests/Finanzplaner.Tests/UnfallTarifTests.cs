@@ -50,6 +50,30 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void EigenerTarifLeistetNachSchrittweiteStufungUndMehrleistung()
+        {
+            // Das Beispiel aus dem Hinweis zur Mehrleistung: 25 % + (50 - 25) x 1 % + 50 % = 100 %.
+            var tarif = new UnfallTarifEingaben();
+            tarif.Zeile0.Schrittweite = 1;
+            tarif.Zeile0.bis = 25;
+            tarif.Zeile1.Schrittweite = 1;
+            tarif.Zeile1.bis = 50;
+            tarif.Zeile1.Mehrleistung = 50;
+            Assert.Equal(25, tarif.Leistung(25));
+            Assert.Equal(49, tarif.Leistung(49));
+            Assert.Equal(100, tarif.Leistung(50));
+            // Über die letzte Zeile hinaus wie ohne Progression: ein Punkt je Grad.
+            Assert.Equal(110, tarif.Leistung(60));
+
+            // Treppe: die Leistung steigt nur bei jedem 3. Grad, dann um die Schrittweite.
+            tarif.Zeile1.Schrittweite = 3;
+            tarif.Zeile1.LeistungJe = 3;
+            Assert.Equal(25, tarif.Leistung(27));
+            Assert.Equal(28, tarif.Leistung(28));
+            Assert.Equal(25 + 8 * 3 + 50, tarif.Leistung(50));
+        }
+
+        [Fact]
         public void OhneMitgelieferteTarifeWirdNurDerBenutzerordnerAngelegt()
         {
             string ziel = Path.Combine(NeuerOrdner(), UnfallTarife.Ordnername);

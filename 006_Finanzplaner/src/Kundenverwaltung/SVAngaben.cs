@@ -306,7 +306,44 @@ namespace Finanzplaner.Kundenverwaltung
             output._unfallversicherungen = new FpList<UnfallVersicherungVertrag>();
             foreach (UnfallVersicherungVertrag u in this._unfallversicherungen)
                 output._unfallversicherungen.Add(u.DeepCopy());
+            output._unfallTarif = this._unfallTarif?.DeepCopy();
             return output;
+        }
+
+        private eUnfallProgression _progressionvorhandeneUnfallversicherung;
+        private UnfallTarifEingaben _unfallTarif = new UnfallTarifEingaben();
+
+        /// <summary>
+        /// Progression of the existing accident insurance whose base sum is
+        /// vorhandeneInvaliditaetsgrundsumme; selbst_definiert takes the curve of UnfallTarif.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public eUnfallProgression ProgressionvorhandeneUnfallversicherung
+        {
+            get => this._progressionvorhandeneUnfallversicherung;
+            set
+            {
+                if (value == this._progressionvorhandeneUnfallversicherung)
+                    return;
+                this._progressionvorhandeneUnfallversicherung = value;
+                OnPropertyChanged(nameof(ProgressionvorhandeneUnfallversicherung));
+            }
+        }
+
+        /// <summary>
+        /// The own tariff (loaded from a *.fput file) of the existing accident insurance.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public UnfallTarifEingaben UnfallTarif
+        {
+            get => this._unfallTarif;
+            set
+            {
+                if (value == this._unfallTarif)
+                    return;
+                this._unfallTarif = value;
+                OnPropertyChanged(nameof(UnfallTarif));
+            }
         }
     }
 }

@@ -7,10 +7,10 @@ namespace Finanzplaner.Pflegerechner
 	internal sealed class PflegeStatistik
 	{
 		/// <summary>
-		/// Indexes the nine rates in the year-independent Pflegequote overload. AltersgruppeText
-		/// gives the label for the same position.
+		/// Indexes the nine dementia rates of Demenzquote. DemenzAltersgruppeText gives the label
+		/// for the same position.
 		/// </summary>
-		internal enum Altersgruppe
+		internal enum eDemenzAltersgruppe
 		{
 			Gruppe1,
 			Gruppe2,
@@ -23,19 +23,19 @@ namespace Finanzplaner.Pflegerechner
 			Gruppe9
 		}
 
-		internal enum Versorgungsart
+		internal enum eVersorgung
 		{
-			DurchAngehoerige,
-			DurchPflegedienste,
-			ZuHauseGesamt,
-			Stationaer
+			NurAngehoerige,
+			AmbulantenPflegedienstOderZusamenMitAngehoerigen,
+			GesamtZuHause,
+			Vollstationaer
 		}
 
 		/// <summary>
-		/// Indexes the nine rates in the year-based Pflegequote overload. AltersstufeText gives the
-		/// label for the same position.
+		/// Indexes the nine rates of Pflegequote. AltersgruppeText gives the label for the same
+		/// position.
 		/// </summary>
-		internal enum Altersstufe
+		internal enum eAltersgruppe
 		{
 			Stufe1,
 			Stufe2,
@@ -52,45 +52,45 @@ namespace Finanzplaner.Pflegerechner
 		/// Maps a 0-based position to a level. Only 0 to 7 are tested, so every other value falls
 		/// through to Stufe9, including negatives: 8, 12 and -1 all give Stufe9.
 		/// </summary>
-		public static PflegeStatistik.Altersstufe ZuAltersstufe(int index)
+		public static PflegeStatistik.eAltersgruppe Altersgruppe(int index)
 		{
 			if (index == 0)
 			{
-				return PflegeStatistik.Altersstufe.Stufe1;
+				return PflegeStatistik.eAltersgruppe.Stufe1;
 			}
 			if (index == 1)
 			{
-				return PflegeStatistik.Altersstufe.Stufe2;
+				return PflegeStatistik.eAltersgruppe.Stufe2;
 			}
 			if (index == 2)
 			{
-				return PflegeStatistik.Altersstufe.Stufe3;
+				return PflegeStatistik.eAltersgruppe.Stufe3;
 			}
 			if (index == 3)
 			{
-				return PflegeStatistik.Altersstufe.Stufe4;
+				return PflegeStatistik.eAltersgruppe.Stufe4;
 			}
 			if (index == 4)
 			{
-				return PflegeStatistik.Altersstufe.Stufe5;
+				return PflegeStatistik.eAltersgruppe.Stufe5;
 			}
 			if (index == 5)
 			{
-				return PflegeStatistik.Altersstufe.Stufe6;
+				return PflegeStatistik.eAltersgruppe.Stufe6;
 			}
 			if (index == 6)
 			{
-				return PflegeStatistik.Altersstufe.Stufe7;
+				return PflegeStatistik.eAltersgruppe.Stufe7;
 			}
 			if (index == 7)
 			{
-				return PflegeStatistik.Altersstufe.Stufe8;
+				return PflegeStatistik.eAltersgruppe.Stufe8;
 			}
-			return PflegeStatistik.Altersstufe.Stufe9;
+			return PflegeStatistik.eAltersgruppe.Stufe9;
 		}
 
 		/// <summary>
-		/// Label for the positions ZuAltersgruppe uses. Any index outside 0 to 7 yields the top
+		/// Label for the positions Altersgruppe uses. Any index outside 0 to 7 yields the top
 		/// label.
 		/// </summary>
 		public static string AltersgruppeText(int index)
@@ -131,51 +131,51 @@ namespace Finanzplaner.Pflegerechner
 		}
 
 		/// <summary>
-		/// Same fall-through as ZuAltersstufe: only 0 to 7 are tested, and everything else becomes
+		/// Same fall-through as Altersgruppe: only 0 to 7 are tested, and everything else becomes
 		/// Gruppe9.
 		/// </summary>
-		public static PflegeStatistik.Altersgruppe ZuAltersgruppe(int index)
+		public static PflegeStatistik.eDemenzAltersgruppe DemenzAltersgruppe(int index)
 		{
 			if (index == 0)
 			{
-				return PflegeStatistik.Altersgruppe.Gruppe1;
+				return PflegeStatistik.eDemenzAltersgruppe.Gruppe1;
 			}
 			if (index == 1)
 			{
-				return PflegeStatistik.Altersgruppe.Gruppe2;
+				return PflegeStatistik.eDemenzAltersgruppe.Gruppe2;
 			}
 			if (index == 2)
 			{
-				return PflegeStatistik.Altersgruppe.Gruppe3;
+				return PflegeStatistik.eDemenzAltersgruppe.Gruppe3;
 			}
 			if (index == 3)
 			{
-				return PflegeStatistik.Altersgruppe.Gruppe4;
+				return PflegeStatistik.eDemenzAltersgruppe.Gruppe4;
 			}
 			if (index == 4)
 			{
-				return PflegeStatistik.Altersgruppe.Gruppe5;
+				return PflegeStatistik.eDemenzAltersgruppe.Gruppe5;
 			}
 			if (index == 5)
 			{
-				return PflegeStatistik.Altersgruppe.Gruppe6;
+				return PflegeStatistik.eDemenzAltersgruppe.Gruppe6;
 			}
 			if (index == 6)
 			{
-				return PflegeStatistik.Altersgruppe.Gruppe7;
+				return PflegeStatistik.eDemenzAltersgruppe.Gruppe7;
 			}
 			if (index == 7)
 			{
-				return PflegeStatistik.Altersgruppe.Gruppe8;
+				return PflegeStatistik.eDemenzAltersgruppe.Gruppe8;
 			}
-			return PflegeStatistik.Altersgruppe.Gruppe9;
+			return PflegeStatistik.eDemenzAltersgruppe.Gruppe9;
 		}
 
 		/// <summary>
-		/// Label for the positions ZuAltersstufe uses. Any index outside 0 to 7 returns the top
+		/// Label for the positions DemenzAltersgruppe uses. Any index outside 0 to 7 returns the top
 		/// label.
 		/// </summary>
-		public static string AltersstufeText(int index)
+		public static string DemenzAltersgruppeText(int index)
 		{
 			if (index == 0)
 			{
@@ -216,7 +216,7 @@ namespace Finanzplaner.Pflegerechner
 		/// Counts by type of care for the odd years 1999 to 2021. Element order is home care by
 		/// relatives, home care by care services, then inpatient.
 		/// </summary>
-		public static double Pflegebeduerftige(int jahr, PflegeStatistik.Versorgungsart art)
+		public static double Anzahl(int jahr, PflegeStatistik.eVersorgung art)
 		{
 			// Stays all zeros for any year not listed, so every art then yields 0.0.
 			double[] array = new double[3];
@@ -328,20 +328,20 @@ namespace Finanzplaner.Pflegerechner
 					793461.0
 				};
 			}
-			if (art == PflegeStatistik.Versorgungsart.DurchAngehoerige)
+			if (art == PflegeStatistik.eVersorgung.NurAngehoerige)
 			{
 				return array[0];
 			}
-			if (art == PflegeStatistik.Versorgungsart.DurchPflegedienste)
+			if (art == PflegeStatistik.eVersorgung.AmbulantenPflegedienstOderZusamenMitAngehoerigen)
 			{
 				return array[1];
 			}
-			if (art == PflegeStatistik.Versorgungsart.ZuHauseGesamt)
+			if (art == PflegeStatistik.eVersorgung.GesamtZuHause)
 			{
 				// Derived total of both home-care columns. For 2021: 2553921 + 1046798 = 3600719.
 				return array[0] + array[1];
 			}
-			if (art == PflegeStatistik.Versorgungsart.Stationaer)
+			if (art == PflegeStatistik.eVersorgung.Vollstationaer)
 			{
 				return array[2];
 			}
@@ -353,7 +353,7 @@ namespace Finanzplaner.Pflegerechner
 		/// Counts per care level, with tables only for the odd years 1999 to 2015. 2017 and later,
 		/// like any unlisted year, give 0.0.
 		/// </summary>
-		public static double Pflegebeduerftige(int jahr, Finanzplaner.ePflegeStufe pflegeStufe)
+		public static double Anzahl(int jahr, Finanzplaner.ePflegeStufe pflegeStufe)
 		{
 			double[] array = new double[3];
 			if (jahr == 1999)
@@ -457,7 +457,7 @@ namespace Finanzplaner.Pflegerechner
 		/// Counts per care grade, with tables only for 2017, 2019 and 2021. Earlier or unlisted
 		/// years give 0.0.
 		/// </summary>
-		public static double Pflegebeduerftige(int jahr, Finanzplaner.ePflegegrad pflegegrad)
+		public static double Anzahl(int jahr, Finanzplaner.ePflegegrad pflegegrad)
 		{
 			double[] array = new double[5];
 			if (jahr == 2017)
@@ -518,10 +518,10 @@ namespace Finanzplaner.Pflegerechner
 		}
 
 		/// <summary>
-		/// Rate by age level and sex for 2013, 2015, 2019 and 2021. Any other year, or a sex other
+		/// Care rate in percent by age group and sex for 2013, 2015, 2019 and 2021. Any other year, or a sex other
 		/// than the two listed, keeps the zero array and returns 0.0.
 		/// </summary>
-		public static double Pflegequote(int jahr, PflegeStatistik.Altersstufe altersstufe, Finanzplaner.eGeschlecht geschlecht)
+		public static double Pflegequote(int jahr, PflegeStatistik.eAltersgruppe altersstufe, Finanzplaner.eGeschlecht geschlecht)
 		{
 			double[] array = new double[9];
 			if (jahr == 2013)
@@ -657,41 +657,41 @@ namespace Finanzplaner.Pflegerechner
 					};
 				}
 			}
-			// Array position follows the Altersstufe order, so Stufe1 reads element 0 and Stufe9
+			// Array position follows the eAltersgruppe order, so Stufe1 reads element 0 and Stufe9
 			// reads element 8.
-			if (altersstufe == PflegeStatistik.Altersstufe.Stufe1)
+			if (altersstufe == PflegeStatistik.eAltersgruppe.Stufe1)
 			{
 				return array[0];
 			}
-			if (altersstufe == PflegeStatistik.Altersstufe.Stufe2)
+			if (altersstufe == PflegeStatistik.eAltersgruppe.Stufe2)
 			{
 				return array[1];
 			}
-			if (altersstufe == PflegeStatistik.Altersstufe.Stufe3)
+			if (altersstufe == PflegeStatistik.eAltersgruppe.Stufe3)
 			{
 				return array[2];
 			}
-			if (altersstufe == PflegeStatistik.Altersstufe.Stufe4)
+			if (altersstufe == PflegeStatistik.eAltersgruppe.Stufe4)
 			{
 				return array[3];
 			}
-			if (altersstufe == PflegeStatistik.Altersstufe.Stufe5)
+			if (altersstufe == PflegeStatistik.eAltersgruppe.Stufe5)
 			{
 				return array[4];
 			}
-			if (altersstufe == PflegeStatistik.Altersstufe.Stufe6)
+			if (altersstufe == PflegeStatistik.eAltersgruppe.Stufe6)
 			{
 				return array[5];
 			}
-			if (altersstufe == PflegeStatistik.Altersstufe.Stufe7)
+			if (altersstufe == PflegeStatistik.eAltersgruppe.Stufe7)
 			{
 				return array[6];
 			}
-			if (altersstufe == PflegeStatistik.Altersstufe.Stufe8)
+			if (altersstufe == PflegeStatistik.eAltersgruppe.Stufe8)
 			{
 				return array[7];
 			}
-			if (altersstufe == PflegeStatistik.Altersstufe.Stufe9)
+			if (altersstufe == PflegeStatistik.eAltersgruppe.Stufe9)
 			{
 				return array[8];
 			}
@@ -699,10 +699,10 @@ namespace Finanzplaner.Pflegerechner
 		}
 
 		/// <summary>
-		/// Year-independent rates by age group and sex. A sex other than the two listed keeps the
+		/// Year-independent dementia rates in percent by age group and sex. A sex other than the two listed keeps the
 		/// zeros, so every group then returns 0.0.
 		/// </summary>
-		public static double Pflegequote(PflegeStatistik.Altersgruppe altersgruppe, Finanzplaner.eGeschlecht geschlecht)
+		public static double Demenzquote(PflegeStatistik.eDemenzAltersgruppe altersgruppe, Finanzplaner.eGeschlecht geschlecht)
 		{
 			double[] array = new double[9];
 			if (geschlecht == Finanzplaner.eGeschlecht.Maennlich)
@@ -735,35 +735,35 @@ namespace Finanzplaner.Pflegerechner
 					36.0
 				};
 			}
-			if (altersgruppe == PflegeStatistik.Altersgruppe.Gruppe1)
+			if (altersgruppe == PflegeStatistik.eDemenzAltersgruppe.Gruppe1)
 			{
 				return array[0];
 			}
-			if (altersgruppe == PflegeStatistik.Altersgruppe.Gruppe2)
+			if (altersgruppe == PflegeStatistik.eDemenzAltersgruppe.Gruppe2)
 			{
 				return array[1];
 			}
-			if (altersgruppe == PflegeStatistik.Altersgruppe.Gruppe3)
+			if (altersgruppe == PflegeStatistik.eDemenzAltersgruppe.Gruppe3)
 			{
 				return array[2];
 			}
-			if (altersgruppe == PflegeStatistik.Altersgruppe.Gruppe4)
+			if (altersgruppe == PflegeStatistik.eDemenzAltersgruppe.Gruppe4)
 			{
 				return array[3];
 			}
-			if (altersgruppe == PflegeStatistik.Altersgruppe.Gruppe5)
+			if (altersgruppe == PflegeStatistik.eDemenzAltersgruppe.Gruppe5)
 			{
 				return array[4];
 			}
-			if (altersgruppe == PflegeStatistik.Altersgruppe.Gruppe6)
+			if (altersgruppe == PflegeStatistik.eDemenzAltersgruppe.Gruppe6)
 			{
 				return array[5];
 			}
-			if (altersgruppe == PflegeStatistik.Altersgruppe.Gruppe7)
+			if (altersgruppe == PflegeStatistik.eDemenzAltersgruppe.Gruppe7)
 			{
 				return array[6];
 			}
-			if (altersgruppe == PflegeStatistik.Altersgruppe.Gruppe8)
+			if (altersgruppe == PflegeStatistik.eDemenzAltersgruppe.Gruppe8)
 			{
 				return array[7];
 			}

@@ -2,6 +2,7 @@
 
 using Finanzplaner.Allgemein;
 using Finanzplaner.Allgemein.Charts;
+using Finanzplaner.Pflegerechner;
 using Finanzplaner.Rechner.Sidebar;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using System.Collections.Generic;
