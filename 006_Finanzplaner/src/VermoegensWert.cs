@@ -477,6 +477,8 @@ namespace Finanzplaner
             // MemberwiseClone shares every reference; each sub-object is copied on its own.
             VermoegensWert output = (VermoegensWert)this.MemberwiseClone();
             output._ergebnisse = this._ergebnisse?.DeepCopy();
+            if (this.Haftpflichtversicherung != null)
+                output.Haftpflichtversicherung = new FinanzAnalyseNormHaftplichtAngaben() { Vorhanden = this.Haftpflichtversicherung.Vorhanden, VertragsFP24ID = this.Haftpflichtversicherung.VertragsFP24ID };
             output.onChangeValue = null;
             return output;
         }
@@ -498,6 +500,13 @@ namespace Finanzplaner
         /// </summary>
         [XMLParser(0, 1, "")]
         public eEigentumsverhaeltnis Eigentumsverhaeltnis { get; set; }
+
+        /// <summary>
+        /// Ob für den Vermögenswert (Fahrzeug, Tier …) eine Haftpflichtversicherung besteht und
+        /// welcher Vertrag sie trägt.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public FinanzAnalyseNormHaftplichtAngaben Haftpflichtversicherung { get; set; } = new FinanzAnalyseNormHaftplichtAngaben();
 
         /// <summary>
         /// Whether v is the same asset: same FP24ID, or else the same kind and the same description.

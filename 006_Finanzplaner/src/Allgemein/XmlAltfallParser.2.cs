@@ -8,11 +8,7 @@ using Finanzplaner.Data;
 using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
 
-using Finanzplaner.WPF.Kern.Rechner.Kv;
-using Finanzplaner.WPF.Kern.Rechner.Kv.Gvg;
-using Finanzplaner.WPF.Kern.Rechner.Kv.Kvdr;
-using Finanzplaner.WPF.Kern.Rechner.Kv.Pkv;
-using Finanzplaner.WPF.Kern.Rechner.Lohnsteuerrechner.Grundtabelle;
+using Finanzplaner.Kundenverwaltung;
 
 namespace Finanzplaner.Allgemein
 {
@@ -32,12 +28,12 @@ namespace Finanzplaner.Allgemein
             string base_name = String.Empty;
             string path = String.Empty;
 
-            Person person = daten.Fall;
-            Gehaltsrechner gehalt = m_Daten.Gehaltsrechner;
+            Fall person = daten.Fall;
+            GehaltsrechnerKomplettEingaben gehalt = m_Daten.Gehaltsrechner;
 
             reader.base_path = "/FINANZPLANER/EINZELRECHNER/GEHALTSRECHNER/";
             // path is still empty here, so the key resolves under the base path set just above.
-            reader.get_value_Action(path + "FOERDERQUOTE_BERECHNEN_AUF", x => gehalt.FoerderquoteBerechnenAuf = (eFoerderquoteBerechnenAuf)Enum.Parse(typeof(eFoerderquoteBerechnenAuf), x));
+            reader.get_value_Action(path + "FOERDERQUOTE_BERECHNEN_AUF", x => gehalt.FoerderquotenBerechnung = (eFoerderquote)Enum.Parse(typeof(eFoerderquote), x));
 
             Kundenverwaltung.Erwachsener kunde;
 
@@ -62,8 +58,8 @@ namespace Finanzplaner.Allgemein
             // first.
             reader.base_path = String.Empty;
             path = ("/FINANZPLANER/STAMMDATEN/" + base_name + "/VORSORGEAUFWENDUNGEN/");
-            reader.get_value_Action(path + "SONSTIGE_VORSORGEAUFWENDUNGEN", x => kunde.Vorsorgeaufwendungen.VorsorgeaufwendungenSonstige = x);
-            reader.get_value_Action(path + "KAPITALVERSICHERUNG_BIS__2004", x => kunde.Vorsorgeaufwendungen.Kapitalversicherung = x);
+            reader.get_value_Action(path + "SONSTIGE_VORSORGEAUFWENDUNGEN", (double x) => kunde.SVAngaben.SonstigeVorsorgeaufwendungen = x);
+            reader.get_value_Action(path + "KAPITALVERSICHERUNG_BIS__2004", (double x) => kunde.SVAngaben.KapitalversicherungBis2004 = x);
 
             reader.base_path = String.Empty;
             path = ("/FINANZPLANER/STAMMDATEN/" + base_name + "/GEHALT/DURCHFUEHRUNGSWEGE/");
@@ -78,9 +74,9 @@ namespace Finanzplaner.Allgemein
                 
                 string completepath = path + "DURCHFUEHRUNGSWEG" + i.ToString() + "/";
 
-                reader.get_value_Action(completepath + "AKTIV", x => durchfuehrungsweg.Aktiv = x);
-                reader.get_value_Action(completepath + "BEITRAGAG", x => durchfuehrungsweg.BeitragAG = x);
-                reader.get_value_Action(completepath + "BEITRAGAN", x => durchfuehrungsweg.BeitragAN = x);
+                reader.get_value_Action(completepath + "AKTIV", (bool x) => durchfuehrungsweg.Aktiv = x);
+                reader.get_value_Action(completepath + "BEITRAGAG", (double x) => durchfuehrungsweg.BeitragAG = x);
+                reader.get_value_Action(completepath + "BEITRAGAN", (double x) => durchfuehrungsweg.BeitragAN = x);
                 // Enum.Parse needs the stored text to be a member name, matched case-sensitively,
                 // or a number of eDurchfuehrungsweg_bAV.
                 reader.get_value_Action(completepath + "DURCHFUEHRUNGSWEG", x => durchfuehrungsweg.DurchfuehrungswegbAV = (eDurchfuehrungsweg_bAV)Enum.Parse(typeof(eDurchfuehrungsweg_bAV), x));
@@ -108,8 +104,8 @@ namespace Finanzplaner.Allgemein
                 double vorhandene_bav_ANbeitragNach363 = 0;
                 double vorhandene_bav_AGbeitragNach363 = 0;
 
-                reader.get_value_Action(path + "VORHANDENE_BAV_ARBEITNEHMER", x => vorhandene_bav_ANbeitragNach363 = x);
-                reader.get_value_Action(path + "VORHANDENE_BAV_ARBEITGEBERZUSCHUSS", x => vorhandene_bav_AGbeitragNach363 = x);
+                reader.get_value_Action(path + "VORHANDENE_BAV_ARBEITNEHMER", (double x) => vorhandene_bav_ANbeitragNach363 = x);
+                reader.get_value_Action(path + "VORHANDENE_BAV_ARBEITGEBERZUSCHUSS", (double x) => vorhandene_bav_AGbeitragNach363 = x);
 
                 // Only a positive sum creates an entry. For example, employee 50 and employer 0
                 // gives 50, so it is imported, while 0 and 0 adds nothing.
@@ -143,16 +139,16 @@ namespace Finanzplaner.Allgemein
             {
             }
 
-            reader.get_value_Action(path + "DURCHFUEHRUNGSWEG", x => kunde.Gehaltsangaben.Bav_Durchfuehrungsweg_a1 = (eDurchfuehrungsweg_bAV)Enum.Parse(typeof(eDurchfuehrungsweg_bAV), x));
-            reader.get_value_Action(path + "ARBEITGEBER-ZUSCHUSS_ABSOLUT", x => kunde.Gehaltsangaben.BAV_AGZuschuss1 = x);
-            reader.get_value_Action(path + "ARBEITNEHMER_BAV-ANTEIL", x => kunde.Gehaltsangaben.BAV_ANAnteil1 = x);
-            reader.get_value_Action(path + "VWL_IN_BAV_UMSCHICHTEN", x => kunde.Gehaltsangaben.VwlInBavUmschichten = (eJaNein)Enum.Parse(typeof(eJaNein), x));
-            reader.get_value_Action(path + "BRUTTO-EINKOMMENSERHOEHUNG", x => kunde.Gehaltsangaben.Bav_Absetzung1 = x);
-            reader.get_value_Action(path + "AGZUSCHUSS", x => kunde.Gehaltsangaben.AGZuschuss1 = x);
-            reader.get_value_Action(path + "AGZUSCHUSS_AUSWAHL", x => kunde.Gehaltsangaben.AGZuschuss_auswahl1 = (eAGZuschussAuswahl)Enum.Parse(typeof(eAGZuschussAuswahl), x));
+            reader.get_value_Action(path + "DURCHFUEHRUNGSWEG", (string x) => kunde.bAVAngaben.Durchfuehrungsweg = (eDurchfuehrungsweg_bAV)Enum.Parse(typeof(eDurchfuehrungsweg_bAV), x));
+            reader.get_value_Action(path + "ARBEITGEBER-ZUSCHUSS_ABSOLUT", (double x) => kunde.bAVAngaben.bAV_AGAnteil = x);
+            reader.get_value_Action(path + "ARBEITNEHMER_BAV-ANTEIL", (double x) => kunde.bAVAngaben.bAV_ANAnteil = x);
+            reader.get_value_Action(path + "VWL_IN_BAV_UMSCHICHTEN", (string x) => kunde.bAVAngaben.bAV_VWL_Umschichten = JaNeinConverter.ConvertToBool(x));
+            reader.get_value_Action(path + "BRUTTO-EINKOMMENSERHOEHUNG", (double x) => kunde.bAVAngaben.Gehaltserhoehung = x);
+            reader.get_value_Action(path + "AGZUSCHUSS", (double x) => kunde.bAVAngaben.AGZuschussProzent = x);
+            reader.get_value_Action(path + "AGZUSCHUSS_AUSWAHL", (string x) => kunde.bAVAngaben.AGZuschussProzentAuswahl = (eAGZuschussProzent)Enum.Parse(typeof(eAGZuschussProzent), x));
 
             path = ("/FINANZPLANER/STAMMDATEN/" + base_name + "/GEHALT/");
-            reader.get_value_Action(path + "EINMALZAHLUNG", x => kunde.Gehaltsangaben.Sonderzahlung1.Betrag = x);
+            reader.get_value_Action(path + "EINMALZAHLUNG", (double x) => kunde.Gehaltsangaben.Sonderzahlung1.Betrag = x);
             try
             {
                 // The payment month of the one-off payment follows the forecast date and goes
@@ -177,83 +173,81 @@ namespace Finanzplaner.Allgemein
             // The different taxable annual income is taken only for the first person.
             if (zuordnung == eZuordnung.Kunde)
             {
-                reader.get_value_Action(path + "ABWEICHENDES_ZU_VERSTEUERNDES_JAHRESEINKOMMEN", x => kunde.Gehaltsangaben.AbweichendesZuvJahreseinkommen = x);
+                reader.get_value_Action(path + "ABWEICHENDES_ZU_VERSTEUERNDES_JAHRESEINKOMMEN", (double x) => kunde.Gehaltsangaben.AbweichendesZuvJahreseinkommen = x);
             }
-            reader.get_value_Action(path + "RV-PFLICHTIGER_ARBEITSLOHN_VORJAHR", x => kunde.Gehaltsangaben.RVpflichtigerArbeitslohnVorjahr = x);
+            reader.get_value_Action(path + "RV-PFLICHTIGER_ARBEITSLOHN_VORJAHR", (double x) => kunde.Riesterangaben.RV_pflichtigesEinkommenvorjahr = x);
             reader.get_value_Action(path + "KIRCHENSTEUERPFLICHTIG", x => kunde.Kirchensteuerpflichtig = x);
             // The tax class is stored as a number and cast directly onto eSteuerklasse.
-            reader.get_value_Action(path + "STEUERKLASSE", (int x) => kunde.Steuerklasse = (eSteuerklasse)x);
+            reader.get_value_Action(path + "STEUERKLASSE", (int x) => kunde.Gehaltsangaben.SteuerklasseEnum = (eSteuerklasse)x);
             kunde.Gehaltsangaben.AbweichendeBruttoGehaelterVorgeben = false;
 
-            reader.get_value_Action(path + "STEUERPFLICHTIGES_BRUTTOGEHALT", x => kunde.Gehaltsangaben.bvnStbrGehalt = x);
-            reader.get_value_Action(path + "SOZIALVERSICHERUNGSPFLICHTIGES_BRUTTOGEHALT", x => kunde.Gehaltsangaben.bvnSvpfGehalt = x);
-            reader.get_value_Action(path + "ARBEITGEBERANTEIL_VL", x => kunde.Gehaltsangaben.AGanteilVL = x);
-            reader.get_value_Action(path + "ARBEITNEHMERANTEIL_VL", x => kunde.Gehaltsangaben.ANanteilVL = x);
-            // From here on the keys map by position onto the generic Nettobezug fields. For
-            // example, FAKTOR ends up in Nettobezug4 and NETTOMONATSVERDIENST in Nettobezug6.
-            reader.get_value_Action(path + "SCHON_ABGERECHNETE_EINMALBEZÜGE", x => kunde.Gehaltsangaben.Einmalbezuege = x);
-            reader.get_value_Action(path + "MONATLICHER_GELDWERTER_VORTEIL", x => kunde.Gehaltsangaben.Nettobezug2 = x);
-            reader.get_value_Action(path + "FREIHINZURECHNUNGSBETRAG", x => kunde.Gehaltsangaben.Nettobezug3 = x);
-            reader.get_value_Action(path + "FAKTOR", x => kunde.Gehaltsangaben.Nettobezug4 = x);
-            reader.get_value_Action(path + "GEHALT_DYNAMIK", x => kunde.Gehaltsangaben.Nettobezug5 = x);
-            reader.get_value_Action(path + "NETTOMONATSVERDIENST", x => kunde.Gehaltsangaben.Nettobezug6 = x);
+            reader.get_value_Action(path + "STEUERPFLICHTIGES_BRUTTOGEHALT", (double x) => kunde.Gehaltsangaben.SteuerpflichtigesBruttogehalt = x);
+            reader.get_value_Action(path + "SOZIALVERSICHERUNGSPFLICHTIGES_BRUTTOGEHALT", (double x) => kunde.Gehaltsangaben.SozialversicherungspflichtigesBruttogehalt = x);
+            reader.get_value_Action(path + "ARBEITGEBERANTEIL_VL", (double x) => kunde.Gehaltsangaben.VWL_AG = x);
+            reader.get_value_Action(path + "ARBEITNEHMERANTEIL_VL", (double x) => kunde.Gehaltsangaben.VWL_AN = x);
+            reader.get_value_Action(path + "SCHON_ABGERECHNETE_EINMALBEZÜGE", (double x) => kunde.Gehaltsangaben.Einmalbezuege = x);
+            reader.get_value_Action(path + "MONATLICHER_GELDWERTER_VORTEIL", (double x) => kunde.Gehaltsangaben.GeltwerterVorteil = x);
+            reader.get_value_Action(path + "FREIHINZURECHNUNGSBETRAG", (double x) => kunde.Gehaltsangaben.FreiHinzurechnungBetrag = x);
+            reader.get_value_Action(path + "FAKTOR", (double x) => kunde.Gehaltsangaben.Steuerklasse_IV_Faktor = x);
+            reader.get_value_Action(path + "GEHALT_DYNAMIK", (double x) => kunde.Gehaltsangaben.Dynamik = x);
+            reader.get_value_Action(path + "NETTOMONATSVERDIENST", (double x) => kunde.Gehaltsangaben.AbweichendesNettogehalt = x);
 
 
             // The value goes into the net entry labelled exactly "Bezug / Abzug vom
             // Nettoeinkommen" that already exists in the client's list.
-            reader.get_value_Action(path + "BEZUEGE_ABZUEGE_VOM_NETTOEINKOMMEN", x => lade_nettobezug1(kunde).Betrag = x);
+            reader.get_value_Action(path + "BEZUEGE_ABZUEGE_VOM_NETTOEINKOMMEN", (double x) => lade_nettobezug1(kunde).Betrag = x);
             reader.get_value_Action(path + "NOTIZEN", x => kunde.Gehaltsangaben.Notizen = x);
 
             path = ("/FINANZPLANER/STAMMDATEN/" + base_name + "/MINIJOB/");
-            reader.get_value_Action(path + "BESCHAEFTIGUNG_PRIVATHAUSHALT", x => kunde.Gehaltsangaben.Minijob.BeschaeftigungBeiPrivathaushalten = x);
-            reader.get_value_Action(path + "MINIJOBREGELUNG_FUER_EINKOMMEN_UNTER_400_EURO", x => kunde.Gehaltsangaben.Minijob.MinijobregelungFuerEinkommenUnter400Euro = x);
-            reader.get_value_Action(path + "BEITRAGSAUFSTOCKUNG_GRV", x => kunde.Gehaltsangaben.Minijob.BeitragsaufstockungGrv = x);
-            reader.get_value_Action(path + "MINIJOBREGELUNG_FUER_EINKOMMEN_UNTER_450_EURO", x => kunde.Gehaltsangaben.Minijob.MinijobregelungEinkommenUnter450Euro = x);
-            reader.get_value_Action(path + "UBERGANGREGELUNG_GLEITZONE", x => kunde.Gehaltsangaben.Minijob.UeberganREgelungGleitzone = x);
-            reader.get_value_Action(path + "GLEITZONENREGELUNG_RV", x => kunde.Gehaltsangaben.Gleitzonenregelung_RV = x);
-            reader.get_value_Action(path + "GLEITZONENREGELUNG_PV", x => kunde.Gehaltsangaben.Gleitzonenregelung_PV = x);
-            reader.get_value_Action(path + "GLEITZONENREGELUNG_AV", x => kunde.Gehaltsangaben.Gleitzonenregelung_AV = x);
-            reader.get_value_Action(path + "GLEITZONENREGELUNG_KV", x => kunde.Gehaltsangaben.Gleitzonenregelung_KV = x);
+            reader.get_value_Action(path + "BESCHAEFTIGUNG_PRIVATHAUSHALT", (bool x) => kunde.Gehaltsangaben.Minijob_Beschaeftigung_Privathaushalt = x);
+            reader.get_value_Action(path + "MINIJOBREGELUNG_FUER_EINKOMMEN_UNTER_400_EURO", (bool x) => { if (x) kunde.Gehaltsangaben.RegelungUnter400Euro = eRegelungUnter400.Minijobregelung; });
+            reader.get_value_Action(path + "BEITRAGSAUFSTOCKUNG_GRV", (bool x) => kunde.Gehaltsangaben.Minijob_Beitragsaufstockung_GRV = x);
+            reader.get_value_Action(path + "MINIJOBREGELUNG_FUER_EINKOMMEN_UNTER_450_EURO", (bool x) => { if (x) kunde.Gehaltsangaben.RegelungUnter400Euro = eRegelungUnter400.Minijobregelung; });
+            reader.get_value_Action(path + "UBERGANGREGELUNG_GLEITZONE", (bool x) => kunde.Gehaltsangaben.UebergangsregelungGleitzone = x);
+            reader.get_value_Action(path + "GLEITZONENREGELUNG_RV", (bool x) => kunde.Gehaltsangaben.GleitzonenregelungRV = x);
+            reader.get_value_Action(path + "GLEITZONENREGELUNG_PV", (bool x) => kunde.Gehaltsangaben.GleitzonenregelungPV = x);
+            reader.get_value_Action(path + "GLEITZONENREGELUNG_AV", (bool x) => kunde.Gehaltsangaben.GleitzonenregelungAV = x);
+            reader.get_value_Action(path + "GLEITZONENREGELUNG_KV", (bool x) => kunde.Gehaltsangaben.GleitzonenregelungKV = x);
 
                     path = ("/FINANZPLANER/STAMMDATEN/" + base_name + "/SV_ANGABEN/");
                     SVAngaben sv = kunde.SVAngaben;
-                    reader.get_value_Action(path + "VERFÜGBARES_EINKOMMEN", x => sv.Verfuegbares_Einkommen_Pflege_m = x);
-                    reader.get_value_Action(path + "VORHANDENES_KRANKENTAGEGELD", x => sv.KrankentagegeldMonat = x);
-                    reader.get_value_Action(path + "VERWEILDAUER", x => sv.PflegeVerweildauer = x);
+                    reader.get_value_Action(path + "VERFÜGBARES_EINKOMMEN", (double x) => sv.Verfuegbares_Einkommen_Pflege_m = x);
+                    reader.get_value_Action(path + "VORHANDENES_KRANKENTAGEGELD", (double x) => sv.KrankentagegeldMonat = x);
+                    reader.get_value_Action(path + "VERWEILDAUER", (double x) => sv.PflegeVerweildauer = x);
                     reader.get_value_Action(path + "NOTIZEN", x => sv.Notizen = x);
-                    reader.get_value_Action(path + "DURCH_PFLEGEKOSTEN1", x => sv.DurchschnittlichePflegekosten_stat = x);
-                    reader.get_value_Action(path + "DURCH_PFLEGEKOSTEN2", x => sv.DurchschnittlichePflegekosten_amb_mitPrivat = x);
-                    reader.get_value_Action(path + "DURCH_PFLEGEKOSTEN3", x => sv.DurchschnittlichePflegekosten_amb_ohnePrivat = x);
+                    reader.get_value_Action(path + "DURCH_PFLEGEKOSTEN1", (double x) => sv.DurchschnittlichePflegekosten_stat = x);
+                    reader.get_value_Action(path + "DURCH_PFLEGEKOSTEN2", (double x) => sv.DurchschnittlichePflegekosten_amb_mitPrivat = x);
+                    reader.get_value_Action(path + "DURCH_PFLEGEKOSTEN3", (double x) => sv.DurchschnittlichePflegekosten_amb_ohnePrivat = x);
 
                     path = ("/FINANZPLANER/STAMMDATEN/" + base_name + "/RENTENVORGABEN/");
-                    reader.get_value_Action(path + "LEBENSERWARTUNG", x => kunde.RentenVorgabenKunde.Lebenserwartung_RV = x);
-                    reader.get_value_Action(path + "GEWUENSCHTES_RENTENALTER", x => kunde.RentenVorgabenKunde.GewuenschtesRentenalter = x);
-                    reader.get_value_Action(path + "RENTENHOEHE", x => kunde.RentenVorgabenKunde.Rentenhoehe = x);
-                    reader.get_value_Action(path + "TEUERUNGSRATE", x => kunde.RentenVorgabenKunde.Teuerungsrate = x);
-                    reader.get_value_Action(path + "KVDR-PFLICHT", x => kunde.RentenVorgabenKunde.KVDR_Pflicht = x);
-                    reader.get_value_Action(path + "GESCHAETZTE_RENTENSTEIGERUNG", x => kunde.RentenVorgabenKunde.GeschaetzteRentensteigerung_EGPunkte = x);
-                    reader.get_value_Action(path + "VORHANDENE_ENTGELTPUNKTE", x => kunde.RentenVorgabenKunde.VorhandeneEntgeltpunkte = x);
-                    reader.get_value_Action(path + "VERSORGUNG", x => kunde.RentenVorgabenKunde.Versorgung = x);
-                    reader.get_value_Action(path + "ERWERBSMINDERUNGSRENTE_NACH", x => kunde.RentenVorgabenKunde.ErwerbsminderungsRenteNach = (eErwerbsminderungsrenteNach)Enum.Parse(typeof(eErwerbsminderungsrenteNach), x));
-                    reader.get_value_Action(path + "VOLLE_ERWERBSMINDERUNGSRENTE", x => kunde.RentenVorgabenKunde.VolleErwerbsminderungsRente = x);
+                    reader.get_value_Action(path + "LEBENSERWARTUNG", (Alter x) => kunde.Rentenangaben.Berechnung_bis = x);
+                    reader.get_value_Action(path + "GEWUENSCHTES_RENTENALTER", (Alter x) => kunde.Rentenangaben.GewuenschterRentenbeginn = x);
+                    reader.get_value_Action(path + "RENTENHOEHE", (double x) => kunde.Rentenangaben.Rente_gem_BfA_Auskunft = x);
+                    reader.get_value_Action(path + "TEUERUNGSRATE", (double x) => kunde.Rentenangaben.Inflationsrate = x);
+                    reader.get_value_Action(path + "KVDR-PFLICHT", (bool x) => kunde.Rentenangaben.KVdR_Pflicht_im_Ruhestand = x);
+                    reader.get_value_Action(path + "GESCHAETZTE_RENTENSTEIGERUNG", (double x) => kunde.Rentenangaben.AngenommeneRentensteigerung = x);
+                    reader.get_value_Action(path + "VORHANDENE_ENTGELTPUNKTE", (double x) => kunde.Rentenangaben.VorhandeneEntgeltpunkte = x);
+                    reader.get_value_Action(path + "VERSORGUNG", (double x) => kunde.Rentenangaben.VorhandeneVersorgung = x);
+                    reader.get_value_Action(path + "ERWERBSMINDERUNGSRENTE_NACH", (string x) => kunde.Rentenangaben.VorgabeErwerbsminderungsrente = (eVorgabeRente)Enum.Parse(typeof(eVorgabeRente), x));
+                    reader.get_value_Action(path + "VOLLE_ERWERBSMINDERUNGSRENTE", (double x) => kunde.Rentenangaben.VorhandeneErwerbsminderungsrente = x);
 
-                    reader.get_value_Action(path + "RENTENAUSKUNFT_VOM-RENTE", x => kunde.RentenVorgabenKunde.RentenblattVom = x);
-                    reader.get_value_Action(path + "ERREICHTE_RENTENANWARTSCHAFT-RENTE", x => kunde.RentenVorgabenKunde.Rentenanspruch_Angabe_im_Infobrief = x);
+                    reader.get_value_Action(path + "RENTENAUSKUNFT_VOM-RENTE", (DateTime x) => kunde.Rentenangaben.Rentenauskunft_vom = x);
+                    reader.get_value_Action(path + "ERREICHTE_RENTENANWARTSCHAFT-RENTE", (double x) => kunde.Rentenangaben.bislang_erreichte_Rentenanwartschaft = x);
 
                     path = ("/FINANZPLANER/STAMMDATEN/" + base_name + "/PERSON/");
-                    reader.get_value_Action(path + "GEBURTSDATUM", x => kunde.Geburtsdatum = x);
+                    reader.get_value_Action(path + "GEBURTSDATUM", (DateTime x) => kunde.Geburtsdatum = x);
                     reader.get_value_Action(path + "VORNAME", x => kunde.Vorname = x);
-                    reader.get_value_Action(path + "NACHNAME", x => kunde.Name = x);
+                    reader.get_value_Action(path + "NACHNAME", (string x) => kunde.Nachname = x);
                     reader.get_value_Action(path + "TITEL", x => kunde.Titel = x);
-                    reader.get_value_Action(path + "ANREDE", x => kunde.Anrede = x);
+                    reader.get_value_Action(path + "ANREDE", (string x) => kunde.Anrede = AnredeConverter.Convert(x));
                     reader.get_value_Action(path + "BUNDESLAND", x => kunde.Bundesland = (eBundesland)Enum.Parse(typeof(eBundesland), x));
                     reader.get_value_Action(path + "BERUFSGRUPPE", x => kunde.Berufsgruppe = (eBerufsgruppe)Enum.Parse(typeof(eBerufsgruppe), x));
-                    reader.get_value_Action(path + "VERSORGUNGSWERK_PFLICHTVERSICHERT", x => kunde.RentenVorgabenKunde.Versorgungswerk_pflichtversichert = x);
+                    reader.get_value_Action(path + "VERSORGUNGSWERK_PFLICHTVERSICHERT", (bool x) => { if (x) kunde.Rentenangaben.Versorgungssystem = eFinanzanalyseVersorgungssystem.BerufsstaendischesVersorgungssystem; });
 
-                    // Person notes are taken only for the client, not for the spouse.
+                    // The client's person notes become the case notes; the spouse's are not read.
                     if (base_name == "KUNDE")
                     {
-                    reader.get_value_Action(path + "NOTIZEN", x => kunde.Notizen = x);
+                    reader.get_value_Action(path + "NOTIZEN", (string x) => person.Notizen = x);
                     }
 
                     path = ("/FINANZPLANER/STAMMDATEN/" + base_name + "/PERSON/");
@@ -277,7 +271,7 @@ namespace Finanzplaner.Allgemein
 
                     // The same key also feeds the health-insurance flag below, but only for groups
                     // that fall through to the final else.
-                    reader.get_value_Action(path + "STEUERFREIER_AG-ANTEIL", x => kunde.Gehaltsangaben.SteuerfreierAG_Anteil = x);
+                    reader.get_value_Action(path + "STEUERFREIER_AG-ANTEIL", (bool x) => kunde.Krankenversicherung.SteuerfreierArbeitgeberAnteil = x);
 
                     path = ("/FINANZPLANER/STAMMDATEN/" + base_name + "/GEHALT/");
 
@@ -285,25 +279,25 @@ namespace Finanzplaner.Allgemein
                     // relies on BERUFSGRUPPE being loaded above.
                     if (kunde.Berufsgruppe == eBerufsgruppe.Freiberufler)
                     {
-                        reader.get_value_Action(path + "MONATLICHES_BRUTTOGEHALT", x => kunde.Gehaltsangaben.uvGrossMonthlySalary = x);
+                        reader.get_value_Action(path + "MONATLICHES_BRUTTOGEHALT", (double x) => kunde.Gehaltsangaben.Einkuenfte = x);
                     }else{
-                        reader.get_value_Action(path + "MONATLICHES_BRUTTOGEHALT", x => kunde.Gehaltsangaben.Brutto_monatlich = x);
+                        reader.get_value_Action(path + "MONATLICHES_BRUTTOGEHALT", (double x) => kunde.Gehaltsangaben.Bruttogehalt = x);
                     }
                     #region Adress
                     path = ("/FINANZPLANER/STAMMDATEN/" + base_name + "/PERSON/");
-                    reader.get_value_Action(path + "ANSCHRIFT", x => kunde.Linie1 = x);
-                    reader.get_value_Action(path + "PLZ", x => kunde.PLZ = x);
-                    reader.get_value_Action(path + "ORT", x => kunde.Ort = x);
+                    reader.get_value_Action(path + "ANSCHRIFT", (string x) => kunde.Kontaktdaten.Anschrift.Strasse = x);
+                    reader.get_value_Action(path + "PLZ", (string x) => kunde.Kontaktdaten.Anschrift.PLZ = x);
+                    reader.get_value_Action(path + "ORT", (string x) => kunde.Kontaktdaten.Anschrift.Ort = x);
 
-                    reader.get_value_Action(path + "TELEFON_PRIVAT", x => kunde.Telefon_privat = x);
-                    reader.get_value_Action(path + "TELEFON_GESCHAEFTLICH", x => kunde.Telefon_geschaeftlich = x);
-                    reader.get_value_Action(path + "FAX", x => kunde.Telefax = x);
-                    reader.get_value_Action(path + "MOBIL", x => kunde.Telefon_mobil = x);
-                    reader.get_value_Action(path + "E-MAIL", x => kunde.Email = x);
+                    reader.get_value_Action(path + "TELEFON_PRIVAT", (string x) => kunde.Kontaktdaten.TelefonPrivat = x);
+                    reader.get_value_Action(path + "TELEFON_GESCHAEFTLICH", (string x) => kunde.Kontaktdaten.TelefonGeschaeftlich = x);
+                    reader.get_value_Action(path + "FAX", (string x) => kunde.Kontaktdaten.Fax = x);
+                    reader.get_value_Action(path + "MOBIL", (string x) => kunde.Kontaktdaten.Mobil = x);
+                    reader.get_value_Action(path + "E-MAIL", (string x) => kunde.Kontaktdaten.EMail = x);
                     #endregion Adress
 
                     path = ("/FINANZPLANER/STAMMDATEN/" + base_name + "/");
-                    reader.get_value_Action(path + "KRANKENVERSICHERUNG/KRANKENVERSICHERUNG", x => { kunde.Krankenversicherung.Art = (eKrankenversicherungArt)Enum.Parse(typeof(eKrankenversicherungArt), x); });
+                    reader.get_value_Action(path + "KRANKENVERSICHERUNG/KRANKENVERSICHERUNG", (string x) => { kunde.Krankenversicherung.Versicherungstyp = (eKrankenversicherung)Enum.Parse(typeof(eKrankenversicherung), x); });
 
                     // Self-employed, freelance, no occupation and GGF groups never get a tax-free
                     // employer share, and isAN groups always do. Only the remaining groups take
@@ -321,38 +315,39 @@ namespace Finanzplaner.Allgemein
                         reader.get_value_Action(path + "PERSON/STEUERFREIER_AG-ANTEIL", x => kunde.Krankenversicherung.SteuerfreierArbeitgeberAnteil = x);
                     }
 
-                    reader.get_value_Action(path + "KRANKENVERSICHERUNG/UMLAGESATZ1", x => kunde.SVAngaben.Umlagesatz_a1 = x);
-                    reader.get_value_Action(path + "KRANKENVERSICHERUNG/UMLAGESATZ2", x => kunde.SVAngaben.Umlagesatz_a2 = x);
+                    reader.get_value_Action(path + "KRANKENVERSICHERUNG/UMLAGESATZ1", (double x) => kunde.Krankenversicherung.UmlageSatz1 = x);
+                    reader.get_value_Action(path + "KRANKENVERSICHERUNG/UMLAGESATZ2", (double x) => kunde.Krankenversicherung.UmlageSatz2 = x);
 
             // The life-insurance tax calculator belongs to the whole case, so it is read only
             // once, for the first person.
-            if (kunde.PersonenTyp == ePersonenTyp.Person1)
+            if (kunde.PersonenTyp == ePersonTyp.Kunde)
             {
                 path = "/FINANZPLANER/EINZELRECHNER/LV_STEUERRECHNER/";
-                reader.get_value_Action(path + "ABLAUFSALTER", x => m_Daten.Fall.EingabenRuhestandsplanung.Ablaufalter = x);
-                reader.get_value_Action(path + "BEITRAG", x => m_Daten.Fall.EingabenRuhestandsplanung.BeitragVersicherung = x);
-                reader.get_value_Action(path + "DYNAMIKSATZ", x => m_Daten.Fall.EingabenRuhestandsplanung.DynamikSatz = x);
-                reader.get_value_Action(path + "DYNAMIKINTERVALL", x => m_Daten.Fall.EingabenRuhestandsplanung.DynamikIntervall = x);
-                reader.get_value_Action(path + "EINMALANLAGE", x => m_Daten.Fall.EingabenRuhestandsplanung.Vermoegenswert = x);
-                reader.get_value_Action(path + "INFLATIONSRATE", x => m_Daten.Fall.EingabenRuhestandsplanung.InflationsRate = x);
-                reader.get_value_Action(path + "LV-RENDITE", x => m_Daten.Fall.EingabenRuhestandsplanung.Rendite = x);
-                reader.get_value_Action(path + "VERSICHERUNGSBEGINN", x => m_Daten.Fall.EingabenRuhestandsplanung.VersicherungsbeginnLV = x);
-                reader.get_value_Action(path + "ZU_VERSTEUERNDES_EINKOMMEN", x => m_Daten.Fall.EingabenRuhestandsplanung.ZuVersteuerndesEinkommen = x);
-                reader.get_value_Action(path + "NOTIZEN", x => m_Daten.Fall.EingabenRuhestandsplanung.Notizen = x);
-                reader.get_value_Action(path + "BERECHNEN_NACH", x => m_Daten.Fall.EingabenRuhestandsplanung.BerechnungslogikLV = (BerechnungslogikLV)Enum.Parse(typeof(BerechnungslogikLV), x));
+                reader.get_value_Action(path + "ABLAUFSALTER", (Alter x) => m_Daten.Fall.Kunde.LVRechnerEingaben.Ablaufalter = x);
+                reader.get_value_Action(path + "BEITRAG", (double x) => m_Daten.Fall.Kunde.LVRechnerEingaben.Beitrag = x);
+                reader.get_value_Action(path + "DYNAMIKSATZ", (double x) => m_Daten.Fall.Kunde.LVRechnerEingaben.Beitragsdynamik = x);
+                reader.get_value_Action(path + "DYNAMIKINTERVALL", (int x) => m_Daten.Fall.Kunde.LVRechnerEingaben.BeitragsdynamikIntervall = x);
+                reader.get_value_Action(path + "EINMALANLAGE", (double x) => m_Daten.Fall.Kunde.LVRechnerEingaben.Einmalanlage = x);
+                reader.get_value_Action(path + "INFLATIONSRATE", (double x) => m_Daten.Fall.Kunde.LVRechnerEingaben.Inflationsrate = x);
+                reader.get_value_Action(path + "LV-RENDITE", (double x) => m_Daten.Fall.Kunde.LVRechnerEingaben.LV_Rendite_nach_Kosten = x);
+                reader.get_value_Action(path + "VERSICHERUNGSBEGINN", (DateTime x) => m_Daten.Fall.Kunde.LVRechnerEingaben.Versicherungsbeginn = x);
+                reader.get_value_Action(path + "ZU_VERSTEUERNDES_EINKOMMEN", (double x) => m_Daten.Fall.Kunde.LVRechnerEingaben.zuVersteuerndesEinkommen = x);
+                reader.get_value_Action(path + "NOTIZEN", (string x) => m_Daten.Fall.Kunde.LVRechnerEingaben.Notizen = x);
+                reader.get_value_Action(path + "BERECHNEN_NACH", (string x) => m_Daten.Fall.Kunde.LVRechnerEingaben.SteuerbelastungNach = (eAGStSteuerbelastungNach)Enum.Parse(typeof(eAGStSteuerbelastungNach), x));
             }
 
-                    // The next key is relative and resolves under this base path.
+                    // The next keys are relative and resolve under this base path.
                     reader.base_path = "/FINANZPLANER/STAMMDATEN/" + base_name + "/KRANKENTAGEGELD/";
 
-                    reader.get_value_Action("KRANKENTAGEGELD", x => kunde.SVAngaben.Krankentagegeld_a1 = x);
-                    reader.get_value_Action(path + "KARENZZEIT", x => kunde.SVAngaben.Krankentagegeld_Karenzzeit = Medien.Extensions.toWartezeit(x));
+                    reader.get_value_Action("KRANKENTAGEGELD", (double x) => kunde.SVAngaben.KrankentagegeldMonat = x);
+                    reader.get_value_Action("KARENZZEIT", (int x) => kunde.SVAngaben.Krankentagegeld_Karenzzeit = x);
         }
 
         /// <summary>
-        /// Reads a payment entry from the label at xmlroot and from xmlroot + "1", "2" and "3". For
-        /// example, root X reads X, then X1 into Betrag1, X2 into the start year and X3 into
-        /// Betrag2. An empty label is replaced by use_titel.
+        /// Reads a payment entry from the label at xmlroot and from xmlroot + "1" and "3". For
+        /// example, root X reads X, then X1 as today's amount and X3 as the amount in retirement
+        /// (X2, the year the second amount starts, is the retirement start the case already holds).
+        /// An empty label is replaced by use_titel.
         /// </summary>
         Kundenverwaltung.BedarfLiquiditaetZahlung lade_Eintrag_Durchfuehrungsweg(string xmlroot, string use_titel, MyXmlReader reader)
         {
@@ -364,9 +359,8 @@ namespace Finanzplaner.Allgemein
                 dw.Beschriftung = use_titel;
             }
 
-            reader.get_value_Action(xmlroot + "2", v=>dw.AktivBeginnJahreszahl2 = v);
-            reader.get_value_Action(xmlroot + "1", x => dw.Betrag1 = x);
-            reader.get_value_Action(xmlroot + "3", x => dw.Betrag2 = x);
+            reader.get_value_Action(xmlroot + "1", (double x) => dw.BetragHeute = x);
+            reader.get_value_Action(xmlroot + "3", (double x) => { dw.BetragRuhestand = x; dw.RelevantImRuhestand = x != 0; });
             return dw;
         }
 
@@ -382,28 +376,28 @@ namespace Finanzplaner.Allgemein
             reader.base_path = "/FINANZPLANER/EINZELRECHNER/FINANZRECHNER/BERECHNUNG" + i.ToString();
 
             reader.get_value_Action("ALTER_BEI_RENTENBEGINN", x => berechnung.SteuerEingaben.AlterBeiRentenbeginn = x);
-            reader.get_value_Action("ANFANGSKAPITAL", x => berechnung.Anfangskapital = x);
+            reader.get_value_Action("ANFANGSKAPITAL", (double x) => berechnung.Anfangskapital = x);
             reader.get_value_Action("BERECHNUNGSDAUER", x => berechnung.BerechnungsDauer = x);
-            reader.get_value_Action("BERECHNUNGSTYP", x => berechnung.BerechnungsTyp = (eBerechnungstypMultitool)Enum.Parse(typeof(eBerechnungstypMultitool), x));
+            reader.get_value_Action("BERECHNUNGSTYP", x => berechnung.BerechnungsTyp = (eBerechnungsTypMultitool)Enum.Parse(typeof(eBerechnungsTypMultitool), x));
             reader.get_value_Action("BESCHREIBUNG", x => berechnung.Beschreibung = x);
             reader.get_value_Action("BUNDESLAND", x => berechnung.SteuerEingaben.Bundesland = (eBundesland)Enum.Parse(typeof(eBundesland), x));
             reader.get_value_Action("EINZAHLUNGSDAUER", x => berechnung.Einzahlungsdauer = x);
-            reader.get_value_Action("ENDKAPITAL", x => berechnung.EndKapital = x);
-            reader.get_value_Action("FIXKOSTEN", x => berechnung.Fixkosten = x);
-            reader.get_value_Action("INFLATIONSRATE", x => berechnung.Inflationsrate = x);
-            reader.get_value_Action("KAUFKRAFT", x => berechnung.Kaufkraft = x);
+            reader.get_value_Action("ENDKAPITAL", (double x) => berechnung.EndKapital = x);
+            reader.get_value_Action("FIXKOSTEN", (double x) => berechnung.Fixkosten = x);
+            reader.get_value_Action("INFLATIONSRATE", (double x) => berechnung.Inflationsrate = x);
+            reader.get_value_Action("KAUFKRAFT", (double x) => berechnung.Kaufkraft = x);
             reader.get_value_Action("KIRCHENSTEUERPFLICHTIG", x => berechnung.SteuerEingaben.Kirchensteuerpflichtig = x);
-            reader.get_value_Action("KOSTEN_AUF_ANFANGSKAPITAL", x => berechnung.KostenAufAnfangskapital = x);
-            reader.get_value_Action("KOSTEN_AUF_GEBILDETES_KAPITAL", x => berechnung.KostenAufGebildetesKapital = x);
-            reader.get_value_Action("KOSTEN_AUF_SPARRATE", x => berechnung.KostenAufSparrate = x);
-            reader.get_value_Action("RENDITE", x => berechnung.Rendite = x);
-            reader.get_value_Action("RESTKAPITAL", x => berechnung.Restkapital = x);
-            reader.get_value_Action("SPARERFREIBETRAG", x => berechnung.SteuerEingaben.Sparerfreibetrag = x);
-            reader.get_value_Action("SPARRATE", x => berechnung.Sparrate = x);
-            reader.get_value_Action("SPARRATE_DYNAMIK", x => berechnung.SparrateDynamik = x);
+            reader.get_value_Action("KOSTEN_AUF_ANFANGSKAPITAL", (double x) => berechnung.KostenAufAnfangskapital = x);
+            reader.get_value_Action("KOSTEN_AUF_GEBILDETES_KAPITAL", (double x) => berechnung.KostenAufGebildetesKapital = x);
+            reader.get_value_Action("KOSTEN_AUF_SPARRATE", (double x) => berechnung.KostenAufSparrate = x);
+            reader.get_value_Action("RENDITE", (double x) => berechnung.Rendite = x);
+            reader.get_value_Action("RESTKAPITAL", (double x) => berechnung.Restkapital = x);
+            reader.get_value_Action("SPARERFREIBETRAG", (double x) => berechnung.SteuerEingaben.Sparerfreibetrag = x);
+            reader.get_value_Action("SPARRATE", (double x) => berechnung.Sparrate = x);
+            reader.get_value_Action("SPARRATE_DYNAMIK", (double x) => berechnung.SparrateDynamik = x);
             reader.get_value_Action("SPARRATE_DYNAMIK_INTERVALL", x => berechnung.SparrateDynamikIntervall = x);
-            reader.get_value_Action("STEUERANTEIL", x => berechnung.SteuerEingaben.Steueranteil = x);
-            reader.get_value_Action("STEUERBELASTUNG", x => berechnung.SteuerEingaben.Steuerbelastung = x);
+            reader.get_value_Action("STEUERANTEIL", (double x) => berechnung.SteuerEingaben.Steueranteil = x);
+            reader.get_value_Action("STEUERBELASTUNG", (double x) => berechnung.SteuerEingaben.Steuerbelastung = x);
             reader.get_value_Action("STEUERN", x => berechnung.SteuerEingaben.Steuern = (eSteuerart)Enum.Parse(typeof(eSteuerart), x));
             reader.get_value_Action("ZAHLUNGSWEISE", x => berechnung.Zahlungsweise = (eZahlungsweise)Enum.Parse(typeof(eZahlungsweise), x));
 

@@ -492,7 +492,7 @@ public sealed partial class XmlAltfallParser : ViewModelBase
             eingaben.DynamikErhoehung = wert;
         }
 
-        internal void SetDynamikAnzahlJahre(double wert)
+        internal void SetDynamikAnzahlJahre(int wert)
         {
             eingaben.DynamikAnzahlJahre = wert;
         }

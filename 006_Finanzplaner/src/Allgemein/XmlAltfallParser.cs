@@ -7,7 +7,6 @@ using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Data;
 using Finanzplaner.Ressourcen;
 using Finanzplaner.Allgemein;
-using Finanzplaner.Logging;
 
 namespace Finanzplaner.Allgemein
 {
@@ -61,35 +60,31 @@ namespace Finanzplaner.Allgemein
             // The keys below resolve against this base path until the path is switched to the
             // Bedarfsplanung section.
             reader.base_path = "/FINANZPLANER/EINZELRECHNER/RUHESTANDSDISPLAY/";
-            reader.get_value_Action("EINMALBETRAG/RENDITE", (v) => rd.Einmalbetrag_Rendite_Prozent = v);
-            reader.get_value_Action("EINMALANLAGE/BETRAG", (v) => rd.Einmalanlage_Startwert = v);
-            reader.get_value_Action("EINMALANLAGE/RENDITE", (v) => rd.Einmalanlage_Durchschnittsrendite_Prozent = v);
+            reader.get_value_Action("EINMALBETRAG/RENDITE", (double v) => rd.RenditeZieleinmalanlage = v);
+            reader.get_value_Action("EINMALANLAGE/BETRAG", (double v) => rd.Einmalanlage = v);
+            reader.get_value_Action("EINMALANLAGE/RENDITE", (double v) => rd.RenditeEinmalanlage = v);
             {
-                reader.get_value_Action("SPARRATE/RENDITE", (v) => rd.Sparrate_Rendite_Prozent = v);
-                reader.get_value_Action("SPARRATE/DYNAMIK", (v) => rd.Sparrate_JaehrlicheDynamik_Prozent = v);
-                reader.get_value_Action("SPARRATE/DYNAMIKINTERVALL", (v) => rd.Sparrate_DynamikJahre = v);
+                reader.get_value_Action("SPARRATE/RENDITE", (double v) => rd.RenditeSparrate = v);
+                reader.get_value_Action("SPARRATE/DYNAMIK", (double v) => rd.AnsparDynamik = v);
+                reader.get_value_Action("SPARRATE/DYNAMIKINTERVALL", (v) => rd.AnsparDynamikIntervall = v);
             }
             {
-                reader.get_value_Action("KAPITALBEDARF/RENDITE", (v) => rd.Kapitalbedarf_Endrendite_Prozent = v);
-                reader.get_value_Action("KAPITALBEDARF/DYNAMIK", (v) => rd.Kapitalbedarf_JaehrlicheDynamik_Prozent = v);
+                reader.get_value_Action("KAPITALBEDARF/RENDITE", (double v) => rd.RenditeAuszahlungsphase = v);
+                reader.get_value_Action("KAPITALBEDARF/DYNAMIK", (double v) => rd.EntnahmeDynamik = v);
             }
             {
-                // The same GEWUENSCHTE_KAUFKRAFT value also fills Kapitalbedarf_Kaufkraft_EUR
-                // below, so both needs start from one purchasing-power figure.
-                reader.get_value_Action("GEWUENSCHTE_KAUFKRAFT", (v) => rd.Einkommensbedarf_Kaufkraft_EUR = v);
-                reader.get_value_Action("INFLATIONSRATE", (v) => rd.Einkommensbedarf_JaehrlicheDynamik_Prozent = v);
-                reader.get_value_Action("STEUERN_BERUECKSICHTIGEN", (v) => rd.Einkommensbedarf_SteuernBeruecksichtigen = v);
+                // One purchasing-power figure serves both the income need and the capital need.
+                reader.get_value_Action("GEWUENSCHTE_KAUFKRAFT", (double v) => rd.Gewuenschte_Kaufkraft_im_Ruhestand = v);
+                reader.get_value_Action("INFLATIONSRATE", (double v) => d.Fall.Inflationsrate = v);
+                reader.get_value_Action("STEUERN_BERUECKSICHTIGEN", (v) => rd.SteuernBeruecksichtigen = v);
             }
             {
-                reader.get_value_Action("GEWUENSCHTE_KAUFKRAFT", (v) => rd.Kapitalbedarf_Kaufkraft_EUR = v);
+                reader.get_value_Action("WUNSCHSPARRATE/BETRAG", (double v) => rd.Wunschsparrate = v);
+                reader.get_value_Action("WUNSCHSPARRATE/DYNAMIK", (double v) => rd.WunschsparrateDynamik = v);
+                reader.get_value_Action("WUNSCHSPARRATE/DYNAMIKINTERVALL", (v) => rd.WunschsparrateDynamikIntervall = v);
+                reader.get_value_Action("WUNSCHSPARRATE/AUSGEWAEHLT", (v) => rd.ZeigeWunschsparrateEingaben = v);
             }
-            {
-                reader.get_value_Action("WUNSCHSPARRATE/BETRAG", (v) => rd.Kapitalbedarf_Wunschsparrate_Betrag_EUR = v);
-                reader.get_value_Action("WUNSCHSPARRATE/DYNAMIK", (v) => rd.Kapitalbedarf_Wunschsparrate_Dynamik_Prozent = v);
-                reader.get_value_Action("WUNSCHSPARRATE/DYNAMIKINTERVALL", (v) => rd.Kapitalbedarf_Wunschsparrate_DynamikJahre = v);
-                reader.get_value_Action("WUNSCHSPARRATE/AUSGEWAEHLT", (v) => rd.Kapitalbedarf_Wunschsparrate_Ausgewaehlt = v);
-            }
-            reader.get_value_Action("RESTKAPITAL", (v) => rd.Kapitalbedarf_Endbetrag_EUR = v);
+            reader.get_value_Action("RESTKAPITAL", (double v) => rd.Restkapital = v);
             // All four factor flags are switched on whatever the file holds.
             rd.FaktorDynamikAktiv = true;
             rd.FaktorEntnahmeAktiv = true;
@@ -104,14 +99,14 @@ namespace Finanzplaner.Allgemein
                 var ende = kp.Rentenangaben.Berechnung_bis;
                 //  Gesetzliche Altersrente / RV-Rente
                 {
-                    var v = new Vorsorge(this.m_Daten.Fall);
+                    var v = new Vorsorge(this.m_Daten.Fall, true);
                     v.Vorsorgeart = eVorsorgeart.GesetzlicheAltersrente;
                     // Begin and end are left at DateTime.MinValue for every pension entry in this
                     // block. Only the extra income entries further down get derived dates.
                     v.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = DateTime.MinValue;
                     v.ZahlungsstromAuszahlungsphase.EndZeitpunkt = DateTime.MinValue;
                     v.ZahlungsstromAuszahlungsphase.Zahlungsweise = eZahlungsweise.Monat;
-                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/ERWARTETE_RENTE", (ve) => v.ZahlungsstromAuszahlungsphase.MonatlicherBetrag_abzgl_jeglicher_kosten = ve);
+                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/ERWARTETE_RENTE", (double ve) => v.ZahlungsstromAuszahlungsphase.Betrag = ve);
 
 
                     // The entry is only added when the file yields a nonzero amount.
@@ -120,12 +115,12 @@ namespace Finanzplaner.Allgemein
 
                 //  Betriebliche Altersvorsorge
                 {
-                    var v = new Vorsorge(this.m_Daten.Fall);
+                    var v = new Vorsorge(this.m_Daten.Fall, true);
                     v.Vorsorgeart = eVorsorgeart.DirektversicherungNach363;
                     v.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = DateTime.MinValue;
                     v.ZahlungsstromAuszahlungsphase.EndZeitpunkt = DateTime.MinValue;
                     v.ZahlungsstromAuszahlungsphase.Zahlungsweise = eZahlungsweise.Monat;
-                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/ALTERSVORSORGE", (ve) => v.ZahlungsstromAuszahlungsphase.MonatlicherBetrag_abzgl_jeglicher_kosten = ve);
+                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/ALTERSVORSORGE", (double ve) => v.ZahlungsstromAuszahlungsphase.Betrag = ve);
 
 
                     if (v.ZahlungsstromAuszahlungsphase.Betrag != 0) l.Liste.Add(v);
@@ -133,26 +128,26 @@ namespace Finanzplaner.Allgemein
 
                 //  Leibrentenvertrag
                 {
-                    var v = new Vorsorge(this.m_Daten.Fall);
+                    var v = new Vorsorge(this.m_Daten.Fall, true);
                     v.Vorsorgeart = eVorsorgeart.LebensversicherungKapitalgebunden;
                     v.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = DateTime.MinValue;
                     v.ZahlungsstromAuszahlungsphase.EndZeitpunkt = DateTime.MinValue;
                     v.ZahlungsstromAuszahlungsphase.Zahlungsweise = eZahlungsweise.Monat;
 
-                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/LEIBRENTE", (ve) => v.ZahlungsstromAuszahlungsphase.MonatlicherBetrag_abzgl_jeglicher_kosten = ve);
+                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/LEIBRENTE", (double ve) => v.ZahlungsstromAuszahlungsphase.Betrag = ve);
 
                     if (v.ZahlungsstromAuszahlungsphase.Betrag != 0) l.Liste.Add(v);
                 }
 
                 //  Rürup-Rente
                 {
-                    var v = new Vorsorge(this.m_Daten.Fall);
+                    var v = new Vorsorge(this.m_Daten.Fall, true);
                     v.Vorsorgeart = eVorsorgeart.BasisRente;
                     v.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = DateTime.MinValue;
                     v.ZahlungsstromAuszahlungsphase.EndZeitpunkt = DateTime.MinValue;
                     v.ZahlungsstromAuszahlungsphase.Zahlungsweise = eZahlungsweise.Monat;
 
-                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/RUERUP-RENTE", (ve) => v.ZahlungsstromAuszahlungsphase.MonatlicherBetrag_abzgl_jeglicher_kosten = ve);
+                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/RUERUP-RENTE", (double ve) => v.ZahlungsstromAuszahlungsphase.Betrag = ve);
 
                     if (v.ZahlungsstromAuszahlungsphase.Betrag != 0) l.Liste.Add(v);
                 }
@@ -161,13 +156,13 @@ namespace Finanzplaner.Allgemein
 
                 //  Riesterrente
                 {
-                    var v = new Vorsorge(this.m_Daten.Fall);
+                    var v = new Vorsorge(this.m_Daten.Fall, true);
                     v.Vorsorgeart = eVorsorgeart.RiesterRentePrivat;
                     v.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = DateTime.MinValue;
                     v.ZahlungsstromAuszahlungsphase.EndZeitpunkt = DateTime.MinValue;
                     v.ZahlungsstromAuszahlungsphase.Zahlungsweise = eZahlungsweise.Monat;
 
-                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/RIESTER-RENTE", (ve) => v.ZahlungsstromAuszahlungsphase.MonatlicherBetrag_abzgl_jeglicher_kosten = ve);
+                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/RIESTER-RENTE", (double ve) => v.ZahlungsstromAuszahlungsphase.Betrag = ve);
 
                     if (v.ZahlungsstromAuszahlungsphase.Betrag != 0) l.Liste.Add(v);
                 }
@@ -177,14 +172,14 @@ namespace Finanzplaner.Allgemein
 
                 //  Kapital, Festgeld, Aktien, Fonds, Grundstück, ETF, Kryptowährung, Gewerbe, Gold, Obligationen, ...
                 {
-                    var v = new Vorsorge(this.m_Daten.Fall);
+                    var v = new Vorsorge(this.m_Daten.Fall, true);
                     v.Vorsorgeart = eVorsorgeart.Festgeld;
                     v.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt = DateTime.MinValue;
                     v.ZahlungsstromAuszahlungsphase.EndZeitpunkt = DateTime.MinValue;
                     // Existing capital is booked as a single one-off Festgeld entry, not as a
                     // monthly stream.
                     v.ZahlungsstromAuszahlungsphase.Zahlungsweise = eZahlungsweise.Einmal;
-                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/KAPITALVERMOEGEN", (ve) => v.ZahlungsstromAuszahlungsphase.MonatlicherBetrag_abzgl_jeglicher_kosten = ve);
+                    reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/KAPITALVERMOEGEN", (double ve) => v.ZahlungsstromAuszahlungsphase.Betrag = ve);
 
 
                     if (v.ZahlungsstromAuszahlungsphase.Betrag != 0) l.Liste.Add(v);
@@ -228,7 +223,7 @@ namespace Finanzplaner.Allgemein
                 a.Zahlungsstrom.BeginnZeitpunkt = bg1;
                 a.Zahlungsstrom.EndZeitpunkt = ende;
                 a.Zahlungsstrom.Zahlungsweise = eZahlungsweise.Monat;
-                reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/SONSTIGE_EINKUENFTE1", el => a.Zahlungsstrom.MonatlicherBetrag_abzgl_jeglicher_kosten = el);
+                reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/SONSTIGE_EINKUENFTE1", (double el) => a.Zahlungsstrom.Betrag = el);
                 if (a.Zahlungsstrom.Betrag != 0)
                     xxx.Liste.Add(a);
                 // A new instance is needed here, because the first entry may already be in the
@@ -238,7 +233,7 @@ namespace Finanzplaner.Allgemein
                 a.Zahlungsstrom.BeginnZeitpunkt = bg1;
                 a.Zahlungsstrom.EndZeitpunkt = ende;
                 a.Zahlungsstrom.Zahlungsweise = eZahlungsweise.Monat;
-                reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/SONSTIGE_EINKUENFTE2", el => a.Zahlungsstrom.MonatlicherBetrag_abzgl_jeglicher_kosten = el);
+                reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/SONSTIGE_EINKUENFTE2", (double el) => a.Zahlungsstrom.Betrag = el);
                 if (a.Zahlungsstrom.Betrag != 0)
                     xxx.Liste.Add(a);
             }
@@ -303,9 +298,9 @@ namespace Finanzplaner.Allgemein
 
                 // The keys are WEITERE_EINNAHMEN_1 and WEITERE_EINNAHMEN_2. The descriptions are
                 // set even when the file has no value for them.
-                reader.get_value_Action(s1 + "_1", (el) => this.m_Daten.Fall.BedarfLiquiditaet.WeitereNettoEinnahmen1 = el);
+                reader.get_value_Action(s1 + "_1", (double el) => this.m_Daten.Fall.BedarfLiquiditaet.WeitereNettoEinnahmen1 = el);
                 this.m_Daten.Fall.BedarfLiquiditaet.WeitereNettoEinnahmen1Beschreibung = "Weitere Netto-Einnahme 1";
-                reader.get_value_Action(s1 + "_2", (el) => this.m_Daten.Fall.BedarfLiquiditaet.WeitereNettoEinnahmen2 = el);
+                reader.get_value_Action(s1 + "_2", (double el) => this.m_Daten.Fall.BedarfLiquiditaet.WeitereNettoEinnahmen2 = el);
                 this.m_Daten.Fall.BedarfLiquiditaet.WeitereNettoEinnahmen2Beschreibung = "Weitere Netto-Einnahme 2";
             }
 
@@ -320,8 +315,8 @@ namespace Finanzplaner.Allgemein
             var vsa = d.VSA;
 
             reader.base_path = "/FINANZPLANER/EINZELRECHNER/YPOSTOOL/";
-            reader.get_value_Action("VERHEIRATET", (s1) => RB_Verheiratet_Action(s1));
-            reader.get_value_Action("NOTIZEN", (s1) => RB_Notizen_Action(s1));
+            reader.get_value_Action("VERHEIRATET", (bool s1) => { if (s1) d.Fall.Familienstand = eFamilienstand.verheiratet; });
+            reader.get_value_Action("NOTIZEN", (string s1) => vsa.Notizen = s1);
 
             // liquides Vermögen
             {
@@ -362,7 +357,7 @@ namespace Finanzplaner.Allgemein
                     reader.get_value_Action(Basis1 + "ZUORDNUNG", (s1) => TB_Zuordnung_Action(s1));
 
                     // gültig nur in diesem Block
-                    Vorsorge v = new Vorsorge(this.m_Daten.Fall)
+                    Vorsorge v = new Vorsorge(this.m_Daten.Fall, true)
                     {
                         Rueckkaufswert = betrag,
                         Vorsorgeart = VA,
@@ -388,7 +383,7 @@ namespace Finanzplaner.Allgemein
                     }
                     void CB_Vermoegensart(string s)
                     {
-                        var art = Common.get_enum_value<eVorsorgeart>(s);
+                        var art = (eVorsorgeart)Enum.Parse(typeof(eVorsorgeart), s);
                         VA = art;
                     }
                     void CB_AnteilIntrinsische_Action(double wert)
@@ -413,7 +408,7 @@ namespace Finanzplaner.Allgemein
                     }
                     void TB_Zuordnung_Action(string s)
                     {
-                        zuordnung = Common.get_enum_value<eZuordnung>(s);
+                        zuordnung = (eZuordnung)Enum.Parse(typeof(eZuordnung), s);
                     }
                     // Ende gültig/von
                     if (v.Rueckkaufswert != 0) d.Fall.Vorsorgen.Liste.Add(v);
@@ -435,7 +430,7 @@ namespace Finanzplaner.Allgemein
                     bool is_active = false;
 
                     // gültig nur in diesem Block
-                    Vorsorge v = new Vorsorge(this.m_Daten.Fall);
+                    Vorsorge v = new Vorsorge(this.m_Daten.Fall, true);
 
                     // Unlike the liquid assets, these callbacks write straight into v, so v is
                     // created before the reads. An entry is only added when it is active and its
@@ -460,7 +455,7 @@ namespace Finanzplaner.Allgemein
                     }
                     void CB_Vermoegensart(string s)
                     {
-                        v.Vorsorgeart = Common.get_enum_value<eVorsorgeart>(s);
+                        v.Vorsorgeart = (eVorsorgeart)Enum.Parse(typeof(eVorsorgeart), s);
                     }
                     void CB_AnteilIntrinsische_Action(double wert)
                     {
@@ -484,7 +479,7 @@ namespace Finanzplaner.Allgemein
                     }
                     void TB_Zuordnung_Action(string s)
                     {
-                        field_set_by_fieldtag(v, "Zuordnung", s);
+                        v.Zuordnung = (eZuordnung)Enum.Parse(typeof(eZuordnung), s);
                     }
                     // Ende gültig/von
 
@@ -507,7 +502,7 @@ namespace Finanzplaner.Allgemein
                     bool is_active = false;
 
                     // gültig nur in diesem Block
-                    Vorsorge v = new Vorsorge(this.m_Daten.Fall);
+                    Vorsorge v = new Vorsorge(this.m_Daten.Fall, true);
 
                     // A pension entry is only added when it is active and its payout amount is
                     // nonzero.
@@ -527,12 +522,12 @@ namespace Finanzplaner.Allgemein
                     {
                         // The entitlement becomes the monthly amount before tax. The pension
                         // entries in Parse_Ruhestand use the amount after all costs instead.
-                        v.ZahlungsstromAuszahlungsphase.MonatlicherBetrag_vor_Steuer = wert;
+                        v.ZahlungsstromAuszahlungsphase.Betrag = wert;
                     }
                     void TB_Diskont_Action(double wert)
                     {
-                        // DISKONT is stored as the expected value growth in percent.
-                        v.ErwarteteWertsteigerung_Prozent = wert;
+                        // DISKONT is the contract's discount rate in percent.
+                        v.Diskontsatz = wert;
                     }
                     void CB_Rentenart_Action(string s)
                     {
@@ -550,7 +545,7 @@ namespace Finanzplaner.Allgemein
                     }
                     void TB_Zuordnung_Action(string s)
                     {
-                        field_set_by_fieldtag(v, "Zuordnung", s);
+                        v.Zuordnung = (eZuordnung)Enum.Parse(typeof(eZuordnung), s);
                     }
                     // Ende gültig/von
 
@@ -584,7 +579,7 @@ namespace Finanzplaner.Allgemein
                 reader.get_value_Action("BETRAG", (double v) => this.m_Daten.VSA.Neuverschuldung = v);
                 reader.get_value_Action("SOLLZINS", (double v) => this.m_Daten.VSA.ZinssatzNeuverschuldung = v);
                 // JAHR is mapped by name onto eJahr.
-                reader.get_value_Action("JAHR", (v) => this.m_Daten.VSA.JahrAusgabenstruktur = Common.get_enum_value<eJahr>(v));
+                reader.get_value_Action("JAHR", (v) => this.m_Daten.VSA.JahrAusgabenstruktur = (eJahr)Enum.Parse(typeof(eJahr), v));
             }
         }
     } // XmlAltfallParser 

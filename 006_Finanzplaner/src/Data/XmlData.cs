@@ -98,44 +98,15 @@ namespace Finanzplaner.Data
         }
 
         /// <summary>
-        /// Imports an old .fpk case (INI text, Windows-1252) into a new case: the client's first
-        /// and last name, and every entry as "[Abschnitt] Schlüssel = Wert" in the notes, so the
-        /// adviser can check what was not converted.
+        /// Imports an old case of program version 2.x (.fpk, XML under /FINANZPLANER) into a new
+        /// case through XmlAltfallParser: client and spouse, the retirement planning and the asset
+        /// and national-debt tool. The old files are Windows-1252 text.
         /// </summary>
         public void fpk_altfall_laden(string filename)
         {
+            MyXmlReader reader = new MyXmlReader(File.ReadAllText(filename, Encoding.GetEncoding(1252)));
             fall_neu();
-            Fall fall = Eingaben.Fall;
-            StringBuilder notizen = new StringBuilder("Import aus " + Path.GetFileName(filename) + ":\r\n");
-            string abschnitt = "";
-            foreach (string zeile in File.ReadAllLines(filename, Encoding.GetEncoding(1252)))
-            {
-                string z = zeile.Trim();
-                if (z.StartsWith("[") && z.EndsWith("]"))
-                {
-                    abschnitt = z;
-                    continue;
-                }
-                int gleich = z.IndexOf('=');
-                if (gleich <= 0)
-                {
-                    continue;
-                }
-                string schluessel = z.Substring(0, gleich).Trim();
-                string wert = z.Substring(gleich + 1).Trim();
-                notizen.Append(abschnitt + " " + schluessel + " = " + wert + "\r\n");
-                switch (schluessel.ToUpperInvariant())
-                {
-                    case "VORNAME":
-                        fall.Kunde.Vorname = wert;
-                        break;
-                    case "NAME":
-                    case "NACHNAME":
-                        fall.Kunde.Nachname = wert;
-                        break;
-                }
-            }
-            fall.Notizen = notizen.ToString();
+            new XmlAltfallParser(Eingaben).Laden(reader);
             UpdateNachFallGeladen();
         }
 

@@ -107,6 +107,70 @@ namespace Finanzplaner.Kundenverwaltung
             OnPropertyChanged(nameof(Zahlungen));
         }
 
+        /// <summary>
+        /// Two further monthly net incomes of the household beside the expense lines, each with its
+        /// label (the old case files carry them as WEITERE_EINNAHMEN_1 and _2).
+        /// </summary>
+        private double _weitereNettoEinnahmen1;
+
+        [XMLParser(0, 1, "")]
+        public double WeitereNettoEinnahmen1
+        {
+            get => this._weitereNettoEinnahmen1;
+            set
+            {
+                if (Equals(value, this._weitereNettoEinnahmen1))
+                    return;
+                this._weitereNettoEinnahmen1 = value;
+                OnPropertyChanged(nameof(WeitereNettoEinnahmen1));
+            }
+        }
+
+        private string _weitereNettoEinnahmen1Beschreibung;
+
+        [XMLParser(0, 1, "")]
+        public string WeitereNettoEinnahmen1Beschreibung
+        {
+            get => this._weitereNettoEinnahmen1Beschreibung;
+            set
+            {
+                if (Equals(value, this._weitereNettoEinnahmen1Beschreibung))
+                    return;
+                this._weitereNettoEinnahmen1Beschreibung = value;
+                OnPropertyChanged(nameof(WeitereNettoEinnahmen1Beschreibung));
+            }
+        }
+
+        private double _weitereNettoEinnahmen2;
+
+        [XMLParser(0, 1, "")]
+        public double WeitereNettoEinnahmen2
+        {
+            get => this._weitereNettoEinnahmen2;
+            set
+            {
+                if (Equals(value, this._weitereNettoEinnahmen2))
+                    return;
+                this._weitereNettoEinnahmen2 = value;
+                OnPropertyChanged(nameof(WeitereNettoEinnahmen2));
+            }
+        }
+
+        private string _weitereNettoEinnahmen2Beschreibung;
+
+        [XMLParser(0, 1, "")]
+        public string WeitereNettoEinnahmen2Beschreibung
+        {
+            get => this._weitereNettoEinnahmen2Beschreibung;
+            set
+            {
+                if (Equals(value, this._weitereNettoEinnahmen2Beschreibung))
+                    return;
+                this._weitereNettoEinnahmen2Beschreibung = value;
+                OnPropertyChanged(nameof(WeitereNettoEinnahmen2Beschreibung));
+            }
+        }
+
         public BedarfLiquiditaet DeepCopy()
         {
             // MemberwiseClone shares every reference; each sub-object is copied on its own.

@@ -754,6 +754,7 @@ namespace Finanzplaner.Kundenverwaltung
             output._versorgungsstatusEingaben = this._versorgungsstatusEingaben.DeepCopy(false);
             output._bAVAngaben = this._bAVAngaben?.DeepCopy();
             output._lohnOptimierungen = this._lohnOptimierungen?.DeepCopy();
+            output._haftungsrisiken = this._haftungsrisiken?.DeepCopy();
             output._fall = null;
             return output;
         }
@@ -842,6 +843,24 @@ namespace Finanzplaner.Kundenverwaltung
                 this._blindOderTaubblind = value;
                 UpdateErgebnisse();
                 OnPropertyChanged(nameof(BlindOderTaubblind));
+            }
+        }
+
+        private Haftungsrisiken _haftungsrisiken = new Haftungsrisiken();
+
+        /// <summary>
+        /// Die Antworten der Person zu Haftungs- und Auslandsrisiken.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public Haftungsrisiken Haftungsrisiken
+        {
+            get => this._haftungsrisiken;
+            set
+            {
+                if (Equals(value, this._haftungsrisiken))
+                    return;
+                this._haftungsrisiken = value;
+                OnPropertyChanged(nameof(Haftungsrisiken));
             }
         }
     }

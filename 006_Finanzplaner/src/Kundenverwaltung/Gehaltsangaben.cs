@@ -639,6 +639,60 @@ namespace Finanzplaner.Kundenverwaltung
             set => Steuerklasse = (int)value + 1;
         }
 
+        private double _abweichendesZuvJahreseinkommen;
+
+        /// <summary>
+        /// Taxable yearly income given in place of the one computed from the salary.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double AbweichendesZuvJahreseinkommen
+        {
+            get => this._abweichendesZuvJahreseinkommen;
+            set
+            {
+                if (Equals(value, this._abweichendesZuvJahreseinkommen))
+                    return;
+                this._abweichendesZuvJahreseinkommen = value;
+                OnPropertyChanged(nameof(AbweichendesZuvJahreseinkommen));
+            }
+        }
+
+        private double _einmalbezuege;
+
+        /// <summary>
+        /// One-off payments of the year already settled in earlier payrolls.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double Einmalbezuege
+        {
+            get => this._einmalbezuege;
+            set
+            {
+                if (Equals(value, this._einmalbezuege))
+                    return;
+                this._einmalbezuege = value;
+                OnPropertyChanged(nameof(Einmalbezuege));
+            }
+        }
+
+        private string _notizen;
+
+        /// <summary>
+        /// The adviser's notes on the salary.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public string Notizen
+        {
+            get => this._notizen;
+            set
+            {
+                if (Equals(value, this._notizen))
+                    return;
+                this._notizen = value;
+                OnPropertyChanged(nameof(Notizen));
+            }
+        }
+
         public Gehaltsangaben DeepCopy()
         {
             // MemberwiseClone shares every reference; each sub-object is copied on its own.

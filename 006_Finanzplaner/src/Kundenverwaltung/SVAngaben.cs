@@ -294,6 +294,187 @@ namespace Finanzplaner.Kundenverwaltung
             }
         }
 
+        private double _sonstigeVorsorgeaufwendungen;
+
+        /// <summary>
+        /// Yearly other provision expenses of the person (e.g. liability, unemployment and accident
+        /// insurance) that the Günstigerprüfung adds to the other deductible provision expenses.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double SonstigeVorsorgeaufwendungen
+        {
+            get => this._sonstigeVorsorgeaufwendungen;
+            set
+            {
+                if (value == this._sonstigeVorsorgeaufwendungen)
+                    return;
+                this._sonstigeVorsorgeaufwendungen = value;
+                OnPropertyChanged(nameof(SonstigeVorsorgeaufwendungen));
+            }
+        }
+
+        private double _verfuegbares_Einkommen_Pflege_m;
+
+        /// <summary>
+        /// Monthly income left for care costs.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double Verfuegbares_Einkommen_Pflege_m
+        {
+            get => this._verfuegbares_Einkommen_Pflege_m;
+            set
+            {
+                if (Equals(value, this._verfuegbares_Einkommen_Pflege_m))
+                    return;
+                this._verfuegbares_Einkommen_Pflege_m = value;
+                OnPropertyChanged(nameof(Verfuegbares_Einkommen_Pflege_m));
+            }
+        }
+
+        private double _krankentagegeldMonat;
+
+        /// <summary>
+        /// Monthly sick-day allowance already insured.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double KrankentagegeldMonat
+        {
+            get => this._krankentagegeldMonat;
+            set
+            {
+                if (Equals(value, this._krankentagegeldMonat))
+                    return;
+                this._krankentagegeldMonat = value;
+                OnPropertyChanged(nameof(KrankentagegeldMonat));
+            }
+        }
+
+        private double _pflegeVerweildauer;
+
+        /// <summary>
+        /// Expected length of care in years.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double PflegeVerweildauer
+        {
+            get => this._pflegeVerweildauer;
+            set
+            {
+                if (Equals(value, this._pflegeVerweildauer))
+                    return;
+                this._pflegeVerweildauer = value;
+                OnPropertyChanged(nameof(PflegeVerweildauer));
+            }
+        }
+
+        private string _notizen;
+
+        /// <summary>
+        /// The adviser's notes on the social-insurance figures.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public string Notizen
+        {
+            get => this._notizen;
+            set
+            {
+                if (Equals(value, this._notizen))
+                    return;
+                this._notizen = value;
+                OnPropertyChanged(nameof(Notizen));
+            }
+        }
+
+        private double _durchschnittlichePflegekosten_stat;
+
+        /// <summary>
+        /// Average monthly cost of in-patient care.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double DurchschnittlichePflegekosten_stat
+        {
+            get => this._durchschnittlichePflegekosten_stat;
+            set
+            {
+                if (Equals(value, this._durchschnittlichePflegekosten_stat))
+                    return;
+                this._durchschnittlichePflegekosten_stat = value;
+                OnPropertyChanged(nameof(DurchschnittlichePflegekosten_stat));
+            }
+        }
+
+        private double _durchschnittlichePflegekosten_amb_mitPrivat;
+
+        /// <summary>
+        /// Average monthly cost of out-patient care with private help.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double DurchschnittlichePflegekosten_amb_mitPrivat
+        {
+            get => this._durchschnittlichePflegekosten_amb_mitPrivat;
+            set
+            {
+                if (Equals(value, this._durchschnittlichePflegekosten_amb_mitPrivat))
+                    return;
+                this._durchschnittlichePflegekosten_amb_mitPrivat = value;
+                OnPropertyChanged(nameof(DurchschnittlichePflegekosten_amb_mitPrivat));
+            }
+        }
+
+        private double _durchschnittlichePflegekosten_amb_ohnePrivat;
+
+        /// <summary>
+        /// Average monthly cost of out-patient care without private help.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double DurchschnittlichePflegekosten_amb_ohnePrivat
+        {
+            get => this._durchschnittlichePflegekosten_amb_ohnePrivat;
+            set
+            {
+                if (Equals(value, this._durchschnittlichePflegekosten_amb_ohnePrivat))
+                    return;
+                this._durchschnittlichePflegekosten_amb_ohnePrivat = value;
+                OnPropertyChanged(nameof(DurchschnittlichePflegekosten_amb_ohnePrivat));
+            }
+        }
+
+        private int _krankentagegeld_Karenzzeit;
+
+        /// <summary>
+        /// Waiting days before the insured sick-day allowance is paid.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public int Krankentagegeld_Karenzzeit
+        {
+            get => this._krankentagegeld_Karenzzeit;
+            set
+            {
+                if (Equals(value, this._krankentagegeld_Karenzzeit))
+                    return;
+                this._krankentagegeld_Karenzzeit = value;
+                OnPropertyChanged(nameof(Krankentagegeld_Karenzzeit));
+            }
+        }
+
+        private double _kapitalversicherungBis2004;
+
+        /// <summary>
+        /// Yearly contributions to capital life insurances begun before 2005.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double KapitalversicherungBis2004
+        {
+            get => this._kapitalversicherungBis2004;
+            set
+            {
+                if (Equals(value, this._kapitalversicherungBis2004))
+                    return;
+                this._kapitalversicherungBis2004 = value;
+                OnPropertyChanged(nameof(KapitalversicherungBis2004));
+            }
+        }
+
         public SVAngaben DeepCopy()
         {
             // MemberwiseClone shares every reference; each sub-object is copied on its own.
