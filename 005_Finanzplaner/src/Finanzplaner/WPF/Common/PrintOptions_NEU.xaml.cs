@@ -30,9 +30,25 @@ namespace Finanzplaner.WPF.Common
         public Visibility ZeigeKnotenButtons { get; set; }
         public delegate void ProgressChanged(int value);
 
-        public PrintOptions_NEU(print_object printObject_, eZuordnung auswertungFuer_ = eZuordnung.Kunde, bool print_to_printer2 = true, bool stapelvearbeitung = false)
+        /// <summary>
+        /// Wird ShowExcel gesetzt, zeigt das Druckfenster (ChildWindow) die Excel-Schaltfläche des
+        /// aufrufenden Rechners.
+        /// </summary>
+        public bool ShowExcel { get; private set; }
+
+        /// <summary>
+        /// showExcel: Excel-Schaltfläche im Druckfenster. isLoeschbar: die Auswahl lässt sich ganz
+        /// leeren (Schaltfläche "Keine"). showGruppe: die Auswahl, für wen die Auswertung ist.
+        /// generateControl: die Auswahlliste der Druckteile wird aufgebaut; ohne sie druckt das
+        /// Druckobjekt mit seiner gespeicherten Auswahl.
+        /// </summary>
+        public PrintOptions_NEU(print_object printObject_, eZuordnung auswertungFuer_ = eZuordnung.Kunde, bool print_to_printer2 = true, bool stapelvearbeitung = false,
+            bool showExcel = false, bool isLoeschbar = true, bool showGruppe = true, bool generateControl = true)
         {
             InitializeComponent();
+            ShowExcel = showExcel;
+            nothing.Visibility = isLoeschbar ? Visibility.Visible : Visibility.Collapsed;
+            gruppeZuordnung.Visibility = showGruppe ? Visibility.Visible : Visibility.Collapsed;
             tabAusdruck.Visibility = Visibility.Visible;
 
             read_options();
@@ -68,7 +84,8 @@ namespace Finanzplaner.WPF.Common
             }
 
             this._printObject = printObject_;
-            InitTree();
+            if (generateControl)
+                InitTree();
 
 
             // Clicking the label appends the salutation placeholder to the end of the mail text,

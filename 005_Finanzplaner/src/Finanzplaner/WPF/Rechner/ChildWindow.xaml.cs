@@ -25,6 +25,8 @@ namespace Finanzplaner.WPF.Rechner
         XmlData _xmldata;
         IdleAnimation1 idleAnimation;
         public bool doclose;
+        // false: the screen behind the panel stays usable while it is open.
+        bool _isModal = true;
 
         private PrintOptions_NEU _printOptions_NEU;
 
@@ -132,31 +134,63 @@ namespace Finanzplaner.WPF.Rechner
         /// </summary>
         public ChildWindow(object Content, ViewModelBase vmContent, ViewModelBaseGUI vmParent,
             eChildWindowTyp typ = eChildWindowTyp.DragableClose,
-            eChildWindowButtonsVisibility buttons = eChildWindowButtonsVisibility.Empty, string titel = null, int tabIndex = 0) :
-            this(Content, vmContent, vmParent, new ChildWindowOptions { BtnVisi = buttons, Typ = typ, TabIndex = tabIndex }, titel)
+            eChildWindowButtonsVisibility buttons = eChildWindowButtonsVisibility.Empty, string titel = null, int tabIndex = 0,
+            string title = null) :
+            this(Content, vmContent, vmParent, new ChildWindowOptions { BtnVisi = buttons, Typ = typ, TabIndex = tabIndex }, titel ?? title)
         {
         }
 
         /// <summary>
-        /// Print-mode constructor. The title bar is hidden, so lblTitel is never visible and the
-        /// panel cannot be dragged. printAll, waitAnimation and savedialog are not read in this
-        /// body.
+        /// Print-mode constructor. By default the title bar is hidden, so lblTitel is not visible
+        /// and the panel cannot be dragged; titelbalkenAnzeigen shows it. printAll, waitAnimation
+        /// and savedialog are not read in this body. caption is the title under another name
+        /// (titel wins). hasCloseButton shows the cancel button of the button row, ShowCloseCross
+        /// the close cross of the title bar, ShowPrint the print button, ShowDisk the save-as-PDF
+        /// button. showExport (or the print options' ShowExcel) shows the Excel button, which runs
+        /// the calling screen's Excel command; without such a command it stays hidden. close sets
+        /// doclose: closing the panel then also closes the calling screen's view model. isModal
+        /// false leaves the screen behind the panel usable. osize false stretches the options over
+        /// the panel instead of keeping their own size; removeSize drops a fixed width/height the
+        /// options bring.
         /// </summary>
-        public ChildWindow(PrintOptions_NEU printOptions, ViewModelBaseGUI thisVm, string titel = null, bool printAll = false, bool waitAnimation = true, bool savedialog = true)
+        public ChildWindow(PrintOptions_NEU printOptions, ViewModelBaseGUI thisVm, string titel = null, bool printAll = false, bool waitAnimation = true, bool savedialog = true,
+            bool hasCloseButton = true, bool close = false, bool osize = true, bool removeSize = false, bool showExport = false,
+            string caption = null, bool ShowCloseCross = true, bool ShowPrint = true, bool ShowDisk = true,
+            bool isModal = true, bool titelbalkenAnzeigen = false)
         {
             InitializeComponent();
             btnOk.Visibility = Visibility.Hidden;
-            btnPDF.Visibility = Visibility.Visible;
+            btnPDF.Visibility = ShowDisk ? Visibility.Visible : Visibility.Hidden;
             btnVorschau.Visibility = Visibility.Visible;
             btnMail.Visibility = Visibility.Visible;
-            btnDruck.Visibility = Visibility.Visible;
+            btnDruck.Visibility = ShowPrint ? Visibility.Visible : Visibility.Hidden;
+            btnAbr.Visibility = hasCloseButton ? Visibility.Visible : Visibility.Hidden;
+            btnSch.Visibility = ShowCloseCross ? Visibility.Visible : Visibility.Hidden;
+            doclose = close;
+            _isModal = isModal;
 
             _printOptions_NEU = printOptions;
 
             Tag = "Print";
+            if (titel == null)
+                titel = caption;
             if (titel != null)
                 lblTitel.Text = titel;
-            TitelBar.Visibility = Visibility.Hidden;
+            TitelBar.Visibility = titelbalkenAnzeigen ? Visibility.Visible : Visibility.Hidden;
+            if (removeSize)
+            {
+                printOptions.Width = double.NaN;
+                printOptions.Height = double.NaN;
+            }
+            if (!osize)
+            {
+                printOptions.HorizontalAlignment = HorizontalAlignment.Stretch;
+                printOptions.VerticalAlignment = VerticalAlignment.Stretch;
+            }
+            // The Excel button hands the export to the calling screen, which knows its own data.
+            ICommand excel = thisVm != null ? thisVm.Excel : null;
+            btnExcel.Visibility = (showExport || printOptions.ShowExcel) && excel != null ? Visibility.Visible : Visibility.Collapsed;
+            btnExcel.Command = excel;
             if(Registrierung.FPVersionStatic == eFPVersion.Mieter)
                 btnMail.Visibility = Visibility.Hidden;
             _xmldata = XmlDataWPF.Instance.XmlData;
@@ -690,7 +724,8 @@ namespace Finanzplaner.WPF.Rechner
         public void InAnimation()
         {
             var obj = ChildContent as UserControl;
-            SetToEnable(false);
+            if (_isModal)
+                SetToEnable(false);
             obj.Loaded += (sd, fd) =>
             {
                 ((Content as Border).Child as Border).RenderTransform = new ScaleTransform(0, 0,
@@ -710,10 +745,13 @@ namespace Finanzplaner.WPF.Rechner
         /// <summary>
         /// The opacity animation ends first, and its Completed handler clears
         /// ParentViewModel.ChildWindowContent, runs SaveCommand when ok is set, then runs
-        /// ClosedCommand. All exceptions are swallowed.
+        /// ClosedCommand. All exceptions are swallowed. CloseReason is ok under another name
+        /// (true: closed with OK); when given it wins.
         /// </summary>
-        public void OutAnimation(bool ok = false, bool mainwindow = false)
+        public void OutAnimation(bool ok = false, bool mainwindow = false, bool? CloseReason = null)
         {
+            if (CloseReason.HasValue)
+                ok = CloseReason.Value;
             try
             {
                 // When hosted in a Window, the window closes at once; otherwise the background is
