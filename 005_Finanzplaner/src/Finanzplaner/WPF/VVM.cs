@@ -121,7 +121,7 @@ namespace Finanzplaner.WPF
                 new VVM_object("Bevölkerungspyramide", "Bevölkerungspyramide", eRechner.BevoelkerungsPyramide, typeof(BevölkerungspyramideView)),
                 new VVM_object("Rentenbesteuerung", "Rentenbesteuerung", eRechner.Rentenbesteuerung, typeof(RentenbesteuerungView)),
                 new VVM_object("SV-Rechengrößen", "SV-Rechengrößen", eRechner.SVRechengroessen, typeof(SVRechengroessenView)),
-                new VVM_object("Besoldungstabellen", "Besoldungstabellen", eRechner.Besoldungstabellen, typeof(BesoldungstabelleView)),
+                new VVM_object("Bundesbesoldungstabellen", "Besoldungstabellen", eRechner.Besoldungstabellen, typeof(BesoldungstabelleView)),
                 new VVM_object("Lebenserwartung", "Lebenserwartung", eRechner.Lebenserwartung, typeof(LebenserwartungView)),
                 new VVM_object("Pfändungsschutz", "Pfändungsschutz (§ 851c ZPO)", eRechner.Pfändungsschutz, typeof(PfändungsschutzView)),
 
