@@ -22,6 +22,14 @@ items ResolveReferences Page > $w/xaml
 find obj -name '*.g.cs' | sed "s|^|$PWD/|" | sort -u >> $w/src
 sort -u -o $w/src $w/src
 items FindReferenceAssembliesForReferences ReferencePathWithRefAssemblies > $w/refs
-dotnet $T/bin/pendingfix.dll $w/src $w/refs "$PWD" $w/xaml Pending.props $w/badxaml
-dotnet build $proj -v q -nologo 2>&1 | tail -3
+# phase 2: C# errors; a page whose type dropped out shows only in the final build (markup pass 2)
+while true; do
+  dotnet $T/bin/pendingfix.dll $w/src $w/refs "$PWD" $w/xaml Pending.props $w/badxaml
+  out=$(dotnet build $proj -v q -nologo 2>&1 || true)
+  new=$(echo "$out" | grep -oE '^/[^(]+\.xaml\([0-9]+,[0-9]+\): error' | sed -E 's/\([0-9]+,[0-9]+\): error//' | sort -u || true)
+  [ -z "$new" ] && break
+  echo "$new" >> $w/badxaml; sort -u -o $w/badxaml $w/badxaml
+  echo "xaml bad after C#: $(wc -l < $w/badxaml)" >&2
+done
+echo "$out" | tail -3
 rm -rf $w
