@@ -59,10 +59,19 @@ namespace Finanzplaner
             }
         }
 
+        private VersichertePersonKindErgebnisse _ergebnisse = new VersichertePersonKindErgebnisse();
+
+        /// <summary>
+        /// Name and birth date of the child.
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public VersichertePersonKindErgebnisse Ergebnisse => this._ergebnisse;
+
         public VersichertePersonKind DeepCopy()
         {
             // MemberwiseClone shares every reference; each sub-object is copied on its own.
             VersichertePersonKind output = (VersichertePersonKind)this.MemberwiseClone();
+            output._ergebnisse = new VersichertePersonKindErgebnisse { VollerName = this._ergebnisse.VollerName, Geburtsdatum = this._ergebnisse.Geburtsdatum };
             return output;
         }
     }

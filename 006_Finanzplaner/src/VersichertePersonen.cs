@@ -104,6 +104,8 @@ namespace Finanzplaner
                     this._vPKinder.Add(eintrag);
                 }
                 eintrag.StringId = (kind.Vorname + " " + kind.Nachname).Trim();
+                eintrag.Ergebnisse.VollerName = eintrag.StringId;
+                eintrag.Ergebnisse.Geburtsdatum = kind.Geburtsdatum;
             }
         }
 
@@ -124,6 +126,12 @@ namespace Finanzplaner
             }
             return string.Join(", ", namen.Where(n => !string.IsNullOrWhiteSpace(n)));
         }
+
+        /// <summary>
+        /// Names and birth dates of the insured client and partner.
+        /// </summary>
+        [JsonIgnore]
+        public VersichertePersonenErgebnisse Ergebnisse => new VersichertePersonenErgebnisse(this);
 
         public VersichertePersonen DeepCopy()
         {

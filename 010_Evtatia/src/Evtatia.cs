@@ -452,7 +452,7 @@ namespace Evtatia
         public KundePerson GetKundePersonFromFall(Fall f, int kundeId, eZuordnung zuordnung)
         {
             Erwachsener person = f.GetPersonFromZuordnung(zuordnung);
-            KontaktdatenStrasse strasse_hnr = person.Kontaktdaten.Anschrift.GET_Strasse_Hausnummer();
+            KontaktdatenStrasse strasse_hnr = new KontaktdatenStrasse { Strasse = person.Kontaktdaten.Anschrift.Strasse, Hausnummer = person.Kontaktdaten.Anschrift.Hausnummer };
             var adresse = new Adresse()
             {
                 bundesland_id = person.Bundesland.ToEvtatia(),
