@@ -849,7 +849,7 @@ namespace Finanzplaner.Kundenverwaltung
         private Haftungsrisiken _haftungsrisiken = new Haftungsrisiken();
 
         /// <summary>
-        /// Die Antworten der Person zu Haftungs- und Auslandsrisiken.
+        /// Die Risikoangaben der Finanzanalyse (Auslandsaufenthalt ausgeschlossen).
         /// </summary>
         [XMLParser(0, 1, "")]
         public Haftungsrisiken Haftungsrisiken

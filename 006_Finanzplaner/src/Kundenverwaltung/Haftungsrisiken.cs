@@ -1,12 +1,12 @@
-using System;
 using Finanzplaner.Allgemein;
 using Finanzplaner.ViewModel;
 
 namespace Finanzplaner.Kundenverwaltung
 {
     /// <summary>
-    /// A person's answers on liability and travel risks that the analysis asks beside the other
-    /// data: whether a stay abroad is ruled out (for children the Kind holds the same answer).
+    /// Angaben eines Erwachsenen zu seinen Risiken, die die Finanzanalyse nach DIN 77230 abfragt:
+    /// ob ein Aufenthalt im Ausland ausgeschlossen ist (Kostenrisiko Krankheit Ausland). Kinder
+    /// tragen die Angabe direkt (Kind.AuslandsaufenthaltAusgeschlossen).
     /// </summary>
     public sealed class Haftungsrisiken : ViewModelBase, IDeepCopy<Haftungsrisiken>
     {
@@ -16,6 +16,10 @@ namespace Finanzplaner.Kundenverwaltung
         {
         }
 
+        /// <summary>
+        /// Ja schließt einen Auslandsaufenthalt aus; keine Angabe gilt in der Prüfung der
+        /// Eingaben als fehlend.
+        /// </summary>
         [XMLParser(0, 1, "")]
         public eJaNeinUnbekannt AuslandsaufenthaltAusgeschlossen
         {
