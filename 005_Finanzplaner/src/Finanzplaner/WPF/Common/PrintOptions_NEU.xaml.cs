@@ -106,7 +106,7 @@ namespace Finanzplaner.WPF.Common
             }
 
             knotenButton.Visibility = Visibility.Collapsed;
-            cbZuordnung.Text = ZuordnungsConverter.Convert(eZuordnung.Kunde);
+            cbZuordnung.Text = ZuordnungsConverter.Convert(auswertungFuer_);
             // The node expand/collapse button is shown only if some top-level entry has child args
             // to expand.
             for (int i = 0; i < printObject_.PrintArgsList.Count; i++)

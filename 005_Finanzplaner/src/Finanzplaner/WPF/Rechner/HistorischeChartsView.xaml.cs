@@ -10,8 +10,13 @@ namespace Finanzplaner.WPF.Rechner
     {
         /// <summary>
         /// InitializeComponent builds the chart layout from the XAML; without it the view stays
-        /// empty.
+        /// empty. The view brings its own view model, as VVM.GetView expects of the registered
+        /// views.
         /// </summary>
-        public HistorischeChartsView() => InitializeComponent();
+        public HistorischeChartsView()
+        {
+            InitializeComponent();
+            DataContext = new HistorischeChartsViewModel();
+        }
     }
 }
