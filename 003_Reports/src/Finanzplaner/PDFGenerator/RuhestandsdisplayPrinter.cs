@@ -584,7 +584,7 @@ namespace Finanzplaner.PDFGenerator
                 IEnumerable<Cell> ce_tmp = table_out.get_column(2).HAlign(HAlignment.Right);
 
                 height += table_out.GetHeight();
-                if (really_print) { table_out.Draw(FromInterop.Pdf.Common.cPDFWrapper_NEU_Derived.GetDWrapperOptions(_einstellungen.Optionen), drawCompleteTable: true); }
+                if (really_print) { table_out.Draw(FromInterop.Pdf.Common.cPDFWrapper_NEU_Derived.GetDWrapperOptions(_einstellungen.Optionen), true); }
             }
             #endregion
 
@@ -611,8 +611,7 @@ namespace Finanzplaner.PDFGenerator
                 new global::PdfSharp.Drawing.XPoint(isChartForWord ? 14.7 : 18.5, _y + height + 4.5));
             BarChart_ALT chart_1 = new BarChart_ALT(_einstellungen, _pdf_wrapper.GetGFXLast(), rect_diagram, cdata,
                                                 "Rentenbedarf",
-                                                draw_data_labels: false,
-                                                minimum_y: 0);
+                                                min_value: 0);
             #endregion
             if (really_print) { chart_1.Draw(); }
 
@@ -621,5 +620,148 @@ namespace Finanzplaner.PDFGenerator
             // returns 5.5.
             return height + 5.5;
         }
+
+        #region Jahreszeilen der Aufwandsvergleiche
+
+        /// <summary>
+        /// Schreibt eine Zeile der Auszahlungstabelle in die zuletzt angefügte Zeile. Die Spalten
+        /// folgen den Überschriften von PayoutRowsWriter.WriteHeader: Jahr, Bruttobetrag,
+        /// Steuerersparnis, SV-Ersparnis, (Zulagen), Nettobelastung, Bruttorente,
+        /// Steuerbelastung, SV-Belastung, Nettoauszahlung. Die Durchschnittszeile trägt "Ø p.M.",
+        /// die Summenzeile "Σ" statt des Jahres.
+        /// </summary>
+        private void WritePayoutYearRow(TableNeu_NEU table, InvestitionsRechner.DurchfuehrungswegErgebnisJahr jahr, bool hasAllowances, bool isDurchschnitt, bool isSumme)
+        {
+            List<Cell> col = table.row;
+            int index = 0;
+            col[index++].text = isDurchschnitt ? "Ø p.M." : isSumme ? "Σ" : jahr.Jahr.ToString();
+            col[index++].text = Extensions.toEuroString(jahr.Brutto, eStringFormatZero.Normal);
+            col[index++].text = Extensions.toEuroString(jahr.Steuern, eStringFormatZero.Normal);
+            col[index++].text = Extensions.toEuroString(jahr.SV, eStringFormatZero.Normal);
+            if (hasAllowances)
+                col[index++].text = Extensions.toEuroString(jahr.Zulagen, eStringFormatZero.Normal);
+            col[index++].text = Extensions.toEuroString(jahr.Netto, eStringFormatZero.Normal);
+            col[index++].text = Extensions.toEuroString(jahr.BruttoAuszahlung, eStringFormatZero.Normal);
+            col[index++].text = Extensions.toEuroString(jahr.SteuerAuszahlung, eStringFormatZero.Normal);
+            col[index++].text = Extensions.toEuroString(jahr.SVAuszahlung, eStringFormatZero.Normal);
+            col[index++].text = Extensions.toEuroString(jahr.NettoAuszahlung, eStringFormatZero.Normal);
+        }
+
+        /// <summary>
+        /// Schreibt eine Zeile der Ansparphasen-Tabelle in die zuletzt angefügte Zeile, in der
+        /// Spaltenfolge von PageDrawState.WriteHeader. Die Förderquote steht nur in Jahres- und
+        /// Durchschnittszeilen; in der Summenzeile bleibt die Zelle leer.
+        /// </summary>
+        private void WriteSavingsYearRow(TableNeu_NEU table, InvestitionsRechner.DurchfuehrungswegErgebnisAnsparJahr jahr, bool hasAllowances, bool hasEmployerSubsidy, bool hasSocialSecuritySavings, bool hasAdditionalTaxBenefit, bool isDurchschnitt, bool isSumme)
+        {
+            List<Cell> col = table.row;
+            int index = 0;
+            col[index++].text = isDurchschnitt ? "Ø p.M." : isSumme ? "Σ" : jahr.Jahr.ToString();
+            col[index++].text = Extensions.toEuroString(jahr.Bruttobeitrag, eStringFormatZero.Normal);
+            if (hasEmployerSubsidy)
+            {
+                col[index++].text = Extensions.toEuroString(jahr.AGzuschuss, eStringFormatZero.Normal);
+                col[index++].text = Extensions.toEuroString(jahr.VWLUmschichtung, eStringFormatZero.Normal);
+            }
+            if (hasSocialSecuritySavings)
+                col[index++].text = Extensions.toEuroString(jahr.SVErsparnisse, eStringFormatZero.Normal);
+            if (hasAllowances)
+            {
+                col[index++].text = Extensions.toEuroString(jahr.Grundzulage, eStringFormatZero.Normal);
+                col[index++].text = Extensions.toEuroString(jahr.Kinderzulage, eStringFormatZero.Normal);
+                col[index++].text = Extensions.toEuroString(jahr.Eigenbeitrag, eStringFormatZero.Normal);
+            }
+            col[index++].text = Extensions.toEuroString(jahr.Steuervorteil, eStringFormatZero.Normal);
+            if (!hasAdditionalTaxBenefit)
+                col[index++].text = Extensions.toEuroString(jahr.Gesamtfoerderung, eStringFormatZero.Normal);
+            col[index++].text = Extensions.toEuroString(jahr.Nettoaufwand, eStringFormatZero.Normal);
+            col[index++].text = isSumme ? "" : jahr.Foerderquote.toProzentString(true);
+            if (hasAdditionalTaxBenefit)
+            {
+                col[index++].text = Extensions.toEuroString(jahr.SteuervorteilAEG, eStringFormatZero.Normal);
+                col[index++].text = Extensions.toEuroString(jahr.SummeSteuervorteile, eStringFormatZero.Normal);
+                col[index++].text = Extensions.toEuroString(jahr.NettoaufwandNachSteuervorteilen, eStringFormatZero.Normal);
+            }
+        }
+
+        /// <summary>
+        /// The whole course (savings and payout years) of one product as a table with page
+        /// breaks; returns the y position after it. For a product result (is1P) the result table
+        /// opens the table; a stored proposal prints the year rows only.
+        /// </summary>
+        private double draw_aufwandsvergleich_gesamt(string title, InvestitionsRechner.DurchfuehrungswegErgebnis result, bool is1P)
+        {
+            var writer = new PayoutRowsWriter();
+            writer.Result = result;
+            writer.Printer = this;
+            writer.Title = title;
+            writer.HasDetailRow = is1P;
+            writer.HasAllowances = result.Vorsorgeart == eVorsorgeart.RiesterRentePrivat;
+            writer.YearResults = result.Jahre;
+            writer.SummaryYear = result.Summe;
+            writer.TotalYear = result.Durchschnitt;
+            var fontOptions = new global::PdfSharp.Drawing.XPdfFontOptions(global::PdfSharp.Pdf.PdfFontEncoding.Unicode);
+            writer.BodyFont = new global::PdfSharp.Drawing.XFont("Arial", 7, global::PdfSharp.Drawing.XFontStyleEx.Regular, fontOptions);
+            writer.HeaderFont = new global::PdfSharp.Drawing.XFont("Arial", 7, global::PdfSharp.Drawing.XFontStyleEx.Bold, fontOptions);
+            writer.ColumnWidths = new List<double>();
+            double gesamtBreite = 0;
+            // Jahr, Brutto, Steuer, SV, (Zulagen), Netto, Bruttorente, Steuer, SV, Nettoauszahlung
+            writer.Table = CreateResultTable(title, writer.HasAllowances ? 10 : 9, false, writer.ColumnWidths, ref gesamtBreite);
+            writer.HeaderPending = true;
+            return writer.Table.draw_with_pagebreak(new Action(writer.WriteHeader), new Action<int>(writer.WriteYearRow), new Action(writer.WriteSummaryRows), new Action(writer.FormatTable),
+                writer.YearResults.Count, _pdf_wrapper, _y, FromInterop.Pdf.Common.cPDFWrapper_NEU_Derived.GetDWrapperOptions(_einstellungen.Optionen), 1);
+        }
+
+        /// <summary>
+        /// Creates the savings-phase table with columnCount columns over the table width: the
+        /// year column 1.0 wide, the others sharing the rest equally. valueColumnWidth gets the
+        /// whole width, which the continuation title on later pages spans.
+        /// </summary>
+        private TableNeu_NEU CreateResultTable(string title, int columnCount, bool hasAdditionalTaxBenefit, List<double> columnWidths, ref double valueColumnWidth)
+        {
+            double jahrBreite = 1.0;
+            double breite = (PdfConstants.table_width - jahrBreite) / Math.Max(1, columnCount - 1);
+            columnWidths.Clear();
+            columnWidths.Add(jahrBreite);
+            for (int i = 1; i < columnCount; i++)
+            {
+                columnWidths.Add(breite);
+            }
+            valueColumnWidth = PdfConstants.table_width;
+            return new TableNeu_NEU(FromInterop.Pdf.Common.cPDFWrapper_NEU_Derived.GetDWrapperOptions(_einstellungen.Optionen), columnWidths,
+                new global::PdfSharp.Drawing.XPoint(PdfConstants.distance_border_left, _y), _pdf_wrapper.GetGFXLast(), PdfConstants.table_width, title, false);
+        }
+
+        #endregion
+
+        #region Diagrammbereich der Jahresbetrachtung (Querformat)
+
+        /// <summary>
+        /// Linker Rand der Diagramme rechts neben den Tabellen der Jahresbetrachtung.
+        /// </summary>
+        private double chartLeft => _border_left;
+
+        /// <summary>
+        /// Rechter Rand der Diagramme der Jahresbetrachtung.
+        /// </summary>
+        private double chartRight => _border_right;
+
+        /// <summary>
+        /// Höhe eines Liniendiagramms: zwei passen mit Legende untereinander (ab 5.0 und 12.5).
+        /// </summary>
+        private double chartHeight => 5.5;
+
+        /// <summary>
+        /// Wird bei jedem Seitenumbruch der Jahresbetrachtung gesetzt.
+        /// </summary>
+        private bool isFirstPage;
+
+        /// <summary>
+        /// Günstigerprüfungsergebnis des Jahres, dessen Monatsübersicht (DrawTable) gedruckt wird;
+        /// DrawYearReview setzt es.
+        /// </summary>
+        private InvestitionsRechner.GuenstigerpruefungErgebnisse UmlageRechner;
+
+        #endregion
     }
 }
