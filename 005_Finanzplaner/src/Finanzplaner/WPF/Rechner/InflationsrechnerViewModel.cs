@@ -8,7 +8,6 @@ using Finanzplaner.WPF.Common;
 using Steuerelemente;
 using System.Windows;
 using System.Windows.Input;
-using static Finanzplaner.ViewModel.ViewModelBaseGUIContainer;
 
 #endregion Using Directives
 
@@ -95,7 +94,7 @@ namespace Finanzplaner.WPF.Rechner
 
         private void DruckerAction(object parameter)
         {
-            PrintOptions_NEU po = XmlDataWPF.Instance.XmlData.GetInflationsrechnerPO();
+            var po = XmlDataWPF.Instance.XmlData.GetInflationsrechnerPO();
             PrintOptions_NEU x = new PrintOptions_NEU(po, eZuordnung.Extern, true,false);
 
             ChildWindowContent = new ChildWindow(x, this, "Inflationsrechner drucken", false, true, true);

@@ -5,8 +5,6 @@ using System.Windows;
 using System.Windows.Input;
 
 using Finanzplaner.Rechner;
-using ComboBoxItem = EvtatiaWPF.ComboBoxItem;
-using GroupedComboBox = EvtatiaWPF.GroupedComboBox;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.ViewModel;
 using FinanzplanerWPF.Common.Hilfsklassen;
