@@ -175,9 +175,38 @@ namespace Finanzplaner.Rechner
             _berechnungDrei.Eingaben.KostenStruktur.Kosten.Add(NeuerKosteneintrag("Honorar", eKostenArt.HonorarInProzentExtern, 1));
             _berechnungDrei.Eingaben.KostenStruktur.Kosten.Add(NeuerKosteneintrag("Fondskosten", eKostenArt.TER, 0.3));
         }
+
+        /// <summary>
+        /// The yearly comparison table as a worksheet: the three calculations' names, a header
+        /// row, one row per year (deposits, interest, costs and taxes of calculations 1, 2 and 3)
+        /// and the totals row, all written as formatted strings.
+        /// </summary>
+        public byte[] ExportToExcel()
+        {
+            FipoDataTable tabelle = new FipoDataTable() { TableName = "Kosten-Rechner" };
+            for (int i = 0; i < 13; i++)
+                tabelle.Columns.Add(new string[] { "" });
+            tabelle.Rows.Add(new string[] { "", _berechnungEins.Eingaben.Bezeichnung, "", "", "", _berechnungZwei.Eingaben.Bezeichnung, "", "", "", _berechnungDrei.Eingaben.Bezeichnung, "", "", "" });
+            tabelle.Rows.Add(new string[] { "Jahr", "Einzahlung", "Zinsen", "Kosten", "Steuern", "Einzahlung", "Zinsen", "Kosten", "Steuern", "Einzahlung", "Zinsen", "Kosten", "Steuern" });
+            for (int i = 0; i < Ergebnisse.Jahre.Count; i++)
+                tabelle.Rows.Add(Zeile((i + 1).ToString(), Ergebnisse.Jahre[i]));
+            tabelle.Rows.Add(Zeile("Σ", Ergebnisse.JahreSumme));
+            return ExcelHelper.ExportDataTableToWorksheet(tabelle);
+        }
         #endregion public methods
 
         #region private methods
+        private static string[] Zeile(string jahr, KostenRechnerErgebnisseJahr j)
+        {
+            return new string[]
+            {
+                jahr,
+                j.Einzahlung1.toEuroString(), j.Zinsen1.toEuroString(), j.Kosten1.toEuroString(), j.Steuern1.toEuroString(),
+                j.Einzahlung2.toEuroString(), j.Zinsen2.toEuroString(), j.Kosten2.toEuroString(), j.Steuern2.toEuroString(),
+                j.Einzahlung3.toEuroString(), j.Zinsen3.toEuroString(), j.Kosten3.toEuroString(), j.Steuern3.toEuroString()
+            };
+        }
+
         /// <summary>
         /// Copies the inputs only; the target keeps its own name. The tax inputs are written member
         /// by member and the entry lists are refilled in place with copies of every entry, so the
