@@ -72,6 +72,21 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void AnsKapitalkontoUebergebenErgibtDenEffektivzinsDesDarlehens()
+        {
+            var rechner = Annuitaetendarlehen();
+            rechner.Berechnen();
+
+            var kapitalkonto = new Rechner.KapitalKontoRechner { Eingaben = rechner.CopyToKapitalkonto() };
+            kapitalkonto.Berechnen();
+
+            // Auszahlung, 367 Raten; (1 + 0,03/12)^12 − 1 = 3,042 % wie im Tilgungsplan.
+            Assert.Equal(368, kapitalkonto.Eingaben.Zahlungspositionen.Count);
+            Assert.Equal(100000, kapitalkonto.Ergebnis.SummeEinzahlungen, 2);
+            Assert.Equal(3.04, kapitalkonto.Ergebnis.Effektivzins, 2);
+        }
+
+        [Fact]
         public void RateUnterDenZinsenIstEinFehler()
         {
             var rechner = Annuitaetendarlehen();

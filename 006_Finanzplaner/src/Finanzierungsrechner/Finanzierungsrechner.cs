@@ -664,5 +664,46 @@ namespace Finanzplaner.Finanzierungsrechner
         {
             return datum.Year * 12 + datum.Month - 1;
         }
+
+        /// <summary>
+        /// Die Zahlungen des Tilgungsplans als Eingaben des Kapitalkontos zur Effektivzinsberechnung,
+        /// aus Sicht des Darlehensgebers: die Nettoauszahlung (nach Disagio) ist die Einzahlung, jede
+        /// Rate, Sondertilgung und Gebühr eine Auszahlung zu ihrem Termin; Tilgungszuschüsse zahlt
+        /// nicht der Darlehensnehmer, sie bleiben außen vor. Ist das Darlehen am Ende des Plans nicht
+        /// getilgt, wird die Restschuld zuletzt ausgezahlt.
+        /// </summary>
+        public KapitalKontoRechnerEingaben CopyToKapitalkonto()
+        {
+            KapitalKontoRechnerEingaben ret = new KapitalKontoRechnerEingaben();
+            ret.Berechnungsmodus = eKapitalkontoBerechnungsmodus.Effektivzins;
+            ret.Zinsmethode = eZinsmethode.EU_3042_365;
+            ret.Zahlungspositionen.Clear();
+
+            List<FinanzierungsRechnerBerechnungJahr> zahlungen = Ergebnis.Zahlungen;
+            if (zahlungen.Count == 0)
+            {
+                return ret;
+            }
+            DateTime start = zahlungen[0].Datum.toDateTime();
+            ret.Zahlungspositionen.Add(new KapitalKontoRechnerZahlungsposition("Auszahlung des Darlehens", eZahlungstyp.Einzahlung, Ergebnis.NettoAuszahlung, eZahlungsweise.Einmal, 0, start, start));
+            for (int i = 1; i < zahlungen.Count; i++)
+            {
+                FinanzierungsRechnerBerechnungJahr z = zahlungen[i];
+                double sondertilgung = z.Bemerkung == "Sondertilgung (Tilgungszuschuss)" ? 0 : z.Sondertilgung;
+                double betrag = Math.Round(z.Annuitaet + sondertilgung + z.Gebuehren, 2);
+                if (betrag > 0)
+                {
+                    DateTime datum = z.Datum.toDateTime();
+                    ret.Zahlungspositionen.Add(new KapitalKontoRechnerZahlungsposition(z.Bemerkung, eZahlungstyp.Auszahlung, betrag, eZahlungsweise.Einmal, 0, datum, datum));
+                }
+            }
+            FinanzierungsRechnerBerechnungJahr letzte = zahlungen[zahlungen.Count - 1];
+            if (letzte.Restkapital > 0.005)
+            {
+                DateTime ende = letzte.Datum.toDateTime();
+                ret.Zahlungspositionen.Add(new KapitalKontoRechnerZahlungsposition("Restschuld", eZahlungstyp.Auszahlung, letzte.Restkapital, eZahlungsweise.Einmal, 0, ende, ende));
+            }
+            return ret;
+        }
     }
 }
