@@ -93,7 +93,20 @@ namespace Finanzplaner.Kundenverwaltung
             // MemberwiseClone shares every reference; each sub-object is copied on its own.
             LeistungenTodesfallErgebnisse output = (LeistungenTodesfallErgebnisse)this.MemberwiseClone();
             output._verrentungsdauer = this._verrentungsdauer?.DeepCopy();
+            output._versicherungsSummen = new List<LeistungenTodesfallJahresDetailsErg>();
+            foreach (LeistungenTodesfallJahresDetailsErg summe in this._versicherungsSummen)
+                output._versicherungsSummen.Add(summe.DeepCopy());
             return output;
+        }
+
+        private List<LeistungenTodesfallJahresDetailsErg> _versicherungsSummen = new List<LeistungenTodesfallJahresDetailsErg>();
+
+        /// <summary>
+        /// The sum insured of every insurance year, when the benefit changes over the years.
+        /// </summary>
+        public List<LeistungenTodesfallJahresDetailsErg> VersicherungsSummen
+        {
+            get => this._versicherungsSummen;
         }
     }
 }

@@ -83,6 +83,7 @@ namespace Finanzplaner.WPF
         protected override void Calculate()
         {
             base.Calculate();
+            LeistungenTodesfall.UpdateErgebnis();
             this.OnPropertyChanged("LeistungenTodesfall");
             this.OnPropertyChanged("VersicherungsSummen");
             this.OnPropertyChanged("ChartModel");
