@@ -112,11 +112,11 @@ namespace Reports
             t.add_row();
             t.get_cell(1).Font(PdfConstants.bold_font).text = "Riestervorgaben Neuvertrag";
             t.get_cell(2).text = "-";
-            t.get_cell(3).text = "Unmittelbar zulagenberechtigt? (Sonderausgabenabzug): " + Converter.ConvertJaNein(fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt);
+            t.get_cell(3).text = "Unmittelbar zulagenberechtigt? (Sonderausgabenabzug): " + Finanzplaner.JaNeinConverter.Convert(fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt);
             if (FamilienstandConverter.is2Personen(fall.Familienstand))
             {
                 t.get_cell(4).text = "-";
-                t.get_cell(5).text = "Unmittelbar zulagenberechtigt? (Sonderausgabenabzug): " + Converter.ConvertJaNein(fall.Partner.Riesterangaben.UnmittelbarZulagenberechtigt);
+                t.get_cell(5).text = "Unmittelbar zulagenberechtigt? (Sonderausgabenabzug): " + Finanzplaner.JaNeinConverter.Convert(fall.Partner.Riesterangaben.UnmittelbarZulagenberechtigt);
             }
             var row = t.row.VAlign(VAlignment.Top).borders(8);
             // The favourability-test results supply the current year's pension-insurable income
@@ -175,11 +175,11 @@ namespace Reports
             {
                 t.add_row();
                 t.get_cell(2).text = "-";
-                t.get_cell(3).text = "Berufseinsteigerbonus für unter 25-Jährige berücksichtigen?: " + Converter.ConvertJaNein(fall.Kunde.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen);
+                t.get_cell(3).text = "Berufseinsteigerbonus für unter 25-Jährige berücksichtigen?: " + Finanzplaner.JaNeinConverter.Convert(fall.Kunde.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen);
                 if (FamilienstandConverter.is2Personen(fall.Familienstand))
                 {
                     t.get_cell(4).text = "-";
-                    t.get_cell(5).text = Converter.ConvertJaNein(fall.Partner.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen);
+                    t.get_cell(5).text = Finanzplaner.JaNeinConverter.Convert(fall.Partner.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen);
                 }
             }
 

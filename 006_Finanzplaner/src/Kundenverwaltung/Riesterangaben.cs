@@ -212,7 +212,13 @@ namespace Finanzplaner.Kundenverwaltung
             // MemberwiseClone shares every reference; each sub-object is copied on its own.
             Riesterangaben output = (Riesterangaben)this.MemberwiseClone();
             output._rentenbeginn = this._rentenbeginn?.DeepCopy();
+            output.Ergebnisse = this.Ergebnisse?.DeepCopy();
             return output;
         }
+
+        /// <summary>
+        /// Results of the Riester calculation for this person.
+        /// </summary>
+        public RiesterangabenErgebnisse Ergebnisse { get; private set; } = new RiesterangabenErgebnisse();
     }
 }

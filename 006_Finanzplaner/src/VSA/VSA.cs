@@ -40,6 +40,25 @@ namespace Finanzplaner.VSA
             set => this.ergebnis = value;
         }
 
+        /// <summary>
+        /// An entry of the asset lists: the counted value and the four class shares (given in
+        /// percent) as fractions.
+        /// </summary>
+        private static VSAEintrag Eintrag(string art, string beschreibung, eZuordnung zuordnung, double wert, double nominal, double produktiv, double rohstoffe, double intrinsisch)
+        {
+            return new VSAEintrag
+            {
+                Vorsorge = art,
+                Beschreibung = beschreibung,
+                Zuordnung = zuordnung,
+                Wert = wert,
+                AnteilNominel = nominal * 0.01,
+                AnteilProduktiv = produktiv * 0.01,
+                AnteilRohstoff = rohstoffe * 0.01,
+                AnteilIntrinsich = intrinsisch * 0.01
+            };
+        }
+
         public void Berechnen()
         {
             // With only one person there is no partner, so the analysis is always for the client
@@ -65,6 +84,8 @@ namespace Finanzplaner.VSA
             // Both warnings are reset first, so they only reflect entries found in this run.
             this.Ergebnis.ShowVermoegenWarning = eVisibility.Collapsed;
             this.Ergebnis.ShowVersicherungsWarning = eVisibility.Collapsed;
+            this.Ergebnis.ListeLiquidesvermoegen.Clear();
+            this.Ergebnis.ListeVersicherungsvermoegen.Clear();
             foreach (var vorsorge in this.fall.Vorsorgen.Liste)
             {
                 if (vorsorge.Aktiv && VorsorgeartConverter.IsLqiuide(vorsorge.Vorsorgeart))
@@ -78,6 +99,7 @@ namespace Finanzplaner.VSA
                     else if (this.fall.Zuordnungen.VSA == eZuordnung.Beide || this.fall.Zuordnungen.VSA == vorsorge.Zuordnung)
                     {
                         ++anzahl;
+                        this.Ergebnis.ListeLiquidesvermoegen.Add(Eintrag(VorsorgeartConverter.Convert(vorsorge.Vorsorgeart), vorsorge.Beschreibung, vorsorge.Zuordnung, vorsorge.Rueckkaufswert, vorsorge.Anteil_Nominalkapital_Prozent, vorsorge.Anteil_Produktivkapital_Prozent, vorsorge.Anteil_Rohstoffe_Prozent, vorsorge.Anteil_intrinsische_Werte_Prozent));
                         gesamt += vorsorge.Rueckkaufswert;
                         // The shares are percentages, so 0.01 turns them into fractions, e.g.
                         // 20,000 at 30% adds 6,000. If the four shares of an entry do not sum to
@@ -92,6 +114,7 @@ namespace Finanzplaner.VSA
                         if (this.fall.Zuordnungen.VSA == eZuordnung.Beide)
                         {
                             ++anzahl;
+                            this.Ergebnis.ListeLiquidesvermoegen.Add(Eintrag(VorsorgeartConverter.Convert(vorsorge.Vorsorgeart), vorsorge.Beschreibung, vorsorge.Zuordnung, vorsorge.Rueckkaufswert, vorsorge.Anteil_Nominalkapital_Prozent, vorsorge.Anteil_Produktivkapital_Prozent, vorsorge.Anteil_Rohstoffe_Prozent, vorsorge.Anteil_intrinsische_Werte_Prozent));
                             gesamt += vorsorge.Rueckkaufswert;
                             nominalkapital += vorsorge.Rueckkaufswert * vorsorge.Anteil_Nominalkapital_Prozent * 0.01;
                             produktivkapital += vorsorge.Rueckkaufswert * vorsorge.Anteil_Produktivkapital_Prozent * 0.01;
@@ -104,6 +127,7 @@ namespace Finanzplaner.VSA
                             // person is analysed, e.g. 10,000 with 40% nominal adds 5,000 to the
                             // total and 2,000 to nominal capital.
                             ++anzahl;
+                            this.Ergebnis.ListeLiquidesvermoegen.Add(Eintrag(VorsorgeartConverter.Convert(vorsorge.Vorsorgeart), vorsorge.Beschreibung, vorsorge.Zuordnung, vorsorge.Rueckkaufswert * 0.5, vorsorge.Anteil_Nominalkapital_Prozent, vorsorge.Anteil_Produktivkapital_Prozent, vorsorge.Anteil_Rohstoffe_Prozent, vorsorge.Anteil_intrinsische_Werte_Prozent));
                             gesamt += vorsorge.Rueckkaufswert * 0.5;
                             nominalkapital += vorsorge.Rueckkaufswert * vorsorge.Anteil_Nominalkapital_Prozent * 0.01 * 0.5;
                             produktivkapital += vorsorge.Rueckkaufswert * vorsorge.Anteil_Produktivkapital_Prozent * 0.01 * 0.5;
@@ -125,6 +149,7 @@ namespace Finanzplaner.VSA
                     {
                         gesamt += immobilie.Verkehrswert;
                         ++anzahl;
+                        this.Ergebnis.ListeLiquidesvermoegen.Add(Eintrag("Immobilie", immobilie.Beschreibung, immobilie.Zuordnung, immobilie.Verkehrswert, immobilie.Anteil_Nominalkapital_Prozent, immobilie.Anteil_Produktivkapital_Prozent, immobilie.Anteil_Rohstoffe_Prozent, immobilie.Anteil_intrinsische_Werte_Prozent));
                         nominalkapital += immobilie.Verkehrswert * immobilie.Anteil_Nominalkapital_Prozent * 0.01;
                         produktivkapital += immobilie.Verkehrswert * immobilie.Anteil_Produktivkapital_Prozent * 0.01;
                         rohstoffe += immobilie.Verkehrswert * immobilie.Anteil_Rohstoffe_Prozent * 0.01;
@@ -134,6 +159,7 @@ namespace Finanzplaner.VSA
                     {
                         gesamt += immobilie.Rueckkaufswert * 0.5;
                         ++anzahl;
+                        this.Ergebnis.ListeLiquidesvermoegen.Add(Eintrag("Immobilie", immobilie.Beschreibung, immobilie.Zuordnung, immobilie.Verkehrswert * 0.5, immobilie.Anteil_Nominalkapital_Prozent, immobilie.Anteil_Produktivkapital_Prozent, immobilie.Anteil_Rohstoffe_Prozent, immobilie.Anteil_intrinsische_Werte_Prozent));
                         nominalkapital += immobilie.Verkehrswert * 0.5 * immobilie.Anteil_Nominalkapital_Prozent * 0.01;
                         produktivkapital += immobilie.Verkehrswert * 0.5 * immobilie.Anteil_Produktivkapital_Prozent * 0.01;
                         rohstoffe += immobilie.Verkehrswert * 0.5 * immobilie.Anteil_Rohstoffe_Prozent * 0.01;
@@ -153,6 +179,7 @@ namespace Finanzplaner.VSA
                     {
                         gesamt += vermoegensWert.Rueckkaufswert;
                         ++anzahl;
+                        this.Ergebnis.ListeLiquidesvermoegen.Add(Eintrag(ArtVermoegenswertConverter.Convert(vermoegensWert.ArtVermoegenswert), vermoegensWert.Beschreibung, vermoegensWert.Zuordnung, vermoegensWert.Rueckkaufswert, vermoegensWert.Anteil_Nominalkapital_Prozent, vermoegensWert.Anteil_Produktivkapital_Prozent, vermoegensWert.Anteil_Rohstoffe_Prozent, vermoegensWert.Anteil_intrinsische_Werte_Prozent));
                         nominalkapital += vermoegensWert.Rueckkaufswert * vermoegensWert.Anteil_Nominalkapital_Prozent * 0.01;
                         produktivkapital += vermoegensWert.Rueckkaufswert * vermoegensWert.Anteil_Produktivkapital_Prozent * 0.01;
                         rohstoffe += vermoegensWert.Rueckkaufswert * vermoegensWert.Anteil_Rohstoffe_Prozent * 0.01;
@@ -162,6 +189,7 @@ namespace Finanzplaner.VSA
                     {
                         gesamt += vermoegensWert.Rueckkaufswert * 0.5;
                         ++anzahl;
+                        this.Ergebnis.ListeLiquidesvermoegen.Add(Eintrag(ArtVermoegenswertConverter.Convert(vermoegensWert.ArtVermoegenswert), vermoegensWert.Beschreibung, vermoegensWert.Zuordnung, vermoegensWert.Rueckkaufswert * 0.5, vermoegensWert.Anteil_Nominalkapital_Prozent, vermoegensWert.Anteil_Produktivkapital_Prozent, vermoegensWert.Anteil_Rohstoffe_Prozent, vermoegensWert.Anteil_intrinsische_Werte_Prozent));
                         nominalkapital += vermoegensWert.Rueckkaufswert * 0.5 * vermoegensWert.Anteil_Nominalkapital_Prozent * 0.01;
                         produktivkapital += vermoegensWert.Rueckkaufswert * 0.5 * vermoegensWert.Anteil_Produktivkapital_Prozent * 0.01;
                         rohstoffe += vermoegensWert.Rueckkaufswert * 0.5 * vermoegensWert.Anteil_Rohstoffe_Prozent * 0.01;
@@ -193,6 +221,7 @@ namespace Finanzplaner.VSA
                     {
                         gesamt += vorsorge.Rueckkaufswert;
                         ++anzahl;
+                        this.Ergebnis.ListeVersicherungsvermoegen.Add(Eintrag(VorsorgeartConverter.Convert(vorsorge.Vorsorgeart), vorsorge.Beschreibung, vorsorge.Zuordnung, vorsorge.Rueckkaufswert, vorsorge.Anteil_Nominalkapital_Prozent, vorsorge.Anteil_Produktivkapital_Prozent, vorsorge.Anteil_Rohstoffe_Prozent, vorsorge.Anteil_intrinsische_Werte_Prozent));
                         nominalkapital += vorsorge.Rueckkaufswert * vorsorge.Anteil_Nominalkapital_Prozent * 0.01;
                         produktivkapital += vorsorge.Rueckkaufswert * vorsorge.Anteil_Produktivkapital_Prozent * 0.01;
                         rohstoffe += vorsorge.Rueckkaufswert * vorsorge.Anteil_Rohstoffe_Prozent * 0.01;

@@ -246,6 +246,17 @@ namespace Finanzplaner.VSA
         OnPropertyChanged(nameof(Vermoegensaufteilung_Ideal));
       }
     }
+
+    /// <summary>
+    /// The liquid assets counted in the analysis (Vorsorgen, Immobilien, Vermögenswerte), one
+    /// entry each; VSA.Berechnen fills it.
+    /// </summary>
+    public List<VSAEintrag> ListeLiquidesvermoegen { get; set; } = new List<VSAEintrag>();
+
+    /// <summary>
+    /// The insurance assets (Deckungskapital) counted in the analysis; VSA.Berechnen fills it.
+    /// </summary>
+    public List<VSAEintrag> ListeVersicherungsvermoegen { get; set; } = new List<VSAEintrag>();
   }
 
   /// <summary>
