@@ -115,7 +115,8 @@ namespace Reports
         /// Appends the pages that follow one section. The advisor gets its statement and,
         /// optionally, the consultation record. The employer and employee get the supplementary
         /// agreement, up to two amendment documents and one page for each active benefit. Each page
-        /// is opened with NewPage before drawing, so the drawing methods never share a page.
+        /// is opened with NewPage before drawing, so the drawing methods never share a page; the
+        /// contract, confirmation and notice pages of the benefits open their own page.
         /// </summary>
         private void AddOptionalWagePages(
           bool isAdvisor,
@@ -152,16 +153,16 @@ namespace Reports
                 // active benefit with amount zero or below produces no page.
                 if (this.person.LohnOptimierungen.Handykostenzuschuss.Aktiv && this.person.LohnOptimierungen.Handykostenzuschuss.Betrag > 0.0)
                 {
-                    this.NewPage();
-                    this.DrawPhoneAllowancePage();
+                    // The contract page opens its own page.
+                    this.BuildMobilePhoneContract();
                 }
                 // Internet, health care, recreation and child-care pages are left out of the
                 // employee section. Phone, garage, advertising-space and voucher pages appear in
                 // both the employer and the employee sections.
                 if (this.person.LohnOptimierungen.Internetpauschale.Aktiv && this.person.LohnOptimierungen.Internetpauschale.Betrag > 0.0 && !isEmployee)
                 {
-                    this.NewPage();
-                    this.DrawInternetAllowancePage();
+                    // The confirmation opens its own page.
+                    this.WriteInternetConfirmation();
                 }
                 if (this.person.LohnOptimierungen.Gesundheitsfuersorge.Aktiv && this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag > 0.0 && !isEmployee)
                 {
@@ -180,8 +181,8 @@ namespace Reports
                 }
                 if (this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Aktiv && this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag > 0.0)
                 {
-                    this.NewPage();
-                    this.DrawAdvertisingSpacePage();
+                    // The contract page opens its own page.
+                    this.BuildAdvertisingContract();
                 }
                 if (this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Aktiv && this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag > 0.0 && !isEmployee)
                 {
@@ -193,8 +194,8 @@ namespace Reports
                 // prints the voucher page.
                 if (!this.person.LohnOptimierungen.WarenUndBezingutschein.Aktiv || this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag == 0.0)
                     return;
-                this.NewPage();
-                this.DrawVoucherPage();
+                // The notice opens its own page.
+                this.WriteVoucherNotice();
             }
         }
 

@@ -48,6 +48,7 @@ namespace Finanzplaner.Rechner
         private double _kosten;
 
         private double _kostenEuro;
+        private eAktuellNachAenderung _aktuellOderNachAenderung = eAktuellNachAenderung.nach_aenderung;
 
         public LohnOptimierung()
         {
@@ -520,6 +521,17 @@ namespace Finanzplaner.Rechner
         }
 
         /// <summary>
+        /// Ob der Baustein schon vereinbart ist (aktuell) oder erst mit dem Nachtrag zum
+        /// Arbeitsvertrag kommt (nach_aenderung); der Druck baut je Gruppe einen Nachtrag.
+        /// </summary>
+        [XMLParser]
+        public eAktuellNachAenderung Aktuell_oder_Nach_Aenderung
+        {
+            get { return _aktuellOderNachAenderung; }
+            set { if (value != _aktuellOderNachAenderung) { _aktuellOderNachAenderung = value; OnPropertyChanged(nameof(Aktuell_oder_Nach_Aenderung)); } }
+        }
+
+        /// <summary>
         /// Copies every editable field without notifications. ID, ExternalID and Ergebnisse are not
         /// copied. The copy gets a new FP24ID and an empty result from the constructor.
         /// </summary>
@@ -531,6 +543,7 @@ namespace Finanzplaner.Rechner
                 _ausBrutto = _ausBrutto,
                 _betrag = _betrag,
                 _betrag2 = _betrag2,
+                _aktuellOderNachAenderung = _aktuellOderNachAenderung,
                 _beschreibung = _beschreibung,
                 _entfernung = _entfernung,
                 _geldkarte = _geldkarte,
