@@ -271,5 +271,25 @@ namespace Finanzplaner
             double anteil = ((alter - 20) % 10) / 10.0;
             return Math.Round(beitraege[stufe] + (beitraege[stufe + 1] - beitraege[stufe]) * anteil, 2);
         }
+
+        /// <summary>
+        /// Ertragsanteil in percent of a temporary (abgekürzte) life annuity by its term in whole
+        /// years (table of § 55 Abs. 2 EStDV, from 2005); a term of 80 years or more uses the table
+        /// of life annuities by age (<see cref="ljx(int)"/>) at 0 years.
+        /// </summary>
+        public static int lju(int laufzeitJahre)
+        {
+            // grenzen[i] is the longest term (years) with the Ertragsanteil anteile[i].
+            int[] grenzen = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 15, 17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 30, 31, 32, 33, 34, 36, 37, 38, 39, 41, 42, 44, 45, 47, 48, 50, 52, 53, 55, 57, 59, 61, 63, 65, 67, 69, 71, 74, 76, 79 };
+            int[] anteile = { 0, 1, 2, 4, 5, 7, 8, 9, 10, 12, 13, 14, 15, 16, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32, 33, 34, 35, 36, 37, 38, 39, 40, 41, 42, 43, 44, 45, 46, 47, 48, 49, 50, 51, 52, 53, 54, 55, 56, 57, 58, 59 };
+            for (int i = 0; i < grenzen.Length; i++)
+            {
+                if (laufzeitJahre <= grenzen[i])
+                {
+                    return anteile[i];
+                }
+            }
+            return ljx(0);
+        }
     }
 }

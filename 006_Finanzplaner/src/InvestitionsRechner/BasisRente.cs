@@ -12,7 +12,6 @@ using System.Runtime.CompilerServices;
 using Finanzplaner.Allgemein.Charts;
 using Finanzplaner.Rechner.Sidebar;
 using Newtonsoft.Json;
-using static Finanzplaner.Steuer.Beitraege;
 
 namespace Finanzplaner.InvestitionsRechner
 {

@@ -497,8 +497,10 @@ namespace Finanzplaner.InvestitionsRechner
                 }
                 else if (einnahme.Einnahmeart == eEinnahmeart.privateUnfallrente)
                 {
-                    // The share depends on the person's age in whole years at payout start.
-                    int anteil = Rechengroessen.ljw(einnahme.Zahlungsstrom.Ergebnis.BeginnAlter.Jahre);
+                    // The share depends on the person's age in whole years at payout start. The
+                    // years computed here are tax years from 2005 on, so the Ertragsanteil table
+                    // in force since 2005 applies, as for the lifelong kind.
+                    int anteil = Rechengroessen.ljx(einnahme.Zahlungsstrom.Ergebnis.BeginnAlter.Jahre);
                     einnahme.Ergebnisse.SteuerplichtigerAnteil = anteil;
                     person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fdb.Jahr) * (100d - anteil) * 0.01;
                 }

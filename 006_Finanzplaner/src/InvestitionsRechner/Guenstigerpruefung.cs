@@ -1,5 +1,6 @@
 using Finanzplaner.Kundenverwaltung;
 using System;
+using System.Collections.Generic;
 
 namespace Finanzplaner.InvestitionsRechner
 {
@@ -380,8 +381,17 @@ namespace Finanzplaner.InvestitionsRechner
 
             Einnahmen.SetJahreswerte(jahr);
             Maxima_bestimmen(ergebnisse);
+            SetzePersonenwerte(ergebnisse);
             BerechneJahr(ergebnisse, kapitalkontoBerechnen, ueberschussInKapitalkonto);
             return ergebnisse;
+        }
+
+        /// <summary>
+        /// Ein eigener Hauptrechenlauf für das Jahr Eingaben.Jahr, wie <see cref="Berechne"/>.
+        /// </summary>
+        public GuenstigerpruefungErgebnisse HauptrechenlaufEigenerDurchlauf(bool kapitalkontoBerechnen, bool ueberschussInKapitalkonto)
+        {
+            return Berechne(kapitalkontoBerechnen, ueberschussInKapitalkonto);
         }
 
         /// <summary>
@@ -472,6 +482,359 @@ namespace Finanzplaner.InvestitionsRechner
             person.HinweisRVAnteilSelbstaendiger = teile.Count == 0 ? string.Empty : "Beitrag Rentenversicherung (selbständige Tätigkeit): " + string.Join("; ", teile);
         }
 
+        /// <summary>
+        /// Setzt vor der Jahresrechnung je Person, was die Teile lesen und nur der Fall kennt:
+        /// den Rentenbeginn, die Werbungskosten mit dem Arbeitnehmer-Pauschbetrag, die
+        /// Abschreibungen und nicht umlagefähigen Nebenkosten aus den Einnahmen, den
+        /// Sonderausgaben-Pauschbetrag und die sv-pflichtigen Zahlungen an eine
+        /// Zusatzversorgungskasse.
+        /// </summary>
+        private void SetzePersonenwerte(GuenstigerpruefungErgebnisse ergebnisse)
+        {
+            SetzePersonenwerte(ergebnisse.Kunde, fdh.Kunde, eZuordnung.Kunde);
+            if (Eingaben.AnzahlPersonen == 2)
+            {
+                SetzePersonenwerte(ergebnisse.Partner, fdh.Partner, eZuordnung.Partner);
+            }
+        }
+
+        private void SetzePersonenwerte(GuenstigerpruefungErgebnisPerson person, Erwachsener erwachsener, eZuordnung zuordnung)
+        {
+            var hkb = fdc.J(zuordnung);
+            if (erwachsener != null)
+            {
+                person.RentenbeginnZeitpunkt = Rentenangaben.RentenbeginnZeitpunktFuerBerechnung(erwachsener.Rentenangaben);
+                person.RentenbeginnJahr = person.RentenbeginnZeitpunkt.Year;
+            }
+            double arbeitslohn = hkb.C + hkb.E;
+            person.ErgebnisJahr.Werbungskosten = hkb.Werbungskosten;
+            person.ErgebnisJahr.Arbeitnehmer_Pauschbetrag = arbeitslohn > 0d && hkb.Werbungskosten < ArbeitnehmerPauschbetrag(Eingaben.Jahr) ? Math.Min(ArbeitnehmerPauschbetrag(Eingaben.Jahr), arbeitslohn) : 0d;
+            person.ErgebnisJahr.Abschreibungen = hkb.Abschreibung;
+            person.ErgebnisJahr.NichtUmlagefaehigeNebenkosten = hkb.Nichtumlagefaehige_Vermieterkosten;
+            person.ErgebnisJahr.Sonderausgaben_Pauschbetrag = 36d;
+            person.ZVKSVPflichtig = hkb.ZVKSVpflichtig;
+        }
+
+        /// <summary>
+        /// Arbeitnehmer-Pauschbetrag (§ 9a Satz 1 Nr. 1 Buchstabe a EStG) im Jahr.
+        /// </summary>
+        private static double ArbeitnehmerPauschbetrag(int jahr)
+        {
+            if (jahr >= 2023) return 1230d;
+            if (jahr == 2022) return 1200d;
+            if (jahr >= 2011) return 1000d;
+            if (jahr >= 2004) return 920d;
+            return 1044d;
+        }
+
+        /// <summary>
+        /// Setzt die Summen einer Person, die die Jahresrechnung aus Einnahmen und Vorsorgen
+        /// aufaddiert, auf 0.
+        /// </summary>
+        private void A(GuenstigerpruefungErgebnisPerson person)
+        {
+            person.summeRentenAuszahlung = 0d;
+            person.summeHalbwaisenrente = 0d;
+            person.summeNettoAuszahlung = 0d;
+            person.GesetzlicheAltersrenteFreiwilligerBeitrag = 0d;
+            person.BerufsstaendigeVersorgung = 0d;
+        }
+
+        /// <summary>
+        /// Bestimmt vor den Kranken- und Pflegeversicherungsbeiträgen die beitragspflichtigen
+        /// Einnahmen der Person: das rentenversicherungspflichtige und das
+        /// arbeitslosenversicherungspflichtige Entgelt (jeweils bis zur Beitragsbemessungsgrenze,
+        /// ohne den sv-frei umgewandelten bAV-Anteil) und den Arbeitslohn.
+        /// </summary>
+        private void SetzeSVPflichtigeEinkommen(GuenstigerpruefungErgebnisse ergebnis, GuenstigerpruefungErgebnisPerson ausgabenPerson, eZuordnung zuordnung)
+        {
+            var hkb = fdc.J(zuordnung);
+            double bbg = zuordnung == eZuordnung.Kunde ? ergebnis.BBG_SV_Kunde : ergebnis.BBG_SV_Partner;
+            double entgelt = hkb.C + hkb.O + hkb.P + hkb.OB + GetSvpflichtigesAusbildungsgehalt(zuordnung) + ausgabenPerson.ZVKSVPflichtig - ausgabenPerson.bAV_Anteil_SV_Anrechnungsfähig;
+            ausgabenPerson.RV_pflichtiges_Einkommen = Math.Max(0d, Math.Min(entgelt + hkb.BruttogehaltVorstandRVpflichtig, bbg));
+            ausgabenPerson.SV_Pflichtiges_Einkommen = Math.Max(0d, Math.Min(entgelt + hkb.D + hkb.BruttogehaltVorstandAVpflichtig, bbg));
+            ausgabenPerson.Einkommen_Arbeitnehmer = hkb.C + hkb.E;
+        }
+
+        /// <summary>
+        /// Renten- und Arbeitslosenversicherung je Person (Arbeitnehmeranteil auf das
+        /// rentenversicherungspflichtige Entgelt, voller Beitrag auf rentenversicherungspflichtige
+        /// selbständige Einkünfte bzw. den Regelbeitrag), der fiktive Rentenversicherungsbeitrag
+        /// für Arbeitslohn ohne eigene Beiträge (Kürzung des Höchstbetrags) und die Summe der
+        /// Sozialversicherungsabgaben mit den Kranken-, Pflege- und Arbeitslosenversicherungsanteilen
+        /// (AN_Anteil); danach die begünstigten Altersvorsorgeaufwendungen.
+        /// </summary>
+        private void B(GuenstigerpruefungErgebnisse ergebnisse)
+        {
+            double summe = B(ergebnisse, ergebnisse.Kunde, eZuordnung.Kunde, ergebnisse.BBG_SV_Kunde);
+            if (Eingaben.AnzahlPersonen == 2)
+            {
+                summe += B(ergebnisse, ergebnisse.Partner, eZuordnung.Partner, ergebnisse.BBG_SV_Partner);
+            }
+            ergebnisse.Sozialversicherungsabgaben = summe;
+            ergebnisse.ErgebnisJahr.Sozialversicherungsabgaben = summe;
+            ergebnisse.SozialversicherungsabgabenInklPKVZuschuss = summe - ergebnisse.Kunde.ErgebnisJahr.PKV_Zuschuss - ergebnisse.Partner.ErgebnisJahr.PKV_Zuschuss;
+            Guenstigerpruefung_Basisrente_und_Co(ergebnisse);
+        }
+
+        private double B(GuenstigerpruefungErgebnisse ergebnisse, GuenstigerpruefungErgebnisPerson person, eZuordnung zuordnung, double bbg)
+        {
+            var hkb = fdc.J(zuordnung);
+            GuenstigerpruefungEingabenPerson eingabenPerson = zuordnung == eZuordnung.Kunde ? Eingaben.Kunde : Eingaben.Partner;
+            double rvSatz = ergebnisse.RV_Satz * 0.01;
+            double bezugsgroesseJahr = Rechengroessen.Bezugsgroesse(Eingaben.Jahr, eingabenPerson.Bundesland, fdh.BezugsgroesseSteigerung) * 12d;
+            double selbststaendig = Math.Min(hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp, bbg)
+                + (hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_halberRegelBeitrag != 0d ? bezugsgroesseJahr * 0.5 : 0d)
+                + (hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_vollerRegelBeitrag != 0d ? bezugsgroesseJahr : 0d);
+
+            person.RentenversicherungAG = person.RV_pflichtiges_Einkommen * rvSatz * 0.5;
+            person.Rentenversicherung = person.RV_pflichtiges_Einkommen * rvSatz * 0.5 + selbststaendig * rvSatz;
+            person.Rentenversicherungsbeitrag = person.Rentenversicherung;
+            person.Gesamtrentenversicherungsbeitrag = person.Rentenversicherung + person.RentenversicherungAG;
+            person.ALV_Satz = ergebnisse.AV_Satz * 0.01;
+            person.ALV_pflichtiges_Einkommen = person.SV_Pflichtiges_Einkommen;
+            person.Arbeitslosenversicherung = person.ALV_pflichtiges_Einkommen * person.ALV_Satz * 0.5;
+
+            // Arbeitslohn ohne eigene Rentenversicherungsbeiträge (Beamte, Soldaten, Richter,
+            // Gesellschafter-Geschäftsführer, Vorstände) kürzt den Höchstbetrag um den Beitrag,
+            // der auf ihn zu zahlen wäre.
+            double ohneRV = hkb.Beamtenbezuege + hkb.Wehrsold + hkb.BerufssoldatenGehalt + hkb.Richtersold + hkb.G + hkb.H + hkb.BruttogehaltVorstandSVFrei + hkb.BruttogehaltVorstandAVpflichtig;
+            person.fiktiver_RV_Beitrag = Math.Min(ohneRV, bbg) * rvSatz;
+
+            double abgaben = person.Rentenversicherung + person.AN_Anteil;
+            person.ErgebnisJahr.Sozialversicherungsabgaben = abgaben;
+            if (person.Rentenversicherung != 0d)
+            {
+                ergebnisse.SozialversicherungsabgabenListe.Add(new GuenstigerpruefungErgebnisHilfsListe { Bezeichnung = "Rentenversicherung", Zuordnung = zuordnung, Betrag = person.Rentenversicherung });
+            }
+            if (person.AN_Anteil != 0d)
+            {
+                ergebnisse.SozialversicherungsabgabenListe.Add(new GuenstigerpruefungErgebnisHilfsListe { Bezeichnung = "Kranken-, Pflege- und Arbeitslosenversicherung", Zuordnung = zuordnung, Betrag = person.AN_Anteil });
+            }
+            return abgaben;
+        }
+
+        /// <summary>
+        /// Steuerpflichtige Einkünfte der Person vor den nicht steuerpflichtigen Anteilen: die
+        /// Summe aus allen Einkunftsarten ohne den steuerfrei umgewandelten bAV-Anteil, abzüglich
+        /// Werbungskosten (mindestens des Arbeitnehmer-Pauschbetrags), Abschreibungen, nicht
+        /// umlagefähiger Nebenkosten, Versorgungsfreibetrag und Pauschbetrag für
+        /// Versorgungsbezüge. Ohne zweite Person bleiben die Einkünfte des Partners 0.
+        /// </summary>
+        private void A(eZuordnung zuordnung, GuenstigerpruefungErgebnisse ergebnisse)
+        {
+            GuenstigerpruefungErgebnisPerson person = zuordnung == eZuordnung.Kunde ? ergebnisse.Kunde : ergebnisse.Partner;
+            GuenstigerpruefungErgebnisJahr jahr = person.ErgebnisJahr;
+            if (zuordnung != eZuordnung.Kunde && Eingaben.AnzahlPersonen != 2)
+            {
+                jahr.SteuerplichtigeEinkuenfte = 0d;
+                jahr.bAV_Anteil_Steuerlich_Anrechnungsfaehig = 0d;
+                return;
+            }
+            jahr.bAV_Anteil_Steuerlich_Anrechnungsfaehig = person.bAV_Anteil_Steuerlich_Anrechnungsfaehig;
+            double werbungskosten = Math.Max(jahr.Werbungskosten, jahr.Arbeitnehmer_Pauschbetrag);
+            jahr.SteuerplichtigeEinkuenfte = jahr.Summe_aus_allen_Einkunftsarten - jahr.bAV_Anteil_Steuerlich_Anrechnungsfaehig - werbungskosten - jahr.Abschreibungen - jahr.NichtUmlagefaehigeNebenkosten - jahr.Versorgungsfreibetrag - jahr.PauschbetragVersorgungsbezuege;
+            ergebnisse.SteuerplichtigeEinkuenfteListe.Add(new GuenstigerpruefungErgebnisHilfsListe { Bezeichnung = "Steuerpflichtige Einkünfte", Zuordnung = zuordnung, Betrag = jahr.SteuerplichtigeEinkuenfte });
+        }
+
+        /// <summary>
+        /// Ob die unmittelbar zulageberechtigte Person im Jahr selbst in einen Riester-Vertrag
+        /// einzahlt; nur dann ist ihr Ehegatte mittelbar zulageberechtigt (§ 79 Satz 2 EStG).
+        /// </summary>
+        private bool lkr(eZuordnung zuordnung, GuenstigerpruefungErgebnisse ergebnisse)
+        {
+            foreach (Vorsorge vorsorge in fdd.Liste)
+            {
+                if (vorsorge.Aktiv && vorsorge.Vorsorgeart == eVorsorgeart.RiesterRentePrivat && vorsorge.Zuordnung == zuordnung && vorsorge.J(Eingaben.Jahr) > 0d)
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Monatsrechnung des Jahres: je Einnahme und je Rentenzahlung aus Vorsorgen eine Zeile der
+        /// Netto-Monatsmatrix mit ihren Monatsbeträgen, dazu die Steuern und Sozialabgaben des
+        /// Jahres (verteilt wie die Bruttozuflüsse, ohne Zuflüsse gleichmäßig) und die Ausgaben mit
+        /// den Beiträgen der Vorsorgen. Daraus die Monatssalden mit und ohne Vorsorgen, die
+        /// gewünschte Kaufkraft der Monate und je Zufluss das Detail mit seinem Nettowert (Steuern
+        /// und Abgaben im Verhältnis seines Jahresbetrags).
+        /// </summary>
+        private void E(GuenstigerpruefungErgebnisse ergebnisse)
+        {
+            int jahr = fdb.Jahr;
+            ergebnisse.MonatsMatrixNetto.Clear();
+            ergebnisse.MonatsMatrixNettoSumme = new GuenstigerpruefungMonatxMatrix();
+            ergebnisse.ZDetails.Clear();
+            ergebnisse.ZDetailsSumme = new GuenstigerpruefungZDetail();
+
+            var zufluesse = new List<GuenstigerpruefungMonatxMatrix>();
+            var details = new List<GuenstigerpruefungZDetail>();
+            double[] ausVorsorgen = new double[12];
+            foreach (Einnahme einnahme in fdc.Liste)
+            {
+                if (!einnahme.Aktiv || !IstZufluss(einnahme.Einnahmeart) || (fdb.AnzahlPersonen == 1 && einnahme.Zuordnung == eZuordnung.Partner))
+                    continue;
+                double[] monate = Monatswerte(einnahme.Zahlungsstrom.Ergebnis.Betraege, jahr);
+                if (Summe(monate) == 0d)
+                    continue;
+                zufluesse.Add(Zeile(einnahme.Beschreibung, einnahme.Zuordnung, monate));
+                details.Add(new GuenstigerpruefungZDetail { Beschreibung = einnahme.Beschreibung, Zuordnung = einnahme.Zuordnung, Einnahmeart = einnahme.Einnahmeart, Zahlweise = einnahme.Zahlungsstrom.Zahlungsweise, Jahreswert = Summe(monate) });
+            }
+            foreach (Vorsorge vorsorge in fdd.Liste)
+            {
+                if (!vorsorge.Aktiv || !vorsorge.ZahlungsstromAuszahlungsphase.Aktiv || (fdb.AnzahlPersonen == 1 && vorsorge.Zuordnung == eZuordnung.Partner))
+                    continue;
+                double[] monate = Monatswerte(vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.Betraege, jahr);
+                if (Summe(monate) == 0d)
+                    continue;
+                for (int monat = 0; monat < 12; monat++)
+                    ausVorsorgen[monat] += monate[monat];
+                zufluesse.Add(Zeile(vorsorge.Beschreibung, vorsorge.Zuordnung, monate));
+                details.Add(new GuenstigerpruefungZDetail { Beschreibung = vorsorge.Beschreibung, Gesellschaft = vorsorge.Gesellschaft, Zuordnung = vorsorge.Zuordnung, Vorsorgeart = vorsorge.Vorsorgeart, Zahlweise = vorsorge.ZahlungsstromAuszahlungsphase.Zahlungsweise, Auszahlungsphase = true, Auszahlungsjahr = jahr, Jahreswert = Summe(monate) });
+            }
+
+            double[] brutto = new double[12];
+            foreach (GuenstigerpruefungMonatxMatrix zeile in zufluesse)
+                for (int monat = 0; monat < 12; monat++)
+                    brutto[monat] += zeile.Monate[monat];
+            double bruttoJahr = Summe(brutto);
+
+            // Steuern und Abgaben des Jahres, abzüglich PKV-Zuschuss und Kindergeld.
+            double steuern = ergebnisse.ErgebnisJahr.Einkommensteuer_Inkl_Soli_und_Kist + ergebnisse.ErgebnisJahr.Abgeltungssteuer;
+            double abgabenJahr = steuern + ergebnisse.Sozialversicherungsabgaben - ergebnisse.ErgebnisJahr.PKV_Zuschuss - ergebnisse.ErgebnisJahr.KinderGeld;
+            double[] abgaben = new double[12];
+            for (int monat = 0; monat < 12; monat++)
+                abgaben[monat] = bruttoJahr != 0d ? abgabenJahr * brutto[monat] / bruttoJahr : abgabenJahr / 12d;
+
+            // Ausgaben (mit Vorzeichen: Abflüsse negativ) und Beiträge der Vorsorgen (Abflüsse).
+            double[] ausgaben = new double[12];
+            foreach (Ausgabe ausgabe in fde.Liste)
+            {
+                if (!ausgabe.Aktiv)
+                    continue;
+                double[] monate = Monatswerte(ausgabe.Zahlungsstrom.Ergebnis.Betraege, jahr);
+                for (int monat = 0; monat < 12; monat++)
+                    ausgaben[monat] -= monate[monat];
+            }
+            foreach (Vorsorge vorsorge in fdd.Liste)
+            {
+                if (!vorsorge.Aktiv)
+                    continue;
+                double[] monate = Monatswerte(vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege, jahr);
+                for (int monat = 0; monat < 12; monat++)
+                    ausgaben[monat] += monate[monat];
+            }
+
+            foreach (GuenstigerpruefungMonatxMatrix zeile in zufluesse)
+            {
+                ergebnisse.MonatsMatrixNetto.Add(zeile);
+                ergebnisse.MonatsMatrixNettoSumme.AddWerte(zeile);
+            }
+            GuenstigerpruefungMonatxMatrix abgabenZeile = Zeile("Steuern und Sozialabgaben", eZuordnung.keine, Negativ(abgaben));
+            ergebnisse.MonatsMatrixNetto.Add(abgabenZeile);
+            ergebnisse.MonatsMatrixNettoSumme.AddWerte(abgabenZeile);
+            GuenstigerpruefungMonatxMatrix ausgabenZeile = Zeile("Ausgaben und Beiträge", eZuordnung.keine, Negativ(ausgaben));
+            ergebnisse.MonatsMatrixNetto.Add(ausgabenZeile);
+            ergebnisse.MonatsMatrixNettoSumme.AddWerte(ausgabenZeile);
+
+            double[] kaufkraft = Monatswerte(fdh.Ergebnisse.GewuenschteKaufkraft, jahr);
+            for (int monat = 0; monat < 12; monat++)
+            {
+                ergebnisse.MonatsAusgaben[monat] = ausgaben[monat];
+                ergebnisse.MonatsNetto_ohne_Vorsorgen[monat] = brutto[monat] - ausVorsorgen[monat] - abgaben[monat] - ausgaben[monat];
+                ergebnisse.GewuenschteKauftkraft[monat] = kaufkraft[monat];
+            }
+            ergebnisse.MonatsAusgabenSumme = Summe(ausgaben);
+            ergebnisse.Kaufkraft_Inflationsbereinigt = Summe(kaufkraft);
+            ergebnisse.MonatsGewuenschteKaufkraft = ergebnisse.Kaufkraft_Inflationsbereinigt / 12d;
+            ergebnisse.SummeBruttoeinnahmenJahr = bruttoJahr;
+            ergebnisse.SummeBruttoeinnahmenMonat = bruttoJahr / 12d;
+            ergebnisse.MonatsBrutto = bruttoJahr / 12d;
+            ergebnisse.MonatsSVBelastung = ergebnisse.Sozialversicherungsabgaben / 12d;
+            ergebnisse.SummeSteuernJahr = steuern;
+            ergebnisse.SummeSteuernMonat = steuern / 12d;
+
+            foreach (GuenstigerpruefungZDetail detail in details)
+            {
+                double anteil = bruttoJahr != 0d ? detail.Jahreswert / bruttoJahr : 0d;
+                detail.Monatswert = detail.Jahreswert / 12d;
+                detail.Steuer = steuern * anteil;
+                detail.SV = ergebnisse.Sozialversicherungsabgaben * anteil;
+                detail.SteuerSV = abgabenJahr * anteil;
+                detail.JahreswertNetto = detail.Jahreswert - detail.SteuerSV;
+                detail.MonatswertNetto = detail.JahreswertNetto / 12d;
+                ergebnisse.ZDetails.Add(detail);
+                ergebnisse.ZDetailsSumme.Add(detail);
+            }
+            F(ergebnisse);
+        }
+
+        /// <summary>
+        /// Bildet nach jeder neuen Zeile der Netto-Monatsmatrix die Monatssalden und die
+        /// Jahressummen aus ihrer Summenzeile neu.
+        /// </summary>
+        private void F(GuenstigerpruefungErgebnisse ergebnisse)
+        {
+            for (int monat = 0; monat < 12; monat++)
+                ergebnisse.MonatsNettoSaldo[monat] = ergebnisse.MonatsMatrixNettoSumme.Monate[monat];
+            ergebnisse.SummeNettoSaldoJahr = Summe(ergebnisse.MonatsNettoSaldo);
+            ergebnisse.SummeNettoSaldoMonat = ergebnisse.SummeNettoSaldoJahr / 12d;
+            ergebnisse.MonatsNetto = ergebnisse.SummeNettoSaldoMonat;
+            ergebnisse.MonatsSaldo = ergebnisse.SummeNettoSaldoMonat - ergebnisse.MonatsGewuenschteKaufkraft;
+        }
+
+        /// <summary>
+        /// Einnahmearten, die Geld zufließen lassen; Kosten- und reine Rechenarten nicht.
+        /// </summary>
+        private static bool IstZufluss(eEinnahmeart art)
+        {
+            switch (art)
+            {
+                case eEinnahmeart.Werbungskosten:
+                case eEinnahmeart.NichtUmlagefaehigeNebenkosten:
+                case eEinnahmeart.AussergewoehnlicheBelastung:
+                case eEinnahmeart.Abschreibung:
+                case eEinnahmeart.Steuerpflichtig:
+                case eEinnahmeart.SVpflichtig:
+                case eEinnahmeart.EinkommensteuerAenderung:
+                    return false;
+                default:
+                    return true;
+            }
+        }
+
+        private static double[] Monatswerte(JahresWerte werte, int jahr)
+        {
+            double[] monate = new double[12];
+            JahresWert jahresWert = werte?.JahresBetraege.Find(j => j.Jahr == jahr);
+            if (jahresWert != null)
+                Array.Copy(jahresWert.Monate, monate, 12);
+            return monate;
+        }
+
+        private static double Summe(double[] werte)
+        {
+            double summe = 0d;
+            foreach (double wert in werte)
+                summe += wert;
+            return summe;
+        }
+
+        private static double[] Negativ(double[] werte)
+        {
+            double[] ergebnis = new double[12];
+            for (int monat = 0; monat < 12; monat++)
+                ergebnis[monat] = -werte[monat];
+            return ergebnis;
+        }
+
+        private static GuenstigerpruefungMonatxMatrix Zeile(string beschriftung, eZuordnung zuordnung, double[] monate)
+        {
+            GuenstigerpruefungMonatxMatrix zeile = new GuenstigerpruefungMonatxMatrix { Beschriftung = beschriftung ?? string.Empty, Zuordnung = zuordnung, Monate = monate };
+            zeile.Summe = Summe(monate);
+            return zeile;
+        }
+
         #region Namen der Teile für dieselben Felder
         // Die Teile der Klasse und ihre Aufrufer führen die Felder unter weiteren Namen.
 
@@ -511,9 +874,13 @@ namespace Finanzplaner.InvestitionsRechner
         /// <summary>Die Einkommensteuerberechnung.</summary>
         private Steuerberechnung.Steuern fdi => Steuern;
 
-        /// <summary>Die Jahresberechnung ruft die Kranken- und Pflegeversicherungsabgaben einer Person unter diesem Namen.</summary>
+        /// <summary>
+        /// Die Jahresberechnung ruft unter diesem Namen die Abgaben einer Person: erst ihre
+        /// beitragspflichtigen Einnahmen, dann die Kranken- und Pflegeversicherung.
+        /// </summary>
         private void A(GuenstigerpruefungEingaben eingaben, GuenstigerpruefungErgebnisse ergebnis, GuenstigerpruefungEingabenPerson eingabenPerson, GuenstigerpruefungErgebnisPerson ausgabenPerson, eZuordnung zuordnung)
         {
+            SetzeSVPflichtigeEinkommen(ergebnis, ausgabenPerson, zuordnung);
             BerechneAbgabenKrankenversicherung(eingaben, ergebnis, eingabenPerson, ausgabenPerson, zuordnung);
         }
 

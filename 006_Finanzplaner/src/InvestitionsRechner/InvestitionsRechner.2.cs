@@ -302,7 +302,7 @@ namespace Finanzplaner.InvestitionsRechner
             // the list only for the year loop below.
             foreach (Vorsorge vorschlagsVorsorge in ligVorByVorschlaege)
             {
-                this.fgp.fdd.Liste.Add(vorschlagsVorsorge.DeepCopy<Vorsorge>());
+                this.fgp.fdd.Liste.Add(vorschlagsVorsorge.DeepCopy());
             }
             for (int jahr = this.Ergebnis.ErstesJahr; jahr <= this.Ergebnis.LetztesJahr; jahr++)
             {

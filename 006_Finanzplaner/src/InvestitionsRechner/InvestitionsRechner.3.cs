@@ -521,7 +521,7 @@ namespace Finanzplaner.InvestitionsRechner
                 Eg.kkZielEinmalanlage.M();
                 // The target lump sum is booked on the first of the forecast month with a nominal
                 // amount of 0.01. Zero entries up to fgt let it earn interest until retirement.
-                Eg.kkZielEinmalanlage.J(new DateTime(fgo.Prognosedatum.Year, fgo.Prognosedatum.Month, 1), 0.01);
+                Eg.kkZielEinmalanlage.J(new Finanzplaner.Allgemein.Date(fgo.Prognosedatum.Year, fgo.Prognosedatum.Month, 1), 0.01);
                 for (Finanzplaner.Allgemein.Date datum = fgs.Clone(); datum < fgt; datum = datum.AddMonths(1))
                 {
                     Eg.kkZielEinmalanlage.J(datum, 0);
@@ -764,7 +764,7 @@ namespace Finanzplaner.InvestitionsRechner
                             Eg.FazitFaktorZeit.Text1Short = "Die Anspardauer beträgt mehr als 100 Jahre!";
                             Eg.FazitFaktorZeit.Text2Short = "";
                         }
-                        else if (dtmp2 < fgo.Ergebnisse.Rentenbeginnzeitpunkt.toDateTime())
+                        else if (dtmp2 < fgo.Ergebnisse.Rentenbeginnzeitpunkt)
                         {
                             Eg.FazitFaktorZeit.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + fgo.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % ist das genannte Zielsparkapital mit";
                             Eg.FazitFaktorZeit.Text2 = "Alter " + a.ToShortString();
