@@ -119,5 +119,37 @@ namespace Finanzplaner
         {
             return Convert(berufsgruppe);
         }
+
+        /// <summary>
+        /// Berufsbezeichnungen, deren weibliche Form nicht dem Anzeigetext entspricht.
+        /// </summary>
+        private static readonly System.Collections.Generic.Dictionary<string, string> WeiblicheFormen = new System.Collections.Generic.Dictionary<string, string>
+        {
+            { "Angestellter", "Angestellte" }, { "Arbeitnehmer", "Arbeitnehmerin" }, { "Arbeiter", "Arbeiterin" },
+            { "Auszubildender", "Auszubildende" }, { "Beamter", "Beamtin" }, { "Selbstständiger", "Selbstständige" },
+            { "Freiberufler", "Freiberuflerin" }, { "Fremd-Geschäftsführer", "Fremd-Geschäftsführerin" },
+            { "Minijobber", "Minijobberin" }, { "Rentner", "Rentnerin" }, { "Richter", "Richterin" },
+            { "Staatsanwalt", "Staatsanwältin" }, { "Pensionär", "Pensionärin" }, { "Schüler", "Schülerin" },
+            { "Soldat", "Soldatin" }, { "Berufssoldat", "Berufssoldatin" }, { "Student", "Studentin" },
+            { "Bezieher", "Bezieherin" }
+        };
+
+        /// <summary>
+        /// Der Anzeigetext der Berufsgruppe in der Form, die zur Anrede passt: für eine Frau das
+        /// erste Wort in der weiblichen Form ("Beamtin", "Angestellte im öffentlichen Dienst"),
+        /// sonst der Anzeigetext wie er ist.
+        /// </summary>
+        public static string GetBerufsgruppeFromAnrede(eBerufsgruppe berufsgruppe, eAnrede anrede)
+        {
+            string text = Convert(berufsgruppe);
+            if (anrede != eAnrede.Frau || string.IsNullOrEmpty(text))
+                return text;
+            int ende = text.IndexOf(' ');
+            string erstesWort = ende < 0 ? text : text.Substring(0, ende);
+            string weiblich;
+            if (!WeiblicheFormen.TryGetValue(erstesWort, out weiblich))
+                return text;
+            return weiblich + (ende < 0 ? string.Empty : text.Substring(ende));
+        }
     }
 }

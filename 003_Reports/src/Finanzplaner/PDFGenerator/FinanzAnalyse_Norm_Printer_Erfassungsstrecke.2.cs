@@ -16,24 +16,24 @@ namespace Finanzplaner.PDFGenerator
     public sealed partial class FinanzAnalyse_Norm_Printer_Erfassungsstrecke
     {
         /// <summary>
-        /// Only real estate entries are kept. When there is no partner, any property marked as used
-        /// by the partner is dropped.
+        /// Only valuables are kept (art, jewellery, collections, other assets; no vehicles or
+        /// animals). When there is no partner, the partner's items are dropped.
         /// </summary>
         private List<VermoegensWert> GetAssets()
         {
             var l = currentCase.Vermoegenswerte.Liste
-                .Where(x => x.Wertgegenstand == eWertgegenstandTyp.Immobilie)
+                .Where(x => !x.isFahrzeug() && !x.isTier())
                 .ToList();
             if (!hasPartner)
             {
-                l.RemoveAll(v => v.ImmobilieUsage == eImmobilieUsageType.Partner);
+                l.RemoveAll(v => v.Zuordnung == eZuordnung.Partner);
             }
             return l;
         }
 
         /// <summary>
-        /// The result is grouped by type in a fixed order: shares and funds, interest products,
-        /// silent participations, then cash. Other asset types are left out. An entry appears only
+        /// The vehicles, grouped by type in a fixed order: cars and motorcycles, watercraft,
+        /// aircraft, then other land vehicles. Other asset types are left out. An entry appears only
         /// once, because each one has a single type.
         /// </summary>
         private List<VermoegensWert> GetAllAssets()
@@ -41,12 +41,12 @@ namespace Finanzplaner.PDFGenerator
             var l = new List<VermoegensWert>();
 
             l.AddRange(currentCase.Vermoegenswerte.Liste.Where(x =>
-                x.Wertgegenstand == eWertgegenstandTyp.AktienFonds));
+                x.ArtVermoegenswert == eArtVermoegenswert.KFZ));
             l.AddRange(currentCase.Vermoegenswerte.Liste.Where(x =>
-                x.Wertgegenstand == eWertgegenstandTyp.ZinsProduktSparformen));
+                x.ArtVermoegenswert == eArtVermoegenswert.Wasserfahrzeug));
             l.AddRange(currentCase.Vermoegenswerte.Liste.Where(x =>
-                x.Wertgegenstand == eWertgegenstandTyp.UnternehmensbeteiligungStille));
-            l.AddRange(currentCase.Vermoegenswerte.Liste.Where(x => x.Wertgegenstand == eWertgegenstandTyp.Bargeld));
+                x.ArtVermoegenswert == eArtVermoegenswert.Luftfahrzeug));
+            l.AddRange(currentCase.Vermoegenswerte.Liste.Where(x => x.ArtVermoegenswert == eArtVermoegenswert.SonstigesLandfahrzeug));
 
             if (!hasPartner)
             {
@@ -59,17 +59,17 @@ namespace Finanzplaner.PDFGenerator
         }
 
         /// <summary>
-        /// Only additional provisions are returned.
+        /// Only building savings contracts are returned (the Bausparguthaben section).
         /// </summary>
         private List<Vorsorge> GetPrecautions()
         {
             var l = currentCase.Vorsorgen.Liste
                 .Where(x =>
-                    x.VorsorgeTyp == eVorsorgeTyp.ZusaetzlicheVorsorge)
+                    x.Vorsorgeart == eVorsorgeart.Bausparvertrag)
                 .ToList();
             if (!hasPartner)
             {
-                l.RemoveAll(v => v.HVPerson == eHVPerson.Partner);
+                l.RemoveAll(v => v.Zuordnung == eZuordnung.Partner);
             }
             return l;
         }
