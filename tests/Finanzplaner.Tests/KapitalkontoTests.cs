@@ -64,5 +64,51 @@ namespace Finanzplaner.Tests
             Assert.Equal(1, position.Raten);
             Assert.Equal(100.0, position.ZahlungenGesamt, 9);
         }
+    
+
+        [Fact]
+        public void MoeglicheEntnahmeReichtBisZumEndeUndSinktAufDenPartneranteil()
+        {
+            var kk = new Kapitalkonto();
+            kk.J(new Date(2030, 1, 1), 12000.0, "Kapital");
+            kk.J(new Date(2030, 12, 1), 0.0, "Ende");
+            kk.N();
+            var keine = new KapitalkontoEingabenSteuerKostenInt();
+            // 12 withdrawals of x use up 12000 without interest.
+            Assert.Equal(1000.0, kk.J(0.0, 0.0, new Date(2031, 1, 1), 100.0, keine), 6);
+            Assert.Equal(0.0, kk._zahlungen[kk._zahlungen.Count - 1].Kapital, 6);
+
+            // From July only half of it: 6 x + 6 x / 2 = 12000.
+            kk.M();
+            kk.J(new Date(2030, 1, 1), 12000.0, "Kapital");
+            kk.J(new Date(2030, 12, 1), 0.0, "Ende");
+            kk.N();
+            Assert.Equal(12000.0 / 9.0, kk.J(0.0, 0.0, new Date(2030, 7, 1), 50.0, keine), 6);
+        }
+
+        [Fact]
+        public void ZahlungsreihenMitDynamikLaufzeitUndVorzeichen()
+        {
+            var kk = new Kapitalkonto();
+            // Two years monthly, +10 % after the first year.
+            kk.AddZahlungen(new DateTime(2030, 1, 1), new DateTime(2031, 12, 1), 100.0, 10.0, 1, eZahlungsweise.Monat, "Beitrag", DateTime.MaxValue, 0);
+            Assert.Equal(24, kk._zahlungen.Count);
+            Assert.Equal(110.0, kk._zahlungen[12].Betrag, 9);
+            // A rise stops at dynamikBis.
+            kk.M();
+            kk.AddZahlungen(new DateTime(2030, 1, 1), new DateTime(2031, 12, 1), 100.0, 10.0, 1, eZahlungsweise.Monat, "Beitrag", new DateTime(2030, 12, 1), 0);
+            Assert.Equal(100.0, kk._zahlungen[23].Betrag, 9);
+
+            // Payments within 14 months, quarterly; a payout is booked negative.
+            kk.M();
+            kk.J(new DateTime(2030, 1, 1), 14, 50.0, eZahlungsweise.Quartal, true, eZahlungstyp.Auszahlung, 0.0, 0, "", DateTime.MaxValue, 0);
+            Assert.Equal(5, kk._zahlungen.Count);
+            Assert.Equal(-50.0, kk._zahlungen[4].Betrag, 9);
+            // Counted as payments instead.
+            kk.M();
+            kk.J(new DateTime(2030, 1, 1), 14, 50.0, eZahlungsweise.Quartal, false, eZahlungstyp.Einzahlung, 0.0, 0, "", DateTime.MaxValue, 0);
+            Assert.Equal(14, kk._zahlungen.Count);
+            Assert.True(kk._zahlungen[13].Datum == new Date(2033, 4, 1));
+        }
     }
 }

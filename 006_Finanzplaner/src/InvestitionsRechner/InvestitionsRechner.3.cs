@@ -7,10 +7,8 @@ using System.Windows.Controls;
 using System.Xml.Serialization;
 using Finanzplaner;
 using Finanzplaner.Allgemein;
-using static FinanzplanerResStringKurierdatei;
 using ExcelDataReader;
 using static eVisibilityHelper;
-using static Finanzplaner.Rechner.Fondsanlage;
 
 namespace Finanzplaner.InvestitionsRechner
 {

@@ -107,6 +107,10 @@ namespace Finanzplaner.InvestitionsRechner
             // March 2045 gives ansparEnde in February 2045 and a last saving year of 2045.
             ansparEnde = datum.AddMonths(-1);
             auszahlungsbeginn = ErmittleAuszahlungsbeginn(zuordnung, vorsorgeart);
+            // The retirement start marks its year's row; the payouts compared end with the month
+            // before Berechnung_bis, so its month counts the payout months of the last year.
+            DateTime ruhestandsbeginn = rentenangaben.GewuenschterRentenbeginnZeitpunkt;
+            DateTime vergleichsRentenbeginn = berechnungBis;
 
             ergebnis.Vorsorgeart = vorsorgeart;
             ergebnis.Zudordnung = zuordnung;

@@ -143,4 +143,26 @@ public sealed partial class InvestitionsRechner
         }
         return eZahlungsweise.Monat;
     }
+
+    /// <summary>
+    /// Selects the planning year shown: clamped into the planning span and kept in the inputs;
+    /// with ergebnisSetzen the Günstigerprüfung of that year becomes the result's current one.
+    /// </summary>
+    public void SetAktuellesJahr(int jahr, bool ergebnisSetzen)
+    {
+        if (jahr > Ergebnis.LetztesJahr)
+        {
+            jahr = Ergebnis.LetztesJahr;
+        }
+        if (jahr < Ergebnis.ErstesJahr)
+        {
+            jahr = Ergebnis.ErstesJahr;
+        }
+        fgo.EingabenRuhestandsplanung.SetAktuellesJahr(jahr);
+        int index = jahr - Ergebnis.ErstesJahr;
+        if (ergebnisSetzen && index >= 0 && index < Ergebnis.Jahre.Count)
+        {
+            Ergebnis.GpErgebnisse = Ergebnis.Jahre[index];
+        }
+    }
 }

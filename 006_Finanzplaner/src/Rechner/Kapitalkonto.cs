@@ -544,5 +544,102 @@ namespace Finanzplaner.Rechner
             steuern += jahresSteuern;
             return jahresZinsen - jahresKosten - jahresSteuern;
         }
+    
+
+        /// <summary>
+        /// Adds a monthly (or other mode) payment series from von to bis (both included), as J
+        /// with dates. The amount rises by dynamik percent every intervall years after the first
+        /// payment; from dynamikBis on it rises no further, and the first rise comes
+        /// dynamikAufschub years later than intervall alone gives.
+        /// </summary>
+        public void AddZahlungen(DateTime von, DateTime bis, double betrag, double dynamik, int intervall, eZahlungsweise zahlungsweise, string bemerkung, DateTime dynamikBis, int dynamikAufschub)
+        {
+            int anzahl = zahlungsweise == eZahlungsweise.Einmal ? 1 : int.MaxValue;
+            Reihe(new Date(von), new Date(bis), anzahl, betrag, zahlungsweise, dynamik, intervall, bemerkung, dynamikBis, dynamikAufschub);
+        }
+
+        /// <summary>
+        /// Adds a payment series from von: anzahl payments, or with anzahlInMonaten the payments
+        /// that fall into anzahl months, in the given mode. A payout (eZahlungstyp.Auszahlung or
+        /// Ausgabe) is booked negative. Rises as AddZahlungen.
+        /// </summary>
+        public void J(DateTime von, int anzahl, double betrag, eZahlungsweise zahlungsweise, bool anzahlInMonaten, eZahlungstyp zahlungstyp, double dynamik, int intervall, string bemerkung, DateTime dynamikBis, int dynamikAufschub)
+        {
+            Date beginn = new Date(von);
+            Date ende = new Date(DateTime.MaxValue);
+            if (anzahlInMonaten)
+            {
+                ende = beginn.AddMonths(anzahl - 1);
+                anzahl = int.MaxValue;
+            }
+            double vorzeichen = (zahlungstyp == eZahlungstyp.Auszahlung || zahlungstyp == eZahlungstyp.Ausgabe) ? -1.0 : 1.0;
+            Reihe(beginn, ende, anzahl, vorzeichen * betrag, zahlungsweise, dynamik, intervall, bemerkung, dynamikBis, dynamikAufschub);
+        }
+
+        /// <summary>
+        /// Monthly withdrawal, starting at the first payment and rising by dynamik percent a year,
+        /// that the account at the return rendite pays until its last payment and ends at a
+        /// balance of 0. From bis on (one of two persons' planning has ended) only anteilPartner
+        /// percent of it is withdrawn. The withdrawals found stay in the account.
+        /// </summary>
+        public double J(double rendite, double dynamik, Date bis, double anteilPartner, KapitalkontoEingabenSteuerKostenInt steuerKosten)
+        {
+            if (!_sortiert)
+            {
+                N();
+            }
+            if (_zahlungen.Count == 0)
+            {
+                return 0.0;
+            }
+            Date erste = _zahlungen[0].Datum;
+            Date letzte = _zahlungen[_zahlungen.Count - 1].Datum;
+            var entnahmen = new List<KapitalKontoZahlung>();
+            for (Date datum = new Date(erste.Year, erste.Month, 1); datum <= letzte; datum = datum.AddMonths(1))
+            {
+                entnahmen.Add(new KapitalKontoZahlung(datum, 0.0, "Entnahme"));
+            }
+            _zahlungen.AddRange(entnahmen);
+            N();
+            Func<double, double> lauf = x =>
+            {
+                foreach (KapitalKontoZahlung entnahme in entnahmen)
+                {
+                    int monate = (entnahme.Datum.Year - erste.Year) * 12 + entnahme.Datum.Month - erste.Month;
+                    double anteil = entnahme.Datum >= bis ? anteilPartner / 100.0 : 1.0;
+                    entnahme.Betrag = -x * Math.Pow(1.0 + dynamik / 100.0, monate / 12) * anteil;
+                }
+                return Lauf(rendite, steuerKosten, 0.0, false);
+            };
+            double ergebnis = Loese(lauf, 0.0, 1e-6);
+            lauf(ergebnis);
+            Lauf(rendite, steuerKosten, 0.0, true);
+            return ergebnis;
+        }
+
+        private void Reihe(Date von, Date bis, int anzahl, double betrag, eZahlungsweise zahlungsweise, double dynamik, int intervall, string bemerkung, DateTime dynamikBis, int dynamikAufschub)
+        {
+            int abstand = MonateJePeriode(zahlungsweise);
+            Date letzteErhoehung = new Date(dynamikBis);
+            double aktuell = betrag;
+            int monat = 0;
+            int zahl = 0;
+            for (Date datum = von.Clone(); datum <= bis && zahl < anzahl; datum = datum.AddMonths(abstand))
+            {
+                int jahre = monat / 12 - dynamikAufschub;
+                int erhoehungen = (dynamik != 0.0 && intervall > 0 && jahre > 0) ? jahre / intervall : 0;
+                if (datum <= letzteErhoehung)
+                {
+                    aktuell = betrag * Math.Pow(1.0 + dynamik / 100.0, erhoehungen);
+                }
+                J(datum, aktuell, bemerkung);
+                zahl++;
+                monat += abstand;
+                if (abstand == 0)
+                {
+                    break;
+                }
+            }
+        }
     }
 }
