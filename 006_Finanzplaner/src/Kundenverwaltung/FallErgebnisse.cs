@@ -108,5 +108,37 @@ namespace Finanzplaner.Kundenverwaltung
         /// The partner's own deviation (unmarried couples are assessed per person).
         /// </summary>
         public double AbweichungZuVersteuerndesJahreseinkommenPartner => this._fall.Partner.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommen;
+
+        /// <summary>
+        /// The Günstigerprüfung of the forecast year, computed from the case as it stands now.
+        /// </summary>
+        public GuenstigerpruefungErgebnisse GpErgebnisse => GetGpErgebnisse();
+
+        /// <summary>
+        /// Runs the Günstigerprüfung for the forecast year on a copy of the case: both persons'
+        /// data, their salaries, incomes, provisions, expenses and children; the capital account
+        /// starts empty.
+        /// </summary>
+        public GuenstigerpruefungErgebnisse GetGpErgebnisse()
+        {
+            Fall kopie = this._fall.DeepCopy();
+            Guenstigerpruefung gp = new Guenstigerpruefung(kopie);
+            gp.fdb.Jahr = kopie.Prognosedatum.Year;
+            gp.fdb.Familienstand = kopie.Familienstand;
+            gp.fdb.AnzahlPersonen = kopie.AnzahlPersonen;
+            gp.fdc = kopie.Einnahmen;
+            gp.fdb.Kunde.SetzteDatenAusPerson(kopie.Kunde);
+            gp.A(eZuordnung.Kunde, eZuordnung.Beide);
+            if (FamilienstandConverter.is2Personen(kopie.Familienstand))
+            {
+                gp.fdb.Partner.SetzteDatenAusPerson(kopie.Partner);
+                gp.A(eZuordnung.Partner, eZuordnung.Beide);
+            }
+            gp.fdd = kopie.Vorsorgen;
+            gp.fde = kopie.Ausgaben;
+            gp.fdf = kopie.Kinder;
+            gp.fdb.KapitalKontoJahresAnfang = 0.0;
+            return gp.HauptrechenlaufEigenerDurchlauf(false, false);
+        }
     }
 }
