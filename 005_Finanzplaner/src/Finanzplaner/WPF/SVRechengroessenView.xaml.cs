@@ -12,6 +12,8 @@ namespace Finanzplaner.WPF
             // InitializeComponent builds the empty Grid from the XAML; without it the view stays
             // blank.
             InitializeComponent();
+            // The view brings its own view model, as VVM.GetView expects of the registered views.
+            DataContext = new SVRechengroessenViewModel();
         }
     }
 }

@@ -14,6 +14,8 @@ namespace Finanzplaner.WPF
         public SupportView()
         {
             InitializeComponent();
+            // The view brings its own view model, as VVM.GetView expects of the registered views.
+            DataContext = new SupportViewModel();
         }
 
         /// <summary>

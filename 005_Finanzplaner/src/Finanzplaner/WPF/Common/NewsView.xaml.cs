@@ -10,7 +10,12 @@ namespace Finanzplaner.WPF.Common
         /// <summary>
         /// Loads the XAML; NewsViewer and NewsList stay null until this runs.
         /// </summary>
-        public NewsView() { InitializeComponent(); }
+        public NewsView()
+        {
+            InitializeComponent();
+            // The view brings its own view model, as VVM.GetView expects of the registered views.
+            DataContext = new NewsViewModel();
+        }
 
     }
 }

@@ -7,6 +7,8 @@ namespace Finanzplaner.WPF.Common
     public SystemInfosView()
     {
       InitializeComponent();
+      // The view brings its own view model, as VVM.GetView expects of the registered views.
+      DataContext = new SystemInfosViewModel();
     }
   }
 }

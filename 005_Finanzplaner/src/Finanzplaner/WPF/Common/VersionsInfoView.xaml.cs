@@ -9,6 +9,8 @@ namespace Finanzplaner.WPF.Common
     public VersionsInfoView()
     {
       InitializeComponent();
+      // The view brings its own view model, as VVM.GetView expects of the registered views.
+      DataContext = new VersionsInfoViewModel();
 
       // Only the fpS and fpB editions set an image. For any other edition, or a missing resource,
       // the image keeps the source from the XAML.

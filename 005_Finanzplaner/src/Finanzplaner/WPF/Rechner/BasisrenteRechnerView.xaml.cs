@@ -13,6 +13,8 @@ namespace Finanzplaner.WPF.Rechner
             // InitializeComponent builds the elements declared in the XAML, so it must run before
             // anything touches them.
             InitializeComponent();
+            // The view brings its own view model, as VVM.GetView expects of the registered views.
+            DataContext = new BasisrenteRechnerViewModel();
         }
 
 

@@ -11,6 +11,8 @@ namespace Finanzplaner.WPF.Rechner
 		public BesoldungstabelleView()
 		{
 			InitializeComponent();
+			// The view brings its own view model, as VVM.GetView expects of the registered views.
+			DataContext = new BesoldungstabelleViewModel();
 		}
 	}
 }

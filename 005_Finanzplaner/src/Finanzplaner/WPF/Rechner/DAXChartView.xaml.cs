@@ -11,6 +11,8 @@ namespace Finanzplaner.WPF.Rechner
 		public DAXChartView()
 		{
 			InitializeComponent();
+			// The view brings its own view model, as VVM.GetView expects of the registered views.
+			DataContext = new DAXChartViewModel();
 
 			System.Reflection.Assembly assembly = ResourceHelper.GetAssemblyByName("Finanzplaner.Ressourcen");
 			if (assembly != null)

@@ -14,6 +14,8 @@ namespace Finanzplaner.WPF.Rechner
         public EinkommensteuerrechnerView()
         {
             InitializeComponent();
+            // The view brings its own view model, as VVM.GetView expects of the registered views.
+            DataContext = new EinkommensteuerrechnerViewModel();
         }
     }
 }

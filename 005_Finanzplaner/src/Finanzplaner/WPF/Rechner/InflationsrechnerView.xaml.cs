@@ -8,7 +8,12 @@ namespace Finanzplaner.WPF.Rechner
     /// </summary>
     internal sealed partial class InflationsrechnerView : UserControl
     {
-        public InflationsrechnerView() => InitializeComponent();
+        public InflationsrechnerView()
+        {
+            InitializeComponent();
+            // The view brings its own view model, as VVM.GetView expects of the registered views.
+            DataContext = new InflationsrechnerViewModel();
+        }
         /// <summary>
         /// Bound to the age field's TextChanged event in the XAML, so removing or renaming it
         /// breaks the layout load.

@@ -11,6 +11,11 @@ namespace Finanzplaner.WPF.Rechner
         /// <summary>
         /// InitializeComponent creates the tab control declared in KapitalkontoView.xaml.
         /// </summary>
-        public KapitalkontoView() => InitializeComponent();
+        public KapitalkontoView()
+        {
+            InitializeComponent();
+            // The view brings its own view model, as VVM.GetView expects of the registered views.
+            DataContext = new KapitalkontoViewModel();
+        }
     }
 }

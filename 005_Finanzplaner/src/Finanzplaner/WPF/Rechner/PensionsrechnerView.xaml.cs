@@ -9,6 +9,8 @@ namespace Finanzplaner.WPF.Rechner
             // InitializeComponent loads the XAML layout; named elements stay null until it has
             // run, so it must come first.
             InitializeComponent();
+            // The view brings its own view model, as VVM.GetView expects of the registered views.
+            DataContext = new PensionsrechnerViewModel();
         }
     }
 }

@@ -11,6 +11,8 @@ namespace Finanzplaner.WPF.Rechner
         {
             // Builds the visual tree from the XAML; named elements are null before this.
             InitializeComponent();
+            // The view brings its own view model, as VVM.GetView expects of the registered views.
+            DataContext = new RentenbesteuerungViewModel();
         }
     }
 }

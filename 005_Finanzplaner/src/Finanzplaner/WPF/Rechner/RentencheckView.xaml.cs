@@ -12,6 +12,8 @@ namespace Finanzplaner.WPF.Rechner
 			// InitializeComponent loads the XAML layout; named elements stay null until it runs,
 			// so add code after it.
 			InitializeComponent();
+			// The view brings its own view model, as VVM.GetView expects of the registered views.
+			DataContext = new RentencheckViewModel();
 		}
 	}
 }

@@ -12,6 +12,8 @@ namespace Finanzplaner.WPF.Rechner
 			// InitializeComponent loads the XAML layout; named controls are null before this call,
 			// so later code follows it.
 			InitializeComponent();
+			// The view brings its own view model, as VVM.GetView expects of the registered views.
+			DataContext = new RentenprognoseViewModel();
 		}
 	}
 }

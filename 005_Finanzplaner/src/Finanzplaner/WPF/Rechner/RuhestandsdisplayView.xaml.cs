@@ -12,6 +12,8 @@ namespace Finanzplaner.WPF.Rechner
         public RuhestandsdisplayView()
         {
             InitializeComponent();
+            // The view brings its own view model, as VVM.GetView expects of the registered views.
+            DataContext = new RuhestandsdisplayViewModel();
         }
         #endregion
 

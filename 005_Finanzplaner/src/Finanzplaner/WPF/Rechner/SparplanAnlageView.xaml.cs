@@ -10,6 +10,8 @@ namespace Finanzplaner.WPF.Rechner
         public SparplanAnlageView()
         {
             InitializeComponent();
+            // The view brings its own view model, as VVM.GetView expects of the registered views.
+            DataContext = new SparplanAnlageViewModel();
         }
     }
 }

@@ -14,5 +14,7 @@ internal sealed partial class UnfallRentenRechnerView : UserControl
    {
       // Builds the XAML layout; named elements stay null until this call returns.
       InitializeComponent();
+      // The view brings its own view model, as VVM.GetView expects of the registered views.
+      DataContext = new UnfallRentenRechnerViewModel();
    }
 }

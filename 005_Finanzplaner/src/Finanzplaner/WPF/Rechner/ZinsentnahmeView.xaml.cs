@@ -13,6 +13,8 @@ namespace Finanzplaner.WPF.Rechner
         public ZinsentnahmeView()
         {
             InitializeComponent();
+            // The view brings its own view model, as VVM.GetView expects of the registered views.
+            DataContext = new ZinsentnahmeViewModel();
         }
     }
 }

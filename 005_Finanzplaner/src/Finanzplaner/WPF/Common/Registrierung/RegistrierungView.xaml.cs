@@ -15,6 +15,8 @@ namespace Finanzplaner.WPF.Common.Registrierung
     public RegistrierungView()
     {
       InitializeComponent();
+      // The view brings its own view model, as VVM.GetView expects of the registered views.
+      DataContext = new RegistrierungViewModel();
       // Registration data is saved on every unload of this view.
       this.Unloaded += RegistrierungView_Unloaded;
 

@@ -8,6 +8,8 @@ namespace Finanzplaner.WPF.Common.Vermittlerverwaltung
     public VermittlerVerwaltungView()
     {
       InitializeComponent();
+      // The view brings its own view model, as VVM.GetView expects of the registered views.
+      DataContext = new VermittlerVerwaltungViewModel();
       // Broker data is saved on every unload, each time the view leaves the tree.
       this.Unloaded += VermittlerVerwaltungView_Unloaded;
     }
