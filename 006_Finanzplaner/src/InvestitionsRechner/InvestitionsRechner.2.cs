@@ -364,6 +364,16 @@ namespace Finanzplaner.InvestitionsRechner
             stopWatch.WriteDebug();
         }
         /// <summary>
+        /// Nach der Berechnung mit den Vorschlägen: zeigt das Display die Planung mit den
+        /// Vorschlägen, so folgt ihr die Saldenliste (Jahre nach der Optimierung), sonst bleibt sie
+        /// bei den Jahren ohne Vorschläge.
+        /// </summary>
+        private void llb()
+        {
+            FuelleSaldenListe(fgo.EingabenRuhestandsplanung.ZeigeVorschlaegeInDisplay ? Ergebnis.JahreNachOptimierung : Ergebnis.Jahre);
+        }
+
+        /// <summary>
         /// Sums one person's gross income from the first year through the retirement start year,
         /// both included. Only active incomes of that person count, and rental and capital income
         /// are left out.

@@ -1070,5 +1070,150 @@ Ist der Bedarf im Ruhestand größer als die erwarteten Einnahmen so baut sich a
             }
         }
 
+        /// <summary>
+        /// Baut den monatlichen Zahlungsstrom des fiktiven Kapitalkontos aus den Jahresergebnissen
+        /// der Planung, je Monat vom Beginn bis zum Monat vor dem Berechnungsende (fgv):
+        /// vor dem Ruhestandsbeginn (fgt) werden die Auszahlungen aus Vorsorgen, die über das
+        /// Netto ohne Vorsorgen hinaus zufließen, gutgeschrieben und die Ausgaben/Entnahmen
+        /// belastet; ab dem Ruhestandsbeginn wird das Netto nach Steuern und SV abzüglich der
+        /// erforderlichen Kaufkraft gebucht ("Einnahmen pro Monat") und die Annuität der Darlehen
+        /// als eigene Entnahme ("Annuität Darlehen"). Mit abPrognosedatum beginnt der Strom im
+        /// Monat des Prognosedatums (fgs), sonst beim Ruhestandsbeginn.
+        /// </summary>
+        private Finanzplaner.Rechner.Kapitalkonto A(List<GuenstigerpruefungErgebnisse> jahre, bool abPrognosedatum, Ausgaben ausgaben)
+        {
+            Finanzplaner.Rechner.Kapitalkonto konto = new Finanzplaner.Rechner.Kapitalkonto();
+            Finanzplaner.Allgemein.Date beginn = abPrognosedatum ? fgs : fgt;
+            for (int index = 0; index < jahre.Count; index++)
+            {
+                GuenstigerpruefungErgebnisse jahresErgebnis = jahre[index];
+                int jahr = Ergebnis.ErstesJahr + index;
+                double[] ausgabenMonate = new double[12];
+                if (ausgaben != null)
+                {
+                    foreach (Ausgabe ausgabe in ausgaben.Liste)
+                    {
+                        JahresWert wert = ausgabe.Aktiv ? ausgabe.Zahlungsstrom?.Ergebnis?.Betraege?.JahresBetraege.Find(j => j.Jahr == jahr) : null;
+                        if (wert != null)
+                        {
+                            for (int monat = 0; monat < 12; monat++)
+                            {
+                                ausgabenMonate[monat] += wert.Monate[monat];
+                            }
+                        }
+                    }
+                }
+                for (int monat = 0; monat < 12; monat++)
+                {
+                    Finanzplaner.Allgemein.Date datum = new Finanzplaner.Allgemein.Date(jahr, monat + 1);
+                    if (datum < beginn || datum >= fgv)
+                    {
+                        continue;
+                    }
+                    if (datum < fgt)
+                    {
+                        double ueberschuss = jahresErgebnis.MonatsNettoSaldo[monat] - jahresErgebnis.MonatsNetto_ohne_Vorsorgen[monat];
+                        if (ueberschuss > 0)
+                        {
+                            konto.J(datum, ueberschuss, "Einnahmen pro Monat");
+                        }
+                        if (ausgabenMonate[monat] != 0)
+                        {
+                            konto.J(datum, -ausgabenMonate[monat], "Ausgaben");
+                        }
+                    }
+                    else
+                    {
+                        konto.J(datum, jahresErgebnis.MonatsNettoSaldo[monat] - jahresErgebnis.GewuenschteKauftkraft[monat], "Einnahmen pro Monat");
+                        double annuitaet = jahresErgebnis.ErgebnisJahr.Annuitaet_Darlehen / 12;
+                        if (annuitaet != 0)
+                        {
+                            konto.J(datum, -annuitaet, "Annuität Darlehen");
+                        }
+                    }
+                }
+            }
+            konto.N();
+            return konto;
+        }
+
+        /// <summary>
+        /// Vervollständigt das Ergebnis nach dem Ruhestandsdisplay: für wen es dargestellt wird
+        /// (Zuordnung des Schichtenvergleichs) und die Saldenliste der Planungsjahre ohne
+        /// Vorschläge.
+        /// </summary>
+        private void lkz()
+        {
+            eZuordnung zuordnung = fgo.AnzahlPersonen == 2 ? fgo.SchichtenvergleichEingaben.Zuordnung : eZuordnung.Kunde;
+            Kundenverwaltung.Erwachsener person = zuordnung == eZuordnung.Partner ? fgo.Partner : fgo.Kunde;
+            string name = ((person.Vorname ?? string.Empty) + " " + (person.Nachname ?? string.Empty)).Trim();
+            Ergebnis.DarstellungFuer2 = zuordnung;
+            Ergebnis.DarstellungFuer = name.Length > 0 ? "für " + name : string.Empty;
+            Ergebnis.DarstellungFuerExpertenansicht = (zuordnung == eZuordnung.Partner ? "für den Partner" : "für den Kunden") + (name.Length > 0 ? " " + name : string.Empty);
+            FuelleSaldenListe(Ergebnis.Jahre);
+        }
+
+        /// <summary>
+        /// Saldenliste der Ruhestandsplanung: je Planungsjahr eine Zeile mit den Jahreswerten
+        /// (SaldenListe) und eine mit den Monatsdurchschnitten, Jahreswert / 12 (SaldenListeMonat),
+        /// dazu Summe und Durchschnitt der Jahreswerte.
+        /// </summary>
+        private void FuelleSaldenListe(List<GuenstigerpruefungErgebnisse> jahre)
+        {
+            Ergebnis.SaldenListe.Clear();
+            Ergebnis.SaldenListeMonat.Clear();
+            InvestionsRechnerSaldoJahr summe = new InvestionsRechnerSaldoJahr();
+            for (int index = 0; index < jahre.Count; index++)
+            {
+                GuenstigerpruefungErgebnisse e = jahre[index];
+                InvestionsRechnerSaldoJahr jahr = new InvestionsRechnerSaldoJahr
+                {
+                    Jahr = Ergebnis.ErstesJahr + index,
+                    Brutto = e.SummeBruttoeinnahmenJahr,
+                    Steuern = e.SummeSteuernJahr,
+                    SVAbgaben = e.Sozialversicherungsabgaben,
+                    Nettoausgaben = e.MonatsAusgabenSumme,
+                    NettoEinnahmen = e.SummeNettoSaldoJahr,
+                    GewuenschteKaufkraft = e.Kaufkraft_Inflationsbereinigt,
+                    SubstanzEntnahme = e.SubstanzEntnahmeJahr,
+                    DiffNachEntnahme = e.DifferenzNachSubstanzEntnahme,
+                };
+                Ergebnis.SaldenListe.Add(jahr);
+                Ergebnis.SaldenListeMonat.Add(new InvestionsRechnerSaldoJahr
+                {
+                    Jahr = jahr.Jahr,
+                    Brutto = jahr.Brutto / 12,
+                    Steuern = jahr.Steuern / 12,
+                    SVAbgaben = jahr.SVAbgaben / 12,
+                    Nettoausgaben = jahr.Nettoausgaben / 12,
+                    NettoEinnahmen = jahr.NettoEinnahmen / 12,
+                    GewuenschteKaufkraft = jahr.GewuenschteKaufkraft / 12,
+                    SubstanzEntnahme = jahr.SubstanzEntnahme / 12,
+                    DiffNachEntnahme = jahr.DiffNachEntnahme / 12,
+                });
+                summe.Brutto += jahr.Brutto;
+                summe.Steuern += jahr.Steuern;
+                summe.SVAbgaben += jahr.SVAbgaben;
+                summe.Nettoausgaben += jahr.Nettoausgaben;
+                summe.NettoEinnahmen += jahr.NettoEinnahmen;
+                summe.GewuenschteKaufkraft += jahr.GewuenschteKaufkraft;
+                summe.SubstanzEntnahme += jahr.SubstanzEntnahme;
+                summe.DiffNachEntnahme += jahr.DiffNachEntnahme;
+            }
+            int anzahl = Math.Max(1, jahre.Count);
+            Ergebnis.SummeSaldenListe = summe;
+            Ergebnis.DurchschnittSaldenListe = new InvestionsRechnerSaldoJahr
+            {
+                Brutto = summe.Brutto / anzahl,
+                Steuern = summe.Steuern / anzahl,
+                SVAbgaben = summe.SVAbgaben / anzahl,
+                Nettoausgaben = summe.Nettoausgaben / anzahl,
+                NettoEinnahmen = summe.NettoEinnahmen / anzahl,
+                GewuenschteKaufkraft = summe.GewuenschteKaufkraft / anzahl,
+                SubstanzEntnahme = summe.SubstanzEntnahme / anzahl,
+                DiffNachEntnahme = summe.DiffNachEntnahme / anzahl,
+            };
+        }
+
     }
 }

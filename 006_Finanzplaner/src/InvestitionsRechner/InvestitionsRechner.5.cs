@@ -23,6 +23,79 @@ public sealed partial class InvestitionsRechner
         return ergebnis.Sichtbar != eVisibility.Visible ? llc(vorsorgeart) : ergebnis;
     }
 
+    /// <summary>
+    /// Der Beitrag, der für den Durchführungsweg in die Eingaben übernommen wird: der
+    /// durchschnittliche monatliche Bruttobeitrag seines Soll-Ergebnisses, also der Beitrag, mit
+    /// dem dieser Weg allein die Versorgungslücke schließt.
+    /// </summary>
+    private double A(eVorsorgeart vorsorgeart)
+    {
+        return GetSollErgebnis(vorsorgeart).BruttoBeitrag;
+    }
+
+    /// <summary>
+    /// Das Soll-Ergebnis eines Durchführungswegs; die Wege ohne eigenes Ergebnis zählen wie in
+    /// BerechneDurchfuehrungsweg zum Investment-Auszahlplan.
+    /// </summary>
+    private DurchfuehrungswegErgebnis GetSollErgebnis(eVorsorgeart vorsorgeart)
+    {
+        switch (vorsorgeart)
+        {
+            case eVorsorgeart.BasisRente:
+                return Ergebnis.BasisRenteSoll;
+            case eVorsorgeart.DirektversicherungNach363:
+                return Ergebnis.DirektversicherungSoll;
+            case eVorsorgeart.UKasse:
+                return Ergebnis.UKasseSoll;
+            case eVorsorgeart.RiesterRentePrivat:
+                return Ergebnis.RiesterRenteSoll;
+            case eVorsorgeart.PrivateRentenversicherungKW:
+                return Ergebnis.LeibrenteSoll;
+            default:
+                return Ergebnis.InvestmentAuszahlplanSoll;
+        }
+    }
+
+    /// <summary>
+    /// Die Eingaben (Konditionen) eines Durchführungswegs im Schichtenvergleich des Falls, mit
+    /// derselben Zuordnung wie in BerechneDurchfuehrungsweg.
+    /// </summary>
+    private DurchfuehrungswegEingaben GetEingaben(eVorsorgeart vorsorgeart)
+    {
+        switch (vorsorgeart)
+        {
+            case eVorsorgeart.BasisRente:
+                return fall.SchichtenvergleichEingaben.BasisRente;
+            case eVorsorgeart.DirektversicherungNach363:
+                return fall.SchichtenvergleichEingaben.Direktversicherung;
+            case eVorsorgeart.UKasse:
+                return fall.SchichtenvergleichEingaben.UKasse;
+            case eVorsorgeart.RiesterRentePrivat:
+                return fall.SchichtenvergleichEingaben.RiesterRente;
+            case eVorsorgeart.PrivateRentenversicherungKW:
+                return fall.SchichtenvergleichEingaben.Leibrente;
+            default:
+                return fall.SchichtenvergleichEingaben.InvestmentAuszahlplan;
+        }
+    }
+
+    /// <summary>
+    /// Ein leeres Ergebnis des Durchführungswegs für die gewählte Person: ohne Jahre und Beträge,
+    /// nicht sichtbar, mit den Konditionen (Renditen und Kosten) aus den Eingaben des Wegs, so
+    /// dass ein ausgeblendeter Weg keine Werte einer früheren Berechnung mehr zeigt.
+    /// </summary>
+    private DurchfuehrungswegErgebnis llc(eVorsorgeart vorsorgeart)
+    {
+        DurchfuehrungswegErgebnis ergebnis = new DurchfuehrungswegErgebnis
+        {
+            Vorsorgeart = vorsorgeart,
+            Zudordnung = fall.SchichtenvergleichEingaben.Zuordnung,
+        };
+        UebernehmeKonditionen(fall.SchichtenvergleichEingaben.Systemvergleich.Aktiv ? fall.SchichtenvergleichEingaben.Systemvergleich : GetEingaben(vorsorgeart), ref ergebnis);
+        ergebnis.Sichtbar = eVisibility.Collapsed;
+        return ergebnis;
+    }
+
     private static void UebernehmeRenditen(DurchfuehrungswegEingaben eingaben, DurchfuehrungswegErgebnis ergebnis)
     {
         // Any rates the result already held are overwritten.

@@ -171,6 +171,15 @@ namespace Finanzplaner.Rechner
         }
 
         /// <summary>
+        /// Balance after the last payment of the last run (interest, costs and taxes credited), 0
+        /// for an empty account or one not run yet.
+        /// </summary>
+        public double J()
+        {
+            return _zahlungen.Count > 0 ? _zahlungen[_zahlungen.Count - 1].Kapital : 0.0;
+        }
+
+        /// <summary>
         /// Capital needed at the date of the first payment so that the payments leave a balance
         /// of 0 at the end: the present value of the withdrawals less the deposits. eps is the
         /// accuracy in euro (0 for the default of one ten-thousandth of a cent).
