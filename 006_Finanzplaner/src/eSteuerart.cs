@@ -35,7 +35,9 @@ namespace Finanzplaner
         [StringValue("Fondspolice ab 2018 (HEV)")]
         FondspoliceAb2018HEK,
         [StringValue("Fondspolice ab 2018 (AgSt.)")]
-        FondspoliceAb2018AgSt
+        FondspoliceAb2018AgSt,
+        [StringValue("insgesamt (effektiver Steuersatz)")]
+        Ingesamt_Effektiver_Steuersatz
     }
 
 }

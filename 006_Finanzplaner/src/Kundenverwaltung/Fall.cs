@@ -974,6 +974,7 @@ namespace Finanzplaner.Kundenverwaltung
             output.SchichtenvergleichEingaben = this.SchichtenvergleichEingaben.DeepCopy();
             output.VSAOptionen = this.VSAOptionen.DeepCopy();
             output.FoerderRechnerEingaben = this.FoerderRechnerEingaben.DeepCopy();
+            output.RiesterRechnerEingaben = this.RiesterRechnerEingaben.DeepCopy();
             output.UpdateNachImport();
             return output;
         }
@@ -1013,6 +1014,14 @@ namespace Finanzplaner.Kundenverwaltung
         /// <summary>Eingaben der Förderanalyse des Falls, beim Setzen der Standardwerte aus den Vorgaben der Optionen kopiert.</summary>
         [XMLParser(0, 1, "")]
         public FoerderAnalyseRechnerEingaben FoerderRechnerEingaben { get; set; } = new FoerderAnalyseRechnerEingaben();
+
+        #endregion
+
+        #region Riester-Rechner
+
+        /// <summary>Schalter des Riester-Rechners (Angebotsdaten, kompakte Kontoansicht).</summary>
+        [XMLParser(0, 1, "")]
+        public RiesterRechnerEingaben RiesterRechnerEingaben { get; set; } = new RiesterRechnerEingaben();
 
         #endregion
 

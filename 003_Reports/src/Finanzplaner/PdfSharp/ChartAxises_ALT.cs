@@ -128,6 +128,7 @@ namespace Finanzplaner.PdfSharp
             double below = _area.real_y_distance_to_virtual_y_distance(0.1);
             double tick = _area.real_y_distance_to_virtual_y_distance(0.1);
             _area.SetTextAlignment(DrawingArea_NEU.VAlignment.top, DrawingArea_NEU.HAlignment.center);
+            int last_drawn = -1;
             for (int i = 0; i < labels.Count; i++)
             {
                 double x = _chart_data.draw_x_labels_direct_under_small_lines ? i : i + 0.5;
@@ -137,8 +138,18 @@ namespace Finanzplaner.PdfSharp
                     _area.ChangeColor(_text_color);
                     _area.DrawLine(new XPoint(i, 0), new XPoint(i, -tick));
                 }
-                if (i % every == 0 && !empty)
+                if (empty)
+                    continue;
+                // With use_center_label_workaround the spacing counts from the last written
+                // label, so sparse labels (most of them empty) are not lost to the i % every grid.
+                bool draw = _chart_data.use_center_label_workaround && every > 1
+                    ? last_drawn < 0 || (i - last_drawn) * segment >= widest + 0.1
+                    : i % every == 0;
+                if (draw)
+                {
                     _area.DrawText(new XPoint(x, -below), labels[i], _text_color);
+                    last_drawn = i;
+                }
             }
         }
     }

@@ -28,6 +28,8 @@ namespace Finanzplaner.PdfSharp
         public bool draw_small_lines;
         public bool draw_lines_for_empty_labels = true;
         public bool draw_x_labels_direct_under_small_lines;
+        /// <summary>Non-empty x labels are spaced from the last written one instead of every n-th position.</summary>
+        public bool use_center_label_workaround;
         public bool draw_line_points_left_of_bar;
         public bool ignore_first_points_in_line_if_zero;
         public bool transparent_background;

@@ -31,7 +31,7 @@ namespace Finanzplaner.WPF.Rechner
 			// The print object comes from the shared XML data, so chosen print options apply to
 			// that shared object.
 			hinweisaeg_print_object pO = XmlDataWPF.Instance.XmlData.GetHinweisAEGPO();
-			ChildWindowContent = new ChildWindow(new Finanzplaner.WPF.Common.PrintOptions_NEU(pO, eZuordnung.Produktkalkulator_Rüruprente, true, false), this, "Hinweis AEG drucken", false, true, true);
+			ChildWindowContent = new ChildWindow(new Finanzplaner.WPF.Common.PrintOptions_NEU(pO, eZuordnung.Kunde, true, false), this, "Hinweis AEG drucken", false, true, true);
 		}
 		#endregion
 	}
