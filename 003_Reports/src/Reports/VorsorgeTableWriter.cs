@@ -7,6 +7,7 @@ using Finanzplaner.FromInterop.Pdf.Common;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.PdfSharp;
+using Finanzplaner.Rechner;
 using PdfSharp.Drawing;
 
 namespace Reports
