@@ -275,6 +275,14 @@ namespace Reports
         void AddHolidayAllowancePage()
         {
             pdfWrapper.AddPage(PageOrientation.Portrait);
+            DrawRecreationAllowancePage();
+        }
+
+        /// <summary>
+        /// The declaration on the holiday allowance, drawn on the page the caller opened.
+        /// </summary>
+        void DrawRecreationAllowancePage()
+        {
             outlineContainer.Add("Erklärung zur Erholungsbeihilfe", pdfWrapper.CurrPageNumber);
             pdfWrapper.reset_page_counter();
             currentY = PdfConstants.distance_border_top;

@@ -1094,5 +1094,18 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         #endregion
+
+        #region Netto-Renten-Rechner
+
+        private NettoRentenEingabe _nettoRentenEingabe;
+
+        /// <summary>Eingaben des Netto-Renten-Rechners (neue Renten, gewähltes Jahr).</summary>
+        public NettoRentenEingabe NettoRentenEingabe
+        {
+            get { return _nettoRentenEingabe ?? (_nettoRentenEingabe = new NettoRentenEingabe(this)); }
+            set { _nettoRentenEingabe = value; OnPropertyChanged(nameof(NettoRentenEingabe)); }
+        }
+
+        #endregion
     }
 }

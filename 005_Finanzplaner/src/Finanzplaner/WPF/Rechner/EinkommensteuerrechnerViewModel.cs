@@ -1,15 +1,11 @@
 using Finanzplaner.Allgemein;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
-using Finanzplaner.StatischeKlassen;
-using Finanzplaner.Typen;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF.Controls;
-using SharedEnums.Controls;
 using Steuerelemente;
 using System.Windows.Input;
-using Finanzplaner.WPF.Controls.PrintOptions;
 
 namespace Finanzplaner.WPF.Rechner
 {
@@ -92,7 +88,7 @@ namespace Finanzplaner.WPF.Rechner
         //106 Drucken
         private void DruckerAction(object parameter)
         {
-            PrintOptions_NEU pdfpage = new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetEinkommensteuerrechnerPO(), eZuordnung.Customer, true, false);
+            PrintOptions_NEU pdfpage = new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetEinkommensteuerrechnerPO(), eZuordnung.Kunde, true, false);
             ChildWindowContent = new ChildWindow(pdfpage, this, "Einkommensteuer drucken", close: false);
         }
 

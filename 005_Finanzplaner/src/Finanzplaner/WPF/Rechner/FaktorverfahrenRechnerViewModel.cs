@@ -2,7 +2,6 @@
 
 using Finanzplaner.Allgemein;
 using Finanzplaner.Data;
-using Finanzplaner.DruckWPF;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;

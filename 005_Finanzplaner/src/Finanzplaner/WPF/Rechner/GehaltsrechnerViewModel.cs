@@ -7,7 +7,6 @@ using Finanzplaner.SharedEnums;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF.Controls;
-using Finanzplaner.WPF.Rechner.Gehaltsrechner.Childs;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Steuerelemente;
 using Steuerelemente.Graphics;

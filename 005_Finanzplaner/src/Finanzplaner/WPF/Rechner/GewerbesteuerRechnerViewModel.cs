@@ -127,7 +127,7 @@ namespace Finanzplaner.WPF.Rechner
                 MessageBoxHelper.FPProWarning();
                 return;
             }
-            this.ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetGewerbesteuerPO(), eZuordnung.Rob_Beratung, true, false), this, "Gewerbesteuer drucken", false, true, true);
+            this.ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetGewerbesteuerPO(), eZuordnung.Extern, true, false), this, "Gewerbesteuer drucken", false, true, true);
         }
         #endregion
 

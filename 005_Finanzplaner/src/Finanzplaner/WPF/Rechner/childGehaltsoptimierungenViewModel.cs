@@ -32,7 +32,7 @@ namespace Finanzplaner.WPF.Rechner
         #region Drucken
         private void DruckerAction(object parameter)
         {
-            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetGehaltsOptPO(), eZuordnung.Rob_Beratung, true, false), this, "Gehaltsoptimierungen drucken", false, true, true);
+            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetGehaltsOptPO(), eZuordnung.Extern, true, false), this, "Gehaltsoptimierungen drucken", false, true, true);
         }
         #endregion
     }

@@ -1,4 +1,6 @@
 using Finanzplaner.Rechner;
+using Finanzplaner.ViewModel;
+using Finanzplaner.WPF.Common;
 
 namespace Finanzplaner.WPF.Rechner
 {

@@ -64,7 +64,7 @@ namespace Finanzplaner.WPF.Rechner
         #region Drucken
         private void DruckerAction(object parameter)
         {
-            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetInsoUmlagePO(), eZuordnung.Rob_Beratung, true, false), this, "Insolvenzumlage drucken", false, true, true);
+            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetInsoUmlagePO(), eZuordnung.Extern, true, false), this, "Insolvenzumlage drucken", false, true, true);
         }
         #endregion
         #region Sortieren

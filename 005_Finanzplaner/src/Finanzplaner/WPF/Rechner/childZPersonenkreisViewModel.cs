@@ -24,7 +24,7 @@ namespace Finanzplaner.WPF.Rechner
         /// </summary>
         private void DruckerAction(object parameter)
         {
-            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(new PDFGenerator.childzpersonenkreis_print_object(), eZuordnung.Kunde1, true, false), this, "Drucken", false, true, true);
+            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(new PDFGenerator.childzpersonenkreis_print_object(), eZuordnung.Kunde, true, false), this, "Drucken", false, true, true);
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using Finanzplaner.WPF.Kern.Verarbeitungen.Rechnen;
 using System.Windows;
 using System.Windows.Controls;
 
