@@ -28,6 +28,12 @@ namespace Reports
         private void _NewPage() => NewPage();
 
         /// <summary>
+        /// Third name of NewPage: the consultation record closes the filled page and goes on on a
+        /// new one.
+        /// </summary>
+        private void _SaveFile() => NewPage();
+
+        /// <summary>
         /// Writes the contract title and its subtitle at currentY and moves currentY below them.
         /// </summary>
         private void DrawDocumentTitle(string title, string subtitle)

@@ -9,11 +9,13 @@ namespace Finanzplaner.WPF.Rechner
     {
         /// <summary>
         /// InitializeComponent must run first here, because it loads the markup layout; named
-        /// elements from the XAML stay null until it has run.
+        /// elements from the XAML stay null until it has run. The view brings its own view model,
+        /// as VVM.GetView expects of the registered views.
         /// </summary>
         public EinkommensteuerrechnerView()
         {
             InitializeComponent();
+            DataContext = new EinkommensteuerrechnerViewModel();
         }
     }
 }

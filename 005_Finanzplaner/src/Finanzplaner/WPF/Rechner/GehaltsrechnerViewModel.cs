@@ -207,12 +207,12 @@ namespace Finanzplaner.WPF.Rechner
             NettoVorgeben = new DelegateCommand(NettoVorgebenAction);
             ShowKVCommand = new DelegateCommand(_ =>
             {
-                var viewModel = new KrankenversicherungDialogModel(Fall.GetPerson(Fall.Zuordnungen.EinzelrechnerZuordnung), this, false, false, true, false, false);
+                var viewModel = new KrankenversicherungDialogModel(Fall.GetPersonFromZuordnung(Fall.Zuordnungen.EinzelrechnerZuordnung), this, false, false, true, false, false);
                 ChildWindowContent = new ChildWindow(eRechner.Gehaltsrechner_Krankenversicherung, viewModel, this, null);
             });
             ShowKVNeuCommand = new DelegateCommand(_ =>
             {
-                var viewModel = new KrankenversicherungDialogModel(Fall.GetPerson(Fall.Zuordnungen.EinzelrechnerZuordnung), this, false, true, true, false, false);
+                var viewModel = new KrankenversicherungDialogModel(Fall.GetPersonFromZuordnung(Fall.Zuordnungen.EinzelrechnerZuordnung), this, false, true, true, false, false);
                 ChildWindowContent = new ChildWindow(eRechner.Gehaltsrechner_Krankenversicherung, viewModel, this, null);
             });
             ShowKinderCommand = new DelegateCommand(_ =>
