@@ -75,6 +75,13 @@ namespace Finanzplaner
         
         [Finanzplaner.Allgemein.StringValue("nach Vorschlägen")]
         NachAenderung = 1,
+        
+        /// <summary>
+        /// Bestehende und vorgeschlagene Verträge zusammen (nur gekündigte fallen heraus), wie
+        /// Vorsorge.Berechnungsrelevant jeden Modus außer dem Ist-Stand liest.
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("vollständig")]
+        Vollstaendig = 2,
     }
     
     /// <summary>

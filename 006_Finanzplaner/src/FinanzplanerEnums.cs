@@ -160,6 +160,12 @@ namespace Finanzplaner
         /// </summary>
         [StringValue(value: "")]
         Undefined,
+        /// <summary>Betriebliche Altersversorgung als eigenes Thema der Kurzanalyse (nur im Ausdruck abgefragt).</summary>
+        [StringValue(value: "Betriebliche Altersversorgung")]
+        ALTERSVERSORGUNG_BERAV,
+        /// <summary>Themen der Kinder als eigenes Thema der Kurzanalyse (nur im Ausdruck abgefragt).</summary>
+        [StringValue(value: "Kinder")]
+        KINDER,
     }
     public enum eFinanzthemaStatus
     {

@@ -36,5 +36,35 @@ namespace Finanzplaner.RechnerOnline
             get;
             set;
         }
+
+        /// <summary>
+        /// The entry as one visible result box for the reports: the label as header, the benefit
+        /// text with one line per listed benefit as content and the cost text as footer.
+        /// </summary>
+        public List<OnlineRechnerBoxErgebnis> Liste
+        {
+            get
+            {
+                var content = TextLeistungen ?? string.Empty;
+                if (ListeLeistungen != null)
+                {
+                    foreach (var leistung in ListeLeistungen)
+                    {
+                        content += Environment.NewLine + "- " + leistung;
+                    }
+                }
+                return new List<OnlineRechnerBoxErgebnis>
+                {
+                    new OnlineRechnerBoxErgebnis
+                    {
+                        Header = Beschriftung,
+                        Header2 = string.Empty,
+                        Content = content,
+                        Footer = TextKosten,
+                        Sichtbar = true
+                    }
+                };
+            }
+        }
     }
 }

@@ -7,7 +7,6 @@ using PdfSharp.Drawing;
 using Finanzplaner;
 using Finanzplaner.PdfSharp;
 using Finanzplaner.FromInterop.Pdf.Common;
-using static Finanzplaner.FinanzAnalyseNormToDeckblattAdapter;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Daten3P.VI.Enums;
 

@@ -84,5 +84,50 @@ namespace Finanzplaner.PDFGenerator
             }
             return rows;
         }
+
+        /// <summary>
+        /// Der Versorgungswunsch aus der Ruhestandsplanung des Falls: der monatliche Bedarf in
+        /// heutiger Kaufkraft, bei zwei Personen der Anteil, der dem Partner allein bleiben soll,
+        /// der gewünschte Rentenbeginn je Person und die angesetzte Teuerung.
+        /// </summary>
+        private List<(string, string)> BuildSupplyWishRows()
+        {
+            var vorgaben = currentCase.EingabenRuhestandsplanung;
+            var rows = new List<(string, string)>();
+            rows.Add(("Monatlicher Bedarf im Ruhestand (heutige Kaufkraft)", vorgaben.Gewuenschte_Kaufkraft_im_Ruhestand.toEuroStringOhneCents()));
+            if (hasPartner)
+            {
+                rows.Add(("Erforderliche Kaufkraft für den Partner allein", vorgaben.AnteilgewunschteKaufkraftPartner.toProzentString(true)));
+            }
+            rows.Add(("Gewünschter Rentenbeginn " + currentCase.Kunde.Ergebnisse.VollerName, currentCase.Kunde.Rentenangaben.GewuenschterRentenbeginn.ToShortString(false)));
+            if (hasPartner)
+            {
+                rows.Add(("Gewünschter Rentenbeginn " + currentCase.Partner.Ergebnisse.VollerName, currentCase.Partner.Rentenangaben.GewuenschterRentenbeginn.ToShortString(false)));
+            }
+            rows.Add(("Teuerungsrate", currentCase.Inflationsrate.toProzentString(true)));
+            return rows;
+        }
+
+        /// <summary>
+        /// Der Anlagewunsch aus der Ruhestandsplanung des Falls: die gewünschte monatliche
+        /// Sparrate mit ihrer Dynamik und Rendite, dazu die Einmalanlage, wenn sie gewählt ist.
+        /// </summary>
+        private List<(string, string)> BuildInvestmentWishRows()
+        {
+            var vorgaben = currentCase.EingabenRuhestandsplanung;
+            var rows = new List<(string, string)>();
+            rows.Add(("Gewünschte Sparrate", vorgaben.Wunschsparrate.toEuroStringOhneCents() + " mtl."));
+            if (vorgaben.WunschsparrateDynamik != 0.0)
+            {
+                rows.Add(("Dynamik der Sparrate", vorgaben.WunschsparrateDynamik.toProzentString(true)));
+            }
+            rows.Add(("Rendite der Sparrate", vorgaben.RenditeSparrate.toProzentString(true)));
+            if (vorgaben.EinmalanlageAktiv)
+            {
+                rows.Add(("Einmalanlage", vorgaben.Einmalanlage.toEuroStringOhneCents()));
+                rows.Add(("Rendite der Einmalanlage", vorgaben.RenditeEinmalanlage.toProzentString(true)));
+            }
+            return rows;
+        }
     }
 }

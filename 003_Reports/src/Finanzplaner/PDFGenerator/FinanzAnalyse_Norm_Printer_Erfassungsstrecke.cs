@@ -201,11 +201,11 @@ namespace Finanzplaner.PDFGenerator
                 }
                 // Retirement topics get a further blank row when they have fewer than three
                 // details, padding them towards three rows.
-                if (ft.Details.Count < 3 && ft.Finanzthema == Finanzplaner.eFinanzthemaNorm.ALTERSVERSORGUNG_ALLGEMEIN)
+                if (ft.Details.Count < 3 && ft.Finanzthema == Finanzplaner.eFinanzthemaNorm.RF20_AltersvorsorgeGrundschutz)
                 {
                     renderer.Rows.Add(new AnalysisRow());
                 }
-                if (ft.Details.Count < 3 && ft.Finanzthema == Finanzplaner.eFinanzthemaNorm.ALTERSVERSORGUNG_PRIVAT)
+                if (ft.Details.Count < 3 && ft.Finanzthema == Finanzplaner.eFinanzthemaNorm.RF29_Altersvorsorge)
                 {
                     renderer.Rows.Add(new AnalysisRow());
                 }

@@ -25,6 +25,17 @@ namespace Finanzplaner.PdfSharp
         public bool ForceWhiteTextInBars;
         /// <summary>Texts inside the bars may hold line breaks.</summary>
         public bool EnableLinefeedsInBars;
+        /// <summary>
+        /// Pension gap: a line from the top of the first bar to the top of the second one, at the
+        /// heights of the two totals below, with the inflation text at its middle.
+        /// </summary>
+        public bool EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnsluecke;
+        /// <summary>Total of the first (left) bar: height of the line's start.</summary>
+        public double EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeValueLeft;
+        /// <summary>Total of the second (right) bar: height of the line's end.</summary>
+        public double EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeValueRight;
+        /// <summary>Text written above the middle of the line, e.g. "Ø 2 % Inflation".</summary>
+        public string EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeInflationsText;
 
         private readonly List<(List<int> ranges, XColor color)> _fill_areas = new List<(List<int>, XColor)>();
         private readonly List<(FpImage image, double x, double y)> _images = new List<(FpImage, double, double)>();
@@ -69,6 +80,8 @@ namespace Finanzplaner.PdfSharp
                 _axises.Draw();
             draw_bars();
             draw_lines();
+            if (EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnsluecke)
+                draw_line_bar1_to_bar2();
             draw_headline();
             foreach (var img in _images)
                 _area.GetDrawer().DrawImage(img.image, _rect.Left + img.x, _rect.Top + img.y);
@@ -188,6 +201,27 @@ namespace Finanzplaner.PdfSharp
             _area.SetFont(BarLabelFontTop ?? (_chart_data.use_big_label_font ? PdfConstants.not_so_small_font : PdfConstants.small_font));
             _area.SetTextAlignment(DrawingArea_NEU.VAlignment.bottom, DrawingArea_NEU.HAlignment.center);
             _area.DrawText(new XPoint(i + 0.5, top + _area.real_y_distance_to_virtual_y_distance(0.05)), text, TextColor);
+        }
+
+        /// <summary>
+        /// The line runs from the middle of the first bar to the middle of the second, lifted above
+        /// the totals written on top of the bars.
+        /// </summary>
+        private void draw_line_bar1_to_bar2()
+        {
+            if (_x_segment_count < 2)
+                return;
+            double lift = _area.real_y_distance_to_virtual_y_distance(0.45);
+            XPoint left = new XPoint(0.5, y_of(EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeValueLeft) + lift);
+            XPoint right = new XPoint(1.5, y_of(EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeValueRight) + lift);
+            _area.ChangeColor(TextColor);
+            _area.DrawLine(left, right);
+            if (string.IsNullOrEmpty(EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeInflationsText))
+                return;
+            _area.SetFont(BarLabelFontTop ?? PdfConstants.small_font);
+            _area.SetTextAlignment(DrawingArea_NEU.VAlignment.bottom, DrawingArea_NEU.HAlignment.center);
+            XPoint middle = new XPoint(1.0, Math.Max(left.Y, right.Y) + _area.real_y_distance_to_virtual_y_distance(0.1));
+            _area.DrawText(middle, EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeInflationsText, TextColor);
         }
 
         private void draw_lines()

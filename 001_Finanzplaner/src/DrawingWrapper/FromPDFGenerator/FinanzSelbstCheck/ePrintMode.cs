@@ -10,6 +10,10 @@ namespace DrawingWrapper.FromPDFGenerator.FinanzSelbstCheck
         MIRINIA,
         bAVStrecke,
         ESG,
-        RdLight
+        RdLight,
+        /// <summary>Household with the people responsible for it and the children (longer heading).</summary>
+        WITH_ACH_IMP,
+        /// <summary>Payout phase: contracts show the payout start instead of the contribution.</summary>
+        Rentenphase
     }
 }
