@@ -94,6 +94,10 @@ namespace Finanzplaner.PDFGenerator
             this.assetBalanceCalculator = new Vermoegensbilanz();
             this.Results = assetBalanceCalculator.GetBilanz(this.currentCase);
             this.shortAnalysisResults = finanzAnalyseCalculator.ErstelleKurzanalyse();
+            // The retirement pages (Nettoeinnahmen chart and the texts under the charts) read the
+            // plan of the case as it stands after the update above.
+            this.retirementPlan = new RuhestandsplanungLight(this.currentCase);
+            this.retirementPlan.Berechnen();
 
             // Variablen für PDF generieren
             // Ereignisse
