@@ -94,6 +94,10 @@ namespace Finanzplaner.PDFGenerator
             this.assetBalanceCalculator = new Vermoegensbilanz();
             this.Results = assetBalanceCalculator.GetBilanz(this.currentCase);
             this.shortAnalysisResults = finanzAnalyseCalculator.ErstelleKurzanalyse();
+            // The retirement pages (Nettoeinnahmen chart and the texts under the charts) read the
+            // plan of the case as it stands after the update above.
+            this.retirementPlan = new RuhestandsplanungLight(this.currentCase);
+            this.retirementPlan.Berechnen();
 
             // Variablen für PDF generieren
             // Ereignisse
@@ -201,11 +205,11 @@ namespace Finanzplaner.PDFGenerator
                 }
                 // Retirement topics get a further blank row when they have fewer than three
                 // details, padding them towards three rows.
-                if (ft.Details.Count < 3 && ft.Finanzthema == Finanzplaner.eFinanzthemaNorm.ALTERSVERSORGUNG_ALLGEMEIN)
+                if (ft.Details.Count < 3 && ft.Finanzthema == Finanzplaner.eFinanzthemaNorm.RF20_AltersvorsorgeGrundschutz)
                 {
                     renderer.Rows.Add(new AnalysisRow());
                 }
-                if (ft.Details.Count < 3 && ft.Finanzthema == Finanzplaner.eFinanzthemaNorm.ALTERSVERSORGUNG_PRIVAT)
+                if (ft.Details.Count < 3 && ft.Finanzthema == Finanzplaner.eFinanzthemaNorm.RF29_Altersvorsorge)
                 {
                     renderer.Rows.Add(new AnalysisRow());
                 }
