@@ -75,6 +75,30 @@ namespace Finanzplaner
         
         [Finanzplaner.Allgemein.StringValue("nach Vorschlägen")]
         NachAenderung = 1,
+        
+        /// <summary>
+        /// Mit allen Verträgen, den bestehenden und den vorgeschlagenen (Druck).
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("alle Verträge")]
+        Alle = 2,
+        
+        /// <summary>
+        /// Mit den privaten Verträgen, bestehenden und vorgeschlagenen (Rechner-Ansicht).
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("mit privaten Verträgen")]
+        Private = 3,
+        
+        /// <summary>
+        /// Lineare Darstellung (ohne Anpassungen im Zeitverlauf).
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("linear")]
+        Linear = 4,
+        
+        /// <summary>
+        /// Für die Auswertung (Prognose mit allen Verträgen).
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("Auswertung")]
+        Auswertung = 5,
     }
     
     /// <summary>
