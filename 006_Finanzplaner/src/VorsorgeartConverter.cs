@@ -266,5 +266,27 @@ namespace Finanzplaner
             }
             return l;
         }
+
+        /// <summary>
+        /// Die Einnahmeart der Rente, die ein Vertrag dieser Art bei Berufs- oder
+        /// Erwerbsunfähigkeit zahlt: Basisrente Schicht 1, bAV und Riester Schicht 2, die
+        /// Beamtenpension als Dienstunfähigkeitsrente, die übrigen gesetzlichen als gesetzliche
+        /// Erwerbsminderungsrente, alle übrigen (Lebens-, Renten-, BU-Versicherungen) Schicht 3;
+        /// Geldanlagen zahlen keine (keineAngabe).
+        /// </summary>
+        public static eEinnahmeart GetEinnahmeFromVorsorgeBU(eVorsorgeart vorsorgeart)
+        {
+            if (vorsorgeart == eVorsorgeart.BasisRente || vorsorgeart == eVorsorgeart.BasisBasis)
+                return eEinnahmeart.BerufsunfaehigkeitsrenteSchicht1;
+            if (isBAV(vorsorgeart) || vorsorgeart == eVorsorgeart.RiesterRenteBetrieblich || vorsorgeart == eVorsorgeart.RiesterRentePrivat || vorsorgeart == eVorsorgeart.bAVeSA)
+                return eEinnahmeart.BerufsunfaehigkeitsrenteSchicht2;
+            if (vorsorgeart == eVorsorgeart.Beamtenpension)
+                return eEinnahmeart.Dienstunfaehigkeitsrente;
+            if (isGesetzlicheAltersvorsorge(vorsorgeart))
+                return eEinnahmeart.GesetzlicheErwerbsminderungsrente;
+            if (isGeldanlage(vorsorgeart))
+                return eEinnahmeart.keineAngabe;
+            return eEinnahmeart.BerufsunfaehigkeitsrenteSchicht3;
+        }
     }
 }

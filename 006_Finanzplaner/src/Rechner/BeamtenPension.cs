@@ -225,23 +225,7 @@ namespace Finanzplaner.Rechner
             pension.ZahlungsstromAuszahlungsphase.Berechne();
             kopie.Vorsorgen.Liste.Add(pension);
 
-            Guenstigerpruefung gp = new Guenstigerpruefung(kopie);
-            gp.fdb.Jahr = jahr;
-            gp.fdb.Familienstand = kopie.Familienstand;
-            gp.fdb.AnzahlPersonen = kopie.AnzahlPersonen;
-            gp.fdc = kopie.Einnahmen;
-            gp.fdb.Kunde.SetzteDatenAusPerson(kopie.Kunde);
-            gp.A(eZuordnung.Kunde, eZuordnung.Beide);
-            if (FamilienstandConverter.is2Personen(kopie.Familienstand))
-            {
-                gp.fdb.Partner.SetzteDatenAusPerson(kopie.Partner);
-                gp.A(eZuordnung.Partner, eZuordnung.Beide);
-            }
-            gp.fdd = kopie.Vorsorgen;
-            gp.fde = kopie.Ausgaben;
-            gp.fdf = kopie.Kinder;
-            gp.fdb.KapitalKontoJahresAnfang = 0.0;
-            d.gpErgebnisse = gp.HauptrechenlaufEigenerDurchlauf(false, false);
+            d.gpErgebnisse = GuenstigerpruefungJahr(kopie, jahr);
 
             double steuern = 0d;
             foreach (GuenstigerpruefungZDetail z in d.gpErgebnisse.ZDetails)
@@ -282,6 +266,31 @@ namespace Finanzplaner.Rechner
                 steuern -= z.SteuerSV / 12d;
             }
             d.Steuern = steuern;
+        }
+
+        /// <summary>
+        /// Günstigerprüfung des Jahres jahr für den Fall (eine Kopie, die der Aufrufer verändert
+        /// hat), aufgesetzt wie FallErgebnisse.GetGpErgebnisse; das Kapitalkonto beginnt leer.
+        /// </summary>
+        internal static GuenstigerpruefungErgebnisse GuenstigerpruefungJahr(Fall kopie, int jahr)
+        {
+            Guenstigerpruefung gp = new Guenstigerpruefung(kopie);
+            gp.fdb.Jahr = jahr;
+            gp.fdb.Familienstand = kopie.Familienstand;
+            gp.fdb.AnzahlPersonen = kopie.AnzahlPersonen;
+            gp.fdc = kopie.Einnahmen;
+            gp.fdb.Kunde.SetzteDatenAusPerson(kopie.Kunde);
+            gp.A(eZuordnung.Kunde, eZuordnung.Beide);
+            if (FamilienstandConverter.is2Personen(kopie.Familienstand))
+            {
+                gp.fdb.Partner.SetzteDatenAusPerson(kopie.Partner);
+                gp.A(eZuordnung.Partner, eZuordnung.Beide);
+            }
+            gp.fdd = kopie.Vorsorgen;
+            gp.fde = kopie.Ausgaben;
+            gp.fdf = kopie.Kinder;
+            gp.fdb.KapitalKontoJahresAnfang = 0.0;
+            return gp.HauptrechenlaufEigenerDurchlauf(false, false);
         }
 
         /// <summary>
