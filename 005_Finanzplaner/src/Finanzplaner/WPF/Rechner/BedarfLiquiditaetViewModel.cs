@@ -104,7 +104,7 @@ namespace Finanzplaner.WPF.Rechner
 		}
 		private void DruckerAction(object parameter)
 		{
-			BedarfLiquiditaetPO P = XmlDataWPF.Instance.XmlData.GetBedarfLiqPO();
+			bedarfliquiditaet_print_object P = XmlDataWPF.Instance.XmlData.GetBedarfLiqPO();
 			ChildWindowContent = new ChildWindow(new PrintOptions_NEU(P, default(eZuordnung), true, false), this, "Bedarf und Liquidität drucken", false, true, true);
 		}
 		#endregion

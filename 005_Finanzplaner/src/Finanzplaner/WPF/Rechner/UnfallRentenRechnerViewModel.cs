@@ -99,9 +99,9 @@ namespace Finanzplaner.WPF.Rechner
             Fall = XmlDataWPF.Instance.Eingaben.Fall;
             Rechner = new Unfallversicherung(Fall);
             AddEventHandler(Fall);
-            ObserveCollection<Finanzplaner.Kundenverwaltung.Einnahme>(Fall.Einnahmen.Liste);
+            ObserveCollection<Finanzplaner.Einnahme>(Fall.Einnahmen.Liste);
             ObserveCollection<Finanzplaner.Kundenverwaltung.SonstigeVersicherung>(Fall.SonstigeVersicherungen.Liste);
-            ObserveCollection<Finanzplaner.Kundenverwaltung.Immobilie>(Fall.Immobilien.Liste);
+            ObserveCollection<Finanzplaner.Immobilie>(Fall.Immobilien.Liste);
             Drucker = new DelegateCommand(DruckerAction);
             GliedertaxeCommand = new DelegateCommand(GliedertaxeCommandAction);
             Excel = new DelegateCommand(ExcelAction);
@@ -350,7 +350,7 @@ namespace Finanzplaner.WPF.Rechner
             // shared data before the window opens.
             if (MessageBoxHelper.Question("Möchten Sie die Berechnung im Multitool öffnen?"))
             {
-                DataMultitool Data;
+                Multitool Data;
                 Data = this.Rechner.ExportBarwerBerechnung();
 
                 XmlDataWPF.Instance.Eingaben.Multitool = Data;
