@@ -62,6 +62,31 @@ namespace Finanzplaner
         /// </summary>
         [StringValue("Hund")]
         Hund = 10,
+        /// <summary>
+        /// Aktien (Geldvermögen; zählt mit den vier folgenden Arten als grundsätzlicher Vermögenswert)
+        /// </summary>
+        [StringValue("Aktien")]
+        Aktien = 11,
+        /// <summary>
+        /// Ansparguthaben
+        /// </summary>
+        [StringValue("Ansparguthaben")]
+        Ansparguthaben = 12,
+        /// <summary>
+        /// Festgelder
+        /// </summary>
+        [StringValue("Festgelder")]
+        Festgelder = 13,
+        /// <summary>
+        /// Aktienfonds
+        /// </summary>
+        [StringValue("Aktienfonds")]
+        Aktienfond = 14,
+        /// <summary>
+        /// Immobilie
+        /// </summary>
+        [StringValue("Immobilie")]
+        Immobilie = 15,
 
 
     }

@@ -28,5 +28,53 @@ namespace Finanzplaner.Tests
             Assert.Equal(40.0, own[0].Wert);
             Assert.Equal(60.0, own[1].Wert);
         }
+
+        /// <summary>
+        /// Inputs that arrive through the web service reach the calculator: the service's copy is
+        /// filled from one case and written into another calculator, which then draws the same pies.
+        /// </summary>
+        [Fact]
+        public void EingabenDesWebservicesErreichenDenRechner()
+        {
+            var quelle = new DeckungsstockLVEingaben();
+            quelle.Anlageverteilung.Jahr = "2022";
+            quelle.Anlageverteilung.Renten.Anlageverteilung = 80;
+            quelle.Anlageverteilung.Aktien.Anlageverteilung = 20;
+            quelle.ZeigeEigeneAnlageverteilung = true;
+            quelle.EigeneAnlageverteilung.Immobilien.Anlageverteilung = 100;
+            var dienst = new Webservice.Eingaben.DeckungsstockLVEingaben();
+            dienst.fromFinanzplanerKern(quelle);
+
+            var rechner = new DeckungsstockLV();
+            dienst.toFinanzplanerKern(rechner.Eingaben, new DeckungsstockLVEingaben(), false);
+            rechner.Berechnen();
+
+            Assert.Equal("2022", rechner.Eingaben.Anlageverteilung.Jahr);
+            Assert.True(rechner.Eingaben.ZeigeEigeneAnlageverteilung);
+            Assert.Equal(new[] { 80.0, 20.0, 0.0, 0.0, 0.0 }, rechner.Ergebnisse.Aufteilung1.Elemente.ConvertAll(e => e.Wert).ToArray());
+            Assert.Equal(100.0, rechner.Ergebnisse.Aufteilung2.Elemente[3].Wert);
+        }
+
+        /// <summary>
+        /// Only what the service changed against its snapshot is written; the asset splits are
+        /// compared against the snapshot even when the top level is forced, so the calculator keeps
+        /// its own shares there, while the forced flag is taken over.
+        /// </summary>
+        [Fact]
+        public void UnveraenderteAnteileBleibenAuchBeiErzwungenemUeberschreiben()
+        {
+            var schnappschuss = new DeckungsstockLVEingaben();
+            var dienst = new Webservice.Eingaben.DeckungsstockLVEingaben();
+            dienst.fromFinanzplanerKern(schnappschuss);
+            dienst.Anlageverteilung.Aktien.Anlageverteilung = 25;
+
+            var ziel = new DeckungsstockLVEingaben { ZeigeEigeneAnlageverteilung = true };
+            ziel.Anlageverteilung.Renten.Anlageverteilung = 70;
+            dienst.toFinanzplanerKern(ziel, schnappschuss, true);
+
+            Assert.Equal(25.0, ziel.Anlageverteilung.Aktien.Anlageverteilung);
+            Assert.Equal(70.0, ziel.Anlageverteilung.Renten.Anlageverteilung);
+            Assert.False(ziel.ZeigeEigeneAnlageverteilung);
+        }
     }
 }

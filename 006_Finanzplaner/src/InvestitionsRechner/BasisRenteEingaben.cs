@@ -49,5 +49,26 @@ namespace Finanzplaner.InvestitionsRechner
             }
             Beitraege.Add(new BasisRenteBeitragJahr(jahr, 0));
         }
+
+        /// <summary>Beitragsvorgabe alter Fälle (Version 2.x): konstant, dynamisch, steuerfinanziert ...</summary>
+        public eRürupOption BeitragsOption;
+
+        /// <summary>Beitrag alter Fälle (Version 2.x) in Euro.</summary>
+        public double Beitrag;
+
+        /// <summary>Dynamik des Beitrags alter Fälle (Version 2.x) in Prozent.</summary>
+        public double Dynamik;
+
+        /// <summary>Rendite der Ansparphase alter Fälle (Version 2.x) in Prozent.</summary>
+        public double RenditeAnsparphase;
+
+        /// <summary>Rendite der Auszahlungsphase alter Fälle (Version 2.x) in Prozent.</summary>
+        public double RenditeAuszahlungsphase;
+
+        /// <summary>Ob das zu versteuernde Einkommen alter Fälle als Steuersatz oder als Betrag vorgegeben ist.</summary>
+        public eVorgabeZVE VorgabeZVE;
+
+        /// <summary>Vorgegebenes zu versteuerndes Einkommen alter Fälle (Version 2.x).</summary>
+        public double zuVersteuerendesEinkommen;
     }
 }

@@ -15,7 +15,7 @@ namespace Finanzplaner.Kundenverwaltung
         private bool _eigenerRiestervertrag;
         private double _rV_pflichtigesEinkommenvorjahr;
         private double _mindestBeitragderVersicherung;
-        private double _beitragsvorgabe;
+        private eRiesterEigenbeitragsErmittlung _beitragsvorgabe;
         private int _beginnjahr;
         private bool _berufseinsteigerbonus_Beruecksichtigen;
         private Alter _rentenbeginn = new Alter(67);
@@ -88,7 +88,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         [XMLParser(0, 1, "")]
-        public double Beitragsvorgabe
+        public eRiesterEigenbeitragsErmittlung Beitragsvorgabe
         {
             get => this._beitragsvorgabe;
             set

@@ -280,7 +280,7 @@ namespace Finanzplaner.Daten3P.V3
             Darlehensnehmer = Person3pConverter.ListFromZuordnung(darlehen.Eingaben.Zuordnung);
             // ImmobilienID is only set for ImmobilienDarlehen with a property of the same FP24ID
             // in the case. Otherwise it is left as it was, not cleared.
-            if (darlehen.Eingaben.DarlehenTyp == Kernfinanzrechner.eDarlehenTyp.ImmobilienDarlehen)
+            if (darlehen.Eingaben.DarlehenTyp == eDarlehenTyp.ImmobilienDarlehen)
             {
                 var immo = fall.Immobilien.Liste.FirstOrDefault(A => A.FP24ID == darlehen.Eingaben.ImmobilienFP24ID);
                 if (immo != null)

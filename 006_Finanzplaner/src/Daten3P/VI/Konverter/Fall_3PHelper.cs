@@ -7,7 +7,7 @@ namespace Finanzplaner.Daten3P.VI.Konverter
     /// Hilfsfunktionen der VI-Konverter (Fall3P_VI &lt;-&gt; Fall). Gleiche Regeln wie der
     /// V3-Helper, aber mit der VI-Richtung <see cref="eDirection"/>.
     /// </summary>
-    public sealed class Fall_3PHelper
+    public sealed partial class Fall_3PHelper
     {
         #region Fall
 

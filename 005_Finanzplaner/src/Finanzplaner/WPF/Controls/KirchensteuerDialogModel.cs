@@ -1,0 +1,23 @@
+using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.ViewModel;
+
+namespace Finanzplaner.WPF.Controls
+{
+    /// <summary>
+    /// Dialog model for the church-tax details of one person (liability, federal state of the
+    /// church tax, capping): the dialog edits the person directly, so the caller's case sees every
+    /// change at once.
+    /// </summary>
+    public sealed class KirchensteuerDialogModel : ViewModelBaseGUI
+    {
+        public KirchensteuerDialogModel(Erwachsener person)
+        {
+            Person = person;
+        }
+
+        /// <summary>
+        /// The person whose church-tax details are shown.
+        /// </summary>
+        public Erwachsener Person { get; private set; }
+    }
+}
