@@ -29,11 +29,11 @@ namespace Finanzplaner.InvestitionsRechner
         public double[] Monate { get; set; } = new double[12];
 
         /// <summary>
-        /// Setzt den Betrag eines Monats (0 = Januar).
+        /// Setzt den Betrag eines Monats (1 = Januar, wie die Jahresberechnung die Monate zählt).
         /// </summary>
         public void setzeMonat(int monat, double betrag)
         {
-            Monate[monat] = betrag;
+            Monate[monat - 1] = betrag;
         }
 
         /// <summary>

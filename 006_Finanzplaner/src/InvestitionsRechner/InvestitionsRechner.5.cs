@@ -1,4 +1,5 @@
 using Finanzplaner.Kundenverwaltung;
+using System;
 using System.Collections.Generic;
 using FinanzplanerWPF.Common.Hilfsklassen;
 #nullable disable
@@ -183,6 +184,117 @@ public sealed partial class InvestitionsRechner
             belastungBrutto = ergebnis.BruttoaufwandDurchschnitt;
             kleinsterWertKapitalkonto = ergebnis.KleinsterWertKapitalKonto;
         }
+    }
+
+    /// <summary>
+    /// Schichtenvergleich: jeder aktive Durchführungsweg wird mit dem Bruttobeitrag aus seinen
+    /// Eingaben für die Person der Zuordnung (bei einer Person der Kunde) allein gegen die Planung
+    /// ohne neuen Vertrag gerechnet (Ist-Ergebnisse); bei Direktversicherung und U-Kasse mit der
+    /// Kürzung der gesetzlichen Rente durch die Entgeltumwandlung. Nicht aktive Wege bleiben leer
+    /// und unsichtbar. Ist die Planung noch nicht gerechnet (keine Jahre), wird sie zuerst gerechnet.
+    /// </summary>
+    public void BerechneSchichtenvergleich()
+    {
+        if (Ergebnis.Jahre.Count == 0)
+        {
+            Berechnen();
+        }
+        eZuordnung zuordnung = GetSchichtenvergleichZuordnung();
+        Ergebnis.BasisRente = BerechneSchicht(eVorsorgeart.BasisRente, zuordnung, GetEingaben(eVorsorgeart.BasisRente).BruttoBeitrag);
+        Ergebnis.Direktversicherung = BerechneSchicht(eVorsorgeart.DirektversicherungNach363, zuordnung, GetEingaben(eVorsorgeart.DirektversicherungNach363).BruttoBeitrag);
+        Ergebnis.UKasse = BerechneSchicht(eVorsorgeart.UKasse, zuordnung, GetEingaben(eVorsorgeart.UKasse).BruttoBeitrag);
+        Ergebnis.RiesterRente = BerechneSchicht(eVorsorgeart.RiesterRentePrivat, zuordnung, GetEingaben(eVorsorgeart.RiesterRentePrivat).BruttoBeitrag);
+        Ergebnis.Leibrente = BerechneSchicht(eVorsorgeart.PrivateRentenversicherungKW, zuordnung, GetEingaben(eVorsorgeart.PrivateRentenversicherungKW).BruttoBeitrag);
+        Ergebnis.InvestmentAuszahlplan = BerechneSchicht(eVorsorgeart.InvestmentAuszahlplan, zuordnung, GetEingaben(eVorsorgeart.InvestmentAuszahlplan).BruttoBeitrag);
+    }
+
+    /// <summary>
+    /// Benötigte Bruttorenten (Soll-Ergebnisse): für jeden aktiven Durchführungsweg der kleinste
+    /// Monatsbeitrag (auf 1 Euro genau), mit dem das Kapitalkonto in keinem Jahr der
+    /// Entnahmephase negativ wird, mit der Rente, die er ergibt. Deckt die Planung die Lücke schon
+    /// ohne Beitrag, ist das Soll-Ergebnis das mit Beitrag 0; ist sie bis zum größten geprüften
+    /// Beitrag nicht zu decken (z. B. wegen des Höchstbeitrags), das mit diesem Beitrag.
+    /// </summary>
+    public void BerechneBenoetigteBruttoRenten()
+    {
+        if (Ergebnis.Jahre.Count == 0)
+        {
+            Berechnen();
+        }
+        eZuordnung zuordnung = GetSchichtenvergleichZuordnung();
+        Ergebnis.BasisRenteSoll = BerechneSoll(eVorsorgeart.BasisRente, zuordnung);
+        Ergebnis.DirektversicherungSoll = BerechneSoll(eVorsorgeart.DirektversicherungNach363, zuordnung);
+        Ergebnis.UKasseSoll = BerechneSoll(eVorsorgeart.UKasse, zuordnung);
+        Ergebnis.RiesterRenteSoll = BerechneSoll(eVorsorgeart.RiesterRentePrivat, zuordnung);
+        Ergebnis.LeibrenteSoll = BerechneSoll(eVorsorgeart.PrivateRentenversicherungKW, zuordnung);
+        Ergebnis.InvestmentAuszahlplanSoll = BerechneSoll(eVorsorgeart.InvestmentAuszahlplan, zuordnung);
+    }
+
+    /// <summary>
+    /// Die Person, für die der Schichtenvergleich rechnet: bei zwei Personen die Zuordnung der
+    /// Eingaben, sonst der Kunde.
+    /// </summary>
+    private eZuordnung GetSchichtenvergleichZuordnung()
+    {
+        return fall.AnzahlPersonen == 2 && fall.SchichtenvergleichEingaben.Zuordnung == eZuordnung.Partner ? eZuordnung.Partner : eZuordnung.Kunde;
+    }
+
+    /// <summary>
+    /// Ein Durchführungsweg mit dem Beitrag beitrag allein gegen die Planung ohne neuen Vertrag.
+    /// Die Verträge, die die Berechnung in die Vorsorgen des Ergebnisses einträgt, werden danach
+    /// wieder entfernt, so dass jeder Weg für sich gerechnet wird.
+    /// </summary>
+    private DurchfuehrungswegErgebnis BerechneSchicht(eVorsorgeart vorsorgeart, eZuordnung zuordnung, double beitrag)
+    {
+        if (!GetEingaben(vorsorgeart).Aktiv)
+        {
+            return llc(vorsorgeart);
+        }
+        int anzahl = Ergebnis.Vorsorgen.Liste.Count;
+        bool rentenkuerzung = vorsorgeart == eVorsorgeart.DirektversicherungNach363 || vorsorgeart == eVorsorgeart.UKasse;
+        DurchfuehrungswegErgebnis ergebnis = A(vorsorgeart, zuordnung, beitrag, new List<Vorsorge>(), double.MinValue, true, 0, false, eZahlungsweise.Monat, rentenkuerzung);
+        while (Ergebnis.Vorsorgen.Liste.Count > anzahl)
+        {
+            Ergebnis.Vorsorgen.Liste.RemoveAt(Ergebnis.Vorsorgen.Liste.Count - 1);
+        }
+        return ErmittleSichtbaresErgebnis(ergebnis, vorsorgeart);
+    }
+
+    private DurchfuehrungswegErgebnis BerechneSoll(eVorsorgeart vorsorgeart, eZuordnung zuordnung)
+    {
+        DurchfuehrungswegErgebnis ergebnis = BerechneSchicht(vorsorgeart, zuordnung, 0);
+        if (!GetEingaben(vorsorgeart).Aktiv || !ergebnis.IsZero)
+        {
+            return ergebnis;
+        }
+        double unten = 0;
+        double oben = 100;
+        ergebnis = BerechneSchicht(vorsorgeart, zuordnung, oben);
+        for (int i = 0; i < 8 && ergebnis.IsZero; i++)
+        {
+            unten = oben;
+            oben *= 2;
+            ergebnis = BerechneSchicht(vorsorgeart, zuordnung, oben);
+        }
+        if (ergebnis.IsZero)
+        {
+            return ergebnis;
+        }
+        while (oben - unten > 1)
+        {
+            double mitte = Math.Round((unten + oben) / 2, 2);
+            DurchfuehrungswegErgebnis probe = BerechneSchicht(vorsorgeart, zuordnung, mitte);
+            if (probe.IsZero)
+            {
+                unten = mitte;
+            }
+            else
+            {
+                oben = mitte;
+                ergebnis = probe;
+            }
+        }
+        return ergebnis;
     }
 
     public delegate void OptimierungHandler(double wert);

@@ -1117,6 +1117,7 @@ namespace Finanzplaner.InvestitionsRechner
         {
             Ergebnis.Jahre.Clear();
             B();
+            BucheGewuenschteKaufkraft();
             lks();
             Initialisiere(fgp, -1);
             fgp.fdc = Ergebnis.Bruttoeinkuenfte;
@@ -1133,6 +1134,43 @@ namespace Finanzplaner.InvestitionsRechner
             }
             BerechneDisplay(fgo.Ausgaben, fgo.EingabenRuhestandsplanung.Restkapital, Ergebnis.ErgebnisRuhestandsplanung, Ergebnis.Jahre);
             Ergebnis.ErgebnisRuhestandsplanungAusgewaehlt = Ergebnis.ErgebnisRuhestandsplanung;
+        }
+
+        /// <summary>
+        /// Bucht die gewünschte Kaufkraft im Ruhestand in die Ergebnisse des Falls, aus denen die
+        /// Günstigerprüfung sie Monat für Monat liest: vom Monat des Rentenbeginns bis zum Monat
+        /// vor dem Berechnungsende. Die heutige Kaufkraft wird mit der Inflationsrate über die
+        /// Jahre der Ansparphase hochgerechnet und steigt ab dem Jahr nach dem Rentenbeginn jeweils
+        /// im Januar um die Entnahmedynamik. Bei zwei Personen gilt ab dem früheren Planungsende nur
+        /// noch der Anteil für eine Person (AnteilgewunschteKaufkraftPartner in Prozent).
+        /// </summary>
+        private void BucheGewuenschteKaufkraft()
+        {
+            JahresWerte kaufkraft = fgo.Ergebnisse.GewuenschteKaufkraft;
+            kaufkraft.Clear();
+            DateTime beginn = fgo.Ergebnisse.Rentenbeginnzeitpunkt;
+            DateTime ende = fgo.Ergebnisse.BerechnungBisZeitpunkt;
+            if (fgo.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand == 0 || beginn.Year < 2 || ende <= beginn)
+            {
+                return;
+            }
+            DateTime einePerson = DateTime.MaxValue;
+            if (fgo.AnzahlPersonen == 2)
+            {
+                DateTime endeKunde = Rentenangaben.BerechnungBisZeitpunktFuerBerechnung(fgo, eZuordnung.Kunde);
+                DateTime endePartner = Rentenangaben.BerechnungBisZeitpunktFuerBerechnung(fgo, eZuordnung.Partner);
+                einePerson = endeKunde < endePartner ? endeKunde : endePartner;
+            }
+            double monatsbetrag = fgo.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand * Pow(1 + 0.01 * fgo.Inflationsrate, Ergebnis.DauerAnsparphase.Jahre);
+            for (DateTime monat = new DateTime(beginn.Year, beginn.Month, 1); monat < ende; monat = monat.AddMonths(1))
+            {
+                double betrag = monatsbetrag * Pow(1 + 0.01 * fgo.EingabenRuhestandsplanung.EntnahmeDynamik, monat.Year - beginn.Year);
+                if (monat >= einePerson)
+                {
+                    betrag *= fgo.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner * 0.01;
+                }
+                kaufkraft.Addiere(monat.Year, monat.Month, betrag);
+            }
         }
 
         /// <summary>

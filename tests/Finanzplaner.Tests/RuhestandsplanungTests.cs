@@ -1,0 +1,90 @@
+using System;
+using Finanzplaner.Allgemein;
+using Finanzplaner.InvestitionsRechner;
+using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.Rechner;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    /// <summary>
+    /// The retirement planning (InvestitionsRechner) as the retirement display and its printer
+    /// run it: the yearly Günstigerprüfung, the monthly payment stream of the fictitious capital
+    /// account, the balance list and the layer comparison.
+    /// </summary>
+    public class RuhestandsplanungTests
+    {
+        private static Fall NeuerFall()
+        {
+            Fall fall = new Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new DateTime(2024, 1, 1), Inflationsrate = 2 };
+            fall.Kunde.Geburtsdatum = new DateTime(1980, 3, 15);
+            fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+            fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
+            fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 4, 1);
+            fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt = new DateTime(2047, 4, 1);
+            fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt = new DateTime(2060, 1, 1);
+            fall.Kunde.Rentenangaben.Ergebnisse.DauerBisRentenbeginn = AlterErgebnis.Erstelle(new DateTime(2024, 1, 1), new DateTime(2047, 4, 1), false);
+            fall.Kunde.Rentenangaben.Ergebnisse.DauerRente = AlterErgebnis.Erstelle(new DateTime(2047, 4, 1), new DateTime(2060, 1, 1), false);
+            fall.Kunde.Rentenangaben.Ergebnisse.DauerBisLebenserwartungUnisex = AlterErgebnis.Erstelle(new DateTime(2047, 4, 1), new DateTime(2060, 1, 1), false);
+            fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand = 2500;
+            fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase = 2;
+            fall.EingabenRuhestandsplanung.RenditeSparrate = 4;
+            fall.EingabenRuhestandsplanung.EntnahmeDynamik = 2;
+            return fall;
+        }
+
+        [Fact]
+        public void DisplayBooksTheMonthlyNetAfterThePurchasingPowerFromRetirementStartAndFillsTheBalanceList()
+        {
+            InvestitionsRechner.InvestitionsRechner rechner = new InvestitionsRechner.InvestitionsRechner(NeuerFall());
+            rechner.Berechnen();
+            InvestitionsRechnerErgebnis ergebnis = rechner.Ergebnis;
+
+            Assert.Equal(2024, ergebnis.ErstesJahr);
+            Assert.Equal(2059, ergebnis.LetztesJahr);
+            Assert.Equal(ergebnis.Jahre.Count, ergebnis.SaldenListe.Count);
+            Assert.Equal(ergebnis.SaldenListe[30].GewuenschteKaufkraft / 12, ergebnis.SaldenListeMonat[30].GewuenschteKaufkraft, 6);
+            Assert.Equal(ergebnis.Jahre[30].Kaufkraft_Inflationsbereinigt, ergebnis.SaldenListe[30].GewuenschteKaufkraft, 6);
+
+            Kapitalkonto strom = ergebnis.ErgebnisRuhestandsplanung.kkZahlungstrom;
+            GuenstigerpruefungErgebnisse jahr2050 = ergebnis.Jahre[2050 - ergebnis.ErstesJahr];
+            KapitalKontoZahlung mai2050 = strom._zahlungen.Find(z => z.Datum == new Date(2050, 5) && z.Bemerkung == "Einnahmen pro Monat");
+            Assert.NotNull(mai2050);
+            // 2,500 today, inflated by 2 % over the 23 full saving years, then 2 % a year from 2048.
+            Assert.Equal(2500 * Math.Pow(1.02, 26), jahr2050.GewuenschteKauftkraft[4], 6);
+            Assert.Equal(0, ergebnis.Jahre[2047 - ergebnis.ErstesJahr].GewuenschteKauftkraft[2]);
+            Assert.Equal(jahr2050.MonatsNettoSaldo[4] - jahr2050.GewuenschteKauftkraft[4], mai2050.Betrag, 6);
+            // The stream ends with the month before the end of the planning.
+            Assert.DoesNotContain(strom._zahlungen, z => z.Datum >= new Date(2060, 1));
+            Assert.Contains(strom._zahlungen, z => z.Datum == new Date(2059, 12));
+            Assert.Equal("für den Kunden", ergebnis.DarstellungFuerExpertenansicht);
+        }
+
+        [Fact]
+        public void LayerComparisonLeavesInactiveWaysEmptyAndTheNeededContributionClosesTheGap()
+        {
+            Fall fall = NeuerFall();
+            fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand = 8000;
+            fall.SchichtenvergleichEingaben.Leibrente.Aktiv = true;
+            fall.SchichtenvergleichEingaben.Leibrente.BruttoBeitrag = 100;
+            fall.SchichtenvergleichEingaben.Leibrente.RenditeAnsparphase = 3;
+            fall.SchichtenvergleichEingaben.Leibrente.RenditeEntnahmephase = 2;
+            InvestitionsRechner.InvestitionsRechner rechner = new InvestitionsRechner.InvestitionsRechner(fall);
+            rechner.Berechnen();
+            int vorsorgen = rechner.Ergebnis.Vorsorgen.Liste.Count;
+
+            rechner.BerechneSchichtenvergleich();
+            rechner.BerechneBenoetigteBruttoRenten();
+            InvestitionsRechnerErgebnis ergebnis = rechner.Ergebnis;
+
+            Assert.Equal(eVisibility.Collapsed, ergebnis.BasisRente.Sichtbar);
+            Assert.Empty(ergebnis.BasisRente.Jahre);
+            Assert.Equal(eVisibility.Visible, ergebnis.Leibrente.Sichtbar);
+            Assert.True(ergebnis.Leibrente.BruttoRente > 0);
+            // Each way is computed on its own: the planning's contracts are as before.
+            Assert.Equal(vorsorgen, ergebnis.Vorsorgen.Liste.Count);
+            Assert.False(ergebnis.LeibrenteSoll.IsZero);
+            Assert.True(ergebnis.LeibrenteSoll.BruttoBeitrag > ergebnis.Leibrente.BruttoBeitrag);
+        }
+    }
+}
