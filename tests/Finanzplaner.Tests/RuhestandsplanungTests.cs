@@ -52,7 +52,10 @@ namespace Finanzplaner.Tests
             Assert.NotNull(mai2050);
             // 2,500 today, inflated by 2 % over the 23 full saving years, then 2 % a year from 2048.
             Assert.Equal(2500 * Math.Pow(1.02, 26), jahr2050.GewuenschteKauftkraft[4], 6);
-            Assert.Equal(0, ergebnis.Jahre[2047 - ergebnis.ErstesJahr].GewuenschteKauftkraft[2]);
+            GuenstigerpruefungErgebnisse jahr2047 = ergebnis.Jahre[2047 - ergebnis.ErstesJahr];
+            Assert.Equal(0, jahr2047.GewuenschteKauftkraft[2]);
+            // The monthly need of the retirement start year counts only its nine months from April.
+            Assert.Equal(jahr2047.GewuenschteKauftkraft[3], jahr2047.MonatsGewuenschteKaufkraft2, 6);
             Assert.Equal(jahr2050.MonatsNettoSaldo[4] - jahr2050.GewuenschteKauftkraft[4], mai2050.Betrag, 6);
             // The stream ends with the month before the end of the planning.
             Assert.DoesNotContain(strom._zahlungen, z => z.Datum >= new Date(2060, 1));

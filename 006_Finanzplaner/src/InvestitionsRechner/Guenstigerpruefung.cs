@@ -747,6 +747,10 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.MonatsAusgabenSumme = Summe(ausgaben);
             ergebnisse.Kaufkraft_Inflationsbereinigt = Summe(kaufkraft);
             ergebnisse.MonatsGewuenschteKaufkraft = ergebnisse.Kaufkraft_Inflationsbereinigt / 12d;
+            // Der monatliche Bedarf in den Monaten, in denen er besteht (im Jahr des Rentenbeginns
+            // nur die Monate ab Rentenbeginn), 0 ohne Bedarf.
+            int monateMitBedarf = Array.FindAll(kaufkraft, k => k != 0d).Length;
+            ergebnisse.MonatsGewuenschteKaufkraft2 = monateMitBedarf > 0 ? ergebnisse.Kaufkraft_Inflationsbereinigt / monateMitBedarf : 0d;
             ergebnisse.SummeBruttoeinnahmenJahr = bruttoJahr;
             ergebnisse.SummeBruttoeinnahmenMonat = bruttoJahr / 12d;
             ergebnisse.MonatsBrutto = bruttoJahr / 12d;
@@ -781,6 +785,19 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.SummeNettoSaldoMonat = ergebnisse.SummeNettoSaldoJahr / 12d;
             ergebnisse.MonatsNetto = ergebnisse.SummeNettoSaldoMonat;
             ergebnisse.MonatsSaldo = ergebnisse.SummeNettoSaldoMonat - ergebnisse.MonatsGewuenschteKaufkraft;
+            // Die Aufstellung des Jahres: Brutto ./. Steuern ./. SV = Nettoeinnahmen; was der
+            // Netto-Saldo darüber hinaus enthält (Kindergeld, PKV-Zuschuss, Ausgaben, Beiträge,
+            // Zinsen des Kapitalkontos), sind die weiteren Nettoeinnahmen/-ausgaben. Der Netto-Saldo
+            // in heutiger Kaufkraft ist über die Jahre seit dem Prognosedatum abgezinst.
+            ergebnisse.SummeNettoeinnahmenJahr = ergebnisse.SummeBruttoeinnahmenJahr - ergebnisse.SummeSteuernJahr - ergebnisse.Sozialversicherungsabgaben;
+            ergebnisse.SummeNettoeinnahmenMonat = ergebnisse.SummeNettoeinnahmenJahr / 12d;
+            ergebnisse.SummeNettoeinnahmenAusgabenJahr = ergebnisse.SummeNettoSaldoJahr - ergebnisse.SummeNettoeinnahmenJahr;
+            ergebnisse.SummeNettoeinnahmenAusgabenMonat = ergebnisse.SummeNettoeinnahmenAusgabenJahr / 12d;
+            double inflation = fdh == null ? 0d : fdh.Inflationsrate;
+            double abzinsung = Math.Pow(1d + 0.01 * inflation, Math.Max(0, fdb.Jahr - fdb.Prognosedatum.Year));
+            ergebnisse.SummeNettoeinnahmenNachInflationJahr = ergebnisse.SummeNettoSaldoJahr / abzinsung;
+            ergebnisse.SummeNettoeinnahmenNachInflationMonat = ergebnisse.SummeNettoeinnahmenNachInflationJahr / 12d;
+            ergebnisse.NettoeinnahmenNachInflationBeschreibung = "Netto-Saldo in heutiger Kaufkraft (Inflation " + inflation.toProzentString(true) + " p. a.)";
         }
 
         /// <summary>

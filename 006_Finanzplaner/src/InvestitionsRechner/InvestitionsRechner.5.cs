@@ -297,6 +297,47 @@ public sealed partial class InvestitionsRechner
         return ergebnis;
     }
 
+    /// <summary>
+    /// Das Kapitalkonto (liquides Vermögen) eines Planungsjahres als Excel-Mappe: je Monat
+    /// Netto-Saldo, gewünschte Kaufkraft, Ausgaben, Differenz und Wert des Kapitalkontos aus der
+    /// Günstigerprüfung des Jahres, dazu die Buchungen des fiktiven Kapitalkontos der
+    /// dargestellten Planung in diesem Jahr. Das Jahr wird in den Planungszeitraum gelegt.
+    /// </summary>
+    public byte[] ExportKapitalkonto2Excel(int jahr)
+    {
+        if (Ergebnis.Jahre.Count == 0)
+        {
+            Berechnen();
+        }
+        jahr = Math.Max(Ergebnis.ErstesJahr, Math.Min(jahr, Ergebnis.ErstesJahr + Ergebnis.Jahre.Count - 1));
+        GuenstigerpruefungErgebnisse jahresErgebnis = Ergebnis.Jahre[jahr - Ergebnis.ErstesJahr];
+
+        Finanzplaner.Allgemein.FipoDataTable monate = new Finanzplaner.Allgemein.FipoDataTable { TableName = "Kapitalkonto " + jahr };
+        monate.Rows.Add("Monat", "Netto-Saldo", "gewünschte Kaufkraft", "Ausgaben", "Differenz", "Wert Kapitalkonto");
+        for (int monat = 0; monat < 12; monat++)
+        {
+            monate.Rows.Add((monat + 1).ToString("00") + "." + jahr,
+                jahresErgebnis.MonatsNettoSaldo[monat].toEuroString(),
+                jahresErgebnis.GewuenschteKauftkraft[monat].toEuroString(),
+                jahresErgebnis.MonatsAusgaben[monat].toEuroString(),
+                (jahresErgebnis.MonatsNettoSaldo[monat] - jahresErgebnis.GewuenschteKauftkraft[monat]).toEuroString(),
+                jahresErgebnis.MonatsKapitalKonto[monat].toEuroString());
+        }
+
+        Finanzplaner.Allgemein.FipoDataTable buchungen = new Finanzplaner.Allgemein.FipoDataTable { TableName = "Zahlungsstrom " + jahr };
+        buchungen.Rows.Add("Datum", "Bemerkung", "Betrag", "Zinsen", "Kosten", "Steuern", "Kapital");
+        ErgebnisRuhestandsplanung planung = Ergebnis.ErgebnisRuhestandsplanungAusgewaehlt ?? Ergebnis.ErgebnisRuhestandsplanung;
+        foreach (Finanzplaner.Rechner.KapitalKontoZahlung zahlung in planung.kkZahlungstrom._zahlungen)
+        {
+            if (zahlung.Datum.Year == jahr)
+            {
+                buchungen.Rows.Add(zahlung.Datum.Month.ToString("00") + "." + zahlung.Datum.Year, zahlung.Bemerkung, zahlung.Betrag.toEuroString(),
+                    zahlung.Zinsen.toEuroString(), zahlung.Kosten.toEuroString(), zahlung.Steuern.toEuroString(), zahlung.Kapital.toEuroString());
+            }
+        }
+        return Finanzplaner.Allgemein.ExcelHelper.ExportDataTableToWorksheet(new List<Finanzplaner.Allgemein.FipoDataTable> { monate, buchungen });
+    }
+
     public delegate void OptimierungHandler(double wert);
 
     /// <summary>
