@@ -44,7 +44,6 @@ namespace Finanzplaner
             }
             throw new Exception("Can not convert string to \"eRiesterEigenbeitragsErmittlung\"!!");
         }
-    }
 
         /// <summary>
         /// Short text: "Mindesteigenbeitrag", "Maximalbeitrag", "Eigenbeitrag" or "Sparleistung".
@@ -63,5 +62,5 @@ namespace Finanzplaner
                     return "Mindesteigenbeitrag";
             }
         }
-
+    }
 }
