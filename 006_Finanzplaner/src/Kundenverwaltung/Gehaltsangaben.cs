@@ -867,5 +867,55 @@ namespace Finanzplaner.Kundenverwaltung
                 return true;
             return aktiv == 0 ? false : (bool?)null;
         }
+
+        #region Besoldung (Beamte)
+
+        private eBesoldungsgruppenAll _besoldungsgruppeRuhestand;
+        private eBesoldungsstufen _besoldungsstufe;
+        private eBesoldungsstufen _besoldungsstufeRuhestand;
+
+        /// <summary>Besoldungsgruppe, aus der das Ruhegehalt berechnet wird (z. B. A 13)</summary>
+        [XMLParser(0, 1, "")]
+        public eBesoldungsgruppenAll BesoldungsgruppeRuhestand
+        {
+            get => this._besoldungsgruppeRuhestand;
+            set
+            {
+                if (value == this._besoldungsgruppeRuhestand)
+                    return;
+                this._besoldungsgruppeRuhestand = value;
+                OnPropertyChanged(nameof(BesoldungsgruppeRuhestand));
+            }
+        }
+
+        /// <summary>Erfahrungsstufe der heutigen Besoldung</summary>
+        [XMLParser(0, 1, "")]
+        public eBesoldungsstufen Besoldungsstufe
+        {
+            get => this._besoldungsstufe;
+            set
+            {
+                if (value == this._besoldungsstufe)
+                    return;
+                this._besoldungsstufe = value;
+                OnPropertyChanged(nameof(Besoldungsstufe));
+            }
+        }
+
+        /// <summary>Erfahrungsstufe, aus der das Ruhegehalt berechnet wird</summary>
+        [XMLParser(0, 1, "")]
+        public eBesoldungsstufen BesoldungsstufeRuhestand
+        {
+            get => this._besoldungsstufeRuhestand;
+            set
+            {
+                if (value == this._besoldungsstufeRuhestand)
+                    return;
+                this._besoldungsstufeRuhestand = value;
+                OnPropertyChanged(nameof(BesoldungsstufeRuhestand));
+            }
+        }
+
+        #endregion
     }
 }

@@ -7,6 +7,7 @@ using Finanzplaner.SharedEnums;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF.Controls;
+using Finanzplaner.WPF.Rechner.Gehaltsrechner.Childs;
 using FinanzplanerWPF.Common.Hilfsklassen;
 using Steuerelemente;
 using Steuerelemente.Graphics;
