@@ -190,7 +190,13 @@ public sealed class VermieteteImmobilieEingaben : ViewModelBase
 		darlehen.Eingaben.Darlehen = 200000.0;
 		darlehen.Eingaben.SollZinssatz = 3.5;
 		darlehen.Eingaben.TilgungSatz = 2.0;
+		darlehen.Eingaben.Art_der_Rueckzahlung = eVorgabeRückzahlung.AnfaenglicheTilgung;
 		darlehen.Eingaben.Datum_Kapitalauszahlung = kaufDatum;
+		darlehen.Eingaben.Datum_erster_Ratenzahlung = kaufDatum.AddMonths(1);
+		darlehen.Eingaben.Datum_erster_Zinsabschluss = kaufDatum.AddMonths(1);
+		darlehen.Eingaben.Zahlungsweise_Annuitaet = eZahlungsweise.Monat;
+		darlehen.Eingaben.Zahlungsweise_Zinsabschluesse = eZahlungsweise.Monat;
+		darlehen.Eingaben.Dauer_der_Sollzinsbindung = new Alter(10);
 		Darlehen.Add(darlehen);
 	}
 
