@@ -37,5 +37,30 @@ namespace Finanzplaner.Tests
             Assert.Equal(sv.FP24ID, kopie.Haftpflichtversicherung.VertragsFP24ID);
             Assert.NotSame(auto.Haftpflichtversicherung, kopie.Haftpflichtversicherung);
         }
+
+        /// <summary>
+        /// The complete VI sample case lands in a new case and converts back: names, salary and
+        /// children arrive, a value the sample leaves empty (the tax-class IV factor) keeps the
+        /// case's own value, and the way back gives the same client and salary.
+        /// </summary>
+        [Fact]
+        public void VollstaendigesBeispielKommtImFallAnUndZurueck()
+        {
+            Fall fall = new Fall(true);
+            fall.Kunde.Gehaltsangaben.Steuerklasse_IV_Faktor = 0.9;
+            Fall3P_VI beispiel = new Finanzplaner.Daten3P.VI.Beispiel.BeispielFall3P_VI().SetzeVollstaendigesBeispiel();
+
+            Fall_3PHelper.ConvertFall3PToKern(beispiel, fall);
+
+            Assert.Equal("Max", fall.Kunde.Vorname);
+            Assert.Equal("Mustermann", fall.Kunde.Nachname);
+            Assert.Equal(4000, fall.Kunde.Gehaltsangaben.Bruttogehalt);
+            Assert.Equal(0.9, fall.Kunde.Gehaltsangaben.Steuerklasse_IV_Faktor);
+            Assert.Equal(2, fall.Kinder.Liste.Count);
+
+            Fall3P_VI zurueck = new Fall3P_VI().ConvertFromKern(fall, new Fall_3PHelper(false));
+            Assert.Equal("Mustermann", zurueck.Kunde.Nachname);
+            Assert.Equal(4000, zurueck.Kunde.Gehaltsangaben.Bruttogehalt);
+        }
     }
 }
