@@ -44,5 +44,23 @@ namespace Finanzplaner
             }
             throw new Exception("Can not convert string to \"eRiesterEigenbeitragsErmittlung\"!!");
         }
+
+        /// <summary>
+        /// Short text: "Mindesteigenbeitrag", "Maximalbeitrag", "Eigenbeitrag" or "Sparleistung".
+        /// </summary>
+        public static string ConvertShort(eRiesterEigenbeitragsErmittlung e)
+        {
+            switch (e)
+            {
+                case eRiesterEigenbeitragsErmittlung.Maximale_Sparleistung:
+                    return "Maximalbeitrag";
+                case eRiesterEigenbeitragsErmittlung.vorgegebener_Eigenbeitrag:
+                    return "Eigenbeitrag";
+                case eRiesterEigenbeitragsErmittlung.Sparleistung:
+                    return "Sparleistung";
+                default:
+                    return "Mindesteigenbeitrag";
+            }
+        }
     }
 }

@@ -4,9 +4,9 @@ using Finanzplaner.ViewModel;
 namespace Finanzplaner.WPF.Controls
 {
     /// <summary>
-    /// Dialog model for the church-tax details of one person (liability, federal state of the
-    /// church tax, capping): the dialog edits the person directly, so the caller's case sees every
-    /// change at once.
+    /// Dialog model for the church tax of one person (liable or not, the federal state whose rate
+    /// applies, the capping): the dialog edits the person directly, so the caller's case sees
+    /// every change at once.
     /// </summary>
     public sealed class KirchensteuerDialogModel : ViewModelBaseGUI
     {
@@ -16,7 +16,7 @@ namespace Finanzplaner.WPF.Controls
         }
 
         /// <summary>
-        /// The person whose church-tax details are shown.
+        /// The person whose church tax settings are shown.
         /// </summary>
         public Erwachsener Person { get; private set; }
     }
