@@ -168,6 +168,7 @@ namespace Finanzplaner.Data
             DeckungsstockLV = new DeckungsstockLVEingaben();
             Nachhaltigkeitspraeferenzen = new NachhaltigkeitspraeferenzenEingaben();
             Vertragsoptimierung = new VertragsoptimierungEingaben();
+            KalkZielAuswahlliste = new KalkZielAuswahlliste();
         }
         #endregion
 
@@ -970,5 +971,7 @@ namespace Finanzplaner.Data
             get => _Vertragsoptimierung;
             set => _Vertragsoptimierung = value;
         }
+
+        public KalkZielAuswahlliste KalkZielAuswahlliste { get; private set; }
     }
 }
