@@ -15,7 +15,6 @@ using Finanzplaner.WPF.Rechner;
 using Finanzplaner.Finanzierungsrechner;
 using Finanzplaner.WPF.Common.Kundenverwaltung.Children;
 using Finanzplaner.WPF.Rechner.Gehaltsrechner.Childs;
-using Finanzplaner.WPF.Rechner.AltersvorsorgeRechner;
 using Finanzplaner.Allgemein;
 using Application = System.Windows.Application;
 

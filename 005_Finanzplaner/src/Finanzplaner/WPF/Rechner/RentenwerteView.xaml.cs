@@ -12,6 +12,8 @@ namespace Finanzplaner.WPF.Rechner
 			// InitializeComponent builds the layout from the XAML; code touching named elements
 			// must come after this call.
 			InitializeComponent();
+			// The view brings its own view model, as VVM.GetView expects of the registered views.
+			DataContext = new RentenwerteViewModel();
 		}
 	}
 }
