@@ -105,14 +105,14 @@ namespace Finanzplaner.WPF.Rechner
 
         public ICommand Pflegeheimnavigator { get; set; }
         /// <summary>
-        /// Runs a full exact care-cost calculation only to obtain the stationary care-home link,
-        /// then opens it. Uses the case currently held in XmlDataWPF, not the Fall captured in the
+        /// Runs the full care-cost calculation (the calculator has one mode) only to obtain the
+        /// stationary care-home link, then opens it. Uses the case currently held in XmlDataWPF, not the Fall captured in the
         /// constructor.
         /// </summary>
         private void PflegeheimnavigatorAction(object parameter)
         {
             Pflegegeldrechner rechner = new Pflegegeldrechner(XmlDataWPF.Instance.Eingaben.Fall);
-            rechner.Berechnen(eBerechnungsmodus.exakt);
+            rechner.Berechnen();
             MiddlewareModel.Allgemein.ProcessHelper.OpenFile(rechner.Ergebnis.PflegeheimnavigatorLinkStationaer);
         }
 
