@@ -35,5 +35,20 @@ namespace Finanzplaner
             if (index >= Inflationsraten.Length) index = Inflationsraten.Length - 1;
             return Inflationsraten[index];
         }
+
+        /// <summary>
+        /// Inflation assumed for projections made in <paramref name="jahr"/> (the Finanzanalyse's
+        /// pensions from capital rise by it): the mean of the rates of the ten years before it, as
+        /// far as the table reaches (see <see cref="L"/>).
+        /// </summary>
+        public static double K(int jahr)
+        {
+            double summe = 0;
+            for (int j = jahr - 10; j < jahr; j++)
+            {
+                summe += L(j);
+            }
+            return summe / 10;
+        }
     }
 }

@@ -249,7 +249,7 @@ namespace Reports
 				pdfWrapper.AddPage(PdfSharp.PageOrientation.Portrait);
 				// The table was built against the previous page's graphics, so the new page must
 				// be attached before Draw.
-				table.page += pdfWrapper.GetGFXLast();
+				table.add_page(pdfWrapper.GetGFXLast());
 				table.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), true);
 				// On a new page the table starts at the top margin, so the end position is its
 				// height plus that margin rather than the old currentY.

@@ -1094,5 +1094,17 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         #endregion
+
+        /// <summary>
+        /// Refreshes the display texts that depend on the persons of the case: the owner names and
+        /// floor areas of the properties and the owner names (and ages) of the incomes.
+        /// </summary>
+        public void UpdateItemTexte()
+        {
+            foreach (Immobilie immobilie in this._immobilien.Liste)
+                immobilie.UpdateItemTexte(this);
+            foreach (Einnahme einnahme in this.Einnahmen.Liste)
+                einnahme.OnFallChanged();
+        }
     }
 }

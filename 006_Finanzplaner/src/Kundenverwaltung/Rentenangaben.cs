@@ -1522,5 +1522,44 @@ namespace Finanzplaner.Kundenverwaltung
         {
             this.RaiseCalculationNeeded();
         }
+
+        /// <summary>
+        /// Calculates the dates of these pension details for the person of the case they belong
+        /// to: the regular retirement age by birth date (and degree of disability) and its start
+        /// date, the start date of the desired pension (none desired: the regular one), the time
+        /// from the forecast date to it, the end of the calculation (Berechnung_bis, where entered)
+        /// and the time from the pension start to that end. A pension starts on the first of the
+        /// month after the age is reached (§ 99 SGB VI); someone born on the first reaches it the
+        /// day before. Details that belong to no person of the case are left as they are.
+        /// </summary>
+        public void J(Fall fall)
+        {
+            Erwachsener person = ReferenceEquals(fall.Kunde.Rentenangaben, this) ? fall.Kunde
+                : ReferenceEquals(fall.Partner?.Rentenangaben, this) ? fall.Partner : null;
+            if (person == null)
+                return;
+            DateTime geburt = person.GeburtsdatumFuerBerechnung;
+
+            ergebnisse.Regelaltersrentenbeginn = Rechengroessen.ErmittleRentenbeginnAlter(geburt, person.GradDerBehinderung);
+            ergebnisse.RegelaltersrentenbeginnZeitpunkt = BeginnAbAlter(geburt, ergebnisse.Regelaltersrentenbeginn.MonateGesamt);
+            ergebnisse.GewuenschterRentenbeginnZeitpunkt = BeginnAbAlter(geburt, RentenbeginnFuerBerechnung(this).MonateGesamt);
+            ergebnisse.DauerBisRentenbeginn = fall.Prognosedatum < ergebnisse.GewuenschterRentenbeginnZeitpunkt
+                ? AlterErgebnis.Erstelle(fall.Prognosedatum, ergebnisse.GewuenschterRentenbeginnZeitpunkt)
+                : AlterErgebnis.MinAlter;
+            if (berechnung_bis != null && berechnung_bis.Jahre > 0)
+            {
+                ergebnisse.Berechnung_bis_Zeitpunkt = BeginnAbAlter(geburt, berechnung_bis.MonateGesamt);
+                ergebnisse.DauerRente = ergebnisse.Berechnung_bis_Zeitpunkt > ergebnisse.GewuenschterRentenbeginnZeitpunkt
+                    ? AlterErgebnis.Erstelle(ergebnisse.GewuenschterRentenbeginnZeitpunkt, ergebnisse.Berechnung_bis_Zeitpunkt)
+                    : AlterErgebnis.MinAlter;
+            }
+        }
+
+        /// <summary>The first of the month after the person born on geburt reaches the age of alterMonate months.</summary>
+        private static DateTime BeginnAbAlter(DateTime geburt, int alterMonate)
+        {
+            DateTime erreicht = geburt.AddMonths(alterMonate).AddDays(-1);
+            return new DateTime(erreicht.Year, erreicht.Month, 1).AddMonths(1);
+        }
     }
 }

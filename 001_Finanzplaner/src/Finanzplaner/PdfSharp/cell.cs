@@ -342,6 +342,20 @@ namespace Finanzplaner.PdfSharp
         }
 
         /// <summary>
+        /// Sets the borders of every cell by position: Horizontal draws the top and bottom lines
+        /// and no vertical ones.
+        /// </summary>
+        public static IEnumerable<Cell> borders(this IEnumerable<Cell> cells, BorderPosition position)
+        {
+            foreach (Cell c in cells)
+            {
+                c.b_top = c.b_bottom = position == BorderPosition.Horizontal;
+                c.b_left = c.b_right = false;
+            }
+            return cells;
+        }
+
+        /// <summary>
         /// Numpad digits pick which borders are drawn: 5 means all four, 0 means none, and any
         /// other digit turns on the top border for 7-9, the bottom for 1-3, the left for 1/4/7 and
         /// the right for 3/6/9. A negative value inverts the result, so -5 means none and -8 means
