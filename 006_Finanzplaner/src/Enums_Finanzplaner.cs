@@ -77,11 +77,28 @@ namespace Finanzplaner
         NachAenderung = 1,
         
         /// <summary>
-        /// Bestehende und vorgeschlagene Verträge zusammen (nur gekündigte fallen heraus), wie
-        /// Vorsorge.Berechnungsrelevant jeden Modus außer dem Ist-Stand liest.
+        /// Mit allen Verträgen, den bestehenden und den vorgeschlagenen (Druck).
         /// </summary>
-        [Finanzplaner.Allgemein.StringValue("vollständig")]
-        Vollstaendig = 2,
+        [Finanzplaner.Allgemein.StringValue("alle Verträge")]
+        Alle = 2,
+        
+        /// <summary>
+        /// Mit den privaten Verträgen, bestehenden und vorgeschlagenen (Rechner-Ansicht).
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("mit privaten Verträgen")]
+        Private = 3,
+        
+        /// <summary>
+        /// Lineare Darstellung (ohne Anpassungen im Zeitverlauf).
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("linear")]
+        Linear = 4,
+        
+        /// <summary>
+        /// Für die Auswertung (Prognose mit allen Verträgen).
+        /// </summary>
+        [Finanzplaner.Allgemein.StringValue("Auswertung")]
+        Auswertung = 5,
     }
     
     /// <summary>

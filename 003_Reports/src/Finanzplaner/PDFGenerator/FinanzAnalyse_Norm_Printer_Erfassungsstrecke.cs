@@ -90,7 +90,7 @@ namespace Finanzplaner.PDFGenerator
             this.currentCase.Prognosedatum = System.DateTime.Now;
             // Must run before the balance and the short analysis are built, since both read its
             // results.
-            this.finanzAnalyseCalculator.Berechnen(eBerechnungsmodus.Vollstaendig);
+            this.finanzAnalyseCalculator.Berechnen(eBerechnungsmodus.Alle);
             this.assetBalanceCalculator = new Vermoegensbilanz();
             this.Results = assetBalanceCalculator.GetBilanz(this.currentCase);
             this.shortAnalysisResults = finanzAnalyseCalculator.ErstelleKurzanalyse();
