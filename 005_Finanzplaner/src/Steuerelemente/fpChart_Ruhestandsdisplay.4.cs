@@ -168,7 +168,7 @@ namespace Steuerelemente
                     }
                     else
                     {
-                        FiPoMessageBox.Show("Es ist ein unerwarteter Datenfehler aufgetreten.");
+                        MessageBoxHelper.Error("Es ist ein unerwarteter Datenfehler aufgetreten.");
                         return;
                     }
 
@@ -177,9 +177,8 @@ namespace Steuerelemente
                     WP.WPFDialogAusrufen(this, ev);  // ruft den DIalog über den Eventhandler anhand der Ziel_Delegatenparameterliste auf.
                     WP = null;
 
-                    FiPoMessageGridResults msb = FiPoMessageBox.Show("Das Profil " + item.Beschriftung + " wurde bearbeitet.\r\n\r\nWurde eine neue Investitionsprüfung erstellt?",
-                        "Neue Investitionsprüfung erstellen / Nachberechnen?", FiPoMessageBoxButton.JA_NEIN);
-                    if (msb.Result == FiPoMessageBoxResult.JA)
+                    if (MessageBoxHelper.Question("Das Profil " + item.Beschriftung + " wurde bearbeitet.\r\n\r\nWurde eine neue Investitionsprüfung erstellt?",
+                        "Neue Investitionsprüfung erstellen / Nachberechnen?"))
                     {
                         // Datenliste is indexed by the integer value of the payment type enum.
                         NeueInvestitionsrechnungNachDialog(item.Datenliste[(int)item.Typ], item.Typ, eMaximale_Alternativenzahl.Keine_Berücksichtigung);

@@ -32,7 +32,7 @@ namespace Steuerelemente {
 			// The callback runs before the menu hides; ContextParent must be set by then, or the
 			// click throws after the action has already run.
 			this._Border.MouseLeftButtonDown += (object s, MouseButtonEventArgs e) => {
-				this.innerFunc.Invoke();
+				this.innerFunc.Invoke(s, e);
 				this.ContextParent.Hide();
 			};
 		}
@@ -78,6 +78,10 @@ namespace Steuerelemente {
 			this.Header = header;
 		}
 
-		public delegate void ContextMenuItemDelegate();
+		/// <summary>
+		/// Receives the clicked border and the mouse event; callers that need neither pass
+		/// "delegate { ... }".
+		/// </summary>
+		public delegate void ContextMenuItemDelegate(object sender, MouseButtonEventArgs e);
 	}
 }

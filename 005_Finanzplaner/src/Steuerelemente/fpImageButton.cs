@@ -11,6 +11,7 @@ namespace Steuerelemente
     {
         public static readonly DependencyProperty ImageSourceProperty = DependencyProperty.Register(nameof(ImageSource), typeof(ImageSource), typeof(fpImageButton), new PropertyMetadata(null, ImageSourceChanged));
         public static readonly DependencyProperty ToolTipTextProperty = DependencyProperty.Register(nameof(ToolTipText), typeof(string), typeof(fpImageButton), new PropertyMetadata(null, ToolTipTextChanged));
+        public static readonly DependencyProperty CornerRadiusProperty = DependencyProperty.Register(nameof(CornerRadius), typeof(CornerRadius), typeof(fpImageButton), new PropertyMetadata(new CornerRadius(0)));
 
         private readonly Image _image = new Image { Stretch = Stretch.Uniform };
 
@@ -18,6 +19,21 @@ namespace Steuerelemente
         {
             Content = _image;
             Cursor = System.Windows.Input.Cursors.Hand;
+            // A plain border around the image whose corners follow CornerRadius.
+            FrameworkElementFactory rand = new FrameworkElementFactory(typeof(Border));
+            rand.SetBinding(Border.CornerRadiusProperty, new System.Windows.Data.Binding(nameof(CornerRadius)) { RelativeSource = System.Windows.Data.RelativeSource.TemplatedParent });
+            rand.SetValue(Border.BackgroundProperty, new TemplateBindingExtension(BackgroundProperty));
+            rand.SetValue(Border.BorderBrushProperty, new TemplateBindingExtension(BorderBrushProperty));
+            rand.SetValue(Border.BorderThicknessProperty, new TemplateBindingExtension(BorderThicknessProperty));
+            rand.SetValue(Border.PaddingProperty, new TemplateBindingExtension(PaddingProperty));
+            rand.AppendChild(new FrameworkElementFactory(typeof(ContentPresenter)));
+            Template = new ControlTemplate(typeof(fpImageButton)) { VisualTree = rand };
+        }
+
+        public CornerRadius CornerRadius
+        {
+            get => (CornerRadius)GetValue(CornerRadiusProperty);
+            set => SetValue(CornerRadiusProperty, value);
         }
 
         public ImageSource ImageSource

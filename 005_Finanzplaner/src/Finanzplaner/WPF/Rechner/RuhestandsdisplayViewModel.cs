@@ -44,6 +44,9 @@ namespace Finanzplaner.WPF.Rechner
             ObserveCollection<Kind>(_fall.Kinder.Liste);
             ObserveCollection<Finanzierungsrechner.Finanzierungsrechner>(_fall.Darlehen.Liste);
 
+            // Contracts changed from the display chart (dragged, activated, removed) recalculate it.
+            WPFHelper.RuhestandsdisplayAktualisieren += Calculate;
+
             Calculate();
             // The planning year starts at the first year of retirement.
             ActualPlanungsjahr = Ergebnis.RentenbeginnJahr;

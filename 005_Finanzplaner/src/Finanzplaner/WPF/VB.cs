@@ -1,0 +1,11 @@
+namespace Finanzplaner.WPF
+{
+    /// <summary>
+    /// Holds the contract dialogs of the main window (Parent) that controls call through
+    /// WPFHilfsklasse.
+    /// </summary>
+    internal static class VB
+    {
+        internal static VertragsDialoge Parent { get; set; } = new VertragsDialoge();
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+
+namespace Finanzplaner
+{
+    /// <summary>
+    /// Notifications the retirement display sends after its contracts were changed in place
+    /// (dragged, edited, activated, removed): TriggerFileChanged marks the open case as changed,
+    /// TriggerRuhestandsdisplay asks the display's view model to recalculate and redraw. Plus the
+    /// date helpers the display uses.
+    /// </summary>
+    internal static class WPFHelper
+    {
+        /// <summary>Raised when the open case was changed from the display.</summary>
+        internal static event Action FallGeaendert;
+
+        /// <summary>Raised when the retirement display must be recalculated and redrawn.</summary>
+        internal static event Action RuhestandsdisplayAktualisieren;
+
+        internal static void TriggerFileChanged()
+        {
+            FallGeaendert?.Invoke();
+        }
+
+        internal static void TriggerRuhestandsdisplay()
+        {
+            RuhestandsdisplayAktualisieren?.Invoke();
+        }
+
+        internal static bool IsLeapYear(this DateTime datum)
+        {
+            return DateTime.IsLeapYear(datum.Year);
+        }
+
+        /// <summary>The short date pattern of the given format, e.g. "01/15/2030" for the invariant culture.</summary>
+        internal static string ToShortDateString(this DateTime datum, IFormatProvider format)
+        {
+            return datum.ToString("d", format);
+        }
+    }
+}
