@@ -1,6 +1,13 @@
 using System;
+using System.IO;
+using System.Linq;
+using DrawingWrapper;
+using Finanzplaner.Data;
 using Finanzplaner.InvestitionsRechner;
 using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.PDFGenerator;
+using Reports;
+using UglyToad.PdfPig;
 using Xunit;
 
 namespace Finanzplaner.Tests
@@ -75,5 +82,31 @@ namespace Finanzplaner.Tests
             Assert.Equal(1600, rechner.Ergebnis.AuswahlJahre[2].Kunde.Sparleistung, 2);
             Assert.Equal("2024 - 2025", rechner.Ergebnis.AuswahlJahreKompakt[0].Zeitpunkt);
         }
-    }
+            [Fact]
+        public void ReportShowsTheClientAndTheSavingsOfAllYears()
+        {
+            Fall fall = Einzelperson(eRiesterEigenbeitragsErmittlung.Mindesteigenbeitrag_fuer_volle_zulage);
+            fall.Kunde.Vorname = "Erika";
+            fall.Kunde.Nachname = "Mustermann";
+            Daten daten = new Daten { Fall = fall };
+
+            DWrapper dw = new RiesterPdfReport(daten, new Einstellungen()).Render(new riester_plus_print_object());
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                dw.generate_pdf(file);
+                using (var doc = PdfDocument.Open(file))
+                {
+                    string text = string.Join(" ", doc.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text));
+                    Assert.Contains("Mustermann", text);
+                    // Sum of the savings 2024 to 2046: 23 x 1,600.
+                    Assert.Contains((23 * 1600.0).toEuroString().Split(' ')[0], text);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+}
 }

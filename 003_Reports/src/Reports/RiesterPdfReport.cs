@@ -1465,5 +1465,103 @@ namespace Reports
             dp_col.Add(new DataPoint(ergebnis.Steuerersparnis, "Steuerersparnis\n" + ergebnis.Steuerersparnis.toEuroString()) { Color = XColor.FromArgb(77, 77, 255) });
             return dp_col;
         }
-    }
+            /// <summary>
+        /// Builds the report from the sections chosen in the print object: the data capture
+        /// (personal data on a landscape page, the contract overviews), the analysis (options,
+        /// existing Riester data, evaluation with its chart, projection, contribution chart and
+        /// table) and the explanations. A section that does not fit on the current page starts a
+        /// new portrait page. Cover page, table of contents, header and footer come last.
+        /// </summary>
+        internal DrawingWrapper.DWrapper Render(riester_plus_print_object o)
+        {
+            pdf = new cPDFWrapper_NEU_Derived(e.Optionen, PrintHelpers.getResourcesAssembly());
+            pdf.PreparePDF("", "Riesterrechner");
+            OutlineContainer outline;
+
+            saz_nr_abschnitt_gesamt = 1;
+            saz_nr_unterabschnitt = 0;
+            bool personendaten = o.is_option_set(RiesterRechnerPrintStrings.RiesterRechnerDatenerfassung._print_personendaten_analysedaten_str);
+            bool altersvorsorgen = o.is_option_set(RiesterRechnerPrintStrings.RiesterRechnerDatenerfassung._print_altersvorsorgen);
+            bool geldanlagen = o.is_option_set(RiesterRechnerPrintStrings.RiesterRechnerDatenerfassung._print_geldanlagen);
+            bool beteiligungen = o.is_option_set(RiesterRechnerPrintStrings.RiesterRechnerDatenerfassung._print_beteiligungen);
+            if (personendaten || altersvorsorgen || geldanlagen || beteiligungen)
+            {
+                outline = pdf.add_outline(GetNrAbschitt() + " " + RiesterRechnerPrintStrings.RiesterRechnerDatenerfassung._print_datenerfassung_str);
+                saz_nr_unterabschnitt = 1;
+                if (personendaten)
+                    Print_Seite_Personendaten(outline);
+                else
+                {
+                    pdf.AddPage(PdfSharp.PageOrientation.Portrait);
+                    y_position = PdfConstants.distance_border_top;
+                }
+                DrawAssetOverviews(outline, altersvorsorgen, geldanlagen, beteiligungen);
+                saz_nr_abschnitt_gesamt++;
+            }
+
+            saz_nr_unterabschnitt = 0;
+            outline = pdf.add_outline(GetNrAbschitt() + " " + RiesterRechnerPrintStrings.RiesterRechnerAnalyse._print_analyse_str);
+            pdf.AddPage(PdfSharp.PageOrientation.Portrait);
+            y_position = PdfConstants.distance_border_top;
+            saz_nr_unterabschnitt = 1;
+            if (o.is_option_set(RiesterRechnerPrintStrings.RiesterRechnerAnalyse._print_optionen_str))
+                Abschnitt(d => Print_Ausgewaehlte_Parameter(d, GetNrAbschitt() + " " + RiesterRechnerPrintStrings.RiesterRechnerAnalyse._print_optionen_str, d ? outline : null));
+            if (o.is_option_set(RiesterRechnerPrintStrings.RiesterRechnerAnalyse._print_riesterangaben_bestand_str))
+                Abschnitt(d => Print_80a_Angaben(d, d ? outline : null));
+            if (o.is_option_set(RiesterRechnerPrintStrings.RiesterRechnerAnalyse._print_auswertung_str))
+            {
+                Abschnitt(d => Print_Auswertung_gesamt(d, d ? outline : null));
+                Abschnitt(d => Print_Gesamtergebnis_Diagramm(d));
+            }
+            if (o.is_option_set(RiesterRechnerPrintStrings.RiesterRechnerAnalyse._print_hochrechnung_str))
+                Abschnitt(d => Print_Gesamtertrag_Ruhestand(d, d ? outline : null));
+            if (o.is_option_set(RiesterRechnerPrintStrings.RiesterRechnerAnalyse._print_beitragsverlauf_diagramm_str))
+                Abschnitt(d => Print_Zulagen_Charts(d, d ? outline : null));
+            if (o.is_option_set(RiesterRechnerPrintStrings.RiesterRechnerAnalyse._print_beitragsverlauf_tabelle_str))
+            {
+                saz_nr_unterabschnitt++;
+                // The yearly table breaks over pages itself and returns the position below it.
+                y_position = Print_Junktim_Tabelle(true, outline) + PdfConstants.distance_between_tables;
+            }
+
+            if (o.is_option_set(RiesterRechnerPrintStrings._print_Erlauterungen_str))
+            {
+                saz_nr_abschnitt_gesamt++;
+                saz_nr_unterabschnitt = 0;
+                pdf.add_outline(GetNrAbschitt() + " " + RiesterRechnerPrintStrings._print_Erlauterungen_str);
+                pdf.AddPage(PdfSharp.PageOrientation.Portrait);
+                y_position = PdfConstants.distance_border_top;
+                Abschnitt(Print_Riester_Allgemeiner_Hinweis_Nichtvergleich_zwischen_S_Z);
+                Abschnitt(Print_Riester_Allgemeiner_Hinweis_Inflationierung);
+                Abschnitt(Print_Riester_Allgemeiner_Hinweis_Jahresvesteuerung);
+                Abschnitt(Print_Riester_Allgemeiner_Hinweis_Licht);
+                Abschnitt(Print_Riester_Allgemeiner_Hinweis_Interventionsmassnahmen);
+                Abschnitt(Print_Hinweise_Druckseite2);
+                Abschnitt(Print_Riester_Allgemeiner_Hinweis_Zusatzbausteine);
+                Abschnitt(Print_Riester_Allgemeiner_Hinweis_Ueberschuss);
+                Abschnitt(Print_Riester_Allgemeiner_Hinweis_Nutzung_des_Wohnriester);
+                Abschnitt(Print_Riester_Allgemeiner_Hinweis_Beteiligung_Dritter);
+                Abschnitt(Print_Riester_Allgemeiner_Hinweis_Wichtige_Hinweise);
+            }
+
+            HeaderFooterCoverInfo info = new HeaderFooterCoverInfo(o.is_option_set("Deckblatt"), o.is_option_set("Inhaltsverzeichnis"), "Riesterrechner");
+            pdf.CreateHeaderFooterCoverpage(e, fall, info, fall.Zuordnungen.EinzelrechnerZuordnung, false);
+            return pdf.getDrawingWrapper();
+        }
+
+        /// <summary>
+        /// Measures a section (drucken false), starts a new portrait page if it does not fit, then
+        /// draws it and moves y_position below it. Sections are numbered as they are drawn.
+        /// </summary>
+        private void Abschnitt(Func<bool, double> section)
+        {
+            if (y_position + section(false) > PdfConstants.page_height - PdfConstants.distance_border_bottom)
+            {
+                pdf.AddPage(PdfSharp.PageOrientation.Portrait);
+                y_position = PdfConstants.distance_border_top;
+            }
+            y_position += section(true) + PdfConstants.distance_between_tables;
+            saz_nr_unterabschnitt++;
+        }
+}
 }

@@ -49,8 +49,9 @@ namespace Finanzplaner.PDFGenerator
         }
 
         /// <summary>
-        /// Caches the resources assembly after the first lookup; throws if no loaded assembly's
-        /// name contains the resource name.
+        /// Caches the resources assembly after the first lookup: the loaded assembly whose name
+        /// contains the resource name, else the program's own (resources built in); throws if an
+        /// assembly of that name exists but is not loaded.
         /// </summary>
         public static Assembly getResourcesAssembly()
         {
@@ -63,8 +64,17 @@ namespace Finanzplaner.PDFGenerator
             else
             {
                 // The Load result is not used; the call only makes sure the assembly is in the
-                // AppDomain before the search below.
-                Assembly.Load("Finanzplaner.Ressourcen");
+                // AppDomain before the search below. Where the resources are built into the
+                // program itself there is no such assembly, and the program's own is taken.
+                try
+                {
+                    Assembly.Load("Finanzplaner.Ressourcen");
+                }
+                catch (System.IO.FileNotFoundException)
+                {
+                    PrintHelpers.ressourcesAssembly = typeof(Finanzplaner.Ressourcen.Properties.Resources).Assembly;
+                    return PrintHelpers.ressourcesAssembly;
+                }
                 foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
                 {
                     bool flag2 = assembly.FullName.Contains("Finanzplaner.Ressourcen");

@@ -49,6 +49,8 @@ namespace Finanzplaner.PDFGenerator
                     return new InheritanceReportBuilder(eingaben, e).RenderInheritancePrint(p);
                 case lvrechner_print_object p:
                     return new LvRechnerPdfReport(eingaben, e).Render(p);
+                case riester_plus_print_object p:
+                    return new RiesterPdfReport(eingaben, e).Render(p);
                 case krankentagegeld_print_object p:
                     return new KrankengeldReportBuilder(eingaben, e).CreateDocument(p);
                 case geeignetheitspruefung_print_object p:
