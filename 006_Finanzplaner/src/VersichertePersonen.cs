@@ -85,6 +85,25 @@ namespace Finanzplaner
         }
 
         /// <summary>
+        /// Whether the client (Kunde) or the partner (Partner) is insured; Beide asks for both.
+        /// Other assignments name no adult and give false.
+        /// </summary>
+        public bool IsVersichert(eZuordnung zuordnung)
+        {
+            switch (zuordnung)
+            {
+                case eZuordnung.Kunde:
+                    return this._kunde;
+                case eZuordnung.Partner:
+                    return this._partner;
+                case eZuordnung.Beide:
+                    return this._kunde && this._partner;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
         /// Brings the child entries in line with the children of the case: a new child gets an
         /// entry (not insured), the entry of a removed child goes, names are refreshed.
         /// </summary>
