@@ -5,40 +5,44 @@ using Finanzplaner.Allgemein;
 namespace Finanzplaner
 {
     /// <summary>
-    /// The Riester contribution target (eRiesterEigenbeitragsErmittlung) as the text shown in the
-    /// program, and back; ConvertShort gives the short form used in the report's input table.
+    /// Maps eRiesterEigenbeitragsErmittlung (how the Riester own contribution is set) to its display text and back. Nichts_wurde_vorgegeben has the value and the text of Mindesteigenbeitrag_fuer_volle_zulage.
     /// </summary>
-    public static class EigenbeitragsConverter
+    public sealed class EigenbeitragsConverter : EnumConverterBase<eRiesterEigenbeitragsErmittlung>
     {
-        #region Private Fields
+        private static readonly List<eRiesterEigenbeitragsErmittlung> werte = new List<eRiesterEigenbeitragsErmittlung> { eRiesterEigenbeitragsErmittlung.Mindesteigenbeitrag_fuer_volle_zulage, eRiesterEigenbeitragsErmittlung.Maximale_Sparleistung, eRiesterEigenbeitragsErmittlung.vorgegebener_Eigenbeitrag, eRiesterEigenbeitragsErmittlung.Sparleistung };
 
-        private static readonly List<string> mwert = new List<string>();
-
-        #endregion
-
-        /// <summary>
-        /// One text per enum value counted from 0; the alias Nichts_wurde_vorgegeben shares the
-        /// value 0 and so adds no entry.
-        /// </summary>
-        static EigenbeitragsConverter()
+        public EigenbeitragsConverter()
         {
-            SortedSet<int> werte = new SortedSet<int>();
-            foreach (eRiesterEigenbeitragsErmittlung e in Enum.GetValues(typeof(eRiesterEigenbeitragsErmittlung)))
-                werte.Add((int)e);
-            foreach (int i in werte)
-                mwert.Add(FastStringEnumHelper.stringValueOf((eRiesterEigenbeitragsErmittlung)i));
         }
 
-        #region Public Methods
+        public override string ConvertFromBase(int i)
+        {
+            return Convert((eRiesterEigenbeitragsErmittlung)i);
+        }
+
+        public override eRiesterEigenbeitragsErmittlung ConvertFromBase(string s)
+        {
+            return Convert(s);
+        }
 
         public static string Convert(eRiesterEigenbeitragsErmittlung e)
         {
-            return mwert[(int)e];
+            return FastStringEnumHelper.stringValueOf(e);
         }
 
+        /// <summary>
+        /// Text as stored in case files; a text that matches no member throws.
+        /// </summary>
         public static eRiesterEigenbeitragsErmittlung Convert(string s)
         {
-            return (eRiesterEigenbeitragsErmittlung)FastStringEnumHelper.StringtoEnum(s, mwert);
+            foreach (eRiesterEigenbeitragsErmittlung e in werte)
+            {
+                if (Convert(e) == s)
+                {
+                    return e;
+                }
+            }
+            throw new Exception("Can not convert string to \"eRiesterEigenbeitragsErmittlung\"!!");
         }
 
         /// <summary>
@@ -58,7 +62,5 @@ namespace Finanzplaner
                     return "Mindesteigenbeitrag";
             }
         }
-
-        #endregion
     }
 }
