@@ -37,16 +37,6 @@ namespace Finanzplaner.PdfSharp
         /// <summary>Text written above the middle of the line, e.g. "Ø 2 % Inflation".</summary>
         public string EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeInflationsText;
 
-        /// <summary>
-        /// Retirement teaser: a line at the height of the first bar's total (ValueLeft) over to
-        /// the second bar, and between it and the second bar's total (ValueRight) the pension
-        /// gap, labelled with its amount and the inflation text.
-        /// </summary>
-        public bool EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnsluecke;
-        public double EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeValueLeft;
-        public double EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeValueRight;
-        public string EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeInflationsText;
-
         private readonly List<(List<int> ranges, XColor color)> _fill_areas = new List<(List<int>, XColor)>();
         private readonly List<(FpImage image, double x, double y)> _images = new List<(FpImage, double, double)>();
 
@@ -89,7 +79,6 @@ namespace Finanzplaner.PdfSharp
             if (DrawAxises)
                 _axises.Draw();
             draw_bars();
-            draw_versorgungsluecke();
             draw_lines();
             if (EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnsluecke)
                 draw_line_bar1_to_bar2();
@@ -163,26 +152,6 @@ namespace Finanzplaner.PdfSharp
                 }
                 draw_text_top(i, up);
             }
-        }
-
-        private void draw_versorgungsluecke()
-        {
-            if (!EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnsluecke || _x_segment_count < 2)
-                return;
-            double links = y_of(EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeValueLeft);
-            double rechts = y_of(EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeValueRight);
-            _area.ChangeColor(TextColor);
-            _area.DrawLine(new XPoint(1 - BarGap, links), new XPoint(2 - BarGap, links));
-            double luecke = EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeValueLeft - EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeValueRight;
-            if (luecke <= 0)
-                return;
-            _area.DrawLine(new XPoint(1.5, rechts), new XPoint(1.5, links));
-            _area.SetFont(_chart_data.bar_label_font_center ?? PdfConstants.small_font);
-            _area.SetTextAlignment(DrawingArea_NEU.VAlignment.bottom, DrawingArea_NEU.HAlignment.center);
-            double zeile = _area.real_y_distance_to_virtual_y_distance(_area.GetDrawer().MeasureTextHeight());
-            _area.DrawText(new XPoint(1.5, links + zeile * 0.2), "Versorgungslücke " + luecke.ToString("N0", German) + " €", TextColor);
-            if (!string.IsNullOrEmpty(EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeInflationsText))
-                _area.DrawText(new XPoint(1.5, links + zeile * 1.2), EnableLineFromBar1ToBar2ForRDLightPrintVersorgugnslueckeInflationsText, TextColor);
         }
 
         private void draw_text_in(string text, int i, double low, double high)
