@@ -107,8 +107,8 @@ namespace Finanzplaner.Rechner
                 // The text only describes the formula. The amount at the end is the stored
                 // Anrechnungsgrenze and is not recomputed here, so RentenWert, AnzahlKinderU18 and
                 // Anrechnungsgrenze must be set together. Example: a Rentenwert of 30 € with two
-                // children gives 25,4 × 30 + 2 × 5,6 × 30 = 762 + 336 = 1.098 €.
-                String ttt = "Die Grenze für die Anrechnung beträgt 25,4 x aktueller Rentenwert";
+                // children gives 26,4 × 30 + 2 × 5,6 × 30 = 792 + 336 = 1.128 €.
+                String ttt = "Die Grenze für die Anrechnung beträgt 26,4 x aktueller Rentenwert";
                 if (AnzahlKinderU18 > 0)
                 {
                     ttt += " + " + AnzahlKinderU18.ToString() + " x 5,6 x aktueller Rentenwert";
@@ -194,7 +194,7 @@ namespace Finanzplaner.Rechner
         private double _Anrechnungsgrenze;
         /// <summary>
         /// Anrechnungsgrenze
-        /// 25,4 x aktueller Rentenwert 
+        /// 26,4 (§ 97 Abs. 2 SGB VI) x aktueller Rentenwert 
         /// a Kinder x 5,6 x aktueller Rentenwert
         /// </summary>
         public double Anrechnungsgrenze { get => _Anrechnungsgrenze; set => _Anrechnungsgrenze = value; }

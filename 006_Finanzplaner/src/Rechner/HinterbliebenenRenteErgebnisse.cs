@@ -39,6 +39,7 @@ namespace Finanzplaner.Rechner
             Jahreswerte = new List<HinterbliebenenRenteErgebnisJahr>();
             FehlerListe = new List<SidebarItemFehler>();
             EnumVorgabeRente = new List<string>();
+            RentenausTodesfallleistungenListe = new List<TodesfallLeistungenHelperResultEintrag>();
 
             // The title here matches the chart headline set at the end of the constructor, so a
             // change to one should be made to the other.
@@ -185,6 +186,11 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public double RentenausTodesfallleistungen { get; set; }
         public string RentenausTodesfallleistungenTTT { get; set; }
+
+        /// <summary>
+        /// Die Todesfallleistungen je Vertrag mit ihrer monatlichen Entnahme.
+        /// </summary>
+        public List<TodesfallLeistungenHelperResultEintrag> RentenausTodesfallleistungenListe { get; set; }
 
         public string BeschriftungBerechnung { get; set; }
 
