@@ -89,5 +89,74 @@ namespace Finanzplaner.Tests
             Assert.False(ergebnis.LeibrenteSoll.IsZero);
             Assert.True(ergebnis.LeibrenteSoll.BruttoBeitrag > ergebnis.Leibrente.BruttoBeitrag);
         }
+
+        [Fact]
+        public void ProposalsAreComputedOnTheCasesContractsOnlyAndARepeatGivesTheSameResult()
+        {
+            Fall fall = NeuerFall();
+            fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand = 4000;
+            fall.SchichtenvergleichEingaben.Vorschlaege.Add(new Vorschlag("Leibrente", eVorsorgeart.PrivateRentenversicherungKW, eZuordnung.Kunde, 200, 0, eZahlungsweise.Monat));
+            fall.SchichtenvergleichEingaben.Vorschlaege.Add(new Vorschlag("Auszahlplan", eVorsorgeart.InvestmentAuszahlplan, eZuordnung.Kunde, 150, 0, eZahlungsweise.Monat));
+            InvestitionsRechner.InvestitionsRechner rechner = new InvestitionsRechner.InvestitionsRechner(fall);
+            rechner.Berechnen();
+            int vorsorgen = rechner.Ergebnis.Vorsorgen.Liste.Count;
+
+            rechner.BerechneVorschleage();
+            double luecke = rechner.Ergebnis.VorschlagDeckungsluecke;
+            double saldo2050 = rechner.Ergebnis.JahreNachOptimierung[2050 - 2024].SummeNettoSaldoJahr;
+            Assert.Equal(vorsorgen, rechner.Ergebnis.Vorsorgen.Liste.Count);
+
+            rechner.BerechneVorschleage();
+            Assert.Equal(luecke, rechner.Ergebnis.VorschlagDeckungsluecke, 6);
+            Assert.Equal(saldo2050, rechner.Ergebnis.JahreNachOptimierung[2050 - 2024].SummeNettoSaldoJahr, 6);
+            // With the proposals' pensions, 2050 has more net than the planning without them.
+            Assert.True(saldo2050 > rechner.Ergebnis.Jahre[2050 - 2024].SummeNettoSaldoJahr);
+        }
+
+        [Fact]
+        public void ExpensesLowerTheNetBalanceAndContributionsDoNotFillTheCapitalAccount()
+        {
+            Fall ohne = NeuerFall();
+            Fall mitAusgabe = NeuerFall();
+            mitAusgabe.Ausgaben.Liste.Add(new Ausgabe(mitAusgabe, "Auto", eZuordnung.Kunde, 500, eZahlungsweise.Monat, 0, new DateTime(2030, 1, 1), new DateTime(2030, 12, 1)));
+            Fall mitBeitrag = NeuerFall();
+            mitBeitrag.Vorsorgen.Liste.Add(new Vorsorge(mitBeitrag, "Rentenversicherung", eZuordnung.Kunde, 100, 0, eZahlungsweise.Monat, 0, new DateTime(2024, 1, 1), new DateTime(2047, 3, 1),
+                0, eZahlungsweise.Monat, 0, new DateTime(2047, 4, 1), new DateTime(2059, 12, 1), eVorsorgeart.PrivateRentenversicherung, false));
+            GuenstigerpruefungErgebnisse[] jahr2030 = new GuenstigerpruefungErgebnisse[3];
+            Fall[] faelle = { ohne, mitAusgabe, mitBeitrag };
+            for (int i = 0; i < 3; i++)
+            {
+                InvestitionsRechner.InvestitionsRechner rechner = new InvestitionsRechner.InvestitionsRechner(faelle[i]);
+                rechner.Berechnen();
+                jahr2030[i] = rechner.Ergebnis.Jahre[2030 - 2024];
+            }
+
+            Assert.Equal(-500, jahr2030[1].MonatsAusgaben[5], 6);
+            Assert.Equal(jahr2030[0].MonatsNettoSaldo[5] - 500, jahr2030[1].MonatsNettoSaldo[5], 6);
+            Assert.Equal(0, jahr2030[2].MonatsAusgaben[5], 6);
+            Assert.True(jahr2030[2].MonatsNettoSaldo[5] < jahr2030[0].MonatsNettoSaldo[5]);
+            Assert.True(jahr2030[2].MonatsKapitalKonto[5] <= 0);
+        }
+
+        [Fact]
+        public void ProvisionViewSplitsTheYearsNetIncomeBySource()
+        {
+            Fall fall = NeuerFall();
+            fall.Vorsorgen.Liste.Add(new Vorsorge(fall, "DRV", eZuordnung.Kunde, 0, 0, eZahlungsweise.Monat, 0, new DateTime(2024, 1, 1), new DateTime(2047, 3, 1),
+                1800, eZahlungsweise.Monat, 0, new DateTime(2047, 4, 1), new DateTime(2059, 12, 1), eVorsorgeart.GesetzlicheAltersrente, false));
+            InvestitionsRechner.InvestitionsRechner rechner = new InvestitionsRechner.InvestitionsRechner(fall);
+            rechner.Berechnen();
+            rechner.SetTTTMonatswerteNetto(0);
+
+            GuenstigerpruefungErgebnisse jahr2050 = rechner.Ergebnis.Jahre[2050 - 2024];
+            GuenstigerpruefungZDetail rente = jahr2050.ZDetails.Find(z => z.Beschreibung == "DRV");
+            Assert.Equal(rente.MonatswertNetto, jahr2050.Versorgungssituation.GesetzlicheRenten, 6);
+            Assert.Contains("DRV", jahr2050.Versorgungssituation.GesetzlicheRentenTTT);
+            Assert.Null(jahr2050.Versorgungssituation.BasisrenteTTT);
+            // Before retirement the salary is the only source: other income.
+            GuenstigerpruefungErgebnisse jahr2030 = rechner.Ergebnis.Jahre[2030 - 2024];
+            Assert.Equal(0, jahr2030.Versorgungssituation.GesetzlicheRenten);
+            Assert.Equal(jahr2030.ZDetailsSumme.MonatswertNetto, jahr2030.Versorgungssituation.SonstigeEinkuenfte, 6);
+        }
     }
 }

@@ -706,7 +706,8 @@ namespace Finanzplaner.InvestitionsRechner
             for (int monat = 0; monat < 12; monat++)
                 abgaben[monat] = bruttoJahr != 0d ? abgabenJahr * brutto[monat] / bruttoJahr : abgabenJahr / 12d;
 
-            // Ausgaben (mit Vorzeichen: Abflüsse negativ) und Beiträge der Vorsorgen (Abflüsse).
+            // Ausgaben und Beiträge der Vorsorgen, als Abflüsse negativ. Nur die Ausgaben gehen
+            // als MonatsAusgaben in das Kapitalkonto; die Beiträge zahlt das laufende Netto.
             double[] ausgaben = new double[12];
             foreach (Ausgabe ausgabe in fde.Liste)
             {
@@ -716,13 +717,14 @@ namespace Finanzplaner.InvestitionsRechner
                 for (int monat = 0; monat < 12; monat++)
                     ausgaben[monat] -= monate[monat];
             }
+            double[] abfluesse = (double[])ausgaben.Clone();
             foreach (Vorsorge vorsorge in fdd.Liste)
             {
                 if (!vorsorge.Aktiv)
                     continue;
                 double[] monate = Monatswerte(vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege, jahr);
                 for (int monat = 0; monat < 12; monat++)
-                    ausgaben[monat] += monate[monat];
+                    abfluesse[monat] -= monate[monat];
             }
 
             foreach (GuenstigerpruefungMonatxMatrix zeile in zufluesse)
@@ -733,7 +735,7 @@ namespace Finanzplaner.InvestitionsRechner
             GuenstigerpruefungMonatxMatrix abgabenZeile = Zeile("Steuern und Sozialabgaben", eZuordnung.keine, Negativ(abgaben));
             ergebnisse.MonatsMatrixNetto.Add(abgabenZeile);
             ergebnisse.MonatsMatrixNettoSumme.AddWerte(abgabenZeile);
-            GuenstigerpruefungMonatxMatrix ausgabenZeile = Zeile("Ausgaben und Beiträge", eZuordnung.keine, Negativ(ausgaben));
+            GuenstigerpruefungMonatxMatrix ausgabenZeile = Zeile("Ausgaben und Beiträge", eZuordnung.keine, abfluesse);
             ergebnisse.MonatsMatrixNetto.Add(ausgabenZeile);
             ergebnisse.MonatsMatrixNettoSumme.AddWerte(ausgabenZeile);
 
@@ -741,7 +743,7 @@ namespace Finanzplaner.InvestitionsRechner
             for (int monat = 0; monat < 12; monat++)
             {
                 ergebnisse.MonatsAusgaben[monat] = ausgaben[monat];
-                ergebnisse.MonatsNetto_ohne_Vorsorgen[monat] = brutto[monat] - ausVorsorgen[monat] - abgaben[monat] - ausgaben[monat];
+                ergebnisse.MonatsNetto_ohne_Vorsorgen[monat] = brutto[monat] - ausVorsorgen[monat] - abgaben[monat] + abfluesse[monat];
                 ergebnisse.GewuenschteKauftkraft[monat] = kaufkraft[monat];
             }
             ergebnisse.MonatsAusgabenSumme = Summe(ausgaben);

@@ -1215,5 +1215,92 @@ Ist der Bedarf im Ruhestand größer als die erwarteten Einnahmen so baut sich a
             };
         }
 
+        /// <summary>
+        /// Füllt in jedem Planungsjahr (ohne und nach den Vorschlägen) die Versorgungssituation:
+        /// die monatlichen Nettowerte der Zuflüsse des Jahres (ø-Monatswert, Jahreswert / 12, nach
+        /// Steuern und Sozialabgaben) je Versorgungsquelle und als Tooltip-Text ihre Aufschlüsselung
+        /// nach Verträgen und Einkünften; eine Quelle ohne Zufluss bekommt keinen Text.
+        /// </summary>
+        /// <param name="verwendeMonatlicheKostenFuerNetAufwand">Der Ausdruck übergibt 0; die Werte
+        /// sind dann die Monatsdurchschnitte der Details.</param>
+        public void SetTTTMonatswerteNetto(int verwendeMonatlicheKostenFuerNetAufwand)
+        {
+            foreach (List<GuenstigerpruefungErgebnisse> jahre in new[] { Ergebnis.Jahre, Ergebnis.JahreNachOptimierung })
+            {
+                foreach (GuenstigerpruefungErgebnisse jahr in jahre)
+                {
+                    List<GuenstigerpruefungZDetail>[] quellen = new List<GuenstigerpruefungZDetail>[9];
+                    for (int i = 0; i < quellen.Length; i++)
+                    {
+                        quellen[i] = new List<GuenstigerpruefungZDetail>();
+                    }
+                    foreach (GuenstigerpruefungZDetail detail in jahr.ZDetails)
+                    {
+                        quellen[Versorgungsquelle(detail)].Add(detail);
+                    }
+                    GuenstigerpruefungErgebnisseVersorgungssituation v = jahr.Versorgungssituation;
+                    string ttt;
+                    v.SonstigeEinkuenfte = SummeNetto(quellen[0], "Sonstige Einkünfte", out ttt);
+                    v.SonstigeEinkuenfteTTT = ttt;
+                    v.GesetzlicheRenten = SummeNetto(quellen[1], "Gesetzliche Renten", out ttt);
+                    v.GesetzlicheRentenTTT = ttt;
+                    v.Basisrente = SummeNetto(quellen[2], "Basisrente", out ttt);
+                    v.BasisrenteTTT = ttt;
+                    v.betrieblichenAV = SummeNetto(quellen[3], "Betriebliche Altersversorgung", out ttt);
+                    v.betrieblichenAVTTT = ttt;
+                    v.RiesterRenten = SummeNetto(quellen[4], "Riester-Renten", out ttt);
+                    v.RiesterRentenTTT = ttt;
+                    v.privateRentenversicherungen = SummeNetto(quellen[5], "Private Rentenversicherungen", out ttt);
+                    v.privateRentenversicherungenTTT = ttt;
+                    v.Lebensversicherungen = SummeNetto(quellen[6], "Lebensversicherungen", out ttt);
+                    v.LebensversicherungenTTT = ttt;
+                    v.Fondspolicen = SummeNetto(quellen[7], "Fondspolicen", out ttt);
+                    v.FondspolicenTTT = ttt;
+                    v.Geldanlagen = SummeNetto(quellen[8], "Geldanlagen/Fonds", out ttt);
+                    v.GeldanlagenTTT = ttt;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Die Versorgungsquelle eines Zuflusses in der Reihenfolge der Versorgungssituation:
+        /// 0 sonstige Einkünfte (auch alle Einnahmen), 1 gesetzliche und vergleichbare Renten,
+        /// 2 Basisrente, 3 bAV, 4 Riester, 5 private Rentenversicherung, 6 Lebensversicherung,
+        /// 7 fondsgebundene Policen, 8 Geldanlagen.
+        /// </summary>
+        private static int Versorgungsquelle(GuenstigerpruefungZDetail detail)
+        {
+            eVorsorgeart art = detail.Vorsorgeart;
+            if (!detail.Auszahlungsphase)
+                return 0;
+            if (VorsorgeartConverter.isGesetzlicheAltersvorsorge(art))
+                return 1;
+            if (art == eVorsorgeart.BasisRente)
+                return 2;
+            if (VorsorgeartConverter.isBAV(art))
+                return 3;
+            if (art == eVorsorgeart.RiesterRentePrivat || art == eVorsorgeart.RiesterRenteBetrieblich)
+                return 4;
+            if (art == eVorsorgeart.PrivateRentenversicherung || art == eVorsorgeart.PrivateRentenversicherungKW)
+                return 5;
+            if (art == eVorsorgeart.LebensversicherungKapitalgebunden)
+                return 6;
+            if (art == eVorsorgeart.LebensversicherungFondsgebunden || art == eVorsorgeart.PrivateRentenversicherungFondsgebunden || art == eVorsorgeart.PrivateRentenversicherungFondsgebundenKW)
+                return 7;
+            if (VorsorgeartConverter.isGeldanlage(art) || art == eVorsorgeart.InvestmentAuszahlplan)
+                return 8;
+            return 0;
+        }
+
+        private static double SummeNetto(List<GuenstigerpruefungZDetail> details, string bezeichnung, out string ttt)
+        {
+            double summe = 0;
+            foreach (GuenstigerpruefungZDetail detail in details)
+            {
+                summe += detail.MonatswertNetto;
+            }
+            ttt = details.Count == 0 ? null : bezeichnung + ": " + summe.toEuroString() + " netto mtl." + GuenstigerpruefungDetailsTTTHelper.GetToolTipText(details);
+            return summe;
+        }
     }
 }

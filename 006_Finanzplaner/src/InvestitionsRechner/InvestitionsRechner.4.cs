@@ -28,6 +28,8 @@ namespace Finanzplaner.InvestitionsRechner
             // the end.
             beitrag = Math.Round(beitrag, 2);
             Initialisiere(guenstigerpruefung, -1);
+            // The contracts added below to the planning's list serve only this calculation.
+            int anzahlVorsorgen = Ergebnis.Vorsorgen.Liste.Count;
 
             Finanzplaner.Kundenverwaltung.RentenangabenErgebnisse rentenangaben = new Kundenverwaltung.RentenangabenErgebnisse();
             int letztesBerechnungsjahr = 0;
@@ -949,6 +951,7 @@ namespace Finanzplaner.InvestitionsRechner
                     }
                 }
             }
+            Ergebnis.Vorsorgen.Liste.RemoveRange(anzahlVorsorgen, Ergebnis.Vorsorgen.Liste.Count - anzahlVorsorgen);
             return ergebnis;
         }
         #endregion

@@ -240,9 +240,9 @@ public sealed partial class InvestitionsRechner
     }
 
     /// <summary>
-    /// Ein Durchführungsweg mit dem Beitrag beitrag allein gegen die Planung ohne neuen Vertrag.
-    /// Die Verträge, die die Berechnung in die Vorsorgen des Ergebnisses einträgt, werden danach
-    /// wieder entfernt, so dass jeder Weg für sich gerechnet wird.
+    /// Ein Durchführungsweg mit dem Beitrag beitrag allein gegen die Planung ohne neuen Vertrag;
+    /// die Berechnung lässt die Vorsorgen des Ergebnisses, wie sie waren, so dass jeder Weg für
+    /// sich gerechnet wird.
     /// </summary>
     private DurchfuehrungswegErgebnis BerechneSchicht(eVorsorgeart vorsorgeart, eZuordnung zuordnung, double beitrag)
     {
@@ -250,13 +250,8 @@ public sealed partial class InvestitionsRechner
         {
             return llc(vorsorgeart);
         }
-        int anzahl = Ergebnis.Vorsorgen.Liste.Count;
         bool rentenkuerzung = vorsorgeart == eVorsorgeart.DirektversicherungNach363 || vorsorgeart == eVorsorgeart.UKasse;
         DurchfuehrungswegErgebnis ergebnis = A(vorsorgeart, zuordnung, beitrag, new List<Vorsorge>(), double.MinValue, true, 0, false, eZahlungsweise.Monat, rentenkuerzung);
-        while (Ergebnis.Vorsorgen.Liste.Count > anzahl)
-        {
-            Ergebnis.Vorsorgen.Liste.RemoveAt(Ergebnis.Vorsorgen.Liste.Count - 1);
-        }
         return ErmittleSichtbaresErgebnis(ergebnis, vorsorgeart);
     }
 
