@@ -121,24 +121,7 @@ namespace Finanzplaner.Kundenverwaltung
         /// </summary>
         public GuenstigerpruefungErgebnisse GetGpErgebnisse()
         {
-            Fall kopie = this._fall.DeepCopy();
-            Guenstigerpruefung gp = new Guenstigerpruefung(kopie);
-            gp.fdb.Jahr = kopie.Prognosedatum.Year;
-            gp.fdb.Familienstand = kopie.Familienstand;
-            gp.fdb.AnzahlPersonen = kopie.AnzahlPersonen;
-            gp.fdc = kopie.Einnahmen;
-            gp.fdb.Kunde.SetzteDatenAusPerson(kopie.Kunde);
-            gp.A(eZuordnung.Kunde, eZuordnung.Beide);
-            if (FamilienstandConverter.is2Personen(kopie.Familienstand))
-            {
-                gp.fdb.Partner.SetzteDatenAusPerson(kopie.Partner);
-                gp.A(eZuordnung.Partner, eZuordnung.Beide);
-            }
-            gp.fdd = kopie.Vorsorgen;
-            gp.fde = kopie.Ausgaben;
-            gp.fdf = kopie.Kinder;
-            gp.fdb.KapitalKontoJahresAnfang = 0.0;
-            return gp.HauptrechenlaufEigenerDurchlauf(false, false);
+            return Finanzplaner.Rechner.BeamtenPension.GuenstigerpruefungJahr(this._fall.DeepCopy(), this._fall.Prognosedatum.Year);
         }
     }
 }

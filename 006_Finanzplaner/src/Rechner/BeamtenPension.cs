@@ -270,7 +270,7 @@ namespace Finanzplaner.Rechner
 
         /// <summary>
         /// Günstigerprüfung des Jahres jahr für den Fall (eine Kopie, die der Aufrufer verändert
-        /// hat), aufgesetzt wie FallErgebnisse.GetGpErgebnisse; das Kapitalkonto beginnt leer.
+        /// hat); das Kapitalkonto beginnt leer. FallErgebnisse.GetGpErgebnisse rechnet damit das Prognosejahr.
         /// </summary>
         internal static GuenstigerpruefungErgebnisse GuenstigerpruefungJahr(Fall kopie, int jahr)
         {
