@@ -55,6 +55,22 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void EigenkapitalUeberDerGesamtinvestitionWirdBeimKaufenAngelegt()
+        {
+            var rechner = Rechner();
+            rechner.Eingaben.Eigenkapital = 306250;
+            rechner.Eingaben.RenditeWiederanlage = 0;
+
+            rechner.Berechnen();
+            MietenKaufenErgebnis r = rechner.Ergebnis;
+
+            // Ohne Darlehen bleiben 10.000 € Eigenkapital übrig; bei 0 % Rendite zählen sie im
+            // Kaufvermögen zusammen mit den ersparten Mieten abzüglich der Instandhaltung.
+            Assert.Equal(0, r.Fremdkapitalsumme, 2);
+            Assert.Equal(r.ObjektwertNachWertsteigerung + 10000 + r.SummeMietzahlungen - r.Instandhaltungskosten, r.SummeKaufen, 2);
+        }
+
+        [Fact]
         public void OhneObjektpreisTilgtDieRateDenErmitteltenPreisInDerMietdauer()
         {
             var rechner = Rechner();

@@ -89,9 +89,10 @@ namespace Finanzplaner.Rechner
                 erg.FehlerAnnuitaet = "Die monatliche Rate deckt die Zinsen des Darlehens nicht; das Darlehen wird nicht getilgt.";
             }
 
-            // Kapital der Anlage beim Mieten (Eigenkapital sofort angelegt) und beim Kaufen.
+            // Kapital der Anlage beim Mieten (Eigenkapital sofort angelegt) und beim Kaufen
+            // (das Eigenkapital, das die Gesamtinvestition übersteigt).
             double kapitalMieten = e.Eigenkapital;
-            double kapitalKaufen = 0;
+            double kapitalKaufen = Math.Max(0, e.Eigenkapital - erg.Gesamtinvestition);
             int tilgungsMonate = rest > 0 ? -1 : 0;
             DateTime start = new DateTime(e.Prognosedatum.Year, e.Prognosedatum.Month, 1);
             var jahr = new MietenKaufenJahr();
