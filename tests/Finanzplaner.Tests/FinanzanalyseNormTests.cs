@@ -108,5 +108,66 @@ namespace Finanzplaner.Tests
             Assert.Equal(416.67, renten[1], 2);
             Assert.True(renten[1] < renten[0] && renten[0] < renten[2]);
         }
+
+        /// <summary>
+        /// RF 19: the dispo and consumer credits of a person (from the balance sheet) are a risk
+        /// only when they exceed three monthly net incomes of that person; equal is not over.
+        /// </summary>
+        [Fact]
+        public void DebtRiskThresholdIsThreeMonthlyNetIncomesPerPerson()
+        {
+            var fall = new Kundenverwaltung.Fall(false) { Familienstand = eFamilienstand.verheiratet, Prognosedatum = new System.DateTime(2025, 1, 15) };
+            fall.FinanzanalyseNormEingaben.Kunde.Nettoerwerbseinkommen = 400;
+            fall.FinanzanalyseNormEingaben.Kunde.Nettorenteneinkommen = 100;
+            fall.FinanzanalyseNormEingaben.Kunde.zugesagteDispositionskredite = 3000;
+            fall.FinanzanalyseNormEingaben.Kunde.InanspruchgenommeneDispositionskredite = 1600;
+            fall.FinanzanalyseNormEingaben.Partner.Nettoerwerbseinkommen = 2000;
+            var bilanz = new Vermoegensbilanz(fall);
+            bilanz.Erstellen(fall.Prognosedatum, 0.0);
+
+            var kunde = THB.ServicetRF19(fall, eZuordnung.Kunde, eFinanzthemaNorm.RF19_SchuldenrisikoAusDispositionsUndKonsumentenkrediten, bilanz.Ergebnisse);
+            Assert.Equal(1600, kunde.Istwert, 2);
+            Assert.Equal(1500, kunde.Schwellenwert, 2);
+            Assert.True(kunde.Istwert > kunde.Schwellenwert);
+
+            // The partner has no credits of her own: her threshold is her own income.
+            var partner = THB.ServicetRF19(fall, eZuordnung.Partner, eFinanzthemaNorm.RF19_SchuldenrisikoAusDispositionsUndKonsumentenkrediten, bilanz.Ergebnisse);
+            Assert.Equal(0, partner.Istwert, 2);
+            Assert.Equal(6000, partner.Schwellenwert, 2);
+
+            fall.FinanzanalyseNormEingaben.Kunde.InanspruchgenommeneDispositionskredite = 1500;
+            bilanz.Erstellen(fall.Prognosedatum, 0.0);
+            kunde = THB.ServicetRF19(fall, eZuordnung.Kunde, eFinanzthemaNorm.RF19_SchuldenrisikoAusDispositionsUndKonsumentenkrediten, bilanz.Ergebnisse);
+            Assert.False(kunde.Istwert > kunde.Schwellenwert);
+        }
+
+        /// <summary>
+        /// A vehicle ticked as insured object of an active car contract gets that contract as its
+        /// liability insurance; unticked, the link is dropped again.
+        /// </summary>
+        [Fact]
+        public void VehicleIsLinkedToTheContractThatInsuresIt()
+        {
+            var fall = new Kundenverwaltung.Fall(false);
+            VermoegensWert auto = fall.Vermoegenswerte.AddItem();
+            auto.Aktiv = true;
+            auto.ArtVermoegenswert = eArtVermoegenswert.KFZ;
+            auto.Zuordnung = eZuordnung.Kunde;
+            Kundenverwaltung.SonstigeVersicherung hausrat = fall.SonstigeVersicherungen.AddItem(new Kundenverwaltung.SonstigeVersicherung(fall) { Aktiv = true, Versicherungssparte = eVersicherungssparte.Hausrat });
+            Kundenverwaltung.SonstigeVersicherung kfz = fall.SonstigeVersicherungen.AddItem(new Kundenverwaltung.SonstigeVersicherung(fall) { Aktiv = true, Versicherungssparte = eVersicherungssparte.KFZ, Gesellschaft = "Muster AG" });
+            fall.UpdateVersicherteRisiken();
+            // A ticked object of a contract of another line does not count.
+            hausrat.Leistungen.VersichertesRisiko.SetzeObjektByFP24ID(auto.FP24ID, true);
+            kfz.Leistungen.VersichertesRisiko.SetzeObjektByFP24ID(auto.FP24ID, true);
+
+            fall.UpdateZuordnungFahrzeugeAusVersicherungen();
+            Assert.Equal(eJaNeinUnbekannt.Ja, auto.Haftpflichtversicherung.Vorhanden);
+            Assert.Equal(kfz.FP24ID, auto.Haftpflichtversicherung.VertragsFP24ID);
+            Assert.Equal("Muster AG", auto.Haftpflichtversicherung.Ergebnisse.Gesellschaft);
+
+            kfz.Leistungen.VersichertesRisiko.SetzeObjektByFP24ID(auto.FP24ID, false);
+            fall.UpdateZuordnungFahrzeugeAusVersicherungen();
+            Assert.Null(auto.Haftpflichtversicherung.VertragsFP24ID);
+        }
     }
 }

@@ -1174,6 +1174,74 @@ namespace Finanzplaner.Kundenverwaltung
 
         #endregion
 
+        #region Finanzanalyse (Norm)
+
+        /// <summary>
+        /// Zeigt bei Kunde und, im Zwei-Personen-Haushalt, Partner die Eingabe des Beitrags zur
+        /// freiwilligen gesetzlichen Krankenversicherung, wenn die Person freiwillig gesetzlich
+        /// versichert ist; sonst ist sie ausgeblendet.
+        /// </summary>
+        public void SetFGKVBeitragKundePartner()
+        {
+            Kunde.Ergebnisse.ZeigeFGKVBeitrag = Kunde.Krankenversicherungstyp == eKrankenversicherung.Freiwillig ? eVisibility.Visible : eVisibility.Collapsed;
+            Partner.Ergebnisse.ZeigeFGKVBeitrag = AnzahlPersonen == 2 && Partner.Krankenversicherungstyp == eKrankenversicherung.Freiwillig ? eVisibility.Visible : eVisibility.Collapsed;
+        }
+
+        /// <summary>
+        /// Bringt die Auswahllisten der Verwendungszwecke (Finanzanalyse Norm) aller
+        /// Vermögenswerte, Vorsorgen, Beteiligungen und Immobilien auf den Stand des Falls:
+        /// Personen, Kinder, Immobilien, Sparziele und Ersatzinvestitionen.
+        /// </summary>
+        public void UpdateZuordnungenVermoegenswerte()
+        {
+            foreach (VermoegensWert wert in this._vermoegenswerte.Liste)
+                wert.FinanzAnalyseNormZuordnung?.Update(this);
+            foreach (Vorsorge vorsorge in this._vorsorgen.Liste)
+                vorsorge.FinanzAnalyseNormZuordnung?.Update(this);
+            foreach (Beteiligung beteiligung in this._beteiligungen.Liste)
+                beteiligung.FinanzAnalyseNormZuordnung?.Update(this);
+            foreach (Immobilie immobilie in this._immobilien.Liste)
+                immobilie.FinanzAnalyseNormZuordnung?.Update(this);
+        }
+
+        /// <summary>
+        /// Verknüpft jedes Fahrzeug mit dem Haftpflichtvertrag, der es versichert: ein aktiver,
+        /// nicht gekündigter Kfz-, Oldtimer-, Wassersport- oder Luftfahrthaftpflichtvertrag, bei
+        /// dem das Fahrzeug als versichertes Objekt angehakt ist. Das Fahrzeug hat dann eine
+        /// Haftpflichtversicherung (Ja) mit Gesellschaft und Sparte des Vertrags. Die Verknüpfung
+        /// mit einem Vertrag, der das Fahrzeug nicht mehr versichert, wird gelöst.
+        /// </summary>
+        public void UpdateZuordnungFahrzeugeAusVersicherungen()
+        {
+            foreach (VermoegensWert fahrzeug in this._vermoegenswerte.Liste)
+            {
+                if (!fahrzeug.isFahrzeug())
+                    continue;
+                FinanzAnalyseNormHaftplichtAngaben haftpflicht = fahrzeug.Haftpflichtversicherung;
+                SonstigeVersicherung vertrag = this._sonstigeVersicherungen.Liste.FirstOrDefault(v => v.Aktiv
+                    && v.Aktion != eVersicherungAktion.kuendigen
+                    && (v.Versicherungssparte == eVersicherungssparte.KFZ || v.Versicherungssparte == eVersicherungssparte.Oldtimer
+                        || v.Versicherungssparte == eVersicherungssparte.Wassersporthaftpflicht || v.Versicherungssparte == eVersicherungssparte.Luftfahrthaftpflicht)
+                    && v.Leistungen.VersichertesRisiko.Objekte.Any(o => o.Aktiv && o.ObjectFP24ID == fahrzeug.FP24ID));
+                if (vertrag == null)
+                {
+                    if (!string.IsNullOrEmpty(haftpflicht.VertragsFP24ID))
+                    {
+                        haftpflicht.VertragsFP24ID = null;
+                        haftpflicht.Ergebnisse.Gesellschaft = null;
+                        haftpflicht.Ergebnisse.Sparte = null;
+                    }
+                    continue;
+                }
+                haftpflicht.Vorhanden = eJaNeinUnbekannt.Ja;
+                haftpflicht.VertragsFP24ID = vertrag.FP24ID;
+                haftpflicht.Ergebnisse.Gesellschaft = vertrag.Gesellschaft;
+                haftpflicht.Ergebnisse.Sparte = FastStringEnumHelper.stringValueOf(vertrag.Versicherungssparte);
+            }
+        }
+
+        #endregion
+
         #region Beratungsdokumentation
 
         /// <summary>Die Beratungsdokumentationen des Falls.</summary>

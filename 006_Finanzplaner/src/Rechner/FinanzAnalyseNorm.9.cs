@@ -46,6 +46,7 @@ namespace Finanzplaner.Rechner
         {
             var eintrag = NeuerEintrag(eFinanzthemaNorm.RF20_AltersvorsorgeGrundschutz, zuordnung);
             SetzeAusVorsorgen(eintrag, "gesetzliche oder gleichwertige Altersversorgung", Altersvorsorgen(zuordnung, true));
+            eintrag.IstWertTTT = AltersrentenTTT(zuordnung);
             return eintrag;
         }
 
@@ -53,6 +54,7 @@ namespace Finanzplaner.Rechner
         {
             var eintrag = NeuerEintrag(eFinanzthemaNorm.RF29_Altersvorsorge, zuordnung);
             SetzeAusVorsorgen(eintrag, "zusätzliche betriebliche oder private Altersvorsorge", Altersvorsorgen(zuordnung, false));
+            eintrag.IstWertTTT = AltersrentenTTT(zuordnung);
             return eintrag;
         }
     }
