@@ -1,4 +1,3 @@
-using InterOpHelpers;
 using PdfSharp.Pdf;
 using PdfSharp;
 using PdfSharp.Drawing.Layout;

@@ -92,7 +92,7 @@ namespace Finanzplaner.Rechner
             UebernehmeEinnahmen(gas.Partner, Ergebnisse.Partner);
         }
 
-        private static void UebernehmeEinnahmen(FinanzAnalyseNorm_Eingaben_Person eingaben, FinanzAnalyseNorm_Ergebnisse_Person person)
+        internal static void UebernehmeEinnahmen(FinanzAnalyseNorm_Eingaben_Person eingaben, FinanzAnalyseNorm_Ergebnisse_Person person)
         {
             person.Nettoerwerbseinkommen = eingaben.Nettoerwerbseinkommen;
             person.Nettorenteneinkommen = eingaben.Nettorenteneinkommen;

@@ -3,8 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using Finanzplaner.Daten3P.VI;
 using Finanzplaner.Daten3P.VI.Enums;
-using Finanzplaner.Praesentation.Icons.Klassen.Selmelix.ICC;
-using Finanzplaner.Praesentation.Icons.Klassen.Services;
 
 namespace Finanzplaner.RechnerOnline
 {

@@ -229,9 +229,11 @@ namespace Finanzplaner.WPF
 
             ShowSchnittstellenButtons = false;
 
+            // The calling screen goes along as the calculator it is (eRechner, the one enum with
+            // a member Kundenverwaltung). VVM registers no view for SchnittstellenBearbeiten yet.
             SchnittstellenBearbeiten = new DelegateCommand(x =>
            {
-               new SubWindow(eRechner.SchnittstellenBearbeiten, SubWindowState.Dialog, (int)eRechnerTyp.Kundenverwaltung);
+               new SubWindow(eRechner.SchnittstellenBearbeiten, SubWindowState.Dialog, (int)eRechner.Kundenverwaltung);
            });
             UpdateEinkommenentwicklung = new DelegateCommand(UpdateEinkommenentwicklungAction);
             ShowBeratungsDokumentationExport = true;
