@@ -1,4 +1,6 @@
 using System;
+using Finanzplaner.InvestitionsRechner;
+using Finanzplaner.Kundenverwaltung;
 
 namespace Finanzplaner
 {
@@ -24,6 +26,30 @@ namespace Finanzplaner
         internal static void TriggerRuhestandsdisplay()
         {
             RuhestandsdisplayAktualisieren?.Invoke();
+        }
+
+        /// <summary>
+        /// The new calculation after a contract of the display was edited in its dialog and a new
+        /// investment check was made for it: the case of the contract (an Ausgabe or a Vorsorge, as
+        /// typ says) is recalculated, its proposals as far as alternativen lets them in.
+        /// </summary>
+        internal static void NeueInvestitionsrechnungNachDialog(object eintrag, eZahlungstyp typ, eMaximale_Alternativenzahl alternativen)
+        {
+            Fall fall = null;
+            if (typ == eZahlungstyp.Ausgabe && eintrag is Ausgabe ausgabe)
+            {
+                fall = ausgabe.Fall;
+            }
+            else if (typ == eZahlungstyp.Vorsorge && eintrag is Vorsorge vorsorge)
+            {
+                vorsorge.Update();
+                fall = vorsorge.Fall;
+            }
+            if (fall == null)
+            {
+                throw new ArgumentException("Der Eintrag ist keine " + typ + " eines Falls.", nameof(eintrag));
+            }
+            Berechnungsfunktionen.Nachberechnen(fall, true, alternativen != eMaximale_Alternativenzahl.Keine_Berücksichtigung);
         }
 
         internal static bool IsLeapYear(this DateTime datum)
