@@ -14,7 +14,7 @@ namespace Finanzplaner.Tests
     /// </summary>
     public class RuhestandsplanungTests
     {
-        private static Fall NeuerFall()
+        internal static Fall NeuerFall()
         {
             Fall fall = new Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new DateTime(2024, 1, 1), Inflationsrate = 2 };
             fall.Kunde.Geburtsdatum = new DateTime(1980, 3, 15);
