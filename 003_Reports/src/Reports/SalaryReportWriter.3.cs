@@ -336,6 +336,29 @@ namespace Reports
 
 
         /// <summary>
+        /// Draws the notice on the employer's order confirmation at the foot of the advisor
+        /// summary's page, below the list of handed-over documents, and opens a new page for the
+        /// rest of the summary.
+        /// </summary>
+        private void addAuftragsbestätigungHinweis()
+        {
+            double margin_links = 2.5;
+            TableNeu_NEU t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), new List<double>() { PdfConstants.page_width - 2 * margin_links }, new XPoint(margin_links, 0), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "", false);
+            t.add_row();
+            t.get_cell(1).Text("Hinweis zur Auftragsbestätigung").Font(TextFontBold12);
+            t.add_row();
+            t.get_cell(1).Text("Die Entgeltoptimierung wird erst umgesetzt, wenn die vom Arbeitgeber unterschriebene Auftragsbestätigung vorliegt. Bitte legen Sie sie den Unterlagen für den Arbeitgeber bei.").Font(bodyFont);
+            t.add_row();
+            t.get_cell(1).Text("O   Auftragsbestätigung des Arbeitgebers liegt unterschrieben vor").Font(bodyFont);
+            // The notice is anchored to the bottom margin, so it stays below the tables above it.
+            t.pos = new XPoint(margin_links, PdfConstants.page_height - PdfConstants.distance_border_bottom - t.GetHeight());
+            t.all.Padding(0);
+            t.Draw();
+
+            NewPage();
+        }
+
+        /// <summary>
         /// Builds the contract amending the employee's pay. Clauses are collected into a list and
         /// written in one pass, and then the signature block follows.
         /// </summary>

@@ -50,6 +50,8 @@ namespace Reports
         private void DrawEmployerSection()
         {
             currentY = PdfConstants.distance_border_top;
+            // The comparison table files its bookmark under employerOutline, here the section's.
+            employerOutline = currentOutline;
             DrawBlock(draw => BuildComparisonTable(draw, draw));
             if (hasOptimization)
                 DrawBlock(DrawEmployerOptimizationConclusion);

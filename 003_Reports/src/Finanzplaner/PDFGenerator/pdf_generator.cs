@@ -63,6 +63,8 @@ namespace Finanzplaner.PDFGenerator
                     return new RuhestandsdisplayPrinter(eingaben, e).BuildTenStepsPrint(p);
                 case ruhestandsteaser_print_object p:
                     return new RetirementTeaserReport(eingaben, e).Render(p);
+                case gehaltsrechner_print_object p:
+                    return new SalaryReportWriter(eingaben, e).Render(p);
                 default:
                     throw new NotSupportedException("Für \"" + po.DefaultFilename + "\" (" + po.GetType().Name + ") gibt es keinen Ausdruck.");
             }
