@@ -65,6 +65,8 @@ namespace Finanzplaner.PDFGenerator
                     return new RetirementTeaserReport(eingaben, e).Render(p);
                 case garantie_simulation_print_object p:
                     return new GuaranteeSimulationReport(eingaben, e).BuildPdf(p);
+                case gehaltsrechner_print_object p:
+                    return new SalaryReportWriter(eingaben, e).Render(p);
                 default:
                     throw new NotSupportedException("Für \"" + po.DefaultFilename + "\" (" + po.GetType().Name + ") gibt es keinen Ausdruck.");
             }
