@@ -9,6 +9,7 @@ namespace Finanzplaner.Tests
         private static Fall Haushalt()
         {
             Fall fall = new Fall(false) { Familienstand = eFamilienstand.verheiratet, Prognosedatum = new DateTime(2025, 1, 1) };
+            fall.Kunde.Anrede = eAnrede.Herr;
             fall.Kunde.Vorname = "Max";
             fall.Kunde.Nachname = "Mustermann";
             fall.Kunde.Geburtsdatum = new DateTime(1980, 3, 15);
@@ -54,6 +55,8 @@ namespace Finanzplaner.Tests
             Fall fall = Haushalt();
             fall.Anonymisieren();
             Assert.Equal("Xxx", fall.Kunde.Vorname);
+            // The reports print the name with its salutation; it follows the anonymised name.
+            Assert.Equal("Herr Xxx Xxxxxxxxxx", fall.Kunde.Ergebnisse.VollerNameMitAnrede);
             Assert.Equal("Xxxxx", fall.Partner.Vorname);
             Assert.Equal("Xxxx", fall.Kinder.Liste[0].Vorname);
             Assert.Equal("Xxxxxxxxx", fall.Kunde.Kontaktdaten.Anschrift.Strasse);

@@ -668,7 +668,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         /// <summary>
-        /// The name texts and the age at the forecast date in Ergebnisse.
+        /// The name texts (with the salutation for the reports) and the age at the forecast date in Ergebnisse.
         /// </summary>
         private void UpdateErgebnisse()
         {
@@ -676,6 +676,7 @@ namespace Finanzplaner.Kundenverwaltung
                 return;
             string name = (Vorname + " " + Nachname).Trim();
             this._ergebnisse.VollerName = name;
+            this._ergebnisse.VollerNameMitAnrede = Gadgets.FormatVollerName(this._anrede, Vorname, Nachname);
             this._ergebnisse.VollerNameMitRolle = name + (this._personenTyp == ePersonTyp.Partner ? " (Partner)" : " (Kunde)");
             if (this._geburtsdatum != DateTime.MinValue)
                 this._ergebnisse.Alter = AlterErgebnis.Erstelle(this._geburtsdatum, this._prognosedatum, true);
