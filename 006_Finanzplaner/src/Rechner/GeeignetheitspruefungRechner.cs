@@ -5,7 +5,8 @@ namespace Finanzplaner.Rechner
     /// <summary>
     /// Die Geeignetheitsprüfung eines Falls: Berechnen übernimmt die monatlichen Nettoeinkünfte,
     /// die der Fall in den Eingaben der Finanzanalyse hält, in die finanziellen Verhältnisse der
-    /// Prüfung (Kunde, der Partner nur bei zwei Personen im Haushalt).
+    /// Prüfung: den Kunden, den Partner wie in der Finanzanalyse nur bei zwei Personen im
+    /// Haushalt, wenn er berücksichtigt wird.
     /// </summary>
     public sealed class GeeignetheitspruefungRechner
     {
@@ -29,7 +30,7 @@ namespace Finanzplaner.Rechner
             if (eingaben != null)
             {
                 Addiere(ergebnis, eingaben.Kunde);
-                if (_fall.Familienstand.is2Personen())
+                if (_fall.AnzahlPersonen == 2 && eingaben.PartnerBeruecksichtigen)
                     Addiere(ergebnis, eingaben.Partner);
             }
             FinanzielleVerhaeltnisse = ergebnis;
