@@ -341,5 +341,65 @@ namespace Finanzplaner
         {
             return Finanzplaner.Rechner.Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.Unisex, false, geburtsdatum, zeitpunkt);
         }
+
+        private const string ErtragsanteilBis2004Ressource = "Finanzplaner.Daten.Ertragsanteil.ErtragsanteilBis2004.csv";
+        private static int[][] _ertragsanteilBis2004;
+
+        /// <summary>
+        /// Ertragsanteil of a life annuity in percent by the age completed when it starts, under
+        /// the law up to 2004 (table of § 22 Nr. 1 Satz 3 Buchstabe a EStG in its version before
+        /// the Alterseinkünftegesetz); the counterpart of <see cref="ljx(int)"/>. The table is read
+        /// from the embedded file Daten/Ertragsanteil/ErtragsanteilBis2004.csv (header
+        /// "Alter;Ertragsanteil", then one row per age from which a share applies, ascending from
+        /// age 0; the last row covers all higher ages). The file ships as the header only (the old
+        /// table was not at hand to copy from), so until rows are added this throws an
+        /// InvalidOperationException that names the missing table.
+        /// </summary>
+        public static int ljw(int alter)
+        {
+            int[][] tabelle = _ertragsanteilBis2004;
+            if (tabelle == null)
+            {
+                string csv = ResourceHelper.GetStringFromResource(System.Reflection.Assembly.GetExecutingAssembly(), ErtragsanteilBis2004Ressource, System.Text.Encoding.UTF8);
+                tabelle = LeseErtragsanteilTabelle(csv ?? string.Empty);
+                _ertragsanteilBis2004 = tabelle;
+            }
+            if (tabelle[0].Length == 0)
+            {
+                throw new InvalidOperationException("Die Ertragsanteil-Tabelle bis 2004 (§ 22 EStG a. F.) enthält keine Werte (" + ErtragsanteilBis2004Ressource + ").");
+            }
+            int anteil = tabelle[1][0];
+            for (int i = 0; i < tabelle[0].Length && tabelle[0][i] <= alter; i++)
+            {
+                anteil = tabelle[1][i];
+            }
+            return anteil;
+        }
+
+        /// <summary>
+        /// Reads an Ertragsanteil table "Alter;Ertragsanteil" (header, comment lines (#) and empty lines skipped) into
+        /// the ages and the shares. The ages must rise and start at 0; a row that breaks this or
+        /// does not hold two whole numbers throws a FormatException.
+        /// </summary>
+        internal static int[][] LeseErtragsanteilTabelle(string csv)
+        {
+            var alter = new System.Collections.Generic.List<int>();
+            var anteile = new System.Collections.Generic.List<int>();
+            foreach (string roh in csv.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None))
+            {
+                string zeile = roh.Trim();
+                if (zeile.Length == 0 || zeile.StartsWith("#") || zeile.StartsWith("Alter"))
+                    continue;
+                string[] teile = zeile.Split(';');
+                int a, wert;
+                if (teile.Length < 2 || !int.TryParse(teile[0].Trim(), out a) || !int.TryParse(teile[1].Trim(), out wert))
+                    throw new FormatException("Ertragsanteil-Tabelle: Zeile '" + zeile + "' hat nicht die Form Alter;Ertragsanteil.");
+                if (alter.Count == 0 ? a != 0 : a <= alter[alter.Count - 1])
+                    throw new FormatException("Ertragsanteil-Tabelle: das Alter " + a + " beginnt nicht bei 0 oder steigt nicht.");
+                alter.Add(a);
+                anteile.Add(wert);
+            }
+            return new[] { alter.ToArray(), anteile.ToArray() };
+        }
     }
 }

@@ -139,5 +139,18 @@ namespace Finanzplaner.Tests
             Assert.Equal(40, aeb.Altersentlastungsbetrag_Prozent);
             Assert.Equal(1900, aeb.Altersentlastungsbetrag_maximal);
         }
+
+        [Fact]
+        public void ErtragsanteilBis2004OhneTabelleNenntDieFehlendeTabelle()
+        {
+            // The old table ships as the header only: the lookup must fail and name the table
+            // instead of returning a share.
+            var fehler = Assert.Throws<InvalidOperationException>(() => Rechengroessen.ljw(65));
+            Assert.Contains("ErtragsanteilBis2004", fehler.Message);
+
+            Assert.Throws<FormatException>(() => Rechengroessen.LeseErtragsanteilTabelle("Alter;Ertragsanteil\n1;50"));
+            Assert.Throws<FormatException>(() => Rechengroessen.LeseErtragsanteilTabelle("Alter;Ertragsanteil\n0;50\n0;49"));
+            Assert.Equal(new[] { 0, 10 }, Rechengroessen.LeseErtragsanteilTabelle("# Quelle\nAlter;Ertragsanteil\n0;50\n10;40\n")[0]);
+        }
     }
 }

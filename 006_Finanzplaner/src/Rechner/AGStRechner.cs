@@ -457,7 +457,7 @@ namespace Finanzplaner.Rechner
         /// Effektivzins p. a. in Prozent: der Zins, zu dem die monatlichen Zahlungen (zu
         /// Monatsbeginn) bis zum Ende der Anlage auf die Auszahlung anwachsen.
         /// </summary>
-        private static double Effektivzins(List<double> zahlungen, double auszahlung)
+        internal static double Effektivzins(List<double> zahlungen, double auszahlung)
         {
             if (zahlungen.Count == 0 || auszahlung <= 0)
             {
@@ -729,7 +729,10 @@ namespace Finanzplaner.Rechner
             Eingaben.Jahreseinkommen = Math.Round(gefunden.GetErgebnisJahr(fall.Familienstand, Zuordnung).zu_versteuerndes_Einkommen);
         }
 
-        /// <summary>Die Vorgaben beider Anlagen als Berechnung 1 und 2 des Kostenrechners.</summary>
+        /// <summary>
+        /// Die Vorgaben beider Anlagen als Berechnung 1 und 2 des Kostenrechners: Einmalanlage oder
+        /// Sparrate, Rendite und Anlagedauer, Kosten und Steuerangaben.
+        /// </summary>
         public KostenRechner Daten2KostenRechner()
         {
             AGStEingaben e = Eingaben;
@@ -748,6 +751,18 @@ namespace Finanzplaner.Rechner
             police.SteuerEingaben.Steuerbelastung = ErstelleKontext().Grenzsteuersatz;
             police.SteuerEingaben.AlterBeiRentenbeginn = new Alter(e.Anlage_bis_Alter);
             police.KostenStruktur = (e.SystemVergleich ? e.Fondsanlage : e.Fondspolice).Kosten.DeepCopy();
+
+            Kontext k = ErstelleKontext();
+            bool einmalanlage = e.VergleichNach == eAGStBerechnungNach.Einmalanlage;
+            AGStVorgaben[] vorgaben = { e.Fondsanlage, e.SystemVergleich ? e.Fondsanlage : e.Fondspolice };
+            KostenRechnerEingaben[] ziele = { anlage, police };
+            for (int i = 0; i < ziele.Length; i++)
+            {
+                ziele[i].Einmalanlage = einmalanlage ? vorgaben[i].Einmalanlage : 0;
+                ziele[i].Sparrate = einmalanlage ? 0 : vorgaben[i].Sparrate;
+                ziele[i].Rendite = vorgaben[i].Rendite;
+                ziele[i].Laufzeit = k.Dauer;
+            }
 
             foreach (KostenRechnerEingaben eingaben in new[] { anlage, police })
             {

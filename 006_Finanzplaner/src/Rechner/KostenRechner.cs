@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using Finanzplaner.Allgemein;
+using Finanzplaner.Allgemein.Charts;
 
 namespace Finanzplaner.Rechner
 {
@@ -141,6 +144,93 @@ namespace Finanzplaner.Rechner
         }
 
         /// <summary>
+        /// Calculates the three calculations and builds the comparison: the yearly table with its
+        /// totals, the bar chart of payments, costs, taxes and payout, the course of the capital
+        /// of each calculation and the Fazit. A calculation without a term is left out.
+        /// </summary>
+        public void Berechnen()
+        {
+            KostenRechnerErgebnisse r = new KostenRechnerErgebnisse();
+            KostenRechnerBerechnung[] berechnungen = { _berechnungEins, _berechnungZwei, _berechnungDrei };
+            var gerechnet = new List<KeyValuePair<string, KostenRechnerBerechnungErgebnisse>>();
+            for (int i = 0; i < berechnungen.Length; i++)
+            {
+                berechnungen[i].Berechnen(r, i + 1);
+                if (berechnungen[i].Ergebnisse.Zahlungen.Count > 0)
+                {
+                    string name = string.IsNullOrEmpty(berechnungen[i].Eingaben.Bezeichnung) ? "Berechnung " + (i + 1) : berechnungen[i].Eingaben.Bezeichnung;
+                    gerechnet.Add(new KeyValuePair<string, KostenRechnerBerechnungErgebnisse>(name, berechnungen[i].Ergebnisse));
+                }
+            }
+            r.Anzahl = gerechnet.Count;
+
+            BarChartDescription vergleich = new BarChartDescription();
+            XAxisTextSequence achse = new XAxisTextSequence();
+            BarSequence einzahlungen = new BarSequence("Einzahlungen", BarSequence.eBarSequenceOnlineColor.blue);
+            BarSequence kosten = new BarSequence("Kosten", BarSequence.eBarSequenceOnlineColor.orange);
+            BarSequence steuern = new BarSequence("Steuern", BarSequence.eBarSequenceOnlineColor.red);
+            BarSequence auszahlung = new BarSequence("Auszahlung nach Steuern", BarSequence.eBarSequenceOnlineColor.green);
+            BarChartDescription verlauf = new BarChartDescription();
+            XAxisTextSequence jahre = new XAxisTextSequence();
+            FinanzplanerWPF.Common.Hilfsklassen.fpColor[] farben = { FinanzplanerWPF.Common.Hilfsklassen.fpColors.Blue, FinanzplanerWPF.Common.Hilfsklassen.fpColors.Green, FinanzplanerWPF.Common.Hilfsklassen.fpColors.Orange };
+            string fazit = string.Empty;
+            string beste = null;
+            double besteAuszahlung = double.MinValue;
+            for (int i = 0; i < gerechnet.Count; i++)
+            {
+                KostenRechnerBerechnungErgebnisse e = gerechnet[i].Value;
+                achse.Add(gerechnet[i].Key);
+                einzahlungen.Add(Math.Round(e.Einzahlungen));
+                kosten.Add(Math.Round(e.Kosten));
+                steuern.Add(Math.Round(e.Steuern));
+                auszahlung.Add(Math.Round(e.Auszahlung));
+
+                LineSequence linie = new LineSequence(gerechnet[i].Key, farben[i]);
+                for (int m = 11; m < e.Zahlungen.Count; m += 12)
+                {
+                    linie.Add(Math.Round(e.Zahlungen[m].Kapital));
+                }
+                verlauf.Add(linie);
+
+                fazit += gerechnet[i].Key + ": Auszahlung nach Steuern " + e.Auszahlung.toEuroString() + ", Kosten " + e.Kosten.toEuroString()
+                    + ", Effektivkosten " + e.Effektivkosten.ToString("0.00") + " %-Punkte.\r\n";
+                if (e.Auszahlung > besteAuszahlung)
+                {
+                    besteAuszahlung = e.Auszahlung;
+                    beste = gerechnet[i].Key;
+                }
+            }
+            int anzahlJahre = 0;
+            foreach (KeyValuePair<string, KostenRechnerBerechnungErgebnisse> g in gerechnet)
+            {
+                anzahlJahre = Math.Max(anzahlJahre, g.Value.Zahlungen.Count / 12);
+            }
+            for (int j = 1; j <= anzahlJahre; j++)
+            {
+                jahre.Add(j.ToString());
+            }
+
+            vergleich.Add(achse);
+            vergleich.Add(einzahlungen);
+            vergleich.Add(kosten);
+            vergleich.Add(steuern);
+            vergleich.Add(auszahlung);
+            vergleich.RemoveEmptyStuff();
+            vergleich.CalculateVerticalValuesList();
+            vergleich.Headline = new ChartHeadline("Vergleich der Berechnungen");
+            verlauf.Add(jahre);
+            verlauf.RemoveEmptyStuff();
+            verlauf.CalculateVerticalValuesList();
+            verlauf.Headline = new ChartHeadline("Verlauf des Kapitals");
+            r.ChartVergleich = vergleich;
+            r.ChartVerlauf = verlauf;
+            r.Fazit = gerechnet.Count == 0
+                ? "Bitte erfassen Sie für mindestens eine Berechnung die Laufzeit und die Einzahlungen."
+                : fazit + (gerechnet.Count > 1 ? "Die höchste Auszahlung nach Steuern ergibt " + beste + "." : string.Empty);
+            Ergebnisse = r;
+        }
+
+        /// <summary>
         /// Clears the inputs of all three calculations. Notizen and the names stay.
         /// </summary>
         public void Clear()
@@ -153,7 +243,7 @@ namespace Finanzplaner.Rechner
         /// <summary>
         /// Clear comes first, so entries from an earlier session do not mix into the example. The
         /// three variants compare a unit-linked policy, a fund savings plan and a fee-based
-        /// investment.
+        /// investment on the same contract.
         /// </summary>
         public void SetzeBeispiel()
         {
@@ -170,6 +260,14 @@ namespace Finanzplaner.Rechner
             _berechnungZwei.Eingaben.KostenStruktur.Kosten.Add(NeuerKosteneintrag("Fondskosten", eKostenArt.TER, 1.5));
             _berechnungZwei.Eingaben.SteuerEingaben.Steuern = eSteuerart.Abgeltungssteuer;
             _berechnungZwei.Eingaben.SteuerEingaben.Steueranteil = 100;
+
+            // The same contract in all three: 100 € a month over 30 years at 6 % before costs.
+            foreach (KostenRechnerBerechnung b in new[] { _berechnungEins, _berechnungZwei, _berechnungDrei })
+            {
+                b.Eingaben.Sparrate = 100;
+                b.Eingaben.Laufzeit = 30;
+                b.Eingaben.Rendite = 6;
+            }
 
             _berechnungDrei.Eingaben.Bezeichnung = "Honoraranlage";
             _berechnungDrei.Eingaben.KostenStruktur.Kosten.Add(NeuerKosteneintrag("Honorar", eKostenArt.HonorarInProzentExtern, 1));
@@ -208,12 +306,17 @@ namespace Finanzplaner.Rechner
         }
 
         /// <summary>
-        /// Copies the inputs only; the target keeps its own name. The tax inputs are written member
+        /// Copies the inputs only; the target keeps its own name. The contract figures and the tax inputs are written member
         /// by member and the entry lists are refilled in place with copies of every entry, so the
         /// target keeps its own objects and whoever observes its lists sees the change.
         /// </summary>
         private static void CopyBerechnungToOther(KostenRechnerBerechnung from, KostenRechnerBerechnung to)
         {
+            to.Eingaben.Einmalanlage = from.Eingaben.Einmalanlage;
+            to.Eingaben.Sparrate = from.Eingaben.Sparrate;
+            to.Eingaben.Dynamik = from.Eingaben.Dynamik;
+            to.Eingaben.Laufzeit = from.Eingaben.Laufzeit;
+            to.Eingaben.Rendite = from.Eingaben.Rendite;
             TabellenRechner.SteuerEingaben von = from.Eingaben.SteuerEingaben;
             TabellenRechner.SteuerEingaben nach = to.Eingaben.SteuerEingaben;
             nach.Steuern = von.Steuern;

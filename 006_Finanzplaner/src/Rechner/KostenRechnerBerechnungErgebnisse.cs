@@ -39,6 +39,52 @@ namespace Finanzplaner.Rechner
         public double Vertragsguthaben { get; set; }
 
         /// <summary>
+        /// Everything paid into the contract: one-off payment, contributions and extra payments.
+        /// </summary>
+        public double Einzahlungen { get; set; }
+
+        /// <summary>
+        /// Interest and bonuses credited over the term.
+        /// </summary>
+        public double Zinsen { get; set; }
+
+        /// <summary>
+        /// All costs over the term, the fees paid beside the contract included.
+        /// </summary>
+        public double Kosten { get; set; }
+
+        /// <summary>
+        /// The fees paid beside the contract (part of Kosten).
+        /// </summary>
+        public double Honorar { get; set; }
+
+        public double Steuern { get; set; }
+
+        /// <summary>
+        /// The contract value the same payments would reach at the same return without any cost.
+        /// </summary>
+        public double KapitalOhneKosten { get; set; }
+
+        /// <summary>
+        /// The payout after the taxes due at the end (the last payment row's Kapital).
+        /// </summary>
+        public double Auszahlung { get; set; }
+
+        /// <summary>
+        /// Effective return a year in percent of what the customer pays (contributions, fees and,
+        /// after taxes, the tax on the advance lump sum paid beside the contract) against the
+        /// payout, once for the same contract without taxes and once after taxes.
+        /// </summary>
+        public double RenditeNachKosten { get; set; }
+        public double RenditeNachSteuern { get; set; }
+
+        /// <summary>
+        /// Reduction in yield by costs: the return before costs minus RenditeNachKosten, in
+        /// percentage points.
+        /// </summary>
+        public double Effektivkosten { get; set; }
+
+        /// <summary>
         /// The tax kinds the tax window offers for this calculation.
         /// </summary>
         public List<string> SteuerListe { get; set; }

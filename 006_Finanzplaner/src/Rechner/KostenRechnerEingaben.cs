@@ -4,8 +4,9 @@ using Finanzplaner.ViewModel;
 namespace Finanzplaner.Rechner
 {
     /// <summary>
-    /// Inputs of one calculation of the cost calculator: its name, the tax inputs, the cost entries
-    /// (KostenStruktur) and the bonus entries (BonusZahlungen).
+    /// Inputs of one calculation of the cost calculator: its name, the contract (one-off payment,
+    /// monthly contribution with its yearly increase, term and return before costs), the tax
+    /// inputs, the cost entries (KostenStruktur) and the bonus entries (BonusZahlungen).
     /// </summary>
     public sealed class KostenRechnerEingaben : ViewModelBase, IDeepCopy<KostenRechnerEingaben>
     {
@@ -120,12 +121,112 @@ namespace Finanzplaner.Rechner
             }
         }
 
+        private double _einmalanlage;
+
         /// <summary>
-        /// Resets the tax inputs and empties the entry lists and the extra payments in place. The
-        /// name stays.
+        /// One-off payment at the start of the contract, in euro.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double Einmalanlage
+        {
+            get { return _einmalanlage; }
+            set
+            {
+                if (value != _einmalanlage)
+                {
+                    _einmalanlage = value;
+                    OnPropertyChanged("Einmalanlage");
+                }
+            }
+        }
+
+        private double _sparrate;
+
+        /// <summary>
+        /// Monthly contribution in euro, paid at the start of each month of the term.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double Sparrate
+        {
+            get { return _sparrate; }
+            set
+            {
+                if (value != _sparrate)
+                {
+                    _sparrate = value;
+                    OnPropertyChanged("Sparrate");
+                }
+            }
+        }
+
+        private double _dynamik;
+
+        /// <summary>
+        /// Yearly increase of the monthly contribution in percent.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double Dynamik
+        {
+            get { return _dynamik; }
+            set
+            {
+                if (value != _dynamik)
+                {
+                    _dynamik = value;
+                    OnPropertyChanged("Dynamik");
+                }
+            }
+        }
+
+        private int _laufzeit;
+
+        /// <summary>
+        /// Term of the contract in whole years; without a term nothing is calculated.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public int Laufzeit
+        {
+            get { return _laufzeit; }
+            set
+            {
+                if (value != _laufzeit)
+                {
+                    _laufzeit = value;
+                    OnPropertyChanged("Laufzeit");
+                }
+            }
+        }
+
+        private double _rendite;
+
+        /// <summary>
+        /// Return of the investment before costs and taxes, in percent a year.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public double Rendite
+        {
+            get { return _rendite; }
+            set
+            {
+                if (value != _rendite)
+                {
+                    _rendite = value;
+                    OnPropertyChanged("Rendite");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Resets the contract figures and the tax inputs and empties the entry lists and the extra
+        /// payments in place. The name stays.
         /// </summary>
         public void Clear()
         {
+            Einmalanlage = 0;
+            Sparrate = 0;
+            Dynamik = 0;
+            Laufzeit = 0;
+            Rendite = 0;
             _steuerEingaben.Clear();
             _kostenStruktur.Clear();
             _bonusZahlungen.Clear();
