@@ -66,10 +66,10 @@ namespace Reports
         private PdfSharp.Drawing.XFont HeadingFont14 = new PdfSharp.Drawing.XFont("Arial", 14.0, PdfSharp.Drawing.XFontStyleEx.Bold, SalaryReportWriter.pdfFontOptions);
         private PdfSharp.Drawing.XFont HeadingFont12 = new PdfSharp.Drawing.XFont("Arial", 12.0, PdfSharp.Drawing.XFontStyleEx.Bold, SalaryReportWriter.pdfFontOptions);
         /// <summary>
-        /// The small and heading fonts above read this static field when each instance is built. It
-        /// is never assigned in the code shown here.
+        /// The small and heading fonts above read this static field when each instance is built:
+        /// the same font options as the other fonts of the report.
         /// </summary>
-        private static XPdfFontOptions pdfFontOptions;
+        private static XPdfFontOptions pdfFontOptions = Finanzplaner.PDFGenerator.PdfConstants.options;
         private double LineSpacing = 1.5;
 
         /// <summary>

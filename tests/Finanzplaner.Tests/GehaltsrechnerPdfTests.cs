@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using DrawingWrapper;
+using Finanzplaner.Data;
+using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.PDFGenerator;
+using Finanzplaner.Rechner;
+using Reports;
+using UglyToad.PdfPig;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    /// <summary>
+    /// Tests that switch the program edition run alone, so no other test sees the switched edition.
+    /// </summary>
+    [CollectionDefinition("Programmedition", DisableParallelization = true)]
+    public class ProgrammeditionCollection
+    {
+    }
+
+    /// <summary>
+    /// The salary report rendered to PDF and read back (the payslip section with the employee's
+    /// birth date and the payout the calculator computed). The PROfessional edition's pension
+    /// projection needs the unisex life table, which is not shipped, so the report is made in the
+    /// Standard edition. 4,000 € gross in June 2024, tax class 1.
+    /// </summary>
+    [Collection("Programmedition")]
+    public class GehaltsrechnerPdfTests
+    {
+        private static Daten Daten()
+        {
+            Fall fall = new Fall(false) { Prognosedatum = new DateTime(2024, 6, 1) };
+            fall.Kunde.Vorname = "Max";
+            fall.Kunde.Nachname = "Mustermann";
+            fall.Kunde.Geburtsdatum = new DateTime(1980, 5, 1);
+            fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+            fall.Kunde.Bundesland = eBundesland.NordrheinWestfalen;
+            fall.Kunde.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
+            fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
+            return new Daten { Fall = fall };
+        }
+
+        private static gehaltsrechner_print_object PrintObject(params string[] abschnitte)
+        {
+            var po = new gehaltsrechner_print_object();
+            print_object.uncheck_rec(po.PrintArgsList);
+            foreach (string abschnitt in abschnitte)
+                po.PrintArgsList.Add(new print_args_entry(abschnitt, true));
+            return po;
+        }
+
+        private static string Text(DWrapper dw, out int seiten)
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                dw.generate_pdf(file);
+                using (var doc = PdfDocument.Open(file))
+                {
+                    seiten = doc.NumberOfPages;
+                    return string.Join(" ", doc.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        private static T ImStandard<T>(Func<T> f)
+        {
+            eFPVersion vorher = Registrierung.FPVersionStatic;
+            Registrierung.FPVersionStatic = eFPVersion.Standard;
+            try
+            {
+                return f();
+            }
+            finally
+            {
+                Registrierung.FPVersionStatic = vorher;
+            }
+        }
+
+        [Fact]
+        public void PayslipPrintHoldsTheEmployeeAndTheComputedPayout()
+        {
+            string text = null;
+            string auszahlung = null;
+            ImStandard(() =>
+            {
+                Daten daten = Daten();
+                var rechner = new GehaltsrechnerKomplett(daten.Fall) { Eingabe = daten.Gehaltsrechner };
+                rechner.Berechnen(false);
+                auszahlung = rechner.Ergebnisse.aktuelle_Abrechnung.Auszahlungsbetrag.toEuroString();
+                DWrapper dw = new SalaryReportWriter(Daten(), new Einstellungen()).Render(PrintObject("Aktuell"));
+                text = Text(dw, out _);
+                return 0;
+            });
+
+            Assert.Contains("Lohn-/Gehaltszettel", text);
+            Assert.Contains(new DateTime(1980, 5, 1).ToShortDateString(), text);
+            Assert.Contains(auszahlung.Split(' ')[0], text);
+        }
+    }
+}
