@@ -70,6 +70,21 @@ namespace Finanzplaner.Tests
             }
         }
 
+        private static List<string> Seiten(DWrapper dw)
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                dw.generate_pdf(file);
+                using (var doc = PdfDocument.Open(file))
+                    return doc.GetPages().Select(p => string.Join(" ", p.GetWords().Select(w => w.Text))).ToList();
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         private static T ImStandard<T>(Func<T> f)
         {
             eFPVersion vorher = Registrierung.FPVersionStatic;
@@ -103,6 +118,18 @@ namespace Finanzplaner.Tests
             Assert.Contains("Lohn-/Gehaltszettel", text);
             Assert.Contains(new DateTime(1980, 5, 1).ToShortDateString(), text);
             Assert.Contains(auszahlung.Split(' ')[0], text);
+        }
+
+        [Fact]
+        public void AdvisorSummaryDrawsTheOrderConfirmationNoticeAndGoesOnOnTheNextPage()
+        {
+            List<string> seiten = ImStandard(() => Seiten(new SalaryReportWriter(Daten(), new Einstellungen()).Render(PrintObject("Unterlagen Berater"))));
+
+            int hinweis = seiten.FindIndex(t => t.Contains("Auftragsbestätigung"));
+            int tarif = seiten.FindIndex(t => t.Contains("Tarifgebundenheit"));
+            Assert.True(hinweis >= 0);
+            Assert.Contains("Beraterauszug", seiten[hinweis]);
+            Assert.Equal(hinweis + 1, tarif);
         }
     }
 }
