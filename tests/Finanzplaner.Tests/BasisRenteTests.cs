@@ -89,5 +89,45 @@ namespace Finanzplaner.Tests
             Assert.Equal(ohne - 5000, mit.zvE, 0);
             Assert.Equal(2024, SteuerjahreConverter.ConvertToInt(mit.Steuerjahr));
         }
+        [Fact]
+        public void PensionCopiedToProvisionsAnnuitisesTheContributions()
+        {
+            Fall fall = Angestellter();
+            fall.BasisRenteneingaben.Beitraege.Add(new BasisRenteBeitragJahr(2024, 12000));
+            BasisRenteRechner rechner = new BasisRenteRechner(fall);
+            rechner.Berechnen();
+
+            rechner.KopiereRenteNachVorsorgen(false);
+
+            Vorsorge neu = fall.Vorsorgen.Liste[fall.Vorsorgen.Liste.Count - 1];
+            Assert.Equal(eVorsorgeart.BasisRente, neu.Vorsorgeart);
+            Assert.Equal(12000, neu.ZahlungsstromEinzahlungsphase.Betrag, 2);
+            Assert.Equal(new DateTime(2047, 4, 1), neu.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt);
+            // Without returns the 12,000 are spread over the open payout term of 100 years: about 10 a month.
+            Assert.InRange(neu.ZahlungsstromAuszahlungsphase.Betrag, 9.99, 10.02);
+        }
+
+        [Fact]
+        public void MarginalRateInputsTaxTheBasisRenteMoreThanTheLeibrente()
+        {
+            Fall fall = Angestellter();
+            fall.BasisRenteneingaben.Beitraege.Add(new BasisRenteBeitragJahr(2024, 16406));
+            fall.BasisRenteneingaben.Beitraege.Add(new BasisRenteBeitragJahr(2025, 16406));
+            fall.BasisRenteneingaben.RenditeAnsparphase = 3;
+            BasisRenteRechner rechner = new BasisRenteRechner(fall);
+            rechner.Berechnen();
+
+            EinkommensteuerRechnerEingaben basis = rechner.SetzeGrenzsteuersatzBasisRente();
+            EinkommensteuerRechnerEingaben leib = rechner.SetzeGrenzsteuersatzLeibRente();
+
+            // Both on the income of the first pension year without the new pension.
+            rechner.SetzeZUVersteurndesEinkommenRuhestand();
+            Assert.Equal(rechner.Ergebnisse.zvE, basis.zvE, 2);
+            Assert.Equal(basis.zvE, leib.zvE, 2);
+            // The Basis-Rente is taxed with its large taxable share, the Leibrente from the net expense only
+            // with its yield share (Ertragsanteil).
+            Assert.True(basis.EinkommensMehrungMinderung > 0);
+            Assert.True(leib.EinkommensMehrungMinderung < basis.EinkommensMehrungMinderung / 2, basis.EinkommensMehrungMinderung + " / " + leib.EinkommensMehrungMinderung);
+        }
     }
 }

@@ -76,5 +76,17 @@ namespace Finanzplaner.Tests
             Assert.Equal(70.0, ziel.Anlageverteilung.Renten.Anlageverteilung);
             Assert.False(ziel.ZeigeEigeneAnlageverteilung);
         }
+
+        [Fact]
+        public void VsaTakesTheAssetSplitOfTheLastPublishedYear()
+        {
+            // The VSA pie asks for 2022; the shipped table ends with 2019 (GDV/BaFin: Renten 82.9, Immobilien 3.6,
+            // Aktien 5.2, Beteiligungen 6.6, Sonstige 1.7 %).
+            VSA.VSAErgebnis ergebnis = new VSA.VSAErgebnis();
+            double[] anteile = ergebnis.AufteilungLV.Elemente.ConvertAll(x => x.Wert).ToArray();
+            Assert.Equal(new[] { 82.9, 3.6, 5.2, 6.6, 1.7 }, anteile);
+            // Before the first year of the table nothing is known.
+            Assert.Equal(0, VSA.StrukturKapitalanlagenLV.GetAnlageVErteilung(2013).AnteilRenten);
+        }
     }
 }

@@ -440,5 +440,94 @@ namespace Finanzplaner.Rechner.BasisRente
         }
 
         #endregion
+
+        #region Rente
+
+        /// <summary>
+        /// Übernimmt die neue Rente als Vertrag der gewählten Person in die Vorsorgen des Falls (siehe NeueRente): als
+        /// Basis-Rente aus den erfassten Beiträgen oder, mit alsLeibrente, als private Leibrente aus den Nettoaufwänden.
+        /// </summary>
+        public void KopiereRenteNachVorsorgen(bool alsLeibrente)
+        {
+            this._fall.Vorsorgen.Liste.Add(NeueRente(this._fall, alsLeibrente));
+        }
+
+        /// <summary>
+        /// Die Eingaben des Einkommensteuer-Rechners für das erste Rentenjahr mit der neuen Basis-Rente: das zu
+        /// versteuernde Einkommen ohne sie und als Einkommensmehrung ihr steuerpflichtiger Teil, so dass der
+        /// Einkommensteuer-Rechner den Grenzsteuersatz auf die Rente zeigt.
+        /// </summary>
+        public EinkommensteuerRechnerEingaben SetzeGrenzsteuersatzBasisRente()
+        {
+            return GrenzsteuersatzEingaben(false);
+        }
+
+        /// <summary>
+        /// Wie SetzeGrenzsteuersatzBasisRente, für die private Leibrente aus den Nettoaufwänden (mit dem Ertragsanteil).
+        /// </summary>
+        public EinkommensteuerRechnerEingaben SetzeGrenzsteuersatzLeibRente()
+        {
+            return GrenzsteuersatzEingaben(true);
+        }
+
+        /// <summary>
+        /// Die Günstigerprüfung des ersten Rentenjahres ohne und mit der neuen Rente; ihr Unterschied im Einkommen ist
+        /// der Teil der Rente, den die Günstigerprüfung nach der Art des Vertrags (Besteuerungsanteil bzw.
+        /// Ertragsanteil) versteuert.
+        /// </summary>
+        private EinkommensteuerRechnerEingaben GrenzsteuersatzEingaben(bool alsLeibrente)
+        {
+            Erwachsener person = this.Zuordnung == eZuordnung.Partner ? this._fall.Partner : this._fall.Kunde;
+            int jahr = Rentenbeginn(person).Year;
+            GuenstigerpruefungErgebnisse ohne = BeamtenPension.GuenstigerpruefungJahr(this._fall.DeepCopy(), jahr);
+            Fall kopie = this._fall.DeepCopy();
+            kopie.Vorsorgen.Liste.Add(NeueRente(kopie, alsLeibrente));
+            GuenstigerpruefungErgebnisse mit = BeamtenPension.GuenstigerpruefungJahr(kopie, jahr);
+            EinkommensteuerRechnerEingaben eingaben = SteuerEingaben(ohne, ohne.ErgebnisJahr.zu_versteuerndes_Einkommen, jahr);
+            eingaben.EinkommensMehrungMinderung = Math.Round(mit.ErgebnisJahr.Einkommen - ohne.ErgebnisJahr.Einkommen, 2);
+            return eingaben;
+        }
+
+        /// <summary>
+        /// Der Vertrag der neuen Rente für die gewählte Person: jährliche Beiträge vom ersten bis zum letzten Jahr mit
+        /// Beitrag in Höhe des Durchschnitts dieser Jahre (Basis-Rente: die erfassten Beiträge; Leibrente: die
+        /// Nettoaufwände nach dem Steuervorteil der Basis-Rente, wie sie die letzte Berechnung ausweist), verzinst mit
+        /// der Rendite der Ansparphase; die monatliche Rente ab dem Rentenbeginn der Person bis zum Ende der offenen
+        /// Laufzeit verrentet das Kapital mit der Rendite der Auszahlungsphase (Vorsorge.BestimmeEntnahme).
+        /// </summary>
+        private Vorsorge NeueRente(Fall fall, bool alsLeibrente)
+        {
+            Erwachsener person = this.Zuordnung == eZuordnung.Partner ? this._fall.Partner : this._fall.Kunde;
+            int erstesJahr = 0;
+            int letztesJahr = 0;
+            int jahre = 0;
+            double summe = 0d;
+            foreach (BasisRenteErgebnisJahr j in this.Ergebnisse.Jahre)
+            {
+                if (j.BeitragBasisRente <= 0)
+                    continue;
+                if (erstesJahr == 0)
+                    erstesJahr = j.Jahr;
+                letztesJahr = j.Jahr;
+                jahre++;
+                summe += alsLeibrente ? j.NettoAufwandBasisRente : j.BeitragBasisRente;
+            }
+            double beitrag = jahre > 0 ? Math.Round(summe / jahre, 2) : 0d;
+            DateTime beginn = erstesJahr > 0 ? new DateTime(erstesJahr, 1, 1) : this._fall.Prognosedatum;
+            DateTime ende = erstesJahr > 0 ? new DateTime(letztesJahr, 12, 1) : this._fall.Prognosedatum;
+            DateTime rentenbeginn = Rentenbeginn(person);
+            Vorsorge neu = new Vorsorge(fall, alsLeibrente ? "private Leibrente" : "neue Basis-Rente", this.Zuordnung, beitrag, 0d, eZahlungsweise.Jahr, 0d,
+                beginn, ende, 0d, eZahlungsweise.Monat, 0d, rentenbeginn, DateTime.MinValue,
+                alsLeibrente ? eVorsorgeart.PrivateRentenversicherung : eVorsorgeart.BasisRente);
+            neu.ZahlungsstromEinzahlungsphase.Rendite = this._fall.BasisRenteneingaben.RenditeAnsparphase;
+            neu.ZahlungsstromAuszahlungsphase.Rendite = this._fall.BasisRenteneingaben.RenditeAuszahlungsphase;
+            neu.ZahlungsstromEinzahlungsphase.Berechne();
+            neu.ZahlungsstromAuszahlungsphase.Berechne();
+            neu.BestimmeEntnahme();
+            neu.ZahlungsstromAuszahlungsphase.Berechne();
+            return neu;
+        }
+
+        #endregion
     }
 }

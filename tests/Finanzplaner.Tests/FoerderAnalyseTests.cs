@@ -1,0 +1,43 @@
+using System;
+using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.Rechner;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    /// <summary>
+    /// The subsidy analysis (Förderanalyse) as its view model calls it: one net contribution bought in five ways.
+    /// </summary>
+    public class FoerderAnalyseTests
+    {
+        [Fact]
+        public void EachWayCostsTheGivenNetContributionAMonth()
+        {
+            Fall fall = new Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new DateTime(2024, 1, 1) };
+            fall.Kunde.Geburtsdatum = new DateTime(1980, 3, 15);
+            fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+            fall.Kunde.Gehaltsangaben.Bruttogehalt = 5000;
+            // The retirement dates, as the program works them out before a calculator runs.
+            fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 4, 1);
+            fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt = new DateTime(2047, 4, 1);
+            fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt = new DateTime(2060, 1, 1);
+            fall.Kunde.Rentenangaben.Ergebnisse.DauerBisRentenbeginn = AlterErgebnis.Erstelle(new DateTime(2024, 1, 1), new DateTime(2047, 4, 1), false);
+            fall.Kunde.Rentenangaben.Ergebnisse.DauerRente = AlterErgebnis.Erstelle(new DateTime(2047, 4, 1), new DateTime(2060, 1, 1), false);
+            fall.Kunde.Rentenangaben.Ergebnisse.DauerBisLebenserwartungUnisex = AlterErgebnis.Erstelle(new DateTime(2047, 4, 1), new DateTime(2060, 1, 1), false);
+            fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand = 2500;
+            fall.FoerderRechnerEingaben.ZusaetzlicherNettobeitrag = 100;
+            FoerderAnalyseRechner rechner = new FoerderAnalyseRechner(fall) { Zuordnung = eZuordnung.Kunde };
+
+            rechner.Berechnen(false);
+
+            FoerderAnalyseRechnerErgebnisse e = rechner.Ergebnisse;
+            Assert.NotEmpty(e.JahreVergleich);
+            Assert.NotEmpty(e.JahreRenten);
+            // Every way costs about the given net contribution a month (from the first month to the pension start) ...
+            Assert.InRange(e.JahreVergleichDS.BasisRente.Netto, 90, 110);
+            Assert.InRange(e.JahreVergleichDS.DV.Netto, 90, 110);
+            // ... and the plan without subsidy costs its gross.
+            Assert.Equal(e.JahreVergleichDS.Auszahlplan.Brutto, e.JahreVergleichDS.Auszahlplan.Netto, 0);
+        }
+    }
+}
