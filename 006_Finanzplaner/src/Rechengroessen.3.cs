@@ -273,7 +273,10 @@ namespace Finanzplaner
             if (datum < new DateTime(2022, 7, 1)) return 9.82;
             if (datum < new DateTime(2022, 10, 1)) return 10.45;
             if (datum.Year < 2024) return 12.00;
-            return 12.41;
+            if (datum.Year < 2025) return 12.41;
+            if (datum.Year < 2026) return 12.82;
+            if (datum.Year < 2027) return 13.90;
+            return 14.60;
         }
 
         /// <summary>

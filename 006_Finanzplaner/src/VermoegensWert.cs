@@ -41,6 +41,8 @@ namespace Finanzplaner
 
         public VermoegensWert()
         {
+            // Ohne Verwendungszweck (keiner) wie bei Beteiligung; die Finanzanalyse liest ihn bei jedem Wert.
+            this._finanzAnalyseNormZuordnung = new FinanzAnalyseNormverwendungszweck();
         }
 
         [XMLParser(0, 1, "")]

@@ -72,6 +72,8 @@ namespace Finanzplaner
 
         public Vorsorge()
         {
+            // Ohne Verwendungszweck (keiner) wie bei Beteiligung; die Finanzanalyse liest ihn bei jedem Wert.
+            this._finanzAnalyseNormZuordnung = new FinanzAnalyseNormverwendungszweck();
         }
 
         [XMLParser(0, 1, "")]

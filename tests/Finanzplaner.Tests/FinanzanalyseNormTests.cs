@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Finanzplaner.Rechner;
+using Finanzplaner.Kundenverwaltung;
 using Xunit;
 
 namespace Finanzplaner.Tests
@@ -168,6 +169,53 @@ namespace Finanzplaner.Tests
             kfz.Leistungen.VersichertesRisiko.SetzeObjektByFP24ID(auto.FP24ID, false);
             fall.UpdateZuordnungFahrzeugeAusVersicherungen();
             Assert.Null(auto.Haftpflichtversicherung.VertragsFP24ID);
+        }
+
+        /// <summary>
+        /// Berechnen on a single employee (statutory health insurance, net salary 2,500 €, a
+        /// current account of 3,000 € kept as liquidity reserve, 1,000 € unused overdraft) with
+        /// the liquidity and work-force topics chosen: the net salary becomes the analysis' income,
+        /// RF 18 wants three minimum needs (3 x 21 x 8 x 12.41 € x 75 % = 4,690.98 €) and finds
+        /// 4,000 €, RF 27 wants three net incomes (7,500 €) and finds 3,000 €, and the
+        /// statutory sick pay covers the basic sick-leave topic (RF 5).
+        /// </summary>
+        [Fact]
+        public void BerechnenBewertetLiquiditaetUndArbeitskraft()
+        {
+            var fall = new Kundenverwaltung.Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new System.DateTime(2024, 6, 1) };
+            fall.Kunde.Vorname = "Anna";
+            fall.Kunde.Geburtsdatum = new System.DateTime(1985, 3, 1);
+            fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+            fall.Kunde.Krankenversicherungstyp = eKrankenversicherung.Pflicht;
+            fall.Kunde.Gehaltsangaben.NettoGehalt = 2500;
+            Vorsorge giro = fall.Vorsorgen.AddItem();
+            giro.Aktiv = true;
+            giro.Vorsorgeart = eVorsorgeart.Girokonto;
+            giro.Zuordnung = eZuordnung.Kunde;
+            giro.Rueckkaufswert = 3000;
+            giro.FinanzAnalyseNormZuordnung.Finanzthema = eVerwendungszweckNorm.Liquiditaetsreserve;
+            giro.FinanzAnalyseNormZuordnung.Zuordnung = eZuordnung.Kunde;
+            FinanzAnalyseNorm_Eingaben eingaben = fall.FinanzanalyseNormEingaben;
+            eingaben.Kunde.zugesagteDispositionskredite = 1000;
+            eingaben.Themencluster.Liquiditaet = true;
+            eingaben.Themencluster.Arbeitskraft = true;
+
+            var analyse = new FinanzAnalyseNorm(fall, eingaben);
+            analyse.Berechnen();
+
+            Assert.Equal(2500, eingaben.Kunde.Nettoerwerbseinkommen, 2);
+            FinanzanalyseNormEintrag rf18 = eingaben.Liste.Find(e => e.FinanzThemaNorm == eFinanzthemaNorm.RF18_KurzfristigerLiquiditaetsengpass && e.Zuordnung == eZuordnung.Kunde);
+            Assert.Equal(4690.98, rf18.Bedarf, 2);
+            Assert.Equal(4000, rf18.VorhandeneLeistungen, 2);
+            Assert.Equal(4000 / 4690.98 * 100, rf18.Zielerreichung, 2);
+            FinanzanalyseNormEintrag rf27 = eingaben.Liste.Find(e => e.FinanzThemaNorm == eFinanzthemaNorm.RF27_AufbauLiquiditaetsreserve && e.Zuordnung == eZuordnung.Kunde);
+            Assert.Equal(7500, rf27.Bedarf, 2);
+            Assert.Equal(40, rf27.Zielerreichung, 2);
+            FinanzanalyseNormEintrag rf05 = eingaben.Liste.Find(e => e.FinanzThemaNorm == eFinanzthemaNorm.RF05_ArbeitskraftverlustArbeitsunfaehigkeitGrundschutz && e.Zuordnung == eZuordnung.Kunde);
+            Assert.Equal(100, rf05.Zielerreichung);
+            // No partner: none of the entries is the partner's, and no credits means no RF 19 entry.
+            Assert.DoesNotContain(eingaben.Liste, e => e.Zuordnung == eZuordnung.Partner);
+            Assert.DoesNotContain(eingaben.Liste, e => e.FinanzThemaNorm == eFinanzthemaNorm.RF19_SchuldenrisikoAusDispositionsUndKonsumentenkrediten && e.Zuordnung == eZuordnung.Kunde);
         }
     }
 }
