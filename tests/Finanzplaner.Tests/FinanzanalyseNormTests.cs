@@ -217,5 +217,52 @@ namespace Finanzplaner.Tests
             Assert.DoesNotContain(eingaben.Liste, e => e.Zuordnung == eZuordnung.Partner);
             Assert.DoesNotContain(eingaben.Liste, e => e.FinanzThemaNorm == eFinanzthemaNorm.RF19_SchuldenrisikoAusDispositionsUndKonsumentenkrediten && e.Zuordnung == eZuordnung.Kunde);
         }
+
+        /// <summary>
+        /// RF 30 per loan of the client: a house loan of 100,000 € at 3 % with 2 % repayment and
+        /// 10 years of fixed interest still owes most of it when the fixed rate ends (a gap of the
+        /// remaining debt); with 12 % repayment it is repaid within the 10 years (no risk).
+        /// </summary>
+        [Fact]
+        public void InterestRateRiskIsTheDebtLeftWhenTheFixedRateEnds()
+        {
+            var fall = new Kundenverwaltung.Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new System.DateTime(2024, 6, 1) };
+            fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+            Finanzierungsrechner.Finanzierungsrechner lang = Darlehen(fall, 2);
+            Finanzierungsrechner.Finanzierungsrechner kurz = Darlehen(fall, 12);
+            fall.Darlehen.Berechnen();
+            FinanzAnalyseNorm_Eingaben eingaben = fall.FinanzanalyseNormEingaben;
+            eingaben.Themencluster.Liquiditaet = true;
+
+            new FinanzAnalyseNorm(fall, eingaben).Berechnen();
+
+            FinanzanalyseNormEintrag offen = eingaben.Liste.Find(e => e.FinanzThemaNorm == eFinanzthemaNorm.RF30_ZinsaenderungsrisikoBeiImmobilienfinanzierunge && e.ListFP24ID == lang.FP24ID);
+            Assert.Equal(0, offen.Zielerreichung);
+            Assert.Equal(lang.Ergebnis.GetRestschuld(new Allgemein.Date(lang.Ergebnis.Datum_Ende_Sollzinsbindung)), offen.Bedarf, 2);
+            Assert.InRange(offen.Bedarf, 70000, 80000);
+            FinanzanalyseNormEintrag getilgt = eingaben.Liste.Find(e => e.FinanzThemaNorm == eFinanzthemaNorm.RF30_ZinsaenderungsrisikoBeiImmobilienfinanzierunge && e.ListFP24ID == kurz.FP24ID);
+            Assert.Equal(100, getilgt.Zielerreichung);
+        }
+
+        private static Finanzierungsrechner.Finanzierungsrechner Darlehen(Kundenverwaltung.Fall fall, double tilgung)
+        {
+            var darlehen = new Finanzierungsrechner.Finanzierungsrechner();
+            Finanzierungsrechner.FinanzierungsRechnerEingaben e = darlehen.Eingaben;
+            e.Darlehen = 100000;
+            e.SollZinssatz = 3;
+            e.Art_der_Rueckzahlung = eVorgabeRückzahlung.AnfaenglicheTilgung;
+            e.TilgungSatz = tilgung;
+            e.Datum_Kapitalauszahlung = new System.DateTime(2024, 1, 1);
+            e.Datum_erster_Ratenzahlung = new System.DateTime(2024, 2, 1);
+            e.Datum_erster_Zinsabschluss = new System.DateTime(2024, 2, 1);
+            e.Zahlungsweise_Annuitaet = eZahlungsweise.Monat;
+            e.Zahlungsweise_Zinsabschluesse = eZahlungsweise.Monat;
+            e.Dauer_der_Sollzinsbindung = new Alter(10);
+            e.Aktiv = true;
+            e.Zuordnung = eZuordnung.Kunde;
+            darlehen.DarlehenTyp = eDarlehenTyp.ImmobilienDarlehen;
+            fall.Darlehen.AddItem(darlehen);
+            return darlehen;
+        }
     }
 }
