@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Finanzplaner.Rechner;
+using Finanzplaner.Kundenverwaltung;
 using Xunit;
 
 namespace Finanzplaner.Tests
@@ -168,6 +169,100 @@ namespace Finanzplaner.Tests
             kfz.Leistungen.VersichertesRisiko.SetzeObjektByFP24ID(auto.FP24ID, false);
             fall.UpdateZuordnungFahrzeugeAusVersicherungen();
             Assert.Null(auto.Haftpflichtversicherung.VertragsFP24ID);
+        }
+
+        /// <summary>
+        /// Berechnen on a single employee (statutory health insurance, net salary 2,500 €, a
+        /// current account of 3,000 € kept as liquidity reserve, 1,000 € unused overdraft) with
+        /// the liquidity and work-force topics chosen: the net salary becomes the analysis' income,
+        /// RF 18 wants three minimum needs (3 x 21 x 8 x 12.41 € x 75 % = 4,690.98 €) and finds
+        /// 4,000 €, RF 27 wants three net incomes (7,500 €) and finds 3,000 €, and the
+        /// statutory sick pay covers the basic sick-leave topic (RF 5).
+        /// </summary>
+        [Fact]
+        public void BerechnenBewertetLiquiditaetUndArbeitskraft()
+        {
+            var fall = new Kundenverwaltung.Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new System.DateTime(2024, 6, 1) };
+            fall.Kunde.Vorname = "Anna";
+            fall.Kunde.Geburtsdatum = new System.DateTime(1985, 3, 1);
+            fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+            fall.Kunde.Krankenversicherungstyp = eKrankenversicherung.Pflicht;
+            fall.Kunde.Gehaltsangaben.NettoGehalt = 2500;
+            Vorsorge giro = fall.Vorsorgen.AddItem();
+            giro.Aktiv = true;
+            giro.Vorsorgeart = eVorsorgeart.Girokonto;
+            giro.Zuordnung = eZuordnung.Kunde;
+            giro.Rueckkaufswert = 3000;
+            giro.FinanzAnalyseNormZuordnung.Finanzthema = eVerwendungszweckNorm.Liquiditaetsreserve;
+            giro.FinanzAnalyseNormZuordnung.Zuordnung = eZuordnung.Kunde;
+            FinanzAnalyseNorm_Eingaben eingaben = fall.FinanzanalyseNormEingaben;
+            eingaben.Kunde.zugesagteDispositionskredite = 1000;
+            eingaben.Themencluster.Liquiditaet = true;
+            eingaben.Themencluster.Arbeitskraft = true;
+
+            var analyse = new FinanzAnalyseNorm(fall, eingaben);
+            analyse.Berechnen();
+
+            Assert.Equal(2500, eingaben.Kunde.Nettoerwerbseinkommen, 2);
+            FinanzanalyseNormEintrag rf18 = eingaben.Liste.Find(e => e.FinanzThemaNorm == eFinanzthemaNorm.RF18_KurzfristigerLiquiditaetsengpass && e.Zuordnung == eZuordnung.Kunde);
+            Assert.Equal(4690.98, rf18.Bedarf, 2);
+            Assert.Equal(4000, rf18.VorhandeneLeistungen, 2);
+            Assert.Equal(4000 / 4690.98 * 100, rf18.Zielerreichung, 2);
+            FinanzanalyseNormEintrag rf27 = eingaben.Liste.Find(e => e.FinanzThemaNorm == eFinanzthemaNorm.RF27_AufbauLiquiditaetsreserve && e.Zuordnung == eZuordnung.Kunde);
+            Assert.Equal(7500, rf27.Bedarf, 2);
+            Assert.Equal(40, rf27.Zielerreichung, 2);
+            FinanzanalyseNormEintrag rf05 = eingaben.Liste.Find(e => e.FinanzThemaNorm == eFinanzthemaNorm.RF05_ArbeitskraftverlustArbeitsunfaehigkeitGrundschutz && e.Zuordnung == eZuordnung.Kunde);
+            Assert.Equal(100, rf05.Zielerreichung);
+            // No partner: none of the entries is the partner's, and no credits means no RF 19 entry.
+            Assert.DoesNotContain(eingaben.Liste, e => e.Zuordnung == eZuordnung.Partner);
+            Assert.DoesNotContain(eingaben.Liste, e => e.FinanzThemaNorm == eFinanzthemaNorm.RF19_SchuldenrisikoAusDispositionsUndKonsumentenkrediten && e.Zuordnung == eZuordnung.Kunde);
+        }
+
+        /// <summary>
+        /// RF 30 per loan of the client: a house loan of 100,000 € at 3 % with 2 % repayment and
+        /// 10 years of fixed interest still owes most of it when the fixed rate ends (a gap of the
+        /// remaining debt); with 12 % repayment it is repaid within the 10 years (no risk).
+        /// </summary>
+        [Fact]
+        public void InterestRateRiskIsTheDebtLeftWhenTheFixedRateEnds()
+        {
+            var fall = new Kundenverwaltung.Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new System.DateTime(2024, 6, 1) };
+            fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+            Finanzierungsrechner.Finanzierungsrechner lang = Darlehen(fall, 2);
+            Finanzierungsrechner.Finanzierungsrechner kurz = Darlehen(fall, 12);
+            fall.Darlehen.Berechnen();
+            FinanzAnalyseNorm_Eingaben eingaben = fall.FinanzanalyseNormEingaben;
+            eingaben.Themencluster.Liquiditaet = true;
+
+            new FinanzAnalyseNorm(fall, eingaben).Berechnen();
+
+            FinanzanalyseNormEintrag offen = eingaben.Liste.Find(e => e.FinanzThemaNorm == eFinanzthemaNorm.RF30_ZinsaenderungsrisikoBeiImmobilienfinanzierunge && e.ListFP24ID == lang.FP24ID);
+            Assert.Equal(0, offen.Zielerreichung);
+            Assert.Equal(lang.Ergebnis.GetRestschuld(new Allgemein.Date(lang.Ergebnis.Datum_Ende_Sollzinsbindung)), offen.Bedarf, 2);
+            Assert.InRange(offen.Bedarf, 70000, 80000);
+            FinanzanalyseNormEintrag getilgt = eingaben.Liste.Find(e => e.FinanzThemaNorm == eFinanzthemaNorm.RF30_ZinsaenderungsrisikoBeiImmobilienfinanzierunge && e.ListFP24ID == kurz.FP24ID);
+            Assert.Equal(100, getilgt.Zielerreichung);
+        }
+
+        private static Finanzierungsrechner.Finanzierungsrechner Darlehen(Kundenverwaltung.Fall fall, double tilgung)
+        {
+            var darlehen = new Finanzierungsrechner.Finanzierungsrechner();
+            Finanzierungsrechner.FinanzierungsRechnerEingaben e = darlehen.Eingaben;
+            e.Darlehen = 100000;
+            e.SollZinssatz = 3;
+            e.Art_der_Rueckzahlung = eVorgabeRückzahlung.AnfaenglicheTilgung;
+            e.TilgungSatz = tilgung;
+            e.Datum_Kapitalauszahlung = new System.DateTime(2024, 1, 1);
+            e.Datum_erster_Ratenzahlung = new System.DateTime(2024, 2, 1);
+            e.Datum_erster_Zinsabschluss = new System.DateTime(2024, 2, 1);
+            e.Zahlungsweise_Annuitaet = eZahlungsweise.Monat;
+            e.Zahlungsweise_Zinsabschluesse = eZahlungsweise.Monat;
+            e.Dauer_der_Sollzinsbindung = new Alter(10);
+            e.Aktiv = true;
+            e.Zuordnung = eZuordnung.Kunde;
+            darlehen.DarlehenTyp = eDarlehenTyp.ImmobilienDarlehen;
+            fall.Darlehen.AddItem(darlehen);
+            return darlehen;
         }
     }
 }
