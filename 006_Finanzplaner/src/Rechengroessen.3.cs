@@ -274,6 +274,8 @@ namespace Finanzplaner
             if (datum < new DateTime(2022, 10, 1)) return 10.45;
             if (datum.Year < 2024) return 12.00;
             if (datum.Year < 2025) return 12.41;
+            // 2025 to 2027: decision of the Mindestlohnkommission, put into force by ordinance
+            // (https://www.big-direkt.de/de/informationen-fuer-arbeitgeber/mindestlohn-soll-stufenweise-auf-1460-euro-steigen).
             if (datum.Year < 2026) return 12.82;
             if (datum.Year < 2027) return 13.90;
             return 14.60;
