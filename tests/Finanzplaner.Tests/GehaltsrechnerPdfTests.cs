@@ -109,6 +109,8 @@ namespace Finanzplaner.Tests
                 Daten daten = Daten();
                 var rechner = new GehaltsrechnerKomplett(daten.Fall) { Eingabe = daten.Gehaltsrechner };
                 rechner.Berechnen(false);
+                // Below the gross, so the figure looked for is the payout and not the gross again.
+                Assert.True(rechner.Ergebnisse.aktuelle_Abrechnung.Auszahlungsbetrag < 4000);
                 auszahlung = rechner.Ergebnisse.aktuelle_Abrechnung.Auszahlungsbetrag.toEuroString();
                 DWrapper dw = new SalaryReportWriter(Daten(), new Einstellungen()).Render(PrintObject("Aktuell"));
                 text = Text(dw, out _);

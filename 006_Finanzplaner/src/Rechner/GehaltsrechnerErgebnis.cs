@@ -48,7 +48,8 @@ namespace Finanzplaner.Rechner
         public double KirchensteuerSatz { get; set; }
 
         public double Arbeitsentgelt { get; set; }
-        public double SVPflichtigesBruttogehalt { get; set; }
+        /// <summary>SV-pflichtiges Brutto aus laufenden, sonstigen und einmaligen Bezügen (KJB prüft daran Minijob und Gleitzone)</summary>
+        public double SVPflichtigesBruttogehalt => ErgebnisseL.SV_Brutto + ErgebnisseS.SV_Brutto + ErgebnisseE.SV_Brutto;
         public double GesamtBrutto { get; set; }
         public double GesamtBruttoN { get; set; }
         /// <summary>Steuerabzüge aller Teile (laufend, sonstig, einmalig)</summary>
@@ -151,7 +152,7 @@ namespace Finanzplaner.Rechner
             ErgebnisseAG = new GehaltsrechnerErgebnisTeil();
             ZVK.Clear();
             KV_Satz_Gesamt = KirchensteuerSatz = 0;
-            Arbeitsentgelt = SVPflichtigesBruttogehalt = GesamtBrutto = GesamtBruttoN = 0;
+            Arbeitsentgelt = GesamtBrutto = GesamtBruttoN = 0;
             Nettoverdienst = Auszahlungsbetrag = 0;
             NettoNachPKV = Sachbezuege = SummePKV = PKV_BeitragBasisleistungen = PKV_BeitragKomfortleistungen = 0;
             PKV_BeitragPflege = FreiwilligerKVBeitrag = KammerBeitrag = ArbeitskammerBeitrag = 0;
