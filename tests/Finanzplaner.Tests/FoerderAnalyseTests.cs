@@ -33,7 +33,7 @@ namespace Finanzplaner.Tests
             FoerderAnalyseRechnerErgebnisse e = rechner.Ergebnisse;
             Assert.NotEmpty(e.JahreVergleich);
             Assert.NotEmpty(e.JahreRenten);
-            // Every way costs about the given net contribution a month (from the first month to the pension start) ...
+            // Basisrente and Direktversicherung cost about the given net contribution a month (from the first month to the pension start) ...
             Assert.InRange(e.JahreVergleichDS.BasisRente.Netto, 90, 110);
             Assert.InRange(e.JahreVergleichDS.DV.Netto, 90, 110);
             // ... and the plan without subsidy costs its gross.

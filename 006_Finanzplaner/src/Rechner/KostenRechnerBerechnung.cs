@@ -105,7 +105,7 @@ namespace Finanzplaner.Rechner
         }
 
         /// <summary>
-        /// Sets the return before costs at which the contract value (before taxes) reaches the
+        /// Sets the return before costs at which the contract value (after the yearly taxes, before the final tax) reaches the
         /// given maturity value, found by bisection between -50 % and 100 % (the value rises with
         /// the return), rounded to two decimals. Returns false and leaves the return unchanged when
         /// there is no term or the value cannot be reached in that range.

@@ -229,11 +229,11 @@ namespace Finanzplaner.WPF
 
             ShowSchnittstellenButtons = false;
 
-            // The calling screen goes along as the calculator it is (eRechner, the one enum with
-            // a member Kundenverwaltung). VVM registers no view for SchnittstellenBearbeiten yet.
+            // VVM registers no view for SchnittstellenBearbeiten, so this command fails if run;
+            // no button binds it (ShowSchnittstellenButtons is false).
             SchnittstellenBearbeiten = new DelegateCommand(x =>
            {
-               new SubWindow(eRechner.SchnittstellenBearbeiten, SubWindowState.Dialog, (int)eRechner.Kundenverwaltung);
+               new SubWindow(eRechner.SchnittstellenBearbeiten, SubWindowState.Dialog, (int)eRechnerTyp.Kundenverwaltung);
            });
             UpdateEinkommenentwicklung = new DelegateCommand(UpdateEinkommenentwicklungAction);
             ShowBeratungsDokumentationExport = true;
