@@ -36,6 +36,11 @@ namespace Finanzplaner.Tests
             // Basisrente and Direktversicherung cost about the given net contribution a month (from the first month to the pension start) ...
             Assert.InRange(e.JahreVergleichDS.BasisRente.Netto, 90, 110);
             Assert.InRange(e.JahreVergleichDS.DV.Netto, 90, 110);
+            // ... for a gross contribution well above it: tax and social insurance bear part of it (about a third and more at this salary).
+            // The salary is taken from the Gehaltsangaben (no income entry): Basisrente saves income tax (about 158 gross),
+            // Direktversicherung income tax and social insurance (about 174 gross).
+            Assert.InRange(e.JahreVergleichDS.BasisRente.Brutto, 135, 185);
+            Assert.InRange(e.JahreVergleichDS.DV.Brutto, 140, 200);
             // ... and the plan without subsidy costs its gross.
             Assert.Equal(e.JahreVergleichDS.Auszahlplan.Brutto, e.JahreVergleichDS.Auszahlplan.Netto, 0);
         }

@@ -480,7 +480,7 @@ namespace Finanzplaner.InvestitionsRechner
         }
 
         /// <summary>
-        /// Fills gross incomes, expenses and pension products for one person. With jahr -1 the
+        /// Fills gross incomes (with the salary of the Gehaltsangaben), expenses and pension products for one person. With jahr -1 the
         /// cut-off is the month before retirement start; otherwise it is 1 January of the following
         /// year.
         /// </summary>
@@ -512,6 +512,8 @@ namespace Finanzplaner.InvestitionsRechner
                 Jahr = jahr,
                 Vorsorgen = ergebnis.Vorsorgen
             });
+            // The salary of the person's Gehaltsangaben counts where the incomes hold no salary of its kind, as in the other calculators.
+            new Guenstigerpruefung(fall) { fdc = ergebnis.Bruttoeinkuenfte }.A(ReferenceEquals(person, fall.Partner) ? eZuordnung.Partner : eZuordnung.Kunde, eZuordnung.Beide);
         }
 
         /// <summary>
