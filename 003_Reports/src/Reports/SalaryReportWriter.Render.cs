@@ -181,7 +181,9 @@ namespace Reports
             bool verzicht = po.is_option_set(PO._print_nachtrag_arbeitsvertrag_verzichtserklaerung_str);
             if (nachtrag || anlagen || meinung || werbung || verzicht)
             {
-                outlineContainer = pdfWrapper.add_outline("Entgeltoptimierung");
+                // Each section of the group opens its own page, so the group's bookmark points at the next page.
+                outlineContainer = new OutlineContainer("Entgeltoptimierung", pdfWrapper.getDrawingWrapper(), pdfWrapper.CurrPageNumber + 1);
+                pdfWrapper.add_outline(outlineContainer);
                 currentOutline = outlineContainer;
                 // The flags that choose the amendment pages are the ones BuildDocument sets.
                 HasWageOptions = person.LohnOptimierungen.AlleLohnoptimierungenOhneWeitereLohnoptimierungenLanvaRen.Any(opt => opt.Aktuell_oder_Nach_Aenderung == eAktuellNachAenderung.nach_aenderung);
@@ -218,7 +220,9 @@ namespace Reports
             bool an = po.is_option_set(PO._print_nachtrag_arbeitsvertrag_MV_an_str);
             if (erfassungsbogen || deckblaetter || berater || ag || an)
             {
-                outlineContainer = pdfWrapper.add_outline(PO._print_nachtrag_arbeitsvertrag_MV_str);
+                // Each section of the group opens its own page, so the group's bookmark points at the next page.
+                outlineContainer = new OutlineContainer(PO._print_nachtrag_arbeitsvertrag_MV_str, pdfWrapper.getDrawingWrapper(), pdfWrapper.CurrPageNumber + 1);
+                pdfWrapper.add_outline(outlineContainer);
                 currentOutline = outlineContainer;
                 BuildDocument(erfassungsbogen, deckblaetter, berater, ag, an);
                 // Without the advisor's documents, the consultation record is printed on its own.
