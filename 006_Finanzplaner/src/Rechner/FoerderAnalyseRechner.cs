@@ -97,15 +97,7 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public void CopyToKapitalKonto(KapitalKontoRechnerEingaben eingaben, List<KapitalKontoZahlung> zahlungen)
         {
-            eingaben.Zahlungspositionen.Clear();
-            eingaben.Berechnungsmodus = eKapitalkontoBerechnungsmodus.Effektivzins;
-            eingaben.Zinsmethode = eZinsmethode.EU_3042_365;
-            foreach (KapitalKontoZahlung z in zahlungen)
-            {
-                DateTime datum = z.Datum.toDateTime();
-                eZahlungstyp typ = z.Betrag < 0 ? eZahlungstyp.Auszahlung : eZahlungstyp.Einzahlung;
-                eingaben.Zahlungspositionen.Add(new KapitalKontoRechnerZahlungsposition(z.Bemerkung, typ, Math.Abs(z.Betrag), eZahlungsweise.Einmal, 0, datum, datum));
-            }
+            Finanzplaner.Rechner.BasisRente.BasisRenteRechner.KopiereNachKapitalKonto(eingaben, zahlungen);
         }
 
         private static eVisibility Sichtbar(FoerderAnaylseRechnereingabenDetails d)

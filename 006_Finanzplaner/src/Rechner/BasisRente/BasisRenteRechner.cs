@@ -326,6 +326,12 @@ namespace Finanzplaner.Rechner.BasisRente
         /// </summary>
         public void CopyToKapitalKonto(KapitalKontoRechnerEingaben eingaben, List<KapitalKontoZahlung> zahlungen)
         {
+            KopiereNachKapitalKonto(eingaben, zahlungen);
+        }
+
+        /// <summary>Die Übergabe an den Kapitalkonto-Rechner, auch für die Förderanalyse.</summary>
+        internal static void KopiereNachKapitalKonto(KapitalKontoRechnerEingaben eingaben, List<KapitalKontoZahlung> zahlungen)
+        {
             eingaben.Zahlungspositionen.Clear();
             eingaben.Berechnungsmodus = eKapitalkontoBerechnungsmodus.Effektivzins;
             eingaben.Zinsmethode = eZinsmethode.EU_3042_365;
