@@ -388,13 +388,19 @@ namespace Finanzplaner.Rechner
         /// <summary>Abgeltungsteuer auf den Betrag über dem restlichen Sparerpauschbetrag, der dabei verbraucht wird.</summary>
         private static double Abgeltungsteuer(double betrag, ref double freibetrag, Kontext k)
         {
+            return Abgeltungsteuer(betrag, ref freibetrag, k.AbgeltungSteuerSatz);
+        }
+
+        /// <summary>Abgeltungsteuer zum Satz auf den Betrag über dem restlichen Sparerpauschbetrag, der dabei verbraucht wird.</summary>
+        internal static double Abgeltungsteuer(double betrag, ref double freibetrag, double satz)
+        {
             if (betrag <= 0)
             {
                 return 0;
             }
             double frei = Math.Min(betrag, Math.Max(0, freibetrag));
             freibetrag -= frei;
-            return Math.Round((betrag - frei) * k.AbgeltungSteuerSatz, 2);
+            return Math.Round((betrag - frei) * satz, 2);
         }
 
         /// <summary>

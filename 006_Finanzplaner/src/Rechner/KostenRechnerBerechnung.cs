@@ -368,7 +368,7 @@ namespace Finanzplaner.Rechner
                     switch (steuerart)
                     {
                         case eSteuerart.Abgeltungssteuer:
-                            steuer = Abgeltungsteuer(Math.Max(0, zinsenJahr) * anteil, ref freibetrag, agSt);
+                            steuer = AGStRechner.Abgeltungsteuer(Math.Max(0, zinsenJahr) * anteil, ref freibetrag, agSt);
                             besteuert += Math.Max(0, zinsenJahr) * anteil;
                             break;
                         case eSteuerart.Normal:
@@ -376,14 +376,14 @@ namespace Finanzplaner.Rechner
                             besteuert += Math.Max(0, zinsenJahr) * anteil;
                             break;
                         case eSteuerart.FondsbesteuerungAb2018Ausschuettend:
-                            steuer = Abgeltungsteuer(Math.Max(0, zinsenJahr) * anteil * (1 - tfs), ref freibetrag, agSt);
+                            steuer = AGStRechner.Abgeltungsteuer(Math.Max(0, zinsenJahr) * anteil * (1 - tfs), ref freibetrag, agSt);
                             besteuert += Math.Max(0, zinsenJahr) * anteil;
                             break;
                         case eSteuerart.FondsbesteuerungAb2018Thesaurierend:
                             double wertzuwachs = kapital - kapitalJahresanfang - nettoJahr;
                             double vorab = Math.Max(0, Math.Min(basisertrag, wertzuwachs));
                             vorabpauschalen += vorab;
-                            steuer = Abgeltungsteuer(vorab * (1 - tfs), ref freibetrag, agSt);
+                            steuer = AGStRechner.Abgeltungsteuer(vorab * (1 - tfs), ref freibetrag, agSt);
                             if (!st.VorabpauschaleVerrechnen)
                             {
                                 // Paid beside the contract; the capital stays whole.
@@ -417,16 +417,16 @@ namespace Finanzplaner.Rechner
             switch (steuerart)
             {
                 case eSteuerart.Abgeltungssteuer:
-                    steuerEnde = Abgeltungsteuer(gewinn - besteuert, ref freibetrag, agSt);
+                    steuerEnde = AGStRechner.Abgeltungsteuer(gewinn - besteuert, ref freibetrag, agSt);
                     break;
                 case eSteuerart.FondsbesteuerungAb2018Ausschuettend:
-                    steuerEnde = Abgeltungsteuer((gewinn - besteuert) * (1 - tfs), ref freibetrag, agSt);
+                    steuerEnde = AGStRechner.Abgeltungsteuer((gewinn - besteuert) * (1 - tfs), ref freibetrag, agSt);
                     break;
                 case eSteuerart.FondsbesteuerungAb2018Thesaurierend:
-                    steuerEnde = Abgeltungsteuer((gewinn - vorabpauschalen) * (1 - tfs), ref freibetrag, agSt);
+                    steuerEnde = AGStRechner.Abgeltungsteuer((gewinn - vorabpauschalen) * (1 - tfs), ref freibetrag, agSt);
                     break;
                 case eSteuerart.FondspoliceAb2018AgSt:
-                    steuerEnde = Abgeltungsteuer(gewinn * 0.85, ref freibetrag, agSt);
+                    steuerEnde = AGStRechner.Abgeltungsteuer(gewinn * 0.85, ref freibetrag, agSt);
                     break;
                 case eSteuerart.Halbeinkuenfteverfahren:
                     steuerEnde = Math.Round(Math.Max(0, gewinn) * 0.5 * satz, 2);
@@ -541,18 +541,6 @@ namespace Finanzplaner.Rechner
             double summe;
             kostenJeArt.TryGetValue(name, out summe);
             kostenJeArt[name] = summe + betrag;
-        }
-
-        /// <summary>Flat-rate tax on the amount above the allowance left, which it uses up.</summary>
-        private static double Abgeltungsteuer(double betrag, ref double freibetrag, double satz)
-        {
-            if (betrag <= 0)
-            {
-                return 0;
-            }
-            double frei = Math.Min(betrag, Math.Max(0, freibetrag));
-            freibetrag -= frei;
-            return Math.Round((betrag - frei) * satz, 2);
         }
 
         /// <summary>Adds the year's values to the column group of this calculation.</summary>
