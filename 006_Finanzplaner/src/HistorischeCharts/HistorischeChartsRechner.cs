@@ -99,12 +99,7 @@ namespace Finanzplaner.HistorischeCharts
                 List<DatenPunktCompact> punkte;
                 if (_datenreihen.TryGetValue(anlage.Item1, out punkte) && punkte != null && punkte.Count > 0)
                 {
-                    var werte = new Dictionary<int, double>();
-                    foreach (DatenPunktCompact p in punkte.OrderBy(p => p.Date))
-                    {
-                        werte[MonatsNummer(p.Date)] = p.Wert;
-                    }
-                    reihen[anlage.Item1] = werte;
+                    reihen[anlage.Item1] = Monatswerte(punkte);
                 }
             }
             if (reihen.Count == 0)
@@ -408,12 +403,23 @@ namespace Finanzplaner.HistorischeCharts
             return FastStringEnumHelper.stringValueOf(b);
         }
 
-        private static int MonatsNummer(DateTime d)
+        /// <summary>Month number (year * 12 + month - 1) -> value of the points in date order (a month's last point counts).</summary>
+        internal static Dictionary<int, double> Monatswerte(List<DatenPunktCompact> punkte)
+        {
+            var werte = new Dictionary<int, double>();
+            foreach (DatenPunktCompact p in punkte.OrderBy(p => p.Date))
+            {
+                werte[MonatsNummer(p.Date)] = p.Wert;
+            }
+            return werte;
+        }
+
+        internal static int MonatsNummer(DateTime d)
         {
             return d.Year * 12 + d.Month - 1;
         }
 
-        private static DateTime AusMonatsNummer(int n)
+        internal static DateTime AusMonatsNummer(int n)
         {
             return new DateTime(n / 12, n % 12 + 1, 1);
         }

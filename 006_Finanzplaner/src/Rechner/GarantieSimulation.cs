@@ -98,7 +98,7 @@ namespace Finanzplaner.Rechner
             }
             else
             {
-                beginn = Beginn(monate, MonatsNummer(DateTime.Today));
+                beginn = Beginn(monate, HistorischeChartsRechner.MonatsNummer(DateTime.Today));
                 double q = Math.Pow(1 + Eingaben.Rendite / 100, 1.0 / 12);
                 index = new double[monate + 1];
                 for (int t = 0; t <= monate; t++)
@@ -108,10 +108,10 @@ namespace Finanzplaner.Rechner
                 r.Wertentwicklung = Eingaben.Rendite;
             }
 
-            r.Zeitraum = AusMonatsNummer(beginn).ToString("MM.yyyy") + " - " + AusMonatsNummer(beginn + monate - 1).ToString("MM.yyyy");
+            r.Zeitraum = HistorischeChartsRechner.AusMonatsNummer(beginn).ToString("MM.yyyy") + " - " + HistorischeChartsRechner.AusMonatsNummer(beginn + monate - 1).ToString("MM.yyyy");
             for (int t = 0; t < monate; t++)
             {
-                r.Monate.Add(new GarantieSimulationMonat { ID = t + 1, Monat = AusMonatsNummer(beginn + t) });
+                r.Monate.Add(new GarantieSimulationMonat { ID = t + 1, Monat = HistorischeChartsRechner.AusMonatsNummer(beginn + t) });
             }
             r.Berechnung1 = Simuliere(Eingaben.Berechnung1, index, r.Monate.Select(m => m.Berechnung1).ToList(), r.MonateSumme.Berechnung1, Name(Eingaben.Berechnung1, 1));
             r.Berechnung2 = Simuliere(Eingaben.Berechnung2, index, r.Monate.Select(m => m.Berechnung2).ToList(), r.MonateSumme.Berechnung2, Name(Eingaben.Berechnung2, 2));
@@ -146,15 +146,10 @@ namespace Finanzplaner.Rechner
                 List<DatenPunktCompact> punkte;
                 if (_datenreihen.TryGetValue(i.Item1, out punkte) && punkte != null && punkte.Count > 0)
                 {
-                    var werte = new Dictionary<int, double>();
-                    foreach (DatenPunktCompact p in punkte.OrderBy(p => p.Date))
-                    {
-                        werte[MonatsNummer(p.Date)] = p.Wert;
-                    }
-                    reihen.Add(Tuple.Create(i.Item1, werte));
+                    reihen.Add(Tuple.Create(i.Item1, HistorischeChartsRechner.Monatswerte(punkte)));
                 }
             }
-            int ende = reihen.Count > 0 ? reihen.Min(w => w.Item2.Keys.Max()) : MonatsNummer(DateTime.Today);
+            int ende = reihen.Count > 0 ? reihen.Min(w => w.Item2.Keys.Max()) : HistorischeChartsRechner.MonatsNummer(DateTime.Today);
             beginn = Beginn(monate, ende);
 
             var verwendet = new List<Tuple<string, double[]>>();
@@ -212,11 +207,11 @@ namespace Finanzplaner.Rechner
         {
             if (Eingaben.von > DateTime.MinValue)
             {
-                return MonatsNummer(Eingaben.von);
+                return HistorischeChartsRechner.MonatsNummer(Eingaben.von);
             }
             if (Eingaben.bis > DateTime.MinValue)
             {
-                ende = MonatsNummer(Eingaben.bis);
+                ende = HistorischeChartsRechner.MonatsNummer(Eingaben.bis);
             }
             return ende - monate;
         }
@@ -373,16 +368,6 @@ namespace Finanzplaner.Rechner
                 balken.Add(Math.Round(w, 2));
             }
             return balken;
-        }
-
-        private static int MonatsNummer(DateTime d)
-        {
-            return d.Year * 12 + d.Month - 1;
-        }
-
-        private static DateTime AusMonatsNummer(int n)
-        {
-            return new DateTime(n / 12, n % 12 + 1, 1);
         }
 
         private static Dictionary<string, List<DatenPunktCompact>> LeseDatenreihen()
