@@ -90,16 +90,7 @@ namespace Reports
                 if (agAnsicht)
                     DrawBlock(draw => BuildComparisonTable(draw, draw));
                 if (agOptimierung)
-                {
-                    if (hasOptimization)
-                        DrawBlock(DrawEmployerOptimizationConclusion);
-                    if (hasNewBav)
-                        DrawBlock(DrawEmployerNewBavConclusion);
-                    if (hasTwoNewBav)
-                        DrawBlock(DrawSecondBavEmployerConclusion);
-                    if (hasTimeAccount)
-                        DrawBlock(DrawEmployerTimeAccountConclusion);
-                }
+                    DrawEmployerConclusions();
             }
 
             bool firma = po.is_option_set(G.Firmenberechnung._print_firmenberechnung_str);

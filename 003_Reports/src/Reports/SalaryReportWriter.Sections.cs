@@ -53,6 +53,15 @@ namespace Reports
             // The comparison table files its bookmark under employerOutline, here the section's.
             employerOutline = currentOutline;
             DrawBlock(draw => BuildComparisonTable(draw, draw));
+            DrawEmployerConclusions();
+            DrawBlock(DrawImportantNotices);
+        }
+
+        /// <summary>
+        /// The employer's conclusion for each measure that applies.
+        /// </summary>
+        private void DrawEmployerConclusions()
+        {
             if (hasOptimization)
                 DrawBlock(DrawEmployerOptimizationConclusion);
             if (hasNewBav)
@@ -61,7 +70,6 @@ namespace Reports
                 DrawBlock(DrawSecondBavEmployerConclusion);
             if (hasTimeAccount)
                 DrawBlock(DrawEmployerTimeAccountConclusion);
-            DrawBlock(DrawImportantNotices);
         }
 
         /// <summary>

@@ -97,8 +97,7 @@ namespace Finanzplaner.Rechner
         /// </summary>
         private void holeVersicherteRisiken()
         {
-            foreach (SonstigeVersicherung vertrag in gar.SonstigeVersicherungen.Liste)
-                vertrag.UpdateVersicherteRisiken(gar);
+            gar.UpdateVersicherteRisiken();
         }
 
         /// <summary>

@@ -357,9 +357,7 @@ namespace Finanzplaner.Rechner
                 nettoJahr += beitrag - kostenEinzahlung;
                 zinsenJahr += zinsen + bonus;
                 kostenJahr += kostenEinzahlung + kostenKapital + honorar;
-                r.Zinsen += zinsen + bonus;
                 r.Kosten += kostenEinzahlung + kostenKapital + honorar;
-                r.Honorar += honorar;
 
                 if (monat == 11 || m == monate - 1)
                 {

@@ -44,19 +44,9 @@ namespace Finanzplaner.Rechner
         public double Einzahlungen { get; set; }
 
         /// <summary>
-        /// Interest and bonuses credited over the term.
-        /// </summary>
-        public double Zinsen { get; set; }
-
-        /// <summary>
         /// All costs over the term, the fees paid beside the contract included.
         /// </summary>
         public double Kosten { get; set; }
-
-        /// <summary>
-        /// The fees paid beside the contract (part of Kosten).
-        /// </summary>
-        public double Honorar { get; set; }
 
         public double Steuern { get; set; }
 
