@@ -156,7 +156,8 @@ namespace Finanzplaner.Rechner
             return zeile;
         }
 
-        private static FoerderAnalyseRechnerErgebnisJahrDetail Detail(FoerderAnalyseRechnerErgebnisJahr zeile, int weg)
+        /// <summary>The value of way weg (Basis-Rente, DV, Riester, LV, Auszahlplan) in a row; the report reads them the same way.</summary>
+        internal static FoerderAnalyseRechnerErgebnisJahrDetail Detail(FoerderAnalyseRechnerErgebnisJahr zeile, int weg)
         {
             switch (weg)
             {

@@ -67,6 +67,20 @@ namespace Finanzplaner.PDFGenerator
                     return new GuaranteeSimulationReport(eingaben, e).BuildPdf(p);
                 case gehaltsrechner_print_object p:
                     return new SalaryReportWriter(eingaben, e).Render(p);
+                case günstigerprüfung_print_object p:
+                    return new GuenstigerpruefungReport(eingaben, e).Render(p);
+                case basisrenten_print_object p:
+                    return new BasisRenteReport(eingaben, e).Render(p);
+                case foerderanalyse_print_object p:
+                    return new FoerderanalyseReport(eingaben, e).Render(p);
+                case hinweisaeg_print_object p:
+                    return new HinweisAEGReport(eingaben, e).Render(p);
+                case nettorenten_print_object p:
+                    return new NettoRentenReport(eingaben, e).Render(p);
+                case childzpersonenkreis_print_object p:
+                    return new ZulagenberechtigterPersonenkreisReport(eingaben, e).Render(p);
+                case finanzierungsmelrevo_print_object p:
+                    return new FinanzierungsrechnerReport(eingaben, e).Render(p);
                 default:
                     throw new NotSupportedException("Für \"" + po.DefaultFilename + "\" (" + po.GetType().Name + ") gibt es keinen Ausdruck.");
             }

@@ -1,0 +1,196 @@
+using System;
+using System.IO;
+using System.Linq;
+using DrawingWrapper;
+using Finanzplaner.Data;
+using Finanzplaner.Finanzierungsrechner;
+using Finanzplaner.InvestitionsRechner;
+using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.PDFGenerator;
+using Finanzplaner.Rechner;
+using Finanzplaner.Rechner.BasisRente;
+using UglyToad.PdfPig;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    /// <summary>
+    /// The printouts of the subsidised-pension calculators (Basis-Rente, Günstigerprüfung, Hinweis
+    /// AEG, Förderanalyse, Netto-Renten-Rechner, Zulagenberechtigter Personenkreis) and of the loan
+    /// calculator, each through pdf_generator as "Drucken" calls it, written to PDF and read back.
+    /// </summary>
+    public class FoerderrechnerDruckTests
+    {
+        private static string Drucke(print_object po, Daten daten)
+        {
+            DWrapper dw = new pdf_generator(new XmlData()).print_pdf_NEU(po, daten, new Einstellungen(), null);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                dw.generate_pdf(file);
+                using (var doc = PdfDocument.Open(file))
+                    return string.Join(" ", doc.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>The amount as the PDF holds it, without the euro sign (a word of its own).</summary>
+        private static string Betrag(double wert)
+        {
+            return wert.toEuroString().Split(' ')[0];
+        }
+
+        /// <summary>An employee born 1980 with 5,000 € gross a month, forecast from January 2024, retiring April 2047.</summary>
+        private static Fall Angestellter()
+        {
+            Fall fall = new Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new DateTime(2024, 1, 1) };
+            fall.Kunde.Vorname = "Erika";
+            fall.Kunde.Nachname = "Mustermann";
+            fall.Kunde.Geburtsdatum = new DateTime(1980, 3, 15);
+            fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+            fall.Kunde.Gehaltsangaben.Bruttogehalt = 5000;
+            fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 4, 1);
+            fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt = new DateTime(2047, 4, 1);
+            fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt = new DateTime(2060, 1, 1);
+            fall.Kunde.Rentenangaben.Ergebnisse.DauerBisRentenbeginn = AlterErgebnis.Erstelle(new DateTime(2024, 1, 1), new DateTime(2047, 4, 1), false);
+            fall.Kunde.Rentenangaben.Ergebnisse.DauerRente = AlterErgebnis.Erstelle(new DateTime(2047, 4, 1), new DateTime(2060, 1, 1), false);
+            fall.Kunde.Rentenangaben.Ergebnisse.DauerBisLebenserwartungUnisex = AlterErgebnis.Erstelle(new DateTime(2047, 4, 1), new DateTime(2060, 1, 1), false);
+            return fall;
+        }
+
+        [Fact]
+        public void BasisRentePrintShowsTheFreeRoomAndTheContributionsTaxSaving()
+        {
+            Fall fall = Angestellter();
+            fall.BasisRenteneingaben.Beitraege.Add(new BasisRenteBeitragJahr(2024, 5000));
+            BasisRenteRechner rechner = new BasisRenteRechner(fall);
+            rechner.Berechnen();
+
+            string text = Drucke(new basisrenten_print_object(), new Daten { Fall = fall });
+
+            Assert.Contains("Basis-Rente für", text);
+            Assert.Contains("Mustermann", text);
+            // Free room 2024: the maximum of 27,566 less the statutory contribution of 18.6 % on 60,000 (11,160).
+            Assert.Equal(16406, rechner.Ergebnisse.Maximaler_Beitrag_fuer_neue_Basis_Rente, 0);
+            Assert.Contains("16.406,00", text);
+            // The year 2024 of the contribution course: 5,000 paid, its tax saving (at the marginal rate) printed as computed.
+            Assert.Contains("5.000,00", text);
+            Assert.Contains(Betrag(rechner.Ergebnisse.Jahre[0].SteuerVorteilBasisRente), text);
+        }
+
+        [Fact]
+        public void GuenstigerpruefungPrintShowsTheDeductibleAmountOfTheNewLaw()
+        {
+            Fall fall = Angestellter();
+            fall.BasisRenteneingaben.Beitraege.Add(new BasisRenteBeitragJahr(2024, 5000));
+
+            string text = Drucke(new günstigerprüfung_print_object(), new Daten { Fall = fall });
+
+            Assert.Contains("Günstigerprüfung für das Jahr 2024", text);
+            Assert.Contains("Neues Recht", text);
+            // New law 2024: the statutory contribution of 18.6 % on 60,000 (11,160) and the Basis-Rente of 5,000 count
+            // in full; less the tax-free employer share of 5,580 leaves 10,580 deductible (§ 10 Abs. 3 EStG).
+            Assert.Contains("16.160,00", text);
+            Assert.Contains("10.580,00", text);
+        }
+
+        [Fact]
+        public void HinweisAEGPrintHoldsTheThreeOptions()
+        {
+            string text = Drucke(new hinweisaeg_print_object(), new Daten { Fall = Angestellter() });
+
+            Assert.Contains("Hinweis AEG", text);
+            Assert.Contains("Vergleich zum ersten Vertragsjahr", text);
+            Assert.Contains("generellen Steuervorteils", text);
+        }
+
+        [Fact]
+        public void FoerderanalysePrintShowsTheGrossBehindTheNetContribution()
+        {
+            Fall fall = Angestellter();
+            fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand = 2500;
+            fall.FoerderRechnerEingaben.ZusaetzlicherNettobeitrag = 100;
+            FoerderAnalyseRechner rechner = new FoerderAnalyseRechner(fall) { Zuordnung = eZuordnung.Kunde };
+            rechner.Berechnen(false);
+            FoerderAnalyseRechnerErgebnisJahrDetail basisRente = rechner.Ergebnisse.JahreVergleichDS.BasisRente;
+
+            string text = Drucke(new foerderanalyse_print_object(), new Daten { Fall = fall });
+
+            Assert.Contains("Förderanalyse für", text);
+            Assert.Contains("Beitragsvergleich monatlich", text);
+            // 100 € net a month buy a Basis-Rente of about 158 € gross (tax saving at this salary).
+            Assert.InRange(basisRente.Brutto, 135, 185);
+            Assert.Contains(Betrag(basisRente.Brutto), text);
+            Assert.Contains(Betrag(basisRente.Netto), text);
+        }
+
+        [Fact]
+        public void NettoRentenPrintShowsTheChosenYearAndTheNewPension()
+        {
+            Fall fall = Angestellter();
+            fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
+            fall.Inflationsrate = 2;
+            fall.Vorsorgen.Liste.Add(new Vorsorge(fall, "DRV", eZuordnung.Kunde, 0, 0, eZahlungsweise.Monat, 0, new DateTime(2024, 1, 1), new DateTime(2047, 3, 1),
+                1800, eZahlungsweise.Monat, 0, new DateTime(2047, 4, 1), new DateTime(2059, 12, 1), eVorsorgeart.GesetzlicheAltersrente, false));
+            fall.NettoRentenEingabe.ActualPlanungsjahr = 2050;
+            fall.NettoRentenEingabe.NeueRente1 = new Vorsorge(fall, "Privatrente", eZuordnung.Kunde, 0, 0, eZahlungsweise.Monat, 0, new DateTime(2024, 1, 1), new DateTime(2047, 3, 1),
+                500, eZahlungsweise.Monat, 0, new DateTime(2047, 4, 1), new DateTime(2059, 12, 1), eVorsorgeart.PrivateRentenversicherung, false);
+            InvestitionsRechner.InvestitionsRechner rechner = new InvestitionsRechner.InvestitionsRechner(fall);
+            rechner.BerechnenNettoRente();
+            NettoRentenRechnerErgebnisJahr rente1 = rechner.Ergebnis.NettoRentenRechnerErgebnisRente1.Auswertung;
+
+            string text = Drucke(new nettorenten_print_object(), new Daten { Fall = fall });
+
+            Assert.Contains("Auswertung für das Jahr 2050", text);
+            Assert.Contains("Privatrente", text);
+            // The new private pension of 500 adds less than 500 net: its taxable share is taxed.
+            Assert.InRange(rente1.NettoNachSteuernSVMonatlich, 1, 499.99);
+            Assert.Contains(Betrag(rente1.NettoNachSteuernSVMonatlich), text);
+            Assert.Contains(Betrag(rechner.Ergebnis.NrErgebnisse.NettoNachSteuernSVMonatlich), text);
+        }
+
+        [Fact]
+        public void PersonenkreisPrintShowsWhoIsDirectlyEntitled()
+        {
+            Fall fall = Angestellter();
+            fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt = true;
+
+            string text = Drucke(new childzpersonenkreis_print_object(), new Daten { Fall = fall });
+
+            Assert.Contains("Zulagenberechtigter Personenkreis", text);
+            Assert.Contains("Mustermann", text);
+            Assert.Contains("unmittelbar zulagenberechtigt Ja", text);
+        }
+
+        [Fact]
+        public void FinanzierungsrechnerPrintShowsTheRateAndTheRemainingDebt()
+        {
+            Daten daten = new Daten { Fall = Angestellter() };
+            var darlehen = new Finanzierungsrechner.Finanzierungsrechner();
+            FinanzierungsRechnerEingaben e = darlehen.Eingaben;
+            e.Beschreibung = "Hausbank";
+            e.Darlehen = 100000;
+            e.SollZinssatz = 3;
+            e.Art_der_Rueckzahlung = eVorgabeRückzahlung.AnfaenglicheTilgung;
+            e.TilgungSatz = 2;
+            e.Datum_Kapitalauszahlung = new DateTime(2024, 1, 1);
+            e.Datum_erster_Ratenzahlung = new DateTime(2024, 2, 1);
+            e.Datum_erster_Zinsabschluss = new DateTime(2024, 2, 1);
+            e.Zahlungsweise_Annuitaet = eZahlungsweise.Monat;
+            e.Zahlungsweise_Zinsabschluesse = eZahlungsweise.Monat;
+            e.Dauer_der_Sollzinsbindung = new Alter(10);
+            daten.FinanzierungsmelreVo.Darlehen.Add(darlehen);
+
+            string text = Drucke(new finanzierungsmelrevo_print_object(), daten);
+
+            Assert.Contains("Darlehensübersicht", text);
+            Assert.Contains("Hausbank", text);
+            // Rate = 100,000 × (3 % + 2 %) / 12 = 416.67; remaining debt after 120 rates 76,709.30 (K·q^120 − R·(q^120 − 1)/(q − 1), q = 1.0025).
+            Assert.Contains("416,67", text);
+            Assert.Contains("76.709,30", text);
+        }
+    }
+}
