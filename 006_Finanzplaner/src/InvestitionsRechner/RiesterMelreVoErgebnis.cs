@@ -9,16 +9,16 @@ namespace Finanzplaner.InvestitionsRechner
     /// </summary>
     public sealed class RiesterMelreVoErgebnis
     {
-        public List<RiesterMelreVoErgebnisDetail> AuswahlJahre = new List<RiesterMelreVoErgebnisDetail>();
-        public List<RiesterMelreVoErgebnisDetail> AuswahlJahreKompakt = new List<RiesterMelreVoErgebnisDetail>();
-        public RiesterMelreVoErgebnisDetail AuswahlJahreSumme = new RiesterMelreVoErgebnisDetail();
+        public List<RiesterMelreVoErgebnisDetail> AuswahlJahre { get; set; } = new List<RiesterMelreVoErgebnisDetail>();
+        public List<RiesterMelreVoErgebnisDetail> AuswahlJahreKompakt { get; set; } = new List<RiesterMelreVoErgebnisDetail>();
+        public RiesterMelreVoErgebnisDetail AuswahlJahreSumme { get; set; } = new RiesterMelreVoErgebnisDetail();
 
-        public RiesterMelreVoErgebnisPerson Kunde = new RiesterMelreVoErgebnisPerson();
-        public RiesterMelreVoErgebnisPerson Partner = new RiesterMelreVoErgebnisPerson();
+        public RiesterMelreVoErgebnisPerson Kunde { get; set; } = new RiesterMelreVoErgebnisPerson();
+        public RiesterMelreVoErgebnisPerson Partner { get; set; } = new RiesterMelreVoErgebnisPerson();
 
-        public eVisibility KVisibility = eVisibility.Hidden;
-        public eVisibility EPVisibility = eVisibility.Hidden;
+        public eVisibility KVisibility { get; set; } = eVisibility.Hidden;
+        public eVisibility EPVisibility { get; set; } = eVisibility.Hidden;
 
-        public string HinweisFoerderung = string.Empty;
+        public string HinweisFoerderung { get; set; } = string.Empty;
     }
 }

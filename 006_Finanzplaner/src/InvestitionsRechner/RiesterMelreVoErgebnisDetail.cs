@@ -7,11 +7,11 @@ namespace Finanzplaner.InvestitionsRechner
     /// </summary>
     public sealed class RiesterMelreVoErgebnisDetail
     {
-        public int Jahr;
-        public string Zeitpunkt = string.Empty;
+        public int Jahr { get; set; }
+        public string Zeitpunkt { get; set; } = string.Empty;
 
-        public RiesterMelreVoErgebnisDetailPerson Kunde = new RiesterMelreVoErgebnisDetailPerson();
-        public RiesterMelreVoErgebnisDetailPerson Partner = new RiesterMelreVoErgebnisDetailPerson();
-        public RiesterMelreVoErgebnisDetailPerson Summe = new RiesterMelreVoErgebnisDetailPerson();
+        public RiesterMelreVoErgebnisDetailPerson Kunde { get; set; } = new RiesterMelreVoErgebnisDetailPerson();
+        public RiesterMelreVoErgebnisDetailPerson Partner { get; set; } = new RiesterMelreVoErgebnisDetailPerson();
+        public RiesterMelreVoErgebnisDetailPerson Summe { get; set; } = new RiesterMelreVoErgebnisDetailPerson();
     }
 }

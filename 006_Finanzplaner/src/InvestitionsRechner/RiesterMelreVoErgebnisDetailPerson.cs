@@ -8,11 +8,11 @@ namespace Finanzplaner.InvestitionsRechner
     /// </summary>
     public sealed class RiesterMelreVoErgebnisDetailPerson
     {
-        public double Sparleistung;
-        public double Eigenbeitrag;
-        public double Grundzulage;
-        public double Kinderzulage;
-        public double Steuerersparnis;
+        public double Sparleistung { get; set; }
+        public double Eigenbeitrag { get; set; }
+        public double Grundzulage { get; set; }
+        public double Kinderzulage { get; set; }
+        public double Steuerersparnis { get; set; }
 
         public double Zulagen => Grundzulage + Kinderzulage;
 

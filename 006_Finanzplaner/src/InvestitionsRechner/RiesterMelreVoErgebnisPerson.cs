@@ -9,21 +9,21 @@ namespace Finanzplaner.InvestitionsRechner
     /// </summary>
     public sealed class RiesterMelreVoErgebnisPerson
     {
-        public RiesterMelreVoAuswertung AuswertungBestehenderVertrag = new RiesterMelreVoAuswertung();
-        public RiesterMelreVoAuswertung AuswertungMindesteigenBeitrag = new RiesterMelreVoAuswertung();
-        public RiesterMelreVoAuswertung AuswertungFehlenderMindesteigenBeitrag = new RiesterMelreVoAuswertung();
-        public RiesterMelreVoAuswertung AuswertungMoeglicherMaximalbeitrag = new RiesterMelreVoAuswertung();
+        public RiesterMelreVoAuswertung AuswertungBestehenderVertrag { get; set; } = new RiesterMelreVoAuswertung();
+        public RiesterMelreVoAuswertung AuswertungMindesteigenBeitrag { get; set; } = new RiesterMelreVoAuswertung();
+        public RiesterMelreVoAuswertung AuswertungFehlenderMindesteigenBeitrag { get; set; } = new RiesterMelreVoAuswertung();
+        public RiesterMelreVoAuswertung AuswertungMoeglicherMaximalbeitrag { get; set; } = new RiesterMelreVoAuswertung();
 
         /// <summary>Saving of the forecast year.</summary>
-        public double Sparleistung;
+        public double Sparleistung { get; set; }
 
-        public double GeschaetzteAblaufleistung;
-        public double AnteilEinmalauszahlung;
-        public double GeschaetzteRente;
-        public double GeschaetzteNettoRente;
+        public double GeschaetzteAblaufleistung { get; set; }
+        public double AnteilEinmalauszahlung { get; set; }
+        public double GeschaetzteRente { get; set; }
+        public double GeschaetzteNettoRente { get; set; }
 
-        public AlterErgebnis BreakEvenAlter = new AlterErgebnis();
-        public AlterErgebnis BreakEvenDauer = new AlterErgebnis();
-        public eVisibility BreakEvenSichtbar = eVisibility.Collapsed;
+        public AlterErgebnis BreakEvenAlter { get; set; } = new AlterErgebnis();
+        public AlterErgebnis BreakEvenDauer { get; set; } = new AlterErgebnis();
+        public eVisibility BreakEvenSichtbar { get; set; } = eVisibility.Collapsed;
     }
 }

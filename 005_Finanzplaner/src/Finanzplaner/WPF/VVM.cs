@@ -329,6 +329,14 @@ namespace Finanzplaner.WPF
                 new VVM_object("LV-/RV-Analyse - Steuern", eRechner.LVCheck_Steuern, typeof(LVCheckDetailSteuernErfassen)),
                 new VVM_object("Darlehen: Übersicht der monatlichen Annuitäten", eRechner.Darlehen_Monatsuebersicht, typeof(DarlehenUebersicht)),
                 new VVM_object("Berufsgruppen - Details", eRechner.RoteHilfsseiteBeratungsdokumentation, typeof(Common.Kundenverwaltung.Children.childZusatzBG)),
+                // The screens the Basis-Rente calculator opens under these names (#16): the AEG notice, the additional
+                // contributions, the note on other provision expenses, the capital account and the income tax calculator
+                // it has just filled (Eingaben.Einkommensteuerrechner).
+                new VVM_object("Rürup-Rechner - Berücksichtigung des generellen Steuervorteils gem. AltEinkG / BEG", eRechner.HinweisAEG, typeof(childHinweisAEG)),
+                new VVM_object("Zusatzbeiträge", eRechner.AddZahlungen, typeof(childBasisRenteZahlungen)),
+                new VVM_object("Sonstige Vorsorgeaufwendungen (Jahresbeträge) nach § 10 Abs. 1 Nr. 3 a, b EStG", eRechner.HinweisVorsorge, typeof(HinweisVorsorgeView)),
+                new VVM_object("Kapitalkonto", eRechner.KapitalKonto, typeof(KapitalkontoView)),
+                new VVM_object("Einkommensteuerrechner", eRechner.Abgeltungsteuer, typeof(EinkommensteuerrechnerView)),
 
             };
         }
@@ -433,6 +441,9 @@ namespace Finanzplaner.WPF
             }
             else if (rechner == eRechner.GewerbesteuerRechner)
                 rtn.DataContext = new GewerbesteuerRechnerViewModel();
+            // The AEG notice opened from the Basis-Rente calculator gets the same view model as R_Div_AEG_Hinweis.
+            if (rechner == eRechner.HinweisAEG)
+                rtn.DataContext = new childHinweiseAEGViewModel();
 
 
             // A caller-supplied view model is used only as a fallback. It is ignored when the

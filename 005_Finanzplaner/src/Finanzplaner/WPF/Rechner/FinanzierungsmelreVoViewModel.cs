@@ -29,6 +29,8 @@ namespace Finanzplaner.WPF.Rechner
 
             Reset = new DelegateCommand(ResetAction);
             Example = new DelegateCommand(ExampleAction);
+            // "Drucken": every loan of the calculator, in the sections chosen in the print options.
+            Drucker = new DelegateCommand(x => ChildWindowContent = new ChildWindow(new PrintOptions_NEU(new PDFGenerator.finanzierungsmelrevo_print_object()), this, "Finanzierungsrechner drucken"));
 
             ObserveCollection(Gesamt.Darlehen);
             foreach (var d in Gesamt.Darlehen)

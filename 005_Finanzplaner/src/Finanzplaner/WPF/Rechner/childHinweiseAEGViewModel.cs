@@ -14,6 +14,7 @@ namespace Finanzplaner.WPF.Rechner
 		public childHinweiseAEGViewModel()
 		{
 			ShowGOC = false;
+			Drucker = new DelegateCommand(DruckerAction);
 		}
 		#endregion
 		#region Properties
