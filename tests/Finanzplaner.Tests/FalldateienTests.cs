@@ -1,0 +1,96 @@
+using System;
+using System.IO;
+using Finanzplaner.Data;
+using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.Rechner.Data.Verwaltung;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    /// <summary>
+    /// The customer tile's save and load (XmlDataWPF.fall_speichern writes XML text; the support
+    /// mail writes the binary form) and the settings files, through XmlData as the program calls it.
+    /// </summary>
+    public class FalldateienTests
+    {
+        private static XmlData OffenerFall()
+        {
+            XmlData data = new XmlData();
+            data.fall_neu();
+            Fall fall = data.Eingaben.Fall;
+            fall.Familienstand = eFamilienstand.verheiratet;
+            fall.Kunde.Vorname = "Max";
+            fall.Kunde.Nachname = "Mustermann";
+            fall.Kunde.Geburtsdatum = new DateTime(1980, 3, 15);
+            fall.Partner.Vorname = "Erika";
+            fall.Kinder.AddItem().Vorname = "Anna";
+            Vorsorge vorsorge = fall.Vorsorgen.AddItem();
+            vorsorge.Vertragsnummer = "LV-4711";
+            vorsorge.ZahlungsstromEinzahlungsphase.Betrag = 125.5;
+            return data;
+        }
+
+        private static void PruefeGeladen(XmlData geladen)
+        {
+            Fall fall = geladen.Eingaben.Fall;
+            Assert.Equal("Max", fall.Kunde.Vorname);
+            Assert.Equal(new DateTime(1980, 3, 15), fall.Kunde.Geburtsdatum);
+            Assert.Equal("Erika", fall.Partner.Vorname);
+            Assert.Equal("Anna", fall.Kinder.Liste[0].Vorname);
+            Assert.Equal("LV-4711", fall.Vorsorgen.Liste[0].Vertragsnummer);
+            Assert.Equal(125.5, fall.Vorsorgen.Liste[0].ZahlungsstromEinzahlungsphase.Betrag);
+        }
+
+        [Fact]
+        public void FallAlsXmlUndBinaerGespeichertWirdGleichGeladen()
+        {
+            XmlData data = OffenerFall();
+            string xmlDatei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".fppx");
+            string binaerDatei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".fppx");
+            try
+            {
+                data.WriteFpkxFile(xmlDatei);
+                File.WriteAllBytes(binaerDatei, new BinaryFppxWriterReader(Guid.Empty).WriteBinaryFppx(data));
+                Assert.True(BinaryFppxWriterReader.IsBinaryFppx(binaerDatei));
+
+                foreach (string datei in new[] { xmlDatei, binaerDatei })
+                {
+                    XmlData geladen = new XmlData();
+                    string fehler = null;
+                    geladen.fall_laden(s => fehler = s, null, datei);
+                    Assert.Null(fehler);
+                    PruefeGeladen(geladen);
+                }
+            }
+            finally
+            {
+                File.Delete(xmlDatei);
+                File.Delete(binaerDatei);
+            }
+        }
+
+        [Fact]
+        public void BeschaedigteFalldateiMeldetFehlerUndLaesstDenOffenenFall()
+        {
+            XmlData data = OffenerFall();
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".fppx");
+            try
+            {
+                File.WriteAllBytes(datei, new byte[] { (byte)'F', (byte)'P', (byte)'B', (byte)'X', 1, 2, 3, 4, 5 });
+                string fehler = null;
+                data.fall_laden(s => fehler = s, null, datei);
+                Assert.NotNull(fehler);
+                Assert.Equal("Max", data.Eingaben.Fall.Kunde.Vorname);
+
+                fehler = null;
+                data.fall_laden(s => fehler = s, null, datei + ".fehlt");
+                Assert.Contains("nicht gefunden", fehler);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+    }
+
+}
