@@ -38,16 +38,16 @@ internal sealed class mailPDF
                 printOptions.DefaultFilename);
         // If the base name is already taken, the first free suffix is used, e.g. name.pdf exists,
         // so name_0.pdf, then name_1.pdf, and so on.
-        string path = System.Environment.GetEnvironmentVariable("temp") + "\\" + filename + ".pdf";
+        string path = Path.Combine(Path.GetTempPath(), filename + ".pdf");
 
         if (File.Exists(path))
         {
             int i = 0;
-            while(File.Exists(System.Environment.GetEnvironmentVariable("temp") + "\\" + filename + "_" + i.ToString() + ".pdf"))
+            while(File.Exists(Path.Combine(Path.GetTempPath(), filename + "_" + i.ToString() + ".pdf")))
             {
                 i++;
             }
-            path = System.Environment.GetEnvironmentVariable("temp") + "\\" + filename + "_" + i.ToString() + ".pdf";
+            path = Path.Combine(Path.GetTempPath(), filename + "_" + i.ToString() + ".pdf");
         }
 
         var mailWorker = new BackgroundWorker();
