@@ -6,9 +6,9 @@ namespace Finanzplaner.Allgemein
     {
         public static Encoding GetDefaultEncoding()
         {
-            // On .NET Framework this is the machine's ANSI code page, so it differs between
-            // systems.
-            return Encoding.Default;
+            // The files were written on Windows in code page 1252 (the ANSI code page of a German
+            // system); asked for by number, so umlauts also match off Windows.
+            return Encoding.GetEncoding(1252);
         }
     }
 }

@@ -312,7 +312,7 @@ namespace Finanzplaner.Allgemein
                 // The file name is built from name, first name and customer number in import_dir.
                 // An existing file with the same name that carries no matching customer number is
                 // overwritten.
-                person_to_new_file(pers, this.import_dir + "\\" + pers.Name + "_" + pers.Vorname + "_" + pers.Kundennummer + ".fppx");
+                person_to_new_file(pers, Path.Combine(this.import_dir, pers.Name + "_" + pers.Vorname + "_" + pers.Kundennummer + ".fppx"));
                 _dateien_erstellt++;
                 _complete_log += _log + Environment.NewLine;
                 i++;
