@@ -1,0 +1,60 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using System.Threading;
+using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.Schnittstellen.ExcelCSV;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    /// <summary>
+    /// The CSV/Excel customer import (CSVImportViewModel: SpaltenEinlesen, then LadeFealle): the
+    /// header row is matched to the case's fields and every data row becomes one case; a row
+    /// that is not split into fields is left out.
+    /// </summary>
+    public class CsvKundenImportTests
+    {
+        [Fact]
+        public void JedeZeileWirdEinFall()
+        {
+            CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                // The program reads dates in its German culture.
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                File.WriteAllLines(datei, new[]
+                {
+                    "Anrede;Vorname;Name;Geburtsdatum;PLZ;Straße;Familienstand;Bemerkung",
+                    "Herr;Jürgen;Müller;14.05.1980;80331;Hauptstr.;V;x",
+                    "Frau;Erika;Musterfrau;03.09.1982;10115;Lindenweg;L;y",
+                    "eine Zeile ohne Trennzeichen",
+                }, Encoding.GetEncoding(1252));
+
+                CSVImport import = new CSVImport();
+                import.SpaltenEinlesen(datei);
+                Assert.Equal(eFeldzuordnung.KundeStrasse, import.Zuordnungen[5].Zuordnung);
+                import.LadeFealle();
+
+                Assert.Equal(2, import.Faelle.Count);
+                Fall max = import.Faelle[0];
+                Assert.Equal(eAnrede.Herr, max.Kunde.Anrede);
+                Assert.Equal("Jürgen", max.Kunde.Vorname);
+                Assert.Equal("Müller", max.Kunde.Nachname);
+                Assert.Equal(new DateTime(1980, 5, 14), max.Kunde.Geburtsdatum);
+                Assert.Equal(eBundesland.Bayern, max.Kunde.Bundesland);
+                Assert.Equal("Hauptstr.", max.Kunde.Kontaktdaten.Anschrift.Strasse);
+                Assert.Equal(eFamilienstand.verheiratet, max.Familienstand);
+                Assert.Equal(eFamilienstand.ledig, import.Faelle[1].Familienstand);
+                Assert.NotEqual(max.CSVID, import.Faelle[1].CSVID);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultur;
+                File.Delete(datei);
+            }
+        }
+    }
+}
