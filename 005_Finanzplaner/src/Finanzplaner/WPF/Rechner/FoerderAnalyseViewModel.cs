@@ -65,6 +65,10 @@ namespace Finanzplaner.WPF.Rechner
             ObserveCollection(Fall.Beteiligungen.Liste);
             ObserveCollection(Fall.Vorsorgen.Liste);
             ObserveCollection(Fall.Immobilien.Liste);
+            // The view edits the net contribution and the five ways' flags: each change recalculates.
+            AddEventHandler(Fall.FoerderRechnerEingaben);
+            foreach (FoerderAnaylseRechnereingabenDetails weg in new[] { Fall.FoerderRechnerEingaben.BasisRente, Fall.FoerderRechnerEingaben.DV, Fall.FoerderRechnerEingaben.Riester, Fall.FoerderRechnerEingaben.LV, Fall.FoerderRechnerEingaben.Auszahlplan })
+                AddEventHandler(weg);
 
             this.ShowPersonBGZusatz        = new DelegateCommand(ShowPersonBGZusatzAction);
             ShowPersonKV                   = new DelegateCommand(ShowPersonKVAction);

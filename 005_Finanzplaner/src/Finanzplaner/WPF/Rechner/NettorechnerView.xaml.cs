@@ -11,5 +11,7 @@ internal sealed partial class NettorechnerView : UserControl
     {
         // Builds the tree from NettorechnerView.xaml; jahrSlider stays null until this runs.
         InitializeComponent();
+        // The view brings its own view model, as VVM.GetView expects of the registered views.
+        DataContext = new NettorechnerViewViewModel();
     }
 }
