@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using Finanzplaner.Allgemein;
+using Finanzplaner.Data;
+using Finanzplaner.Kundenverwaltung;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    /// <summary>
+    /// The capture form of the customer screen: the shipped form filled from the open case
+    /// (ErfassungsbogenExportieren) and a filled form read into a new case (ErfassungsbogenLaden).
+    /// </summary>
+    public class ErfassungsbogenTests
+    {
+        [Fact]
+        public void BogenWirdAusgefuelltUndWiederEingelesen()
+        {
+            XmlData data = new XmlData();
+            data.fall_neu();
+            data.Eingaben.SetzeBeispiel(false);
+
+            string vorlage = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Vorlagen", "Erfassungsbogen.pdf");
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                new ITextSharp().FillFieldsErfassungsbogen(data, vorlage, datei);
+
+                XmlData gelesen = new XmlData();
+                gelesen.fall_neu();
+                new ITextSharp().ReadFields(gelesen, datei);
+                Fall fall = gelesen.Eingaben.Fall;
+                Assert.Equal("Max", fall.Kunde.Vorname);
+                Assert.Equal("Mustermann", fall.Kunde.Nachname);
+                Assert.Equal(new DateTime(1980, 5, 14), fall.Kunde.Geburtsdatum);
+                Assert.Equal("12345", fall.Kunde.Kontaktdaten.Anschrift.PLZ);
+                Assert.Equal(eFamilienstand.verheiratet, fall.Familienstand);
+                Assert.Equal("Erika", fall.Partner.Vorname);
+
+                // A file that is no PDF form is refused, as the screen reports it.
+                File.WriteAllText(datei, "kein PDF");
+                Assert.ThrowsAny<Exception>(() => new ITextSharp().ReadFields(gelesen, datei));
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+    }
+}
