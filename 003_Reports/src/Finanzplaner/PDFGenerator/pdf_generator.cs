@@ -67,6 +67,18 @@ namespace Finanzplaner.PDFGenerator
                     return new GuaranteeSimulationReport(eingaben, e).BuildPdf(p);
                 case gehaltsrechner_print_object p:
                     return new SalaryReportWriter(eingaben, e).Render(p);
+                case rentencheck_print_object p:
+                    return new PensionCheckReport(eingaben, e).BuildDocument(p);
+                case pensionsrechner_print_object p:
+                    return new PensionReportBuilder(eingaben, e).CreateReport(p);
+                case witwenrenten_print_object p:
+                    return new WidowPensionPrinter(eingaben, e).BuildDocument(p);
+                case kvdr_print_object p:
+                    return new KvdrReportPage(eingaben, e).RenderKvdrPage(p);
+                case svrechengrössen_print_object p:
+                    return new SvReportBuilder(eingaben, e).CreateReport(p);
+                case pfaendungsschutz_print_object p:
+                    return new PfaendungsschutzReport(eingaben, e).Build(p);
                 default:
                     throw new NotSupportedException("Für \"" + po.DefaultFilename + "\" (" + po.GetType().Name + ") gibt es keinen Ausdruck.");
             }
