@@ -134,5 +134,83 @@ namespace Finanzplaner.Tests
             Assert.Contains("§ 851c ZPO", text.Replace("§ 851c ZPO)", "§ 851c ZPO"));
             Assert.Contains("Gesetzestext", text);
         }
+
+        [Fact]
+        public void PensionForecastPrintsThePensionValueAndTheComputedPension()
+        {
+            Daten daten = Angestellter();
+            Erwachsener kunde = daten.Fall.Kunde;
+            kunde.Gehaltsangaben.Ergebnisse.RV_pflichtigesJahresgehalt = 48000;
+            kunde.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn = new AlterErgebnis(67, 0);
+            kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
+            kunde.Rentenangaben.AngenommeneRentensteigerung = 1;
+            Rentenberechnung rechner = new Rentenberechnung(daten.Fall) { Zuordnung = eZuordnung.Kunde };
+            rechner.Berechnen(false, -1, true, true, eBerechnungsmodus.Auswertung);
+
+            string text = Drucken(new rentenprognose_print_object(), daten);
+
+            Assert.Contains("Rentenprognose", text);
+            // The pension value of the first half of 2024 (37.60 €) and the formula's result.
+            Assert.Contains("37,60", text);
+            Assert.Contains(rechner.Ergebnis.AltersRente.toEuroString().Split(' ')[0], text);
+        }
+
+        [Fact]
+        public void DisabilityPensionPrintsTheFullPensionAfterTheCappedDeduction()
+        {
+            Daten daten = Angestellter();
+            Erwachsener kunde = daten.Fall.Kunde;
+            kunde.Gehaltsangaben.AbweichendesNettogehalt = 2600;
+            kunde.Gehaltsangaben.Ergebnisse.RV_pflichtigesJahresgehalt = 48000;
+            kunde.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn = new AlterErgebnis(67, 0);
+            kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
+            ErwerbsminderungsRente rechner = new ErwerbsminderungsRente(daten.Fall) { Zuordnung = eZuordnung.Kunde };
+            rechner.Berechnen(true, true, true);
+
+            string text = Drucken(new erwerbsminderung_print_object(), daten);
+
+            Assert.Contains("Rentenprognose Erwerbsminderungsrente", text);
+            // 21 years before 65: the full pension is the pension with the added period less 10.8 %.
+            Assert.Contains(Math.Round(rechner.Ergebnis.Rente_Zurechnungszeit * 0.892, 2).toEuroString().Split(' ')[0], text);
+        }
+
+        [Fact]
+        public void PayTablePrintsTheShippedFederalTable()
+        {
+            string text = Drucken(new besoldungs_print_object(), Angestellter());
+
+            Assert.Contains("Besoldungsordnung A", text);
+            // A 13, step 12, from 01.08.2004: 3,920.58 € (Anlage IV BBesG, BBVAnpG 2003/2004).
+            Assert.Contains("3.920,58", text);
+        }
+
+        [Fact]
+        public void LifeExpectancyPrintsTheAgeReachedByTheTable()
+        {
+            // Age 0: nobody dies, age 1: half, age 2: all (as LebenserwartungTests sets it).
+            Lebenserwartung.SetzeTafel(eSterbetafeln.Unisex, new StringReader("Alter;Mann;Frau\n0;0;0\n1;0.5;0.5\n2;1;1\n"));
+            Daten daten = Angestellter();
+            daten.Fall.Prognosedatum = new DateTime(2001, 1, 1);
+            daten.Fall.Kunde.Geburtsdatum = new DateTime(2000, 1, 1);
+
+            string text = Drucken(new lebenserwartung_print_object(), daten);
+
+            Assert.Contains("Unisex-Tafel", text);
+            // At 1: half survive the year, so 0.5 + 0.5 years remain: age 2 reached on average.
+            Assert.Contains("2001", text);
+            Assert.Contains(new AlterErgebnis(2, 0).ToString(), text);
+        }
+
+        [Fact]
+        public void PopulationPyramidPrintsTheChosenYear()
+        {
+            Daten daten = Angestellter();
+            daten.Bevoelkerungspyramide.Jahr = 2030;
+
+            string text = Drucken(new bevölkerungspyramide_print_object(), daten);
+
+            Assert.Contains("Bevölkerungspyramide 2030", text);
+            Assert.Contains("Verhältnis Erwerbsalter / Rentenalter", text);
+        }
     }
 }

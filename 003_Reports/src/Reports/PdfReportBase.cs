@@ -2,6 +2,10 @@ using Finanzplaner.Data;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.FromInterop.Pdf.Common;
 using System;
+using System.Collections.Generic;
+using Finanzplaner.Allgemein.Charts;
+using Finanzplaner.PdfSharp;
+using PdfSharp.Drawing;
 using PdfSharp;
 using Finanzplaner.PDFGenerator;
 
@@ -66,6 +70,55 @@ namespace Reports
             }
 
             this.currentY += getHeight(true) + PdfConstants.distance_between_tables;
+        }
+
+        /// <summary>
+        /// A table across the page width at currentY under the headline ueberschrift, with the
+        /// given column widths.
+        /// </summary>
+        protected TableNeu_NEU Tabelle(string ueberschrift, params double[] breiten)
+        {
+            return new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), new List<double>(breiten),
+                new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, ueberschrift);
+        }
+
+        /// <summary>
+        /// Right-aligns the amount columns from ersteBetragsspalte on and, with draw, draws the
+        /// table with its bookmark. Returns the table's height, for AddBlock.
+        /// </summary>
+        protected double Zeichnen(TableNeu_NEU table, bool draw, int ersteBetragsspalte = 2)
+        {
+            for (int spalte = ersteBetragsspalte; spalte <= table._Cells.Count; spalte++)
+                table.get_column(spalte).HAlign(HAlignment.Right);
+            if (draw)
+            {
+                pdfWrapper.add_outline(table.headline);
+                table.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), true);
+            }
+            return table.GetHeight();
+        }
+
+        /// <summary>
+        /// The bar chart of beschreibung with its legend in a chart row under the headline, laid
+        /// out as the pension check lays out its chart; the bar labels are amounts in euros unless
+        /// beschriftung says otherwise. Returns the height, for AddBlock.
+        /// </summary>
+        protected double Diagramm(string ueberschrift, BarChartDescription beschreibung, bool draw, eBarLabelType beschriftung = eBarLabelType.EuroWithAutoTextTop)
+        {
+            TableNeu_NEU table = Tabelle(ueberschrift, PdfConstants.table_width);
+            table.add_row();
+            table.row_height = 8.2;
+            table.set_chart_row();
+            double hoehe = Zeichnen(table, draw);
+            if (draw)
+            {
+                ChartData daten = new ChartData(beschreibung, true, beschriftung);
+                XRect zeile = table.get_chart_row_rect(0);
+                XRect rechteck = new XRect(new XPoint(zeile.Left + 1.5, zeile.Top + 1.5), new XPoint(zeile.Right - 1.5, zeile.Bottom - 2.4));
+                new BarChart_ALT(settings, pdfWrapper.GetGFXLast(), rechteck, daten).Draw();
+                new Legend_NEU(settings, pdfWrapper.GetGFXLast(), new XRect(new XPoint(rechteck.Left, rechteck.Bottom + 1.5), new XPoint(rechteck.Right - 7, rechteck.Bottom + 2.5)), daten).Draw();
+            }
+            return hoehe;
         }
 
         protected void BeginTable(Func<Finanzplaner.PdfSharp.TableNeu_NEU> getTable)

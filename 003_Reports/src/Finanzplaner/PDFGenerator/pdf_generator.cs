@@ -79,6 +79,16 @@ namespace Finanzplaner.PDFGenerator
                     return new SvReportBuilder(eingaben, e).CreateReport(p);
                 case pfaendungsschutz_print_object p:
                     return new PfaendungsschutzReport(eingaben, e).Build(p);
+                case rentenprognose_print_object p:
+                    return new PensionForecastReport(eingaben, e).Render(p);
+                case erwerbsminderung_print_object p:
+                    return new DisabilityPensionReport(eingaben, e).Render(p);
+                case besoldungs_print_object p:
+                    return new PayTableReport(eingaben, e).Render(p);
+                case lebenserwartung_print_object p:
+                    return new LifeExpectancyReport(eingaben, e).Render(p);
+                case bevölkerungspyramide_print_object p:
+                    return new PopulationPyramidReport(eingaben, e).Render(p);
                 default:
                     throw new NotSupportedException("Für \"" + po.DefaultFilename + "\" (" + po.GetType().Name + ") gibt es keinen Ausdruck.");
             }
