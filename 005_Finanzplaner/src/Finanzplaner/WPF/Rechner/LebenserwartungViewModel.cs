@@ -1,5 +1,7 @@
 using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.PDFGenerator;
 using Finanzplaner.Rechner;
+using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 
 namespace Finanzplaner.WPF.Rechner
@@ -24,7 +26,17 @@ namespace Finanzplaner.WPF.Rechner
             _rechner.Zuordnung = Fall.Zuordnungen.EinzelrechnerZuordnung;
 
             AddEventHandler(Fall);
+            Drucker = new DelegateCommand(DruckerAction);
             Calculate();
+        }
+
+        /// <summary>
+        /// The print options of the life expectancy report (LifeExpectancyReport) for the person
+        /// shown.
+        /// </summary>
+        private void DruckerAction(object parameter)
+        {
+            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(new lebenserwartung_print_object(), Zuordnung), this, "Lebenserwartung drucken");
         }
 
         public Fall Fall { get; set; }
