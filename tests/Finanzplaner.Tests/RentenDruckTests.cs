@@ -212,5 +212,17 @@ namespace Finanzplaner.Tests
             Assert.Contains("Bevölkerungspyramide 2030", text);
             Assert.Contains("Verhältnis Erwerbsalter / Rentenalter", text);
         }
+
+        [Fact]
+        public void IncomeDevelopmentPrintsTheTaxHistory()
+        {
+            string text = Drucken(new einkommensentwicklung_print_object(), Angestellter());
+
+            Assert.Contains("Kalte Progression", text);
+            // 2024: the 42 % rate from 66,761 € (§ 32a EStG as amended in December 2024) against
+            // the provisional average earnings of 45,358 € (Anlage 1 SGB VI): 1.5 times.
+            Assert.Contains("66.761 €", text);
+            Assert.Contains("45.358 €", text);
+        }
     }
 }
