@@ -100,5 +100,20 @@ namespace Finanzplaner.Tests
             Assert.NotEqual(string.Empty, r.WarnungRueckzahlungsdauer);
             Assert.Equal(1200, r.Monate.Count);
         }
+
+        [Fact]
+        public void DruckZeigtGesamtinvestitionUndTilgungsplan()
+        {
+            var rechner = Rechner();
+            var daten = new Finanzplaner.Data.Daten { Fall = new Finanzplaner.Kundenverwaltung.Fall(false) { Prognosedatum = new DateTime(2025, 1, 1) } };
+            daten.MietenOderKaufen = rechner.Eingaben;
+
+            string text = DruckText.Drucke(new Finanzplaner.PDFGenerator.mietenkaufen_print_object(), daten);
+
+            Assert.Contains("Mieten oder Kaufen", text);
+            // 250.000 + 31.250 Nebenkosten + 15.000 sonstige Kosten - 25.000 Eigenkapital.
+            Assert.Contains("Gesamtinvestition " + DruckText.Euro(296250), text);
+            Assert.Contains("Tilgungsplan", text);
+        }
     }
 }

@@ -34,5 +34,20 @@ namespace Finanzplaner.Tests
             Assert.Equal(0, amb.empfohlenes_Pflegetagegeld);
             Assert.Equal(0, amb.Gesamtkosten);
         }
+
+        [Fact]
+        public void DruckZeigtDenFehlbetragUeberDiePflegedauer()
+        {
+            Fall fall = new Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new DateTime(2024, 1, 1) };
+            fall.Kunde.SVAngaben.PflegeStationaer.PflegeGrad3Kosten = 3277;
+            fall.Kunde.SVAngaben.Verfuegbares_Einkommen_Pflege_m = 1000;
+            fall.Kunde.SVAngaben.PflegeVerweildauer = 2;
+
+            string text = DruckText.Drucke(new Finanzplaner.PDFGenerator.pflegetagegeld_print_object(), new Finanzplaner.Data.Daten { Fall = fall });
+
+            Assert.Contains("stationäre Pflege", text);
+            // Care grade 3: 3,277 - 1,262 (§ 43 SGB XI) - 1,000 = 1,015 a month, over 24 months.
+            Assert.Contains(DruckText.Euro(1015 * 24), text);
+        }
     }
 }

@@ -114,5 +114,19 @@ namespace Finanzplaner.Tests
             Assert.Equal(300000, bilanz.Ergebnisse.Beide.SummeImmobilienFremdgenutzt, 2);
             Assert.Single(bilanz.Ergebnisse.Beide.ImmobilienListe);
         }
+
+        [Fact]
+        public void DruckZeigtDieBilanzsummeZumStichtag()
+        {
+            Fall fall = Haushalt(out _);
+            var daten = new Finanzplaner.Data.Daten { Fall = fall };
+            daten.PrivatBilanz.BilanzDatum = new DateTime(2025, 1, 15);
+
+            string text = DruckText.Drucke(new Finanzplaner.PDFGenerator.privatbilanz_print_object(), daten);
+
+            Assert.Contains("Privatbilanz zum " + new DateTime(2025, 1, 15).ToShortDateString(), text);
+            // Haus 300.000 € und Girokonto 10.000 €.
+            Assert.Contains("Summe Aktiva " + DruckText.Euro(310000), text);
+        }
     }
 }

@@ -79,5 +79,18 @@ namespace Finanzplaner.Tests
             Assert.Equal(0, rechner.Ergebnisse.Gesetzlicher_Anspruch);
             Assert.Equal(0, rechner.Ergebnisse.Berufsunfall.GesetzlicherAnspruch);
         }
+
+        [Fact]
+        public void DruckZeigtDenGesetzlichenAnspruchNachArbeitsunfall()
+        {
+            Fall fall = FallMitUnfallversicherung();
+
+            string text = DruckText.Drucke(new Finanzplaner.PDFGenerator.unfallrenten_print_object(), new Finanzplaner.Data.Daten { Fall = fall });
+
+            Assert.Contains("Versorgungslücke", text);
+            // § 56 SGB VII: two thirds of 36,000 a year at 50 % MdE, 1,000 a month; none after a
+            // leisure accident.
+            Assert.Contains("gesetzlicher Anspruch " + DruckText.Euro(1000) + " € " + DruckText.Euro(0), text);
+        }
     }
 }

@@ -52,5 +52,21 @@ namespace Finanzplaner.Tests
             var anteilig = new VermieteteImmobilieEingabeAbschreibung { Aktiv = true, AbschreibungsHoehe = 120000, AbschreibungsArt = eAbschreibungsart.linear20, AbschreibungsBeginn = new DateTime(2024, 10, 1), AbschreibungJahresanteiligVerrechnen = true };
             Assert.Equal(600, VermieteteImmobilie.AfA(anteilig, 2024, 2024)[0], 6);
         }
+
+        [Fact]
+        public void DruckZeigtJahresuebersichtMitMieteUndAbschreibung()
+        {
+            Fall fall = new Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new DateTime(2024, 1, 1) };
+            fall.AbweichendesZuVersteuerndesJahresEinkommen = 50000;
+            var daten = new Finanzplaner.Data.Daten { Fall = fall };
+            daten.VermieteteImmobilie.SetzteBeispiel(new DateTime(2024, 7, 1));
+
+            string text = DruckText.Drucke(new Finanzplaner.PDFGenerator.vermieteteimmobilie_print_object(), daten);
+
+            Assert.Contains("Jahresübersicht", text);
+            // 2024 from July: 6 x 850 rent, 6 x 120 house money, 2 % of 200,000 for half a year.
+            Assert.Contains("2024 " + DruckText.Euro(5100) + " € " + DruckText.Euro(720) + " €", text);
+            Assert.Contains(DruckText.Euro(2000), text);
+        }
     }
 }

@@ -515,6 +515,9 @@ namespace Finanzplaner.Rechner
             this.Sollzins = 3.95;
             this.Zahlungsweise_Zinsabschluesse = eZahlungsweise.Monat;
             this.Datum_erster_Zinsabschluss = TerminDerAbloesung.AddMonths(1);
+            // Clear leaves the first instalment at today, before the payoff date, which Berechnen
+            // refuses; the example pays it with the first interest closing.
+            this.Datum_erster_Ratenzahlung = TerminDerAbloesung.AddMonths(1);
             this.Rate = 1000.00;
             this.Zahlungsweise_Annuitaet = eZahlungsweise.Monat;
 

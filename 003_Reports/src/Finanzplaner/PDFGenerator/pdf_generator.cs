@@ -67,6 +67,28 @@ namespace Finanzplaner.PDFGenerator
                     return new GuaranteeSimulationReport(eingaben, e).BuildPdf(p);
                 case gehaltsrechner_print_object p:
                     return new SalaryReportWriter(eingaben, e).Render(p);
+                case privatbilanz_print_object p:
+                    return new PrivatbilanzPrinter(eingaben, e).PrintPages(p);
+                case lv2017_print_object p:
+                    return new LvReportBuilder(eingaben, e).RenderReport(p);
+                case lv2012_print_object p:
+                    return new LvReportBuilder(eingaben, e).RenderReport(p);
+                case bauspar_print_object p:
+                    return new BausparReport(eingaben, e).Render(p);
+                case vorfälligkeitsrechner_print_object p:
+                    return new VorfaelligkeitReport(eingaben, e).Render(p);
+                case abgeltungssteuer_print_object p:
+                    return new AbgeltungsteuerReport(eingaben, e).Render(p);
+                case mietenkaufen_print_object p:
+                    return new MietenKaufenReport(eingaben, e).Render(p);
+                case vermieteteimmobilie_print_object p:
+                    return new VermieteteImmobilieReport(eingaben, e).Render(p);
+                case pflegetagegeld_print_object p:
+                    return new PflegetagegeldReport(eingaben, e).Render(p);
+                case pkvvsgkv_print_object p:
+                    return new PkvGkvReport(eingaben, e).Render(p);
+                case unfallrenten_print_object p:
+                    return new UnfallrentenReport(eingaben, e).Render(p);
                 default:
                     throw new NotSupportedException("Für \"" + po.DefaultFilename + "\" (" + po.GetType().Name + ") gibt es keinen Ausdruck.");
             }

@@ -3,13 +3,14 @@ using System.Windows.Controls;
 namespace Finanzplaner.WPF.Rechner
 {
     /// <summary>
-    /// Interaktionslogik für LVRechnerView.xaml: the life insurance calculator; its view model (LVRechnerViewModel, area ins) does not exist yet, so the view binds the inputs and results by the names the other calculators' view models use (Eingaben, Ergebnis).
+    /// Interaktionslogik für LVRechnerView.xaml: the life insurance calculator; the view brings its own view model.
     /// </summary>
     internal sealed partial class LVRechnerView : UserControl
     {
         public LVRechnerView()
         {
             InitializeComponent();
+            DataContext = new LVRechnerViewModel();
         }
     }
 }

@@ -29,6 +29,7 @@ namespace Finanzplaner.WPF.Rechner
 
             Reset = new DelegateCommand(ResetAction);
             Example = new DelegateCommand(ExampleAction);
+            Drucker = new DelegateCommand(DruckerAction);
 
             AddEventHandler(Eingaben);
             Calculate();
@@ -71,6 +72,11 @@ namespace Finanzplaner.WPF.Rechner
             OnPropertyChanged("Ergebnis");
             OnPropertyChanged("Tilgungsplan");
             OnPropertyChanged("Anlage");
+        }
+
+        private void DruckerAction(object parameter)
+        {
+            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(new Finanzplaner.PDFGenerator.mietenkaufen_print_object(), eZuordnung.Kunde), this, "Mieten oder Kaufen drucken");
         }
     }
 }

@@ -1,0 +1,70 @@
+using System;
+using Finanzplaner.Data;
+using Finanzplaner.PDFGenerator;
+using Finanzplaner.Rechner;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    /// <summary>
+    /// The reports of the building-savings and the prepayment-penalty calculators, printed as the
+    /// program prints them.
+    /// </summary>
+    public class FinanzierungDruckTests
+    {
+        [Fact]
+        public void BausparDruckZeigtDasGuthabenBeiZuteilung()
+        {
+            var daten = new Daten();
+            BausparRechnerEingaben e = daten.BausparRechner.Berechnung1.Eingaben;
+            e.Bausparsumme = 30000;
+            e.Sparbeitrag = 100;
+            e.ErsteSparrate = new DateTime(2024, 1, 1);
+            e.SparDauer = new Alter(10);
+            e.GuthabenZinssatz = 0;
+            e.AbschlussgebuehrInEuro = 0;
+            e.KontofuehrungeGebuehr = 0;
+            daten.BausparRechner.CloneBerechnung1();
+
+            string text = DruckText.Drucke(new bauspar_print_object(), daten);
+
+            Assert.Contains("Bausparrechner", text);
+            // 120 monthly rates of 100 € without interest or fees.
+            Assert.Contains("Guthaben bei Zuteilung " + DruckText.Euro(12000), text);
+        }
+
+        [Fact]
+        public void VorfaelligkeitDruckZeigtRestlaufzeitUndTilgungsplan()
+        {
+            var daten = new Daten();
+            // The example: 150,000 € owed, 3.95 %, 1,000 € a month.
+            daten.Vorfaelligkeitsrechner.SetzeBeispiel();
+
+            string text = DruckText.Drucke(new vorfälligkeitsrechner_print_object(), daten);
+
+            Assert.Contains("Vorfälligkeitsentschädigung", text);
+            // Paid off 8 years after the payout, fixed rate until 15 years after it: 84 months.
+            Assert.Contains("Restlaufzeit in Monaten 84", text);
+            // First rate after the payoff: 150,000 × 3.95 % / 12 = 493.75 € interest.
+            Assert.Contains("Rate " + DruckText.Euro(1000) + " € " + DruckText.Euro(493.75) + " €", text);
+        }
+
+        [Fact]
+        public void ZinswaageDruckZeigtDieGleicheRateBeiderVarianten()
+        {
+            var daten = new Daten();
+            ZinswaageEingaben e = daten.Zinswaage;
+            e.Darlehen = 100000;
+            e.SollZinssatz1 = 5;
+            e.TilgungSatz1 = 2;
+            e.SollZinssatz2 = 4.5;
+
+            string text = DruckText.Drucke(new zinswaage_print_object(), daten);
+
+            // 7 % of 100,000 a year in both variants: 583.33 € a month; variant 2 repays
+            // 5 + 2 - 4.5 = 2.5 % at first.
+            Assert.Contains("mtl. Rate " + DruckText.Euro(583.33) + " € " + DruckText.Euro(583.33), text);
+            Assert.Contains((2.5).toProzentString(), text);
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.Rechner;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    public class KrankentagegeldTests
+    {
+        /// <summary>
+        /// A privately insured employee with 3,010 € net and 500 € PKV premium, computed as the
+        /// screen and the report compute it (the case's calculator for the customer, Berechnen
+        /// with the customer's form of presentation): the whole net income is the need, 100.33 €
+        /// a day, rounded up to 105 €.
+        /// </summary>
+        [Fact]
+        public void PrivatVersicherterBrauchtDasNettoeinkommenAlsTagegeld()
+        {
+            Fall fall = new Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new DateTime(2025, 1, 1) };
+            fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+            fall.Kunde.Gehaltsangaben.NettoGehalt = 3010;
+            fall.Kunde.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Privat;
+            fall.Kunde.Krankenversicherung.PKV_BeitragBasisleistungen = 500;
+
+            var rechner = new KrankengeldRechner(fall) { Zuordnung = eZuordnung.Kunde };
+            rechner.Berechnen(fall.Kunde.SVAngaben.DarstellungRechnerBiometrie);
+            KrankengeldRechnerErgebnis e = rechner.Ergebnis;
+
+            Assert.Equal(2510, e.NettoeinkommenNachPKV, 6);
+            Assert.Equal(3010, e.ZuVersichernderBedarf, 6);
+            Assert.Equal(105, e.Taeglicher_Bedarf_Gerundet);
+            Assert.Equal(105, e.Krankentagegeld);
+            Assert.Equal(3010 * 18, e.Nettoluecke72Wochen, 6);
+        }
+    }
+}

@@ -1,0 +1,109 @@
+using System;
+using Finanzplaner.Data;
+using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.PDFGenerator;
+using Finanzplaner.Rechner;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    /// <summary>
+    /// The reports of the life insurance QuickChecks, the AgSt calculator and PKV vs. GKV, printed
+    /// as the program prints them.
+    /// </summary>
+    public class VersicherungDruckTests
+    {
+        private static Daten Kunde(DateTime prognose)
+        {
+            Fall fall = new Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = prognose };
+            fall.Kunde.Vorname = "Max";
+            fall.Kunde.Nachname = "Mustermann";
+            fall.Kunde.Geburtsdatum = new DateTime(1980, 1, 1);
+            return new Daten { Fall = fall };
+        }
+
+        /// <summary>10,000 € once for one year: 1.25 % before 2017 and 0.9 % after.</summary>
+        private static Daten LvDaten()
+        {
+            Daten daten = Kunde(new DateTime(2016, 6, 1));
+            daten.LVRechner2017.Einmalanlage = 10000;
+            daten.LVRechner2017.Beitrag = 0;
+            daten.LVRechner2017.Laufzeit = new Alter(1);
+            return daten;
+        }
+
+        [Fact]
+        public void Lv2017DruckZeigtDieAblaufleistungBeiBeidenGarantiezinsen()
+        {
+            // The bond-yield section needs the yield series, which is not shipped.
+            var po = new lv2017_print_object();
+            foreach (print_args_entry a in po.PrintArgsList)
+                if (a.description == lv2017_print_object._print_umlaufrendite_str)
+                    a.b = false;
+
+            string text = DruckText.Drucke(po, LvDaten());
+
+            Assert.Contains("Stammdaten", text);
+            Assert.Contains(DruckText.Euro(10125), text);
+            Assert.Contains(DruckText.Euro(10090), text);
+        }
+
+        [Fact]
+        public void Lv2012DruckZeigtDieStammdatenUndDenGarantiezins()
+        {
+            string text = DruckText.Drucke(new lv2012_print_object(), LvDaten());
+
+            Assert.Contains("Mustermann", text);
+            Assert.Contains(DruckText.Euro(10125 - 10090), text);
+        }
+
+        [Fact]
+        public void AgstDruckZeigtDieEingezahltenBeitraegeBeiderAnlagen()
+        {
+            Daten daten = Kunde(new DateTime(2025, 1, 1));
+            AGStEingaben e = daten.AgstRechner;
+            e.VergleichNach = eAGStBerechnungNach.Sparrate;
+            e.Anlage_bis_Alter = 55;
+            foreach (AGStVorgaben v in new[] { e.Fondsanlage, e.Fondspolice })
+            {
+                v.Sparrate = 100;
+                v.Rendite = 0;
+                v.Vermittlungskosten = 0;
+                v.Ausgabekosten = 0;
+                v.Verwaltungskosten = 0;
+                v.AbschlussKosten = 0;
+                v.TER = 0;
+                v.SonstigeKosten = 0;
+            }
+
+            string text = DruckText.Drucke(new abgeltungssteuer_print_object(), daten);
+
+            Assert.Contains("Fondsanlage", text);
+            // Age 45 to 55: 120 rates of 100 € into each, without costs or growth.
+            Assert.Contains("Eingezahlte Beiträge " + DruckText.Euro(12000) + " € " + DruckText.Euro(12000), text);
+        }
+
+        [Fact]
+        public void PkvGkvDruckZeigtDenBeitragDerPrivatenKrankenversicherung()
+        {
+            Daten daten = Kunde(new DateTime(2025, 1, 1));
+            daten.Fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+            daten.Fall.Kunde.Gehaltsangaben.Bruttogehalt = 7000;
+            RentenangabenErgebnisse rente = daten.Fall.Kunde.Rentenangaben.Ergebnisse;
+            rente.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
+            rente.GewuenschterRentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
+            rente.Berechnung_bis_Zeitpunkt = new DateTime(2070, 1, 1);
+            rente.DauerBisRentenbeginn = AlterErgebnis.Erstelle(new DateTime(2025, 1, 1), new DateTime(2047, 1, 1), false);
+            rente.DauerRente = AlterErgebnis.Erstelle(new DateTime(2047, 1, 1), new DateTime(2070, 1, 1), false);
+            rente.DauerBisLebenserwartungUnisex = AlterErgebnis.Erstelle(new DateTime(2047, 1, 1), new DateTime(2070, 1, 1), false);
+            daten.Fall.Kunde.PKVvsGKVEingaben.SetzeBeispiel();
+            var po = new pkvvsgkv_print_object { ActualPlanungsJahr = 2025 };
+
+            string text = DruckText.Drucke(po, daten);
+
+            Assert.Contains("PKV vs. GKV im Jahr 2025", text);
+            // 450 + 120 + 60 € a month in the private scenario, twelve months of 2025.
+            Assert.Contains(DruckText.Euro(12 * 630), text);
+        }
+    }
+}
