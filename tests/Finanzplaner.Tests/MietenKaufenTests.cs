@@ -114,6 +114,7 @@ namespace Finanzplaner.Tests
             // 250.000 + 31.250 Nebenkosten + 15.000 sonstige Kosten - 25.000 Eigenkapital.
             Assert.Contains("Gesamtinvestition " + DruckText.Euro(296250), text);
             Assert.Contains("Tilgungsplan", text);
+            Assert.Contains("Kostenvergleich", text);
         }
     }
 }

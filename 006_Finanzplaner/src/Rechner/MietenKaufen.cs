@@ -1,4 +1,5 @@
 using System;
+using Finanzplaner.Allgemein.Charts;
 
 namespace Finanzplaner.Rechner
 {
@@ -211,7 +212,31 @@ namespace Finanzplaner.Rechner
             erg.ErlaeuterungMiete = "Beim Mieten werden das Eigenkapital und die Mehrkosten des Kaufs gegenüber der Miete zu " + e.RenditeWiederanlage.ToString("N2") + " % angelegt.";
             erg.ErlaeuterungKaufen = "Beim Kaufen werden die Mehrkosten der Miete gegenüber Zins, Tilgung und Instandhaltung zu " + e.RenditeWiederanlage.ToString("N2") + " % angelegt.";
             erg.Erlaeuterung = erg.ErlaeuterungMiete + " " + erg.ErlaeuterungKaufen;
+            erg.Diagramm = Diagramm(erg, "Kapital Mieten", a => a.KapitalMieten, "Kapital Kaufen", a => a.KapitalKauf);
+            erg.DiagrammKostenVergleich = Diagramm(erg, "Kosten Miete", a => a.KostenMiete, "Kosten Kauf", a => a.KostenKauf);
             Ergebnis = erg;
+        }
+
+        /// <summary>
+        /// Je Jahr der Anlagetabelle ein Wert für das Mieten und einer für das Kaufen.
+        /// </summary>
+        private static BarChartDescription Diagramm(MietenKaufenErgebnis erg, string miete, Func<MietenKaufenAnlageEintrag, double> wertMiete, string kauf, Func<MietenKaufenAnlageEintrag, double> wertKauf)
+        {
+            BarChartDescription d = new BarChartDescription();
+            BarSequence mieten = new BarSequence(miete, BarSequence.eBarSequenceOnlineColor.blue);
+            BarSequence kaufen = new BarSequence(kauf, BarSequence.eBarSequenceOnlineColor.red);
+            XAxisTextSequence achse = new XAxisTextSequence();
+            foreach (MietenKaufenAnlageEintrag a in erg.Anlage)
+            {
+                achse.Add(a.Datum.Year.ToString());
+                mieten.Add(wertMiete(a), "", a.Datum.Year + ": " + miete + " " + wertMiete(a).toEuroString());
+                kaufen.Add(wertKauf(a), "", a.Datum.Year + ": " + kauf + " " + wertKauf(a).toEuroString());
+            }
+            d.Add(mieten);
+            d.Add(kaufen);
+            d.Add(achse);
+            d.CalculateVerticalValuesList();
+            return d;
         }
 
         private static void SchliesseJahr(MietenKaufenErgebnis erg, MietenKaufenJahr jahr, MietenKaufenAnlageEintrag anlageJahr)
