@@ -8,7 +8,7 @@ using Xunit;
 namespace Finanzplaner.Tests
 {
     /// <summary>
-    /// The reports of the life insurance QuickChecks, the AgSt calculator and PKV vs. GKV, printed
+    /// The reports of the LV Rechner, the life insurance QuickChecks, the AgSt calculator and PKV vs. GKV, printed
     /// as the program prints them.
     /// </summary>
     public class VersicherungDruckTests
@@ -104,6 +104,25 @@ namespace Finanzplaner.Tests
             Assert.Contains("PKV vs. GKV im Jahr 2025", text);
             // 450 + 120 + 60 € a month in the private scenario, twelve months of 2025.
             Assert.Contains(DruckText.Euro(12 * 630), text);
+        }
+
+        [Fact]
+        public void LvRechnerDruckZeigtBeitraegeUndAblaufleistung()
+        {
+            Daten daten = Kunde(new DateTime(2025, 1, 1));
+            daten.Fall.Kunde.Geburtsdatum = new DateTime(1970, 1, 1);
+            LVRechnerEingaben e = daten.Fall.Kunde.LVRechnerEingaben;
+            e.Versicherungsbeginn = new DateTime(2010, 1, 1);
+            e.Ablaufalter = new Alter(65);
+            e.Beitrag = 100;
+            e.Zahlungsweise = eZahlungsweise.Monat;
+            e.LV_Rendite_nach_Kosten = 2;
+
+            string text = DruckText.Drucke(new lvrechner_print_object(), daten);
+
+            Assert.Contains("LV-Rechner", text);
+            // 2010 to the 65th birthday in 2035: 300 monthly premiums of 100 €.
+            Assert.Contains(DruckText.Euro(30000), text);
         }
     }
 }
