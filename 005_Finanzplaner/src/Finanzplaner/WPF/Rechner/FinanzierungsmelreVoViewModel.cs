@@ -29,6 +29,7 @@ namespace Finanzplaner.WPF.Rechner
 
             Reset = new DelegateCommand(ResetAction);
             Example = new DelegateCommand(ExampleAction);
+            Drucker = new DelegateCommand(DruckerAction);
 
             ObserveCollection(Gesamt.Darlehen);
             foreach (var d in Gesamt.Darlehen)
@@ -112,6 +113,11 @@ namespace Finanzplaner.WPF.Rechner
             _SelectedItem.Berechnen();
             OnPropertyChanged("Eingaben");
             OnPropertyChanged("Ergebnis");
+        }
+
+        private void DruckerAction(object parameter)
+        {
+            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(new Finanzplaner.PDFGenerator.finanzierungsmelrevo_print_object(), eZuordnung.Kunde), this, "Finanzierungsrechner drucken");
         }
     }
 }
