@@ -32,5 +32,32 @@ namespace Finanzplaner.Tests
             Assert.Equal(105, e.Krankentagegeld);
             Assert.Equal(3010 * 18, e.Nettoluecke72Wochen, 6);
         }
+
+        /// <summary>
+        /// A compulsorily insured employee with 3,000 € gross and 2,000 € net in 2025: the statutory
+        /// sick pay is the least of 70 % gross (2,100), 70 % of the monthly ceiling and 90 % net
+        /// (1,800); from it half the pension (18.6 %) and unemployment (2.6 %) rates are paid.
+        /// </summary>
+        [Fact]
+        public void GesetzlichVersicherterBekommtNeunzigProzentDesNettos()
+        {
+            Fall fall = new Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new DateTime(2025, 1, 1) };
+            fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+            fall.Kunde.Gehaltsangaben.NettoGehalt = 2000;
+            fall.Kunde.Gehaltsangaben.Ergebnisse.Bruttogehalt_ohne_Sonderzahlungen = 3000;
+            fall.Kunde.Gehaltsangaben.Ergebnisse.SV_pflichtigesBruttogehalt = 3000;
+            fall.Kunde.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
+
+            var rechner = new KrankengeldRechner(fall) { Zuordnung = eZuordnung.Kunde };
+            rechner.Berechnen(fall.Kunde.SVAngaben.DarstellungRechnerBiometrie);
+            KrankengeldRechnerErgebnis e = rechner.Ergebnis;
+
+            Assert.Equal(1800, e.Anspruch_auf_Krankentagegeld, 6);
+            Assert.Equal(1800 * 18.6 / 200, e.Beitrag_RV, 6);
+            Assert.Equal(1800 * 2.6 / 200, e.Beitrag_AV, 6);
+            Assert.Equal(2000 - (1800 - e.SVAbgaben), e.Nettoluecke, 6);
+            // About 14 € a day are missing, rounded up to 15 €.
+            Assert.Equal(15, e.Krankentagegeld);
+        }
     }
 }
