@@ -93,22 +93,7 @@ namespace Reports
                     DrawEmployerConclusions();
             }
 
-            bool firma = po.is_option_set(G.Firmenberechnung._print_firmenberechnung_str);
-            bool agFinanziert = po.is_option_set(G.Firmenberechnung._print_agfinanziertebAV);
-            if (firma || agFinanziert)
-            {
-                NewPage();
-                outline = pdfWrapper.add_outline(G.Firmenberechnung._print_firmenberechnung_str);
-                // Both pages draw without measuring first, so each starts on a page of its own.
-                if (firma)
-                    currentY += RenderCompanyCalculation(outline) + PdfConstants.distance_between_tables;
-                if (agFinanziert)
-                {
-                    if (firma)
-                        NewPage();
-                    currentY += RenderEmployerFinancing(outline) + PdfConstants.distance_between_tables;
-                }
-            }
+            DrawCompanySections(po.is_option_set(G.Firmenberechnung._print_firmenberechnung_str), po.is_option_set(G.Firmenberechnung._print_agfinanziertebAV), false);
 
             List<GehaltsrechnerErgebnis> zettel = Lohnzettel(po);
             if (zettel.Count > 0)

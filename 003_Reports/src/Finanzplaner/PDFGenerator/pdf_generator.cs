@@ -67,6 +67,18 @@ namespace Finanzplaner.PDFGenerator
                     return new GuaranteeSimulationReport(eingaben, e).BuildPdf(p);
                 case gehaltsrechner_print_object p:
                     return new SalaryReportWriter(eingaben, e).Render(p);
+                case faktorverfahren_print_object p:
+                    return new FaktorverfahrenReport(eingaben, e).RenderWithOptions(p);
+                case steuerentlastungs_print_object p:
+                    return new TaxReliefPrinter(eingaben, e).CreateDocument(p);
+                case firmenberechnung_print_object p:
+                    return new SalaryReportWriter(eingaben, e).RenderFirmenberechnung(p);
+                case gehaltsoptimierung_print_object p:
+                    return new GehaltsoptimierungReport(eingaben, e).Render(p);
+                case gewerbesteuer_print_object p:
+                    return new GewerbesteuerReport(eingaben, e).Render(p);
+                case insolvenzgeldumlage_print_object p:
+                    return new InsolvenzgeldumlageReport(eingaben, e).Render(p);
                 default:
                     throw new NotSupportedException("Für \"" + po.DefaultFilename + "\" (" + po.GetType().Name + ") gibt es keinen Ausdruck.");
             }
