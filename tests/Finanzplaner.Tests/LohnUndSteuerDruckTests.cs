@@ -138,5 +138,33 @@ namespace Finanzplaner.Tests
             Assert.Contains("Lohnsteuervergleich", text);
             Assert.Contains(rechner.Ergebnis.Faktor.ToString("0.000"), text);
         }
+        [Fact]
+        public void SteuerentlastungRechnetDieSteuernBeiderJahreAusDemFall()
+        {
+            Daten daten = Angestellter();
+            daten.Fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 6, 1);
+            var rechner = new Finanzplaner.Rechner.Steuerentlastungen.SteuerentlastungsRechner(daten.Fall);
+            rechner.Berechnen();
+            var r = rechner.Ergebnis;
+
+            // 4,000 € a month in both years.
+            Assert.Equal(48000, r.Jahr1.JahresbruttoEinkommen, 2);
+            Assert.Equal(48000, r.Jahr2.JahresbruttoEinkommen, 2);
+            // From 2010 the basic health and care insurance is deductible in full: a lower
+            // taxable income and less tax.
+            Assert.True(r.Jahr2.zvE < r.Jahr1.zvE);
+            Assert.True(r.Differenz.SteuerGesamt > 0);
+            Assert.Equal(r.Jahr1.SteuerGesamt - r.Jahr2.SteuerGesamt, r.Differenz.SteuerGesamt, 2);
+            // § 32a EStG 2010 between 13,470 and 52,881 €: (228.74 z + 2,397) z + 1,038 with
+            // z = (zvE - 13,469) / 10,000, rounded down to full euros.
+            double z = (Math.Floor(r.Jahr2.zvE) - 13469) / 10000;
+            Assert.Equal(Math.Floor((228.74 * z + 2397) * z + 1038), r.Jahr2.EkSt, 2);
+
+            string text = Drucke(new steuerentlastungs_print_object(), daten);
+
+            Assert.Contains("Liquiditätsvorteil", text);
+            Assert.Contains(r.Differenz.SteuerGesamt.toEuroString(), text);
+            Assert.DoesNotContain("xxx", text);
+        }
     }
 }

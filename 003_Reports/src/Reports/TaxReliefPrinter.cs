@@ -30,7 +30,7 @@ namespace Reports
       this._partner = this._fall.Partner;
       // Marital status is read once here and later chooses the header/footer assignment.
       this._verheiratet = this._fall.Familienstand == eFamilienstand.verheiratet;
-      SteuerentlastungsRechner steuerentlastungsRechner = new SteuerentlastungsRechner();
+      SteuerentlastungsRechner steuerentlastungsRechner = new SteuerentlastungsRechner(this._fall);
       // The calculation runs once, here in the constructor, so every document created by this
       // instance shows the same result.
       steuerentlastungsRechner.Berechnen();
@@ -84,8 +84,8 @@ namespace Reports
       T.add_row();
       // Cell indexes are 1-based and address the row added most recently. Column 1 holds the
       // labels and columns 2 to 4 hold the two years and their difference.
-      T.get_cell(2).text = "2010";
-      T.get_cell(3).text = "2011";
+      T.get_cell(2).text = SteuerentlastungsRechner.JahrVorher.ToString();
+      T.get_cell(3).text = SteuerentlastungsRechner.JahrNachher.ToString();
       T.get_cell(4).text = "Differenz";
       T.add_row();
       T.get_cell(1).text = "Jahres-Bruttoeinkommen";
@@ -123,10 +123,10 @@ namespace Reports
       T.get_cell(3).text = this._ergebnis.Jahr2.SVAbgaben.toEuroString();
       T.get_cell(4).text = this._ergebnis.Differenz.SVAbgaben.toEuroString();
       T.add_row();
-      T.get_cell(1).text = "Ihr Liquiditätsvorteil ab Jahr 2010";
+      T.get_cell(1).text = "Ihr Liquiditätsvorteil ab Jahr " + SteuerentlastungsRechner.JahrNachher;
       T.get_cell(2).text = "";
       T.get_cell(3).text = "";
-      T.get_cell(4).text = "";
+      T.get_cell(4).text = this._ergebnis.Differenz.SteuerGesamt.toEuroString();
       IEnumerable<Cell> allCells = T.all.BgColor(PdfConstants.oddRowColor).borders(5).VAlign(VAlignment.center);
       // With the header as row 1, rows 3, 5 and 7 are the taxable income, solidarity surcharge and
       // total tax rows, which gives alternating shading. The shade depends on the blue theme
@@ -141,10 +141,10 @@ namespace Reports
       T.add_row();
       T.add_row();
       // Width 16.0 lets this text run past the 7.5 label column across most of the table.
-      Cell cell1 = T.get_cell(1).Width(16.0).Text("Durch gesetzliche Steueränderungen beträgt der Liquiditätsvorteil xxx € ab dem Jahr 2010. Dies sind monatlich yyy €.").Font(PdfConstants.headline_2_font);
+      Cell cell1 = T.get_cell(1).Width(16.0).Text(this._ergebnis.Hinweis_Fazit).Font(PdfConstants.headline_2_font);
       T.add_row();
       T.add_row();
-      Cell cell2 = T.get_cell(1).Width(16.0).Text("Dieser Vorteil resultiert aus dem Alterseinkünftegesetz (steigende Abzugsfähigkeit der Altersvorsorge aufwendungen), dem Konjunkturpaket II (Absenkung des Eingangssteuersatzes von 15 % auf 14 %, Anhebung des Grundfreibetrages in 2010 und der Verschiebung des Steuertarifs) und dem Bürgerentlastungsgesetz (volle Abzugsfähigkeit der Beiträge zur Basis-KV und Pflege).");
+      Cell cell2 = T.get_cell(1).Width(16.0).Text(this._ergebnis.Hinweis_Fazit1);
       // The table is always laid out, so the returned height is valid even when nothing is drawn.
       // This lets the caller measure the table without putting it on the page.
       if (pDrawOnPage)
