@@ -329,6 +329,7 @@ namespace Finanzplaner.WPF
                 new VVM_object("LV-/RV-Analyse - Steuern", eRechner.LVCheck_Steuern, typeof(LVCheckDetailSteuernErfassen)),
                 new VVM_object("Darlehen: Übersicht der monatlichen Annuitäten", eRechner.Darlehen_Monatsuebersicht, typeof(DarlehenUebersicht)),
                 new VVM_object("Berufsgruppen - Details", eRechner.RoteHilfsseiteBeratungsdokumentation, typeof(Common.Kundenverwaltung.Children.childZusatzBG)),
+                new VVM_object("Steuerentlastungsrechner", "Steuerentlastungsrechner", eRechner.Steuerentlastungsrechner, typeof(SteuerentlastungsRechnerView)),
                 // The screens the Basis-Rente calculator opens under these names (#16): the AEG notice, the additional
                 // contributions, the note on other provision expenses, the capital account and the income tax calculator
                 // it has just filled (Eingaben.Einkommensteuerrechner).

@@ -29,8 +29,7 @@ namespace Finanzplaner.WPF.Rechner
 
             Reset = new DelegateCommand(ResetAction);
             Example = new DelegateCommand(ExampleAction);
-            // "Drucken": every loan of the calculator, in the sections chosen in the print options.
-            Drucker = new DelegateCommand(x => ChildWindowContent = new ChildWindow(new PrintOptions_NEU(new PDFGenerator.finanzierungsmelrevo_print_object()), this, "Finanzierungsrechner drucken"));
+            Drucker = new DelegateCommand(DruckerAction);
 
             ObserveCollection(Gesamt.Darlehen);
             foreach (var d in Gesamt.Darlehen)
@@ -114,6 +113,11 @@ namespace Finanzplaner.WPF.Rechner
             _SelectedItem.Berechnen();
             OnPropertyChanged("Eingaben");
             OnPropertyChanged("Ergebnis");
+        }
+
+        private void DruckerAction(object parameter)
+        {
+            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(new Finanzplaner.PDFGenerator.finanzierungsmelrevo_print_object(), eZuordnung.Kunde), this, "Finanzierungsrechner drucken");
         }
     }
 }
