@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using DrawingWrapper;
 using Finanzplaner;
 using Finanzplaner.Data;
@@ -17,11 +18,10 @@ namespace Reports
     /// und der wichtige Hinweis, je nach den gewählten Abschnitten. Die Zahlen sind die des
     /// Basis-Renten-Rechners, wie seine Ansicht sie zeigt.
     /// </summary>
-    internal sealed class BasisRenteReport : PdfReportBase
+    internal sealed class BasisRenteReport : RechnerTabellenReport
     {
         private readonly BasisRenteRechner rechner;
         private readonly Assignment zuordnung;
-        private RechnerTabelle tabelle;
 
         internal BasisRenteReport(Daten daten, Einstellungen einstellungen)
             : base(daten, einstellungen, "Basis-Rente")
@@ -34,15 +34,14 @@ namespace Reports
         internal DWrapper Render(basisrenten_print_object po)
         {
             BasisRenteErgebnisse e = rechner.Ergebnisse;
-            tabelle = new RechnerTabelle(pdfWrapper, settings);
             string titel = PrintHelpers.getHeadlineFuer("Basis-Rente", zuordnung, customerCase);
             AddBlock(true, draw => new HeadlineRenderer(pdfWrapper, settings).DrawHeadline(titel, currentY, draw));
 
-            AddBlock(po.is_option_set(BasisRentePrintStrings.BasisrenteDatenerfassung._print_personendaten_analysedaten_str),
-                draw => tabelle.Personendaten(customerCase, BasisRentePrintStrings.BasisrenteDatenerfassung._print_personendaten_analysedaten_str, currentY, draw));
+            if (po.is_option_set(BasisRentePrintStrings.BasisrenteDatenerfassung._print_personendaten_analysedaten_str))
+                Personendaten(BasisRentePrintStrings.BasisrenteDatenerfassung._print_personendaten_analysedaten_str);
 
             if (po.is_option_set(BasisRentePrintStrings.BasisRenteBV._print_bv_tabelle_bestehende_vorsorgen_str))
-                Jahrestabelle(BasisRentePrintStrings.BasisRenteBV._print_bv_bestehende_vorsorgen_root_str,
+                Jahre(BasisRentePrintStrings.BasisRenteBV._print_bv_bestehende_vorsorgen_root_str,
                     new[] { "Jahr", "Vorsorgeaufw. altes Recht", "Vorsorgeaufw. neues Recht", "Steuervorteil bestehende", "Steuervorteil BEG", "Steuervorteil Soli" },
                     j => new[] { j.Jahr.ToString(), j.Vorsorgeaufwendungen_altesRecht.toEuroString(), j.Vorsorgeaufwendunegn_neuesRecht.toEuroString(),
                         j.SteuervorteilbestehendeVorsorgeaufwendungen.toEuroString(), j.SteuervorteilBEG.toEuroString(), j.SteuervorteilSoli.toEuroString() });
@@ -52,24 +51,25 @@ namespace Reports
                 GuenstigerpruefungErgebnisse gp = e.GPAktuellesJahr;
                 GuenstigerpruefungErgebnisDetails details = GuenstigerpruefungReport.Details(gp, zuordnung);
                 foreach (KeyValuePair<string, List<string[]>> t in GuenstigerpruefungReport.Berechnung(details))
-                    AddBlock(true, draw => tabelle.Zeichne(BasisRentePrintStrings.BasisRenteBV._print_bv_guenstigerpruefung_str + " " + gp.Jahr + ": " + t.Key, currentY, new[] { 12.0, 5.1 }, null, t.Value, draw));
+                    Tabelle(BasisRentePrintStrings.BasisRenteBV._print_bv_guenstigerpruefung_str + " " + gp.Jahr + ": " + t.Key, new[] { 12.0, 5.1 }, t.Value);
             }
 
             if (e.Jahre.Count > 0)
-                AddBlock(po.is_option_set(BasisRentePrintStrings.BasisRenteNeueBR._print_nb_max_beitrag_str), draw => tabelle.Zeichne(BasisRentePrintStrings.BasisRenteNeueBR._print_nb_max_beitrag_str + " " + e.Jahre[0].Jahr,
-                    currentY, new[] { 12.0, 5.1 }, null, new List<string[]>
+                if (po.is_option_set(BasisRentePrintStrings.BasisRenteNeueBR._print_nb_max_beitrag_str))
+                Tabelle(BasisRentePrintStrings.BasisRenteNeueBR._print_nb_max_beitrag_str + " " + e.Jahre[0].Jahr, new[] { 12.0, 5.1 }, new List<string[]>
                 {
                     new[] { "gekürzter Höchstbetrag der Altersvorsorgeaufwendungen", e.Jahre[0].AbzugsfaehigerHoechstbetrag.toEuroString() },
                     new[] { "maximaler Beitrag für eine neue Basis-Rente", e.Maximaler_Beitrag_fuer_neue_Basis_Rente.toEuroString() }
-                }, draw));
+                });
 
             if (po.is_option_set(BasisRentePrintStrings.BasisRenteNeueBR._print_nb_beitragsverlauf_str))
-                Jahrestabelle(BasisRentePrintStrings.BasisRenteNeueBR._print_nb_beitragsverlauf_str,
+                Jahre(BasisRentePrintStrings.BasisRenteNeueBR._print_nb_beitragsverlauf_str,
                     new[] { "Jahr", "Beitrag Basis-Rente", "Steuervorteil Basis-Rente", "Nettoaufwand Basis-Rente", "Steuervorteil gesamt", "Nettoaufwand nach Steuern" },
                     j => new[] { j.Jahr.ToString(), j.BeitragBasisRente.toEuroString(), j.SteuerVorteilBasisRente.toEuroString(), j.NettoAufwandBasisRente.toEuroString(),
                         j.SteuervorteilGesamt.toEuroString(), j.Nettoaufwand_nach_Steuern.toEuroString() });
 
-            AddBlock(po.is_option_set(BasisRentePrintStrings.BasisRenteNeueBR._print_nb_ergebnisuebersicht_str), draw => tabelle.Zeichne(BasisRentePrintStrings.BasisRenteNeueBR._print_nb_ergebnisuebersicht_str, currentY, new[] { 12.0, 5.1 }, null, new List<string[]>
+            if (po.is_option_set(BasisRentePrintStrings.BasisRenteNeueBR._print_nb_ergebnisuebersicht_str))
+                Tabelle(BasisRentePrintStrings.BasisRenteNeueBR._print_nb_ergebnisuebersicht_str, new[] { 12.0, 5.1 }, new List<string[]>
             {
                 new[] { "Summe Beiträge Basis-Rente", e.Summe.BeitragBasisRente.toEuroString() },
                 new[] { "Summe Steuervorteil Basis-Rente", e.Summe.SteuerVorteilBasisRente.toEuroString() },
@@ -78,34 +78,33 @@ namespace Reports
                 new[] { "Ø Beitrag Basis-Rente monatlich", e.Durchschnitt.BeitragBasisRente.toEuroString() },
                 new[] { "Ø Nettoaufwand Basis-Rente monatlich", e.Durchschnitt.NettoAufwandBasisRente.toEuroString() },
                 new[] { "Förderquote", e.Foerderquote.toProzentString() }
-            }, draw));
+            });
 
-            AddBlock(po.is_option_set(BasisRentePrintStrings.BasisRenteNeueBR._print_nb_vergleich_str), draw => tabelle.Zeichne(BasisRentePrintStrings.BasisRenteNeueBR._print_nb_vergleich_str, currentY, new[] { 9.1, 4.0, 4.0 },
-                new[] { "", "Basis-Rente", "private Leibrente" }, new List<string[]>
+            if (po.is_option_set(BasisRentePrintStrings.BasisRenteNeueBR._print_nb_vergleich_str))
+                Tabelle(BasisRentePrintStrings.BasisRenteNeueBR._print_nb_vergleich_str, new[] { 9.1, 4.0, 4.0 }, new[] { new[] { "", "Basis-Rente", "private Leibrente" } }.Concat(new List<string[]>
             {
                 new[] { "mögliches Verrentungskapital", e.ErgebnisVergleichBasisRente.moeglichesVerrentungskapital.toEuroString(), e.ErgebnisVergleichLeibrente.moeglichesVerrentungskapital.toEuroString() },
                 new[] { "steuerpflichtiger Anteil der Rente", e.ErgebnisVergleichBasisRente.Steueranteil.toProzentString(), e.ErgebnisVergleichLeibrente.Steueranteil.toProzentString() }
-            }, draw));
+            }).ToList(), true);
 
             if (po.is_option_set(BasisRentePrintStrings.BasisRenteAnalyse._print_erlaeuterungen_str))
                 foreach (KeyValuePair<string, List<string[]>> a in HinweisAEGReport.Abschnitte(e.Texte))
-                    AddBlock(true, draw => tabelle.Zeichne(a.Key, currentY, new[] { PdfConstants.table_width }, null, a.Value, draw));
+                    Tabelle(a.Key, new[] { PdfConstants.table_width }, a.Value);
 
-            AddBlock(po.is_option_set(BasisRentePrintStrings._print_wichtigerhinweis_str), draw => tabelle.Zeichne(e.Texte.Wichtig1, currentY, new[] { PdfConstants.table_width }, null, new List<string[]>
+            if (po.is_option_set(BasisRentePrintStrings._print_wichtigerhinweis_str))
+                Tabelle(e.Texte.Wichtig1, new[] { PdfConstants.table_width }, new List<string[]>
             {
                 new[] { e.Texte.Wichtig2 }, new[] { e.Texte.Wichtig3 }, new[] { e.Texte.Wichtig4 }
-            }, draw));
+            });
 
-            pdfWrapper.CreateHeaderFooterCoverpage(settings, customerCase,
-                new HeaderFooterCoverInfo(po.is_option_set(print_object._print_deckblatt_str), po.is_option_set(print_object._print_inhaltsverzeichnis_str), "Basis-Rente"), zuordnung);
-            return pdfWrapper.getDrawingWrapper();
+            return Abschliessen(po.is_option_set(print_object._print_deckblatt_str), po.is_option_set(print_object._print_inhaltsverzeichnis_str), zuordnung);
         }
 
         /// <summary>
         /// Eine Zeile je gerechnetem Jahr, darunter Summe und Monatsdurchschnitt, über so viele
         /// Seiten wie nötig.
         /// </summary>
-        private void Jahrestabelle(string titel, string[] kopf, System.Func<BasisRenteErgebnisJahr, string[]> zeile)
+        private void Jahre(string titel, string[] kopf, System.Func<BasisRenteErgebnisJahr, string[]> zeile)
         {
             List<string[]> zeilen = new List<string[]>();
             foreach (BasisRenteErgebnisJahr j in rechner.Ergebnisse.Jahre)
@@ -116,8 +115,7 @@ namespace Reports
             string[] durchschnitt = zeile(rechner.Ergebnisse.Durchschnitt);
             durchschnitt[0] = "Ø p. M.";
             zeilen.Add(durchschnitt);
-            EnsurePage();
-            currentY = tabelle.ZeichneMitUmbruch(titel, currentY, new[] { 1.6, 3.1, 3.1, 3.1, 3.1, 3.1 }, kopf, zeilen) + PdfConstants.distance_between_tables;
+            Jahrestabelle(titel, new[] { 1.6, 3.1, 3.1, 3.1, 3.1, 3.1 }, kopf, zeilen, null);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Reports
     /// Notizen, je nach den gewählten Abschnitten; jedes Darlehen gerechnet wie in der Ansicht
     /// (Finanzierungsrechner.Berechnen). Die Diagramme werden nicht gedruckt.
     /// </summary>
-    internal sealed class FinanzierungsrechnerReport : PdfReportBase
+    internal sealed class FinanzierungsrechnerReport : RechnerTabellenReport
     {
         private static readonly string[] PlanKopf = { "", "Rate", "Zinsen", "Tilgung", "Sondertilgung", "Restschuld" };
         private static readonly double[] PlanBreiten = { 3.6, 2.7, 2.7, 2.7, 2.7, 2.7 };
@@ -32,7 +32,6 @@ namespace Reports
 
         internal DWrapper Render(finanzierungsmelrevo_print_object po)
         {
-            RechnerTabelle tabelle = new RechnerTabelle(pdfWrapper, settings);
             AddBlock(true, draw => new HeadlineRenderer(pdfWrapper, settings).DrawHeadline("Finanzierungsrechner", currentY, draw));
 
             List<string[]> uebersicht = darlehen.Select(d => new[]
@@ -40,11 +39,11 @@ namespace Reports
                 d.Eingaben.Beschreibung, d.Eingaben.Darlehen.toEuroString(), d.Eingaben.SollZinssatz.toProzentString(), d.Ergebnis.Annuitaet.toEuroString(),
                 d.Ergebnis.ErgebnisseSollzinsbindung.Restschuld.toEuroString(), d.Ergebnis.ErgebnisseSollzinsbindung.Effektivzins.toProzentString()
             }).ToList();
-            AddBlock(po.is_option_set(finanzierungsmelrevo_print_object._print_darlehensuebersicht_str), draw => tabelle.Zeichne(finanzierungsmelrevo_print_object._print_darlehensuebersicht_str, currentY,
-                new[] { 4.1, 2.6, 2.1, 2.6, 3.3, 2.4 }, new[] { "Darlehen", "Betrag", "Sollzins", "Rate", "Restschuld Zinsbindung", "Effektivzins" }, uebersicht, draw));
+            if (po.is_option_set(finanzierungsmelrevo_print_object._print_darlehensuebersicht_str))
+                Tabelle(finanzierungsmelrevo_print_object._print_darlehensuebersicht_str, new[] { 4.1, 2.6, 2.1, 2.6, 3.3, 2.4 }, new[] { new[] { "Darlehen", "Betrag", "Sollzins", "Rate", "Restschuld Zinsbindung", "Effektivzins" } }.Concat(uebersicht).ToList(), true);
 
             if (po.is_option_set(finanzierungsmelrevo_print_object._print_tilgungsplan_gesamt_jahre_str))
-                Plan(tabelle, finanzierungsmelrevo_print_object._print_tilgungsplan_gesamt_jahre_str, Jahre(darlehen.Select(d => d.Ergebnis.Zahlungen)));
+                Plan(finanzierungsmelrevo_print_object._print_tilgungsplan_gesamt_jahre_str, Jahre(darlehen.Select(d => d.Ergebnis.Zahlungen)));
 
             foreach (Finanzplaner.Finanzierungsrechner.Finanzierungsrechner d in darlehen)
             {
@@ -52,8 +51,8 @@ namespace Reports
                     break;
                 string name = string.IsNullOrEmpty(d.Eingaben.Beschreibung) ? "Darlehen" : d.Eingaben.Beschreibung;
                 FinanzierungsRechnerErgebnis r = d.Ergebnis;
-                AddBlock(po.is_option_set(finanzierungsmelrevo_print_object._print_einzeldarlehen_angaben_zum_darlehen_str), draw => tabelle.Zeichne(name + ": " + finanzierungsmelrevo_print_object._print_einzeldarlehen_angaben_zum_darlehen_str,
-                    currentY, new[] { 10.0, 7.1 }, null, new List<string[]>
+                if (po.is_option_set(finanzierungsmelrevo_print_object._print_einzeldarlehen_angaben_zum_darlehen_str))
+                Tabelle(name + ": " + finanzierungsmelrevo_print_object._print_einzeldarlehen_angaben_zum_darlehen_str, new[] { 10.0, 7.1 }, new List<string[]>
                     {
                         new[] { "Darlehensbetrag", d.Eingaben.Darlehen.toEuroString() },
                         new[] { "Auszahlung", d.Eingaben.Datum_Kapitalauszahlung.ToShortDateString() },
@@ -66,11 +65,11 @@ namespace Reports
                         new[] { "Effektivzins", r.ErgebnisseSollzinsbindung.Effektivzins.toProzentString() },
                         new[] { "Laufzeit bis zur vollständigen Tilgung", r.GesamtLaufzeit },
                         new[] { "Zinsen gesamt", r.ErgebnisseGesamt.SummeZinszahlungen.toEuroString() }
-                    }, draw));
+                    });
                 if (po.is_option_set(finanzierungsmelrevo_print_object._print_einzeldarlehen_tilgungsplan_jahre_str))
-                    Plan(tabelle, name + ": " + finanzierungsmelrevo_print_object._print_einzeldarlehen_tilgungsplan_jahre_str, Jahre(new[] { r.Zahlungen }));
+                    Plan(name + ": " + finanzierungsmelrevo_print_object._print_einzeldarlehen_tilgungsplan_jahre_str, Jahre(new[] { r.Zahlungen }));
                 if (po.is_option_set(finanzierungsmelrevo_print_object._print_einzeldarlehen_tilgungsplan_str))
-                    Plan(tabelle, name + ": " + finanzierungsmelrevo_print_object._print_einzeldarlehen_tilgungsplan_str, r.Zahlungen.Select(z => new[]
+                    Plan(name + ": " + finanzierungsmelrevo_print_object._print_einzeldarlehen_tilgungsplan_str, r.Zahlungen.Select(z => new[]
                     {
                         z.Datum.ToShortDateString(), z.Annuitaet.toEuroString(), z.Zinsen.toEuroString(), z.Tilgung.toEuroString(), z.Sondertilgung.toEuroString(), z.Restkapital.toEuroString()
                     }).ToList());
@@ -81,15 +80,12 @@ namespace Reports
                 }
             }
 
-            pdfWrapper.CreateHeaderFooterCoverpage(settings, customerCase,
-                new HeaderFooterCoverInfo(po.is_option_set(print_object._print_deckblatt_str), po.is_option_set(print_object._print_inhaltsverzeichnis_str), "Finanzierungsrechner"), Assignment.keine);
-            return pdfWrapper.getDrawingWrapper();
+            return Abschliessen(po.is_option_set(print_object._print_deckblatt_str), po.is_option_set(print_object._print_inhaltsverzeichnis_str), Assignment.keine);
         }
 
-        private void Plan(RechnerTabelle tabelle, string titel, List<string[]> zeilen)
+        private void Plan(string titel, List<string[]> zeilen)
         {
-            EnsurePage();
-            currentY = tabelle.ZeichneMitUmbruch(titel, currentY, PlanBreiten, PlanKopf, zeilen) + PdfConstants.distance_between_tables;
+            Jahrestabelle(titel, PlanBreiten, PlanKopf, zeilen, null);
         }
 
         /// <summary>

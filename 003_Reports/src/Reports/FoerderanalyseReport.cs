@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using DrawingWrapper;
 using Finanzplaner;
 using Finanzplaner.Data;
@@ -14,7 +15,7 @@ namespace Reports
     /// Summe bis zum Rentenbeginn) und die monatliche Rentenauszahlung, je nach den gewählten
     /// Abschnitten; gerechnet wie in der Ansicht für die Person der Einzelrechner-Zuordnung.
     /// </summary>
-    internal sealed class FoerderanalyseReport : PdfReportBase
+    internal sealed class FoerderanalyseReport : RechnerTabellenReport
     {
         private static readonly string[] Wege = { "Basis-Rente", "Direktversicherung", "Riester-Rente", "Leibrente", "Auszahlplan" };
 
@@ -34,20 +35,18 @@ namespace Reports
             FoerderAnalyseRechnerErgebnisse e = rechner.Ergebnisse;
             FoerderAnaylseRechnereingabenDetails[] wegEingaben = { eingaben.BasisRente, eingaben.DV, eingaben.Riester, eingaben.LV, eingaben.Auszahlplan };
             Assignment zuordnung = rechner.Zuordnung == Assignment.Partner ? Assignment.Partner : Assignment.Kunde;
-            RechnerTabelle tabelle = new RechnerTabelle(pdfWrapper, settings);
 
             string titel = PrintHelpers.getHeadlineFuer("Förderanalyse", zuordnung, customerCase);
             AddBlock(true, draw => new HeadlineRenderer(pdfWrapper, settings).DrawHeadline(titel, currentY, draw));
 
-            AddBlock(po.is_option_set(FoerderanalysePrintStrings.FoerderanalyseDatenerfassung._print_personendaten_analysedaten_str),
-                draw => tabelle.Personendaten(customerCase, FoerderanalysePrintStrings.FoerderanalyseDatenerfassung._print_personendaten_analysedaten_str, currentY, draw));
+            if (po.is_option_set(FoerderanalysePrintStrings.FoerderanalyseDatenerfassung._print_personendaten_analysedaten_str))
+                Personendaten(FoerderanalysePrintStrings.FoerderanalyseDatenerfassung._print_personendaten_analysedaten_str);
 
             List<string[]> parameter = new List<string[]> { new[] { "zusätzlicher Nettobeitrag monatlich", eingaben.ZusaetzlicherNettobeitrag.toEuroString(), "", "" } };
             for (int i = 0; i < Wege.Length; i++)
                 parameter.Add(new[] { Wege[i], wegEingaben[i].Aktiv ? "ja" : "nein", wegEingaben[i].RenditeAnsparphase.toProzentString(), wegEingaben[i].RenditeVerrentungsphase.toProzentString() });
-            AddBlock(po.is_option_set(FoerderanalysePrintStrings.FoerderanalyseAnalyse._print_berechnungsparameter_str),
-                draw => tabelle.Zeichne(FoerderanalysePrintStrings.FoerderanalyseAnalyse._print_berechnungsparameter_str, currentY, new[] { 7.1, 3.0, 3.5, 3.5 },
-                    new[] { "", "berücksichtigt", "Rendite Ansparphase", "Rendite Rentenphase" }, parameter, draw));
+            if (po.is_option_set(FoerderanalysePrintStrings.FoerderanalyseAnalyse._print_berechnungsparameter_str))
+                Tabelle(FoerderanalysePrintStrings.FoerderanalyseAnalyse._print_berechnungsparameter_str, new[] { 7.1, 3.0, 3.5, 3.5 }, new[] { new[] { "", "berücksichtigt", "Rendite Ansparphase", "Rendite Rentenphase" } }.Concat(parameter).ToList(), true);
 
             List<string[]> beitraege = new List<string[]>();
             List<string[]> renten = new List<string[]>();
@@ -59,16 +58,12 @@ namespace Reports
                     FoerderAnalyseRechner.Detail(e.JahreVergleichSumme, i).Brutto.toEuroString(), FoerderAnalyseRechner.Detail(e.JahreVergleichSumme, i).Netto.toEuroString() });
                 renten.Add(new[] { Wege[i], FoerderAnalyseRechner.Detail(e.JahreRentenDS, i).Brutto.toEuroString(), FoerderAnalyseRechner.Detail(e.JahreRentenDS, i).Netto.toEuroString() });
             }
-            AddBlock(po.is_option_set(FoerderanalysePrintStrings.FoerderanalyseAnalyse._print_beitragsvergleich_str),
-                draw => tabelle.Zeichne(FoerderanalysePrintStrings.FoerderanalyseAnalyse._print_beitragsvergleich_str, currentY, new[] { 4.3, 3.2, 3.2, 3.2, 3.2 },
-                    new[] { "", "Ø Brutto mtl.", "Ø Netto mtl.", "Σ Brutto", "Σ Netto" }, beitraege, draw));
-            AddBlock(po.is_option_set(FoerderanalysePrintStrings.FoerderanalyseAnalyse._print_rentenauszahlung_monatlich_str),
-                draw => tabelle.Zeichne(FoerderanalysePrintStrings.FoerderanalyseAnalyse._print_rentenauszahlung_monatlich_str, currentY, new[] { 7.1, 5.0, 5.0 },
-                    new[] { "", "Ø Bruttorente mtl.", "Ø Nettorente mtl." }, renten, draw));
+            if (po.is_option_set(FoerderanalysePrintStrings.FoerderanalyseAnalyse._print_beitragsvergleich_str))
+                Tabelle(FoerderanalysePrintStrings.FoerderanalyseAnalyse._print_beitragsvergleich_str, new[] { 4.3, 3.2, 3.2, 3.2, 3.2 }, new[] { new[] { "", "Ø Brutto mtl.", "Ø Netto mtl.", "Σ Brutto", "Σ Netto" } }.Concat(beitraege).ToList(), true);
+            if (po.is_option_set(FoerderanalysePrintStrings.FoerderanalyseAnalyse._print_rentenauszahlung_monatlich_str))
+                Tabelle(FoerderanalysePrintStrings.FoerderanalyseAnalyse._print_rentenauszahlung_monatlich_str, new[] { 7.1, 5.0, 5.0 }, new[] { new[] { "", "Ø Bruttorente mtl.", "Ø Nettorente mtl." } }.Concat(renten).ToList(), true);
 
-            pdfWrapper.CreateHeaderFooterCoverpage(settings, customerCase,
-                new HeaderFooterCoverInfo(po.is_option_set(print_object._print_deckblatt_str), po.is_option_set(print_object._print_inhaltsverzeichnis_str), "Förderanalyse"), zuordnung);
-            return pdfWrapper.getDrawingWrapper();
+            return Abschliessen(po.is_option_set(print_object._print_deckblatt_str), po.is_option_set(print_object._print_inhaltsverzeichnis_str), zuordnung);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Reports
     /// Einzelrechner-Zuordnung die abzugsfähigen Vorsorgeaufwendungen nach altem Recht, neuem Recht,
     /// JStG 2007 und Bürgerentlastungsgesetz, wie der Basis-Renten-Rechner sie rechnet.
     /// </summary>
-    internal sealed class GuenstigerpruefungReport : PdfReportBase
+    internal sealed class GuenstigerpruefungReport : RechnerTabellenReport
     {
         private readonly BasisRenteRechner rechner;
         private readonly Assignment zuordnung;
@@ -34,12 +34,10 @@ namespace Reports
             string titel = PrintHelpers.getHeadlineFuer("Günstigerprüfung für das Jahr " + gp.Jahr, zuordnung, customerCase);
 
             AddBlock(true, draw => new HeadlineRenderer(pdfWrapper, settings).DrawHeadline(titel, currentY, draw));
-            RechnerTabelle tabelle = new RechnerTabelle(pdfWrapper, settings);
             foreach (KeyValuePair<string, List<string[]>> t in Berechnung(details))
-                AddBlock(true, draw => tabelle.Zeichne(t.Key, currentY, new[] { 12.0, 5.1 }, null, t.Value, draw));
+                Tabelle(t.Key, new[] { 12.0, 5.1 }, t.Value);
 
-            pdfWrapper.CreateHeaderFooterCoverpage(settings, customerCase, new HeaderFooterCoverInfo(po.is_option_set(print_object._print_deckblatt_str), "Günstigerprüfung"), zuordnung);
-            return pdfWrapper.getDrawingWrapper();
+            return Abschliessen(po.is_option_set(print_object._print_deckblatt_str), false, zuordnung);
         }
 
         /// <summary>
@@ -62,7 +60,7 @@ namespace Reports
         {
             var tabellen = new List<KeyValuePair<string, List<string[]>>>();
             GuenstigerpruefungErgebnis_altes_Recht a = d.Ergebnis_AltesRecht;
-            tabellen.Add(Tabelle("Altes Recht (bis 2004)",
+            tabellen.Add(Zeilen("Altes Recht (bis 2004)",
                 "Altersvorsorgeaufwendungen", a.Altersvorsorgeaufwendungen,
                 "Sonstige Vorsorgeaufwendungen", a.SonstigeVorsorgeaufwendungen,
                 "Summe begünstigte Vorsorgeaufwendungen", a.Summe_beguenstigte_Vorsorgeaufwendungen,
@@ -75,7 +73,7 @@ namespace Reports
                 "hälftiger Grundhöchstbetrag", a.haelftiger_Grundhoechstbetrag,
                 "abzugsfähiger Höchstbetrag (altes Recht)", a.abzugsfaehiger_Hoechstbetrag));
             GuenstigerpruefungErgebnis_neues_Recht n = d.Ergebnis_NeuesRecht;
-            tabellen.Add(Tabelle("Neues Recht (AltEinkG)",
+            tabellen.Add(Zeilen("Neues Recht (AltEinkG)",
                 "Altersvorsorgeaufwendungen", n.Altersvorsorgeaufwendungen,
                 "abziehbare Altersvorsorgeaufwendungen", n.Abziehbare_Altersvorsorgeaufwendungen,
                 "sonstige Vorsorgeaufwendungen", n.SonstigeVorsorgeaufwendungen,
@@ -84,7 +82,7 @@ namespace Reports
             if (d.ZeigeErgebnis_JStG2007 == eVisibility.Visible)
             {
                 GuenstigerpruefungErgebnis_JStG2007 j = d.Ergebnis_JStG2007;
-                tabellen.Add(Tabelle("Jahressteuergesetz 2007",
+                tabellen.Add(Zeilen("Jahressteuergesetz 2007",
                     "Altersvorsorgeaufwendungen", j.Altersvorsorgeaufwendungen,
                     "Beitrag Basis-Rente", j.Beitrag_Basis_Rente,
                     "Vorwegabzug nach Kürzung", j.Vorwegabzug_nach_Kuerzung,
@@ -96,7 +94,7 @@ namespace Reports
             if (d.ZeigeErgebnis_BEG == eVisibility.Visible)
             {
                 GuenstigerpruefungErgebnis_BEG b = d.Ergebnis_BEG;
-                tabellen.Add(Tabelle("Bürgerentlastungsgesetz (ab 2010)",
+                tabellen.Add(Zeilen("Bürgerentlastungsgesetz (ab 2010)",
                     "Altersvorsorgeaufwendungen", b.Altersvorsorgeaufwendungen,
                     "abziehbare Altersvorsorgeaufwendungen", b.Abziehbare_Altersvorsorgeaufwendungen,
                     "Basisabsicherung Kranken- und Pflegeversicherung", b.Summe_Basisabsicherung,
@@ -108,7 +106,7 @@ namespace Reports
         }
 
         /// <summary>Beschriftungen und Beträge im Wechsel, je eine Zeile.</summary>
-        private static KeyValuePair<string, List<string[]>> Tabelle(string titel, params object[] paare)
+        private static KeyValuePair<string, List<string[]>> Zeilen(string titel, params object[] paare)
         {
             List<string[]> zeilen = new List<string[]>();
             for (int i = 0; i + 1 < paare.Length; i += 2)

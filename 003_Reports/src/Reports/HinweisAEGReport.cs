@@ -11,7 +11,7 @@ namespace Reports
     /// Basis-Renten-Rechners): die Texte der drei Optionen für den Steuervorteil aus bestehenden
     /// Vorsorgeaufwendungen, wie BasisRenteTexte sie führt.
     /// </summary>
-    internal sealed class HinweisAEGReport : PdfReportBase
+    internal sealed class HinweisAEGReport : RechnerTabellenReport
     {
         internal HinweisAEGReport(Daten daten, Einstellungen einstellungen)
             : base(daten, einstellungen, "Hinweis AEG")
@@ -22,12 +22,10 @@ namespace Reports
         {
             BasisRenteTexte texte = new BasisRenteTexte();
             AddBlock(true, draw => new HeadlineRenderer(pdfWrapper, settings).DrawHeadline("Hinweis AEG", currentY, draw));
-            RechnerTabelle tabelle = new RechnerTabelle(pdfWrapper, settings);
             foreach (KeyValuePair<string, List<string[]>> a in Abschnitte(texte))
-                AddBlock(true, draw => tabelle.Zeichne(a.Key, currentY, new[] { PdfConstants.table_width }, null, a.Value, draw));
+                Tabelle(a.Key, new[] { PdfConstants.table_width }, a.Value);
 
-            pdfWrapper.CreateHeaderFooterCoverpage(settings, customerCase, new HeaderFooterCoverInfo(po.is_option_set(print_object._print_deckblatt_str), "Hinweis AEG"), Assignment.keine);
-            return pdfWrapper.getDrawingWrapper();
+            return Abschliessen(po.is_option_set(print_object._print_deckblatt_str), false, Assignment.keine);
         }
 
         /// <summary>

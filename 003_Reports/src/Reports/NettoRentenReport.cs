@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using DrawingWrapper;
 using Finanzplaner;
 using Finanzplaner.Data;
@@ -14,7 +15,7 @@ namespace Reports
     /// vorgeschlagenen neuen Renten netto bringt, darunter die Werte aller Jahre ab dem
     /// Rentenbeginn; gerechnet wie in der Ansicht (InvestitionsRechner.BerechnenNettoRente).
     /// </summary>
-    internal sealed class NettoRentenReport : PdfReportBase
+    internal sealed class NettoRentenReport : RechnerTabellenReport
     {
         private readonly InvestitionsRechner rechner;
 
@@ -32,7 +33,6 @@ namespace Reports
             EnsurePage();
             if (po.is_option_set(nettorenten_print_object._print_nettorenten_str) && jahre.Count > 0)
             {
-                RechnerTabelle tabelle = new RechnerTabelle(pdfWrapper, settings);
                 AddBlock(true, draw => new HeadlineRenderer(pdfWrapper, settings).DrawHeadline("Netto-Renten-Rechner", currentY, draw));
 
                 // The year the results are for, clamped into the pension years as the calculator does.
@@ -44,20 +44,16 @@ namespace Reports
                 for (int i = 0; i < neue.Length; i++)
                     if (neue[i] != null && neue[i].ZahlungsstromAuszahlungsphase.Betrag != 0d)
                         auswertung.Add(Zeile("neue Rente " + (i + 1) + ": " + neue[i].Beschreibung, wirkung[i].Auswertung));
-                AddBlock(true, draw => tabelle.Zeichne("Auswertung für das Jahr " + jahr + " (monatlich)", currentY, new[] { 7.5, 3.2, 3.2, 3.2 },
-                    new[] { "", "Netto", "Steuern", "Sozialabgaben" }, auswertung, draw));
+                Tabelle("Auswertung für das Jahr " + jahr + " (monatlich)", new[] { 7.5, 3.2, 3.2, 3.2 }, new[] { new[] { "", "Netto", "Steuern", "Sozialabgaben" } }.Concat(auswertung).ToList(), true);
 
                 List<string[]> zeilen = new List<string[]>();
                 for (int i = 0; i < jahre.Count; i++)
                     zeilen.Add(Zeile((e.NettoRentenRechnerBeginnJahr + i).ToString(), jahre[i]));
-                currentY = tabelle.ZeichneMitUmbruch("Nettoeinnahmen im Ruhestand ohne neue Rente (monatlich)", currentY, new[] { 7.5, 3.2, 3.2, 3.2 },
-                    new[] { "Jahr", "Netto", "Steuern", "Sozialabgaben" }, zeilen);
+                Jahrestabelle("Nettoeinnahmen im Ruhestand ohne neue Rente (monatlich)", new[] { 7.5, 3.2, 3.2, 3.2 }, new[] { "Jahr", "Netto", "Steuern", "Sozialabgaben" }, zeilen, null);
             }
 
-            pdfWrapper.CreateHeaderFooterCoverpage(settings, customerCase,
-                new HeaderFooterCoverInfo(po.is_option_set(print_object._print_deckblatt_str), po.is_option_set(print_object._print_inhaltsverzeichnis_str), "Netto-Renten-Rechner"),
+            return Abschliessen(po.is_option_set(print_object._print_deckblatt_str), po.is_option_set(print_object._print_inhaltsverzeichnis_str),
                 customerCase.Zuordnungen.EinzelrechnerZuordnung);
-            return pdfWrapper.getDrawingWrapper();
         }
 
         private static string[] Zeile(string beschriftung, NettoRentenRechnerErgebnisJahr j)

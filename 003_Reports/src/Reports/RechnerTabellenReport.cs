@@ -125,6 +125,28 @@ namespace Reports
         }
 
         /// <summary>
+        /// The section "Personendaten / Analysedaten" under its headline, as the Riester report
+        /// prints it: the persons, occupation, health insurance, gross income and pension dates.
+        /// </summary>
+        protected void Personendaten(string headline)
+        {
+            AddBlock(true, draw =>
+            {
+                PersonendatenPrinterHelper helper = new PersonendatenPrinterHelper(settings, customerCase, pdfWrapper, currentY);
+                helper.InitTable(headline, draw);
+                helper.PrintAnalyseAngabenUndHaushaltsverantwortliche();
+                helper.PrintAngabenBerufFinanzenHeadline();
+                helper.PrintAngabenBerufFinanzenBundeslandArbeitsstaette();
+                helper.PrintAngabenBerufFinanzenKrankenversicherung();
+                helper.PrintAngabenBerufFinanzenMonatlichesBrutto();
+                helper.PrintRentenangaben();
+                if (draw)
+                    helper.t.Draw(Optionen, true);
+                return helper.t.GetHeight();
+            });
+        }
+
+        /// <summary>
         /// Header, footer and (with deckblatt) the cover page for the person in zuordnung, added
         /// after all content pages; the finished document.
         /// </summary>

@@ -12,7 +12,7 @@ namespace Reports
     /// die Berufsgruppe und die Riesterangaben, nach denen der Riester-Rechner die Zulagen rechnet
     /// (unmittelbar zulagenberechtigt, eigener Riester-Vertrag, Vertragsbeginn).
     /// </summary>
-    internal sealed class ZulagenberechtigterPersonenkreisReport : PdfReportBase
+    internal sealed class ZulagenberechtigterPersonenkreisReport : RechnerTabellenReport
     {
         internal ZulagenberechtigterPersonenkreisReport(Daten daten, Einstellungen einstellungen)
             : base(daten, einstellungen, "Zulagenberechtigter Personenkreis")
@@ -32,12 +32,10 @@ namespace Reports
                 zeilen.Add(new[] { "eigener Riester-Vertrag", JaNeinConverter.Convert(p.Riesterangaben.EigenerRiestervertrag) });
                 zeilen.Add(new[] { "Vertragsbeginn", p.Riesterangaben.Beginnjahr.ToString() });
             }
-            RechnerTabelle tabelle = new RechnerTabelle(pdfWrapper, settings);
             AddBlock(true, draw => new HeadlineRenderer(pdfWrapper, settings).DrawHeadline("Riester-Rechner - Zulagenberechtigter Personenkreis", currentY, draw));
-            AddBlock(true, draw => tabelle.Zeichne("Personen des Haushalts", currentY, new[] { 10.0, 7.1 }, null, zeilen, draw));
+            Tabelle("Personen des Haushalts", new[] { 10.0, 7.1 }, zeilen);
 
-            pdfWrapper.CreateHeaderFooterCoverpage(settings, customerCase, new HeaderFooterCoverInfo(po.is_option_set(print_object._print_deckblatt_str), "Zulagenberechtigter Personenkreis"), Assignment.Kunde);
-            return pdfWrapper.getDrawingWrapper();
+            return Abschliessen(po.is_option_set(print_object._print_deckblatt_str), false, Assignment.Kunde);
         }
     }
 }
