@@ -67,6 +67,36 @@ namespace Finanzplaner.PDFGenerator
                     return new GuaranteeSimulationReport(eingaben, e).BuildPdf(p);
                 case gehaltsrechner_print_object p:
                     return new SalaryReportWriter(eingaben, e).Render(p);
+                case kapitalverrentung_print_object p:
+                    return new CapitalAnnuityReport(eingaben, e).Render(p);
+                case kapitalbedarf_print_object p:
+                    return new CapitalNeedReport(eingaben, e).BuildFromPrintObject(p);
+                case erforderliche_einmalanlage_print_object p:
+                    return new ErforderlicheEinmalanlageReport(eingaben, e).BuildFromPrintObject(p);
+                case inflationsausgleich_print_object p:
+                    return new InflationReportBuilder(eingaben, e).BuildFromPrintObject(p);
+                case sparzielfinanzierungs_print_object p:
+                    return new SavingsGoalReportGenerator(eingaben, e).BuildReport(p);
+                case zinsentnahme_print_object p:
+                    return new WithdrawalReportBuilder(eingaben, e).BuildFromPrintObject(p);
+                case deckungsstock_lv_print_object p:
+                    return new LifeInsuranceCoveragePdf(eingaben, e).BuildDocument(p);
+                case costaverage_print_object p:
+                    return new CostAverageReport(eingaben, e).Render(p);
+                case daxchart_print_object p:
+                    return new DaxChartReport(eingaben, e).Render(p);
+                case historischcharts_print_object p:
+                    return new HistorischeChartsReport(eingaben, e).Render(p);
+                case inflationsrechner_print_object p:
+                    return new InflationsrechnerReport(eingaben, e).Render(p);
+                case kostenrechner_print_object p:
+                    return new KostenrechnerReport(eingaben, e).Render(p);
+                case multitool_print_object p:
+                    return new MultitoolReport(eingaben, e).Render(p);
+                case renditerechner_print_object p:
+                    return new RenditerechnerReport(eingaben, e).Render(p);
+                case sparplananlage_print_object p:
+                    return new SparplanAnlageReport(eingaben, e).Render(p);
                 default:
                     throw new NotSupportedException("Für \"" + po.DefaultFilename + "\" (" + po.GetType().Name + ") gibt es keinen Ausdruck.");
             }

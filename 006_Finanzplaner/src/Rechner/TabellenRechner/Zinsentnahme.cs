@@ -74,7 +74,8 @@ namespace Finanzplaner.Rechner.TabellenRechner
 
         /// <summary>
         /// Describes the figure of variant x (1 to 5) after y + 1 years; y is clamped to the
-        /// rows. Another x gives an empty description of the amount 0.
+        /// rows. Another x gives an empty description of the amount 0. Wert1 to Wert5 take the
+        /// withdrawal of every variant after y + 1 years.
         /// </summary>
         public void FazitBilden(int x, int y)
         {
@@ -96,6 +97,15 @@ namespace Finanzplaner.Rechner.TabellenRechner
                 eingabe = eingaben[x - 1];
                 ergebnis = ergebnisse[x - 1];
                 wert = LeseErgebnis(Ergebnisse.Jahre[y], x);
+            }
+            if (Ergebnisse.Jahre.Count > 0)
+            {
+                // The possible withdrawal of each variant after the selected years, the row the report prints.
+                Ergebnisse.Wert1 = LeseErgebnis(Ergebnisse.Jahre[y], 1);
+                Ergebnisse.Wert2 = LeseErgebnis(Ergebnisse.Jahre[y], 2);
+                Ergebnisse.Wert3 = LeseErgebnis(Ergebnisse.Jahre[y], 3);
+                Ergebnisse.Wert4 = LeseErgebnis(Ergebnisse.Jahre[y], 4);
+                Ergebnisse.Wert5 = LeseErgebnis(Ergebnisse.Jahre[y], 5);
             }
             int jahre = y + 1;
             Ergebnisse.BeschriftungBeispiel = eingabe.Bezeichnung;

@@ -1,0 +1,294 @@
+using System;
+using System.IO;
+using System.Linq;
+using DrawingWrapper;
+using Finanzplaner.Data;
+using Finanzplaner.PDFGenerator;
+using Finanzplaner.Rechner;
+using UglyToad.PdfPig;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    /// <summary>
+    /// The reports of the savings, interest and capital calculators, each through the print
+    /// generator as "Drucken" calls it, written as PDF and read back.
+    /// </summary>
+    public class SparenDruckTests
+    {
+        private static Daten Daten()
+        {
+            var daten = new Daten();
+            daten.Fall.Kunde.Vorname = "Max";
+            daten.Fall.Kunde.Nachname = "Mustermann";
+            return daten;
+        }
+
+        internal static string Drucken(print_object po, Daten daten)
+        {
+            DWrapper dw = new pdf_generator(new XmlData()).print_pdf_NEU(po, daten, new Einstellungen(), null);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                dw.generate_pdf(file);
+                using (var doc = PdfDocument.Open(file))
+                    return string.Join(" ", doc.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// 123,000 € without return paid out over 10 years: 123,000 / 120 = 1,025 € a month.
+        /// </summary>
+        [Fact]
+        public void KapitalverrentungDrucktDieMonatlicheEntnahme()
+        {
+            Daten daten = Daten();
+            daten.KapitalVerrentungEingaben.Anfangkapital = 123000;
+
+            string text = Drucken(new kapitalverrentung_print_object(), daten);
+
+            Assert.Contains("Kapitalverrentung", text);
+            Assert.Contains("1.025", text);
+        }
+
+        /// <summary>
+        /// 1,025 € a month for 10 years without return need 1,025 * 120 = 123,000 €.
+        /// </summary>
+        [Fact]
+        public void KapitalbedarfDrucktDasErforderlicheKapital()
+        {
+            Daten daten = Daten();
+            daten.KapitalbedarfEingaben.Entnahme = 1025;
+
+            string text = Drucken(new kapitalbedarf_print_object(), daten);
+
+            Assert.Contains("Kapitalbedarf", text);
+            Assert.Contains("123.000", text);
+        }
+
+        /// <summary>
+        /// 100,000 € in 10 years at 5 % a year need 100,000 / 1.05^10 = 61,391.33 € today.
+        /// </summary>
+        [Fact]
+        public void ErforderlicheEinmalanlageDrucktDenBarwertDesSparziels()
+        {
+            Daten daten = Daten();
+            daten.ErforderlicheEinmalanlage.Sparziel = 100000;
+            daten.ErforderlicheEinmalanlage.Details1.Rendite = 5;
+
+            string text = Drucken(new erforderliche_einmalanlage_print_object(), daten);
+
+            Assert.Contains("Einmalanlage", text);
+            Assert.Contains("61.391", text);
+        }
+
+        /// <summary>
+        /// 10,000 € at 2 % inflation after 3 years: 10,000 * 1.02^3 = 10,612.08 €.
+        /// </summary>
+        [Fact]
+        public void InflationsausgleichDrucktDasAufgezinsteKapital()
+        {
+            Daten daten = Daten();
+            daten.Inflationsausgleich.Anfangkapital = 10000;
+            daten.Inflationsausgleich.Details1.Rendite = 2;
+
+            string text = Drucken(new inflationsausgleich_print_object(), daten);
+
+            Assert.Contains("Inflationsausgleich", text);
+            Assert.Contains("10.612", text);
+        }
+
+        /// <summary>
+        /// 500 € a month for 5 years without return and inflation need 30,000 €.
+        /// </summary>
+        [Fact]
+        public void SparzielfinanzierungDrucktDieErforderlicheEinmalanlage()
+        {
+            Daten daten = Daten();
+            daten.Sparzielfinanzierung.Clear();
+            daten.Sparzielfinanzierung.RenditeAnsparphase = 0;
+            daten.Sparzielfinanzierung.RenditeAuszahlungsphase = 0;
+            daten.Sparzielfinanzierung.Inflationsrate = 0;
+
+            string text = Drucken(new sparzielfinanzierungs_print_object(), daten);
+
+            Assert.Contains("Sparzielfinanzierung", text);
+            Assert.Contains("30.000,00", text);
+        }
+
+        /// <summary>
+        /// 120,000 € at 6 % a year, withdrawn at the start of each month: with the monthly rate
+        /// i = 1.06^(1/12) - 1 the withdrawal that keeps the capital is 120,000 * i / (1 + i) = 581.28 €.
+        /// </summary>
+        [Fact]
+        public void ZinsentnahmeDrucktDieMonatlichenZinsen()
+        {
+            Daten daten = Daten();
+            daten.Zinsentnahme.Anfangkapital = 120000;
+            daten.Zinsentnahme.Details1.Rendite = 6;
+
+            string text = Drucken(new zinsentnahme_print_object(), daten);
+
+            Assert.Contains("Zinsentnahme", text);
+            Assert.Contains("mögliche Entnamhme: 581,28 €", text);
+        }
+
+        [Fact]
+        public void DeckungsstockDrucktDieAnlageverteilungDerLebensversicherer()
+        {
+            Daten daten = Daten();
+            daten.DeckungsstockLV.Anlageverteilung.Renten.Anlageverteilung = 85;
+            daten.DeckungsstockLV.Anlageverteilung.Aktien.Anlageverteilung = 15;
+
+            string text = Drucken(new deckungsstock_lv_print_object(), daten);
+
+            Assert.Contains("Anlageverteilung der Lebensversicherer", text);
+            Assert.Contains("Renten 85", text);
+        }
+
+        /// <summary>
+        /// 10,000 € and 100 € a month without return: after 10 years 10,000 + 120 * 100 = 22,000 €.
+        /// </summary>
+        [Fact]
+        public void SparplanAnlageDrucktDasGuthabenNachJahren()
+        {
+            Daten daten = Daten();
+            daten.SparplanAnlageEingaben.Anfangkapital = 10000;
+            daten.SparplanAnlageEingaben.Sparrate = 100;
+
+            string text = Drucken(new sparplananlage_print_object(), daten);
+
+            Assert.Contains("Sparplan + Anlage", text);
+            Assert.Contains("22.000", text);
+        }
+
+        /// <summary>
+        /// 10,000 € and 100 € a month for 10 years without return end at 22,000 €.
+        /// </summary>
+        [Fact]
+        public void FinanzrechnerDrucktDasEndkapital()
+        {
+            Daten daten = Daten();
+            daten.Multitool.BerechnungsTyp = eBerechnungsTypMultitool.Ablaufleistung;
+            MultitoolBerechnung b = daten.Multitool.Berechnung1;
+            b.Anfangskapital = 10000;
+            b.Sparrate = 100;
+            b.Zahlungsweise = eZahlungsweise.Monat;
+            b.Rendite = 0;
+            b.Einzahlungsdauer = new Alter(10);
+            b.BerechnungsDauer = new Alter(10);
+
+            string text = Drucken(new multitool_print_object(), daten);
+
+            Assert.Contains("Finanzrechner", text);
+            Assert.Contains("22.000,00", text);
+        }
+
+        /// <summary>
+        /// 10,000 € paid once that return 16,288.95 € after 10 years earn 5 % a year (1.05^10 = 1.628895).
+        /// </summary>
+        [Fact]
+        public void RenditerechnerDrucktDieRenditeVorSteuern()
+        {
+            Daten daten = Daten();
+            var d = daten.RenditeRechner.Berechnung1;
+            d.EinmalanlageBrutto = 10000;
+            d.Einzahlungsdauer.Copy(new Alter(10));
+            d.Anlagedauer.Copy(new Alter(10));
+            d.ErwarteteAuszahlungVorSteuern = 16288.95;
+
+            string text = Drucken(new renditerechner_print_object(), daten);
+
+            Assert.Contains("Renditerechner", text);
+            Assert.Contains("5,00", text);
+        }
+
+        /// <summary>
+        /// 10,000 € lose purchasing power at 2 % a year: after 10 years 10,000 / 1.02^10 = 8,203.48 €.
+        /// </summary>
+        [Fact]
+        public void InflationsrechnerDrucktDenKaufkraftverlust()
+        {
+            Daten daten = Daten();
+            daten.Inflationsrechner.KaufkraftverlustStartkapital = 10000;
+            daten.Inflationsrechner.KaufkraftverlustInflationsrate = 2;
+            daten.Inflationsrechner.KaufkraftverlustJahre = new Alter(10);
+
+            string text = Drucken(new inflationsrechner_print_object(), daten);
+
+            Assert.Contains("Inflationsrechner", text);
+            Assert.Contains("8.203,48", text);
+        }
+
+        /// <summary>
+        /// 500 € a month at 100, 80, 50, 80 and 100 buy 32.5 units, worth 3,250 € at 100 in June.
+        /// </summary>
+        [Fact]
+        public void CostAverageDrucktDenVerkaufswert()
+        {
+            Daten daten = Daten();
+            CostAverageEingaben e = daten.CostAverageRechnerEingaben;
+            e.Investition = 500;
+            e.KursFebruar = 80;
+            e.KursMaerz = 50;
+            e.KursApril = 80;
+            e.KursMai = 100;
+            e.Verkauf = 100;
+            e.Beitragsoption = eCABeitragsoptionen.ohneGarantie;
+
+            string text = Drucken(new costaverage_print_object(), daten);
+
+            Assert.Contains("Cost-Average-Effekt", text);
+            Assert.Contains("3.250,00", text);
+        }
+
+        /// <summary>
+        /// 100 € a month for 10 years: 12,000 € paid in.
+        /// </summary>
+        [Fact]
+        public void KostenrechnerDrucktDieEinzahlungen()
+        {
+            Daten daten = Daten();
+            KostenRechnerEingaben e = daten.KostenRechner.Berechnung1.Eingaben;
+            e.Sparrate = 100;
+            e.Laufzeit = 10;
+
+            string text = Drucken(new kostenrechner_print_object(), daten);
+
+            Assert.Contains("Kostenrechner", text);
+            Assert.Contains("12.000,00", text);
+        }
+
+        /// <summary>
+        /// The market series are not shipped, so the report holds the period of the inputs only.
+        /// </summary>
+        [Fact]
+        public void DaxChartDrucktDenAnlagezeitraum()
+        {
+            Daten daten = Daten();
+            daten.DaxChartRechner.bis = new DateTime(2010, 1, 1);
+            daten.DaxChartRechner.von = new DateTime(2000, 1, 1);
+
+            string text = Drucken(new daxchart_print_object(), daten);
+
+            Assert.Contains("DAX, REX und Gold", text);
+            Assert.Contains("01.2000 bis 01.2010", text);
+        }
+
+        /// <summary>
+        /// The market series are not shipped: the report says that no series is there.
+        /// </summary>
+        [Fact]
+        public void HistorischeChartsDruckenDenHinweisOhneDatenreihen()
+        {
+            string text = Drucken(new historischcharts_print_object(), Daten());
+
+            Assert.Contains("Historische Charts", text);
+            Assert.Contains("keine Datenreihen", text);
+        }
+    }
+}
