@@ -306,6 +306,7 @@ namespace Finanzplaner.Data
             _options_xml_objects.Add(new XmlKapitalkontoPO());
             _options_xml_objects.Add(new XmlHistorischeChartsPO());
             _options_xml_objects.Add(new XmlCommonPO<ruhestandsdisplay_print_object>("RUHESTANDSDISPLAY"));
+            _options_xml_objects.Add(new XmlCommonPO<garantie_simulation_print_object>("GARANTIESIMULATION"));
         }
 
         /// <summary>
@@ -665,6 +666,11 @@ namespace Finanzplaner.Data
         public svrechengrössen_print_object GetSVRechengrössenPO()
         {
             return GetPrintObject<svrechengrössen_print_object>();
+        }
+
+        public garantie_simulation_print_object GetGarantieSimulationPO()
+        {
+            return GetPrintObject<garantie_simulation_print_object>();
         }
 
         #endregion

@@ -14,5 +14,7 @@ internal sealed partial class CostAverageRechnerView : UserControl
 	public CostAverageRechnerView()
 	{
 		InitializeComponent();
+		// The view brings its own view model, as VVM.GetView expects of the registered views.
+		DataContext = new CostAverageRechnerViewModel();
 	}
 }

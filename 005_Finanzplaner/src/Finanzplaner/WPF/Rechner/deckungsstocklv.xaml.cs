@@ -10,11 +10,13 @@ namespace Finanzplaner.WPF.Rechner
     internal sealed partial class DeckungsstockLVView : UserControl
     {
         /// <summary>
-        /// Only loads the XAML layout; no logic of its own.
+        /// Loads the XAML layout and its view model.
         /// </summary>
         public DeckungsstockLVView()
         {
             this.InitializeComponent();
+            // The view brings its own view model, as VVM.GetView expects of the registered views.
+            DataContext = new DeckungsstockLVVM();
         }
     }
 }
