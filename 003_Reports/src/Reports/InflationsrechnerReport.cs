@@ -68,6 +68,13 @@ namespace Reports
                     r.Jahre.Select(j => new[] { j.Jahr.ToString(), j.Inflationsrate.toProzentString(), j.VerbraucherPreisIndexKumuliert.ToString("0.00"), j.VerbraucherPreisIndexAbgezinst.ToString("0.00") }),
                     new[] { "Jahr", "Inflationsrate", "Preisindex", "Preisindex abgezinst" });
 
+            if (po.is_option_set(inflationsrechner_print_object._print_chart_preisindizes_str))
+                seite.Diagramm("Abgezinster Verbraucherpreisindex", r.Jahre.Select(j => j.Jahr.ToString()),
+                    new[] { new KeyValuePair<string, IEnumerable<double>>("Preisindex abgezinst", r.Jahre.Select(j => j.VerbraucherPreisIndexAbgezinst)) });
+            if (po.is_option_set(inflationsrechner_print_object._print_chart_lebenshaltung_str))
+                seite.Diagramm("Preisindex für die Lebenshaltung", r.Jahre.Select(j => j.Jahr.ToString()),
+                    new[] { new KeyValuePair<string, IEnumerable<double>>("Preisindex", r.Jahre.Select(j => j.VerbraucherPreisIndexKumuliert)) });
+
             if (po.is_option_set(inflationsrechner_print_object._print_notizen_str))
                 seite.Text("Notizen", e.Notizen);
             seite.Text("Wichtiger Hinweis", r.WichtigerHinweis);

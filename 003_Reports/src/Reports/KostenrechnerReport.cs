@@ -73,6 +73,15 @@ namespace Reports
                 seite.Tabelle(name(i), new List<double> { 1.5, 3.0, 3.0, 3.0, 3.0, 3.0 }, Jahre(i, alle[i].Ergebnisse),
                     new[] { "Jahr", "Einzahlung", "Zinsen", "Kosten", "Steuern", "Kapital" });
 
+            if (nummern.Count > 0 && po.is_option_set(KostenrechnerPrintStrings.KostenrechnerDiagramme._print_diagramm_verlauf_str))
+            {
+                int jahre = nummern.Max(i => alle[i].Ergebnisse.Zahlungen.Count / 12);
+                // The capital at the end of each year; a shorter calculation keeps its last value.
+                seite.Diagramm(KostenrechnerPrintStrings.KostenrechnerDiagramme._print_diagramm_verlauf_str, Enumerable.Range(1, jahre).Select(j => j.ToString()),
+                    nummern.Select(i => new KeyValuePair<string, IEnumerable<double>>(name(i), Enumerable.Range(0, jahre)
+                        .Select(j => alle[i].Ergebnisse.Zahlungen[Math.Min(j * 12 + 11, alle[i].Ergebnisse.Zahlungen.Count - 1)].Kapital))).ToList());
+            }
+
             if (po.is_option_set(KostenrechnerPrintStrings._print_fazit_str))
                 seite.Text(KostenrechnerPrintStrings._print_fazit_str, rechner.Ergebnisse.Fazit);
             if (po.is_option_set(KostenrechnerPrintStrings._print_wichtiger_hinweis_str))

@@ -106,6 +106,33 @@ namespace Reports
         }
 
         /// <summary>
+        /// A line chart of the series (name and one value per x label) with its legend beside it,
+        /// in the size the table calculators' reports use (14 wide, 6 high).
+        /// </summary>
+        internal void Diagramm(string titel, IEnumerable<string> beschriftungen, IEnumerable<KeyValuePair<string, IEnumerable<double>>> reihen)
+        {
+            XColor[] farben = { XColors.Blue, XColors.Black, XColors.Gray, XColors.Orange, XColors.Green, XColors.Red };
+            var daten = new ChartData();
+            int nummer = 0;
+            foreach (KeyValuePair<string, IEnumerable<double>> reihe in reihen)
+            {
+                var linie = new Line(farben[nummer++ % farben.Length], reihe.Key, false);
+                foreach (double wert in reihe.Value)
+                    linie.Add(wert, false);
+                daten.AddLine(linie);
+            }
+            foreach (string beschriftung in beschriftungen)
+                daten.AddXLabel(beschriftung);
+            if (y + 7 > Unten)
+                NeueSeite();
+            pdf.add_outline(titel);
+            var rechteck = new XRect(new XPoint(3, y), new XPoint(17, y + 6));
+            new BarChart_ALT(einstellungen, pdf.GetGFXLast(), rechteck, daten, titel).Draw();
+            new VLegend(pdf.GetGFXLast(), new XPoint(rechteck.Right + 0.5, rechteck.Top), 4.4, daten, einstellungen).Draw(true);
+            y += 7 + PdfConstants.distance_between_tables;
+        }
+
+        /// <summary>
         /// A text over the full width under its title (notes, notices); nothing where it is empty.
         /// </summary>
         internal void Text(string titel, string text)

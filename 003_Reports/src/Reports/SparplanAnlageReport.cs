@@ -61,6 +61,19 @@ namespace Reports
                 seite.Text("Beispiel: " + ergebnisse.BeschriftungBeispiel, ergebnisse.Beschreibung + " " + ergebnisse.BechreibungKosten + " " + ergebnisse.BeschreibungSteuern);
             }
 
+            if (po.is_option_set(sparplananlage_print_object._print_diagramm_str))
+            {
+                List<TabellenRechnerErgebnisseJahr> jahre = ergebnisse.Jahre;
+                seite.Diagramm("Diagramm", jahre.Select(j => j.Jahr.ToString()), new[]
+                {
+                    new KeyValuePair<string, IEnumerable<double>>(ergebnisse.Details1.Bezeichnung, jahre.Select(j => j.Ergebnis1)),
+                    new KeyValuePair<string, IEnumerable<double>>(ergebnisse.Details2.Bezeichnung, jahre.Select(j => j.Ergebnis2)),
+                    new KeyValuePair<string, IEnumerable<double>>(ergebnisse.Details3.Bezeichnung, jahre.Select(j => j.Ergebnis3)),
+                    new KeyValuePair<string, IEnumerable<double>>(ergebnisse.Details4.Bezeichnung, jahre.Select(j => j.Ergebnis4)),
+                    new KeyValuePair<string, IEnumerable<double>>(ergebnisse.Details5.Bezeichnung, jahre.Select(j => j.Ergebnis5)),
+                });
+            }
+
             if (po.is_option_set(sparplananlage_print_object._print_wichtiger_hinweis_str))
                 seite.Text("Wichtiger Hinweis", ergebnisse.WichtigerHinweis);
 
