@@ -167,6 +167,40 @@ namespace Finanzplaner.Tests
         }
 
         /// <summary>
+        /// 123,000 € in 10 years without return need 123,000 / 120 = 1,025 € a month; the report
+        /// prints the required savings rate, not the figures of Sparplan + Anlage.
+        /// </summary>
+        [Fact]
+        public void ErforderlicheSparrateDrucktDieRateNachJahren()
+        {
+            Daten daten = Daten();
+            daten.ErforderlicheSparrate.Sparziel = 123000;
+            daten.SparplanAnlageEingaben.Anfangkapital = 7777;
+
+            string text = Drucken(new erforderliche_sparrate_print_object(), daten);
+
+            Assert.Contains("Erforderliche Sparrate", text);
+            Assert.Contains("1.025", text);
+            Assert.DoesNotContain("7.777", text);
+        }
+
+        /// <summary>
+        /// 10,000 € at 2 % inflation are worth 10,000 / 1.02^3 = 9,423.22 € after 3 years.
+        /// </summary>
+        [Fact]
+        public void InflationsverlustDrucktDieKaufkraftNachJahren()
+        {
+            Daten daten = Daten();
+            daten.Inflationsverlust.Anfangkapital = 10000;
+            daten.Inflationsverlust.Details1.Rendite = 2;
+
+            string text = Drucken(new inflationsverlust_print_object(), daten);
+
+            Assert.Contains("Inflationsverlust", text);
+            Assert.Contains("9.423", text);
+        }
+
+        /// <summary>
         /// 10,000 € and 100 € a month for 10 years without return end at 22,000 €.
         /// </summary>
         [Fact]

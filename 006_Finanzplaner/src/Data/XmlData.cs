@@ -307,6 +307,8 @@ namespace Finanzplaner.Data
             _options_xml_objects.Add(new XmlHistorischeChartsPO());
             _options_xml_objects.Add(new XmlCommonPO<ruhestandsdisplay_print_object>("RUHESTANDSDISPLAY"));
             _options_xml_objects.Add(new XmlCommonPO<garantie_simulation_print_object>("GARANTIESIMULATION"));
+            _options_xml_objects.Add(new XmlCommonPO<erforderliche_sparrate_print_object>("ERFORDERLICHE_SPARRATE"));
+            _options_xml_objects.Add(new XmlCommonPO<inflationsverlust_print_object>("INFLATIONSVERLUST"));
         }
 
         /// <summary>
@@ -671,6 +673,24 @@ namespace Finanzplaner.Data
         public garantie_simulation_print_object GetGarantieSimulationPO()
         {
             return GetPrintObject<garantie_simulation_print_object>();
+        }
+
+        /// <summary>
+        /// The required savings rate's own print object (GetErforderlicheSparratePO gives the one
+        /// of Sparplan + Anlage, whose report prints that calculator's figures).
+        /// </summary>
+        public erforderliche_sparrate_print_object GetErforderlicheSparrate_PO()
+        {
+            return GetPrintObject<erforderliche_sparrate_print_object>();
+        }
+
+        /// <summary>
+        /// The loss of purchasing power's own print object (GetinflationsverlustPO gives the one of
+        /// Inflationsausgleich, whose report prints that calculator's figures).
+        /// </summary>
+        public inflationsverlust_print_object GetInflationsverlust_PO()
+        {
+            return GetPrintObject<inflationsverlust_print_object>();
         }
 
         #endregion

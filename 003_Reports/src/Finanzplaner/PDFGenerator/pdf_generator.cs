@@ -96,7 +96,11 @@ namespace Finanzplaner.PDFGenerator
                 case renditerechner_print_object p:
                     return new RenditerechnerReport(eingaben, e).Render(p);
                 case sparplananlage_print_object p:
-                    return new SparplanAnlageReport(eingaben, e).Render(p);
+                    return new TabellenrechnerReport(eingaben, e).Render(p);
+                case erforderliche_sparrate_print_object p:
+                    return new TabellenrechnerReport(eingaben, e).Render(p);
+                case inflationsverlust_print_object p:
+                    return new TabellenrechnerReport(eingaben, e).Render(p);
                 default:
                     throw new NotSupportedException("Für \"" + po.DefaultFilename + "\" (" + po.GetType().Name + ") gibt es keinen Ausdruck.");
             }
