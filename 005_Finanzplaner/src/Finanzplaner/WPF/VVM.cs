@@ -330,6 +330,7 @@ namespace Finanzplaner.WPF
                 new VVM_object("Darlehen: Übersicht der monatlichen Annuitäten", eRechner.Darlehen_Monatsuebersicht, typeof(DarlehenUebersicht)),
                 new VVM_object("Berufsgruppen - Details", eRechner.RoteHilfsseiteBeratungsdokumentation, typeof(Common.Kundenverwaltung.Children.childZusatzBG)),
                 new VVM_object("Garantiesimulation", "Garantiesimulation", eRechner.Garantiesimulation, typeof(GarantieSimulationView)),
+                new VVM_object("Steuerentlastungsrechner", "Steuerentlastungsrechner", eRechner.Steuerentlastungsrechner, typeof(SteuerentlastungsRechnerView)),
 
             };
         }
