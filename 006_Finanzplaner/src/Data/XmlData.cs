@@ -440,9 +440,9 @@ namespace Finanzplaner.Data
             return GetPrintObject<sparplananlage_print_object>();
         }
 
-        public sparplananlage_print_object GetErforderlicheSparratePO()
+        public erforderliche_sparrate_print_object GetErforderlicheSparratePO()
         {
-            return GetPrintObject<sparplananlage_print_object>();
+            return GetPrintObject<erforderliche_sparrate_print_object>();
         }
 
         public erwerbsminderung_print_object GetErwerbsminderungsRentePO()
@@ -490,9 +490,9 @@ namespace Finanzplaner.Data
             return GetPrintObject<inflationsausgleich_print_object>();
         }
 
-        public inflationsausgleich_print_object GetinflationsverlustPO()
+        public inflationsverlust_print_object GetinflationsverlustPO()
         {
-            return GetPrintObject<inflationsausgleich_print_object>();
+            return GetPrintObject<inflationsverlust_print_object>();
         }
 
         public inflationsrechner_print_object GetInflationsrechnerPO()
@@ -673,24 +673,6 @@ namespace Finanzplaner.Data
         public garantie_simulation_print_object GetGarantieSimulationPO()
         {
             return GetPrintObject<garantie_simulation_print_object>();
-        }
-
-        /// <summary>
-        /// The required savings rate's own print object (GetErforderlicheSparratePO gives the one
-        /// of Sparplan + Anlage, whose report prints that calculator's figures).
-        /// </summary>
-        public erforderliche_sparrate_print_object GetErforderlicheSparrate_PO()
-        {
-            return GetPrintObject<erforderliche_sparrate_print_object>();
-        }
-
-        /// <summary>
-        /// The loss of purchasing power's own print object (GetinflationsverlustPO gives the one of
-        /// Inflationsausgleich, whose report prints that calculator's figures).
-        /// </summary>
-        public inflationsverlust_print_object GetInflationsverlust_PO()
-        {
-            return GetPrintObject<inflationsverlust_print_object>();
         }
 
         #endregion

@@ -88,7 +88,7 @@ namespace Finanzplaner.WPF.Rechner
 
         void DruckerAction(object parameter)
         {
-            ChildWindowContent = new ChildWindow(new Finanzplaner.WPF.Common.PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetErforderlicheSparrate_PO(), default(eZuordnung), true, false), this, "Erforderliche Sparrate drucken", false, true, true);
+            ChildWindowContent = new ChildWindow(new Finanzplaner.WPF.Common.PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetErforderlicheSparratePO(), default(eZuordnung), true, false), this, "Sparplan + Anlage drucken", false, true, true);
         }
 
         public ICommand OpenKosten { get; set; }

@@ -80,7 +80,7 @@ namespace Finanzplaner.WPF.Rechner
 
         void DruckerAction(object parameter)
         {
-            ChildWindowContent = new ChildWindow(new Finanzplaner.WPF.Common.PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetInflationsverlust_PO(), default(eZuordnung), true, false), this, "Inflationsverlust drucken", false, true, true);
+            ChildWindowContent = new ChildWindow(new Finanzplaner.WPF.Common.PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetinflationsverlustPO(), default(eZuordnung), true, false), this, "Inflationsverlust drucken", false, true, true);
         }
 
         public ICommand OpenKosten { get; set; }
