@@ -86,5 +86,92 @@ namespace Finanzplaner.Tests
             Assert.Contains("Jahresbetrachtung 2044", text);
             Assert.DoesNotContain("Jahresbetrachtung 2030", text);
         }
+
+        /// <summary>
+        /// The print object with only the given sections checked, printed as the program prints
+        /// it (through pdf_generator).
+        /// </summary>
+        internal static string Drucke(print_object po, Fall fall, params string[] abschnitte)
+        {
+            if (abschnitte.Length > 0)
+            {
+                print_object.uncheck_rec(po.PrintArgsList);
+                foreach (string abschnitt in abschnitte)
+                    Markiere(po.PrintArgsList, abschnitt);
+            }
+            return Text(new pdf_generator(null).print_pdf_NEU(po, new Daten { Fall = fall }, new Einstellungen(), null));
+        }
+
+        private static void Markiere(System.Collections.Generic.List<print_args_entry> liste, string abschnitt)
+        {
+            foreach (print_args_entry eintrag in liste)
+            {
+                if (eintrag.description == abschnitt)
+                    eintrag.b = true;
+                if (eintrag.args != null)
+                    Markiere(eintrag.args, abschnitt);
+            }
+        }
+
+        [Fact]
+        public void ExpenseComparisonPrintsTheCourseOfTheWayTheTitleNames()
+        {
+            Fall fall = RuhestandsplanungTests.NeuerFall();
+            fall.SchichtenvergleichEingaben.Leibrente.Aktiv = true;
+            fall.SchichtenvergleichEingaben.Leibrente.BruttoBeitrag = 100;
+            fall.SchichtenvergleichEingaben.Leibrente.RenditeAnsparphase = 3;
+            fall.SchichtenvergleichEingaben.Leibrente.RenditeEntnahmephase = 2;
+            fall.EingabenRuhestandsplanung.TitelAusdruckAufwandsvergleich = "Leibrente";
+
+            string text = Drucke(new aufwandsvergleich_print_object(), fall);
+
+            Assert.Contains("Gesamtverlauf Leibrente", text);
+            Assert.Contains("Ansparphase Leibrente", text);
+            // 100 € a month paid in: 1,200 € in a full saving year.
+            Assert.Contains("1.200,00", text);
+        }
+
+        [Fact]
+        public void BalanceListPrintsTheMonthlyNeedOfEachYear()
+        {
+            string text = Drucke(new saldenliste_print_object(), RuhestandsplanungTests.NeuerFall());
+
+            Assert.Contains("Verlauf Entnahme", text);
+            // 2,500 € today, inflated by 2 % over 26 years up to 2050: 4,183.55 € a month.
+            Assert.Contains("4.183,55", text);
+        }
+
+        [Fact]
+        public void MonthlyBalancesPrintTheMonthTablesOfTheRelevantYearsOnly()
+        {
+            string text = Drucke(new ruhestandsdisplay_ms_print_object(), RuhestandsplanungTests.NeuerFall(),
+                ruhestandsdisplay_ms_print_object._print_monatstabelle_str, ruhestandsdisplay_ms_print_object._print_alleseiten_monat_relevante_jahre_str);
+
+            Assert.Contains("Monatstabelle 2047", text);
+            Assert.Contains("Monatstabelle 2024", text);
+            Assert.DoesNotContain("Monatstabelle 2030", text);
+            Assert.DoesNotContain("Jahresbetrachtung", text);
+            Assert.Contains("Bruttoeinkünfte", text);
+            // The need of the pension start year: 2,500 € inflated by 2 % over 23 years.
+            Assert.Contains("3.942", text);
+        }
+
+        [Fact]
+        public void NeedAndLiquidityListsTheActiveExpensesWithTheirSums()
+        {
+            Fall fall = Fall();
+            fall.BedarfLiquiditaet.Zahlungen.Add(new BedarfLiquiditaetZahlung("Miete", 900, true) { BetragRuhestand = 950 });
+            fall.BedarfLiquiditaet.Zahlungen.Add(new BedarfLiquiditaetZahlung("Kredit", 400, false));
+            fall.BedarfLiquiditaet.Zahlungen.Add(new BedarfLiquiditaetZahlung("Urlaub", 250, true) { BetragRuhestand = 300, Aktiv = false });
+
+            string text = Drucke(new bedarfliquiditaet_print_object(), fall);
+
+            Assert.Contains("Bedarf und Liquidität von Erika Mustermann", text);
+            Assert.Contains("Miete", text);
+            Assert.DoesNotContain("Urlaub", text);
+            // Today 900 + 400 = 1,300 €; in retirement only the rent goes on, at 950 €.
+            Assert.Contains("1.300,00", text);
+            Assert.Contains("950,00", text);
+        }
     }
 }

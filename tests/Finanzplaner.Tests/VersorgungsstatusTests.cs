@@ -49,6 +49,22 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void PrintShowsTheOverviewOfTheRiskWithItsWantedNetIncome()
+        {
+            Fall fall = Angestellter();
+            fall.Kunde.Vorname = "Max";
+            fall.Kunde.Nachname = "Mustermann";
+
+            string text = RuhestandsplanungDruckTests.Drucke(new PDFGenerator.versorgungsstatus_print_object(), fall);
+
+            Assert.Contains("Übersicht Versorgungsstatus", text);
+            Assert.Contains("Erwerbsminderungsrente", text);
+            // The wanted provision is the net salary entered: 2,600 € a month.
+            Assert.Contains("2.600,00", text);
+            Assert.Contains("Unterschrift Max Mustermann", text);
+        }
+
+        [Fact]
         public void InputsOverrideWishAndStatutoryAmountAndAddTheNewBenefit()
         {
             Fall fall = Angestellter();

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing.Text;
 using Extensions = Finanzplaner.PdfSharp.Extensions;
+using Finanzplaner.Rechner.Data.Drucken.PrintStrings.BiometrischeRisiken;
 
 namespace Reports {
     /// <summary>
@@ -478,6 +479,175 @@ namespace Reports {
 
 
 
+
+        /// <summary>
+        /// The provision status print of the person the calculator shows: the ticked sections in
+        /// the order of the print object, each on a new page where it does not fit, then header,
+        /// footer, cover page and contents.
+        /// </summary>
+        internal DrawingWrapper.DWrapper Render(versorgungsstatus_print_object po)
+        {
+            Assignment zuordnung = VS.Zuordnung;
+            pdf.AddPage(PdfSharp.PageOrientation.Portrait);
+            currY = PdfConstants.distance_border_top;
+            o = pdf.add_outline("Versorgungsstatus");
+            if (po.is_option_set(VersorgungsstatusPrintStrings._print_stammdaten_str))
+                Abschnitt(d => PrintStammdaten(true, d));
+            if (po.is_option_set(VersorgungsstatusPrintStrings.Versicherungslisten._print_personenversicherung_str)
+                || po.is_option_set(VersorgungsstatusPrintStrings.Versicherungslisten._print_altersvorsorgen_str))
+                Abschnitt(d => PrintVersicherungsliste(d, zuordnung));
+            if (po.is_option_set(VersorgungsstatusPrintStrings._print_chart_str))
+                Abschnitt(d => PrintUebersicht(d, false));
+            if (po.is_option_set(VersorgungsstatusPrintStrings._print_Vorschlaege_str) || po.is_option_set(VersorgungsstatusPrintStrings._print_chart_voeschlaege_str))
+                Abschnitt(d => PrintUebersicht(d, true));
+            if (po.is_option_set(VersorgungsstatusPrintStrings._print_Berechnungsvorgaben_str))
+            {
+                if (ergebnis.KTG.Sichtbar)
+                    Abschnitt(PrintKrankengeld);
+                if (ergebnis.EWR_Voll.Sichtbar || ergebnis.EWR_Halb.Sichtbar)
+                    Abschnitt(PrintErwerbsminderungsrente);
+                if (ergebnis.BerufsUnfall.Sichtbar || ergebnis.FreizeitUnfall.Sichtbar)
+                    Abschnitt(PrintUnfallversicherung);
+                if (ergebnis.PflegeStationaer.Sichtbar || ergebnis.PflegeAmbulant.Sichtbar)
+                    Abschnitt(PrintPflegeversicherung);
+                if (ergebnis.Rente.Sichtbar)
+                    Abschnitt(PrintAltersrente);
+                if (ergebnis.WitwenR.Sichtbar)
+                    Abschnitt(PrintHinterbliebenenrente);
+                if (ergebnis.ZeigeHinweiseBeamter == eVisibility.Visible)
+                    Abschnitt(PrintBeamte);
+            }
+            if (po.is_option_set(VersorgungsstatusPrintStrings._print_beratungsprotokoll_str))
+                Abschnitt(d => PrintUnterschriften(d, zuordnung));
+            DrawingWrapper.HeaderFooterCoverInfo info = new DrawingWrapper.HeaderFooterCoverInfo(po.is_option_set(print_object._print_deckblatt_str),
+                po.is_option_set(print_object._print_inhaltsverzeichnis_str), "Versorgungsstatus");
+            pdf.CreateHeaderFooterCoverpage(einstellungen, fall, info, zuordnung);
+            return pdf.getDrawingWrapper();
+        }
+
+        /// <summary>
+        /// Measures a section (false), starts a new page where it does not fit, then prints it
+        /// and moves currY below it.
+        /// </summary>
+        private void Abschnitt(Func<bool, double> abschnitt)
+        {
+            if (currY + abschnitt(false) > PdfConstants.page_height - PdfConstants.distance_border_bottom)
+            {
+                pdf.AddPage(PdfSharp.PageOrientation.Portrait);
+                currY = PdfConstants.distance_border_top;
+            }
+            currY += abschnitt(true) + PdfConstants.distance_between_tables;
+        }
+
+        /// <summary>
+        /// The visible risks of the calculation in the order of the screen's overview.
+        /// </summary>
+        private List<VersorgungsstatusErgebnisDetail> SichtbareRisiken()
+        {
+            List<VersorgungsstatusErgebnisDetail> risiken = new List<VersorgungsstatusErgebnisDetail>
+            {
+                ergebnis.KTG, ergebnis.EWR_Voll, ergebnis.EWR_Halb, ergebnis.BU, ergebnis.BUohneAnspruch, ergebnis.BerufsUnfall,
+                ergebnis.FreizeitUnfall, ergebnis.PflegeStationaer, ergebnis.PflegeAmbulant, ergebnis.Rente, ergebnis.WitwenR
+            };
+            risiken.RemoveAll(d => !d.Sichtbar);
+            return risiken;
+        }
+
+        /// <summary>
+        /// Per visible risk, as the screen's overview and the Excel export show it: the wanted net
+        /// provision, the statutory, private and further benefits and the gap; with neu the gap,
+        /// the new contracts and the gap left after them.
+        /// </summary>
+        private double PrintUebersicht(bool doPrint, bool neu)
+        {
+            List<double> breiten = neu ? new List<double> { 7.5, 3.2, 3.2, 3.2 } : new List<double> { 4.6, 2.5, 2.5, 2.5, 2.5, 2.5 };
+            TableNeu_NEU t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), breiten,
+                new XPoint(PdfConstants.distance_border_left, currY), pdf.GetGFXLast(), PdfConstants.table_width,
+                neu ? "Vorschläge Versorgungsstatus" : "Übersicht Versorgungsstatus", false);
+            if (doPrint)
+            {
+                o.Add(t.headline, pdf.CurrPageNumber);
+            }
+            t.add_row();
+            t.get_cell(1).text = "Risiko";
+            if (neu)
+            {
+                t.get_cell(2).text = "Lücke";
+                t.get_cell(3).text = "neue Verträge";
+                t.get_cell(4).text = "Lücke nach neuen Verträgen";
+            }
+            else
+            {
+                t.get_cell(2).text = "Bedarf netto";
+                t.get_cell(3).text = "gesetzlich";
+                t.get_cell(4).text = "privat";
+                t.get_cell(5).text = "weitere Einnahmen";
+                t.get_cell(6).text = "Lücke";
+            }
+            t.row.Font(PdfConstants.bold_font);
+            foreach (VersorgungsstatusErgebnisDetail d in SichtbareRisiken())
+            {
+                t.add_row();
+                t.get_cell(1).text = d.Beschriftung;
+                if (neu)
+                {
+                    t.get_cell(2).text = Math.Max(0d, d.Vorher.Luecke).toEuroString();
+                    t.get_cell(3).text = d.Nachher.PrivatNeu.toEuroString();
+                    t.get_cell(4).text = Math.Max(0d, d.Nachher.Luecke).toEuroString();
+                }
+                else
+                {
+                    t.get_cell(2).text = d.Vorher.Netto.toEuroString();
+                    t.get_cell(3).text = d.Vorher.Gesetzlich.toEuroString();
+                    t.get_cell(4).text = d.Vorher.Privat.toEuroString();
+                    t.get_cell(5).text = d.Vorher.WeitereEinnahmen.toEuroString();
+                    t.get_cell(6).text = Math.Max(0d, d.Vorher.Luecke).toEuroString();
+                }
+            }
+            for (int spalte = 2; spalte <= breiten.Count; spalte++)
+            {
+                t.get_column(spalte).HAlign(HAlignment.Right);
+            }
+            if (doPrint)
+            {
+                t.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), true);
+            }
+            return t.GetHeight(-1);
+        }
+
+        /// <summary>
+        /// The person's kept insurances and provisions (GetVersicherungen): kind, company,
+        /// contribution and benefits.
+        /// </summary>
+        private double PrintVersicherungsliste(bool doPrint, Assignment zuordnung)
+        {
+            TableNeu_NEU t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double> { 4.0, 3.6, 3.0, 6.5 },
+                new XPoint(PdfConstants.distance_border_left, currY), pdf.GetGFXLast(), PdfConstants.table_width, "Versicherungsliste", false);
+            if (doPrint)
+            {
+                o.Add(t.headline, pdf.CurrPageNumber);
+            }
+            t.add_row();
+            t.get_cell(1).text = "Art";
+            t.get_cell(2).text = "Gesellschaft";
+            t.get_cell(3).text = "Beitrag";
+            t.get_cell(4).text = "Leistungen";
+            t.row.Font(PdfConstants.bold_font);
+            foreach (InsuranceEntry eintrag in GetVersicherungen(zuordnung))
+            {
+                t.add_row();
+                t.get_cell(1).text = eintrag.Art;
+                t.get_cell(2).text = eintrag.Gesellschaft;
+                t.get_cell(3).text = eintrag.Betrag.toEuroString() + " " + ZahlungsweiseConverter.Convert(eintrag.Zahlungsweise);
+                t.get_cell(4).text = eintrag.Leistungen;
+                t.row.VAlign();
+            }
+            if (doPrint)
+            {
+                t.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), true);
+            }
+            return t.GetHeight(-1);
+        }
 
         #region DOCS_GENERATION NEU
 

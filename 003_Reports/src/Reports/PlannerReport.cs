@@ -82,6 +82,64 @@ namespace Reports
         }
 
         /// <summary>
+        /// The asset structure analysis (VSA) of the case: the asset tables (liquid, insurance and
+        /// pension assets) with the split of the whole assets into the four asset classes, the
+        /// asset matrix, the charts of public debt, federal spending, life insurance investments
+        /// and purchasing power, and, as ticked, a page for notes; then header, footer, cover page
+        /// and contents.
+        /// </summary>
+        internal DWrapper Render(vsa_print_object po)
+        {
+            this.printObject = po;
+            cPDFWrapper_NEU_Derived pdf = this.GetWrapper();
+            pdf.PreparePDF("Musterberatung AG", "Vermögensstrukturanalyse");
+            double left = PdfConstants.distance_border_left;
+            double unten = PdfConstants.page_height - PdfConstants.distance_border_bottom;
+
+            pdf.AddPage(PageOrientation.Portrait);
+            double y = PdfConstants.distance_border_top;
+            HeadlineRenderer headline = new HeadlineRenderer(pdf, this.settings);
+            pdf.add_outline("Vermögensstrukturanalyse");
+            y += headline.DrawHeadline("Vermögensstrukturanalyse für " + this.planningCase.Kunde.Vorname + " " + this.planningCase.Kunde.Nachname, y) + PdfConstants.distance_between_tables;
+            y = this.DrawAssetTable(left, y, eVermoegensart.Liquide) + PdfConstants.distance_between_tables;
+            y = this.DrawAssetTable(left, y, eVermoegensart.Versicherung) + PdfConstants.distance_between_tables;
+            y = this.DrawAssetTable(left, y, eVermoegensart.Rente) + PdfConstants.distance_between_tables;
+            if (y + BoxHeight + 1.0 > unten)
+            {
+                pdf.AddPage(PageOrientation.Portrait);
+                y = PdfConstants.distance_border_top;
+            }
+            this.DrawAssetAllocation(left, y, 9.5, BoxHeight + 1.0, this.vsaResult.Vermoegensaufteilung_Liquide_und_Versicherung_und_Renten);
+
+            pdf.AddPage(PageOrientation.Portrait);
+            pdf.add_outline("Vermögensmatrix");
+            this.DrawAssetMatrix(left, PdfConstants.distance_border_top + 1.0);
+
+            pdf.AddPage(PageOrientation.Portrait);
+            pdf.add_outline("Staatsverschuldung und Bundeshaushalt");
+            this.DrawDebtChart(left, PdfConstants.distance_border_top, TableWidth - 3.0, 9.0);
+            this.DrawExpenditureChart(left, PdfConstants.distance_border_top + 10.0, 12.0, 9.0);
+
+            pdf.AddPage(PageOrientation.Portrait);
+            pdf.add_outline("Lebensversicherungen und Kaufkraft");
+            this.DrawLifeInsuranceChart(left, PdfConstants.distance_border_top, 12.0, 9.0);
+            this.DrawPurchasingPowerChart(left, PdfConstants.distance_border_top, TableWidth, 0.0);
+
+            if (po.is_option_set(vsa_print_object._print_notizen_str))
+            {
+                pdf.AddPage(PageOrientation.Portrait);
+                y = PdfConstants.distance_border_top;
+                pdf.add_outline("Notizen");
+                y += headline.DrawHeadline("Notizen", y);
+                this.DrawNoteLines(unten - y - 1.0, y, left);
+            }
+
+            HeaderFooterCoverInfo info = new HeaderFooterCoverInfo(po.is_option_set(print_object._print_deckblatt_str), po.is_option_set(print_object._print_inhaltsverzeichnis_str), "Vermögensstrukturanalyse");
+            pdf.CreateHeaderFooterCoverpage(this.settings, this.planningCase, info, this.planningCase.AnzahlPersonen == 2 ? Assignment.Beide : Assignment.Kunde);
+            return pdf.getDrawingWrapper();
+        }
+
+        /// <summary>
         /// Returns the y position below what was drawn. Liquid and insurance assets go through the
         /// entry table; pension assets may spill over several portrait pages.
         /// </summary>

@@ -667,6 +667,11 @@ namespace Finanzplaner.Data
             return GetPrintObject<svrechengrössen_print_object>();
         }
 
+        public ruhestandsdisplay_print_object GetRuhestandsdisplayPO()
+        {
+            return GetPrintObject<ruhestandsdisplay_print_object>();
+        }
+
         #endregion
     }
 }

@@ -11,6 +11,16 @@ namespace Finanzplaner.PDFGenerator;
 
 public sealed partial class RuhestandsdisplayPrinter {
 
+	/// <summary>
+	/// The six ways of the layer comparison (Basisrente, Direktversicherung, U-Kasse,
+	/// Riester-Rente, Leibrente, Investment-Auszahlplan), whose results RenderResultTable lays out
+	/// besides the other ways of the company pension.
+	/// </summary>
+	private static bool IstWegDesSchichtenvergleichs(eVorsorgeart art) {
+		return art == eVorsorgeart.BasisRente || art == eVorsorgeart.DirektversicherungNach363 || art == eVorsorgeart.UKasse
+			|| art == eVorsorgeart.RiesterRentePrivat || art == eVorsorgeart.PrivateRentenversicherungKW || art == eVorsorgeart.InvestmentAuszahlplan;
+	}
+
 	private sealed partial class PayoutRowsWriter {
 
 		internal void WriteHeader() {
@@ -22,7 +32,8 @@ public sealed partial class RuhestandsdisplayPrinter {
 				// Vorsorgeart is made.
 				if (HasDetailRow) {
 					if (!(Result.Vorsorgeart == eVorsorgeart.UKasse || Result.Vorsorgeart == eVorsorgeart.DirektversicherungNach363 || Result.Vorsorgeart == eVorsorgeart.Pensionsfonds
-						|| Result.Vorsorgeart == eVorsorgeart.DirektversicherungNach40B_AN_PSt || Result.Vorsorgeart == eVorsorgeart.Pensionskasse || Result.Vorsorgeart == eVorsorgeart.Direktzusage))
+						|| Result.Vorsorgeart == eVorsorgeart.DirektversicherungNach40B_AN_PSt || Result.Vorsorgeart == eVorsorgeart.Pensionskasse || Result.Vorsorgeart == eVorsorgeart.Direktzusage
+						|| IstWegDesSchichtenvergleichs(Result.Vorsorgeart)))
 						throw new Exception("Diese Tabelle funktioniert nur bei den 6 üblichen Durchführungswegen");
 					// This runs only after the Vorsorgeart check has passed, so no other kind of
 					// provision ever gets this table drawn above its header.
@@ -120,8 +131,15 @@ public sealed partial class RuhestandsdisplayPrinter {
 			// title bar marked as a continuation instead.
 			if (HeaderPending) {
 				if (!(Result.Vorsorgeart == eVorsorgeart.UKasse || Result.Vorsorgeart == eVorsorgeart.DirektversicherungNach363 || Result.Vorsorgeart == eVorsorgeart.Pensionsfonds
-					|| Result.Vorsorgeart == eVorsorgeart.DirektversicherungNach40B_AN_PSt || Result.Vorsorgeart == eVorsorgeart.Pensionskasse || Result.Vorsorgeart == eVorsorgeart.Direktzusage))
+					|| Result.Vorsorgeart == eVorsorgeart.DirektversicherungNach40B_AN_PSt || Result.Vorsorgeart == eVorsorgeart.Pensionskasse || Result.Vorsorgeart == eVorsorgeart.Direktzusage
+					|| IstWegDesSchichtenvergleichs(Result.Vorsorgeart)))
 					throw new Exception("Diese Tabelle funktioniet nur bei den 6 üblichen Durchführungswegen");
+				// The table carries no headline of its own: the first page gets the title in the
+				// bar that later pages show as the continuation.
+				Table.add_row();
+				Table.get_cell(1).BgColor(XColors.Black);
+				Table.get_cell(1).FgColor(XColors.White);
+				Table.get_cell(1).Width(ValueColumnWidth).Font(PdfConstants.vb6_headline_2_font).HAlign(HAlignment.Center).text = string.Concat(Title, " ", Printer.customerResult.DarstellungFuer);
 				Printer.RenderResultTable(Result, Table, Title, ColumnWidths);
 				HeaderPending = false;
 			}

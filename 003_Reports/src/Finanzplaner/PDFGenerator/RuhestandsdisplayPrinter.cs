@@ -281,8 +281,8 @@ namespace Finanzplaner.PDFGenerator
             String titel = _fall.EingabenRuhestandsplanung.TitelAusdruckAufwandsvergleich;
             InvestitionsRechner.DurchfuehrungswegErgebnis ergebnis = po.ergebnis;
 
-            // The chosen options and the title from EingabenRuhestandsplanung are passed on. Which
-            // result is printed is still decided from the title inside BuildDisplayPages.
+            // The chosen options, the title from EingabenRuhestandsplanung and the print object's
+            // result are passed on; without a result, BuildDisplayPages picks it by the title.
             return BuildDisplayPages(printDeckblatt, printGesVerlauf, printAnspVerlauf, titel, forceErgebnis: ergebnis);
         }
 
@@ -293,9 +293,15 @@ namespace Finanzplaner.PDFGenerator
             InvestitionsRechner.DurchfuehrungswegErgebnis ergebnis = null;
             bool is1P = true;
 
-            // Contains is used, so the marker may appear anywhere in the title. A marked title
-            // selects a stored proposal instead of a product result and switches is1P off.
-            if (titel.Contains("Optimierung /"))
+            // A result handed in by the print object is printed as it is; otherwise the title
+            // chooses it. Contains is used, so the marker may appear anywhere in the title. A
+            // marked title selects a stored proposal instead of a product result and switches
+            // is1P off.
+            if (forceErgebnis != null)
+            {
+                ergebnis = forceErgebnis;
+            }
+            else if (titel.Contains("Optimierung /"))
             {
                 is1P = false;
                 // IndexAusdruckAufwandsvergleich must be a valid position in Vorschlaege for this
@@ -523,6 +529,98 @@ namespace Finanzplaner.PDFGenerator
                 print_dw_br_p, print_dw_dv_p, print_dw_uk_p, print_dw_ri_p, print_dw_le_p, print_dw_ia_p, printNotizen, printAnspVerlauf,
                 true, false, false, false,
                 print_zusammenfassung, printInhaltsverzeichnis, false, printAnspVerlaufRelevant, true, true, true, true, null);
+        }
+
+        /// <summary>
+        /// The balance list of the display (Saldenliste): the monthly averages of every year of the
+        /// calculation on landscape pages.
+        /// </summary>
+        internal DWrapper BuildSaldenlistePrint(saldenliste_print_object po)
+        {
+            NeueSeite(global::PdfSharp.PageOrientation.Landscape);
+            _y = DrawWithdrawalChart() + PdfConstants.distance_between_tables;
+            return AbschlussSeiten(po, false);
+        }
+
+        /// <summary>
+        /// The monthly balances (Monatssalden) of the evaluation: per chosen year its year review
+        /// and its monthly tables (gross incomes, net incomes and expenses, the balance per
+        /// month), then the course of the withdrawal phase. The years follow the ticked ranges:
+        /// up to the pension start, from the pension start, the current (first) year, and the
+        /// relevant years (the first year and the year the pension starts).
+        /// </summary>
+        internal DWrapper BuildMonatssaldenPrint(ruhestandsdisplay_ms_print_object po)
+        {
+            _outline = _pdf_wrapper.add_outline("Monatssalden");
+            bool jahresbetrachtung = po.is_option_set(ruhestandsdisplay_ms_print_object._print_jahresbetrachtung_str);
+            bool monatstabelle = po.is_option_set(ruhestandsdisplay_ms_print_object._print_monatstabelle_str);
+            InvestitionsRechner.InvestitionsRechnerErgebnis ergebnis = investmentCalculator.Ergebnis;
+            for (int jahr = ergebnis.ErstesJahr; jahr <= ergebnis.LetztesJahr; jahr++)
+            {
+                if (jahresbetrachtung && JahrGewaehlt(po, jahr, ruhestandsdisplay_ms_print_object._print_alleseiten_jahr_bis_rb__str, ruhestandsdisplay_ms_print_object._print_alleseiten_jahr_ab_rb__str,
+                    ruhestandsdisplay_ms_print_object._print_alleseiten_jahr_aktuelles_jahr__str, ruhestandsdisplay_ms_print_object._print_alleseiten_jahr_relevante_jahre__str))
+                    DruckeJahresbetrachtung(jahr);
+                if (monatstabelle && JahrGewaehlt(po, jahr, ruhestandsdisplay_ms_print_object._print_alleseiten_monat_bis_rb_str, ruhestandsdisplay_ms_print_object._print_alleseiten_monat_ab_rb_str,
+                    ruhestandsdisplay_ms_print_object._print_alleseiten_monat_aktuelles_jahr_str, ruhestandsdisplay_ms_print_object._print_alleseiten_monat_relevante_jahre_str))
+                    DruckeMonatstabellen(jahr);
+            }
+            if (po.is_option_set(ruhestandsdisplay_ms_print_object._print_verlauf_entnahme_str))
+            {
+                NeueSeite(global::PdfSharp.PageOrientation.Landscape);
+                _y = DrawWithdrawalChart() + PdfConstants.distance_between_tables;
+            }
+            return AbschlussSeiten(po, po.is_option_set(print_object._print_inhaltsverzeichnis_str));
+        }
+
+        /// <summary>
+        /// True if jahr lies in one of the ticked ranges: before the pension start (bisRb), from
+        /// the pension start (abRb), the first year of the calculation (aktuell), or the first
+        /// year and the pension start year (relevant).
+        /// </summary>
+        private bool JahrGewaehlt(print_object po, int jahr, string bisRb, string abRb, string aktuell, string relevant)
+        {
+            InvestitionsRechner.InvestitionsRechnerErgebnis ergebnis = investmentCalculator.Ergebnis;
+            return (po.is_option_set(bisRb) && jahr < ergebnis.RentenbeginnJahr)
+                || (po.is_option_set(abRb) && jahr >= ergebnis.RentenbeginnJahr)
+                || (po.is_option_set(aktuell) && jahr == ergebnis.ErstesJahr)
+                || (po.is_option_set(relevant) && (jahr == ergebnis.ErstesJahr || jahr == ergebnis.RentenbeginnJahr));
+        }
+
+        /// <summary>
+        /// The monthly tables of one year on landscape pages: gross incomes, net incomes and
+        /// expenses (each row by month and its sum), then the balance per month.
+        /// </summary>
+        private void DruckeMonatstabellen(int jahr)
+        {
+            UmlageRechner = investmentCalculator.Ergebnis.Jahre[jahr - customerResult.ErstesJahr];
+            NeueSeite(global::PdfSharp.PageOrientation.Landscape);
+            DrawingWrapper.DWrapperOptions optionen = FromInterop.Pdf.Common.cPDFWrapper_NEU_Derived.GetDWrapperOptions(_einstellungen.Optionen);
+            foreach (bool brutto in new[] { true, false })
+            {
+                var builder = new MonthlySummaryTableBuilder { isGross = brutto, printer = this };
+                List<double> breiten = new List<double> { 1.0, 5.26, 1.5, 1.5, 1.5, 1.5, 1.5, 1.5, 1.5, 1.5, 1.5, 1.5, 1.5, 1.5, 1.5 };
+                builder.table = new TableNeu_NEU(optionen, breiten, new global::PdfSharp.Drawing.XPoint(PdfConstants.distance_border_left, _y), _pdf_wrapper.GetGFXLast(),
+                    PdfConstants.table_width_quer, brutto ? "Monatstabelle " + jahr : "", false) { isQuerformat = true };
+                if (brutto)
+                    _outline.Add(builder.table.headline, _pdf_wrapper.CurrPageNumber);
+                int zeilen = brutto ? UmlageRechner.MonatsMatrix.Count : UmlageRechner.MonatsMatrixNetto.Count;
+                _y = builder.table.draw_with_pagebreak(builder.AddHeader, builder.AddMonthRow, builder.AddTotalRow, builder.FinishTable, zeilen, _pdf_wrapper, _y, optionen, 1)
+                    + PdfConstants.distance_between_tables;
+            }
+            if (_y + DrawTable(false) > PdfConstants.page_height_quer - PdfConstants.distance_border_bottom)
+                NeueSeite(global::PdfSharp.PageOrientation.Landscape);
+            _y += DrawTable() + PdfConstants.distance_between_tables;
+        }
+
+        /// <summary>
+        /// Header, footer and, as ticked, cover page and contents of a print of this printer,
+        /// titled by the print object's name.
+        /// </summary>
+        private DWrapper AbschlussSeiten(print_object po, bool inhaltsverzeichnis)
+        {
+            HeaderFooterCoverInfo info = new HeaderFooterCoverInfo(po.is_option_set(print_object._print_deckblatt_str), inhaltsverzeichnis, po.DefaultFilename);
+            _pdf_wrapper.CreateHeaderFooterCoverpage(_einstellungen, _fall, info, _fall.Familienstand.is2Personen() ? Assignment.Beide : Assignment.Kunde);
+            return _pdf_wrapper.getDrawingWrapper();
         }
 
         /// <summary>

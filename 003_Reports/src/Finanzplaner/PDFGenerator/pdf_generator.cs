@@ -67,6 +67,18 @@ namespace Finanzplaner.PDFGenerator
                     return new GuaranteeSimulationReport(eingaben, e).BuildPdf(p);
                 case gehaltsrechner_print_object p:
                     return new SalaryReportWriter(eingaben, e).Render(p);
+                case aufwandsvergleich_print_object p:
+                    return new RuhestandsdisplayPrinter(eingaben, e).BuildAufwandsvergleichPrint(p);
+                case ruhestandsdisplay_ms_print_object p:
+                    return new RuhestandsdisplayPrinter(eingaben, e).BuildMonatssaldenPrint(p);
+                case saldenliste_print_object p:
+                    return new RuhestandsdisplayPrinter(eingaben, e).BuildSaldenlistePrint(p);
+                case versorgungsstatus_print_object p:
+                    return new PensionStatusPrinter(eingaben, e).Render(p);
+                case vsa_print_object p:
+                    return new PlannerReport(eingaben, e).Render(p);
+                case bedarfliquiditaet_print_object p:
+                    return new BedarfLiquiditaetReport(eingaben, e).Render(p);
                 default:
                     throw new NotSupportedException("Für \"" + po.DefaultFilename + "\" (" + po.GetType().Name + ") gibt es keinen Ausdruck.");
             }

@@ -1,8 +1,11 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Input;
 using Finanzplaner.InvestitionsRechner;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
+using Finanzplaner.WPF.Controls;
 
 namespace Finanzplaner.WPF.Rechner
 {
@@ -47,6 +50,14 @@ namespace Finanzplaner.WPF.Rechner
             // Contracts changed from the display chart (dragged, activated, removed) recalculate it.
             WPFHelper.RuhestandsdisplayAktualisieren += Calculate;
 
+            // The child views of the display and its print.
+            Drucker = new DelegateCommand(DruckerAction);
+            ZeigeSaldenliste = new DelegateCommand(a => ChildWindowContent = new ChildWindow(eRechner.Saldenliste, new SaldenlisteViewModel(this), this, titel: "Saldenliste"));
+            ZeigeAuswertung = new DelegateCommand(a => ChildWindowContent = new ChildWindow(eRechner.Auswertung_main, new AuswertungRuhestandViewModel(this), this, titel: "Auswertung Ruhestand"));
+            ZeigeFrueherBeginn = new DelegateCommand(a => ChildWindowContent = new ChildWindow(eRechner.FruehzeitigerStartAusgewaehlt, null, this, titel: "Früher Beginn zahlt sich aus"));
+            ZeigeOptimierung = new DelegateCommand(a => ChildWindowContent = new ChildWindow(eRechner.RuhestandsdisplayOptimierung, this, this, titel: "Optimierung"));
+            ZeigeAufwandsvergleich = new DelegateCommand(ZeigeAufwandsvergleichAction);
+
             Calculate();
             // The planning year starts at the first year of retirement.
             ActualPlanungsjahr = Ergebnis.RentenbeginnJahr;
@@ -67,7 +78,13 @@ namespace Finanzplaner.WPF.Rechner
             _rechnungLaeuft = true;
             try
             {
+                // The steps of the printer (RuhestandsdisplayPrinter), in its order: the layer
+                // comparison and the gross pensions needed feed the expense comparison, the
+                // proposals the optimisation.
                 _rechner.Berechnen();
+                _rechner.BerechneSchichtenvergleich();
+                _rechner.BerechneBenoetigteBruttoRenten();
+                _rechner.BerechneVorschleage();
             }
             finally
             {
@@ -88,14 +105,86 @@ namespace Finanzplaner.WPF.Rechner
             OnPropertyChanged("ActualPlanungsjahr");
             OnPropertyChanged("GpErgebnisse");
             OnPropertyChanged("Vorschlaege");
+            OnPropertyChanged("VorschlagZeilen");
 
             // The child views (Aufwandsvergleich) recalculate from the new results.
             RaiseCalculationNeeded();
         }
 
+        /// <summary>
+        /// The print of the retirement planning with its options.
+        /// </summary>
+        private void DruckerAction(object parameter)
+        {
+            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetRuhestandsdisplayPO()), this, "Ruhestandsplanung drucken", false, true, hasCloseButton: true);
+        }
+
+        /// <summary>
+        /// The expense comparison of the way chosen in AufwandsvergleichTyp (a title of
+        /// AufwandsvergleichTypen): its current result, or with "Soll" the result that closes
+        /// the gap.
+        /// </summary>
+        private void ZeigeAufwandsvergleichAction(object parameter)
+        {
+            int index = AufwandsvergleichTypen.IndexOf(AufwandsvergleichTyp);
+            if (index < 0)
+            {
+                return;
+            }
+            InvestitionsRechnerErgebnis e = Ergebnis;
+            DurchfuehrungswegErgebnis[] ergebnisse =
+            {
+                e.BasisRente, e.Direktversicherung, e.UKasse, e.RiesterRente, e.Leibrente, e.InvestmentAuszahlplan,
+                e.BasisRenteSoll, e.DirektversicherungSoll, e.UKasseSoll, e.RiesterRenteSoll, e.LeibrenteSoll, e.InvestmentAuszahlplanSoll
+            };
+            bool soll = index >= 6;
+            ChildWindowContent = new ChildWindow(eRechner.AufwandsvergleichTabelle, new AufwandsvergleichTableViewModel(this, ergebnisse[index], soll, !soll, -1), this,
+                titel: "Aufwandsvergleich " + AufwandsvergleichTyp);
+        }
+
         #endregion
 
         #region Properties
+
+        public ICommand ZeigeSaldenliste { get; private set; }
+
+        public ICommand ZeigeAuswertung { get; private set; }
+
+        public ICommand ZeigeFrueherBeginn { get; private set; }
+
+        public ICommand ZeigeOptimierung { get; private set; }
+
+        public ICommand ZeigeAufwandsvergleich { get; private set; }
+
+        /// <summary>
+        /// The titles of the expense comparisons, as the printer (RuhestandsdisplayPrinter) names
+        /// them: the six ways, then the six ways with the contribution that closes the gap.
+        /// </summary>
+        public List<string> AufwandsvergleichTypen { get; } = new List<string>
+        {
+            "Basisrente", "Direktversicherung", "UKasse", "Riester-Rente", "Leibrente", "Investment-Auszahlplan",
+            "Basisrente Soll", "Direktversicherung (Soll)", "UKasse (Soll)", "Riester-Rente (Soll)", "Leibrente (Soll)", "Investment-Auszahlplan (Soll)"
+        };
+
+        /// <summary>
+        /// The optimisation proposals with their results, one row each, for the optimisation view.
+        /// </summary>
+        public IEnumerable<object> VorschlagZeilen
+        {
+            get
+            {
+                return Vorschlaege.Select(v => new
+                {
+                    v.Aktiv,
+                    v.Beschreibung,
+                    Vorsorgeart = VorsorgeartConverter.Convert(v.Vorsorgeart),
+                    v.Beitrag,
+                    v.Ergebnisse.NettoBeitrag,
+                    v.Ergebnisse.Rente,
+                    v.Ergebnisse.NettoRente
+                }).ToList();
+            }
+        }
 
         public Fall Fall { get { return _fall; } }
 
