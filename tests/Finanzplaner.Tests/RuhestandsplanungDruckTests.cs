@@ -93,13 +93,18 @@ namespace Finanzplaner.Tests
         /// </summary>
         internal static string Drucke(print_object po, Fall fall, params string[] abschnitte)
         {
+            return Drucke(po, new Daten { Fall = fall }, abschnitte);
+        }
+
+        internal static string Drucke(print_object po, Daten daten, params string[] abschnitte)
+        {
             if (abschnitte.Length > 0)
             {
                 print_object.uncheck_rec(po.PrintArgsList);
                 foreach (string abschnitt in abschnitte)
                     Markiere(po.PrintArgsList, abschnitt);
             }
-            return Text(new pdf_generator(null).print_pdf_NEU(po, new Daten { Fall = fall }, new Einstellungen(), null));
+            return Text(new pdf_generator(null).print_pdf_NEU(po, daten, new Einstellungen(), null));
         }
 
         private static void Markiere(System.Collections.Generic.List<print_args_entry> liste, string abschnitt)

@@ -20,14 +20,17 @@ namespace Finanzplaner.Tests
             Immobilie wohnung = new Immobilie { Verkehrswert = 300000, Zuordnung = eZuordnung.Kunde, Anteil_Produktivkapital_Prozent = 100, Anteil_intrinsische_Werte_Prozent = 0 };
             fall.Immobilien.Liste.Add(wohnung);
 
-            string text = RuhestandsplanungDruckTests.Drucke(new vsa_print_object(), fall);
+            Data.Daten daten = new Data.Daten { Fall = fall };
+            daten.VSA.Notizen = "Depot prüfen";
+
+            string text = RuhestandsplanungDruckTests.Drucke(new vsa_print_object(), daten);
 
             Assert.Contains("Vermögensstrukturanalyse für Max Mustermann", text);
             Assert.Contains("Liquide Vermögenswerte", text);
             Assert.Contains("Produktivkapital", text);
             // The flat counts whole, as productive capital, in the total assets.
             Assert.Contains("300.000,00", text);
-            Assert.Contains("Notizen", text);
+            Assert.Contains("Depot prüfen", text);
         }
     }
 }

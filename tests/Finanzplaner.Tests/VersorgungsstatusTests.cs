@@ -65,6 +65,34 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void PrintForClientAndPartnerCalculatesThePartnersStatusToo()
+        {
+            Fall fall = Angestellter();
+            fall.Familienstand = eFamilienstand.verheiratet;
+            fall.Kunde.Vorname = "Max";
+            fall.Kunde.Nachname = "Mustermann";
+            Erwachsener partner = fall.Partner;
+            partner.Vorname = "Erika";
+            partner.Nachname = "Mustermann";
+            partner.Geburtsdatum = new DateTime(1982, 1, 1);
+            partner.Berufsgruppe = eBerufsgruppe.Angestellter;
+            partner.Gehaltsangaben.Bruttogehalt = 3000;
+            partner.Gehaltsangaben.AbweichendesNettogehalt = 1900;
+            partner.Gehaltsangaben.Ergebnisse.RV_pflichtigesJahresgehalt = 36000;
+            partner.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn = new AlterErgebnis(67, 0);
+            partner.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2049, 1, 1);
+            partner.VersorgungsstatusEingaben.SetzeAktiv(false);
+            partner.VersorgungsstatusEingaben.EWR_Voll.Aktiv = true;
+
+            string text = RuhestandsplanungDruckTests.Drucke(new PDFGenerator.versorgungsstatus_print_object(), fall);
+
+            Assert.Contains("Übersicht Versorgungsstatus Max Mustermann", text);
+            Assert.Contains("Übersicht Versorgungsstatus Erika Mustermann", text);
+            // The partner's wanted provision is her net salary: 1,900 € a month.
+            Assert.Contains("1.900,00", text);
+        }
+
+        [Fact]
         public void InputsOverrideWishAndStatutoryAmountAndAddTheNewBenefit()
         {
             Fall fall = Angestellter();

@@ -487,41 +487,59 @@ namespace Reports {
         /// </summary>
         internal DrawingWrapper.DWrapper Render(versorgungsstatus_print_object po)
         {
-            Assignment zuordnung = VS.Zuordnung;
+            // The person the calculator shows, and with "Kunde und Partner drucken" the other one
+            // of a couple, whose status is calculated the same way.
+            List<Assignment> personen = new List<Assignment> { VS.Zuordnung };
+            if (po.is_option_set(VersorgungsstatusPrintStrings._print_partner_str) && FamilienstandConverter.is2Personen(fall.Familienstand))
+            {
+                personen.Add(VS.Zuordnung == Assignment.Partner ? Assignment.Kunde : Assignment.Partner);
+            }
             pdf.AddPage(PdfSharp.PageOrientation.Portrait);
             currY = PdfConstants.distance_border_top;
             o = pdf.add_outline("Versorgungsstatus");
             if (po.is_option_set(VersorgungsstatusPrintStrings._print_stammdaten_str))
                 Abschnitt(d => PrintStammdaten(true, d));
-            if (po.is_option_set(VersorgungsstatusPrintStrings.Versicherungslisten._print_personenversicherung_str)
-                || po.is_option_set(VersorgungsstatusPrintStrings.Versicherungslisten._print_altersvorsorgen_str))
-                Abschnitt(d => PrintVersicherungsliste(d, zuordnung));
-            if (po.is_option_set(VersorgungsstatusPrintStrings._print_chart_str))
-                Abschnitt(d => PrintUebersicht(d, false));
-            if (po.is_option_set(VersorgungsstatusPrintStrings._print_Vorschlaege_str) || po.is_option_set(VersorgungsstatusPrintStrings._print_chart_voeschlaege_str))
-                Abschnitt(d => PrintUebersicht(d, true));
-            if (po.is_option_set(VersorgungsstatusPrintStrings._print_Berechnungsvorgaben_str))
+            foreach (Assignment zuordnung in personen)
             {
-                if (ergebnis.KTG.Sichtbar)
-                    Abschnitt(PrintKrankengeld);
-                if (ergebnis.EWR_Voll.Sichtbar || ergebnis.EWR_Halb.Sichtbar)
-                    Abschnitt(PrintErwerbsminderungsrente);
-                if (ergebnis.BerufsUnfall.Sichtbar || ergebnis.FreizeitUnfall.Sichtbar)
-                    Abschnitt(PrintUnfallversicherung);
-                if (ergebnis.PflegeStationaer.Sichtbar || ergebnis.PflegeAmbulant.Sichtbar)
-                    Abschnitt(PrintPflegeversicherung);
-                if (ergebnis.Rente.Sichtbar)
-                    Abschnitt(PrintAltersrente);
-                if (ergebnis.WitwenR.Sichtbar)
-                    Abschnitt(PrintHinterbliebenenrente);
-                if (ergebnis.ZeigeHinweiseBeamter == eVisibility.Visible)
-                    Abschnitt(PrintBeamte);
+                if (zuordnung != VS.Zuordnung)
+                {
+                    Versorgungsstatus status = new Versorgungsstatus(fall.DeepCopy()) { Zuordnung = zuordnung };
+                    status.Berechnen();
+                    ergebnis = status.Ergebnis;
+                }
+                Finanzplaner.Kundenverwaltung.Erwachsener person = zuordnung == Assignment.Partner ? fall.Partner : fall.Kunde;
+                string fuer = personen.Count > 1 ? " " + person.Vorname + " " + person.Nachname : "";
+                if (po.is_option_set(VersorgungsstatusPrintStrings.Versicherungslisten._print_personenversicherung_str)
+                    || po.is_option_set(VersorgungsstatusPrintStrings.Versicherungslisten._print_altersvorsorgen_str))
+                    Abschnitt(d => PrintVersicherungsliste(d, zuordnung));
+                if (po.is_option_set(VersorgungsstatusPrintStrings._print_chart_str))
+                    Abschnitt(d => PrintUebersicht(d, false, fuer));
+                if (po.is_option_set(VersorgungsstatusPrintStrings._print_Vorschlaege_str) || po.is_option_set(VersorgungsstatusPrintStrings._print_chart_voeschlaege_str))
+                    Abschnitt(d => PrintUebersicht(d, true, fuer));
+                if (po.is_option_set(VersorgungsstatusPrintStrings._print_Berechnungsvorgaben_str))
+                {
+                    if (ergebnis.KTG.Sichtbar)
+                        Abschnitt(PrintKrankengeld);
+                    if (ergebnis.EWR_Voll.Sichtbar || ergebnis.EWR_Halb.Sichtbar)
+                        Abschnitt(PrintErwerbsminderungsrente);
+                    if (ergebnis.BerufsUnfall.Sichtbar || ergebnis.FreizeitUnfall.Sichtbar)
+                        Abschnitt(PrintUnfallversicherung);
+                    if (ergebnis.PflegeStationaer.Sichtbar || ergebnis.PflegeAmbulant.Sichtbar)
+                        Abschnitt(PrintPflegeversicherung);
+                    if (ergebnis.Rente.Sichtbar)
+                        Abschnitt(PrintAltersrente);
+                    if (ergebnis.WitwenR.Sichtbar)
+                        Abschnitt(PrintHinterbliebenenrente);
+                    if (ergebnis.ZeigeHinweiseBeamter == eVisibility.Visible)
+                        Abschnitt(PrintBeamte);
+                }
+                if (po.is_option_set(VersorgungsstatusPrintStrings._print_beratungsprotokoll_str))
+                    Abschnitt(d => PrintUnterschriften(d, zuordnung));
             }
-            if (po.is_option_set(VersorgungsstatusPrintStrings._print_beratungsprotokoll_str))
-                Abschnitt(d => PrintUnterschriften(d, zuordnung));
+            ergebnis = VS.Ergebnis;
             DrawingWrapper.HeaderFooterCoverInfo info = new DrawingWrapper.HeaderFooterCoverInfo(po.is_option_set(print_object._print_deckblatt_str),
                 po.is_option_set(print_object._print_inhaltsverzeichnis_str), "Versorgungsstatus");
-            pdf.CreateHeaderFooterCoverpage(einstellungen, fall, info, zuordnung);
+            pdf.CreateHeaderFooterCoverpage(einstellungen, fall, info, personen.Count > 1 ? Assignment.Beide : VS.Zuordnung);
             return pdf.getDrawingWrapper();
         }
 
@@ -556,14 +574,15 @@ namespace Reports {
         /// <summary>
         /// Per visible risk, as the screen's overview and the Excel export show it: the wanted net
         /// provision, the statutory, private and further benefits and the gap; with neu the gap,
-        /// the new contracts and the gap left after them.
+        /// the new contracts and the gap left after them. fuer (the person's name where both are
+        /// printed, else empty) follows the headline.
         /// </summary>
-        private double PrintUebersicht(bool doPrint, bool neu)
+        private double PrintUebersicht(bool doPrint, bool neu, string fuer)
         {
             List<double> breiten = neu ? new List<double> { 7.5, 3.2, 3.2, 3.2 } : new List<double> { 4.6, 2.5, 2.5, 2.5, 2.5, 2.5 };
             TableNeu_NEU t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), breiten,
                 new XPoint(PdfConstants.distance_border_left, currY), pdf.GetGFXLast(), PdfConstants.table_width,
-                neu ? "Vorschläge Versorgungsstatus" : "Übersicht Versorgungsstatus", false);
+                (neu ? "Vorschläge Versorgungsstatus" : "Übersicht Versorgungsstatus") + fuer, false);
             if (doPrint)
             {
                 o.Add(t.headline, pdf.CurrPageNumber);

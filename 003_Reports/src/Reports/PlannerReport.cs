@@ -127,11 +127,19 @@ namespace Reports
 
             if (po.is_option_set(vsa_print_object._print_notizen_str))
             {
+                // The notes entered in the calculator, then ruled lines for further notes on the
+                // rest of the page.
                 pdf.AddPage(PageOrientation.Portrait);
-                y = PdfConstants.distance_border_top;
                 pdf.add_outline("Notizen");
-                y += headline.DrawHeadline("Notizen", y);
-                this.DrawNoteLines(unten - y - 1.0, y, left);
+                y = NotesTableLayout.DrawNotes(this.vsaInputs.Notizen, PdfConstants.distance_border_top, pdf, this.settings);
+                if (y == 0.0)
+                {
+                    y = PdfConstants.distance_border_top + headline.DrawHeadline("Notizen", PdfConstants.distance_border_top);
+                }
+                if (y < unten - 2.0)
+                {
+                    this.DrawNoteLines(unten - y - 1.0, y, left);
+                }
             }
 
             HeaderFooterCoverInfo info = new HeaderFooterCoverInfo(po.is_option_set(print_object._print_deckblatt_str), po.is_option_set(print_object._print_inhaltsverzeichnis_str), "Vermögensstrukturanalyse");
