@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Input;
 using Finanzplaner.InvestitionsRechner;
 using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.PDFGenerator;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF.Controls;
@@ -57,6 +58,8 @@ namespace Finanzplaner.WPF.Rechner
             ZeigeFrueherBeginn = new DelegateCommand(a => ChildWindowContent = new ChildWindow(eRechner.FruehzeitigerStartAusgewaehlt, null, this, titel: "Früher Beginn zahlt sich aus"));
             ZeigeOptimierung = new DelegateCommand(a => ChildWindowContent = new ChildWindow(eRechner.RuhestandsdisplayOptimierung, this, this, titel: "Optimierung"));
             ZeigeAufwandsvergleich = new DelegateCommand(ZeigeAufwandsvergleichAction);
+            DruckerZehnSchritte = new DelegateCommand(a => ChildWindowContent = new ChildWindow(new PrintOptions_NEU(new ruhestandsdisplay_10_schritte_print_object()), this, "Ruhestandsplanung in 10 Schritten drucken", false, true, hasCloseButton: true));
+            DruckerTeaser = new DelegateCommand(a => ChildWindowContent = new ChildWindow(new PrintOptions_NEU(new ruhestandsteaser_print_object()), this, "Ruhestandsplanung (Teaser) drucken", false, true, hasCloseButton: true));
 
             Calculate();
             // The planning year starts at the first year of retirement.
@@ -155,6 +158,16 @@ namespace Finanzplaner.WPF.Rechner
         public ICommand ZeigeOptimierung { get; private set; }
 
         public ICommand ZeigeAufwandsvergleich { get; private set; }
+
+        /// <summary>
+        /// The print of the retirement planning in ten steps.
+        /// </summary>
+        public ICommand DruckerZehnSchritte { get; private set; }
+
+        /// <summary>
+        /// The short print (teaser) of the retirement planning.
+        /// </summary>
+        public ICommand DruckerTeaser { get; private set; }
 
         /// <summary>
         /// The titles of the expense comparisons, as the printer (RuhestandsdisplayPrinter) names
