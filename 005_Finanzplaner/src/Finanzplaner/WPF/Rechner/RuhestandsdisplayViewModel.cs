@@ -58,6 +58,7 @@ namespace Finanzplaner.WPF.Rechner
             ZeigeFrueherBeginn = new DelegateCommand(a => ChildWindowContent = new ChildWindow(eRechner.FruehzeitigerStartAusgewaehlt, null, this, titel: "Früher Beginn zahlt sich aus"));
             ZeigeOptimierung = new DelegateCommand(a => ChildWindowContent = new ChildWindow(eRechner.RuhestandsdisplayOptimierung, this, this, titel: "Optimierung"));
             ZeigeAufwandsvergleich = new DelegateCommand(ZeigeAufwandsvergleichAction);
+            ZeigeAufwandsvergleichVorschlag = new DelegateCommand(ZeigeAufwandsvergleichVorschlagAction);
             DruckerZehnSchritte = new DelegateCommand(a => ChildWindowContent = new ChildWindow(new PrintOptions_NEU(new ruhestandsdisplay_10_schritte_print_object()), this, "Ruhestandsplanung in 10 Schritten drucken", false, true, hasCloseButton: true));
             DruckerTeaser = new DelegateCommand(a => ChildWindowContent = new ChildWindow(new PrintOptions_NEU(new ruhestandsteaser_print_object()), this, "Ruhestandsplanung (Teaser) drucken", false, true, hasCloseButton: true));
 
@@ -145,9 +146,33 @@ namespace Finanzplaner.WPF.Rechner
                 titel: "Aufwandsvergleich " + AufwandsvergleichTyp);
         }
 
+        /// <summary>
+        /// The expense comparison of the proposal chosen in the optimisation view; its title
+        /// carries the marker "Optimierung /", by which the print takes the proposal.
+        /// </summary>
+        private void ZeigeAufwandsvergleichVorschlagAction(object parameter)
+        {
+            if (AusgewaehlterVorschlag < 0 || AusgewaehlterVorschlag >= Vorschlaege.Count || Vorschlaege[AusgewaehlterVorschlag].Ergebnisse.DurchfuehrungswegErgebnis == null)
+            {
+                return;
+            }
+            Vorschlag vorschlag = Vorschlaege[AusgewaehlterVorschlag];
+            AufwandsvergleichTyp = "Optimierung / " + vorschlag.Beschreibung;
+            ChildWindowContent = new ChildWindow(eRechner.AufwandsvergleichTabelle,
+                new AufwandsvergleichTableViewModel(this, vorschlag.Ergebnisse.DurchfuehrungswegErgebnis, false, false, AusgewaehlterVorschlag), this,
+                titel: "Aufwandsvergleich " + vorschlag.Beschreibung);
+        }
+
         #endregion
 
         #region Properties
+
+        public ICommand ZeigeAufwandsvergleichVorschlag { get; private set; }
+
+        /// <summary>
+        /// Index of the proposal chosen in the optimisation view (-1: none).
+        /// </summary>
+        public int AusgewaehlterVorschlag { get; set; } = -1;
 
         public ICommand ZeigeSaldenliste { get; private set; }
 
