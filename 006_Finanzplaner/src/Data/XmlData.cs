@@ -675,6 +675,11 @@ namespace Finanzplaner.Data
             return GetPrintObject<garantie_simulation_print_object>();
         }
 
+        public ruhestandsdisplay_print_object GetRuhestandsdisplayPO()
+        {
+            return GetPrintObject<ruhestandsdisplay_print_object>();
+        }
+
         #endregion
     }
 }

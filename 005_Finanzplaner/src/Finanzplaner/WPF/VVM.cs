@@ -339,6 +339,7 @@ namespace Finanzplaner.WPF
                 new VVM_object("Sonstige Vorsorgeaufwendungen (Jahresbeträge) nach § 10 Abs. 1 Nr. 3 a, b EStG", eRechner.HinweisVorsorge, typeof(HinweisVorsorgeView)),
                 new VVM_object("Kapitalkonto", eRechner.KapitalKonto, typeof(KapitalkontoView)),
                 new VVM_object("Einkommensteuerrechner", eRechner.Abgeltungsteuer, typeof(EinkommensteuerrechnerView)),
+                new VVM_object("Ruhestandsplanung - Optimierung", eRechner.RuhestandsdisplayOptimierung, typeof(RuhestandOptimierungenView)),
 
             };
         }
