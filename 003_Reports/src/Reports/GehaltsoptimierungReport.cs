@@ -13,7 +13,7 @@ namespace Reports
     /// shows it): each component with its wage-tax and social-insurance treatment and how its amount
     /// is entered, then the notice that goes with the list. The print object has no sections.
     /// </summary>
-    internal sealed class GehaltsoptimierungReport : PdfReportBase
+    internal sealed class GehaltsoptimierungReport : RechnerTabellenReport
     {
         private readonly Gehaltsoptimierungen optimierungen = new Gehaltsoptimierungen();
 
@@ -27,11 +27,10 @@ namespace Reports
             List<string[]> rows = new List<string[]>() { new[] { "Baustein", "Lohnsteuer", "Sozialversicherung", "Betrag" } };
             rows.AddRange(optimierungen.Liste.Select(o => new[] { o.Bezeichnung, o.Lohnsteuer, o.Sozialversicherung, o.Betrag }));
             List<double> widths = new List<double>() { 5, 4, 3.5, 4 };
-            AddBlock(true, draw => DrawTable("Gehaltsoptimierungen", widths, rows, draw, false));
-            AddBlock(true, draw => DrawTable("Wichtiger Hinweis", new List<double>() { PdfConstants.table_width }, new List<string[]>() { new[] { optimierungen.WichtigerHinweis } }, draw));
+            Tabelle("Gehaltsoptimierungen", widths, rows, false, false);
+            Text("Wichtiger Hinweis", optimierungen.WichtigerHinweis);
 
-            pdfWrapper.CreateHeaderFooterCoverpage(settings, customerCase, new HeaderFooterCoverInfo(false, "Gehaltsoptimierungen"), Assignment.keine, false);
-            return pdfWrapper.getDrawingWrapper();
+            return Abschliessen(false, false, Assignment.keine);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace Reports
     /// and the comparison after the change amount, as GewerbesteuerRechner computes them from the
     /// case's GewerbesteuerrechnerEingaben (the inputs the view model hands it), then the notes.
     /// </summary>
-    internal sealed class GewerbesteuerReport : PdfReportBase
+    internal sealed class GewerbesteuerReport : RechnerTabellenReport
     {
         private readonly GewerbesteuerRechner rechner;
 
@@ -34,15 +34,15 @@ namespace Reports
                 GewerbesteuerRechnerEingaben e = rechner.Eingaben;
                 GewerbesteuerRechnerErgebnisse r = rechner.Ergebnisse;
                 List<double> widths = new List<double>() { 12.5, 4 };
-                AddBlock(true, draw => DrawTable("Eingaben Gewerbesteuer", widths, new List<string[]>()
+                Tabelle("Eingaben Gewerbesteuer", widths, new List<string[]>()
                 {
                     new[] { "Rechtsform", RechtsformConverter.Convert(e.Rechtsform) },
                     new[] { "Gewerbeertrag", e.Gewerbeertrag.toEuroString() },
                     new[] { "Hinzurechnungen", e.Hinzurechnungsbetrag.toEuroString() },
                     new[] { "Kürzungen", e.Kuerzungsbetrag.toEuroString() },
                     new[] { "Hebesatz der Gemeinde", e.Hebesatz.ToString("#,##0") + " %" },
-                }, draw));
-                AddBlock(true, draw => DrawTable("Berechnung der Gewerbesteuer", widths, new List<string[]>()
+                });
+                Tabelle("Berechnung der Gewerbesteuer", widths, new List<string[]>()
                 {
                     new[] { "Freibetrag", r.Freibetrag.toEuroString() },
                     new[] { "Gewerbeertrag nach Freibetrag", r.GewerbeertragNachFreibetrag.toEuroString() },
@@ -50,20 +50,19 @@ namespace Reports
                     new[] { "Steuermessbetrag (3,5 %)", r.Steuermessbetrag.toEuroString() },
                     new[] { "Gewerbesteuer", r.Gewerbesteuer.toEuroString() },
                     new[] { "Gewerbeertrag nach Gewerbesteuer", r.NettoNachSteuer.toEuroString() },
-                }, draw));
-                AddBlock(true, draw => DrawTable("Änderung des Gewerbeertrags", widths, new List<string[]>()
+                });
+                Tabelle("Änderung des Gewerbeertrags", widths, new List<string[]>()
                 {
                     new[] { "Änderungsbetrag", e.Aenderungsbetrag.toEuroString() },
                     new[] { "Gewerbeertrag nach Änderung (abgerundet)", r.GewerbeertragNachAenderungGerundet.toEuroString() },
                     new[] { "Gewerbesteuer nach Änderung", r.GewerbesteuernachAenderung.toEuroString() },
                     new[] { "Differenz der Gewerbesteuer", r.GewerbesteuerDifferenz.toEuroString() },
-                }, draw));
+                });
                 if (NotesTableLayout.HasText(e.Notizen))
                     currentY = NotesTableLayout.DrawNotes(e.Notizen, currentY, pdfWrapper, settings);
             }
 
-            pdfWrapper.CreateHeaderFooterCoverpage(settings, customerCase, new HeaderFooterCoverInfo(po.is_option_set("Deckblatt"), po.is_option_set("Inhaltsverzeichnis"), "Gewerbesteuer"), Assignment.keine, false);
-            return pdfWrapper.getDrawingWrapper();
+            return Abschliessen(po.is_option_set("Deckblatt"), po.is_option_set("Inhaltsverzeichnis"), Assignment.keine);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Reports
     /// years up to the forecast year (Rechengroessen.UmlageSatzU3). The print object has no
     /// sections.
     /// </summary>
-    internal sealed class InsolvenzgeldumlageReport : PdfReportBase
+    internal sealed class InsolvenzgeldumlageReport : RechnerTabellenReport
     {
         private readonly Erwachsener person;
         private readonly GehaltsrechnerKomplettErgebnis ergebnis;
@@ -33,21 +33,20 @@ namespace Reports
         {
             GehaltsrechnerErgebnisTeil ag = ergebnis.aktuelle_Abrechnung.ErgebnisseAG;
             List<double> widths = new List<double>() { 12.5, 4 };
-            AddBlock(true, draw => DrawTable(PrintHelpers.getHeadlineFuer("Umlagen des Arbeitgebers", customerCase.Zuordnungen.EinzelrechnerZuordnung, customerCase), widths, new List<string[]>()
+            Tabelle(PrintHelpers.getHeadlineFuer("Umlagen des Arbeitgebers", customerCase.Zuordnungen.EinzelrechnerZuordnung, customerCase), widths, new List<string[]>()
             {
                 new[] { "Abrechnungsmonat", customerCase.Prognosedatum.ToString("MM/yyyy") },
                 new[] { "Umlage U1 (" + person.Krankenversicherung.UmlageSatz1.toProzentString(true) + ")", ag.UmlageU1.toEuroString() },
                 new[] { "Umlage U2 (" + person.Krankenversicherung.UmlageSatz2.toProzentString(true) + ")", ag.UmlageU2.toEuroString() },
                 new[] { "Insolvenzgeldumlage U3 (" + ergebnis.UmlageSatzU3.toProzentString(true) + ")", ag.UmlageU3.toEuroString() },
-            }, draw));
+            });
 
             List<string[]> saetze = new List<string[]>() { new[] { "Jahr", "Umlagesatz U3" } };
             for (int jahr = 2009; jahr <= customerCase.Prognosedatum.Year; jahr++)
                 saetze.Add(new[] { jahr.ToString(), Rechengroessen.UmlageSatzU3(jahr).toProzentString(true) });
-            AddBlock(true, draw => DrawTable("Umlagesätze der Insolvenzgeldumlage", widths, saetze, draw));
+            Tabelle("Umlagesätze der Insolvenzgeldumlage", widths, saetze);
 
-            pdfWrapper.CreateHeaderFooterCoverpage(settings, customerCase, new HeaderFooterCoverInfo(false, "Insolvenzgeldumlage"), customerCase.Zuordnungen.EinzelrechnerZuordnung, false);
-            return pdfWrapper.getDrawingWrapper();
+            return Abschliessen(false, false, customerCase.Zuordnungen.EinzelrechnerZuordnung);
         }
     }
 }

@@ -125,29 +125,5 @@ namespace Reports
         {
             EnsurePage();
         }
-
-        /// <summary>
-        /// A table under a headline at currentY, one row per string array (cell 1 the label, the
-        /// further cells right-aligned unless they hold text), with a bookmark of the headline when it is drawn. Returns
-        /// its height, also when draw is false, so AddBlock can measure it first.
-        /// </summary>
-        protected double DrawTable(string headline, List<double> widths, IEnumerable<string[]> rows, bool draw, bool figures = true)
-        {
-            var table = new Finanzplaner.PdfSharp.TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), widths, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, headline, false);
-            foreach (string[] row in rows)
-            {
-                table.add_row();
-                for (int i = 0; i < row.Length; i++)
-                    table.get_cell(i + 1).text = row[i];
-            }
-            for (int i = 2; figures && i <= widths.Count; i++)
-                table.get_column(i).HAlign(Finanzplaner.PdfSharp.HAlignment.right);
-            if (draw)
-            {
-                pdfWrapper.add_outline(headline);
-                table.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen));
-            }
-            return table.GetHeight();
-        }
     }
 }

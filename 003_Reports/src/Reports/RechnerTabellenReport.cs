@@ -31,10 +31,10 @@ namespace Reports
 
         /// <summary>
         /// A table under its headline, moved to a new page when it does not fit below the last
-        /// one. With kopfzeile the first row is the bold column head. Every column but the first
-        /// is right-aligned.
+        /// one. With kopfzeile the first row is the bold column head. With betraege every column
+        /// but the first is right-aligned; without, all columns stay left-aligned (text columns).
         /// </summary>
-        protected void Tabelle(string headline, IList<double> breiten, IList<string[]> zeilen, bool kopfzeile = false)
+        protected void Tabelle(string headline, IList<double> breiten, IList<string[]> zeilen, bool kopfzeile = false, bool betraege = true)
         {
             AddBlock(true, draw =>
             {
@@ -50,7 +50,7 @@ namespace Reports
                     if (i == 0 && kopfzeile)
                         t.row.Font(PdfConstants.bold_font);
                 }
-                for (int j = 2; j <= breiten.Count; j++)
+                for (int j = 2; betraege && j <= breiten.Count; j++)
                     t.get_column(j).HAlign(HAlignment.right);
                 if (draw)
                     t.Draw(Optionen);
