@@ -15,18 +15,15 @@ namespace Reports
     /// (fixed units or one payment) and investor B (fixed amount each month) buy, their totals at
     /// the sale in June, and the notes.
     /// </summary>
-    internal sealed class CostAverageReport
+    internal sealed class CostAverageReport : RechnerTabellenReport
     {
         private static readonly string[] Monate = { "Januar", "Februar", "März", "April", "Mai" };
 
         private readonly CostAverageRechner rechner = new CostAverageRechner();
-        private readonly Einstellungen einstellungen;
-        private readonly Fall fall;
 
         internal CostAverageReport(Daten daten, Einstellungen einstellungen)
+            : base(daten, einstellungen, "Cost-Average-Effekt")
         {
-            fall = daten.Fall;
-            this.einstellungen = einstellungen;
             rechner.Eingaben = daten.CostAverageRechnerEingaben;
             rechner.Berechnen();
         }
@@ -36,36 +33,36 @@ namespace Reports
             CostAverageEingaben e = rechner.Eingaben;
             CostAverageErgebnisVariante a = rechner.Ergebnis.AnlegerA;
             CostAverageErgebnisVariante b = rechner.Ergebnis.AnlegerB;
-            var seite = new RechnerDruckSeite(einstellungen, "Cost-Average-Effekt");
+            AddBlock(true, draw => new HeadlineRenderer(pdfWrapper, settings).DrawHeadline("Cost-Average-Effekt", currentY, draw));
 
             if (po.is_option_set(CostAverageEffectPrintStrings._print_cost_average_effect_str))
             {
-                seite.Werte("Eingaben", new[]
+                Werte("Eingaben", new[]
                 {
                     new[] { "Investition je Kaufmonat", e.Investition.toEuroString() },
                     new[] { "Verkaufskurs Juni", e.Verkauf.toEuroString() },
                     new[] { "Garantie", CABeitragsoptionenConverter.Convert(e.Beitragsoption) },
                 });
-                seite.Tabelle("Käufe", new List<double> { 2.5, 2.4, 2.9, 2.9, 2.9, 2.9 },
-                    Enumerable.Range(0, Monate.Length).Select(i => new[]
+                Tabelle("Käufe", new List<double> { 2.5, 2.4, 2.9, 2.9, 2.9, 2.9 },
+                    new[] { new[] { "Monat", "Kurs", "Investition A", "Anteile A", "Investition B", "Anteile B" } }.Concat(Enumerable.Range(0, Monate.Length).Select(i => new[]
                     {
                         Monate[i], a.Zeilen[i].Kurs.toEuroString(), a.Zeilen[i].Investition.toEuroString(), a.Zeilen[i].Anteil.ToString("N4"),
                         b.Zeilen[i].Investition.toEuroString(), b.Zeilen[i].Anteil.ToString("N4"),
-                    }),
-                    new[] { "Monat", "Kurs", "Investition A", "Anteile A", "Investition B", "Anteile B" });
-                seite.Tabelle("Ergebnis", new List<double> { 6.5, 5.0, 5.0 }, new[]
+                    })).ToList(), true);
+                Tabelle("Ergebnis", new List<double> { 6.5, 5.0, 5.0 }, new[]
                 {
+                    new[] { "", "Anleger A", "Anleger B (Cost-Average)" },
                     new[] { "Investiert", a.SummeInvestition.toEuroString(), b.SummeInvestition.toEuroString() },
                     new[] { "Anteile", a.SummeAnteile.ToString("N4"), b.SummeAnteile.ToString("N4") },
                     new[] { "Durchschnittskurs", a.Durchschnittskurs.toEuroString(), b.Durchschnittskurs.toEuroString() },
                     new[] { "Verkaufswert", a.Verkaufswert.toEuroString(), b.Verkaufswert.toEuroString() },
                     new[] { "Gewinn", a.Gewinn.toEuroString(), b.Gewinn.toEuroString() },
                     new[] { "Rendite", a.Rendite.toProzentString(), b.Rendite.toProzentString() },
-                }, new[] { "", "Anleger A", "Anleger B (Cost-Average)" });
+                }, true);
             }
             if (po.is_option_set(CostAverageEffectPrintStrings._print_notizen_str))
-                seite.Text("Notizen", e.Notizen);
-            return seite.Abschliessen(fall, po, "Cost-Average-Effekt");
+                Text("Notizen", e.Notizen);
+            return Abschliessen(po, "Cost-Average-Effekt");
         }
     }
 }

@@ -14,16 +14,13 @@ namespace Reports
     /// amount, savings rate, payments, final value, gain, effective rate and volatility, the sum
     /// of the investments, the notes and the notice.
     /// </summary>
-    internal sealed class DaxChartReport
+    internal sealed class DaxChartReport : RechnerTabellenReport
     {
         private readonly DaxChart rechner = new DaxChart();
-        private readonly Einstellungen einstellungen;
-        private readonly Fall fall;
 
         internal DaxChartReport(Daten daten, Einstellungen einstellungen)
+            : base(daten, einstellungen, "DAX, REX und Gold")
         {
-            fall = daten.Fall;
-            this.einstellungen = einstellungen;
             rechner.Eingaben = daten.DaxChartRechner;
             rechner.Berechnen();
         }
@@ -31,26 +28,25 @@ namespace Reports
         internal DWrapper Render(daxchart_print_object po)
         {
             DaxChartErgebnisse r = rechner.Ergebnisse;
-            var seite = new RechnerDruckSeite(einstellungen, "DAX, REX und Gold");
+            AddBlock(true, draw => new HeadlineRenderer(pdfWrapper, settings).DrawHeadline("DAX, REX und Gold", currentY, draw));
             if (po.is_option_set(daxchart_print_object._print_dax_str))
             {
                 List<DaxChartErgebnisseDetail> anlagen = new[] { r.AnlageDAX, r.AnlageREX, r.AnlageGold, r.AnlageEUROSTOXX50, r.AnlageDowJones, r.AnlageSP500 }
                     .Where(a => a != null && a.Sichtbar == eVisibility.Visible).ToList();
                 if (anlagen.Count > 1)
                     anlagen.Add(r.AnlageSumme);
-                seite.Werte("Anlagezeitraum", new[] { new[] { "Zeitraum", r.AnlageDauerText } });
-                seite.Tabelle("Wertentwicklung der Anlagen", new List<double> { 2.8, 2.3, 2.3, 2.3, 2.3, 2.2, 2.3 },
-                    anlagen.Select(a => new[]
+                Werte("Anlagezeitraum", new[] { new[] { "Zeitraum", r.AnlageDauerText } });
+                Tabelle("Wertentwicklung der Anlagen", new List<double> { 2.8, 2.3, 2.3, 2.3, 2.3, 2.2, 2.3 },
+                    new[] { new[] { "Anlage", "Einmalanlage", "Einzahlungen", "Endwert", "Gewinn", "Effektivzins", "Volatilität" } }.Concat(anlagen.Select(a => new[]
                     {
                         a.Bezeichnung, a.AnlageWert.toEuroString(), a.SummeEinzahlungen.toEuroString(), a.EndWert.toEuroString(),
                         a.Gewinn.toEuroString(), a.Effektivzins.toProzentString(), a.Volatilitaet.toProzentString(),
-                    }),
-                    new[] { "Anlage", "Einmalanlage", "Einzahlungen", "Endwert", "Gewinn", "Effektivzins", "Volatilität" });
-                seite.Text("Hinweis", anlagen.Count == 0 ? r.HinweisText : null);
-                seite.Text("Notizen", rechner.Eingaben.Notizen);
+                    })).ToList(), true);
+                Text("Hinweis", anlagen.Count == 0 ? r.HinweisText : null);
+                Text("Notizen", rechner.Eingaben.Notizen);
             }
-            seite.Text("Wichtiger Hinweis", r.WichtigerHinweis);
-            return seite.Abschliessen(fall, po, "DAX, REX und Gold");
+            Text("Wichtiger Hinweis", r.WichtigerHinweis);
+            return Abschliessen(po, "DAX, REX und Gold");
         }
     }
 }

@@ -14,16 +14,13 @@ namespace Reports
     /// purchasing power of a capital, the amount that keeps a purchasing power, the consumer
     /// price index per year and the notes.
     /// </summary>
-    internal sealed class InflationsrechnerReport
+    internal sealed class InflationsrechnerReport : RechnerTabellenReport
     {
         private readonly Inflationsrechner rechner = new Inflationsrechner();
-        private readonly Einstellungen einstellungen;
-        private readonly Fall fall;
 
         internal InflationsrechnerReport(Daten daten, Einstellungen einstellungen)
+            : base(daten, einstellungen, "Inflationsrechner")
         {
-            fall = daten.Fall;
-            this.einstellungen = einstellungen;
             rechner.Eingaben = daten.Inflationsrechner;
             rechner.Berechnen();
         }
@@ -32,10 +29,10 @@ namespace Reports
         {
             InflationsrechnerEingabe e = rechner.Eingaben;
             InflationsrechnerErgebnis r = rechner.Ergebnis;
-            var seite = new RechnerDruckSeite(einstellungen, "Inflationsrechner");
+            AddBlock(true, draw => new HeadlineRenderer(pdfWrapper, settings).DrawHeadline("Inflationsrechner", currentY, draw));
 
             if (po.is_option_set(inflationsrechner_print_object._print_text_teuerungsraten_str))
-                seite.Werte("Durchschnittliche Teuerungsraten", new[]
+                Werte("Durchschnittliche Teuerungsraten", new[]
                 {
                     new[] { r.Beschriftung15, r.Wert15.toProzentString() },
                     new[] { r.Beschriftung20, r.Wert20.toProzentString() },
@@ -46,7 +43,7 @@ namespace Reports
 
             bool zusaetzlich = r.ZeigeZusaetzlicheJahre == eVisibility.Visible;
             if (po.is_option_set(inflationsrechner_print_object._print_text_kaufkraftverlust_str))
-                seite.Werte("Kaufkraftverlust durch Inflation", new[]
+                Werte("Kaufkraftverlust durch Inflation", new[]
                 {
                     new[] { "Heutiger Betrag", e.KaufkraftverlustStartkapital.toEuroString() },
                     new[] { "Inflationsrate p. a.", e.KaufkraftverlustInflationsrate.toProzentString() },
@@ -55,7 +52,7 @@ namespace Reports
                 });
 
             if (po.is_option_set(inflationsrechner_print_object._print_text_kaufkrafterhalt_str))
-                seite.Werte("Kaufkrafterhalt nach Inflation", new[]
+                Werte("Kaufkrafterhalt nach Inflation", new[]
                 {
                     new[] { "Gewünschte Kaufkraft", e.KaufkrafterhaltGewuenschteKaufkraft.toEuroString() },
                     new[] { "Inflationsrate p. a.", e.KaufkrafterhaltInflationsrate.toProzentString() },
@@ -64,21 +61,21 @@ namespace Reports
                 });
 
             if (po.is_option_set(inflationsrechner_print_object._print_table_kaufkraftverlust_teuerung_str))
-                seite.Tabelle("Verbraucherpreisindex", new List<double> { 4.1, 4.1, 4.1, 4.2 },
-                    r.Jahre.Select(j => new[] { j.Jahr.ToString(), j.Inflationsrate.toProzentString(), j.VerbraucherPreisIndexKumuliert.ToString("0.00"), j.VerbraucherPreisIndexAbgezinst.ToString("0.00") }),
-                    new[] { "Jahr", "Inflationsrate", "Preisindex", "Preisindex abgezinst" });
+                Jahrestabelle("Verbraucherpreisindex", new List<double> { 4.1, 4.1, 4.1, 4.2 }, new[] { "Jahr", "Inflationsrate", "Preisindex", "Preisindex abgezinst" },
+                    r.Jahre.Select(j => new[] { j.Jahr.ToString(), j.Inflationsrate.toProzentString(), j.VerbraucherPreisIndexKumuliert.ToString("0.00"), j.VerbraucherPreisIndexAbgezinst.ToString("0.00") }).ToList(),
+                    null);
 
             if (po.is_option_set(inflationsrechner_print_object._print_chart_preisindizes_str))
-                seite.Diagramm("Abgezinster Verbraucherpreisindex", r.Jahre.Select(j => j.Jahr.ToString()),
+                Diagramm("Abgezinster Verbraucherpreisindex", r.Jahre.Select(j => j.Jahr.ToString()),
                     new[] { new KeyValuePair<string, IEnumerable<double>>("Preisindex abgezinst", r.Jahre.Select(j => j.VerbraucherPreisIndexAbgezinst)) });
             if (po.is_option_set(inflationsrechner_print_object._print_chart_lebenshaltung_str))
-                seite.Diagramm("Preisindex für die Lebenshaltung", r.Jahre.Select(j => j.Jahr.ToString()),
+                Diagramm("Preisindex für die Lebenshaltung", r.Jahre.Select(j => j.Jahr.ToString()),
                     new[] { new KeyValuePair<string, IEnumerable<double>>("Preisindex", r.Jahre.Select(j => j.VerbraucherPreisIndexKumuliert)) });
 
             if (po.is_option_set(inflationsrechner_print_object._print_notizen_str))
-                seite.Text("Notizen", e.Notizen);
-            seite.Text("Wichtiger Hinweis", r.WichtigerHinweis);
-            return seite.Abschliessen(fall, po, "Inflationsrechner");
+                Text("Notizen", e.Notizen);
+            Text("Wichtiger Hinweis", r.WichtigerHinweis);
+            return Abschliessen(po, "Inflationsrechner");
         }
     }
 }

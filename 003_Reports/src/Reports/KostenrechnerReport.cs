@@ -16,16 +16,13 @@ namespace Reports
     /// their payments, costs, taxes, payout and returns, a year table per calculation, the
     /// conclusion, the notice and the notes.
     /// </summary>
-    internal sealed class KostenrechnerReport
+    internal sealed class KostenrechnerReport : RechnerTabellenReport
     {
         private readonly KostenRechner rechner;
-        private readonly Einstellungen einstellungen;
-        private readonly Fall fall;
 
         internal KostenrechnerReport(Daten daten, Einstellungen einstellungen)
+            : base(daten, einstellungen, "Kostenrechner")
         {
-            fall = daten.Fall;
-            this.einstellungen = einstellungen;
             rechner = daten.KostenRechner;
             rechner.Berechnen();
         }
@@ -40,21 +37,23 @@ namespace Reports
             var breiten = new List<double> { 16.5 - 3.5 * nummern.Count };
             breiten.AddRange(nummern.Select(i => 3.5));
             string[] kopf = new[] { "" }.Concat(nummern.Select(name)).ToArray();
-            var seite = new RechnerDruckSeite(einstellungen, "Kostenrechner");
+            AddBlock(true, draw => new HeadlineRenderer(pdfWrapper, settings).DrawHeadline("Kostenrechner", currentY, draw));
 
             if (nummern.Count > 0 && po.is_option_set(KostenrechnerPrintStrings._print_berechnungsvorgaben))
-                seite.Tabelle(KostenrechnerPrintStrings._print_berechnungsvorgaben, breiten, new[]
+                Tabelle(KostenrechnerPrintStrings._print_berechnungsvorgaben, breiten, new[]
                 {
+                    kopf,
                     zeile("Einmalanlage", b => b.Eingaben.Einmalanlage.toEuroString()),
                     zeile("Monatliche Sparrate", b => b.Eingaben.Sparrate.toEuroString()),
                     zeile("Dynamik", b => b.Eingaben.Dynamik.toProzentString()),
                     zeile("Laufzeit", b => b.Eingaben.Laufzeit + " Jahre"),
                     zeile("Rendite vor Kosten", b => b.Eingaben.Rendite.toProzentString()),
-                }, kopf);
+                }, true);
 
             if (nummern.Count > 0 && po.is_option_set(KostenrechnerPrintStrings._print_ergebnisse))
-                seite.Tabelle(KostenrechnerPrintStrings._print_ergebnisse, breiten, new[]
+                Tabelle(KostenrechnerPrintStrings._print_ergebnisse, breiten, new[]
                 {
+                    kopf,
                     zeile("Einzahlungen", b => b.Ergebnisse.Einzahlungen.toEuroString()),
                     zeile("Kapital ohne Kosten", b => b.Ergebnisse.KapitalOhneKosten.toEuroString()),
                     zeile("Kosten", b => b.Ergebnisse.Kosten.toEuroString()),
@@ -64,31 +63,31 @@ namespace Reports
                     zeile("Rendite nach Kosten", b => b.Ergebnisse.RenditeNachKosten.toProzentString()),
                     zeile("Rendite nach Steuern", b => b.Ergebnisse.RenditeNachSteuern.toProzentString()),
                     zeile("Effektivkosten (%-Punkte)", b => b.Ergebnisse.Effektivkosten.ToString("0.00")),
-                }, kopf);
+                }, true);
 
             string[] detail = { KostenrechnerPrintStrings.KostenrechnerDetailsTabellen._print_berechnung1_str,
                 KostenrechnerPrintStrings.KostenrechnerDetailsTabellen._print_berechnung2_str,
                 KostenrechnerPrintStrings.KostenrechnerDetailsTabellen._print_berechnung3_str };
             foreach (int i in nummern.Where(i => po.is_option_set(detail[i])))
-                seite.Tabelle(name(i), new List<double> { 1.5, 3.0, 3.0, 3.0, 3.0, 3.0 }, Jahre(i, alle[i].Ergebnisse),
-                    new[] { "Jahr", "Einzahlung", "Zinsen", "Kosten", "Steuern", "Kapital" });
+                Jahrestabelle(name(i), new List<double> { 1.5, 3.0, 3.0, 3.0, 3.0, 3.0 }, new[] { "Jahr", "Einzahlung", "Zinsen", "Kosten", "Steuern", "Kapital" },
+                    Jahre(i, alle[i].Ergebnisse).ToList(), null);
 
             if (nummern.Count > 0 && po.is_option_set(KostenrechnerPrintStrings.KostenrechnerDiagramme._print_diagramm_verlauf_str))
             {
                 int jahre = nummern.Max(i => alle[i].Ergebnisse.Zahlungen.Count / 12);
                 // The capital at the end of each year; a shorter calculation keeps its last value.
-                seite.Diagramm(KostenrechnerPrintStrings.KostenrechnerDiagramme._print_diagramm_verlauf_str, Enumerable.Range(1, jahre).Select(j => j.ToString()),
+                Diagramm(KostenrechnerPrintStrings.KostenrechnerDiagramme._print_diagramm_verlauf_str, Enumerable.Range(1, jahre).Select(j => j.ToString()),
                     nummern.Select(i => new KeyValuePair<string, IEnumerable<double>>(name(i), Enumerable.Range(0, jahre)
                         .Select(j => alle[i].Ergebnisse.Zahlungen[Math.Min(j * 12 + 11, alle[i].Ergebnisse.Zahlungen.Count - 1)].Kapital))).ToList());
             }
 
             if (po.is_option_set(KostenrechnerPrintStrings._print_fazit_str))
-                seite.Text(KostenrechnerPrintStrings._print_fazit_str, rechner.Ergebnisse.Fazit);
+                Text(KostenrechnerPrintStrings._print_fazit_str, rechner.Ergebnisse.Fazit);
             if (po.is_option_set(KostenrechnerPrintStrings._print_wichtiger_hinweis_str))
-                seite.Text(KostenrechnerPrintStrings._print_wichtiger_hinweis_str, rechner.Ergebnisse.WichtigerHinweis);
+                Text(KostenrechnerPrintStrings._print_wichtiger_hinweis_str, rechner.Ergebnisse.WichtigerHinweis);
             if (po.is_option_set(KostenrechnerPrintStrings._print_Notizen_str))
-                seite.Text(KostenrechnerPrintStrings._print_Notizen_str, rechner.Notizen);
-            return seite.Abschliessen(fall, po, "Kostenrechner");
+                Text(KostenrechnerPrintStrings._print_Notizen_str, rechner.Notizen);
+            return Abschliessen(po, "Kostenrechner");
         }
 
         /// <summary>

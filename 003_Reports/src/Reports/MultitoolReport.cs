@@ -12,34 +12,31 @@ namespace Reports
     /// The report of the Finanzrechner (Multitool): per compared calculation its inputs and the
     /// figure it solves for, then the conclusion, the notes and the notice.
     /// </summary>
-    internal sealed class MultitoolReport
+    internal sealed class MultitoolReport : RechnerTabellenReport
     {
         private readonly Multitool rechner;
-        private readonly Einstellungen einstellungen;
-        private readonly Fall fall;
 
         internal MultitoolReport(Daten daten, Einstellungen einstellungen)
+            : base(daten, einstellungen, "Finanzrechner")
         {
-            fall = daten.Fall;
-            this.einstellungen = einstellungen;
             rechner = daten.Multitool;
             rechner.Berechnen();
         }
 
         internal DWrapper Render(multitool_print_object po)
         {
-            var seite = new RechnerDruckSeite(einstellungen, "Finanzrechner (" + BerechnungsTypMultitoolConverter.Convert(rechner.BerechnungsTyp) + ")");
+            AddBlock(true, draw => new HeadlineRenderer(pdfWrapper, settings).DrawHeadline("Finanzrechner (" + BerechnungsTypMultitoolConverter.Convert(rechner.BerechnungsTyp) + ")", currentY, draw));
             if (po.is_option_set(multitool_print_object._print_finanzrechner_str))
             {
                 MultitoolBerechnung[] berechnungen = { rechner.Berechnung1, rechner.Berechnung2, rechner.Berechnung3 };
                 int anzahl = AnzahlConverter.ToInt(rechner.AnzahlBerechnungen);
                 for (int i = 0; i < anzahl && i < berechnungen.Length; i++)
-                    seite.Werte("Berechnung " + (i + 1) + (string.IsNullOrEmpty(berechnungen[i].Beschreibung) ? "" : ": " + berechnungen[i].Beschreibung), Zeilen(berechnungen[i]));
-                seite.Text("Fazit", rechner.Ergebnis.Fazit);
-                seite.Text("Notizen", rechner.Notizen);
+                    Werte("Berechnung " + (i + 1) + (string.IsNullOrEmpty(berechnungen[i].Beschreibung) ? "" : ": " + berechnungen[i].Beschreibung), Zeilen(berechnungen[i]));
+                Text("Fazit", rechner.Ergebnis.Fazit);
+                Text("Notizen", rechner.Notizen);
             }
-            seite.Text("Wichtiger Hinweis", rechner.WichtigerHinweis);
-            return seite.Abschliessen(fall, po, "Finanzrechner");
+            Text("Wichtiger Hinweis", rechner.WichtigerHinweis);
+            return Abschliessen(po, "Finanzrechner");
         }
 
         /// <summary>

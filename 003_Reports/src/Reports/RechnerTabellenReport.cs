@@ -59,6 +59,14 @@ namespace Reports
         }
 
         /// <summary>
+        /// A table of label and value rows over the full width; rows without a label are left out.
+        /// </summary>
+        protected void Werte(string headline, IEnumerable<string[]> zeilen)
+        {
+            Tabelle(headline, new List<double> { 10.5, 6.0 }, zeilen.Where(z => z[0] != null).ToList());
+        }
+
+        /// <summary>
         /// A text under its headline (conclusion, notice, notes); nothing when the text is empty.
         /// </summary>
         protected void Text(string headline, string text)
@@ -125,6 +133,37 @@ namespace Reports
         }
 
         /// <summary>
+        /// A chart of the series (name and one value per x label) with its legend beside it, 14 wide
+        /// and 6 high, as the table calculators' reports print it.
+        /// </summary>
+        protected void Diagramm(string headline, IEnumerable<string> beschriftungen, IEnumerable<KeyValuePair<string, IEnumerable<double>>> reihen)
+        {
+            XColor[] farben = { XColors.Blue, XColors.Black, XColors.Gray, XColors.Orange, XColors.Green, XColors.Red };
+            ChartData daten = new ChartData();
+            int nummer = 0;
+            foreach (KeyValuePair<string, IEnumerable<double>> reihe in reihen)
+            {
+                Line linie = new Line(farben[nummer++ % farben.Length], reihe.Key, false);
+                foreach (double wert in reihe.Value)
+                    linie.Add(wert, false);
+                daten.AddLine(linie);
+            }
+            foreach (string beschriftung in beschriftungen)
+                daten.AddXLabel(beschriftung);
+            AddBlock(true, draw =>
+            {
+                if (draw)
+                {
+                    pdfWrapper.add_outline(headline);
+                    XRect rechteck = new XRect(new XPoint(3, currentY), new XPoint(17, currentY + 6));
+                    new BarChart_ALT(settings, pdfWrapper.GetGFXLast(), rechteck, daten, headline).Draw();
+                    new VLegend(pdfWrapper.GetGFXLast(), new XPoint(rechteck.Right + 0.5, rechteck.Top), 4.4, daten, settings).Draw(true);
+                }
+                return 7;
+            });
+        }
+
+        /// <summary>
         /// The section "Personendaten / Analysedaten" under its headline, as the Riester report
         /// prints it: the persons, occupation, health insurance, gross income and pension dates.
         /// </summary>
@@ -154,6 +193,21 @@ namespace Reports
         {
             EnsurePage();
             pdfWrapper.CreateHeaderFooterCoverpage(settings, customerCase, new HeaderFooterCoverInfo(deckblatt, inhaltsverzeichnis, titel), zuordnung);
+            return pdfWrapper.getDrawingWrapper();
+        }
+
+        /// <summary>
+        /// Header, footer and the cover page titled deckblattTitel (and table of contents) as the
+        /// print object asks for them, for no person; the print object gets its default file name
+        /// where it has none. The finished document.
+        /// </summary>
+        protected DWrapper Abschliessen(print_object po, string deckblattTitel)
+        {
+            if (po.Filename == null)
+                po.Filename = po.DefaultFilename;
+            EnsurePage();
+            pdfWrapper.CreateHeaderFooterCoverpage(settings, customerCase, new HeaderFooterCoverInfo(po.is_option_set(print_object._print_deckblatt_str),
+                po.is_option_set(print_object._print_inhaltsverzeichnis_str), deckblattTitel), Assignment.keine);
             return pdfWrapper.getDrawingWrapper();
         }
     }

@@ -14,23 +14,20 @@ namespace Reports
     /// The report of the Renditerechner: the compared investments side by side, their payments,
     /// costs and expected payout, and the returns before and after taxes and inflation.
     /// </summary>
-    internal sealed class RenditerechnerReport
+    internal sealed class RenditerechnerReport : RechnerTabellenReport
     {
         private readonly Renditerechner rechner;
-        private readonly Einstellungen einstellungen;
-        private readonly Fall fall;
 
         internal RenditerechnerReport(Daten daten, Einstellungen einstellungen)
+            : base(daten, einstellungen, "Renditerechner")
         {
-            fall = daten.Fall;
-            this.einstellungen = einstellungen;
             rechner = daten.RenditeRechner;
             rechner.Berechnen();
         }
 
         internal DWrapper Render(renditerechner_print_object po)
         {
-            var seite = new RechnerDruckSeite(einstellungen, "Renditerechner");
+            AddBlock(true, draw => new HeadlineRenderer(pdfWrapper, settings).DrawHeadline("Renditerechner", currentY, draw));
             if (po.is_option_set(renditerechner_print_object._print_tabelle_str))
             {
                 List<RenditerechnerDetail> anlagen = new[] { rechner.Berechnung1, rechner.Berechnung2, rechner.Berechnung3 }
@@ -38,8 +35,9 @@ namespace Reports
                 Func<string, Func<RenditerechnerDetail, string>, string[]> zeile = (text, wert) => new[] { text }.Concat(anlagen.Select(wert)).ToArray();
                 var breiten = new List<double> { 16.5 - 3.5 * anlagen.Count };
                 breiten.AddRange(anlagen.Select(a => 3.5));
-                seite.Tabelle("Vergleich", breiten, new[]
+                Tabelle("Vergleich", breiten, new[]
                 {
+                    new[] { "" }.Concat(anlagen.Select(a => a.Beschreibung)).ToArray(),
                     zeile("Einmalanlage", a => a.EinmalanlageBrutto.toEuroString()),
                     zeile("Sparrate", a => a.SparrrateBrutto.toEuroString() + " " + ZahlungsweiseConverter.Convert(a.Zahlungen_pa)),
                     zeile("Einzahlungsdauer", a => a.Einzahlungsdauer.ToString()),
@@ -54,9 +52,9 @@ namespace Reports
                     zeile("Inflationsrate", a => a.Inflationsrate.toProzentString()),
                     zeile("Kaufkraft nach Steuern und Inflation", a => a.Ergebnisse.Kaufkraft_nach_Steuern_Inflation.toEuroString()),
                     zeile("Rendite nach Steuern und Inflation", a => a.Ergebnisse.Rendite_nach_Steuern_Inflation.toProzentString()),
-                }, new[] { "" }.Concat(anlagen.Select(a => a.Beschreibung)).ToArray());
+                }, true);
             }
-            return seite.Abschliessen(fall, po, "Renditerechner");
+            return Abschliessen(po, "Renditerechner");
         }
     }
 }

@@ -15,17 +15,14 @@ namespace Reports
     /// years around the selected row) with the example of the selected cell, the chart and the
     /// notice.
     /// </summary>
-    internal sealed class TabellenrechnerReport
+    internal sealed class TabellenrechnerReport : RechnerTabellenReport
     {
         private readonly Daten daten;
-        private readonly Einstellungen einstellungen;
-        private readonly Fall fall;
 
         internal TabellenrechnerReport(Daten daten, Einstellungen einstellungen)
+            : base(daten, einstellungen, "Tabellenrechner")
         {
             this.daten = daten;
-            fall = daten.Fall;
-            this.einstellungen = einstellungen;
         }
 
         internal DWrapper Render(sparplananlage_print_object po)
@@ -72,8 +69,8 @@ namespace Reports
             IEnumerable<string[]> angaben, string tabelle, string nurAuswahl, string diagramm, string hinweis)
         {
             bool nurBereich = po.is_option_set(nurAuswahl);
-            var seite = new RechnerDruckSeite(einstellungen, titel);
-            seite.Werte("Angaben", angaben);
+            AddBlock(true, draw => new HeadlineRenderer(pdfWrapper, settings).DrawHeadline(titel, currentY, draw));
+            Werte("Angaben", angaben);
 
             if (po.is_option_set(tabelle) || nurBereich)
             {
@@ -90,14 +87,14 @@ namespace Reports
                     zeilen.Add(new[] { jahr.Jahr.ToString(), jahr.Ergebnis1.toEuroStringOhneCents(), jahr.Ergebnis2.toEuroStringOhneCents(),
                         jahr.Ergebnis3.toEuroStringOhneCents(), jahr.Ergebnis4.toEuroStringOhneCents(), jahr.Ergebnis5.toEuroStringOhneCents() });
                 }
-                seite.Tabelle(tabellentitel, new List<double> { 1.5, 3.0, 3.0, 3.0, 3.0, 3.0 }, zeilen, kopf);
-                seite.Text("Beispiel: " + ergebnisse.BeschriftungBeispiel, ergebnisse.Beschreibung + " " + ergebnisse.BechreibungKosten + " " + ergebnisse.BeschreibungSteuern);
+                Jahrestabelle(tabellentitel, new List<double> { 1.5, 3.0, 3.0, 3.0, 3.0, 3.0 }, kopf, zeilen, null);
+                Text("Beispiel: " + ergebnisse.BeschriftungBeispiel, ergebnisse.Beschreibung + " " + ergebnisse.BechreibungKosten + " " + ergebnisse.BeschreibungSteuern);
             }
 
             if (po.is_option_set(diagramm))
             {
                 List<TabellenRechnerErgebnisseJahr> jahre = ergebnisse.Jahre;
-                seite.Diagramm("Diagramm", jahre.Select(j => j.Jahr.ToString()), new[]
+                Diagramm("Diagramm", jahre.Select(j => j.Jahr.ToString()), new[]
                 {
                     new KeyValuePair<string, IEnumerable<double>>(ergebnisse.Details1.Bezeichnung, jahre.Select(j => j.Ergebnis1)),
                     new KeyValuePair<string, IEnumerable<double>>(ergebnisse.Details2.Bezeichnung, jahre.Select(j => j.Ergebnis2)),
@@ -108,9 +105,9 @@ namespace Reports
             }
 
             if (po.is_option_set(hinweis))
-                seite.Text("Wichtiger Hinweis", ergebnisse.WichtigerHinweis);
+                Text("Wichtiger Hinweis", ergebnisse.WichtigerHinweis);
 
-            return seite.Abschliessen(fall, po, titel);
+            return Abschliessen(po, titel);
         }
     }
 }
