@@ -30,18 +30,15 @@ namespace Reports
         private DWrapperOptions Optionen => cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen);
 
         /// <summary>
-        /// A table under its headline, moved to a new page when it does not fit below the last
-        /// one. With kopfzeile the first row is the bold column head. With betraege every column
+        /// A table under its headline (PdfReportBase.Tabelle, drawn by Zeichnen), moved to a new
+        /// page when it does not fit below the last one. With kopfzeile the first row is the bold column head. With betraege every column
         /// but the first is right-aligned; without, all columns stay left-aligned (text columns).
         /// </summary>
         protected void Tabelle(string headline, IList<double> breiten, IList<string[]> zeilen, bool kopfzeile = false, bool betraege = true)
         {
             AddBlock(true, draw =>
             {
-                TableNeu_NEU t = new TableNeu_NEU(Optionen, breiten.ToList(), new XPoint(PdfConstants.distance_border_left, currentY),
-                    pdfWrapper.GetGFXLast(), PdfConstants.table_width, headline);
-                if (draw)
-                    pdfWrapper.add_outline(headline);
+                TableNeu_NEU t = Tabelle(headline, breiten.ToArray());
                 for (int i = 0; i < zeilen.Count; i++)
                 {
                     t.add_row();
@@ -50,11 +47,7 @@ namespace Reports
                     if (i == 0 && kopfzeile)
                         t.row.Font(PdfConstants.bold_font);
                 }
-                for (int j = 2; betraege && j <= breiten.Count; j++)
-                    t.get_column(j).HAlign(HAlignment.right);
-                if (draw)
-                    t.Draw(Optionen);
-                return t.GetHeight();
+                return Zeichnen(t, draw, betraege ? 2 : breiten.Count + 1);
             });
         }
 
@@ -83,8 +76,7 @@ namespace Reports
         protected void Jahrestabelle(string headline, IList<double> breiten, string[] kopf, IList<string[]> zeilen, string[] summe)
         {
             EnsurePage();
-            TableNeu_NEU t = new TableNeu_NEU(Optionen, breiten.ToList(), new XPoint(PdfConstants.distance_border_left, currentY),
-                pdfWrapper.GetGFXLast(), PdfConstants.table_width, headline);
+            TableNeu_NEU t = Tabelle(headline, breiten.ToArray());
             pdfWrapper.add_outline(headline);
             System.Action<string[], bool> zeile = (werte, fett) =>
             {
