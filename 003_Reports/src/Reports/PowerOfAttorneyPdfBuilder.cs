@@ -45,6 +45,66 @@ namespace Reports
         }
 
         /// <summary>
+        /// The printout of the advance directives: the sections the print object ticks (chart,
+        /// protocol, notes, important notice, the user's notes), then header, footer, cover page
+        /// and contents. A chart of more than three boxes takes a landscape page of its own.
+        /// </summary>
+        internal DWrapper CreateDocument(vollmachten_print_object print_object)
+        {
+            if (print_object.Filename == null)
+            {
+                print_object.Filename = print_object.DefaultFilename;
+            }
+            bool quer = m_Vollmachten.Ergebnisse.ChartModel.AnzahlKaesten > 3;
+            bool grafik = print_object.is_option_set(VorsorgeverfuegungenPrintStrings._print_grafik_str);
+            m_PdfDocument.AddPage(grafik && quer ? PdfSharp.PageOrientation.Landscape : PdfSharp.PageOrientation.Portrait);
+            m_posy = PdfConstants.distance_border_top;
+            if (grafik)
+            {
+                m_posy += CreateChart() + PdfConstants.distance_between_tables;
+                if (quer)
+                {
+                    m_PdfDocument.AddPage(PdfSharp.PageOrientation.Portrait);
+                    m_posy = PdfConstants.distance_border_top;
+                }
+            }
+            if (print_object.is_option_set(VorsorgeverfuegungenPrintStrings._print_protokoll_str))
+            {
+                // Measured first, so the protocol starts on a new page rather than running past
+                // the bottom edge.
+                if (m_posy + CreateProtokoll(false) > PdfConstants.page_height - PdfConstants.distance_border_bottom)
+                {
+                    m_PdfDocument.AddPage(PdfSharp.PageOrientation.Portrait);
+                    m_posy = PdfConstants.distance_border_top;
+                }
+                m_PdfDocument.add_outline(VorsorgeverfuegungenPrintStrings._print_protokoll_str);
+                m_posy += CreateProtokoll(true) + PdfConstants.distance_between_tables;
+            }
+            if (print_object.is_option_set(VorsorgeverfuegungenPrintStrings.VorsorgeverfuegungenHinweise._print_Hinweise_str))
+            {
+                OutlineContainer outline = m_PdfDocument.add_outline(VorsorgeverfuegungenPrintStrings.VorsorgeverfuegungenHinweise._print_Hinweise_str);
+                // The notes break pages themselves and return the position where they end.
+                m_posy = CreateHinweise(outline) + PdfConstants.distance_between_tables;
+            }
+            if (print_object.is_option_set(VorsorgeverfuegungenPrintStrings._print_wichtiger_hinweis_str))
+            {
+                if (m_posy + CreateZweiterHinweis(false) > PdfConstants.page_height - PdfConstants.distance_border_bottom)
+                {
+                    m_PdfDocument.AddPage(PdfSharp.PageOrientation.Portrait);
+                    m_posy = PdfConstants.distance_border_top;
+                }
+                m_posy += CreateZweiterHinweis(true) + PdfConstants.distance_between_tables;
+            }
+            if (print_object.is_option_set(VorsorgeverfuegungenPrintStrings._print_Notizen_str) && NotesTableLayout.HasText(m_Vollmachten.Eingaben.Notizen))
+            {
+                m_posy = NotesTableLayout.DrawNotes(m_Vollmachten.Eingaben.Notizen, m_posy, m_PdfDocument, Einstellungen, false, Assignment.keine, VorsorgeverfuegungenPrintStrings._print_Notizen_str, null);
+            }
+            var headerinfo = new HeaderFooterCoverInfo(print_object.is_option_set(Finanzplaner.PDFGenerator.print_object._print_deckblatt_str), print_object.is_option_set(Finanzplaner.PDFGenerator.print_object._print_inhaltsverzeichnis_str), "Vorsorgeverfügungen");
+            m_PdfDocument.CreateHeaderFooterCoverpage(Einstellungen, fall, headerinfo, Assignment.keine);
+            return m_PdfDocument.getDrawingWrapper();
+        }
+
+        /// <summary>
         /// Draws the overview chart at m_posy inside a frame table and adds an outline entry for
         /// it. It returns the height used, which is always 16.
         /// </summary>

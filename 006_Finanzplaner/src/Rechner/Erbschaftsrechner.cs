@@ -237,7 +237,9 @@ namespace Finanzplaner.Rechner
             {
                 return 256000;
             }
-            if (!IstKind(v))
+            // § 17 Abs. 2 nennt nur die Kinder der Steuerklasse I Nr. 2 (Kinder und Stiefkinder),
+            // nicht die Enkel verstorbener Kinder (Nr. 3).
+            if (v != eVerwandschaftsverhaeltnis.Kind && v != eVerwandschaftsverhaeltnis.Stiefkind)
             {
                 return 0;
             }
@@ -249,7 +251,10 @@ namespace Finanzplaner.Rechner
             return 0;
         }
 
-        /// <summary>Kinder im Sinn von § 15 Abs. 1 Steuerklasse I Nr. 2 ErbStG.</summary>
+        /// <summary>
+        /// Kinder und Stiefkinder (§ 15 Abs. 1 Steuerklasse I Nr. 2 ErbStG) und die Kinder
+        /// verstorbener Kinder (Nr. 3), wie § 13 Abs. 1 Nr. 4c sie für das Familienheim nennt.
+        /// </summary>
         private static bool IstKind(eVerwandschaftsverhaeltnis v)
         {
             return v == eVerwandschaftsverhaeltnis.Kind || v == eVerwandschaftsverhaeltnis.Stiefkind

@@ -289,6 +289,9 @@ namespace Finanzplaner.PDFGenerator
 
             this.drawingWrapper.PreparePDF("Musterunternehmen AG", "Finanzanalyse DIN-Norm 77230");
 
+            // The first page, and the outline entry the sections add their bookmarks under.
+            this.drawingWrapper.AddPage(global::PdfSharp.PageOrientation.Portrait);
+            this.outline = this.drawingWrapper.add_outline("Finanzanalyse");
             this.currentY = topMargin;
 
             // The order matters: the graphic is drawn before the content, and header and footer

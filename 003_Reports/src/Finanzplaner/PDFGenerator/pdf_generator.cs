@@ -67,6 +67,16 @@ namespace Finanzplaner.PDFGenerator
                     return new GuaranteeSimulationReport(eingaben, e).BuildPdf(p);
                 case gehaltsrechner_print_object p:
                     return new SalaryReportWriter(eingaben, e).Render(p);
+                case erbschaftsteuer_print_object p:
+                    return new InheritanceTaxReportWriter(eingaben, e).CreateDocument(p);
+                case produktübersicht_print_object p:
+                    return new ProductOverviewPdf(eingaben, e).Create(p);
+                case vollmachten_print_object p:
+                    return new PowerOfAttorneyPdfBuilder(eingaben, e).CreateDocument(p);
+                case anforderungsprofil_print_object p:
+                    return new AnforderungsprofilReport(eingaben, e).CreateDocument(p);
+                case erstinformation_print_object p:
+                    return new ErstinformationReport(eingaben, e).CreateDocument(p);
                 default:
                     throw new NotSupportedException("Für \"" + po.DefaultFilename + "\" (" + po.GetType().Name + ") gibt es keinen Ausdruck.");
             }

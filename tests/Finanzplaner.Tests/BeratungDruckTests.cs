@@ -1,0 +1,131 @@
+using System;
+using System.IO;
+using System.Linq;
+using DrawingWrapper;
+using Finanzplaner.Data;
+using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.PDFGenerator;
+using Finanzplaner.Rechner;
+using UglyToad.PdfPig;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    /// <summary>
+    /// The printouts of the advice, inheritance and power-of-attorney calculators, made as the
+    /// program makes them (pdf_generator.print_pdf_NEU with the calculator's print object), written
+    /// to PDF and read back.
+    /// </summary>
+    public class BeratungDruckTests
+    {
+        private static Daten NeueDaten()
+        {
+            Fall fall = new Fall(false) { Prognosedatum = new DateTime(2024, 6, 1) };
+            fall.Kunde.Vorname = "Erika";
+            fall.Kunde.Nachname = "Mustermann";
+            fall.Kunde.Geburtsdatum = new DateTime(1980, 3, 15);
+            return new Daten { Fall = fall };
+        }
+
+        private static string Drucke(print_object po, Daten daten, Einstellungen einstellungen = null)
+        {
+            DWrapper dw = new pdf_generator(new XmlData()).print_pdf_NEU(po, daten, einstellungen ?? new Einstellungen(), null);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                dw.generate_pdf(file);
+                using (var doc = PdfDocument.Open(file))
+                    return string.Join(" ", doc.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// A child of 30 inherits 750,000 € in money: 400,000 € allowance, no pension allowance
+        /// past 27, 350,000 € taxable at 15 % (class I, up to 600,000 €) = 52,500 €.
+        /// </summary>
+        [Fact]
+        public void ErbschaftsteuerDrucktDieSteuerDesKindes()
+        {
+            Daten daten = NeueDaten();
+            daten.ErschaftsrechnerEingaben.Verwandschaftsverhaeltnis = eVerwandschaftsverhaeltnis.Kind;
+            daten.ErschaftsrechnerEingaben.Alter = 30;
+            daten.ErschaftsrechnerEingaben.Vermoegen = 750000;
+
+            string text = Drucke(new erbschaftsteuer_print_object(), daten);
+
+            Assert.Contains("Erbschaftsteuer", text);
+            Assert.Contains("350.000,00", text);
+            Assert.Contains("52.500,00", text);
+            Assert.Contains("697.500,00", text);
+        }
+
+        [Fact]
+        public void ProduktuebersichtDrucktBeideTeile()
+        {
+            string text = Drucke(new produktübersicht_print_object(), NeueDaten());
+
+            Assert.Contains("(Teil 1)", text);
+            Assert.Contains("(Teil 2)", text);
+            Assert.Contains(new Finanzplaner.Rechner.Produktuebersicht.Produktuebersicht().Banksparplan.Name.Split(' ')[0], text);
+        }
+
+        /// <summary>
+        /// The sample: the trusted person is unknown, so the Betreuungsverfügung is wanted and the
+        /// Vorsorgevollmacht is listed as not wanted.
+        /// </summary>
+        [Fact]
+        public void VollmachtenDruckenDasProtokollDerGewuenschtenDokumente()
+        {
+            Daten daten = NeueDaten();
+            new Vollmachten { Eingaben = daten.Vollmachten }.SetzeBeispiel();
+
+            string text = Drucke(new vollmachten_print_object(), daten);
+
+            Assert.Contains("Protokoll", text);
+            Assert.Contains("Folgende Dokumente sollen nicht erstellt werden:", text);
+            Assert.Contains("- Betreuungsverfügung", text);
+            Assert.Contains("Allgemeiner Hinweis", text);
+        }
+
+        /// <summary>
+        /// The sample profile of the customer leaves Basis-Rente, U-Kasse and Riester as possible
+        /// ways (see AnforderungsprofilTests).
+        /// </summary>
+        [Fact]
+        public void AnforderungsprofilDrucktDieMoeglichenDurchfuehrungswege()
+        {
+            Daten daten = NeueDaten();
+            daten.Fall.Zuordnungen.EinzelrechnerZuordnung = eZuordnung.Kunde;
+            daten.Fall.Kunde.Anforderungsprofil.SetzeBeispiel();
+
+            string text = Drucke(new anforderungsprofil_print_object(), daten);
+
+            Assert.Contains("Anforderungsprofil", text);
+            Assert.Contains("Erika Mustermann", text);
+            Assert.Contains("Mögliche Durchführungswege", text);
+            Assert.Contains("- 2. Schicht - private Riesterrente", text);
+            Assert.DoesNotContain("Private Leibrente", text);
+        }
+
+        [Fact]
+        public void ErstinformationNenntVermittlerStatusUndSchlichtungsstellen()
+        {
+            var einstellungen = new Einstellungen();
+            einstellungen.Vermittler.Vorname = "Paul";
+            einstellungen.Vermittler.Nachname = "Berater";
+            einstellungen.Vermittler.registernummer = "D-ABCD-1234-56";
+            einstellungen.Vermittler.vermittlerstatus = eVermittlerstatus.Versicherungsberater;
+
+            string text = Drucke(new erstinformation_print_object(), NeueDaten(), einstellungen);
+
+            Assert.Contains("Paul Berater", text);
+            Assert.Contains("D-ABCD-1234-56", text);
+            Assert.Contains("Versicherungsberater (§34e GewO)", text);
+            Assert.Contains("Versicherungsombudsmann", text);
+        }
+    }
+}
