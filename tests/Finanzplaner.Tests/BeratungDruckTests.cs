@@ -127,5 +127,55 @@ namespace Finanzplaner.Tests
             Assert.Contains("Versicherungsberater (§34e GewO)", text);
             Assert.Contains("Versicherungsombudsmann", text);
         }
+
+        /// <summary>
+        /// Michael Minimal holds only name and birth date: the analysis lists what is missing, and
+        /// the checklist prints it.
+        /// </summary>
+        [Fact]
+        public void FinanzanalyseChecklisteNenntDieFehlendenAngaben()
+        {
+            Fall fall = new Fall(false);
+            FinanzAnalyseNormBeispiele.SetzeBeispiel_Michael_Minimal(fall);
+            fall.UpdateNachImport();
+            var analyse = new FinanzAnalyseNorm(fall, fall.FinanzanalyseNormEingaben);
+            analyse.Berechnen(eBerechnungsmodus.Alle);
+            var fehler = analyse.Ergebnisse.FehlerListe.First(f => f.Typ == Finanzplaner.Allgemein.eSidebarEintrag.Fehler);
+
+            Fall druckfall = new Fall(false);
+            FinanzAnalyseNormBeispiele.SetzeBeispiel_Michael_Minimal(druckfall);
+            string text = Drucke(new finanzanalyse_norm_checkliste_print_object(), new Daten { Fall = druckfall });
+
+            Assert.Contains("Checkliste", text);
+            // Compared without blanks: a line break inside the entry splits its words differently.
+            Assert.True(text.Replace(" ", "").Contains(fehler.Text.Replace(" ", "")), fehler.Text + " | " + text);
+        }
+        /// <summary>
+        /// The full analysis of Siglinde Spar over all topics: the title graphic with her name,
+        /// the table of the relevant topics as the analysis ranks them, and the glossary.
+        /// </summary>
+        [Fact]
+        public void FinanzanalyseDrucktDieRelevantenFinanzthemenUndDasGlossar()
+        {
+            Fall fall = new Fall(false);
+            FinanzAnalyseNormBeispiele.SetzeBeispiel_Siglinde_Spar(fall);
+            fall.FinanzanalyseNormEingaben.Themencluster.AlleThemen = true;
+            fall.UpdateNachImport();
+            var analyse = new FinanzAnalyseNorm(fall, fall.FinanzanalyseNormEingaben);
+            analyse.Berechnen(eBerechnungsmodus.Alle);
+            var themen = analyse.ErstelleKurzanalyse().Finanzthemen;
+            Assert.NotEmpty(themen);
+            string erstesThema = FinanzthemaNormConverter.Convert(themen[0].Finanzthema).Split(' ')[0];
+
+            Fall druckfall = new Fall(false);
+            FinanzAnalyseNormBeispiele.SetzeBeispiel_Siglinde_Spar(druckfall);
+            druckfall.FinanzanalyseNormEingaben.Themencluster.AlleThemen = true;
+            string text = Drucke(new finanzanalyse_norm_print_object(), new Daten { Fall = druckfall });
+
+            Assert.Contains("Siglinde Spar", text);
+            Assert.Contains("Zielerreichung", text);
+            Assert.Contains(erstesThema, text);
+            Assert.Contains("Zielerreichungsgrad", text);
+        }
     }
 }

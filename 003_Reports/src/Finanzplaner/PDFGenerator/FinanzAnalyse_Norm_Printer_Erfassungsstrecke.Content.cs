@@ -40,18 +40,65 @@ namespace Finanzplaner.PDFGenerator
         }
 
         /// <summary>
-        /// The whole report after the title graphic, in the order of the data collection: preface,
-        /// persons, income and health insurance, liability, goals, assets and liabilities,
-        /// retirement, balance sheet and cash flow (landscape), and the analysis of the financial
-        /// topics (landscape) last.
+        /// The report after the title graphic, in the order of the data collection, with the
+        /// sections the print object ticks: preface, then the data capture (persons, income and
+        /// health insurance, liability, goals, assets and liabilities, retirement), balance sheet
+        /// and cash flow (landscape), the analysis of the financial topics (landscape), and the
+        /// topics' explanations, the glossary and the checklist.
         /// </summary>
-        private void DrawContent()
+        private void DrawContent(bool einleitung, bool datenerfassung, bool bilanz, bool einnahmenAusgaben, bool analyse, bool erlaeuterungen, bool glossar, bool checkliste)
         {
             // Vorwort
-            DrawSection(DrawPreface);
-            DrawSection(DrawNotExpectedSection);
-            DrawCheckNotice();
+            if (einleitung)
+            {
+                DrawSection(DrawPreface);
+                DrawSection(DrawNotExpectedSection);
+                DrawCheckNotice();
+            }
+            if (datenerfassung)
+            {
+                DrawDatenerfassung();
+            }
 
+            // Bilanz und Liquidität (quer)
+            if (bilanz)
+            {
+                drawingWrapper.AddPage(global::PdfSharp.PageOrientation.Landscape);
+                DrawBalanceSheet();
+            }
+            if (einnahmenAusgaben)
+            {
+                drawingWrapper.AddPage(global::PdfSharp.PageOrientation.Landscape);
+                DrawCashFlowSheet();
+            }
+
+            // Analyse der Finanzthemen (quer)
+            if (analyse)
+            {
+                drawingWrapper.AddPage(global::PdfSharp.PageOrientation.Landscape);
+                currentY = topMargin;
+                DrawSection(() => BuildFinanzthemaTable(shortAnalysisResults.Finanzthemen));
+            }
+            if (erlaeuterungen)
+            {
+                NeueSeite();
+                DrawErlaeuterungen();
+            }
+            if (glossar)
+            {
+                NeueSeite();
+                DrawSection(DrawGlossary);
+            }
+            if (checkliste)
+            {
+                NeueSeite();
+                DrawSection(DrawCheckliste);
+            }
+        }
+
+        /// <summary>The data capture, each part from a new page.</summary>
+        private void DrawDatenerfassung()
+        {
             // Personen, Einkommen, Krankenversicherung
             NeueSeite();
             DrawNow(DrawPersonalDataSection);
@@ -109,17 +156,6 @@ namespace Finanzplaner.PDFGenerator
             DrawNow(RenderNeedsAndSupplySection);
             DrawSection(DrawEarlyStartSection);
             DrawSection(RenderInvestmentWishSection);
-
-            // Bilanz und Liquidität (quer)
-            drawingWrapper.AddPage(global::PdfSharp.PageOrientation.Landscape);
-            DrawBalanceSheet();
-            drawingWrapper.AddPage(global::PdfSharp.PageOrientation.Landscape);
-            DrawCashFlowSheet();
-
-            // Analyse der Finanzthemen (quer)
-            drawingWrapper.AddPage(global::PdfSharp.PageOrientation.Landscape);
-            currentY = topMargin;
-            DrawSection(() => BuildFinanzthemaTable(shortAnalysisResults.Finanzthemen));
         }
 
         /// <summary>Starts a new portrait page and puts currentY at its top margin.</summary>

@@ -121,6 +121,11 @@ namespace Finanzplaner.PDFGenerator
             {
                 Case3P.Kinder = new List<Finanzplaner.Daten3P.VI.Kind3P_VI>();
             }
+            // ConvertFromKern takes no savings goals over from the case, so the list stays null.
+            if (Case3P.Sparziele == null)
+            {
+                Case3P.Sparziele = new List<Finanzplaner.Daten3P.VI.Sparziel3P_VI>();
+            }
 
             // With factors 0.05 and 0.95 the two columns together span the full type area width;
             // the three table factors 0.1, 0.45, 0.45 likewise add up to 1.
@@ -280,6 +285,14 @@ namespace Finanzplaner.PDFGenerator
         /// </summary>
         public DrawingWrapper.DWrapper printAnhang()
         {
+            return Drucke(true, true, true, true, true, false, false, false);
+        }
+
+        /// <summary>
+        /// The report with the given sections, after the title graphic of the first page.
+        /// </summary>
+        private DrawingWrapper.DWrapper Drucke(bool einleitung, bool datenerfassung, bool bilanz, bool einnahmenAusgaben, bool analyse, bool erlaeuterungen, bool glossar, bool checkliste)
+        {
             // The wrapper is created per call, so each call of printAnhang starts a new document
             // and resets currentY to the top margin.
             this.drawingWrapper = new cPDFWrapper_NEU_Derived(new Options {
@@ -298,7 +311,7 @@ namespace Finanzplaner.PDFGenerator
             // come last so they are laid over pages that already exist.
             this.PrintSvg();
 
-            this.DrawContent();
+            this.DrawContent(einleitung, datenerfassung, bilanz, einnahmenAusgaben, analyse, erlaeuterungen, glossar, checkliste);
 
             var footer_title = "Finanzanalyse";
 

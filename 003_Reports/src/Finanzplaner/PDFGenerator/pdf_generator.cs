@@ -77,6 +77,14 @@ namespace Finanzplaner.PDFGenerator
                     return new AnforderungsprofilReport(eingaben, e).CreateDocument(p);
                 case erstinformation_print_object p:
                     return new ErstinformationReport(eingaben, e).CreateDocument(p);
+                case finanzanalyse_norm_print_object p:
+                    return new FinanzAnalyse_Norm_Printer_Erfassungsstrecke(eingaben, e).Drucke(p);
+                case finanzanalyse_norm_kurzfassung_print_object p:
+                    return new FinanzAnalyse_Norm_Printer_Erfassungsstrecke(eingaben, e).Drucke(p);
+                case finanzanalyse_norm_checkliste_print_object p:
+                    return new FinanzAnalyse_Norm_Printer_Erfassungsstrecke(eingaben, e).Drucke(p);
+                case finanzanalyse_norm_individuelle_beratung_print_object p:
+                    return new FinanzAnalyse_Norm_Printer_Erfassungsstrecke(eingaben, e).Drucke(p);
                 default:
                     throw new NotSupportedException("Für \"" + po.DefaultFilename + "\" (" + po.GetType().Name + ") gibt es keinen Ausdruck.");
             }

@@ -329,6 +329,7 @@ namespace Finanzplaner.WPF
                 new VVM_object("LV-/RV-Analyse - Steuern", eRechner.LVCheck_Steuern, typeof(LVCheckDetailSteuernErfassen)),
                 new VVM_object("Darlehen: Übersicht der monatlichen Annuitäten", eRechner.Darlehen_Monatsuebersicht, typeof(DarlehenUebersicht)),
                 new VVM_object("Berufsgruppen - Details", eRechner.RoteHilfsseiteBeratungsdokumentation, typeof(Common.Kundenverwaltung.Children.childZusatzBG)),
+                new VVM_object("Beratungsmanager", "Beratungsmanager", eRechner.Beratungsmanager, typeof(BeratungsmanagerView)),
 
             };
         }

@@ -10,6 +10,7 @@ namespace Finanzplaner.WPF.Rechner
         public Vollmachten()
         {
             this.InitializeComponent();
+            DataContext = new VollmachtenViewModel();
         }
     }
 }

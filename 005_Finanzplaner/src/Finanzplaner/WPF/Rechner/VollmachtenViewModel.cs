@@ -30,6 +30,7 @@ namespace Finanzplaner.WPF.Rechner
 
             Reset = new DelegateCommand(ResetAction);
             BeispielCommand = new DelegateCommand(BeispielAction);
+            Drucker = new DelegateCommand(DruckerAction);
             ShowZuordnung = false;
             ShowPrognosedatum = false;
         }
@@ -66,6 +67,12 @@ namespace Finanzplaner.WPF.Rechner
                 _rechner.SetzeBeispiel();
                 Calculate();
             }
+        }
+
+        /// <summary>Druckt die Vorsorgeverfügungen (PowerOfAttorneyPdfBuilder) mit den gewählten Abschnitten.</summary>
+        private void DruckerAction(object parameter)
+        {
+            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(new Finanzplaner.PDFGenerator.vollmachten_print_object(), eZuordnung.Kunde, true, false), this, "Vorsorgeverfügungen drucken", false, true, true);
         }
 
         protected override void Calculate()
