@@ -177,5 +177,28 @@ namespace Finanzplaner.Tests
             Assert.Contains(erstesThema, text);
             Assert.Contains("Zielerreichungsgrad", text);
         }
+        /// <summary>
+        /// The short version leaves out the introduction and the explanations but holds the cash
+        /// flow page and the glossary; the individual advice prints the introduction.
+        /// </summary>
+        [Fact]
+        public void FinanzanalyseKurzfassungOhneVorwortIndividuelleBeratungMitVorwort()
+        {
+            Fall fall = new Fall(false);
+            FinanzAnalyseNormBeispiele.SetzeBeispiel_Siglinde_Spar(fall);
+            string kurz = Drucke(new finanzanalyse_norm_kurzfassung_print_object(), new Daten { Fall = fall });
+
+            // The preface's headline ("Vorwort" is drawn in a glyph font that reads back doubled).
+            Assert.DoesNotContain("Was kann von dem", kurz);
+            Assert.Contains("Überschuss", kurz);
+            Assert.Contains("Zielerreichungsgrad", kurz);
+
+            Fall beratungsfall = new Fall(false);
+            FinanzAnalyseNormBeispiele.SetzeBeispiel_Siglinde_Spar(beratungsfall);
+            string beratung = Drucke(new finanzanalyse_norm_individuelle_beratung_print_object(), new Daten { Fall = beratungsfall });
+
+            Assert.Contains("Was kann von dem", beratung);
+            Assert.Contains("Checkliste", beratung);
+        }
     }
 }
