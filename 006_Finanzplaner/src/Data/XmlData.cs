@@ -306,6 +306,9 @@ namespace Finanzplaner.Data
             _options_xml_objects.Add(new XmlKapitalkontoPO());
             _options_xml_objects.Add(new XmlHistorischeChartsPO());
             _options_xml_objects.Add(new XmlCommonPO<ruhestandsdisplay_print_object>("RUHESTANDSDISPLAY"));
+            _options_xml_objects.Add(new XmlCommonPO<garantie_simulation_print_object>("GARANTIESIMULATION"));
+            _options_xml_objects.Add(new XmlCommonPO<erforderliche_sparrate_print_object>("ERFORDERLICHE_SPARRATE"));
+            _options_xml_objects.Add(new XmlCommonPO<inflationsverlust_print_object>("INFLATIONSVERLUST"));
         }
 
         /// <summary>
@@ -437,9 +440,9 @@ namespace Finanzplaner.Data
             return GetPrintObject<sparplananlage_print_object>();
         }
 
-        public sparplananlage_print_object GetErforderlicheSparratePO()
+        public erforderliche_sparrate_print_object GetErforderlicheSparratePO()
         {
-            return GetPrintObject<sparplananlage_print_object>();
+            return GetPrintObject<erforderliche_sparrate_print_object>();
         }
 
         public erwerbsminderung_print_object GetErwerbsminderungsRentePO()
@@ -487,9 +490,9 @@ namespace Finanzplaner.Data
             return GetPrintObject<inflationsausgleich_print_object>();
         }
 
-        public inflationsausgleich_print_object GetinflationsverlustPO()
+        public inflationsverlust_print_object GetinflationsverlustPO()
         {
-            return GetPrintObject<inflationsausgleich_print_object>();
+            return GetPrintObject<inflationsverlust_print_object>();
         }
 
         public inflationsrechner_print_object GetInflationsrechnerPO()
@@ -665,6 +668,11 @@ namespace Finanzplaner.Data
         public svrechengrössen_print_object GetSVRechengrössenPO()
         {
             return GetPrintObject<svrechengrössen_print_object>();
+        }
+
+        public garantie_simulation_print_object GetGarantieSimulationPO()
+        {
+            return GetPrintObject<garantie_simulation_print_object>();
         }
 
         #endregion

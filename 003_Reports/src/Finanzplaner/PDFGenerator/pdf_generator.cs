@@ -67,6 +67,40 @@ namespace Finanzplaner.PDFGenerator
                     return new GuaranteeSimulationReport(eingaben, e).BuildPdf(p);
                 case gehaltsrechner_print_object p:
                     return new SalaryReportWriter(eingaben, e).Render(p);
+                case kapitalverrentung_print_object p:
+                    return new CapitalAnnuityReport(eingaben, e).Render(p);
+                case kapitalbedarf_print_object p:
+                    return new CapitalNeedReport(eingaben, e).BuildFromPrintObject(p);
+                case erforderliche_einmalanlage_print_object p:
+                    return new ErforderlicheEinmalanlageReport(eingaben, e).BuildFromPrintObject(p);
+                case inflationsausgleich_print_object p:
+                    return new InflationReportBuilder(eingaben, e).BuildFromPrintObject(p);
+                case sparzielfinanzierungs_print_object p:
+                    return new SavingsGoalReportGenerator(eingaben, e).BuildReport(p);
+                case zinsentnahme_print_object p:
+                    return new WithdrawalReportBuilder(eingaben, e).BuildFromPrintObject(p);
+                case deckungsstock_lv_print_object p:
+                    return new LifeInsuranceCoveragePdf(eingaben, e).BuildDocument(p);
+                case costaverage_print_object p:
+                    return new CostAverageReport(eingaben, e).Render(p);
+                case daxchart_print_object p:
+                    return new DaxChartReport(eingaben, e).Render(p);
+                case historischcharts_print_object p:
+                    return new HistorischeChartsReport(eingaben, e).Render(p);
+                case inflationsrechner_print_object p:
+                    return new InflationsrechnerReport(eingaben, e).Render(p);
+                case kostenrechner_print_object p:
+                    return new KostenrechnerReport(eingaben, e).Render(p);
+                case multitool_print_object p:
+                    return new MultitoolReport(eingaben, e).Render(p);
+                case renditerechner_print_object p:
+                    return new RenditerechnerReport(eingaben, e).Render(p);
+                case sparplananlage_print_object p:
+                    return new TabellenrechnerReport(eingaben, e).Render(p);
+                case erforderliche_sparrate_print_object p:
+                    return new TabellenrechnerReport(eingaben, e).Render(p);
+                case inflationsverlust_print_object p:
+                    return new TabellenrechnerReport(eingaben, e).Render(p);
                 case rentencheck_print_object p:
                     return new PensionCheckReport(eingaben, e).BuildDocument(p);
                 case pensionsrechner_print_object p:
@@ -89,6 +123,54 @@ namespace Finanzplaner.PDFGenerator
                     return new LifeExpectancyReport(eingaben, e).Render(p);
                 case bevölkerungspyramide_print_object p:
                     return new PopulationPyramidReport(eingaben, e).Render(p);
+                case privatbilanz_print_object p:
+                    return new PrivatbilanzPrinter(eingaben, e).PrintPages(p);
+                case lv2017_print_object p:
+                    return new LvReportBuilder(eingaben, e).RenderReport(p);
+                case lv2012_print_object p:
+                    return new LvReportBuilder(eingaben, e).RenderReport(p);
+                case bauspar_print_object p:
+                    return new BausparReport(eingaben, e).Render(p);
+                case vorfälligkeitsrechner_print_object p:
+                    return new VorfaelligkeitReport(eingaben, e).Render(p);
+                case abgeltungssteuer_print_object p:
+                    return new AbgeltungsteuerReport(eingaben, e).Render(p);
+                case mietenkaufen_print_object p:
+                    return new MietenKaufenReport(eingaben, e).Render(p);
+                case vermieteteimmobilie_print_object p:
+                    return new VermieteteImmobilieReport(eingaben, e).Render(p);
+                case pflegetagegeld_print_object p:
+                    return new PflegetagegeldReport(eingaben, e).Render(p);
+                case pkvvsgkv_print_object p:
+                    return new PkvGkvReport(eingaben, e).Render(p);
+                case unfallrenten_print_object p:
+                    return new UnfallrentenReport(eingaben, e).Render(p);
+                case faktorverfahren_print_object p:
+                    return new FaktorverfahrenReport(eingaben, e).RenderWithOptions(p);
+                case steuerentlastungs_print_object p:
+                    return new TaxReliefPrinter(eingaben, e).CreateDocument(p);
+                case firmenberechnung_print_object p:
+                    return new SalaryReportWriter(eingaben, e).RenderFirmenberechnung(p);
+                case gehaltsoptimierung_print_object p:
+                    return new GehaltsoptimierungReport(eingaben, e).Render(p);
+                case gewerbesteuer_print_object p:
+                    return new GewerbesteuerReport(eingaben, e).Render(p);
+                case insolvenzgeldumlage_print_object p:
+                    return new InsolvenzgeldumlageReport(eingaben, e).Render(p);
+                case günstigerprüfung_print_object p:
+                    return new GuenstigerpruefungReport(eingaben, e).Render(p);
+                case basisrenten_print_object p:
+                    return new BasisRenteReport(eingaben, e).Render(p);
+                case foerderanalyse_print_object p:
+                    return new FoerderanalyseReport(eingaben, e).Render(p);
+                case hinweisaeg_print_object p:
+                    return new HinweisAEGReport(eingaben, e).Render(p);
+                case nettorenten_print_object p:
+                    return new NettoRentenReport(eingaben, e).Render(p);
+                case childzpersonenkreis_print_object p:
+                    return new ZulagenberechtigterPersonenkreisReport(eingaben, e).Render(p);
+                case finanzierungsmelrevo_print_object p:
+                    return new FinanzierungsrechnerReport(eingaben, e).Render(p);
                 case erbschaftsteuer_print_object p:
                     return new InheritanceTaxReportWriter(eingaben, e).CreateDocument(p);
                 case produktübersicht_print_object p:
