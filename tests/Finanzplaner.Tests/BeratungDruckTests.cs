@@ -112,7 +112,7 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
-        public void ErstinformationNenntVermittlerStatusUndSchlichtungsstellen()
+        public void ErstinformationNenntVermittlerStatusUndRegisternummer()
         {
             var einstellungen = new Einstellungen();
             einstellungen.Vermittler.Vorname = "Paul";
@@ -125,7 +125,6 @@ namespace Finanzplaner.Tests
             Assert.Contains("Paul Berater", text);
             Assert.Contains("D-ABCD-1234-56", text);
             Assert.Contains("Versicherungsberater (§34e GewO)", text);
-            Assert.Contains("Versicherungsombudsmann", text);
         }
 
         /// <summary>

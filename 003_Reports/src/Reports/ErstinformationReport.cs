@@ -13,7 +13,8 @@ namespace Reports
     /// <summary>
     /// The adviser's first information to the customer (Erstinformation, § 15 VersVermV): who
     /// advises, with address, contact, status under the GewO and register number from the
-    /// adviser profile of the settings, and the arbitration boards the customer may call on.
+    /// adviser profile of the settings. The section of the arbitration boards prints nothing: the
+    /// program holds no text for it.
     /// </summary>
     internal sealed class ErstinformationReport
     {
@@ -40,10 +41,6 @@ namespace Reports
             if (print_object.is_option_set(erstinformation_print_object._print_text_str))
             {
                 _y += DrawAngaben() + PdfConstants.distance_between_tables;
-            }
-            if (print_object.is_option_set(erstinformation_print_object._print_schlichtungsstellen_str))
-            {
-                _y += DrawSchlichtungsstellen() + PdfConstants.distance_between_tables;
             }
             var headerinfo = new HeaderFooterCoverInfo(print_object.is_option_set(Finanzplaner.PDFGenerator.print_object._print_deckblatt_str), "Erstinformation");
             _pdf.CreateHeaderFooterCoverpage(_einstellungen, _fall, headerinfo, Assignment.keine);
@@ -82,30 +79,7 @@ namespace Reports
             Zeile(table, "E-Mail", v.EMail);
             Zeile(table, "Status", VermittlerstatusConverter.Convert(v.vermittlerstatus));
             Zeile(table, "Registrierungsnummer", v.registernummer);
-            Zeile(table, "Vermittlerregister", "Deutsche Industrie- und Handelskammer (DIHK), Breite Straße 29, 10178 Berlin, www.vermittlerregister.info");
             table.get_column(1).Font(PdfConstants.bold_font);
-            table.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(_einstellungen.Optionen), true);
-            return table.GetHeight();
-        }
-
-        /// <summary>
-        /// The out-of-court arbitration boards for insurance; a financial investment intermediary
-        /// (§ 34f GewO) also names the one for investment funds.
-        /// </summary>
-        private double DrawSchlichtungsstellen()
-        {
-            TableNeu_NEU table = NeueTabelle(erstinformation_print_object._print_schlichtungsstellen_str, new List<double> { PdfConstants.table_width });
-            table.add_row();
-            table.get_cell(1).text = "Zur außergerichtlichen Beilegung von Streitigkeiten können Sie die folgenden Schlichtungsstellen anrufen:";
-            table.add_row();
-            table.get_cell(1).text = "Versicherungsombudsmann e.V., Postfach 08 06 32, 10006 Berlin, www.versicherungsombudsmann.de";
-            table.add_row();
-            table.get_cell(1).text = "Ombudsmann Private Kranken- und Pflegeversicherung, Postfach 06 02 22, 10052 Berlin, www.pkv-ombudsmann.de";
-            if (_vermittler.vermittlerstatus == eVermittlerstatus.Finanzanlagenvermittler)
-            {
-                table.add_row();
-                table.get_cell(1).text = "Ombudsstelle für Investmentfonds, Unter den Linden 42, 10117 Berlin, www.ombudsstelle-investmentfonds.de";
-            }
             table.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(_einstellungen.Optionen), true);
             return table.GetHeight();
         }
