@@ -27,6 +27,38 @@ namespace Finanzplaner.Tests
             return rechner;
         }
 
+        /// <summary>
+        /// Der Beispielausdruck (demoprinter_print_object) über pdf_generator druckt den
+        /// Tilgungsplan des ersten Darlehens: erste Rate 100.000 × 3 % / 12 = 250,00 € Zinsen,
+        /// 416,67 − 250,00 = 166,67 € Tilgung, Restschuld 99.833,33 €.
+        /// </summary>
+        [Fact]
+        public void DemoDruckZeigtDenTilgungsplanDesErstenDarlehens()
+        {
+            var daten = new Data.Daten();
+            daten.FinanzierungsmelreVo.Darlehen.Clear();
+            daten.FinanzierungsmelreVo.Darlehen.Add(Annuitaetendarlehen());
+            var po = new PDFGenerator.demoprinter_print_object();
+
+            DrawingWrapper.DWrapper dw = new PDFGenerator.pdf_generator(new Data.XmlData()).print_pdf_NEU(po, daten, new Data.Einstellungen(), null);
+
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                dw.generate_pdf(file);
+                using (var doc = UglyToad.PdfPig.PdfDocument.Open(file))
+                {
+                    string text = string.Join(" ", System.Linq.Enumerable.Select(doc.GetPage(1).GetWords(), w => w.Text));
+                    Assert.Contains("Demo Druck Überschrift", text);
+                    Assert.Contains("250,00 € 166,67 € 99.833,33 €", text);
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
         [Fact]
         public void TilgungsplanEinesAnnuitaetendarlehens()
         {

@@ -64,6 +64,24 @@ namespace Finanzplaner.Tests
         }
 
         /// <summary>
+        /// "Kundenverwaltung drucken" über pdf_generator, wie das Programm es aufruft: die
+        /// Überschrift mit beiden Namen, die Stammdaten des Ehepaars und das Alter des Kindes am
+        /// Prognosedatum (01.05.2015 bis 01.01.2024: 8 Jahre und 8 Monate).
+        /// </summary>
+        [Fact]
+        public void KundenverwaltungDrucktDieStammdaten()
+        {
+            var po = new Finanzplaner.PDFGenerator.kundenverwaltung_print_object();
+
+            string text = Text(new Finanzplaner.PDFGenerator.pdf_generator(new XmlData()).print_pdf_NEU(po, new Daten { Fall = Ehepaar() }, new Einstellungen(), null));
+
+            Assert.Contains("Stammdaten für Erika Mustermann und Max Mustermann", text);
+            Assert.Contains("Lena Mustermann", text);
+            Assert.Contains("(8 J. 8 M.)", text);
+            Assert.Contains("erika@example.org", text);
+        }
+
+        /// <summary>
         /// Abgeschaltete Teile fehlen im Ausdruck; eine leere Liste druckt keine Tabelle.
         /// </summary>
         [Fact]

@@ -67,6 +67,14 @@ namespace Finanzplaner.PDFGenerator
                     return new GuaranteeSimulationReport(eingaben, e).BuildPdf(p);
                 case gehaltsrechner_print_object p:
                     return new SalaryReportWriter(eingaben, e).Render(p);
+                case kundenverwaltung_print_object p:
+                    return new MasterDataReport(eingaben, e).Render(p);
+                case stammdaten_print_object p:
+                    return new MasterDataReport(eingaben, e).Render(p);
+                case registrierung_print_object p:
+                    return new LicenceOrderReport(eingaben, e).Render(p);
+                case demoprinter_print_object p:
+                    return new ReportBuilder(eingaben, e).Render(p);
                 default:
                     throw new NotSupportedException("Für \"" + po.DefaultFilename + "\" (" + po.GetType().Name + ") gibt es keinen Ausdruck.");
             }

@@ -229,8 +229,8 @@ namespace Finanzplaner.WPF
 
             ShowSchnittstellenButtons = false;
 
-            // VVM registers no view for SchnittstellenBearbeiten, so this command fails if run;
-            // no button binds it (ShowSchnittstellenButtons is false).
+            // Opens the options on their Schnittstellen group; no button binds it
+            // (ShowSchnittstellenButtons is false).
             SchnittstellenBearbeiten = new DelegateCommand(x =>
            {
                new SubWindow(eRechner.SchnittstellenBearbeiten, SubWindowState.Dialog, (int)eRechnerTyp.Kundenverwaltung);

@@ -330,6 +330,13 @@ namespace Finanzplaner.WPF
                 new VVM_object("Darlehen: Übersicht der monatlichen Annuitäten", eRechner.Darlehen_Monatsuebersicht, typeof(DarlehenUebersicht)),
                 new VVM_object("Berufsgruppen - Details", eRechner.RoteHilfsseiteBeratungsdokumentation, typeof(Common.Kundenverwaltung.Children.childZusatzBG)),
 
+                // Screens the customer screen and Bedarf und Liquidität open by these names: the
+                // calculation parameters (tab 1 of ROptionsView is the standard expense list) and the
+                // options, whose Schnittstellen group switches the customer screen's interfaces.
+                new VVM_object("Berechnungs-Parameter", eRechner.Berechnungsparameter136, typeof(ROptionsView)),
+                new VVM_object("Standard-Ausgabenliste", eRechner.EinstellungenAllgemeineListen, typeof(ROptionsView)),
+                new VVM_object("Schnittstellen", eRechner.SchnittstellenBearbeiten, typeof(OptionsView)),
+
             };
         }
 
