@@ -48,7 +48,8 @@ namespace Finanzplaner.Tests
                 dw.generate_pdf(file);
                 using (var doc = UglyToad.PdfPig.PdfDocument.Open(file))
                 {
-                    string text = string.Join(" ", System.Linq.Enumerable.Select(doc.GetPage(1).GetWords(), w => w.Text));
+                    // Deckblatt ist angehakt: der Inhalt beginnt auf Seite 2.
+                    string text = string.Join(" ", System.Linq.Enumerable.Select(doc.GetPage(2).GetWords(), w => w.Text));
                     Assert.Contains("Demo Druck Überschrift", text);
                     Assert.Contains("250,00 € 166,67 € 99.833,33 €", text);
                 }

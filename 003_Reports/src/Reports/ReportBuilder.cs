@@ -122,7 +122,7 @@ namespace Reports
 				}
 			}
 			// Header, footer and cover are added after all content, once the page count is known.
-			DrawingWrapper.HeaderFooterCoverInfo coverInfo = new();
+			DrawingWrapper.HeaderFooterCoverInfo coverInfo = new(deckblatt_und_Uberschrifts_zeile, "Demoprinter");
 			pdfWrapper.CreateHeaderFooterCoverpage(settings, caseData, coverInfo, Assignment.keine);
 
 			return pdfWrapper.getDrawingWrapper();

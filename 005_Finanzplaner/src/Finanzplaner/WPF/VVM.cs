@@ -337,6 +337,18 @@ namespace Finanzplaner.WPF
                 new VVM_object("Standard-Ausgabenliste", eRechner.EinstellungenAllgemeineListen, typeof(ROptionsView)),
                 new VVM_object("Schnittstellen", eRechner.SchnittstellenBearbeiten, typeof(OptionsView)),
 
+                // Screens that the main window's Extras menu ("Vermittler auswählen",
+                // "Rechner-Optionen") and the sub-window's quick commands open by these names;
+                // each is the screen registered above under its own name.
+                new VVM_object("Vermittler", eRechner.VermittlerAuswaehlen, typeof(Common.Vermittlerverwaltung.VermittlerVerwaltungView)),
+                new VVM_object("Berechnungs-Parameter", eRechner.RechnerOptionen, typeof(ROptionsView)),
+                new VVM_object("Beratungsdokumentation", eRechner.BeratungsDokumentation, typeof(BeratungsdokumentationView)),
+                new VVM_object("Ruhestandsplanung", eRechner.DisplayRuhestand, typeof(RuhestandsdisplayView)),
+                new VVM_object("Kundenverwaltung", eRechner.Stammdatenverwaltung, typeof(Common.Kundenverwaltung.subKundenverwaltung)),
+                new VVM_object("Bedarf und Liquidität", eRechner.LiquiditätsrechnerPF, typeof(BedarfLiquiditaet)),
+                new VVM_object("Historische Charts", eRechner.Diagramme, typeof(HistorischeChartsView)),
+                new VVM_object("FAQs", eRechner.RegisterVideoLesson, typeof(FAQView)),
+
             };
         }
 
