@@ -306,6 +306,11 @@ namespace Finanzplaner.Data
             _options_xml_objects.Add(new XmlKapitalkontoPO());
             _options_xml_objects.Add(new XmlHistorischeChartsPO());
             _options_xml_objects.Add(new XmlCommonPO<ruhestandsdisplay_print_object>("RUHESTANDSDISPLAY"));
+            // The calculators whose reports print and that the combined printout offers.
+            _options_xml_objects.Add(new XmlCommonPO<lvrechner_print_object>("LVRECHNER"));
+            _options_xml_objects.Add(new XmlCommonPO<riester_plus_print_object>("RIESTER_PLUS"));
+            _options_xml_objects.Add(new XmlCommonPO<krankentagegeld_print_object>("KRANKENTAGEGELD"));
+            _options_xml_objects.Add(new XmlCommonPO<garantie_simulation_print_object>("GARANTIE_SIMULATION"));
         }
 
         /// <summary>
@@ -339,6 +344,11 @@ namespace Finanzplaner.Data
             po.Add("Zinswaage", GetZinswaagePO());
             po.Add("Umlaufrendite", GetUmlaufrenditePO());
             po.Add("Erbfolge", GetErbfolgePO());
+            po.Add("Gehaltsrechner / bAV", GetPrintObject<gehaltsrechner_print_object>());
+            po.Add("LV Rechner", GetPrintObject<lvrechner_print_object>());
+            po.Add("Riester-Rechner", GetPrintObject<riester_plus_print_object>());
+            po.Add("Krankentagegeldrechner", GetPrintObject<krankentagegeld_print_object>());
+            po.Add("Garantie-Simulation", GetPrintObject<garantie_simulation_print_object>());
             return po;
         }
 
