@@ -2313,6 +2313,18 @@ namespace Finanzplaner.WPF
                     // DataContext makes every toolbar binding read them again.
                     btns.DataContext = null;
                     btns.DataContext = this;
+                    // The drop-downs' entries sit in a popup outside the window's tree, so they
+                    // get the window as DataContext here.
+                    foreach (FrameworkElement entry in btnSchnittstellen.SubButtons)
+                    {
+                        entry.DataContext = null;
+                        entry.DataContext = this;
+                    }
+                    foreach (FrameworkElement entry in btnkundenOptionen.SubButtons)
+                    {
+                        entry.DataContext = null;
+                        entry.DataContext = this;
+                    }
                 }
             }
         }
