@@ -229,8 +229,8 @@ namespace Finanzplaner.WPF
 
             ShowSchnittstellenButtons = false;
 
-            // Opens the options on their Schnittstellen group; no button binds it
-            // (ShowSchnittstellenButtons is false).
+            // Opens the options on their Schnittstellen group; it is the last entry of the
+            // sub-window's Schnittstellen drop-down, shown because ShowSchnittstellenButtons is false.
             SchnittstellenBearbeiten = new DelegateCommand(x =>
            {
                new SubWindow(eRechner.SchnittstellenBearbeiten, SubWindowState.Dialog, (int)eRechnerTyp.Kundenverwaltung);
