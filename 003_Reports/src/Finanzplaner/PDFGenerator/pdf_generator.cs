@@ -75,6 +75,62 @@ namespace Finanzplaner.PDFGenerator
                     return new LicenceOrderReport(eingaben, e).Render(p);
                 case demoprinter_print_object p:
                     return new ReportBuilder(eingaben, e).Render(p);
+                case rentencheck_print_object p:
+                    return new PensionCheckReport(eingaben, e).BuildDocument(p);
+                case pensionsrechner_print_object p:
+                    return new PensionReportBuilder(eingaben, e).CreateReport(p);
+                case witwenrenten_print_object p:
+                    return new WidowPensionPrinter(eingaben, e).BuildDocument(p);
+                case kvdr_print_object p:
+                    return new KvdrReportPage(eingaben, e).RenderKvdrPage(p);
+                case svrechengrössen_print_object p:
+                    return new SvReportBuilder(eingaben, e).CreateReport(p);
+                case pfaendungsschutz_print_object p:
+                    return new PfaendungsschutzReport(eingaben, e).Build(p);
+                case rentenprognose_print_object p:
+                    return new PensionForecastReport(eingaben, e).Render(p);
+                case erwerbsminderung_print_object p:
+                    return new DisabilityPensionReport(eingaben, e).Render(p);
+                case besoldungs_print_object p:
+                    return new PayTableReport(eingaben, e).Render(p);
+                case lebenserwartung_print_object p:
+                    return new LifeExpectancyReport(eingaben, e).Render(p);
+                case bevölkerungspyramide_print_object p:
+                    return new PopulationPyramidReport(eingaben, e).Render(p);
+                case privatbilanz_print_object p:
+                    return new PrivatbilanzPrinter(eingaben, e).PrintPages(p);
+                case lv2017_print_object p:
+                    return new LvReportBuilder(eingaben, e).RenderReport(p);
+                case lv2012_print_object p:
+                    return new LvReportBuilder(eingaben, e).RenderReport(p);
+                case bauspar_print_object p:
+                    return new BausparReport(eingaben, e).Render(p);
+                case vorfälligkeitsrechner_print_object p:
+                    return new VorfaelligkeitReport(eingaben, e).Render(p);
+                case abgeltungssteuer_print_object p:
+                    return new AbgeltungsteuerReport(eingaben, e).Render(p);
+                case mietenkaufen_print_object p:
+                    return new MietenKaufenReport(eingaben, e).Render(p);
+                case vermieteteimmobilie_print_object p:
+                    return new VermieteteImmobilieReport(eingaben, e).Render(p);
+                case pflegetagegeld_print_object p:
+                    return new PflegetagegeldReport(eingaben, e).Render(p);
+                case pkvvsgkv_print_object p:
+                    return new PkvGkvReport(eingaben, e).Render(p);
+                case unfallrenten_print_object p:
+                    return new UnfallrentenReport(eingaben, e).Render(p);
+                case faktorverfahren_print_object p:
+                    return new FaktorverfahrenReport(eingaben, e).RenderWithOptions(p);
+                case steuerentlastungs_print_object p:
+                    return new TaxReliefPrinter(eingaben, e).CreateDocument(p);
+                case firmenberechnung_print_object p:
+                    return new SalaryReportWriter(eingaben, e).RenderFirmenberechnung(p);
+                case gehaltsoptimierung_print_object p:
+                    return new GehaltsoptimierungReport(eingaben, e).Render(p);
+                case gewerbesteuer_print_object p:
+                    return new GewerbesteuerReport(eingaben, e).Render(p);
+                case insolvenzgeldumlage_print_object p:
+                    return new InsolvenzgeldumlageReport(eingaben, e).Render(p);
                 default:
                     throw new NotSupportedException("Für \"" + po.DefaultFilename + "\" (" + po.GetType().Name + ") gibt es keinen Ausdruck.");
             }
