@@ -311,6 +311,12 @@ namespace Finanzplaner.Data
             _options_xml_objects.Add(new XmlCommonPO<riester_plus_print_object>("RIESTER_PLUS"));
             _options_xml_objects.Add(new XmlCommonPO<krankentagegeld_print_object>("KRANKENTAGEGELD"));
             _options_xml_objects.Add(new XmlCommonPO<garantie_simulation_print_object>("GARANTIE_SIMULATION"));
+            _options_xml_objects.Add(new XmlCommonPO<pfaendungsschutz_print_object>("PFAENDUNGSSCHUTZ"));
+            _options_xml_objects.Add(new XmlCommonPO<lebenserwartung_print_object>("LEBENSERWARTUNG"));
+            _options_xml_objects.Add(new XmlCommonPO<bevölkerungspyramide_print_object>("BEVOELKERUNGSPYRAMIDE"));
+            _options_xml_objects.Add(new XmlCommonPO<mietenkaufen_print_object>("MIETEN_KAUFEN"));
+            _options_xml_objects.Add(new XmlCommonPO<steuerentlastungs_print_object>("STEUERENTLASTUNG"));
+            _options_xml_objects.Add(new XmlCommonPO<firmenberechnung_print_object>("FIRMENBERECHNUNG"));
         }
 
         /// <summary>
@@ -349,6 +355,30 @@ namespace Finanzplaner.Data
             po.Add("Riester-Rechner", GetPrintObject<riester_plus_print_object>());
             po.Add("Krankentagegeldrechner", GetPrintObject<krankentagegeld_print_object>());
             po.Add("Garantie-Simulation", GetPrintObject<garantie_simulation_print_object>());
+            po.Add("Firmenberechnung", GetPrintObject<firmenberechnung_print_object>());
+            po.Add("Altersrenten-Check", GetPrintObject<rentencheck_print_object>());
+            po.Add("Altersrenten-Prognose", GetPrintObject<rentenprognose_print_object>());
+            po.Add("Pensions-Rechner", GetPrintObject<pensionsrechner_print_object>());
+            po.Add("Erwerbsminderungsrente", GetPrintObject<erwerbsminderung_print_object>());
+            po.Add("Hinterbliebenenrente", GetPrintObject<witwenrenten_print_object>());
+            po.Add("Pflegetagegeldrechner", GetPrintObject<pflegetagegeld_print_object>());
+            po.Add("Unfall-Renten-Rechner", GetPrintObject<unfallrenten_print_object>());
+            po.Add("PKV vs. GKV", GetPrintObject<pkvvsgkv_print_object>());
+            po.Add("Privatbilanz", GetPrintObject<privatbilanz_print_object>());
+            po.Add("LV QuickCheck 2017", GetPrintObject<lv2017_print_object>());
+            po.Add("AgSt, Kosten, FLV vs. Fonds", GetPrintObject<abgeltungssteuer_print_object>());
+            po.Add("Faktorverfahren", GetPrintObject<faktorverfahren_print_object>());
+            po.Add("Steuerentlastungsrechner", GetPrintObject<steuerentlastungs_print_object>());
+            po.Add("Gewerbesteuer-Rechner", GetPrintObject<gewerbesteuer_print_object>());
+            po.Add("Bauspar-Rechner", GetPrintObject<bauspar_print_object>());
+            po.Add("Vorfälligkeitsrechner", GetPrintObject<vorfälligkeitsrechner_print_object>());
+            po.Add("Mieten oder Kaufen", GetPrintObject<mietenkaufen_print_object>());
+            po.Add("Vermietete Immobilie", GetPrintObject<vermieteteimmobilie_print_object>());
+            po.Add("Pfändungsschutz", GetPrintObject<pfaendungsschutz_print_object>());
+            po.Add("Lebenserwartung", GetPrintObject<lebenserwartung_print_object>());
+            po.Add("SV-Rechengrößen", GetPrintObject<svrechengrössen_print_object>());
+            po.Add("Bundesbesoldungstabellen", GetPrintObject<besoldungs_print_object>());
+            po.Add("Bevölkerungspyramide", GetPrintObject<bevölkerungspyramide_print_object>());
             return po;
         }
 
