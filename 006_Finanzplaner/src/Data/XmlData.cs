@@ -306,17 +306,20 @@ namespace Finanzplaner.Data
             _options_xml_objects.Add(new XmlKapitalkontoPO());
             _options_xml_objects.Add(new XmlHistorischeChartsPO());
             _options_xml_objects.Add(new XmlCommonPO<ruhestandsdisplay_print_object>("RUHESTANDSDISPLAY"));
+            _options_xml_objects.Add(new XmlCommonPO<garantie_simulation_print_object>("GARANTIESIMULATION"));
+            _options_xml_objects.Add(new XmlCommonPO<erforderliche_sparrate_print_object>("ERFORDERLICHE_SPARRATE"));
+            _options_xml_objects.Add(new XmlCommonPO<inflationsverlust_print_object>("INFLATIONSVERLUST"));
             // The calculators whose reports print and that the combined printout offers.
             _options_xml_objects.Add(new XmlCommonPO<lvrechner_print_object>("LVRECHNER"));
             _options_xml_objects.Add(new XmlCommonPO<riester_plus_print_object>("RIESTER_PLUS"));
             _options_xml_objects.Add(new XmlCommonPO<krankentagegeld_print_object>("KRANKENTAGEGELD"));
-            _options_xml_objects.Add(new XmlCommonPO<garantie_simulation_print_object>("GARANTIE_SIMULATION"));
             _options_xml_objects.Add(new XmlCommonPO<pfaendungsschutz_print_object>("PFAENDUNGSSCHUTZ"));
             _options_xml_objects.Add(new XmlCommonPO<lebenserwartung_print_object>("LEBENSERWARTUNG"));
             _options_xml_objects.Add(new XmlCommonPO<bevölkerungspyramide_print_object>("BEVOELKERUNGSPYRAMIDE"));
             _options_xml_objects.Add(new XmlCommonPO<mietenkaufen_print_object>("MIETEN_KAUFEN"));
             _options_xml_objects.Add(new XmlCommonPO<steuerentlastungs_print_object>("STEUERENTLASTUNG"));
             _options_xml_objects.Add(new XmlCommonPO<firmenberechnung_print_object>("FIRMENBERECHNUNG"));
+            _options_xml_objects.Add(new XmlCommonPO<finanzierungsmelrevo_print_object>("FINANZIERUNGSRECHNER"));
         }
 
         /// <summary>
@@ -379,6 +382,27 @@ namespace Finanzplaner.Data
             po.Add("SV-Rechengrößen", GetPrintObject<svrechengrössen_print_object>());
             po.Add("Bundesbesoldungstabellen", GetPrintObject<besoldungs_print_object>());
             po.Add("Bevölkerungspyramide", GetPrintObject<bevölkerungspyramide_print_object>());
+            po.Add("Basis-Rente (Rürup)", GetPrintObject<basisrenten_print_object>());
+            po.Add("Förderanalyse", GetPrintObject<foerderanalyse_print_object>());
+            po.Add("Netto-Renten-Rechner", GetPrintObject<nettorenten_print_object>());
+            po.Add("Cost-Average-Effekt", GetPrintObject<costaverage_print_object>());
+            po.Add("Inflationsrechner", GetPrintObject<inflationsrechner_print_object>());
+            po.Add("Inflationsverlust", GetPrintObject<inflationsverlust_print_object>());
+            po.Add("Inflationsausgleich", GetPrintObject<inflationsausgleich_print_object>());
+            po.Add("Sparzielfinanzierung", GetPrintObject<sparzielfinanzierungs_print_object>());
+            po.Add("Multitool", GetPrintObject<multitool_print_object>());
+            po.Add("Sparplan & Anlage", GetPrintObject<sparplananlage_print_object>());
+            po.Add("Kapitalverrentung", GetPrintObject<kapitalverrentung_print_object>());
+            po.Add("Kapitalbedarf", GetPrintObject<kapitalbedarf_print_object>());
+            po.Add("Erforderliche Sparrate", GetPrintObject<erforderliche_sparrate_print_object>());
+            po.Add("Erforderliche Einmalanlage", GetPrintObject<erforderliche_einmalanlage_print_object>());
+            po.Add("Zinsentnahme", GetPrintObject<zinsentnahme_print_object>());
+            po.Add("Renditerechner", GetPrintObject<renditerechner_print_object>());
+            po.Add("Kosten-Rechner", GetPrintObject<kostenrechner_print_object>());
+            po.Add("Finanzierungsrechner", GetPrintObject<finanzierungsmelrevo_print_object>());
+            po.Add("Deckungsstock LV", GetPrintObject<deckungsstock_lv_print_object>());
+            po.Add("Historische Charts", GetPrintObject<historischcharts_print_object>());
+            po.Add("DAX-, Gold-, REX-Chart", GetPrintObject<daxchart_print_object>());
             return po;
         }
 
@@ -477,9 +501,9 @@ namespace Finanzplaner.Data
             return GetPrintObject<sparplananlage_print_object>();
         }
 
-        public sparplananlage_print_object GetErforderlicheSparratePO()
+        public erforderliche_sparrate_print_object GetErforderlicheSparratePO()
         {
-            return GetPrintObject<sparplananlage_print_object>();
+            return GetPrintObject<erforderliche_sparrate_print_object>();
         }
 
         public erwerbsminderung_print_object GetErwerbsminderungsRentePO()
@@ -527,9 +551,9 @@ namespace Finanzplaner.Data
             return GetPrintObject<inflationsausgleich_print_object>();
         }
 
-        public inflationsausgleich_print_object GetinflationsverlustPO()
+        public inflationsverlust_print_object GetinflationsverlustPO()
         {
-            return GetPrintObject<inflationsausgleich_print_object>();
+            return GetPrintObject<inflationsverlust_print_object>();
         }
 
         public inflationsrechner_print_object GetInflationsrechnerPO()
@@ -705,6 +729,11 @@ namespace Finanzplaner.Data
         public svrechengrössen_print_object GetSVRechengrössenPO()
         {
             return GetPrintObject<svrechengrössen_print_object>();
+        }
+
+        public garantie_simulation_print_object GetGarantieSimulationPO()
+        {
+            return GetPrintObject<garantie_simulation_print_object>();
         }
 
         #endregion
