@@ -403,6 +403,9 @@ namespace Finanzplaner.Data
             po.Add("Deckungsstock LV", GetPrintObject<deckungsstock_lv_print_object>());
             po.Add("Historische Charts", GetPrintObject<historischcharts_print_object>());
             po.Add("DAX-, Gold-, REX-Chart", GetPrintObject<daxchart_print_object>());
+            po.Add("Versorgungsstatus", GetPrintObject<versorgungsstatus_print_object>());
+            po.Add("Bedarf und Liquidität", GetPrintObject<bedarfliquiditaet_print_object>());
+            po.Add("VermögensStrukturAnalyse", GetPrintObject<vsa_print_object>());
             return po;
         }
 
