@@ -191,6 +191,24 @@ namespace Finanzplaner.PDFGenerator
                     return new PlannerReport(eingaben, e).Render(p);
                 case bedarfliquiditaet_print_object p:
                     return new BedarfLiquiditaetReport(eingaben, e).Render(p);
+                case erbschaftsteuer_print_object p:
+                    return new InheritanceTaxReportWriter(eingaben, e).CreateDocument(p);
+                case produktübersicht_print_object p:
+                    return new ProductOverviewPdf(eingaben, e).Create(p);
+                case vollmachten_print_object p:
+                    return new PowerOfAttorneyPdfBuilder(eingaben, e).CreateDocument(p);
+                case anforderungsprofil_print_object p:
+                    return new AnforderungsprofilReport(eingaben, e).CreateDocument(p);
+                case erstinformation_print_object p:
+                    return new ErstinformationReport(eingaben, e).CreateDocument(p);
+                case finanzanalyse_norm_print_object p:
+                    return new FinanzAnalyse_Norm_Printer_Erfassungsstrecke(eingaben, e).Drucke(p);
+                case finanzanalyse_norm_kurzfassung_print_object p:
+                    return new FinanzAnalyse_Norm_Printer_Erfassungsstrecke(eingaben, e).Drucke(p);
+                case finanzanalyse_norm_checkliste_print_object p:
+                    return new FinanzAnalyse_Norm_Printer_Erfassungsstrecke(eingaben, e).Drucke(p);
+                case finanzanalyse_norm_individuelle_beratung_print_object p:
+                    return new FinanzAnalyse_Norm_Printer_Erfassungsstrecke(eingaben, e).Drucke(p);
                 default:
                     throw new NotSupportedException("Für \"" + po.DefaultFilename + "\" (" + po.GetType().Name + ") gibt es keinen Ausdruck.");
             }

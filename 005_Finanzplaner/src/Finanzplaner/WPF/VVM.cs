@@ -340,6 +340,7 @@ namespace Finanzplaner.WPF
                 new VVM_object("Kapitalkonto", eRechner.KapitalKonto, typeof(KapitalkontoView)),
                 new VVM_object("Einkommensteuerrechner", eRechner.Abgeltungsteuer, typeof(EinkommensteuerrechnerView)),
                 new VVM_object("Ruhestandsplanung - Optimierung", eRechner.RuhestandsdisplayOptimierung, typeof(RuhestandOptimierungenView)),
+                new VVM_object("Beratungsmanager", "Beratungsmanager", eRechner.Beratungsmanager, typeof(BeratungsmanagerView)),
 
                 // Screens the customer screen and Bedarf und Liquidität open by these names: the
                 // calculation parameters (tab 1 of ROptionsView is the standard expense list) and the
