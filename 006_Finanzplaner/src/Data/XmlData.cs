@@ -320,6 +320,8 @@ namespace Finanzplaner.Data
             _options_xml_objects.Add(new XmlCommonPO<steuerentlastungs_print_object>("STEUERENTLASTUNG"));
             _options_xml_objects.Add(new XmlCommonPO<firmenberechnung_print_object>("FIRMENBERECHNUNG"));
             _options_xml_objects.Add(new XmlCommonPO<finanzierungsmelrevo_print_object>("FINANZIERUNGSRECHNER"));
+            _options_xml_objects.Add(new XmlCommonPO<vollmachten_print_object>("VOLLMACHTEN"));
+            _options_xml_objects.Add(new XmlCommonPO<produktübersicht_print_object>("PRODUKTUEBERSICHT"));
         }
 
         /// <summary>
@@ -406,6 +408,10 @@ namespace Finanzplaner.Data
             po.Add("Versorgungsstatus", GetPrintObject<versorgungsstatus_print_object>());
             po.Add("Bedarf und Liquidität", GetPrintObject<bedarfliquiditaet_print_object>());
             po.Add("VermögensStrukturAnalyse", GetPrintObject<vsa_print_object>());
+            po.Add("Anforderungsprofil", GetPrintObject<anforderungsprofil_print_object>());
+            po.Add("Erbschafts-/ Schenkungsst.", GetPrintObject<erbschaftsteuer_print_object>());
+            po.Add("Vorsorgeverfügungen", GetPrintObject<vollmachten_print_object>());
+            po.Add("Produktübersicht", GetPrintObject<produktübersicht_print_object>());
             return po;
         }
 
