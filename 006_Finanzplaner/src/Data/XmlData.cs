@@ -309,6 +309,19 @@ namespace Finanzplaner.Data
             _options_xml_objects.Add(new XmlCommonPO<garantie_simulation_print_object>("GARANTIESIMULATION"));
             _options_xml_objects.Add(new XmlCommonPO<erforderliche_sparrate_print_object>("ERFORDERLICHE_SPARRATE"));
             _options_xml_objects.Add(new XmlCommonPO<inflationsverlust_print_object>("INFLATIONSVERLUST"));
+            // The calculators whose reports print and that the combined printout offers.
+            _options_xml_objects.Add(new XmlCommonPO<lvrechner_print_object>("LVRECHNER"));
+            _options_xml_objects.Add(new XmlCommonPO<riester_plus_print_object>("RIESTER_PLUS"));
+            _options_xml_objects.Add(new XmlCommonPO<krankentagegeld_print_object>("KRANKENTAGEGELD"));
+            _options_xml_objects.Add(new XmlCommonPO<pfaendungsschutz_print_object>("PFAENDUNGSSCHUTZ"));
+            _options_xml_objects.Add(new XmlCommonPO<lebenserwartung_print_object>("LEBENSERWARTUNG"));
+            _options_xml_objects.Add(new XmlCommonPO<bevölkerungspyramide_print_object>("BEVOELKERUNGSPYRAMIDE"));
+            _options_xml_objects.Add(new XmlCommonPO<mietenkaufen_print_object>("MIETEN_KAUFEN"));
+            _options_xml_objects.Add(new XmlCommonPO<steuerentlastungs_print_object>("STEUERENTLASTUNG"));
+            _options_xml_objects.Add(new XmlCommonPO<firmenberechnung_print_object>("FIRMENBERECHNUNG"));
+            _options_xml_objects.Add(new XmlCommonPO<finanzierungsmelrevo_print_object>("FINANZIERUNGSRECHNER"));
+            _options_xml_objects.Add(new XmlCommonPO<vollmachten_print_object>("VOLLMACHTEN"));
+            _options_xml_objects.Add(new XmlCommonPO<produktübersicht_print_object>("PRODUKTUEBERSICHT"));
         }
 
         /// <summary>
@@ -342,6 +355,63 @@ namespace Finanzplaner.Data
             po.Add("Zinswaage", GetZinswaagePO());
             po.Add("Umlaufrendite", GetUmlaufrenditePO());
             po.Add("Erbfolge", GetErbfolgePO());
+            po.Add("Gehaltsrechner / bAV", GetPrintObject<gehaltsrechner_print_object>());
+            po.Add("LV Rechner", GetPrintObject<lvrechner_print_object>());
+            po.Add("Riester-Rechner", GetPrintObject<riester_plus_print_object>());
+            po.Add("Krankentagegeldrechner", GetPrintObject<krankentagegeld_print_object>());
+            po.Add("Garantie-Simulation", GetPrintObject<garantie_simulation_print_object>());
+            po.Add("Firmenberechnung", GetPrintObject<firmenberechnung_print_object>());
+            po.Add("Altersrenten-Check", GetPrintObject<rentencheck_print_object>());
+            po.Add("Altersrenten-Prognose", GetPrintObject<rentenprognose_print_object>());
+            po.Add("Pensions-Rechner", GetPrintObject<pensionsrechner_print_object>());
+            po.Add("Erwerbsminderungsrente", GetPrintObject<erwerbsminderung_print_object>());
+            po.Add("Hinterbliebenenrente", GetPrintObject<witwenrenten_print_object>());
+            po.Add("Pflegetagegeldrechner", GetPrintObject<pflegetagegeld_print_object>());
+            po.Add("Unfall-Renten-Rechner", GetPrintObject<unfallrenten_print_object>());
+            po.Add("PKV vs. GKV", GetPrintObject<pkvvsgkv_print_object>());
+            po.Add("Privatbilanz", GetPrintObject<privatbilanz_print_object>());
+            po.Add("LV QuickCheck 2017", GetPrintObject<lv2017_print_object>());
+            po.Add("AgSt, Kosten, FLV vs. Fonds", GetPrintObject<abgeltungssteuer_print_object>());
+            po.Add("Faktorverfahren", GetPrintObject<faktorverfahren_print_object>());
+            po.Add("Steuerentlastungsrechner", GetPrintObject<steuerentlastungs_print_object>());
+            po.Add("Gewerbesteuer-Rechner", GetPrintObject<gewerbesteuer_print_object>());
+            po.Add("Bauspar-Rechner", GetPrintObject<bauspar_print_object>());
+            po.Add("Vorfälligkeitsrechner", GetPrintObject<vorfälligkeitsrechner_print_object>());
+            po.Add("Mieten oder Kaufen", GetPrintObject<mietenkaufen_print_object>());
+            po.Add("Vermietete Immobilie", GetPrintObject<vermieteteimmobilie_print_object>());
+            po.Add("Pfändungsschutz", GetPrintObject<pfaendungsschutz_print_object>());
+            po.Add("Lebenserwartung", GetPrintObject<lebenserwartung_print_object>());
+            po.Add("SV-Rechengrößen", GetPrintObject<svrechengrössen_print_object>());
+            po.Add("Bundesbesoldungstabellen", GetPrintObject<besoldungs_print_object>());
+            po.Add("Bevölkerungspyramide", GetPrintObject<bevölkerungspyramide_print_object>());
+            po.Add("Basis-Rente (Rürup)", GetPrintObject<basisrenten_print_object>());
+            po.Add("Förderanalyse", GetPrintObject<foerderanalyse_print_object>());
+            po.Add("Netto-Renten-Rechner", GetPrintObject<nettorenten_print_object>());
+            po.Add("Cost-Average-Effekt", GetPrintObject<costaverage_print_object>());
+            po.Add("Inflationsrechner", GetPrintObject<inflationsrechner_print_object>());
+            po.Add("Inflationsverlust", GetPrintObject<inflationsverlust_print_object>());
+            po.Add("Inflationsausgleich", GetPrintObject<inflationsausgleich_print_object>());
+            po.Add("Sparzielfinanzierung", GetPrintObject<sparzielfinanzierungs_print_object>());
+            po.Add("Multitool", GetPrintObject<multitool_print_object>());
+            po.Add("Sparplan & Anlage", GetPrintObject<sparplananlage_print_object>());
+            po.Add("Kapitalverrentung", GetPrintObject<kapitalverrentung_print_object>());
+            po.Add("Kapitalbedarf", GetPrintObject<kapitalbedarf_print_object>());
+            po.Add("Erforderliche Sparrate", GetPrintObject<erforderliche_sparrate_print_object>());
+            po.Add("Erforderliche Einmalanlage", GetPrintObject<erforderliche_einmalanlage_print_object>());
+            po.Add("Zinsentnahme", GetPrintObject<zinsentnahme_print_object>());
+            po.Add("Renditerechner", GetPrintObject<renditerechner_print_object>());
+            po.Add("Kosten-Rechner", GetPrintObject<kostenrechner_print_object>());
+            po.Add("Finanzierungsrechner", GetPrintObject<finanzierungsmelrevo_print_object>());
+            po.Add("Deckungsstock LV", GetPrintObject<deckungsstock_lv_print_object>());
+            po.Add("Historische Charts", GetPrintObject<historischcharts_print_object>());
+            po.Add("DAX-, Gold-, REX-Chart", GetPrintObject<daxchart_print_object>());
+            po.Add("Versorgungsstatus", GetPrintObject<versorgungsstatus_print_object>());
+            po.Add("Bedarf und Liquidität", GetPrintObject<bedarfliquiditaet_print_object>());
+            po.Add("VermögensStrukturAnalyse", GetPrintObject<vsa_print_object>());
+            po.Add("Anforderungsprofil", GetPrintObject<anforderungsprofil_print_object>());
+            po.Add("Erbschafts-/ Schenkungsst.", GetPrintObject<erbschaftsteuer_print_object>());
+            po.Add("Vorsorgeverfügungen", GetPrintObject<vollmachten_print_object>());
+            po.Add("Produktübersicht", GetPrintObject<produktübersicht_print_object>());
             return po;
         }
 

@@ -342,6 +342,42 @@ namespace Finanzplaner.WPF
                 new VVM_object("Ruhestandsplanung - Optimierung", eRechner.RuhestandsdisplayOptimierung, typeof(RuhestandOptimierungenView)),
                 new VVM_object("Beratungsmanager", "Beratungsmanager", eRechner.Beratungsmanager, typeof(BeratungsmanagerView)),
 
+                // Screens the customer screen and Bedarf und Liquidität open by these names: the
+                // calculation parameters (tab 1 of ROptionsView is the standard expense list) and the
+                // options, whose Schnittstellen group switches the customer screen's interfaces.
+                new VVM_object("Berechnungs-Parameter", eRechner.Berechnungsparameter136, typeof(ROptionsView)),
+                new VVM_object("Standard-Ausgabenliste", eRechner.EinstellungenAllgemeineListen, typeof(ROptionsView)),
+                new VVM_object("Schnittstellen", eRechner.SchnittstellenBearbeiten, typeof(OptionsView)),
+
+                // Screens that the main window's Extras menu ("Vermittler auswählen",
+                // "Rechner-Optionen") and the sub-window's quick commands open by these names;
+                // each is the screen registered above under its own name.
+                new VVM_object("Vermittler", eRechner.VermittlerAuswaehlen, typeof(Common.Vermittlerverwaltung.VermittlerVerwaltungView)),
+                new VVM_object("Berechnungs-Parameter", eRechner.RechnerOptionen, typeof(ROptionsView)),
+                new VVM_object("Beratungsdokumentation", eRechner.BeratungsDokumentation, typeof(BeratungsdokumentationView)),
+                new VVM_object("Ruhestandsplanung", eRechner.DisplayRuhestand, typeof(RuhestandsdisplayView)),
+                new VVM_object("Kundenverwaltung", eRechner.Stammdatenverwaltung, typeof(Common.Kundenverwaltung.subKundenverwaltung)),
+                new VVM_object("Bedarf und Liquidität", eRechner.LiquiditätsrechnerPF, typeof(BedarfLiquiditaet)),
+                new VVM_object("Historische Charts", eRechner.Diagramme, typeof(HistorischeChartsView)),
+                new VVM_object("FAQs", eRechner.RegisterVideoLesson, typeof(FAQView)),
+
+                // Names under which the calculators' commands open other calculators: the
+                // Abgeltungsteuer, income tax, Faktorverfahren, capital account (after a hand-over),
+                // bond yield, Multitool (after a hand-over), SV figures (by tab), KVdR and pension
+                // value screens registered above.
+                new VVM_object("AgSt, Kosten, FLV vs. Fonds", eRechner.Abgeltungsteuer, typeof(AGSTrechnerView)),
+                new VVM_object("Einkommensteuerrechner", eRechner.Einkommensteuer, typeof(EinkommensteuerrechnerView)),
+                new VVM_object("Faktorverfahren", eRechner.Faktorverfahren, typeof(FaktorverfahrenRechnerView)),
+                new VVM_object("Kapitalkonto", eRechner.KapitalKonto, typeof(KapitalkontoView)),
+                new VVM_object("Kapitalkonto", eRechner.KapitalkontoRechner, typeof(KapitalkontoView)),
+                new VVM_object("Kapitalkonto", eRechner.eKapitalkontoRBestand, typeof(KapitalkontoView)),
+                new VVM_object("Umlaufrendite", eRechner.Umlaufrenditenrechner, typeof(UmlaufrenditeView)),
+                new VVM_object("Multitool", eRechner.Multitool_PV, typeof(FinanzrechnerView)),
+                new VVM_object("SV-Rechengrößen", eRechner.SV_FP, typeof(SVRechengroessenView)),
+                new VVM_object("SV-Rechengrößen", eRechner.Sozialversicherungen, typeof(SVRechengroessenView)),
+                new VVM_object("Beitragspflicht zur KVdR", eRechner.KVDR_RECHNER_WERT_ARBEITSEINKOMMEN_AKTUELL, typeof(KVdRView)),
+                new VVM_object("Rentenwerte", eRechner.Rentenwertschwankung, typeof(RentenwerteView)),
+
             };
         }
 
