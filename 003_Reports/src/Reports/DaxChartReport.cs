@@ -11,7 +11,7 @@ namespace Reports
 {
     /// <summary>
     /// The report of the DAX/Gold/REX chart: the period, per investment switched on its one-off
-    /// amount, savings rate, payments, final value, gain, effective rate and volatility, the sum
+    /// amount, payments, final value, gain, effective rate and volatility, the sum
     /// of the investments, the notes and the notice.
     /// </summary>
     internal sealed class DaxChartReport : RechnerTabellenReport

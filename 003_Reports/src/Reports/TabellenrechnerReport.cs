@@ -78,11 +78,12 @@ namespace Reports
                 TabellenRechnerEingabenDetails[] renditen = { eingaben.Details1, eingaben.Details2, eingaben.Details3, eingaben.Details4, eingaben.Details5 };
                 var kopf = new[] { "Jahr" }.Concat(details.Select(d => d.Bezeichnung)).ToArray();
                 var zeilen = new List<string[]> { new[] { "Rendite" }.Concat(renditen.Select(d => d.Rendite.toProzentString())).ToArray() };
-                // Only the three years on each side of the selected row where the print object asks for it.
+                // Only the three years on each side of the selected row where the print object asks for it
+                // and a row is selected.
                 int auswahl = eingaben.AuswahlZeile;
                 foreach (TabellenRechnerErgebnisseJahr jahr in ergebnisse.Jahre)
                 {
-                    if (nurBereich && System.Math.Abs(jahr.Jahr - 1 - auswahl) > 3)
+                    if (nurBereich && auswahl >= 0 && System.Math.Abs(jahr.Jahr - 1 - auswahl) > 3)
                         continue;
                     zeilen.Add(new[] { jahr.Jahr.ToString(), jahr.Ergebnis1.toEuroStringOhneCents(), jahr.Ergebnis2.toEuroStringOhneCents(),
                         jahr.Ergebnis3.toEuroStringOhneCents(), jahr.Ergebnis4.toEuroStringOhneCents(), jahr.Ergebnis5.toEuroStringOhneCents() });

@@ -35,8 +35,9 @@ namespace Finanzplaner.Rechner {
 			hrf.hsz = p.Berufsgruppe != eBerufsgruppe.Vorstand || g.RentenversicherungsPflichtig;
 			hrf.hsy = p.Berufsgruppe != eBerufsgruppe.Vorstand || g.ArbeitslosenversicherungsPflichtig;
 			hrf.hsw = g.WerksstudentenregelungAnwenden;
-			// The insolvency levy U3 (KJB charges it only with hsk) is owed by every employer but a
-			// private household (§ 358 SGB III).
+			// The insolvency levy U3 (KJB charges it only with hsk) is not owed by a private
+			// household (§ 358 SGB III); the public employers that section also exempts are not
+			// told apart in the inputs.
 			hrf.hsk = !g.Minijob_Beschaeftigung_Privathaushalt;
 			hrf.hsj = g.UebergangsregelungGleitzone;
 			hrf.hsu = g.GleitzonenregelungAV;

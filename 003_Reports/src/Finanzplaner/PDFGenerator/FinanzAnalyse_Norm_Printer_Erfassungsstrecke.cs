@@ -293,7 +293,7 @@ namespace Finanzplaner.PDFGenerator
         /// </summary>
         private DrawingWrapper.DWrapper Drucke(bool einleitung, bool datenerfassung, bool bilanz, bool einnahmenAusgaben, bool analyse, bool erlaeuterungen, bool glossar, bool checkliste)
         {
-            // The wrapper is created per call, so each call of printAnhang starts a new document
+            // The wrapper is created per call, so each call of Drucke starts a new document
             // and resets currentY to the top margin.
             this.drawingWrapper = new cPDFWrapper_NEU_Derived(new Options {
                 UseBlueTheme = false, 

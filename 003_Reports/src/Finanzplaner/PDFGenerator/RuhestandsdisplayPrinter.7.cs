@@ -127,8 +127,8 @@ public sealed partial class RuhestandsdisplayPrinter {
 		public int LastColumnIndex;
 
 		internal void WriteHeader() {
-			// On the first page the result table opens the table. Every later page gets a black
-			// title bar marked as a continuation instead.
+			// Every page opens with a black title bar; on the first page the result table follows
+			// it, later pages mark it as a continuation.
 			if (HeaderPending) {
 				if (!(Result.Vorsorgeart == eVorsorgeart.UKasse || Result.Vorsorgeart == eVorsorgeart.DirektversicherungNach363 || Result.Vorsorgeart == eVorsorgeart.Pensionsfonds
 					|| Result.Vorsorgeart == eVorsorgeart.DirektversicherungNach40B_AN_PSt || Result.Vorsorgeart == eVorsorgeart.Pensionskasse || Result.Vorsorgeart == eVorsorgeart.Direktzusage

@@ -362,13 +362,11 @@ namespace Finanzplaner.WPF
                 new VVM_object("FAQs", eRechner.RegisterVideoLesson, typeof(FAQView)),
 
                 // Names under which the calculators' commands open other calculators: the
-                // Abgeltungsteuer, income tax, Faktorverfahren, capital account (after a hand-over),
+                // income tax, Faktorverfahren, capital account (after a hand-over),
                 // bond yield, Multitool (after a hand-over), SV figures (by tab), KVdR and pension
                 // value screens registered above.
-                new VVM_object("AgSt, Kosten, FLV vs. Fonds", eRechner.Abgeltungsteuer, typeof(AGSTrechnerView)),
                 new VVM_object("Einkommensteuerrechner", eRechner.Einkommensteuer, typeof(EinkommensteuerrechnerView)),
                 new VVM_object("Faktorverfahren", eRechner.Faktorverfahren, typeof(FaktorverfahrenRechnerView)),
-                new VVM_object("Kapitalkonto", eRechner.KapitalKonto, typeof(KapitalkontoView)),
                 new VVM_object("Kapitalkonto", eRechner.KapitalkontoRechner, typeof(KapitalkontoView)),
                 new VVM_object("Kapitalkonto", eRechner.eKapitalkontoRBestand, typeof(KapitalkontoView)),
                 new VVM_object("Umlaufrendite", eRechner.Umlaufrenditenrechner, typeof(UmlaufrenditeView)),

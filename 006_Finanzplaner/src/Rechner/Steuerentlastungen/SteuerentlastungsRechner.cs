@@ -27,8 +27,7 @@ namespace Finanzplaner.Rechner.Steuerentlastungen
 		private readonly Finanzplaner.Kundenverwaltung.Fall _fall;
 
 		/// <summary>
-		/// Created in the constructor, so Berechnen can read Jahr1 and Jahr2 without a null check
-		/// unless a null is assigned through the setter.
+		/// Created in the constructor; Berechnen sets its two years.
 		/// </summary>
 		SteuerentlastungsRechnerErgebnis _Ergebnis;
 
