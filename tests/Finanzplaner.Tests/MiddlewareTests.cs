@@ -58,5 +58,36 @@ namespace Finanzplaner.Tests
             Assert.Same(darlehen, Assert.Single(fall.Darlehen.Liste));
             Assert.Equal(new DateTime(2035, 4, 1), darlehen.Eingaben.EndeDerSollzinsbindung);
         }
+
+        /// <summary>
+        /// Each kind of contract lands in its own list of the case: a liability insurance among
+        /// the other insurances, a fund savings plan among the provisions, a ship holding among
+        /// the holdings, each with its type; a second import updates them instead of adding.
+        /// </summary>
+        [Fact]
+        public void JedeVertragsartLandetInIhrerListe()
+        {
+            Fall fall = new Fall(false);
+            var vertraege = new List<Vertrag>
+            {
+                new Vertrag { Id = "PHV-1", Vertragsart = MiddlewareModel.Vertragsdaten.eVertragsart.Privathaftpflicht, Vertragsbeginn = new DateTime(2020, 1, 1), Zahlweise = MiddlewareModel.Vertragsdaten.eZahlweise.einjaehrig },
+                new Vertrag { Id = "FS-2", Vertragsart = MiddlewareModel.Vertragsdaten.eVertragsart.Fondssparplan, Vertragsbeginn = new DateTime(2021, 1, 1), Zahlweise = MiddlewareModel.Vertragsdaten.eZahlweise.monatlich },
+                new Vertrag { Id = "SB-3", Vertragsart = MiddlewareModel.Vertragsdaten.eVertragsart.Schiffsbeteiligung, Vertragsbeginn = new DateTime(2015, 1, 1), Zahlweise = MiddlewareModel.Vertragsdaten.eZahlweise.einmalig },
+            };
+            var svIds = new Dictionary<SonstigeVersicherung, string>();
+            var vIds = new Dictionary<Vorsorge, string>();
+            var bIds = new Dictionary<Finanzplaner.Rechner.Beteiligung, string>();
+            Action import = () => MiddlewareHelper.AddUpdateFPVertraege(fall, vertraege, eZuordnung.Kunde,
+                (v, id) => vIds[v] = id, (sv, id) => svIds[sv] = id, (d, id) => { }, (b, id) => bIds[b] = id,
+                v => vIds.TryGetValue(v, out string id) ? id : null, sv => svIds.TryGetValue(sv, out string id) ? id : null,
+                d => null, b => bIds.TryGetValue(b, out string id) ? id : null);
+
+            import();
+            import();
+            Assert.Equal(eVersicherungssparte.PrivatHaftpflicht, Assert.Single(fall.SonstigeVersicherungen.Liste).Versicherungssparte);
+            Assert.Equal(eVorsorgeart.Fondssparplan, Assert.Single(fall.Vorsorgen.Liste).Vorsorgeart);
+            Assert.Equal(eBeteiligungsart.Schiffsbeteiligung, Assert.Single(fall.Beteiligungen.Liste).Beteiligungsart);
+            Assert.Empty(fall.Darlehen.Liste);
+        }
     }
 }
