@@ -32,8 +32,6 @@ namespace Finanzplaner.WPF.Rechner
             Calculate();
         }
 
-        public Fall Fall => _fall;
-
         public eZuordnung Zuordnung
         {
             get { return _fall.Zuordnungen.EinzelrechnerZuordnung; }

@@ -29,8 +29,6 @@ namespace Finanzplaner.WPF.Rechner
             Calculate();
         }
 
-        public Fall Fall => _fall;
-
         public eZuordnung Zuordnung
         {
             get { return _fall.Zuordnungen.EinzelrechnerZuordnung; }
