@@ -356,9 +356,8 @@ namespace Finanzplaner
         /// the Alterseinkünftegesetz); the counterpart of <see cref="ljx(int)"/>. The table is read
         /// from the embedded file Daten/Ertragsanteil/ErtragsanteilBis2004.csv (header
         /// "Alter;Ertragsanteil", then one row per age from which a share applies, ascending from
-        /// age 0; the last row covers all higher ages). The file ships as the header only (the old
-        /// table was not at hand to copy from), so until rows are added this throws an
-        /// InvalidOperationException that names the missing table.
+        /// age 0; the last row covers all higher ages; the file names its source). A table without
+        /// rows throws an InvalidOperationException that names the missing table.
         /// </summary>
         public static int ljw(int alter)
         {

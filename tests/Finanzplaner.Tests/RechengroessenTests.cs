@@ -141,12 +141,16 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
-        public void ErtragsanteilBis2004OhneTabelleNenntDieFehlendeTabelle()
+        public void ErtragsanteilBis2004NachAlterBeiRentenbeginn()
         {
-            // The old table ships as the header only: the lookup must fail and name the table
-            // instead of returning a share.
-            var fehler = Assert.Throws<InvalidOperationException>(() => Rechengroessen.ljw(65));
-            Assert.Contains("ErtragsanteilBis2004", fehler.Message);
+            // The table of § 22 EStG up to 2004: a pension starting at 62 had 30 % (the worked
+            // example in Littmann/Bitz/Pust, § 22 Rn. 203), at 65 27 %; the first and the last rows.
+            Assert.Equal(30, Rechengroessen.ljw(62));
+            Assert.Equal(27, Rechengroessen.ljw(65));
+            Assert.Equal(73, Rechengroessen.ljw(3));
+            Assert.Equal(72, Rechengroessen.ljw(4));
+            Assert.Equal(2, Rechengroessen.ljw(97));
+            Assert.Equal(1, Rechengroessen.ljw(105));
 
             Assert.Throws<FormatException>(() => Rechengroessen.LeseErtragsanteilTabelle("Alter;Ertragsanteil\n1;50"));
             Assert.Throws<FormatException>(() => Rechengroessen.LeseErtragsanteilTabelle("Alter;Ertragsanteil\n0;50\n0;49"));
