@@ -21,9 +21,14 @@ namespace Finanzplaner
 
         public SteuernErgebnisse Ergebnisse { get; set; }
 
-        /// <summary>Clears the results; the inputs stay.</summary>
+        /// <summary>
+        /// Clears inputs and results: the callers set up a new calculation from scratch after it
+        /// (the Fünftelregelung of the income tax calculator without the extraordinary income, the
+        /// Riester baseline without the allowance added back).
+        /// </summary>
         public void Clear()
         {
+            Eingaben = new SteuernEingaben();
             Ergebnisse = new SteuernErgebnisse();
         }
 

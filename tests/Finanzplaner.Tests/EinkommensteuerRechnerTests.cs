@@ -1,0 +1,58 @@
+using System;
+using Finanzplaner.Data;
+using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.PDFGenerator;
+using Finanzplaner.Rechner;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    /// <summary>
+    /// The income tax calculator (Steuern, Einkommensteuerrechner) with extraordinary income taxed
+    /// by the one-fifth rule (§ 34 EStG), as its view model calculates it, and its report. 2023,
+    /// Grundtabelle, zvE 40,000 € and a severance of 50,000 €. By hand from § 32a EStG 2023,
+    /// z = (zvE - 15,999) / 10,000 and (192.59 z + 2,397) z + 966.53: T(40,000) = 7,828 €,
+    /// T(40,000 + 50,000 / 5) = T(50,000) = 11,343 €; five times the difference is 17,575 €.
+    /// </summary>
+    public class EinkommensteuerRechnerTests
+    {
+        private static EinkommensteuerRechnerEingaben Eingaben()
+        {
+            var eingaben = new EinkommensteuerRechnerEingaben();
+            eingaben.Reset();
+            eingaben.Steuerjahr = eSteuerjahre.Steuerjahr2023;
+            eingaben.SteuerjahrVergleich = eSteuerjahre.Steuerjahr2023;
+            eingaben.EinkommenVorgabe = eEinkommenVorgabe.zuVersteuerndesEinkommen;
+            eingaben.zvE = 40000;
+            eingaben.AusserordentlicheEinkuenfte = 50000;
+            return eingaben;
+        }
+
+        [Fact]
+        public void FuenftelregelungVersteuertDieAbfindungMitDemFuenffachenUnterschiedsbetrag()
+        {
+            var rechner = new EinkommensteuerRechner { Eingaben = Eingaben() };
+            rechner.Berechnen();
+
+            Assert.Equal(7828, rechner.Ergebnis.VorAbfindung.ESt);
+            Assert.Equal(11343, rechner.Ergebnis.NachAbfindung.ESt);
+            Assert.Equal(17575, rechner.Ergebnis.SteuernUnterschiedsbetrag);
+            // The tax of the year: the tax on the regular income plus the tax on the severance.
+            Assert.Equal(7828 + 17575, rechner.Ergebnis.Ergebnis_alt.ESt);
+        }
+
+        [Fact]
+        public void DruckZeigtDieEinkommensteuerDesJahres()
+        {
+            Fall fall = new Fall(false) { Prognosedatum = new DateTime(2023, 1, 1) };
+            fall.Kunde.Vorname = "Max";
+            fall.Kunde.Nachname = "Mustermann";
+            var daten = new Daten { Fall = fall, Einkommensteuerrechner = Eingaben() };
+
+            string text = DruckText.Drucke(new einkommensteuerrechner_print_object(), daten);
+
+            Assert.Contains("Einkommensteuerberechnung für", text);
+            Assert.Contains(DruckText.Euro(25403), text);
+        }
+    }
+}
