@@ -102,6 +102,40 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void BarChartScalesItsAxisToTheStackedTotalsAndTheLowestNegativeBar()
+        {
+            // A calculator's description: two years, two series stacked per year, an all-zero
+            // series that the calculators drop with RemoveEmptyStuff.
+            var beschreibung = new BarChartDescription();
+            var rente = new BarSequence("Rente", BarSequence.eBarSequenceOnlineColor.blue);
+            var zulage = new BarSequence("Zulage", BarSequence.eBarSequenceOnlineColor.green);
+            var leer = new BarSequence("Leer", BarSequence.eBarSequenceOnlineColor.red);
+            rente.Add(800); zulage.Add(300); leer.Add(0);
+            rente.Add(600); zulage.Add(-200); leer.Add(0);
+            beschreibung.Add(rente);
+            beschreibung.Add(zulage);
+            beschreibung.Add(leer);
+            var jahre = new XAxisTextSequence();
+            jahre.Add("2031");
+            jahre.Add("2032");
+            beschreibung.Add(jahre);
+            beschreibung.RemoveEmptyStuff();
+            var cd = new ChartData(beschreibung, true);
+
+            Assert.Equal(2, cd.GetBarLines().Count);
+            // Stacks 1,100 and 600 above zero, -200 below: the axis runs in steps of 500
+            // (1,300 / 5 = 260, the next round step) from -500 to 1,500.
+            Assert.Equal(1100, cd.GetHighestValue(), 6);
+            Assert.Equal(-200, cd.GetLowestValue(), 6);
+            string text = Zeichne(dw => new BarChart_ALT(new Einstellungen(), dw, new XRect(new XPoint(3, 3), new XPoint(17, 10)), cd, "Renten je Jahr", true).Draw());
+
+            foreach (string erwartet in new[] { "1.500", "1.000", "-500", "2031", "2032" })
+                Assert.Contains(erwartet, text);
+            Assert.DoesNotContain("2.000", text);
+            Assert.DoesNotContain("1.250", text);
+        }
+
+        [Fact]
         public void FlatRateTaxationUnder40bNeedsAnActiveOldDirectInsuranceOfThatPerson()
         {
             Fall fall = new Fall(false) { Familienstand = eFamilienstand.verheiratet, Prognosedatum = new DateTime(2025, 1, 1) };

@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Linq;
+using Finanzplaner.Data;
 using Finanzplaner.PDFGenerator;
 using Xunit;
 
@@ -47,6 +50,34 @@ namespace Finanzplaner.Tests
 
             Assert.False(praemiensparen.is_option_set("Diagramm"));
             Assert.True(praemiensparen.is_option_set("Tabelle"));
+        }
+
+        [Fact]
+        public void SavedPrintOptionsLoadBackIntoAnotherSessionWithTheirUncheckedSections()
+        {
+            var data = new XmlData();
+            data.GetPraemiensparenPO().PrintArgsList.Single(e => e.description == "Diagramm").b = false;
+            var gehalt = data.GetGehaltsrechnerPO();
+            var gruppe = gehalt.PrintArgsList.First(e => e.args != null && e.args.Count > 1);
+            gruppe.args[0].b = false;
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".fpDV");
+            try
+            {
+                data.SavePrintOptions(datei);
+                var geladen = new XmlData();
+                Assert.True(geladen.GetPraemiensparenPO().is_option_set("Diagramm"));
+                geladen.LoadPrintOptions(datei);
+
+                Assert.False(geladen.GetPraemiensparenPO().is_option_set("Diagramm"));
+                Assert.True(geladen.GetPraemiensparenPO().is_option_set("Tabelle"));
+                var gruppeGeladen = geladen.GetGehaltsrechnerPO().PrintArgsList.Single(e => e.description == gruppe.description);
+                Assert.False(gruppeGeladen.args[0].b);
+                Assert.Equal(gruppe.args.Skip(1).Select(e => e.b), gruppeGeladen.args.Skip(1).Select(e => e.b));
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
         }
     }
 }
