@@ -102,7 +102,7 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
-        public void BarChartScalesItsAxisToTheStackedTotalsAndTheLowestNegativeBar()
+        public void BarChartScalesItsAxisToTheStackedTotalsAndTheLowestNegativeBarAndWritesEachTotal()
         {
             // A calculator's description: two years, two series stacked per year, an all-zero
             // series that the calculators drop with RemoveEmptyStuff.
@@ -120,7 +120,7 @@ namespace Finanzplaner.Tests
             jahre.Add("2032");
             beschreibung.Add(jahre);
             beschreibung.RemoveEmptyStuff();
-            var cd = new ChartData(beschreibung, true);
+            var cd = new ChartData(beschreibung, true, eBarLabelType.EuroOhneCent);
 
             Assert.Equal(2, cd.GetBarLines().Count);
             // Stacks 1,100 and 600 above zero, -200 below: the axis runs in steps of 500
@@ -129,7 +129,8 @@ namespace Finanzplaner.Tests
             Assert.Equal(-200, cd.GetLowestValue(), 6);
             string text = Zeichne(dw => new BarChart_ALT(new Einstellungen(), dw, new XRect(new XPoint(3, 3), new XPoint(17, 10)), cd, "Renten je Jahr", true).Draw());
 
-            foreach (string erwartet in new[] { "1.500", "1.000", "-500", "2031", "2032" })
+            // The totals above the stacks count only the positive bars.
+            foreach (string erwartet in new[] { "1.500", "1.000", "-500", "2031", "2032", "1.100", "600" })
                 Assert.Contains(erwartet, text);
             Assert.DoesNotContain("2.000", text);
             Assert.DoesNotContain("1.250", text);
