@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DrawingWrapper;
+using Finanzplaner.Data;
+using Finanzplaner.PDFGenerator;
 using Finanzplaner.PdfSharp;
 using PdfSharp.Drawing;
 using UglyToad.PdfPig;
@@ -74,6 +76,45 @@ namespace Finanzplaner.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        /// <summary>
+        /// 123,000 € paid out over 10 years give 1,025 € a month, and 1,025 € a month need
+        /// 123,000 € (no return).
+        /// </summary>
+        [Fact]
+        public void CombinedPrintoutJoinsTheCheckedCalculatorsReportsAndRefusesAnEmptySelection()
+        {
+            var data = new XmlData();
+            data.Eingaben.Fall.Kunde.Nachname = "Mustermann";
+            data.Eingaben.KapitalVerrentungEingaben.Anfangkapital = 123000;
+            data.Eingaben.KapitalbedarfEingaben.Entnahme = 1025;
+            combined_print_object combined = data.GetCombinedPO();
+            foreach (print_args_entry rechner in combined.PrintArgsList.Where(e => e.args != null))
+                rechner.b = rechner.description == "Kapitalverrentung" || rechner.description == "Kapitalbedarf";
+            var fortschritt = new List<double>();
+            string file = TempPdf();
+            try
+            {
+                new pdf_generator(data).print_pdf_NEU(combined, data.Eingaben, data.Einstellungen, fortschritt.Add).generate_pdf(file);
+
+                using (var doc = PdfDocument.Open(file))
+                {
+                    string text = string.Join(" ", doc.GetPages().Select(PageText));
+                    foreach (string erwartet in new[] { "Kapitalverrentung", "1.025", "Kapitalbedarf", "123.000" })
+                        Assert.Contains(erwartet, text);
+                    Assert.DoesNotContain("Zinsentnahme", text);
+                }
+                Assert.Equal(new[] { 0.0, 50.0, 100.0 }, fortschritt);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+
+            foreach (print_args_entry rechner in combined.PrintArgsList)
+                rechner.b = false;
+            Assert.Throws<InvalidOperationException>(() => new pdf_generator(data).print_pdf_NEU(combined, data.Eingaben, data.Einstellungen, null));
         }
     }
 }
