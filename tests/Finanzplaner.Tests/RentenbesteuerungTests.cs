@@ -28,6 +28,20 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void VersorgungsfreibetragNachJahrDesVersorgungsbeginns()
+        {
+            // § 19 Abs. 2 EStG: 40 %, at most 3,000 €, plus 900 € for a start in 2005; a start in
+            // 2010 gives 32 %, at most 2,400 €, plus 720 €: for 20,000 € the cap and the full
+            // Zuschlag, for 1,000 € 320 € plus the 680 € left (the Zuschlag may not exceed the rest).
+            var rechner = new Rentenbesteuerung();
+            Assert.Equal(40d.ToString("0.0") + " %", rechner.Versorgungsfreibetrag[0].Spalte2);
+            Assert.Equal(3120, Rechengroessen.VersorgungsFreibetragNeu(20000, 2010));
+            Assert.Equal(1000, Rechengroessen.VersorgungsFreibetragNeu(1000, 2010));
+            // From 2023 (Wachstumschancengesetz) 14 %, at most 1,050 €, plus 315 €.
+            Assert.Equal(1050 + 315, Rechengroessen.VersorgungsFreibetragNeu(20000, 2023));
+        }
+
+        [Fact]
         public void DruckZeigtDieErtragsanteilTabelle()
         {
             Fall fall = new Fall(false) { Prognosedatum = new DateTime(2024, 1, 1) };
