@@ -42,6 +42,20 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void EinkommensteuerVorgebenFindetDasZuVersteuerndeEinkommen()
+        {
+            // "Einkommensteuer vorgeben": 11,343 € tax in 2023 is first reached at a zvE of
+            // 50,000 € (T(49,999) = 11,342 €, see above); the search ends within a cent of it.
+            var eingaben = Eingaben();
+            eingaben.AusserordentlicheEinkuenfte = 0;
+            var rechner = new EinkommensteuerRechner { Eingaben = eingaben };
+
+            rechner.BerechneEinkommen(11343);
+
+            Assert.InRange(rechner.Eingaben.zvE, 49999.98, 50000.02);
+        }
+
+        [Fact]
         public void DruckZeigtDieEinkommensteuerDesJahres()
         {
             Fall fall = new Fall(false) { Prognosedatum = new DateTime(2023, 1, 1) };
