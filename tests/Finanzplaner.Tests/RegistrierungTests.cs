@@ -24,6 +24,20 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void UnregistriertOeffnetNurDieFreienRechner()
+        {
+            var reg = new Registrierung();
+
+            // MainWindow.CheckRegStatus: a registered user may open every tool, any other only
+            // the free tools (VVM.is_free_tool); the rest shows the registration instead.
+            Assert.False(reg.Aktiv);
+            Assert.True(reg.Aktiv || Finanzplaner.WPF.VVM.is_free_tool(eRechner.Finanzierungsrechner));
+            Assert.True(reg.Aktiv || Finanzplaner.WPF.VVM.is_free_tool(eRechner.BevoelkerungsPyramide));
+            Assert.False(reg.Aktiv || Finanzplaner.WPF.VVM.is_free_tool(eRechner.Gehaltsrechner));
+            Assert.False(reg.Aktiv || Finanzplaner.WPF.VVM.is_free_tool(eRechner.RechnerUmlaufrendite));
+        }
+
+        [Fact]
         public void ErsterStartLaeuftMitEinemNutzerUndEinerInstanz()
         {
             var reg = new Registrierung();

@@ -435,6 +435,13 @@ namespace Finanzplaner.WPF
             RiesterRente = new DelegateCommand(RiesterRenteAction);
             Gehaltsrechner = new DelegateCommand(GehaltsrechnerAction);
             NettoRentenRechner = new DelegateCommand(NettoRentenRechnerAction);
+            // The calculator drop-down's entries sit in a popup outside the window's tree; they
+            // get the window as DataContext once the commands above exist.
+            foreach (FrameworkElement entry in btnRechner.SubButtons)
+            {
+                entry.DataContext = null;
+                entry.DataContext = this;
+            }
         }
 
 

@@ -376,6 +376,87 @@ namespace Finanzplaner.WPF
                 new VVM_object("Beitragspflicht zur KVdR", eRechner.KVDR_RECHNER_WERT_ARBEITSEINKOMMEN_AKTUELL, typeof(KVdRView)),
                 new VVM_object("Rentenwerte", eRechner.Rentenwertschwankung, typeof(RentenwerteView)),
 
+                // Names under which the commands of the main window, the sub-window's toolbar and
+                // the calculators open screens that were not registered (each threw
+                // NotSupportedException). Each opens the existing view that shows what its
+                // caller hands in; GetView gives the views without a view model of their own one.
+                new VVM_object("FinanzPlaner Online", eRechner.FPOnline, typeof(Common.Views.FPOnline.FPOnline)),
+                new VVM_object("Systeminfos", eRechner.Systeminfos, typeof(SystemInfosView)),
+                new VVM_object("Versionsinfos", eRechner.Versionsinfo, typeof(VersionsInfoView)),
+                new VVM_object("LV Rechner", eRechner.LVQuote, typeof(LVRechnerView)),
+                new VVM_object("Einkommensteuerrechner", eRechner.Steuerübersicht, typeof(EinkommensteuerrechnerView)),
+                new VVM_object("Einkommensteuerrechner", eRechner.Einkommenssteuer_T, typeof(EinkommensteuerrechnerView)),
+                new VVM_object("Bevölkerungspyramide", eRechner.BilanzProfit, typeof(BevölkerungspyramideView)),
+                new VVM_object("Kapitalverrentung", eRechner.RechnerRente, typeof(KapitalVerrentungView)),
+                new VVM_object("Gehaltsrechner - Insolvenzgeldumlage", eRechner.Gehaltsrechner_UEP, typeof(childInsolvenzgeldumlage)),
+                new VVM_object("Gehaltsrechner - Insolvenzgeldumlage", eRechner.UmlageInso, typeof(childInsolvenzgeldumlage)),
+                new VVM_object("Versicherungen und Vorsorgen", eRechner.Durchführungswege, typeof(rVersicherungen)),
+                new VVM_object("Versicherungen und Vorsorgen", eRechner.Vorsorgen, typeof(rVersicherungen)),
+                new VVM_object("Altersrenten-Check", eRechner.EinzelOGA, typeof(RentencheckView)),
+                new VVM_object("Pensions-Rechner", eRechner.BetriebsrenteEinzel, typeof(PensionsrechnerView)),
+                new VVM_object("LV-/RV-Analyse ", eRechner.Rentenanalyse, typeof(LVCheckView)),
+                new VVM_object("Renteninformation", eRechner.RentenAuskunftAnfordern, typeof(Renteninformation)),
+                new VVM_object("Kapitalkonto", eRechner.TRec_Kapital, typeof(KapitalkontoView)),
+                new VVM_object("Bedarf und Liquidität", eRechner.Bedarfsplanung, typeof(BedarfLiquiditaet)),
+                new VVM_object("Besoldungstabellen", eRechner.Besoldungstabelle, typeof(BesoldungstabelleView)),
+                // The Versorgungsstatus screen's buttons per risk.
+                new VVM_object("Krankentagegeldrechner", eRechner.krankentaggeldEingaben, typeof(KrankentagegeldView)),
+                new VVM_object("Unfall-Renten-Rechner", eRechner.unfallInvaliditOhneGuere, typeof(UnfallRentenRechnerView)),
+                new VVM_object("Unfall-Renten-Rechner", eRechner.unfallInvaliditGuereNeu, typeof(UnfallRentenRechnerView)),
+                new VVM_object("Erwerbsminderungsrente", eRechner.erwerbsunfaehigkeitsrente, typeof(ErwerbsminderungsRechnerView)),
+                new VVM_object("Pflegetagegeldrechner", eRechner.pflegerenteEingaben, typeof(PflegetagegeldRechnerView)),
+                new VVM_object("Altersrenten-Check", eRechner.altersRente, typeof(RentencheckView)),
+                new VVM_object("Hinterbliebenenrente", eRechner.hinterbliebenenRente, typeof(WitwenrentenrechnerView)),
+                // Child windows of the calculators.
+                new VVM_object("Kostenerfassung", eRechner.AGStKostenierfassung, typeof(AGSTKostenErfassung)),
+                new VVM_object("Steuer-/ und Fondsvorgaben", eRechner.Steuerrechner, typeof(AGStSteuerparameter)),
+                new VVM_object("Ermittlung zu versteuerndes Einkommen / Netto-Jahreseinkommen", eRechner.AuwRuhest, typeof(AuswertungRuhestandShortView)),
+                new VVM_object("Ermittlung zu versteuerndes Einkommen / Netto-Jahreseinkommen", eRechner.Rente_lang, typeof(AuswertungRuhestandShortView)),
+                new VVM_object("Ermittlung zu versteuerndes Einkommen / Netto-Jahreseinkommen", eRechner.Ruhestandsauswertung, typeof(AuswertungRuhestandShortView)),
+                new VVM_object("Ermittlung zu versteuerndes Einkommen / Netto-Jahreseinkommen", eRechner.Zahnrechner, typeof(AuswertungRuhestandShortView)),
+                new VVM_object("Ermittlung zu versteuerndes Einkommen / Netto-Jahreseinkommen", eRechner.Rechner_Berufsunfähigkeit_2, typeof(AuswertungRuhestandShortView)),
+                new VVM_object("Ermittlung zu versteuerndes Einkommen / Netto-Jahreseinkommen", eRechner.Ermittlung_zu_versteuerndes_Einkommen, typeof(AuswertungRuhestandShortView)),
+                new VVM_object("Berufsgruppen - Details", eRechner.BaugeldZusatz_Zusatzaufwendungen_Nicht_von_RV, typeof(Common.Kundenverwaltung.Children.childZusatzBG)),
+                new VVM_object("Berufsgruppen - Details", eRechner.FaktorDerBeitragsbemessungsgrenze, typeof(Common.Kundenverwaltung.Children.childZusatzBG)),
+                new VVM_object("Berufsgruppen - Details", eRechner.Rechner_Berufsunfaehigkeit, typeof(Common.Kundenverwaltung.Children.childZusatzBG)),
+                new VVM_object("Berufsgruppen - Details", eRechner.BerufsgruppenZusatz, typeof(Common.Kundenverwaltung.Children.childZusatzBG)),
+                new VVM_object("Vorhandene BU", eRechner.BerufsunfaehigkeitsInfos, typeof(VorhandeneBUView)),
+                new VVM_object("Beteiligungen-Eingaben", eRechner.Beteiligung, typeof(BeteiligungenInnerView)),
+                new VVM_object("Immobilie-Eingaben", eRechner.Immobilie, typeof(ImmobilienEingabenView)),
+                new VVM_object("Immobilie-Eingaben", eRechner.ImmobilienKapitalwert, typeof(ImmobilienEingabenView)),
+                new VVM_object("Vermögen Eingaben", eRechner.Vermoegen, typeof(VermoegenEingabenView)),
+                new VVM_object("Darlehen Details", eRechner.Darlehen_Tilgungsplan, typeof(childDarlehenDetails)),
+                new VVM_object("Sondertilgungen & Gebühren", eRechner.Darlehen_Sondertilgungen, typeof(FinanzierungsrechnerSonderzahlungen)),
+                new VVM_object("Steuern", eRechner.tabellenrechner_steuererfassung, typeof(TabellenRechnerSteuererfassung)),
+                new VVM_object("Steuern", eRechner.FondsRechnerDetail, typeof(TabellenRechnerSteuererfassung)),
+                new VVM_object("Steuern", eRechner.Steuerberechnung, typeof(TabellenRechnerSteuererfassung)),
+                new VVM_object("Steuern", eRechner.TabellenRechner_Steuererfassung_SteuernAufLV_LeistungNachSteuern, typeof(TabellenRechnerSteuererfassung)),
+                new VVM_object("Einkommensentwicklung", eRechner.Einkommensplanung_Vorsorge, typeof(Einkommensvorgabe)),
+                new VVM_object("Bruttoeinkünfte", eRechner.Gesamtuebersicht_Einkommen, typeof(Einkommensvorgabe)),
+                new VVM_object("Bruttoeinkünfte", eRechner.ImportBZE, typeof(Einkommensvorgabe)),
+                new VVM_object("Ermittlung steuerpflichtige Einkünfte", eRechner.ErbschaftsteuerRechner, typeof(ErbschaftssteuerrechnerBerechungSteuerpflichtig)),
+                new VVM_object("FENMELIA Import", eRechner.FENMELIA, typeof(FenmeliaImportView)),
+                new VVM_object("meinoffice Import", eRechner.meinoffice, typeof(meinofficeImportView)),
+                new VVM_object("Gehaltsangaben", eRechner.GehaltsangabenAuswahl, typeof(GehaltsangabenView)),
+                new VVM_object("Gehaltsangaben", eRechner.Gehaltsabgaben, typeof(GehaltsangabenView)),
+                new VVM_object("Gehaltsangaben", eRechner.Gehaltsrechner_GehaltangabenKunde, typeof(GehaltsangabenView)),
+                new VVM_object("Gehaltsangaben", eRechner.RuhestandsplanungEinzelperson, typeof(GehaltsangabenView)),
+                new VVM_object("Kinder", eRechner.Gehaltsrechner_Kinder, typeof(KinderGridView)),
+                new VVM_object("Kinder", eRechner.Kinder_SubWindow, typeof(KinderGridView)),
+                new VVM_object("ZVK Eingaben", eRechner.Gehaltsrechner_ZVKEingaben, typeof(ZVKEingaben)),
+                new VVM_object("Vorsorgen", eRechner.VSA_Vorsorge, typeof(VorsorgenGridView)),
+                new VVM_object("Vorsorgen", eRechner.VorsorgeRechnerView, typeof(VorsorgenGridView)),
+                new VVM_object("Vorsorgen", eRechner.VorsorgenNewEdit, typeof(VorsorgenGridView)),
+                new VVM_object("Sonstige Versicherung Eingaben", eRechner.SonstigeVersicherung, typeof(SonstigeVersicherungenEingabenView)),
+                new VVM_object("Sonstige Versicherung Eingaben", eRechner.SonstigeVersicherungen, typeof(SonstigeVersicherungenEingabenView)),
+                new VVM_object("Sonstige Versicherung Eingaben", eRechner.SonstigeVersicherungenEdit, typeof(SonstigeVersicherungenEingabenView)),
+                new VVM_object("Versicherungen Erfassen", eRechner.SonstigesUndVorsojetzt, typeof(VersicherungAnlegen)),
+                new VVM_object("Versicherungen Erfassen", eRechner.VersicherungsModell, typeof(VersicherungAnlegen)),
+                new VVM_object("Vermietete Immobilie - Details", eRechner.VermieteteImmobilieDetails, typeof(VermieteteImmobilieRenovierungen)),
+                new VVM_object("LV-/RV-Analyse - Beiträge", eRechner.Zahlungsstrom_ZahlungenBisRuhestand, typeof(LVCheckBeitragUebersicht)),
+                new VVM_object("Bauspar-Rechner Ansparphase", eRechner.Bausparrechner_Anspar, typeof(BausparrechnerDetailView)),
+                new VVM_object("Bauspar-Rechner Tilgungsphase", eRechner.Bausparrechner_Tilgung, typeof(BausparrechnerTilungJahreView)),
+
             };
         }
 
@@ -482,6 +563,50 @@ namespace Finanzplaner.WPF
             // The AEG notice opened from the Basis-Rente calculator gets the same view model as R_Div_AEG_Hinweis.
             if (rechner == eRechner.HinweisAEG)
                 rtn.DataContext = new childHinweiseAEGViewModel();
+            // Views without a view model of their own get it here when the caller hands in none:
+            // a sub-window is shown only once it has one. Where a caller hands in its calculator's
+            // view model, the child screen gets the part of it that the view shows.
+            if (rtn.DataContext == null && vm == null)
+            {
+                switch (rechner)
+                {
+                    case eRechner.BevoelkerungsPyramide:
+                    case eRechner.Bevoelkerungspyramide:
+                    case eRechner.BilanzProfit:
+                        rtn.DataContext = new BevölkerungspyramideViewModel();
+                        break;
+                    case eRechner.BedarfLiquiditaet:
+                    case eRechner.LiquiditätsrechnerPF:
+                    case eRechner.Bedarfsplanung:
+                        rtn.DataContext = new BedarfLiquiditaetViewModel();
+                        break;
+                    case eRechner.ErwerbsminderungsRechner:
+                    case eRechner.Erwerbsminderungsrente:
+                    case eRechner.erwerbsunfaehigkeitsrente:
+                        rtn.DataContext = new ErwerbsminderungsrechnerViewModel();
+                        break;
+                    case eRechner.Gehaltsrechner_UEP:
+                    case eRechner.UmlageInso:
+                        rtn.DataContext = new childInsolvenzgeldumlageViewModel();
+                        break;
+                    case eRechner.Durchführungswege:
+                    case eRechner.Vorsorgen:
+                        rtn.DataContext = new KundenverwaltungViewModel();
+                        break;
+                    case eRechner.Einkommensplanung_Vorsorge:
+                        rtn.DataContext = new EinkommenGrid_SubWindow_ViewModel();
+                        break;
+                }
+            }
+            else if (rtn.DataContext == null && vm is GehaltsrechnerViewModel gehaltsrechner)
+            {
+                if (rechner == eRechner.Gehaltsrechner_ZVKEingaben)
+                    rtn.DataContext = new ZVKEingabenModel(gehaltsrechner.Person) { ChildWindowViewModel = gehaltsrechner };
+                else if (rechner == eRechner.Gehaltsrechner_Kinder)
+                    rtn.DataContext = new Kinder_SubWindow_ViewModel(gehaltsrechner);
+            }
+            else if (rtn.DataContext == null && rechner == eRechner.Darlehen_Sondertilgungen && vm is DarlehenViewModel darlehen)
+                rtn.DataContext = darlehen.SelectedItem;
 
 
             // A caller-supplied view model is used only as a fallback. It is ignored when the
