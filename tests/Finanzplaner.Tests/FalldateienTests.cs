@@ -91,5 +91,43 @@ namespace Finanzplaner.Tests
                 File.Delete(datei);
             }
         }
+
+        [Fact]
+        public void EinstellungenUeberstehenSpeichernUndLaden()
+        {
+            // The settings folder (XmlFiles.AppDataDir) lies under the user's application data,
+            // which Mono takes from XDG_CONFIG_HOME; the test points it at a folder of its own.
+            string vorher = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            string ordner = Path.Combine(Path.GetTempPath(), "fp-einstellungen-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", ordner);
+                XmlFiles files = new XmlFiles();
+                Assert.StartsWith(ordner, files.AppDataDir);
+                Directory.CreateDirectory(files.AppDataDir);
+                // HasAccessToWrite tries out an existing file; for a new one it reads the
+                // folder's access rules, which Mono cannot. So the files exist (empty) first.
+                foreach (string datei in new[] { files.OptionsFilename, files.RegistryFilename, files.VermittlerFilename })
+                    File.WriteAllText(datei, string.Empty);
+
+                XmlData data = new XmlData();
+                data.Einstellungen.Optionen.Kopfzeile = "Beratung Muster";
+                data.Einstellungen.Vermittler.Nachname = "Beispiel";
+                data.Einstellungen.Registrierung.Produktnummer = "FP-1234";
+                data.WriteOptionsRegistryVermittlerFiles(false);
+
+                XmlData geladen = new XmlData();
+                geladen.ReadOptionsRegistryVermittlerFiles();
+                Assert.Equal("Beratung Muster", geladen.Einstellungen.Optionen.Kopfzeile);
+                Assert.Equal("Beispiel", geladen.Einstellungen.Vermittler.Nachname);
+                Assert.Equal("FP-1234", geladen.Einstellungen.Registrierung.Produktnummer);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", vorher);
+                if (Directory.Exists(ordner))
+                    Directory.Delete(ordner, true);
+            }
+        }
     }
 }

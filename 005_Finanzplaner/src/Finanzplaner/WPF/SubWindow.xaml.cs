@@ -2332,6 +2332,11 @@ namespace Finanzplaner.WPF
                         entry.DataContext = null;
                         entry.DataContext = this;
                     }
+                    foreach (FrameworkElement entry in btnRechner.SubButtons)
+                    {
+                        entry.DataContext = null;
+                        entry.DataContext = this;
+                    }
                 }
             }
         }
