@@ -1,6 +1,7 @@
 using Finanzplaner.Allgemein;
 using Finanzplaner.Data;
 using Finanzplaner.Kundenverwaltung;
+using Finanzplaner.Rechner;
 using Xunit;
 
 namespace Finanzplaner.Tests
@@ -58,6 +59,56 @@ namespace Finanzplaner.Tests
             Assert.Equal("München", PLZListe.GetOrtFromPLZ(" 80331 "));
             Assert.Equal(eBundesland.Bayern, PLZListe.GetBundeslandFromPLZ("80331"));
             Assert.Null(PLZListe.GetOrtFromPLZ("99999"));
+        }
+
+        [Fact]
+        public void EingabeseitenBleibenNachSpeichernUndLadenImFall()
+        {
+            XmlData data = new XmlData();
+            data.fall_neu();
+            Fall fall = data.Eingaben.Fall;
+
+            // Each input page adds its entry as its view model's add command does.
+            fall.Kinder.AddItem(null).Vorname = "Anna";
+            Einnahme einnahme = new Einnahme(fall) { Beschreibung = "Mieteinnahme" };
+            einnahme.Zahlungsstrom.Betrag = 450;
+            fall.Einnahmen.Liste.Add(einnahme);
+            Ausgabe ausgabe = fall.Ausgaben.AddItem(null);
+            ausgabe.Beschreibung = "Leasing";
+            ausgabe.Zahlungsstrom.Betrag = 320;
+            Immobilie immobilie = fall.Immobilien.AddItem(null);
+            immobilie.Beschreibung = "Wohnung Leipzig";
+            immobilie.Verkehrswert = 210000;
+            VermoegensWert vermoegen = fall.Vermoegenswerte.AddItem(null);
+            vermoegen.Beschreibung = "Tagesgeld";
+            vermoegen.Betrag = 15000;
+            Beteiligung beteiligung = fall.Beteiligungen.AddItem(null);
+            beteiligung.Beschreibung = "Windpark";
+            beteiligung.Abschreibungen.Liste.Add(new Abschreibung { Beschreibung = "AfA", AbschreibungProJahr = 800 });
+            Finanzierungsrechner.Finanzierungsrechner darlehen = new Finanzierungsrechner.Finanzierungsrechner();
+            darlehen.Eingaben.Beschreibung = "Baudarlehen";
+            darlehen.Eingaben.Darlehen = 180000;
+            darlehen.Eingaben.SollZinssatz = 3.5;
+            fall.Darlehen.Liste.Add(darlehen);
+            fall.SonstigeVersicherungen.Liste.Add(new SonstigeVersicherung(fall) { Versicherungssparte = eVersicherungssparte.PrivatHaftpflicht, Gesellschaft = "Muster AG" });
+            fall.Ziele.Liste.Add(new Ziel { Beschreibung = "Weltreise" });
+
+            data.ReadFppxFileFromString(null, null, data.WriteFpkxFileToString(), false);
+
+            Fall geladen = data.Eingaben.Fall;
+            Assert.Equal("Anna", geladen.Kinder.Liste[0].Vorname);
+            Assert.Equal("Mieteinnahme", geladen.Einnahmen.Liste[0].Beschreibung);
+            Assert.Equal(450, geladen.Einnahmen.Liste[0].Zahlungsstrom.Betrag);
+            Assert.Equal(320, geladen.Ausgaben.Liste[0].Zahlungsstrom.Betrag);
+            Assert.Equal(210000, geladen.Immobilien.Liste[0].Verkehrswert);
+            Assert.Equal(15000, geladen.Vermoegenswerte.Liste[0].Betrag);
+            Assert.Equal(800, geladen.Beteiligungen.Liste[0].Abschreibungen.Liste[0].AbschreibungProJahr);
+            Assert.Equal("Baudarlehen", geladen.Darlehen.Liste[0].Eingaben.Beschreibung);
+            Assert.Equal(180000, geladen.Darlehen.Liste[0].Eingaben.Darlehen);
+            Assert.Equal(3.5, geladen.Darlehen.Liste[0].Eingaben.SollZinssatz);
+            Assert.Equal(eVersicherungssparte.PrivatHaftpflicht, geladen.SonstigeVersicherungen.Liste[0].Versicherungssparte);
+            Assert.Equal("Muster AG", geladen.SonstigeVersicherungen.Liste[0].Gesellschaft);
+            Assert.Equal("Weltreise", geladen.Ziele.Liste[0].Beschreibung);
         }
     }
 }

@@ -156,6 +156,8 @@ namespace Finanzplaner.WPF
             FallNeu = new DelegateCommand(FallNeuAction);
             FallSpeichern = new DelegateCommand(FallSpeichernAction);
 
+            // The sub-window's example button (Example) sets the first sample case.
+            Example = new DelegateCommand(ExampleAction);
             MusterFall1 = new DelegateCommand(Musterfall1Action);
             MusterFall2 = new DelegateCommand(Musterfall2Action);
             MusterFall3 = new DelegateCommand(Musterfall3Action);

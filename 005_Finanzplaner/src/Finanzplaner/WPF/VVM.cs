@@ -376,6 +376,17 @@ namespace Finanzplaner.WPF
                 new VVM_object("Beitragspflicht zur KVdR", eRechner.KVDR_RECHNER_WERT_ARBEITSEINKOMMEN_AKTUELL, typeof(KVdRView)),
                 new VVM_object("Rentenwerte", eRechner.Rentenwertschwankung, typeof(RentenwerteView)),
 
+                // Screens that the customer screen's input pages open by these names (#10): the contract type
+                // picker and the detail page of an insurance (Versicherungen), the loan taxes (Darlehen), the
+                // children, salary and income-tax overview dialogs of the income page (Einkommen).
+                new VVM_object("Versicherungen Erfassen", eRechner.VersicherungsModell, typeof(VersicherungAnlegen)),
+                new VVM_object("Sonstige Versicherung Eingaben", eRechner.SonstigeVersicherung, typeof(SonstigeVersicherungenEingabenView)),
+                new VVM_object("Sonstige Versicherung Eingaben", eRechner.SonstigeVersicherungen, typeof(SonstigeVersicherungenEingabenView)),
+                new VVM_object("Steuern", eRechner.tabellenrechner_steuererfassung, typeof(TabellenRechnerSteuererfassung)),
+                new VVM_object("Kinder", eRechner.Kinder_SubWindow, typeof(rKinderView)),
+                new VVM_object("Gehaltsangaben", eRechner.GehaltsangabenAuswahl, typeof(GehaltsangabenView)),
+                new VVM_object("Ermittlung zu versteuerndes Einkommen / Netto-Jahreseinkommen", eRechner.AuwRuhest, typeof(AuswertungRuhestandShortView)),
+
             };
         }
 
