@@ -16,5 +16,8 @@ internal sealed partial class BedarfLiquiditaet : UserControl
 	public BedarfLiquiditaet()
 	{
 		InitializeComponent();
+		// The view brings its own view model, as the other calculator views do; the sub-window takes it
+		// from DataContext.
+		DataContext = new BedarfLiquiditaetViewModel();
 	}
 }
