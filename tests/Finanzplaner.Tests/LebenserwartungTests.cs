@@ -24,9 +24,21 @@ namespace Finanzplaner.Tests
         [Fact]
         public void TafelOhneWerteRechnetNicht()
         {
-            // Die ausgelieferte Tafel DAV 2004 R enthält nur die Kopfzeile.
+            // Die ausgelieferte Sterbetafel 2016/2018 enthält nur die Kopfzeile.
             Assert.Throws<InvalidOperationException>(() =>
-                Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.DAV2004R, false, new DateTime(1970, 1, 1), new DateTime(2025, 1, 1)));
+                Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.Stat20162018, false, new DateTime(1970, 1, 1), new DateTime(2025, 1, 1)));
+        }
+
+        [Fact]
+        public void LebenserwartungNachDerAusgeliefertenTafelDAV2004R()
+        {
+            // Mit genau 65 Jahren nach DAV 2004 R (Aggregattafel 1. Ordnung, qx(1999)): Restlebenserwartung
+            // = Summe der Überlebenswahrscheinlichkeiten ab 66 bis 121 plus ein halbes Jahr, von Hand
+            // (Tabellenkalkulation) 20,03 Jahre für Männer und 23,34 Jahre für Frauen.
+            AlterErgebnis mann = Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.DAV2004R, false, new DateTime(1960, 1, 1), new DateTime(2025, 1, 1));
+            AlterErgebnis frau = Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.DAV2004R, true, new DateTime(1960, 1, 1), new DateTime(2025, 1, 1));
+            Assert.Equal(65 * 12 + 240, mann.MonateGesamt);
+            Assert.Equal(65 * 12 + 280, frau.MonateGesamt);
         }
 
         [Fact]

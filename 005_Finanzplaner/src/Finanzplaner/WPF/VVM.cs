@@ -376,6 +376,14 @@ namespace Finanzplaner.WPF
                 new VVM_object("Beitragspflicht zur KVdR", eRechner.KVDR_RECHNER_WERT_ARBEITSEINKOMMEN_AKTUELL, typeof(KVdRView)),
                 new VVM_object("Rentenwerte", eRechner.Rentenwertschwankung, typeof(RentenwerteView)),
 
+                // Child screens that #16's calculators open under these names: the Basis-Rente's health insurance
+                // notice of one person (its view model hands in KVPerson), the Förderanalyse's occupation-group
+                // details (a childZusatzBGViewModel), and the Netto-Renten-Rechner's options, which are the
+                // calculation parameters the Basis-Rente's "Optionen" opens too.
+                new VVM_object("KV Erläuterung", eRechner.KVHinweis, typeof(childHinweisKV)),
+                new VVM_object("Berufsgruppen - Details", eRechner.ZusatzeinnahmenBG, typeof(Common.Kundenverwaltung.Children.childZusatzBG)),
+                new VVM_object("Berechnungs-Parameter", eRechner.NettorentenOptionenWindow, typeof(BerechnungsoptionenView)),
+
             };
         }
 
