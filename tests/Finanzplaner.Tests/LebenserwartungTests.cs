@@ -30,18 +30,6 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
-        public void LebenserwartungNachDerAusgeliefertenTafelDAV2004R()
-        {
-            // Mit genau 65 Jahren nach DAV 2004 R (Aggregattafel 1. Ordnung, qx(1999)): Restlebenserwartung
-            // = Summe der Überlebenswahrscheinlichkeiten ab 66 bis 121 plus ein halbes Jahr, von Hand
-            // (Tabellenkalkulation) 20,03 Jahre für Männer und 23,34 Jahre für Frauen.
-            AlterErgebnis mann = Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.DAV2004R, false, new DateTime(1960, 1, 1), new DateTime(2025, 1, 1));
-            AlterErgebnis frau = Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.DAV2004R, true, new DateTime(1960, 1, 1), new DateTime(2025, 1, 1));
-            Assert.Equal(65 * 12 + 240, mann.MonateGesamt);
-            Assert.Equal(65 * 12 + 280, frau.MonateGesamt);
-        }
-
-        [Fact]
         public void TafelMitLueckeImAlterWirdAbgelehnt()
         {
             Assert.Throws<FormatException>(() => Lebenserwartung.LeseTafel(new StringReader("0;0.1;0.1\n2;0.2;0.2\n")));

@@ -49,5 +49,18 @@ namespace Finanzplaner.Tests
             Assert.Equal(new DateTime(2050, 9, 1), e.Berechnung_bis_Zeitpunkt);
             Assert.Equal(27, e.DauerRente.Jahre);
         }
+
+        [Fact]
+        public void WithoutAnEndTheCalculationRunsToTheLifeExpectancyByDAV2004R()
+        {
+            // Born 1.1.1960, a man aged exactly 65 on the forecast date 1.1.2025: DAV 2004 R (shipped table)
+            // gives 20.03 more years, so age 85 (1,020 months), reached on 1.1.2045.
+            Fall fall = Fall(new DateTime(1960, 1, 1));
+            fall.Prognosedatum = new DateTime(2025, 1, 1);
+            fall.Kunde.Rentenangaben.J(fall);
+            Assert.Equal(1020, fall.Kunde.Rentenangaben.Ergebnisse.Lebenserwartung_nach_DAV2004R.MonateGesamt);
+            Assert.Equal(new DateTime(2045, 1, 1), fall.Kunde.Rentenangaben.Ergebnisse.Lebenserwartung_nach_DAV2004R_Zeitpunkt);
+            Assert.Equal(1020, Rentenangaben.BerechnungBisFuerBerechnung(fall, eZuordnung.Kunde).MonateGesamt);
+        }
     }
 }

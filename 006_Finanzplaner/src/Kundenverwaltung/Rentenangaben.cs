@@ -1527,8 +1527,8 @@ namespace Finanzplaner.Kundenverwaltung
         /// Calculates the dates of these pension details for the person of the case they belong
         /// to: the regular retirement age by birth date (and degree of disability) and its start
         /// date, the start date of the desired pension (none desired: the regular one), the time
-        /// from the forecast date to it, the end of the calculation (Berechnung_bis, where entered)
-        /// and the time from the pension start to that end. A pension starts on the first of the
+        /// from the forecast date to it, the end of the calculation (Berechnung_bis, where entered),
+        /// the time from the pension start to that end, and the life expectancy by DAV 2004 R. A pension starts on the first of the
         /// month after the age is reached (§ 99 SGB VI); someone born on the first reaches it the
         /// day before. Details that belong to no person of the case are left as they are.
         /// </summary>
@@ -1552,6 +1552,14 @@ namespace Finanzplaner.Kundenverwaltung
                 ergebnisse.DauerRente = ergebnisse.Berechnung_bis_Zeitpunkt > ergebnisse.GewuenschterRentenbeginnZeitpunkt
                     ? AlterErgebnis.Erstelle(ergebnisse.GewuenschterRentenbeginnZeitpunkt, ergebnisse.Berechnung_bis_Zeitpunkt)
                     : AlterErgebnis.MinAlter;
+            }
+            // The age the person reaches on average by the life table DAV 2004 R, seen from the forecast date;
+            // BerechnungBisFuerBerechnung ends a calculation there when no end is entered and the case uses that table.
+            if (geburt <= fall.Prognosedatum)
+            {
+                ergebnisse.Lebenserwartung_nach_DAV2004R = Finanzplaner.Rechner.Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.DAV2004R,
+                    person.Anrede == eAnrede.Frau, geburt, fall.Prognosedatum);
+                ergebnisse.Lebenserwartung_nach_DAV2004R_Zeitpunkt = BeginnAbAlter(geburt, ergebnisse.Lebenserwartung_nach_DAV2004R.MonateGesamt);
             }
         }
 
