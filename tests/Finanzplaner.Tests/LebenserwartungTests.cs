@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
 using Xunit;
 
@@ -24,9 +25,25 @@ namespace Finanzplaner.Tests
         [Fact]
         public void TafelOhneWerteRechnetNicht()
         {
-            // Die ausgelieferte Sterbetafel 2016/2018 enthält nur die Kopfzeile.
+            // Eine Tafel, die nur die Kopfzeile hat.
+            Lebenserwartung.SetzeTafel(eSterbetafeln.eigeneVorgabe, new StringReader("Alter;Mann;Frau\n"));
             Assert.Throws<InvalidOperationException>(() =>
-                Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.Stat20162018, false, new DateTime(1970, 1, 1), new DateTime(2025, 1, 1)));
+                Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.eigeneVorgabe, false, new DateTime(1970, 1, 1), new DateTime(2025, 1, 1)));
+        }
+
+        [Fact]
+        public void StatistischeLebenserwartungWieVomStatistischenBundesamtVeroeffentlicht()
+        {
+            // Die Tafeln ohne Person (Aufruf aus den Berechnungs-Parametern), wie das Ansichtsmodell sie rechnet.
+            var rechner = new Lebenserwartung(new Fall(false)) { Zuordnung = eZuordnung.sterbetafeln };
+            rechner.Berechnen();
+            LebenserwartungJahr mit65 = rechner.Ergebnis.JahreStat[65];
+            Assert.Equal(65, mit65.Alter);
+            // Sterbetafel 2016/18 (Destatis 12621-0001): e(65) = 17,87 Jahre für Männer, also 65 Jahre und
+            // 214 Monate = 994 Monate. Für Frauen veröffentlicht 21,06 (1.033 Monate); die Tafel endet mit
+            // Alter 100, nach dem der Rechner niemanden mehr leben lässt, daher ein Monat weniger.
+            Assert.Equal(994, mit65.LebenserwartungMann.MonateGesamt);
+            Assert.Equal(1032, mit65.LebenserwartungFrau.MonateGesamt);
         }
 
         [Fact]
