@@ -61,6 +61,9 @@ namespace Finanzplaner.Tests
             Assert.Equal(1020, fall.Kunde.Rentenangaben.Ergebnisse.Lebenserwartung_nach_DAV2004R.MonateGesamt);
             Assert.Equal(new DateTime(2045, 1, 1), fall.Kunde.Rentenangaben.Ergebnisse.Lebenserwartung_nach_DAV2004R_Zeitpunkt);
             Assert.Equal(1020, Rentenangaben.BerechnungBisFuerBerechnung(fall, eZuordnung.Kunde).MonateGesamt);
+            // With the Sterbetafel 2016/18 chosen for the case: e(65) = 17.87 years, age 82 and 10 months (994 months).
+            fall.Sterbetafel = eSterbetafeln.Stat20162018;
+            Assert.Equal(994, Rentenangaben.BerechnungBisFuerBerechnung(fall, eZuordnung.Kunde).MonateGesamt);
         }
     }
 }

@@ -1528,7 +1528,7 @@ namespace Finanzplaner.Kundenverwaltung
         /// to: the regular retirement age by birth date (and degree of disability) and its start
         /// date, the start date of the desired pension (none desired: the regular one), the time
         /// from the forecast date to it, the end of the calculation (Berechnung_bis, where entered),
-        /// the time from the pension start to that end, and the life expectancy by DAV 2004 R. A pension starts on the first of the
+        /// the time from the pension start to that end, and the life expectancy by DAV 2004 R and the Sterbetafel 2016/18. A pension starts on the first of the
         /// month after the age is reached (§ 99 SGB VI); someone born on the first reaches it the
         /// day before. Details that belong to no person of the case are left as they are.
         /// </summary>
@@ -1553,13 +1553,18 @@ namespace Finanzplaner.Kundenverwaltung
                     ? AlterErgebnis.Erstelle(ergebnisse.GewuenschterRentenbeginnZeitpunkt, ergebnisse.Berechnung_bis_Zeitpunkt)
                     : AlterErgebnis.MinAlter;
             }
-            // The age the person reaches on average by the life table DAV 2004 R, seen from the forecast date;
-            // BerechnungBisFuerBerechnung ends a calculation there when no end is entered and the case uses that table.
+            // The age the person reaches on average by the life tables DAV 2004 R and Sterbetafel 2016/18, seen from the
+            // forecast date; BerechnungBisFuerBerechnung ends a calculation there when no end is entered and the case uses
+            // that table.
             if (geburt <= fall.Prognosedatum)
             {
+                bool weiblich = person.Anrede == eAnrede.Frau;
                 ergebnisse.Lebenserwartung_nach_DAV2004R = Finanzplaner.Rechner.Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.DAV2004R,
-                    person.Anrede == eAnrede.Frau, geburt, fall.Prognosedatum);
+                    weiblich, geburt, fall.Prognosedatum);
                 ergebnisse.Lebenserwartung_nach_DAV2004R_Zeitpunkt = BeginnAbAlter(geburt, ergebnisse.Lebenserwartung_nach_DAV2004R.MonateGesamt);
+                ergebnisse.LebenserwartungSterbetafel = Finanzplaner.Rechner.Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.Stat20162018,
+                    weiblich, geburt, fall.Prognosedatum);
+                ergebnisse.LebenserwartungSterbetafelZeitpunkt = BeginnAbAlter(geburt, ergebnisse.LebenserwartungSterbetafel.MonateGesamt);
             }
         }
 
