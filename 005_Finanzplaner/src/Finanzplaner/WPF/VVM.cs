@@ -410,7 +410,6 @@ namespace Finanzplaner.WPF
                 // Child windows of the calculators.
                 new VVM_object("Kostenerfassung", eRechner.AGStKostenierfassung, typeof(AGSTKostenErfassung)),
                 new VVM_object("Steuer-/ und Fondsvorgaben", eRechner.Steuerrechner, typeof(AGStSteuerparameter)),
-                new VVM_object("Ermittlung zu versteuerndes Einkommen / Netto-Jahreseinkommen", eRechner.AuwRuhest, typeof(AuswertungRuhestandShortView)),
                 new VVM_object("Ermittlung zu versteuerndes Einkommen / Netto-Jahreseinkommen", eRechner.Rente_lang, typeof(AuswertungRuhestandShortView)),
                 new VVM_object("Ermittlung zu versteuerndes Einkommen / Netto-Jahreseinkommen", eRechner.Ruhestandsauswertung, typeof(AuswertungRuhestandShortView)),
                 new VVM_object("Ermittlung zu versteuerndes Einkommen / Netto-Jahreseinkommen", eRechner.Zahnrechner, typeof(AuswertungRuhestandShortView)),
@@ -427,7 +426,6 @@ namespace Finanzplaner.WPF
                 new VVM_object("Vermögen Eingaben", eRechner.Vermoegen, typeof(VermoegenEingabenView)),
                 new VVM_object("Darlehen Details", eRechner.Darlehen_Tilgungsplan, typeof(childDarlehenDetails)),
                 new VVM_object("Sondertilgungen & Gebühren", eRechner.Darlehen_Sondertilgungen, typeof(FinanzierungsrechnerSonderzahlungen)),
-                new VVM_object("Steuern", eRechner.tabellenrechner_steuererfassung, typeof(TabellenRechnerSteuererfassung)),
                 new VVM_object("Steuern", eRechner.FondsRechnerDetail, typeof(TabellenRechnerSteuererfassung)),
                 new VVM_object("Steuern", eRechner.Steuerberechnung, typeof(TabellenRechnerSteuererfassung)),
                 new VVM_object("Steuern", eRechner.TabellenRechner_Steuererfassung_SteuernAufLV_LeistungNachSteuern, typeof(TabellenRechnerSteuererfassung)),
@@ -437,21 +435,16 @@ namespace Finanzplaner.WPF
                 new VVM_object("Ermittlung steuerpflichtige Einkünfte", eRechner.ErbschaftsteuerRechner, typeof(ErbschaftssteuerrechnerBerechungSteuerpflichtig)),
                 new VVM_object("FENMELIA Import", eRechner.FENMELIA, typeof(FenmeliaImportView)),
                 new VVM_object("meinoffice Import", eRechner.meinoffice, typeof(meinofficeImportView)),
-                new VVM_object("Gehaltsangaben", eRechner.GehaltsangabenAuswahl, typeof(GehaltsangabenView)),
                 new VVM_object("Gehaltsangaben", eRechner.Gehaltsabgaben, typeof(GehaltsangabenView)),
                 new VVM_object("Gehaltsangaben", eRechner.Gehaltsrechner_GehaltangabenKunde, typeof(GehaltsangabenView)),
                 new VVM_object("Gehaltsangaben", eRechner.RuhestandsplanungEinzelperson, typeof(GehaltsangabenView)),
                 new VVM_object("Kinder", eRechner.Gehaltsrechner_Kinder, typeof(KinderGridView)),
-                new VVM_object("Kinder", eRechner.Kinder_SubWindow, typeof(KinderGridView)),
                 new VVM_object("ZVK Eingaben", eRechner.Gehaltsrechner_ZVKEingaben, typeof(ZVKEingaben)),
                 new VVM_object("Vorsorgen", eRechner.VSA_Vorsorge, typeof(VorsorgenGridView)),
                 new VVM_object("Vorsorgen", eRechner.VorsorgeRechnerView, typeof(VorsorgenGridView)),
                 new VVM_object("Vorsorgen", eRechner.VorsorgenNewEdit, typeof(VorsorgenGridView)),
-                new VVM_object("Sonstige Versicherung Eingaben", eRechner.SonstigeVersicherung, typeof(SonstigeVersicherungenEingabenView)),
-                new VVM_object("Sonstige Versicherung Eingaben", eRechner.SonstigeVersicherungen, typeof(SonstigeVersicherungenEingabenView)),
                 new VVM_object("Sonstige Versicherung Eingaben", eRechner.SonstigeVersicherungenEdit, typeof(SonstigeVersicherungenEingabenView)),
                 new VVM_object("Versicherungen Erfassen", eRechner.SonstigesUndVorsojetzt, typeof(VersicherungAnlegen)),
-                new VVM_object("Versicherungen Erfassen", eRechner.VersicherungsModell, typeof(VersicherungAnlegen)),
                 new VVM_object("Vermietete Immobilie - Details", eRechner.VermieteteImmobilieDetails, typeof(VermieteteImmobilieRenovierungen)),
                 new VVM_object("LV-/RV-Analyse - Beiträge", eRechner.Zahlungsstrom_ZahlungenBisRuhestand, typeof(LVCheckBeitragUebersicht)),
                 new VVM_object("Bauspar-Rechner Ansparphase", eRechner.Bausparrechner_Anspar, typeof(BausparrechnerDetailView)),
@@ -466,6 +459,13 @@ namespace Finanzplaner.WPF
                 new VVM_object("Kinder", eRechner.Kinder_SubWindow, typeof(rKinderView)),
                 new VVM_object("Gehaltsangaben", eRechner.GehaltsangabenAuswahl, typeof(GehaltsangabenView)),
                 new VVM_object("Ermittlung zu versteuerndes Einkommen / Netto-Jahreseinkommen", eRechner.AuwRuhest, typeof(AuswertungRuhestandShortView)),
+                // Child screens that #16's calculators open under these names: the Basis-Rente's health insurance
+                // notice of one person (its view model hands in KVPerson), the Förderanalyse's occupation-group
+                // details (a childZusatzBGViewModel), and the Netto-Renten-Rechner's options, which are the
+                // calculation parameters the Basis-Rente's "Optionen" opens too.
+                new VVM_object("KV Erläuterung", eRechner.KVHinweis, typeof(childHinweisKV)),
+                new VVM_object("Berufsgruppen - Details", eRechner.ZusatzeinnahmenBG, typeof(Common.Kundenverwaltung.Children.childZusatzBG)),
+                new VVM_object("Berechnungs-Parameter", eRechner.NettorentenOptionenWindow, typeof(BerechnungsoptionenView)),
 
             };
         }
