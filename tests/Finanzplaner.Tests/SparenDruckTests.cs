@@ -314,15 +314,19 @@ namespace Finanzplaner.Tests
         }
 
         /// <summary>
-        /// The market series are not shipped: the report says that no series is there.
+        /// Of the market series only the consumer price index ships (to December 2022): 10,000 € over
+        /// 10 years keep their purchasing power with 10,000 * 120.6 / 97.9 (December 2012) = 12,318.69 €.
         /// </summary>
         [Fact]
-        public void HistorischeChartsDruckenDenHinweisOhneDatenreihen()
+        public void HistorischeChartsDruckenDenInflationsausgleich()
         {
-            string text = Drucken(new historischcharts_print_object(), Daten());
+            Daten daten = Daten();
+            daten.HistorischeCharts.Zeitraum = Finanzplaner.HistorischeCharts.eZeitraum._10_Jahre;
+
+            string text = Drucken(new historischcharts_print_object(), daten);
 
             Assert.Contains("Historische Charts", text);
-            Assert.Contains("keine Datenreihen", text);
+            Assert.Contains("12.318,69", text);
         }
     }
 }

@@ -1,0 +1,46 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using Finanzplaner.Allgemein;
+using Xunit;
+
+namespace Finanzplaner.Tests
+{
+    /// <summary>
+    /// The market-data series shipped as embedded resources, read by their loaders as the program reads them.
+    /// </summary>
+    public class MarktdatenTests
+    {
+        [Fact]
+        public void VerbraucherpreisindexGibtDieVeroeffentlichteJahresteuerung()
+        {
+            // The shipped monthly index: 2022 against 2021 by the yearly means, published as 7.9 %.
+            var vpi = new Verbraucherpreisindex();
+
+            Assert.Equal(7.9, vpi.GetWert(new DateTime(2022, 6, 1), eInflationswerteTyp.JahresWerte), 1);
+            // January 2022 (111.5) against December 2021 (111.1).
+            Assert.Equal(0.36, vpi.GetWert(new DateTime(2022, 1, 1), eInflationswerteTyp.Monatswerte), 2);
+        }
+
+        [Fact]
+        public void BasiszinsReiheLiestDieBekanntgegebenenWerte()
+        {
+            // The salary calculator's view model builds this series on opening; without the resource it threw.
+            CultureInfo vorher = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var basiszins = new BasisZins();
+
+                Assert.Equal(5, basiszins.Liste.Count);
+                Assert.Equal(2.29, basiszins.Liste.Single(e => e.Datum == new DateTime(2024, 1, 2)).Zinssatz, 9);
+                Assert.Equal(-0.45, basiszins.Liste.Single(e => e.Datum == new DateTime(2021, 1, 4)).Zinssatz, 9);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = vorher;
+            }
+        }
+    }
+}
