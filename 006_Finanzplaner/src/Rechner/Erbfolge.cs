@@ -1866,6 +1866,9 @@ namespace Finanzplaner.Rechner
                 }
 
                 StammbaumPerson erblasser = getPersonByID(Eingaben.ErblasserID);
+                // § 1931 Abs. 4 BGB counts the children's lines (§ 1924 Abs. 3 BGB), not the heads:
+                // a dead or declining child whose descendants step in is one line.
+                anzahl1 = GetPersonen(erblasser.Kinder).Count(k => !IstKindWeggefallen(k));
                 // The Erblasser is always labelled Vater or Mutter by sex. This is set again at
                 // the end because the relabelling passes may overwrite it.
                 erblasser.Ergebnis.VerwandschaftsverhaeltnisDetail = (erblasser.Geschlecht == eGeschlecht.Maennlich) ? eVerwandschaftsverhaeltnisDetail.Vater : eVerwandschaftsverhaeltnisDetail.Mutter;
@@ -1930,8 +1933,8 @@ namespace Finanzplaner.Rechner
                     }
                     else if ( this.gueterstand == eGueterstand.Guetertrennung )
                     {
-                        // Separation of property: the partner's share depends on the living
-                        // order-1 heads. One gives 1/2, two give 1/3, three or more give 1/4, and
+                        // Separation of property: the partner's share depends on the children's
+                        // lines. One gives 1/2, two give 1/3, three or more give 1/4, and
                         // the rest goes to the descendants. With only order 2 or 3 relatives the
                         // partner gets 1/2. With none of orders 1 to 3 the partner takes all.
                         if ( erbordnungEinsenVorhanden )
@@ -2005,8 +2008,9 @@ namespace Finanzplaner.Rechner
                     else
                     {
                         // Any other regime value falls here: 1/2 beside descendants and 3/4 beside
-                        // order 2. Otherwise the partner takes all, and in that last case the
-                        // partner's numerator keeps its initial 1.
+                        // order 2 or 3 (§ 1931 Abs. 1 with § 1371 Abs. 1 BGB). Otherwise the partner
+                        // takes all, and in that last case the partner's numerator keeps its
+                        // initial 1.
                         if ( erbordnungEinsenVorhanden )
                         {
                             anteilZaehlerEhepartner = 1;
@@ -2016,7 +2020,7 @@ namespace Finanzplaner.Rechner
                         }
                         else
                         {
-                            if ( erbordnungZweienVorhanden )
+                            if ( erbordnungZweienVorhanden || erbordnungDreienVorhanden )
                             {
                                 anteilZaehlerEhepartner = 3;
                                 anteilNennerEhepartner  = 4;
@@ -2049,6 +2053,24 @@ namespace Finanzplaner.Rechner
                         // ends at 1/4 and the partner at 1/2. Persons without a share stay at 0.
                         I.Ergebnis.AnteilNenner *= anteilNennerKunde;
                         I.Ergebnis.AnteilZaehler *= anteilZaehlerKunde;
+                    }
+
+                    // § 1931 Abs. 1 Satz 2 and Abs. 2 BGB: beside the third order the partner also
+                    // takes what would fall to the grandparents' descendants (aunts, uncles,
+                    // cousins), so only living grandparents (generation -2) keep a share, and
+                    // without them the partner takes all.
+                    if ( !berlinerTestament && !erbordnungEinsenVorhanden && !erbordnungZweienVorhanden )
+                    {
+                        StammbaumPerson partner = getPersonByID(ehepartnerID);
+                        foreach ( StammbaumPerson I in stammbaum )
+                        {
+                            if ( I.Ergebnis.Erbordnung != 3 || I.Ergebnis.Generation == -2 || I.Verstorben || I.ErbeAusgeschlagen || I.Ergebnis.AnteilZaehler == 0 || I.Ergebnis.AnteilNenner == 0 )
+                                continue;
+
+                            partner.Ergebnis.AnteilZaehler = partner.Ergebnis.AnteilZaehler * I.Ergebnis.AnteilNenner + I.Ergebnis.AnteilZaehler * partner.Ergebnis.AnteilNenner;
+                            partner.Ergebnis.AnteilNenner *= I.Ergebnis.AnteilNenner;
+                            I.Ergebnis.AnteilZaehler = 0;
+                        }
                     }
                 }
                 // The layout runs after the shares, because it reads Erbordnung and the in-law
