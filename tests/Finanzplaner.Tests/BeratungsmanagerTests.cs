@@ -29,5 +29,31 @@ namespace Finanzplaner.Tests
             // The new task takes the next id above those of all topics (the sample's are 0 and 1).
             Assert.Equal(2, spaet.ThemaAufgaben.Single().ID);
         }
+
+        [Fact]
+        public void GespeicherteThemenLadenMitIhrenAufgabenWieder()
+        {
+            // The screen's Speichern and Laden buttons: Save writes the inputs to a file, Load
+            // reads them into a cleared manager and lists the tasks again.
+            var manager = new Beratungsmanager();
+            manager.SetzeBeispiel();
+            manager.Eingaben.Themen[1].ThemaAufgaben[0].Bemerkungen = "Police liegt vor";
+            string datei = System.IO.Path.GetTempFileName();
+            try
+            {
+                manager.Save(datei);
+                var geladen = new Beratungsmanager();
+                geladen.Load(datei);
+
+                Assert.Equal(new[] { "Versorgungsstatus", "Hausrat" }, geladen.Eingaben.Themen.Select(t => t.Beschreibung));
+                Assert.Equal(new[] { 1, 3 }, geladen.Eingaben.Themen.Select(t => t.Prio));
+                Assert.Equal(7, geladen.Ergebnisse.Aufgaben.Count);
+                Assert.Equal("Police liegt vor", geladen.Eingaben.Themen[1].ThemaAufgaben[0].Bemerkungen);
+            }
+            finally
+            {
+                System.IO.File.Delete(datei);
+            }
+        }
     }
 }

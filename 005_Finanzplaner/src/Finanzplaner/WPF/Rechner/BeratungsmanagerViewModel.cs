@@ -1,6 +1,9 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Input;
+using Finanzplaner.Allgemein;
+using Finanzplaner.Data;
 using Finanzplaner.Rechner;
 using Finanzplaner.ViewModel;
 using Finanzplaner.WPF.Common;
@@ -28,6 +31,8 @@ namespace Finanzplaner.WPF.Rechner
             ThemaHinzufuegen = new DelegateCommand(ThemaHinzufuegenAction);
             AufgabeHinzufuegen = new DelegateCommand(AufgabeHinzufuegenAction);
             Aktualisieren = new DelegateCommand(parameter => Calculate());
+            Speichern = new DelegateCommand(SpeichernAction);
+            Laden = new DelegateCommand(LadenAction);
             ShowZuordnung = false;
             ShowPrognosedatum = false;
             Calculate();
@@ -53,6 +58,47 @@ namespace Finanzplaner.WPF.Rechner
         public ICommand AufgabeHinzufuegen { get; private set; }
 
         public ICommand Aktualisieren { get; private set; }
+
+        public ICommand Speichern { get; private set; }
+
+        public ICommand Laden { get; private set; }
+
+        private const string Dateifilter = "FinanzPlaner Beratungsmanager (*.fpbm)|*.fpbm";
+
+        /// <summary>The template folder when it is set and exists, otherwise the user files.</summary>
+        private static string Verzeichnis()
+        {
+            string pfad = XmlDataWPF.Instance.Einstellungen.Optionen.StandardVerzeichnisVorlagen;
+            return !string.IsNullOrEmpty(pfad) && Directory.Exists(pfad) ? pfad : new XmlFiles(false).UserFiles;
+        }
+
+        /// <summary>Writes the topics and tasks to a file of the user's choice (Beratungsmanager.Save).</summary>
+        private void SpeichernAction(object parameter)
+        {
+            string datei = CSVExport.SaveFileDialog("Beratungsmanager.fpbm", "FinanzPlaner Beratungsmanager", Dateifilter, Verzeichnis());
+            // An empty name means the dialog was cancelled.
+            if (datei != "")
+            {
+                _rechner.Save(datei);
+            }
+        }
+
+        /// <summary>
+        /// Replaces the topics with those of a saved file. Beratungsmanager.Load appends, so the
+        /// inputs are cleared first.
+        /// </summary>
+        private void LadenAction(object parameter)
+        {
+            var dialog = new System.Windows.Forms.OpenFileDialog { InitialDirectory = Verzeichnis(), Filter = Dateifilter };
+            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK && File.Exists(dialog.FileName))
+            {
+                _rechner.Eingaben.Clear();
+                _rechner.Load(dialog.FileName);
+                AusgewaehltesThema = null;
+                OnPropertyChanged("AusgewaehltesThema");
+                Calculate();
+            }
+        }
 
         private void ResetAction(object parameter)
         {
