@@ -4,19 +4,14 @@ namespace GarviTra.PHV.Enums
 {
     /// <summary>
     /// Highest wanted deductible for damage by children unable to be liable; NUMBER_0 leaves the
-    /// search open.
+    /// search open. No tariff source gives the amounts offered, so only the members that the code
+    /// names are kept.
     /// </summary>
     public enum edeliktsb
     {
         [StringValue("Unbekannt")]
         Unbekannt = 0,
         [StringValue("keine Einschränkung")]
-        NUMBER_0 = 1,
-        [StringValue("max. 150 EUR")]
-        NUMBER_150 = 2,
-        [StringValue("max. 250 EUR")]
-        NUMBER_250 = 3,
-        [StringValue("max. 500 EUR")]
-        NUMBER_500 = 4
+        NUMBER_0 = 1
     }
 }
