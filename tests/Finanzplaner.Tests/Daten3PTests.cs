@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Finanzplaner.Daten3P.VI;
 using Finanzplaner.Daten3P.VI.Konverter;
 using Finanzplaner.Kundenverwaltung;
@@ -61,6 +63,61 @@ namespace Finanzplaner.Tests
             Fall3P_VI zurueck = new Fall3P_VI().ConvertFromKern(fall, new Fall_3PHelper(false));
             Assert.Equal("Mustermann", zurueck.Kunde.Nachname);
             Assert.Equal(4000, zurueck.Kunde.Gehaltsangaben.Bruttogehalt);
+        }
+
+        /// <summary>
+        /// The leaves of one part of a 3P case as JSON paths with their values; empty ones left out.
+        /// </summary>
+        private static Dictionary<string, string> Blaetter(object teil)
+        {
+            var blaetter = new Dictionary<string, string>();
+            foreach (JValue v in ((JContainer)JToken.FromObject(teil)).Descendants().OfType<JValue>())
+                if (v.Value != null && v.ToString() != "")
+                    blaetter[v.Path] = v.ToString();
+            return blaetter;
+        }
+
+        /// <summary>
+        /// Every value that a part of the sample sets comes back equal; the DIN income block is
+        /// left out: the person conversion carries it neither way (first commit).
+        /// </summary>
+        private static void PruefeTeile(params (string name, object vorher, object nachher)[] teile)
+        {
+            var fehler = new List<string>();
+            foreach (var (name, vorher, nachher) in teile)
+            {
+                Dictionary<string, string> danach = Blaetter(nachher);
+                foreach (var blatt in Blaetter(vorher).Where(b => !b.Key.StartsWith("NettoeinnahmenVerbindlichkeitenDIN")))
+                {
+                    danach.TryGetValue(blatt.Key, out string wert);
+                    if (wert != blatt.Value)
+                        fehler.Add(name + "." + blatt.Key + ": " + blatt.Value + " -> " + wert);
+                }
+            }
+            Assert.Empty(fehler);
+        }
+
+        /// <summary>
+        /// The complete V3 and VI sample cases go into a new case and back: the client, the partner,
+        /// the children and the household expenses (under their own labels) come back equal.
+        /// </summary>
+        [Fact]
+        public void V3UndVIBeispielKommenMitPersonenUndAusgabenGleichZurueck()
+        {
+            var v3 = new Finanzplaner.Daten3P.V3.Beispiel.BeispielFall3P_V3().SetzeVollstaendigesBeispiel();
+            Fall fall = new Fall(true);
+            Finanzplaner.Daten3P.V3.Konverter.Fall_3PHelper.ConvertFall3PToKern(v3, fall);
+            var v3Zurueck = Finanzplaner.Daten3P.V3.Konverter.Fall_3PHelper.ConvertFall3PFromKern(fall);
+            PruefeTeile(("Kunde", v3.Kunde, v3Zurueck.Kunde), ("Partner", v3.Partner, v3Zurueck.Partner),
+                ("Kinder", v3.Kinder, v3Zurueck.Kinder), ("Haushaltsausgaben", v3.Haushaltsausgaben, v3Zurueck.Haushaltsausgaben));
+            Assert.Equal(v3.Kinder.Count, v3Zurueck.Kinder.Count);
+
+            Fall3P_VI vi = new Finanzplaner.Daten3P.VI.Beispiel.BeispielFall3P_VI().SetzeVollstaendigesBeispiel();
+            fall = new Fall(true);
+            Fall_3PHelper.ConvertFall3PToKern(vi, fall);
+            Fall3P_VI viZurueck = new Fall3P_VI().ConvertFromKern(fall, new Fall_3PHelper(false));
+            PruefeTeile(("Kunde", vi.Kunde, viZurueck.Kunde), ("Partner", vi.Partner, viZurueck.Partner),
+                ("Kinder", vi.Kinder, viZurueck.Kinder), ("Haushaltsausgaben", vi.Haushaltsausgaben, viZurueck.Haushaltsausgaben));
         }
     }
 }

@@ -68,12 +68,14 @@ namespace Finanzplaner.Kundenverwaltung
 
         private BedarfLiquiditaetZahlung Posten(string beschriftung, bool relevantImRuhestand)
         {
-            BedarfLiquiditaetZahlung zahlung = this._zahlungen.FirstOrDefault(z => z.Beschriftung == beschriftung);
+            BedarfLiquiditaetZahlung zahlung = this._zahlungen.FirstOrDefault(z => z.Standardposten == beschriftung)
+                ?? this._zahlungen.FirstOrDefault(z => z.Standardposten == null && z.Beschriftung == beschriftung);
             if (zahlung == null)
             {
                 zahlung = new BedarfLiquiditaetZahlung(beschriftung, 0, relevantImRuhestand);
                 this._zahlungen.Add(zahlung);
             }
+            zahlung.Standardposten = beschriftung;
             return zahlung;
         }
 

@@ -108,6 +108,14 @@ namespace Finanzplaner.Kundenverwaltung
 
         private bool _aktiv = true;
 
+        /// <summary>
+        /// The standard line this entry stands for (its first label), so that BedarfLiquiditaet
+        /// finds it by name after the label was changed, e.g. by a third-party case; null for a
+        /// line of the user's own.
+        /// </summary>
+        [XMLParser(0, 1, "")]
+        public string Standardposten { get; set; }
+
         public BedarfLiquiditaetZahlung Clone() => DeepCopy();
 
         public BedarfLiquiditaetZahlung DeepCopy()
