@@ -94,5 +94,27 @@ namespace Finanzplaner.Tests
                 Directory.Delete(ordner, true);
             }
         }
+
+        [Fact]
+        public void PersonendateiMitUnvollstaendigerKopfzeileWirdAbgewiesen()
+        {
+            string ordner = Path.Combine(Path.GetTempPath(), "fp-fenmelia-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(ordner);
+            try
+            {
+                string personen = Path.Combine(ordner, "OnlineSystemDatenexport-StammdatenPersonenakte-2024_0101_120.csv");
+                File.WriteAllLines(personen, new[] { "Kundennummer;Name;Vorname", "K-77;Müller;Jürgen" }, Encoding.GetEncoding(1252));
+                XmlData data = new XmlData();
+                data.fall_neu();
+                var import = new FenmeliaImport(data) { fn_stammdaten_personenakte = personen };
+
+                Exception fehler = Assert.ThrowsAny<Exception>(() => import.parseStammdatenPersonen());
+                Assert.Contains("Die Kopfzeile der Datei mit den Personendaten ist ungültig", fehler.Message);
+            }
+            finally
+            {
+                Directory.Delete(ordner, true);
+            }
+        }
     }
 }
