@@ -1,8 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using DrawingWrapper;
+using Finanzplaner.Data;
+using Finanzplaner.PDFGenerator;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Rechner;
+using UglyToad.PdfPig;
 using Xunit;
 
 namespace Finanzplaner.Tests
@@ -48,6 +53,31 @@ namespace Finanzplaner.Tests
             rechner.Eingaben.SetzeBeispiel();
 
             Gleich(new Dictionary<string, double> { { "Partner", 0.5 }, { "Kind 2", 1 / 6d }, { "Enkeltocher", 1 / 6d }, { "Enkelsohn 1", 1 / 12d }, { "Enkelsohn 2", 1 / 12d } }, Erben());
+        }
+
+        [Fact]
+        public void Druck_listet_die_Erben_des_Beispiels()
+        {
+            // The printout as the program starts it: pdf_generator with the case's family tree.
+            var daten = new Daten { Fall = new Fall(false) { Prognosedatum = new DateTime(2024, 1, 1) } };
+            daten.ErbfolgeEingaben.SetzeBeispiel();
+            DWrapper dw = new pdf_generator(new XmlData()).print_pdf_NEU(new erbfolge_print_object(), daten, new Einstellungen(), null);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                dw.generate_pdf(file);
+                string text;
+                using (var doc = PdfDocument.Open(file))
+                    text = string.Join(" ", doc.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text));
+
+                Assert.Contains("Erbenliste", text);
+                Assert.Contains("Enkeltocher", text);
+                Assert.Contains("1/12", text);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Fact]
