@@ -77,16 +77,26 @@ namespace Finanzplaner.Tests
             return blaetter;
         }
 
+        private static readonly string[] Teile =
+        {
+            "Kunde", "Partner", "Kinder", "Haushaltsausgaben", "GesetzlicheAltersvorsorgen", "Altersvorsorgen",
+            "Beteiligungen", "Darlehen", "Immobilien", "Vermoegenswerte", "Tiere", "Ziele"
+        };
+
         /// <summary>
-        /// Every value that a part of the sample sets comes back equal; the DIN income block is
+        /// Every value that these parts of the sample set comes back equal; the DIN income block is
         /// left out: the person conversion carries it neither way (first commit).
         /// </summary>
-        private static void PruefeTeile(params (string name, object vorher, object nachher)[] teile)
+        private static void PruefeTeile(object beispiel, object zurueck)
         {
             var fehler = new List<string>();
-            foreach (var (name, vorher, nachher) in teile)
+            foreach (string name in Teile)
             {
-                Dictionary<string, string> danach = Blaetter(nachher);
+                System.Reflection.PropertyInfo teil = beispiel.GetType().GetProperty(name);
+                object vorher = teil.GetValue(beispiel), nachher = teil.GetValue(zurueck);
+                if (vorher == null)
+                    continue;
+                Dictionary<string, string> danach = nachher == null ? new Dictionary<string, string>() : Blaetter(nachher);
                 foreach (var blatt in Blaetter(vorher).Where(b => !b.Key.StartsWith("NettoeinnahmenVerbindlichkeitenDIN")))
                 {
                     danach.TryGetValue(blatt.Key, out string wert);
@@ -98,26 +108,26 @@ namespace Finanzplaner.Tests
         }
 
         /// <summary>
-        /// The complete V3 and VI sample cases go into a new case and back: the client, the partner,
-        /// the children and the household expenses (under their own labels) come back equal.
+        /// The complete V3 and VI sample cases go into a new case and back: the persons, the household
+        /// expenses (under their own labels), the pension plans, holdings, loans, properties, assets
+        /// and goals come back equal. (Contracts come back sorted by the case's own kinds, and
+        /// vehicles rebuild their asset block only on the way in.)
         /// </summary>
         [Fact]
-        public void V3UndVIBeispielKommenMitPersonenUndAusgabenGleichZurueck()
+        public void V3UndVIBeispielKommenOhneVertraegeGleichZurueck()
         {
             var v3 = new Finanzplaner.Daten3P.V3.Beispiel.BeispielFall3P_V3().SetzeVollstaendigesBeispiel();
             Fall fall = new Fall(true);
             Finanzplaner.Daten3P.V3.Konverter.Fall_3PHelper.ConvertFall3PToKern(v3, fall);
             var v3Zurueck = Finanzplaner.Daten3P.V3.Konverter.Fall_3PHelper.ConvertFall3PFromKern(fall);
-            PruefeTeile(("Kunde", v3.Kunde, v3Zurueck.Kunde), ("Partner", v3.Partner, v3Zurueck.Partner),
-                ("Kinder", v3.Kinder, v3Zurueck.Kinder), ("Haushaltsausgaben", v3.Haushaltsausgaben, v3Zurueck.Haushaltsausgaben));
+            PruefeTeile(v3, v3Zurueck);
             Assert.Equal(v3.Kinder.Count, v3Zurueck.Kinder.Count);
 
             Fall3P_VI vi = new Finanzplaner.Daten3P.VI.Beispiel.BeispielFall3P_VI().SetzeVollstaendigesBeispiel();
             fall = new Fall(true);
             Fall_3PHelper.ConvertFall3PToKern(vi, fall);
             Fall3P_VI viZurueck = new Fall3P_VI().ConvertFromKern(fall, new Fall_3PHelper(false));
-            PruefeTeile(("Kunde", vi.Kunde, viZurueck.Kunde), ("Partner", vi.Partner, viZurueck.Partner),
-                ("Kinder", vi.Kinder, viZurueck.Kinder), ("Haushaltsausgaben", vi.Haushaltsausgaben, viZurueck.Haushaltsausgaben));
+            PruefeTeile(vi, viZurueck);
         }
     }
 }
