@@ -3,9 +3,9 @@ using System.Collections.Generic;
 namespace Finanzplaner.PDFGenerator
 {
     /// <summary>
-    /// The printout of all calculator results of a case in one document: cover page and table of
-    /// contents, then one group per calculator. A group's entries are the calculator's own print
-    /// object's entries (the same list), so checking them in the tree sets that print object.
+    /// The printout of all calculator results of a case in one document: one group per calculator.
+    /// A group's entries are the calculator's own print object's entries (the same list), so checking
+    /// them in the tree sets that print object, its cover page and table of contents included.
     /// </summary>
     public sealed class combined_print_object : print_object
     {
@@ -14,8 +14,6 @@ namespace Finanzplaner.PDFGenerator
         public combined_print_object() : base()
         {
             DefaultFilename = "Gesamtausdruck";
-
-            _print_args_list.AddRange(InitDeckblattInhaltsverzeichnis(true, true));
         }
 
         /// <summary>The calculators' print objects, in the order they are printed.</summary>
