@@ -141,7 +141,7 @@ namespace Finanzplaner
 
         public static bool isHaftpflicht(this eVersicherungssparte e)
         {
-            return Array.IndexOf(_haftpflicht, e) >= 0 || e == eVersicherungssparte.ReiseHaftpflicht;
+            return Array.IndexOf(_haftpflicht, e) >= 0 || e == eVersicherungssparte.ReiseHaftpflicht || e == eVersicherungssparte.KFZ;
         }
 
         /// <summary>

@@ -80,12 +80,15 @@ namespace Finanzplaner.Tests
         private static readonly string[] Teile =
         {
             "Kunde", "Partner", "Kinder", "Haushaltsausgaben", "GesetzlicheAltersvorsorgen", "Altersvorsorgen",
-            "Beteiligungen", "Darlehen", "Immobilien", "Vermoegenswerte", "Tiere", "Ziele"
+            "Beteiligungen", "Darlehen", "Immobilien", "Vermoegenswerte", "Tiere", "Ziele",
+            "Sachversicherungen", "Personenversicherungen", "Geldanlagen"
         };
 
         /// <summary>
         /// Every value that these parts of the sample set comes back equal; the DIN income block is
-        /// left out: the person conversion carries it neither way (first commit).
+        /// left out: the person conversion carries it neither way (first commit). The case keeps a
+        /// contract's start as its month only, and has no field for a money investment's value at
+        /// maturity (the payout amount holds Auszahlung).
         /// </summary>
         private static void PruefeTeile(object beispiel, object zurueck)
         {
@@ -97,9 +100,11 @@ namespace Finanzplaner.Tests
                 if (vorher == null)
                     continue;
                 Dictionary<string, string> danach = nachher == null ? new Dictionary<string, string>() : Blaetter(nachher);
-                foreach (var blatt in Blaetter(vorher).Where(b => !b.Key.StartsWith("NettoeinnahmenVerbindlichkeitenDIN")))
+                foreach (var blatt in Blaetter(vorher).Where(b => !b.Key.StartsWith("NettoeinnahmenVerbindlichkeitenDIN") && !b.Key.EndsWith(".WertZumAblauf")))
                 {
                     danach.TryGetValue(blatt.Key, out string wert);
+                    if (blatt.Key.EndsWith(".Versicherungsbeginn") && wert != null)
+                        wert = System.DateTime.Parse(wert).AddDays(System.DateTime.Parse(blatt.Value).Day - 1).ToString();
                     if (wert != blatt.Value)
                         fehler.Add(name + "." + blatt.Key + ": " + blatt.Value + " -> " + wert);
                 }
@@ -110,11 +115,13 @@ namespace Finanzplaner.Tests
         /// <summary>
         /// The complete V3 and VI sample cases go into a new case and back: the persons, the household
         /// expenses (under their own labels), the pension plans, holdings, loans, properties, assets
-        /// and goals come back equal. (Contracts come back sorted by the case's own kinds, and
-        /// vehicles rebuild their asset block only on the way in.)
+        /// and goals, the insurance contracts in the sample's own lists with their benefit blocks
+        /// (the multi-risk policy's too, the motor contract's liability cover) and the money
+        /// investments with the building-society sum come back equal. (Vehicles rebuild their
+        /// asset block only on the way in.)
         /// </summary>
         [Fact]
-        public void V3UndVIBeispielKommenOhneVertraegeGleichZurueck()
+        public void V3UndVIBeispielKommenMitVertraegenGleichZurueck()
         {
             var v3 = new Finanzplaner.Daten3P.V3.Beispiel.BeispielFall3P_V3().SetzeVollstaendigesBeispiel();
             Fall fall = new Fall(true);

@@ -211,7 +211,7 @@ namespace Finanzplaner.Daten3P.VI
             Sachversicherungen = new List<Sachversicherung3P_VI>();
             foreach (SonstigeVersicherung sv in OhneNull(fall.SonstigeVersicherungen?.Liste))
             {
-                if (sv.IsPersonenversicherung())
+                if (Personenversicherung3pConverter.FromVersicherungssparte(sv.Versicherungssparte) != null || sv.IsPersonenversicherung() && Sachversicherung3pConverter.FromVersicherungssparte(sv.Versicherungssparte) == null)
                     Personenversicherungen.Add(new Personenversicherung3P_VI().ConvertFromKern(sv, helper, fall, true));
                 else
                     Sachversicherungen.Add(new Sachversicherung3P_VI().ConvertFromKern(sv, helper, fall, true));

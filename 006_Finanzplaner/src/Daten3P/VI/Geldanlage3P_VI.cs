@@ -134,6 +134,7 @@ namespace Finanzplaner.Daten3P.VI
                 Fall_3PHelper.SetGet(Auszahlungsende, aus.EndZeitpunkt, v => Auszahlungsende = v, v => aus.EndZeitpunkt = v, eDirection.toKern);
             }
             LeistungenBausparvertrag?.ConvertToKern(vorsorge);
+            LeistungenBausparvertrag?.ConvertToKern(vorsorge.Bausparvertrag, helper);
         }
 
         public Geldanlage3P_VI ConvertFromKern(Vorsorge vorsorge, Fall_3PHelper helper)
@@ -169,7 +170,10 @@ namespace Finanzplaner.Daten3P.VI
                 Fall_3PHelper.SetGet(Auszahlungsende, aus.EndZeitpunkt, v => Auszahlungsende = v, v => aus.EndZeitpunkt = v, eDirection.fromKern);
             }
             if (ArtDerGeldanlage == eGeldanlage3P_VI.Bausparvertrag)
+            {
                 LeistungenBausparvertrag = new LeistungenBausparvertrag3P_VI().ConvertFromKern(vorsorge);
+                LeistungenBausparvertrag.ConvertFromKern(vorsorge.Bausparvertrag, helper);
+            }
             return this;
         }
 
