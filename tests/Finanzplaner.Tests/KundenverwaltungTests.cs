@@ -68,6 +68,13 @@ namespace Finanzplaner.Tests
             data.fall_neu();
             Fall fall = data.Eingaben.Fall;
 
+            // The master data page binds these fields of the case.
+            fall.Familienstand = eFamilienstand.verheiratet;
+            fall.Kunde.Berufsgruppe = eBerufsgruppe.AngestellterOeffentlichenDienst;
+            fall.Kunde.Kontaktdaten.Anschrift.PLZ = "04109";
+            fall.Kunde.Zusatzangaben.Berufsangaben.AusgeuebterBeruf = "Lehrerin";
+            fall.Partner.Kontaktdaten.EMail = "partner@example.org";
+
             // Each input page adds its entry as its view model's add command does.
             fall.Kinder.AddItem(null).Vorname = "Anna";
             Einnahme einnahme = new Einnahme(fall) { Beschreibung = "Mieteinnahme" };
@@ -96,6 +103,11 @@ namespace Finanzplaner.Tests
             data.ReadFppxFileFromString(null, null, data.WriteFpkxFileToString(), false);
 
             Fall geladen = data.Eingaben.Fall;
+            Assert.Equal(2, geladen.AnzahlPersonen);
+            Assert.Equal(eBerufsgruppe.AngestellterOeffentlichenDienst, geladen.Kunde.Berufsgruppe);
+            Assert.Equal("04109", geladen.Kunde.Kontaktdaten.Anschrift.PLZ);
+            Assert.Equal("Lehrerin", geladen.Kunde.Zusatzangaben.Berufsangaben.AusgeuebterBeruf);
+            Assert.Equal("partner@example.org", geladen.Partner.Kontaktdaten.EMail);
             Assert.Equal("Anna", geladen.Kinder.Liste[0].Vorname);
             Assert.Equal("Mieteinnahme", geladen.Einnahmen.Liste[0].Beschreibung);
             Assert.Equal(450, geladen.Einnahmen.Liste[0].Zahlungsstrom.Betrag);
