@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Finanzplaner.Daten3P.VI;
 using Finanzplaner.Daten3P.VI.Konverter;
 using Finanzplaner.Kundenverwaltung;
@@ -61,6 +63,71 @@ namespace Finanzplaner.Tests
             Fall3P_VI zurueck = new Fall3P_VI().ConvertFromKern(fall, new Fall_3PHelper(false));
             Assert.Equal("Mustermann", zurueck.Kunde.Nachname);
             Assert.Equal(4000, zurueck.Kunde.Gehaltsangaben.Bruttogehalt);
+        }
+
+        /// <summary>
+        /// The leaves of one part of a 3P case as JSON paths with their values; empty ones left out.
+        /// </summary>
+        private static Dictionary<string, string> Blaetter(object teil)
+        {
+            var blaetter = new Dictionary<string, string>();
+            foreach (JValue v in ((JContainer)JToken.FromObject(teil)).Descendants().OfType<JValue>())
+                if (v.Value != null && v.ToString() != "")
+                    blaetter[v.Path] = v.ToString();
+            return blaetter;
+        }
+
+        private static readonly string[] Teile =
+        {
+            "Kunde", "Partner", "Kinder", "Haushaltsausgaben", "GesetzlicheAltersvorsorgen", "Altersvorsorgen",
+            "Beteiligungen", "Darlehen", "Immobilien", "Vermoegenswerte", "Tiere", "Ziele"
+        };
+
+        /// <summary>
+        /// Every value that these parts of the sample set comes back equal; the DIN income block is
+        /// left out: the person conversion carries it neither way (first commit).
+        /// </summary>
+        private static void PruefeTeile(object beispiel, object zurueck)
+        {
+            var fehler = new List<string>();
+            foreach (string name in Teile)
+            {
+                System.Reflection.PropertyInfo teil = beispiel.GetType().GetProperty(name);
+                object vorher = teil.GetValue(beispiel), nachher = teil.GetValue(zurueck);
+                if (vorher == null)
+                    continue;
+                Dictionary<string, string> danach = nachher == null ? new Dictionary<string, string>() : Blaetter(nachher);
+                foreach (var blatt in Blaetter(vorher).Where(b => !b.Key.StartsWith("NettoeinnahmenVerbindlichkeitenDIN")))
+                {
+                    danach.TryGetValue(blatt.Key, out string wert);
+                    if (wert != blatt.Value)
+                        fehler.Add(name + "." + blatt.Key + ": " + blatt.Value + " -> " + wert);
+                }
+            }
+            Assert.Empty(fehler);
+        }
+
+        /// <summary>
+        /// The complete V3 and VI sample cases go into a new case and back: the persons, the household
+        /// expenses (under their own labels), the pension plans, holdings, loans, properties, assets
+        /// and goals come back equal. (Contracts come back sorted by the case's own kinds, and
+        /// vehicles rebuild their asset block only on the way in.)
+        /// </summary>
+        [Fact]
+        public void V3UndVIBeispielKommenOhneVertraegeGleichZurueck()
+        {
+            var v3 = new Finanzplaner.Daten3P.V3.Beispiel.BeispielFall3P_V3().SetzeVollstaendigesBeispiel();
+            Fall fall = new Fall(true);
+            Finanzplaner.Daten3P.V3.Konverter.Fall_3PHelper.ConvertFall3PToKern(v3, fall);
+            var v3Zurueck = Finanzplaner.Daten3P.V3.Konverter.Fall_3PHelper.ConvertFall3PFromKern(fall);
+            PruefeTeile(v3, v3Zurueck);
+            Assert.Equal(v3.Kinder.Count, v3Zurueck.Kinder.Count);
+
+            Fall3P_VI vi = new Finanzplaner.Daten3P.VI.Beispiel.BeispielFall3P_VI().SetzeVollstaendigesBeispiel();
+            fall = new Fall(true);
+            Fall_3PHelper.ConvertFall3PToKern(vi, fall);
+            Fall3P_VI viZurueck = new Fall3P_VI().ConvertFromKern(fall, new Fall_3PHelper(false));
+            PruefeTeile(vi, viZurueck);
         }
     }
 }
