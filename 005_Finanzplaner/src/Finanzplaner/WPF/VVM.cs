@@ -596,6 +596,11 @@ namespace Finanzplaner.WPF
                     case eRechner.Einkommensplanung_Vorsorge:
                         rtn.DataContext = new EinkommenGrid_SubWindow_ViewModel();
                         break;
+                    case eRechner.HUKS:
+                        // The case's liability, accident, motor and property insurances, as the
+                        // customer screen lists them.
+                        rtn.DataContext = new KundenverwaltungViewModel().SonstigeVersicherungenViewModel_HUK;
+                        break;
                 }
             }
             else if (rtn.DataContext == null && vm is GehaltsrechnerViewModel gehaltsrechner)
