@@ -601,6 +601,15 @@ namespace Finanzplaner.WPF
                         // customer screen lists them.
                         rtn.DataContext = new KundenverwaltungViewModel().SonstigeVersicherungenViewModel_HUK;
                         break;
+                    case eRechner.Darlehen:
+                        // The case's loans, after the financing calculator copied its loans there.
+                        rtn.DataContext = new DarlehenGrid_SubWindow_ViewModel().DarlehenViewModel;
+                        break;
+                    case eRechner.FAQ:
+                    case eRechner.RegisterVideoLesson:
+                        // The FAQ view does its own work; the window needs a model to be shown.
+                        rtn.DataContext = new Dummy();
+                        break;
                 }
             }
             else if (rtn.DataContext == null && vm is GehaltsrechnerViewModel gehaltsrechner)
