@@ -29,18 +29,9 @@ namespace Reports
 
     public LvReportBuilder( Daten daten, Einstellungen einstellungen)
     {
-      // Picks the loaded assembly whose name contains "Finanzplaner.Ressourcen", for the embedded
-      // images. If none matches, the variable keeps the last assembly enumerated, and the image
-      // lookups below read from that one.
-      foreach(var assembly in System.AppDomain.CurrentDomain.GetAssemblies())
-      {
-        resourcesAssembly=assembly;
-        if(resourcesAssembly.FullName.Contains("Finanzplaner.Ressourcen"))
-        {
-          resourcesAssembly=assembly;
-          break;
-        }
-      }
+      // The assembly of the embedded images, found as every report finds it (the images are
+      // built into the program when there is no Finanzplaner.Ressourcen assembly).
+      resourcesAssembly = PrintHelpers.getResourcesAssembly();
 
       this.einstellungen = einstellungen;
       this.daten = daten;

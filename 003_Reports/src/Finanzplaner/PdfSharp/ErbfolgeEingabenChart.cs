@@ -42,21 +42,9 @@ namespace Finanzplaner.PdfSharp
             this.m_personen = this.m_eingaben.Personen;
             this.m_beziehungen = this.m_eingaben.Beziehungen;
 
-            // Scans the loaded assemblies for one whose full name contains
-            // "Finanzplaner.Ressourcen"; the figure and icon images are read from its manifest
-            // resources. If none matches, uAssembly is left as the last assembly scanned, not the
-            // entry assembly.
-            System.AppDomain currentDomain = System.AppDomain.CurrentDomain;
-            Assembly[] assemblies = currentDomain.GetAssemblies();
-            foreach (Assembly loaded_assembly in assemblies)
-            {
-                uAssembly = loaded_assembly;
-                if (uAssembly.FullName.Contains("Finanzplaner.Ressourcen"))
-                {
-                    uAssembly = loaded_assembly;
-                    break;
-                }
-            }
+            // The assembly of the figure and icon images, found as every report finds it (the
+            // images are built into the program when there is no Finanzplaner.Ressourcen assembly).
+            uAssembly = Finanzplaner.PDFGenerator.PrintHelpers.getResourcesAssembly();
         }
         private void draw_background()
         {

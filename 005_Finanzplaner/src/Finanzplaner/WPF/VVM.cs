@@ -438,7 +438,7 @@ namespace Finanzplaner.WPF
                 new VVM_object("Gehaltsangaben", eRechner.Gehaltsabgaben, typeof(GehaltsangabenView)),
                 new VVM_object("Gehaltsangaben", eRechner.Gehaltsrechner_GehaltangabenKunde, typeof(GehaltsangabenView)),
                 new VVM_object("Gehaltsangaben", eRechner.RuhestandsplanungEinzelperson, typeof(GehaltsangabenView)),
-                new VVM_object("Kinder", eRechner.Gehaltsrechner_Kinder, typeof(KinderGridView)),
+                new VVM_object("Kinder", eRechner.Gehaltsrechner_Kinder, typeof(rKinderView)),
                 new VVM_object("ZVK Eingaben", eRechner.Gehaltsrechner_ZVKEingaben, typeof(ZVKEingaben)),
                 new VVM_object("Vorsorgen", eRechner.VSA_Vorsorge, typeof(VorsorgenGridView)),
                 new VVM_object("Vorsorgen", eRechner.VorsorgeRechnerView, typeof(VorsorgenGridView)),
