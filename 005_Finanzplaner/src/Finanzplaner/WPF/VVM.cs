@@ -585,11 +585,6 @@ namespace Finanzplaner.WPF
                     case eRechner.BilanzProfit:
                         rtn.DataContext = new BevölkerungspyramideViewModel();
                         break;
-                    case eRechner.BedarfLiquiditaet:
-                    case eRechner.LiquiditätsrechnerPF:
-                    case eRechner.Bedarfsplanung:
-                        rtn.DataContext = new BedarfLiquiditaetViewModel();
-                        break;
                     case eRechner.ErwerbsminderungsRechner:
                     case eRechner.Erwerbsminderungsrente:
                     case eRechner.erwerbsunfaehigkeitsrente:
