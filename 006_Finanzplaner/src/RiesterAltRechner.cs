@@ -642,7 +642,7 @@ namespace Finanzplaner
           if (Eingaben.Zusammenveranlagung && Eingaben.Partner.Steuerpflichtig && Eingaben.Kunde.Pflichtversichert && Eingaben.Partner.Pflichtversichert)
               i = 2;
 
-          steuern.Clear(); //Ergebnisse löschen
+          steuern.Clear(); //Eingaben und Ergebnisse löschen
           if (Eingaben.Zusammenveranlagung)
           {
               steuern.Eingaben.Steuertabelle = eSteuerTabelle.Splittingtabelle;

@@ -33,7 +33,7 @@ namespace Finanzplaner.Tests
             {
                 var basiszins = new BasisZins();
 
-                Assert.Equal(5, basiszins.Liste.Count);
+                Assert.Equal(7, basiszins.Liste.Count);
                 Assert.Equal(2.29, basiszins.Liste.Single(e => e.Datum == new DateTime(2024, 1, 2)).Zinssatz, 9);
                 Assert.Equal(-0.45, basiszins.Liste.Single(e => e.Datum == new DateTime(2021, 1, 4)).Zinssatz, 9);
             }

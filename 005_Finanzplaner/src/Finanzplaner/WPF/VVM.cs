@@ -535,7 +535,7 @@ namespace Finanzplaner.WPF
 
 
             // The special cases are keyed on the requested enum, not on the view type, and at most
-            // one branch runs. Branches that assign DataContext replace whatever the view's own
+            // one branch of this chain runs (the fallbacks for views without a view model follow it). Branches that assign DataContext replace whatever the view's own
             // constructor set. They therefore also block the vm argument, since vm is only applied
             // when DataContext is still null. The UmlaufRenditeHoechstrechnungszins branch creates
             // no view model. It sets a flag on the shared XmlDataWPF instance, and that change
