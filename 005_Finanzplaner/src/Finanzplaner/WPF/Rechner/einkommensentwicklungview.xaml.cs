@@ -11,11 +11,13 @@ namespace Finanzplaner.WPF.Rechner
     internal sealed partial class EinkommensentwicklungView : UserControl
     {
         /// <summary>
-        /// Only loads the XAML layout; no logic of its own.
+        /// Loads the XAML layout and brings its view model (inputs, the tax years' results, the print
+        /// command), which nothing else creates; the sub-window takes it from DataContext.
         /// </summary>
         public EinkommensentwicklungView()
         {
             this.InitializeComponent();
+            this.DataContext = new EntwicklungDurchschnittseinkommenVM();
         }
     }
 }
