@@ -438,7 +438,7 @@ namespace Finanzplaner.WPF
                 new VVM_object("Gehaltsangaben", eRechner.Gehaltsabgaben, typeof(GehaltsangabenView)),
                 new VVM_object("Gehaltsangaben", eRechner.Gehaltsrechner_GehaltangabenKunde, typeof(GehaltsangabenView)),
                 new VVM_object("Gehaltsangaben", eRechner.RuhestandsplanungEinzelperson, typeof(GehaltsangabenView)),
-                new VVM_object("Kinder", eRechner.Gehaltsrechner_Kinder, typeof(KinderGridView)),
+                new VVM_object("Kinder", eRechner.Gehaltsrechner_Kinder, typeof(rKinderView)),
                 new VVM_object("ZVK Eingaben", eRechner.Gehaltsrechner_ZVKEingaben, typeof(ZVKEingaben)),
                 new VVM_object("Vorsorgen", eRechner.VSA_Vorsorge, typeof(VorsorgenGridView)),
                 new VVM_object("Vorsorgen", eRechner.VorsorgeRechnerView, typeof(VorsorgenGridView)),
@@ -535,7 +535,7 @@ namespace Finanzplaner.WPF
 
 
             // The special cases are keyed on the requested enum, not on the view type, and at most
-            // one branch runs. Branches that assign DataContext replace whatever the view's own
+            // one branch of this chain runs (the fallbacks for views without a view model follow it). Branches that assign DataContext replace whatever the view's own
             // constructor set. They therefore also block the vm argument, since vm is only applied
             // when DataContext is still null. The UmlaufRenditeHoechstrechnungszins branch creates
             // no view model. It sets a flag on the shared XmlDataWPF instance, and that change
@@ -585,11 +585,6 @@ namespace Finanzplaner.WPF
                     case eRechner.BilanzProfit:
                         rtn.DataContext = new BevölkerungspyramideViewModel();
                         break;
-                    case eRechner.BedarfLiquiditaet:
-                    case eRechner.LiquiditätsrechnerPF:
-                    case eRechner.Bedarfsplanung:
-                        rtn.DataContext = new BedarfLiquiditaetViewModel();
-                        break;
                     case eRechner.ErwerbsminderungsRechner:
                     case eRechner.Erwerbsminderungsrente:
                     case eRechner.erwerbsunfaehigkeitsrente:
@@ -605,6 +600,20 @@ namespace Finanzplaner.WPF
                         break;
                     case eRechner.Einkommensplanung_Vorsorge:
                         rtn.DataContext = new EinkommenGrid_SubWindow_ViewModel();
+                        break;
+                    case eRechner.HUKS:
+                        // The case's liability, accident, motor and property insurances, as the
+                        // customer screen lists them.
+                        rtn.DataContext = new KundenverwaltungViewModel().SonstigeVersicherungenViewModel_HUK;
+                        break;
+                    case eRechner.Darlehen:
+                        // The case's loans, after the financing calculator copied its loans there.
+                        rtn.DataContext = new DarlehenGrid_SubWindow_ViewModel().DarlehenViewModel;
+                        break;
+                    case eRechner.FAQ:
+                    case eRechner.RegisterVideoLesson:
+                        // The FAQ view does its own work; the window needs a model to be shown.
+                        rtn.DataContext = new Dummy();
                         break;
                 }
             }
