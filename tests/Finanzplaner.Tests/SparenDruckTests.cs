@@ -298,7 +298,7 @@ namespace Finanzplaner.Tests
         }
 
         /// <summary>
-        /// The market series are not shipped, so the report holds the period of the inputs only.
+        /// The DAX, REX and Gold series are not shipped, so the report holds the period of the inputs only.
         /// </summary>
         [Fact]
         public void DaxChartDrucktDenAnlagezeitraum()
