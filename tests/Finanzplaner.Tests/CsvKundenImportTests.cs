@@ -25,13 +25,14 @@ namespace Finanzplaner.Tests
             {
                 // The program reads dates in its German culture.
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-                File.WriteAllLines(datei, new[]
+                // The e-mail address in the last column, no line break after the last row.
+                File.WriteAllText(datei, string.Join("\r\n", new[]
                 {
-                    "Anrede;Vorname;Name;Geburtsdatum;PLZ;Straße;Familienstand;Bemerkung",
-                    "Herr;Jürgen;Müller;14.05.1980;80331;Hauptstr.;V;x",
-                    "Frau;Erika;Musterfrau;03.09.1982;10115;Lindenweg;L;y",
+                    "Anrede;Vorname;Name;Geburtsdatum;PLZ;Straße;Familienstand;Berufsgruppe;E-Mail",
+                    "Herr;Jürgen;Müller;14.05.1980;80331;Hauptstr.;V;Beamter;j.mueller@example.org",
                     "eine Zeile ohne Trennzeichen",
-                }, Encoding.GetEncoding(1252));
+                    "Frau;Erika;Musterfrau;03.09.1982;10115;Lindenweg;L;Angestellter;erika@example.org",
+                }), Encoding.GetEncoding(1252));
 
                 CSVImport import = new CSVImport();
                 import.SpaltenEinlesen(datei);
@@ -47,7 +48,10 @@ namespace Finanzplaner.Tests
                 Assert.Equal(eBundesland.Bayern, max.Kunde.Bundesland);
                 Assert.Equal("Hauptstr.", max.Kunde.Kontaktdaten.Anschrift.Strasse);
                 Assert.Equal(eFamilienstand.verheiratet, max.Familienstand);
+                Assert.Equal(eBerufsgruppe.Beamter, max.Kunde.Berufsgruppe);
+                Assert.Equal("j.mueller@example.org", max.Kunde.Kontaktdaten.EMail);
                 Assert.Equal(eFamilienstand.ledig, import.Faelle[1].Familienstand);
+                Assert.Equal("erika@example.org", import.Faelle[1].Kunde.Kontaktdaten.EMail);
                 Assert.NotEqual(max.CSVID, import.Faelle[1].CSVID);
             }
             finally

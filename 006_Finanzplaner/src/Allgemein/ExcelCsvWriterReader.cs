@@ -26,8 +26,8 @@ namespace Finanzplaner.Allgemein
 
 		StringBuilder cellbuilder = new StringBuilder();
 		/// <summary>
-		/// Parser state for readCSV. A cell or row only moves into Lines once a separator or line
-		/// break finalizes it.
+		/// Parser state for readCSV. A cell or row only moves into Lines once a separator, a line
+		/// break or the end of the file finalizes it.
 		/// </summary>
 		List<string> oneline = new List<string>();
 
@@ -248,6 +248,12 @@ namespace Finanzplaner.Allgemein
 					prevItemwasNewLine = item == "\r" || item == "\n";
 				}
 			}
+			// The row that is open at the end of the file is finished as at a line break.
+			if (!prevItemwasNewLine)
+			{
+				finalizeCell(true);
+			}
+			finalizeOneline();
 		}
 
 		private void finalizeOneline()
