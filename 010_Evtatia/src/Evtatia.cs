@@ -439,7 +439,7 @@ namespace Evtatia
             return new KundePerson()
             {
                 anrede_id        = GeschlechtConverter.ConvertToEvtaTia(p.Geschlecht),
-                knz_mann         = p.Geschlecht == eGeschlecht.Maennlich ? 1 : 0,
+                knz_mann         = p.Geschlecht == eGeschlecht.Maennlich ? 0 : 1,
                 geaendert_am     = DateTime.Now,
                 geburtstag       = p.Geburtsdatum,
                 nachname         = p.Nachname,

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using Finanzplaner.Data;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Stubs.Evtatia;
@@ -39,6 +41,8 @@ namespace Finanzplaner.Tests
             }
         }
 
+        private static string Wert(XElement e, string name) => e.Elements().Single(x => x.Name.LocalName == name).Value;
+
         private static Fall Haushalt()
         {
             XmlData data = new XmlData();
@@ -56,6 +60,10 @@ namespace Finanzplaner.Tests
                 Assert.Single(standIn.Kunden);
                 Assert.Equal(2, standIn.Personen.Count);
                 Assert.All(standIn.Personen, p => Assert.Equal(standIn.Kunden[0].Id, p.KundeId));
+                // knz_mann as for the adults (ToEvtatiaGeschlecht: Herr 0, Frau 1): the son Ben 0, the partner 1.
+                string KnzMann(string vorname) => Wert(standIn.Personen.Select(p => p.Person).Single(p => Wert(p, "vorname") == vorname), "knz_mann");
+                Assert.Equal("0", KnzMann("Ben"));
+                Assert.Equal("1", KnzMann("Birgit"));
             });
             Assert.NotEqual(0, fall.Kunde.EvtatiaID);
             Assert.Equal(fall.Kunde.EvtatiaID, fall.Partner.EvtatiaID);
