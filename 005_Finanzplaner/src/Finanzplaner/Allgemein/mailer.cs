@@ -57,8 +57,7 @@ public sealed class mailer
     }
 
     /// <summary>
-    /// A missing file is noted in the body but still added, so TrySendToZendesk will throw when
-    /// reading it.
+    /// A missing file is noted in the body and not attached.
     /// </summary>
     public void AddAttachment(string filename)
     {
@@ -66,7 +65,10 @@ public sealed class mailer
         {
             _Body = _Body + "Folgende Datei konnte nicht angehangen werden, da sie nicht existiert:\r\n\\t" + filename + Environment.NewLine;
         }
-        _attachments.Add(filename);
+        else
+        {
+            _attachments.Add(filename);
+        }
     }
 
     /// <summary>
