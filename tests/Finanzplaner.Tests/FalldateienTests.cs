@@ -114,6 +114,12 @@ namespace Finanzplaner.Tests
                 data.Einstellungen.Optionen.Kopfzeile = "Beratung Muster";
                 data.Einstellungen.Vermittler.Nachname = "Beispiel";
                 data.Einstellungen.Registrierung.Produktnummer = "FP-1234";
+                // The standard calculation values of the options (Berechnungsoptionen, Schichtenvergleich).
+                var standard = data.Einstellungen.Optionen.SchichtenvergleichStandard;
+                standard.Dynamik_K = 2.5;
+                standard.Rentenwert_Steigerung = 1.75;
+                standard.Sterbetafel = eSterbetafeln.Stat20162018;
+                standard.BasisRente.Abschlusskosten = 3.5;
                 data.WriteOptionsRegistryVermittlerFiles(false);
 
                 XmlData geladen = new XmlData();
@@ -121,6 +127,11 @@ namespace Finanzplaner.Tests
                 Assert.Equal("Beratung Muster", geladen.Einstellungen.Optionen.Kopfzeile);
                 Assert.Equal("Beispiel", geladen.Einstellungen.Vermittler.Nachname);
                 Assert.Equal("FP-1234", geladen.Einstellungen.Registrierung.Produktnummer);
+                var geladenerStandard = geladen.Einstellungen.Optionen.SchichtenvergleichStandard;
+                Assert.Equal(2.5, geladenerStandard.Dynamik_K);
+                Assert.Equal(1.75, geladenerStandard.Rentenwert_Steigerung);
+                Assert.Equal(eSterbetafeln.Stat20162018, geladenerStandard.Sterbetafel);
+                Assert.Equal(3.5, geladenerStandard.BasisRente.Abschlusskosten);
             }
             finally
             {

@@ -1,3 +1,4 @@
+using Finanzplaner.Allgemein;
 using Finanzplaner.ViewModel;
 
 namespace Finanzplaner.InvestitionsRechner
@@ -9,24 +10,39 @@ namespace Finanzplaner.InvestitionsRechner
     /// </summary>
     public sealed class DurchfuehrungswegEingaben : ViewModelBase, IDeepCopy<DurchfuehrungswegEingaben>
     {
+        [XMLParser]
         public bool Aktiv { get; set; }
+        [XMLParser]
         public double BruttoBeitrag { get; set; }
+        [XMLParser]
         public double Mindestbeitrag { get; set; }
+        [XMLParser]
         public bool OptimierungKunde { get; set; }
+        [XMLParser]
         public bool OptimierungEhepartner { get; set; }
 
         // Renditen
+        [XMLParser]
         public double RenditeAnsparphase { get; set; }
+        [XMLParser]
         public double RenditeEntnahmephase { get; set; }
+        [XMLParser]
         public double DynamikInDerVerrentungsphase { get; set; }
 
         // Kosten
+        [XMLParser]
         public double Abschlusskosten { get; set; }
+        [XMLParser]
         public int AbschlusskostenDauer { get; set; }
+        [XMLParser]
         public double Ausgabeaufschlag { get; set; }
+        [XMLParser]
         public double LaufendeKosten { get; set; }
+        [XMLParser]
         public double StueckKosten { get; set; }
+        [XMLParser]
         public double LaufendeKostenAuszahlung { get; set; }
+        [XMLParser]
         public double StueckKostenAuszahlung { get; set; }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using Finanzplaner.Allgemein;
 using System.Collections.Generic;
 using Finanzplaner.InvestitionsRechner;
 using Finanzplaner.ViewModel;
@@ -12,35 +13,60 @@ namespace Finanzplaner.Kundenverwaltung
     public sealed class SchichtenvergleichEingaben : ViewModelBase, IDeepCopy<SchichtenvergleichEingaben>
     {
         // Konditionen je Durchführungsweg
+        [XMLParser]
         public DurchfuehrungswegEingaben BasisRente { get; set; } = new DurchfuehrungswegEingaben();
+        [XMLParser]
         public DurchfuehrungswegEingaben Direktversicherung { get; set; } = new DurchfuehrungswegEingaben();
+        [XMLParser]
         public DurchfuehrungswegEingaben UKasse { get; set; } = new DurchfuehrungswegEingaben();
+        [XMLParser]
         public DurchfuehrungswegEingaben RiesterRente { get; set; } = new DurchfuehrungswegEingaben();
+        [XMLParser]
         public DurchfuehrungswegEingaben Leibrente { get; set; } = new DurchfuehrungswegEingaben();
+        [XMLParser]
         public DurchfuehrungswegEingaben InvestmentAuszahlplan { get; set; } = new DurchfuehrungswegEingaben();
+        [XMLParser]
         public DurchfuehrungswegEingaben Systemvergleich { get; set; } = new DurchfuehrungswegEingaben();
 
         // Optimierung
+        [XMLParser]
         public eOptimierungsvorgabe Optimierungsvorgabe { get; set; }
+        [XMLParser]
         public double OptimierungMaxBeitrag { get; set; }
+        [XMLParser]
         public bool RentenInOptimierungVorgeben { get; set; }
+        [XMLParser]
         public eZuordnung Zuordnung { get; set; } = eZuordnung.Kunde;
         public List<Vorschlag> Vorschlaege { get; set; } = new List<Vorschlag>();
 
         // Annahmen des Standards für neue Fälle
+        [XMLParser]
         public double Inflationierung_Steuertabelle { get; set; }
+        [XMLParser]
         public double Dynamik_K { get; set; }
+        [XMLParser]
         public double Dynamik_P { get; set; }
+        [XMLParser]
         public double BBGSteigerung { get; set; }
+        [XMLParser]
         public double BBGSteigerungKV { get; set; }
+        [XMLParser]
         public double BBGKnappschaftSteigerung { get; set; }
+        [XMLParser]
         public double BezugsgroesseSteigerung { get; set; }
+        [XMLParser]
         public double Rentenwert_Steigerung { get; set; }
+        [XMLParser]
         public double PKVSteigerung { get; set; } = 4.0;
+        [XMLParser]
         public double PKVSteigerungRuhestand { get; set; } = 3.0;
+        [XMLParser]
         public double GKVSteigerungDurchschnittlicherZusatzbeitrag { get; set; }
+        [XMLParser]
         public eSterbetafeln Sterbetafel { get; set; } = eSterbetafeln.DAV2004R;
+        [XMLParser]
         public bool NeueFoerderhoechstgrenze { get; set; }
+        [XMLParser]
         public bool BRSG_Beruecksichtigen { get; set; }
 
         /// <summary>
