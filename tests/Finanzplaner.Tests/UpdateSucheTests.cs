@@ -46,7 +46,7 @@ namespace Finanzplaner.Tests
                         Assert.True(fertig.WaitOne(TimeSpan.FromSeconds(60)));
                         // The search ends at the first answer; the other client (system proxy)
                         // answers the same search a moment later.
-                        Thread.Sleep(500);
+                        Thread.Sleep(2000);
                         return ergebnis;
                     }
 
