@@ -1569,7 +1569,7 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         /// <summary>The first of the month after the person born on geburt reaches the age of alterMonate months.</summary>
-        private static DateTime BeginnAbAlter(DateTime geburt, int alterMonate)
+        internal static DateTime BeginnAbAlter(DateTime geburt, int alterMonate)
         {
             DateTime erreicht = geburt.AddMonths(alterMonate).AddDays(-1);
             return new DateTime(erreicht.Year, erreicht.Month, 1).AddMonths(1);

@@ -145,6 +145,8 @@ namespace Finanzplaner.PDFGenerator
                     return new AbgeltungsteuerReport(eingaben, e).Render(p);
                 case mietenkaufen_print_object p:
                     return new MietenKaufenReport(eingaben, e).Render(p);
+                case versorgungswerk_rente_print_object p:
+                    return new VersorgungswerkRenteReport(eingaben, e).Render(p);
                 case vermieteteimmobilie_print_object p:
                     return new VermieteteImmobilieReport(eingaben, e).Render(p);
                 case pflegetagegeld_print_object p:
