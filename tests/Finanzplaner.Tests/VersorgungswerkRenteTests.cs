@@ -84,7 +84,8 @@ namespace Finanzplaner.Tests
             VersorgungswerkRenteErgebnisse r = rechner.Ergebnisse;
 
             Assert.Equal(Verrentungskapital, r.Verrentungskapital, 6);
-            // Bis 85: 1.1.2043 bis 31.12.2060, 216 Entnahmen zu 1.956 €.
+            // Bis 85: Monate 1/2021 bis 12/2060 = 40 × 12 = 480, davon 22 × 12 = 264 Beitragsmonate und
+            // 216 Entnahmen zu 1.956 € ab 1/2043.
             Assert.Equal(480, r.Monate.Count);
             Assert.Equal(1956, r.Monate[264].EntnahmeKapitalkonto, 6);
             Assert.Equal(159072 - 216 * 1956, r.KapitalKontoAmEndederLaufzeit, 6);
