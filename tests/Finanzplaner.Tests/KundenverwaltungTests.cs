@@ -1,3 +1,4 @@
+using System.Linq;
 using Finanzplaner.Allgemein;
 using Finanzplaner.Data;
 using Finanzplaner.Kundenverwaltung;
@@ -42,6 +43,9 @@ namespace Finanzplaner.Tests
             XmlData data = new XmlData();
             data.fall_neu();
             data.Eingaben.SetzeBeispiel(false);
+            Vorsorge vertrag = data.Eingaben.Fall.Vorsorgen.AddItem();
+            vertrag.Beschreibung = "Rentenversicherung Max";
+            vertrag.Zuordnung = eZuordnung.Kunde;
 
             // What the swap command does: the case written out and read back with the swap flag.
             data.ReadFppxFileFromString(null, null, data.WriteFpkxFileToString(), true);
@@ -51,6 +55,10 @@ namespace Finanzplaner.Tests
             Assert.Equal(eAnrede.Frau, fall.Kunde.Anrede);
             Assert.Equal("Max", fall.Partner.Vorname);
             Assert.Equal(1980, fall.Partner.Geburtsdatum.Year);
+            // The contract and the person types move with the persons.
+            Assert.Equal(eZuordnung.Partner, fall.Vorsorgen.Liste.Single(v => v.Beschreibung == "Rentenversicherung Max").Zuordnung);
+            Assert.Equal(ePersonTyp.Kunde, fall.Kunde.PersonenTyp);
+            Assert.Equal(ePersonTyp.Partner, fall.Partner.PersonenTyp);
         }
 
         [Fact]

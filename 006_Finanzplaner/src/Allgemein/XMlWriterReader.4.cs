@@ -51,6 +51,7 @@ namespace Finanzplaner.Allgemein
                     Erwachsener kunde = daten.Fall.Kunde;
                     daten.Fall.Kunde = daten.Fall.Partner;
                     daten.Fall.Partner = kunde;
+                    TauscheZuordnungen(daten.Fall, new System.Collections.Generic.HashSet<object>());
                 }
                 daten.Fall.UpdateNachImport();
                 HinweisNeuereVersion(reader, infoHandler);
@@ -59,6 +60,43 @@ namespace Finanzplaner.Allgemein
             {
                 daten.Fall = alterFall;
                 errorHandler?.Invoke("Die Falldatei ist beschädigt: " + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// With client and partner swapped, every assignment in the case (contracts, income,
+        /// loans, children …) and each person's type follows its person: Kunde and Partner change
+        /// places in every saved eZuordnung, ePersonTyp and eKontoinhaber value.
+        /// </summary>
+        private static void TauscheZuordnungen(object o, System.Collections.Generic.HashSet<object> besucht)
+        {
+            if (o == null || !besucht.Add(o))
+            {
+                return;
+            }
+            foreach (var eintrag in GetXmlProperties(o.GetType()))
+            {
+                System.Reflection.PropertyInfo pi = eintrag.Key;
+                object wert = pi.GetValue(o, null);
+                if (wert is eZuordnung || wert is ePersonTyp || wert is eKontoinhaber)
+                {
+                    string name = wert.ToString() == "Kunde" ? "Partner" : wert.ToString() == "Partner" ? "Kunde" : null;
+                    if (name != null && pi.CanWrite)
+                    {
+                        pi.SetValue(o, System.Enum.Parse(wert.GetType(), name), null);
+                    }
+                }
+                else if (wert is System.Collections.IList)
+                {
+                    foreach (object element in (System.Collections.IList)wert)
+                    {
+                        TauscheZuordnungen(element, besucht);
+                    }
+                }
+                else if (wert != null && !IstEinfacherTyp(wert.GetType()))
+                {
+                    TauscheZuordnungen(wert, besucht);
+                }
             }
         }
 
