@@ -177,8 +177,8 @@ namespace Finanzplaner.Allgemein
             }
             reader.get_value_Action(path + "RV-PFLICHTIGER_ARBEITSLOHN_VORJAHR", (double x) => kunde.Riesterangaben.RV_pflichtigesEinkommenvorjahr = x);
             reader.get_value_Action(path + "KIRCHENSTEUERPFLICHTIG", x => kunde.Kirchensteuerpflichtig = x);
-            // The tax class is stored as a number and cast directly onto eSteuerklasse.
-            reader.get_value_Action(path + "STEUERKLASSE", (int x) => kunde.Gehaltsangaben.SteuerklasseEnum = (eSteuerklasse)x);
+            // The tax class is stored as its number (1 to 6), as the model's Steuerklasse holds it.
+            reader.get_value_Action(path + "STEUERKLASSE", (int x) => kunde.Gehaltsangaben.Steuerklasse = x);
             kunde.Gehaltsangaben.AbweichendeBruttoGehaelterVorgeben = false;
 
             reader.get_value_Action(path + "STEUERPFLICHTIGES_BRUTTOGEHALT", (double x) => kunde.Gehaltsangaben.SteuerpflichtigesBruttogehalt = x);

@@ -439,7 +439,7 @@ namespace Finanzplaner.Allgemein
                     reader.get_value_Action(Basis1 + "ISACTIVE", (s1) => CB_Isactive_Action(s1));
                     reader.get_value_Action(Basis1 + "BETRAG", (double s1) => TB_Betrag_Action(s1));
                     reader.get_value_Action(Basis1 + "ANTEILINTRINSISCHE", (double s1) => CB_AnteilIntrinsische_Action(s1));
-                    reader.get_value_Action(Basis1 + "ANTEILNOMINAl", (double s1) => CB_AnteilNominal_Action(s1));
+                    reader.get_value_Action(Basis1 + "ANTEILNOMINAL", (double s1) => CB_AnteilNominal_Action(s1));
                     reader.get_value_Action(Basis1 + "ANTEILPRODUKTIV", (double s1) => CB_AnteilProduktiv_Action(s1));
                     reader.get_value_Action(Basis1 + "ANTEILROHSTOFFE", (double s1) => CB_AnteilRohstoffe_Action(s1));
                     reader.get_value_Action(Basis1 + "BESCHREIBUNG", (s1) => TB_Beschreibung_Action(s1));
@@ -501,8 +501,9 @@ namespace Finanzplaner.Allgemein
                     string Basis1 = "VERMOEGEN" + (i).ToString() + "/";
                     bool is_active = false;
 
-                    // gültig nur in diesem Block
-                    Vorsorge v = new Vorsorge(this.m_Daten.Fall, true);
+                    // gültig nur in diesem Block; a pension asset is a statutory pension, as the
+                    // asset tool (VSAViewModel.AddRente) presets it
+                    Vorsorge v = new Vorsorge(this.m_Daten.Fall, true) { Vorsorgeart = eVorsorgeart.GesetzlicheAltersrente };
 
                     // A pension entry is only added when it is active and its payout amount is
                     // nonzero.

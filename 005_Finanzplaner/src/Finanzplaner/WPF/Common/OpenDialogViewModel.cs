@@ -90,7 +90,16 @@ namespace Finanzplaner.WPF.Common
 
             if (datei.ToLower().EndsWith(".fpk"))
             {
-                XmlDataWPF.Instance.fpk_altfall_laden(datei);
+                // A damaged old file is reported as XmlData.fall_laden reports it, not thrown.
+                try
+                {
+                    XmlDataWPF.Instance.fpk_altfall_laden(datei);
+                }
+                catch (Exception ex)
+                {
+                    MessageBoxHelper.Error("Die Datei " + datei + " konnte nicht importiert werden: " + ex.Message, "Fehler beim laden");
+                    return;
+                }
             }
             else
             {
