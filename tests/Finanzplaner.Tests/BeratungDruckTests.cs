@@ -199,5 +199,30 @@ namespace Finanzplaner.Tests
             Assert.Contains("Was kann von dem", beratung);
             Assert.Contains("Checkliste", beratung);
         }
+
+        /// <summary>
+        /// Siglinde Spar with a net salary of 2,140 € a month entered (abweichendes Nettogehalt) and
+        /// rent of 800 € a month: the full analysis prints her income under her heading, the rent
+        /// under the expenses and the surplus of 2,140 - 800 = 1,340 €.
+        /// </summary>
+        [Fact]
+        public void FinanzanalyseDrucktEinnahmenUndAusgabenDesHaushalts()
+        {
+            Fall fall = new Fall(false) { Prognosedatum = new DateTime(2024, 6, 1) };
+            FinanzAnalyseNormBeispiele.SetzeBeispiel_Siglinde_Spar(fall);
+            fall.FinanzanalyseNormEingaben.Themencluster.AlleThemen = true;
+            fall.Kunde.Gehaltsangaben.AbweichendesNettogehalt = 2140;
+            Ausgabe miete = fall.Ausgaben.AddItem(null);
+            miete.Beschreibung = "Miete";
+            miete.Zahlungsstrom.BeginnZeitpunkt = new DateTime(2024, 1, 1);
+            miete.Zahlungsstrom.Betrag = 800;
+
+            string text = Drucke(new finanzanalyse_norm_print_object(), new Daten { Fall = fall });
+
+            Assert.Contains("Nettoerwerbseinkommen", text);
+            Assert.Contains("2.140 €", text);
+            Assert.Contains("Miete", text);
+            Assert.Contains("1.340 €", text);
+        }
     }
 }

@@ -134,7 +134,7 @@ namespace Finanzplaner.Rechner
             {
                 if (!ausgabe.Aktiv)
                     continue;
-                double monatlich = ausgabe.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(gar.Ausgaben.Jahr) / 12.0;
+                double monatlich = ausgabe.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(gar.Prognosedatum.Year) / 12.0;
                 if (monatlich == 0)
                     continue;
                 ausgaben.Add(new FinanzAnalyseNormEinAusgabe()
@@ -146,6 +146,10 @@ namespace Finanzplaner.Rechner
                     Zuordnung = ausgabe.Zuordnung
                 });
             }
+
+            // The printer groups the rows under heading rows (without amount): one per side.
+            if (ausgaben.Count > 0)
+                ausgaben.Insert(0, new FinanzAnalyseNormEinAusgabe() { Beschreibung = "Ausgaben", Gruppierung = "Ausgaben", Ueberschrift = true });
 
             Ergebnisse.SummeNettoeinkommen = einnahmen.Sum(e => e.Wert);
             Ergebnisse.SummeAusgaben = ausgaben.Sum(a => a.Wert);
@@ -170,6 +174,15 @@ namespace Finanzplaner.Rechner
                 new KeyValuePair<string, double>("Sonstiges Nettovermögenseinkommen", eingaben.NettovermoegenseinkommenSonstige),
                 new KeyValuePair<string, double>("Sonstige Nettoeinkommen", eingaben.SonstigeNettoeinkommen)
             };
+            // Each person's rows follow a heading row without amount, as the printer groups them.
+            liste.Add(new FinanzAnalyseNormEinAusgabe()
+            {
+                Beschreibung = FastStringEnumHelper.stringValueOf(zuordnung),
+                Gruppierung = FastStringEnumHelper.stringValueOf(zuordnung),
+                Sort = liste.Count + 1,
+                Ueberschrift = true,
+                Zuordnung = zuordnung
+            });
             foreach (KeyValuePair<string, double> art in arten)
             {
                 if (art.Value == 0)

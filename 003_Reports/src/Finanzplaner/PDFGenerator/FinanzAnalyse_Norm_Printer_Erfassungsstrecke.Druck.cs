@@ -69,7 +69,8 @@ namespace Finanzplaner.PDFGenerator
 
         /// <summary>
         /// The explanations of the financial topics: per topic its info text and, per person, the
-        /// value found, the orientation value and the rating. Each topic breaks pages itself.
+        /// value found, the orientation value and the rating. A topic that does not fit on the
+        /// page starts a new one (its rows, a variable number per person, stay together).
         /// </summary>
         private void DrawErlaeuterungen()
         {
@@ -81,14 +82,19 @@ namespace Finanzplaner.PDFGenerator
                 {
                     continue;
                 }
-                var table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen),
-                    new List<double> { w * 0.2, w * 0.02, w * 0.3, w * 0.02, w * 0.3, w * 0.02, w * 0.14 },
-                    new XPoint(PdfConstants.RandLochung, currentY), drawingWrapper.GetGFXLast(), w, "", false)
-                { IsMIRINIA = true };
-                var context = new TableRenderContext(this, table, thema) { HasSubtotals = true };
-                DrawSection(() => table.draw_with_pagebreak(DelegateCache.Instance.NoOpStep1, context.RenderDetailRow,
-                    DelegateCache.Instance.NoOpStep1, DelegateCache.Instance.NoOpStep2, context.Details.Count,
-                    drawingWrapper, currentY, cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), 1, false));
+                DrawSection(zeichnen =>
+                {
+                    var table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen),
+                        new List<double> { w * 0.2, w * 0.02, w * 0.3, w * 0.02, w * 0.3, w * 0.02, w * 0.14 },
+                        new XPoint(PdfConstants.RandLochung, currentY), drawingWrapper.GetGFXLast(), w, "", false)
+                    { IsMIRINIA = true };
+                    var context = new TableRenderContext(this, table, thema) { HasSubtotals = true };
+                    for (int i = 0; i < context.Details.Count; i++)
+                        context.RenderDetailRow(i);
+                    if (zeichnen)
+                        table.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), false);
+                    return table.GetHeight();
+                });
             }
         }
 
