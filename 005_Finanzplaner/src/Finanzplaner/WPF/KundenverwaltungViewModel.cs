@@ -192,6 +192,8 @@ namespace Finanzplaner.WPF
             LadePartner = new DelegateCommand(whatever => PartnerLaden());
             LadeErfassungsbogen = new DelegateCommand(whatever => ErfassungsbogenLaden());
             ExportiereErfassungsbogen = new DelegateCommand(whatever => ErfassungsbogenExportieren());
+            // The Beratung page opens the Finanzanalyse DIN 77230 of the case (licence checked as from the menu).
+            FinanzanalyseNorm = new DelegateCommand(x => MainWindow.OpenSubWindow(eRechner.FinanzanalyseNorm));
 
             ZeigeTab = Visibility.Visible;
             ShowPrognosedatum = true;
@@ -598,6 +600,9 @@ namespace Finanzplaner.WPF
             }
         }
         #endregion Action Erfassungsbogen exportieren
+
+        /// <summary>Opens the Finanzanalyse DIN 77230 inkl. individuelle Beratung of the case.</summary>
+        public ICommand FinanzanalyseNorm { get; private set; }
 
         #region Action Kunde-Partner tauschen
         private void KundeLaden()

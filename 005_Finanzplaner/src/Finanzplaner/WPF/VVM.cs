@@ -342,6 +342,9 @@ namespace Finanzplaner.WPF
                 new VVM_object("Einkommensteuerrechner", eRechner.Abgeltungsteuer, typeof(EinkommensteuerrechnerView)),
                 new VVM_object("Ruhestandsplanung - Optimierung", eRechner.RuhestandsdisplayOptimierung, typeof(RuhestandOptimierungenView)),
                 new VVM_object("Beratungsmanager", "Beratungsmanager", eRechner.Beratungsmanager, typeof(BeratungsmanagerView)),
+                // Opened from the customer screen's Beratung page, as the case's GUI paths name it
+                // ("BERATUNG | Finanzanalyse DIN 77230 inkl. individuelle Beratung").
+                new VVM_object("Finanzanalyse DIN 77230 inkl. individuelle Beratung", "Finanzanalyse DIN 77230", eRechner.FinanzanalyseNorm, typeof(FinanzanalyseNormView)),
 
                 // Screens the customer screen and Bedarf und Liquidität open by these names: the
                 // calculation parameters (tab 1 of ROptionsView is the standard expense list) and the
