@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 
@@ -9,7 +10,8 @@ namespace Steuerelemente
     /// Entry of a calculator menu (fpMenu) of the main window. A left click hands Text to the
     /// Click command of the fpMenu it stands in. The flags say for which editions the entry is
     /// meant (IsPro, IsStd, IsOesterreich) and what the main window found (IsAktiv, IsDisabled,
-    /// IsFPBasicVersion, IsFPStandardVersion). Items holds sub-entries, if any.
+    /// IsFPBasicVersion, IsFPStandardVersion). Items holds sub-entries, if any: a click shows them
+    /// beside the entry, and a sub-entry hands its Text to the fpMenu of its parent entry.
     /// </summary>
     public class fpMenuItem : ContentControl
     {
@@ -98,15 +100,40 @@ namespace Steuerelemente
             _textBlock.TextDecorations = null;
         }
 
+        private Popup _popup;
+        private fpMenuItem _parentItem;
+
+        /// <summary>
+        /// The fpMenu the entry stands in; for a sub-entry the one of its parent entry.
+        /// </summary>
+        private fpMenu Menu
+        {
+            get
+            {
+                DependencyObject parent = VisualTreeHelper.GetParent(this);
+                while (parent != null && !(parent is fpMenu))
+                    parent = VisualTreeHelper.GetParent(parent) ?? LogicalTreeHelper.GetParent(parent);
+                return parent as fpMenu ?? _parentItem?.Menu;
+            }
+        }
+
         protected override void OnMouseLeftButtonUp(MouseButtonEventArgs e)
         {
             base.OnMouseLeftButtonUp(e);
             if (IsDisabled)
                 return;
-            DependencyObject parent = VisualTreeHelper.GetParent(this);
-            while (parent != null && !(parent is fpMenu))
-                parent = VisualTreeHelper.GetParent(parent) ?? LogicalTreeHelper.GetParent(parent);
-            var menu = parent as fpMenu;
+            if (Items != null)
+            {
+                if (_popup == null)
+                    _popup = new Popup { PlacementTarget = this, Placement = PlacementMode.Right, StaysOpen = false, Child = new Border { Background = Brushes.White, BorderBrush = Brushes.Gray, BorderThickness = new Thickness(1), Child = Items } };
+                foreach (object child in Items.Children)
+                    if (child is fpMenuItem sub)
+                        sub._parentItem = this;
+                _popup.IsOpen = true;
+            }
+            if (_parentItem?._popup != null)
+                _parentItem._popup.IsOpen = false;
+            var menu = Menu;
             if (menu?.Click != null && menu.Click.CanExecute(Text))
                 menu.Click.Execute(Text);
         }
