@@ -137,6 +137,7 @@ namespace Finanzplaner
                 if (value == this._zuordnung)
                     return;
                 this._zuordnung = value;
+                SetzeAlter();
                 OnPropertyChanged(nameof(Zuordnung));
             }
         }
@@ -749,6 +750,7 @@ namespace Finanzplaner
                 if (Equals(value, this._fall))
                     return;
                 this._fall = value;
+                SetzeAlter();
                 OnPropertyChanged(nameof(Fall));
             }
         }
@@ -761,6 +763,21 @@ namespace Finanzplaner
                 // A new contract starts at the forecast date.
                 this._zahlungsstromEinzahlungsphase.BeginnZeitpunkt = fall.Prognosedatum;
             }
+            SetzeAlter();
+        }
+
+        /// <summary>
+        /// The ages of the person the contract belongs to at the begin and end of both phases (the
+        /// Ertragsanteil of a private pension goes by the age at its start); they follow every
+        /// later change of the phases.
+        /// </summary>
+        internal void SetzeAlter()
+        {
+            if (this._fall == null || (this._zuordnung != eZuordnung.Kunde && this._zuordnung != eZuordnung.Partner))
+                return;
+            DateTime geburtsdatum = this._fall.GetPersonFromZuordnung(this._zuordnung)?.Geburtsdatum ?? DateTime.MinValue;
+            this._zahlungsstromEinzahlungsphase?.SetzeAlter(geburtsdatum);
+            this._zahlungsstromAuszahlungsphase?.SetzeAlter(geburtsdatum);
         }
 
         /// <summary>

@@ -30,6 +30,7 @@ namespace Finanzplaner
         private DateTime _endZeitpunkt = DateTime.MinValue;
         private FpList<ZahlungsstromDetail> _weitereZahlungen = new FpList<ZahlungsstromDetail>();
         private ZahlungstromErgebnis _ergebnis = new ZahlungstromErgebnis();
+        private DateTime _geburtsdatum = DateTime.MinValue;
 
         public Zahlungsstrom()
         {
@@ -324,6 +325,7 @@ namespace Finanzplaner
                 e.ZahlungsverlaufText = e.BetragText + " " + e.ZahlweiseKurz + " von " + beginn.ToString("MM.yyyy") + " bis " + e.EndZeitpunktErrechnet.ToString("MM.yyyy");
                 e.ZahlungsverlaufTextShort = e.BetragText + " " + e.ZahlweiseKurz + " (" + beginn.ToString("MM.yyyy") + " - " + e.EndZeitpunktErrechnet.ToString("MM.yyyy") + ")";
             }
+            SetzeAlter(this._geburtsdatum);
         }
 
         /// <summary>
@@ -374,10 +376,12 @@ namespace Finanzplaner
         }
 
         /// <summary>
-        /// The ages of a person born on geburtsdatum at the begin and end of the stream.
+        /// The ages of a person born on geburtsdatum at the begin and end of the stream; the stream
+        /// keeps the birth date and sets the ages anew whenever it is booked again.
         /// </summary>
         internal void SetzeAlter(DateTime geburtsdatum)
         {
+            this._geburtsdatum = geburtsdatum;
             if (geburtsdatum == DateTime.MinValue || this._ergebnis.BeginnZeitpunktErrechnet == DateTime.MinValue)
                 return;
             this._ergebnis.BeginnAlter = AlterErgebnis.Erstelle(geburtsdatum, this._ergebnis.BeginnZeitpunktErrechnet, true);

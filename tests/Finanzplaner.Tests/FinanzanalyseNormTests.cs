@@ -187,7 +187,7 @@ namespace Finanzplaner.Tests
             fall.Kunde.Geburtsdatum = new System.DateTime(1985, 3, 1);
             fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
             fall.Kunde.Krankenversicherungstyp = eKrankenversicherung.Pflicht;
-            fall.Kunde.Gehaltsangaben.NettoGehalt = 2500;
+            fall.Kunde.Gehaltsangaben.AbweichendesNettogehalt = 2500;
             Vorsorge giro = fall.Vorsorgen.AddItem();
             giro.Aktiv = true;
             giro.Vorsorgeart = eVorsorgeart.Girokonto;

@@ -18,7 +18,8 @@ namespace Finanzplaner.Tests
         {
             Fall fall = new Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new DateTime(2025, 1, 1) };
             fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
-            fall.Kunde.Gehaltsangaben.NettoGehalt = 3010;
+            // The net salary as entered on the customer screen in place of the computed one.
+            fall.Kunde.Gehaltsangaben.AbweichendesNettogehalt = 3010;
             fall.Kunde.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Privat;
             fall.Kunde.Krankenversicherung.PKV_BeitragBasisleistungen = 500;
 
@@ -43,9 +44,9 @@ namespace Finanzplaner.Tests
         {
             Fall fall = new Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new DateTime(2025, 1, 1) };
             fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
-            fall.Kunde.Gehaltsangaben.NettoGehalt = 2000;
-            fall.Kunde.Gehaltsangaben.Ergebnisse.Bruttogehalt_ohne_Sonderzahlungen = 3000;
-            fall.Kunde.Gehaltsangaben.Ergebnisse.SV_pflichtigesBruttogehalt = 3000;
+            // 3,000 € gross with no special payment: the payroll's gross and SV gross are 3,000 €.
+            fall.Kunde.Gehaltsangaben.Bruttogehalt = 3000;
+            fall.Kunde.Gehaltsangaben.AbweichendesNettogehalt = 2000;
             fall.Kunde.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
 
             var rechner = new KrankengeldRechner(fall) { Zuordnung = eZuordnung.Kunde };

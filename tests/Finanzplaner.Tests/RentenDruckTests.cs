@@ -90,17 +90,18 @@ namespace Finanzplaner.Tests
                 p.Item1.Berufsgruppe = eBerufsgruppe.Angestellter;
                 p.Item1.Gehaltsangaben.Bruttogehalt = p.Item3;
                 p.Item1.Gehaltsangaben.AbweichendesNettogehalt = p.Item4;
-                p.Item1.Gehaltsangaben.Ergebnisse.RV_pflichtigesJahresgehalt = p.Item3 * 12;
-                p.Item1.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn = new AlterErgebnis(67, 0);
-                p.Item1.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = p.Item2.AddYears(67);
             }
             fall.Kinder.Liste.Add(new Kind { Geburtsdatum = new DateTime(2015, 4, 1), Zuordnung = eZuordnung.Beide, Aktiv = true });
 
             string text = Drucken(new witwenrenten_print_object(), new Daten { Fall = fall });
 
             Assert.Contains("Hinterbliebenenvorsorge", text);
-            // Große Witwenrente with one child, Rentenwert 37.60 €: (26.4 + 5.6) x 37.60 = 1,203.20.
-            Assert.Contains("1.203,20", text);
+            // The survivor's income (3,000 € gross less the 40 % flat deduction = 1,800 €) above the allowance with one
+            // child at Rentenwert 37.60 € ((26.4 + 5.6) x 37.60 = 1,203.20 €) cuts the pension by 40 %:
+            // (1,800 - 1,203.20) x 0.4 = 238.72.
+            Assert.Contains("238,72", text);
+            // The monthly gross pay of both, as the program works it out from the salary entered.
+            Assert.Contains("Bruttoeinkommen 3.000,00 € 4.000,00 €", text);
         }
 
         [Fact]

@@ -32,6 +32,9 @@ namespace Finanzplaner.Allgemein
         public void ReadFpkxFileFromString(System.Action<string> errorHandler, System.Action<string> infoHandler, string xml, Daten daten, bool tauscheKundePartner, bool konvertiereAlteDaten)
         {
             Fall alterFall = daten.Fall;
+            // The persons are calculated once, when the whole case is read (UpdateNachImport).
+            bool angehalten = ViewModel.ViewModelBase.StopCalculation;
+            ViewModel.ViewModelBase.StopCalculation = true;
             try
             {
                 MyXmlReader reader = new MyXmlReader((xml ?? "").TrimStart('\uFEFF'));
@@ -52,6 +55,7 @@ namespace Finanzplaner.Allgemein
                     daten.Fall.Kunde = daten.Fall.Partner;
                     daten.Fall.Partner = kunde;
                 }
+                ViewModel.ViewModelBase.StopCalculation = angehalten;
                 daten.Fall.UpdateNachImport();
                 HinweisNeuereVersion(reader, infoHandler);
             }
@@ -59,6 +63,10 @@ namespace Finanzplaner.Allgemein
             {
                 daten.Fall = alterFall;
                 errorHandler?.Invoke("Die Falldatei ist beschädigt: " + ex.Message);
+            }
+            finally
+            {
+                ViewModel.ViewModelBase.StopCalculation = angehalten;
             }
         }
 

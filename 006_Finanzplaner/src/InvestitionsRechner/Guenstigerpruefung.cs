@@ -378,6 +378,8 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.BBG_KV = Rechengroessen.BBG_zur_KV(jahr, Fall.BBGSteigerungKV);
             ergebnisse.RV_Satz = Rechengroessen.RV_Satz(jahr);
             ergebnisse.AV_Satz = Rechengroessen.ALV_Satz(jahr);
+            // Der ermäßigte allgemeine Beitragssatz (ohne Krankengeld), mit dem die Basisabsicherung der GKV zählt.
+            ergebnisse.KV_DurchschnittsSatz = Rechengroessen.A(jahr, false);
 
             Einnahmen.SetJahreswerte(jahr);
             Maxima_bestimmen(ergebnisse);

@@ -128,6 +128,7 @@ namespace Finanzplaner.InvestitionsRechner
         {
             RiesterAltRechner r = new RiesterAltRechner();
             r.Kinder = _fall.Kinder.DeepCopy();
+            r.Kinder.Fall = _fall;
             RiesterEingaben e = r.Eingaben;
             e.Jahr = jahr;
             e.Mindesteigenbeitrag = 60d;
@@ -142,7 +143,7 @@ namespace Finanzplaner.InvestitionsRechner
             e.Bundesland = steuerperson.BundeslandFuerKirchensteuer;
             if (gp != null)
             {
-                GuenstigerpruefungErgebnisJahr ej = zusammen ? gp.ErgebnisJahr : kunde.HasValue ? gp.Kunde.ErgebnisJahr : gp.Partner.ErgebnisJahr;
+                GuenstigerpruefungErgebnisJahr ej = zusammen || _fall.AnzahlPersonen == 1 ? gp.ErgebnisJahr : kunde.HasValue ? gp.Kunde.ErgebnisJahr : gp.Partner.ErgebnisJahr;
                 if (ej != null)
                 {
                     e.Einkommen = ej.Einkommen;

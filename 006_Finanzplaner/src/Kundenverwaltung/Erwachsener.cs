@@ -53,6 +53,7 @@ namespace Finanzplaner.Kundenverwaltung
 
         public Erwachsener()
         {
+            Verbinde(true);
         }
 
         [XMLParser(0, 1, "")]
@@ -176,7 +177,7 @@ namespace Finanzplaner.Kundenverwaltung
                 if (value == this._anrede)
                     return;
                 this._anrede = value;
-                UpdateErgebnisse();
+                Neuberechnen();
                 OnPropertyChanged(nameof(Anrede));
             }
         }
@@ -218,7 +219,7 @@ namespace Finanzplaner.Kundenverwaltung
                 if (value == this._geburtsdatum)
                     return;
                 this._geburtsdatum = value;
-                UpdateErgebnisse();
+                Neuberechnen();
                 OnPropertyChanged(nameof(Geburtsdatum));
             }
         }
@@ -232,7 +233,7 @@ namespace Finanzplaner.Kundenverwaltung
                 if (value == this._berufsgruppe)
                     return;
                 this._berufsgruppe = value;
-                UpdateErgebnisse();
+                Neuberechnen();
                 OnPropertyChanged(nameof(Berufsgruppe));
             }
         }
@@ -246,7 +247,7 @@ namespace Finanzplaner.Kundenverwaltung
                 if (value == this._bundesland)
                     return;
                 this._bundesland = value;
-                UpdateErgebnisse();
+                Neuberechnen();
                 OnPropertyChanged(nameof(Bundesland));
             }
         }
@@ -260,7 +261,7 @@ namespace Finanzplaner.Kundenverwaltung
                 if (value == this._bundeslandFuerKirchensteuer)
                     return;
                 this._bundeslandFuerKirchensteuer = value;
-                UpdateErgebnisse();
+                Neuberechnen();
                 OnPropertyChanged(nameof(BundeslandFuerKirchensteuer));
             }
         }
@@ -277,7 +278,7 @@ namespace Finanzplaner.Kundenverwaltung
                 if (value == this._abweichendesBundesland)
                     return;
                 this._abweichendesBundesland = value;
-                UpdateErgebnisse();
+                Neuberechnen();
                 OnPropertyChanged(nameof(AbweichendesBundesland));
             }
         }
@@ -291,7 +292,7 @@ namespace Finanzplaner.Kundenverwaltung
                 if (value == this._kirchensteuerpflichtig)
                     return;
                 this._kirchensteuerpflichtig = value;
-                UpdateErgebnisse();
+                Neuberechnen();
                 OnPropertyChanged(nameof(Kirchensteuerpflichtig));
             }
         }
@@ -305,7 +306,7 @@ namespace Finanzplaner.Kundenverwaltung
                 if (value == this._kirchensteuerKappung)
                     return;
                 this._kirchensteuerKappung = value;
-                UpdateErgebnisse();
+                Neuberechnen();
                 OnPropertyChanged(nameof(KirchensteuerKappung));
             }
         }
@@ -319,7 +320,7 @@ namespace Finanzplaner.Kundenverwaltung
                 if (Equals(value, this._gradDerBehinderung))
                     return;
                 this._gradDerBehinderung = value;
-                UpdateErgebnisse();
+                Neuberechnen();
                 OnPropertyChanged(nameof(GradDerBehinderung));
             }
         }
@@ -333,7 +334,7 @@ namespace Finanzplaner.Kundenverwaltung
                 if (value == this._krankenversicherungstyp)
                     return;
                 this._krankenversicherungstyp = value;
-                UpdateErgebnisse();
+                Neuberechnen();
                 OnPropertyChanged(nameof(Krankenversicherungstyp));
             }
         }
@@ -374,7 +375,10 @@ namespace Finanzplaner.Kundenverwaltung
             {
                 if (Equals(value, this._gehaltsangaben))
                     return;
+                Verbinde(false);
                 this._gehaltsangaben = value;
+                Verbinde(true);
+                Neuberechnen();
                 OnPropertyChanged(nameof(Gehaltsangaben));
             }
         }
@@ -387,7 +391,10 @@ namespace Finanzplaner.Kundenverwaltung
             {
                 if (Equals(value, this._rentenangaben))
                     return;
+                Verbinde(false);
                 this._rentenangaben = value;
+                Verbinde(true);
+                Neuberechnen();
                 OnPropertyChanged(nameof(Rentenangaben));
             }
         }
@@ -400,7 +407,10 @@ namespace Finanzplaner.Kundenverwaltung
             {
                 if (Equals(value, this._krankenversicherung))
                     return;
+                Verbinde(false);
                 this._krankenversicherung = value;
+                Verbinde(true);
+                Neuberechnen();
                 OnPropertyChanged(nameof(Krankenversicherung));
             }
         }
@@ -413,7 +423,10 @@ namespace Finanzplaner.Kundenverwaltung
             {
                 if (Equals(value, this._krankenversicherungImRuhestand))
                     return;
+                Verbinde(false);
                 this._krankenversicherungImRuhestand = value;
+                Verbinde(true);
+                Neuberechnen();
                 OnPropertyChanged(nameof(KrankenversicherungImRuhestand));
             }
         }
@@ -628,7 +641,7 @@ namespace Finanzplaner.Kundenverwaltung
                 if (value == this._prognosedatum)
                     return;
                 this._prognosedatum = value;
-                UpdateErgebnisse();
+                Neuberechnen();
                 OnPropertyChanged(nameof(Prognosedatum));
             }
         }
@@ -677,6 +690,8 @@ namespace Finanzplaner.Kundenverwaltung
             string name = (Vorname + " " + Nachname).Trim();
             this._ergebnisse.VollerName = name;
             this._ergebnisse.VollerNameMitAnrede = Gadgets.FormatVollerName(this._anrede, Vorname, Nachname);
+            this._ergebnisse.VollerNameMitAnredePlusSehrGeehrt = (this._anrede == eAnrede.Herr ? "Sehr geehrter " : this._anrede == eAnrede.Frau ? "Sehr geehrte " : "Guten Tag ")
+                + this._ergebnisse.VollerNameMitAnrede + ",";
             this._ergebnisse.VollerNameMitRolle = name + (this._personenTyp == ePersonTyp.Partner ? " (Partner)" : " (Kunde)");
             if (this._geburtsdatum != DateTime.MinValue)
                 this._ergebnisse.Alter = AlterErgebnis.Erstelle(this._geburtsdatum, this._prognosedatum, true);
@@ -757,6 +772,9 @@ namespace Finanzplaner.Kundenverwaltung
             output._lohnOptimierungen = this._lohnOptimierungen?.DeepCopy();
             output._haftungsrisiken = this._haftungsrisiken?.DeepCopy();
             output._fall = null;
+            // The copy reports to no one of the original and recalculates on its own changes.
+            output.ClearEventHandlers();
+            output.Verbinde(true);
             return output;
         }
         // Gehaltsrechner (bAV und Lohnoptimierungen)
@@ -866,15 +884,90 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         /// <summary>
-        /// Rechnet die Ergebnisse der Person nach geänderten Angaben neu: Namen und Alter, dazu die
+        /// Rechnet die Ergebnisse der Person nach geänderten Angaben neu: Namen, Anrede und Alter,
+        /// die Rentendaten (Rentenbeginn, Lebenserwartung, Ende der Berechnung:
+        /// Rentenangaben.J), die Gehaltswerte der aktuellen Abrechnung (BerechneNettoGehalt), die
         /// Beitragsreihen ihrer Krankenversicherung (PKV-Beiträge bzw. GKV-Zusatzbeiträge bis zum
-        /// Rentenende), wie PKVvsGKV sie für ein GKV-Szenario braucht. Ohne Fall nur Namen und Alter.
+        /// Rentenende), wie PKVvsGKV sie für ein GKV-Szenario braucht, und die Alter in den
+        /// Zahlungsströmen ihrer Einnahmen und Vorsorgen. Ohne Fall nur Namen und Alter.
         /// </summary>
         public void Berechnung()
         {
             UpdateErgebnisse();
-            if (this._fall != null)
-                PKVBeitragsHelper.SetzePKVBeitraege(this._fall, this._personenTyp == ePersonTyp.Partner ? eZuordnung.Partner : eZuordnung.Kunde);
+            if (this._fall == null || this._berechnungLaeuft)
+                return;
+            this._berechnungLaeuft = true;
+            try
+            {
+                this._rentenangaben.J(this._fall);
+                BerechneNettoGehalt(this._fall.IstOnline);
+                PKVBeitragsHelper.SetzePKVBeitraege(this._fall, Zuordnung);
+                foreach (Vorsorge vorsorge in this._fall.Vorsorgen.Liste)
+                    if (vorsorge.Zuordnung == Zuordnung)
+                        vorsorge.SetzeAlter();
+                foreach (Einnahme einnahme in this._fall.Einnahmen.Liste)
+                    if (einnahme.Zuordnung == Zuordnung)
+                        einnahme.OnFallChanged();
+            }
+            finally
+            {
+                this._berechnungLaeuft = false;
+            }
+        }
+
+        /// <summary>
+        /// Läuft gerade Berechnung; was sie an Angaben der Person selbst ändert, stößt keine neue an.
+        /// </summary>
+        private bool _berechnungLaeuft;
+
+        /// <summary>
+        /// Rechnet nach einer geänderten Angabe neu, wenn Person und Fall rechnen dürfen
+        /// (CanCalculate; Rechner schalten es ab, solange sie eine Kopie umbauen) und die
+        /// Berechnungen nicht angehalten sind (StopCalculation, etwa solange ein Fall geladen wird).
+        /// </summary>
+        private void Neuberechnen()
+        {
+            if (this._fall != null && this._canCalculate && this._fall.CanCalculate && !this._berechnungLaeuft && !StopCalculation)
+                Berechnung();
+            else
+                UpdateErgebnisse();
+        }
+
+        /// <summary>
+        /// Meldet die Person bei den Änderungen ihrer Gehalts-, Renten- und Krankenversicherungsangaben
+        /// an (anmelden) oder ab: jede löst Neuberechnen aus.
+        /// </summary>
+        private void Verbinde(bool anmelden)
+        {
+            foreach (ViewModelBase teil in new ViewModelBase[] { this._gehaltsangaben, this._gehaltsangaben?.Sonderzahlung1, this._gehaltsangaben?.Sonderzahlung2, this._gehaltsangaben?.Sonderzahlung3 })
+            {
+                if (teil == null)
+                    continue;
+                teil.PropertyChanged -= Teil_PropertyChanged;
+                if (anmelden)
+                    teil.PropertyChanged += Teil_PropertyChanged;
+            }
+            foreach (ViewModelBase teil in new ViewModelBase[] { this._rentenangaben, this._krankenversicherung, this._krankenversicherungImRuhestand })
+            {
+                if (teil == null)
+                    continue;
+                teil.CalculationNeeded -= Teil_CalculationNeeded;
+                if (anmelden)
+                    teil.CalculationNeeded += Teil_CalculationNeeded;
+            }
+        }
+
+        private void Teil_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            // A new special payment object is wired like the first.
+            if (sender == this._gehaltsangaben && e.PropertyName != null && e.PropertyName.StartsWith("Sonderzahlung"))
+                Verbinde(true);
+            Neuberechnen();
+        }
+
+        private void Teil_CalculationNeeded(object sender, EventArgs e)
+        {
+            Neuberechnen();
         }
     }
 }

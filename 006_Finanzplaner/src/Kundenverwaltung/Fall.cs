@@ -242,6 +242,7 @@ namespace Finanzplaner.Kundenverwaltung
                 if (value == this._sterbetafel)
                     return;
                 this._sterbetafel = value;
+                BerechnePersonen();
                 OnPropertyChanged(nameof(Sterbetafel));
             }
         }
@@ -883,6 +884,20 @@ namespace Finanzplaner.Kundenverwaltung
             this._immobilien.UpdateNachFallGeladen();
             Pruefe_Verwandtschaft();
             UpdateVersichertePersonen();
+            BerechnePersonen();
+        }
+
+        /// <summary>
+        /// Rechnet die abgeleiteten Werte beider Personen neu (Erwachsener.Berechnung), wie nach
+        /// dem Laden oder einer Änderung am Fall, die sie betrifft; nicht, solange der Fall nicht
+        /// rechnen darf (CanCalculate).
+        /// </summary>
+        public void BerechnePersonen()
+        {
+            if (!this._canCalculate)
+                return;
+            this._kunde?.Berechnung();
+            this._partner?.Berechnung();
         }
 
         /// <summary>

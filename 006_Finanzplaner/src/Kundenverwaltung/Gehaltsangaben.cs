@@ -697,6 +697,7 @@ namespace Finanzplaner.Kundenverwaltung
         {
             // MemberwiseClone shares every reference; each sub-object is copied on its own.
             Gehaltsangaben output = (Gehaltsangaben)this.MemberwiseClone();
+            output.ClearEventHandlers();
             output._sonderzahlung1 = this._sonderzahlung1?.DeepCopy();
             output._sonderzahlung2 = this._sonderzahlung2?.DeepCopy();
             output._sonderzahlung3 = this._sonderzahlung3?.DeepCopy();

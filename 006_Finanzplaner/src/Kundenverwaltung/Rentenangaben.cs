@@ -1527,10 +1527,14 @@ namespace Finanzplaner.Kundenverwaltung
         /// Calculates the dates of these pension details for the person of the case they belong
         /// to: the regular retirement age by birth date (and degree of disability) and its start
         /// date, the start date of the desired pension (none desired: the regular one), the time
-        /// from the forecast date to it, the end of the calculation (Berechnung_bis, where entered),
-        /// the time from the pension start to that end, and the life expectancy by DAV 2004 R and the Sterbetafel 2016/18. A pension starts on the first of the
-        /// month after the age is reached (§ 99 SGB VI); someone born on the first reaches it the
-        /// day before. Details that belong to no person of the case are left as they are.
+        /// from the forecast date to it, the life expectancy by DAV 2004 R and the Sterbetafel
+        /// 2016/18 and the one by the case's table (LebenserwartungGUI; the unisex table does not
+        /// ship, so a case on it gets none), the end of the calculation (Berechnung_bis where
+        /// entered, else that life expectancy), the time from the pension start to that end and to
+        /// the life expectancy (DauerBisLebenserwartungUnisex, over which insurance products pay
+        /// out). A pension starts on the first of the month after the age is reached (§ 99 SGB
+        /// VI); someone born on the first reaches it the day before. Details that belong to no
+        /// person of the case are left as they are.
         /// </summary>
         public void J(Fall fall)
         {
@@ -1546,16 +1550,8 @@ namespace Finanzplaner.Kundenverwaltung
             ergebnisse.DauerBisRentenbeginn = fall.Prognosedatum < ergebnisse.GewuenschterRentenbeginnZeitpunkt
                 ? AlterErgebnis.Erstelle(fall.Prognosedatum, ergebnisse.GewuenschterRentenbeginnZeitpunkt)
                 : AlterErgebnis.MinAlter;
-            if (berechnung_bis != null && berechnung_bis.Jahre > 0)
-            {
-                ergebnisse.Berechnung_bis_Zeitpunkt = BeginnAbAlter(geburt, berechnung_bis.MonateGesamt);
-                ergebnisse.DauerRente = ergebnisse.Berechnung_bis_Zeitpunkt > ergebnisse.GewuenschterRentenbeginnZeitpunkt
-                    ? AlterErgebnis.Erstelle(ergebnisse.GewuenschterRentenbeginnZeitpunkt, ergebnisse.Berechnung_bis_Zeitpunkt)
-                    : AlterErgebnis.MinAlter;
-            }
             // The age the person reaches on average by the life tables DAV 2004 R and Sterbetafel 2016/18, seen from the
-            // forecast date; BerechnungBisFuerBerechnung ends a calculation there when no end is entered and the case uses
-            // that table.
+            // forecast date.
             if (geburt <= fall.Prognosedatum)
             {
                 bool weiblich = person.Anrede == eAnrede.Frau;
@@ -1566,6 +1562,31 @@ namespace Finanzplaner.Kundenverwaltung
                     weiblich, geburt, fall.Prognosedatum);
                 ergebnisse.LebenserwartungSterbetafelZeitpunkt = BeginnAbAlter(geburt, ergebnisse.LebenserwartungSterbetafel.MonateGesamt);
             }
+            switch (fall.Sterbetafel)
+            {
+                case eSterbetafeln.DAV2004R:
+                    ergebnisse.LebenserwartungGUI = ergebnisse.Lebenserwartung_nach_DAV2004R;
+                    ergebnisse.LebenserwartungGUIZeitpunkt = ergebnisse.Lebenserwartung_nach_DAV2004R_Zeitpunkt;
+                    break;
+                case eSterbetafeln.Stat20162018:
+                    ergebnisse.LebenserwartungGUI = ergebnisse.LebenserwartungSterbetafel;
+                    ergebnisse.LebenserwartungGUIZeitpunkt = ergebnisse.LebenserwartungSterbetafelZeitpunkt;
+                    break;
+                default:
+                    ergebnisse.LebenserwartungGUI = ergebnisse.LebenserwartungUnisex;
+                    ergebnisse.LebenserwartungGUIZeitpunkt = ergebnisse.LebenserwartungUnisexZeitpunkt;
+                    break;
+            }
+            ergebnisse.Berechnung_bis_Zeitpunkt = berechnung_bis != null && berechnung_bis.Jahre > 0
+                ? BeginnAbAlter(geburt, berechnung_bis.MonateGesamt) : ergebnisse.LebenserwartungGUIZeitpunkt;
+            ergebnisse.DauerRente = Dauer(ergebnisse.GewuenschterRentenbeginnZeitpunkt, ergebnisse.Berechnung_bis_Zeitpunkt);
+            ergebnisse.DauerBisLebenserwartungUnisex = Dauer(ergebnisse.GewuenschterRentenbeginnZeitpunkt, ergebnisse.LebenserwartungGUIZeitpunkt);
+        }
+
+        /// <summary>The time from beginn to ende; none when ende is not after beginn.</summary>
+        private static AlterErgebnis Dauer(DateTime beginn, DateTime ende)
+        {
+            return ende > beginn ? AlterErgebnis.Erstelle(beginn, ende) : AlterErgebnis.MinAlter;
         }
 
         /// <summary>The first of the month after the person born on geburt reaches the age of alterMonate months.</summary>

@@ -101,6 +101,7 @@ namespace Finanzplaner.Kundenverwaltung
         {
             // MemberwiseClone shares every reference; each sub-object is copied on its own.
             Sonderzahlung output = (Sonderzahlung)this.MemberwiseClone();
+            output.ClearEventHandlers();
             return output;
         }
     }

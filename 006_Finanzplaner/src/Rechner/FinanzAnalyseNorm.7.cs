@@ -137,6 +137,9 @@ namespace Finanzplaner.Rechner
                 double monatlich = ausgabe.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(gar.Ausgaben.Jahr) / 12.0;
                 if (monatlich == 0)
                     continue;
+                // Each block of rows opens with its heading, as the printout of the Finanzanalyse reads them.
+                if (ausgaben.Count == 0)
+                    ausgaben.Add(new FinanzAnalyseNormEinAusgabe() { Beschreibung = "Ausgaben", Gruppierung = "Ausgaben", Ueberschrift = true, Sort = ++sort });
                 ausgaben.Add(new FinanzAnalyseNormEinAusgabe()
                 {
                     Beschreibung = ausgabe.Beschreibung,
@@ -174,6 +177,8 @@ namespace Finanzplaner.Rechner
             {
                 if (art.Value == 0)
                     continue;
+                if (!liste.Exists(e => e.Ueberschrift && e.Zuordnung == zuordnung))
+                    liste.Add(new FinanzAnalyseNormEinAusgabe() { Beschreibung = FastStringEnumHelper.stringValueOf(zuordnung), Gruppierung = FastStringEnumHelper.stringValueOf(zuordnung), Ueberschrift = true, Sort = liste.Count + 1, Zuordnung = zuordnung });
                 liste.Add(new FinanzAnalyseNormEinAusgabe()
                 {
                     Beschreibung = art.Key,
