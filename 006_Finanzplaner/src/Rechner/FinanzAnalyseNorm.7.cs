@@ -150,10 +150,6 @@ namespace Finanzplaner.Rechner
                 });
             }
 
-            // The printer groups the rows under heading rows (without amount): one per side.
-            if (ausgaben.Count > 0)
-                ausgaben.Insert(0, new FinanzAnalyseNormEinAusgabe() { Beschreibung = "Ausgaben", Gruppierung = "Ausgaben", Ueberschrift = true });
-
             Ergebnisse.SummeNettoeinkommen = einnahmen.Sum(e => e.Wert);
             Ergebnisse.SummeAusgaben = ausgaben.Sum(a => a.Wert);
             SetzeAnteile(einnahmen, Ergebnisse.SummeNettoeinkommen);
@@ -177,15 +173,6 @@ namespace Finanzplaner.Rechner
                 new KeyValuePair<string, double>("Sonstiges Nettovermögenseinkommen", eingaben.NettovermoegenseinkommenSonstige),
                 new KeyValuePair<string, double>("Sonstige Nettoeinkommen", eingaben.SonstigeNettoeinkommen)
             };
-            // Each person's rows follow a heading row without amount, as the printer groups them.
-            liste.Add(new FinanzAnalyseNormEinAusgabe()
-            {
-                Beschreibung = FastStringEnumHelper.stringValueOf(zuordnung),
-                Gruppierung = FastStringEnumHelper.stringValueOf(zuordnung),
-                Sort = liste.Count + 1,
-                Ueberschrift = true,
-                Zuordnung = zuordnung
-            });
             foreach (KeyValuePair<string, double> art in arten)
             {
                 if (art.Value == 0)
