@@ -188,6 +188,13 @@ namespace Finanzplaner.Tests
             e.Zahlungsweise_Zinsabschluesse = eZahlungsweise.Monat;
             e.Dauer_der_Sollzinsbindung = new Alter(10);
             daten.FinanzierungsmelreVo.Darlehen.Add(darlehen);
+            var ausRate = new Finanzierungsrechner.Finanzierungsrechner();
+            ausRate.Eingaben.Beschreibung = "Bausparkasse";
+            ausRate.Eingaben.Art_der_Rueckzahlung = eVorgabeRückzahlung.Darlehen;
+            ausRate.Eingaben.Annuitaet = 1000;
+            ausRate.Eingaben.Laufzeit_in_Monaten = 240;
+            ausRate.Eingaben.SollZinssatz = 4;
+            daten.FinanzierungsmelreVo.Darlehen.Add(ausRate);
 
             string text = Drucke(new finanzierungsmelrevo_print_object(), daten);
 
@@ -196,6 +203,9 @@ namespace Finanzplaner.Tests
             // Rate = 100,000 × (3 % + 2 %) / 12 = 416.67; remaining debt after 120 rates 76,709.30 (K·q^120 − R·(q^120 − 1)/(q − 1), q = 1.0025).
             Assert.Contains("416,67", text);
             Assert.Contains("76.709,30", text);
+            // The loan computed from the rate: 1,000 × (1 − 1.003333^−240) / 0.003333 = 165,021.86 (q = 4 % / 12).
+            Assert.Contains("Bausparkasse " + Betrag(165021.86), text);
+            Assert.Contains("Darlehensbetrag " + Betrag(165021.86), text);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace Reports
 
             List<string[]> uebersicht = darlehen.Select(d => new[]
             {
-                d.Eingaben.Beschreibung, d.Eingaben.Darlehen.toEuroString(), d.Eingaben.SollZinssatz.toProzentString(), d.Ergebnis.Annuitaet.toEuroString(),
+                d.Eingaben.Beschreibung, d.Ergebnis.Darlehen.toEuroString(), d.Eingaben.SollZinssatz.toProzentString(), d.Ergebnis.Annuitaet.toEuroString(),
                 d.Ergebnis.ErgebnisseSollzinsbindung.Restschuld.toEuroString(), d.Ergebnis.ErgebnisseSollzinsbindung.Effektivzins.toProzentString()
             }).ToList();
             if (po.is_option_set(finanzierungsmelrevo_print_object._print_darlehensuebersicht_str))
@@ -54,7 +54,7 @@ namespace Reports
                 if (po.is_option_set(finanzierungsmelrevo_print_object._print_einzeldarlehen_angaben_zum_darlehen_str))
                 Tabelle(name + ": " + finanzierungsmelrevo_print_object._print_einzeldarlehen_angaben_zum_darlehen_str, new[] { 10.0, 7.1 }, new List<string[]>
                     {
-                        new[] { "Darlehensbetrag", d.Eingaben.Darlehen.toEuroString() },
+                        new[] { "Darlehensbetrag", d.Ergebnis.Darlehen.toEuroString() },
                         new[] { "Auszahlung", d.Eingaben.Datum_Kapitalauszahlung.ToShortDateString() },
                         new[] { "Sollzins", d.Eingaben.SollZinssatz.toProzentString() },
                         new[] { "anfängliche Tilgung", r.TilgungSatz.toProzentString() },
