@@ -24,6 +24,8 @@ namespace Finanzplaner.Tests
             e.GuthabenZinssatz = 0;
             e.AbschlussgebuehrInEuro = 0;
             e.KontofuehrungeGebuehr = 0;
+            e.DarlehensZinssatz = 2;
+            e.DarlehensRate = 200;
             daten.BausparRechner.CloneBerechnung1();
 
             string text = DruckText.Drucke(new bauspar_print_object(), daten);
@@ -31,6 +33,15 @@ namespace Finanzplaner.Tests
             Assert.Contains("Bausparrechner", text);
             // 120 monthly rates of 100 € without interest or fees.
             Assert.Contains("Guthaben bei Zuteilung " + DruckText.Euro(12000), text);
+            // Loan 30,000 − 12,000 = 18,000 € from the allocation (1 Dec 2033), 2 %, 200 € a month:
+            // n = −ln(1 − 18,000 × 0.02/12 / 200) / ln(1 + 0.02/12) = 97.6 → 98 rates.
+            Assert.Contains("Anzahl Darlehensraten 98 98 98", text);
+            // First rate one month after the allocation: 18,000 × 0.02/12 = 30.00 € interest, 170.00 € repaid.
+            BausparRechnerTilgungsJahr ersteRate = daten.BausparRechner.Berechnung1.Ergebnisse.TilgungsJahre[1];
+            Assert.Equal(new DateTime(2034, 1, 1), ersteRate.Datum);
+            Assert.Equal(30.00, ersteRate.Zinsen, 2);
+            Assert.Equal(170.00, ersteRate.Tilgung, 2);
+            Assert.Equal(-17830.00, ersteRate.Saldo, 2);
         }
 
         [Fact]

@@ -169,15 +169,17 @@ namespace Finanzplaner.Finanzierungsrechner
                 SetzeFehler(r, r.FehlerDarlehen);
                 return;
             }
-            if (MonatsIndex(e.Datum_erster_Ratenzahlung) <= startIndex)
+            // Liegt der erste Termin im Monat der Auszahlung (wie beim Bauspardarlehen zur Zuteilung),
+            // folgt er eine Zahlungsperiode danach.
+            if (MonatsIndex(e.Datum_erster_Ratenzahlung) < startIndex)
             {
-                r.FehlerDatumRatenzahlung = "Die erste Rate muss nach der Auszahlung des Darlehens liegen.";
+                r.FehlerDatumRatenzahlung = "Die erste Rate darf nicht vor der Auszahlung des Darlehens liegen.";
                 SetzeFehler(r, r.FehlerDatumRatenzahlung);
                 return;
             }
-            if (MonatsIndex(e.Datum_erster_Zinsabschluss) <= startIndex)
+            if (MonatsIndex(e.Datum_erster_Zinsabschluss) < startIndex)
             {
-                r.FehlerDatumZinsverechnung = "Der erste Zinsabschluss muss nach der Auszahlung des Darlehens liegen.";
+                r.FehlerDatumZinsverechnung = "Der erste Zinsabschluss darf nicht vor der Auszahlung des Darlehens liegen.";
                 SetzeFehler(r, r.FehlerDatumZinsverechnung);
                 return;
             }
