@@ -34,7 +34,12 @@ namespace Finanzplaner.Tests
             v.LVRVAnalyseVorgaben.Variante1.Steuern.Steuern = eSteuerart.Halbeinkuenfteverfahren;
             v.LVRVAnalyseVorgaben.Variante1.Steuern.Steuerbelastung = 40;
 
-            LVCheckVertrag.Berechnen(v);
+            v.Gesellschaft = "Muster-Leben";
+            fall.Vorsorgen.AddItem(v);
+            var daten = new Data.Daten { Fall = fall };
+
+            // The LV check's print button (LVCheckViewModel) prints GetLVRVAnalysePO(); its report computes as the view does.
+            string text = DruckText.Drucke(new Data.XmlData().GetLVRVAnalysePO(), daten);
 
             LVCheckVertragErgebnis e = v.LVCheckErgebnisse;
             Assert.Equal(5.0, e.RKW.Rendite, 2);
@@ -46,6 +51,8 @@ namespace Finanzplaner.Tests
             Assert.Equal(2080, e.Variante1.VertragNachSteuern.SummeEinnahmenNetto, 6);
             // Variants past AnzahlEingaben stay empty.
             Assert.Empty(e.Variante2.Vertrag._zahlungen);
+            Assert.Contains("Rendite bei Rückkauf " + (5.0).toProzentString(), text);
+            Assert.Contains("Vertrag " + DruckText.Euro(2000) + " € " + DruckText.Euro(2100) + " € " + DruckText.Euro(100) + " € " + (3.30).toProzentString(), text);
         }
 
         [Fact]

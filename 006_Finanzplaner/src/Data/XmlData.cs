@@ -279,6 +279,7 @@ namespace Finanzplaner.Data
             _options_xml_objects.Add(new XmlCommonPO<kapitalverrentung_print_object>("KAPITALVERRENTUNG"));
             _options_xml_objects.Add(new XmlCommonPO<kostenrechner_print_object>("KOSTENRECHNER"));
             _options_xml_objects.Add(new XmlCommonPO<lv2017_print_object>("LVCHECK"));
+            _options_xml_objects.Add(new XmlCommonPO<lvrvanalyse_print_object>("LVRVANALYSE"));
             _options_xml_objects.Add(new XmlCommonPO<multitool_print_object>("MULTITOOL"));
             _options_xml_objects.Add(new XmlCommonPO<nettorenten_print_object>("NETTORENTEN"));
             _options_xml_objects.Add(new XmlCommonPO<pkvvsgkv_print_object>("PKV_VS_GKV"));
@@ -590,7 +591,12 @@ namespace Finanzplaner.Data
             return GetPrintObject<kostenrechner_print_object>();
         }
 
-        public lv2017_print_object GetLVRVAnalysePO()
+        public lvrvanalyse_print_object GetLVRVAnalysePO()
+        {
+            return GetPrintObject<lvrvanalyse_print_object>();
+        }
+
+        public lv2017_print_object GetLV2017PO()
         {
             return GetPrintObject<lv2017_print_object>();
         }

@@ -135,6 +135,8 @@ namespace Finanzplaner.PDFGenerator
                     return new PrivatbilanzPrinter(eingaben, e).PrintPages(p);
                 case lv2017_print_object p:
                     return new LvReportBuilder(eingaben, e).RenderReport(p);
+                case lvrvanalyse_print_object p:
+                    return new LVRVAnalyseReport(eingaben, e).Render(p);
                 case lv2012_print_object p:
                     return new LvReportBuilder(eingaben, e).RenderReport(p);
                 case bauspar_print_object p:

@@ -49,7 +49,7 @@ namespace Finanzplaner.WPF.Rechner
 
         private void DruckerAction(object parameter)
         {
-            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetLVRVAnalysePO(), _rechner.Eingaben.AuswertungFuer, true), this, "LV QuickCheck 2017 drucken");
+            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetLV2017PO(), _rechner.Eingaben.AuswertungFuer, true), this, "LV QuickCheck 2017 drucken");
         }
     }
 }
