@@ -28,6 +28,11 @@ namespace Finanzplaner.Tests
             Assert.Equal(5.86, rechner.DurchschnittlicheSteigerungOst1);
             Assert.Equal(1.84, rechner.DurchschnittlicheSteigerung20);
             Assert.Equal(2.49, rechner.DurchschnittlicheSteigerungOst20);
+
+            // The screen's print button prints GetRentenwertePO(): the same table and averages.
+            string text = DruckText.Drucke(new Data.XmlData().GetRentenwertePO(), new Data.Daten());
+            Assert.Contains("2023 " + DruckText.Euro(37.60) + " € " + DruckText.Euro(37.60) + " €", text);
+            Assert.Contains("1 Jahr " + (4.39).toProzentString() + " " + (5.86).toProzentString(), text);
         }
     }
 }

@@ -293,6 +293,7 @@ namespace Finanzplaner.Data
             _options_xml_objects.Add(new XmlCommonPO<rentencheck_print_object>("RENTENCHECK"));
             _options_xml_objects.Add(new XmlCommonPO<rentenprognose_print_object>("RENTENPROGNOSE"));
             _options_xml_objects.Add(new XmlCommonPO<svrechengrössen_print_object>("SV_RECHENGROESSEN"));
+            _options_xml_objects.Add(new XmlCommonPO<rentenwerte_print_object>("RENTENWERTE"));
             _options_xml_objects.Add(new XmlCommonPO<saldenliste_print_object>("SALDENLISTE"));
             _options_xml_objects.Add(new XmlCommonPO<sparzielfinanzierungs_print_object>("SPARZIELFINANZIERUNG"));
             _options_xml_objects.Add(new XmlCommonPO<vorfälligkeitsrechner_print_object>("VORFAELLIGKEIT"));
@@ -661,9 +662,9 @@ namespace Finanzplaner.Data
             return GetPrintObject<rentenprognose_print_object>();
         }
 
-        public svrechengrössen_print_object GetRentenwertePO()
+        public rentenwerte_print_object GetRentenwertePO()
         {
-            return GetPrintObject<svrechengrössen_print_object>();
+            return GetPrintObject<rentenwerte_print_object>();
         }
 
         public saldenliste_print_object GetSaldenlistePO()

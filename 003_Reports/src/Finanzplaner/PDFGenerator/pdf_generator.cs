@@ -119,6 +119,8 @@ namespace Finanzplaner.PDFGenerator
                     return new KvdrReportPage(eingaben, e).RenderKvdrPage(p);
                 case svrechengrössen_print_object p:
                     return new SvReportBuilder(eingaben, e).CreateReport(p);
+                case rentenwerte_print_object p:
+                    return new RentenwerteReport(eingaben, e).Render(p);
                 case pfaendungsschutz_print_object p:
                     return new PfaendungsschutzReport(eingaben, e).Build(p);
                 case rentenprognose_print_object p:
