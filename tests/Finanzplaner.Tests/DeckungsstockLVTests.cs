@@ -38,8 +38,6 @@ namespace Finanzplaner.Tests
         {
             var quelle = new DeckungsstockLVEingaben();
             quelle.Anlageverteilung.Jahr = "2022";
-            quelle.Anlageverteilung.Renten.Anlageverteilung = 80;
-            quelle.Anlageverteilung.Aktien.Anlageverteilung = 20;
             quelle.ZeigeEigeneAnlageverteilung = true;
             quelle.EigeneAnlageverteilung.Immobilien.Anlageverteilung = 100;
             var dienst = new Webservice.Eingaben.DeckungsstockLVEingaben();
@@ -51,7 +49,8 @@ namespace Finanzplaner.Tests
 
             Assert.Equal("2022", rechner.Eingaben.Anlageverteilung.Jahr);
             Assert.True(rechner.Eingaben.ZeigeEigeneAnlageverteilung);
-            Assert.Equal(new[] { 80.0, 20.0, 0.0, 0.0, 0.0 }, rechner.Ergebnisse.Aufteilung1.Elemente.ConvertAll(e => e.Wert).ToArray());
+            // The insurers' split of the chosen year: the shipped table's last row before 2022 (2019).
+            Assert.Equal(new[] { 82.9, 5.2, 6.6, 3.6, 1.7 }, rechner.Ergebnisse.Aufteilung1.Elemente.ConvertAll(e => e.Wert).ToArray());
             Assert.Equal(100.0, rechner.Ergebnisse.Aufteilung2.Elemente[3].Wert);
         }
 

@@ -141,13 +141,14 @@ namespace Finanzplaner.Tests
         public void DeckungsstockDrucktDieAnlageverteilungDerLebensversicherer()
         {
             Daten daten = Daten();
-            daten.DeckungsstockLV.Anlageverteilung.Renten.Anlageverteilung = 85;
-            daten.DeckungsstockLV.Anlageverteilung.Aktien.Anlageverteilung = 15;
+            daten.DeckungsstockLV.Anlageverteilung.Jahr = "2017";
 
             string text = Drucken(new deckungsstock_lv_print_object(), daten);
 
-            Assert.Contains("Anlageverteilung der Lebensversicherer", text);
-            Assert.Contains("Renten 85", text);
+            // The shipped table's row for 2017 (GDV/BaFin): Renten 86.1 %, Aktien 4.7 %.
+            Assert.Contains("Anlageverteilung der Lebensversicherer 2017", text);
+            Assert.Contains("Renten " + (86.1).ToString("0.0") + " %", text);
+            Assert.Contains("Aktien " + (4.7).ToString("0.0") + " %", text);
         }
 
         /// <summary>

@@ -22,11 +22,13 @@ namespace Finanzplaner.Rechner
         public DeckungsstockLVErgebnisse Ergebnisse { get; private set; }
 
         /// <summary>
-        /// Builds both pies anew from the inputs: Aufteilung1 from the insurers' split,
-        /// Aufteilung2 from the own split.
+        /// Builds both pies anew from the inputs: Aufteilung1 from the insurers' split, which is set
+        /// first from the shipped table for the chosen year (as in LVCheck.Berechnen), Aufteilung2
+        /// from the own split.
         /// </summary>
         public void Berechnen()
         {
+            Eingaben.Anlageverteilung.SetzeAnlageVerteilung(Eingaben.Anlageverteilung.Jahr.toInt());
             DeckungsstockLVErgebnisse ergebnisse = new DeckungsstockLVErgebnisse();
             ergebnisse.Aufteilung1 = Aufteilung(Eingaben.Anlageverteilung);
             ergebnisse.Aufteilung2 = Aufteilung(Eingaben.EigeneAnlageverteilung);
