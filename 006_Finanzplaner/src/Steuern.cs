@@ -230,9 +230,9 @@ namespace Finanzplaner
             if (gesamteinkommen > 0)
             {
                 r.Durchschnittssteuersatz = r.EstGesamt / gesamteinkommen * 100;
-                r.Durchschnittssteuersatz_ESt = r.ESt / gesamteinkommen * 100;
-                r.Durchschnittssteuersatz_Soli = r.Soli / gesamteinkommen * 100;
-                r.Durchschnittssteuersatz_KiSt = r.KiSt / gesamteinkommen * 100;
+                r.Durchschnittssteuersatz_ESt = r.ESt / gesamteinkommen;
+                r.Durchschnittssteuersatz_Soli = r.Soli / gesamteinkommen;
+                r.Durchschnittssteuersatz_KiSt = r.KiSt / gesamteinkommen;
             }
 
             // Marginal rate of the tariff at the taxable income (per splitting half).

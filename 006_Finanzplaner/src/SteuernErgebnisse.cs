@@ -1,7 +1,8 @@
 namespace Finanzplaner
 {
     /// <summary>
-    /// Results of the income tax calculation <see cref="Steuern"/>; amounts per year, rates in percent.
+    /// Results of the income tax calculation <see cref="Steuern"/>; amounts per year, rates in percent,
+    /// the average rates of the single taxes as shares (0.2724 for 27.24 %, as the income tax report prints them).
     /// </summary>
     public class SteuernErgebnisse
     {
@@ -29,13 +30,13 @@ namespace Finanzplaner
         /// <summary>All taxes in percent of the whole income.</summary>
         public double Durchschnittssteuersatz { get; set; }
 
-        /// <summary>Income tax in percent of the whole income.</summary>
+        /// <summary>Income tax as a share of the whole income.</summary>
         public double Durchschnittssteuersatz_ESt { get; set; }
 
-        /// <summary>Solidarity surcharge in percent of the whole income.</summary>
+        /// <summary>Solidarity surcharge as a share of the whole income.</summary>
         public double Durchschnittssteuersatz_Soli { get; set; }
 
-        /// <summary>Church tax in percent of the whole income.</summary>
+        /// <summary>Church tax as a share of the whole income.</summary>
         public double Durchschnittssteuersatz_KiSt { get; set; }
 
         /// <summary>Marginal income tax rate at the taxable income.</summary>

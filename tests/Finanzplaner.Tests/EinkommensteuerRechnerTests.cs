@@ -66,7 +66,11 @@ namespace Finanzplaner.Tests
             string text = DruckText.Drucke(new einkommensteuerrechner_print_object(), daten);
 
             Assert.Contains("Einkommensteuerberechnung für", text);
-            Assert.Contains(DruckText.Euro(25403), text);
+            // Average rate of the income tax: 25,403 / (40,000 + 50,000) = 28.23 %.
+            Assert.Contains(DruckText.Euro(25403) + " € = " + (28.23).toProzentString(), text);
+            // With the solidarity surcharge min(5.5 % × 25,403; 11.9 % × (25,403 − 17,543)) = 935.34 €:
+            // 26,338.34 / 90,000 = 29.26 %.
+            Assert.Contains("Durchschnittssteuersatz " + DruckText.Euro(26338.34) + " € = " + (29.26).toProzentString(), text);
         }
     }
 }

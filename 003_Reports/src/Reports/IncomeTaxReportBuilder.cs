@@ -303,7 +303,7 @@ namespace Reports
             tn.get_cell(1).text = "Summe Steuern / Durchschnittssteuersatz";
             tn.get_cell(2).text = ergebnis.Ergebnis_alt.EstGesamt.toEuroString();
             tn.get_cell(3).text = "=";
-            tn.get_cell(4).text = ergebnis.Ergebnis_alt.Durchschnittssteuersatz.toProzentString100();
+            tn.get_cell(4).text = ergebnis.Ergebnis_alt.Durchschnittssteuersatz.toProzentString();
             var d5 = tn.row.Font(PdfConstants.bold_font);
             tn.add_row();
             tn.get_cell(1).text = "Grenzsteuersatz der letzten 100,00 €";
@@ -367,7 +367,7 @@ namespace Reports
             tn.get_cell(1).text = "Summe Neu";
             tn.get_cell(2).text = ergebnis.Ergebnis_neu.EstGesamt.toEuroString();
             tn.get_cell(3).text = "=";
-            tn.get_cell(4).text = ergebnis.Ergebnis_neu.Durchschnittssteuersatz.toProzentString100();
+            tn.get_cell(4).text = ergebnis.Ergebnis_neu.Durchschnittssteuersatz.toProzentString();
             var d6 = tn.row.Font(PdfConstants.bold_font);
             if (eingaben.EinkommensMehrungMinderung != 0 || eingaben.EinkommensteuerNeuMehrungMinderung != 0)
             {
@@ -378,25 +378,25 @@ namespace Reports
                 tn.get_cell(1).text = "Einkommensteueränderung";
                 tn.get_cell(2).text = ergebnis.Ergebnis_Differenz.ESt.toEuroString();
                 tn.get_cell(3).text = "=";
-                tn.get_cell(4).text = ergebnis.Ergebnis_Differenz.GrenzsteuerSatzEst.toProzentString100();
+                tn.get_cell(4).text = ergebnis.Ergebnis_Differenz.GrenzsteuerSatzEst.toProzentString();
                 tn.add_row();
                 tn.get_cell(1).text = "Solidaritätszuschlag";
                 tn.get_cell(2).text = (ergebnis.Ergebnis_Differenz.Soli).toEuroString();
                 tn.get_cell(3).text = "=";
-                tn.get_cell(4).text = (ergebnis.Ergebnis_Differenz.GrenzsteuerSatzSoli).toProzentString100();
+                tn.get_cell(4).text = (ergebnis.Ergebnis_Differenz.GrenzsteuerSatzSoli).toProzentString();
                 if (eingaben.Kirchensteuerpflichtig)
                 {
                     tn.add_row();
                     tn.get_cell(1).text = "Kirchensteuer";
                     tn.get_cell(2).text = (ergebnis.Ergebnis_Differenz.KiSt).toEuroString();
                     tn.get_cell(3).text = "=";
-                    tn.get_cell(4).text = (ergebnis.Ergebnis_Differenz.GrenzsteuerSatzKiSt).toProzentString100();
+                    tn.get_cell(4).text = (ergebnis.Ergebnis_Differenz.GrenzsteuerSatzKiSt).toProzentString();
                 }
                 tn.add_row();
                 tn.get_cell(1).text = "Summe Steueränderung";
                 tn.get_cell(2).text = (ergebnis.Ergebnis_Differenz.Summe).toEuroString();
                 tn.get_cell(3).text = "=";
-                tn.get_cell(4).text = (ergebnis.Ergebnis_Differenz.GrenzsteuerSatz).toProzentString100();
+                tn.get_cell(4).text = (ergebnis.Ergebnis_Differenz.GrenzsteuerSatz).toProzentString();
             }
             var d3 = tn.get_column(2).HAlign(HAlignment.Right);
             var d4 = tn.get_column(4).HAlign(HAlignment.Right);
