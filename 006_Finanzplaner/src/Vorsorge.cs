@@ -998,14 +998,14 @@ namespace Finanzplaner
         /// start to their end, paid at the start of each period, raised by their Dynamik after
         /// every full year and discounted at the payout phase's Rendite. A single payout gets the
         /// whole capital. Without a payout start, or a regular payout without periods before its
-        /// end, nothing changes.
+        /// end, nothing changes. Returns the capital at the payout start (0 without a payout start).
         /// </summary>
-        public void BestimmeEntnahme()
+        public double BestimmeEntnahme()
         {
             Zahlungsstrom ein = this.ZahlungsstromEinzahlungsphase;
             Zahlungsstrom aus = this.ZahlungsstromAuszahlungsphase;
             if (ein == null || aus == null || aus.BeginnZeitpunkt == DateTime.MinValue)
-                return;
+                return 0;
             DateTime rentenbeginn = new DateTime(aus.BeginnZeitpunkt.Year, aus.BeginnZeitpunkt.Month, 1);
             DateTime start = ein.BeginnZeitpunkt == DateTime.MinValue ? rentenbeginn : new DateTime(ein.BeginnZeitpunkt.Year, ein.BeginnZeitpunkt.Month, 1);
             double kapital = ein.DepotWert;
@@ -1026,11 +1026,11 @@ namespace Finanzplaner
             if (aus.Zahlungsweise == eZahlungsweise.Einmal)
             {
                 aus.Betrag = Math.Round(kapital, 2);
-                return;
+                return kapital;
             }
             int intervallAus = ZahlungsweiseConverter.ConvertToMonate(aus.Zahlungsweise);
             if (intervallAus <= 0)
-                return;
+                return kapital;
             double zinsAus = Math.Pow(1 + aus.Rendite / 100, 1.0 / 12) - 1;
             double barwertFaktoren = 0;
             int m = 0;
@@ -1040,6 +1040,7 @@ namespace Finanzplaner
             }
             if (barwertFaktoren > 0)
                 aus.Betrag = Math.Round(kapital / barwertFaktoren, 2);
+            return kapital;
         }
 
         /// <summary>

@@ -79,6 +79,11 @@ namespace Finanzplaner.Tests
             // The year 2024 of the contribution course: 5,000 paid, its tax saving (at the marginal rate) printed as computed.
             Assert.Contains("5.000,00", text);
             Assert.Contains(Betrag(rechner.Ergebnisse.Jahre[0].SteuerVorteilBasisRente), text);
+            // Comparison without returns: the Basis-Rente annuitises the 5,000 paid, the private Leibrente the net
+            // expense (5,000 less the tax saving); taxable share from 2047 (82 % + 0.5 × 25 = 94.5 %, § 22 EStG) and
+            // the Ertragsanteil at 67 (17 %).
+            Assert.Contains("mögliches Verrentungskapital " + Betrag(5000) + " € " + Betrag(5000 - rechner.Ergebnisse.Jahre[0].SteuerVorteilBasisRente), text);
+            Assert.Contains("steuerpflichtiger Anteil der Rente " + (94.5).toProzentString() + " " + (17.0).toProzentString(), text);
         }
 
         [Fact]

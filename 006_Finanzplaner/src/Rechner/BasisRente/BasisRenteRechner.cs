@@ -105,6 +105,8 @@ namespace Finanzplaner.Rechner.BasisRente
                 e.Maximaler_Beitrag_fuer_neue_Basis_Rente = e.Jahre[0].MaxBeitragNeueBasisRente;
             }
             SetzteGPAktuelleJahr();
+            e.ErgebnisVergleichBasisRente = Vergleich(false);
+            e.ErgebnisVergleichLeibrente = Vergleich(true);
             e.ChartVerlauf = ErstelleDiagrammVerlauf(e);
             e.ChartVorsorgeaufwendungen = ErstelleDiagrammVorsorgeaufwendungen(e);
             SetzeSteuerersparnisse();
@@ -492,6 +494,30 @@ namespace Finanzplaner.Rechner.BasisRente
             EinkommensteuerRechnerEingaben eingaben = SteuerEingaben(ohne, ohne.ErgebnisJahr.zu_versteuerndes_Einkommen, jahr);
             eingaben.EinkommensMehrungMinderung = Math.Round(mit.ErgebnisJahr.Einkommen - ohne.ErgebnisJahr.Einkommen, 2);
             return eingaben;
+        }
+
+        /// <summary>
+        /// Eine Seite des Vergleichs Basis-Rente gegen private Leibrente: die neue Rente, wie NeueRente sie bildet
+        /// (Basis-Rente aus den Beiträgen, Leibrente aus den Nettoaufwänden), ihr Kapital zum Rentenbeginn, der
+        /// steuerpflichtige Anteil der Rente in Prozent (§ 22 Nr. 1 Satz 3 Buchstabe a EStG: Besteuerungsanteil des
+        /// Jahres des Rentenbeginns bzw. Ertragsanteil des bei Rentenbeginn vollendeten Alters) und das Kapitalkonto
+        /// der Beiträge (Einzahlungen) und Renten (Auszahlungen) für den Effektivzins.
+        /// </summary>
+        private BasisRenteErgebnisVergleich Vergleich(bool alsLeibrente)
+        {
+            Vorsorge rente = NeueRente(this._fall.DeepCopy(), alsLeibrente);
+            Zahlungsstrom ein = rente.ZahlungsstromEinzahlungsphase;
+            Zahlungsstrom aus = rente.ZahlungsstromAuszahlungsphase;
+            DateTime geburt = (this.Zuordnung == eZuordnung.Partner ? this._fall.Partner : this._fall.Kunde).GeburtsdatumFuerBerechnung;
+            int alter = aus.BeginnZeitpunkt.Year - geburt.Year - (aus.BeginnZeitpunkt < geburt.AddYears(aus.BeginnZeitpunkt.Year - geburt.Year) ? 1 : 0);
+            BasisRenteErgebnisVergleich v = new BasisRenteErgebnisVergleich();
+            v.moeglichesVerrentungskapital = Math.Round(rente.BestimmeEntnahme(), 2);
+            v.Steueranteil = alsLeibrente ? Rechengroessen.Ertragsanteil(alter) : Rechengroessen.O(aus.BeginnZeitpunkt.Year);
+            if (ein.Betrag > 0)
+                v.Kapitalkonto.AddZahlungen(ein.BeginnZeitpunkt, ein.EndZeitpunkt, ein.Betrag, 0d, 1, ein.Zahlungsweise, "Beitrag", DateTime.MaxValue, 0);
+            if (aus.Betrag > 0)
+                v.Kapitalkonto.AddZahlungen(aus.BeginnZeitpunkt, aus.Ergebnis.EndZeitpunktErrechnet, -aus.Betrag, 0d, 1, aus.Zahlungsweise, "Rente", DateTime.MaxValue, 0);
+            return v;
         }
 
         /// <summary>
