@@ -93,13 +93,17 @@ namespace Finanzplaner.Tests
             rente.DauerRente = AlterErgebnis.Erstelle(new DateTime(2047, 1, 1), new DateTime(2070, 1, 1), false);
             rente.DauerBisLebenserwartungUnisex = AlterErgebnis.Erstelle(new DateTime(2047, 1, 1), new DateTime(2070, 1, 1), false);
             daten.Fall.Kunde.PKVvsGKVEingaben.SetzeBeispiel();
+            daten.Fall.Kunde.PKVvsGKVEingaben.Szenario2.PKVHeute = new KV(480, 120, 65);
             var po = new pkvvsgkv_print_object { ActualPlanungsJahr = 2025 };
 
             string text = DruckText.Drucke(po, daten);
 
             Assert.Contains("PKV vs. GKV im Jahr 2025", text);
-            // 450 + 120 + 60 € a month in the private scenario, twelve months of 2025.
-            Assert.Contains(DruckText.Euro(12 * 630), text);
+            // 480 + 120 + 65 € a month in the private scenario, twelve months of 2025.
+            Assert.Contains(DruckText.Euro(12 * 665), text);
+            // The employee's employer subsidy: half of each premium, (480 + 120) / 2 + 65 / 2 = 332.50 € a month
+            // (3,990 € a year), below the 2025 limits (5,512.50 × 8.55 % = 471.32 € KV, × 1.8 % = 99.23 € PV).
+            Assert.Contains(DruckText.Euro(332.50) + " € Steuervorteil (Monat)", text);
         }
 
         [Fact]

@@ -178,9 +178,10 @@ namespace Finanzplaner.Kalkulation
         public double GB => BruttoErhoehung + ZVKSteuerUndSVpflichtig;
 
         /// <summary>
-        /// Einkommensersatzleistungen (Insolvenzgeld, Arbeitslosengeld I), nach denen die
-        /// Krankenversicherung der Person bemessen wird.
+        /// Arbeitsentgelt aus Beschäftigung, nach dem die Insolvenzgeldumlage und die
+        /// Krankenversicherung bemessen werden (C, D, O, P, OB und das Ausbildungsgehalt); ohne es
+        /// hat ein privat Versicherter keinen Arbeitgeber, der einen Zuschuss zahlt.
         /// </summary>
-        public double lmy() => Einkommensersatzleistungen_ALG;
+        public double lmy() => C + D + O + P + OB + BruttogehaltAusbildung;
     }
 }
