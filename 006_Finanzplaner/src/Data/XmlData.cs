@@ -279,6 +279,7 @@ namespace Finanzplaner.Data
             _options_xml_objects.Add(new XmlCommonPO<kapitalverrentung_print_object>("KAPITALVERRENTUNG"));
             _options_xml_objects.Add(new XmlCommonPO<kostenrechner_print_object>("KOSTENRECHNER"));
             _options_xml_objects.Add(new XmlCommonPO<lv2017_print_object>("LVCHECK"));
+            _options_xml_objects.Add(new XmlCommonPO<lvrvanalyse_print_object>("LVRVANALYSE"));
             _options_xml_objects.Add(new XmlCommonPO<multitool_print_object>("MULTITOOL"));
             _options_xml_objects.Add(new XmlCommonPO<nettorenten_print_object>("NETTORENTEN"));
             _options_xml_objects.Add(new XmlCommonPO<pkvvsgkv_print_object>("PKV_VS_GKV"));
@@ -292,6 +293,7 @@ namespace Finanzplaner.Data
             _options_xml_objects.Add(new XmlCommonPO<rentencheck_print_object>("RENTENCHECK"));
             _options_xml_objects.Add(new XmlCommonPO<rentenprognose_print_object>("RENTENPROGNOSE"));
             _options_xml_objects.Add(new XmlCommonPO<svrechengrössen_print_object>("SV_RECHENGROESSEN"));
+            _options_xml_objects.Add(new XmlCommonPO<rentenwerte_print_object>("RENTENWERTE"));
             _options_xml_objects.Add(new XmlCommonPO<saldenliste_print_object>("SALDENLISTE"));
             _options_xml_objects.Add(new XmlCommonPO<sparzielfinanzierungs_print_object>("SPARZIELFINANZIERUNG"));
             _options_xml_objects.Add(new XmlCommonPO<vorfälligkeitsrechner_print_object>("VORFAELLIGKEIT"));
@@ -590,7 +592,12 @@ namespace Finanzplaner.Data
             return GetPrintObject<kostenrechner_print_object>();
         }
 
-        public lv2017_print_object GetLVRVAnalysePO()
+        public lvrvanalyse_print_object GetLVRVAnalysePO()
+        {
+            return GetPrintObject<lvrvanalyse_print_object>();
+        }
+
+        public lv2017_print_object GetLV2017PO()
         {
             return GetPrintObject<lv2017_print_object>();
         }
@@ -655,9 +662,9 @@ namespace Finanzplaner.Data
             return GetPrintObject<rentenprognose_print_object>();
         }
 
-        public svrechengrössen_print_object GetRentenwertePO()
+        public rentenwerte_print_object GetRentenwertePO()
         {
-            return GetPrintObject<svrechengrössen_print_object>();
+            return GetPrintObject<rentenwerte_print_object>();
         }
 
         public saldenliste_print_object GetSaldenlistePO()
