@@ -368,6 +368,9 @@ namespace Finanzplaner.InvestitionsRechner
             GuenstigerpruefungErgebnisse ergebnisse = new GuenstigerpruefungErgebnisse();
             int jahr = Eingaben.Jahr;
             ergebnisse.Jahr = jahr;
+            // Zwei Personen bei einem Familienstand mit Partner, wie Fall.AnzahlPersonen (die
+            // Aufrufer setzen den Familienstand, nicht immer auch die Personenzahl).
+            Eingaben.AnzahlPersonen = FamilienstandConverter.is2Personen(Eingaben.Familienstand) ? 2 : 1;
             ergebnisse.AnzahlPersonen = Eingaben.AnzahlPersonen;
             ergebnisse.KapitalKontoJahresAnfang = Eingaben.KapitalKontoJahresAnfang;
             // Jahreswerte; nach dem letzten Tabellenjahr mit den Steigerungen des Falls.
