@@ -73,6 +73,48 @@ namespace Finanzplaner
             27.05, 28.66, 29.69, 30.69, 31.89, 33.23, 33.47, 35.52, 37.60, 39.32,
         };
 
+        /// <summary>Fixed conversion rate, DM per euro: the tables before 2002 hold their DM figures converted with it.</summary>
+        private const double DM = 1.95583;
+
+        /// <summary>
+        /// Durchschnittsentgelt (Anlage 1 SGB VI) 1958 to 2004, one value per year from 1958; to 2001
+        /// the DM figures of the law converted to euro.
+        /// </summary>
+        private static readonly double[] DurchschnittsentgeltAb1958 =
+        {
+            5330 / DM, 5602 / DM, 6101 / DM, 6723 / DM, 7328 / DM, 7775 / DM, 8467 / DM, 9229 / DM, 9893 / DM, 10219 / DM,
+            10842 / DM, 11839 / DM, 13343 / DM, 14931 / DM, 16335 / DM, 18295 / DM, 20381 / DM, 21808 / DM, 23335 / DM, 24945 / DM,
+            26242 / DM, 27685 / DM, 29485 / DM, 30900 / DM, 32198 / DM, 33293 / DM, 34292 / DM, 35286 / DM, 36627 / DM, 37726 / DM,
+            38896 / DM, 40063 / DM, 41946 / DM, 44421 / DM, 46820 / DM, 48178 / DM, 49142 / DM, 50665 / DM, 51678 / DM, 52143 / DM,
+            52925 / DM, 53507 / DM, 54256 / DM, 55216 / DM, 28626, 28938, 29060,
+        };
+
+        /// <summary>
+        /// Aktueller Rentenwert West from 1 July 1992 to 1 July 2004 (§ 68 SGB VI and the
+        /// Rentenanpassungsverordnungen); to 2001 the DM figures converted to euro.
+        /// </summary>
+        private static readonly double[] RentenwertWestAb1992 =
+        {
+            42.63 / DM, 44.49 / DM, 46.00 / DM, 46.23 / DM, 46.67 / DM, 47.44 / DM, 47.65 / DM, 48.29 / DM, 48.58 / DM, 49.51 / DM,
+            25.86, 26.13, 26.13,
+        };
+
+        /// <summary>
+        /// Aktueller Rentenwert (Ost) from 1 July 1992 to 1 July 2004 (§ 255a SGB VI); to 2001 the DM
+        /// figures converted to euro. The raises of 1 January 1993 to 1996 are not in this format.
+        /// </summary>
+        private static readonly double[] RentenwertOstAb1992 =
+        {
+            26.57 / DM, 32.17 / DM, 34.49 / DM, 36.33 / DM, 38.38 / DM, 40.51 / DM, 40.87 / DM, 42.01 / DM, 42.26 / DM, 43.15 / DM,
+            22.70, 22.97, 22.97,
+        };
+
+        /// <summary>A value of a table of years before 2005 that starts in <paramref name="erstesJahr"/>; earlier years take its first value.</summary>
+        private static double VorTabelle(double[] tabelle, int erstesJahr, int jahr)
+        {
+            return tabelle[Math.Max(jahr - erstesJahr, 0)];
+        }
+
         /// <summary>True for the new Länder and Berlin (Ost), which have their own RV figures.</summary>
         internal static bool IstOst(eBundesland bundesland)
         {
@@ -466,6 +508,10 @@ namespace Finanzplaner
         /// <summary>Annual Durchschnittsentgelt of the pension insurance (uniform for West and Ost); after 2024 it grows by <paramref name="steigerung"/> percent a year.</summary>
         public static double Durchschnittseinkommen(int jahr, eBundesland bundesland, double steigerung)
         {
+            if (jahr < ErstesJahr)
+            {
+                return VorTabelle(DurchschnittsentgeltAb1958, 1958, jahr);
+            }
             return MitSteigerung(Durchschnittsentgelt, jahr, steigerung);
         }
 
@@ -477,13 +523,9 @@ namespace Finanzplaner
         {
             int stichjahr = monat >= 7 ? jahr : jahr - 1;
             double[] tabelle = IstOst(bundesland) ? RentenwertOstAbJuli : RentenwertWestAbJuli;
-            if (stichjahr < ErstesJahr - 1)
+            if (stichjahr < ErstesJahr)
             {
-                stichjahr = ErstesJahr - 1;
-            }
-            if (stichjahr == ErstesJahr - 1)
-            {
-                return tabelle[0];
+                return VorTabelle(IstOst(bundesland) ? RentenwertOstAb1992 : RentenwertWestAb1992, 1992, stichjahr);
             }
             return MitSteigerung(tabelle, stichjahr, steigerung);
         }

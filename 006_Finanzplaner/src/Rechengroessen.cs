@@ -7,7 +7,9 @@ namespace Finanzplaner
     /// supports (eSteuerjahre: 2005 to 2024). This part holds the income tax: the § 32a EStG
     /// tariff, the solidarity surcharge rate, church tax, Abgeltungsteuer and the allowances.
     /// A year before 2005 uses the 2005 figures; a year after 2024 uses the 2024 figures unless
-    /// the member takes a growth rate.
+    /// the member takes a growth rate. The figures the historical overviews show (Grundfreibetrag,
+    /// entry and top rate, start of the top-rate zone, solidarity surcharge, Durchschnittsentgelt,
+    /// Rentenwert) go back further, to the year those overviews start.
     /// </summary>
     public static partial class Rechengroessen
     {
@@ -66,6 +68,69 @@ namespace Finanzplaner
             new[] { 11784d, 17005, 954.80, 1400, 66760, 181.19, 2397, 991.21, 277825, 10636.31, 18971.06 },
         };
 
+        /// <summary>
+        /// Income tax tariff 1958 to 2004 (Grundtabelle), one row per year from 1958: Grundfreibetrag,
+        /// entry rate and top rate in percent, taxable income from which the top rate applies. Taken
+        /// from the BMF's Tarifhistorie of its tax calculator (bmf-steuerrechner.de); to 2001 the DM
+        /// amounts of the law converted to euro.
+        /// </summary>
+        private static readonly double[][] TarifAb1958 =
+        {
+            new[] { 1680 / DM, 20, 53, 110040 / DM }, // 1958
+            new[] { 1680 / DM, 20, 53, 110040 / DM }, // 1959
+            new[] { 1680 / DM, 20, 53, 110040 / DM }, // 1960
+            new[] { 1680 / DM, 20, 53, 110040 / DM }, // 1961
+            new[] { 1680 / DM, 20, 53, 110040 / DM }, // 1962
+            new[] { 1680 / DM, 20, 53, 110040 / DM }, // 1963
+            new[] { 1680 / DM, 20, 53, 110040 / DM }, // 1964
+            new[] { 1680 / DM, 19, 53, 110040 / DM }, // 1965
+            new[] { 1680 / DM, 19, 53, 110040 / DM }, // 1966
+            new[] { 1680 / DM, 19, 53, 110040 / DM }, // 1967
+            new[] { 1680 / DM, 19, 53, 110040 / DM }, // 1968
+            new[] { 1680 / DM, 19, 53, 110040 / DM }, // 1969
+            new[] { 1680 / DM, 19, 53, 110040 / DM }, // 1970
+            new[] { 1680 / DM, 19, 53, 110040 / DM }, // 1971
+            new[] { 1680 / DM, 19, 53, 110040 / DM }, // 1972
+            new[] { 1680 / DM, 19, 53, 110040 / DM }, // 1973
+            new[] { 1680 / DM, 19, 53, 110040 / DM }, // 1974
+            new[] { 3029 / DM, 22, 56, 130020 / DM }, // 1975
+            new[] { 3029 / DM, 22, 56, 130020 / DM }, // 1976
+            new[] { 3029 / DM, 22, 56, 130020 / DM }, // 1977
+            new[] { 3329 / DM, 22, 56, 130020 / DM }, // 1978
+            new[] { 3690 / DM, 22, 56, 130000 / DM }, // 1979
+            new[] { 3690 / DM, 22, 56, 130000 / DM }, // 1980
+            new[] { 4212 / DM, 22, 56, 130000 / DM }, // 1981
+            new[] { 4212 / DM, 22, 56, 130000 / DM }, // 1982
+            new[] { 4212 / DM, 22, 56, 130000 / DM }, // 1983
+            new[] { 4212 / DM, 22, 56, 130000 / DM }, // 1984
+            new[] { 4212 / DM, 22, 56, 130000 / DM }, // 1985
+            new[] { 4536 / DM, 22, 56, 130032 / DM }, // 1986
+            new[] { 4536 / DM, 22, 56, 130032 / DM }, // 1987
+            new[] { 4752 / DM, 22, 56, 130032 / DM }, // 1988
+            new[] { 4752 / DM, 22, 56, 130032 / DM }, // 1989
+            new[] { 5616 / DM, 19, 53, 120042 / DM }, // 1990
+            new[] { 5616 / DM, 19, 53, 120042 / DM }, // 1991
+            new[] { 5616 / DM, 19, 53, 120042 / DM }, // 1992
+            new[] { 5616 / DM, 19, 53, 120042 / DM }, // 1993
+            new[] { 5616 / DM, 19, 53, 120042 / DM }, // 1994
+            new[] { 5616 / DM, 19, 53, 120042 / DM }, // 1995
+            new[] { 12095 / DM, 25.9, 53, 120042 / DM }, // 1996
+            new[] { 12095 / DM, 25.9, 53, 120042 / DM }, // 1997
+            new[] { 12365 / DM, 25.9, 53, 120042 / DM }, // 1998
+            new[] { 13067 / DM, 23.9, 53, 120042 / DM }, // 1999
+            new[] { 13499 / DM, 22.9, 51, 114696 / DM }, // 2000
+            new[] { 14093 / DM, 19.9, 48.5, 107568 / DM }, // 2001
+            new[] { 7235d, 19.9, 48.5, 55008 }, // 2002
+            new[] { 7235d, 19.9, 48.5, 55008 }, // 2003
+            new[] { 7664d, 16, 45, 52152 }, // 2004
+        };
+
+        /// <summary>Row of <see cref="TarifAb1958"/> for a year before 2005; earlier years take 1958.</summary>
+        private static double[] TarifVor2005(int jahr)
+        {
+            return TarifAb1958[Math.Max(jahr - 1958, 0)];
+        }
+
         /// <summary>Index of a year in the year tables, clamped to 2005..2024.</summary>
         internal static int JahrIndex(int jahr)
         {
@@ -116,30 +181,44 @@ namespace Finanzplaner
         /// <summary>Grundfreibetrag of § 32a Abs. 1 Nr. 1 EStG in euros.</summary>
         public static double Grundfreibetrag(int jahr)
         {
-            return Tarif[JahrIndex(jahr)][0];
+            return jahr < ErstesJahr ? TarifVor2005(jahr)[0] : Tarif[JahrIndex(jahr)][0];
         }
 
-        /// <summary>Entry tax rate of the tariff in percent (15 % until 2008, 14 % from 2009).</summary>
+        /// <summary>Entry tax rate of the tariff in percent (15 % from 2005 to 2008, 14 % from 2009).</summary>
         public static double EingangssteuerSatz(int jahr)
         {
+            if (jahr < ErstesJahr)
+            {
+                return TarifVor2005(jahr)[1];
+            }
             return jahr <= 2008 ? 15 : 14;
         }
 
         /// <summary>
         /// Top tax rate in percent: 42 %, or with <paramref name="reichensteuer"/> the 45 % rate
-        /// that applies from 2007 (before 2007 there is none, so 42 % is returned).
+        /// that applies from 2007 (before 2007 there is none, so 42 % is returned). Before 2005 the
+        /// top rate of that year.
         /// </summary>
         public static double SpitzenSteuerSatz(int jahr, bool reichensteuer)
         {
+            if (jahr < ErstesJahr)
+            {
+                return TarifVor2005(jahr)[2];
+            }
             return reichensteuer && jahr >= 2007 ? 45 : 42;
         }
 
         /// <summary>
         /// Taxable income from which the 42 % rate applies, or with <paramref name="reichensteuer"/>
-        /// the one from which the 45 % rate applies (Grundtabelle).
+        /// the one from which the 45 % rate applies (Grundtabelle). Before 2005 the start of that
+        /// year's top rate, and 0 for the 45 % rate.
         /// </summary>
         public static double Progressionszone(int jahr, bool reichensteuer)
         {
+            if (jahr < ErstesJahr)
+            {
+                return reichensteuer ? 0 : TarifVor2005(jahr)[3];
+            }
             double[] t = Tarif[JahrIndex(jahr)];
             if (reichensteuer)
             {
@@ -148,10 +227,17 @@ namespace Finanzplaner
             return t[4] + 1;
         }
 
-        /// <summary>Rate of the solidarity surcharge in percent (§ 4 SolZG 1995).</summary>
+        /// <summary>
+        /// Rate of the solidarity surcharge in percent: § 4 SolZG 1991 (3.75 % of the tax of 1991 and
+        /// 1992), none in 1993 and 1994, § 4 SolZG 1995 (7.5 %, from 1998 5.5 %).
+        /// </summary>
         public static double Solidaritaetszuschlag(int jahr)
         {
-            return 5.5;
+            if (jahr < 1991 || jahr == 1993 || jahr == 1994)
+            {
+                return 0;
+            }
+            return jahr <= 1992 ? 3.75 : jahr <= 1997 ? 7.5 : 5.5;
         }
 
         /// <summary>

@@ -29,5 +29,20 @@ namespace Finanzplaner.Tests
             Assert.Equal(1.84, rechner.DurchschnittlicheSteigerung20);
             Assert.Equal(2.49, rechner.DurchschnittlicheSteigerungOst20);
         }
+
+        [Fact]
+        public void RentenwerteVor2005InDMBisZurEuroEinfuehrung()
+        {
+            Rentenwerte rechner = new Rentenwerte();
+
+            // From 1 July 1992: 42.63 DM (West) and 26.57 DM (Ost), / 1.95583 = 21.796 € and 13.585 €;
+            // from 1 July 2002 25.86 € and 22.70 €.
+            RentenberechnungRentenwerte r1992 = rechner.ListeRentenwerte.Single(r => r.Jahr == 1992);
+            RentenberechnungRentenwerte r2002 = rechner.ListeRentenwerte.Single(r => r.Jahr == 2002);
+            Assert.Equal(21.796, r1992.RentenwertWest, 3);
+            Assert.Equal(13.585, r1992.RentenwertOst, 3);
+            Assert.Equal(25.86, r2002.RentenwertWest);
+            Assert.Equal(22.70, r2002.RentenwertOst);
+        }
     }
 }
