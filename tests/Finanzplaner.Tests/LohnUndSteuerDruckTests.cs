@@ -73,6 +73,9 @@ namespace Finanzplaner.Tests
             string text = Drucke(new insolvenzgeldumlage_print_object(), Angestellter());
 
             Assert.Contains("Umlagen des Arbeitgebers", text);
+            // The rules the screen shows (GehaltsrechnerUmlageTexte) above the figures.
+            Assert.Contains("Insolvenzgeldumlage (U3)", text);
+            Assert.Contains("(§ 358 Abs. 2 SGB III)", text);
             Assert.Contains("Mustermann", text);
             // U3 in 2024: 0.06 % of the pension-insurance gross of 4,000 € = 2.40 € a month.
             Assert.Contains(2.40.toEuroString(), text);

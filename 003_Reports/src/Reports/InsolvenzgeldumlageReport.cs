@@ -12,8 +12,8 @@ namespace Reports
     /// The levies of the salary calculator (insolvency levy U3 and the health insurer's U1/U2): the
     /// employer's levies on the current payslip of the person the calculator is assigned to, as
     /// GehaltsrechnerKomplett computes them from the case's salary inputs, and the U3 rates of the
-    /// years up to the forecast year (Rechengroessen.UmlageSatzU3). The print object has no
-    /// sections.
+    /// years up to the forecast year (Rechengroessen.UmlageSatzU3), after the rules the screen shows
+    /// (GehaltsrechnerUmlageTexte). The print object has no sections.
     /// </summary>
     internal sealed class InsolvenzgeldumlageReport : RechnerTabellenReport
     {
@@ -33,6 +33,8 @@ namespace Reports
         {
             GehaltsrechnerErgebnisTeil ag = ergebnis.aktuelle_Abrechnung.ErgebnisseAG;
             List<double> widths = new List<double>() { 12.5, 4 };
+            GehaltsrechnerUmlageTexte texte = new GehaltsrechnerUmlageTexte();
+            Text(texte.Ueberschrift, string.Join(" ", texte.Aufbringung, texte.Bemessung, texte.Einzug, texte.Umlagesatz));
             Tabelle(PrintHelpers.getHeadlineFuer("Umlagen des Arbeitgebers", customerCase.Zuordnungen.EinzelrechnerZuordnung, customerCase), widths, new List<string[]>()
             {
                 new[] { "Abrechnungsmonat", customerCase.Prognosedatum.ToString("MM/yyyy") },
