@@ -45,12 +45,10 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
-        public void Lv2012DruckZeigtDieStammdatenUndDenGarantiezins()
+        public void Lv2012HatKeinenAusdruck()
         {
-            string text = DruckText.Drucke(new lv2012_print_object(), LvDaten());
-
-            Assert.Contains("Mustermann", text);
-            Assert.Contains(DruckText.Euro(10125 - 10090), text);
+            // No calculator computes what the LV-Rechner 2012 print names; it is not printed as the 2017 comparison.
+            Assert.Throws<NotSupportedException>(() => DruckText.Drucke(new lv2012_print_object(), LvDaten()));
         }
 
         [Fact]

@@ -66,19 +66,7 @@ namespace Reports
       printObject.Filename = printObject.DefaultFilename;
       return RenderAllSections( deckblatt, stammdaten, garantiezins, prüfung, notizen, umlaufrendite);
     }
-    /// <summary>
-    /// The LV-Rechner 2012 print: the master data, guaranteed-interest and notes sections it shares
-    /// with the QuickCheck 2017, under its own title. Its summary, final-age and unisex options name
-    /// sections the calculator has no text or figures for, so they print nothing.
-    /// </summary>
-    internal DWrapper RenderReport( lv2012_print_object printObject)
-    {
-      if( printObject.Filename == null)
-      printObject.Filename = printObject.DefaultFilename;
-      return RenderAllSections( printObject.is_option_set( "Deckblatt"), printObject.is_option_set( lv2012_print_object._print_stammdaten_str),
-        printObject.is_option_set( lv2012_print_object._print_garantiezins_str), true, printObject.is_option_set( lv2012_print_object._print_notizen), false, "LV-Rechner 2012");
-    }
-    internal DWrapper RenderAllSections(bool deckblatt = true, bool stammdaten = true, bool garantiezins = true, bool prüfung = true, bool notizen = true, bool umlaufrendite = true, string titel = "LV QuickCheck 2017")
+    internal DWrapper RenderAllSections(bool deckblatt = true, bool stammdaten = true, bool garantiezins = true, bool prüfung = true, bool notizen = true, bool umlaufrendite = true)
     {
       // Stays true until some section has opened a page, so the first section that draws knows it
       // must add its own page. A section with no page yet would draw onto none.
@@ -148,7 +136,7 @@ namespace Reports
         füge = false;
       }
 
-      var coverInfo = new HeaderFooterCoverInfo( deckblatt, titel);
+      var coverInfo = new HeaderFooterCoverInfo( deckblatt, "LV QuickCheck 2017");
       // Headers, footers and the cover page are added last, so they cover every page already
       // created. When the bond-yield report is appended, this step runs after it, and that
       // report's wrapper is returned.

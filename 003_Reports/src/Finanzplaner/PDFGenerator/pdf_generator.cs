@@ -135,8 +135,6 @@ namespace Finanzplaner.PDFGenerator
                     return new PrivatbilanzPrinter(eingaben, e).PrintPages(p);
                 case lv2017_print_object p:
                     return new LvReportBuilder(eingaben, e).RenderReport(p);
-                case lv2012_print_object p:
-                    return new LvReportBuilder(eingaben, e).RenderReport(p);
                 case bauspar_print_object p:
                     return new BausparReport(eingaben, e).Render(p);
                 case vorfälligkeitsrechner_print_object p:
