@@ -30,6 +30,19 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void ShowsTheLastTableYearAndTheYearBeforeByDefault()
+        {
+            var rechner = new SVRechengroessen();
+            rechner.Berechnen();
+            SVrechengroessenErgebnisse erg = rechner.Ergebnisse;
+
+            // The tables end in 2024; RV West 2023 (87,600 euro) against 2024 (90,600 euro): -3,000.
+            Assert.Equal(2024, erg.RG.Jahr);
+            Assert.Equal(2023, erg.RG2.Jahr);
+            Assert.Equal(-3000.0, erg.RGDifferenz.BBG_RV_West, 2);
+        }
+
+        [Fact]
         public void HighestHealthAndCareContribution2024()
         {
             var rechner = new SVRechengroessen();

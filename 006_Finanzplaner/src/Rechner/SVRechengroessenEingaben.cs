@@ -6,12 +6,13 @@ namespace Finanzplaner.Rechner
 {
     /// <summary>
     /// Inputs of the social-insurance figures screen: the two years whose figures are set side by side
-    /// (RG and RG2 of the results, with their difference).
+    /// (RG and RG2 of the results, with their difference); by default the last year the tables hold
+    /// and the year before.
     /// </summary>
     public sealed class SVRechengroessenEingaben : ViewModelBase, IDeepCopy<SVRechengroessenEingaben>
     {
-        private int _Jahr = DateTime.Today.Year;
-        private int _Vergleichsjahr = DateTime.Today.Year - 1;
+        private int _Jahr = Rechengroessen.LetztesJahr;
+        private int _Vergleichsjahr = Rechengroessen.LetztesJahr - 1;
 
         public SVRechengroessenEingaben()
         {
