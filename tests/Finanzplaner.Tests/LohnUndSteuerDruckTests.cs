@@ -133,6 +133,8 @@ namespace Finanzplaner.Tests
             fall.Partner.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2049, 3, 1);
             var rechner = new Faktorverfahren(fall);
             rechner.Berechnen();
+            // With unequal salaries the splitting tax is below the sum of the class IV wage taxes.
+            Assert.InRange(rechner.Ergebnis.Faktor, 0.8, 0.999);
 
             string text = Drucke(new faktorverfahren_print_object(), daten);
 
