@@ -139,8 +139,6 @@ namespace Finanzplaner.PDFGenerator
                     return new LvReportBuilder(eingaben, e).RenderReport(p);
                 case lvrvanalyse_print_object p:
                     return new LVRVAnalyseReport(eingaben, e).Render(p);
-                case lv2012_print_object p:
-                    return new LvReportBuilder(eingaben, e).RenderReport(p);
                 case bauspar_print_object p:
                     return new BausparReport(eingaben, e).Render(p);
                 case vorfälligkeitsrechner_print_object p:
