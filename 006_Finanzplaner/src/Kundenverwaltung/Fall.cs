@@ -806,9 +806,10 @@ namespace Finanzplaner.Kundenverwaltung
         #region Methoden
 
         /// <summary>
-        /// Replaces the personal free texts of the case with their anonymised form: names and
-        /// contact data of the adults and children, notes and descriptions, insurer and contract
-        /// numbers. Amounts and dates stay, so the case still calculates the same.
+        /// Replaces the personal free texts of the case with their anonymised form: names, contact
+        /// data and numbers of the adults and children, notes and descriptions, contract numbers, the
+        /// loans' lender, borrower and number, the properties' addresses. Amounts and dates stay, so
+        /// the case still calculates the same.
         /// </summary>
         public void Anonymisieren()
         {
@@ -822,6 +823,8 @@ namespace Finanzplaner.Kundenverwaltung
                     kind.Anonymous = false;
                     kind.Vorname = StringHelper.GetAnonymousString(kind.Vorname);
                     kind.Nachname = StringHelper.GetAnonymousString(kind.Nachname);
+                    kind.Kindergeldnummer = StringHelper.GetAnonymousString(kind.Kindergeldnummer);
+                    kind.Identifikationsnummer = StringHelper.GetAnonymousString(kind.Identifikationsnummer);
                     kind.Anonymous = anonym;
                 }
             }
@@ -836,12 +839,29 @@ namespace Finanzplaner.Kundenverwaltung
                 s.Beschreibung = StringHelper.GetAnonymousString(s.Beschreibung);
             }
             foreach (Beteiligung b in this._beteiligungen.Liste)
+            {
                 b.Vertragsnummer = StringHelper.GetAnonymousString(b.Vertragsnummer);
+                b.Beschreibung = StringHelper.GetAnonymousString(b.Beschreibung);
+            }
             foreach (VermoegensWert w in this._vermoegenswerte.Liste)
             {
                 w.Beschreibung = StringHelper.GetAnonymousString(w.Beschreibung);
                 w.Rufname = StringHelper.GetAnonymousString(w.Rufname);
             }
+            foreach (Finanzierungsrechner.Finanzierungsrechner d in this._darlehen.Liste)
+                d.Eingaben.Anonymisieren();
+            foreach (Immobilie i in this._immobilien.Liste)
+            {
+                i.Anschrift.Anonymisieren();
+                i.Beschreibung = StringHelper.GetAnonymousString(i.Beschreibung);
+                i.Notizen = StringHelper.GetAnonymousString(i.Notizen);
+            }
+            foreach (Einnahme e in this._einnahmen.Liste)
+                e.Beschreibung = StringHelper.GetAnonymousString(e.Beschreibung);
+            foreach (Ausgabe a in this._ausgaben.Liste)
+                a.Beschreibung = StringHelper.GetAnonymousString(a.Beschreibung);
+            foreach (Ziel z in this._ziele.Liste)
+                z.Beschreibung = StringHelper.GetAnonymousString(z.Beschreibung);
             Beschreibung = StringHelper.GetAnonymousString(this._beschreibung);
             Notizen = StringHelper.GetAnonymousString(this._notizen);
             NotizenRuhestandsplanung = StringHelper.GetAnonymousString(this._notizenRuhestandsplanung);
