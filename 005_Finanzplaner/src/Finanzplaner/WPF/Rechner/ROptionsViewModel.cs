@@ -26,6 +26,8 @@ namespace Finanzplaner.WPF.Rechner
             this.Options = XmlDataWPF.Instance.Einstellungen.Optionen;
             this.SchichtenvergleichStandard = XmlDataWPF.Instance.Einstellungen.Optionen.SchichtenvergleichStandard;
             this.RuhestandStandard = XmlDataWPF.Instance.Einstellungen.Optionen.RuhestandStandard;
+            // The retirement planning of the case, whose saving phase the inflation calculator takes.
+            this.Rechner = new Finanzplaner.InvestitionsRechner.InvestitionsRechner(this.Fall);
             this.Inflation = new DelegateCommand(this.InflationAction);
             this.Rentenwerte = new DelegateCommand(this.RentenwerteAction);
             this.SVRechengroessen = new DelegateCommand(this.SVRechengroessenAction);
@@ -335,8 +337,9 @@ namespace Finanzplaner.WPF.Rechner
             eingaben.KaufkraftverlustStartkapital = eingaben.KaufkrafterhaltGewuenschteKaufkraft;
             eingaben.KaufkraftverlustInflationsrate = XmlDataWPF.Instance.Eingaben.Fall.Inflationsrate;
             eingaben.KaufkrafterhaltInflationsrate = eingaben.KaufkraftverlustInflationsrate;
-            // Both horizons use the length of the saving phase from Rechner; no additional years
-            // are added.
+            // Both horizons use the length of the saving phase from Rechner, computed for the case
+            // as it stands now; no additional years are added.
+            this.Rechner.Berechnen();
             eingaben.KaufkraftverlustJahre = new Alter(this.Rechner.Ergebnis.DauerAnsparphase.Jahre);
             eingaben.KaufkrafterhaltJahre = new Alter(this.Rechner.Ergebnis.DauerAnsparphase.Jahre);
             eingaben.KaufkraftverlustZusaetzlicheJahre = new Alter(0);
