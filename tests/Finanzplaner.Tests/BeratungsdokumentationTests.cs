@@ -49,5 +49,26 @@ namespace Finanzplaner.Tests
                 File.Delete(datei);
             }
         }
+
+        /// <summary>
+        /// The documentation page shows the case's data: the client's name and occasion and need of
+        /// the case's latest documentation.
+        /// </summary>
+        [Fact]
+        public void SeiteZeigtDieDatenDesFalls()
+        {
+            XmlData data = new XmlData();
+            data.fall_neu();
+            data.Eingaben.SetzeBeispiel(false);
+            var fall = data.Eingaben.Fall;
+            fall.Beratungsdokumentationen.Liste.Add(new Finanzplaner.Rechner.Common.Beratungsdokumentation { Beratungsanlass = "Familie/Kinder", Kundenbedarf = "Absicherung" });
+            fall.Beratungsdokumentationen.Liste.Add(new Finanzplaner.Rechner.Common.Beratungsdokumentation { Beratungsanlass = "Familie/Wohneigentum", Kundenbedarf = "Finanzierung" });
+
+            var ergebnisse = Finanzplaner.Rechner.Common.BeratungsdokumentationErgebnisse.Erstelle(fall);
+
+            Assert.Equal("Max Mustermann", ergebnisse.KundenName);
+            Assert.Equal("Familie/Wohneigentum", ergebnisse.Beratungsanlass);
+            Assert.Equal("Finanzierung", ergebnisse.Kundenbedarf);
+        }
     }
 }

@@ -239,6 +239,11 @@ namespace Finanzplaner.WPF
            });
             UpdateEinkommenentwicklung = new DelegateCommand(UpdateEinkommenentwicklungAction);
             ShowBeratungsDokumentationExport = true;
+            // The toolbar's Word button writes the documentation, the toolbar and the documentation
+            // section open its page.
+            WordExport = BeratungsdokumentationExport;
+            ShowBeratungsDok = true;
+            BeratungsDok = new DelegateCommand(a => new SubWindow(eRechner.BeratungsDokumentation, UIHelper.SubWinState));
             // This notifies a property name that this class does not declare.
             OnPropertyChanged("kvc");
             // The income-development calculator has to exist before Calculate runs, and before the

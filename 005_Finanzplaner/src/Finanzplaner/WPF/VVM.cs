@@ -618,6 +618,11 @@ namespace Finanzplaner.WPF
                         darlehenListe.VM = darlehenListe;
                         rtn.DataContext = darlehenListe;
                         break;
+                    case eRechner.BeratungsDokumentation:
+                    case eRechner.Beratungsdokumentation_allgemein:
+                        // The advice documentation of the open case.
+                        rtn.DataContext = new Controls.BeratungsdokumentationViewModel(null);
+                        break;
                     case eRechner.FAQ:
                     case eRechner.RegisterVideoLesson:
                         // The FAQ view does its own work; the window needs a model to be shown.

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.ViewModel;
 
 namespace Finanzplaner.Rechner.Common
@@ -21,6 +23,21 @@ namespace Finanzplaner.Rechner.Common
         /// </summary>
         public BeratungsdokumentationErgebnisse()
         { }
+
+        /// <summary>
+        /// Die Daten des Falls für die Beratungsdokumentation: der Name des Kunden, Anlass und Bedarf
+        /// aus der letzten Beratungsdokumentation des Falls (leer, solange der Fall keine hat).
+        /// </summary>
+        public static BeratungsdokumentationErgebnisse Erstelle(Fall fall)
+        {
+            Beratungsdokumentation dokumentation = fall.Beratungsdokumentationen.Liste.LastOrDefault();
+            return new BeratungsdokumentationErgebnisse()
+            {
+                _KundenName = fall.Kunde.Ergebnisse.VollerName,
+                _Beratungsanlass = dokumentation?.Beratungsanlass ?? String.Empty,
+                _Kundenbedarf = dokumentation?.Kundenbedarf ?? String.Empty
+            };
+        }
 
         /// <summary>
         /// Tiefe Kopie auf Basis der bestehenden Ergebnisse

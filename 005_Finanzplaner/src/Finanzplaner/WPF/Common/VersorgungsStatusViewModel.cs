@@ -59,6 +59,7 @@ namespace Finanzplaner.WPF.Common
             ShowVideo = true;
 
             ShowBeratungsDokumentationExport = true;
+            WordExport = BeratungsdokumentationExport;
 
             this.Aufraeumliste.Add(SonstigeVersicherungenViewModel_Neu);
 

@@ -82,6 +82,7 @@ namespace Finanzplaner.WPF.Rechner
             ShowMaxBeitrag = new DelegateCommand(ShowMaxBeitragAction);
             OpenGP = new DelegateCommand(OpenGPAction);
             ShowBeratungsDokumentationExport = true; // #36608
+            WordExport = BeratungsdokumentationExport;
             Excel = new DelegateCommand(ExcelAction);
             HinweisVorsorge = new DelegateCommand(HinweisVorsorgeAction);
             Steuer2005 = new DelegateCommand(Steuer2005Action);
