@@ -82,6 +82,64 @@ namespace Finanzplaner.Tests
         }
 
         /// <summary>
+        /// "Kundenverwaltung drucken" mit den vorgewählten Teilen druckt auch die Darlehensübersicht
+        /// und den Tilgungsplan, den Anhang (zu versteuerndes Einkommen, Einkommensentwicklung,
+        /// Günstigerprüfung je Person, Ziele, Privatbilanz) und die Versicherungsübersichten.
+        /// </summary>
+        [Fact]
+        public void KundenverwaltungDrucktAnhangDarlehenUndVersicherungen()
+        {
+            Fall fall = Ehepaar();
+            fall.Prognosedatum = new DateTime(2025, 1, 1);
+            var darlehen = new Finanzierungsrechner.Finanzierungsrechner();
+            var e = darlehen.Eingaben;
+            e.Beschreibung = "Baufinanzierung";
+            e.Darlehen = 100000;
+            e.SollZinssatz = 3;
+            e.Art_der_Rueckzahlung = eVorgabeRückzahlung.AnfaenglicheTilgung;
+            e.TilgungSatz = 2;
+            e.Datum_Kapitalauszahlung = new DateTime(2024, 1, 1);
+            e.Datum_erster_Ratenzahlung = new DateTime(2024, 2, 1);
+            e.Datum_erster_Zinsabschluss = new DateTime(2024, 2, 1);
+            e.Zahlungsweise_Annuitaet = eZahlungsweise.Monat;
+            e.Zahlungsweise_Zinsabschluesse = eZahlungsweise.Monat;
+            e.Dauer_der_Sollzinsbindung = new Alter(10);
+            e.Aktiv = true;
+            fall.Darlehen.AddItem(darlehen);
+            fall.Ziele.Liste.Add(new Ziel { Aktiv = true, Beschreibung = "Weltreise" });
+            var hausrat = fall.SonstigeVersicherungen.AddItem(new SonstigeVersicherung(fall)
+            {
+                Aktiv = true, Versicherungssparte = eVersicherungssparte.Hausrat, Gesellschaft = "Muster AG",
+                GesellschaftAlternative = "Beispiel AG", Aktion = eVersicherungAktion.alternative
+            });
+            hausrat.Einzahlung.BeginnZeitpunkt = new DateTime(2024, 1, 1);
+            hausrat.Einzahlung.Betrag = 50;
+            hausrat.EinzahlungAlternative.BeginnZeitpunkt = new DateTime(2024, 1, 1);
+            hausrat.EinzahlungAlternative.Betrag = 40;
+            var daten = new Daten { Fall = fall };
+            // Vor der Auszahlung des Darlehens: die Bilanz hat keine Verbindlichkeit.
+            daten.PrivatBilanz.BilanzDatum = new DateTime(2023, 6, 1);
+
+            string text = DruckText.Drucke(new Finanzplaner.PDFGenerator.kundenverwaltung_print_object(), daten);
+
+            // 100.000 € · (3 % + 2 %) / 12 = 416,67 € Rate; 2025 zwölf Raten: 12 · 416,67 = 5.000,04 €.
+            Assert.Contains("Darlehensübersicht", text);
+            Assert.Contains("Baufinanzierung 100.000,00 € 3,00 % 416,67 €", text);
+            Assert.Contains("Tilgungsplan Baufinanzierung", text);
+            Assert.Contains("2025 5.000,04 €", text);
+            Assert.Contains("Ermittlung zu versteuerndes Einkommen 2025", text);
+            Assert.Contains("Steuersätze", text);
+            Assert.Contains("Günstigerprüfung 2025 Erika Mustermann: Neues Recht (AltEinkG)", text);
+            Assert.Contains("Günstigerprüfung 2025 Max Mustermann: Neues Recht (AltEinkG)", text);
+            Assert.Contains("Weltreise", text);
+            Assert.Contains("Privatbilanz zum", text);
+            // Hausrat 50 € monatlich, Angebot 40 €: 600 € und 480 € im Jahr, 120 € weniger.
+            Assert.Contains("Vertragsübersicht", text);
+            Assert.Contains("Angebotsvergleich 2025 Sparte Gesellschaft Angebot Beitrag Angebot Differenz Hausratversicherung Muster AG Beispiel AG 600,00 € 480,00 € -120,00 €", text);
+            Assert.Contains("Beiträge der bestehenden Verträge 600,00 € Beiträge nach den Angeboten 480,00 € Differenz -120,00 €", text);
+        }
+
+        /// <summary>
         /// Abgeschaltete Teile fehlen im Ausdruck; eine leere Liste druckt keine Tabelle.
         /// </summary>
         [Fact]

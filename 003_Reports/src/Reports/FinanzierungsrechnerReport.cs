@@ -17,8 +17,10 @@ namespace Reports
     /// </summary>
     internal sealed class FinanzierungsrechnerReport : RechnerTabellenReport
     {
-        private static readonly string[] PlanKopf = { "", "Rate", "Zinsen", "Tilgung", "Sondertilgung", "Restschuld" };
-        private static readonly double[] PlanBreiten = { 3.6, 2.7, 2.7, 2.7, 2.7, 2.7 };
+        internal static readonly string[] PlanKopf = { "", "Rate", "Zinsen", "Tilgung", "Sondertilgung", "Restschuld" };
+        internal static readonly double[] PlanBreiten = { 3.6, 2.7, 2.7, 2.7, 2.7, 2.7 };
+        internal static readonly string[] UebersichtKopf = { "Darlehen", "Betrag", "Sollzins", "Rate", "Restschuld Zinsbindung", "Effektivzins" };
+        internal static readonly double[] UebersichtBreiten = { 4.1, 2.6, 2.1, 2.6, 3.3, 2.4 };
 
         private readonly List<Finanzplaner.Finanzierungsrechner.Finanzierungsrechner> darlehen;
 
@@ -34,13 +36,9 @@ namespace Reports
         {
             AddBlock(true, draw => new HeadlineRenderer(pdfWrapper, settings).DrawHeadline("Finanzierungsrechner", currentY, draw));
 
-            List<string[]> uebersicht = darlehen.Select(d => new[]
-            {
-                d.Eingaben.Beschreibung, d.Eingaben.Darlehen.toEuroString(), d.Eingaben.SollZinssatz.toProzentString(), d.Ergebnis.Annuitaet.toEuroString(),
-                d.Ergebnis.ErgebnisseSollzinsbindung.Restschuld.toEuroString(), d.Ergebnis.ErgebnisseSollzinsbindung.Effektivzins.toProzentString()
-            }).ToList();
+            List<string[]> uebersicht = darlehen.Select(Uebersicht).ToList();
             if (po.is_option_set(finanzierungsmelrevo_print_object._print_darlehensuebersicht_str))
-                Tabelle(finanzierungsmelrevo_print_object._print_darlehensuebersicht_str, new[] { 4.1, 2.6, 2.1, 2.6, 3.3, 2.4 }, new[] { new[] { "Darlehen", "Betrag", "Sollzins", "Rate", "Restschuld Zinsbindung", "Effektivzins" } }.Concat(uebersicht).ToList(), true);
+                Tabelle(finanzierungsmelrevo_print_object._print_darlehensuebersicht_str, UebersichtBreiten, new[] { UebersichtKopf }.Concat(uebersicht).ToList(), true);
 
             if (po.is_option_set(finanzierungsmelrevo_print_object._print_tilgungsplan_gesamt_jahre_str))
                 Plan(finanzierungsmelrevo_print_object._print_tilgungsplan_gesamt_jahre_str, Jahre(darlehen.Select(d => d.Ergebnis.Zahlungen)));
@@ -83,6 +81,16 @@ namespace Reports
             return Abschliessen(po.is_option_set(print_object._print_deckblatt_str), po.is_option_set(print_object._print_inhaltsverzeichnis_str), Assignment.keine);
         }
 
+        /// <summary>Die Zeile eines berechneten Darlehens in der Darlehensübersicht.</summary>
+        internal static string[] Uebersicht(Finanzplaner.Finanzierungsrechner.Finanzierungsrechner d)
+        {
+            return new[]
+            {
+                d.Eingaben.Beschreibung, d.Eingaben.Darlehen.toEuroString(), d.Eingaben.SollZinssatz.toProzentString(), d.Ergebnis.Annuitaet.toEuroString(),
+                d.Ergebnis.ErgebnisseSollzinsbindung.Restschuld.toEuroString(), d.Ergebnis.ErgebnisseSollzinsbindung.Effektivzins.toProzentString()
+            };
+        }
+
         private void Plan(string titel, List<string[]> zeilen)
         {
             Jahrestabelle(titel, PlanBreiten, PlanKopf, zeilen, null);
@@ -93,7 +101,7 @@ namespace Reports
         /// Sondertilgungen summiert, die Restschuld am Jahresende (die Summe der Restschulden der
         /// Darlehen nach ihrer letzten Zahlung bis dahin).
         /// </summary>
-        private static List<string[]> Jahre(IEnumerable<List<FinanzierungsRechnerBerechnungJahr>> plaene)
+        internal static List<string[]> Jahre(IEnumerable<List<FinanzierungsRechnerBerechnungJahr>> plaene)
         {
             List<FinanzierungsRechnerBerechnungJahr> alle = plaene.SelectMany(p => p).ToList();
             return alle.GroupBy(z => z.Datum.Year).OrderBy(g => g.Key).Select(g => new[]

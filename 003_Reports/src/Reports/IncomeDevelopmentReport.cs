@@ -51,6 +51,23 @@ namespace Reports
             bool with_chart = o.is_option_set("Grafik");
 
             pdf.AddPage(PageOrientation.Portrait);
+            Zeichne(pdf, with_chart, with_table);
+
+            HeaderFooterCoverInfo info = new HeaderFooterCoverInfo(with_cover_page, with_toc, "Einkommensentwicklung");
+            // Called only after all content is on the pages, so header, footer and cover cover
+            // everything. No person assignment is passed for this report.
+            pdf.CreateHeaderFooterCoverpage(optionen, fall, info, Assignment.keine);
+
+            return pdf.getDrawingWrapper();
+        }
+
+        /// <summary>
+        /// The charts and the tax-rate table from the top of the last page of ziel: this report's
+        /// own document, or another report's (the master data's annex). Returns the y below them.
+        /// </summary>
+        internal double Zeichne(cPDFWrapper_NEU_Derived ziel, bool with_chart, bool with_table)
+        {
+            pdf = ziel;
             top = PdfConstants.distance_border_top;
 
             if (with_chart)
@@ -91,14 +108,7 @@ namespace Reports
                 #endregion
             }
 
-
-
-            HeaderFooterCoverInfo info = new HeaderFooterCoverInfo(with_cover_page, with_toc, "Einkommensentwicklung");
-            // Called only after all content is on the pages, so header, footer and cover cover
-            // everything. No person assignment is passed for this report.
-            pdf.CreateHeaderFooterCoverpage(optionen, fall, info, Assignment.keine);
-
-            return pdf.getDrawingWrapper();
+            return top;
         }
 
         /// <summary>

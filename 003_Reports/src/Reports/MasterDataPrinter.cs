@@ -5,19 +5,29 @@ using DrawingWrapper;
 using Finanzplaner;
 using Finanzplaner.Data;
 using Finanzplaner.FromInterop.Pdf.Common;
+using Finanzplaner.InvestitionsRechner;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.PDFGenerator;
 using Finanzplaner.PdfSharp;
+using PdfSharp;
 using PdfSharp.Drawing;
+using S = Finanzplaner.Rechner.Data.Drucken.PrintStrings.Kundenverwaltung.StammdatenPrintStrings;
 
 namespace Reports
 {
     /// <summary>
     /// The master-data pages that reports put before their own sections: one table per part of
     /// the case chosen in stammdaten_bools (persons, contact, children, income, health insurance,
-    /// retirement settings, contracts, loans, real estate, assets, income and expenses, notes).
-    /// Persons are laid out as in PersonendatenPrinterHelper: label, then the client and, for two
-    /// persons, the partner. A part that does not fit on the page starts a new one.
+    /// retirement settings, contracts, the retirement provisions' overview, loans with their
+    /// overview and repayment plans, real estate, assets, income and expenses, additional details,
+    /// the annex, notes, net income, the insurance overviews). Persons are laid out as in
+    /// PersonendatenPrinterHelper: label, then the client and, for two persons, the partner. A part
+    /// that does not fit on the page starts a new one. The annex (taxable income, income
+    /// development, Günstigerprüfung, goals, Privatbilanz) starts on a new page and takes the
+    /// pieces of the reports of its own: the Günstigerprüfung's calculation steps
+    /// (GuenstigerpruefungReport), the income development's charts and table
+    /// (IncomeDevelopmentReport), the balance table (PrivatbilanzSections); the loans those of the
+    /// Finanzierungsrechner report, the provisions VorsorgeTableWriter.
     /// </summary>
     internal sealed class MasterDataPrinter
     {
@@ -29,6 +39,14 @@ namespace Reports
         private cPDFWrapper_NEU_Derived pdf;
         private OutlineContainer outline;
         private double currentY;
+        private Daten daten;
+        private GuenstigerpruefungErgebnisse gp;
+
+        /// <summary>
+        /// Set after a part that ends its page (the Privatbilanz in landscape) or before the annex:
+        /// the next part starts a new page.
+        /// </summary>
+        private bool neueSeite;
 
         /// <summary>
         /// A point in time with the age it belongs to, e.g. "03.2041 (67 J 0 M)".
@@ -41,13 +59,15 @@ namespace Reports
         /// <summary>
         /// Draws the chosen parts of the master data from y on and returns the y below the last
         /// one. With an outline the parts' headlines go into it, else into the document's outline.
+        /// daten gives the Privatbilanz its inputs; without, the balance takes the default inputs.
         /// </summary>
-        internal double fill_page(Fall fall, Einstellungen einstellungen, cPDFWrapper_NEU_Derived pdf, double y, stammdaten_bools optionen, OutlineContainer outline)
+        internal double fill_page(Fall fall, Einstellungen einstellungen, cPDFWrapper_NEU_Derived pdf, double y, stammdaten_bools optionen, OutlineContainer outline, Daten daten = null)
         {
             this.fall = fall;
             this.einstellungen = einstellungen;
             this.pdf = pdf;
             this.outline = outline;
+            this.daten = daten;
             currentY = y;
 
             if (optionen.print_persoenliche_daten || optionen.print_familienstand)
@@ -120,8 +140,20 @@ namespace Reports
                 if (optionen.print_beteiligungen)
                     ZeichneListe("Beteiligungen", fall.Beteiligungen.Liste.Select(b => new[] { b.Beschreibung, b.Gesellschaft, "" }));
             }
+            if (optionen.print_vors_gesamt)
+            {
+                VorsorgeTableWriter vorsorgen = new VorsorgeTableWriter { pdf = pdf, e = einstellungen, fall = fall, HeadlineBgColor = XColors.LightGray };
+                List<Vorsorge> altersvorsorgen = vorsorgen.GetAltersvorsorgen(false);
+                if (altersvorsorgen.Count > 0)
+                {
+                    NeueSeiteWennVerlangt();
+                    currentY = vorsorgen.Print(currentY, outline, S.StammdatenNode._print_vors_gesamt, altersvorsorgen, false) + PdfConstants.distance_between_tables;
+                }
+            }
             if (optionen.print_darlehenliste)
                 ZeichneListe("Darlehen", fall.Darlehen.Liste.Select(d => new[] { d.Eingaben.Beschreibung, "", "" }));
+            if (optionen.print_darlehens_uebersicht || optionen.print_tilgungsplan)
+                ZeichneDarlehen(optionen);
             if (optionen.print_immobilien_uebersicht)
                 ZeichneListe("Immobilien", fall.Immobilien.Liste.Select(i => new[] { i.Beschreibung, "Verkehrswert", i.Verkehrswert.toEuroString() }));
             if (optionen.print_vermoegen)
@@ -132,13 +164,142 @@ namespace Reports
                 ZeichneListe($"Einnahmen {jahr}", fall.Einnahmen.Liste.Where(e => e.Aktiv).Select(e => new[] { e.Beschreibung, "jährlich", e.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(jahr).toEuroString() }));
                 ZeichneListe($"Ausgaben {jahr}", fall.Ausgaben.Liste.Where(a => a.Aktiv).Select(a => new[] { a.Beschreibung, "jährlich", a.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(jahr).toEuroString() }));
             }
+            if (optionen.print_zusatzangaben)
+                ZeichnePersonen(S.StammdatenNode._print_zusatzangaben_str, t =>
+                {
+                    ZeilePersonen(t, "Geburtsname", p => p.Zusatzangaben.Geburtsname);
+                    ZeilePersonen(t, "Geburtsort", p => p.Zusatzangaben.Geburtsort);
+                    ZeilePersonen(t, "Staatsangehörigkeit", p => p.Zusatzangaben.Staatsangehoerigkeit);
+                    ZeilePersonen(t, "Arbeitgeber", p => p.Zusatzangaben.Arbeitgeberangaben.Firmenname);
+                    ZeilePersonen(t, "Steuer-Identifikationsnummer", p => p.Zusatzangaben.PersoenlicheIdentifikationsNr);
+                    ZeilePersonen(t, "Rentenversicherungsnummer", p => p.Zusatzangaben.RentenversNr);
+                });
+            if (optionen.print_anhang)
+                ZeichneAnhang(optionen);
             if (optionen.print_notizen && !string.IsNullOrWhiteSpace(fall.Notizen))
                 ZeichneAbschnitt("Notizen", new List<double> { PdfConstants.table_width }, t =>
                 {
                     t.add_row();
                     t.get_cell(1).text = fall.Notizen;
                 });
+            if (optionen.print_erm_netto)
+                ZeichneBetraege($"{S._print_erm_netto_str} {Gp.Jahr}", new[] { "", "ø-Monatswert", "Jahreswert" },
+                    new[] { "Bruttoeinkünfte", Gp.SummeBruttoeinnahmenMonat.toEuroString(), Gp.SummeBruttoeinnahmenJahr.toEuroString() },
+                    new[] { "./. Steuern", Gp.SummeSteuernMonat.toEuroString(), Gp.SummeSteuernJahr.toEuroString() },
+                    new[] { "./. Sozialversicherungsbeiträge (RV, ALV, KV, PKV, ...)", Gp.MonatsSVBelastung.toEuroString(), Gp.Sozialversicherungsabgaben.toEuroString() },
+                    new[] { "Nettoeinkünfte nach Steuern und SV", Gp.SummeNettoeinnahmenMonat.toEuroString(), Gp.SummeNettoeinnahmenJahr.toEuroString() });
+            if (optionen.print_huks || optionen.print_huks_vergleich || optionen.print_huks_gesamt)
+                ZeichneVersicherungen(optionen);
             return currentY;
+        }
+
+        /// <summary>
+        /// The Günstigerprüfung of the forecast year on a copy of the case (FallErgebnisse), worked
+        /// out once for the parts that show it.
+        /// </summary>
+        private GuenstigerpruefungErgebnisse Gp => gp ?? (gp = fall.Ergebnisse.GpErgebnisse);
+
+        /// <summary>
+        /// The overview of the active loans and each loan's repayment plan by years, as the
+        /// Finanzierungsrechner report prints them, each loan computed as its view does.
+        /// </summary>
+        private void ZeichneDarlehen(stammdaten_bools optionen)
+        {
+            List<Finanzplaner.Finanzierungsrechner.Finanzierungsrechner> darlehen = fall.Darlehen.Liste.Where(d => d.Eingaben.Aktiv).ToList();
+            foreach (Finanzplaner.Finanzierungsrechner.Finanzierungsrechner d in darlehen)
+                d.Berechnen();
+            if (optionen.print_darlehens_uebersicht)
+                ZeichneSpalten(S.DarlehenlisteNode._print_darlehens_uebersicht_str, FinanzierungsrechnerReport.UebersichtBreiten, FinanzierungsrechnerReport.UebersichtKopf,
+                    darlehen.Select(FinanzierungsrechnerReport.Uebersicht).ToList());
+            if (optionen.print_tilgungsplan)
+                foreach (Finanzplaner.Finanzierungsrechner.Finanzierungsrechner d in darlehen)
+                    ZeichneSpalten("Tilgungsplan " + (string.IsNullOrEmpty(d.Eingaben.Beschreibung) ? "Darlehen" : d.Eingaben.Beschreibung), FinanzierungsrechnerReport.PlanBreiten,
+                        FinanzierungsrechnerReport.PlanKopf, FinanzierungsrechnerReport.Jahre(new[] { d.Ergebnis.Zahlungen }));
+        }
+
+        /// <summary>
+        /// The annex from a new page: the taxable income and the Günstigerprüfung of the forecast
+        /// year (for two persons each person's), the income development, the goals and the
+        /// Privatbilanz on a landscape page.
+        /// </summary>
+        private void ZeichneAnhang(stammdaten_bools optionen)
+        {
+            neueSeite = true;
+            if (optionen.print_erm_zve)
+            {
+                GuenstigerpruefungErgebnisJahr j = Gp.ErgebnisJahr;
+                ZeichneBetraege($"{S.AnhangNode._print_erm_zve_str} {Gp.Jahr}", null,
+                    new[] { "Summe der Einkünfte aus den Einkunftsarten", j.Summe_aus_allen_Einkunftsarten.toEuroString() },
+                    new[] { "Gesamtbetrag der Einkünfte", j.Gesamtbetrag_der_Einkuenfte.toEuroString() },
+                    new[] { "abziehbare Vorsorgeaufwendungen", j.Abziehbarer_Hoechstbetrag.toEuroString() },
+                    new[] { "Sonderausgaben-Pauschbetrag", j.Sonderausgaben_Pauschbetrag.toEuroString() },
+                    new[] { "Einkommen (§2 Abs. 4 EStG)", j.Einkommen.toEuroString() },
+                    new[] { "Kinderfreibetrag", j.KinderFreibetragInEuro.toEuroString() },
+                    new[] { "zu versteuerndes Einkommen (§2 Abs. 5 EStG)", j.zu_versteuerndes_Einkommen.toEuroString() },
+                    new[] { "Einkommensteuer inkl. Solidaritätszuschlag und Kirchensteuer", j.Einkommensteuer_Inkl_Soli_und_Kist.toEuroString() });
+            }
+            if (optionen.print_einkommensentwicklung)
+            {
+                pdf.AddPage();
+                neueSeite = false;
+                currentY = new IncomeDevelopmentReport(daten ?? new Daten { Fall = fall }, einstellungen).Zeichne(pdf, true, true);
+            }
+            if (optionen.print_gp)
+                foreach (Assignment person in ZweiPersonen ? new[] { Assignment.Kunde, Assignment.Partner } : new[] { Assignment.Kunde })
+                {
+                    string name = ZweiPersonen ? " " + fall.GetPersonFromZuordnung(person).Ergebnisse.VollerName : "";
+                    foreach (KeyValuePair<string, List<string[]>> t in GuenstigerpruefungReport.Berechnung(GuenstigerpruefungReport.Details(Gp, person)))
+                        ZeichneBetraege($"{S.AnhangNode._print_gp_str} {Gp.Jahr}{name}: {t.Key}", null, t.Value.ToArray());
+                }
+            if (optionen.print_ziele_wuensche)
+                ZeichneListe("Ziele & Wünsche", fall.Ziele.Liste.Where(z => z.Aktiv).Select(z => new[] { z.Beschreibung, z.Ergebnisse.ZuordnungText, "" }));
+            if (optionen.print_privatbilanz)
+            {
+                Daten bilanzDaten = daten ?? new Daten { Fall = fall };
+                PrivatbilanzSections bilanz = new PrivatbilanzSections(bilanzDaten, einstellungen);
+                pdf.AddPage(PageOrientation.Landscape);
+                Gliederung(S.AnhangNode._print_privatbilanz);
+                bilanz.A(pdf);
+                bilanz.A(PdfConstants.distance_border_top);
+                bilanz.B(false, bilanzDaten.PrivatBilanz.Zuordnung);
+                neueSeite = true;
+            }
+        }
+
+        /// <summary>
+        /// The case's active property, liability, accident and other insurances: the contracts with
+        /// their contributions, the comparison with the offers of those to be replaced, adjusted or
+        /// newly taken out, and the yearly sums of the forecast year.
+        /// </summary>
+        private void ZeichneVersicherungen(stammdaten_bools optionen)
+        {
+            int jahr = fall.Prognosedatum.Year;
+            List<SonstigeVersicherung> liste = fall.SonstigeVersicherungen.Liste.Where(v => v.Aktiv).ToList();
+            Func<Zahlungsstrom, double> imJahr = z => z.Ergebnis.Betraege.GetJahresWert(jahr);
+            if (optionen.print_huks)
+                ZeichneSpalten(S._print_huks_str, new[] { 3.6, 6.3, 2.6, 4.0 }, new[] { "Sparte", "Gesellschaft / Beschreibung", "Person", "Beitrag" },
+                    liste.Select(v => new[]
+                    {
+                        VersicherungsspartenConverter.Convert(v.Versicherungssparte), v.Gesellschaft + " " + v.Beschreibung, ZuordnungsConverter.Convert(v.Zuordnung),
+                        v.Einzahlung.Betrag.toEuroString() + " " + ZahlungsweiseConverter.Convert(v.Einzahlung.Zahlungsweise)
+                    }).ToList());
+            List<SonstigeVersicherung> angebote = liste.Where(v => v.Aktion != eVersicherungAktion.keine).ToList();
+            if (optionen.print_huks_vergleich)
+                ZeichneSpalten($"{S._print_huks_vergleich_str} {jahr}", new[] { 3.0, 3.4, 3.4, 2.2, 2.2, 2.3 }, new[] { "Sparte", "Gesellschaft", "Angebot", "Beitrag", "Angebot", "Differenz" },
+                    angebote.Select(v => new[]
+                    {
+                        VersicherungsspartenConverter.Convert(v.Versicherungssparte), v.Gesellschaft, v.GesellschaftAlternative,
+                        imJahr(v.Einzahlung).toEuroString(), imJahr(v.EinzahlungAlternative).toEuroString(), (imJahr(v.EinzahlungAlternative) - imJahr(v.Einzahlung)).toEuroString()
+                    }).ToList());
+            if (optionen.print_huks_gesamt && liste.Count > 0)
+            {
+                double bestand = liste.Sum(v => imJahr(v.Einzahlung));
+                double angebot = liste.Sum(v => v.Aktion == eVersicherungAktion.keine ? imJahr(v.Einzahlung) : imJahr(v.EinzahlungAlternative));
+                ZeichneBetraege($"{S._print_huks_gesamt_str} {jahr}", null,
+                    new[] { "Beiträge der bestehenden Verträge", bestand.toEuroString() },
+                    new[] { "Beiträge nach den Angeboten", angebot.toEuroString() },
+                    new[] { "Differenz", (angebot - bestand).toEuroString() });
+            }
         }
 
         private static string[] VorsorgeZeile(Vorsorge v)
@@ -195,12 +356,84 @@ namespace Reports
         }
 
         /// <summary>
+        /// Rows of a label and amounts, the amounts right-aligned; with kopf a bold head row first.
+        /// </summary>
+        private void ZeichneBetraege(string titel, string[] kopf, params string[][] zeilen)
+        {
+            int spalten = zeilen.Length > 0 ? zeilen[0].Length : 2;
+            double betrag = spalten == 2 ? 4.5 : 3.3;
+            List<double> breiten = new List<double> { PdfConstants.table_width - (spalten - 1) * betrag };
+            for (int i = 1; i < spalten; i++)
+                breiten.Add(betrag);
+            ZeichneAbschnitt(titel, breiten, t =>
+            {
+                if (kopf != null)
+                {
+                    t.add_row();
+                    for (int i = 0; i < kopf.Length; i++)
+                        t.get_cell(i + 1).text = kopf[i];
+                    t.row.Font(PdfConstants.bold_font);
+                }
+                foreach (string[] zeile in zeilen)
+                {
+                    t.add_row();
+                    for (int i = 0; i < zeile.Length; i++)
+                        t.get_cell(i + 1).text = zeile[i] ?? "";
+                }
+                for (int i = 2; i <= spalten; i++)
+                    t.get_column(i).HAlign(HAlignment.right);
+            });
+        }
+
+        /// <summary>
+        /// A table with a bold head row that continues on the next pages when it is longer than
+        /// the page (as RechnerTabellenReport.Jahrestabelle); an empty list prints nothing.
+        /// </summary>
+        private void ZeichneSpalten(string titel, IList<double> breiten, string[] kopf, List<string[]> zeilen)
+        {
+            if (zeilen.Count == 0)
+                return;
+            NeueSeiteWennVerlangt();
+            DWrapperOptions optionen = cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen);
+            TableNeu_NEU t = new TableNeu_NEU(optionen, breiten.ToList(), new XPoint(PdfConstants.distance_border_left, currentY), pdf.GetGFXLast(), PdfConstants.table_width, titel);
+            Gliederung(t.headline);
+            Action<string[], bool> zeile = (werte, kopfzeile) =>
+            {
+                t.add_row();
+                for (int i = 0; i < werte.Length; i++)
+                    t.get_cell(i + 1).text = werte[i] ?? "";
+                if (kopfzeile)
+                    t.row.Font(PdfConstants.bold_font);
+            };
+            currentY = t.draw_with_pagebreak(() => zeile(kopf, true), i => zeile(zeilen[i], false), () => { }, () => { }, zeilen.Count, pdf, currentY, optionen)
+                + PdfConstants.distance_between_tables;
+        }
+
+        private void NeueSeiteWennVerlangt()
+        {
+            if (!neueSeite)
+                return;
+            pdf.AddPage();
+            currentY = PdfConstants.distance_border_top;
+            neueSeite = false;
+        }
+
+        private void Gliederung(string headline)
+        {
+            if (outline != null)
+                outline.Add(headline, pdf.CurrPageNumber);
+            else
+                pdf.add_outline(headline);
+        }
+
+        /// <summary>
         /// Builds the table at currentY to measure it; when it does not fit below, a new page is
         /// started and the table is built again at its top. Then it is drawn, its headline goes
         /// into the outline, and currentY moves below it.
         /// </summary>
         private void ZeichneAbschnitt(string titel, List<double> spalten, Action<TableNeu_NEU> fuellen)
         {
+            NeueSeiteWennVerlangt();
             TableNeu_NEU t = ErstelleTabelle(titel, spalten, fuellen);
             double hoehe = t.GetHeight();
             if (currentY > PdfConstants.distance_border_top && currentY + hoehe > PdfConstants.page_height - PdfConstants.distance_border_bottom)
@@ -210,10 +443,7 @@ namespace Reports
                 t = ErstelleTabelle(titel, spalten, fuellen);
                 hoehe = t.GetHeight();
             }
-            if (outline != null)
-                outline.Add(t.headline, pdf.CurrPageNumber);
-            else
-                pdf.add_outline(t.headline);
+            Gliederung(t.headline);
             t.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen));
             currentY += hoehe + PdfConstants.distance_between_tables;
         }

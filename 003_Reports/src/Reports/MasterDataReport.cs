@@ -16,11 +16,13 @@ namespace Reports
     /// </summary>
     internal sealed class MasterDataReport
     {
+        private readonly Daten daten;
         private readonly Fall fall;
         private readonly Einstellungen einstellungen;
 
         internal MasterDataReport(Daten daten, Einstellungen einstellungen)
         {
+            this.daten = daten;
             fall = daten.Fall;
             this.einstellungen = einstellungen;
         }
@@ -36,7 +38,7 @@ namespace Reports
             pdf.AddPage();
             double y = PdfConstants.distance_border_top;
             y += new HeadlineRenderer(pdf, einstellungen).DrawHeadline(Titel, y) + PdfConstants.distance_between_tables;
-            new MasterDataPrinter().fill_page(fall, einstellungen, pdf, y, Abschnitte(po), null);
+            new MasterDataPrinter().fill_page(fall, einstellungen, pdf, y, Abschnitte(po), null, daten);
 
             HeaderFooterCoverInfo info = new HeaderFooterCoverInfo(po.is_option_set(print_object._print_deckblatt_str),
                 po.is_option_set(print_object._print_inhaltsverzeichnis_str), S.StammdatenNode._print_stammdaten_str);
