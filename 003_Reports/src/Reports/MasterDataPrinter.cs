@@ -58,7 +58,7 @@ namespace Reports
 
         /// <summary>
         /// Draws the chosen parts of the master data from y on and returns the y below the last
-        /// one. With an outline the parts' headlines go into it, else into the document's outline.
+        /// one (the page's bottom when the last part ended its page). With an outline the parts' headlines go into it, else into the document's outline.
         /// daten gives the Privatbilanz its inputs; without, the balance takes the default inputs.
         /// </summary>
         internal double fill_page(Fall fall, Einstellungen einstellungen, cPDFWrapper_NEU_Derived pdf, double y, stammdaten_bools optionen, OutlineContainer outline, Daten daten = null)
@@ -190,6 +190,10 @@ namespace Reports
                     new[] { "Nettoeinkünfte nach Steuern und SV", Gp.SummeNettoeinnahmenMonat.toEuroString(), Gp.SummeNettoeinnahmenJahr.toEuroString() });
             if (optionen.print_huks || optionen.print_huks_vergleich || optionen.print_huks_gesamt)
                 ZeichneVersicherungen(optionen);
+            // When the last part ended its page (the balance in landscape), the page counts as
+            // full, so a caller that goes on starts a new page by its own page check.
+            if (neueSeite)
+                currentY = PdfConstants.page_height - PdfConstants.distance_border_bottom;
             return currentY;
         }
 
@@ -224,6 +228,8 @@ namespace Reports
         /// </summary>
         private void ZeichneAnhang(stammdaten_bools optionen)
         {
+            int seite = pdf.CurrPageNumber;
+            double y = currentY;
             neueSeite = true;
             if (optionen.print_erm_zve)
             {
@@ -264,6 +270,9 @@ namespace Reports
                 bilanz.B(false, bilanzDaten.PrivatBilanz.Zuordnung);
                 neueSeite = true;
             }
+            // An annex without any part keeps the page.
+            if (neueSeite && pdf.CurrPageNumber == seite && currentY == y)
+                neueSeite = false;
         }
 
         /// <summary>
