@@ -58,8 +58,9 @@ namespace Reports
 
         /// <summary>
         /// Draws the chosen parts of the master data from y on and returns the y below the last
-        /// one (the page's bottom when the last part ended its page). With an outline the parts' headlines go into it, else into the document's outline.
-        /// daten gives the Privatbilanz its inputs; without, the balance takes the default inputs.
+        /// one (the page's bottom when the last part ended its page). With an outline the parts'
+        /// headlines go into it, else into the document's outline. daten gives the Privatbilanz its
+        /// inputs; without, the balance takes the default inputs.
         /// </summary>
         internal double fill_page(Fall fall, Einstellungen einstellungen, cPDFWrapper_NEU_Derived pdf, double y, stammdaten_bools optionen, OutlineContainer outline, Daten daten = null)
         {
@@ -289,7 +290,7 @@ namespace Reports
                 ZeichneSpalten(S._print_huks_str, new[] { 3.6, 6.3, 2.6, 4.0 }, new[] { "Sparte", "Gesellschaft / Beschreibung", "Person", "Beitrag" },
                     liste.Select(v => new[]
                     {
-                        VersicherungsspartenConverter.Convert(v.Versicherungssparte), v.Gesellschaft + " " + v.Beschreibung, ZuordnungsConverter.Convert(v.Zuordnung),
+                        VersicherungsspartenConverter.Convert(v.Versicherungssparte), (v.Gesellschaft + " " + v.Beschreibung).Trim(), ZuordnungsConverter.Convert(v.Zuordnung),
                         v.Einzahlung.Betrag.toEuroString() + " " + ZahlungsweiseConverter.Convert(v.Einzahlung.Zahlungsweise)
                     }).ToList());
             List<SonstigeVersicherung> angebote = liste.Where(v => v.Aktion != eVersicherungAktion.keine).ToList();
