@@ -15,8 +15,6 @@ namespace Finanzplaner.Tests
             fall.Kunde.Gehaltsangaben.Bruttogehalt = 5000;
             fall.Kunde.Gehaltsangaben.BeamtenStatus = eBeamtenStatus.aufLebenszeit;
             fall.Kunde.Rentenangaben.Eintritt_in_das_Berufsleben = dienstbeginn;
-            fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
-            fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
             return fall;
         }
 
@@ -49,7 +47,8 @@ namespace Finanzplaner.Tests
             // Two years served: no retirement or incapacity pension before the five-year waiting
             // period; a service accident needs none and is raised to the 35 % minimum.
             Fall fall = Beamter(new DateTime(2022, 1, 1));
-            fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt = new DateTime(2025, 1, 1);
+            // Retiring at 45: the first of the month after the 45th birthday is 1.1.2025, three years of service.
+            fall.Kunde.Rentenangaben.GewuenschterRentenbeginn = new Alter(45);
             BeamtenPension rechner = new BeamtenPension(fall) { Person = fall.Kunde };
             rechner.Berechnen(eBerechnungsmodus.Private);
 

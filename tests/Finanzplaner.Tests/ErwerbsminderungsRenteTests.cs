@@ -14,9 +14,6 @@ namespace Finanzplaner.Tests
             fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
             fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
             fall.Kunde.Gehaltsangaben.AbweichendesNettogehalt = 2600;
-            fall.Kunde.Gehaltsangaben.Ergebnisse.RV_pflichtigesJahresgehalt = 48000;
-            fall.Kunde.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn = new AlterErgebnis(67, 0);
-            fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = geburtsdatum.AddYears(67);
             return fall;
         }
 

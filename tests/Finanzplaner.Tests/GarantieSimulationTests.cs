@@ -153,8 +153,10 @@ namespace Finanzplaner.Tests
         public void ReportShowsTheClientAndTheMaturityValueOfBothVariants()
         {
             Fall fall = new Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new DateTime(2024, 1, 1) };
-            // Nothing computes the name with salutation yet; the cover page prints it.
-            fall.Kunde.Ergebnisse.VollerNameMitAnrede = "Frau Erika Mustermann";
+            // The cover page prints the name with salutation the program forms from these.
+            fall.Kunde.Anrede = eAnrede.Frau;
+            fall.Kunde.Vorname = "Erika";
+            fall.Kunde.Nachname = "Mustermann";
             GarantieSimulationEingaben eingaben = Eingaben(1);
             eingaben.VorgabeAnlagemix = false;
             eingaben.Rendite = 5;

@@ -13,9 +13,6 @@ namespace Finanzplaner.Tests
             person.Berufsgruppe = eBerufsgruppe.Angestellter;
             person.Gehaltsangaben.Bruttogehalt = brutto;
             person.Gehaltsangaben.AbweichendesNettogehalt = netto;
-            person.Gehaltsangaben.Ergebnisse.RV_pflichtigesJahresgehalt = brutto * 12;
-            person.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn = new AlterErgebnis(67, 0);
-            person.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = geburtsdatum.AddYears(67);
         }
 
         [Fact]

@@ -118,7 +118,6 @@ namespace Finanzplaner.Tests
             Fall fall = daten.Fall;
             fall.Familienstand = eFamilienstand.verheiratet;
             fall.Kunde.Gehaltsangaben.Steuerklasse = 4;
-            fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 6, 1);
             fall.Partner.Vorname = "Erika";
             fall.Partner.Nachname = "Mustermann";
             fall.Partner.Geburtsdatum = new DateTime(1982, 2, 1);
@@ -127,7 +126,6 @@ namespace Finanzplaner.Tests
             fall.Partner.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
             fall.Partner.Gehaltsangaben.Bruttogehalt = 2000;
             fall.Partner.Gehaltsangaben.Steuerklasse = 4;
-            fall.Partner.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2049, 3, 1);
             var rechner = new Faktorverfahren(fall);
             rechner.Berechnen();
             // With unequal salaries the splitting tax is below the sum of the class IV wage taxes.
@@ -142,7 +140,6 @@ namespace Finanzplaner.Tests
         public void SteuerentlastungRechnetDieSteuernBeiderJahreAusDemFall()
         {
             Daten daten = Angestellter();
-            daten.Fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 6, 1);
             var rechner = new Finanzplaner.Rechner.Steuerentlastungen.SteuerentlastungsRechner(daten.Fall);
             rechner.Berechnen();
             var r = rechner.Ergebnis;

@@ -52,8 +52,6 @@ namespace Finanzplaner.Tests
             Daten daten = Angestellter();
             daten.Fall.Kunde.Rentenangaben.Rente_gem_BfA_Auskunft = 1500;
             daten.Fall.Kunde.Rentenangaben.AngenommeneRentensteigerung = 1.5;
-            daten.Fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
-
             string text = Drucken(new rentencheck_print_object(), daten);
 
             Assert.Contains("Altersrentencheck", text);
@@ -70,9 +68,6 @@ namespace Finanzplaner.Tests
             kunde.Gehaltsangaben.Bruttogehalt = 5000;
             kunde.Gehaltsangaben.BeamtenStatus = eBeamtenStatus.aufLebenszeit;
             kunde.Rentenangaben.Eintritt_in_das_Berufsleben = new DateTime(2004, 1, 1);
-            kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
-            kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
-
             string text = Drucken(new pensionsrechner_print_object(), daten);
 
             Assert.Contains("Pensions-Rechner", text);
@@ -141,9 +136,6 @@ namespace Finanzplaner.Tests
         {
             Daten daten = Angestellter();
             Erwachsener kunde = daten.Fall.Kunde;
-            kunde.Gehaltsangaben.Ergebnisse.RV_pflichtigesJahresgehalt = 48000;
-            kunde.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn = new AlterErgebnis(67, 0);
-            kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
             kunde.Rentenangaben.AngenommeneRentensteigerung = 1;
             Rentenberechnung rechner = new Rentenberechnung(daten.Fall) { Zuordnung = eZuordnung.Kunde };
             rechner.Berechnen(false, -1, true, true, eBerechnungsmodus.Auswertung);
@@ -162,9 +154,6 @@ namespace Finanzplaner.Tests
             Daten daten = Angestellter();
             Erwachsener kunde = daten.Fall.Kunde;
             kunde.Gehaltsangaben.AbweichendesNettogehalt = 2600;
-            kunde.Gehaltsangaben.Ergebnisse.RV_pflichtigesJahresgehalt = 48000;
-            kunde.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn = new AlterErgebnis(67, 0);
-            kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
             ErwerbsminderungsRente rechner = new ErwerbsminderungsRente(daten.Fall) { Zuordnung = eZuordnung.Kunde };
             rechner.Berechnen(true, true, true);
 

@@ -14,9 +14,6 @@ namespace Finanzplaner.Tests
             fall.Kunde.Geburtsdatum = new DateTime(1980, 1, 1);
             fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
             fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
-            fall.Kunde.Gehaltsangaben.Ergebnisse.RV_pflichtigesJahresgehalt = 48000;
-            fall.Kunde.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn = new AlterErgebnis(67, 0);
-            fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
             fall.Kunde.Rentenangaben.AngenommeneRentensteigerung = 1;
 
             Rentenberechnung rechner = new Rentenberechnung(fall) { Zuordnung = eZuordnung.Kunde };

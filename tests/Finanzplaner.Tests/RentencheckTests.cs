@@ -16,7 +16,6 @@ namespace Finanzplaner.Tests
             fall.Kunde.Gehaltsangaben.AbweichendesNettogehalt = 2500;
             fall.Kunde.Rentenangaben.Rente_gem_BfA_Auskunft = 1500;
             fall.Kunde.Rentenangaben.AngenommeneRentensteigerung = 1.5;
-            fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
             return fall;
         }
 

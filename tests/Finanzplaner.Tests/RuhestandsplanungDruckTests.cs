@@ -71,13 +71,6 @@ namespace Finanzplaner.Tests
             Fall fall = Fall();
             fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
             fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
-            fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2044, 1, 1);
-            fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt = new DateTime(2044, 1, 1);
-            fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt = new DateTime(2067, 1, 1);
-            fall.Kunde.Rentenangaben.Ergebnisse.DauerBisRentenbeginn = AlterErgebnis.Erstelle(new DateTime(2024, 1, 1), new DateTime(2044, 1, 1), false);
-            fall.Kunde.Rentenangaben.Ergebnisse.DauerRente = AlterErgebnis.Erstelle(new DateTime(2044, 1, 1), new DateTime(2067, 1, 1), false);
-            fall.Kunde.Rentenangaben.Ergebnisse.DauerBisLebenserwartungUnisex = AlterErgebnis.Erstelle(new DateTime(2044, 1, 1), new DateTime(2067, 1, 1), false);
-
             DWrapper dw = new RuhestandsdisplayPrinter(new Daten { Fall = fall }, new Einstellungen()).BuildRuhestandsdisplayPrint(new ruhestandsdisplay_print_object());
 
             string text = Text(dw);

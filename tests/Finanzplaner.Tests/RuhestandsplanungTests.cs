@@ -20,12 +20,8 @@ namespace Finanzplaner.Tests
             fall.Kunde.Geburtsdatum = new DateTime(1980, 3, 15);
             fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
             fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
-            fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 4, 1);
-            fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt = new DateTime(2047, 4, 1);
-            fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt = new DateTime(2060, 1, 1);
-            fall.Kunde.Rentenangaben.Ergebnisse.DauerBisRentenbeginn = AlterErgebnis.Erstelle(new DateTime(2024, 1, 1), new DateTime(2047, 4, 1), false);
-            fall.Kunde.Rentenangaben.Ergebnisse.DauerRente = AlterErgebnis.Erstelle(new DateTime(2047, 4, 1), new DateTime(2060, 1, 1), false);
-            fall.Kunde.Rentenangaben.Ergebnisse.DauerBisLebenserwartungUnisex = AlterErgebnis.Erstelle(new DateTime(2047, 4, 1), new DateTime(2060, 1, 1), false);
+            // The end of the calculation as entered: 79 years 9 months, from the first of 01.2060.
+            fall.Kunde.Rentenangaben.Berechnung_bis = new Alter(79, 9);
             fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand = 2500;
             fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase = 2;
             fall.EingabenRuhestandsplanung.RenditeSparrate = 4;

@@ -11,7 +11,6 @@ namespace Finanzplaner.Tests
         {
             Fall fall = new Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new DateTime(2024, 1, 1) };
             fall.Kunde.Geburtsdatum = new DateTime(1980, 3, 15);
-            fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 4, 1);
             fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
             fall.Kunde.Gehaltsangaben.Bruttogehalt = 3000;
             fall.Kunde.Gehaltsangaben.AbweichendesNettogehalt = 2000;

@@ -85,13 +85,6 @@ namespace Finanzplaner.Tests
             Daten daten = Kunde(new DateTime(2025, 1, 1));
             daten.Fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
             daten.Fall.Kunde.Gehaltsangaben.Bruttogehalt = 7000;
-            RentenangabenErgebnisse rente = daten.Fall.Kunde.Rentenangaben.Ergebnisse;
-            rente.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
-            rente.GewuenschterRentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
-            rente.Berechnung_bis_Zeitpunkt = new DateTime(2070, 1, 1);
-            rente.DauerBisRentenbeginn = AlterErgebnis.Erstelle(new DateTime(2025, 1, 1), new DateTime(2047, 1, 1), false);
-            rente.DauerRente = AlterErgebnis.Erstelle(new DateTime(2047, 1, 1), new DateTime(2070, 1, 1), false);
-            rente.DauerBisLebenserwartungUnisex = AlterErgebnis.Erstelle(new DateTime(2047, 1, 1), new DateTime(2070, 1, 1), false);
             daten.Fall.Kunde.PKVvsGKVEingaben.SetzeBeispiel();
             var po = new pkvvsgkv_print_object { ActualPlanungsJahr = 2025 };
 

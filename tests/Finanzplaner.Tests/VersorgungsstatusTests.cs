@@ -18,9 +18,6 @@ namespace Finanzplaner.Tests
             fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
             fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
             fall.Kunde.Gehaltsangaben.AbweichendesNettogehalt = 2600;
-            fall.Kunde.Gehaltsangaben.Ergebnisse.RV_pflichtigesJahresgehalt = 48000;
-            fall.Kunde.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn = new AlterErgebnis(67, 0);
-            fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
             fall.Kunde.VersorgungsstatusEingaben.SetzeAktiv(false);
             fall.Kunde.VersorgungsstatusEingaben.EWR_Voll.Aktiv = true;
             return fall;
@@ -78,9 +75,6 @@ namespace Finanzplaner.Tests
             partner.Berufsgruppe = eBerufsgruppe.Angestellter;
             partner.Gehaltsangaben.Bruttogehalt = 3000;
             partner.Gehaltsangaben.AbweichendesNettogehalt = 1900;
-            partner.Gehaltsangaben.Ergebnisse.RV_pflichtigesJahresgehalt = 36000;
-            partner.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn = new AlterErgebnis(67, 0);
-            partner.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2049, 1, 1);
             partner.VersorgungsstatusEingaben.SetzeAktiv(false);
             partner.VersorgungsstatusEingaben.EWR_Voll.Aktiv = true;
 
