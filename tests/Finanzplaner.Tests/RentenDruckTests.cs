@@ -52,8 +52,6 @@ namespace Finanzplaner.Tests
             Daten daten = Angestellter();
             daten.Fall.Kunde.Rentenangaben.Rente_gem_BfA_Auskunft = 1500;
             daten.Fall.Kunde.Rentenangaben.AngenommeneRentensteigerung = 1.5;
-            daten.Fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
-
             string text = Drucken(new rentencheck_print_object(), daten);
 
             Assert.Contains("Altersrentencheck", text);
@@ -70,9 +68,6 @@ namespace Finanzplaner.Tests
             kunde.Gehaltsangaben.Bruttogehalt = 5000;
             kunde.Gehaltsangaben.BeamtenStatus = eBeamtenStatus.aufLebenszeit;
             kunde.Rentenangaben.Eintritt_in_das_Berufsleben = new DateTime(2004, 1, 1);
-            kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
-            kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
-
             string text = Drucken(new pensionsrechner_print_object(), daten);
 
             Assert.Contains("Pensions-Rechner", text);
@@ -90,17 +85,18 @@ namespace Finanzplaner.Tests
                 p.Item1.Berufsgruppe = eBerufsgruppe.Angestellter;
                 p.Item1.Gehaltsangaben.Bruttogehalt = p.Item3;
                 p.Item1.Gehaltsangaben.AbweichendesNettogehalt = p.Item4;
-                p.Item1.Gehaltsangaben.Ergebnisse.RV_pflichtigesJahresgehalt = p.Item3 * 12;
-                p.Item1.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn = new AlterErgebnis(67, 0);
-                p.Item1.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = p.Item2.AddYears(67);
             }
             fall.Kinder.Liste.Add(new Kind { Geburtsdatum = new DateTime(2015, 4, 1), Zuordnung = eZuordnung.Beide, Aktiv = true });
 
             string text = Drucken(new witwenrenten_print_object(), new Daten { Fall = fall });
 
             Assert.Contains("Hinterbliebenenvorsorge", text);
-            // Große Witwenrente with one child, Rentenwert 37.60 €: (26.4 + 5.6) x 37.60 = 1,203.20.
-            Assert.Contains("1.203,20", text);
+            // The survivor's income (3,000 € gross less the 40 % flat deduction = 1,800 €) above the allowance with one
+            // child at Rentenwert 37.60 € ((26.4 + 5.6) x 37.60 = 1,203.20 €) cuts the pension by 40 %:
+            // (1,800 - 1,203.20) x 0.4 = 238.72.
+            Assert.Contains("238,72", text);
+            // The monthly gross pay of both, as the program works it out from the salary entered.
+            Assert.Contains("Bruttoeinkommen 3.000,00 € 4.000,00 €", text);
         }
 
         [Fact]
@@ -140,9 +136,6 @@ namespace Finanzplaner.Tests
         {
             Daten daten = Angestellter();
             Erwachsener kunde = daten.Fall.Kunde;
-            kunde.Gehaltsangaben.Ergebnisse.RV_pflichtigesJahresgehalt = 48000;
-            kunde.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn = new AlterErgebnis(67, 0);
-            kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
             kunde.Rentenangaben.AngenommeneRentensteigerung = 1;
             Rentenberechnung rechner = new Rentenberechnung(daten.Fall) { Zuordnung = eZuordnung.Kunde };
             rechner.Berechnen(false, -1, true, true, eBerechnungsmodus.Auswertung);
@@ -161,9 +154,6 @@ namespace Finanzplaner.Tests
             Daten daten = Angestellter();
             Erwachsener kunde = daten.Fall.Kunde;
             kunde.Gehaltsangaben.AbweichendesNettogehalt = 2600;
-            kunde.Gehaltsangaben.Ergebnisse.RV_pflichtigesJahresgehalt = 48000;
-            kunde.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn = new AlterErgebnis(67, 0);
-            kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt = new DateTime(2047, 1, 1);
             ErwerbsminderungsRente rechner = new ErwerbsminderungsRente(daten.Fall) { Zuordnung = eZuordnung.Kunde };
             rechner.Berechnen(true, true, true);
 
