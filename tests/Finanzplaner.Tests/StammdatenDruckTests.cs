@@ -84,13 +84,15 @@ namespace Finanzplaner.Tests
         /// <summary>
         /// "Kundenverwaltung drucken" mit den vorgewählten Teilen druckt auch die Darlehensübersicht
         /// und den Tilgungsplan, den Anhang (zu versteuerndes Einkommen, Einkommensentwicklung,
-        /// Günstigerprüfung je Person, Ziele, Privatbilanz) und die Versicherungsübersichten.
+        /// Günstigerprüfung je Person, Ziele, Privatbilanz), das Nettoeinkommen und die
+        /// Versicherungsübersichten.
         /// </summary>
         [Fact]
         public void KundenverwaltungDrucktAnhangDarlehenUndVersicherungen()
         {
             Fall fall = Ehepaar();
             fall.Prognosedatum = new DateTime(2025, 1, 1);
+            fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
             var darlehen = new Finanzierungsrechner.Finanzierungsrechner();
             var e = darlehen.Eingaben;
             e.Beschreibung = "Baufinanzierung";
@@ -127,7 +129,10 @@ namespace Finanzplaner.Tests
             Assert.Contains("Baufinanzierung 100.000,00 € 3,00 % 416,67 €", text);
             Assert.Contains("Tilgungsplan Baufinanzierung", text);
             Assert.Contains("2025 5.000,04 €", text);
-            Assert.Contains("Ermittlung zu versteuerndes Einkommen 2025", text);
+            // 4.000 € Gehalt im Monat: 48.000 € im Jahr, abzüglich 1.230 € Arbeitnehmer-Pauschbetrag
+            // 46.770 € Gesamtbetrag der Einkünfte.
+            Assert.Contains("Ermittlung zu versteuerndes Einkommen 2025 Summe der Einkünfte aus den Einkunftsarten 48.000,00 € Gesamtbetrag der Einkünfte 46.770,00 €", text);
+            Assert.Contains("Ermittlung Nettoeinkommen 2025 ø-Monatswert Jahreswert Bruttoeinkünfte 4.000,00 € 48.000,00 €", text);
             Assert.Contains("Steuersätze", text);
             Assert.Contains("Günstigerprüfung 2025 Erika Mustermann: Neues Recht (AltEinkG)", text);
             Assert.Contains("Günstigerprüfung 2025 Max Mustermann: Neues Recht (AltEinkG)", text);
