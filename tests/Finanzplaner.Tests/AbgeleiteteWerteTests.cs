@@ -89,8 +89,8 @@ namespace Finanzplaner.Tests
             Assert.Equal(18 * 12, rente.DauerRente.MonateGesamt);
             Assert.Equal(monateRente, rente.DauerBisLebenserwartungUnisex.MonateGesamt);
 
-            // Pay: 12 x 4,500 + 4,500 = 58,500 a year; no bonus in January, so the pension-liable pay is the
-            // January slip's 4,500 twelve times plus the November bonus: 58,500.
+            // Pay: 12 x 4,500 + 4,500 = 58,500 a year, and so is the pension-liable pay (twelve months' SV gross
+            // of 4,500 and the November bonus).
             Assert.Equal(4500, gehalt.Bruttogehalt_ohne_Sonderzahlungen, 6);
             Assert.Equal(4500, gehalt.SV_pflichtigesBruttogehalt, 6);
             Assert.Equal(58500, gehalt.JahresBruttoGehalt, 6);
@@ -101,6 +101,14 @@ namespace Finanzplaner.Tests
             Assert.Equal(gehaltsrechner.Ergebnisse.aktuelle_Abrechnung.Auszahlungsbetrag, fall.Kunde.Gehaltsangaben.NettoGehalt, 6);
             Assert.Equal("Sehr geehrter Herr Max Mustermann,", fall.Kunde.Ergebnisse.VollerNameMitAnredePlusSehrGeehrt);
             Assert.Equal("Sehr geehrte Frau Erika Mustermann,", fall.Partner.Ergebnisse.VollerNameMitAnredePlusSehrGeehrt);
+            // In November the monthly values are still those of a month without the bonus.
+            double nettoJanuar = fall.Kunde.Gehaltsangaben.NettoGehalt;
+            Assert.Equal(nettoJanuar, gehalt.NettoGehalt_ohne_Sonderzahlungen, 6);
+            fall.Prognosedatum = new DateTime(2025, 11, 1);
+            Assert.Equal(nettoJanuar, fall.Kunde.Gehaltsangaben.NettoGehalt, 2);
+            Assert.Equal(4500, gehalt.SV_pflichtigesBruttogehalt, 6);
+            Assert.Equal(58500, gehalt.RV_pflichtigesJahresgehalt, 6);
+            fall.Prognosedatum = new DateTime(2025, 1, 1);
             // A raise to 5,000: 12 x 5,000 + 4,500 = 64,500.
             fall.Kunde.Gehaltsangaben.Bruttogehalt = 5000;
             Assert.Equal(64500, gehalt.JahresBruttoGehalt, 6);
