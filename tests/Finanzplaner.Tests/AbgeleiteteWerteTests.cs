@@ -101,6 +101,16 @@ namespace Finanzplaner.Tests
             Assert.Equal(gehaltsrechner.Ergebnisse.aktuelle_Abrechnung.Auszahlungsbetrag, fall.Kunde.Gehaltsangaben.NettoGehalt, 6);
             Assert.Equal("Sehr geehrter Herr Max Mustermann,", fall.Kunde.Ergebnisse.VollerNameMitAnredePlusSehrGeehrt);
             Assert.Equal("Sehr geehrte Frau Erika Mustermann,", fall.Partner.Ergebnisse.VollerNameMitAnredePlusSehrGeehrt);
+            // With church tax, one child less (child allowance 2.0 down to 1.0 in class III) raises the church tax
+            // and lowers the net salary.
+            fall.Kunde.Kirchensteuerpflichtig = true;
+            double mitZweiKindern = fall.Kunde.Gehaltsangaben.NettoGehalt;
+            Kind lena = fall.Kinder.Liste[1];
+            fall.Kinder.Liste.Remove(lena);
+            Assert.Equal(1.0, gehalt.Kinderfreibetrag, 6);
+            Assert.True(fall.Kunde.Gehaltsangaben.NettoGehalt < mitZweiKindern);
+            fall.Kinder.Liste.Add(lena);
+            fall.Kunde.Kirchensteuerpflichtig = false;
             // In November the monthly values are still those of a month without the bonus.
             double nettoJanuar = fall.Kunde.Gehaltsangaben.NettoGehalt;
             Assert.Equal(nettoJanuar, gehalt.NettoGehalt_ohne_Sonderzahlungen, 6);

@@ -215,6 +215,8 @@ public sealed class Kinder : ViewModelbaseObserveCollection, IDeepCopy<Kinder>, 
         this.SetzeKinderfreibetragTabelle();
         this.SetzteKinderFreibetraege();
         this.mFall.Pruefe_Verwandtschaft();
+        // The parents' pay goes by the children's allowances and number.
+        this.mFall.BerechnePersonen();
 
         // With no entries, not even inactive ones, the column header is hidden and the empty-list
         // hint is shown instead.
