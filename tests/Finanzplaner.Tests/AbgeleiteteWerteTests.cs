@@ -137,6 +137,8 @@ namespace Finanzplaner.Tests
             var geladen = new XmlData();
             geladen.ReadFppxFileFromString(null, null, data.WriteFpkxFileToString(), false);
             Assert.Equal(64500, geladen.Eingaben.Fall.Kunde.Gehaltsangaben.Ergebnisse.JahresBruttoGehalt, 6);
+            // Class III with both children: a full child allowance for each.
+            Assert.Equal(2.0, geladen.Eingaben.Fall.Kunde.Gehaltsangaben.Ergebnisse.Kinderfreibetrag, 6);
             // Born 2.6.1980: 67 on 1.6.2047, pension from 1.7.2047.
             Assert.Equal(new DateTime(2047, 7, 1), geladen.Eingaben.Fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt);
         }

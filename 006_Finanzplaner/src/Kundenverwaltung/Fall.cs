@@ -884,7 +884,8 @@ namespace Finanzplaner.Kundenverwaltung
             this._immobilien.UpdateNachFallGeladen();
             Pruefe_Verwandtschaft();
             UpdateVersichertePersonen();
-            BerechnePersonen();
+            // The children's allowances (Kinder.Calculate), then both persons, who read them.
+            this._kinder.DoCalculate();
         }
 
         /// <summary>
