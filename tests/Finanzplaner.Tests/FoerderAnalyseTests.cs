@@ -17,7 +17,7 @@ namespace Finanzplaner.Tests
             fall.Kunde.Geburtsdatum = new DateTime(1980, 3, 15);
             fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
             fall.Kunde.Gehaltsangaben.Bruttogehalt = 5000;
-            // The end of the calculation as entered: 79 years 9 months, from the first of 01.2060.
+            // The calculation ends as entered at 79 years 9 months: reached on 14.12.2059, so on 1.1.2060.
             fall.Kunde.Rentenangaben.Berechnung_bis = new Alter(79, 9);
             fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand = 2500;
             fall.FoerderRechnerEingaben.ZusaetzlicherNettobeitrag = 100;

@@ -14,7 +14,7 @@ namespace Finanzplaner.Tests
             fall.Kunde.Geburtsdatum = new DateTime(1980, 3, 15);
             fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
             fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
-            // The end of the calculation as entered: 79 years 9 months, from the first of 01.2060.
+            // The calculation ends as entered at 79 years 9 months: reached on 14.12.2059, so on 1.1.2060.
             fall.Kunde.Rentenangaben.Berechnung_bis = new Alter(79, 9);
             fall.Vorsorgen.Liste.Add(new Vorsorge(fall, "DRV", eZuordnung.Kunde, 0, 0, eZahlungsweise.Monat, 0, new DateTime(2024, 1, 1), new DateTime(2047, 3, 1),
                 1800, eZahlungsweise.Monat, 0, new DateTime(2047, 4, 1), new DateTime(2059, 12, 1), eVorsorgeart.GesetzlicheAltersrente, false));
