@@ -91,7 +91,8 @@ namespace Finanzplaner.Tests
                 data.Eingaben.Fall.Kunde.Vorname = "Mira";
                 string fehler = null;
 
-                // As the open dialog loads an .fpk file: the damaged file goes to the error handler.
+                // As the open dialog loads an .fpk file (OpenDialogViewModel through XmlDataWPF.fall_laden,
+                // which need WPF): the damaged file goes to the error handler.
                 data.fall_laden(s => fehler = s, null, datei);
 
                 Assert.StartsWith("Die Datei " + datei + " konnte nicht importiert werden: ", fehler);

@@ -17,7 +17,8 @@ namespace Finanzplaner.Tests
         /// <summary>
         /// "Fall anonym speichern" as the customer screen does it: the case copied, the copy
         /// anonymised and written out. The loan's lender, number and borrower, the property's
-        /// address and the descriptions of income and expenses are not in the file; the amounts stay.
+        /// address, the descriptions of income and expenses and the client's BLZ, BIC and bank are
+        /// not in the file; the amounts stay.
         /// </summary>
         [Fact]
         public void AnonymeDateiOhneNamenDesDarlehens()
@@ -34,6 +35,8 @@ namespace Finanzplaner.Tests
             fall.Immobilien.AddItem(null).Anschrift.Strasse = "Lindenallee";
             fall.Einnahmen.AddItem().Beschreibung = "Miete Lindenallee";
             fall.Ausgaben.AddItem().Beschreibung = "Nebenkosten Lindenallee";
+            // The BLZ brings BIC and bank from the shipped BLZ list.
+            fall.Kunde.Zusatzangaben.Bankverbindung.BLZ = "50010517";
 
             Fall anonym = fall.DeepCopy();
             anonym.Anonymisieren();
@@ -44,8 +47,12 @@ namespace Finanzplaner.Tests
             Assert.DoesNotContain("DN-4711", datei);
             Assert.DoesNotContain("Quandtmeyer", datei);
             Assert.DoesNotContain("Lindenallee", datei);
+            Assert.DoesNotContain("50010517", datei);
+            Assert.DoesNotContain("INGDDEFFXXX", datei);
+            Assert.DoesNotContain("ING-DiBa", datei);
             Assert.Contains("123456", datei);
             Assert.Equal("Sparkasse Kranichfeld", fall.Darlehen.Liste[0].Eingaben.Darlehensgeber);
+            Assert.Equal("INGDDEFFXXX", fall.Kunde.Zusatzangaben.Bankverbindung.BIC);
         }
     }
 }

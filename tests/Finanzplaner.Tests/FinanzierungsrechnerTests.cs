@@ -10,7 +10,7 @@ namespace Finanzplaner.Tests
         /// 100.000 € zu 3 % Sollzins mit 2 % anfänglicher Tilgung, monatliche Raten und
         /// Zinsabschlüsse ab Februar 2024, 10 Jahre Sollzinsbindung.
         /// </summary>
-        static Finanzierungsrechner.Finanzierungsrechner Annuitaetendarlehen()
+        internal static Finanzierungsrechner.Finanzierungsrechner Annuitaetendarlehen()
         {
             var rechner = new Finanzierungsrechner.Finanzierungsrechner();
             FinanzierungsRechnerEingaben e = rechner.Eingaben;

@@ -83,9 +83,9 @@ namespace Finanzplaner.Tests
 
         /// <summary>
         /// "Kundenverwaltung drucken" mit den vorgewählten Teilen druckt auch die Darlehensübersicht
-        /// und den Tilgungsplan, den Anhang (zu versteuerndes Einkommen, Einkommensentwicklung,
-        /// Günstigerprüfung je Person, Ziele, Privatbilanz), das Nettoeinkommen und die
-        /// Versicherungsübersichten.
+        /// und den Tilgungsplan, die Altersvorsorgenübersicht, den Anhang (zu versteuerndes
+        /// Einkommen, Einkommensentwicklung, Günstigerprüfung je Person, Ziele, Privatbilanz), das
+        /// Nettoeinkommen und die Versicherungsübersichten.
         /// </summary>
         [Fact]
         public void KundenverwaltungDrucktAnhangDarlehenUndVersicherungen()
@@ -93,22 +93,20 @@ namespace Finanzplaner.Tests
             Fall fall = Ehepaar();
             fall.Prognosedatum = new DateTime(2025, 1, 1);
             fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
-            var darlehen = new Finanzierungsrechner.Finanzierungsrechner();
-            var e = darlehen.Eingaben;
-            e.Beschreibung = "Baufinanzierung";
-            e.Darlehen = 100000;
-            e.SollZinssatz = 3;
-            e.Art_der_Rueckzahlung = eVorgabeRückzahlung.AnfaenglicheTilgung;
-            e.TilgungSatz = 2;
-            e.Datum_Kapitalauszahlung = new DateTime(2024, 1, 1);
-            e.Datum_erster_Ratenzahlung = new DateTime(2024, 2, 1);
-            e.Datum_erster_Zinsabschluss = new DateTime(2024, 2, 1);
-            e.Zahlungsweise_Annuitaet = eZahlungsweise.Monat;
-            e.Zahlungsweise_Zinsabschluesse = eZahlungsweise.Monat;
-            e.Dauer_der_Sollzinsbindung = new Alter(10);
-            e.Aktiv = true;
+            var darlehen = FinanzierungsrechnerTests.Annuitaetendarlehen();
+            darlehen.Eingaben.Beschreibung = "Baufinanzierung";
+            darlehen.Eingaben.Aktiv = true;
             fall.Darlehen.AddItem(darlehen);
             fall.Ziele.Liste.Add(new Ziel { Aktiv = true, Beschreibung = "Weltreise" });
+            Vorsorge rente = fall.Vorsorgen.AddItem();
+            rente.Aktiv = true;
+            rente.Vorsorgeart = eVorsorgeart.PrivateRentenversicherung;
+            rente.Zuordnung = eZuordnung.Kunde;
+            rente.Gesellschaft = "Muster Leben";
+            rente.Beschreibung = "Privatrente";
+            rente.ZahlungsstromEinzahlungsphase.BeginnZeitpunkt = new DateTime(2024, 1, 1);
+            rente.ZahlungsstromEinzahlungsphase.EndZeitpunkt = new DateTime(2044, 12, 1);
+            rente.ZahlungsstromEinzahlungsphase.Betrag = 100;
             var hausrat = fall.SonstigeVersicherungen.AddItem(new SonstigeVersicherung(fall)
             {
                 Aktiv = true, Versicherungssparte = eVersicherungssparte.Hausrat, Gesellschaft = "Muster AG",
@@ -137,6 +135,10 @@ namespace Finanzplaner.Tests
             Assert.Contains("Günstigerprüfung 2025 Erika Mustermann: Neues Recht (AltEinkG)", text);
             Assert.Contains("Günstigerprüfung 2025 Max Mustermann: Neues Recht (AltEinkG)", text);
             Assert.Contains("Weltreise", text);
+            // Die Zeile der Rentenversicherung (zweizeilige Zellen zeilenweise gelesen), 100 € monatlich
+            // von 01.2024 bis 12.2044, und der Abschnitt im Inhaltsverzeichnis.
+            Assert.Contains("Altersvorsorgenübersicht Art Gesellschaft / Beschreibung Person Beitrag Laufzeit Leistung Private Muster Leben Kunde 100,00 € 01.2024 - Rentenversicherung Privatrente monatlich 12.2044 (Kapitalgebunden)", text);
+            Assert.Matches("Altersvorsorgenübersicht \\.+ \\d", text);
             Assert.Contains("Privatbilanz zum", text);
             // Hausrat 50 € monatlich, Angebot 40 €: 600 € und 480 € im Jahr, 120 € weniger.
             Assert.Contains("Vertragsübersicht", text);

@@ -15,6 +15,18 @@ namespace Finanzplaner.Tests
     /// </summary>
     public class UpdateSucheTests
     {
+        private static string Suche(Update update)
+        {
+            string ergebnis = null;
+            var fertig = new ManualResetEventSlim();
+            update.OnUpdateAvailible += (s, e) => { ergebnis = "Update"; fertig.Set(); };
+            update.OnNoUpdateAvailible += (s, e) => { ergebnis = "Kein Update"; fertig.Set(); };
+            update.OnTimeout += (s, e) => { ergebnis = "Keine Antwort"; fertig.Set(); };
+            update.TriggerUpdateSearch(false);
+            Assert.True(fertig.Wait(TimeSpan.FromSeconds(60)));
+            return ergebnis;
+        }
+
         [Fact]
         public void NeueresSetupWirdGemeldetSonstKeines()
         {
@@ -26,41 +38,31 @@ namespace Finanzplaner.Tests
             {
                 server.Start();
                 Update.UpdateScriptUrl = server.UpdateScriptUrl;
+                int major = UpdateSingelton.majorversion, minor = UpdateSingelton.minorversion, rev = UpdateSingelton.Rev;
+                XmlData xmldata = UpdateSingelton.xmldata;
                 try
                 {
-                    // As App's constructor.
+                    // As App's constructor; the search on the singleton's Update shows that the
+                    // built version passes its check, the other two each run on an Update of their own.
                     UpdateSingelton.xmldata = new XmlData();
                     UpdateSingelton.majorversion = version.Major;
                     UpdateSingelton.minorversion = version.Minor;
                     UpdateSingelton.Rev = version.Build;
-                    Update update = UpdateSingelton.Instance.Update;
-
-                    string ergebnis = null;
-                    var fertig = new AutoResetEvent(false);
-                    update.OnUpdateAvailible += (s, e) => { ergebnis = "Update"; fertig.Set(); };
-                    update.OnNoUpdateAvailible += (s, e) => { ergebnis = "Kein Update"; fertig.Set(); };
-                    update.OnTimeout += (s, e) => { ergebnis = "Keine Antwort"; fertig.Set(); };
-                    string Suche()
-                    {
-                        update.TriggerUpdateSearch(false);
-                        Assert.True(fertig.WaitOne(TimeSpan.FromSeconds(60)));
-                        // The search ends at the first answer; the other client (system proxy)
-                        // answers the same search a moment later.
-                        Thread.Sleep(2000);
-                        return ergebnis;
-                    }
-
-                    Assert.Equal("Keine Antwort", Suche());
+                    Assert.Equal("Keine Antwort", Suche(UpdateSingelton.Instance.Update));
 
                     File.WriteAllText(Path.Combine(ordner, "Setup_" + version.Major + "." + version.Minor + "." + version.Build + ".exe"), "setup");
-                    Assert.Equal("Kein Update", Suche());
+                    Assert.Equal("Kein Update", Suche(new Update(version.Major, version.Minor, version.Build, UpdateSingelton.xmldata)));
 
                     File.WriteAllText(Path.Combine(ordner, "Setup_" + version.Major + "." + (version.Minor + 1) + ".1.exe"), "setup");
-                    Assert.Equal("Update", Suche());
+                    Assert.Equal("Update", Suche(new Update(version.Major, version.Minor, version.Build, UpdateSingelton.xmldata)));
                 }
                 finally
                 {
                     Update.UpdateScriptUrl = url;
+                    UpdateSingelton.majorversion = major;
+                    UpdateSingelton.minorversion = minor;
+                    UpdateSingelton.Rev = rev;
+                    UpdateSingelton.xmldata = xmldata;
                     Directory.Delete(ordner, true);
                 }
             }

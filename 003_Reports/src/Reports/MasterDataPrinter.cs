@@ -148,6 +148,8 @@ namespace Reports
                 if (altersvorsorgen.Count > 0)
                 {
                     NeueSeiteWennVerlangt();
+                    if (outline == null)
+                        pdf.add_outline(S.StammdatenNode._print_vors_gesamt);
                     currentY = vorsorgen.Print(currentY, outline, S.StammdatenNode._print_vors_gesamt, altersvorsorgen, false) + PdfConstants.distance_between_tables;
                 }
             }

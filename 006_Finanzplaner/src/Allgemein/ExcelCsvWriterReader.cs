@@ -249,7 +249,7 @@ namespace Finanzplaner.Allgemein
 				}
 			}
 			// The row that is open at the end of the file is finished as at a line break.
-			if (!prevItemwasNewLine)
+			if (!prevItemwasNewLine && (cellbuilder.Length > 0 || oneline.Count > 0))
 			{
 				finalizeCell(true);
 			}

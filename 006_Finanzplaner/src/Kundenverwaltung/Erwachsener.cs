@@ -699,7 +699,7 @@ namespace Finanzplaner.Kundenverwaltung
 
         /// <summary>
         /// Replaces the personal free texts with their anonymised form (names, contact data,
-        /// identity, tax and account numbers, employer); calculation data stay.
+        /// identity and tax numbers, bank details, identity card, employer); calculation data stay.
         /// </summary>
         internal void Anonymisieren()
         {
@@ -726,10 +726,8 @@ namespace Finanzplaner.Kundenverwaltung
             z.Arbeitgeberangaben.Firmenname = StringHelper.GetAnonymousString(z.Arbeitgeberangaben.Firmenname);
             z.Arbeitgeberangaben.FirmennameKurz = StringHelper.GetAnonymousString(z.Arbeitgeberangaben.FirmennameKurz);
             z.Arbeitgeberangaben.Anschrift.Anonymisieren();
-            z.Bankverbindung.Inhaber = StringHelper.GetAnonymousString(z.Bankverbindung.Inhaber);
-            z.Bankverbindung.IBAN = StringHelper.GetAnonymousString(z.Bankverbindung.IBAN);
-            z.Bankverbindung.Kontonummer = StringHelper.GetAnonymousString(z.Bankverbindung.Kontonummer);
-            z.Ausweisdaten.AusweisNr = StringHelper.GetAnonymousString(z.Ausweisdaten.AusweisNr);
+            z.Bankverbindung.Anonymisieren();
+            z.Ausweisdaten.Anonymisieren();
             z.Berufsangaben.Personalnummer = StringHelper.GetAnonymousString(z.Berufsangaben.Personalnummer);
             this._lVRechnerEingaben.Notizen = StringHelper.GetAnonymousString(this._lVRechnerEingaben.Notizen);
             this._anforderungsprofil.Notizen = StringHelper.GetAnonymousString(this._anforderungsprofil.Notizen);

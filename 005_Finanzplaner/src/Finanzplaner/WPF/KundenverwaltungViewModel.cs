@@ -182,8 +182,6 @@ namespace Finanzplaner.WPF
 
             PLZSucheCommandKAG = new DelegateCommand(PLZSucheCommandKAGAction);
             PLZSucheCommandPAG = new DelegateCommand(PLZSucheCommandPAGAction);
-            BankSucheKunde = new DelegateCommand(o => BankSuche(Fall.Kunde.Zusatzangaben.Bankverbindung));
-            BankSuchePartner = new DelegateCommand(o => BankSuche(Fall.Partner.Zusatzangaben.Bankverbindung));
 
             Excel = new DelegateCommand(ExcelAction);
 
@@ -918,31 +916,6 @@ namespace Finanzplaner.WPF
                                                                {
                                                                    plzauswahlmodel.SetPLZ();
                                                                });
-            ChildWindowContent = childwindow;
-        }
-        #endregion
-
-        #region Action Bank Suche
-        public ICommand BankSucheKunde { get; set; }
-        public ICommand BankSuchePartner { get; set; }
-
-        /// <summary>
-        /// The bank search of the shipped BLZ list (BankAuswahlView): the bank picked gives the
-        /// person's bank name, BLZ and BIC, as the registration's bank search does.
-        /// </summary>
-        private void BankSuche(Finanzplaner.Allgemein.Bankverbindung bank)
-        {
-            BankAuswahlView view = new BankAuswahlView();
-            BankAuswahlViewModel model = new BankAuswahlViewModel(this);
-            view.DataContext = model;
-            model.SetBankEvent += (institut, blz, bic) =>
-            {
-                bank.Institut = institut;
-                bank.BLZ = blz;
-                bank.BIC = bic;
-            };
-            ChildWindow childwindow = new ChildWindow(view, model, this, eChildWindowTyp.Empty, eChildWindowButtonsVisibility.OkAbbrechen, null as string);
-            childwindow.InnerSaveCommand = new DelegateCommand(a => model.SetBank(false));
             ChildWindowContent = childwindow;
         }
         #endregion

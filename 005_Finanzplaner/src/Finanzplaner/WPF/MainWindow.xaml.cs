@@ -974,7 +974,8 @@ namespace Finanzplaner.WPF
         }
 
         /// <summary>
-        /// The table calculator is not opened from the menu.
+        /// The "Tabellenrechner" entry itself opens nothing (its sub-entries open the table
+        /// calculators); every other entry opens its calculator.
         /// </summary>
         private void MenuClickAction(object str)
         {

@@ -88,27 +88,14 @@ namespace Finanzplaner.WPF.Common
                 return;
             }
 
+            bool fehler = false;
+            XmlDataWPF.Instance.fall_laden(s => { fehler = true; MessageBoxHelper.Error(s, "Fehler beim laden"); }, s => { MessageBoxHelper.Warning(s, "Wichtiger Hinweis"); }, datei);
+            if (fehler)
+                return;
             if (datei.ToLower().EndsWith(".fpk"))
-            {
-                // A damaged old file is reported as XmlData.fall_laden reports it, not thrown.
-                try
-                {
-                    XmlDataWPF.Instance.fpk_altfall_laden(datei);
-                }
-                catch (Exception ex)
-                {
-                    MessageBoxHelper.Error("Die Datei " + datei + " konnte nicht importiert werden: " + ex.Message, "Fehler beim laden");
-                    return;
-                }
-            }
+                MessageBoxHelper.Information("Es wurden kleine Teile (Kontaktdaten) eines sehr alten Falles im fpk Format importiert. Bitte überprüfen sie die Notizen in der Kundenverwaltung auf Konvertierungsfehler", "Altfall teilweise importiert");
             else
-            {
-                bool fehler = false;
-                XmlDataWPF.Instance.fall_laden(s => { fehler = true; MessageBoxHelper.Error(s, "Fehler beim laden"); }, s => { MessageBoxHelper.Warning(s, "Wichtiger Hinweis"); }, datei);
-                if (fehler)
-                    return;
                 UIHelper.CreateLoadedCases(datei);
-            }
             Finanzplaner.Registrierung.IsOpenSaveUsed = false;
 
             if (schliessen && RequestClose != null)
