@@ -15,6 +15,6 @@ namespace Finanzplaner.Rechner
 
         public string Einzug => "Der Arbeitgeber zahlt die Umlage zusammen mit dem Gesamtsozialversicherungsbeitrag an die Einzugsstelle (die Krankenkasse), die sie an die Bundesagentur für Arbeit weiterleitet (§ 359 SGB III).";
 
-        public string Umlagesatz => "Der Umlagesatz beträgt 0,15 % (§ 360 SGB III). Die Bundesregierung kann durch Verordnung für ein Kalenderjahr einen abweichenden Umlagesatz festsetzen (§ 361 Nr. 1 SGB III).";
+        public string Umlagesatz => "Den Umlagesatz setzt die Bundesregierung für jedes Kalenderjahr durch Verordnung fest (§ 360, § 361 Nr. 1 SGB III).";
     }
 }
