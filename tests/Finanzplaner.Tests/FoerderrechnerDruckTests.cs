@@ -62,6 +62,7 @@ namespace Finanzplaner.Tests
         {
             Fall fall = Angestellter();
             fall.BasisRenteneingaben.Beitraege.Add(new BasisRenteBeitragJahr(2024, 5000));
+            fall.BasisRenteneingaben.RenditeAnsparphase = 3;
             BasisRenteRechner rechner = new BasisRenteRechner(fall);
             rechner.Berechnen();
 
@@ -72,13 +73,17 @@ namespace Finanzplaner.Tests
             // Free room 2024: the maximum of 27,566 less the statutory contribution of 18.6 % on 60,000 (11,160).
             Assert.Equal(16406, rechner.Ergebnisse.Maximaler_Beitrag_fuer_neue_Basis_Rente, 0);
             Assert.Contains("16.406,00", text);
-            // The year 2024 of the contribution course: 5,000 paid, its tax saving (at the marginal rate) printed as computed.
+            // The year 2024 of the contribution course: 5,000 paid and its tax saving. zvE without it 60,000 - 1,230
+            // (Arbeitnehmer-Pauschbetrag) - 36 (Sonderausgaben-Pauschbetrag) - 5,580 (the statutory contribution less
+            // the employer share) = 53,154, with it 48,154; § 32a EStG 2024, (181.19 z + 2,397) z + 991.21 with
+            // z = (zvE - 17,005) / 10,000: 12,023 - 10,215 = 1,808 (no Soli below 18,130, no church tax).
             Assert.Contains("5.000,00", text);
-            Assert.Contains(Betrag(rechner.Ergebnisse.Jahre[0].SteuerVorteilBasisRente), text);
-            // Comparison without returns: the Basis-Rente annuitises the 5,000 paid, the private Leibrente the net
-            // expense (5,000 less the tax saving); taxable share from 2047 (82 % + 0.5 × 25 = 94.5 %, § 22 EStG) and
-            // the Ertragsanteil at 67 (17 %).
-            Assert.Contains("mögliches Verrentungskapital " + Betrag(5000) + " € " + Betrag(5000 - rechner.Ergebnisse.Jahre[0].SteuerVorteilBasisRente), text);
+            Assert.Contains("1.808,00", text);
+            // Comparison at 3 % a year during saving: the Basis-Rente annuitises the 5,000 paid, the private Leibrente
+            // the net expense 5,000 - 1,808 = 3,192, each paid in January 2024 and compounded monthly for the 279
+            // months up to the start in April 2047: 5,000 x 1.03^23.25 = 9,941.12 and 3,192 x 1.03^23.25 = 6,346.41;
+            // taxable share from 2047 (82 % + 0.5 x 25 = 94.5 %, § 22 EStG) and the Ertragsanteil at 67 (17 %).
+            Assert.Contains("mögliches Verrentungskapital 9.941,12 € 6.346,41", text);
             Assert.Contains("steuerpflichtiger Anteil der Rente " + (94.5).toProzentString() + " " + (17.0).toProzentString(), text);
         }
 

@@ -457,7 +457,7 @@ namespace Finanzplaner.Rechner.BasisRente
         /// </summary>
         public void KopiereRenteNachVorsorgen(bool alsLeibrente)
         {
-            this._fall.Vorsorgen.Liste.Add(NeueRente(this._fall, alsLeibrente));
+            this._fall.Vorsorgen.Liste.Add(NeueRente(this._fall, alsLeibrente, out _));
         }
 
         /// <summary>
@@ -489,7 +489,7 @@ namespace Finanzplaner.Rechner.BasisRente
             int jahr = Rentenbeginn(person).Year;
             GuenstigerpruefungErgebnisse ohne = BeamtenPension.GuenstigerpruefungJahr(this._fall.DeepCopy(), jahr);
             Fall kopie = this._fall.DeepCopy();
-            kopie.Vorsorgen.Liste.Add(NeueRente(kopie, alsLeibrente));
+            kopie.Vorsorgen.Liste.Add(NeueRente(kopie, alsLeibrente, out _));
             GuenstigerpruefungErgebnisse mit = BeamtenPension.GuenstigerpruefungJahr(kopie, jahr);
             EinkommensteuerRechnerEingaben eingaben = SteuerEingaben(ohne, ohne.ErgebnisJahr.zu_versteuerndes_Einkommen, jahr);
             eingaben.EinkommensMehrungMinderung = Math.Round(mit.ErgebnisJahr.Einkommen - ohne.ErgebnisJahr.Einkommen, 2);
@@ -505,13 +505,13 @@ namespace Finanzplaner.Rechner.BasisRente
         /// </summary>
         private BasisRenteErgebnisVergleich Vergleich(bool alsLeibrente)
         {
-            Vorsorge rente = NeueRente(this._fall.DeepCopy(), alsLeibrente);
+            Vorsorge rente = NeueRente(this._fall, alsLeibrente, out double kapital);
             Zahlungsstrom ein = rente.ZahlungsstromEinzahlungsphase;
             Zahlungsstrom aus = rente.ZahlungsstromAuszahlungsphase;
             DateTime geburt = (this.Zuordnung == eZuordnung.Partner ? this._fall.Partner : this._fall.Kunde).GeburtsdatumFuerBerechnung;
-            int alter = aus.BeginnZeitpunkt.Year - geburt.Year - (aus.BeginnZeitpunkt < geburt.AddYears(aus.BeginnZeitpunkt.Year - geburt.Year) ? 1 : 0);
+            int alter = Alter.Erstelle(geburt, aus.BeginnZeitpunkt).Jahre;
             BasisRenteErgebnisVergleich v = new BasisRenteErgebnisVergleich();
-            v.moeglichesVerrentungskapital = Math.Round(rente.BestimmeEntnahme(), 2);
+            v.moeglichesVerrentungskapital = Math.Round(kapital, 2);
             v.Steueranteil = alsLeibrente ? Rechengroessen.Ertragsanteil(alter) : Rechengroessen.O(aus.BeginnZeitpunkt.Year);
             if (ein.Betrag > 0)
                 v.Kapitalkonto.AddZahlungen(ein.BeginnZeitpunkt, ein.EndZeitpunkt, ein.Betrag, 0d, 1, ein.Zahlungsweise, "Beitrag", DateTime.MaxValue, 0);
@@ -527,7 +527,7 @@ namespace Finanzplaner.Rechner.BasisRente
         /// der Rendite der Ansparphase; die monatliche Rente ab dem Rentenbeginn der Person bis zum Ende der offenen
         /// Laufzeit verrentet das Kapital mit der Rendite der Auszahlungsphase (Vorsorge.BestimmeEntnahme).
         /// </summary>
-        private Vorsorge NeueRente(Fall fall, bool alsLeibrente)
+        private Vorsorge NeueRente(Fall fall, bool alsLeibrente, out double kapital)
         {
             Erwachsener person = this.Zuordnung == eZuordnung.Partner ? this._fall.Partner : this._fall.Kunde;
             int erstesJahr = 0;
@@ -555,7 +555,7 @@ namespace Finanzplaner.Rechner.BasisRente
             neu.ZahlungsstromAuszahlungsphase.Rendite = this._fall.BasisRenteneingaben.RenditeAuszahlungsphase;
             neu.ZahlungsstromEinzahlungsphase.Berechne();
             neu.ZahlungsstromAuszahlungsphase.Berechne();
-            neu.BestimmeEntnahme();
+            kapital = neu.BestimmeEntnahme();
             neu.ZahlungsstromAuszahlungsphase.Berechne();
             return neu;
         }
