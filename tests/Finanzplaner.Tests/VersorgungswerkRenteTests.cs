@@ -73,6 +73,22 @@ namespace Finanzplaner.Tests
             Assert.Equal(1956, januar2043.NettoRenteAb67, 6);
             Assert.Equal(0, januar2043.Bruttobeitrag);
             Assert.Equal(264, r.Monate.Count(m => m.Bruttobeitrag > 0));
+            // Effektivzins: 12 × 632, 12 × 624 und 240 × 600 € Nettoaufwand gegen 221 Nettorenten zu 1.956 € von 1/2043
+            // bis 5/2061 (DAV 2004 R, Mann mit 67: Restlebenserwartung 18,39 Jahre = 220,7 Monate, bis 85 J. 5 M.), jede
+            // Zahlung zum Monatsersten, abgezinst über Tage / 365: 4,9826 % (IRR dieser 485 Zahlungen nachgerechnet).
+            Assert.Equal(485, r.Monate.Count);
+            Assert.Equal(4.9826, r.Effektivzins, 4);
+
+            // Beiträge über dem Höchstbetrag: 3.000 € im Monat = 36.000 € im Jahr, 2021 absetzbar 92 % des Höchstbetrags
+            // von 25.787 €: Anteil 92 × 25.787 / 36.000 = 65,90 %, Nettoaufwand 36.000 − 0,4 × 0,92 × 25.787 = 26.510,384 €.
+            // Ohne Rente ab 62 nennt das Fazit nur die Rente ab 67.
+            rechner.Eingaben.BeitragVersorgungswerk = 3000;
+            rechner.Eingaben.Renteab62 = 0;
+            rechner.Berechnen();
+            r = rechner.Ergebnisse;
+            Assert.Equal(92.0 * 25787 / 36000, r.Jahre[0].AnteilAbsetzbar, 6);
+            Assert.Equal(26510.384, r.Jahre[0].Nettoaufwand, 6);
+            Assert.Equal("Nettorente des Versorgungswerks ab 67: " + (1956.0).toEuroString() + " monatlich", r.Fazit12);
         }
 
         [Fact]
@@ -146,7 +162,7 @@ namespace Finanzplaner.Tests
         [Fact]
         public void DruckZeigtNettoaufwandUndFazit()
         {
-            string text = DruckText.Drucke(new Finanzplaner.PDFGenerator.versorgungswerk_rente_print_object(), Eingaben(eAusstiegVersorgungswerkTyp.Kapitalkonto));
+            string text = DruckText.Drucke(new XmlData().GetVersorgungswerkRentePO(), Eingaben(eAusstiegVersorgungswerkTyp.Kapitalkonto));
 
             Assert.Contains("Versorgungswerk", text);
             Assert.Contains(DruckText.Euro(7584), text);

@@ -324,6 +324,7 @@ namespace Finanzplaner.Data
             _options_xml_objects.Add(new XmlCommonPO<finanzierungsmelrevo_print_object>("FINANZIERUNGSRECHNER"));
             _options_xml_objects.Add(new XmlCommonPO<vollmachten_print_object>("VOLLMACHTEN"));
             _options_xml_objects.Add(new XmlCommonPO<produktübersicht_print_object>("PRODUKTUEBERSICHT"));
+            _options_xml_objects.Add(new XmlCommonPO<versorgungswerk_rente_print_object>("VERSORGUNGSWERK_RENTE"));
         }
 
         /// <summary>
@@ -585,6 +586,11 @@ namespace Finanzplaner.Data
         public kapitalverrentung_print_object GetKapitalverrentungPO()
         {
             return GetPrintObject<kapitalverrentung_print_object>();
+        }
+
+        public versorgungswerk_rente_print_object GetVersorgungswerkRentePO()
+        {
+            return GetPrintObject<versorgungswerk_rente_print_object>();
         }
 
         public kostenrechner_print_object GetKostenrechnerPO()

@@ -436,7 +436,7 @@ namespace Finanzplaner.Rechner
         }
 
         /// <summary>Kleinstes zu versteuerndes Einkommen, dessen Grenzsteuersatz den Satz erreicht (Bisektion).</summary>
-        private double ZvEZuGrenzsteuersatz(double grenzsteuersatz)
+        internal double ZvEZuGrenzsteuersatz(double grenzsteuersatz)
         {
             double unten = 0;
             double oben = 1000000;

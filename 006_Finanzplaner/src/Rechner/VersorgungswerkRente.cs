@@ -210,8 +210,9 @@ namespace Finanzplaner.Rechner
             {
                 r.SteuersatzHeute = e.SteuersatzSparphase;
                 r.SteuersatzRuhestand = e.SteuersatzRentenphase;
-                r.zvEHeute = ZvEZuGrenzsteuersatz(e.SteuersatzSparphase, jahr);
-                r.zvERuhestand = ZvEZuGrenzsteuersatz(e.SteuersatzRentenphase, jahr);
+                var agst = new AGStRechner(null) { Eingaben = { Prognosedatum = new DateTime(jahr, 1, 1) } };
+                r.zvEHeute = agst.ZvEZuGrenzsteuersatz(e.SteuersatzSparphase);
+                r.zvERuhestand = agst.ZvEZuGrenzsteuersatz(e.SteuersatzRentenphase);
             }
         }
 
@@ -231,24 +232,6 @@ namespace Finanzplaner.Rechner
             steuern.Eingaben.Jahr = Math.Min(Math.Max(jahr, 2005), Rechengroessen.LetztesJahr);
             steuern.Berechnen();
             return steuern.Ergebnisse.EstGesamt;
-        }
-
-        /// <summary>Kleinstes zvE, dessen Grenzsteuersatz den Satz erreicht (Bisektion, wie im AgSt-Rechner).</summary>
-        private static double ZvEZuGrenzsteuersatz(double satz, int jahr)
-        {
-            double unten = 0;
-            double oben = 1000000;
-            if (Grenzsteuersatz(oben, jahr) < satz)
-                return oben;
-            for (int i = 0; i < 40; i++)
-            {
-                double mitte = (unten + oben) / 2;
-                if (Grenzsteuersatz(mitte, jahr) < satz)
-                    unten = mitte;
-                else
-                    oben = mitte;
-            }
-            return Math.Round(oben);
         }
 
         /// <summary>Monate vom ersten Monat von bis zum ersten Monat bis.</summary>
@@ -379,8 +362,9 @@ namespace Finanzplaner.Rechner
             double netto67 = erster.NettoRenteAb67;
             r.Ergebnis = "Effektivzins des Versorgungswerks (Nettoaufwand gegen Nettorente " + ab67 + "): " + r.Effektivzins.toProzentString() + " p. a.";
             r.Fazit11 = "Summe der Beiträge: " + r.JahreSumme.Bruttobeitrag.toEuroString() + ", Summe des Nettoaufwands: " + r.JahreSumme.Nettoaufwand.toEuroString();
-            r.Fazit12 = "Nettorente des Versorgungswerks " + ab67 + ": " + netto67.toEuroString() + " monatlich (" + ab62 + ": " + r.Monate.Find(m => m.NettoRenteAb62 > 0)?.NettoRenteAb62.toEuroString()
-                + ", Kürzung " + r.Rentenkuerzung.toProzentString() + ")";
+            VersorgungswerkRenteErgebnisJahr erster62 = r.Monate.Find(m => m.NettoRenteAb62 > 0);
+            r.Fazit12 = "Nettorente des Versorgungswerks " + ab67 + ": " + netto67.toEuroString() + " monatlich"
+                + (erster62 == null ? "" : " (" + ab62 + ": " + erster62.NettoRenteAb62.toEuroString() + ", Kürzung " + r.Rentenkuerzung.toProzentString() + ")");
             r.Fazit13 = "Kapitalkonto zum Rentenbeginn am " + beginn67.ToShortDateString() + " (Verrentungskapital): " + r.Verrentungskapital.toEuroString();
             if (form == eAusstiegVersorgungswerkTyp.Kapitalkonto)
             {

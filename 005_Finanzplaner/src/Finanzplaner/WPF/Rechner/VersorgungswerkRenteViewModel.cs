@@ -71,6 +71,7 @@ namespace Finanzplaner.WPF.Rechner
         {
             if (MessageBoxHelper.ResetEingaben())
             {
+                Eingaben.PropertyChanged -= TriggerCalculate;
                 XmlDataWPF.Instance.Eingaben.AusstiegVersorgungswerk = new VersorgungswerkRenteEingaben();
                 _rechner.Eingaben = XmlDataWPF.Instance.Eingaben.AusstiegVersorgungswerk;
                 AddEventHandler(Eingaben);
@@ -80,7 +81,7 @@ namespace Finanzplaner.WPF.Rechner
 
         private void DruckerAction(object parameter)
         {
-            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(new Finanzplaner.PDFGenerator.versorgungswerk_rente_print_object(), Fall.Zuordnungen.EinzelrechnerZuordnung),
+            ChildWindowContent = new ChildWindow(new PrintOptions_NEU(XmlDataWPF.Instance.XmlData.GetVersorgungswerkRentePO(), Fall.Zuordnungen.EinzelrechnerZuordnung),
                 this, "Versorgungswerk-Rente drucken");
         }
 
