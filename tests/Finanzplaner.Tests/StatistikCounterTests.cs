@@ -24,6 +24,20 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void LVRVAnalyseAndRentenwertePrintsCountUnderTheirCalculators()
+        {
+            var counter = new StatistikCounter(true);
+            var detail = new StatistikCounterDetail();
+
+            counter.IncreasePrint(new lvrvanalyse_print_object(), detail);
+            counter.IncreasePrint(new rentenwerte_print_object(), detail);
+
+            // No counter of its own for the Rentenwerte: they count with the SV-Rechengrößen.
+            Assert.Equal(1, detail.LVRVAnalyse);
+            Assert.Equal(1, detail.SVRechengroessen);
+        }
+
+        [Fact]
         public void CountsSurviveTheStoredMonthLine()
         {
             var counter = new StatistikCounter(true);

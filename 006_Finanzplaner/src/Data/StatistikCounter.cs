@@ -714,6 +714,14 @@ namespace Finanzplaner.Data
             {
                 sc.LVRVAnalyse++;
             }
+            else if (po is PDFGenerator.lvrvanalyse_print_object)
+            {
+                sc.LVRVAnalyse++;
+            }
+            else if (po is PDFGenerator.rentenwerte_print_object)
+            {
+                sc.SVRechengroessen++;
+            }
             else if (po is PDFGenerator.sparplananlage_print_object)
             {
                 sc.SparplanAnlage++;
