@@ -35,7 +35,7 @@ namespace Reports
                     string name = string.Join(" ", new[] { v.Beschreibung, v.Gesellschaft, v.Vertragsnummer }.Where(t => !string.IsNullOrEmpty(t)));
                     Werte(name + ": Rückkauf", new List<string[]>
                     {
-                        new[] { "Rückkaufswert zum " + v.RueckkaufswertDatum.ToShortDateString(), e.RKW.SummeEinnahmen.toEuroString() },
+                        new[] { "Rückkaufswert" + (v.RueckkaufswertDatum == System.DateTime.MinValue ? "" : " zum " + v.RueckkaufswertDatum.ToShortDateString()), e.RKW.SummeEinnahmen.toEuroString() },
                         new[] { "Rendite bei Rückkauf", e.RKW.Rendite.toProzentString() },
                         new[] { "Rückkaufswert nach Steuern", e.RKWNachSteuern.SummeEinnahmenNetto.toEuroString() },
                         new[] { "Rendite nach Steuern", e.RKWNachSteuern.Rendite.toProzentString() }
