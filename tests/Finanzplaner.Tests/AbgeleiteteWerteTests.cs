@@ -76,18 +76,24 @@ namespace Finanzplaner.Tests
             Assert.Equal(new DateTime(2046, 7, 1), rente.RegelaltersrentenbeginnZeitpunkt);
             Assert.Equal(new DateTime(2046, 7, 1), rente.GewuenschterRentenbeginnZeitpunkt);
             Assert.Equal(21 * 12 + 6, rente.DauerBisRentenbeginn.MonateGesamt);
+            // Payments start with the desired pension, or from an entered age: 63 on 1.6.2042, from 1.7.2042.
+            Assert.Equal(new DateTime(2046, 7, 1), rente.RentenPensionZahlungAbZeitpunkt);
+            fall.Kunde.Rentenangaben.RentenPensionZahlungAb = new Alter(63);
+            Assert.Equal(new DateTime(2042, 7, 1), rente.RentenPensionZahlungAbZeitpunkt);
             // No end entered: the calculation and the insurance payouts run to the life expectancy by the case's
-            // table (DAV 2004 R).
-            DateTime lebensende = rente.Lebenserwartung_nach_DAV2004R_Zeitpunkt;
-            int monateRente = (lebensende.Year - 2046) * 12 + lebensende.Month - 7;
-            Assert.Equal(lebensende, rente.Berechnung_bis_Zeitpunkt);
-            Assert.Equal(monateRente, rente.DauerRente.MonateGesamt);
-            Assert.Equal(monateRente, rente.DauerBisLebenserwartungUnisex.MonateGesamt);
+            // table (DAV 2004 R). On 1.1.2025 (the day counted in) Max is 45 years 7 months old; the shipped table's
+            // men's column gives a remaining life (0.5 + the sum of the chances to survive to each later age) of
+            // 37.844 years at 45 and 36.914 at 46, so 5/12 x 37.844 + 7/12 x 36.914 = 37.301 years = 448 months:
+            // 547 + 448 = 995 months = 82 years 11 months, reached on 1.5.2062; 1.7.2046 to 1.6.2062 is 191 months.
+            Assert.Equal(new DateTime(2062, 6, 1), rente.Lebenserwartung_nach_DAV2004R_Zeitpunkt);
+            Assert.Equal(new DateTime(2062, 6, 1), rente.Berechnung_bis_Zeitpunkt);
+            Assert.Equal(191, rente.DauerRente.MonateGesamt);
+            Assert.Equal(191, rente.DauerBisLebenserwartungUnisex.MonateGesamt);
             // An end at 85: the first of the month after 1.6.2064, 18 years of pension; the payouts keep theirs.
             fall.Kunde.Rentenangaben.Berechnung_bis = new Alter(85);
             Assert.Equal(new DateTime(2064, 7, 1), rente.Berechnung_bis_Zeitpunkt);
             Assert.Equal(18 * 12, rente.DauerRente.MonateGesamt);
-            Assert.Equal(monateRente, rente.DauerBisLebenserwartungUnisex.MonateGesamt);
+            Assert.Equal(191, rente.DauerBisLebenserwartungUnisex.MonateGesamt);
 
             // Pay: 12 x 4,500 + 4,500 = 58,500 a year, and so is the pension-liable pay (twelve months' SV gross
             // of 4,500 and the November bonus).
@@ -95,14 +101,26 @@ namespace Finanzplaner.Tests
             Assert.Equal(4500, gehalt.SV_pflichtigesBruttogehalt, 6);
             Assert.Equal(58500, gehalt.JahresBruttoGehalt, 6);
             Assert.Equal(58500, gehalt.RV_pflichtigesJahresgehalt, 6);
-            // The net salary is the payout of the current slip in the salary calculator.
-            var gehaltsrechner = new GehaltsrechnerKomplett(fall) { Zuordnung = eZuordnung.Kunde };
-            gehaltsrechner.Berechnen(true);
-            Assert.Equal(gehaltsrechner.Ergebnisse.aktuelle_Abrechnung.Auszahlungsbetrag, fall.Kunde.Gehaltsangaben.NettoGehalt, 6);
+            // The net salary is the payout of the current slip (the tax tables end with 2024, which 2025 takes):
+            // no health insurance entered, so no health or care contributions and none in the Vorsorgepauschale;
+            // pension 9.3 % = 418.50, unemployment 1.3 % = 58.50. Wage tax, class III: 54,000 less 1,230 + 36
+            // allowances and the Vorsorgepauschale 5,022 (9.3 % of 54,000) = 47,712, halved 23,856; § 32a 2024:
+            // z = 0.6851, (181.19 z + 2,397) z + 991.21 = 2,718, twice 5,436 a year = 453.00 a month; no church
+            // tax, no Soli (5,436 is below twice 18,130). 4,500 - 453 - 418.50 - 58.50 = 3,570.00.
+            Assert.Equal(3570.00, fall.Kunde.Gehaltsangaben.NettoGehalt, 2);
+            // A net salary entered instead stays the net salary; the one without special payments is the slip's.
+            fall.Kunde.Gehaltsangaben.AbweichendesNettogehalt = 3000;
+            Assert.Equal(3000, fall.Kunde.Gehaltsangaben.NettoGehalt, 2);
+            Assert.Equal(3570.00, gehalt.NettoGehalt_ohne_Sonderzahlungen, 2);
+            fall.Kunde.Gehaltsangaben.AbweichendesNettogehalt = 0;
+            // A net deduction added to the pay items is taken off the payout.
+            fall.Kunde.Gehaltsangaben.Nettobezuege.Add(new NettoBezug("Jobticket", -50));
+            Assert.Equal(3520.00, fall.Kunde.Gehaltsangaben.NettoGehalt, 2);
+            fall.Kunde.Gehaltsangaben.Nettobezuege.Clear();
             Assert.Equal("Sehr geehrter Herr Max Mustermann,", fall.Kunde.Ergebnisse.VollerNameMitAnredePlusSehrGeehrt);
             Assert.Equal("Sehr geehrte Frau Erika Mustermann,", fall.Partner.Ergebnisse.VollerNameMitAnredePlusSehrGeehrt);
-            // With church tax, one child less (child allowance 2.0 down to 1.0 in class III) raises the church tax
-            // and lowers the net salary.
+            // With church tax (9 %), one child less (child allowance 2.0 down to 1.0 in class III) raises the church
+            // tax and lowers the net salary.
             fall.Kunde.Kirchensteuerpflichtig = true;
             double mitZweiKindern = fall.Kunde.Gehaltsangaben.NettoGehalt;
             Kind lena = fall.Kinder.Liste[1];
@@ -110,6 +128,15 @@ namespace Finanzplaner.Tests
             Assert.Equal(1.0, gehalt.Kinderfreibetrag, 6);
             Assert.True(fall.Kunde.Gehaltsangaben.NettoGehalt < mitZweiKindern);
             fall.Kinder.Liste.Add(lena);
+            // An allowance of 3.0 given by hand takes 3 x 9,540 off the church tax's base: (47,712 - 28,620) / 2 =
+            // 9,546 is below the basic allowance of 11,784, so no church tax (with 2.0 it was 9 % of twice the tax on
+            // 14,316, 2 x 415 = 830, a month 6.22) and the net is 3,570.00 again.
+            fall.Kunde.Gehaltsangaben.KinderfreibetragVorgeben = true;
+            fall.Kunde.Gehaltsangaben.Kinderfreibetrag = eKinderfreibetragGesamt.Freibetrag30;
+            Assert.Equal(3.0, gehalt.Kinderfreibetrag, 6);
+            Assert.Equal(3570.00 - 6.22, mitZweiKindern, 2);
+            Assert.Equal(3570.00, fall.Kunde.Gehaltsangaben.NettoGehalt, 2);
+            fall.Kunde.Gehaltsangaben.KinderfreibetragVorgeben = false;
             fall.Kunde.Kirchensteuerpflichtig = false;
             // In November the monthly values are still those of a month without the bonus.
             double nettoJanuar = fall.Kunde.Gehaltsangaben.NettoGehalt;
@@ -141,6 +168,18 @@ namespace Finanzplaner.Tests
             Assert.Equal(2.0, geladen.Eingaben.Fall.Kunde.Gehaltsangaben.Ergebnisse.Kinderfreibetrag, 6);
             // Born 2.6.1980: 67 on 1.6.2047, pension from 1.7.2047.
             Assert.Equal(new DateTime(2047, 7, 1), geladen.Eingaben.Fall.Kunde.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt);
+
+            // A new case has them too (no birth date: born on the forecast date, so the regular age is 67), and is
+            // greeted "Damen und Herren" while no name is entered; anyone neither Herr nor Frau is greeted by name.
+            var neu = new XmlData();
+            neu.fall_neu();
+            Erwachsener kim = neu.Eingaben.Fall.Kunde;
+            Assert.Equal(67 * 12, kim.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn.MonateGesamt);
+            Assert.Equal("Sehr geehrte Damen und Herren,", kim.Ergebnisse.VollerNameMitAnredePlusSehrGeehrt);
+            kim.Anrede = eAnrede.Divers;
+            kim.Vorname = "Kim";
+            kim.Nachname = "Muster";
+            Assert.Equal("Guten Tag Kim Muster,", kim.Ergebnisse.VollerNameMitAnredePlusSehrGeehrt);
         }
 
         /// <summary>
@@ -202,8 +241,10 @@ namespace Finanzplaner.Tests
             einzeln.Kunde.Riesterangaben.Beitragsvorgabe = eRiesterEigenbeitragsErmittlung.Mindesteigenbeitrag_fuer_volle_zulage;
             rechner = new RiesterMelreVo(einzeln);
             rechner.Berechnen();
-            // 2,100 deducted at a marginal rate of 30 % to 38 % saves 630 to 798, less the 175 allowance.
-            Assert.InRange(rechner.Ergebnis.AuswahlJahre[0].Kunde.Steuerersparnis, 630 - 175, 798 - 175);
+            // Her income: 54,000 less 1,230 + 36 allowances and her pension contribution 5,022 (with no health
+            // insurance entered the Günstigerprüfung deducts no other contributions) = 47,712. § 32a 2024 on 47,712: z = 3.0707, (181.19 z + 2,397) z + 991.21 = 10,060; on 45,612
+            // (2,100 deducted): z = 2.8607, 9,331. 729 less tax (no Soli below 18,130), less the 175 allowance: 554.
+            Assert.Equal(554, rechner.Ergebnis.AuswahlJahre[0].Kunde.Steuerersparnis, 2);
         }
 
         /// <summary>
@@ -229,12 +270,17 @@ namespace Finanzplaner.Tests
             rechner.Berechnen();
             rechner.BerechneSchichtenvergleich();
 
-            // The planning ends with the month before the later of the two life expectancies.
-            DateTime ende = new[] { fall.Kunde, fall.Partner }.Max(p => p.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt);
-            Assert.Equal(ende.AddMonths(-1).Year, rechner.Ergebnis.LetztesJahr);
+            // The planning ends with the month before the later of the two life expectancies, Erika's: on 1.1.2025 she
+            // is 43 years 3 months old; the shipped DAV 2004 R women's column gives 43.819 years at 43 and 42.860 at 44,
+            // so 9/12 x 43.819 + 3/12 x 42.860 = 43.579 years = 523 months: 519 + 523 = 86 years 10 months, reached on
+            // 14.7.2068, so her end is 1.8.2068 (Max's 1.6.2062) and the planning's last month July 2068.
+            Assert.Equal(2068, rechner.Ergebnis.LetztesJahr);
+            // 100 a month at 3 % a year (monthly 1.03^(1/12) - 1, paid at the month's end) from 2025 to 2045, then 2046's
+            // 600 spread as 50 over its twelve months: 100 x (1.03^21 - 1) / i x 1.03 + 50 x 0.03 / i = 35,928.89 +
+            // 608.21 = 36,537.10, paid out over Max's 191 months to his life expectancy: 191.29 a month.
             DurchfuehrungswegErgebnis leibrente = rechner.Ergebnis.Leibrente;
-            Assert.True(leibrente.Verrentungskapital > 0);
-            Assert.Equal(leibrente.Verrentungskapital / fall.Kunde.Rentenangaben.Ergebnisse.DauerBisLebenserwartungUnisex.MonateGesamt, leibrente.BruttoRente, 2);
+            Assert.Equal(36537.10, leibrente.Verrentungskapital, 2);
+            Assert.Equal(191.29, leibrente.BruttoRente, 2);
             // Starting a year later without a return loses twelve of the needed monthly rates (Früher Beginn), 1/360 of
             // that a day.
             ErgebnisRuhestandsplanung eg = rechner.Ergebnis.ErgebnisRuhestandsplanung;

@@ -73,6 +73,8 @@ namespace Finanzplaner.Tests
             Assert.Contains("Pensions-Rechner", text);
             // 43 years of service exceed the cap: 5,000 x 71.75 % = 3,587.50.
             Assert.Contains("3.587,50", text);
+            // Born 1.1.1980, in service from 1.1.2004: aged 24.
+            Assert.Contains("= 24 Jahre", text);
         }
 
         [Fact]

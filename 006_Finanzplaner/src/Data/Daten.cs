@@ -426,6 +426,8 @@ namespace Finanzplaner.Data
             Fall.CanCalculate = true;
             Fall.Kunde.CanCalculate = true;
             Fall.Partner.CanCalculate = true;
+            // The new case's persons get their derived values.
+            Fall.BerechnePersonen();
             watch.WriteDebug();
         }
         #endregion

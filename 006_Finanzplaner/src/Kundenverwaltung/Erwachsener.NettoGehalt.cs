@@ -8,8 +8,9 @@ namespace Finanzplaner.Kundenverwaltung
         /// Rechnet die Gehaltsabrechnung eines Monats der Person ohne Sonderzahlung mit dem
         /// Gehaltsrechner (ohne Auswirkungen auf Rente, Krankengeld und Arbeitslosengeld; ist im
         /// Monat des Prognosedatums eine Sonderzahlung fällig, auf einer Kopie des Falls ohne sie)
-        /// und legt die Gehaltswerte in die Gehaltsangaben: den Auszahlungsbetrag als Nettogehalt,
-        /// auch ohne Sonderzahlungen (ein abweichend vorgegebenes Nettogehalt geht vor), das
+        /// und legt die Gehaltswerte in die Gehaltsangaben: den Auszahlungsbetrag als Nettogehalt
+        /// (ein abweichend vorgegebenes Nettogehalt geht vor) und als Nettogehalt ohne
+        /// Sonderzahlungen (immer der errechnete), das
         /// sozialversicherungspflichtige Bruttogehalt, das monatliche Bruttogehalt ohne
         /// Sonderzahlungen (bei Selbständigen ein Zwölftel der Einkünfte), das Jahresbruttogehalt
         /// (zwölf Monatsgehälter und die Sonderzahlungen) und das rentenversicherungspflichtige
@@ -32,7 +33,17 @@ namespace Finanzplaner.Kundenverwaltung
                     sonderzahlungen += sz.Betrag;
                     if (MonatConverter.ToInt(sz.SonderzahlungMonat) == this._fall.Prognosedatum.Month && fall == this._fall)
                     {
-                        fall = this._fall.DeepCopy();
+                        // The copy's persons are not calculated (Fall.BerechnePersonen waits while StopCalculation is set).
+                        bool angehalten = StopCalculation;
+                        StopCalculation = true;
+                        try
+                        {
+                            fall = this._fall.DeepCopy();
+                        }
+                        finally
+                        {
+                            StopCalculation = angehalten;
+                        }
                         fall.CanCalculate = false;
                         Gehaltsangaben kopie = fall.GetPersonFromZuordnung(Zuordnung).Gehaltsangaben;
                         foreach (Sonderzahlung faellig in new[] { kopie.Sonderzahlung1, kopie.Sonderzahlung2, kopie.Sonderzahlung3 })
@@ -46,7 +57,7 @@ namespace Finanzplaner.Kundenverwaltung
                 svBrutto = rechner.Ergebnisse.aktuelle_Abrechnung.SVPflichtigesBruttogehalt;
             }
             g.NettoGehalt = g.AbweichendesNettogehalt != 0 ? g.AbweichendesNettogehalt : netto;
-            g.Ergebnisse.NettoGehalt_ohne_Sonderzahlungen = g.NettoGehalt;
+            g.Ergebnisse.NettoGehalt_ohne_Sonderzahlungen = netto;
             g.Ergebnisse.SV_pflichtigesBruttogehalt = svBrutto;
             g.Ergebnisse.Bruttogehalt_ohne_Sonderzahlungen = monatsbrutto;
             g.Ergebnisse.JahresBruttoGehalt = monatsbrutto * 12 + sonderzahlungen;

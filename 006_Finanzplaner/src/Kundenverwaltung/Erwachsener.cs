@@ -557,6 +557,7 @@ namespace Finanzplaner.Kundenverwaltung
                 if (Equals(value, this._fall))
                     return;
                 this._fall = value;
+                Neuberechnen();
                 OnPropertyChanged(nameof(Fall));
             }
         }
@@ -690,8 +691,9 @@ namespace Finanzplaner.Kundenverwaltung
             string name = (Vorname + " " + Nachname).Trim();
             this._ergebnisse.VollerName = name;
             this._ergebnisse.VollerNameMitAnrede = Gadgets.FormatVollerName(this._anrede, Vorname, Nachname);
-            this._ergebnisse.VollerNameMitAnredePlusSehrGeehrt = (this._anrede == eAnrede.Herr ? "Sehr geehrter " : this._anrede == eAnrede.Frau ? "Sehr geehrte " : "Guten Tag ")
-                + this._ergebnisse.VollerNameMitAnrede + ",";
+            this._ergebnisse.VollerNameMitAnredePlusSehrGeehrt = name.Length == 0 || this._anrede == eAnrede.Firma ? "Sehr geehrte Damen und Herren,"
+                : (this._anrede == eAnrede.Herr ? "Sehr geehrter " + this._ergebnisse.VollerNameMitAnrede : this._anrede == eAnrede.Frau
+                    ? "Sehr geehrte " + this._ergebnisse.VollerNameMitAnrede : "Guten Tag " + name) + ",";
             this._ergebnisse.VollerNameMitRolle = name + (this._personenTyp == ePersonTyp.Partner ? " (Partner)" : " (Kunde)");
             if (this._geburtsdatum != DateTime.MinValue)
                 this._ergebnisse.Alter = AlterErgebnis.Erstelle(this._geburtsdatum, this._prognosedatum, true);
@@ -774,6 +776,8 @@ namespace Finanzplaner.Kundenverwaltung
             output._fall = null;
             // The copy reports to no one of the original and recalculates on its own changes.
             output.ClearEventHandlers();
+            output._trennen = null;
+            output._berechnungLaeuft = false;
             output.Verbinde(true);
             return output;
         }
@@ -900,6 +904,8 @@ namespace Finanzplaner.Kundenverwaltung
             try
             {
                 this._rentenangaben.J(this._fall);
+                // The pay reads the child allowances, which the given allowance, the client's tax class and the forecast date change.
+                this._fall.Kinder?.SetzteKinderFreibetraege();
                 BerechneNettoGehalt(this._fall.IstOnline);
                 PKVBeitragsHelper.SetzePKVBeitraege(this._fall, Zuordnung);
                 foreach (Vorsorge vorsorge in this._fall.Vorsorgen.Liste)
@@ -935,32 +941,48 @@ namespace Finanzplaner.Kundenverwaltung
 
         /// <summary>
         /// Meldet die Person bei den Änderungen ihrer Gehalts-, Renten- und Krankenversicherungsangaben
-        /// an (anmelden) oder ab: jede löst Neuberechnen aus.
+        /// und der Listen ihrer Brutto- und Nettobezüge an (anmelden) oder ab: jede löst Neuberechnen
+        /// aus. Zuerst werden die zuletzt angemeldeten Teile abgemeldet, auch ersetzte.
         /// </summary>
         private void Verbinde(bool anmelden)
         {
-            foreach (ViewModelBase teil in new ViewModelBase[] { this._gehaltsangaben, this._gehaltsangaben?.Sonderzahlung1, this._gehaltsangaben?.Sonderzahlung2, this._gehaltsangaben?.Sonderzahlung3 })
+            this._trennen?.Invoke();
+            this._trennen = null;
+            if (!anmelden)
+                return;
+            Gehaltsangaben g = this._gehaltsangaben;
+            foreach (ViewModelBase teil in new ViewModelBase[] { g, g?.Sonderzahlung1, g?.Sonderzahlung2, g?.Sonderzahlung3, this._krankenversicherung })
             {
                 if (teil == null)
                     continue;
-                teil.PropertyChanged -= Teil_PropertyChanged;
-                if (anmelden)
-                    teil.PropertyChanged += Teil_PropertyChanged;
+                teil.PropertyChanged += Teil_PropertyChanged;
+                this._trennen += () => teil.PropertyChanged -= Teil_PropertyChanged;
             }
-            foreach (ViewModelBase teil in new ViewModelBase[] { this._rentenangaben, this._krankenversicherung, this._krankenversicherungImRuhestand })
+            foreach (ViewModelBase teil in new ViewModelBase[] { this._rentenangaben, this._krankenversicherungImRuhestand })
             {
                 if (teil == null)
                     continue;
-                teil.CalculationNeeded -= Teil_CalculationNeeded;
-                if (anmelden)
-                    teil.CalculationNeeded += Teil_CalculationNeeded;
+                teil.CalculationNeeded += Teil_CalculationNeeded;
+                this._trennen += () => teil.CalculationNeeded -= Teil_CalculationNeeded;
+            }
+            foreach (System.Collections.Specialized.INotifyCollectionChanged liste in new System.Collections.Specialized.INotifyCollectionChanged[] { g?.Bruttobezuege, g?.Nettobezuege })
+            {
+                if (liste == null)
+                    continue;
+                liste.CollectionChanged += Teil_CalculationNeeded;
+                this._trennen += () => liste.CollectionChanged -= Teil_CalculationNeeded;
             }
         }
 
+        /// <summary>
+        /// Meldet ab, was Verbinde zuletzt angemeldet hat.
+        /// </summary>
+        private Action _trennen;
+
         private void Teil_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            // A new special payment object is wired like the first.
-            if (sender == this._gehaltsangaben && e.PropertyName != null && e.PropertyName.StartsWith("Sonderzahlung"))
+            // A new special payment object or list of payments is wired like the first; the replaced one no longer is.
+            if (sender == this._gehaltsangaben && e.PropertyName != null && (e.PropertyName.StartsWith("Sonderzahlung") || e.PropertyName.EndsWith("bezuege")))
                 Verbinde(true);
             Neuberechnen();
         }

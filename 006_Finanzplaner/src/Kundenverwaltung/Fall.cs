@@ -545,6 +545,9 @@ namespace Finanzplaner.Kundenverwaltung
         private void OnFamilienstandChanged()
         {
             Pruefe_Verwandtschaft();
+            // The child allowances go by the household; Kinder.Calculate sets them and recalculates both persons.
+            if (!StopCalculation)
+                this._kinder?.DoCalculate();
             OnPropertyChanged(nameof(AnzahlPersonen));
         }
 
@@ -871,8 +874,9 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         /// <summary>
-        /// After an import: every part knows this case again, the forecast date is passed on, and
-        /// insured persons and children are brought in line with the household.
+        /// After an import: every part knows this case again, the forecast date is passed on,
+        /// insured persons and children are brought in line with the household, and the children's
+        /// allowances and both persons' derived values are calculated (Kinder.Calculate).
         /// </summary>
         public void UpdateNachImport()
         {
@@ -911,11 +915,11 @@ namespace Finanzplaner.Kundenverwaltung
         /// <summary>
         /// Rechnet die abgeleiteten Werte beider Personen neu (Erwachsener.Berechnung), wie nach
         /// dem Laden oder einer Änderung am Fall, die sie betrifft; nicht, solange der Fall nicht
-        /// rechnen darf (CanCalculate).
+        /// rechnen darf (CanCalculate) oder die Berechnungen angehalten sind (StopCalculation).
         /// </summary>
         public void BerechnePersonen()
         {
-            if (!this._canCalculate)
+            if (!this._canCalculate || StopCalculation)
                 return;
             this._kunde?.Berechnung();
             this._partner?.Berechnung();

@@ -1527,7 +1527,9 @@ namespace Finanzplaner.Kundenverwaltung
         /// Calculates the dates of these pension details for the person of the case they belong
         /// to: the regular retirement age by birth date (and degree of disability) and its start
         /// date, the start date of the desired pension (none desired: the regular one), the time
-        /// from the forecast date to it, the life expectancy by DAV 2004 R and the Sterbetafel
+        /// from the forecast date to it, the start of the payments (RentenPensionZahlungAb where
+        /// entered, else the desired start), the age at entry into working life, the life
+        /// expectancy by DAV 2004 R and the Sterbetafel
         /// 2016/18 and the one by the case's table (LebenserwartungGUI; the unisex table does not
         /// ship, so a case on it gets none), the end of the calculation (Berechnung_bis where
         /// entered, else that life expectancy), the time from the pension start to that end and to
@@ -1547,6 +1549,11 @@ namespace Finanzplaner.Kundenverwaltung
             ergebnisse.Regelaltersrentenbeginn = Rechengroessen.ErmittleRentenbeginnAlter(geburt, person.GradDerBehinderung);
             ergebnisse.RegelaltersrentenbeginnZeitpunkt = BeginnAbAlter(geburt, ergebnisse.Regelaltersrentenbeginn.MonateGesamt);
             ergebnisse.GewuenschterRentenbeginnZeitpunkt = BeginnAbAlter(geburt, RentenbeginnFuerBerechnung(this).MonateGesamt);
+            // Payments of a pension or civil-service pension start at the entered age, else with the desired pension.
+            ergebnisse.RentenPensionZahlungAbZeitpunkt = pensionseintritt != null && pensionseintritt.Jahre > 0
+                ? BeginnAbAlter(geburt, pensionseintritt.MonateGesamt) : ergebnisse.GewuenschterRentenbeginnZeitpunkt;
+            ergebnisse.Alter_bei_Eintritt_in_das_Berufsleben = eintritt_in_das_Berufsleben.IsNotMinValue()
+                ? AlterErgebnis.Erstelle(geburt, eintritt_in_das_Berufsleben) : new AlterErgebnis();
             ergebnisse.DauerBisRentenbeginn = fall.Prognosedatum < ergebnisse.GewuenschterRentenbeginnZeitpunkt
                 ? AlterErgebnis.Erstelle(fall.Prognosedatum, ergebnisse.GewuenschterRentenbeginnZeitpunkt)
                 : AlterErgebnis.MinAlter;
