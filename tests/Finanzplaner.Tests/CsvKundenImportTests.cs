@@ -60,5 +60,29 @@ namespace Finanzplaner.Tests
                 File.Delete(datei);
             }
         }
+
+        [Fact]
+        public void ZeilenMitAbschliessendemSemikolonWerdenEingelesen()
+        {
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                // Every row ends in ";", so each data row has one cell more than the header.
+                File.WriteAllText(datei, "Vorname;Name\r\nJürgen;Müller;\r\nErika;Musterfrau;\r\n", Encoding.GetEncoding(1252));
+
+                CSVImport import = new CSVImport();
+                import.SpaltenEinlesen(datei);
+                import.LadeFealle();
+
+                Assert.Equal(2, import.Faelle.Count);
+                Assert.Equal("Müller", import.Faelle[0].Kunde.Nachname);
+                Assert.Equal("Musterfrau", import.Faelle[1].Kunde.Nachname);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
     }
 }

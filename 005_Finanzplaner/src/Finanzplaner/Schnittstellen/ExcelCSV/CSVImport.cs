@@ -199,7 +199,7 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 			// or a line without separators. It is rejected so LadeFealle skips it.
 			if (strings.GetUpperBound(0) == 0)
 			{ throw new Exception("invalid line"); }
-			for (int j = 0; j <= strings.GetUpperBound(0); j++)
+			for (int j = 0; j <= strings.GetUpperBound(0) && j < this.Zuordnungen.Count; j++)
 				if (this.Zuordnungen[j].Zuordnung != eFeldzuordnung.keine)
 				{
 					if (j > this.Zuordnungen.Count) throw new Exception("Logic error");
