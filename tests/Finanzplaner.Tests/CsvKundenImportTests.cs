@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Threading;
+using Finanzplaner.Allgemein;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Schnittstellen.ExcelCSV;
 using Xunit;
@@ -84,5 +85,21 @@ namespace Finanzplaner.Tests
             }
         }
 
+        [Fact]
+        public void LetzteZelleMitVerdoppeltenAnfuehrungszeichenOhneZeilenumbruch()
+        {
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                File.WriteAllText(datei, "\"a\"\"b@example.org\"\"\"");
+                ExcelCsvWriterReader reader = new ExcelCsvWriterReader(datei);
+                reader.Read();
+                Assert.Equal("a\"b@example.org\"", reader.Lines[0][0]);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
     }
 }

@@ -248,7 +248,9 @@ namespace Finanzplaner.Allgemein
 					prevItemwasNewLine = item == "\r" || item == "\n";
 				}
 			}
-			// The row that is open at the end of the file is finished as at a line break.
+			// The row that is open at the end of the file is finished as at a line break, with the
+			// quotes still pending (doubled ones, and the closing one) taken as there.
+			cellbuilder.Append('"', quotinouscounter / 2);
 			if (!prevItemwasNewLine && (cellbuilder.Length > 0 || oneline.Count > 0))
 			{
 				finalizeCell(true);
