@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Threading;
+using Finanzplaner.Allgemein;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.Schnittstellen.ExcelCSV;
 using Xunit;
@@ -57,6 +58,46 @@ namespace Finanzplaner.Tests
             finally
             {
                 Thread.CurrentThread.CurrentCulture = kultur;
+                File.Delete(datei);
+            }
+        }
+
+        [Fact]
+        public void ZeilenMitAbschliessendemSemikolonWerdenEingelesen()
+        {
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                // Every row ends in ";", so each data row has one cell more than the header.
+                File.WriteAllText(datei, "Vorname;Name\r\nJürgen;Müller;\r\nErika;Musterfrau;\r\n", Encoding.GetEncoding(1252));
+
+                CSVImport import = new CSVImport();
+                import.SpaltenEinlesen(datei);
+                import.LadeFealle();
+
+                Assert.Equal(2, import.Faelle.Count);
+                Assert.Equal("Müller", import.Faelle[0].Kunde.Nachname);
+                Assert.Equal("Musterfrau", import.Faelle[1].Kunde.Nachname);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
+        [Fact]
+        public void LetzteZelleMitVerdoppeltenAnfuehrungszeichenOhneZeilenumbruch()
+        {
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                File.WriteAllText(datei, "\"a\"\"b@example.org\"\"\"");
+                ExcelCsvWriterReader reader = new ExcelCsvWriterReader(datei);
+                reader.Read();
+                Assert.Equal("a\"b@example.org\"", reader.Lines[0][0]);
+            }
+            finally
+            {
                 File.Delete(datei);
             }
         }
