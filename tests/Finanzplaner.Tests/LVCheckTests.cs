@@ -55,6 +55,21 @@ namespace Finanzplaner.Tests
             Assert.Contains("Vertrag " + DruckText.Euro(2000) + " € " + DruckText.Euro(2100) + " € " + DruckText.Euro(100) + " € " + (3.30).toProzentString(), text);
         }
 
+        /// <summary>
+        /// A new case sets no year for the insurers' asset split (neither the LV check nor its print has a field for it):
+        /// the LV/RV analysis prints the row that today's year takes.
+        /// </summary>
+        [Fact]
+        public void AnlageverteilungOhneJahrNimmtDieZeileDesLaufendenJahres()
+        {
+            var data = new Data.XmlData();
+
+            string text = DruckText.Drucke(data.GetLVRVAnalysePO(), data.Eingaben);
+
+            double renten = VSA.StrukturKapitalanlagenLV.GetAnlageVErteilung(DateTime.Today.Year).AnteilRenten;
+            Assert.Contains("Renten " + renten.ToString("0.0") + " %", text);
+        }
+
         [Fact]
         public void SteuerNurAufPositivenErtrag()
         {

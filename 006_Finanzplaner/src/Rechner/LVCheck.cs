@@ -188,8 +188,8 @@ namespace Finanzplaner.Rechner
         }
       }
       Ergebnisse.ZeigeEigeneAnlageverteilung = (Eingaben.ZeigeEigeneAnlageverteilung ? eVisibility.Visible : eVisibility.Collapsed);
-      // Must run before GetPie, which reads the shares this sets for the chosen year.
-      Eingaben.Anlageverteilung.SetzeAnlageVerteilung(Eingaben.Anlageverteilung.Jahr.toInt());
+      // Must run before GetPie, which reads the shares this sets for the chosen year (none chosen: today's).
+      Eingaben.Anlageverteilung.SetzeAnlageVerteilung(Eingaben.Anlageverteilung.Jahr.toInt(DateTime.Today.Year));
       Ergebnisse.PieModelPortfolio = GetPie();
       Ergebnisse.PieModelPortfolio2 = Get2Pie();
       DoAusgabeFehler();
