@@ -79,6 +79,9 @@ namespace Finanzplaner.Tests
             Assert.Contains("Lena Mustermann", text);
             Assert.Contains("(8 J. 8 M.)", text);
             Assert.Contains("erika@example.org", text);
+            // Kein gewünschter Rentenbeginn erfasst: der Beginn der Regelaltersrente mit dem Alter, zu dem er gehört
+            // (Erika, geboren 15.03.1980, wird 67 am 14.03.2047; Max, geboren 01.07.1978, am 30.06.2045).
+            Assert.Contains("Rentenbeginn - 04.2047 (67 J. 0 M.) - 07.2045 (67 J. 0 M.)", text);
         }
 
         /// <summary>

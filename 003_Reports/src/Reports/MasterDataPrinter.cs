@@ -121,7 +121,7 @@ namespace Reports
             if (optionen.print_ruhestandsvorgaben)
                 ZeichnePersonen("Ruhestandsvorgaben", t =>
                 {
-                    ZeilePersonen(t, "Rentenbeginn", p => FormatDateAndAge(p.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt, p.Rentenangaben.GewuenschterRentenbeginn));
+                    ZeilePersonen(t, "Rentenbeginn", p => FormatDateAndAge(p.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt, new Alter(Rentenangaben.RentenbeginnFuerBerechnung(p.Rentenangaben))));
                     ZeilePersonen(t, "Berechnung bis", StammdatenPrinterHelpNeu.GetBerechnungBisText);
                 });
             if (optionen.print_krankenversicherung_ruhestand)
