@@ -148,6 +148,22 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void ZvEZumEingegebenenSteuersatzVon42Prozent()
+        {
+            Daten daten = Eingaben(eAusstiegVersorgungswerkTyp.Kapitalkonto);
+            daten.Fall.Prognosedatum = new DateTime(2024, 1, 1);
+            daten.AusstiegVersorgungswerk.SteuersatzSparphase = 42;
+            var rechner = new VersorgungswerkRente(daten.Fall, daten.AusstiegVersorgungswerk);
+
+            rechner.Berechnen();
+
+            // Tarif 2024 ab 17.005 €: ((181,19 z + 2.397) z + 991,21) mit z = (zvE − 17.005) / 10.000, Grenzsteuersatz
+            // (362,38 z + 2.397) / 100 % erreicht 42 % bei z = 1.803 / 362,38, zvE 66.759,40 €; der Euro von 66.759 auf
+            // 66.760 € kostet also 42 %, der davor weniger. Nicht 277.825 € (Beginn der 45 %).
+            Assert.Equal(66759, rechner.Ergebnisse.zvEHeute);
+        }
+
+        [Fact]
         public void SterbetafelOhneWerteWirdGemeldet()
         {
             VersorgungswerkRente rechner = Rechner(eAusstiegVersorgungswerkTyp.Leibrente);

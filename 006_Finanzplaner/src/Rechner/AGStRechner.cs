@@ -435,19 +435,19 @@ namespace Finanzplaner.Rechner
             return steuern;
         }
 
-        /// <summary>Kleinstes zu versteuerndes Einkommen, dessen Grenzsteuersatz den Satz erreicht (Bisektion).</summary>
+        /// <summary>Kleinstes zu versteuerndes Einkommen, dessen Grenzsteuersatz den Satz bis auf Rundungsreste erreicht (Bisektion).</summary>
         internal double ZvEZuGrenzsteuersatz(double grenzsteuersatz)
         {
             double unten = 0;
             double oben = 1000000;
-            if (BerechneSteuern(oben).Ergebnisse.Grenzsteuersatz < grenzsteuersatz)
+            if (BerechneSteuern(oben).Ergebnisse.Grenzsteuersatz < grenzsteuersatz - 1e-6)
             {
                 return oben;
             }
             for (int i = 0; i < 40; i++)
             {
                 double mitte = (unten + oben) / 2;
-                if (BerechneSteuern(mitte).Ergebnisse.Grenzsteuersatz < grenzsteuersatz)
+                if (BerechneSteuern(mitte).Ergebnisse.Grenzsteuersatz < grenzsteuersatz - 1e-6)
                 {
                     unten = mitte;
                 }
