@@ -24,9 +24,10 @@ namespace Finanzplaner.Tests
             // Tax-free bAV contributions 2024: 8 % of 90,600 euro.
             Assert.Equal(7248.0, erg.RG2.bAV_Steuerfrei, 2);
 
+            // The rows show the change from the comparison year (2024) to the chosen year (2023).
             SVRechengroeßenZeile bbg = erg.ListeBBGs[0];
-            Assert.Equal(3000.0, bbg.Differenz, 2);
-            Assert.Equal((90600.0 / 87600.0 - 1.0) * 100.0, bbg.Steigerung, 6);
+            Assert.Equal(-3000.0, bbg.Differenz, 2);
+            Assert.Equal((87600.0 / 90600.0 - 1.0) * 100.0, bbg.Steigerung, 6);
         }
 
         [Fact]
@@ -40,6 +41,9 @@ namespace Finanzplaner.Tests
             Assert.Equal(2024, erg.RG.Jahr);
             Assert.Equal(2023, erg.RG2.Jahr);
             Assert.Equal(-3000.0, erg.RGDifferenz.BBG_RV_West, 2);
+            // The rows (screen and print) show the change from 2023 to 2024: +3,000 euro, +3.42 %.
+            Assert.Equal(3000.0, erg.ListeBBGs[0].Differenz, 2);
+            Assert.Equal((90600.0 / 87600.0 - 1.0) * 100.0, erg.ListeBBGs[0].Steigerung, 6);
         }
 
         [Fact]

@@ -5,7 +5,8 @@ namespace Finanzplaner.Rechner
 {
     /// <summary>
     /// One row of the comparison tables of the social-insurance figures: a value in two years, the
-    /// difference and the average yearly increase.
+    /// difference and the average yearly increase, both from the comparison year (Wert2) to the
+    /// chosen year (Wert1).
     /// </summary>
     public sealed class SVRechengroeßenZeile
     {
@@ -19,8 +20,8 @@ namespace Finanzplaner.Rechner
             Wert1 = wert1;
             Wert2 = wert2;
             IstProzent = istProzent;
-            Differenz = wert2 - wert1;
-            Steigerung = Veraenderung(wert1, wert2, jahre, true);
+            Differenz = wert1 - wert2;
+            Steigerung = Veraenderung(wert2, wert1, Math.Abs(jahre), true);
         }
 
         public string Beschreibung { get; set; }
@@ -30,7 +31,7 @@ namespace Finanzplaner.Rechner
         public double Differenz { get; set; }
 
         /// <summary>
-        /// Average increase per year in percent from Wert1 to Wert2.
+        /// Average increase per year in percent from Wert2 to Wert1.
         /// </summary>
         public double Steigerung { get; set; }
 
