@@ -62,7 +62,7 @@ namespace Finanzplaner.Tests
         /// <summary>
         /// Each kind of contract lands in its own list of the case: a liability insurance among
         /// the other insurances, a fund savings plan among the provisions, a ship holding among
-        /// the holdings, each with its type; a second import updates them instead of adding.
+        /// the holdings, each with its type and the case; a second import updates them instead of adding.
         /// </summary>
         [Fact]
         public void JedeVertragsartLandetInIhrerListe()
@@ -87,6 +87,8 @@ namespace Finanzplaner.Tests
             Assert.Equal(eVersicherungssparte.PrivatHaftpflicht, Assert.Single(fall.SonstigeVersicherungen.Liste).Versicherungssparte);
             Assert.Equal(eVorsorgeart.Fondssparplan, Assert.Single(fall.Vorsorgen.Liste).Vorsorgeart);
             Assert.Equal(eBeteiligungsart.Schiffsbeteiligung, Assert.Single(fall.Beteiligungen.Liste).Beteiligungsart);
+            Assert.Same(fall, fall.Vorsorgen.Liste[0].Fall);
+            Assert.Same(fall, fall.Beteiligungen.Liste[0].Fall);
             Assert.Empty(fall.Darlehen.Liste);
         }
     }

@@ -269,7 +269,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         }
                         else
                         {
-                            FPVertragVorsorge = new Vorsorge() { Vorsorgeart = GetVorsorgeart(mwvv) };
+                            FPVertragVorsorge = new Vorsorge(fall, false) { Vorsorgeart = GetVorsorgeart(mwvv) };
                             if (FPVertragVorsorge.Vorsorgeart == eVorsorgeart.undefiniert || FPVertragVorsorge.Vorsorgeart == eVorsorgeart.Undefiniert)
                             {
                                 string pruef = $"Vorsorgevertrag vom Typ {mwvv.Vertragsart} " +
@@ -325,7 +325,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                             }
                             else
                             {
-                                FPVertragBeteiligung = new Beteiligung() { Beteiligungsart = GetBeteiligungsart(mwvv) };
+                                FPVertragBeteiligung = new Beteiligung(fall) { Beteiligungsart = GetBeteiligungsart(mwvv) };
                                 if (FPVertragBeteiligung.Beteiligungsart == eBeteiligungsart.keineAngabe)
                                 {
                                     string pruef = $"Beteiligungsvertrag vom Typ {mwvv.Vertragsart} " +
