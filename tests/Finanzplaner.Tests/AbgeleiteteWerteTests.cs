@@ -290,6 +290,33 @@ namespace Finanzplaner.Tests
         }
 
         /// <summary>
+        /// The couple in the statutory health insurance, both parents of the two children: no childless surcharge on
+        /// the care insurance: half of 3.4 % = 1.7 %, less 0.25 for the second child (§ 55 Abs. 3 SGB XI) = 1.45 %:
+        /// 4,500 x 1.45 % = 65.25 € and 2,500 x 1.45 % = 36.25 €. Without the children they pay the childless rate
+        /// (2.3 %), so adding the children raises the net pay.
+        /// </summary>
+        [Fact]
+        public void ParentsPayCareInsuranceWithoutTheChildlessSurcharge()
+        {
+            Fall fall = Ehepaar(new Fall(false));
+            Kind[] kinder = fall.Kinder.Liste.ToArray();
+            fall.Kinder.Liste.Clear();
+            fall.Kunde.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
+            fall.Partner.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
+            double ohneKinder = fall.Kunde.Gehaltsangaben.NettoGehalt;
+            foreach (Kind kind in kinder)
+                fall.Kinder.Liste.Add(kind);
+
+            Assert.True(fall.Kunde.Gehaltsangaben.NettoGehalt > ohneKinder);
+            foreach (var (zuordnung, pv) in new[] { (eZuordnung.Kunde, 65.25), (eZuordnung.Partner, 36.25) })
+            {
+                var rechner = new GehaltsrechnerKomplett(fall) { Zuordnung = zuordnung };
+                rechner.Berechnen(true);
+                Assert.Equal(pv, rechner.Ergebnisse.aktuelle_Abrechnung.PV_Beitrag, 2);
+            }
+        }
+
+        /// <summary>
         /// The Günstigerprüfung deducts the basic health cover at half the general rate without sick pay (14.0 %)
         /// plus the employee's half of the extra contribution (1.7 % / 2) and the care contribution of the childless
         /// (2.3 %): 28,000 x (7 % + 0.85 %) = 2,198 and 28,000 x 2.3 % = 644, together 2,842.

@@ -904,6 +904,8 @@ namespace Finanzplaner.Kundenverwaltung
                 this._rentenangaben.J(this._fall);
                 // The pay reads the child allowances, which the given allowance, the client's tax class and the forecast date change.
                 this._fall.Kinder?.SetzteKinderFreibetraege();
+                // Childless (care surcharge) unless a child in the case is the person's child.
+                this._krankenversicherung?.SetzeKinderlosAb23Fest(this._fall.Kinder?.Liste.All(k => (Zuordnung == eZuordnung.Partner ? k.KindschaftsverhaeltnisPartner : k.KindschaftsverhaeltnisKunde) == eKindschaftsverhaeltnis.keins) ?? true);
                 BerechneNettoGehalt(this._fall.IstOnline);
                 PKVBeitragsHelper.SetzePKVBeitraege(this._fall, Zuordnung);
                 foreach (Vorsorge vorsorge in this._fall.Vorsorgen.Liste)
