@@ -37,11 +37,41 @@ namespace Finanzplaner.Tests
             // n = −ln(1 − 18,000 × 0.02/12 / 200) / ln(1 + 0.02/12) = 97.6 → 98 rates.
             Assert.Contains("Anzahl Darlehensraten 98 98 98", text);
             // First rate one month after the allocation: 18,000 × 0.02/12 = 30.00 € interest, 170.00 € repaid.
-            BausparRechnerTilgungsJahr ersteRate = daten.BausparRechner.Berechnung1.Ergebnisse.TilgungsJahre[1];
+            BausparRechnerTilgungsJahr ersteRate = daten.BausparRechner.Berechnung1.Ergebnisse.TilgungsJahre[0];
             Assert.Equal(new DateTime(2034, 1, 1), ersteRate.Datum);
             Assert.Equal(30.00, ersteRate.Zinsen, 2);
             Assert.Equal(170.00, ersteRate.Tilgung, 2);
             Assert.Equal(-17830.00, ersteRate.Saldo, 2);
+        }
+
+        [Fact]
+        public void BausparTilgungsplanZeigtJedeRateEinmal()
+        {
+            var daten = new Daten();
+            BausparRechnerEingaben e = daten.BausparRechner.Berechnung1.Eingaben;
+            e.Bausparsumme = 50000;
+            e.Sparbeitrag = 200;
+            e.ErsteSparrate = new DateTime(2025, 1, 1);
+            e.SparDauer = new Alter(7);
+            e.GuthabenZinssatz = 0.5;
+            e.AbschlussgebuehrInEuro = 500;
+            e.KontofuehrungeGebuehr = 12;
+            e.DarlehensZinssatz = 2.5;
+            e.DarlehensGebuehr = 2;
+            e.DarlehensRate = 300;
+
+            // As the calculator's screen computes it.
+            daten.BausparRechner.Berechnen();
+
+            BausparRechnerErgebnisse r = daten.BausparRechner.Berechnung1.Ergebnisse;
+            // Balance at the allocation (Dec 2031) 16,490.17 €: loan (50,000 − 16,490.17) × 1.02 =
+            // 34,180.03 €. Checked by hand month by month (interest 2.5 %/12 rounded to the cent,
+            // 300 € a month from Jan 2032): 131 rates, the last 60.36 + 0.13 = 60.49 € in Nov 2042.
+            Assert.Equal(131, r.TilgungsJahre.Count);
+            Assert.Equal(300, r.TilgungsJahre[0].Rate, 2);
+            Assert.Equal(new DateTime(2042, 11, 1), r.TilgungsJahre[130].Datum);
+            Assert.Equal(60.49, r.TilgungsJahre[130].Rate, 2);
+            Assert.Equal(34180.03, r.TilgungsJahreSumme.Tilgung, 2);
         }
 
         [Fact]

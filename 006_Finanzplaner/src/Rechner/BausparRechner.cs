@@ -183,12 +183,12 @@ namespace Finanzplaner.Rechner
 
             this.Ergebnisse.TilgungsJahre.Clear();
             this.Ergebnisse.TilgungsJahreSumme.Clear();
-            // The last entry of Zahlungen is not turned into a row. With an empty list the loop
-            // does not run.
-            for (int i = 0; i < this.darlehensRechner.Ergebnis.Zahlungen.Count - 1; i++)
+            // The first entry of Zahlungen is the payout, not a rate, and is not turned into a row.
+            // With an empty list the loop does not run.
+            for (int i = 1; i < this.darlehensRechner.Ergebnis.Zahlungen.Count; i++)
             {
                 BausparRechnerTilgungsJahr zeile = new BausparRechnerTilgungsJahr();
-                zeile.Nummer = i + 1;
+                zeile.Nummer = i;
                 zeile.Datum = this.darlehensRechner.Ergebnis.Zahlungen[i].Datum.toDateTime();
                 zeile.Rate = this.darlehensRechner.Ergebnis.Zahlungen[i].Annuitaet;
                 zeile.Tilgung = this.darlehensRechner.Ergebnis.Zahlungen[i].Tilgung;
