@@ -33,15 +33,16 @@ namespace Finanzplaner.Tests
             Assert.Contains("Bausparrechner", text);
             // 120 monthly rates of 100 € without interest or fees.
             Assert.Contains("Guthaben bei Zuteilung " + DruckText.Euro(12000), text);
-            // Loan 30,000 − 12,000 = 18,000 € from the allocation (1 Dec 2033), 2 %, 200 € a month:
-            // n = −ln(1 − 18,000 × 0.02/12 / 200) / ln(1 + 0.02/12) = 97.6 → 98 rates.
+            // Loan 30,000 − 12,000 = 18,000 € from the allocation (1 Dec 2033), 2 %, 200 € a month, the
+            // first at once: 1 + (−ln(1 − 17,800 × 0.02/12 / 200) / ln(1 + 0.02/12) = 96.4 → 97) = 98 rates.
             Assert.Contains("Anzahl Darlehensraten 98 98 98", text);
-            // First rate one month after the allocation: 18,000 × 0.02/12 = 30.00 € interest, 170.00 € repaid.
+            // The first rate falls in the allocation month, which the calculator hands the loan: no
+            // interest yet, 200.00 € repaid.
             BausparRechnerTilgungsJahr ersteRate = daten.BausparRechner.Berechnung1.Ergebnisse.TilgungsJahre[0];
-            Assert.Equal(new DateTime(2034, 1, 1), ersteRate.Datum);
-            Assert.Equal(30.00, ersteRate.Zinsen, 2);
-            Assert.Equal(170.00, ersteRate.Tilgung, 2);
-            Assert.Equal(-17830.00, ersteRate.Saldo, 2);
+            Assert.Equal(new DateTime(2033, 12, 1), ersteRate.Datum);
+            Assert.Equal(0.00, ersteRate.Zinsen, 2);
+            Assert.Equal(200.00, ersteRate.Tilgung, 2);
+            Assert.Equal(-17800.00, ersteRate.Saldo, 2);
         }
 
         [Fact]
@@ -66,11 +67,14 @@ namespace Finanzplaner.Tests
             BausparRechnerErgebnisse r = daten.BausparRechner.Berechnung1.Ergebnisse;
             // Balance at the allocation (Dec 2031) 16,490.17 €: loan (50,000 − 16,490.17) × 1.02 =
             // 34,180.03 €. Checked by hand month by month (interest 2.5 %/12 rounded to the cent,
-            // 300 € a month from Jan 2032): 131 rates, the last 60.36 + 0.13 = 60.49 € in Nov 2042.
-            Assert.Equal(131, r.TilgungsJahre.Count);
+            // 300 € a month from the allocation month, the first without interest): 130 rates, the
+            // last 266.66 + 0.56 = 267.22 € in Sep 2042.
+            Assert.Equal(130, r.TilgungsJahre.Count);
+            Assert.Equal(new DateTime(2031, 12, 1), r.TilgungsJahre[0].Datum);
             Assert.Equal(300, r.TilgungsJahre[0].Rate, 2);
-            Assert.Equal(new DateTime(2042, 11, 1), r.TilgungsJahre[130].Datum);
-            Assert.Equal(60.49, r.TilgungsJahre[130].Rate, 2);
+            Assert.Equal(new DateTime(2042, 9, 1), r.TilgungsJahre[129].Datum);
+            Assert.Equal(267.22, r.TilgungsJahre[129].Rate, 2);
+            Assert.Equal(130, r.AnzahlDarlehensRaten);
             Assert.Equal(34180.03, r.TilgungsJahreSumme.Tilgung, 2);
         }
 

@@ -169,8 +169,8 @@ namespace Finanzplaner.Finanzierungsrechner
                 SetzeFehler(r, r.FehlerDarlehen);
                 return;
             }
-            // Liegt der erste Termin im Monat der Auszahlung (wie beim Bauspardarlehen zur Zuteilung),
-            // folgt er eine Zahlungsperiode danach.
+            // Liegt die erste Rate im Monat der Auszahlung (wie beim Bauspardarlehen zur Zuteilung),
+            // wird sie in diesem Monat gezahlt, noch ohne Zinsen.
             if (MonatsIndex(e.Datum_erster_Ratenzahlung) < startIndex)
             {
                 r.FehlerDatumRatenzahlung = "Die erste Rate darf nicht vor der Auszahlung des Darlehens liegen.";
@@ -232,13 +232,13 @@ namespace Finanzplaner.Finanzierungsrechner
             int ersterZins = MonatsIndex(e.Datum_erster_Zinsabschluss);
             bool bindungErfasst = endeBindung <= startIndex;
             int letzterMonat = startIndex;
-            for (int schritt = 1; schritt <= MaxMonate && rest > 0.005; schritt++)
+            for (int schritt = ersteRate == startIndex ? 0 : 1; schritt <= MaxMonate && rest > 0.005; schritt++)
             {
                 int monat = startIndex + schritt;
                 DateTime datum = start.AddMonths(schritt);
                 letzterMonat = monat;
                 double zins = monat <= endeBindung ? zins1 : zins2;
-                aufgelaufen += rest * zins / 12.0;
+                aufgelaufen += schritt == 0 ? 0 : rest * zins / 12.0;
 
                 bool zinsTermin = monat >= ersterZins && (monat - ersterZins) % monateZins == 0;
                 bool rateTermin = monat >= ersteRate && (monat - ersteRate) % monateRate == 0;
@@ -324,10 +324,11 @@ namespace Finanzplaner.Finanzierungsrechner
                 }
             }
 
-            int laufzeit = letzterMonat - startIndex;
+            // Mit der ersten Rate im Auszahlungsmonat zählt dieser Monat zur Laufzeit.
+            int laufzeit = letzterMonat - startIndex + (ersteRate == startIndex ? 1 : 0);
             bool getilgt = rest <= 0.005;
             r.Tatsaechliche_Laufzeit_in_Monaten = getilgt ? laufzeit : 0;
-            r.Datum_Darlehnstilgung = start.AddMonths(laufzeit);
+            r.Datum_Darlehnstilgung = start.AddMonths(letzterMonat - startIndex);
             r.GesamtlaufzeitAlter = new AlterErgebnis(laufzeit / 12, laufzeit % 12);
             r.GesamtLaufzeit = r.GesamtlaufzeitAlter.Text;
             if (!getilgt)
