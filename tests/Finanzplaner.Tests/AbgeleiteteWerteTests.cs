@@ -184,8 +184,8 @@ namespace Finanzplaner.Tests
 
         /// <summary>
         /// The print of the whole case (the customer screen's print button: GetCombinedPO with the options it starts
-        /// with) runs through every checked calculator and shows the yearly gross pay (Standard edition; in the PRO
-        /// edition the salary calculator needs the unisex life table, see the README).
+        /// with) runs through every checked calculator and shows the yearly gross pay (PRO edition, the edition a build
+        /// starts in).
         /// </summary>
         [Fact]
         public void WholeCasePrintWithItsDefaultOptionsShowsTheYearlyGrossPay()
@@ -193,7 +193,7 @@ namespace Finanzplaner.Tests
             var data = new XmlData();
             Ehepaar(data.Eingaben.Fall);
             eFPVersion vorher = Registrierung.FPVersionStatic;
-            Registrierung.FPVersionStatic = eFPVersion.Standard;
+            Registrierung.FPVersionStatic = eFPVersion.PROfessional;
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
             try
             {

@@ -8,8 +8,8 @@ namespace Finanzplaner.Tests
 {
     /// <summary>
     /// The full salary calculation as the calculator view runs it (GehaltsrechnerKomplett.Berechnen
-    /// fills the payroll core from the person). Run in the Standard edition, as the PDF tests do:
-    /// the PROfessional pension projection needs the unisex life table, which is not shipped.
+    /// fills the payroll core from the person). Run in the PROfessional edition, the edition a build
+    /// starts in, as the PDF tests do.
     /// </summary>
     [Collection("Programmedition")]
     public class GehaltsrechnerKomplettTests
@@ -26,7 +26,7 @@ namespace Finanzplaner.Tests
             var rechner = new GehaltsrechnerKomplett(fall) { Eingabe = new Daten { Fall = fall }.Gehaltsrechner };
 
             eFPVersion vorher = Registrierung.FPVersionStatic;
-            Registrierung.FPVersionStatic = eFPVersion.Standard;
+            Registrierung.FPVersionStatic = eFPVersion.PROfessional;
             try
             {
                 rechner.Berechnen(false);
@@ -46,6 +46,43 @@ namespace Finanzplaner.Tests
             Assert.Equal(552.66, a.Lohnsteuer, 2);
             Assert.Equal(842.00, a.SV_rechtliche_Abzuege, 2);
             Assert.Equal(4000 - a.steuerrechtliche_Abzuege - a.SV_rechtliche_Abzuege, a.Auszahlungsbetrag, 2);
+        }
+
+        /// <summary>
+        /// The bAV projection: 100 € a month converted from June 2024 to the pension at 67 on 1.5.2047 (275 months)
+        /// at 0 % return (the inputs' default) grows to 27,500 € and is paid out over the unisex life expectancy.
+        /// </summary>
+        [Fact]
+        public void BavProjectionPaysOutOverTheUnisexLifeExpectancy()
+        {
+            Fall fall = new Fall(false) { Prognosedatum = new DateTime(2024, 6, 1) };
+            fall.Kunde.Anrede = eAnrede.Herr;
+            fall.Kunde.Geburtsdatum = new DateTime(1980, 5, 1);
+            fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+            fall.Kunde.Bundesland = eBundesland.NordrheinWestfalen;
+            fall.Kunde.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
+            fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
+            fall.Kunde.bAVAngaben.neuebAV1.Durchfuehrungsweg = eDurchfuehrungsweg_bAV.Direktversicherung;
+            fall.Kunde.bAVAngaben.neuebAV1.bAV_ANAnteil = 100;
+            var rechner = new GehaltsrechnerKomplett(fall) { Eingabe = new Daten { Fall = fall }.Gehaltsrechner };
+
+            eFPVersion vorher = Registrierung.FPVersionStatic;
+            Registrierung.FPVersionStatic = eFPVersion.PROfessional;
+            try
+            {
+                rechner.Berechnen(false);
+            }
+            finally
+            {
+                Registrierung.FPVersionStatic = vorher;
+            }
+
+            GehaltsrechnerKomplettErgebnisHochrechnung h = rechner.Ergebnisse.Hochrechnung;
+            Assert.Equal(27500, h.GeschaetzteAblaufleistung, 2);
+            // Remaining life by Daten/Sterbetafeln/Unisex.csv (0.5 + the sum of the chances to survive to each later
+            // age, summed once by a script over the table's rows): 19.839 years at 67 = 238 months of the unisex
+            // pension.
+            Assert.Equal(27500.0 / 238, h.GeschaetzteRenteUnisex, 2);
         }
     }
 }

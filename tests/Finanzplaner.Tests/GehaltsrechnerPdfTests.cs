@@ -23,9 +23,8 @@ namespace Finanzplaner.Tests
 
     /// <summary>
     /// The salary report rendered to PDF and read back (the payslip section with the employee's
-    /// birth date and the payout the calculator computed). The PROfessional edition's pension
-    /// projection needs the unisex life table, which is not shipped, so the report is made in the
-    /// Standard edition. 4,000 € gross in June 2024, tax class 1.
+    /// birth date and the payout the calculator computed), made in the PROfessional edition, the
+    /// edition a build starts in. 4,000 € gross in June 2024, tax class 1.
     /// </summary>
     [Collection("Programmedition")]
     public class GehaltsrechnerPdfTests
@@ -85,10 +84,10 @@ namespace Finanzplaner.Tests
             }
         }
 
-        private static T ImStandard<T>(Func<T> f)
+        private static T ImPro<T>(Func<T> f)
         {
             eFPVersion vorher = Registrierung.FPVersionStatic;
-            Registrierung.FPVersionStatic = eFPVersion.Standard;
+            Registrierung.FPVersionStatic = eFPVersion.PROfessional;
             try
             {
                 return f();
@@ -104,7 +103,7 @@ namespace Finanzplaner.Tests
         {
             string text = null;
             string auszahlung = null;
-            ImStandard(() =>
+            ImPro(() =>
             {
                 Daten daten = Daten();
                 var rechner = new GehaltsrechnerKomplett(daten.Fall) { Eingabe = daten.Gehaltsrechner };
@@ -125,7 +124,7 @@ namespace Finanzplaner.Tests
         [Fact]
         public void AdvisorSummaryDrawsTheOrderConfirmationNoticeAndGoesOnOnTheNextPage()
         {
-            List<string> seiten = ImStandard(() => Seiten(new SalaryReportWriter(Daten(), new Einstellungen()).Render(PrintObject("Unterlagen Berater"))));
+            List<string> seiten = ImPro(() => Seiten(new SalaryReportWriter(Daten(), new Einstellungen()).Render(PrintObject("Unterlagen Berater"))));
 
             int hinweis = seiten.FindIndex(t => t.Contains("Auftragsbestätigung"));
             int tarif = seiten.FindIndex(t => t.Contains("Tarifgebundenheit"));

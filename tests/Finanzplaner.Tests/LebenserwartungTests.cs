@@ -9,16 +9,17 @@ namespace Finanzplaner.Tests
     public class LebenserwartungTests
     {
         [Fact]
-        public void UnisexLebenserwartungAusDerSterbetafel()
+        public void LebenserwartungAusDerSterbetafel()
         {
-            // Alter 0: niemand stirbt, Alter 1: die Hälfte, Alter 2: alle.
-            Lebenserwartung.SetzeTafel(eSterbetafeln.Unisex, new StringReader("Alter;Mann;Frau\n0;0;0\n1;0.5;0.5\n2;1;1\n"));
+            // Alter 0: niemand stirbt, Alter 1: die Hälfte, Alter 2: alle. Gesetzt als "eigene Vorgabe", deren Tafel
+            // sonst nichts liest, damit die ausgelieferten Tafeln für die anderen Tests bleiben.
+            Lebenserwartung.SetzeTafel(eSterbetafeln.eigeneVorgabe, new StringReader("Alter;Mann;Frau\n0;0;0\n1;0.5;0.5\n2;1;1\n"));
 
             // Mit 1 Jahr: 0,5 Jahre erwartetes Überleben ganzer Jahre plus ein halbes Jahr = Alter 2.
-            AlterErgebnis mitEins = Rechengroessen.ErmittleLebenserwartungUnisex(new DateTime(2000, 1, 1), new DateTime(2001, 1, 1));
+            AlterErgebnis mitEins = Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.eigeneVorgabe, false, new DateTime(2000, 1, 1), new DateTime(2001, 1, 1));
             Assert.Equal(24, mitEins.MonateGesamt);
             // Mit 1,5 Jahren: halb zwischen Alter 2 (mit 1) und 2,5 (mit 2).
-            AlterErgebnis mitEinsHalb = Rechengroessen.ErmittleLebenserwartungUnisex(new DateTime(2000, 1, 1), new DateTime(2001, 7, 1));
+            AlterErgebnis mitEinsHalb = Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.eigeneVorgabe, false, new DateTime(2000, 1, 1), new DateTime(2001, 7, 1));
             Assert.Equal(27, mitEinsHalb.MonateGesamt);
         }
 

@@ -15,7 +15,7 @@ namespace Finanzplaner.Tests
     /// The prints of the salary and tax calculators (factor method, tax relief, company
     /// calculation, salary optimisations, trade tax, insolvency levy) as "Drucken" makes them:
     /// the print object through pdf_generator, the PDF written and read back. The salary runs are
-    /// made in the Standard edition, as in GehaltsrechnerPdfTests.
+    /// made in the PROfessional edition, as in GehaltsrechnerPdfTests.
     /// </summary>
     [Collection("Programmedition")]
     public class LohnUndSteuerDruckTests
@@ -23,7 +23,7 @@ namespace Finanzplaner.Tests
         private static string Drucke(print_object po, Daten daten)
         {
             eFPVersion vorher = Registrierung.FPVersionStatic;
-            Registrierung.FPVersionStatic = eFPVersion.Standard;
+            Registrierung.FPVersionStatic = eFPVersion.PROfessional;
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
             try
             {

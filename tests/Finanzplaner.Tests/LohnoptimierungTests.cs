@@ -9,7 +9,7 @@ namespace Finanzplaner.Tests
     /// <summary>
     /// The salary calculator's Lohnoptimierung (Gehaltsrechner / bAV, "Lohn-Optimierungen"), as the
     /// calculator runs it: a goods voucher of 50 € a month paid on top of 4,000 € gross in June
-    /// 2024 (tax class 1, NRW, statutory health insurance). Standard edition, as the other salary
+    /// 2024 (tax class 1, NRW, statutory health insurance). PROfessional edition, as the other salary
     /// tests.
     /// </summary>
     [Collection("Programmedition")]
@@ -30,7 +30,7 @@ namespace Finanzplaner.Tests
             var rechner = new GehaltsrechnerKomplett(fall) { Eingabe = new Daten { Fall = fall }.Gehaltsrechner };
 
             eFPVersion vorher = Registrierung.FPVersionStatic;
-            Registrierung.FPVersionStatic = eFPVersion.Standard;
+            Registrierung.FPVersionStatic = eFPVersion.PROfessional;
             try
             {
                 rechner.Berechnen(false);

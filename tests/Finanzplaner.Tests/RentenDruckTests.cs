@@ -179,8 +179,6 @@ namespace Finanzplaner.Tests
         [Fact]
         public void LifeExpectancyPrintsTheAgeReachedByTheTable()
         {
-            // Age 0: nobody dies, age 1: half, age 2: all (as LebenserwartungTests sets it).
-            Lebenserwartung.SetzeTafel(eSterbetafeln.Unisex, new StringReader("Alter;Mann;Frau\n0;0;0\n1;0.5;0.5\n2;1;1\n"));
             Daten daten = Angestellter();
             daten.Fall.Prognosedatum = new DateTime(2001, 1, 1);
             daten.Fall.Kunde.Geburtsdatum = new DateTime(2000, 1, 1);
@@ -188,9 +186,11 @@ namespace Finanzplaner.Tests
             string text = Drucken(new lebenserwartung_print_object(), daten);
 
             Assert.Contains("Unisex-Tafel", text);
-            // At 1: half survive the year, so 0.5 + 0.5 years remain: age 2 reached on average.
-            Assert.Contains("2001", text);
-            Assert.Contains(new AlterErgebnis(2, 0).ToString(), text);
+            // The unisex row at 1 (2001), the same for men and women: Daten/Sterbetafeln/Unisex.csv gives a remaining
+            // life of 82.685 years at 1 (0.5 + the sum of the chances to survive to each later age, summed once by a
+            // script over the table's rows) = 992 months, so age 83 years 8 months reached on average.
+            string alter = new AlterErgebnis(83, 8).ToString();
+            Assert.Contains("1 2001 " + alter + " " + alter, text);
         }
 
         [Fact]

@@ -28,7 +28,7 @@ namespace Finanzplaner.Tests
             try
             {
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-                Registrierung.FPVersionStatic = eFPVersion.Standard;
+                Registrierung.FPVersionStatic = eFPVersion.PROfessional;
                 string csv = Path.Combine(ordner, "Angestellte.csv");
                 // The import leaves out the last column of a row, so a remark closes each one.
                 File.WriteAllLines(csv, new[]
