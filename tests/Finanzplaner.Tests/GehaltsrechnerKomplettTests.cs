@@ -55,7 +55,7 @@ namespace Finanzplaner.Tests
         [Fact]
         public void BavProjectionPaysOutOverTheUnisexLifeExpectancy()
         {
-            Fall fall = new Fall(false) { Prognosedatum = new DateTime(2024, 6, 1) };
+            Fall fall = new Fall(false) { Prognosedatum = new DateTime(2024, 6, 1), Sterbetafel = eSterbetafeln.Unisex };
             fall.Kunde.Anrede = eAnrede.Herr;
             fall.Kunde.Geburtsdatum = new DateTime(1980, 5, 1);
             fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
@@ -81,8 +81,11 @@ namespace Finanzplaner.Tests
             Assert.Equal(27500, h.GeschaetzteAblaufleistung, 2);
             // Remaining life by Daten/Sterbetafeln/Unisex.csv (0.5 + the sum of the chances to survive to each later
             // age, summed once by a script over the table's rows): 19.839 years at 67 = 238 months of the unisex
-            // pension.
+            // pension; 40.653 at 44 and 39.709 at 45, so at today's 44 years 1 month 11/12 x 40.653 + 1/12 x 39.709
+            // = 40.574 years = 487 months: 84 years 8 months, reached on 31.12.2064, the case's table's end for the
+            // other pension, 1.5.2047 to 1.1.2065 = 212 months.
             Assert.Equal(27500.0 / 238, h.GeschaetzteRenteUnisex, 2);
+            Assert.Equal(27500.0 / 212, h.GeschaetzteRente, 2);
         }
     }
 }

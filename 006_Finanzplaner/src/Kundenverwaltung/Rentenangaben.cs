@@ -1529,9 +1529,8 @@ namespace Finanzplaner.Kundenverwaltung
         /// date, the start date of the desired pension (none desired: the regular one), the time
         /// from the forecast date to it, the start of the payments (RentenPensionZahlungAb where
         /// entered, else the desired start), the age at entry into working life, the life
-        /// expectancy by DAV 2004 R and the Sterbetafel
-        /// 2016/18 and the one by the case's table (LebenserwartungGUI; the unisex table does not
-        /// ship, so a case on it gets none), the end of the calculation (Berechnung_bis where
+        /// expectancy by DAV 2004 R, the unisex table and the Sterbetafel 2016/18 and the one by
+        /// the case's table (LebenserwartungGUI), the end of the calculation (Berechnung_bis where
         /// entered, else that life expectancy), the time from the pension start to that end and to
         /// the life expectancy (DauerBisLebenserwartungUnisex, over which insurance products pay
         /// out). A pension starts on the first of the month after the age is reached (§ 99 SGB
@@ -1557,14 +1556,17 @@ namespace Finanzplaner.Kundenverwaltung
             ergebnisse.DauerBisRentenbeginn = fall.Prognosedatum < ergebnisse.GewuenschterRentenbeginnZeitpunkt
                 ? AlterErgebnis.Erstelle(fall.Prognosedatum, ergebnisse.GewuenschterRentenbeginnZeitpunkt)
                 : AlterErgebnis.MinAlter;
-            // The age the person reaches on average by the life tables DAV 2004 R and Sterbetafel 2016/18, seen from the
-            // forecast date.
+            // The age the person reaches on average by the life tables DAV 2004 R, Unisex and Sterbetafel 2016/18, seen from
+            // the forecast date.
             if (geburt <= fall.Prognosedatum)
             {
                 bool weiblich = person.Anrede == eAnrede.Frau;
                 ergebnisse.Lebenserwartung_nach_DAV2004R = Finanzplaner.Rechner.Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.DAV2004R,
                     weiblich, geburt, fall.Prognosedatum);
                 ergebnisse.Lebenserwartung_nach_DAV2004R_Zeitpunkt = BeginnAbAlter(geburt, ergebnisse.Lebenserwartung_nach_DAV2004R.MonateGesamt);
+                ergebnisse.LebenserwartungUnisex = Finanzplaner.Rechner.Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.Unisex,
+                    weiblich, geburt, fall.Prognosedatum);
+                ergebnisse.LebenserwartungUnisexZeitpunkt = BeginnAbAlter(geburt, ergebnisse.LebenserwartungUnisex.MonateGesamt);
                 ergebnisse.LebenserwartungSterbetafel = Finanzplaner.Rechner.Lebenserwartung.ErmittleLebenserwartung(eSterbetafeln.Stat20162018,
                     weiblich, geburt, fall.Prognosedatum);
                 ergebnisse.LebenserwartungSterbetafelZeitpunkt = BeginnAbAlter(geburt, ergebnisse.LebenserwartungSterbetafel.MonateGesamt);
