@@ -16,6 +16,7 @@ namespace Finanzplaner.Tests
     /// Christmas bonus, a loan, Riester data): the program works out the persons' derived values itself, and the
     /// calculators that read them run on it.
     /// </summary>
+    [Collection("Programmedition")]
     public class AbgeleiteteWerteTests
     {
         /// <summary>
@@ -299,6 +300,8 @@ namespace Finanzplaner.Tests
         public void ParentsPayCareInsuranceWithoutTheChildlessSurcharge()
         {
             Fall fall = Ehepaar(new Fall(false));
+            // In 2024, where the care rate is 3.4 %.
+            fall.Prognosedatum = new DateTime(2024, 6, 1);
             Kind[] kinder = fall.Kinder.Liste.ToArray();
             fall.Kinder.Liste.Clear();
             fall.Kunde.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
@@ -314,6 +317,13 @@ namespace Finanzplaner.Tests
                 rechner.Berechnen(true);
                 Assert.Equal(pv, rechner.Ergebnisse.aktuelle_Abrechnung.PV_Beitrag, 2);
             }
+            // With one own child Max gets no discount: 4,500 x 1.7 % = 76.50; with none he is childless again.
+            kinder[1].KindschaftsverhaeltnisKunde = eKindschaftsverhaeltnis.keins;
+            var max = new GehaltsrechnerKomplett(fall) { Zuordnung = eZuordnung.Kunde };
+            max.Berechnen(true);
+            Assert.Equal(76.50, max.Ergebnisse.aktuelle_Abrechnung.PV_Beitrag, 2);
+            fall.Kinder.Liste.Clear();
+            Assert.Equal(ohneKinder, fall.Kunde.Gehaltsangaben.NettoGehalt, 2);
         }
 
         /// <summary>

@@ -13,7 +13,8 @@ namespace Finanzplaner.Tests
     /// <summary>
     /// The CSV/Excel customer import (CSVImportViewModel: SpaltenEinlesen, then LadeFealle): the
     /// header row is matched to the case's fields and every data row becomes one case; a row
-    /// that is not split into fields is left out.
+    /// that is not split into fields is left out. The CSV reader beneath it (ExcelCsvWriterReader)
+    /// finishes the file's last cell as a line break does.
     /// </summary>
     public class CsvKundenImportTests
     {
@@ -26,13 +27,14 @@ namespace Finanzplaner.Tests
             {
                 // The program reads dates in its German culture.
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-                // The e-mail address in the last column, no line break after the last row.
+                // The e-mail address in the last column, no line break after the last row, which ends in
+                // ";" (a cell beyond the header, ignored).
                 File.WriteAllText(datei, string.Join("\r\n", new[]
                 {
                     "Anrede;Vorname;Name;Geburtsdatum;PLZ;Straße;Familienstand;Berufsgruppe;E-Mail",
                     "Herr;Jürgen;Müller;14.05.1980;80331;Hauptstr.;V;Beamter;j.mueller@example.org",
                     "eine Zeile ohne Trennzeichen",
-                    "Frau;Erika;Musterfrau;03.09.1982;10115;Lindenweg;L;Angestellter;erika@example.org",
+                    "Frau;Erika;Musterfrau;03.09.1982;10115;Lindenweg;L;Angestellter;erika@example.org;",
                 }), Encoding.GetEncoding(1252));
 
                 CSVImport import = new CSVImport();
@@ -58,29 +60,6 @@ namespace Finanzplaner.Tests
             finally
             {
                 Thread.CurrentThread.CurrentCulture = kultur;
-                File.Delete(datei);
-            }
-        }
-
-        [Fact]
-        public void ZeilenMitAbschliessendemSemikolonWerdenEingelesen()
-        {
-            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
-            try
-            {
-                // Every row ends in ";", so each data row has one cell more than the header.
-                File.WriteAllText(datei, "Vorname;Name\r\nJürgen;Müller;\r\nErika;Musterfrau;\r\n", Encoding.GetEncoding(1252));
-
-                CSVImport import = new CSVImport();
-                import.SpaltenEinlesen(datei);
-                import.LadeFealle();
-
-                Assert.Equal(2, import.Faelle.Count);
-                Assert.Equal("Müller", import.Faelle[0].Kunde.Nachname);
-                Assert.Equal("Musterfrau", import.Faelle[1].Kunde.Nachname);
-            }
-            finally
-            {
                 File.Delete(datei);
             }
         }

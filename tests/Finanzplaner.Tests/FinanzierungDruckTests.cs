@@ -65,7 +65,7 @@ namespace Finanzplaner.Tests
             daten.BausparRechner.Berechnen();
 
             BausparRechnerErgebnisse r = daten.BausparRechner.Berechnung1.Ergebnisse;
-            // Balance at the allocation (Dec 2031) 16,490.17 €: loan (50,000 − 16,490.17) × 1.02 =
+            // Balance at the allocation (Dec 2031, after the 12 € yearly account fee) 16,490.17 €: loan (50,000 − 16,490.17) × 1.02 =
             // 34,180.03 €. Checked by hand month by month (interest 2.5 %/12 rounded to the cent,
             // 300 € a month from the allocation month, the first without interest): 130 rates, the
             // last 266.66 + 0.56 = 267.22 € in Sep 2042.

@@ -46,6 +46,8 @@ namespace Finanzplaner.Tests
             Vorsorge vertrag = data.Eingaben.Fall.Vorsorgen.AddItem();
             vertrag.Beschreibung = "Rentenversicherung Max";
             vertrag.Zuordnung = eZuordnung.Kunde;
+            Kind kind = data.Eingaben.Fall.Kinder.AddItem(null);
+            kind.KindschaftsverhaeltnisPartner = eKindschaftsverhaeltnis.keins;
 
             // What the swap command does: the case written out and read back with the swap flag.
             data.ReadFppxFileFromString(null, null, data.WriteFpkxFileToString(), true);
@@ -59,6 +61,10 @@ namespace Finanzplaner.Tests
             Assert.Equal(eZuordnung.Partner, fall.Vorsorgen.Liste.Single(v => v.Beschreibung == "Rentenversicherung Max").Zuordnung);
             Assert.Equal(ePersonTyp.Kunde, fall.Kunde.PersonenTyp);
             Assert.Equal(ePersonTyp.Partner, fall.Partner.PersonenTyp);
+            // Max's child stays his: he is not childless, Erika is.
+            Assert.Equal(eKindschaftsverhaeltnis.leiblichesKind, fall.Kinder.Liste[0].KindschaftsverhaeltnisPartner);
+            Assert.False(fall.Partner.Krankenversicherung.GKV_KinderlosAb23);
+            Assert.True(fall.Kunde.Krankenversicherung.GKV_KinderlosAb23);
         }
 
         [Fact]

@@ -6,6 +6,7 @@ namespace Finanzplaner.Tests
     /// <summary>
     /// The licence state the start-up (App) and MainWindow.CheckRegStatus rest on.
     /// </summary>
+    [Collection("Programmedition")]
     public class RegistrierungTests
     {
         [Fact]

@@ -16,6 +16,7 @@ namespace Finanzplaner.Tests
     /// employee becomes a salary PDF and a case file, and the employees of one employer share a
     /// Potenzialanalyse.
     /// </summary>
+    [Collection("Programmedition")]
     public class StapelverarbeitungTests
     {
         [Fact]

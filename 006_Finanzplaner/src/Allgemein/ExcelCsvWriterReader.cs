@@ -249,9 +249,10 @@ namespace Finanzplaner.Allgemein
 				}
 			}
 			// The row that is open at the end of the file is finished as at a line break, with the
-			// quotes still pending (doubled ones, and the closing one) taken as there.
+			// quotes still pending (doubled ones, and the closing one) taken as there; a cell left
+			// inside an open quote is finished too.
 			cellbuilder.Append('"', quotinouscounter / 2);
-			if (!prevItemwasNewLine && (cellbuilder.Length > 0 || oneline.Count > 0))
+			if ((!prevItemwasNewLine || isQouting()) && (cellbuilder.Length > 0 || oneline.Count > 0))
 			{
 				finalizeCell(true);
 			}

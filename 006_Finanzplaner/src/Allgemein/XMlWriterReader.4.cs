@@ -55,6 +55,15 @@ namespace Finanzplaner.Allgemein
                     daten.Fall.Kunde = daten.Fall.Partner;
                     daten.Fall.Partner = kunde;
                     TauscheZuordnungen(daten.Fall, new System.Collections.Generic.HashSet<object>());
+                    foreach (Kind kind in daten.Fall.Kinder.Liste)
+                    {
+                        eKindschaftsverhaeltnis verhaeltnis = kind.KindschaftsverhaeltnisKunde;
+                        kind.KindschaftsverhaeltnisKunde = kind.KindschaftsverhaeltnisPartner;
+                        kind.KindschaftsverhaeltnisPartner = verhaeltnis;
+                        eKinderfreibetrag freibetrag = kind.KinderfreibetragKunde;
+                        kind.KinderfreibetragKunde = kind.KinderfreibetragEhepartner;
+                        kind.KinderfreibetragEhepartner = freibetrag;
+                    }
                 }
                 ViewModel.ViewModelBase.StopCalculation = angehalten;
                 daten.Fall.UpdateNachImport();

@@ -304,8 +304,11 @@ namespace Finanzplaner.Finanzierungsrechner
                     });
                 }
 
-                rest = Sondertilgungen(e, r, datum, rest);
-                Gebuehren(e, r, datum, rest);
+                if (schritt > 0)
+                {
+                    rest = Sondertilgungen(e, r, datum, rest);
+                    Gebuehren(e, r, datum, rest);
+                }
 
                 if (!bindungErfasst && monat >= endeBindung)
                 {
@@ -324,8 +327,8 @@ namespace Finanzplaner.Finanzierungsrechner
                 }
             }
 
-            // Mit der ersten Rate im Auszahlungsmonat zählt dieser Monat zur Laufzeit.
-            int laufzeit = letzterMonat - startIndex + (ersteRate == startIndex ? 1 : 0);
+            // Wird die erste Rate im Auszahlungsmonat gezahlt, zählt ihre Zahlungsperiode zur Laufzeit.
+            int laufzeit = letzterMonat - startIndex + (ersteRate == startIndex && art != eVorgabeRückzahlung.EndfaelligeTilgung ? monateRate : 0);
             bool getilgt = rest <= 0.005;
             r.Tatsaechliche_Laufzeit_in_Monaten = getilgt ? laufzeit : 0;
             r.Datum_Darlehnstilgung = start.AddMonths(letzterMonat - startIndex);

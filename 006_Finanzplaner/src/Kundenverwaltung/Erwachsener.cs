@@ -904,8 +904,11 @@ namespace Finanzplaner.Kundenverwaltung
                 this._rentenangaben.J(this._fall);
                 // The pay reads the child allowances, which the given allowance, the client's tax class and the forecast date change.
                 this._fall.Kinder?.SetzteKinderFreibetraege();
-                // Childless (care surcharge) unless a child in the case is the person's child.
-                this._krankenversicherung?.SetzeKinderlosAb23Fest(this._fall.Kinder?.Liste.All(k => (Zuordnung == eZuordnung.Partner ? k.KindschaftsverhaeltnisPartner : k.KindschaftsverhaeltnisKunde) == eKindschaftsverhaeltnis.keins) ?? true);
+                // A person with a child in the case is not childless (care surcharge), fixed; once the last such child is gone,
+                // childless again. Without children the entered flag stays.
+                bool kinderlos = this._fall.Kinder?.Liste.All(k => (Zuordnung == eZuordnung.Partner ? k.KindschaftsverhaeltnisPartner : k.KindschaftsverhaeltnisKunde) == eKindschaftsverhaeltnis.keins) ?? true;
+                if (!kinderlos || (this._krankenversicherung?.Ergebnisse.KinderlosAb23Enabled == false && !this._krankenversicherung.GKV_KinderlosAb23))
+                    this._krankenversicherung?.SetzeKinderlosAb23Fest(kinderlos);
                 BerechneNettoGehalt(this._fall.IstOnline);
                 PKVBeitragsHelper.SetzePKVBeitraege(this._fall, Zuordnung);
                 foreach (Vorsorge vorsorge in this._fall.Vorsorgen.Liste)

@@ -1,6 +1,7 @@
 using A;
 using Finanzplaner.Kundenverwaltung;
 using System;
+using System.Linq;
 
 namespace Finanzplaner.Rechner {
 	public sealed partial class GehaltsrechnerKomplett {
@@ -29,7 +30,8 @@ namespace Finanzplaner.Rechner {
 			hrf.hsp = g.ZweitJob ? 6 : g.Steuerklasse;
 			hrf.R = g.Steuerklasse_IV_Faktor == 0 ? 1.0 : g.Steuerklasse_IV_Faktor;
 			hrf.S = g.Ergebnisse.Kinderfreibetrag;
-			hrf.htf = this.fall.Kinder.Liste.Count;
+			// The care discount counts the person's own children under 25 (§ 55 Abs. 3 SGB XI).
+			hrf.htf = this.fall.Kinder.Liste.Count(k => (p.Zuordnung == eZuordnung.Partner ? k.KindschaftsverhaeltnisPartner : k.KindschaftsverhaeltnisKunde) != eKindschaftsverhaeltnis.keins && k.Geburtsdatum.AddYears(25) > hrf.hsb);
 			// Self-employed income is entered per year; the payroll works with months.
 			hrf.C = BerufsgruppeConverter.isFreiberuflerSelbstaendiger(p.Berufsgruppe) ? g.Einkuenfte / 12.0 : g.Bruttogehalt;
 			hrf.hsz = p.Berufsgruppe != eBerufsgruppe.Vorstand || g.RentenversicherungsPflichtig;

@@ -40,7 +40,7 @@ namespace Finanzplaner.Rechner
         public void Berechnen()
         {
             var erg = new LebenserwartungErgebnisse();
-            erg.Quelle = "DAV 2004 R: Deutsche Aktuarvereinigung; Unisex: Unisex-Sterbetafel; Statistik: Statistisches Bundesamt, Sterbetafel 2016/2018";
+            erg.Quelle = "DAV 2004 R: Deutsche Aktuarvereinigung; Unisex: aus DAV 2004 R, Männer und Frauen je zur Hälfte; Statistik: Statistisches Bundesamt, Sterbetafel 2016/2018";
             erg.WichtigerHinweis = "Die Lebenserwartung ist ein statistischer Mittelwert der jeweiligen Sterbetafel und keine Vorhersage für eine einzelne Person.";
 
             DateTime prognose = fall.Prognosedatum;
