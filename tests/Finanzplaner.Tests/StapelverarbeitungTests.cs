@@ -31,7 +31,6 @@ namespace Finanzplaner.Tests
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
                 Registrierung.FPVersionStatic = eFPVersion.PROfessional;
                 string csv = Path.Combine(ordner, "Angestellte.csv");
-                // The import leaves out the last column of a row, so a remark closes each one.
                 File.WriteAllLines(csv, new[]
                 {
                     "Anrede;Vorname;Name;Geburtsdatum;Bruttogehalt;Unternehmensbezeichnung;Bemerkung",

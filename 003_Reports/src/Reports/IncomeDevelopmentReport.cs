@@ -74,7 +74,7 @@ namespace Reports
             {
                 #region draw_chart
 
-                // The chart blocks always start at the top border of the first page. None of them
+                // The chart blocks always start at the top border of the page they start on (the last page of ziel). None of them
                 // checks for a page break.
                 top = PdfConstants.distance_border_top;
 

@@ -40,6 +40,8 @@ namespace Finanzplaner.Kundenverwaltung
         private Rentenangaben _rentenangaben = new Rentenangaben();
         private KV _krankenversicherung = new KV();
         private KV _krankenversicherungImRuhestand = new KV();
+        // Set while a child in the case fixes the childless flag, so the flag is set back when the last one goes.
+        private bool _kinderlosFest;
         private Zusatzangaben _zusatzangaben = new Zusatzangaben();
         private Kontaktdaten _kontaktdaten = new Kontaktdaten();
         private SVAngaben _sVAngaben = new SVAngaben();
@@ -907,8 +909,9 @@ namespace Finanzplaner.Kundenverwaltung
                 // A person with a child in the case is not childless (care surcharge), fixed; once the last such child is gone,
                 // childless again. Without children the entered flag stays.
                 bool kinderlos = this._fall.Kinder?.Liste.All(k => (Zuordnung == eZuordnung.Partner ? k.KindschaftsverhaeltnisPartner : k.KindschaftsverhaeltnisKunde) == eKindschaftsverhaeltnis.keins) ?? true;
-                if (!kinderlos || (this._krankenversicherung?.Ergebnisse.KinderlosAb23Enabled == false && !this._krankenversicherung.GKV_KinderlosAb23))
+                if (!kinderlos || this._kinderlosFest)
                     this._krankenversicherung?.SetzeKinderlosAb23Fest(kinderlos);
+                this._kinderlosFest = !kinderlos;
                 BerechneNettoGehalt(this._fall.IstOnline);
                 PKVBeitragsHelper.SetzePKVBeitraege(this._fall, Zuordnung);
                 foreach (Vorsorge vorsorge in this._fall.Vorsorgen.Liste)

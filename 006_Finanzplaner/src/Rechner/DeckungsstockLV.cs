@@ -23,8 +23,8 @@ namespace Finanzplaner.Rechner
 
         /// <summary>
         /// Builds both pies anew from the inputs: Aufteilung1 from the insurers' split, which is set
-        /// first from the shipped table for the chosen year (as in LVCheck.Berechnen), Aufteilung2
-        /// from the own split.
+        /// first from the shipped table for the chosen year (as in LVCheck.Berechnen; with no year
+        /// entered in this screen's year field the split stays as it was set), Aufteilung2 from the own split.
         /// </summary>
         public void Berechnen()
         {

@@ -31,7 +31,7 @@ namespace Finanzplaner.Rechner {
 			hrf.R = g.Steuerklasse_IV_Faktor == 0 ? 1.0 : g.Steuerklasse_IV_Faktor;
 			hrf.S = g.Ergebnisse.Kinderfreibetrag;
 			// The care discount counts the person's own children under 25 (§ 55 Abs. 3 SGB XI).
-			hrf.htf = this.fall.Kinder.Liste.Count(k => (p.Zuordnung == eZuordnung.Partner ? k.KindschaftsverhaeltnisPartner : k.KindschaftsverhaeltnisKunde) != eKindschaftsverhaeltnis.keins && k.Geburtsdatum.AddYears(25) > hrf.hsb);
+			hrf.htf = this.fall.Kinder.Liste.Count(k => (p.Zuordnung == eZuordnung.Partner ? k.KindschaftsverhaeltnisPartner : k.KindschaftsverhaeltnisKunde) != eKindschaftsverhaeltnis.keins && k.Geburtsdatum.AddYears(25) > this.fall.Prognosedatum);
 			// Self-employed income is entered per year; the payroll works with months.
 			hrf.C = BerufsgruppeConverter.isFreiberuflerSelbstaendiger(p.Berufsgruppe) ? g.Einkuenfte / 12.0 : g.Bruttogehalt;
 			hrf.hsz = p.Berufsgruppe != eBerufsgruppe.Vorstand || g.RentenversicherungsPflichtig;

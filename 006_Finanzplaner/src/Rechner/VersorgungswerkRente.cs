@@ -118,7 +118,7 @@ namespace Finanzplaner.Rechner
                 }
                 monate.Add(z);
             }
-            int sparmonate = Monate(beginn, beginn67);
+            int sparmonate = Alter.MonateZwischen(beginn, beginn67, false);
             for (int i = 0; i < sparmonate; i++)
             {
                 VersorgungswerkRenteErgebnisJahr z = monate[i];
@@ -234,16 +234,10 @@ namespace Finanzplaner.Rechner
             return steuern.Ergebnisse.EstGesamt;
         }
 
-        /// <summary>Monate vom ersten Monat von bis zum ersten Monat bis.</summary>
-        private static int Monate(DateTime von, DateTime bis)
-        {
-            return (bis.Year - von.Year) * 12 + bis.Month - von.Month;
-        }
-
         /// <summary>Steigerung um dynamik Prozent alle 12 Monate nach start (wie im Kapitalkonto).</summary>
         private static double Faktor(double dynamik, DateTime start, DateTime monat)
         {
-            return Math.Pow(1 + dynamik / 100, Monate(start, monat) / 12);
+            return Math.Pow(1 + dynamik / 100, Alter.MonateZwischen(start, monat, false) / 12);
         }
 
         /// <summary>
