@@ -34,7 +34,7 @@ namespace DrawingWrapper
 
             using (var resFilestream = assembly.GetManifestResourceStream(path))
             {
-                img.Bitmap = resFilestream != null ? new System.Drawing.Bitmap(resFilestream) : null;
+                img.Bitmap = resFilestream != null ? new System.Drawing.Bitmap(System.Drawing.Image.FromStream(resFilestream)) : null;
             }
 
             img.Path = path;
