@@ -97,9 +97,9 @@ namespace DrawingWrapper
                     stylage = false;
                     tag += x;
 
-                    // Any tag containing '/' counts as closing, including an opening tag with a
-                    // slash in an attribute.
-                    if (!tag.Contains("/"))
+                    // A tag starting with "</" is closing; one ending in "/>" is self-closing and is
+                    // neither pushed nor popped.
+                    if (!tag.StartsWith("</") && !tag.EndsWith("/>"))
                     {
                         div_count++;
                         // The list kind stays as set by the last opening OL or UL, even after that
@@ -129,7 +129,7 @@ namespace DrawingWrapper
                         tags.Push(tag);
                     }
 
-                    if (tag.Contains("/"))
+                    if (tag.StartsWith("</") || tag.EndsWith("/>"))
                     {
                         // A closing P produces a blank line. The ends of lists, list items and BR
                         // produce one line break, and any heading end produces a Heading marker.
@@ -183,11 +183,14 @@ namespace DrawingWrapper
                             entries.Add(new HtmlEntry(eSpecialTag.NewLine));
                         }
 
-                        // Pops whatever is on top without checking the name. A closing tag with
-                        // nothing open throws InvalidOperationException.
-                        div_count--;
-                        Console.WriteLine("POP  " + tag);
-                        tags.Pop();
+                        // A closing tag pops whatever is on top without checking the name. A closing
+                        // tag with nothing open throws InvalidOperationException.
+                        if (tag.StartsWith("</"))
+                        {
+                            div_count--;
+                            Console.WriteLine("POP  " + tag);
+                            tags.Pop();
+                        }
                     }
 
                     tag = "";
