@@ -16,6 +16,8 @@ namespace DrawingWrapper
     {
         private VisualCollection visuals;
 
+        private Transform pushedTransform;
+
         public VisualCanvas()
         {
             visuals = new VisualCollection(this);
@@ -24,6 +26,7 @@ namespace DrawingWrapper
         public void ClearVisuals()
         {
             visuals.Clear();
+            pushedTransform = null;
         }
 
         /// <summary>
@@ -52,6 +55,7 @@ namespace DrawingWrapper
                 cc.DrawLine(pen, p1, p2);
             }
 
+            dv.Transform = pushedTransform;
             visuals.Add(dv);
         }
 
@@ -65,6 +69,18 @@ namespace DrawingWrapper
             }
 
             visuals.Add(dv);
+
+            if (pushedTransform == null)
+            {
+                pushedTransform = trans;
+            }
+            else
+            {
+                TransformGroup group = new TransformGroup();
+                group.Children.Add(trans);
+                group.Children.Add(pushedTransform);
+                pushedTransform = group;
+            }
         }
 
         /// <summary>
@@ -94,6 +110,7 @@ namespace DrawingWrapper
                 cc.DrawGeometry(b, pen, pg);
             }
 
+            dv.Transform = pushedTransform;
             visuals.Add(dv);
         }
 
@@ -106,6 +123,7 @@ namespace DrawingWrapper
                 cc.DrawRectangle(brush, pen, r);
             }
 
+            dv.Transform = pushedTransform;
             visuals.Add(dv);
         }
 
@@ -118,6 +136,7 @@ namespace DrawingWrapper
                 cc.DrawRoundedRectangle(brush, pen, r, rX, rY);
             }
 
+            dv.Transform = pushedTransform;
             visuals.Add(dv);
         }
 
@@ -135,6 +154,7 @@ namespace DrawingWrapper
                 cc.DrawEllipse(bg, pen, center, rX, rY);
             }
 
+            dv.Transform = pushedTransform;
             visuals.Add(dv);
         }
 
@@ -147,6 +167,7 @@ namespace DrawingWrapper
                 DrawPiePiece(cc, rect, startangle, sweepangle, c1, c2, isDonut);
             }
 
+            dv.Transform = pushedTransform;
             visuals.Add(dv);
         }
 
@@ -159,6 +180,7 @@ namespace DrawingWrapper
                 cc.DrawImage(source, r);
             }
 
+            dv.Transform = pushedTransform;
             visuals.Add(dv);
         }
 
@@ -234,6 +256,7 @@ namespace DrawingWrapper
                 cc.DrawText(st, origin);
             }
 
+            dv.Transform = pushedTransform;
             visuals.Add(dv);
         }
 
