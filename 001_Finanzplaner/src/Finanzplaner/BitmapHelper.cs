@@ -18,10 +18,10 @@ namespace Finanzplaner {
             // Example: 400x200 gives fact 2, so a 100x100 box becomes 100x50. A 200x400 source
             // gives 0.5, so the box becomes 50x100.
             double fact = (double)source.Width/(double)source.Height;
-            if (fact > 1)
-                height = (int)((double)height / fact);
+            if (fact > (double)width / (double)height)
+                height = (int)((double)width / fact);
             else
-                width = (int)((double)width * fact);
+                width = (int)((double)height * fact);
 
             Bitmap result = new Bitmap(width, height);
             Graphics g = Graphics.FromImage(result);
