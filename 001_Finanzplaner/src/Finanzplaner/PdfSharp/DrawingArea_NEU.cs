@@ -289,8 +289,8 @@ namespace Finanzplaner.PdfSharp
         public void DrawVCenteredTextBlock(XRect rect, string s, XParagraphAlignment paragraph_alignment = XParagraphAlignment.Center)
         {
             var mid = rect.Top + rect.Height / 2;
-            var rect_height = get_required_height(s, rect.Width);
-            var _font_size_height = get_required_height("X", rect.Width);
+            var rect_height = get_required_height(s, virtual_x_distance_to_real_x_distance(rect.Width));
+            var _font_size_height = get_required_height("X", virtual_x_distance_to_real_x_distance(rect.Width));
             double new_rect_height = (rect_height - _font_size_height * 0.5) / _scale_y / 2 ;
 
             var rect_corrected = new XRect(
@@ -321,8 +321,8 @@ namespace Finanzplaner.PdfSharp
         public void DrawVCenteredTextBlockNeu(XRect rect, string s, XParagraphAlignment paragraph_alignment = XParagraphAlignment.Center)
         {
             var mid = rect.Top + rect.Height / 2;
-            var rect_height = get_required_height(s, rect.Width);
-            var _font_size_height = get_required_height("X", rect.Width);
+            var rect_height = get_required_height(s, virtual_x_distance_to_real_x_distance(rect.Width));
+            var _font_size_height = get_required_height("X", virtual_x_distance_to_real_x_distance(rect.Width));
             double new_rect_height = (rect_height - _font_size_height * 0.5) / _scale_y / 1;
 
             var rect_corrected = new XRect(
@@ -841,7 +841,7 @@ namespace Finanzplaner.PdfSharp
             if (p1.z == p2.z)
             {
                 p3.x = p2.x;
-                p3.y = p2.y;
+                p4.y = p2.y;
                 return;
             }
 
