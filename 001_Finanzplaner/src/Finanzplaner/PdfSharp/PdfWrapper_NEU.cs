@@ -273,14 +273,14 @@ namespace Finanzplaner.PdfSharp
 
     public void SavePDF(string strOutputFile, bool AutoShow = true)
     {
-      // Any failure while generating is swallowed. Opening the file then depends only on whether a
-      // file with that name exists, which may be one left from an earlier run.
+      // Any failure while generating is passed on to the caller, and the file is not opened.
       try
       {
         _dwrapper.generate_pdf(strOutputFile);
       }
       catch
       {
+        throw;
       }
       // The font and brush are cleared after saving. Text calls that use them will not work until
       // new ones are set.
