@@ -583,7 +583,7 @@ namespace Finanzplaner.PdfSharp
 
 				// The non-short-circuit | evaluates both operands, so is_table_to_long always
 				// runs.
-				if (is_table_to_long(height) | doPagebreak)
+				if ((is_table_to_long(height) && page < 500) | doPagebreak)
 				{
 					for (int i2 = 0; i2 < rows_current_2; i2++)
 					{
@@ -1107,8 +1107,12 @@ namespace Finanzplaner.PdfSharp
 									double newWordWidth = _drawer.MeasureTextWidth(newWord);
 									if (newWordWidth < cell.width)
 									{
-										cellText = cellText.Replace(word + " " + nextWord, newWord);
-										loop = true;
+										string replacedText = cellText.Replace(word + " " + nextWord, newWord);
+										if (replacedText != cellText)
+										{
+											cellText = replacedText;
+											loop = true;
+										}
 									}
 								}
 							}
@@ -1781,7 +1785,7 @@ namespace Finanzplaner.PdfSharp
 
 				var rect = new Rect(
 					new Point(offsetX, offsetY),
-					new Point(side, side)
+					new Point(offsetX + side, offsetY + side)
 				);
 				da.PenColor = XColors.Black;
 				if (_options.UseBlueTheme)
@@ -1914,7 +1918,7 @@ namespace Finanzplaner.PdfSharp
 						var samePage_ans = new List<string>();
 
 						// Loop
-						while (is_table_to_long(height))
+						while (is_table_to_long(height) && currentSplits.Count > 1)
 						{
 							// Last
 							samePage_ans.Insert(0, currentSplits[currentSplits.Count - 1]);
@@ -1932,7 +1936,7 @@ namespace Finanzplaner.PdfSharp
 							get_cell(1).Font(PdfConstants.medium_normal_font);
 						}
 
-						textToCarryOverToNextpage = samePage_ans[0];
+						textToCarryOverToNextpage = samePage_ans.Count > 0 ? samePage_ans[0] : null;
 						for (int s = 1; s < samePage_ans.Count; s++)
 						{
 							textToCarryOverToNextpage += " ";
