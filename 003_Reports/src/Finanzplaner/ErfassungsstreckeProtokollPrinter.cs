@@ -189,9 +189,8 @@ namespace Finanzplaner
 				// Entries keyed "Gesellschaft" are skipped together with their whole subtree.
 				if (entry.Key == "Gesellschaft") continue;
 				var entry_value = entry.Value;
-				// add_entry dereferences entry_value before the null check below, so a null value
-				// in Entries throws here rather than being skipped.
-				var add_entry = entry_value.IsAccepted && entry_value.IsDifferent && ShouldBeShown(entry_value);
+				// A null value in Entries yields add_entry false, so the entry is skipped.
+				var add_entry = entry_value != null && entry_value.IsAccepted && entry_value.IsDifferent && ShouldBeShown(entry_value);
 				OutlineContainer childContainer = null;
 				if (entry_value != null)
 				{
