@@ -169,11 +169,11 @@ public sealed partial class GehaltsrechnerPrinter_Firmenberechnung {
             // that comes out as exactly zero.
             var cell1 = t.get_cell(2).Text(nettoIst.toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: false));
             var cell2 = t.get_cell(3).Text(nettoNeu.toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: false));
-            var cell3 = t.get_cell(4).Text((nettoNeu-nettoIst).toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: false));
+            var cell3 = t.get_cell(4).Text((nettoNeu-nettoIst).toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: true));
 
             var cell4 = t.get_cell(5).Text(kostenAGIst.toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: false));
             var cell5 = t.get_cell(6).Text(kostenAGNeu.toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: false));
-            var cell6 = t.get_cell(7).Text((kostenAGNeu - kostenAGIst).toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: false));
+            var cell6 = t.get_cell(7).Text((kostenAGNeu - kostenAGIst).toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: true));
 
             t.row.borders(5).HAlign(HAlignment.right);
         };
@@ -185,10 +185,10 @@ public sealed partial class GehaltsrechnerPrinter_Firmenberechnung {
             t.get_cell(1).text = "∑";
             t.get_cell(2).text = firmenberechnung.SummeNettoANVorher.toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: false);
             t.get_cell(3).text = firmenberechnung.SummeNettoANNachher.toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: false);
-            t.get_cell(4).text = (firmenberechnung.SummeNettoANNachher-firmenberechnung.SummeNettoANVorher).toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: false);
+            t.get_cell(4).text = (firmenberechnung.SummeNettoANNachher-firmenberechnung.SummeNettoANVorher).toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: true);
             t.get_cell(5).text = firmenberechnung.SummeKostenAGVorher.toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: false);
             t.get_cell(6).text = firmenberechnung.SummeKostenAGNachher.toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: false);
-            t.get_cell(7).text = (firmenberechnung.SummeKostenAGNachher-firmenberechnung.SummeKostenAGVorher).toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: false);
+            t.get_cell(7).text = (firmenberechnung.SummeKostenAGNachher-firmenberechnung.SummeKostenAGVorher).toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: true);
 
             t.row.Font(medium_bold_font).borders(5).HAlign(HAlignment.right);
         };
