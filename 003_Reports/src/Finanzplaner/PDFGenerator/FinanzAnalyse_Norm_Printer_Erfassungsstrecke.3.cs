@@ -345,9 +345,10 @@ namespace Finanzplaner.PDFGenerator
 
             if (draw)
                 DrawEinnahmenChart(0);
-            // Unlike the 0.5 step in the pension section, this 8 is added to currentY even when
-            // draw is false. The fixed 10.20 is returned whatever the text length.
-            currentY += 8;
+            // Like the 0.5 step in the pension section, this 8 is added to currentY only when
+            // drawing. The fixed 10.20 is returned whatever the text length.
+            if (draw)
+                currentY += 8;
 
             var table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), columnWidths, new XPoint(PdfConstants.RandLochung, currentY), drawingWrapper.GetGFXLast(), PdfConstants.table_width, "") { IsMIRINIA = true };
             table.add_row();
