@@ -277,7 +277,7 @@ namespace Finanzplaner.PDFGenerator
             currentY -= 1.9;
             #region Summenaddrows
             TableNeu_NEU cltable = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen),
-                            columnsW, new XPoint(PdfConstants.RandLochung, 16.1), drawingWrapper.GetGFXLast(), columnsHeader.Sum());
+                            columnsW, new XPoint(PdfConstants.RandLochung, currentY), drawingWrapper.GetGFXLast(), columnsHeader.Sum());
             cltable.IsMIRINIA = true;
             cltable.add_row();
 
@@ -471,11 +471,11 @@ namespace Finanzplaner.PDFGenerator
                 }
             }
 
-            // Every collected item gets one row, labelled with the line of business and the
-            // insured persons in brackets.
+            // Every collected item gets one row, labelled with the line of business and, when
+            // that list is set, the insured persons in brackets.
             foreach (var item in items)
             {
-                if (item.Item1 != null)
+                if (item.Item2 != null)
                 {
                     vermoegenserfassungsstrecken.Add(new ValueTuple<string, List<ValueTuple<string, string>>, double>(VersicherungsspartenConverter.Convert(item.Item1.Versicherungssparte) + " (" + PersonNamesOf(item.Item2) + ")", BuildOtherInsuranceSummary(item.Item1), 0)); ;
                 }
