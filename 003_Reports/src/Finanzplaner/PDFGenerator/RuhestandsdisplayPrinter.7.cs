@@ -189,7 +189,7 @@ public sealed partial class RuhestandsdisplayPrinter {
 			if (!HasAdditionalTaxBenefit)
 				col[index++].text = ColumnWidths[index - 1] - 0.15 > Printer.pdfWrapper.getDrawingWrapper().MeasureStringWidth("Gesamtförderung", HeaderFont) ? "Gesamtförderung" : "Gesamt- förderung";
 
-			col[index++].text = ColumnWidths[index - 1] - 0.15 > Printer.pdfWrapper.getDrawingWrapper().MeasureStringWidth("Nettoaufwand", HeaderFont) ? "Nettoaufwand" : "Netto- zulage";
+			col[index++].text = ColumnWidths[index - 1] - 0.15 > Printer.pdfWrapper.getDrawingWrapper().MeasureStringWidth("Nettoaufwand", HeaderFont) ? "Nettoaufwand" : "Netto- aufwand";
 			col[index++].text = ColumnWidths[index - 1] - 0.15 > Printer.pdfWrapper.getDrawingWrapper().MeasureStringWidth("Förderquote", HeaderFont) ? "Förderquote" : "Förder- quote";
 
 			// These three columns make up the (2) part and the total of (1) + (2). Their widths
