@@ -81,7 +81,7 @@ namespace Finanzplaner.PdfSharp
                 {
                     points = new List<XPoint>();
                     foreach (XPoint xpoint in poi_list_orginal)
-                        points.Add(new XPoint(xpoint.X, xpoint.Y * this._min_max_factor + this._min_max_offset));
+                        points.Add(new XPoint(xpoint.X, xpoint.Y));
                 }
                 var liste_original = new List<XPoint>();
                 // The highlight indexes the point list, including the leading baseline point in
