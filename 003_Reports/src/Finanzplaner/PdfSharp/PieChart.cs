@@ -169,6 +169,7 @@ namespace Finanzplaner.PdfSharp
             _showPieBorder = false;
             // The value and its remainder to 100 form a two-slice ring. Values above 100 give a
             // negative second point, and that point is then not drawn.
+            _DataPoints.Clear();
             _DataPoints.Add(new DataPoint(prozent) { Color = ColorA });
             _DataPoints.Add(new DataPoint(100 - prozent) { Color = ColorB });
             _showLabelLines = false;
@@ -177,7 +178,7 @@ namespace Finanzplaner.PdfSharp
 
 
             Double pieHeight = durchmesser;
-            // Points are added on every call, so each call draws all points added so far.
+            // Points are replaced on every call, so each call draws only its own points.
             Draw(left, top, durchmesser, ref pieHeight, IsFinanzCheckDeckblatt);
 
 
@@ -221,6 +222,7 @@ namespace Finanzplaner.PdfSharp
 
             //alles als datenpunkte
             _showPieBorder = false;
+            _DataPoints.Clear();
             _DataPoints.Add(new DataPoint(restProzent) { Color = ColorA });
             _DataPoints.Add(new DataPoint(prozentA) { Color = ColorB });
             _DataPoints.Add(new DataPoint(prozentB) { Color = ColorC }) ;
@@ -327,6 +329,7 @@ namespace Finanzplaner.PdfSharp
             String longestDataPointText = String.Empty;
             _centimeterDrawer.TextFont = _labelFont;
             _centimeterDrawer.TextColor = _labelColor;
+            _finalFactor = 0;
             for (int index = 0; index <= _DataPoints.Count - 1; index++)
             {
                 // Running sum of all raw values; the percent step below divides by it, so it must
@@ -503,6 +506,7 @@ namespace Finanzplaner.PdfSharp
             String longestDataPointText = String.Empty;
             _centimeterDrawer.TextFont = _labelFont;
             _centimeterDrawer.TextColor = _labelColor;
+            _finalFactor = 0;
             for (int index = 0; index <= _DataPoints.Count - 1; index++)
             {
                 _finalFactor += _DataPoints[index].YAxisValue;
@@ -679,6 +683,7 @@ namespace Finanzplaner.PdfSharp
             {
                 _centimeterDrawer.TextColor = XColors.White;
             }
+            _finalFactor = 0;
             for (int index = 0; index <= _DataPoints.Count - 1; index++)
             {
                 _finalFactor += _DataPoints[index].YAxisValue;
