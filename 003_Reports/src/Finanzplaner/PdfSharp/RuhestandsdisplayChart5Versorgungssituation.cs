@@ -96,10 +96,9 @@ namespace Finanzplaner.PdfSharp
 
             jahr_renteneintritt_2 = Rentenangaben.RentenbeginnZeitpunktFuerBerechnung(this.fall.Partner.Rentenangaben).Year;
 
-            // Whichever branch runs, a single client (or a client retiring first) keeps the
-            // client's year, and so does a partner who retires first. The partner's year is chosen
-            // only when both years are equal, so in every case the result equals the client's
-            // year.
+            // A single client (or a client retiring first) keeps the client's year, and a partner
+            // who retires first gives the partner's year. When both years are equal, the partner's
+            // year is chosen, which equals the client's year.
             if ((!verheiratet)
                 || (jahr_renteneintritt_1 < jahr_renteneintritt_2))
             {
@@ -108,8 +107,8 @@ namespace Finanzplaner.PdfSharp
             }
             else if (jahr_renteneintritt_2 < jahr_renteneintritt_1)
             {
-                jahr_renteneintritt = jahr_renteneintritt_1;
-                renteneintritt = jahr_renteneintritt_1 - jahr_anfang;
+                jahr_renteneintritt = jahr_renteneintritt_2;
+                renteneintritt = jahr_renteneintritt_2 - jahr_anfang;
             }
             else
             {
