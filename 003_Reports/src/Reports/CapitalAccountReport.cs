@@ -214,9 +214,9 @@ namespace Reports
                 // The loop stops before the last date, so the final payment's point and label are
                 // added here.
                 if (_rechnerEingaben.Zinsmethode == eZinsmethode.Barwert)
-                    Linie.Add(_rechner.Ergebnis.Zahlungen[i].SummeBarwert);
+                    Linie.Add(_rechner.Ergebnis.Zahlungen[_rechner.Ergebnis.Zahlungen.Count - 1].SummeBarwert);
                 else
-                    Linie.Add(_rechner.Ergebnis.Zahlungen[i].Kapital);
+                    Linie.Add(_rechner.Ergebnis.Zahlungen[_rechner.Ergebnis.Zahlungen.Count - 1].Kapital);
                 chartData.AddXLabel(last.ToShortDateString());
 			}
 
