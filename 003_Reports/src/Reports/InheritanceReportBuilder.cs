@@ -126,6 +126,7 @@ namespace Reports
                 if (NotesTableLayout.HasText(MErbfolge.Eingaben.Notizen))
                 {
                     this.MPDF.AddPage(PdfSharp.PageOrientation.Portrait);
+                    distance = PdfConstants.distance_border_top;
                     // Notes always begin on a new portrait page, and the returned value replaces
                     // distance.
                     distance = NotesTableLayout.DrawNotes(MErbfolge.Eingaben.Notizen, distance, MPDF, MEinstellungen, false, Assignment.keine, "Notizen", null);
