@@ -124,12 +124,12 @@ namespace Reports
                 });
             }, delegate
             {
-                // The sum row fills only rate, interest and tax; the start and end capital columns
+                // The sum row fills only payment, interest and tax; the start and end capital columns
                 // stay empty because summing balances across years would be meaningless. The
-                // payment total is placed in the rate column.
+                // payment total is placed in the payment column.
                 table.add_row();
                 table.get_cell(1).text = "∑";
-                table.get_cell(2).text = rechner.Ergebnis.SummeJahre.Einzahlung.toEuroString();
+                table.get_cell(3).text = rechner.Ergebnis.SummeJahre.Einzahlung.toEuroString();
                 table.get_cell(5).text = rechner.Ergebnis.SummeJahre.Zinsen.toEuroString();
                 table.get_cell(6).text = rechner.Ergebnis.SummeJahre.Steuern.toEuroString();
                 table.row.Font(Finanzplaner.PDFGenerator.PdfConstants.bold_font).Set_Border_TB();
