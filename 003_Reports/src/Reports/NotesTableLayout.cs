@@ -87,10 +87,12 @@ namespace Reports
 				for (int j = 0; j < list.Count; j++)
 				{
 					table.get_cell(1).Font(table.TableDefaultFont);
+					table.get_cell(1).text = (text3 + list[j]).Replace("\n ", "\n");
 					// The hard-coded 28.5 matches PageBottomLimit. In landscape the lower limit of
 					// 20 applies; the 28.5 check is always made as well.
-					if (table.GetHeight(-1) + NotesTableLayout.currentY > 28.5 || (isLandscape && table.GetHeight(-1) + NotesTableLayout.currentY > NotesTableLayout.LandscapeBottomLimit))
+					if (text3.Length > 0 && (table.GetHeight(-1) + NotesTableLayout.currentY > 28.5 || (isLandscape && table.GetHeight(-1) + NotesTableLayout.currentY > NotesTableLayout.LandscapeBottomLimit)))
 					{
+						table.get_cell(1).text = text3.Replace("\n ", "\n");
 						// Continuation pages are always portrait, so from here on the portrait
 						// width and limits apply.
 						isLandscape = false;
