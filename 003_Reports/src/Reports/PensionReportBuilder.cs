@@ -264,13 +264,13 @@ namespace Reports
         }
         /// <summary>
         /// Draws the lifetime earnings bar chart for customer and partner, with legend and a spacer
-        /// row for the bottom texts. When measuring it reports only the chart box height of 6.5.
-        /// After drawing it reports 9.8, which also covers the legend below the box (from 1.6 to
-        /// 2.6 under it) and the spacer.
+        /// row for the bottom texts. When measuring and after drawing it reports 9.8, which covers
+        /// the chart box height of 6.5, the legend below the box (from 1.6 to 2.6 under it) and
+        /// the spacer.
         /// </summary>
         double DrawLifetimeIncomeChart(bool b = true)
         {
-            if (!b) return 6.5;
+            if (!b) return 9.8;
 
             ChartData cd = new ChartData();
             BarLine customerLine = new BarLine(XColors.LightGreen);
