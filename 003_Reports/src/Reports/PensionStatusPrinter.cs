@@ -99,11 +99,6 @@ namespace Reports {
                     Ende = versicherung.Einzahlung.Ergebnis.EndZeitpunktErrechnet,
                     Leistungen = versicherung.Ergebnisse.Leistungsbeschreibung
                 };
-                eintrag.Betrag = versicherung.EinzahlungAlternative.Betrag;
-                eintrag.Zahlungsweise = versicherung.EinzahlungAlternative.Zahlungsweise;
-                eintrag.Dynamik = versicherung.EinzahlungAlternative.Dynamik;
-                eintrag.Beginn = versicherung.EinzahlungAlternative.Ergebnis.BeginnZeitpunktErrechnet;
-                eintrag.Ende = versicherung.EinzahlungAlternative.Ergebnis.EndZeitpunktErrechnet;
                 versicherungen.Add(eintrag);
             }
             // Provisions, unlike other insurances, are matched by assignment alone, without a
@@ -430,7 +425,7 @@ namespace Reports {
             c.add_row();
             c.get_cell(1).text = ergebnis.WitwenR.Hinweis2;
             c.add_row();
-            c.get_cell(1).text = ergebnis.WitwenR.Hinweis4;
+            c.get_cell(1).text = ergebnis.WitwenR.Hinweis3;
             c.add_row();
             c.add_row();
             Cell altesRecht = Extensions.Font(Extensions.Text(c.get_cell(1), ergebnis.WitwenR.Hinweis4), PdfConstants.bold_font);
