@@ -212,9 +212,11 @@ namespace Reports
             {
                 this.wrapper.AddPage(PageOrientation.Portrait);
                 y = 2.5;
-                // RemoveRange uses the count from the previous pass before it is reset. The
-                // cumulative comparison against count in the loop condition depends on this.
+                // RemoveRange uses the count from the previous pass before it is reset. Count is
+                // reduced by the same rows, so the loop condition compares against the rows left.
                 provisions.RemoveRange(0, localIndex);
+                count -= localIndex;
+                localIndex = 0;
                 num2 = 2.5 + this.DrawPensionTable(x, y, provisions, ref localIndex, assetType);
             }
             return num2;
