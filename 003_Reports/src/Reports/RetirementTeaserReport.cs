@@ -51,9 +51,9 @@ namespace Reports
             rt.Berechnen();
             ergebnisse = rt.Ergebnisse;
             // Chooses whose data the Stammdaten table shows. If the calculator is assigned to
-            // Kunde and the case has more than one person, the partner is used. In every other
+            // Partner and the case has more than one person, the partner is used. In every other
             // case the Kunde is used.
-            if (fpfall.Zuordnungen.EinzelrechnerZuordnung == Assignment.Kunde)
+            if (fpfall.Zuordnungen.EinzelrechnerZuordnung == Assignment.Partner)
             {
                 if(fpfall.AnzahlPersonen >1)
                     kunde = fpfall.Partner;
