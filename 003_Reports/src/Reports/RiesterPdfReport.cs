@@ -939,7 +939,7 @@ namespace Reports
                 t.add_row();
                 t.add_row();
                 t.get_cell(1).text = "Grenzsteuersatz im Ruhestand";
-                t.get_cell(2).text = this.fall.Kunde.Riesterangaben.SteuersatzRentenphase.toProzentString100();
+                t.get_cell(2).text = person.Riesterangaben.SteuersatzRentenphase.toProzentString100();
                 t.add_row();
                 t.add_row();
                 if (fall.RiesterRechnerEingaben.RealDaten)
@@ -950,14 +950,14 @@ namespace Reports
                 {
                     t.get_cell(1).text = "Geschätzte mtl. Netto-Rente";
                 }
-                t.get_cell(2).Text(riester_rechner.Ergebnis.Kunde.GeschaetzteNettoRente.toEuroString());
+                t.get_cell(2).Text(ergebnis.GeschaetzteNettoRente.toEuroString());
                 t.row.Font(PdfConstants.bold_font);
-                if (riester_rechner.Ergebnis.Kunde.BreakEvenSichtbar == eVisibility.Visible)
+                if (ergebnis.BreakEvenSichtbar == eVisibility.Visible)
                 {
                     t.add_row();
                     t.add_row();
                     t.get_cell(1).text = "Break-Even Alter (Dauer)";
-                    t.get_cell(2).text = riester_rechner.Ergebnis.Kunde.BreakEvenAlter.ToShortString(false) + " (" + riester_rechner.Ergebnis.Kunde.BreakEvenDauer.ToShortString(false) + ")";
+                    t.get_cell(2).text = ergebnis.BreakEvenAlter.ToShortString(false) + " (" + ergebnis.BreakEvenDauer.ToShortString(false) + ")";
                 }
                 t.get_column(1).HAlign(HAlignment.Left);
                 var column3 = t.get_column(2).HAlign(HAlignment.Right);
