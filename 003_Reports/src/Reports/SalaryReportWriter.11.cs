@@ -353,9 +353,7 @@ namespace Reports
             table1.get_cell(1).text = "Netto-Saldo nach Einnahmen/Ausgaben";
             table1.get_cell(2).text = calculationResult.JahresergebnisVorher.Netto_nach_Ausgaben.toEuroString();
             table1.get_cell(3).text = calculationResult.JahresergebnisNachher.Netto_nach_Ausgaben.toEuroString();
-            // This row shows the same difference as the net row above rather than a separate
-            // after-expenses difference.
-            table1.get_cell(4).text = calculationResult.JahresergebnisDiffNetto.toEuroString();
+            table1.get_cell(4).text = (calculationResult.JahresergebnisNachher.Netto_nach_Ausgaben - calculationResult.JahresergebnisVorher.Netto_nach_Ausgaben).toEuroString();
 
 
             _ = table1.get_column(2).HAlign(HAlignment.right);
