@@ -77,8 +77,8 @@ namespace Reports
                 tb_head.get_cell(2).Text(value1);
                 tb_head.get_cell(3).Text(label2);
                 tb_head.get_cell(4).Text(value2);
-                tb_head.get_cell(5).Text(label3);
-                tb_head.get_cell(6).Text(value3);
+                tb_head.get_cell(6).Text(label3);
+                tb_head.get_cell(7).Text(value3);
             };
 
 
