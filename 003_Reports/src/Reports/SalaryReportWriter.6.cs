@@ -201,7 +201,7 @@ namespace Reports
             t.row_height = 0;
             foreach (var item in l)
             {
-                if (item.A)
+                if (item.A && item.C)
                 {
                     a1(item);
                 }
@@ -219,7 +219,7 @@ namespace Reports
             bold = false;
             foreach (var item in l)
             {
-                if (item.A)
+                if (item.A && !item.C)
                 {
                     a1(item);
                 }
