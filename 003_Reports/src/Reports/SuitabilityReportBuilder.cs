@@ -71,7 +71,7 @@ namespace Reports
     {
       // The flag set selects which master-data sections are printed; three are switched off.
       MasterDataPrinter rj = new MasterDataPrinter();
-      current_y = rj.fill_page(fall, einstellungen, pdf_wrapper, 0.0, new stammdaten_bools(true,
+      current_y = rj.fill_page(fall, einstellungen, pdf_wrapper, current_y, new stammdaten_bools(true,
         true, true, true, true, true, true,
         true, true, true, true, true, true,
         true, true, true, true, true,
