@@ -65,8 +65,9 @@ namespace Reports
             {
                 printObject.Filename = printObject.DefaultFilename;
             }
-            // A single-person case never prints both, whatever option was chosen.
-            if (caseData.AnzahlPersonen < 2)
+            // A single-person case, or partners who are neither married nor registered, never
+            // prints both, whatever option was chosen.
+            if (caseData.AnzahlPersonen < 2 || !FamilienstandConverter.isVerheiratetOrLebenspartnerschaft(caseData.Familienstand))
             {
                 printBoth = false;
             }
@@ -108,10 +109,11 @@ namespace Reports
                     }
                     currentY += DrawCalculation(true) + PdfConstants.distance_between_tables;
                     // The death-benefits table is only added when there are entries. It breaks
-                    // pages itself and so skips the measure-then-draw check.
+                    // pages itself and so skips the measure-then-draw check. It returns the
+                    // absolute y where it ended, so the result is assigned.
                     if (pension.Ergebnisse.RentenausTodesfallleistungenListe.Count > 0)
                     {
-                        currentY += DrawDeathBenefits() + PdfConstants.distance_between_tables;
+                        currentY = DrawDeathBenefits() + PdfConstants.distance_between_tables;
                     }
                     if (currentY + DrawYearView(false) > PdfConstants.page_height - PdfConstants.distance_border_bottom)
                     {
