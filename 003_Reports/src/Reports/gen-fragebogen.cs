@@ -136,7 +136,7 @@ namespace Reports
 			string endl = Environment.NewLine;
 			// The #ADR and @...@ markers are kept literally in the text; tabs align the two
 			// headings in one line.
-			string text = "@Anschrift VU@" + endl + endl + "Versicherungsnehmer:" + endl + "#ADR2, #ADR3, #ADR4, #ADR5, #ADR6, #ADR7" + endl + endl + "Lebensversicherungsnummer:   1599437" + endl + endl + "Für den o.g. Vertrag teilen wir Ihnen folgende Daten mit:" + endl + endl + "Versicherungsnehmer:\t\t\t\t\tVersicherte Person:";
+			string text = "@Anschrift VU@" + endl + endl + "Versicherungsnehmer:" + endl + "#ADR2, #ADR3, #ADR4, #ADR5, #ADR6, #ADR7" + endl + endl + "Lebensversicherungsnummer:   " + endl + endl + "Für den o.g. Vertrag teilen wir Ihnen folgende Daten mit:" + endl + endl + "Versicherungsnehmer:\t\t\t\t\tVersicherte Person:";
 			tableNeu_NEU.add_row();
 			tableNeu_NEU.get_cell(1).text = text;
 			tableNeu_NEU.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(this.settings.Optionen), true);
