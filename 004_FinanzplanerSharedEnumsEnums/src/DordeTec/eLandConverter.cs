@@ -212,7 +212,7 @@ namespace Finanzplaner.SharedEnums.Enums.DordeTec
 
             {eLand.SaintLucia,  "lc" },
             {eLand.Sambia,  "zm" },
-            {eLand.Samoa,  "as" },
+            {eLand.Samoa,  "ws" },
             {eLand.SanMarino,  "sm" },
             {eLand.SaoTome,  "st" },
             {eLand.SaudiArabien,  "sa" },
@@ -477,6 +477,7 @@ namespace Finanzplaner.SharedEnums.Enums.DordeTec
             {"lc",  eLand.SaintLucia},
             {"zm",  eLand.Sambia},
             {"as",  eLand.Samoa},
+            {"ws",  eLand.Samoa},
             {"sm",  eLand.SanMarino},
             {"st",  eLand.SaoTome},
             {"sa",  eLand.SaudiArabien},
