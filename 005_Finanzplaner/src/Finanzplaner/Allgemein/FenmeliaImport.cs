@@ -227,12 +227,15 @@ namespace Finanzplaner.Allgemein
         /// <summary>
         /// Builds a map from customer number to every case file that holds it, so that one customer
         /// can have several files. Each file is loaded into the shared _xmldata, which replaces the
-        /// case that was open. update_or_create_files restores it afterwards.
+        /// case that was open. The open case is restored at the end of this method.
         /// </summary>
         public void erstelle_datei_fenmelia_id_liste()
         {
             fenmelia_helper_list = new List<import_helper_class>();
             scan_existing_files();
+            XMlWriterReader rwr = new XMlWriterReader();
+            string backup = rwr.WriteFpkxFileToString(_xmldata.Eingaben);
+            string last = _xmldata.Einstellungen.Optionen.LetzterKunde;
             int count = _file_list.Count;
             int i = 0;
             foreach (var f in _file_list)
@@ -263,6 +266,8 @@ namespace Finanzplaner.Allgemein
                 }
                 i++;
             }
+            rwr.ReadFpkxFileFromString(null, null, backup, _xmldata.Eingaben, false, false);
+            _xmldata.Einstellungen.Optionen.LetzterKunde = last;
         }
 
         /// <summary>
