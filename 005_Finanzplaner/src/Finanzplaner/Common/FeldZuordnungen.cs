@@ -213,6 +213,11 @@ namespace Finanzplaner.Common
                 }
                 else if (feldName.Contains("Strasse"))
                 {
+                    string hausnummer = " " + person.Kontaktdaten.Anschrift.Hausnummer;
+                    if (value != null && hausnummer.Trim().Length > 0 && value.EndsWith(hausnummer))
+                    {
+                        value = value.Substring(0, value.Length - hausnummer.Length);
+                    }
                     person.Kontaktdaten.Anschrift.Strasse = value;
                 }
                 else if (feldName.Contains("Geburtsdatum"))
