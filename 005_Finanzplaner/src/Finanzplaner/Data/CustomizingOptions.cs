@@ -281,12 +281,14 @@ namespace Finanzplaner.Data
                         string newLogoPath;
                         int count = 0;
 
-                        // Inserts a counter before every dot of the name until the name is unused.
+                        // Inserts a counter before every dot of the name, or after a name without
+                        // a dot, until the name is unused.
                         // For example, "logo.png" tries "logo0.png", then "logo1.png", and so on.
                         // An existing file is therefore never overwritten.
                         do
                         {
-                            newLogoPath = new XmlFiles(false).AppDataDir + "\\" + Path.GetFileName(LogoPath).Replace(".", count.ToString() + ".");
+                            string logoName = Path.GetFileName(LogoPath);
+                            newLogoPath = new XmlFiles(false).AppDataDir + "\\" + (logoName.Contains(".") ? logoName.Replace(".", count.ToString() + ".") : logoName + count.ToString());
                             count++;
                         } while (File.Exists(newLogoPath));
 
@@ -323,7 +325,8 @@ namespace Finanzplaner.Data
                         bool exists;
                         do
                         {
-                            newBGPath = new XmlFiles(false).AppDataDir + "\\" + Path.GetFileName(BGPath).Replace(".", count.ToString() + ".");
+                            string bgName = Path.GetFileName(BGPath);
+                            newBGPath = new XmlFiles(false).AppDataDir + "\\" + (bgName.Contains(".") ? bgName.Replace(".", count.ToString() + ".") : bgName + count.ToString());
                             count++;
                             exists = File.Exists(newBGPath);
                         } while (exists);
@@ -554,8 +557,9 @@ namespace Finanzplaner.Data
             }
 
             // Only the last path segment is stored, because ReadCustomizing rebuilds the full path
-            // under AppDataDir. A null path becomes "", which the reader treats as "no image".
-            string[] pathParts = (o.LogoPath ?? "").Split('\\');
+            // under AppDataDir. A null path or a missing file becomes "", which the reader treats
+            // as "no image".
+            string[] pathParts = (File.Exists(o.LogoPath) ? o.LogoPath : "").Split('\\');
             try
             {
                 xml.add_element("LogoPath", pathParts[pathParts.Length - 1]);
@@ -563,7 +567,7 @@ namespace Finanzplaner.Data
             catch
             {
             }
-            pathParts = (o.BGPath ?? "").Split('\\');
+            pathParts = (File.Exists(o.BGPath) ? o.BGPath : "").Split('\\');
             try
             {
                 xml.add_element("BGPath", pathParts[pathParts.Length - 1]);
@@ -571,8 +575,8 @@ namespace Finanzplaner.Data
             catch
             {
             }
-            // The Base64 payload is written only when the file still exists. A name can therefore
-            // be saved without image data, and loading it then fails while decoding.
+            // The Base64 payload is written only when the file still exists, matching the name
+            // written above.
             if (o.LogoPath != null)
             {
                 if (File.Exists(o.LogoPath))
