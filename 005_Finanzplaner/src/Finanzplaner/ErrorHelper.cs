@@ -19,7 +19,7 @@ namespace Finanzplaner
             if (String.IsNullOrEmpty(dateiname))
             {
                 dateiname = XmlDataWPF.Instance.Einstellungen.Optionen.StandardVerzeichnis + "neuer Fall.fppx";
-                dateiname = dateiname.Replace("\\\\", "\\");
+                dateiname = (dateiname.StartsWith("\\\\") ? "\\" : "") + dateiname.Replace("\\\\", "\\");
             }
             dateiname = dateiname.Replace(".fppx", "_CRASHED.fppx");
             XmlDataWPF.Instance.fall_speichern(dateiname);
@@ -80,7 +80,11 @@ namespace Finanzplaner
 
             try
             {
-                fall_speichern();
+                try
+                {
+                    fall_speichern();
+                }
+                catch { }
 
                 if (!Directory.Exists(foldername))
                 {
