@@ -221,8 +221,8 @@ namespace Finanzplaner.Kundenverwaltung
     {
         public News()
         {
-            // Only the list created by the field initializer is observed. A list assigned later
-            // through AllNews is not passed to ObserveCollection here.
+            // The list created by the field initializer is observed here. A list assigned later
+            // through AllNews is passed to ObserveCollection by the setter.
             ObserveCollection<NewsEintrag>(_AllNews);
         }
 
@@ -240,6 +240,11 @@ namespace Finanzplaner.Kundenverwaltung
                 if (value != _AllNews)
                 {
                     _AllNews = value;
+                    if (_AllNews != null)
+                    {
+                        ObserveCollection<NewsEintrag>(_AllNews);
+                        Calculate();
+                    }
                     OnPropertyChanged("AllNews");
                 }
             }
