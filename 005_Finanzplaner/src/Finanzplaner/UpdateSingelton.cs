@@ -48,7 +48,7 @@ namespace Finanzplaner
                 if (xmldata == null) throw new Exception("Vor nutzung des Updatesingletons muss xmldata befüllt werden (Klassenvariable)");
                 if (_update == null)
                 {
-                    if (majorversion == 0 || minorversion == 0 || Rev == 0) throw new Exception("UpdateSingleton: Versionsnummer nicht bekannt!");
+                    if (majorversion == 0 && minorversion == 0 && Rev == 0) throw new Exception("UpdateSingleton: Versionsnummer nicht bekannt!");
 
 
                     _update = new Update(majorversion, minorversion, Rev, xmldata);
