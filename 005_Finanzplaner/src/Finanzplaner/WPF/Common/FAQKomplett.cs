@@ -56,7 +56,7 @@ namespace Finanzplaner.WPF.Common
                     if (t > 0)
                     {
                         int t2 = strDatei.IndexOf("</p>", t);
-                        if (t2 > 0)
+                        if (t2 >= t + 19)
                         {
                             // The marker "<p><b>Rechner:</b>" is 18 characters long, so the offset
                             // 19 also skips the one character that follows it, usually a space.
