@@ -136,9 +136,9 @@ namespace Finanzplaner.WPF.Common
                     e.Cancel = true;
                 }
             }
-            // Calls OnClosed from OnClosing, so closing logic in the base class runs here even
-            // when e.Cancel is set.
-            base.OnClosed(e);
+            // Passes the closing request on to the base class, so its Closing handlers run and
+            // can see e.Cancel.
+            base.OnClosing(e);
         }
 
 		#region Onapplytemplate
