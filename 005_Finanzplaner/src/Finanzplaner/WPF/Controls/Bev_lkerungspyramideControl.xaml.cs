@@ -141,7 +141,7 @@ internal sealed partial class BevölkerungspyramideControl : UserControl
 		else
 			TTCanvas.Children.Clear();
 
-		var h = (int)Math.Round(toVirtualHeight(y));
+		var h = (int)Math.Floor(toVirtualHeight(y));
 		// The index is clamped to 0..99 so the lookups into WerteMänner and WerteFrauen stay
 		// inside a 100-age range.
 		if (h >= 100) h = 99; if (h < 0) h = 0;
