@@ -132,7 +132,9 @@ namespace Finanzplaner.WPF
 
         public void UpdateListe()
         {
+            Fall.Einnahmen.Liste.CollectionChanged -= EinnahmeChanged;
             Fall = XmlDataWPF.Instance.Eingaben.Fall;
+            Fall.Einnahmen.Liste.CollectionChanged += EinnahmeChanged;
             OnPropertyChanged("Einnahmen");
             OnPropertyChanged("BeschriftungEinnahmen");
         }
