@@ -24,11 +24,12 @@ namespace Finanzplaner.WPF
         #region Properties
         /// <summary>
         /// Filled by the background import thread and copied into the open case only by
-        /// btnUebernehmenClickedAction; each import click replaces these lists with new empty ones.
+        /// btnUebernehmenClickedAction; each import click that starts a new run replaces these lists with new empty ones.
         /// </summary>
         System.Collections.Generic.List<Vorsorge> _vorsorgen;
         List<SonstigeVersicherung> _huks;
         List<Finanzplaner.Finanzierungsrechner.Finanzierungsrechner> _darlehen;
+        Thread _importThread;
         #endregion
 
         /// <summary>
@@ -84,6 +85,8 @@ namespace Finanzplaner.WPF
         /// </summary>
         private void btnImportierenClickedAction(object a)
         {
+            if (_importThread != null && _importThread.IsAlive) return;
+
             _vorsorgen = new System.Collections.Generic.List<Vorsorge>();
             _huks = new List<SonstigeVersicherung>();
             _darlehen = new List<Finanzplaner.Finanzierungsrechner.Finanzierungsrechner>();
@@ -109,11 +112,13 @@ namespace Finanzplaner.WPF
                 }
                 catch (Exception e)
                 {
-                    // Writes the backing field directly, so no PropertyChanged is raised and the
-                    // error text appears only when something else refreshes StatusTextGesamt.
-                    _StatusTextGesamt = "Es ist ein Fehler aufgetreten: " + e.Message;
+                    // Shows the message in the error display.
+                    ErrorText = "Es ist ein Fehler aufgetreten: " + e.Message;
+                    ErrorTextVisible = Visibility.Visible;
                 }
             });
+            thread.IsBackground = true;
+            _importThread = thread;
             thread.Start();
         }
 
