@@ -84,10 +84,11 @@ namespace Finanzplaner.WPF
             if (frage != "") this.Frage = frage;
             if (content != "") this.Content = content;
 
+            this.IsVorschlag = false;
             if (hilfreich == "Vorschlag")
             {
-                // IsVorschlag is never reset here, so after one suggestion this instance keeps
-                // sending suggestion mails.
+                // IsVorschlag is reset on every call, so only a suggestion request on this
+                // instance sends a suggestion mail.
                 this.IsVorschlag = true;
             }
 
