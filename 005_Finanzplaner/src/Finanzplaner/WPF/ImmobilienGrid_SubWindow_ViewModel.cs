@@ -137,13 +137,17 @@ namespace Finanzplaner.WPF
         public void EditCommandAction(object parameter)
         {
             // With no loan selected, the first loan of the property is taken. If the property has
-            // no loans, SelectedDarl stays null and the lookup below dereferences it.
+            // no loans, SelectedDarl stays null and no loan window is opened.
             if (this.SelectedDarl == null)
             {
                 if (this.SelectedImmobilie.Ergebnisse.DarlehenListe.Count > 0)
                 {
                     this.SelectedDarl = this.SelectedImmobilie.Ergebnisse.DarlehenListe[0];
                 }
+            }
+            if (this.SelectedDarl == null)
+            {
+                return;
             }
 
             foreach (Finanzierungsrechner.Finanzierungsrechner item in this.Fall.Darlehen.Liste)
