@@ -1790,19 +1790,24 @@ namespace Finanzplaner.WPF
                         "Falsche Dateiendung"))
                             return;
 
-                        sfd.FileName = sfd.FileName.Replace(".fpkx", ".fppx").Replace("\\\\", "\\");
+                        sfd.FileName = (sfd.FileName.StartsWith("\\\\") ? "\\" : "") + sfd.FileName.Replace(".fpkx", ".fppx").Replace("\\\\", "\\");
                     }
 
                     Kundenverwaltung.Fall actual = XmlDataWPF.Instance.Eingaben.Fall.DeepCopy();
                     string reason = XmlDataWPF.Instance.Eingaben.Kapitalkonto.Beschreibung;
 
-                    XmlDataWPF.Instance.Eingaben.Fall = f;
-                    XmlDataWPF.Instance.Eingaben.Kapitalkonto.Beschreibung = "";
+                    try
+                    {
+                        XmlDataWPF.Instance.Eingaben.Fall = f;
+                        XmlDataWPF.Instance.Eingaben.Kapitalkonto.Beschreibung = "";
 
-                    XmlDataWPF.Instance.fall_speichern(sfd.FileName);
-
-                    XmlDataWPF.Instance.Eingaben.Fall = actual;
-                    XmlDataWPF.Instance.Eingaben.Kapitalkonto.Beschreibung = reason;
+                        XmlDataWPF.Instance.fall_speichern(sfd.FileName);
+                    }
+                    finally
+                    {
+                        XmlDataWPF.Instance.Eingaben.Fall = actual;
+                        XmlDataWPF.Instance.Eingaben.Kapitalkonto.Beschreibung = reason;
+                    }
                 }
                 catch (Exception exc)
                 {
@@ -1854,7 +1859,7 @@ namespace Finanzplaner.WPF
                         "Falsche Dateiendung"))
                                 return;
 
-                            ss = ss.Replace(".fpkx", ".fppx").Replace("\\\\", "\\");
+                            ss = (ss.StartsWith("\\\\") ? "\\" : "") + ss.Replace(".fpkx", ".fppx").Replace("\\\\", "\\");
                         }
 
                         // Before an existing file is overwritten, a copy goes to AppData\Backup as
