@@ -589,6 +589,7 @@ namespace Finanzplaner.WPF
                 }
 
             }
+            Finanzplaner.ViewModel.ViewModelBase.StopCalculation = false;
         }
         /// <summary>
         /// Backs the header checkbox of a menu grid: true when every tool is active, false when
@@ -747,7 +748,7 @@ namespace Finanzplaner.WPF
                 Microsoft.Win32.RegistryKey regKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings");
                 if (regKey != null)
                 {
-                    if ((int)regKey.GetValue("ProxyEnable") == 1)
+                    if (regKey.GetValue("ProxyEnable") is int && (int)regKey.GetValue("ProxyEnable") == 1)
                     {
                         var proxyServer = (String)regKey.GetValue("ProxyServer");
                         proxyServer = proxyServer.Replace("http=", "");
