@@ -65,7 +65,7 @@ namespace Finanzplaner.WPF.Rechner
                 inv.BerechneSchichtenvergleich();
                 var byteArray = inv.ExportKapitalkonto2Excel(RuhestandViewModel.ActualPlanungsjahr);
 
-                using (var binWriter = new System.IO.BinaryWriter(System.IO.File.OpenWrite(filename)))
+                using (var binWriter = new System.IO.BinaryWriter(System.IO.File.Create(filename)))
                 {
                     binWriter.Write(byteArray);
                     binWriter.Close();
