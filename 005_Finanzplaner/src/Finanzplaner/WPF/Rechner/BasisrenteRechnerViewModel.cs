@@ -393,6 +393,7 @@ namespace Finanzplaner.WPF.Rechner
                 }
                 this._refreshAll = true;
                 base.OnPropertyChanged("EingabenBR");
+                Calculate();
             }
         }
         public ICommand ShowSteuervorteile { get; private set; }
@@ -572,6 +573,8 @@ namespace Finanzplaner.WPF.Rechner
                     this.EingabenBR.SetAktuellesJahr(value);
                     _rechner.SetzteGPAktuelleJahr();
                     base.OnPropertyChanged("GpErgebnisse");
+                    base.OnPropertyChanged("GPDetails");
+                    base.OnPropertyChanged("BestandModel");
                     base.OnPropertyChanged("ActualJahrVorsorgeaufwand");
                     _rechner.SetzeSteuerersparnisse();
                     base.OnPropertyChanged("ErgebnisBR");
