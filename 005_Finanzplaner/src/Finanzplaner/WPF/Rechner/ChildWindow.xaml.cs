@@ -769,7 +769,6 @@ namespace Finanzplaner.WPF.Rechner
                     if (Parent is Window)
                     {
                         (Parent as Window).Close();
-                        return;
                     }
                     else
                     {
