@@ -290,9 +290,8 @@ namespace Finanzplaner.WPF.Rechner
 		private void AddPersonAction(object parameters)
 		{
 			StammbaumPerson p = new StammbaumPerson();
-			// The new ID is count + 1, which matches existing IDs only while they are numbered
-			// 1..n without gaps; after a deletion it can repeat an existing ID.
-			p.ID = Personen.Count + 1;
+			// The new ID is the highest existing ID + 1, so it never repeats an existing ID.
+			p.ID = Personen.Select(x => x.ID).DefaultIfEmpty(0).Max() + 1;
 			Personen.Add(p);
 		}
 
@@ -477,9 +476,11 @@ namespace Finanzplaner.WPF.Rechner
 						DisablePropertyChanged = true;
 						StopCalculation = true;
 						var e = Eingaben.AddPerson(p, v, gemeinsam, isRecursiceCall);
+						DisablePropertyChanged = false;
+						StopCalculation = false;
 
-						// On these error returns both flags stay set, so calculation and
-						// notifications remain suspended until another action clears them.
+						// Both flags are cleared before these error returns, so calculation and
+						// notifications resume afterwards.
 						if (e == eErbfolgeAddPersonError.Exists)
 						{
 							MessageBoxHelper.Information("Nicht möglich, Person oder Personen schon vorhanden oder Ehepartner nötig aber nicht vorhanden oder Generationsabstand zu Kunden zu hoch", "Anlegen nicht möglich");
@@ -491,8 +492,8 @@ namespace Finanzplaner.WPF.Rechner
 							return;
 						}
 
-						// Calculate reads StopCalculation, which is still true here, so it returns
-						// early after updating the sidebar.
+						// StopCalculation is already cleared here, so Calculate runs the full
+						// computation.
 						Calculate();
 					}
 				};
