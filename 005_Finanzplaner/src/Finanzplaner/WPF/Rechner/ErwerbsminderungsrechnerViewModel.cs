@@ -299,34 +299,39 @@ namespace Finanzplaner.WPF.Rechner
             // The guard is set before the sidebar check and the base calculation, because both can
             // modify the case and fire change events back into this method.
             _rechnungLaeuft = true;
+            try
+            {
+                Sidebar.CheckFall(_fall);
+                OnPropertyChanged("Sidebar");
 
-            Sidebar.CheckFall(_fall);
-            OnPropertyChanged("Sidebar");
+                base.Calculate();
+                if (StopLocalCalculation)
+                    return;
 
-            base.Calculate();
-            if (StopLocalCalculation)
-                return;
+                // The selection is copied into the calculator before each run, so a change made
+                // directly on the case is picked up even if the Zuordnung setter was not used.
+                _rechner.Zuordnung = Fall.Zuordnungen.EinzelrechnerZuordnung;
+                // The bound properties are raised only after the calculator has finished, so the view
+                // reads a complete result.
+                _rechner.Berechnen(true, true, true);
 
-            // The selection is copied into the calculator before each run, so a change made
-            // directly on the case is picked up even if the Zuordnung setter was not used.
-            _rechner.Zuordnung = Fall.Zuordnungen.EinzelrechnerZuordnung;
-            // The bound properties are raised only after the calculator has finished, so the view
-            // reads a complete result.
-            _rechner.Berechnen(true, true, true);
+                // These names must match the bound properties. A renamed property would no longer
+                // refresh.
+                OnPropertyChanged("EnumAuswahlVerlauf");
+                OnPropertyChanged("Ergebnis");
+                OnPropertyChanged("Person");
+                OnPropertyChanged("ChartModel");
+                OnPropertyChanged("ChartModelLAE");
+                OnPropertyChanged("BuModel");
+                OnPropertyChanged("ChartModelVerlauf");
 
-            // These names must match the bound properties. A renamed property would no longer
-            // refresh.
-            OnPropertyChanged("EnumAuswahlVerlauf");
-            OnPropertyChanged("Ergebnis");
-            OnPropertyChanged("Person");
-            OnPropertyChanged("ChartModel");
-            OnPropertyChanged("ChartModelLAE");
-            OnPropertyChanged("BuModel");
-            OnPropertyChanged("ChartModelVerlauf");
-
-            // The guard is cleared last, so change events raised by the notifications above are
-            // ignored.
-            _rechnungLaeuft = false;
+            }
+            finally
+            {
+                // The guard is cleared last, also when the calculation returns early or throws,
+                // so change events raised by the notifications above are ignored.
+                _rechnungLaeuft = false;
+            }
         }
 
         public Finanzplaner.Rechner.ErwerbsminderungsRenteErgebnisse Ergebnis { get { return _rechner.Ergebnis; } }
