@@ -399,8 +399,8 @@ namespace Finanzplaner.WPF.Rechner
 
         /// <summary>
         /// Guarded against re-entry, since raising notifications or CheckFall can trigger Calculate
-        /// again, and skipped while example data is being loaded. The flag is not reset if
-        /// Berechnen throws, which blocks every later calculation.
+        /// again, and skipped while example data is being loaded. The flag is reset even if
+        /// Berechnen throws, so later calculations still run.
         /// </summary>
         protected override void Calculate()
         {
@@ -410,6 +410,8 @@ namespace Finanzplaner.WPF.Rechner
                 return;
 
             isRunning = true;
+            try
+            {
 
             Sidebar.CheckFall(Fall);
             OnPropertyChanged("Sidebar");
@@ -430,8 +432,11 @@ namespace Finanzplaner.WPF.Rechner
             OnPropertyChanged("JahreRente");
             OnPropertyChanged("ChartHoehe");
             OnPropertyChanged("ChartModelVergleich");
-
-            isRunning = false;
+            }
+            finally
+            {
+                isRunning = false;
+            }
         }
 
         #endregion
