@@ -795,6 +795,10 @@ namespace Finanzplaner.WPF.Rechner
                 _LadeDateienBW.RunWorkerCompleted += delegate (object s, RunWorkerCompletedEventArgs e)
                 {
                     _ladeDateien = false;
+                    if (e.Error != null)
+                    {
+                        MessageBoxHelper.Error(e.Error.Message);
+                    }
                     // Each loaded employee gets the same change subscriptions as the single case
                     // in the constructor, so edits to any employee trigger recalculation.
                     Action<GehaltsrechnerFirmenberechnungAngestellter> observe = (a) =>
@@ -817,9 +821,10 @@ namespace Finanzplaner.WPF.Rechner
                         observe(angestellter);
                     }
                     // Selecting the first employee here also swaps the global data and
-                    // recalculates. The list is not empty, because at least one .fppx file was
-                    // found and each file adds at least one employee.
-                    this.SelectedAngestellter = _GehaltsrechnerFirmenberechnung.Angestellte[0];
+                    // recalculates. The list can be empty when loading failed before any file
+                    // was read completely.
+                    if (_GehaltsrechnerFirmenberechnung.Angestellte.Count > 0)
+                        this.SelectedAngestellter = _GehaltsrechnerFirmenberechnung.Angestellte[0];
                     _GehaltsrechnerFirmenberechnung.UpdateSummen();
                     OnPropertyChanged("");
                 };
