@@ -125,14 +125,16 @@ namespace Finanzplaner.WPF.Rechner
         }
 
         /// <summary>
-        /// Only Eingaben and Ergebnis are raised, not the two chart properties. Their bindings
-        /// refresh only if they go through Ergebnis.
+        /// Eingaben, Ergebnis and the two chart properties are raised. Their bindings
+        /// refresh after each calculation.
         /// </summary>
         private void Berechnen()
         {
             _rechner.Berechnen();
             OnPropertyChanged("Eingaben");
             OnPropertyChanged("Ergebnis");
+            OnPropertyChanged("InflationsrechnerChartModel1");
+            OnPropertyChanged("InflationsrechnerChartModel2");
         }
 
         public ColumnAreaChartModel InflationsrechnerChartModel1
