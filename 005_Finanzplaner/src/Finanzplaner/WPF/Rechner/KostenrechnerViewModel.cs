@@ -565,9 +565,9 @@ namespace Finanzplaner.WPF.Rechner
             {
                 byte[] b = _rechner.ExportToExcel();
 
-                // File.OpenWrite does not truncate. If an existing file is longer than the new
-                // workbook, its old tail bytes remain after the written data.
-                using (BinaryWriter binWriter = new BinaryWriter(File.OpenWrite(filename)))
+                // File.Create truncates an existing file, so no old tail bytes remain after the
+                // written data.
+                using (BinaryWriter binWriter = new BinaryWriter(File.Create(filename)))
                 {
                     binWriter.Write(b);
                     binWriter.Close();
