@@ -338,8 +338,8 @@ namespace Finanzplaner.WPF.Rechner
         {
             get
             {
-                // Every assignment except the client returns the spouse.
-                if (Zuordnung == eZuordnung.Kunde)
+                // Every assignment except the client returns the spouse, unless the client is single.
+                if ((Zuordnung == eZuordnung.Kunde) || (this._fall.Familienstand == eFamilienstand.ledig))
                     return this._fall.Kunde;
                 return this._fall.Ehepartner;
             }
