@@ -106,9 +106,9 @@ internal sealed class PrivatbilanzViewModel : ViewModelBaseGUIRechentool
                 return;
             }
 
-            // Rebuilding the date from year, month and day throws for 29 February when the target
-            // year is not a leap year.
-            Eingaben.BilanzDatum = new DateTime(value, Eingaben.BilanzDatum.Month, Eingaben.BilanzDatum.Day);
+            // Shifting by whole years moves 29 February to 28 February when the target year is not
+            // a leap year.
+            Eingaben.BilanzDatum = Eingaben.BilanzDatum.AddYears(value - Eingaben.BilanzDatum.Year);
             OnPropertyChanged(nameof(ActualPlanungsjahr));
         }
     }
@@ -380,9 +380,8 @@ internal sealed class PrivatbilanzViewModel : ViewModelBaseGUIRechentool
     private void WriteExcelFile(string filename)
     {
         var array = _rechner.ExportToExcel();
-        // File.OpenWrite does not truncate: writing a shorter export over an older, longer file
-        // leaves its old tail bytes in place.
-        using (var binaryWriter = new BinaryWriter(File.OpenWrite(filename)))
+        // File.Create truncates an existing file, so no bytes of an older, longer export remain.
+        using (var binaryWriter = new BinaryWriter(File.Create(filename)))
         {
             binaryWriter.Write(array);
         }
