@@ -77,11 +77,11 @@ namespace Finanzplaner.WPF.Rechner
             {
                 SelectedCell = new IntPair(SelectedCell.IntX, 0 );
             }
-            // Only a row index above Count is pulled back to Count - 1; an index equal to Count
-            // passes unchanged, and an empty table yields -1.
-            if (SelectedCell.IntY > Jahre.Count)
+            // A row index at or above Count is pulled back to Count - 1, or to 0 when the table
+            // is empty.
+            if (SelectedCell.IntY >= Jahre.Count)
             {
-                SelectedCell = new IntPair(SelectedCell.IntX, Jahre.Count - 1);
+                SelectedCell = new IntPair(SelectedCell.IntX, Math.Max(Jahre.Count - 1, 0));
             }
             // Jahre and modelGesamt are computed in their getters, so these notifications make the
             // view fetch fresh copies after each calculation.
