@@ -26,6 +26,7 @@ namespace Finanzplaner.WPF.Rechner
         private VorsorgeartConverter _c = new VorsorgeartConverter();
 
         private eVorsorgeart _vorsorgeArtLastSelectedItem;
+        private bool _vorsorgeMitVermoegensart;
         private Fall _fall;
         public VSA.VSA _rechner;
 
@@ -341,7 +342,7 @@ namespace Finanzplaner.WPF.Rechner
                       || _vorsorgeArtLastSelectedItem == eVorsorgeart.ZertifikatAufAktienOderAktienindizes
                       || _vorsorgeArtLastSelectedItem == eVorsorgeart.Investmentfonds)
                 {
-                    return Fall.Vermoegenswerte.SelectedVermoegen;
+                    return _vorsorgeMitVermoegensart ? (IVSAVorsorge)Fall.Vorsorgen.SelectedVorsorge : Fall.Vermoegenswerte.SelectedVermoegen;
                 }
                 else
                 {
@@ -384,6 +385,7 @@ namespace Finanzplaner.WPF.Rechner
                         {
                             v.AskDelete = true;
                             Fall.Vermoegenswerte.SelectedVermoegen = v;
+                            _vorsorgeMitVermoegensart = false;
                             OnPropertyChanged("SelectedVermoegen");
                         }
                         else
@@ -391,6 +393,7 @@ namespace Finanzplaner.WPF.Rechner
                             x = value as Vorsorge;
                             x.AskDelete = true;
                             Fall.Vorsorgen.SelectedVorsorge = x;
+                            _vorsorgeMitVermoegensart = true;
                             OnPropertyChanged("SelectedVorsorge");
                         }
                     }
@@ -461,18 +464,7 @@ namespace Finanzplaner.WPF.Rechner
                     }
 
                     v.PropertyChanged += v_PropertyChanged;
-                    // The handlers capture the loop variable. Since C# 5 each foreach iteration
-                    // gets its own copy, so each handler refers to its own entry.
-                    v.onChangeValue += delegate
-                    {
-                        if (v.ChangeItFix)
-                        {
-                            // Flipping the flag changes the bound value, which makes the view
-                            // redraw the grid layout after a fixed-value change.
-                            UpdateDataGridLayout = !UpdateDataGridLayout;
-                            OnPropertyChanged("UpdateDataGridLayout");
-                        }
-                    };
+                    v.onChangeValue += Eintrag_onChangeValue;
                     // Selecting every loaded item leaves the last one of the last non-empty list
                     // selected.
                     SelectedVSAVorsorge = v;
@@ -487,14 +479,7 @@ namespace Finanzplaner.WPF.Rechner
                 {
                     Vermögen.Add(i);
                     i.PropertyChanged += v_PropertyChanged;
-                    i.onChangeValue += delegate
-                    {
-                        if (i.ChangeItFix)
-                        {
-                            UpdateDataGridLayout = !UpdateDataGridLayout;
-                            OnPropertyChanged("UpdateDataGridLayout");
-                        }
-                    };
+                    i.onChangeValue += Eintrag_onChangeValue;
                     SelectedVSAVorsorge = i;
                 }
                 eIgnore = true;
@@ -508,14 +493,7 @@ namespace Finanzplaner.WPF.Rechner
                 {
                     Vermögen.Add(v);
                     v.PropertyChanged += v_PropertyChanged;
-                    v.onChangeValue += delegate
-                    {
-                        if (v.ChangeItFix)
-                        {
-                            UpdateDataGridLayout = !UpdateDataGridLayout;
-                            OnPropertyChanged("UpdateDataGridLayout");
-                        }
-                    };
+                    v.onChangeValue += Eintrag_onChangeValue;
                     SelectedVSAVorsorge = v;
                 }
                 eIgnore = true;
@@ -590,14 +568,7 @@ namespace Finanzplaner.WPF.Rechner
                         {
                             Fall.Vorsorgen.Liste.Add(item as Vorsorge);
                             (item as Vorsorge).PropertyChanged += v_PropertyChanged;
-                            (item as Vorsorge).onChangeValue += delegate
-                            {
-                                if ((item as Vorsorge).ChangeItFix)
-                                {
-                                    UpdateDataGridLayout = !UpdateDataGridLayout;
-                                    OnPropertyChanged("UpdateDataGridLayout");
-                                }
-                            };
+                            (item as Vorsorge).onChangeValue += Eintrag_onChangeValue;
                             SelectedVSAVorsorge = item as Vorsorge;
                         }
                     }
@@ -623,14 +594,7 @@ namespace Finanzplaner.WPF.Rechner
                         {
                             Fall.Immobilien.Liste.Add(item as Immobilie);
                             (item as Immobilie).PropertyChanged += v_PropertyChanged;
-                            (item as Immobilie).onChangeValue += delegate
-                            {
-                                if ((item as Immobilie).ChangeItFix)
-                                {
-                                    UpdateDataGridLayout = !UpdateDataGridLayout;
-                                    OnPropertyChanged("UpdateDataGridLayout");
-                                }
-                            };
+                            (item as Immobilie).onChangeValue += Eintrag_onChangeValue;
                             SelectedVSAVorsorge = item as Immobilie;
                         }
                     }
@@ -654,14 +618,7 @@ namespace Finanzplaner.WPF.Rechner
                         {
                             Fall.Vermoegenswerte.Liste.Add(item as VermoegensWert);
                             (item as VermoegensWert).PropertyChanged += v_PropertyChanged;
-                            (item as VermoegensWert).onChangeValue += delegate
-                            {
-                                if ((item as VermoegensWert).ChangeItFix)
-                                {
-                                    UpdateDataGridLayout = !UpdateDataGridLayout;
-                                    OnPropertyChanged("UpdateDataGridLayout");
-                                }
-                            };
+                            (item as VermoegensWert).onChangeValue += Eintrag_onChangeValue;
                             SelectedVSAVorsorge = item as VermoegensWert;
                         }
                     }
@@ -697,9 +654,8 @@ namespace Finanzplaner.WPF.Rechner
 
         /// <summary>
         /// Detaches from the view lists and the case lists so that the long-lived case no longer
-        /// calls into a closed view. Only the provision entries are unsubscribed from
-        /// PropertyChanged here; the onChangeValue delegates and the handlers on properties and
-        /// assets stay attached.
+        /// calls into a closed view. Provision, property and asset entries are unsubscribed from
+        /// PropertyChanged and onChangeValue here.
         /// </summary>
         public override void DoClose()
         {
@@ -711,7 +667,30 @@ namespace Finanzplaner.WPF.Rechner
             foreach (Vorsorge v in Fall.Vorsorgen.Liste)
             {
                 v.PropertyChanged -= v_PropertyChanged;
+                v.onChangeValue -= Eintrag_onChangeValue;
             }
+
+            foreach (Immobilie i in Fall.Immobilien.Liste)
+            {
+                i.PropertyChanged -= v_PropertyChanged;
+                i.onChangeValue -= Eintrag_onChangeValue;
+            }
+
+            foreach (VermoegensWert w in Fall.Vermoegenswerte.Liste)
+            {
+                w.PropertyChanged -= v_PropertyChanged;
+                w.onChangeValue -= Eintrag_onChangeValue;
+            }
+        }
+
+        /// <summary>
+        /// Every sender sets ChangeItFix before it raises onChangeValue. Flipping the flag changes
+        /// the bound value, which makes the view redraw the grid layout after a fixed-value change.
+        /// </summary>
+        private void Eintrag_onChangeValue()
+        {
+            UpdateDataGridLayout = !UpdateDataGridLayout;
+            OnPropertyChanged("UpdateDataGridLayout");
         }
 
         #endregion Close
@@ -783,9 +762,8 @@ namespace Finanzplaner.WPF.Rechner
             // Fix: Auf globaler Ebene sind die Indizes für die ComboBox falsch, daher muss hier immer angepasst werden.
             for (var i = 0; i < Vermögen.Count; i++)
             {
-                // Every entry is rebuilt with isVorsorge true, so after each calculation Beide is
-                // offered only for Bausparvertrag, even for properties and assets.
-                Vermögen[i].ZuordnungenListVermoegen = GetZuordnung(true, Vermögen[i].Vorsorgeart);
+                // Every entry is rebuilt with the same choices as at load and add.
+                Vermögen[i].ZuordnungenListVermoegen = GetZuordnung(Vermögen[i] is Vorsorge, Vermögen[i].Vorsorgeart);
             }
         }
 
