@@ -4,6 +4,7 @@ using System.Linq;
 
 using Finanzplaner.ViewModel;
 using System.Windows.Input;
+using System.Windows.Data;
 using Finanzplaner.WPF.Common;
 using Finanzplaner.WPF;
 using Finanzplaner.Rechner;
@@ -73,12 +74,19 @@ namespace Finanzplaner.WPF.Rechner
 
         /// <summary>
         /// The parameter must be a boxed bool, or the cast throws InvalidCastException. The sort
-        /// runs in place on KVE's list and raises no change notice.
+        /// runs in place on KVE's list and then raises a change notice for ErstattungsSeatze.
         /// </summary>
         public void SortIDCommandAction(Object a)
         {
             if ((bool)a) { KVE.ErstattungsSeatze.Sort(new SortUmlagesaetze(true, 0)); }
             else { KVE.ErstattungsSeatze.Sort(new SortUmlagesaetze(false, 0)); }
+            AktualisiereErstattungsSeatze();
+        }
+
+        private void AktualisiereErstattungsSeatze()
+        {
+            CollectionViewSource.GetDefaultView(KVE.ErstattungsSeatze).Refresh();
+            OnPropertyChanged("ErstattungsSeatze");
         }
 
         public ICommand SortErstattungssatzCommand { get; set; }
@@ -87,6 +95,7 @@ namespace Finanzplaner.WPF.Rechner
         {
             if ((bool)a) { KVE.ErstattungsSeatze.Sort(new SortUmlagesaetze(true, 1)); }
             else { KVE.ErstattungsSeatze.Sort(new SortUmlagesaetze(false, 1)); }
+            AktualisiereErstattungsSeatze();
         }
 
         public ICommand SortBeitragssatzCommand { get; set; }
@@ -95,6 +104,7 @@ namespace Finanzplaner.WPF.Rechner
         {
             if ((bool)a) { KVE.ErstattungsSeatze.Sort(new SortUmlagesaetze(true, 2)); }
             else { KVE.ErstattungsSeatze.Sort(new SortUmlagesaetze(false, 2)); }
+            AktualisiereErstattungsSeatze();
         }
 
         public ICommand SortKrankenkasseCommand { get; set; }
@@ -103,6 +113,7 @@ namespace Finanzplaner.WPF.Rechner
         {
             if ((bool)a) { KVE.ErstattungsSeatze.Sort(new SortUmlagesaetze(true, 3)); }
             else { KVE.ErstattungsSeatze.Sort(new SortUmlagesaetze(false, 3)); }
+            AktualisiereErstattungsSeatze();
 
         }
 
