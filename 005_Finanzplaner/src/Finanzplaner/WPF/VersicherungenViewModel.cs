@@ -635,8 +635,12 @@ namespace Finanzplaner.WPF
         /// </summary>
         private void DuplicateItem(VersicherungItem selectedItem)
         {
-            // An item that is neither Vorsorge nor SonstigeVersicherung is ignored; a null
-            // selection throws when item is read.
+            // An item that is neither Vorsorge nor SonstigeVersicherung is ignored, and so is a
+            // null selection.
+            if (selectedItem == null)
+            {
+                return;
+            }
             if (selectedItem.item is Vorsorge)
             {
                 //Bestehenden Eintrag in die Liste kopieren
@@ -710,6 +714,10 @@ namespace Finanzplaner.WPF
         /// </summary>
         private void EditItem(VersicherungItem selectedItem)
         {
+            if (selectedItem == null)
+            {
+                return;
+            }
             if (selectedItem.item is Vorsorge)
             {
                 VorsorgenViewModel.SelectedVorsorge = selectedItem.item as Vorsorge;
@@ -735,6 +743,10 @@ namespace Finanzplaner.WPF
         /// </summary>
         private void DeleteEintrag(VersicherungItem selectedItem)
         {
+            if (selectedItem == null)
+            {
+                return;
+            }
             if (selectedItem.item is Vorsorge)
             {
                 var _e = Fall.Vorsorgen.Liste.Remove(selectedItem.item as Vorsorge);
