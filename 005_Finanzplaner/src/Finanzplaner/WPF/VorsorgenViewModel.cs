@@ -36,9 +36,10 @@ namespace Finanzplaner.WPF
 
             IsGesammtVorsorgen = isGesammtVorsorgen;
 
-            // SelectedVorsorge reads through Fall, so Fall must be assigned before this line. This
-            // also assumes Fall already holds a selected contract.
-            LeistungenTodesfall = new LeistungTodesfallViewModel(VM, SelectedVorsorge.LeistungenTodesfall, Fall);
+            // SelectedVorsorge reads through Fall, so Fall must be assigned before this line.
+            // Without a selected contract this is left to the selection below.
+            if (SelectedVorsorge != null)
+                LeistungenTodesfall = new LeistungTodesfallViewModel(VM, SelectedVorsorge.LeistungenTodesfall, Fall);
 
             AddVorsorgen = new DelegateCommand(AddVorsorgenAction);
             DeleteAllVorsorgen = new DelegateCommand(DeleteAllVorsorgenAction);
@@ -272,8 +273,8 @@ namespace Finanzplaner.WPF
 
         /// <summary>
         /// For the LvCheck type this returns a new filtered list on every read, so Add, Clear and
-        /// Sort then act on a copy and not on Fall.Vorsorgen.Liste. For all other types it is the
-        /// shared list itself.
+        /// Sort go to Fall.Vorsorgen.Liste instead. For all other types it is the shared list
+        /// itself.
         /// </summary>
         public FpList<Vorsorge> Vorsorgen
         {
@@ -351,10 +352,10 @@ namespace Finanzplaner.WPF
             {
                 var tmp = SelectedVorsorge.Copy(Fall);
 
-                // This adds to the list returned by Vorsorgen. Any exception thrown while copying
+                // This adds to the shared list of the case. Any exception thrown while copying
                 // or adding is swallowed, so a failed copy leaves the list unchanged and shows no
                 // message.
-                Vorsorgen.Add(tmp);
+                Fall.Vorsorgen.Liste.Add(tmp);
 
             }
             catch { }
@@ -373,9 +374,12 @@ namespace Finanzplaner.WPF
         {
             if (MessageBoxHelper.Question("Möchten Sie alle Einträge löschen?", "Alle Einträge löschen"))
             {
-                // This asks for confirmation first. Clearing works on the list returned by
-                // Vorsorgen.
-                Vorsorgen.Clear();
+                // This asks for confirmation first. Only the contracts shown by Vorsorgen are
+                // removed.
+                if (typ == eVorsorgenViewModelTyp.LvCheck)
+                    foreach (var v in Vorsorgen) Fall.Vorsorgen.Liste.Remove(v);
+                else
+                    Vorsorgen.Clear();
             }
         }
 
@@ -501,11 +505,11 @@ namespace Finanzplaner.WPF
             // and false pick the two sort directions of the comparer.
             if ((bool)a == true)
             {
-                Vorsorgen.Sort(new SortVorsorgeByZahlweise(true));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByZahlweise(true));
             }
             else
             {
-                Vorsorgen.Sort(new SortVorsorgeByZahlweise(false));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByZahlweise(false));
             }
         }
 
@@ -514,11 +518,11 @@ namespace Finanzplaner.WPF
         {
             if ((bool)a == true)
             {
-                Vorsorgen.Sort(new SortVorsorgeBySchicht(true));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeBySchicht(true));
             }
             else
             {
-                Vorsorgen.Sort(new SortVorsorgeBySchicht(false));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeBySchicht(false));
             }
         }
 
@@ -527,11 +531,11 @@ namespace Finanzplaner.WPF
         {
             if ((bool)a == true)
             {
-                Vorsorgen.Sort(new SortVorsorgeByZuordnung(true));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByZuordnung(true));
             }
             else
             {
-                Vorsorgen.Sort(new SortVorsorgeByZuordnung(false));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByZuordnung(false));
             }
         }
 
@@ -540,11 +544,11 @@ namespace Finanzplaner.WPF
         {
             if ((bool)a == true)
             {
-                Vorsorgen.Sort(new SortVorsorgeByBeitragEinzahlung(true));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByBeitragEinzahlung(true));
             }
             else
             {
-                Vorsorgen.Sort(new SortVorsorgeByBeitragEinzahlung(false));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByBeitragEinzahlung(false));
             }
         }
 
@@ -553,11 +557,11 @@ namespace Finanzplaner.WPF
         {
             if ((bool)a == true)
             {
-                Vorsorgen.Sort(new SortVorsorgeByBeitragAuszahlung(true));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByBeitragAuszahlung(true));
             }
             else
             {
-                Vorsorgen.Sort(new SortVorsorgeByBeitragAuszahlung(false));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByBeitragAuszahlung(false));
             }
         }
 
@@ -566,11 +570,11 @@ namespace Finanzplaner.WPF
         {
             if ((bool)a == true)
             {
-                Vorsorgen.Sort(new SortVorsorgeByDynamicAuszahlung(true));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByDynamicAuszahlung(true));
             }
             else
             {
-                Vorsorgen.Sort(new SortVorsorgeByDynamicAuszahlung(false));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByDynamicAuszahlung(false));
             }
         }
 
@@ -579,11 +583,11 @@ namespace Finanzplaner.WPF
         {
             if ((bool)a == true)
             {
-                Vorsorgen.Sort(new SortVorsorgeByZahlungsverlaufEinzahlung(true));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByZahlungsverlaufEinzahlung(true));
             }
             else
             {
-                Vorsorgen.Sort(new SortVorsorgeByZahlungsverlaufEinzahlung(false));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByZahlungsverlaufEinzahlung(false));
             }
         }
 
@@ -592,11 +596,11 @@ namespace Finanzplaner.WPF
         {
             if ((bool)a == true)
             {
-                Vorsorgen.Sort(new SortVorsorgeByZahlungsverlaufAuszahlung(true));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByZahlungsverlaufAuszahlung(true));
             }
             else
             {
-                Vorsorgen.Sort(new SortVorsorgeByZahlungsverlaufAuszahlung(false));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByZahlungsverlaufAuszahlung(false));
             }
         }
 
@@ -605,11 +609,11 @@ namespace Finanzplaner.WPF
         {
             if ((bool)a == true)
             {
-                Vorsorgen.Sort(new SortVorsorgeByVorsorgeart(true));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByVorsorgeart(true));
             }
             else
             {
-                Vorsorgen.Sort(new SortVorsorgeByVorsorgeart(false));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByVorsorgeart(false));
             }
         }
 
@@ -618,11 +622,11 @@ namespace Finanzplaner.WPF
         {
             if ((bool)a == true)
             {
-                Vorsorgen.Sort(new SortVorsorgeByGesellschaft(true));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByGesellschaft(true));
             }
             else
             {
-                Vorsorgen.Sort(new SortVorsorgeByGesellschaft(false));
+                Fall.Vorsorgen.Liste.Sort(new SortVorsorgeByGesellschaft(false));
             }
         }
 
