@@ -340,9 +340,9 @@ namespace FinanzplanerWPF.Common.Hilfsklassen
         /// <returns>RGB equivalent.</returns>
         public static Color ConvertHsvToRgb(HSV hsv)
         {
-            // ConvertRgbToHsv stores S and V as 0..100, but this overload reads saturation and
-            // value as 0..1 fractions.
-            return ConvertHsvToRgb(hsv.H, hsv.S, hsv.V);
+            // ConvertRgbToHsv stores S and V as 0..100, so they are scaled to the 0..1 fractions
+            // the overload below expects.
+            return ConvertHsvToRgb(hsv.H, hsv.S / 100.0, hsv.V / 100.0);
         }
 
 
