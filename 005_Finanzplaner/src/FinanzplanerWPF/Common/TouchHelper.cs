@@ -223,6 +223,7 @@ namespace FinanzplanerWPF.Common
 
                 Point point = e.GetPosition((FrameworkElement)sender);
                 ClickPosition = point;
+                ActualPosition = point;
                 HandDown = true;
             }
         }
@@ -248,7 +249,7 @@ namespace FinanzplanerWPF.Common
                 // tracking for the next contact.
                 ActualId = 0;
                 // ActualPosition holds the last Move point; if no Move arrived since Down, it
-                // still holds the previous gesture's end point.
+                // equals the start point.
                 double d2 = (double)(this.ActualPosition.X - this.ClickPosition.X);
                 double d3 = (double)(this.ActualPosition.Y - this.ClickPosition.Y);
                 double a = d2 < 0 ? (d2 * (-1)) : d2;
