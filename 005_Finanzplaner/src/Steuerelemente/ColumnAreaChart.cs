@@ -35,11 +35,12 @@ namespace Steuerelemente
         {
             base.Draw();
 
-            double item_count = ColumnChartModel.ColumnAreaChartItems.Count;
+            double item_count = ColumnChartModel != null ? ColumnChartModel.ColumnAreaChartItems.Count : 0;
             double AdditionalBottomSpace = 40;
             double XunderY = 30;
             var BrakeLines = new List<Path>();
             PointCollection p_collection = new PointCollection();
+            var clamped_values = new List<Action>();
             Top = 10;
 
             SetTitel();
@@ -181,11 +182,17 @@ namespace Steuerelemente
                                     double calculated_value = pItem.DataItems[z].Value * OffsetFactor;
                                     double TrueValue = Math.Round(pItem.DataItems[z].Value, 2);
 
-                                    // This writes 0 into the model item itself. The stacking of
-                                    // later segments in this column, the totals pass below and any
-                                    // later Draw all read 0 for this segment.
+                                    // This writes 0 into the model item for the rest of this Draw.
+                                    // The stacking of later segments in this column and the totals
+                                    // pass below read 0 for this segment. The original value is put
+                                    // back after the totals pass.
                                     if (pItem.DataItems[z].Value < 0)
+                                    {
+                                        var clamped_item = pItem.DataItems[z];
+                                        var original_value = clamped_item.Value;
+                                        clamped_values.Add(() => clamped_item.Value = original_value);
                                         pItem.DataItems[z].Value = 0; //Hier muss es jetzt 0 heißen sonst zeichnet er aus versehen die negativen Balken
+                                    }
 
                                     if (!pItem.DataItems[z].DrawLine)
                                     {
@@ -255,11 +262,11 @@ namespace Steuerelemente
                                     else
                                     {
                                         // Line-series values only add a point at the slot centre,
-                                        // measured from ChartBottom. Values of zero or below add
+                                        // measured from the zero line. Values of zero or below add
                                         // no point.
                                         if (TrueValue > 0)
                                         {
-                                            p_collection.Add(new Point(step_pixel_h_balken + BalkenWidth / 2, ChartBottom - calculated_value));
+                                            p_collection.Add(new Point(step_pixel_h_balken + BalkenWidth / 2, ChartBottom - (ShowNegativeValues ? step_pixel_v * count_neg : 0) - calculated_value));
                                             Pen_TT = pItem.DataItems[z].Pen;
 
                                         }
@@ -361,6 +368,9 @@ namespace Steuerelemente
 
                             }
                         }
+
+                        foreach (var restore_value in clamped_values)
+                            restore_value();
 
                         // One transparent canvas covers the whole plot area, so a hover anywhere
                         // in a column, not only on a bar, picks that column. It sits in
