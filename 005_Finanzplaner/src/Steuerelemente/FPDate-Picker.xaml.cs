@@ -129,10 +129,10 @@ namespace Steuerelemente
         }
 
         /// <summary>
-        /// Rebuilds the month grid as 35 cells. Leading cells before day 1 go back one month when
+        /// Rebuilds the month grid as 42 cells. Leading cells before day 1 go back one month when
         /// clicked, and trailing cells after the last day go forward one month. Example: a 30-day
         /// month starting on Wednesday has col 2, so cells 1–2 are leading, cells 3–32 show days
-        /// 1–30, and cells 33–35 are trailing.
+        /// 1–30, and cells 33–42 are trailing.
         /// </summary>
         private void BuildDays()
         {
@@ -150,7 +150,7 @@ namespace Steuerelemente
             DatetimeNow.MouseLeftButtonUp += DatetimeNow_MouseLeftButtonUp;
             // Old cells are discarded, and their handlers go with them.
             test.Children.Clear();
-            for (int i = 1; i <= 35; i++)
+            for (int i = 1; i <= 42; i++)
             {
                 var helper = i - col;
                 var b = new Border();
@@ -302,6 +302,7 @@ namespace Steuerelemente
                 // The day is clamped for leap years. For example, 29 February 2024 switched to
                 // 2023 becomes 28 February.
                 ActualDate = new DateTime(newYear, ActualDate.Month, Math.Min(ActualDate.Day, DateTime.DaysInMonth(newYear, ActualDate.Month)));
+                ActualState = DateTimePickerState.Month;
                 BuildMonth();
             };
             return b;
@@ -383,7 +384,7 @@ namespace Steuerelemente
             // In Month state no branch matches, so the arrows do nothing there.
             if (ActualState == DateTimePickerState.Year)
             {
-                ActualDate = new DateTime(ActualDate.Year + 1, ActualDate.Month, ActualDate.Day);
+                ActualDate = new DateTime(ActualDate.Year + 1, ActualDate.Month, Math.Min(ActualDate.Day, DateTime.DaysInMonth(ActualDate.Year + 1, ActualDate.Month)));
                 BuildYear();
             }
         }
@@ -413,7 +414,7 @@ namespace Steuerelemente
             }
             if (ActualState == DateTimePickerState.Year)
             {
-                ActualDate = new DateTime(ActualDate.Year - 1, ActualDate.Month, ActualDate.Day);
+                ActualDate = new DateTime(ActualDate.Year - 1, ActualDate.Month, Math.Min(ActualDate.Day, DateTime.DaysInMonth(ActualDate.Year - 1, ActualDate.Month)));
                 BuildYear();
             }
         }
