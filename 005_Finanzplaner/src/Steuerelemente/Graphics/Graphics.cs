@@ -369,9 +369,11 @@ namespace Steuerelemente.Graphics
         #region Text
         public TextBlock DrawString(string s, FiPoFont ftn, double x, double y, DrawStringPositionH hPosi, DrawStringPositionV vPosi)
         {
-            // Only x is cleaned; NaN or infinite y passes straight into the margin.
+            // NaN or infinite coordinates are replaced by 0 before they reach the margin.
             if ((double.IsNaN(x)) || (double.IsInfinity(x)))
                 x = 0;
+            if ((double.IsNaN(y)) || (double.IsInfinity(y)))
+                y = 0;
 
             TextBlock tb = new TextBlock()
             {
@@ -392,6 +394,11 @@ namespace Steuerelemente.Graphics
 
         public TextBlock DrawString(string s, FiPoFont ftn, double x, double y, double width, DrawStringPositionH hPosi, DrawStringPositionV vPosi)
         {
+            if ((double.IsNaN(x)) || (double.IsInfinity(x)))
+                x = 0;
+            if ((double.IsNaN(y)) || (double.IsInfinity(y)))
+                y = 0;
+
             TextBlock tb = new TextBlock()
             {
                 Text = s,
