@@ -89,6 +89,10 @@ namespace Steuerelemente
 
             for ( int j = 0; j < dataItemCount; j++ )
             {
+              // DrawLine items are not part of the stacked bar, matching GetBiggestValue.
+              if ( columnAreaChartItem.DataItems[j].DrawLine )
+                continue;
+
               double value = columnAreaChartItem.DataItems[j].Value;
 
               // Negative values are drawn as zero length, matching GetBiggestValue, which ignores
