@@ -123,13 +123,13 @@ namespace Steuerelemente
         {
             base.Draw();
             double num = 0.0;
-            if (base.Minimum > 0.0)
+            if (base.Minimum > 0.0 && LineChartModel != null)
             {
                 LineChartModel.Minimum = base.Minimum;
             }
             base.ChartLeft = 60.0;
             StartJahr = 0;
-            if (string.IsNullOrEmpty(LineChartModel.TooltipFormat))
+            if (LineChartModel != null && string.IsNullOrEmpty(LineChartModel.TooltipFormat))
             {
                 LineChartModel.TooltipFormat = "{0:#,0.##} €";
             }
@@ -307,7 +307,7 @@ namespace Steuerelemente
 
             // This transparent canvas covers the plot so mouse movement anywhere inside it drives
             // the combined tooltip in ph, not only movement over a line.
-            if (LineChartModel.ZusatzUmlauf)
+            if (LineChartModel != null && LineChartModel.ZusatzUmlauf)
             {
                 Canvas canvas = new Canvas();
                 canvas.Background = new SolidColorBrush(Colors.Transparent);
@@ -1445,7 +1445,7 @@ namespace Steuerelemente
         #endregion "DAX Points"
 
         /// <summary>
-        /// Maps the combo box text to a sampling step in data points: 12, 6 or 4 for yearly,
+        /// Maps the combo box text to a sampling step in data points: 12, 6 or 3 for yearly,
         /// half-yearly or quarterly, and 1 for none. A step of 1 clears the overlay.
         /// </summary>
         private void cBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -1461,7 +1461,7 @@ namespace Steuerelemente
                     DaxAlternation = 6;
                     break;
                 case "1/4 jährlich":
-                    DaxAlternation = 4;
+                    DaxAlternation = 3;
                     break;
                 case "jährlich":
                     DaxAlternation = 12;
@@ -2738,6 +2738,10 @@ namespace Steuerelemente
                 // Months between the first data point and the pointed date. For example, first
                 // point Mar 2000 and pointer Jan 2001 gives 12 - 2 = 10.
                 int monthIndex = (dateTime.Year - year) * 12 + num4;
+                if (monthIndex >= LineChartModel.LineList[0].DataList.Count)
+                {
+                    return;
+                }
 
                 ToolTipEllipse.Margin = new Thickness(ChartLeft + num3 * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - LineChartModel.LineList[0].DataList[monthIndex].Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
                 // The last month gets only the hover dot, no tooltip.
@@ -2927,6 +2931,10 @@ namespace Steuerelemente
             double num2 = e.GetPosition(Target).Y;
             double num3 = (num - ChartLeft) / Pixel_Pro_X;
             int num4 = Convert.ToInt32(num3);
+            if (num4 < 0 || num4 >= LineChartModel.LineList[0].DataList.Count || num4 >= LineChartModel.LineList[1].DataList.Count)
+            {
+                return;
+            }
             double num5 = ChartLeft + Convert.ToInt32(num3) * Pixel_Pro_X;
             double num6 = LineChartModel.LineList[0].DataList[num4].Value - Minimum;
             double num7 = LineChartModel.LineList[1].DataList[num4].Value - Minimum;
