@@ -499,12 +499,12 @@ namespace Steuerelemente
 
             source.MouseMove += (s, e) =>
             {
-                double x = e.GetPosition(s as FrameworkElement).X;
-                double y = e.GetPosition(s as FrameworkElement).Y;
+                double x = e.GetPosition(Draw).X;
+                double y = e.GetPosition(Draw).Y;
 
-                // Keeps the tooltip inside the control using the size fixed when it loaded.
-                if (x + tip.Width > this.Width) x = this.Width - tip.Width;
-                if (y + tip.Height > this.Height) y = this.Height - tip.Height;
+                // Keeps the tooltip inside the drawing canvas using the size fixed when it loaded.
+                if (x + tip.Width > Draw.Width) x = Draw.Width - tip.Width;
+                if (y + tip.Height > Draw.Height) y = Draw.Height - tip.Height;
 
                 tip.Margin = new Thickness(x, y, 0, 0);
             };
@@ -516,7 +516,7 @@ namespace Steuerelemente
 
                 tip.Loaded += (ss, ee) =>
                 {
-                    tip.Margin = new Thickness(e.GetPosition(s as FrameworkElement).X, e.GetPosition(s as FrameworkElement).Y, 0, 0);
+                    tip.Margin = new Thickness(e.GetPosition(Draw).X, e.GetPosition(Draw).Y, 0, 0);
                     tip.Width = tip.ActualWidth;
                     tip.Height = tip.ActualHeight;
                 };
@@ -538,7 +538,7 @@ namespace Steuerelemente
                     pt.LegendRec.Stroke = DarkColor;
                 }
 
-                tip.Margin = new Thickness(e.GetPosition(s as FrameworkElement).X, e.GetPosition(s as FrameworkElement).Y, 0, 0);
+                tip.Margin = new Thickness(e.GetPosition(Draw).X, e.GetPosition(Draw).Y, 0, 0);
             };
 
             source.MouseLeave += (s, e) =>
