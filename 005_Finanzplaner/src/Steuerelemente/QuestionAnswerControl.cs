@@ -31,44 +31,48 @@ namespace Steuerelemente
         }));
         /// <summary>
         /// Copies six knockout flags and six column visibilities into their own dependency
-        /// properties, so the template can bind to flat values. It reads the Ergebnis property
-        /// rather than the incoming value, and also refreshes IstKO from Frage, so Frage must
+        /// properties, so the template can bind to flat values. It reads the incoming value,
+        /// and also refreshes IstKO from Frage, so Frage must
         /// already be set.
         /// </summary>
         public static readonly DependencyProperty ErgebnisProperty = DependencyProperty.Register("Ergebnis", typeof(Rechner.Anforderungsprofil.AnforderungsprofilRechnerErgebnis), typeof(QuestionAnswerControl), new PropertyMetadata(null, null, (d, value) =>
         {
             var helper = (Rechner.Anforderungsprofil.AnforderungsprofilRechnerErgebnis)value;
+            if (helper == null)
+                return null;
             var cont = d as QuestionAnswerControl;
-            (d as QuestionAnswerControl).IstSpalte1KO = (d as QuestionAnswerControl).Ergebnis.Spalte1KO;
-            cont.IstSpalte2KO = cont.Ergebnis.Spalte2KO;
-            cont.IstSpalte3KO = cont.Ergebnis.Spalte3KO;
-            cont.IstSpalte4KO = cont.Ergebnis.Spalte4KO;
-            cont.IstSpalte5KO = cont.Ergebnis.Spalte5KO;
-            cont.IstSpalte6KO = cont.Ergebnis.Spalte6KO;
+            (d as QuestionAnswerControl).IstSpalte1KO = helper.Spalte1KO;
+            cont.IstSpalte2KO = helper.Spalte2KO;
+            cont.IstSpalte3KO = helper.Spalte3KO;
+            cont.IstSpalte4KO = helper.Spalte4KO;
+            cont.IstSpalte5KO = helper.Spalte5KO;
+            cont.IstSpalte6KO = helper.Spalte6KO;
             // VisibilityConverter turns each ZeigeSpalte flag into a Visibility value for a
             // column.
-            cont.SpalteV1 = VisibilityConverter.Convert(cont.Ergebnis.ZeigeSpalte1);
-            cont.SpalteV2 = VisibilityConverter.Convert(cont.Ergebnis.ZeigeSpalte2);
-            cont.SpalteV3 = VisibilityConverter.Convert(cont.Ergebnis.ZeigeSpalte3);
-            cont.SpalteV4 = VisibilityConverter.Convert(cont.Ergebnis.ZeigeSpalte4);
-            cont.SpalteV5 = VisibilityConverter.Convert(cont.Ergebnis.ZeigeSpalte5);
-            cont.SpalteV6 = VisibilityConverter.Convert(cont.Ergebnis.ZeigeSpalte6);
+            cont.SpalteV1 = VisibilityConverter.Convert(helper.ZeigeSpalte1);
+            cont.SpalteV2 = VisibilityConverter.Convert(helper.ZeigeSpalte2);
+            cont.SpalteV3 = VisibilityConverter.Convert(helper.ZeigeSpalte3);
+            cont.SpalteV4 = VisibilityConverter.Convert(helper.ZeigeSpalte4);
+            cont.SpalteV5 = VisibilityConverter.Convert(helper.ZeigeSpalte5);
+            cont.SpalteV6 = VisibilityConverter.Convert(helper.ZeigeSpalte6);
             cont.IstKO = cont.Frage.Ist_KO;
             return helper;
         }));
         /// <summary>
         /// Mirrors the per-column fulfilment results into IstErfuellt1..6. Like the Ergebnis hook,
-        /// it reads the property rather than the incoming value.
+        /// it reads the incoming value.
         /// </summary>
         public static readonly DependencyProperty ErgebnisseProperty = DependencyProperty.Register("Ergebnisse", typeof(Rechner.Anforderungsprofil.ColumnErgebnis), typeof(QuestionAnswerControl), new PropertyMetadata(null, null, (d, value) =>
         {
             var helper = (Rechner.Anforderungsprofil.ColumnErgebnis)value;
-            (d as QuestionAnswerControl).IstErfuellt1 = (d as QuestionAnswerControl).Ergebnisse.IstErfülltSpalte1;
-            (d as QuestionAnswerControl).IstErfuellt2 = (d as QuestionAnswerControl).Ergebnisse.IstErfülltSpalte2;
-            (d as QuestionAnswerControl).IstErfuellt3 = (d as QuestionAnswerControl).Ergebnisse.IstErfülltSpalte3;
-            (d as QuestionAnswerControl).IstErfuellt4 = (d as QuestionAnswerControl).Ergebnisse.IstErfülltSpalte4;
-            (d as QuestionAnswerControl).IstErfuellt5 = (d as QuestionAnswerControl).Ergebnisse.IstErfülltSpalte5;
-            (d as QuestionAnswerControl).IstErfuellt6 = (d as QuestionAnswerControl).Ergebnisse.IstErfülltSpalte6;
+            if (helper == null)
+                return null;
+            (d as QuestionAnswerControl).IstErfuellt1 = helper.IstErfülltSpalte1;
+            (d as QuestionAnswerControl).IstErfuellt2 = helper.IstErfülltSpalte2;
+            (d as QuestionAnswerControl).IstErfuellt3 = helper.IstErfülltSpalte3;
+            (d as QuestionAnswerControl).IstErfuellt4 = helper.IstErfülltSpalte4;
+            (d as QuestionAnswerControl).IstErfuellt5 = helper.IstErfülltSpalte5;
+            (d as QuestionAnswerControl).IstErfuellt6 = helper.IstErfülltSpalte6;
             return helper;
         }));
         /// <summary>
