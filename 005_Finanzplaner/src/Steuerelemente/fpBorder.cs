@@ -38,13 +38,15 @@ namespace Steuerelemente
             if (fpBorder.Command != null)
             {
                 fpBorder.Cursor = Cursors.Hand;
-                fpBorder.MouseLeftButtonUp += (s, d) =>
-                {
-                    if (fpBorder.Command != null)
-                    {
-                        fpBorder.Command.Execute(fpBorder.CommandParameter);
-                    }
-                };
+                fpBorder.MouseLeftButtonUp -= fpBorder.FpBorder_MouseLeftButtonUp;
+                fpBorder.MouseLeftButtonUp += fpBorder.FpBorder_MouseLeftButtonUp;
+            }
+        }
+        private void FpBorder_MouseLeftButtonUp(object sender, MouseButtonEventArgs d)
+        {
+            if (Command != null)
+            {
+                Command.Execute(CommandParameter);
             }
         }
         public override void OnApplyTemplate()
