@@ -443,7 +443,9 @@ namespace Steuerelemente
             if (ToolTips != null)
                 this.InitToolTip();
 
-            // These handlers are added on each call to Draw without being removed.
+            // These handlers are detached before being added on each call to Draw, so each is attached once.
+            this.Zeichenbereich.MouseMove -= Zeichenbereich_MouseMove;
+            this.Zeichenbereich.PreviewMouseLeftButtonDown -= Zeichenbereich_MouseLeftButtonDown;
             this.Zeichenbereich.MouseMove += Zeichenbereich_MouseMove;
             this.Zeichenbereich.PreviewMouseLeftButtonDown += Zeichenbereich_MouseLeftButtonDown;
 
