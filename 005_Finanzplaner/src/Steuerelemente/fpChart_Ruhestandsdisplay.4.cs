@@ -70,6 +70,8 @@ namespace Steuerelemente
                 var item = RuhestandsdisplayModel.rdChart.Vertraege[i];
                 DateTime Beginn = item.VertragsBeginn;
                 AlterErgebnis d = item.Dauer;
+                if (d == null)
+                    continue;
 
                 FiPoFont font = new FiPoFont("Arial", 10, Colors.White);
                 // A contract with a zero-year duration is widened to one year so its bar stays
@@ -94,7 +96,7 @@ namespace Steuerelemente
                 // still ends in its true year. For example, Beginn 2015, StartJahr 2020 and a
                 // 10-year duration leave 10 - 5 = 5 years of width.
                 double width = baloffset * ((double)(d.Jahre -
-                    AlterErgebnis.Erstelle(Beginn, new DateTime(StartJahr, 1, 1), setMindestensEinJahr: true).Jahre));
+                    (Beginn < new DateTime(StartJahr, 1, 1) ? AlterErgebnis.Erstelle(Beginn, new DateTime(StartJahr, 1, 1), setMindestensEinJahr: true).Jahre : 0)));
 
                 // x is passed to DrawRectangle as the bar height and equals 10 - ofs, so it scales
                 // with the row spacing.
@@ -518,7 +520,7 @@ namespace Steuerelemente
                 int temp_first_item = -1;
                 int temp_last_item = -1;
                 var temp_first_date = DateTime.Now;
-                var temp_last_date = DateTime.Now;
+                var temp_last_date = DateTime.MinValue;
                 long temp_anzTage_first = 365 * 1;
                 long temp_anzTage_last = 365 * 1;
 
@@ -535,7 +537,7 @@ namespace Steuerelemente
                             temp_anzTage_first = (long)(temp_first_date - new DateTime(StartJahr, 1, 1)).TotalDays;
                         }
                         // jüngsten Vorsorgenvertrag finden
-                        if (v.Value > temp_first_date)
+                        if (v.Value > temp_last_date)
                         {
                             temp_last_date = v.Value;
                             temp_last_item = i;
@@ -556,7 +558,7 @@ namespace Steuerelemente
                             temp_anzTage_first = (long)(temp_first_date - new DateTime(StartJahr, 1, 1)).TotalDays;
                         }
                         // jüngsten Vorsorgenvertrag finden
-                        if (v.Value > temp_first_date)
+                        if (v.Value > temp_last_date)
                         {
                             temp_last_date = v.Value;
                             temp_last_item = i;
@@ -583,9 +585,9 @@ namespace Steuerelemente
                         // The pixel distance between the dragged icon and each contract's year
                         // column is converted to days. For example, 10 px at 20 px per year gives
                         // 10 * 365 / 20 = 182 days, or 183 in a leap year.
-                        long pos = Convert.ToInt64(Math.Abs(actual_x));
+                        long pos = Convert.ToInt64(Math.Abs(actual_x - ArrowX));
 
-                        long temp = (long)Math.Abs(pos - ((Zeitpunkt.Value.Year - StartJahr) * pixel_pro_jahr));
+                        long temp = (long)Math.Abs(pos - ((Zeitpunkt.Value.Year - StartJahr) * pixel_pro_jahr + (Zeitpunkt.Value.Year > RentenbeginnMin ? BalkenWidth : 0)));
 
                         DateTime ede = Zeitpunkt.Value;
 
