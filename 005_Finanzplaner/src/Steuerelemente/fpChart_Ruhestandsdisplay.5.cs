@@ -88,9 +88,9 @@ namespace Steuerelemente
       // The chart area is cleared before the early return, so an out-of-range year leaves an empty
       // chart.
       this.ZeichenbereichChart.Children.Clear();
-      // This only stops a year index beyond Count. An index equal to Count still passes, and later
-      // reads of Jahre[jahrIndex] depend on the caller keeping the year in range.
-      if (this.RuhestandsdisplayModel.Jahre.Count < this.ActualPrognoseJahr - this.StartJahr)
+      // This stops a year index equal to or beyond Count, so later reads of Jahre[jahrIndex] stay
+      // below Count.
+      if (this.RuhestandsdisplayModel.Jahre.Count <= this.ActualPrognoseJahr - this.StartJahr)
         return;
       // num2 is the height of one box in the tower. Most vertical positions below are multiples of
       // it.
@@ -313,7 +313,7 @@ namespace Steuerelemente
       if (flag2)
       {
         PointCollection points = new PointCollection();
-        points.Add(new Point(this.ArrowX + this.BalkenWidth + (double) index3 * this.pixel_pro_jahr, this.ArrowSurface - num2));
+        points.Add(new Point(this.ArrowX + this.BalkenWidth + (double) this.A_zu_B * this.pixel_pro_jahr, this.ArrowSurface - num2));
         // The loop stops one step early, so the curve ends at (index3 − 1)/index3 of its fall and
         // not on ArrowSurface.
         for (int index2 = 0; (double) index2 < (double) index3 - 1.0; ++index2)
