@@ -134,9 +134,8 @@ namespace Steuerelemente {
                 }
             }
 
-            // Assumes Versorgungsluecke has an item at A_zu_B; a shorter list throws here, outside
-            // the Count check above.
-            double _value = Versorgungsluecke![A_zu_B].Value;
+            // A Versorgungsluecke without an item at A_zu_B counts as zero.
+            double _value = Versorgungsluecke!.Count > A_zu_B ? Versorgungsluecke![A_zu_B].Value : 0;
             // Values up to 0.1 count as no required capital and get no label.
             if (_value > 0.1) {
                 double addMonth = pixel_pro_monat * RuhestandsdisplayModel.GewuenschterRentenbeginnZeitpunkt_K.Month;
@@ -473,9 +472,10 @@ namespace Steuerelemente {
                 if (i <= Einnahmen!.Count - 1) {
                     // The test uses the absolute income plus the withdrawal but stores the
                     // absolute sum, so the two can differ when income is negative.
-                    // EntnahmeKapitalkonto is indexed without a length check.
-                    if (Math.Abs(Einnahmen![i].Value) + EntnahmeKapitalkonto![i].Value > _max) {
-                        _max = Math.Abs(Einnahmen![i].Value + EntnahmeKapitalkonto![i].Value);
+                    // A missing EntnahmeKapitalkonto item counts as zero.
+                    double _entnahme = i <= EntnahmeKapitalkonto!.Count - 1 ? EntnahmeKapitalkonto![i].Value : 0;
+                    if (Math.Abs(Einnahmen![i].Value) + _entnahme > _max) {
+                        _max = Math.Abs(Einnahmen![i].Value + _entnahme);
                     }
                 }
 
@@ -506,7 +506,7 @@ namespace Steuerelemente {
                     if (EntnahmeKapitalkonto![i].Value > 0) {
                         // The withdrawal column starts on top of the income column, so both stack
                         // to the total paid out.
-                        DrawColumn(orangePen, XX + diff, _y - Einnahmen![i].Value * _faktor, -EntnahmeKapitalkonto[i].Value * _faktor, columnwidth, StartJahr + i);
+                        DrawColumn(orangePen, XX + diff, _y - (i <= Einnahmen!.Count - 1 ? Einnahmen![i].Value : 0) * _faktor, -EntnahmeKapitalkonto[i].Value * _faktor, columnwidth, StartJahr + i);
                     }
                 }
                 if (i <= Ausgaben!.Count - 1) {
