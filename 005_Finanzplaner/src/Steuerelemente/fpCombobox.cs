@@ -126,6 +126,10 @@ namespace Steuerelemente
 
         private fpPopup FpPopup { get; set; }
 
+        private TextBlock toolTipHandlersBorder;
+
+        private bool hoverHandlersAttached;
+
         /// <summary>
         /// ein DelegateCommand der ausgeführt wird, wenn auf den fpToolTip LeftClick gemacht wird
         /// </summary>
@@ -194,7 +198,10 @@ namespace Steuerelemente
         {
             if (this.ToolTipInfoBorder is not null)
             {
-                this.ToolTipInfoBorder.MouseLeftButtonUp += (_, __) =>
+                bool attachBorderHandlers = !ReferenceEquals(this.toolTipHandlersBorder, this.ToolTipInfoBorder);
+                this.toolTipHandlersBorder = this.ToolTipInfoBorder;
+
+                if (attachBorderHandlers) this.ToolTipInfoBorder.MouseLeftButtonUp += (_, __) =>
                 {
                     // ToolTipCommand takes precedence. The modal text window opens only when no
                     // command is set.
@@ -216,6 +223,11 @@ namespace Steuerelemente
                     case Finanzplaner.eToolTipOption.Rollover:
                         // The info marker is shown only when there is something to show: a popup
                         // or a command.
+                        if (this.hoverHandlersAttached)
+                        {
+                            break;
+                        }
+                        this.hoverHandlersAttached = true;
                         this.MouseEnter += (a, __) => { if (this.ToolTipInfoBorder is not null && (this.FpPopup is not null || this.ToolTipCommand is not null)) { this.ToolTipInfoBorder.Visibility = Visibility.Visible; } };
                         this.MouseLeave += (a, __) => { if (this.ToolTipInfoBorder is not null && (this.FpPopup is not null || this.ToolTipCommand is not null)) { this.ToolTipInfoBorder.Visibility = Visibility.Hidden; } };
                         break;
@@ -235,7 +247,7 @@ namespace Steuerelemente
                         break;
                 }
 
-                this.ToolTipInfoBorder.MouseEnter += (a, __) =>
+                if (attachBorderHandlers) this.ToolTipInfoBorder.MouseEnter += (a, __) =>
                 {
                     if (this.FpPopup is not null)
                     {
@@ -247,7 +259,7 @@ namespace Steuerelemente
                     }
                 };
 
-                this.ToolTipInfoBorder.MouseLeave += (_, __) =>
+                if (attachBorderHandlers) this.ToolTipInfoBorder.MouseLeave += (_, __) =>
                 {
                     if (this.FpPopup is not null)
                     {
