@@ -61,6 +61,12 @@ namespace Steuerelemente
             menuBorder.BorderBrush = new SolidColorBrush(Colors.Black);
             menuBorder.BorderThickness = new Thickness(1);
 
+            System.Windows.Controls.Border oldBorder = this.PopupMenu.Child as System.Windows.Controls.Border;
+            if (oldBorder != null && oldBorder.Child is Panel)
+            {
+                (oldBorder.Child as Panel).Children.Clear();
+            }
+
             StackPanel sp = new StackPanel();
             foreach (var item in this.Items)
             {
