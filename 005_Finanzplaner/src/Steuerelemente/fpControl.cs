@@ -79,15 +79,16 @@ namespace Steuerelemente
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            // Marked handled so WPF's own Tab navigation does not move focus a second time.
+            // Marked handled only when focus moved, so WPF's own Tab navigation does not move it a second time.
             // Modifiers is compared exactly, so Ctrl+Shift+Tab moves forward.
             if (e.Key == Key.Tab)
             {
-                e.Handled = true;
+                var before = Keyboard.FocusedElement;
                 if (e.KeyboardDevice.Modifiers == ModifierKeys.Shift)
                     UpdateBindingAndFocus(this, true);
                 else
                     UpdateBindingAndFocus(this);
+                e.Handled = Keyboard.FocusedElement != before;
             }
         }
         protected override void OnKeyUp(KeyEventArgs e)
