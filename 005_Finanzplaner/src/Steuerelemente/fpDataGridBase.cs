@@ -165,12 +165,12 @@ namespace Steuerelemente
 						{
 							if (GetVisibilityBinding(this_item.CollapsedBindingHelper) == Visibility.Collapsed)
 							{
-								this_item.CollapsedBindingHelper.border.Width = 0d;
+								fpb.Width = 0d;
 							}
 							else
 							{
-								if (this_item.CollapsedBindingHelper.border.Width != Columns[this_item.CollapsedBindingHelper.id].Width)
-									this_item.CollapsedBindingHelper.border.Width = Columns[this_item.CollapsedBindingHelper.id].Width;
+								if (fpb.Width != this_item.Width)
+									fpb.Width = this_item.Width;
 							}
 						};
 					if (GetVisibilityBinding(this_item.CollapsedBindingHelper) == Visibility.Collapsed)
@@ -237,6 +237,19 @@ namespace Steuerelemente
 					fpb.Margin = new Thickness(0, -1, 0, 0);
 					fpb.Height = 30;
 					fpb.Width = Columns[i].Width;
+					fpDataGridColumn this_col = Columns[i];
+					if (this_col.CollapsedBindingHelper != null)
+					{
+						if (GetVisibilityBinding(this_col.CollapsedBindingHelper) == Visibility.Collapsed)
+							fpb.Width = 0d;
+						this_col.CollapsedBindingHelper.onChange += () =>
+							{
+								if (GetVisibilityBinding(this_col.CollapsedBindingHelper) == Visibility.Collapsed)
+									fpb.Width = 0d;
+								else if (fpb.Width != this_col.Width)
+									fpb.Width = this_col.Width;
+							};
+					}
 					fpb.BorderBrush = new SolidColorBrush(Colors.Black);
 					if (i != list.Count - 1) //die beiden Zeilen haben die letzte 160er Zelle des Footers nicht abgekriegt
 						fpb.BorderThickness = new Thickness(0, 0, 0.648, 0);
