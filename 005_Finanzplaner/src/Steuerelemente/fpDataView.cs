@@ -69,8 +69,7 @@ namespace Steuerelemente
 
         /// <summary>
         /// Replaces header, body and footers with fresh instances, then reapplies footers, brushes,
-        /// heights and columns. Selection handlers attached in OnApplyTemplate stay on the old Data
-        /// grid.
+        /// heights and columns. The selection handler is attached to the new Data grid.
         /// </summary>
         public void ReBuild()
         {
@@ -80,6 +79,7 @@ namespace Steuerelemente
             Data = new fpDataGrid2();
             Data.HideHeader = true;
             Data.IsDataView = true;
+            Data.UpdateSelectedIndex += new fpDataGrid2.UpdateSelectedIndexHandler(fpDataView_UpdateSelectedIndex);
             Footer = new Border();
             Footer2 = new Border();
             if (FooterString != null)
@@ -116,6 +116,9 @@ namespace Steuerelemente
             Header.Columns = Columns;
             Data.VerticalScrollBarVisibility = ScrollBarVisibility;
             Data.ShowRowColor = ShowRowColor;
+            Data.ColorFocusedCell = ColorFocusedCell;
+            Data.ShowCellColor = ShowCellColor;
+            Data.ItemsSource = ItemsSource;
         }
 
         /// <summary>
