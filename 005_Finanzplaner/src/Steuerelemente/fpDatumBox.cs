@@ -3,6 +3,7 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using System;
 using System.Windows.Data;
+using System.Globalization;
 
 namespace Steuerelemente
 {
@@ -161,8 +162,7 @@ namespace Steuerelemente
 
         /// <summary>
         /// Write-only funnel for every value change. A value out of range falls back to OldValue by
-        /// recursion, which ends because OldValue only ever holds a value that passed the checks,
-        /// or MinValue.
+        /// recursion, which ends because OldValue is not retried when it fails the checks itself.
         /// </summary>
         public DateTime iValue
         {
@@ -186,7 +186,10 @@ namespace Steuerelemente
                     }
                     else
                     {
-                        iValue = OldValue;
+                        if (value != OldValue)
+                        {
+                            iValue = OldValue;
+                        }
                     }
                 }
                 else
@@ -646,7 +649,7 @@ namespace Steuerelemente
         protected virtual bool CheckDate()
         {
             DateTime dt = DateTime.MaxValue;
-            if (DateTime.TryParse(Text, out dt))
+            if (DateTime.TryParse(Text, Finanzplaner.Constants.Culture_deDE, DateTimeStyles.None, out dt))
             {
                 iValue = dt;
                 return false;
