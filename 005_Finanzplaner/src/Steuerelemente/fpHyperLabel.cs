@@ -106,9 +106,8 @@ namespace Steuerelemente
                 // same folder without the trailing separator, so the fallback adds one.
                 var mPath = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory);
 
-                // A null Link is not handled here and would throw on the comparison's following
-                // StartsWith.
-                if (Link != "")
+                // A null or empty Link falls through to the Text branch.
+                if (!string.IsNullOrEmpty(Link))
                 {
                     var psi = new ProcessStartInfo();
 
