@@ -155,14 +155,14 @@ namespace Steuerelemente
             // text such as "3 Jahre" from being parsed, which would fail.
             if ((string.Format(Format, Value)) != this.Text)
             {
-                if (Int32.TryParse(this.Text, out val))
+                if (Int32.TryParse(this.Text, out val) && CheckMinDate(val) && CheckMaxDate(val))
                 {
                     this.iValue = val;
                 }
                 else
                 {
-                    // Text that does not parse, including numbers outside the Int32 range, reverts
-                    // to the last accepted value.
+                    // Text that does not parse, including numbers outside the Int32 range, or a
+                    // number outside MinValue..MaxValue reverts to the last accepted value.
                     this.iValue = OldValue;
                 }
             }
