@@ -228,9 +228,9 @@ namespace Steuerelemente
 
 		public static readonly DependencyProperty MonthItemsProperty;
 		/// <summary>
-		/// When the month list shrinks, the last remaining month is selected so a month cut off by
-		/// the year bound is not left selected. For example, going from 12 to 5 items selects the
-		/// fifth month.
+		/// When the month list shrinks and the selected month was cut off by the year bound, the
+		/// last remaining month is selected. For example, going from 12 to 5 items with the
+		/// eighth month selected selects the fifth month.
 		/// </summary>
 		private static void SelectedYearPropertyC123123hanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
@@ -241,7 +241,7 @@ namespace Steuerelemente
 				{
 					var neueMonate = e.NewValue as List<string>;
 					var alteMonate = e.OldValue as List<string>;
-					if (neueMonate.Count < alteMonate.Count)
+					if (neueMonate.Count < alteMonate.Count && !neueMonate.Contains(monthYearPicker.SelectedMonth))
 					{
 						var last = neueMonate[neueMonate.Count - 1];
 						monthYearPicker.SelectedMonth = last;
