@@ -47,7 +47,7 @@ namespace Steuerelemente
         /// <summary>
         /// Flowdokument im Ziel-Container ein-/ausblenden.
         /// </summary>
-        public static readonly DependencyProperty FLOWDocumentProperty = DependencyProperty.Register("FLOWDocument", typeof(FlowDocument), typeof(fpRichTextViewer), new PropertyMetadata(null));
+        public static readonly DependencyProperty FLOWDocumentProperty = DependencyProperty.Register("FLOWDocument", typeof(FlowDocument), typeof(fpRichTextViewer), new PropertyMetadata(null, RichTextPropertyChanged));
         #endregion
 
         #region Public access
@@ -68,7 +68,11 @@ namespace Steuerelemente
         private static void RichTextPropertyChanged(DependencyObject dependencyObject, DependencyPropertyChangedEventArgs dependencyPropertyChangedEventArgs)
         {
             RichTextBox richTextBox = (RichTextBox)dependencyObject;
-            richTextBox.Document = dependencyPropertyChangedEventArgs.NewValue as FlowDocument;
+            FlowDocument flowDocument = dependencyPropertyChangedEventArgs.NewValue as FlowDocument;
+            if (flowDocument != null)
+            {
+                richTextBox.Document = flowDocument;
+            }
         }
         #endregion
     }
