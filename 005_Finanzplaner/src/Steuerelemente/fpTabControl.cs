@@ -28,6 +28,7 @@ namespace Steuerelemente
         private fpButton BPrev;
         private bool sub;
         private double actualTab = 0;
+        private Window touchWindow;
         #endregion Felder
 
         #region Properties
@@ -735,10 +736,11 @@ namespace Steuerelemente
         private void fpTabControl_Loaded(object sender, RoutedEventArgs e)
         {
             Window window = GetParentWindow(this);
-            if (window != null)
+            if (window != null && window != touchWindow)
             {
-                // Swiping right goes back and swiping left goes forward. A helper is created on
-                // every Loaded, so reloading adds another set of handlers.
+                // Swiping right goes back and swiping left goes forward. A helper is created once
+                // per window, so reloading in the same window adds no further handlers.
+                touchWindow = window;
                 FinanzplanerWPF.Common.TouchHelper ew = new FinanzplanerWPF.Common.TouchHelper(window);
 
                 ew.onSlideRight += () => { this.PrevTabAction(null); };
