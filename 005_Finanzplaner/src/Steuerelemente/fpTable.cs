@@ -326,6 +326,8 @@ namespace Steuerelemente
 
         public void AddColumn(string header, double width, List<string> Rows)
         {
+            Header = header;
+            Width = width;
             List = Rows;
         }
     }
