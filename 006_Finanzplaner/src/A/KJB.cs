@@ -594,7 +594,7 @@ namespace A
                         }
 
                         hrg.ErgebnisseE.KV_Beitrag = hrg.ErgebnisseE.KV_Brutto * kvSatzEinmalbezug;
-                        hrg.ErgebnisseAG.KV_Beitrag = hrg.ErgebnisseE.KV_Brutto * kvSatzEinmalbezug;
+                        hrg.ErgebnisseAG.KV_Beitrag += hrg.ErgebnisseE.KV_Brutto * (kvBeitragssatz * 0.5 + Rechengroessen.KV_AG_Zusatzbeitrag(this.hrf.hsb.Year, this.hrf.hsm.GKV_ZusatzbeitragProzent, 0)) * 0.01;
 
                         // Same childless rule as in BerechneSVBeitraege: statutory type, flag set,
                         // and age above 22.
@@ -603,7 +603,7 @@ namespace A
                         double pvSatzAG = this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AG) * 0.01;
 
                         hrg.ErgebnisseE.PV_Beitrag = hrg.ErgebnisseE.PV_Brutto * pvSatzAN;
-                        hrg.ErgebnisseAG.PV_Beitrag = hrg.ErgebnisseAG.PV_Brutto * pvSatzAG;
+                        hrg.ErgebnisseAG.PV_Beitrag += hrg.ErgebnisseE.PV_Brutto * pvSatzAG;
                     }
                     else
                     {
@@ -2598,7 +2598,7 @@ namespace A
                 svBeitraegeAN[1] = 0;
                 svBeitraegeAN[2] = 0;
                 svBeitraegeAG[0] = rvBemessung * rvSatz;
-                svBeitraegeAG[1] = kvBemessung * 0.01 + Rechengroessen.KV_AN_Zusatzbeitrag(jahr, kvZusatzbeitrag, true, 0) * 0.01;
+                svBeitraegeAG[1] = kvBemessung * (kvBeitragssatz + Rechengroessen.KV_AN_Zusatzbeitrag(jahr, kvZusatzbeitrag, false, 0)) * 0.01;
                 svBeitraegeAG[2] = kvBemessung * this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.Gesamt) * 0.01;
                 svBeitraegeAG[3] = rvBemessung * avSatz;
             }
