@@ -22,7 +22,7 @@ public static class BLZListe
         while (line < zeile.Count())
         {
             String[] spalte = zeile[line].Split(';');
-            if (spalte.Count() != 0)
+            if (spalte.Count() >= 5)
             {
                 // Expected column order: Bankleitzahl;PLZ;Ort;Kurzbezeichnung;BIC.
                 var neuesItem = new BLZ(spalte[0], spalte[1], spalte[2], spalte[3], spalte[4]);
