@@ -123,6 +123,14 @@ namespace Finanzplaner.Allgemein
                 month %= 12;
             }
 
+            // A negative month borrows from the year, e.g. January minus 3 gives -2, which becomes
+            // October of the previous year.
+            if (month < 0)
+            {
+                yearinc += (month / 12) - 1;
+                month = (month % 12) + 12;
+            }
+
             // A multiple of 12 leaves month 0 after the modulo. E.g. January plus 23 gives 24,
             // which becomes December of the next year, not January two years on.
             if (month == 0)
