@@ -108,13 +108,11 @@ namespace Finanzplaner.Allgemein.Excel2007 {
                 }
                 colIndex++;
                 // Past the end of a row, the walk continues at column 0 of the next row.
-                if (colIndex >= _Coll._sortedCells.ElementAt(rowIndex).Value.Count) {
+                while (colIndex >= _Coll._sortedCells.ElementAt(rowIndex).Value.Count) {
                     rowIndex++;
                     colIndex = 0;
                     if (rowIndex >= _Coll._sortedCells.Count) {
                         return false;
-                    } else {
-                        return true;
                     }
                 }
                 return true;
