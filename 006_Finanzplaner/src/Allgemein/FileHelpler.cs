@@ -117,7 +117,7 @@ namespace Finanzplaner.Allgemein
             tmpPath = tmpPath + tmpAGVezeichnis;
             // Collapses the doubled backslash that appears when the base folder already ends with
             // one.
-            tmpPath = tmpPath.Replace(@"\\", @"\");
+            tmpPath = (tmpPath.StartsWith(@"\\") ? @"\" : "") + tmpPath.Replace(@"\\", @"\");
 
             if (!Directory.Exists(tmpPath))
             {
