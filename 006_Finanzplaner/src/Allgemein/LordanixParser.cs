@@ -16,9 +16,9 @@ namespace Finanzplaner.Allgemein
 
         DateTime getDate(String s)
         {
-            int t = Convert.ToInt16(s.Split(new char[] { '-' })[3].Remove(3));
-            int m = Convert.ToInt16(s[2]);
-            int j = Convert.ToInt16(s[1]);
+            int t = Convert.ToInt16(s.Split(new char[] { '-' })[2].Substring(0, 2));
+            int m = Convert.ToInt16(s.Split(new char[] { '-' })[1]);
+            int j = Convert.ToInt16(s.Split(new char[] { '-' })[0]);
             return new DateTime(j, m, t);
         }
 
