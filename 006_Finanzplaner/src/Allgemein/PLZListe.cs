@@ -21,7 +21,7 @@ public static class PLZListe
         for (var line = 1; line < zeile.Count(); line++)
         {
             String[] spalte = zeile[line].Split(';');
-            if (spalte.Count() != 0)
+            if (spalte.Count() >= 3)
             {
                 var neuesItem = new PLZ();
                 neuesItem.Postleitzahl = spalte[0];
