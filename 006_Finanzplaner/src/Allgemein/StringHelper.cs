@@ -346,7 +346,7 @@ namespace Finanzplaner.Allgemein
                 {
                     var tt = t[i];
                     tt = tt.Replace("\r\n", " ");
-                    erg += tt;
+                    erg += (i > 0 ? " " : "") + tt;
                 }
             }
 
@@ -360,10 +360,10 @@ namespace Finanzplaner.Allgemein
             Regex tagRegEx = new Regex(@"<[^>]*(>|$)", RegexOptions.Multiline);
             Regex reSpaces = new Regex(@"(>|$)(\W|\n|\r)+<", RegexOptions.Multiline);
             string result = html;
-            result = WebUtility.HtmlDecode(result);
             result = reSpaces.Replace(result, "><");
             result = breakingElemRegEx.Replace(result, Environment.NewLine);
             result = tagRegEx.Replace(result, string.Empty);
+            result = WebUtility.HtmlDecode(result);
             return result;
         }
 
