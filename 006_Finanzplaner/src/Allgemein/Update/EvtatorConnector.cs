@@ -84,6 +84,7 @@ namespace Finanzplaner.Allgemein.Update
                     {
                         client.ClientCredentials.UserName.UserName = proxy.Username;
                         client.ClientCredentials.UserName.Password = proxy.Password;
+                        client.ClientCredentials.Windows.ClientCredential = new System.Net.NetworkCredential(proxy.Username, proxy.Password);
                     }
                 }
 
