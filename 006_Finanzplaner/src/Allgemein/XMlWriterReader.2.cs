@@ -1579,7 +1579,7 @@ namespace Finanzplaner.Allgemein
                                 for (int zz = 0; zz < 1; zz++)
                                 {
                                     schicht1bu = GetXMLCurrency(NodePrefix + "/VorhandeneSchicht1BU", schicht1bu);
-                                    schicht2bu = GetXMLCurrency(NodePrefix + "/VorhandeneBetrieblicheBU", schicht1bu);
+                                    schicht2bu = GetXMLCurrency(NodePrefix + "/VorhandeneBetrieblicheBU", schicht2bu);
                                     var schicht3bu = GetXMLCurrency(NodePrefix + "/VorhandenePrivateBU", schicht1bu);
                                     // The Schicht 1 amount goes to the first active client
                                     // Vorsorge of type BasisRente and overwrites its Rente and
