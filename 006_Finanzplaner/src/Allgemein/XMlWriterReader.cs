@@ -148,7 +148,7 @@ namespace Finanzplaner.Allgemein
                 // Reset on every entry because a recursive call for a group moves the reader's
                 // base path deeper.
                 reader.base_path = basePath;
-                string key = bo.description.Replace("XXXX", ",").Replace(" ", "_").ToUpper();
+                string key = bo.description.Replace(",", "XXXX").Replace(" ", "_").ToUpper();
 
                 // A missing or unreadable element leaves bo.b at its previous value and does not
                 // stop the remaining entries.
