@@ -193,7 +193,7 @@ namespace Finanzplaner.Allgemein
                 // The payment start is the desired retirement age. If that age has fewer than 1
                 // month, the statutory retirement age is used instead.
                 AlterErgebnis rabf = new AlterErgebnis(kp.Kunde.Rentenangaben.GewuenschterRentenbeginn);
-                if (rabf.Monate <1)
+                if (rabf.MonateGesamt <1)
                 {
                     rabf = kp.Kunde.Rentenangaben.Ergebnisse.Regelaltersrentenbeginn.DeepCopy();
                 }
