@@ -261,7 +261,9 @@ namespace Finanzplaner.Berechnung
             EntnahmeJahre = 0;
             Sonderzahlung3 = 0;
             Sonderzahlung1 = 0;
+            Sonderzahlung2 = 0;
             Sonderzahlung4 = 0;
+            Sonderzahlung5 = 0;
             Sonderzahlung6 = 0;
             Sonderzahlung7 = 0;
             Sonderzahlung8 = 0;
