@@ -611,6 +611,13 @@ namespace Finanzplaner.Data
             erg.SparplanAnlageEingaben = SparplanAnlageEingaben.DeepCopy();
             erg.KapitalVerrentungEingaben = KapitalVerrentungEingaben.DeepCopy();
             erg.Inflationsverlust = Inflationsverlust.DeepCopy();
+            erg.Inflationsausgleich = Inflationsausgleich.DeepCopy();
+            erg.ErforderlicheSparrate = ErforderlicheSparrate.DeepCopy();
+            erg.ErforderlicheEinmalanlage = ErforderlicheEinmalanlage.DeepCopy();
+            erg.Zinsentnahme = Zinsentnahme.DeepCopy();
+            erg.KapitalbedarfEingaben = KapitalbedarfEingaben.DeepCopy();
+            erg.KostenRechner = KostenRechner.DeepCopy();
+            erg.VermieteteImmobilie = VermieteteImmobilie.DeepCopy();
             erg.PrivatBilanz = PrivatBilanz.DeepCopy();
             erg.Einkommensentwicklung = Einkommensentwicklung.DeepCopy();
             erg.Risikoprofiler = Risikoprofiler.DeepCopy();
