@@ -128,6 +128,11 @@ namespace Finanzplaner.Data
             A5.Add("Zinswaage", true);
             A5.Add("Vorfaelligkeitsrechner", true);
             A5.Add("Renditerechner", true);
+            this.Tools.Add(A1);
+            this.Tools.Add(A2);
+            this.Tools.Add(A3);
+            this.Tools.Add(A4);
+            this.Tools.Add(A5);
         }
         [XMLParser(0)]
         public List<Block> Tools { get; set; }
