@@ -208,10 +208,11 @@ namespace Finanzplaner.Data
         {
             Dictionary<string, string> newEntrys = new Dictionary<string, string>();
             int count_differnce = 0;
+            Dictionary<string, string> moved_items = new Dictionary<string, string>();
             foreach (var kvp in xml_entries)
             {
                 if (!kvp.Key.StartsWith("/Finanzplaner/Fall/Kunde/VersorgungsstatusEingaben/NeueSonstigeVersicherungen/Liste/X")
-                    && !kvp.Key.StartsWith("/Finanzplaner/Fall/Partner/VersorgungsstatusEingaben/NeueSonstigeVersicherungen/Liste/X"))
+                    && !kvp.Key.StartsWith("/Finanzplaner/Fall/Ehepartner/VersorgungsstatusEingaben/NeueSonstigeVersicherungen/Liste/X"))
                 {
                     newEntrys.Add(kvp.Key, kvp.Value);
                     continue;
@@ -224,15 +225,20 @@ namespace Finanzplaner.Data
 
                 string new_key_element;
 
-                // Picks the lowest X index whose bare path ".../Liste/X{n}" is not itself a key in
-                // the old or the new entries.
+                // Once per item, picks the lowest X index whose bare path ".../Liste/X{n}" is not
+                // itself a key in the old or the new entries nor taken by an item moved before.
                 int cnt = 0;
-                // das kopieren darf auch nicht etwa entstehen
-                do
+                string old_item = string.Join("/", kvp.Key.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries).Take(7));
+                if (!moved_items.TryGetValue(old_item, out new_key_element))
                 {
-                    new_key_element = String.Format("/Finanzplaner/Fall/SonstigeVersicherungen/Liste/X{0}", cnt);
-                    cnt++;
-                } while(xml_entries.Any(p => p.Key == new_key_element) || newEntrys.Any(p => p.Key == new_key_element));
+                    // das kopieren darf auch nicht etwa entstehen
+                    do
+                    {
+                        new_key_element = String.Format("/Finanzplaner/Fall/SonstigeVersicherungen/Liste/X{0}", cnt);
+                        cnt++;
+                    } while(xml_entries.Any(p => p.Key == new_key_element) || newEntrys.Any(p => p.Key == new_key_element) || moved_items.ContainsValue(new_key_element));
+                    moved_items.Add(old_item, new_key_element);
+                }
                 
                 // Segments from index 7 on lie below the item.
                 // ".../NeueSonstigeVersicherungen/Liste/X3/Name" splits into Finanzplaner, Fall,
