@@ -270,6 +270,7 @@ namespace Finanzplaner.Daten3P.Comparer
                     // through Item.
                     int count = Convert.ToInt32(countProp.GetValue(value, null));
                     ti++; // einrücken
+                    bool listItemKept = false;
                     for (int i = 0; i < count; i++)
                     {
                         if (is_enum_list)
@@ -277,9 +278,8 @@ namespace Finanzplaner.Daten3P.Comparer
                             PropertyInfo getItemMethod = typ.GetProperty("Item");
                             object[] args = new object[] { i };
                             object enumitemobj = getItemMethod.GetValue(value, args);
-                            // Enum list elements are keyed by index only. The Target pass adds its
-                            // own entries instead of matching the Source ones, so the same key can
-                            // occur twice in _Differences.
+                            // Enum list elements are keyed by index only. The Target pass fills in
+                            // the Source entry of the same index, or adds its own when there is none.
                             keyPath.keyString.Push(i.ToString());
 
                             if (compareIterationType == eComparisionIterationType.Source)
@@ -296,6 +296,12 @@ namespace Finanzplaner.Daten3P.Comparer
                             }
                             else if (compareIterationType == eComparisionIterationType.Target)
                             {
+                                KeyValueEntry enum_kvp = _Differences.FirstOrDefault(vi => vi.Key == keyPath.GetKey());
+                                if (enum_kvp != null)
+                                {
+                                    enum_kvp.SourceValue = enumitemobj;
+                                }
+                                else
                                 _Differences.Add(new KeyValueEntry()
                                 {
                                     Key = keyPath.GetKey(),
@@ -337,8 +343,9 @@ namespace Finanzplaner.Daten3P.Comparer
                                 if (die)
                                 {
                                     needToDelete = true;
+                                    listItemKept = true;
                                 }
-                                if (!die)
+                                if (!die && i == count - 1 && !listItemKept)
                                 {
                                     prop.SetValue(O, null, null);
                                 }
