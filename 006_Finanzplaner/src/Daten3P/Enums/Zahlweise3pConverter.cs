@@ -29,8 +29,7 @@ namespace Finanzplaner.Daten3P.Enums
                     case eZahlweise3P.zweijaehrlich: return Kern.eZahlungsweise.Zweijahr;
                     case eZahlweise3P.dreijaehrlich: return Kern.eZahlungsweise.Dreijahr;
                     case eZahlweise3P.einmalig: return Kern.eZahlungsweise.Einmal;
-                    // Kern Beitragsfrei has no case in FromZahlweise, so a value imported as
-                    // beitragsfrei exports as null.
+                    // Kern Beitragsfrei maps back to beitragsfrei in FromZahlweise.
                     case eZahlweise3P.beitragsfrei: return Kern.eZahlungsweise.Beitragsfrei;
                 }
 
@@ -42,7 +41,7 @@ namespace Finanzplaner.Daten3P.Enums
             }
         }
         /// <summary>
-        /// Eight Kern values map back. keineAngabe is never produced here, and any other value
+        /// Nine Kern values map back. keineAngabe is never produced here, and any other value
         /// returns null.
         /// </summary>
         public static eZahlweise3P? FromZahlweise(Kern.eZahlungsweise zahlweise)
@@ -57,6 +56,7 @@ namespace Finanzplaner.Daten3P.Enums
                 case Kern.eZahlungsweise.Jahr: return eZahlweise3P.jaehrlich;
                 case Kern.eZahlungsweise.Zweijahr: return eZahlweise3P.zweijaehrlich;
                 case Kern.eZahlungsweise.Dreijahr: return eZahlweise3P.dreijaehrlich;
+                case Kern.eZahlungsweise.Beitragsfrei: return eZahlweise3P.beitragsfrei;
                     
                 default: return null;
             }
