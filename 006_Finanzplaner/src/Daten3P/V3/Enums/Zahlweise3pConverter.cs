@@ -44,8 +44,8 @@ namespace Finanzplaner.Daten3P.V3.Enums
             }
         }
         /// <summary>
-        /// Beitragsfrei has no case here, so it returns null like any unlisted value. A round trip
-        /// of beitragsfrei therefore does not reproduce it.
+        /// Beitragsfrei maps to beitragsfrei; any unlisted value returns null. A round trip
+        /// of beitragsfrei therefore reproduces it.
         /// </summary>
         public static eZahlweise3P_V3? FromZahlweise(eZahlungsweise zahlweise)
         {
@@ -67,6 +67,8 @@ namespace Finanzplaner.Daten3P.V3.Enums
                     return eZahlweise3P_V3.zweijaehrlich;
                 case eZahlungsweise.Dreijahr:
                     return eZahlweise3P_V3.dreijaehrlich;
+                case eZahlungsweise.Beitragsfrei:
+                    return eZahlweise3P_V3.beitragsfrei;
 
             }
             return null;
