@@ -505,6 +505,7 @@ namespace Finanzplaner.Daten3P.V3.Konverter
             {
                 (object kern, object kern3p) m = this._mappings[i];
                 Map(m.kern, m.kern3p, (o) => m.kern = o, (o) => m.kern3p = o, direction);
+                this._mappings[i] = m;
             }
         }
 
@@ -515,7 +516,7 @@ namespace Finanzplaner.Daten3P.V3.Konverter
                 if (k == null)
                     return;
 
-                k3p = k;
+                setKern3p(k);
             }
             else
                 setKern(k3p);
