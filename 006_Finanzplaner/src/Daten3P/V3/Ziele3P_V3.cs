@@ -130,34 +130,34 @@ namespace Finanzplaner.Daten3P.V3
             // Each pair links an exchange goal to the core goal of the same meaning. To add a
             // goal, add its pair here, add it to the list in ConvertFromKern, and add its reset
             // there. A goal missing from a list is silently skipped in that direction.
-            var ListeMitAllenZielen = new List<(ZielDetails3P_V3, Kundenverwaltung.ZielDetails)>()
+            var ListeMitAllenZielen = new List<(ZielDetails3P_V3, Kundenverwaltung.ZielDetails, System.Action<Kundenverwaltung.ZielDetails>)>()
             {
-                (LebensstandardRuhestand, ziele.LebensstandardRuhestand),
-                (EinkommenssicherungKrankheitUnfall, ziele.EinkommenssicherungKrankheitUnfall),
-                (EinkommenssicherungPflege, ziele.EinkommenssicherungPflege),
-                (VorzeitigerRentenbeginn, ziele.VorzeitigerRentenbeginn),
-                (AusnutzungSteuerlicherVorteile, ziele.AusnutzungSteuerlicherVorteile),
-                (AbsicherungFamilieImTodesfall, ziele.AbsicherungFamilieImTodesfall),
-                (VorausschauendePlanungErbfolge, ziele.VorausschauendePlanungErbfolge),
-                (VorsorgeKinderAusbildung, ziele.VorsorgeKinderAusbildung),
-                (Kapitalanlage, ziele.Kapitalanlage),
-                (EntschuldungEigengenutzeImmobilie, ziele.EntschuldungEigengenutzeImmobilie),
-                (AbsicherungSachVermoegenswerte, ziele.AbsicherungSachVermoegenswerte),
-                (WohnenimEigenheim, ziele.WohnenimEigenheim),
-                (StaaatlicheFoerderungen, ziele.StaaatlicheFoerderungen),
-                (InflationsschutzKapital, ziele.InflationsschutzKapital),
-                (VersorgungslueckeImAlterSchliessen, ziele.VersorgungslueckeImAlterSchliessen),
-                (ImmobilieAlsAltersvorsorge, ziele.ImmobilieAlsAltersvorsorge),
-                (BetrieblicheAltersvorsorge, ziele.BetrieblicheAltersvorsorge),
-                (VermoegenAufbauen, ziele.VermoegenAufbauen),
-                (VermoegenStrukturieren, ziele.VermoegenStrukturieren),
-                (FinanzielleUnabhaengigkeit, ziele.FinanzielleUnabhaengigkeit),
-                (EinkommenssicherungBUEM, ziele.EinkommenssicherungBUEM),
-                (SonstigesZiel, ziele.SonstigesZiel)
+                (LebensstandardRuhestand, ziele.LebensstandardRuhestand, z => ziele.LebensstandardRuhestand = z),
+                (EinkommenssicherungKrankheitUnfall, ziele.EinkommenssicherungKrankheitUnfall, z => ziele.EinkommenssicherungKrankheitUnfall = z),
+                (EinkommenssicherungPflege, ziele.EinkommenssicherungPflege, z => ziele.EinkommenssicherungPflege = z),
+                (VorzeitigerRentenbeginn, ziele.VorzeitigerRentenbeginn, z => ziele.VorzeitigerRentenbeginn = z),
+                (AusnutzungSteuerlicherVorteile, ziele.AusnutzungSteuerlicherVorteile, z => ziele.AusnutzungSteuerlicherVorteile = z),
+                (AbsicherungFamilieImTodesfall, ziele.AbsicherungFamilieImTodesfall, z => ziele.AbsicherungFamilieImTodesfall = z),
+                (VorausschauendePlanungErbfolge, ziele.VorausschauendePlanungErbfolge, z => ziele.VorausschauendePlanungErbfolge = z),
+                (VorsorgeKinderAusbildung, ziele.VorsorgeKinderAusbildung, z => ziele.VorsorgeKinderAusbildung = z),
+                (Kapitalanlage, ziele.Kapitalanlage, z => ziele.Kapitalanlage = z),
+                (EntschuldungEigengenutzeImmobilie, ziele.EntschuldungEigengenutzeImmobilie, z => ziele.EntschuldungEigengenutzeImmobilie = z),
+                (AbsicherungSachVermoegenswerte, ziele.AbsicherungSachVermoegenswerte, z => ziele.AbsicherungSachVermoegenswerte = z),
+                (WohnenimEigenheim, ziele.WohnenimEigenheim, z => ziele.WohnenimEigenheim = z),
+                (StaaatlicheFoerderungen, ziele.StaaatlicheFoerderungen, z => ziele.StaaatlicheFoerderungen = z),
+                (InflationsschutzKapital, ziele.InflationsschutzKapital, z => ziele.InflationsschutzKapital = z),
+                (VersorgungslueckeImAlterSchliessen, ziele.VersorgungslueckeImAlterSchliessen, z => ziele.VersorgungslueckeImAlterSchliessen = z),
+                (ImmobilieAlsAltersvorsorge, ziele.ImmobilieAlsAltersvorsorge, z => ziele.ImmobilieAlsAltersvorsorge = z),
+                (BetrieblicheAltersvorsorge, ziele.BetrieblicheAltersvorsorge, z => ziele.BetrieblicheAltersvorsorge = z),
+                (VermoegenAufbauen, ziele.VermoegenAufbauen, z => ziele.VermoegenAufbauen = z),
+                (VermoegenStrukturieren, ziele.VermoegenStrukturieren, z => ziele.VermoegenStrukturieren = z),
+                (FinanzielleUnabhaengigkeit, ziele.FinanzielleUnabhaengigkeit, z => ziele.FinanzielleUnabhaengigkeit = z),
+                (EinkommenssicherungBUEM, ziele.EinkommenssicherungBUEM, z => ziele.EinkommenssicherungBUEM = z),
+                (SonstigesZiel, ziele.SonstigesZiel, z => ziele.SonstigesZiel = z)
             };
             for (int i = 0; i < ListeMitAllenZielen.Count; i++)
             {
-                var ( quelle, ziel) = ListeMitAllenZielen[i];
+                var ( quelle, ziel, setzen) = ListeMitAllenZielen[i];
                 // A null exchange goal means the data carries no information for it, not that the
                 // core goal should be cleared.
                 if (quelle != null)
@@ -165,6 +165,7 @@ namespace Finanzplaner.Daten3P.V3
                     if (ziel == null)
                     {
                         ziel = new Kundenverwaltung.ZielDetails();
+                        setzen(ziel);
                     }
 
                     // Nullable exchange fields are unwrapped only when they are set. For example,
