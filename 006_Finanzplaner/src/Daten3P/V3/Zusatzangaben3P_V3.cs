@@ -86,7 +86,7 @@ namespace Finanzplaner.Daten3P.V3
             this.HaftungsrisikoAusTaetigkeitUndEhrenamt = new HaftungsrisikoAusTaetigkeitUndEhrenamt3P_V3().ConvertFromKern(za.HaftungsrisikoAusTaetigkeitUndEhrenamt);
             this.Arbeitgeber = new Arbeitgeberangaben3P_V3()?.ConvertFromKern(za.Arbeitgeberangaben);
             this.JagdAusuebung = Fall_3PHelper.NullableBoolConverter.FromJaNeinUnbekannt(za.JagdAusuebung);
-            this.Vollmachten?.ConvertFromKern(za.VorhandeneVollmachten);
+            this.Vollmachten = new Vollmachten3P_V3().ConvertFromKern(za.VorhandeneVollmachten);
             Fall_3PHelper.SetGet(this.Steuernummer, za.SteuerNr, v => this.Steuernummer = v, v => za.SteuerNr = v, eDirection.fromKern);
 
             return this;
