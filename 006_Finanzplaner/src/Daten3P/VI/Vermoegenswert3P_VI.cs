@@ -106,7 +106,7 @@ namespace Finanzplaner.Daten3P.VI
         /// <returns></returns>
         public VermoegensWert ConvertToKern(VermoegensWert zielobjekt)
         {
-            ConvertToKern(zielobjekt, null);
+            ConvertToKern(zielobjekt, new Fall_3PHelper(false));
             return zielobjekt;
         }
 
@@ -136,7 +136,7 @@ namespace Finanzplaner.Daten3P.VI
         /// <returns></returns>
         public Vermoegenswert3P_VI ConvertFromKern(VermoegensWert quellobjekt)
         {
-            return ConvertFromKern(quellobjekt, null);
+            return ConvertFromKern(quellobjekt, new Fall_3PHelper(false));
         }
 
         public Vermoegenswert3P_VI ConvertFromKern(VermoegensWert vermoegenswert, Fall_3PHelper helper)
