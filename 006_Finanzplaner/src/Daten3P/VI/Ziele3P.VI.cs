@@ -123,30 +123,30 @@ namespace Finanzplaner.Daten3P.VI
             // only link between the two models. A new goal must be added here, to the matching
             // list in ConvertFromKern and to its reset block, or it will silently not be
             // converted.
-            var paare = new List<(ZielDetails3P_VI Quelle, ZielDetails Ziel)>()
+            var paare = new List<(ZielDetails3P_VI Quelle, ZielDetails Ziel, System.Action<ZielDetails> Setzen)>()
             {
-                (LebensstandardRuhestand, ziele.LebensstandardRuhestand),
-                 (EinkommenssicherungKrankheitUnfall, ziele.EinkommenssicherungKrankheitUnfall),
-                 (EinkommenssicherungPflege, ziele.EinkommenssicherungPflege),
-                 (VorzeitigerRentenbeginn, ziele.VorzeitigerRentenbeginn),
-                 (AusnutzungSteuerlicherVorteile, ziele.AusnutzungSteuerlicherVorteile),
-                 (AbsicherungFamilieImTodesfall, ziele.AbsicherungFamilieImTodesfall),
-                 (VorausschauendePlanungErbfolge, ziele.VorausschauendePlanungErbfolge),
-                 (VorsorgeKinderAusbildung, ziele.VorsorgeKinderAusbildung),
-                 (Kapitalanlage, ziele.Kapitalanlage),
-                 (EntschuldungEigengenutzeImmobilie, ziele.EntschuldungEigengenutzeImmobilie),
-                 (AbsicherungSachVermoegenswerte, ziele.AbsicherungSachVermoegenswerte),
-                 (WohnenimEigenheim, ziele.WohnenimEigenheim),
-                 (StaaatlicheFoerderungen, ziele.StaaatlicheFoerderungen),
-                 (InflationsschutzKapital, ziele.InflationsschutzKapital),
-                 (VersorgungslueckeImAlterSchliessen, ziele.VersorgungslueckeImAlterSchliessen),
-                 (ImmobilieAlsAltersvorsorge, ziele.ImmobilieAlsAltersvorsorge),
-                 (BetrieblicheAltersvorsorge, ziele.BetrieblicheAltersvorsorge),
-                 (VermoegenAufbauen, ziele.VermoegenAufbauen),
-                 (VermoegenStrukturieren, ziele.VermoegenStrukturieren),
-                 (FinanzielleUnabhaengigkeit, ziele.FinanzielleUnabhaengigkeit),
-                 (EinkommenssicherungBUEM, ziele.EinkommenssicherungBUEM),
-                 (SonstigesZiel, ziele.SonstigesZiel)
+                (LebensstandardRuhestand, ziele.LebensstandardRuhestand, z => ziele.LebensstandardRuhestand = z),
+                 (EinkommenssicherungKrankheitUnfall, ziele.EinkommenssicherungKrankheitUnfall, z => ziele.EinkommenssicherungKrankheitUnfall = z),
+                 (EinkommenssicherungPflege, ziele.EinkommenssicherungPflege, z => ziele.EinkommenssicherungPflege = z),
+                 (VorzeitigerRentenbeginn, ziele.VorzeitigerRentenbeginn, z => ziele.VorzeitigerRentenbeginn = z),
+                 (AusnutzungSteuerlicherVorteile, ziele.AusnutzungSteuerlicherVorteile, z => ziele.AusnutzungSteuerlicherVorteile = z),
+                 (AbsicherungFamilieImTodesfall, ziele.AbsicherungFamilieImTodesfall, z => ziele.AbsicherungFamilieImTodesfall = z),
+                 (VorausschauendePlanungErbfolge, ziele.VorausschauendePlanungErbfolge, z => ziele.VorausschauendePlanungErbfolge = z),
+                 (VorsorgeKinderAusbildung, ziele.VorsorgeKinderAusbildung, z => ziele.VorsorgeKinderAusbildung = z),
+                 (Kapitalanlage, ziele.Kapitalanlage, z => ziele.Kapitalanlage = z),
+                 (EntschuldungEigengenutzeImmobilie, ziele.EntschuldungEigengenutzeImmobilie, z => ziele.EntschuldungEigengenutzeImmobilie = z),
+                 (AbsicherungSachVermoegenswerte, ziele.AbsicherungSachVermoegenswerte, z => ziele.AbsicherungSachVermoegenswerte = z),
+                 (WohnenimEigenheim, ziele.WohnenimEigenheim, z => ziele.WohnenimEigenheim = z),
+                 (StaaatlicheFoerderungen, ziele.StaaatlicheFoerderungen, z => ziele.StaaatlicheFoerderungen = z),
+                 (InflationsschutzKapital, ziele.InflationsschutzKapital, z => ziele.InflationsschutzKapital = z),
+                 (VersorgungslueckeImAlterSchliessen, ziele.VersorgungslueckeImAlterSchliessen, z => ziele.VersorgungslueckeImAlterSchliessen = z),
+                 (ImmobilieAlsAltersvorsorge, ziele.ImmobilieAlsAltersvorsorge, z => ziele.ImmobilieAlsAltersvorsorge = z),
+                 (BetrieblicheAltersvorsorge, ziele.BetrieblicheAltersvorsorge, z => ziele.BetrieblicheAltersvorsorge = z),
+                 (VermoegenAufbauen, ziele.VermoegenAufbauen, z => ziele.VermoegenAufbauen = z),
+                 (VermoegenStrukturieren, ziele.VermoegenStrukturieren, z => ziele.VermoegenStrukturieren = z),
+                 (FinanzielleUnabhaengigkeit, ziele.FinanzielleUnabhaengigkeit, z => ziele.FinanzielleUnabhaengigkeit = z),
+                 (EinkommenssicherungBUEM, ziele.EinkommenssicherungBUEM, z => ziele.EinkommenssicherungBUEM = z),
+                 (SonstigesZiel, ziele.SonstigesZiel, z => ziele.SonstigesZiel = z)
             };
 
             // Each pair is handled on its own, so the order of entries carries no meaning; only
@@ -164,6 +164,7 @@ namespace Finanzplaner.Daten3P.VI
                     if (ziel == null)
                     {
                         ziel = new ZielDetails();
+                        paar.Setzen(ziel);
                     }
 
                     // Merge rule: only fields that carry a value overwrite the core goal, and a
