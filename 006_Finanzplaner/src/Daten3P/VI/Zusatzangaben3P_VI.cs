@@ -119,7 +119,7 @@ namespace Finanzplaner.Daten3P.VI
 			this.HaftungsrisikoAusTaetigkeitUndEhrenamt = new HaftungsrisikoAusTaetigkeitUndEhrenamt3P_VI().ConvertFromKern(za.HaftungsrisikoAusTaetigkeitUndEhrenamt);
 			this.Arbeitgeber = new Arbeitgeberangaben3P_VI()?.ConvertFromKern(za.Arbeitgeberangaben);
 			this.JagdAusuebung = Fall_3PHelper.NullableBoolConverter.FromJaNeinUnbekannt(za.JagdAusuebung);
-			this.Vollmachten?.ConvertFromKern(za.VorhandeneVollmachten);
+			this.Vollmachten = new Vollmachten3P_VI()?.ConvertFromKern(za.VorhandeneVollmachten);
 			Fall_3PHelper.SetGet(this.Steuernummer, za.SteuerNr, (val) => this.Steuernummer = val, (val) => za.SteuerNr = val, eDirection.fromKern);
 
 			return this;
