@@ -61,6 +61,6 @@ namespace Finanzplaner
         public FPStreamReader(string path, System.Text.Encoding encoding, bool detectEncodingFromByteOrderMarks, int bufferSize) : base(path, encoding, detectEncodingFromByteOrderMarks, bufferSize)
         {
         }
-        public static new readonly FPStreamReader Null;
+        public static new readonly FPStreamReader Null = new FPStreamReader(System.IO.Stream.Null);
     }
 }
