@@ -39,6 +39,6 @@ namespace Finanzplaner
         public FPStreamWriter(string path, bool append, System.Text.Encoding encoding, int bufferSize) : base(path, append, encoding, bufferSize)
         {
         }
-        public static new readonly FPStreamWriter Null;
+        public static new readonly FPStreamWriter Null = new FPStreamWriter(System.IO.Stream.Null);
     }
 }
