@@ -410,7 +410,7 @@ namespace Finanzplaner
     }
 
     /// <summary>
-    /// Holds what the view binds to for one entry. Its setters store values without raising
+    /// Holds what the view binds to for one entry. Its setters store values and raise
     /// PropertyChanged.
     /// </summary>
     public class FinanzAnalyseNormverwendungszweckErgebnisse : ViewModelBase
@@ -442,35 +442,35 @@ namespace Finanzplaner
         /// <summary>
         /// Liste der anzeigbaren Finanzthemen
         /// </summary>
-        public List<string> EnumItemsFinanzThema { get => _EnumItemsFinanzThema; set => _EnumItemsFinanzThema = value; }
+        public List<string> EnumItemsFinanzThema { get => _EnumItemsFinanzThema; set { _EnumItemsFinanzThema = value; OnPropertyChanged(nameof(EnumItemsFinanzThema)); } }
         /// <summary>
         /// Liste der anzeigbaren Personen
         /// </summary>
-        public List<FallErgebnissePersonenListeEintrag> EnumItemsPersonen { get => _EnumItemsPersonen; set => _EnumItemsPersonen = value; }
+        public List<FallErgebnissePersonenListeEintrag> EnumItemsPersonen { get => _EnumItemsPersonen; set { _EnumItemsPersonen = value; OnPropertyChanged(nameof(EnumItemsPersonen)); } }
         /// <summary>
         /// Liste der anzeigbaren Immobilien
         /// </summary>
-        public List<ComboBoxListEintrag> EnumItemsImmobilien { get => _EnumItemsImmobilien; set => _EnumItemsImmobilien = value; }
+        public List<ComboBoxListEintrag> EnumItemsImmobilien { get => _EnumItemsImmobilien; set { _EnumItemsImmobilien = value; OnPropertyChanged(nameof(EnumItemsImmobilien)); } }
         /// <summary>
         /// Liste der anzeigbaren Sparziele
         /// </summary>
-        public List<ComboBoxListEintrag> EnumItemsSparziele { get => _EnumItemsSparziele; set => _EnumItemsSparziele = value; }
+        public List<ComboBoxListEintrag> EnumItemsSparziele { get => _EnumItemsSparziele; set { _EnumItemsSparziele = value; OnPropertyChanged(nameof(EnumItemsSparziele)); } }
         /// <summary>
         /// Zeigt das Immobilien-Feld an?
         /// </summary>
-        public eVisibility ZeigeImmobilienAuswahl { get => _ZeigeImmobilienAuswahl; set => _ZeigeImmobilienAuswahl = value; }
+        public eVisibility ZeigeImmobilienAuswahl { get => _ZeigeImmobilienAuswahl; set { _ZeigeImmobilienAuswahl = value; OnPropertyChanged(nameof(ZeigeImmobilienAuswahl)); } }
         /// <summary>
         /// Zeigt das Personen-Feld an?
         /// </summary>
-        public eVisibility ZeigePerson { get => _ZeigePerson; set => _ZeigePerson = value; }
+        public eVisibility ZeigePerson { get => _ZeigePerson; set { _ZeigePerson = value; OnPropertyChanged(nameof(ZeigePerson)); } }
         /// <summary>
         /// Zeigt das Sparzielfeld an?
         /// </summary>
-        public eVisibility ZeigeSparziel { get => _ZeigeSparziel; set => _ZeigeSparziel = value; }
+        public eVisibility ZeigeSparziel { get => _ZeigeSparziel; set { _ZeigeSparziel = value; OnPropertyChanged(nameof(ZeigeSparziel)); } }
         /// <summary>
         /// Zeigt das Beschreibungs-Feld an?
         /// </summary>
-        public eVisibility ZeigeBeschreibung { get => _ZeigeBeschreibung; set => _ZeigeBeschreibung = value; }
+        public eVisibility ZeigeBeschreibung { get => _ZeigeBeschreibung; set { _ZeigeBeschreibung = value; OnPropertyChanged(nameof(ZeigeBeschreibung)); } }
     }
 
     /// <summary>
