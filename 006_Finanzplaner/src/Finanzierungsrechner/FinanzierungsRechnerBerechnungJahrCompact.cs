@@ -100,6 +100,9 @@ namespace Finanzplaner.Finanzierungsrechner
       Tilgung += other.Tilgung;
       Zinsen += other.Zinsen;
       Restkapital = other.Restkapital;
+      Sparrate += other.Sparrate;
+      ZinsenSparrate += other.ZinsenSparrate;
+      Kapital = other.Kapital;
 
     }
 
