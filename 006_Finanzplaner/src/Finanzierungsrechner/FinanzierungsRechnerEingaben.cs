@@ -416,6 +416,7 @@ namespace Finanzplaner.Finanzierungsrechner
                     // elements point back to the loan that owns them. A null value throws, because
                     // lock does not accept null.
                     _Sondertilgungen = value;
+                    ObserveCollection(_Sondertilgungen);
                     RaiseCalculationNeeded();
                     // synchronisiere DarlehenFP24Ids
                     lock (_Sondertilgungen)
@@ -1619,6 +1620,8 @@ namespace Finanzplaner.Finanzierungsrechner
             newFinanzierungsRechnerEingaben._zugesagterDispositionskredit = _zugesagterDispositionskredit;
             newFinanzierungsRechnerEingaben._Buergschaft = _Buergschaft;
             newFinanzierungsRechnerEingaben._Zuordnung = _Zuordnung;
+            newFinanzierungsRechnerEingaben._Notizen = _Notizen;
+            newFinanzierungsRechnerEingaben._iObjekt = _iObjekt;
 
             //Listen und Komplexe Variablen
             for (var i = 0; i < _Sondertilgungen.Count; i++)
@@ -1632,9 +1635,9 @@ namespace Finanzplaner.Finanzierungsrechner
             // This replaces the reference copied above with its own instance, so the two objects
             // never share one Dauer_der_Sollzinsbindung.
             newFinanzierungsRechnerEingaben._Dauer_der_Sollzinsbindung = _Dauer_der_Sollzinsbindung.DeepCopy();
-            // The tax inputs are assigned to the field, not through the Steuern setter. No
-            // PropertyChanged handler is attached to the copied SteuerEingaben.
-            newFinanzierungsRechnerEingaben._steuern = _steuern.DeepCopy();
+            // The tax inputs are assigned through the Steuern setter, which attaches the
+            // PropertyChanged handler to the copied SteuerEingaben.
+            newFinanzierungsRechnerEingaben.Steuern = _steuern.DeepCopy();
             return newFinanzierungsRechnerEingaben;
         }
 
