@@ -1238,7 +1238,7 @@ namespace Finanzplaner
             }
         }
         [XMLParser(0, 1, "")]
-        public eJaNeinUnbekannt Photovoltaikanlage { get { return _Photovoltaikanlage; } set { if (value != _Photovoltaikanlage) { _Photovoltaikanlage = value; OnPropertyChanged("Photovoltaikanlage"); if (_Photovoltaikanlage == eJaNeinUnbekannt.keineAngabe) { Ergebnisse.ZeigeEingabenPhotovoltaik = eVisibility.Visible; } else { Ergebnisse.ZeigeEingabenPhotovoltaik = eVisibility.Collapsed; } } } }
+        public eJaNeinUnbekannt Photovoltaikanlage { get { return _Photovoltaikanlage; } set { if (value != _Photovoltaikanlage) { _Photovoltaikanlage = value; OnPropertyChanged("Photovoltaikanlage"); if (_Photovoltaikanlage == eJaNeinUnbekannt.Ja) { Ergebnisse.ZeigeEingabenPhotovoltaik = eVisibility.Visible; } else { Ergebnisse.ZeigeEingabenPhotovoltaik = eVisibility.Collapsed; } } } }
         /// <summary>
         /// Oeltank
         /// </summary>
