@@ -239,6 +239,8 @@ namespace Finanzplaner
         {
             Wohnung copy = new Wohnung();
             copy.mFP24ID = mFP24ID;
+            copy.mExternalID = mExternalID;
+            copy.mHausratDefinition = mHausratDefinition;
             copy.mID = mID;
             copy.mWohnflaeche = mWohnflaeche;
             copy.mNeuwert_des_Hausrats = mNeuwert_des_Hausrats;
