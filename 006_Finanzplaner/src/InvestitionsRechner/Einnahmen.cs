@@ -105,6 +105,7 @@ namespace Finanzplaner.InvestitionsRechner
                     this.Liste[i].Aktiv = value;
                 }
             }
+            StopCalculation = false;
         }
         #endregion
 
