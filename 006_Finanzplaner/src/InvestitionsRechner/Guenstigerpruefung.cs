@@ -311,7 +311,7 @@ namespace Finanzplaner.InvestitionsRechner
                             case eVorsorgeart.BerufsstaendigeVersorgung:
                                 double EBeitrag = vorsorge.J(Eingaben.Jahr);
                                 double AGZuschuss = vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.BetraegeAG.GetJahresWert(Eingaben.Jahr);
-                                if (EBeitrag > results.ErgebnisJahr.Maximaler_Beitrag_fuer_neue_Basis_Rente)
+                                if (EBeitrag > result.Maximaler_Beitrag_fuer_neue_Basis_Rente)
                                 {
                                     result.Maximaler_Beitrag_fuer_neue_Basis_Rente = 0;
                                 }
@@ -319,7 +319,7 @@ namespace Finanzplaner.InvestitionsRechner
                                 {
                                     result.Maximaler_Beitrag_fuer_neue_Basis_Rente = result.Maximaler_Beitrag_fuer_neue_Basis_Rente - EBeitrag;
                                 }
-                                if (AGZuschuss > results.ErgebnisJahr.Maximaler_Beitrag_fuer_neue_Basis_Rente)
+                                if (AGZuschuss > result.Maximaler_Beitrag_fuer_neue_Basis_Rente)
                                 {
                                     result.Maximaler_Beitrag_fuer_neue_Basis_Rente = 0;
                                 }
