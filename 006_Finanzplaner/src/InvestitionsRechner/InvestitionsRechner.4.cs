@@ -308,9 +308,9 @@ namespace Finanzplaner.InvestitionsRechner
                         {
                             // Acquisition costs are a percentage of all contributions, spread
                             // evenly and taken off the starting capital in each year whose offset
-                            // from the first year is at most AbschlusskostenDauer. For example,
+                            // from the first year is less than AbschlusskostenDauer. For example,
                             // 36,000 × 2.5 × 0.01 / 5 = 180 per year.
-                            if ((jahr - Ergebnis.ErstesJahr) <= ergebnis.AbschlusskostenDauer)
+                            if ((jahr - Ergebnis.ErstesJahr) < ergebnis.AbschlusskostenDauer)
                             {
                                 sparplan.Anfangskapital -= Math.Round((summeBeitraege * ergebnis.Abschlusskosten * 0.01) / ergebnis.AbschlusskostenDauer, 2);
                             }
@@ -839,14 +839,14 @@ namespace Finanzplaner.InvestitionsRechner
                             ergebnis.kkEffektivzins._zahlungen.Add(new KapitalKontoZahlung(zahlungsDatum, monatsbetrag, "Beitrag"));
                             zahlungsDatum = zahlungsDatum.AddMonths(1);
                         }
-                        ergebnis.kkEffektivzins.SummeEinzahlungen += monatsbetrag;
+                        ergebnis.kkEffektivzins.SummeEinzahlungen += monatsbetrag * 12;
                     }
                 }
                 else if (jahr == rentenangaben.GewuenschterRentenbeginnZeitpunkt.Year)
                 {
                     if (eintrag.Netto > 0)
                     {
-                        ergebnis.kkEffektivzins.AddZahlungen(new DateTime(jahr, 1, 1), rentenangaben.GewuenschterRentenbeginnZeitpunkt.AddMonths(1), eintrag.Netto / rentenangaben.GewuenschterRentenbeginnZeitpunkt.Month, 0, 0, eZahlungsweise.Monat, "Beitrag", DateTime.MaxValue, 0);
+                        ergebnis.kkEffektivzins.AddZahlungen(new DateTime(jahr, 1, 1), rentenangaben.GewuenschterRentenbeginnZeitpunkt.AddMonths(-1), eintrag.Netto / (rentenangaben.GewuenschterRentenbeginnZeitpunkt.Month - 1), 0, 0, eZahlungsweise.Monat, "Beitrag", DateTime.MaxValue, 0);
                     }
                     if (eintrag.NettoAuszahlung > 0)
                     {
