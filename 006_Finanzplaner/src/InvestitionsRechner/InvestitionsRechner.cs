@@ -977,6 +977,17 @@ namespace Finanzplaner.InvestitionsRechner
                 }
             }
 
+            // When the round limit was reached, the best snapshot replaces the current proposals.
+            if (test.Abbruch)
+            {
+                va.Clear();
+                foreach (Vorschlag vv in test.Vorschlaege)
+                {
+                    va.Add(new Vorschlag(vv.Beschreibung, vv.Vorsorgeart, vv.Zuordnung, vv.Beitrag, vv.BeitragAG, vv.AuszahlungZahlweise));
+                }
+                GetDFWErgebnis_BV(va, -1);
+            }
+
             // Die Summe muß genau mit der Eingabe passen. Falls nicht, wird sie entsprechend passend gemacht.
             if (m_fall.SchichtenvergleichEingaben.Optimierungsvorgabe == eOptimierungsvorgabe.NettoBeitrag && va.Count > 0)
             {
@@ -1019,16 +1030,6 @@ namespace Finanzplaner.InvestitionsRechner
                 }
             }
 
-
-            // When the round limit was reached, the best snapshot replaces the current proposals.
-            if (test.Abbruch)
-            {
-                va.Clear();
-                foreach (Vorschlag vv in test.Vorschlaege)
-                {
-                    va.Add(new Vorschlag(vv.Beschreibung, vv.Vorsorgeart, vv.Zuordnung, vv.Beitrag, vv.BeitragAG, vv.AuszahlungZahlweise));
-                }
-            }
 
             // Each proposal becomes a contract numbered from 1. Payments start on the first of the
             // forecast month and end the month before the person's pension start.
