@@ -174,6 +174,7 @@ namespace Finanzplaner.Kundenverwaltung
         {
             Ausweisdaten other = new Ausweisdaten();
             other.anonymous = this.anonymous;
+            other.pseudonymisiert = this.pseudonymisiert;
             other.m_AUSGESTELLTIN = this.m_AUSGESTELLTIN;
             other.m_AUSWEISART = this.m_AUSWEISART;
             other.m_AUSWEISNR = this.m_AUSWEISNR;
