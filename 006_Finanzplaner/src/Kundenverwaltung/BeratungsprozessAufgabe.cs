@@ -46,6 +46,7 @@ namespace Finanzplaner.Kundenverwaltung
         {
             BeratungsprozessAufgabe a = new BeratungsprozessAufgabe();
             a.m_ID = this.m_ID;
+            a.m_Status = this.m_Status;
             a.m_Titel = this.m_Titel;
             a.m_Beschreibung = this.m_Beschreibung;
             a._startDatum = this._startDatum;
