@@ -701,7 +701,7 @@ namespace Finanzplaner.Kundenverwaltung
         {
             // MemberwiseClone copies every field as it stands, so reference-type fields start out
             // pointing at the original's objects. The steps below give the copy new instances for
-            // both lists, the two string lists, PKVBeitraegeSumme and Alter, so that editing them
+            // both lists, the two string lists, PKVBeitraegeSumme, Alter and GehaltsrechnerErgebnis, so that editing them
             // on the copy leaves the original unchanged. Every field not replaced below stays as
             // MemberwiseClone left it.
             var Copy = (ErwachsenerErgebnisse)MemberwiseClone();
@@ -740,6 +740,8 @@ namespace Finanzplaner.Kundenverwaltung
             // Steuerklassen and KrankenversicherungListe above go through their setters and, since
             // each gets a new instance, do raise one on the copy.
             Copy._Alter = Alter.DeepCopy();
+            Copy._GehaltsrechnerErgebnis = new GehaltsrechnerErgebnis { Beschreibung = GehaltsrechnerErgebnis.Beschreibung };
+            GehaltsrechnerErgebnis.CopyValues(Copy._GehaltsrechnerErgebnis);
 
             return Copy;
         }
