@@ -392,6 +392,7 @@ namespace Finanzplaner.Kundenverwaltung
                 {
                     besoldungsgruppenRuhestand = value;
                     OnPropertyChanged(nameof(BesoldungsgruppenRuhestand));
+                    OnPropertyChanged(nameof(BesoldungsgruppenRuhestandGUI));
                 }
             }
         }
