@@ -846,6 +846,7 @@ namespace Finanzplaner.Kundenverwaltung
 			_PKV_BeitragKomfortleistungen = beitragkomfortleistungen;
 			_PKV_BeitragPflege = beitragpflege;
 			_GKV_ZusatzbeitragProzent = Rechengroessen.A(DateTime.Today.Year, 0.0);
+			AktualisierePKVGesamtbeitrag();
 		}
 
 		/// <summary>
@@ -898,6 +899,7 @@ namespace Finanzplaner.Kundenverwaltung
 			retval._PKV_Beitragsrueckerstattung = _PKV_Beitragsrueckerstattung;
 			retval._PKV_Selbstbehalt = _PKV_Selbstbehalt;
 			retval._BeihilfeSatz = BeihilfeSatz;
+			retval.AktualisierePKVGesamtbeitrag();
 		}
 
 		public KV DeepCopy()
