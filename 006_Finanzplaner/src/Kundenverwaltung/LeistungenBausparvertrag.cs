@@ -243,6 +243,7 @@ namespace Finanzplaner.Kundenverwaltung
             retval.mVerwendungszweck = this.mVerwendungszweck;
             retval.mDarlehenAbrufen = this.mDarlehenAbrufen;
             retval.mDarlehenID = this.mDarlehenID;
+            retval.mDarlehenFP24ID = this.mDarlehenFP24ID;
             retval.mMindestsparguthaben = this.mMindestsparguthaben;
 
             retval.mZinsUndTilgungsbeitrag = this.mZinsUndTilgungsbeitrag;
