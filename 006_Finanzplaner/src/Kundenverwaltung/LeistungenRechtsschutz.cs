@@ -301,7 +301,7 @@ namespace Finanzplaner.Kundenverwaltung
 
         /// <summary>
         /// Copies from this instance into r by writing r's backing fields. As a result r raises no
-        /// PropertyChanged and r.Ergebnisse is not touched. UnbegrenzteDeckung is not among the
+        /// PropertyChanged and r.Ergebnisse is not touched. UnbegrenzteDeckung is among the
         /// copied fields.
         /// </summary>
         internal void Copy(LeistungenRechtsschutz r)
@@ -316,14 +316,16 @@ namespace Finanzplaner.Kundenverwaltung
             r._VermieterRechtsschutz = _VermieterRechtsschutz;
             r._FamilienRechtsschutz = _FamilienRechtsschutz;
             r._WohnungGrundstueckRechtsschutz = _WohnungGrundstueckRechtsschutz;
+            r._UnbegrenzteDeckung = _UnbegrenzteDeckung;
         }
 
         public LeistungenRechtsschutz DeepCopy()
         {
             // Creates a new instance rather than a clone, so the copy gets its own Ergebnisse with
-            // ZeigeDeckungsSumme at its initial Visible and none of this instance's listeners.
+            // this instance's ZeigeDeckungsSumme and none of its listeners.
             LeistungenRechtsschutz tmp = new LeistungenRechtsschutz();
             Copy(tmp);
+            tmp.Ergebnisse.ZeigeDeckungsSumme = Ergebnisse.ZeigeDeckungsSumme;
             return tmp;
         }
     }
