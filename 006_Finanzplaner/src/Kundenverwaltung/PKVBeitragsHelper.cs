@@ -380,6 +380,10 @@ namespace Finanzplaner.Kundenverwaltung
         pers.Ergebnisse.PKVBeitraegeSumme.PKV_BeitragBasisleistungen += pers.Ergebnisse.PKVBeitraege[i].PKV_BeitragBasisleistungen;
         pers.Ergebnisse.PKVBeitraegeSumme.PKV_BeitragKomfortleistungen += pers.Ergebnisse.PKVBeitraege[i].PKV_BeitragKomfortleistungen;
         pers.Ergebnisse.PKVBeitraegeSumme.PKV_BeitragPflege += pers.Ergebnisse.PKVBeitraege[i].PKV_BeitragPflege;
+        if (pers.Ergebnisse.PKVBeitraege[i].Jahr >= zeitpunktRentenStart.Year)
+        {
+          pkv_vor_Ruhestand_gesamt += pers.Ergebnisse.PKVBeitraege[i].PKV_Summe;
+        }
       }
 
 
