@@ -989,8 +989,8 @@ namespace Finanzplaner.Kundenverwaltung
         }
 
         /// <summary>
-        /// Replaced by its own DeepCopy result in DeepCopy. Every other reference field is shared
-        /// with the copy.
+        /// Replaced by its own DeepCopy result in DeepCopy. Apart from the four lists, every other
+        /// reference field is shared with the copy.
         /// </summary>
         fpColor _farbe = fpColors.Black;
 
@@ -1253,10 +1253,10 @@ namespace Finanzplaner.Kundenverwaltung
 
 
         /// <summary>
-        /// Copies every field through MemberwiseClone. Only _farbe gets its own instance.
-        /// PersonenListe, PersonenListeKomplett, FehlerListe and OnlineFehlerDetails are the same
-        /// list objects in the copy and in this instance, so adding to or removing from one list
-        /// shows in both. String and value-type members need no further copying.
+        /// Copies every field through MemberwiseClone. _farbe gets its own instance, and
+        /// PersonenListe, PersonenListeKomplett, FehlerListe and OnlineFehlerDetails get new list
+        /// objects holding the same entries, so adding to or removing from one list does not
+        /// show in the other. String and value-type members need no further copying.
         /// </summary>
         public SonstigeVersicherungErgebnis DeepCopy()
         {
@@ -1268,6 +1268,10 @@ namespace Finanzplaner.Kundenverwaltung
             // Happens between the two handler calls on the copy. Leaving it out would make both
             // instances share one colour object.
             copy._farbe = this._farbe.DeepCopy();
+            copy._personenListe = this._personenListe == null ? null : new List<FallErgebnissePersonenListeEintrag>(this._personenListe);
+            copy._personenListeKomplett = this._personenListeKomplett == null ? null : new List<FallErgebnissePersonenListeEintrag>(this._personenListeKomplett);
+            copy._fehlerListe = this._fehlerListe == null ? null : new List<SidebarItemFehler>(this._fehlerListe);
+            copy._onlineFehlerDetails = this._onlineFehlerDetails == null ? null : new List<OnlineFehlerDetails>(this._onlineFehlerDetails);
             // Also called on the copy only, after the colour has been replaced.
             copy.RemoveEventHandlers();
             return copy;
