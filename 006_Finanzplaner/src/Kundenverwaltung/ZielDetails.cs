@@ -306,7 +306,7 @@ public sealed class ZielDetails : ViewModelBase, IComparable, IListElement
             if (value != _ZieleWuenscheTyp)
             {
                 _ZieleWuenscheTyp = value;
-                OnPropertyChanged("Bemerkungen");
+                OnPropertyChanged("ZieleWuenscheTyp");
             }
         }
     }
