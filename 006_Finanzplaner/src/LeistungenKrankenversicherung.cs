@@ -344,9 +344,9 @@ namespace Finanzplaner
             krankengeld = 0;
             krankengeld2 = 0;
             krankengeld3 = 0;
-            krankengeldAbTag = 42;
-            krankengeld2AbTag = 42;
-            krankengeld3AbTag = 42;
+            krankengeldAbTag = 43;
+            krankengeld2AbTag = 43;
+            krankengeld3AbTag = 43;
             krankenhausTagegeld = 0;
             sehhilfen = false;
             heilpraktiker = false;
@@ -357,6 +357,7 @@ namespace Finanzplaner
             stationarÄrzte = eKVStationaerZusatz.kein;
             stationareLeistungen = false;
             ambulanteLeistungen = false;
+            selbstbehalt = 0;
         }
 
         /// <summary>
@@ -381,6 +382,7 @@ namespace Finanzplaner
             r.StationaerZusatz = stationarÄrzte;
             r.AmbulanteLeistungen = ambulanteLeistungen;
             r.StationaereLeistungen = stationareLeistungen;
+            r.Selbstbehalt = selbstbehalt;
         }
 
         /// <summary>
@@ -406,6 +408,7 @@ namespace Finanzplaner
             result.auslandskrankenversicherung = this.auslandskrankenversicherung;
             result.stationareLeistungen = this.stationareLeistungen;
             result.selbstbehalt = this.selbstbehalt;
+            result.familienversicherung = this.familienversicherung;
             return result;
         }
     }
