@@ -51,6 +51,7 @@ namespace Finanzplaner.Rechner
             int gesamtMonate = this.Eingaben.SparDauer.MonateGesamt;
             double zinsen = 0;
             double guthaben = 0;
+            double jahresBeitrag = 0;
             DateTime erste = this.Eingaben.ErsteSparrate;
 
             // An unset start date falls back to today.
@@ -107,14 +108,16 @@ namespace Finanzplaner.Rechner
                 }
                 guthaben += zeile.Sparbeitrag;
 
-                // Applies only when the month's deposit plus credited interest exceeds 50. Praemie
+                // Applies only when the year's deposits plus credited interest exceed 50; it is
+                // set on the December row and on the last month. Praemie
                 // is stored on the row but never added to guthaben, so it changes neither
-                // Kontostand nor the loan share. Example: a deposit of 100 with no interest gives
-                // round(100 × 0.088, 2) = 8.80. The base is capped at 512, or 1024 for married or
+                // Kontostand nor the loan share. Example: yearly deposits of 100 with no interest give
+                // round(100 × 0.088, 2) = 8.80. The yearly base is capped at 512, or 1024 for married or
                 // partnered savers.
                 if (this.Eingaben.Wohnungsbaupraemie)
                 {
-                    if (zeile.Sparbeitrag + zeile.Zinsen > 50)
+                    jahresBeitrag += zeile.Sparbeitrag + zeile.Zinsen;
+                    if ((zeile.Datum.Month == 12 || monat == gesamtMonate - 1) && jahresBeitrag > 50)
                     {
                         double faktorVerheiratet = 1;
                         if (FamilienstandConverter.isVerheiratetOrLebenspartnerschaft(this.Eingaben.Familienstand))
@@ -124,7 +127,7 @@ namespace Finanzplaner.Rechner
 
                         if (this.Eingaben.zuVersteuerndesEinkommen <= 25600 * faktorVerheiratet)
                         {
-                            double praemie = zeile.Sparbeitrag + zeile.Zinsen;
+                            double praemie = jahresBeitrag;
 
                             if (praemie > 512 * faktorVerheiratet)
                             {
@@ -133,6 +136,10 @@ namespace Finanzplaner.Rechner
                             praemie = Math.Round(praemie * 0.088, 2);
                             zeile.Praemie = praemie;
                         }
+                    }
+                    if (zeile.Datum.Month == 12 || monat == gesamtMonate - 1)
+                    {
+                        jahresBeitrag = 0;
                     }
                 }
 
