@@ -34,6 +34,9 @@ namespace Finanzplaner.Rechner
             t.ID = ID;
             t.SortID = SortID;
             t.Beschreibung = Beschreibung;
+            t._Titel = _Titel;
+            t._Beratungsanlass = _Beratungsanlass;
+            t._sort = _sort;
             t._Prio = _Prio;
             t.Notizen = Notizen;
             t._Kategorie = _Kategorie;
