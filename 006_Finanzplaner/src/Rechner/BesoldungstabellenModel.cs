@@ -70,13 +70,14 @@ namespace Finanzplaner.Rechner
 
 		#region Methoden
 		/// <summary>
-		/// Copies only the table and the scheme, writing the fields directly, so no PropertyChanged
-		/// is raised and the list refresh in the state setter does not run. The copy keeps the
-		/// default state and the item list built by the field initialiser.
+		/// Copies the state, the table, the scheme and the item list, writing the fields directly,
+		/// so no PropertyChanged is raised and the list refresh in the state setter does not run.
 		/// </summary>
 		public BesoldungstabellenEingaben DeepCopy()
 		{
 			BesoldungstabellenEingaben al = new BesoldungstabellenEingaben();
+			al.bundeslandBesoldungstabelle = this.bundeslandBesoldungstabelle;
+			al.enumItemsBesoldungstabelle = this.enumItemsBesoldungstabelle == null ? null : new List<string>(this.enumItemsBesoldungstabelle);
 			al.besoldungstabelle = this.besoldungstabelle;
 			al.besoldungsordnung = this.besoldungsordnung;
 			return al;
