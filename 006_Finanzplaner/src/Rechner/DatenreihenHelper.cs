@@ -48,6 +48,10 @@ namespace Finanzplaner.Rechner
                 {
                     DateTime date;
                     var b= DateTime.TryParse(values[0], out date);
+                    if (!b)
+                    {
+                        continue;
+                    }
                     var wert = double.Parse(values[1], provider);
                     _rohdaten.Add(new DatenPunktCompact { Date = date, Wert = wert});
                 }
