@@ -32,6 +32,8 @@ namespace Finanzplaner.Rechner {
             this.DiagrammREX = new BarChartDescription();
             this.DiagrammGold = new BarChartDescription();
             this.DiagrammEUROSTOXX = new BarChartDescription();
+            this.DiagrammDowJones = new BarChartDescription();
+            this.DiagrammSP500 = new BarChartDescription();
 
 
             this.DAXEreignisseTTT = new List<DAXChartErgebnisseToolTip>();
