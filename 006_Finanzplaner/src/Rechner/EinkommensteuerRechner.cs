@@ -299,6 +299,7 @@ namespace Finanzplaner.Rechner
             Ergebnis.Jahre.Clear();
 
             steuern.Eingaben.Jahr = SteuerjahreConverter.ConvertToInt(Eingaben.Steuerjahr);
+            steuern.Eingaben.NeueRegelungAb2021 = steuern.Eingaben.Jahr > 2020;
             steuern.Eingaben.Einkommen -= Eingaben.EinkommensMehrungMinderung;
             steuern.Berechnen();
 
@@ -350,6 +351,7 @@ namespace Finanzplaner.Rechner
                 steuern.Clear();
                 steuern.Eingaben.HinzurechnungAbzugESt = 0;
                 steuern.Eingaben.Jahr = SteuerjahreConverter.ConvertToInt(Eingaben.Steuerjahr);
+                steuern.Eingaben.NeueRegelungAb2021 = steuern.Eingaben.Jahr > 2020;
                 steuern.Eingaben.Steuertabelle = Eingaben.Steuerberechnung_nach;
                 steuern.Eingaben.Kirchensteuerpflichtig = Eingaben.Kirchensteuerpflichtig;
                 steuern.Eingaben.KirchensteuerKappung = Eingaben.KirchensteuerKappung;
@@ -571,7 +573,7 @@ namespace Finanzplaner.Rechner
         public void ExportToExcel(string filename)
         {
             var data = ExportToExcel();
-            using (BinaryWriter Writer = new BinaryWriter(File.OpenWrite(filename)))
+            using (BinaryWriter Writer = new BinaryWriter(File.Create(filename)))
             {
                 Writer.Write(data);
                 Writer.Close();
