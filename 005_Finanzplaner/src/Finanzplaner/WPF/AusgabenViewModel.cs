@@ -61,7 +61,9 @@ namespace Finanzplaner.WPF
         {
             // Fall is read again from XmlDataWPF before the bindings are refreshed, so the grid
             // always shows the current case.
+            Fall.Ausgaben.Liste.CollectionChanged -= Liste_CollectionChanged;
             Fall = XmlDataWPF.Instance.Eingaben.Fall;
+            Fall.Ausgaben.Liste.CollectionChanged += Liste_CollectionChanged;
             OnPropertyChanged("Ausgaben");
             OnPropertyChanged("BeschriftungAusgabe");
             OnPropertyChanged("Count");
