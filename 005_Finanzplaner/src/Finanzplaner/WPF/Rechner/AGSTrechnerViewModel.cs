@@ -178,27 +178,31 @@ namespace Finanzplaner.WPF.Rechner
             if (isRunning)
                 return;
             isRunning = true;
+            try
+            {
+                // The assignment is copied into the calculator before the case data is loaded, so the
+                // inputs are taken from the currently selected person.
+                _rechner.Zuordnung = Fall.Zuordnungen.EinzelrechnerZuordnung;
 
-            // The assignment is copied into the calculator before the case data is loaded, so the
-            // inputs are taken from the currently selected person.
-            _rechner.Zuordnung = Fall.Zuordnungen.EinzelrechnerZuordnung;
-
-            _rechner.Eingaben.EingabenFromFall(Fall, Fall.Zuordnungen.EinzelrechnerZuordnung);
-            _rechner.Berechnen();
+                _rechner.Eingaben.EingabenFromFall(Fall, Fall.Zuordnungen.EinzelrechnerZuordnung);
+                _rechner.Berechnen();
 
 
-            OnPropertyChanged("Eingaben");
-            OnPropertyChanged("Ergebnisse");
-            OnPropertyChanged("AGSTRechnerChartModel");
-            OnPropertyChanged("model");
-            OnPropertyChanged("Fondsanlage_List");
-            OnPropertyChanged("FondspoliceList");
-            OnPropertyChanged("Fondsanlage_FooterText");
-            OnPropertyChanged("FondspoliceFooterText");
-            OnPropertyChanged("Person");
-            // The flag is not reset if Berechnen throws, and after that every later call returns
-            // early.
-            isRunning = false;
+                OnPropertyChanged("Eingaben");
+                OnPropertyChanged("Ergebnisse");
+                OnPropertyChanged("AGSTRechnerChartModel");
+                OnPropertyChanged("model");
+                OnPropertyChanged("Fondsanlage_List");
+                OnPropertyChanged("FondspoliceList");
+                OnPropertyChanged("Fondsanlage_FooterText");
+                OnPropertyChanged("FondspoliceFooterText");
+                OnPropertyChanged("Person");
+            }
+            finally
+            {
+                // Reset even if Berechnen throws, so later calls still calculate.
+                isRunning = false;
+            }
         }
 
         public double AnlageValue { get; set; }
