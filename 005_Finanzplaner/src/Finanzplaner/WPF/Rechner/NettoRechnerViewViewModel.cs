@@ -284,28 +284,34 @@ namespace Finanzplaner.WPF.Rechner
             Sidebar.CheckFall(_fall);
             OnPropertyChanged("Sidebar");
             _rechnungLaeuft = true;
-            _rechner.BerechnenNettoRente();
-            if (ActualPlanungsjahr > Ergebnis.LetztesJahr)
+            try
             {
-                ActualPlanungsjahr = Ergebnis.LetztesJahr;
+                _rechner.BerechnenNettoRente();
+                if (ActualPlanungsjahr > Ergebnis.LetztesJahr)
+                {
+                    ActualPlanungsjahr = Ergebnis.LetztesJahr;
+                }
+                if (ActualPlanungsjahr < Ergebnis.ErstesJahr)
+                {
+                    ActualPlanungsjahr = Ergebnis.ErstesJahr;
+                }
+                OnPropertyChanged("ActualPlanungsjahr");
+                OnPropertyChanged("Ergebnis");
+                OnPropertyChanged("ZahlungenDetailsNettoRente");
+                OnPropertyChanged("Ergebnis");
+                OnPropertyChanged("GpErgebnisse");
+                OnPropertyChanged("NrErgebnisse");
+                OnPropertyChanged("NrErgebnisseRente1");
+                OnPropertyChanged("NrErgebnisseRente2");
+                OnPropertyChanged("NrErgebnisseRente3");
+                OnPropertyChanged("HorizontalBruttorentenChartModel");
+                OnPropertyChanged("VerlaufChartModel");
+                OnPropertyChanged("RentencheckChartModel");
             }
-            if (ActualPlanungsjahr < Ergebnis.ErstesJahr)
+            finally
             {
-                ActualPlanungsjahr = Ergebnis.ErstesJahr;
+                _rechnungLaeuft = false;
             }
-            OnPropertyChanged("ActualPlanungsjahr");
-            OnPropertyChanged("Ergebnis");
-            OnPropertyChanged("ZahlungenDetailsNettoRente");
-            OnPropertyChanged("Ergebnis");
-            OnPropertyChanged("GpErgebnisse");
-            OnPropertyChanged("NrErgebnisse");
-            OnPropertyChanged("NrErgebnisseRente1");
-            OnPropertyChanged("NrErgebnisseRente2");
-            OnPropertyChanged("NrErgebnisseRente3");
-            OnPropertyChanged("HorizontalBruttorentenChartModel");
-            OnPropertyChanged("VerlaufChartModel");
-            OnPropertyChanged("RentencheckChartModel");
-            _rechnungLaeuft = false;
         }
 
         public Fall Fall { get { return _fall; } }
