@@ -402,10 +402,10 @@ namespace Finanzplaner.Daten3P.V3
 			immobilie.Baumassnahme = Enums.Baumassnahme3pConverter.ToBaumassnahme(Baumassnahme, immobilie.Baumassnahme);
 			immobilie.Photovoltaikanlage = Fall_3PHelper.NullableBoolConverter.ToJaNeinUnbekannt(PhotovoltaikanlageVorhanden, immobilie.Photovoltaikanlage);
 			// The null-coalescing operator binds looser than the subtraction, so this is
-			// (Verkehrswert - WertDesGrundstuecks) ?? 0. If either value is missing, the
-			// difference is null and Gebaeudewert becomes 0. Example: 400000 - 150000 gives
-			// 250000, while 400000 - null gives 0.
-			immobilie.Gebaeudewert = Verkehrswert - WertDesGrundstuecks ?? default(double);
+			// (Verkehrswert - WertDesGrundstuecks) ?? Gebaeudewert. If either value is missing, the
+			// difference is null and Gebaeudewert keeps its current value. Example: 400000 - 150000
+			// gives 250000, while 400000 - null leaves the stored value.
+			immobilie.Gebaeudewert = Verkehrswert - WertDesGrundstuecks ?? immobilie.Gebaeudewert;
 			immobilie.AbsichgerungHausUndGrund = Fall_3PHelper.NullableBoolConverter.ToJaNeinUnbekannt(AbsichgerungHausUndGrund, immobilie.AbsichgerungHausUndGrund);
 			immobilie.AbsichgerungPhotovoltaik = Fall_3PHelper.NullableBoolConverter.ToJaNeinUnbekannt(AbsichgerungPhotovoltaik, immobilie.AbsichgerungPhotovoltaik);
 			immobilie.AbsichgerungGewaesserschaden = Fall_3PHelper.NullableBoolConverter.ToJaNeinUnbekannt(AbsichgerungGewaesserschaden, immobilie.AbsichgerungGewaesserschaden);
