@@ -44,8 +44,8 @@ namespace Finanzplaner.Daten3P.VI.Enums
             }
         }
         /// <summary>
-        /// Beitragsfrei has no case here, so it returns null like any unlisted value. A round trip
-        /// of beitragsfrei therefore does not reproduce it.
+        /// Beitragsfrei maps to beitragsfrei; any unlisted value returns null. A round trip
+        /// of beitragsfrei therefore reproduces it.
         /// </summary>
         public static eZahlweise3P_VI? FromZahlweise(eZahlungsweise zahlweise)
         {
@@ -67,6 +67,8 @@ namespace Finanzplaner.Daten3P.VI.Enums
                     return eZahlweise3P_VI.zweijaehrlich;
                 case eZahlungsweise.Dreijahr:
                     return eZahlweise3P_VI.dreijaehrlich;
+                case eZahlungsweise.Beitragsfrei:
+                    return eZahlweise3P_VI.beitragsfrei;
 
             }
             return null;
