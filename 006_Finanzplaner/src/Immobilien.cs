@@ -67,6 +67,7 @@ namespace Finanzplaner
                     Liste[i].Aktiv = value;
                 }
             }            
+            ViewModelBase.StopCalculation = false;
         }
 
         private Kundenverwaltung.Fall mFall;
