@@ -627,6 +627,7 @@ public sealed class Kinder : ViewModelbaseObserveCollection, IDeepCopy<Kinder>, 
                 this.Liste[n].Aktiv = value;
             }
         }
+        ViewModelBase.StopCalculation = false;
     }
 
     public static int GetKinderUnter25Jahre(Fall fall, DateTime datum)
