@@ -63,7 +63,7 @@ namespace Finanzplaner.Rechner
         private double zvEk;
 
         /// <summary>
-        /// Berechnen computes Praemie for each savings month only when this is true.
+        /// Berechnen computes Praemie for each savings year only when this is true.
         /// </summary>
         [XMLParser(0, 1)]
         public bool Wohnungsbaupraemie
