@@ -291,6 +291,16 @@ namespace Finanzplaner.Rechner
             tabelle.Rows.Add(Zeile("Σ", Ergebnisse.JahreSumme));
             return ExcelHelper.ExportDataTableToWorksheet(tabelle);
         }
+
+        public KostenRechner DeepCopy()
+        {
+            KostenRechner copy = (KostenRechner)MemberwiseClone();
+            copy.ClearEventHandlers();
+            copy._berechnungEins = _berechnungEins.DeepCopy();
+            copy._berechnungZwei = _berechnungZwei.DeepCopy();
+            copy._berechnungDrei = _berechnungDrei.DeepCopy();
+            return copy;
+        }
         #endregion public methods
 
         #region private methods
