@@ -276,7 +276,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
         public void ExportToExcel(string filename)
         {
             byte[] b = TabellenRechnerHilfe.ExcelDatenErzeugen(Eingaben, Ergebnisse, "Erforderliche Einmalanlage");
-            BinaryWriter binaryWriter = new BinaryWriter(File.OpenWrite(filename));
+            BinaryWriter binaryWriter = new BinaryWriter(File.Create(filename));
             try
             {
                 binaryWriter.Write(b);
