@@ -66,6 +66,35 @@ namespace Finanzplaner.Tests
         }
 
         /// <summary>
+        /// A premium-free contract keeps its payment mode on the way out to 3P and back, in every
+        /// 3P version.
+        /// </summary>
+        [Fact]
+        public void BeitragsfreiKommtAusDem3PExportZurueck()
+        {
+            eZahlungsweise frei = eZahlungsweise.Beitragsfrei;
+            Assert.Equal(frei, Finanzplaner.Daten3P.Enums.Zahlweise3pConverter.ToZahlweise(Finanzplaner.Daten3P.Enums.Zahlweise3pConverter.FromZahlweise(frei), eZahlungsweise.Monat));
+            Assert.Equal(frei, Finanzplaner.Daten3P.V3.Enums.Zahlweise3pConverter.ToZahlweise(Finanzplaner.Daten3P.V3.Enums.Zahlweise3pConverter.FromZahlweise(frei), eZahlungsweise.Monat));
+            Assert.Equal(frei, Finanzplaner.Daten3P.VI.Enums.Zahlweise3pConverter.ToZahlweise(Finanzplaner.Daten3P.VI.Enums.Zahlweise3pConverter.FromZahlweise(frei), eZahlungsweise.Monat));
+        }
+
+        /// <summary>
+        /// An import that brings a property's market value but no land value keeps the building
+        /// value already entered in the case (VI and V3).
+        /// </summary>
+        [Fact]
+        public void ImportOhneGrundstueckswertBehaeltDenGebaeudewert()
+        {
+            Immobilie immobilie = new Immobilie { Gebaeudewert = 250000 };
+            new Immobilie3P_VI { Verkehrswert = 400000 }.ConvertToKern(immobilie, new Fall_3PHelper(false));
+            Assert.Equal(250000, immobilie.Gebaeudewert);
+
+            immobilie = new Immobilie { Gebaeudewert = 250000 };
+            new Finanzplaner.Daten3P.V3.Immobilie3P_V3 { Verkehrswert = 400000 }.ConvertToKern(immobilie, new Finanzplaner.Daten3P.V3.Konverter.Fall_3PHelper(false));
+            Assert.Equal(250000, immobilie.Gebaeudewert);
+        }
+
+        /// <summary>
         /// The leaves of one part of a 3P case as JSON paths with their values; empty ones left out.
         /// </summary>
         private static Dictionary<string, string> Blaetter(object teil)

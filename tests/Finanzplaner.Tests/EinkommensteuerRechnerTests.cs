@@ -56,6 +56,24 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void TabelleRechnetNachDemSteuerjahrUndNichtNachDemVergleichsjahr()
+        {
+            // 2023 compared with 2020, in steps of 1,000 €: the table's first row is zvE 40,000 €
+            // in 2023 with ESt 7,828 € (see above), below the Soli exemption limit of 2023
+            // (17,543 €), so no solidarity surcharge.
+            var eingaben = Eingaben();
+            eingaben.AusserordentlicheEinkuenfte = 0;
+            eingaben.SteuerjahrVergleich = eSteuerjahre.Steuerjahr2020;
+            eingaben.EinkommensMehrungMinderung = 1000;
+            var rechner = new EinkommensteuerRechner { Eingaben = eingaben };
+            rechner.Berechnen();
+
+            Assert.Equal(40000, rechner.Ergebnis.Jahre[0].Einkommen);
+            Assert.Equal(7828, rechner.Ergebnis.Jahre[0].ESt);
+            Assert.Equal(0, rechner.Ergebnis.Jahre[0].Soli);
+        }
+
+        [Fact]
         public void DruckZeigtDieEinkommensteuerDesJahres()
         {
             Fall fall = new Fall(false) { Prognosedatum = new DateTime(2023, 1, 1) };

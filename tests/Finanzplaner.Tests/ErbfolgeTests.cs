@@ -80,6 +80,24 @@ namespace Finanzplaner.Tests
             }
         }
 
+        /// <summary>
+        /// Notes longer than a page continue on the next one, and every line is printed once, also
+        /// when the last of 128 lines no longer fits on the last page.
+        /// </summary>
+        [Fact]
+        public void Lange_Notizen_stehen_je_einmal_im_Druck()
+        {
+            int zeilen = 128;
+            var daten = new Daten { Fall = new Fall(false) { Prognosedatum = new DateTime(2024, 1, 1) } };
+            daten.ErbfolgeEingaben.SetzeBeispiel();
+            daten.ErbfolgeEingaben.Notizen = string.Join("\r\n", Enumerable.Range(1, zeilen).Select(i => "Notiz" + i));
+
+            string text = RuhestandsplanungDruckTests.Drucke(new erbfolge_print_object(), daten);
+
+            for (int i = 1; i <= zeilen; i++)
+                Assert.Single(System.Text.RegularExpressions.Regex.Matches(text, @"\bNotiz" + i + @"\b"));
+        }
+
         [Fact]
         public void Ausschlagendes_Kind_ohne_Abkoemmlinge_faellt_weg()
         {

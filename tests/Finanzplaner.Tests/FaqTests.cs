@@ -21,6 +21,9 @@ namespace Finanzplaner.Tests
             Directory.CreateDirectory(ordner);
             string datei = Path.Combine(ordner, "faq_test_zinseszins.html");
             File.WriteAllText(datei, "<html><head><title>Zinseszins</title></head><body><p><b>Rechner:</b> Multitool</p><p>Wie   wird der\r\nZins BERECHNET?</p></body></html>", Encoding.Default);
+            // A page whose calculator paragraph is empty is read too.
+            string ohneRechner = Path.Combine(ordner, "faq_test_ohne_rechner.html");
+            File.WriteAllText(ohneRechner, "<html><head><title>Sparplan</title></head><body><p><b>Rechner:</b></p><p>Text</p></body></html>", Encoding.Default);
             try
             {
                 FAQKomplett faq = new FAQKomplett();
@@ -30,10 +33,12 @@ namespace Finanzplaner.Tests
                 Assert.Equal("Zinseszins", eintrag.Titel);
                 Assert.Equal("Multitool", eintrag.Rechner);
                 Assert.Contains("wie wird der zins berechnet?", eintrag.InhaltPlain);
+                Assert.Equal("Sparplan", faq.Eintraege.Single(e => Path.GetFileName(e.Dateiname) == "faq_test_ohne_rechner.html").Titel);
             }
             finally
             {
                 File.Delete(datei);
+                File.Delete(ohneRechner);
                 if (!vorhanden)
                     Directory.Delete(ordner);
             }

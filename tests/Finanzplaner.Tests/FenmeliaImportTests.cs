@@ -87,6 +87,8 @@ namespace Finanzplaner.Tests
                     "K-77;Herr;Müller;Jürgen;14.05.1975;Neue Str. 5;80331;München;;verheiratet;089 123;j.mueller@example.org;Angestellter;Techniker;Bayern;52000"));
                 geladen.fall_laden(null, null, datei);
                 Assert.Single(geladen.Eingaben.Fall.Vorsorgen.Liste);
+                // Also when the target folder already held case files, which the scan loads.
+                Assert.Equal("Offen", data.Eingaben.Fall.Kunde.Vorname);
             }
             finally
             {

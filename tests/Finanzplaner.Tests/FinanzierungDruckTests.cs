@@ -79,6 +79,33 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void WohnungsbaupraemieGiltFuerDieSparbeitraegeDesJahres()
+        {
+            var daten = new Daten();
+            BausparRechnerEingaben e = daten.BausparRechner.Berechnung1.Eingaben;
+            e.Bausparsumme = 30000;
+            e.Sparbeitrag = 100;
+            e.ErsteSparrate = new DateTime(2025, 1, 1);
+            e.SparDauer = new Alter(2);
+            e.GuthabenZinssatz = 0;
+            e.AbschlussgebuehrInEuro = 0;
+            e.KontofuehrungeGebuehr = 0;
+            e.DarlehensZinssatz = 2;
+            e.DarlehensRate = 200;
+            e.Wohnungsbaupraemie = true;
+            e.zuVersteuerndesEinkommen = 20000;
+
+            daten.BausparRechner.Berechnen();
+
+            // 1,200 € a year, capped at 512 € for a single saver: 8.8 % gives 45.06 € on the
+            // December row, nothing in the other months.
+            BausparRechnerErgebnisse r = daten.BausparRechner.Berechnung1.Ergebnisse;
+            Assert.Equal(0, r.AnsparJahre[10].Praemie, 2);
+            Assert.Equal(45.06, r.AnsparJahre[11].Praemie, 2);
+            Assert.Equal(2 * 45.06, r.AnsparJahreSumme.Praemie, 2);
+        }
+
+        [Fact]
         public void VorfaelligkeitDruckZeigtRestlaufzeitUndTilgungsplan()
         {
             var daten = new Daten();

@@ -10,17 +10,19 @@ namespace Finanzplaner.Tests
     /// </summary>
     public class GehaltsabrechnungTests
     {
-        private static KJB Abrechnung(double brutto, DateTime datum, bool kinderlos, int steuerklasse = 1)
+        private static KJB Abrechnung(double brutto, DateTime datum, bool kinderlos, int steuerklasse = 1, eBerufsgruppe gruppe = eBerufsgruppe.Angestellter, double einmalzahlung = 0, double bereitsAbgerechnet = 0)
         {
             var kjb = new KJB();
             kjb.hrf.hsb = datum;
             kjb.hrf.hsc = new DateTime(1980, 5, 1);
             kjb.hrf.hsd = eBundesland.NordrheinWestfalen;
             kjb.hrf.hse = eBundesland.NordrheinWestfalen;
-            kjb.hrf.hsf = eBerufsgruppe.Angestellter;
+            kjb.hrf.hsf = gruppe;
             kjb.hrf.hsp = steuerklasse;
             kjb.hrf.hsx = false;
             kjb.hrf.C = brutto;
+            kjb.hrf.P = einmalzahlung;
+            kjb.hrf.Q = bereitsAbgerechnet;
             kjb.hrf.hsm.Versicherungstyp = eKrankenversicherung.Pflicht;
             kjb.hrf.hsm.GKV_Beitragssatz = 14.6;
             kjb.hrf.hsm.GKV_ZusatzbeitragProzent = 1.7;
@@ -48,6 +50,26 @@ namespace Finanzplaner.Tests
             Assert.Equal(0, kjb.hrg.Solidaritaetszuschlag, 2);
             // The net is the gross less the tax and social insurance deductions.
             Assert.Equal(4000 - kjb.hrg.steuerrechtliche_Abzuege - 842.00, kjb.hrg.Nettoverdienst, 2);
+        }
+
+        [Fact]
+        public void Einmalzahlung_nach_abgerechneten_Einmalbezuegen_AG_Anteil_kommt_hinzu()
+        {
+            var kjb = Abrechnung(4000, new DateTime(2024, 6, 1), false, 1, eBerufsgruppe.Angestellter, 2000, 1000);
+
+            // 2,000 one-off pay after 1,000 already settled: the employer's month is KV 326 + 8.15 %
+            // of 2,000 = 489 and PV 68 + 1.7 % of 2,000 = 102.
+            Assert.Equal(489.00, kjb.hrg.ErgebnisseAG.KV_Beitrag, 2);
+            Assert.Equal(102.00, kjb.hrg.ErgebnisseAG.PV_Beitrag, 2);
+        }
+
+        [Fact]
+        public void Auszubildender_unter_Geringverdienergrenze_AG_traegt_KV_voll()
+        {
+            var kjb = Abrechnung(300, new DateTime(2024, 6, 1), false, 1, eBerufsgruppe.Auszubildender);
+
+            // Under the 325 € limit the employer carries it all: KV 14.6 % + 1.7 % of 300 = 48.90.
+            Assert.Equal(48.90, kjb.hrg.ErgebnisseAG.KV_Beitrag, 2);
         }
     }
 }

@@ -65,6 +65,25 @@ namespace Finanzplaner.Tests
             Assert.Contains("Inflation", text);
         }
 
+        /// <summary>
+        /// For a couple with the calculators assigned to the client (the default), the master data
+        /// show the client's birth date, not the partner's.
+        /// </summary>
+        [Fact]
+        public void TeaserOfACoupleShowsTheAssignedClient()
+        {
+            Fall fall = Fall();
+            fall.Familienstand = eFamilienstand.verheiratet;
+            fall.Partner.Vorname = "Max";
+            fall.Partner.Nachname = "Mustermann";
+            fall.Partner.Geburtsdatum = new DateTime(1980, 6, 15);
+
+            string text = Text(new RetirementTeaserReport(new Daten { Fall = fall }, new Einstellungen()).Render(new ruhestandsteaser_print_object()));
+
+            Assert.Contains(new DateTime(1977, 1, 1).ToShortDateString(), text);
+            Assert.DoesNotContain(new DateTime(1980, 6, 15).ToShortDateString(), text);
+        }
+
         [Fact]
         public void DisplayPrintHoldsTheNeedChartTheBalanceListAndTheReviewOfThePensionStartYear()
         {

@@ -5,7 +5,9 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using Finanzplaner.Data;
+using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.PDFGenerator;
+using Finanzplaner.Rechner;
 using UglyToad.PdfPig;
 using Xunit;
 
@@ -65,6 +67,48 @@ namespace Finanzplaner.Tests
                 Thread.CurrentThread.CurrentCulture = kultur;
                 Registrierung.FPVersionStatic = version;
                 Directory.Delete(ordner, true);
+            }
+        }
+
+        /// <summary>
+        /// The employer's Potenzialanalyse: a new bAV of 100 € lowers the employee's net pay and
+        /// the employer's cost, and the comparison table shows both differences with their sign.
+        /// </summary>
+        [Fact]
+        public void PotentialAnalysisShowsTheNegativeDifferencesOfANewBav()
+        {
+            eFPVersion version = Registrierung.FPVersionStatic;
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                Registrierung.FPVersionStatic = eFPVersion.PROfessional;
+                Fall fall = new Fall(false);
+                fall.Kunde.Vorname = "Max";
+                fall.Kunde.Nachname = "Mustermann";
+                fall.Kunde.Geburtsdatum = new DateTime(1980, 5, 1);
+                fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+                fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
+                fall.Kunde.bAVAngaben.neuebAV1.Durchfuehrungsweg = eDurchfuehrungsweg_bAV.Direktversicherung;
+                fall.Kunde.bAVAngaben.neuebAV1.bAV_ANAnteil = 100;
+                XmlData data = new XmlData { Einstellungen = new Einstellungen() };
+                data.Eingaben.Fall = fall;
+                var firma = new GehaltsrechnerFirmenberechnung(fall.Kunde.Zusatzangaben.Arbeitgeberangaben);
+                firma.AddAngestellten(data, eZuordnung.Kunde);
+
+                new GehaltsrechnerPrinter_Firmenberechnung(firma, new Einstellungen()).print().generate_pdf(file);
+
+                string vergleich;
+                using (var doc = PdfDocument.Open(file))
+                    vergleich = string.Join(" ", doc.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text)).Split(new[] { "Bruttogehalt" }, StringSplitOptions.None)[0];
+                Assert.True(firma.SummeNettoANNachher < firma.SummeNettoANVorher);
+                Assert.True(firma.SummeKostenAGNachher < firma.SummeKostenAGVorher);
+                Assert.Contains((firma.SummeNettoANNachher - firma.SummeNettoANVorher).toEuroString(), vergleich);
+                Assert.Contains((firma.SummeKostenAGNachher - firma.SummeKostenAGVorher).toEuroString(), vergleich);
+            }
+            finally
+            {
+                Registrierung.FPVersionStatic = version;
+                File.Delete(file);
             }
         }
     }

@@ -1,3 +1,5 @@
+using System.IO;
+using DocumentFormat.OpenXml.Packaging;
 using Finanzplaner.Rechner;
 using Finanzplaner.Rechner.TabellenRechner;
 using Xunit;
@@ -59,6 +61,34 @@ namespace Finanzplaner.Tests
             rechner.Berechen();
 
             Assert.Equal(2440, rechner.Ergebnis.Ablaufleistung, 2);
+        }
+
+        /// <summary>
+        /// Exporting over an older, longer file of the same name leaves a readable workbook and
+        /// no old tail bytes.
+        /// </summary>
+        [Fact]
+        public void ErforderlicheEinmalanlageExportUeberschreibtEineLaengereDatei()
+        {
+            var rechner = new ErforderlicheEinmalanlage();
+            rechner.Eingaben.Sparziel = 100000;
+            rechner.Eingaben.Details1.Rendite = 5;
+            rechner.Berechnen();
+            string datei = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllBytes(datei, new byte[1000000]);
+
+                rechner.ExportToExcel(datei);
+
+                Assert.True(new FileInfo(datei).Length < 1000000);
+                using (var doc = SpreadsheetDocument.Open(datei, false))
+                    Assert.NotNull(doc.WorkbookPart);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
         }
     }
 }
