@@ -36,7 +36,7 @@ namespace Finanzplaner.WPF
             // total.
             this.ObserveCollection(Fall.Vermoegenswerte.Liste);
 
-            // Unlike the property model, this handler is never removed in the shown code.
+            // UpdateListe moves this handler to the list of a newly loaded case.
             Fall.Vermoegenswerte.Liste.CollectionChanged += Liste_CollectionChanged;
             Action<bool> setter = (b) =>
             {
@@ -95,7 +95,9 @@ namespace Finanzplaner.WPF
         {
             // The case is read again from the global store, in case another case has been loaded
             // since this model was built.
+            Fall.Vermoegenswerte.Liste.CollectionChanged -= Liste_CollectionChanged;
             this.Fall = XmlDataWPF.Instance.Eingaben.Fall;
+            Fall.Vermoegenswerte.Liste.CollectionChanged += Liste_CollectionChanged;
             this.OnPropertyChanged("Liste");
             this.OnPropertyChanged("SummeFooter");
             this.OnPropertyChanged("SelectedVermoegen");
