@@ -22,9 +22,12 @@ namespace Finanzplaner.Tests
                 + "<FINANZPLANER><STAMMDATEN>"
                 + "<KUNDE><PERSON><VORNAME>Jürgen</VORNAME><NACHNAME>Müller</NACHNAME><GEBURTSDATUM>12.03.1961</GEBURTSDATUM>"
                 + "<PLZ>10115</PLZ><ORT>Berlin</ORT><E-MAIL>j.mueller@example.de</E-MAIL><NOTIZEN>Altkunde seit 1999</NOTIZEN></PERSON>"
-                + "<GEHALT><MONATLICHES_BRUTTOGEHALT>3500</MONATLICHES_BRUTTOGEHALT></GEHALT></KUNDE>"
+                + "<GEHALT><MONATLICHES_BRUTTOGEHALT>3500</MONATLICHES_BRUTTOGEHALT></GEHALT>"
+                + "<RENTENVORGABEN><GEWUENSCHTES_RENTENALTER>63</GEWUENSCHTES_RENTENALTER></RENTENVORGABEN></KUNDE>"
                 + "<EHEPARTNER><PERSON><VORNAME>Petra</VORNAME><NACHNAME>Müller</NACHNAME></PERSON></EHEPARTNER>"
-                + "</STAMMDATEN></FINANZPLANER>", Encoding.GetEncoding(1252));
+                + "</STAMMDATEN><EINZELRECHNER><RUHESTANDSDISPLAY><UNTERRECHNER><ANDERE_VERSORGUNGSQUELLEN>"
+                + "<SONSTIGE_EINKUENFTE1>400</SONSTIGE_EINKUENFTE1></ANDERE_VERSORGUNGSQUELLEN></UNTERRECHNER>"
+                + "</RUHESTANDSDISPLAY></EINZELRECHNER></FINANZPLANER>", Encoding.GetEncoding(1252));
             try
             {
                 XmlData data = new XmlData();
@@ -39,6 +42,9 @@ namespace Finanzplaner.Tests
                 Assert.Equal(3500, fall.Kunde.Gehaltsangaben.Bruttogehalt);
                 Assert.Equal("Altkunde seit 1999", fall.Notizen);
                 Assert.Equal("Petra", fall.Partner.Vorname);
+                // The extra income starts in the month of the desired retirement age, 63 years 0 months.
+                Ausgabe einkunft = fall.Ausgaben.Liste.Single(a => a.Beschreibung == "Sonstige Einkünfte 1");
+                Assert.Equal(new DateTime(2024, 3, 1), einkunft.Zahlungsstrom.BeginnZeitpunkt);
             }
             finally
             {

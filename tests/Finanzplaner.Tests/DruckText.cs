@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Finanzplaner.Data;
 using Finanzplaner.PDFGenerator;
 using UglyToad.PdfPig;
+using UglyToad.PdfPig.Content;
 
 namespace Finanzplaner.Tests
 {
@@ -15,13 +17,19 @@ namespace Finanzplaner.Tests
     {
         internal static string Drucke(print_object po, Daten daten)
         {
+            return string.Join(" ", Woerter(po, daten).Select(w => w.Text));
+        }
+
+        /// <summary>The words of all pages with their places on the page.</summary>
+        internal static List<Word> Woerter(print_object po, Daten daten)
+        {
             var xmldata = new XmlData { Eingaben = daten };
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
             try
             {
                 new pdf_generator(xmldata).print_pdf_NEU(po, daten, xmldata.Einstellungen, null).generate_pdf(file);
                 using (var doc = PdfDocument.Open(file))
-                    return string.Join(" ", doc.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text));
+                    return doc.GetPages().SelectMany(p => p.GetWords()).ToList();
             }
             finally
             {

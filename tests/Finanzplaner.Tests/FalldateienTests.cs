@@ -70,6 +70,30 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void AlterFallMitNurSchicht1BUBekommtKeineSchicht2Rente()
+        {
+            // A case of an old version (below 1043) that holds only the Schicht 1 BU amount.
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".fppx");
+            try
+            {
+                File.WriteAllText(datei, "<?xml version=\"1.0\" encoding=\"utf-8\"?><Finanzplaner><General><Version>2012.1.1040.0</Version></General>"
+                    + "<Fall><Kunde><Vorname>Max</Vorname><Rentenangaben><VorhandeneSchicht1BU>800</VorhandeneSchicht1BU></Rentenangaben></Kunde></Fall></Finanzplaner>");
+                XmlData geladen = new XmlData();
+                string fehler = null;
+                geladen.fall_laden(s => fehler = s, null, datei);
+                Assert.Null(fehler);
+                Fall fall = geladen.Eingaben.Fall;
+                Assert.Equal("Max", fall.Kunde.Vorname);
+                Vorsorge bu = Assert.Single(fall.Vorsorgen.Liste, v => v.LeistungenEUBU.Rente != 0);
+                Assert.Equal(800, bu.LeistungenEUBU.Rente);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
+        [Fact]
         public void BeschaedigteFalldateiMeldetFehlerUndLaesstDenOffenenFall()
         {
             XmlData data = OffenerFall();

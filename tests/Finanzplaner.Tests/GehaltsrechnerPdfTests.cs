@@ -132,5 +132,20 @@ namespace Finanzplaner.Tests
             Assert.Contains("Beraterauszug", seiten[hinweis]);
             Assert.Equal(hinweis + 1, tarif);
         }
+
+        [Fact]
+        public void ConsultationSummaryListsAnActiveComponentOnceUnderItsGroup()
+        {
+            string text = ImPro(() =>
+            {
+                Daten daten = Daten();
+                daten.Fall.Kunde.LohnOptimierungen.WarenUndBezingutschein.Aktiv = true;
+                daten.Fall.Kunde.LohnOptimierungen.WarenUndBezingutschein.Betrag = 50;
+                return Text(new SalaryReportWriter(daten, new Einstellungen()).Render(PrintObject("Anlagen und Beratungsprotokoll")), out _);
+            });
+
+            Assert.Contains("Beratungsprotokoll / Zusammenfassung", text);
+            Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(text, "MasterCard:").Count);
+        }
     }
 }

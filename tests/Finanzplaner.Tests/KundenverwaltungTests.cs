@@ -136,5 +136,24 @@ namespace Finanzplaner.Tests
             Assert.Equal("Muster AG", geladen.SonstigeVersicherungen.Liste[0].Gesellschaft);
             Assert.Equal("Weltreise", geladen.Ziele.Liste[0].Beschreibung);
         }
+
+        [Fact]
+        public void PkvHinweisNenntDieBeitraegeImRuhestand()
+        {
+            Fall fall = new Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new System.DateTime(2024, 1, 1), PKV_Steigerung = 0, PKV_SteigerungImRuhestand = 0 };
+            fall.Kunde.Geburtsdatum = new System.DateTime(1980, 12, 15);
+            fall.Kunde.Gehaltsangaben.Bruttogehalt = 7000;
+            fall.Kunde.Rentenangaben.Berechnung_bis = new Alter(80, 0);
+            fall.Kunde.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Privat;
+            fall.Kunde.Krankenversicherung.PKV_BeitragBasisleistungen = 440;
+            fall.Kunde.KrankenversicherungImRuhestand.Versicherungstyp = eKrankenversicherung.Privat;
+            fall.Kunde.KrankenversicherungImRuhestand.PKV_BeitragBasisleistungen = 600;
+
+            fall.Kunde.Berechnung();
+
+            // Retirement from January 2048: the rows 2048 to 2060 of 12 x 600 and the last row 2061 of one month.
+            Assert.Equal(7200, fall.Kunde.Ergebnisse.PKVBeitraege.Single(b => b.Jahr == 2048).PKV_Summe, 2);
+            Assert.EndsWith("Die Summe der Beiträge im Ruhestand beträgt " + (13 * 7200 + 600.0).toEuroString() + ".", fall.Kunde.Ergebnisse.PKVHinweis);
+        }
     }
 }

@@ -102,6 +102,28 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void SurvivorsPensionOfAnUnmarriedCouplePrintsTheAssignedPersonOnce()
+        {
+            Fall fall = new Fall(false) { Familienstand = eFamilienstand.eheaehnlicheGemeinschaft, Prognosedatum = new DateTime(2024, 1, 1) };
+            fall.Zuordnungen.EinzelrechnerZuordnung = eZuordnung.Partner;
+            foreach (var p in new[] { Tuple.Create(fall.Kunde, new DateTime(1985, 3, 1), 3000.0), Tuple.Create(fall.Partner, new DateTime(1983, 6, 1), 4000.0) })
+            {
+                p.Item1.Geburtsdatum = p.Item2;
+                p.Item1.Berufsgruppe = eBerufsgruppe.Angestellter;
+                p.Item1.Gehaltsangaben.Bruttogehalt = p.Item3;
+            }
+            var po = new witwenrenten_print_object();
+            print_object.uncheck_rec(po.PrintArgsList);
+            foreach (print_args_entry eintrag in po.PrintArgsList)
+                eintrag.b = eintrag.description == witwenrenten_print_object._print_berechnung_str || eintrag.description == witwenrenten_print_object._print_kunde_partner_str;
+
+            string text = Drucken(po, new Daten { Fall = fall });
+
+            // Not married: "Kunde und Partner drucken" does not apply, the assigned person's calculation is printed once.
+            Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(text, "Betrachtung im Jahr").Count);
+        }
+
+        [Fact]
         public void KvdrPrintsWhichIncomesAreLiable()
         {
             string text = Drucken(new kvdr_print_object(), Angestellter());

@@ -14,18 +14,20 @@ namespace Finanzplaner.Tests
 {
     public class RiesterRechnerTests
     {
-        private static Fall Einzelperson(eRiesterEigenbeitragsErmittlung vorgabe)
+        private static Fall Einzelperson(eRiesterEigenbeitragsErmittlung vorgabe, eZuordnung zuordnung = eZuordnung.Kunde)
         {
             Fall fall = new Fall(false) { Familienstand = eFamilienstand.ledig, Prognosedatum = new DateTime(2024, 1, 1) };
-            fall.Kunde.Geburtsdatum = new DateTime(1980, 3, 15);
-            fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
-            fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
-            fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt = true;
-            fall.Kunde.Riesterangaben.RV_pflichtigesEinkommenvorjahr = 40000;
-            fall.Kunde.Riesterangaben.Beitragsvorgabe = vorgabe;
-            fall.Kunde.Riesterangaben.Rentenbeginn = new Alter(67);
-            fall.Kunde.Riesterangaben.RenditeAnsparphase = 0;
-            fall.Kunde.Riesterangaben.RenditeAuszahlungsphase = 0;
+            fall.Zuordnungen.EinzelrechnerZuordnung = zuordnung;
+            Erwachsener person = fall.GetPersonFromZuordnung(zuordnung);
+            person.Geburtsdatum = new DateTime(1980, 3, 15);
+            person.Berufsgruppe = eBerufsgruppe.Angestellter;
+            person.Gehaltsangaben.Bruttogehalt = 4000;
+            person.Riesterangaben.UnmittelbarZulagenberechtigt = true;
+            person.Riesterangaben.RV_pflichtigesEinkommenvorjahr = 40000;
+            person.Riesterangaben.Beitragsvorgabe = vorgabe;
+            person.Riesterangaben.Rentenbeginn = new Alter(67);
+            person.Riesterangaben.RenditeAnsparphase = 0;
+            person.Riesterangaben.RenditeAuszahlungsphase = 0;
             return fall;
         }
 
@@ -107,6 +109,19 @@ namespace Finanzplaner.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void ReportOfThePartnerAloneShowsThePartnersTaxRateAndNetPension()
+        {
+            Fall fall = Einzelperson(eRiesterEigenbeitragsErmittlung.Mindesteigenbeitrag_fuer_volle_zulage, eZuordnung.Partner);
+            fall.Partner.Riesterangaben.SteuersatzRentenphase = 0.2;
+
+            string text = DruckText.Drucke(new riester_plus_print_object(), new Daten { Fall = fall });
+
+            // 23 x 1,600 paid out over 216 months = 170.37 gross, less 20 % tax = 136.30 net.
+            Assert.Contains("Grenzsteuersatz im Ruhestand 20,00 %", text);
+            Assert.Contains("Netto-Rente " + DruckText.Euro(23 * 1600 / 216.0 * 0.8), text);
         }
 }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Finanzplaner.Allgemein;
 using Finanzplaner.InvestitionsRechner;
 using Finanzplaner.Kundenverwaltung;
@@ -84,6 +85,27 @@ namespace Finanzplaner.Tests
             Assert.Equal(vorsorgen, ergebnis.Vorsorgen.Liste.Count);
             Assert.False(ergebnis.LeibrenteSoll.IsZero);
             Assert.True(ergebnis.LeibrenteSoll.BruttoBeitrag > ergebnis.Leibrente.BruttoBeitrag);
+        }
+
+        [Fact]
+        public void LayerComparisonTakesTheAcquisitionCostsOnceAndEndsContributionsBeforeThePension()
+        {
+            Fall fall = NeuerFall();
+            fall.SchichtenvergleichEingaben.Leibrente.Aktiv = true;
+            fall.SchichtenvergleichEingaben.Leibrente.BruttoBeitrag = 100;
+            fall.SchichtenvergleichEingaben.Leibrente.Abschlusskosten = 5;
+            fall.SchichtenvergleichEingaben.Leibrente.AbschlusskostenDauer = 5;
+            InvestitionsRechner.InvestitionsRechner rechner = new InvestitionsRechner.InvestitionsRechner(fall);
+            rechner.Berechnen();
+
+            rechner.BerechneSchichtenvergleich();
+
+            DurchfuehrungswegErgebnis leibrente = rechner.Ergebnis.Leibrente;
+            // Without returns: 279 contributions of 100 (1.2024 to 3.2047) less 5 % of them once.
+            Assert.Equal(27900 - 1395, leibrente.Verrentungskapital, 2);
+            // The effective rate's stream pays the pension start year's contributions January to March.
+            Assert.Equal(new[] { 100.0, 100, 100 }, leibrente.kkEffektivzins._zahlungen
+                .Where(z => z.Bemerkung == "Beitrag" && z.Datum >= new Date(2047, 1)).Select(z => z.Betrag));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Finanzplaner.Data;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.PDFGenerator;
@@ -109,11 +110,17 @@ namespace Finanzplaner.Tests
             e.Zahlungsweise = eZahlungsweise.Monat;
             e.LV_Rendite_nach_Kosten = 2;
 
-            string text = DruckText.Drucke(new lvrechner_print_object(), daten);
+            var woerter = DruckText.Woerter(new lvrechner_print_object(), daten);
+            string text = string.Join(" ", woerter.Select(w => w.Text));
 
             Assert.Contains("LV-Rechner", text);
             // 2010 to the 65th birthday in 2035: 300 monthly premiums of 100 €.
             Assert.Contains(DruckText.Euro(30000), text);
+            // The table's sum of the payments stands right-aligned under "Einzahlung / Auszahlung", not under "Rate".
+            int summe = woerter.FindIndex(w => w.Text == "∑");
+            Assert.Equal("€", woerter[summe + 2].Text);
+            double rechts = woerter.Take(summe).Last(w => w.Text == "Auszahlung").BoundingBox.Right;
+            Assert.InRange(woerter[summe + 2].BoundingBox.Right, rechts - 2, rechts + 2);
         }
     }
 }

@@ -51,9 +51,15 @@ namespace Finanzplaner.Tests
             Fall fall = Angestellter();
             fall.Kunde.Vorname = "Max";
             fall.Kunde.Nachname = "Mustermann";
+            // A kept accident insurance: the list shows its premium, not the (unused) alternative's.
+            SonstigeVersicherung unfall = new SonstigeVersicherung(fall) { Versicherungssparte = eVersicherungssparte.Unfallversicherung };
+            unfall.Einzahlung.Betrag = 12.34;
+            fall.SonstigeVersicherungen.Liste.Add(unfall);
 
             string text = RuhestandsplanungDruckTests.Drucke(new PDFGenerator.versorgungsstatus_print_object(), fall);
 
+            Assert.Contains("Versicherungsliste", text);
+            Assert.Contains("12,34", text);
             Assert.Contains("Übersicht Versorgungsstatus", text);
             Assert.Contains("Erwerbsminderungsrente", text);
             // The wanted provision is the net salary entered: 2,600 € a month.
