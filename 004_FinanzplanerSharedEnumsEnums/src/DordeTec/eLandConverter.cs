@@ -476,6 +476,7 @@ namespace Finanzplaner.SharedEnums.Enums.DordeTec
 
             {"lc",  eLand.SaintLucia},
             {"zm",  eLand.Sambia},
+            // "as" (American Samoa) was once written for Samoa and is still read from stored data.
             {"as",  eLand.Samoa},
             {"ws",  eLand.Samoa},
             {"sm",  eLand.SanMarino},

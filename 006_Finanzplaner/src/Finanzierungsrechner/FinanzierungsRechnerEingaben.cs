@@ -414,7 +414,7 @@ namespace Finanzplaner.Finanzierungsrechner
 
                     // Replacing the list stamps every element with this loan's FP24ID, so the
                     // elements point back to the loan that owns them. A null value throws, because
-                    // lock does not accept null.
+                    // ObserveCollection walks the list and lock does not accept null.
                     _Sondertilgungen = value;
                     ObserveCollection(_Sondertilgungen);
                     RaiseCalculationNeeded();

@@ -274,14 +274,7 @@ namespace Finanzplaner.PdfSharp
     public void SavePDF(string strOutputFile, bool AutoShow = true)
     {
       // Any failure while generating is passed on to the caller, and the file is not opened.
-      try
-      {
-        _dwrapper.generate_pdf(strOutputFile);
-      }
-      catch
-      {
-        throw;
-      }
+      _dwrapper.generate_pdf(strOutputFile);
       // The font and brush are cleared after saving. Text calls that use them will not work until
       // new ones are set.
       m_lastBrush = null;

@@ -239,6 +239,7 @@ namespace Finanzplaner.Kundenverwaltung
             {
                 if (value != _AllNews)
                 {
+                    ClearObserveCollection?.Execute(null);
                     _AllNews = value;
                     if (_AllNews != null)
                     {

@@ -412,26 +412,25 @@ namespace Finanzplaner.WPF.Rechner
             isRunning = true;
             try
             {
+                Sidebar.CheckFall(Fall);
+                OnPropertyChanged("Sidebar");
 
-            Sidebar.CheckFall(Fall);
-            OnPropertyChanged("Sidebar");
+                // The calculator needs the current assignment before Berechnen; the notifications
+                // after it refresh every derived binding.
+                rechner.Zuordnung = Fall.Zuordnungen.EinzelrechnerZuordnung;
+                rechner.Berechnen(false);
 
-            // The calculator needs the current assignment before Berechnen; the notifications
-            // after it refresh every derived binding.
-            rechner.Zuordnung = Fall.Zuordnungen.EinzelrechnerZuordnung;
-            rechner.Berechnen(false);
-
-            OnPropertyChanged("Person");
-            OnPropertyChanged("Ergebnisse");
-            OnPropertyChanged("SteuervorteileModel");
-            OnPropertyChanged("JahreVergleich");
-            OnPropertyChanged("FooterCells");
-            OnPropertyChanged("FooterCells2");
-            OnPropertyChanged("FooterCellsRente");
-            OnPropertyChanged("FooterCellsRente2");
-            OnPropertyChanged("JahreRente");
-            OnPropertyChanged("ChartHoehe");
-            OnPropertyChanged("ChartModelVergleich");
+                OnPropertyChanged("Person");
+                OnPropertyChanged("Ergebnisse");
+                OnPropertyChanged("SteuervorteileModel");
+                OnPropertyChanged("JahreVergleich");
+                OnPropertyChanged("FooterCells");
+                OnPropertyChanged("FooterCells2");
+                OnPropertyChanged("FooterCellsRente");
+                OnPropertyChanged("FooterCellsRente2");
+                OnPropertyChanged("JahreRente");
+                OnPropertyChanged("ChartHoehe");
+                OnPropertyChanged("ChartModelVergleich");
             }
             finally
             {

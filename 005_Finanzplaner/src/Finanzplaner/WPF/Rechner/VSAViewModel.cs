@@ -760,11 +760,7 @@ namespace Finanzplaner.WPF.Rechner
             OnPropertyChanged("PieModelVermoegenspositionen_Idealeaufteilung");
 
             // Fix: Auf globaler Ebene sind die Indizes für die ComboBox falsch, daher muss hier immer angepasst werden.
-            for (var i = 0; i < Vermögen.Count; i++)
-            {
-                // Every entry is rebuilt with the same choices as at load and add.
-                Vermögen[i].ZuordnungenListVermoegen = GetZuordnung(Vermögen[i] is Vorsorge, Vermögen[i].Vorsorgeart);
-            }
+            FixZuordnungListVermoegen();
         }
 
         #endregion IRechner
