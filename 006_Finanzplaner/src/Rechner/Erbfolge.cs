@@ -424,7 +424,7 @@ namespace Finanzplaner.Rechner
                 mutter.Ergebnis.X = anker.Ergebnis.X;
             }
 
-            if ( kundeHatPartner() )
+            if ( hatEinenPartner(anker) )
             {
                 anker = getPersonByID(partnerID(anker));
 
@@ -3083,8 +3083,8 @@ namespace Finanzplaner.Rechner
 
             if ( referenz.ID == 0 )
             {
-                person.ID = stammbaum.Count + 1;
-                stammbaum.Add(person);
+                referenz.ID = stammbaum.Count + 1;
+                stammbaum.Add(referenz);
             }
 
             if ( typ == eStammbaumHelper.Elternteil )
