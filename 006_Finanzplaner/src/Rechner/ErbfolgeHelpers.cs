@@ -265,8 +265,8 @@ namespace Finanzplaner.Rechner
 			StammbaumPerson spMutter = new StammbaumPerson() { Vorname = "Mutter", Nachname = Kind.Nachname, Geschlecht = eGeschlecht.Maennlich };
 			StammbaumPerson spVater = new StammbaumPerson() { Vorname = "Vater", Nachname = Kind.Nachname, Geschlecht = eGeschlecht.Maennlich };
 			this.AddEltern(Kind, spMutter, spVater);
-			beziehungen.Add(new StammbaumPersonBeziehung() { ID1 = spMutter.ID, ID2 = Kind.ID, Beziehungverhaeltnis = eStammbaumHelper.Elternteil });
-			beziehungen.Add(new StammbaumPersonBeziehung() { ID1 = spVater.ID, ID2 = Kind.ID, Beziehungverhaeltnis = eStammbaumHelper.Elternteil });
+			beziehungen.Add(new StammbaumPersonBeziehung() { ID1 = Kind.ID, ID2 = spMutter.ID, Beziehungverhaeltnis = eStammbaumHelper.Elternteil });
+			beziehungen.Add(new StammbaumPersonBeziehung() { ID1 = Kind.ID, ID2 = spVater.ID, Beziehungverhaeltnis = eStammbaumHelper.Elternteil });
 		}
 		/// <summary>
 		/// Baut den Stammbaum aus den Stammdaten des Falls neu auf
@@ -721,7 +721,7 @@ namespace Finanzplaner.Rechner
 					var spVater = this.AddElternteil(p, new StammbaumPerson() { Geschlecht = eGeschlecht.Maennlich, Vorname = "Vater von " + p.Ergebnis.VollerName }, true);
 					this.Beziehungen.Add(new StammbaumPersonBeziehung(p.ID, spVater.ID, eStammbaumHelper.Elternteil));
 					if (p.Eltern.Count == 2)
-						this.Beziehungen.Add(new StammbaumPersonBeziehung(getPersonByID(p.Eltern[1]).ID, spVater.ID, eStammbaumHelper.Ehepartner));
+						this.Beziehungen.Add(new StammbaumPersonBeziehung(getPersonByID(p.Eltern[0]).ID, spVater.ID, eStammbaumHelper.Ehepartner));
 					spNeu = spVater;
 					#endregion
 					break;
@@ -737,7 +737,7 @@ namespace Finanzplaner.Rechner
 
 					this.Beziehungen.Add(new StammbaumPersonBeziehung(p.ID, spMutter.ID, eStammbaumHelper.Elternteil));
 
-					if (p.Eltern.Count == 2) { this.Beziehungen.Add(new StammbaumPersonBeziehung(getPersonByID(p.Eltern[1]).ID, spMutter.ID, eStammbaumHelper.Ehepartner)); }
+					if (p.Eltern.Count == 2) { this.Beziehungen.Add(new StammbaumPersonBeziehung(getPersonByID(p.Eltern[0]).ID, spMutter.ID, eStammbaumHelper.Ehepartner)); }
 					spNeu = spMutter;
 
 					#endregion
