@@ -834,8 +834,8 @@ namespace Finanzplaner.Rechner
             }
             if (gas.Liste.Count > 0)
             {
-                // Each start index averages Zielerreichung over its run of adjacent entries with
-                // the same Rangfolge and writes that average into Score for the run. The run ends
+                // Each run of adjacent entries with the same Rangfolge gets the average of its
+                // Zielerreichung as Score, and the loop goes on after the run. The run ends
                 // at the first different Rangfolge, so equal Rangfolge values only group when the
                 // preceding Sort has placed them next to each other.
                 for (var i = 0; i < gas.Liste.Count; i++)
@@ -881,6 +881,7 @@ namespace Finanzplaner.Rechner
                             // Resetting Summe before the break means the block after this loop is
                             // skipped for any run that ended at a different Rangfolge.
                             Summe = 0.0;
+                            i = j - 1;
                             break;
                         }
                     }
@@ -897,6 +898,7 @@ namespace Finanzplaner.Rechner
                         {
                             gas.Liste[z].Score = Summe;
                         }
+                        i = gas.Liste.Count;
                     }
                 }
             }
