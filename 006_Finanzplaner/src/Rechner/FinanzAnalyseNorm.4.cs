@@ -745,11 +745,11 @@ namespace Finanzplaner.Rechner
                         if (wert > 0)
                         {
                             // This counts the months from the forecast date to the desired start.
-                            // If it is zero or negative, wert stays at the entered amount, but
-                            // wert1 and wert2 stay 0.
+                            // If it is zero or negative, wert, wert1 and wert2 all stay at the
+                            // entered amount.
                             int periode1 = person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.MonateGesamt() - gar.Prognosedatum.MonateGesamt();
-                            double wert1 = 0;
-                            double wert2 = 0;
+                            double wert1 = wert;
+                            double wert2 = wert;
                             if (periode1 > 0)
                             {
                                 var kapitalwertStruct = new KapitalwertEingabe
