@@ -159,6 +159,7 @@ namespace Finanzplaner.Rechner
             FoerderAnaylseRechnereingabenDetails temp = new FoerderAnaylseRechnereingabenDetails();
 
             temp._aktiv = this._aktiv;
+            temp._bruttoRente = this._bruttoRente;
             temp._renditeAnsparphase = this._renditeAnsparphase;
             temp._renditeVerrentungsphase = this._renditeVerrentungsphase;
             temp._beschreibung = this._beschreibung;
