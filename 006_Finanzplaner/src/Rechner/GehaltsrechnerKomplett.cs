@@ -414,7 +414,7 @@ namespace Finanzplaner.Rechner {
 					}
 					// Z is assigned, not added to, so it holds this one amount.
 					this.rechner.hrf.Z = betrag;
-					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei, "Kosten Verpflegungsmehraufwand", true);
+					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer, "Kosten Verpflegungsmehraufwand", true);
 				}
 			}
 
@@ -1838,7 +1838,7 @@ namespace Finanzplaner.Rechner {
 				ber2.Krankenversicherung = this.person.bAVAngaben.Krankenversicherung.DeepCopy();
 			}
 			if (this.person.bAVAngaben.Kirchenaustritt) {
-				dummyPerson_zve.Kunde.Kirchensteuerpflichtig = false;
+				ber2.Kirchensteuerpflichtig = false;
 			}
 			if (this.person.bAVAngaben.BeitragZeitwertkonto != 0) {
 				ber2.Gehaltsangaben.Bruttogehalt -= this.person.bAVAngaben.BeitragZeitwertkonto;
@@ -2090,8 +2090,8 @@ namespace Finanzplaner.Rechner {
 					jn.ahf = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
 					jn.E = this.person.bAVAngaben.RenditeAuszahlungsphase2;
 					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = QN.B(jn, false);
-					jn.ahf = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung;
-					jn.E = this.person.bAVAngaben.GarantieRendite;
+					jn.ahf = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
+					jn.E = this.person.bAVAngaben.GarantieRendite2;
 					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = QN.B(jn, false);
 				}
 
