@@ -107,7 +107,7 @@ namespace Finanzplaner.Rechner
 			//Nettoeinkommen nach Steuer
 			Ergebnisse.NettoNachSteuer = Eingaben.Gewerbeertrag - Ergebnisse.Gewerbesteuer;
 			//Gewerbeertrag nach Aenderung mit Runden
-			Ergebnisse.GewerbeertragNachAenderungGerundet = Ergebnisse.GewerbeertragNachFreibetrag + Eingaben.Aenderungsbetrag;
+			Ergebnisse.GewerbeertragNachAenderungGerundet = Eingaben.Gewerbeertrag + Eingaben.Hinzurechnungsbetrag - Eingaben.Kuerzungsbetrag - Ergebnisse.Freibetrag + Eingaben.Aenderungsbetrag;
 			// The change amount is added to the unrounded value after the allowance, then clamped
 			// and rounded the same way as the base case.
 			if(Ergebnisse.GewerbeertragNachAenderungGerundet < 0)
