@@ -21,7 +21,7 @@ namespace Finanzplaner.Rechner
                 // parsers close early, so spacing may differ from the nesting written here.
                 return "<p>Hier können Sie ruhegehaltsfähige Zusatzzeiten erfassen. " +
                        "Diese müssen vor Diensteintritt und nach Vollendung des 17. " +
-                       "Lebensjahres (also ab Alter 18) liegen. Zeiten als Angestellter " +
+                       "Lebensjahres (also ab Alter 17) liegen. Zeiten als Angestellter " +
                        "im öffentlichen Dienst, Ausbildungszeiten und Studienzeiten können " +
                        "nur berücksichtigt werden, wenn sie unmittelbar im Zusammenhang mit " +
                        "dem Dienstverhältnis stehen bzw. Voraussetzung für die Einstellung " +
