@@ -82,7 +82,7 @@ namespace Finanzplaner.Rechner {
                 // The depreciation amount is entered directly in euros per year; the tool does not
                 // derive it from the percentages listed. Those percentages apply only to the
                 // building's purchase price, with land and fittings excluded.
-                return "<p>Erfassen Sie hier die Höhe der jährlichen Abschreibung in Euro.</p><p>Die Abschreibung bezieht sich auf den Kaufpreis des Gebäudes (ohne Grundstückswert und weitere Positionen wie Instandhaltungsrücklage, oder Einbauten wie z .B. Küche, Sauna, etc…).</p><p>Die Höhe der Abschreibung beträgt bei Gebäuden, mit <ul><li>Fertigstellung nach dem 31.12.1924 <b>2 %</b> über <b>50 Jahre</b></li><li>Fertigstellung vor dem 01.01.2025 <b>2,5 %</b> über <b>40 Jahre</b></li></ul>Sonderregelungen gelten bei <ul><li>denkmalgeschützen Immobilien (10 Jahre 4 %, 8 Jahre 2,5 % und 32 Jahre 1,25 %)</li><li>Gebäude in Sanierungsgebieten (8 Jahre 9 %, 4 Jahre 7 %) </li></ul></p>";
+                return "<p>Erfassen Sie hier die Höhe der jährlichen Abschreibung in Euro.</p><p>Die Abschreibung bezieht sich auf den Kaufpreis des Gebäudes (ohne Grundstückswert und weitere Positionen wie Instandhaltungsrücklage, oder Einbauten wie z .B. Küche, Sauna, etc…).</p><p>Die Höhe der Abschreibung beträgt bei Gebäuden, mit <ul><li>Fertigstellung nach dem 31.12.1924 <b>2 %</b> über <b>50 Jahre</b></li><li>Fertigstellung vor dem 01.01.1925 <b>2,5 %</b> über <b>40 Jahre</b></li></ul>Sonderregelungen gelten bei <ul><li>denkmalgeschützen Immobilien (10 Jahre 4 %, 8 Jahre 2,5 % und 32 Jahre 1,25 %)</li><li>Gebäude in Sanierungsgebieten (8 Jahre 9 %, 4 Jahre 7 %) </li></ul></p>";
             }
         }
 
