@@ -216,8 +216,8 @@ namespace Finanzplaner.Rechner
             }
 
             // Any salary, income or entered points count as a claim. With none of them,
-            // Regelaltersrente and RenteAusEntgeltpunkten are zero and the rest of the calculation
-            // is skipped.
+            // Regelaltersrente, RenteAusEntgeltpunkten and Altersrente are zero and the rest of
+            // the calculation is skipped.
             bool hatRentenanspruch = Eingaben.Bruttogehalt > 0d
                 || Eingaben.VorhandeneEntgeltpunkte > 0d
                 || Eingaben.Einkuenfte != 0d
@@ -226,6 +226,7 @@ namespace Finanzplaner.Rechner
             {
                 Ergebnis.Regelaltersrente = 0d;
                 Ergebnis.RenteAusEntgeltpunkten = 0d;
+                Ergebnis.Altersrente = 0d;
                 return;
             }
 
