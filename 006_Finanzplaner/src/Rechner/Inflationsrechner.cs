@@ -22,8 +22,7 @@ namespace Finanzplaner.Rechner
 		private const int ErstesJahr = 1962;
 
 		/// <summary>
-		/// Drives the period labels and the example description. 2022 gives "45 Jahre von 1978 bis
-		/// 2022" and "volle 22 Jahre".
+		/// Drives the example description. 2022 gives "volle 22 Jahre".
 		/// </summary>
 		private const int BezugsJahr = 2022;
 
@@ -78,7 +77,7 @@ namespace Finanzplaner.Rechner
 			Eingaben.KaufkraftverlustJahre = new Alter(25);
 			Eingaben.KaufkraftverlustZusaetzlicheJahre = new Alter(10);
 			// The averages read the last N entries of Jahre, so they must run after the loop. The
-			// labels come from BezugsJahr, not from Jahre.
+			// labels end at LetztesJahr as well.
 			Ergebnis.Beschriftung45 = ZeitraumBeschriftung(45);
 			Ergebnis.Wert45 = DurchschnittlicheInflationsrate(45);
 			Ergebnis.Beschriftung30 = ZeitraumBeschriftung(30);
@@ -199,12 +198,12 @@ namespace Finanzplaner.Rechner
 		}
 
 		/// <summary>
-		/// First year is BezugsJahr − anzahlJahre + 1, so the range holds exactly anzahlJahre
-		/// years. For 15 that gives 2008 to 2022.
+		/// First year is LetztesJahr − anzahlJahre + 1, so the range holds exactly anzahlJahre
+		/// years. For 15 that gives 2009 to 2023.
 		/// </summary>
 		private string ZeitraumBeschriftung(int anzahlJahre)
 		{
-			return anzahlJahre + " Jahre von " + (BezugsJahr - anzahlJahre + 1) + " bis " + BezugsJahr;
+			return anzahlJahre + " Jahre von " + (Ergebnis.LetztesJahr - anzahlJahre + 1) + " bis " + Ergebnis.LetztesJahr;
 		}
 
 		/// <summary>

@@ -264,7 +264,7 @@ namespace Finanzplaner.Rechner
 		}
 
 		/// <summary>
-		/// Text for the 45-year average. The numbers come from BezugsJahr, while Wert45 is taken
+		/// Text for the 45-year average. Its years end at LetztesJahr, like Wert45, which is taken
 		/// from the last 45 entries of Jahre.
 		/// </summary>
 		public string Beschriftung45
