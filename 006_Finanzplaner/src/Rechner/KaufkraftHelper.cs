@@ -93,7 +93,7 @@ namespace Finanzplaner.Rechner
             // switches to the withdrawal dynamic in the retirement month.
             if (fall.EingabenRuhestandsplanung.KapitalkontoAbStichtag)
             {
-                mmm = new Allgemein.Date(fall.Prognosedatum);
+                mmm = Allgemein.Date.DateWithoutDay(fall.Prognosedatum);
                 gewKaufkraft = fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand;
                 s_ss = fall.Inflationsrate*0.01;
             }
