@@ -58,7 +58,8 @@ namespace Finanzplaner.Rechner
                     fBetrag = fBetrag * 2;
                     foreach (var kind in fall.Kinder.Liste)
                     {
-                        if (kind.Aktiv)
+                        if (kind.Aktiv && ((kind.Geburtsdatum <= fall.Prognosedatum && fall.Prognosedatum <=
+                             kind.Geburtsdatum.AddYears(kind.KindergeldBisAlter)) || kind.Geburtsdatum.Year == 1))
                         {
                             if ((zuordnung == eZuordnung.Kunde &&
                                  kind.KinderfreibetragKunde == eKinderfreibetrag.Halb &&
