@@ -162,7 +162,7 @@ internal sealed class KrankengeldRechner
                 // PV uses the AN share directly as a full percentage and is capped at the monthly
                 // KV ceiling.
                 Ergebnis.Beitrag_PV = Math.Min(bemessungsgrundlage, Rechengroessen.BBG_zur_KV(year) / 12.0) * pvSatz * 0.01;
-                Ergebnis.AbzuegeText = "(RV: " + (rvSatz * 0.01).ToString("0.00\\%") + " + ALV: " + (alvSatz * 0.01).ToString("0.00\\%") + " + PV: " + (pvSatz * 0.01).ToString("0.00#\\%") + ")";
+                Ergebnis.AbzuegeText = "(RV: " + rvSatz.ToString("0.00\\%") + " + ALV: " + alvSatz.ToString("0.00\\%") + " + PV: " + pvSatz.ToString("0.00#\\%") + ")";
                 Ergebnis.AbzuegeText += " = " + (rvSatz + alvSatz + pvSatz).ToString("0.00#\\%");
             }
             else if (BerufsgruppeConverter.isGGF(Daten.Berufsgruppe))
