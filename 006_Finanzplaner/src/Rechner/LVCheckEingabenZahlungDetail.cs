@@ -44,6 +44,7 @@ namespace Finanzplaner.Rechner
                 if (value != _Aktiv)
                 {
                     _Aktiv = value;
+                    Berechnen();
                     OnPropertyChanged("Aktiv");
                 }
             }
