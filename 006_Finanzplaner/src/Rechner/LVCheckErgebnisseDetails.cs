@@ -169,6 +169,7 @@ namespace Finanzplaner.Rechner
             Rendite = 0;
 
             _zahlungen.Clear();
+            _zahlungenZins.Clear();
         }
 
         public KostenRechner CopyToKostenRechner()
