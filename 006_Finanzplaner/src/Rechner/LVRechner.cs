@@ -129,6 +129,7 @@ namespace Finanzplaner.Rechner
 			Ergebnis.ErwarteteAblaufleistung = A.QN.A(vertrag, true);
 			Ergebnis.Jahre.Clear();
 			Ergebnis.SummeJahre.Clear();
+			Ergebnis.FehlerListe.Clear();
 			for (int i = 0; i < vertrag.Jahre.Count; i++)
 			{
 				// Rows are taken after the maturity run so they reflect the return, and the last
