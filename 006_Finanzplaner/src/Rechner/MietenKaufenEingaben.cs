@@ -385,6 +385,7 @@ namespace Finanzplaner.Rechner
             this._Mietzahlungsdauer = 0;
             this._MoeglicherSparbeitrag = 0;
             this._Sollzins = 0;
+            this._Tilgungssatz = 0;
             this._Nebenkosten = 0;
             this._Eigenkapital = 0;
             this._Instandhaltungskosten = 0;
