@@ -456,11 +456,11 @@ namespace Finanzplaner.Rechner
             {
                 Ergebnisse.Fazit2 = "Gemäß den Annahmen ergibt sich ein Vorteil zugunsten ";
 
-                int besterVorteil = 0;
+                int besterVorteil = Ergebnisse.Jahre.Count - 1;
 
-                // besterVorteil becomes the index of the first year whose sign turns against the
-                // scenario favoured in the first year. If the sign never turns, the index stays 0
-                // and the first year is named. Differences of +200, +50 and -30 name the third
+                // besterVorteil becomes the index of the last year before the sign turns against
+                // the scenario favoured in the first year. If the sign never turns, the index stays
+                // at the last compared year. Differences of +200, +50 and -30 name the second
                 // year. A first year with a difference of zero counts for scenario 1.
                 if (Ergebnisse.Jahre[0].Differenz > 0)
                 {
@@ -470,7 +470,7 @@ namespace Finanzplaner.Rechner
                     {
                         if (Ergebnisse.Jahre[i].Differenz < 0)
                         {
-                            besterVorteil = i;
+                            besterVorteil = i - 1;
                             break;
                         }
                     }
@@ -483,7 +483,7 @@ namespace Finanzplaner.Rechner
                     {
                         if (Ergebnisse.Jahre[i].Differenz > 0)
                         {
-                            besterVorteil = i;
+                            besterVorteil = i - 1;
                             break;
                         }
                     }
