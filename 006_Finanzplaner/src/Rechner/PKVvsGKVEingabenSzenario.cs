@@ -89,6 +89,8 @@ namespace Finanzplaner.Rechner
             this.GKV_Zusatzbeitrag_Steigerung = source.GKV_Zusatzbeitrag_Steigerung;
             this.GKV_ZusatzbeitragRuhestand = source.GKV_ZusatzbeitragRuhestand;
 
+            this.GKV_ZusatzbeitragProzent = source.GKV_ZusatzbeitragProzent;
+            this.GKV_ZusatzbeitragProzentRuhestand = source.GKV_ZusatzbeitragProzentRuhestand;
             this.GKV_ZusatzbeitragProzentSteigerung = source.GKV_ZusatzbeitragProzentSteigerung;
 
             this.PKV_Steigerung = source.PKV_Steigerung;
@@ -460,11 +462,17 @@ namespace Finanzplaner.Rechner
                 // PropertyChanged named "PKVHeute" is raised for the swap itself.
                 if (value != this._PKVHeute)
                 {
+                    if (this._PKVHeute != null)
+                    {
+                        this._PKVHeute.PropertyChanged -= this.PKVHeute_PropertyChanged;
+                        this._PKVHeute.CalculationNeeded -= this.PKVHeute_CalculationNeeded;
+                    }
                     this._PKVHeute = value;
                     // Forwards the KV's own property names unchanged, so listeners see for example
                     // "PKV_BeitragPflege" on this scenario. PKVRuhestand forwards the same names,
                     // so the name alone does not tell which KV changed.
                     value.PropertyChanged += this.PKVHeute_PropertyChanged;
+                    value.CalculationNeeded += this.PKVHeute_CalculationNeeded;
                 }
             }
         }
@@ -483,8 +491,14 @@ namespace Finanzplaner.Rechner
             {
                 if (value != this._PKVRuhestand)
                 {
+                    if (this._PKVRuhestand != null)
+                    {
+                        this._PKVRuhestand.PropertyChanged -= this.PKVRuhestand_PropertyChanged;
+                        this._PKVRuhestand.CalculationNeeded -= this.PKVRuhestand_CalculationNeeded;
+                    }
                     this._PKVRuhestand = value;
                     value.PropertyChanged += this.PKVRuhestand_PropertyChanged;
+                    value.CalculationNeeded += this.PKVRuhestand_CalculationNeeded;
                 }
             }
         }
@@ -500,6 +514,9 @@ namespace Finanzplaner.Rechner
             this._SteuerfreierArbeitgeberAnteil = true;
             this._Krankenversicherung = eKrankenversicherung.Pflicht;
             this._GKV_Zusatzbeitrag = 0;
+            this._GKV_ZusatzbeitragProzent = 0;
+            this._GKV_ZusatzbeitragProzentSteigerung = 0;
+            this._GKV_Krankenversicherung = eKrankenversicherung.Pflicht;
 
             this._GKV_Zusatzbeitrag_Steigerung = 0;
             this._GKV_ZusatzbeitragRuhestand = 0;
