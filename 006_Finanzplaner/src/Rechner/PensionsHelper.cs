@@ -244,6 +244,10 @@ namespace Finanzplaner.Rechner
             // Days from the forecast date to the birthday at the limit age, split into 365-day
             // years.
             double day = (person.Geburtsdatum.AddYears(faktor) - prognosedatum).TotalDays;
+            if (day <= 0)
+            {
+                return new DauerJT();
+            }
             return new DauerJT { Jahre= (int)day / 365, Tage = (int)day % 365 };
         }
     }
