@@ -76,6 +76,10 @@ namespace Finanzplaner.Rechner
             {
                 Ergebnisse.Pflegesachleistung = 1510;
             }
+            else
+            {
+                Ergebnisse.Pflegesachleistung = 0;
+            }
 
             double pflegeKosten = 0;
 
