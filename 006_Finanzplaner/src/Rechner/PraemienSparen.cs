@@ -180,8 +180,9 @@ namespace Finanzplaner.Rechner
 				// The rate is a yearly percentage. Example: 1,000 at 2.5% gives 1,000 × 2.5 / 12 ×
 				// 0.01 ≈ 2.08 for the month. The balance grows only through new deposits until
 				// year end.
-				monatszinsen += (kontostand * jahr.Zinssatz / 12.0) * 0.01;
-				zinsumme += monatszinsen;
+				double zinsenDesMonats = (kontostand * jahr.Zinssatz / 12.0) * 0.01;
+				monatszinsen += zinsenDesMonats;
+				zinsumme += zinsenDesMonats;
 
 				// Added before the year is closed, so the end bonus lands in the last year's
 				// Praemie and in the final balance.
@@ -194,7 +195,6 @@ namespace Finanzplaner.Rechner
 					}
 
 				}
-				praemienUmme += jahr.Praemie;
 
 				// Closes a year after every twelfth month and also after the last month. A term of
 				// 30 months gives three entries, and the last one covers six months.
@@ -206,6 +206,7 @@ namespace Finanzplaner.Rechner
 					// paid in at 10% gives 120.
 					jahr.BonusAufSparrate = Eingaben.Praemien.GetWert(jahr.Jahr);
 					jahr.Praemie += jahr.SummeSparrate * jahr.BonusAufSparrate * 0.01;
+					praemienUmme += jahr.Praemie;
 					kontostand += jahr.Zinsen + jahr.Praemie;
 
 					if (Eingaben.Steuerart == eSteuerart.Abgeltungssteuer)
