@@ -60,7 +60,7 @@ namespace Finanzplaner.Rechner
         [XMLParser(0, 1)]
         public double RenteOhneAnpassung
         {
-            get { return FRenteOhneAnpassung = 0d; }
+            get { return FRenteOhneAnpassung; }
             set { MinMaxHelper.CheckMinMax(ref value, 10000d, 0d);
                 if (value != FRenteOhneAnpassung) { FRenteOhneAnpassung = value; OnPropertyChanged("RenteOhneAnpassung"); }
                 }
@@ -69,7 +69,7 @@ namespace Finanzplaner.Rechner
         [XMLParser(0, 1)]
         public double RenteMitAnpassung1
         {
-            get { return FRenteMitAnpassung1 = 0d; }
+            get { return FRenteMitAnpassung1; }
             set { MinMaxHelper.CheckMinMax(ref value, 10000d, 0d);
                 if (value != FRenteMitAnpassung1) { FRenteMitAnpassung1 = value; OnPropertyChanged("RenteMitAnpassung1"); }
                 }
@@ -78,7 +78,7 @@ namespace Finanzplaner.Rechner
         [XMLParser(0, 1)]
         public double RenteMitAnpassung2
         {
-            get { return FRenteMitAnpassung2 = 0d; }
+            get { return FRenteMitAnpassung2; }
             set { MinMaxHelper.CheckMinMax(ref value, 10000d, 0d);
                 if (value != FRenteMitAnpassung2) { FRenteMitAnpassung2 = value; OnPropertyChanged("RenteMitAnpassung2"); }
                 }
