@@ -95,8 +95,8 @@ namespace Finanzplaner.Rechner.TabellenRechner
         public SteuerEingaben DeepCopy()
         {
             // The constructor first applies the current year's Basiszins, a new Ergebnisse and an
-            // age of 67. The fields are then written directly, bypassing the setters, so clamping,
-            // change notifications and the refresh do not run for the copy.
+            // age of 67. The fields are then written directly, bypassing the setters, so clamping
+            // and change notifications do not run for the copy; the refresh runs once at the end.
             SteuerEingaben copy = new SteuerEingaben();
             copy.steuern = this.steuern;
             copy.fondsart = this.fondsart;
@@ -108,6 +108,8 @@ namespace Finanzplaner.Rechner.TabellenRechner
             copy.steuerbelastung = this.steuerbelastung;
             copy.steueranteil = this.steueranteil;
             copy.sparerfreibetrag = this.sparerfreibetrag;
+            copy.alterBeiRentenbeginn = this.alterBeiRentenbeginn.DeepCopy();
+            copy.SicherstellenSichtbarkeitenZumSteuersatz();
 
             return copy;
         }
@@ -259,7 +261,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
             {
                 Ergebnisse.SteuerText = Ergebnisse.Ertragsanteil.ToString("0.00") + "% Ertragsanteil";
                 string extLang = "Ertragsanteil: " + Ergebnisse.Ertragsanteil.ToString("0.##") + "% (Alter bei Rentenbeginn " + AlterBeiRentenbeginn.ToShortString(true) + ")";
-                extLang += ", Grenzsteuersatz: " + steueranteil.toProzentString(true);
+                extLang += ", Grenzsteuersatz: " + steuerbelastung.toProzentString(true);
 
                 Ergebnisse.SteuerTextLang = extLang;
             }
@@ -273,8 +275,8 @@ namespace Finanzplaner.Rechner.TabellenRechner
             else if (Steuern == eSteuerart.Normal)
             {
                 Ergebnisse.SteuerText = steuerbelastung.toProzentString(true) + " / " + steueranteil.toProzentString(true);
-                string extLang = "steuerpflichtiger Anteil: " + Steuerbelastung.ToString("0.##") + "%, ";
-                extLang += "Steuerbelastung: " + Steueranteil.ToString("0.##") + "%";
+                string extLang = "steuerpflichtiger Anteil: " + Steueranteil.ToString("0.##") + "%, ";
+                extLang += "Steuerbelastung: " + Steuerbelastung.ToString("0.##") + "%";
 
                 if (sparerfreibetrag != 0)
                 {
@@ -352,7 +354,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
             support.Steueranteil = this.steueranteil;
             support.Sparerfreibetrag = this.sparerfreibetrag;
 
-            if (this.steuern == eSteuerart.Abgeltungssteuer)
+            if (this.steuern == eSteuerart.Abgeltungssteuer || this.steuern == eSteuerart.FondspoliceAb2018AgSt)
             {
                 // Recomputed here, so support gets a current rate even if no refresh ran since the
                 // last input change.
