@@ -22,6 +22,7 @@ namespace Finanzplaner.Rechner
          public PraemieEintrag(int von, int bis, double wert, int schrittweite)
             {
             this._von   = von; this._bis = bis; this._wert  = wert; this._schrittweite = schrittweite;
+            Ergebnis = new PraemieEintragErgebnis();
             }
 
          private PraemieEintragErgebnis _ergebnis;
