@@ -32,8 +32,8 @@ jahr_.Jahr=aktuellesJahr;
 jahr_.Altersfaktor=Rechengroessen.VBLAltersfaktor(i1);
 jahr_.Referenzentgelt=1000;
 jahr_.JahresentgeltMtl=3000;
-// Fixed 3000/1000, so every year adds 3 points.
-jahr_.Versorgungspunkte=jahr_.JahresentgeltMtl/jahr_.Referenzentgelt;
+// Fixed 3000/1000, so every year adds 3 points times the age factor.
+jahr_.Versorgungspunkte=jahr_.JahresentgeltMtl/jahr_.Referenzentgelt*jahr_.Altersfaktor;
 Ergebnisse.Jahre.Add(jahr_);
 Ergebnisse.SummeVersorgungspunkteZukunft+=jahr_.Versorgungspunkte;
 aktuellesJahr++;
