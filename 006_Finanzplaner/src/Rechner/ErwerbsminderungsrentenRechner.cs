@@ -279,6 +279,14 @@ namespace Finanzplaner.Rechner
         }
 
         /// <summary>
+        /// All members are values or strings, so MemberwiseClone copies fully.
+        /// </summary>
+        public VersorgungsstatusErgebnisDetailAufteilung DeepCopy()
+        {
+            return (VersorgungsstatusErgebnisDetailAufteilung)MemberwiseClone();
+        }
+
+        /// <summary>
         /// Versorgungslücke. Wird zentral im Bericht errechnet. Darf sonst nirgendwo anders genutzt werden
         /// </summary>
         public double Luecke

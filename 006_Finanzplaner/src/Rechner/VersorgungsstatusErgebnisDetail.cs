@@ -119,11 +119,13 @@ public sealed class VersorgungsstatusErgebnisDetail
 	public VersorgungsstatusErgebnisDetailAufteilung Nachher { get; set; }
 
 	/// <summary>
-	/// MemberwiseClone is shallow, so the copy shares the same Vorher and Nachher instances with
-	/// this one.
+	/// MemberwiseClone is shallow, so Vorher and Nachher are cloned separately for the copy.
 	/// </summary>
 	public VersorgungsstatusErgebnisDetail DeepCopy()
 	{
-		return (VersorgungsstatusErgebnisDetail)MemberwiseClone();
+		var kopie = (VersorgungsstatusErgebnisDetail)MemberwiseClone();
+		kopie.Vorher = Vorher?.DeepCopy();
+		kopie.Nachher = Nachher?.DeepCopy();
+		return kopie;
 	}
 }
