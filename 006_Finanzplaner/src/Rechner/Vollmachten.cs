@@ -129,6 +129,8 @@ namespace Finanzplaner.Rechner
 			else
 			{
 				Ergebnisse.ZeigeKrankheitsituation = eVisibility.Collapsed;
+				Ergebnisse.ZeigeOrganspendeVerfuegung = eVisibility.Collapsed;
+				Ergebnisse.ZeigeSpacer5 = eVisibility.Collapsed;
 			}
 
 			if (Eingaben.Alltagsangelegenheiten)
