@@ -42,8 +42,8 @@ namespace Finanzplaner.RechnerOnline
 			immobilien = immobilien ?? new List<Immobilie3P_VI>();
 
 			// Deferred query that is evaluated again by Any and by both Aggregate calls. It keeps
-			// only rented properties whose Mietausgaben is not 0.
-			var miethaushalt = immobilien.Where(i => i.Eigentumsverhaeltnis == eEigentumsverhaeltnis3P_VI.Miete && i.Mietausgaben != 0);
+			// only rented properties whose Mietausgaben is set and not 0.
+			var miethaushalt = immobilien.Where(i => i.Eigentumsverhaeltnis == eEigentumsverhaeltnis3P_VI.Miete && i.Mietausgaben.HasValue && i.Mietausgaben != 0);
 
 			// A missing household gives the same result as a household with no rented property.
 			if (haushalt == null || !miethaushalt.Any())
