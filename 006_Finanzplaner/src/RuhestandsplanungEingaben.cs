@@ -1247,7 +1247,7 @@ namespace Finanzplaner
                 if (value != this.kapitalRuhestand)
                 {
                     kapitalRuhestand = value;
-                    OnPropertyChanged("KapitalZumruhestandsbeginn");
+                    OnPropertyChanged("KapitalZumrRuhestandsbeginn");
                 }
             }
         }
