@@ -274,7 +274,7 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                     neededcount = 0;
                     var lv = new List<VermoegensWert>();
 
-                    var list = val as List<VermoegensWert>;
+                    var list = (val as List<VermoegensWert>).ToList();
                     lv.AddRange(list.Where((x) => x.isFahrzeug()));
                     InsertListCount(9, lv, list, ref neededcount);
 
@@ -292,7 +292,7 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                     // all.
                     neededcount = 0;
                     var lv = new List<Immobilie>();
-                    var list = val as List<Immobilie>;
+                    var list = (val as List<Immobilie>).ToList();
                     var list1 = list.Where((x) => x.Eigentumsverhaeltnis != eEigentumsverhaeltnis.Miete).ToList();
                     var list2 = list.Where((x) => x.Eigentumsverhaeltnis == eEigentumsverhaeltnis.Miete).ToList();
                     lv.AddRange(list1);
@@ -309,7 +309,7 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                     // in all.
                     neededcount = 0;
                     var lv = new List<Ziel>();
-                    var list = val as List<Ziel>;
+                    var list = (val as List<Ziel>).ToList();
                     lv.AddRange(list.Where((x) => x.Ersatzinvestition));
                     InsertListCount(7, lv, list, ref neededcount);
 
@@ -324,7 +324,7 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                     // BasisRente, 2 BAV, 2 Riester, 6 LVRV, 22 slots in all.
                     neededcount = 0;
                     var lv = new List<Vorsorge>();
-                    var list = val as List<Vorsorge>;
+                    var list = (val as List<Vorsorge>).ToList();
 
                     lv.AddRange(list.Where((x) => VorsorgeartConverter.isGeldanlage(x.Vorsorgeart)));
                     InsertListCount(6, lv, list, ref neededcount);
@@ -353,7 +353,7 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                     // line.
                     neededcount = 0;
                     var lv = new List<SonstigeVersicherung>();
-                    var list = val as List<SonstigeVersicherung>;
+                    var list = (val as List<SonstigeVersicherung>).ToList();
 
                     lv.AddRange(list.Where((x) => x.Versicherungssparte == eVersicherungssparte.Feuerrohbauversicherung));
                     InsertListCount(1, lv, list, ref neededcount);
@@ -1484,9 +1484,7 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                             {
                                 // Date for a newly added loan. The form's Prognosedatum is used if
                                 // it parses; otherwise the case's Prognosedatum is used if its
-                                // year is after 1900. TryParse sets datum to DateTime.MinValue
-                                // when it fails, so DateTime.Now survives only when the form has
-                                // no Prognosedatum field at all.
+                                // year is after 1900, and DateTime.Now if not.
                                 var datum = DateTime.Now;
                                 var item = values.FirstOrDefault(x => x.First == "Prognosedatum");
                                 if (item != null)
@@ -1496,6 +1494,10 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                                         if (fall.Prognosedatum.Year > 1900)
                                         {
                                             datum = fall.Prognosedatum;
+                                        }
+                                        else
+                                        {
+                                            datum = DateTime.Now;
                                         }
                                     }
                                 }
@@ -1580,7 +1582,7 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                     {
                         tmpname = "WohnflaecheWohnung1KrueckeFuerExportErfassungsbogen";
                     }
-                    else if (tmpname.Contains("Neuwert_des_Hausrats"))
+                    else if (tmpname.Contains("Neuwert.des.Hausrats"))
                     {
                         tmpname = "NeuwertDesHausratsWohnung1KrueckeFuerExportErfassungsbogen";
                     }
