@@ -824,6 +824,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                 {
                     if (vertrag.ErwerbsunfaehigkeitsDetails.Zahlbeitrag > 0)
                     {
+                        @this.EUBULeistungen = true;
                         @this.LeistungenEUBU.SetDetails(vertrag.ErwerbsunfaehigkeitsDetails, geburtsdatum);
                         @this.BeitragBU = vertrag.ErwerbsunfaehigkeitsDetails.Zahlbeitrag;
                         return; // Erwerbsunfähigkeit vor Berufsunfähigkeit
@@ -834,6 +835,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                 {
                     if (vertrag.BerufsunfaehigkeitsDetails.Zahlbeitrag > 0)
                     {
+                        @this.EUBULeistungen = true;
                         @this.LeistungenEUBU.SetDetails(vertrag.BerufsunfaehigkeitsDetails, geburtsdatum);
                         @this.BeitragBU = vertrag.BerufsunfaehigkeitsDetails.Zahlbeitrag;
                         return;
