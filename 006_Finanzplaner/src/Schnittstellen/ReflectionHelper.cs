@@ -72,6 +72,11 @@ namespace Finanzplaner.Schnittstellen
                 else if (pi != null)
                 {
                     bool abc = SetProperty(pi.GetValue(target), string.Join(".", fields.Skip(1)), setTo);
+                    return abc;
+                }
+                else
+                {
+                    return false;
                 }
             }
             catch (Exception e)
