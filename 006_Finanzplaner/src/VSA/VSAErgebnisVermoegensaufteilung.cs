@@ -76,6 +76,7 @@ namespace Finanzplaner.VSA
       OnPropertyChanged("Anteil_Nominalkapital_Prozent");
       OnPropertyChanged("Anteil_Produktivkapital_Prozent");
       OnPropertyChanged("Anteil_Rohstoffe_Prozent");
+      OnPropertyChanged("Anteil_Reale_Werte_Prozent");
     }
 
     public double Anteil_Nominalkapital_Prozent
