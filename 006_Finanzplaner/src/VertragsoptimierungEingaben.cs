@@ -19,7 +19,7 @@ namespace Finanzplaner.ABVVertragsoptimierung
 		{
 			VertragsoptimierungEingaben _instance = new VertragsoptimierungEingaben
 			{
-				Zuordnungen = this.Zuordnungen
+				Zuordnungen = this.Zuordnungen == null ? null : new List<VertragsoptimierungEingabenZuordnung>(this.Zuordnungen)
 			};
 			return _instance;
 		}
