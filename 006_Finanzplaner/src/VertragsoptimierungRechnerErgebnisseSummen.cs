@@ -32,8 +32,7 @@ namespace Finanzplaner
         public List<VertragsoptimierungRechnerErgebnisseVerbundenerEintrag> VerbundeneEintraegeDifferenz { get => _Eintraege3; set => _Eintraege3 = value; }
 
         /// <summary>
-        /// Resets all three totals, but clears only the before list; the after and difference lists
-        /// keep their entries.
+        /// Resets all three totals and clears the before, after and difference lists.
         /// </summary>
         public void Clear()
         {
@@ -41,6 +40,8 @@ namespace Finanzplaner
             this.NachOptimierung = 0;
             this.Differenz = 0;
             this.VerbundeneEintraegeVorOptimierung.Clear();
+            this.VerbundeneEintraegeNachOptimierung.Clear();
+            this.VerbundeneEintraegeDifferenz.Clear();
         }
     }
 
