@@ -227,6 +227,7 @@ namespace Webservice.Eingaben
             if ((force_overwrite || (kopie.bestehendeVWLEntfaellt != this.bestehendeVWLEntfaellt))) { f.bestehendeVWLEntfaellt = this.bestehendeVWLEntfaellt ; }
             if ((force_overwrite || (kopie.Neue_VWL_AG != this.Neue_VWL_AG))) { f.Neue_VWL_AG = this.Neue_VWL_AG ; }
             if ((force_overwrite || (kopie.Neue_VWL_AN != this.Neue_VWL_AN))) { f.Neue_VWL_AN = this.Neue_VWL_AN ; }
+            if ((force_overwrite || (kopie.bAVZuschussAGEntfaellt != this.bAVZuschussAGEntfaellt))) { f.bAVZuschussAGEntfaellt = this.bAVZuschussAGEntfaellt ; }
             if ((force_overwrite || (kopie.bAV_VWL_Umschichten != this.bAV_VWL_Umschichten))) { f.bAV_VWL_Umschichten = this.bAV_VWL_Umschichten ; }
             if ((force_overwrite || (kopie.bAV_VWL_Umschichten_AGZuschuss != this.bAV_VWL_Umschichten_AGZuschuss))) { f.bAV_VWL_Umschichten_AGZuschuss = this.bAV_VWL_Umschichten_AGZuschuss ; }
             if ((force_overwrite || (kopie.bAV_ANAnteil != this.bAV_ANAnteil))) { f.bAV_ANAnteil = this.bAV_ANAnteil ; }
@@ -293,6 +294,7 @@ namespace Webservice.Eingaben
             this.bestehendeVWLEntfaellt = f.bestehendeVWLEntfaellt;
             this.Neue_VWL_AG = f.Neue_VWL_AG;
             this.Neue_VWL_AN = f.Neue_VWL_AN;
+            this.bAVZuschussAGEntfaellt = f.bAVZuschussAGEntfaellt;
             this.bAV_VWL_Umschichten = f.bAV_VWL_Umschichten;
             this.bAV_VWL_Umschichten_AGZuschuss = f.bAV_VWL_Umschichten_AGZuschuss;
             this.bAV_ANAnteil = f.bAV_ANAnteil;
