@@ -94,6 +94,7 @@ namespace Webservice.Ergebnisse {
         /// </summary>
         public void fromFinanzplanerKern(Finanzplaner.Kundenverwaltung.RentenangabenErgebnisse f) {
             if (HinterbliebenenversorgungAuszahlungsdauer == null) { HinterbliebenenversorgungAuszahlungsdauer = new AlterErgebnis(); }
+            HinterbliebenenversorgungAuszahlungsdauer.fromFinanzplanerKern(f.HinterbliebenenversorgungAuszahlungsdauer);
             ZeigeHinterbliebenenversorgungAuszahlungsdauerEingabe = f.ZeigeHinterbliebenenversorgungAuszahlungsdauerEingabe;
             ZeigeHinterbliebenenversorgungAuszahlungsdauerErgebnis = f.ZeigeHinterbliebenenversorgungAuszahlungsdauerErgebnis;
             // Each null guard re-creates a field that a constructor-skipping deserializer may have
