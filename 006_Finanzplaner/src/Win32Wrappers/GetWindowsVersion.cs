@@ -27,6 +27,7 @@ namespace Finanzplaner.Win32Wrappers
 
         #region RtlGetVersion
 
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
         internal struct RTL_OSVERSIONINFOEX
         {
             internal int dwOSVersionInfoSize;
