@@ -89,8 +89,8 @@ namespace Finanzplaner
                     }
                 }
                 RaiseCalculationNeeded();
-                BerechneLetzterWert();
                 UpdateErgebnisse();
+                BerechneLetzterWert();
                 // The empty name refreshes every binding, since BetragText, letzterWert and the
                 // enabled flags may all have changed.
                 OnPropertyChanged(""); // siehe OPC0
@@ -226,7 +226,7 @@ namespace Finanzplaner
         {
             // Year 1900 or earlier covers both DateTime.MinValue and the lower clamp of
             // BeginnZeitpunkt.
-            if (_beginnZeitpunkt.Year <= 1900 && _endZeitpunkt.Year <= 1900)
+            if (_beginnZeitpunkt.Year <= 1900 || _endZeitpunkt.Year <= 1900)
             {
                 return; // ist noch nicht wieder voll gesetzt...
             }
