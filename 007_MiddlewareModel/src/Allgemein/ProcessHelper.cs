@@ -74,15 +74,16 @@ namespace MiddlewareModel.Allgemein
 
             if (File.Exists(SupportPath))
             {
-                // Support mode starts the program directly with "finanzplaner" as argument; this
-                // only works for an exe, not for a .lnk.
+                // Support mode starts the program directly with "finanzplaner" as argument; a .lnk
+                // is started through the shell.
                 if (SupportMode)
                 {
                     Process supporter = new Process();
                     supporter.StartInfo.CreateNoWindow = false;
-                    supporter.StartInfo.UseShellExecute = false;
+                    bool isShortcut = SupportPath.EndsWith(".lnk", StringComparison.OrdinalIgnoreCase);
+                    supporter.StartInfo.UseShellExecute = isShortcut;
                     supporter.StartInfo.FileName = SupportPath;
-                    supporter.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                    supporter.StartInfo.WindowStyle = isShortcut ? ProcessWindowStyle.Normal : ProcessWindowStyle.Hidden;
                     supporter.StartInfo.Arguments = "finanzplaner";
 
                     supporter.Start();
