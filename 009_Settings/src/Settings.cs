@@ -175,11 +175,12 @@ namespace Settings
 
         public static bool IsLiveDB()
         {
-            // LiveDR, LiveBackup, DevWithLiveCopyDB, TempWithDevDB and LocalWithDevDBTest are not
+            // LiveBackup, DevWithLiveCopyDB, TempWithDevDB and LocalWithDevDBTest are not
             // listed and throw. The backup and copy variants count as not live here.
             switch (ProductionEnvironment)
             {
                 case eProductionEnvironment.Live:
+                case eProductionEnvironment.LiveDR:
                 case eProductionEnvironment.DevWithLiveDB:
                 case eProductionEnvironment.StageWithLiveDB:
                 case eProductionEnvironment.LocalWithLiveDB:
