@@ -169,5 +169,16 @@ namespace Finanzplaner.Tests
                 erwartet.Add("Grossvater", 1 - ehefrau);
             Gleich(erwartet, Erben());
         }
+
+        [Fact]
+        public void Zweite_Ehe_nach_dem_Tod_der_ersten_Ehefrau()
+        {
+            // Two spouse entries (the first wife died): the surviving wife and the son take half each.
+            Person(1, "Erblasser"); Person(2, "Ehefrau"); Person(3, "Erste Ehefrau", verstorben: true); Person(4, "Sohn");
+            Beziehung(1, 2, eStammbaumHelper.Ehepartner); Beziehung(1, 3, eStammbaumHelper.Ehepartner);
+            Beziehung(1, 4, eStammbaumHelper.Kind);
+
+            Gleich(new Dictionary<string, double> { { "Ehefrau", 0.5 }, { "Sohn", 0.5 } }, Erben());
+        }
     }
 }

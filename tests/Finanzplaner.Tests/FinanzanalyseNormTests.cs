@@ -264,5 +264,37 @@ namespace Finanzplaner.Tests
             fall.Darlehen.AddItem(darlehen);
             return darlehen;
         }
+
+        /// <summary>
+        /// A couple: the client's 3,000 € current account covers 40 % of her reserve of three net
+        /// incomes (7,500 €), the partner has none (0 %). Both entries of the topic show the
+        /// topic's score, the mean (40 + 0) / 2 = 20.
+        /// </summary>
+        [Fact]
+        public void BothPersonsOfATopicGetTheTopicsMeanScore()
+        {
+            var fall = new Kundenverwaltung.Fall(false) { Familienstand = eFamilienstand.verheiratet, Prognosedatum = new System.DateTime(2024, 6, 1) };
+            fall.Kunde.Geburtsdatum = new System.DateTime(1985, 3, 1);
+            fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+            fall.Kunde.Gehaltsangaben.AbweichendesNettogehalt = 2500;
+            fall.Partner.Geburtsdatum = new System.DateTime(1984, 3, 1);
+            fall.Partner.Berufsgruppe = eBerufsgruppe.Angestellter;
+            fall.Partner.Gehaltsangaben.AbweichendesNettogehalt = 2000;
+            Vorsorge giro = fall.Vorsorgen.AddItem();
+            giro.Aktiv = true;
+            giro.Vorsorgeart = eVorsorgeart.Girokonto;
+            giro.Zuordnung = eZuordnung.Kunde;
+            giro.Rueckkaufswert = 3000;
+            giro.FinanzAnalyseNormZuordnung.Finanzthema = eVerwendungszweckNorm.Liquiditaetsreserve;
+            giro.FinanzAnalyseNormZuordnung.Zuordnung = eZuordnung.Kunde;
+            FinanzAnalyseNorm_Eingaben eingaben = fall.FinanzanalyseNormEingaben;
+            eingaben.Themencluster.Liquiditaet = true;
+
+            new FinanzAnalyseNorm(fall, eingaben).Berechnen();
+
+            List<FinanzanalyseNormEintrag> rf27 = eingaben.Liste.FindAll(e => e.FinanzThemaNorm == eFinanzthemaNorm.RF27_AufbauLiquiditaetsreserve);
+            Assert.Equal(new[] { 40.0, 0.0 }, rf27.ConvertAll(e => System.Math.Round(e.Zielerreichung, 2)).ToArray());
+            Assert.Equal(new[] { 20.0, 20.0 }, rf27.ConvertAll(e => System.Math.Round(e.Score, 2)).ToArray());
+        }
     }
 }

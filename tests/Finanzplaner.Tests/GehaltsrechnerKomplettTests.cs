@@ -17,24 +17,8 @@ namespace Finanzplaner.Tests
         [Fact]
         public void CurrentSlipDeductsWageTaxAndSocialInsuranceFromTheGross()
         {
-            Fall fall = new Fall(false) { Prognosedatum = new DateTime(2024, 6, 1) };
-            fall.Kunde.Geburtsdatum = new DateTime(1980, 5, 1);
-            fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
-            fall.Kunde.Bundesland = eBundesland.NordrheinWestfalen;
-            fall.Kunde.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
-            fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
-            var rechner = new GehaltsrechnerKomplett(fall) { Eingabe = new Daten { Fall = fall }.Gehaltsrechner };
-
-            eFPVersion vorher = Registrierung.FPVersionStatic;
-            Registrierung.FPVersionStatic = eFPVersion.PROfessional;
-            try
-            {
-                rechner.Berechnen(false);
-            }
-            finally
-            {
-                Registrierung.FPVersionStatic = vorher;
-            }
+            Fall fall = Angestellter();
+            GehaltsrechnerKomplett rechner = Berechne(fall);
 
             GehaltsrechnerErgebnis a = rechner.Ergebnisse.aktuelle_Abrechnung;
             // The calculator runs the minijob rule; 4,000 € lies far above the 538 € limit.
@@ -55,27 +39,10 @@ namespace Finanzplaner.Tests
         [Fact]
         public void BavProjectionPaysOutOverTheUnisexLifeExpectancy()
         {
-            Fall fall = new Fall(false) { Prognosedatum = new DateTime(2024, 6, 1), Sterbetafel = eSterbetafeln.Unisex };
-            fall.Kunde.Anrede = eAnrede.Herr;
-            fall.Kunde.Geburtsdatum = new DateTime(1980, 5, 1);
-            fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
-            fall.Kunde.Bundesland = eBundesland.NordrheinWestfalen;
-            fall.Kunde.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
-            fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
+            Fall fall = Angestellter();
             fall.Kunde.bAVAngaben.neuebAV1.Durchfuehrungsweg = eDurchfuehrungsweg_bAV.Direktversicherung;
             fall.Kunde.bAVAngaben.neuebAV1.bAV_ANAnteil = 100;
-            var rechner = new GehaltsrechnerKomplett(fall) { Eingabe = new Daten { Fall = fall }.Gehaltsrechner };
-
-            eFPVersion vorher = Registrierung.FPVersionStatic;
-            Registrierung.FPVersionStatic = eFPVersion.PROfessional;
-            try
-            {
-                rechner.Berechnen(false);
-            }
-            finally
-            {
-                Registrierung.FPVersionStatic = vorher;
-            }
+            GehaltsrechnerKomplett rechner = Berechne(fall);
 
             GehaltsrechnerKomplettErgebnisHochrechnung h = rechner.Ergebnisse.Hochrechnung;
             Assert.Equal(27500, h.GeschaetzteAblaufleistung, 2);
@@ -86,6 +53,58 @@ namespace Finanzplaner.Tests
             // other pension, 1.5.2047 to 1.1.2065 = 212 months.
             Assert.Equal(27500.0 / 238, h.GeschaetzteRenteUnisex, 2);
             Assert.Equal(27500.0 / 212, h.GeschaetzteRente, 2);
+        }
+
+        /// <summary>
+        /// A second plan of 100 € a month (27,500 € at 0 %) with 30 % paid as a lump sum: its guaranteed pension is
+        /// annuitised, like its other pension, from the 70 % left, at its own guaranteed rate (0 %) and not at the
+        /// first plan's (1 %), over the 238 months of the unisex life expectancy.
+        /// </summary>
+        [Fact]
+        public void SecondPlanGuaranteedPensionLeavesOutTheLumpSum()
+        {
+            Fall fall = Angestellter();
+            fall.Kunde.bAVAngaben.neuebAV2.Durchfuehrungsweg = eDurchfuehrungsweg_bAV.Direktversicherung;
+            fall.Kunde.bAVAngaben.neuebAV2.bAV_ANAnteil = 100;
+            fall.Kunde.bAVAngaben.AnteilAuszahlungEinmalig2 = 30;
+            fall.Kunde.bAVAngaben.GarantieRendite = 1;
+            GehaltsrechnerKomplett rechner = Berechne(fall);
+
+            GehaltsrechnerKomplettErgebnisHochrechnung h2 = rechner.Ergebnisse.Hochrechnung2;
+            Assert.Equal(27500, h2.GeschaetzteGarantieAblaufleistung, 2);
+            Assert.Equal(27500.0 * 0.7 / 238, h2.GeschaetzteGarantieRente, 2);
+        }
+
+        /// <summary>
+        /// A salaried man born 1.5.1980 in NRW, statutorily insured, earning 4,000 € a month, in a case of
+        /// 1.6.2024 on the unisex table.
+        /// </summary>
+        private static Fall Angestellter()
+        {
+            Fall fall = new Fall(false) { Prognosedatum = new DateTime(2024, 6, 1), Sterbetafel = eSterbetafeln.Unisex };
+            fall.Kunde.Anrede = eAnrede.Herr;
+            fall.Kunde.Geburtsdatum = new DateTime(1980, 5, 1);
+            fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+            fall.Kunde.Bundesland = eBundesland.NordrheinWestfalen;
+            fall.Kunde.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
+            fall.Kunde.Gehaltsangaben.Bruttogehalt = 4000;
+            return fall;
+        }
+
+        private static GehaltsrechnerKomplett Berechne(Fall fall)
+        {
+            var rechner = new GehaltsrechnerKomplett(fall) { Eingabe = new Daten { Fall = fall }.Gehaltsrechner };
+            eFPVersion vorher = Registrierung.FPVersionStatic;
+            Registrierung.FPVersionStatic = eFPVersion.PROfessional;
+            try
+            {
+                rechner.Berechnen(false);
+            }
+            finally
+            {
+                Registrierung.FPVersionStatic = vorher;
+            }
+            return rechner;
         }
     }
 }

@@ -72,5 +72,21 @@ namespace Finanzplaner.Tests
             Assert.Equal(0, rechner.Ergebnisse.GewerbeertragNachFreibetrag, 2);
             Assert.Equal(0, rechner.Ergebnisse.Gewerbesteuer, 2);
         }
+
+        [Fact]
+        public void Aenderung_unter_dem_Freibetrag_zaehlt_ab_dem_ungekappten_Ertrag()
+        {
+            var rechner = new GewerbesteuerRechner();
+            rechner.Eingaben.Rechtsform = eRechtsform.Einzelunternehmen;
+            rechner.Eingaben.Gewerbeertrag = 20000;
+            rechner.Eingaben.Hebesatz = 400;
+            rechner.Eingaben.Aenderungsbetrag = 10000;
+            rechner.Berechnen();
+
+            // 20,000 + 10,000 - 24,500 = 5,500; x 3.5 % x 400 % = 770.
+            Assert.Equal(0, rechner.Ergebnisse.Gewerbesteuer, 2);
+            Assert.Equal(5500, rechner.Ergebnisse.GewerbeertragNachAenderungGerundet, 2);
+            Assert.Equal(770, rechner.Ergebnisse.GewerbesteuernachAenderung, 2);
+        }
     }
 }
