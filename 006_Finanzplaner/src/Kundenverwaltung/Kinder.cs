@@ -304,12 +304,14 @@ public sealed class Kinder : ViewModelbaseObserveCollection, IDeepCopy<Kinder>, 
                 freibetragSteuerPartner = freibetragGesamtPartner * 2;
                 this.Ergebnisse.ZeigeHinweisSteuerklasse4 = eVisibility.Visible;
 
-                // Then 0.5 is taken back for each active child whose half sits with only one
+                // Then 0.5 is taken back for each counted child whose half sits with only one
                 // person. Example: one child Halb/Kein gives the client 0.5, doubled to 1.0, minus
                 // 0.5 back to 0.5.
                 foreach (Kind currentKind in this.Liste)
                 {
-                    if (currentKind.Aktiv)
+                    if (currentKind.Aktiv && (currentKind.Geburtsdatum <= this.mFall.Prognosedatum
+                        && this.mFall.Prognosedatum <= currentKind.Geburtsdatum.AddYears(currentKind.KindergeldBisAlter)
+                        || currentKind.Geburtsdatum.Year == 1))
                     {
                         if (currentKind.KinderfreibetragKunde == eKinderfreibetrag.Halb && currentKind.KinderfreibetragEhepartner == eKinderfreibetrag.Kein)
                         {
