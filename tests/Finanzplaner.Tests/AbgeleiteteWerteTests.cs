@@ -345,5 +345,21 @@ namespace Finanzplaner.Tests
             Assert.Equal(2198, gp.Kunde.Summe_KV_BasisLeistungen, 2);
             Assert.Equal(2842, gp.Kunde.Summe_BasisAbsicherung, 2);
         }
+
+        /// <summary>
+        /// Married, class IV: a child past the age limit (born 1990, forecast 2025) counts no allowance, so no half is
+        /// taken back for it either; the allowance stays 0, not -0.5.
+        /// </summary>
+        [Fact]
+        public void ClassIVTakesNoHalfBackForAChildPastTheAgeLimit()
+        {
+            var fall = new Fall(false) { Prognosedatum = new DateTime(2025, 1, 1), Familienstand = eFamilienstand.verheiratet };
+            fall.Kunde.Gehaltsangaben.Steuerklasse = 4;
+            fall.Partner.Gehaltsangaben.Steuerklasse = 4;
+            fall.Kinder.Liste.Add(new Kind { Vorname = "Tom", Geburtsdatum = new DateTime(1990, 3, 1), Zuordnung = eZuordnung.Beide, Aktiv = true });
+
+            Assert.Equal(0, fall.Kunde.Gehaltsangaben.Ergebnisse.Kinderfreibetrag, 6);
+            Assert.Equal(0, KinderfreibetragHelper.GetKinderFreibetrag(fall, eZuordnung.Kunde), 6);
+        }
     }
 }

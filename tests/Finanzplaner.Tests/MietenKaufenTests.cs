@@ -102,6 +102,18 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void BeispielSetztDieTilgungZurueck()
+        {
+            var rechner = Rechner();
+
+            rechner.SetzeBeispiel();
+            rechner.Berechnen();
+
+            // Das Beispiel gibt keine Tilgung vor: die Rate ist Kaltmiete + Sparbeitrag (700 + 500).
+            Assert.Equal(1200, rechner.Ergebnis.Kapitaldienst, 6);
+        }
+
+        [Fact]
         public void DruckZeigtGesamtinvestitionUndTilgungsplan()
         {
             var rechner = Rechner();
