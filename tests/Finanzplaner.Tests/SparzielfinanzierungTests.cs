@@ -37,5 +37,19 @@ namespace Finanzplaner.Tests
             Assert.Equal(rate, rechner.Ergebnisse.AuszahlungMtlNachInflation, 2);
             Assert.Equal(60 * rate - 10000, rechner.Ergebnisse.ErforderlicheEinmalanlage, 0);
         }
+
+        [Fact]
+        public void NormaleBesteuerungBenenntAnteilUndBelastungRichtig()
+        {
+            var rechner = new Sparzielfinanzierung();
+            rechner.Eingaben.Clear();
+            var steuern = rechner.Eingaben.SteuerangabenAnsparphase;
+            steuern.Steuern = eSteuerart.Normal;
+            steuern.Steueranteil = 50;
+            steuern.Steuerbelastung = 30;
+
+            // The report prints this text under "Besteuerung nach".
+            Assert.StartsWith("steuerpflichtiger Anteil: 50%, Steuerbelastung: 30%", steuern.Ergebnisse.SteuerTextLang);
+        }
     }
 }

@@ -99,6 +99,40 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void PkvGkvFazitNenntDasLetzteJahrDesVorteils()
+        {
+            Daten daten = Kunde(new DateTime(2025, 1, 1));
+            daten.Fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+            daten.Fall.Kunde.Gehaltsangaben.Bruttogehalt = 7000;
+            daten.Fall.Kunde.PKVvsGKVEingaben.SetzeBeispiel();
+            var rechner = new PKVvsGKV(daten.Fall);
+
+            rechner.Berechnen();
+
+            // The private scenario is cheaper in every working year up to 2046; from the pension
+            // start at 67 in 2047 the statutory one is.
+            Assert.Contains("zugunsten Szenario 2 bis zum Jahr 2046.", rechner.Ergebnisse.Fazit2);
+        }
+
+        [Fact]
+        public void PkvGkvSzenarioKopieRechnetWieDasOriginal()
+        {
+            Daten daten = Kunde(new DateTime(2025, 1, 1));
+            daten.Fall.Kunde.Berufsgruppe = eBerufsgruppe.Angestellter;
+            daten.Fall.Kunde.Gehaltsangaben.Bruttogehalt = 7000;
+            PKVvsGKVEingaben eingaben = daten.Fall.Kunde.PKVvsGKVEingaben;
+            eingaben.SetzeBeispiel();
+            eingaben.Szenario1.GKV_ZusatzbeitragProzent = 2.5;
+            eingaben.Szenario2.CopyValues(eingaben.Szenario1);
+            var rechner = new PKVvsGKV(daten.Fall);
+
+            rechner.Berechnen();
+
+            // Both scenarios now hold the same inputs, so no year shows a difference.
+            Assert.All(rechner.Ergebnisse.Jahre, j => Assert.Equal(0, j.Differenz, 2));
+        }
+
+        [Fact]
         public void LvRechnerDruckZeigtBeitraegeUndAblaufleistung()
         {
             Daten daten = Kunde(new DateTime(2025, 1, 1));
