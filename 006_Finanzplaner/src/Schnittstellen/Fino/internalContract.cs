@@ -26,6 +26,8 @@ namespace Finanzplaner.Schnittstellen.Fino
 
         public string doubleerval { get; set; }
 
+        public string interval { get { return doubleerval; } set { doubleerval = value; } }
+
         /// <summary>
         /// Flag, ob am Konto Aktivität (Bewegung) in den letzten 12 Monaten statt gefunden hat
         /// </summary>
