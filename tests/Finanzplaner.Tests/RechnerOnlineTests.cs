@@ -75,6 +75,17 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void AbschlussWohnenUebergehtEineMietwohnungOhneMietangabe()
+        {
+            // A second rented property whose rent was left empty does not stop the calculation.
+            var immobilien = Mietwohnung(1000);
+            immobilien.Add(new Immobilie3P_VI { Eigentumsverhaeltnis = eEigentumsverhaeltnis3P_VI.Miete });
+            var ergebnis = new AbschlussWohnen().ErstelleAbschlussWohnen(Haushalt(eFamilienstand3P_VI.ledig, new DateTime(1946, 1, 1), null), immobilien);
+
+            Assert.Equal(1000, ergebnis.SummeMietzahlungen);
+        }
+
+        [Fact]
         public void ZwischenergebnisEinkommenRechnetDasNettoerwerbseinkommenBisZurRegelaltersgrenze()
         {
             // Born 15.05.1980: Regelaltersgrenze 67 (15.05.2047); at 01.01.2025 aged 44 years 7 months,
