@@ -224,9 +224,11 @@ namespace Finanzplaner.Schnittstellen.Middleware {
                     // each counts only with a positive Zahlbeitrag. Without either, the BUZ block
                     // of the rent details is used instead.
                     if (null != vertrag.ErwerbsunfaehigkeitsDetails && vertrag.ErwerbsunfaehigkeitsDetails.Zahlbeitrag > 0d) {
+                        vorsorge.EUBULeistungen = true;
                         vorsorge.LeistungenEUBU.SetDetails(vertrag.ErwerbsunfaehigkeitsDetails, erwachsener.Geburtsdatum);
                         vorsorge.BeitragBU = vertrag.ErwerbsunfaehigkeitsDetails.Zahlbeitrag;
                     } else if (null != vertrag.BerufsunfaehigkeitsDetails && vertrag.BerufsunfaehigkeitsDetails.Zahlbeitrag > 0d) {
+                        vorsorge.EUBULeistungen = true;
                         vorsorge.LeistungenEUBU.SetDetails(vertrag.BerufsunfaehigkeitsDetails, erwachsener.Geburtsdatum);
                         vorsorge.BeitragBU = vertrag.BerufsunfaehigkeitsDetails.Zahlbeitrag;
                     } else {
@@ -309,9 +311,11 @@ namespace Finanzplaner.Schnittstellen.Middleware {
                         vorsorge.TodesfallLeistungen = true;
                     }
                     if (null != vertrag.ErwerbsunfaehigkeitsDetails && vertrag.ErwerbsunfaehigkeitsDetails.Zahlbeitrag > 0d) {
+                        vorsorge.EUBULeistungen = true;
                         vorsorge.LeistungenEUBU.SetDetails(vertrag.ErwerbsunfaehigkeitsDetails, erwachsener.Geburtsdatum);
                         vorsorge.BeitragBU = vertrag.ErwerbsunfaehigkeitsDetails.Zahlbeitrag;
                     } else if (null != vertrag.BerufsunfaehigkeitsDetails && vertrag.BerufsunfaehigkeitsDetails.Zahlbeitrag > 0d) {
+                        vorsorge.EUBULeistungen = true;
                         vorsorge.LeistungenEUBU.SetDetails(vertrag.BerufsunfaehigkeitsDetails, erwachsener.Geburtsdatum);
                         vorsorge.BeitragBU = vertrag.BerufsunfaehigkeitsDetails.Zahlbeitrag;
                     } else {
