@@ -91,5 +91,28 @@ namespace Finanzplaner.Tests
             Assert.Same(fall, fall.Beteiligungen.Liste[0].Fall);
             Assert.Empty(fall.Darlehen.Liste);
         }
+
+        /// <summary>
+        /// A Basis pension and a private pension carrying disability cover with a premium bring
+        /// their disability pension along, switched on for the reduced-earning-capacity calculation.
+        /// </summary>
+        [Fact]
+        public void RenteMitBUZahlbeitragBringtDieEUBULeistungMit()
+        {
+            Fall fall = new Fall(false);
+            var vertraege = new List<Vertrag>
+            {
+                new Vertrag { Id = "BR-1", Vertragsart = MiddlewareModel.Vertragsdaten.eVertragsart.Basisrente, Vertragsbeginn = new DateTime(2020, 1, 1), Zahlweise = MiddlewareModel.Vertragsdaten.eZahlweise.monatlich,
+                    BasisrenteDetails = new BasisrenteDetails(), ErwerbsunfaehigkeitsDetails = new EUBUDetails { Zahlbeitrag = 40, VSLMonatlicheRente = 1000 } },
+                new Vertrag { Id = "PR-2", Vertragsart = MiddlewareModel.Vertragsdaten.eVertragsart.Rente, Vertragsbeginn = new DateTime(2020, 1, 1), Zahlweise = MiddlewareModel.Vertragsdaten.eZahlweise.monatlich,
+                    RentenDetails = new RentenDetails(), BerufsunfaehigkeitsDetails = new EUBUDetails { Zahlbeitrag = 30, VSLMonatlicheRente = 800 } },
+            };
+            MiddlewareHelper.AddUpdateFPVertraege(fall, vertraege, eZuordnung.Kunde,
+                (v, id) => { }, (sv, id) => { }, (d, id) => { }, (b, id) => { }, v => null, sv => null, d => null, b => null);
+
+            Assert.Equal(2, fall.Vorsorgen.Liste.Count);
+            Assert.All(fall.Vorsorgen.Liste, v => Assert.True(v.EUBULeistungen));
+            Assert.Equal(new[] { 1000.0, 800.0 }, fall.Vorsorgen.Liste.ConvertAll(v => v.LeistungenEUBU.Rente).ToArray());
+        }
     }
 }
