@@ -70,6 +70,32 @@ namespace Finanzplaner.Tests
             Assert.Contains("Renten " + renten.ToString("0.0") + " %", text);
         }
 
+        /// <summary>
+        /// A one-off extra payment of 1,000 entered with its date on 01.01.2021 (no end date) counts as paid then:
+        /// 1,000 contribution + 1,000 extra payment → surrender value 2,100 on 01.01.2022 → 5 %.
+        /// </summary>
+        [Fact]
+        public void EinmaligeZuzahlungOhneEndeZaehltZumBeginn()
+        {
+            Fall fall = new Fall(false) { Prognosedatum = new DateTime(2022, 1, 1) };
+            Vorsorge v = new Vorsorge(fall, "LV", eZuordnung.Kunde, 1000, 0, eZahlungsweise.Jahr, 0, new DateTime(2021, 1, 1), new DateTime(2022, 1, 1),
+                0, eZahlungsweise.Monat, 0, new DateTime(2023, 1, 1), new DateTime(2023, 1, 1), eVorsorgeart.LebensversicherungKapitalgebunden);
+            v.ZahlungsstromEinzahlungsphase.WeitereZahlungen.Add(new ZahlungsstromDetail
+            {
+                Zahlungsweise = eZahlungsweise.Einmal,
+                Betrag = 1000,
+                BeginnZeitpunkt = new DateTime(2021, 1, 1)
+            });
+            v.Rueckkaufswert = 2100;
+            v.RueckkaufswertDatum = new DateTime(2022, 1, 1);
+            fall.Vorsorgen.AddItem(v);
+
+            LVCheckVertrag.Berechnen(v);
+
+            Assert.Equal(2000, v.LVCheckErgebnisse.RKW.SummeAusgaben);
+            Assert.Equal(5.0, v.LVCheckErgebnisse.RKW.Rendite, 2);
+        }
+
         [Fact]
         public void SteuerNurAufPositivenErtrag()
         {
