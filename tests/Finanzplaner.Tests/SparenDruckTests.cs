@@ -243,6 +243,30 @@ namespace Finanzplaner.Tests
         }
 
         /// <summary>
+        /// The copy button takes the income-share taxation with its age into the second calculation,
+        /// so both pay out the same after tax, and less than before tax.
+        /// </summary>
+        [Fact]
+        public void RenditerechnerKopieRechnetMitDerErtragsanteilSteuer()
+        {
+            var rechner = Daten().RenditeRechner;
+            var d = rechner.Berechnung1;
+            d.EinmalanlageBrutto = 10000;
+            d.Einzahlungsdauer.Copy(new Alter(10));
+            d.Anlagedauer.Copy(new Alter(10));
+            d.ErwarteteAuszahlungVorSteuern = 16288.95;
+            d.SteuerEingaben.Steuern = eSteuerart.Ertragsanteil;
+            d.SteuerEingaben.AlterBeiRentenbeginn = new Alter(62);
+            d.SteuerEingaben.Steuerbelastung = 30;
+
+            rechner.CopyDetail(rechner.Berechnung1, rechner.Berechnung2);
+            rechner.Berechnen();
+
+            Assert.True(d.Ergebnisse.Auszahlung_nach_Steuern < 16288.95);
+            Assert.Equal(d.Ergebnisse.Auszahlung_nach_Steuern, rechner.Berechnung2.Ergebnisse.Auszahlung_nach_Steuern, 2);
+        }
+
+        /// <summary>
         /// 10,000 € lose purchasing power at 2 % a year: after 10 years 10,000 / 1.02^10 = 8,203.48 €.
         /// </summary>
         [Fact]

@@ -49,5 +49,18 @@ namespace Finanzplaner.Tests
             // A single box hangs on a straight line without a crossbar.
             Assert.Equal("M0,0 L0,60", vollmachten.Ergebnisse.Path);
         }
+
+        [Fact]
+        public void Ohne_Krankheitsthema_wird_die_Organspendeverfuegung_nicht_mehr_gelistet()
+        {
+            var vollmachten = new Vollmachten();
+            vollmachten.Eingaben.SchwereKrankheitenSterbeProzess = true;
+            vollmachten.Eingaben.Organspende = true;
+            vollmachten.Berechnen();
+            vollmachten.Eingaben.SchwereKrankheitenSterbeProzess = false;
+            vollmachten.Berechnen();
+
+            Assert.DoesNotContain("Organspendeverfügung", vollmachten.Ergebnisse.VollmachtenGewünscht.Concat(vollmachten.Ergebnisse.VollmachtenNichtGewünscht));
+        }
     }
 }
