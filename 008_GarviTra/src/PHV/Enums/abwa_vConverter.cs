@@ -26,9 +26,7 @@ namespace GarviTra.PHV.Enums
             {
                 // Leaves out index 0, so a mandatory field offers no first option. GetRange builds
                 // a new list on each read, and it throws if the enum has no members.
-                var _lstP = _liste.GetRange(1, _liste.Count - 1);
-
-                return _lstP;
+                return _liste.GetRange(1, _liste.Count - 1);
             }
         }
 

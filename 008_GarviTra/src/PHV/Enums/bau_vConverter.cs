@@ -25,9 +25,7 @@ namespace GarviTra.PHV.Enums
             {
                 // Leaves out the first entry. This is a fresh list per read, and it throws if the
                 // enum has no members.
-                var _lstP = _liste.GetRange(1, _liste.Count - 1);
-
-                return _lstP;
+                return _liste.GetRange(1, _liste.Count - 1);
             }
         }
 

@@ -36,9 +36,7 @@ namespace GarviTra.PHV.Enums
             {
                 // Leaves out the first entry. For example, 4 entries give a 3-entry list starting
                 // at index 1. It throws if the enum has no members.
-                var _lstP = _liste.GetRange(1, _liste.Count - 1);
-
-                return _lstP;
+                return _liste.GetRange(1, _liste.Count - 1);
             }
         }
 

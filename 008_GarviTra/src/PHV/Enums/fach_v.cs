@@ -58,9 +58,7 @@ namespace GarviTra.PHV.Enums
             {
                 // Drops the first entry. This is a new list per read, and it throws if the enum
                 // has no members.
-                var _lstP = _liste.GetRange(1, _liste.Count - 1);
-
-                return _lstP;
+                return _liste.GetRange(1, _liste.Count - 1);
             }
         }
 
