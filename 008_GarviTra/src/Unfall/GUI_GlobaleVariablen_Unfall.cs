@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using __ENUM__ = GarviTra;
 
 namespace GarviTra.Unfall
 {
@@ -28,19 +27,19 @@ namespace GarviTra.Unfall
         [MMXMLParser(0, 1)]
         public Enums.eutg KarenzzeitTG { get; set; } = Enums.eutg.NUMBER_43;
         [MMXMLParser(0, 1)]
-        public __ENUM__.eJaNeinOptional AssistanceLeistungen { get; set; } = __ENUM__.eJaNeinOptional.Nein;
+        public eJaNeinOptional AssistanceLeistungen { get; set; } = eJaNeinOptional.Nein;
         [MMXMLParser(0, 1)]
-        public __ENUM__.eJaNeinOptional Knochenbrueche { get; set; } = __ENUM__.eJaNeinOptional.Nein;
+        public eJaNeinOptional Knochenbrueche { get; set; } = eJaNeinOptional.Nein;
         [MMXMLParser(0, 1)]
         public Enums.egliedertaxe Gliedertaxe { get; set; } = Enums.egliedertaxe.Grundsumme_SPACE_erh_oe_hen_SPACE__KLAMMERAUF_empfohlen_KLAMMERZU_;
         [MMXMLParser(0, 1)]
         public Enums.egliedereur Gliedereur { get; set; } = Enums.egliedereur.Standardleistung;
         [MMXMLParser(0, 1)]
-        public __ENUM__.eJaNeinOptional Kindvorsorge { get; set; } = __ENUM__.eJaNeinOptional.Nein;
+        public eJaNeinOptional Kindvorsorge { get; set; } = eJaNeinOptional.Nein;
         [MMXMLParser(0, 1)]
         public Enums.evskindvorsorge KindvorsorgeVersicherungssumme { get; set; } = Enums.evskindvorsorge.NUMBER_10000;
         [MMXMLParser(0, 1)]
-        public __ENUM__.eJaNeinOptional Krebs { get; set; } = __ENUM__.eJaNeinOptional.Nein;
+        public eJaNeinOptional Krebs { get; set; } = eJaNeinOptional.Nein;
         [MMXMLParser(0, 1)]
         public Enums.eschwerekrankheitenvs SchwerekrankheitenVersicherungssumme { get; set; } = Enums.eschwerekrankheitenvs.NUMBER_10000;
         public UnfallEingabenPerson() : base()
@@ -150,9 +149,9 @@ namespace GarviTra.Unfall
         [MMXMLParser(0, 1)]
         public double UnfallRente { get; set; }
         [MMXMLParser(0, 1)]
-        public __ENUM__.eJaNeinOptional Schlaganfall { get; set; }
+        public eJaNeinOptional Schlaganfall { get; set; }
         [MMXMLParser(0, 1)]
-        public __ENUM__.eJaNeinOptional Raucher { get; set; }
+        public eJaNeinOptional Raucher { get; set; }
     }
 
     /// <summary>
