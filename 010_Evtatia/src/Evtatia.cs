@@ -421,8 +421,7 @@ namespace Evtatia
         [Obsolete("Verwenden Sie stattdessen StartBrowser(string).")]
         public void KundeAufrufenBrowser(int kundeId)
         {
-            string url = service.GetURL(kundeId);
-            MiddlewareModel.Allgemein.ProcessHelper.StartProcess(url);
+            MiddlewareModel.Allgemein.ProcessHelper.StartProcess(service.GetURL(kundeId));
         }
 
         /// <summary>
@@ -452,12 +451,11 @@ namespace Evtatia
         public KundePerson GetKundePersonFromFall(Fall f, int kundeId, eZuordnung zuordnung)
         {
             Erwachsener person = f.GetPersonFromZuordnung(zuordnung);
-            KontaktdatenStrasse strasse_hnr = new KontaktdatenStrasse { Strasse = person.Kontaktdaten.Anschrift.Strasse, Hausnummer = person.Kontaktdaten.Anschrift.Hausnummer };
             var adresse = new Adresse()
             {
                 bundesland_id = person.Bundesland.ToEvtatia(),
-                strasse       = strasse_hnr.Strasse,
-                hausnummer    = strasse_hnr.Hausnummer,
+                strasse       = person.Kontaktdaten.Anschrift.Strasse,
+                hausnummer    = person.Kontaktdaten.Anschrift.Hausnummer,
                 ort           = person.Kontaktdaten.Anschrift.Ort,
                 plz           = person.Kontaktdaten.Anschrift.PLZ
             };

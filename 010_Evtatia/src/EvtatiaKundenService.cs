@@ -189,8 +189,7 @@ namespace Evtatia
                 service = new KundenService();
                 try
                 {
-                    NetworkCredential credentials = new NetworkCredential(Evtatia.USER_NAME_GARVITIA, Evtatia.PASSWORD_GARVITIA);
-                    service.Credentials = credentials;
+                    service.Credentials = new NetworkCredential(Evtatia.USER_NAME_GARVITIA, Evtatia.PASSWORD_GARVITIA);
                     service.PreAuthenticate = true;
                 }
                 catch (Exception ex)
