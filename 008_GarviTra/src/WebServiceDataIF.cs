@@ -17,14 +17,14 @@ namespace GarviTra
     /// </summary>
     public class eJaNeinOptionalConverterJsonConverter : eUniversalJsonConverter<eJaNeinOptional>
 	{
-		public override eJaNeinOptional GetValue(string a)
+		public override eJaNeinOptional GetValue(string text)
 		{
-			return JaNeinOptionalConverter.Convert(a);
+			return JaNeinOptionalConverter.Convert(text);
 		}
 
-		public override string SetValue(eJaNeinOptional a)
+		public override string SetValue(eJaNeinOptional wert)
 		{
-			return JaNeinOptionalConverter.Convert(a);
+			return JaNeinOptionalConverter.Convert(wert);
 		}
 	}
 

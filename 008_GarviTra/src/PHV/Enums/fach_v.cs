@@ -16,15 +16,15 @@ namespace GarviTra.PHV.Enums
         /// Reading goes through the text lookup. A text that was renamed in the enum no longer maps
         /// back.
         /// </summary>
-        public override efach_v GetValue(string a)
+        public override efach_v GetValue(string text)
         {
-            return GarviTra.PHV.Enums.fach_vConverter.Convert(a);
+            return GarviTra.PHV.Enums.fach_vConverter.Convert(text);
         }
 
         
-        public override string SetValue(efach_v a)
+        public override string SetValue(efach_v wert)
         {
-            return GarviTra.PHV.Enums.fach_vConverter.Convert(a);
+            return GarviTra.PHV.Enums.fach_vConverter.Convert(wert);
         }
     }
     /// <summary>

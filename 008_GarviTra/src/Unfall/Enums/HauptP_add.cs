@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class eHauptP_addConverterJsonConverter : eUniversalJsonConverter<eHauptP_add>
     {
-        public override eHauptP_add GetValue(string a) { return HauptP_addConverter.Convert(a);  }
-        public override string SetValue(eHauptP_add a) { return HauptP_addConverter.Convert(a);  }
+        public override eHauptP_add GetValue(string text) { return HauptP_addConverter.Convert(text);  }
+        public override string SetValue(eHauptP_add wert) { return HauptP_addConverter.Convert(wert);  }
     }
 
     public sealed class HauptP_addConverter

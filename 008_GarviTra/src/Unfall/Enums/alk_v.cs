@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class ealk_vConverterJsonConverter : eUniversalJsonConverter<ealk_v>
     {
-        public override ealk_v GetValue(string a) { return alk_vConverter.Convert(a);  }
-        public override string SetValue(ealk_v a) { return alk_vConverter.Convert(a);  }
+        public override ealk_v GetValue(string text) { return alk_vConverter.Convert(text);  }
+        public override string SetValue(ealk_v wert) { return alk_vConverter.Convert(wert);  }
     }
 
     public sealed class alk_vConverter

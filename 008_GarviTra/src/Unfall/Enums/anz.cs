@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class eanzConverterJsonConverter : eUniversalJsonConverter<eanz>
     {
-        public override eanz GetValue(string a) { return anzConverter.Convert(a);  }
-        public override string SetValue(eanz a) { return anzConverter.Convert(a);  }
+        public override eanz GetValue(string text) { return anzConverter.Convert(text);  }
+        public override string SetValue(eanz wert) { return anzConverter.Convert(wert);  }
     }
 
     public sealed class anzConverter

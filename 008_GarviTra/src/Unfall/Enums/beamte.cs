@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class ebeamteConverterJsonConverter : eUniversalJsonConverter<ebeamte>
     {
-        public override ebeamte GetValue(string a) { return beamteConverter.Convert(a);  }
-        public override string SetValue(ebeamte a) { return beamteConverter.Convert(a);  }
+        public override ebeamte GetValue(string text) { return beamteConverter.Convert(text);  }
+        public override string SetValue(ebeamte wert) { return beamteConverter.Convert(wert);  }
     }
 
     public sealed class beamteConverter

@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class eberg_vConverterJsonConverter : eUniversalJsonConverter<eberg_v>
     {
-        public override eberg_v GetValue(string a) { return berg_vConverter.Convert(a);  }
-        public override string SetValue(eberg_v a) { return berg_vConverter.Convert(a);  }
+        public override eberg_v GetValue(string text) { return berg_vConverter.Convert(text);  }
+        public override string SetValue(eberg_v wert) { return berg_vConverter.Convert(wert);  }
     }
 
     public sealed class berg_vConverter

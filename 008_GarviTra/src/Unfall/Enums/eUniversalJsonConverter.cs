@@ -13,8 +13,7 @@ namespace GarviTra.Unfall.Enums
                 return;
             }
             // The cast throws if the value is not T.
-            string stringValue = SetValue((T)value);
-            writer.WriteValue(stringValue);
+            writer.WriteValue(SetValue((T)value));
         }
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
@@ -31,7 +30,7 @@ namespace GarviTra.Unfall.Enums
         /// <summary>
         /// Subclasses override both methods; the base version's cast to an enum T would throw.
         /// </summary>
-        public virtual T GetValue(string a) { return (T)(object)""; }
-        public virtual string SetValue(T a) { return ""; }
+        public virtual T GetValue(string text) { return (T)(object)""; }
+        public virtual string SetValue(T wert) { return ""; }
     }
 }

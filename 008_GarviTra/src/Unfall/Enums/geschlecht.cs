@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class egeschlechtConverterJsonConverter : eUniversalJsonConverter<egeschlecht>
     {
-        public override egeschlecht GetValue(string a) { return geschlechtConverter.Convert(a);  }
-        public override string SetValue(egeschlecht a) { return geschlechtConverter.Convert(a);  }
+        public override egeschlecht GetValue(string text) { return geschlechtConverter.Convert(text);  }
+        public override string SetValue(egeschlecht wert) { return geschlechtConverter.Convert(wert);  }
     }
 
     public sealed class geschlechtConverter

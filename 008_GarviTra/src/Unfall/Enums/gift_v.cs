@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class egift_vConverterJsonConverter : eUniversalJsonConverter<egift_v>
     {
-        public override egift_v GetValue(string a) { return gift_vConverter.Convert(a);  }
-        public override string SetValue(egift_v a) { return gift_vConverter.Convert(a);  }
+        public override egift_v GetValue(string text) { return gift_vConverter.Convert(text);  }
+        public override string SetValue(egift_v wert) { return gift_vConverter.Convert(wert);  }
     }
 
     public sealed class gift_vConverter

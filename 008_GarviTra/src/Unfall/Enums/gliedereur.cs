@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class egliedereurConverterJsonConverter : eUniversalJsonConverter<egliedereur>
     {
-        public override egliedereur GetValue(string a) { return gliedereurConverter.Convert(a);  }
-        public override string SetValue(egliedereur a) { return gliedereurConverter.Convert(a);  }
+        public override egliedereur GetValue(string text) { return gliedereurConverter.Convert(text);  }
+        public override string SetValue(egliedereur wert) { return gliedereurConverter.Convert(wert);  }
     }
 
     public sealed class gliedereurConverter

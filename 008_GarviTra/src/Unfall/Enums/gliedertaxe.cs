@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class egliedertaxeConverterJsonConverter : eUniversalJsonConverter<egliedertaxe>
     {
-        public override egliedertaxe GetValue(string a) { return gliedertaxeConverter.Convert(a);  }
-        public override string SetValue(egliedertaxe a) { return gliedertaxeConverter.Convert(a);  }
+        public override egliedertaxe GetValue(string text) { return gliedertaxeConverter.Convert(text);  }
+        public override string SetValue(egliedertaxe wert) { return gliedertaxeConverter.Convert(wert);  }
     }
 
     public sealed class gliedertaxeConverter

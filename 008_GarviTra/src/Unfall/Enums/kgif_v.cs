@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class ekgif_vConverterJsonConverter : eUniversalJsonConverter<ekgif_v>
     {
-        public override ekgif_v GetValue(string a) { return kgif_vConverter.Convert(a);  }
-        public override string SetValue(ekgif_v a) { return kgif_vConverter.Convert(a);  }
+        public override ekgif_v GetValue(string text) { return kgif_vConverter.Convert(text);  }
+        public override string SetValue(ekgif_v wert) { return kgif_vConverter.Convert(wert);  }
     }
 
     public sealed class kgif_vConverter

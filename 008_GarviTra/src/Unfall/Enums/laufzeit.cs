@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class elaufzeitConverterJsonConverter : eUniversalJsonConverter<elaufzeit>
     {
-        public override elaufzeit GetValue(string a) { return laufzeitConverter.Convert(a);  }
-        public override string SetValue(elaufzeit a) { return laufzeitConverter.Convert(a);  }
+        public override elaufzeit GetValue(string text) { return laufzeitConverter.Convert(text);  }
+        public override string SetValue(elaufzeit wert) { return laufzeitConverter.Convert(wert);  }
     }
 
     public sealed class laufzeitConverter

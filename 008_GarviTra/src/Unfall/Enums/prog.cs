@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class eprogConverterJsonConverter : eUniversalJsonConverter<eprog>
     {
-        public override eprog GetValue(string a) { return progConverter.Convert(a);  }
-        public override string SetValue(eprog a) { return progConverter.Convert(a);  }
+        public override eprog GetValue(string text) { return progConverter.Convert(text);  }
+        public override string SetValue(eprog wert) { return progConverter.Convert(wert);  }
     }
 
     public sealed class progConverter

@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class erett_vConverterJsonConverter : eUniversalJsonConverter<erett_v>
     {
-        public override erett_v GetValue(string a) { return rett_vConverter.Convert(a);  }
-        public override string SetValue(erett_v a) { return rett_vConverter.Convert(a);  }
+        public override erett_v GetValue(string text) { return rett_vConverter.Convert(text);  }
+        public override string SetValue(erett_v wert) { return rett_vConverter.Convert(wert);  }
     }
 
     public sealed class rett_vConverter

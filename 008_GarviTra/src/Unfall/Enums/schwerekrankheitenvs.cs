@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class eschwerekrankheitenvsConverterJsonConverter : eUniversalJsonConverter<eschwerekrankheitenvs>
     {
-        public override eschwerekrankheitenvs GetValue(string a) { return schwerekrankheitenvsConverter.Convert(a);  }
-        public override string SetValue(eschwerekrankheitenvs a) { return schwerekrankheitenvsConverter.Convert(a);  }
+        public override eschwerekrankheitenvs GetValue(string text) { return schwerekrankheitenvsConverter.Convert(text);  }
+        public override string SetValue(eschwerekrankheitenvs wert) { return schwerekrankheitenvsConverter.Convert(wert);  }
     }
 
     public sealed class schwerekrankheitenvsConverter

@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class estral_vConverterJsonConverter : eUniversalJsonConverter<estral_v>
     {
-        public override estral_v GetValue(string a) { return stral_vConverter.Convert(a);  }
-        public override string SetValue(estral_v a) { return stral_vConverter.Convert(a);  }
+        public override estral_v GetValue(string text) { return stral_vConverter.Convert(text);  }
+        public override string SetValue(estral_v wert) { return stral_vConverter.Convert(wert);  }
     }
 
     public sealed class stral_vConverter

@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class etauch_vConverterJsonConverter : eUniversalJsonConverter<etauch_v>
     {
-        public override etauch_v GetValue(string a) { return tauch_vConverter.Convert(a);  }
-        public override string SetValue(etauch_v a) { return tauch_vConverter.Convert(a);  }
+        public override etauch_v GetValue(string text) { return tauch_vConverter.Convert(text);  }
+        public override string SetValue(etauch_v wert) { return tauch_vConverter.Convert(wert);  }
     }
 
     public sealed class tauch_vConverter

@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class eutgConverterJsonConverter : eUniversalJsonConverter<eutg>
     {
-        public override eutg GetValue(string a) { return utgConverter.Convert(a);  }
-        public override string SetValue(eutg a) { return utgConverter.Convert(a);  }
+        public override eutg GetValue(string text) { return utgConverter.Convert(text);  }
+        public override string SetValue(eutg wert) { return utgConverter.Convert(wert);  }
     }
 
     public sealed class utgConverter

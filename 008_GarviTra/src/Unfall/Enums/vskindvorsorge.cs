@@ -9,8 +9,8 @@ namespace GarviTra.Unfall.Enums
 {
     public class evskindvorsorgeConverterJsonConverter : eUniversalJsonConverter<evskindvorsorge>
     {
-        public override evskindvorsorge GetValue(string a) { return vskindvorsorgeConverter.Convert(a);  }
-        public override string SetValue(evskindvorsorge a) { return vskindvorsorgeConverter.Convert(a);  }
+        public override evskindvorsorge GetValue(string text) { return vskindvorsorgeConverter.Convert(text);  }
+        public override string SetValue(evskindvorsorge wert) { return vskindvorsorgeConverter.Convert(wert);  }
     }
 
     public sealed class vskindvorsorgeConverter
