@@ -14,7 +14,6 @@ namespace MiddlewareModel
         /// </summary>
         public static string stringValueOf(Enum value)
         {
-            string output = null;
             // A null argument throws before any lookup.
             Type type = value.GetType();
 
