@@ -322,8 +322,7 @@ namespace Evtatia
         {
             try
             {
-                Evtatia s = new Evtatia(userName, password, ProduktSparte.CreateAC());
-                return s.Login();
+                return new Evtatia(userName, password, ProduktSparte.CreateAC()).Login();
             }
             catch (Exception)
             {
@@ -335,8 +334,7 @@ namespace Evtatia
         {
             try
             {
-                Evtatia s = new Evtatia(userName, password, ProduktSparte.CreateAC());
-                return s.Login(out accessDenied);
+                return new Evtatia(userName, password, ProduktSparte.CreateAC()).Login(out accessDenied);
             }
             catch (Exception)
             {
