@@ -16,15 +16,15 @@ namespace GarviTra.PHV.Enums
         /// Reading goes through the text lookup. A text that was renamed in the enum no longer maps
         /// back.
         /// </summary>
-        public override efach_v GetValue(string a)
+        public override efach_v GetValue(string text)
         {
-            return GarviTra.PHV.Enums.fach_vConverter.Convert(a);
+            return GarviTra.PHV.Enums.fach_vConverter.Convert(text);
         }
 
         
-        public override string SetValue(efach_v a)
+        public override string SetValue(efach_v wert)
         {
-            return GarviTra.PHV.Enums.fach_vConverter.Convert(a);
+            return GarviTra.PHV.Enums.fach_vConverter.Convert(wert);
         }
     }
     /// <summary>
@@ -58,9 +58,7 @@ namespace GarviTra.PHV.Enums
             {
                 // Drops the first entry. This is a new list per read, and it throws if the enum
                 // has no members.
-                var _lstP = _liste.GetRange(1, _liste.Count - 1);
-
-                return _lstP;
+                return _liste.GetRange(1, _liste.Count - 1);
             }
         }
 
