@@ -243,7 +243,7 @@ namespace Finanzplaner
         /// sick pay (§ 243 SGB V, 0.6 points lower; before 2009 there was no uniform reduced rate
         /// and the same difference is used).
         /// </summary>
-        public static double A(int jahr, bool mitKrankengeld)
+        public static double KV_Satz(int jahr, bool mitKrankengeld)
         {
             double allgemein;
             if (jahr <= 2005) allgemein = 0.142;
@@ -260,7 +260,7 @@ namespace Finanzplaner
         /// 2014 the special contribution of 0.9 % paid by the employee alone (from 1 July 2005).
         /// After 2024 it grows by <paramref name="steigerung"/> percent a year.
         /// </summary>
-        public static double A(int jahr, double steigerung)
+        public static double KV_Zusatzbeitrag(int jahr, double steigerung)
         {
             double[] zusatz = { 0, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 1.1, 1.1, 1.0, 0.9, 1.1, 1.3, 1.3, 1.6, 1.7 };
             return MitSteigerung(zusatz, jahr, steigerung);
@@ -285,7 +285,7 @@ namespace Finanzplaner
         {
             if (jahr <= 2014)
             {
-                return A(jahr, 0d);
+                return KV_Zusatzbeitrag(jahr, 0d);
             }
             double zusatz = ZusatzbeitragFortgeschrieben(jahr, zusatzbeitragProzent, steigerung);
             return jahr >= 2019 && halberSatz ? zusatz * 0.5 : zusatz;
@@ -306,14 +306,14 @@ namespace Finanzplaner
         /// the general rate (from 2019 plus the average Zusatzbeitrag) on the annual income up to
         /// the ceiling; an income of 0 means the ceiling.
         /// </summary>
-        public static double A(int jahr, bool mitKrankengeld, double bbgSteigerung, double jahreseinkommen, double zusatzSteigerung)
+        public static double MaxAGZuschussPKV(int jahr, bool mitKrankengeld, double bbgSteigerung, double jahreseinkommen, double zusatzSteigerung)
         {
             double bbg = BBG_zur_KV(jahr, bbgSteigerung);
             double basis = jahreseinkommen > 0 ? Math.Min(jahreseinkommen, bbg) : bbg;
-            double satz = A(jahr, mitKrankengeld);
+            double satz = KV_Satz(jahr, mitKrankengeld);
             if (jahr >= 2019)
             {
-                satz += A(jahr, zusatzSteigerung) * 0.01;
+                satz += KV_Zusatzbeitrag(jahr, zusatzSteigerung) * 0.01;
             }
             return basis / 12 * satz * 0.5;
         }
@@ -323,7 +323,7 @@ namespace Finanzplaner
         /// employer's share of the care rate on the annual income up to the KV ceiling; an income
         /// of 0 means the ceiling.
         /// </summary>
-        public static double A(int jahr, eBundesland bundesland, double bbgSteigerung, double jahreseinkommen)
+        public static double MaxAGZuschussPPV(int jahr, eBundesland bundesland, double bbgSteigerung, double jahreseinkommen)
         {
             double bbg = BBG_zur_KV(jahr, bbgSteigerung);
             double basis = jahreseinkommen > 0 ? Math.Min(jahreseinkommen, bbg) : bbg;
@@ -334,7 +334,7 @@ namespace Finanzplaner
         /// Lowest monthly income assessed for voluntary members (§ 240 Abs. 4 SGB V): until 2018
         /// 75 % or, reduced, 50 % of the monthly Bezugsgröße; from 2019 one third of it for all.
         /// </summary>
-        public static double A(int jahr, eFGKVGrenze grenze)
+        public static double KV_MindestbemessungFreiwillige(int jahr, eFGKVGrenze grenze)
         {
             double bezugsgroesse = AusTabelle(BezugsgroesseWest, jahr);
             if (jahr >= 2019)
@@ -423,7 +423,7 @@ namespace Finanzplaner
             if (datum.Year < 2009)
             {
                 int vorjahr = datum.Year - 1;
-                double gesamt = RV_Satz(vorjahr) + ALV_Satz(vorjahr) + PV_Grundsatz(new DateTime(vorjahr, 1, 1)) + A(vorjahr, true) * 100 + A(vorjahr, 0d);
+                double gesamt = RV_Satz(vorjahr) + ALV_Satz(vorjahr) + PV_Grundsatz(new DateTime(vorjahr, 1, 1)) + KV_Satz(vorjahr, true) * 100 + KV_Zusatzbeitrag(vorjahr, 0d);
                 return Math.Round((datum.Year < 2007 ? 25 : 30) / gesamt, 4);
             }
             switch (datum.Year)
@@ -452,7 +452,7 @@ namespace Finanzplaner
         /// F × G + (O / (O − G) − G / (O − G) × F) × (AE − G), G the mini job limit, O the upper
         /// limit. With <paramref name="uebergangsregelung"/> up to 2014 the limits of 2012 apply.
         /// </summary>
-        public static double A(DateTime datum, double arbeitsentgelt, bool uebergangsregelung)
+        public static double GleitzoneBemessungsentgelt(DateTime datum, double arbeitsentgelt, bool uebergangsregelung)
         {
             DateTime grenzdatum = uebergangsregelung && datum.Year <= 2014 ? new DateTime(2012, 1, 1) : datum;
             double g = MinijobGrenze(grenzdatum);
@@ -465,7 +465,7 @@ namespace Finanzplaner
         /// Contribution base of the employee's share in the Übergangsbereich (§ 20 Abs. 2a Satz 6
         /// SGB IV, from 1 October 2022): O / (O − G) × (AE − G).
         /// </summary>
-        public static double B(DateTime datum, double arbeitsentgelt, bool uebergangsregelung)
+        public static double GleitzoneBemessungsentgeltAN(DateTime datum, double arbeitsentgelt, bool uebergangsregelung)
         {
             DateTime grenzdatum = uebergangsregelung && datum.Year <= 2014 ? new DateTime(2012, 1, 1) : datum;
             double g = MinijobGrenze(grenzdatum);
@@ -543,7 +543,7 @@ namespace Finanzplaner
         /// Tax-free share for contributions to a supplementary pension fund (§ 3 Nr. 56 EStG) in
         /// percent of the RV ceiling West: 1 % from 2008, 2 % from 2014, 3 % from 2020.
         /// </summary>
-        public static double I(int jahr)
+        public static double Paragraph3Nr56Prozent(int jahr)
         {
             if (jahr < 2008) return 0;
             if (jahr < 2014) return 1;
@@ -555,7 +555,7 @@ namespace Finanzplaner
         /// Minimum monthly RV contribution base of a mini job with pension insurance (§ 163 Abs. 8
         /// SGB VI): 155 € until 2012, 175 € from 2013.
         /// </summary>
-        public static double J(int jahr)
+        public static double RV_MindestbemessungMinijob(int jahr)
         {
             return jahr < 2013 ? 155 : 175;
         }

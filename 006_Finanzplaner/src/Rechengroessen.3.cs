@@ -16,7 +16,7 @@ namespace Finanzplaner
         /// 2005, 2 points more a year up to 80 % in 2020, 1 point a year up to 82 % in 2022, then
         /// 0.5 points a year up to 100 % in 2058.
         /// </summary>
-        public static double O(int jahr)
+        public static double Besteuerungsanteil(int jahr)
         {
             if (jahr <= 2005) return 50;
             if (jahr <= 2020) return 50 + 2 * (jahr - 2005);
@@ -28,7 +28,7 @@ namespace Finanzplaner
         /// Ertragsanteil of a life annuity in percent by the age completed when it starts, from
         /// 2005 (table of § 22 Nr. 1 Satz 3 Buchstabe a Doppelbuchstabe bb EStG); 97 and older: 1 %.
         /// </summary>
-        public static int ljx(int alter)
+        public static int ErtragsanteilAb2005(int alter)
         {
             int[] grenzen = { 1, 3, 5, 8, 10, 12, 14, 16, 18, 20, 22, 24, 26, 27, 29, 31, 32, 34, 35, 37, 38, 40, 41, 42, 44, 45, 47, 48, 49, 50, 52, 53, 54, 56, 57, 58, 59, 61, 62, 63, 64, 66, 67, 68, 70, 71, 73, 74, 75, 77, 79, 80, 82, 84, 87, 91, 93, 96 };
             // grenzen[i] is the highest age with the Ertragsanteil 59 - i.
@@ -45,9 +45,9 @@ namespace Finanzplaner
         /// <summary>
         /// Ertragsanteil in percent of an annuity limited to <paramref name="laufzeit"/> years
         /// (abgekürzte Leibrente, table of § 55 Abs. 2 EStDV, column 2). From 80 years on the table
-        /// of § 22 EStG applies instead (<see cref="ljx(int)"/>), so larger terms return 59.
+        /// of § 22 EStG applies instead (<see cref="ErtragsanteilAb2005(int)"/>), so larger terms return 59.
         /// </summary>
-        public static int lju(int laufzeit)
+        public static int ErtragsanteilAbgekuerzteLeibrente(int laufzeit)
         {
             if (laufzeit <= 1) return 0;
             if (laufzeit >= 80) return 59;
@@ -56,10 +56,10 @@ namespace Finanzplaner
 
         /// <summary>
         /// Age completed at the start of an annuity limited to <paramref name="laufzeit"/> years
-        /// from which the Ertragsanteil is taken from the table of § 22 EStG (<see cref="ljx(int)"/>)
+        /// from which the Ertragsanteil is taken from the table of § 22 EStG (<see cref="ErtragsanteilAb2005(int)"/>)
         /// instead (§ 55 Abs. 2 EStDV, column 3). Terms of 1 and 2 years have no such age: 0.
         /// </summary>
-        public static int ljv(int laufzeit)
+        public static int AbgekuerzteLeibrenteGrenzalter(int laufzeit)
         {
             if (laufzeit <= 2 || laufzeit >= 80) return 0;
             return AbgekuerzteLeibrente[laufzeit - 2, 2];
@@ -103,10 +103,10 @@ namespace Finanzplaner
             return tabelle;
         }
 
-        /// <summary>Ertragsanteil of a life annuity in percent by the age when it starts (see <see cref="ljx(int)"/>).</summary>
+        /// <summary>Ertragsanteil of a life annuity in percent by the age when it starts (see <see cref="ErtragsanteilAb2005(int)"/>).</summary>
         public static double Ertragsanteil(int alter)
         {
-            return ljx(alter);
+            return ErtragsanteilAb2005(alter);
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace Finanzplaner
         /// person (§ 236 SGB VI), with a degree of disability of 50 or more three years before the
         /// age of § 236a SGB VI without deductions (60, raised to 62 for births from 1964).
         /// </summary>
-        public static DateTime A(DateTime geburtsdatum, double gradDerBehinderung)
+        public static DateTime FruehesterRentenbeginn(DateTime geburtsdatum, double gradDerBehinderung)
         {
             if (gradDerBehinderung >= 50)
             {
@@ -179,7 +179,7 @@ namespace Finanzplaner
         /// in 2019 and one month more each year to 66 years 4 months in 2027, then two months a year
         /// to 67 in 2031.
         /// </summary>
-        public static AlterErgebnis A(int jahr)
+        public static AlterErgebnis ZurechnungszeitAlter(int jahr)
         {
             if (jahr <= 2014) return new AlterErgebnis(60, 0);
             if (jahr <= 2017) return new AlterErgebnis(62, 0);
@@ -204,7 +204,7 @@ namespace Finanzplaner
         /// Monthly Pflegesachleistung (§ 36 SGB XI) by Pflegegrad, from 2017 when the Pflegegrade
         /// were introduced (earlier dates use the 2017 amounts). Pflegegrad 1 has none.
         /// </summary>
-        public static double B(DateTime datum, ePflegegrad pflegegrad)
+        public static double Pflegesachleistung(DateTime datum, ePflegegrad pflegegrad)
         {
             double[] betraege = datum.Year < 2022
                 ? new double[] { 0, 0, 689, 1298, 1612, 1995 }
@@ -216,21 +216,21 @@ namespace Finanzplaner
         /// Monthly benefit for full inpatient care (§ 43 SGB XI) by Pflegegrad, from 2017 (earlier
         /// dates use the 2017 amounts); Pflegegrad 1 gets the subsidy of 125 €.
         /// </summary>
-        public static double C(DateTime datum, ePflegegrad pflegegrad)
+        public static double PflegeleistungStationaer(DateTime datum, ePflegegrad pflegegrad)
         {
             double[] betraege = { 0, 125, 770, 1262, 1775, 2005 };
             return betraege[(int)pflegegrad];
         }
 
         /// <summary>Tax-free yearly amount for health promotion by the employer (§ 3 Nr. 34 EStG): 500 € from 2008, 600 € from 2020.</summary>
-        public static double D(int jahr)
+        public static double MaxGesundheitsfuersorge(int jahr)
         {
             if (jahr < 2008) return 0;
             return jahr < 2020 ? 500 : 600;
         }
 
         /// <summary>Monthly exemption limit for benefits in kind (§ 8 Abs. 2 Satz 11 EStG): 44 €, 50 € from 2022.</summary>
-        public static double E(int jahr)
+        public static double MaxWertSachbezug(int jahr)
         {
             return jahr < 2022 ? 44 : 50;
         }
@@ -246,13 +246,13 @@ namespace Finanzplaner
         /// Highest value of a meal voucher per day that may be valued at the Sachbezugswert: the
         /// Sachbezugswert of a lunch plus 3.10 € (R 8.1 Abs. 7 Nr. 4 LStR).
         /// </summary>
-        public static double F(int jahr)
+        public static double MaxVerpflegungszuschussProTag(int jahr)
         {
             return Math.Round(AusTabelle(SachbezugswertMittagessen, jahr) + 3.10, 2);
         }
 
         /// <summary>Sachbezugswert of a lunch of a year, the part of a meal voucher that is taxed at a flat rate (§ 40 Abs. 2 Nr. 1 EStG).</summary>
-        public static double G(int jahr)
+        public static double Sachbezugswert(int jahr)
         {
             return AusTabelle(SachbezugswertMittagessen, jahr);
         }
@@ -261,7 +261,7 @@ namespace Finanzplaner
         /// Statutory minimum wage per hour at a date (MiLoG and the Mindestlohnanpassungsverordnungen);
         /// 0 before 2015.
         /// </summary>
-        public static double F(DateTime datum)
+        public static double Mindestlohn(DateTime datum)
         {
             if (datum.Year < 2015) return 0;
             if (datum.Year < 2017) return 8.50;
@@ -353,13 +353,13 @@ namespace Finanzplaner
         /// <summary>
         /// Ertragsanteil of a life annuity in percent by the age completed when it starts, under
         /// the law up to 2004 (table of § 22 Nr. 1 Satz 3 Buchstabe a EStG in its version before
-        /// the Alterseinkünftegesetz); the counterpart of <see cref="ljx(int)"/>. The table is read
+        /// the Alterseinkünftegesetz); the counterpart of <see cref="ErtragsanteilAb2005(int)"/>. The table is read
         /// from the embedded file Daten/Ertragsanteil/ErtragsanteilBis2004.csv (header
         /// "Alter;Ertragsanteil", then one row per age from which a share applies, ascending from
         /// age 0; the last row covers all higher ages; the file names its source). A table without
         /// rows throws an InvalidOperationException that names the missing table.
         /// </summary>
-        public static int ljw(int alter)
+        public static int ErtragsanteilBis2004(int alter)
         {
             int[][] tabelle = _ertragsanteilBis2004;
             if (tabelle == null)

@@ -28,7 +28,7 @@ namespace Finanzplaner
         /// Inflation rate of <paramref name="jahr"/> in percent (see <see cref="Inflationsraten"/>).
         /// Years outside 1962 to 2023 take the nearest year of the table.
         /// </summary>
-        public static double L(int jahr)
+        public static double Inflationsrate(int jahr)
         {
             int index = jahr - ErstesInflationsjahr;
             if (index < 0) index = 0;
@@ -39,14 +39,14 @@ namespace Finanzplaner
         /// <summary>
         /// Inflation assumed for projections made in <paramref name="jahr"/> (the Finanzanalyse's
         /// pensions from capital rise by it): the mean of the rates of the ten years before it, as
-        /// far as the table reaches (see <see cref="L"/>).
+        /// far as the table reaches (see <see cref="Inflationsrate"/>).
         /// </summary>
-        public static double K(int jahr)
+        public static double InflationPrognose(int jahr)
         {
             double summe = 0;
             for (int j = jahr - 10; j < jahr; j++)
             {
-                summe += L(j);
+                summe += Inflationsrate(j);
             }
             return summe / 10;
         }

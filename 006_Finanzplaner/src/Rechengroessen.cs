@@ -244,7 +244,7 @@ namespace Finanzplaner
         /// Church tax rate in percent of the income tax: 8 % in Baden-Württemberg and Bavaria,
         /// 9 % in the other Länder (the Länder church tax laws). 0 without church tax liability.
         /// </summary>
-        public static double A(bool kirchensteuerpflichtig, eBundesland bundesland)
+        public static double KirchensteuerSatz(bool kirchensteuerpflichtig, eBundesland bundesland)
         {
             if (!kirchensteuerpflichtig)
             {
@@ -254,16 +254,16 @@ namespace Finanzplaner
         }
 
         /// <summary>Church tax rate in percent of a Land at a date (unchanged from 2005 to 2024).</summary>
-        public static double A(eBundesland bundesland, DateTime datum)
+        public static double KirchensteuerSatz(eBundesland bundesland, DateTime datum)
         {
-            return A(true, bundesland);
+            return KirchensteuerSatz(true, bundesland);
         }
 
         /// <summary>
         /// Church tax rate in percent on flat-rate wage tax in the simplified procedure (the
         /// identical decrees of the Länder on § 40, 40a, 40b EStG). 0 without church tax liability.
         /// </summary>
-        public static double B(bool kirchensteuerpflichtig, eBundesland bundesland)
+        public static double KirchensteuerSatzPauschaleLohnsteuer(bool kirchensteuerpflichtig, eBundesland bundesland)
         {
             if (!kirchensteuerpflichtig)
             {
@@ -324,7 +324,7 @@ namespace Finanzplaner
         /// </summary>
         public static double AbgeltungSteuerSatz(eBundesland bundesland, bool kirchensteuerpflichtig, bool soli)
         {
-            double kist = A(kirchensteuerpflichtig, bundesland) * 0.01;
+            double kist = KirchensteuerSatz(kirchensteuerpflichtig, bundesland) * 0.01;
             double est = 0.25 / (1 + 0.25 * kist);
             return est * (1 + kist + (soli ? 0.055 : 0));
         }
@@ -334,7 +334,7 @@ namespace Finanzplaner
         /// 2023. Until 2008 the Sparerfreibetrag plus the Werbungskosten-Pauschbetrag of 51 €
         /// (1,370 + 51 until 2006, 750 + 51 in 2007 and 2008).
         /// </summary>
-        public static double B(int jahr)
+        public static double SparerPauschbetrag(int jahr)
         {
             if (jahr <= 2006) return 1421;
             if (jahr <= 2022) return 801;
@@ -346,7 +346,7 @@ namespace Finanzplaner
         /// until 2014; from 2015 1,908 € and 240 € for each further child; 4,008 € from 2020 and
         /// 4,260 € from 2023. 0 without a child.
         /// </summary>
-        public static double B(int jahr, int anzahlKinder)
+        public static double EntlastungsbetragAlleinerziehende(int jahr, int anzahlKinder)
         {
             if (anzahlKinder <= 0) return 0;
             if (jahr <= 2014) return 1308;
@@ -358,7 +358,7 @@ namespace Finanzplaner
         /// Arbeitnehmer-Pauschbetrag (§ 9a Satz 1 Nr. 1a EStG): 920 € until 2010, 1,000 € from
         /// 2011, 1,200 € in 2022 and 1,230 € from 2023.
         /// </summary>
-        public static double ljt(int jahr)
+        public static double ArbeitnehmerPauschbetrag(int jahr)
         {
             if (jahr <= 2010) return 920;
             if (jahr <= 2021) return 1000;
@@ -422,12 +422,6 @@ namespace Finanzplaner
             return summe;
         }
 
-        /// <summary>Kindergeld for a month in total for a number of children.</summary>
-        public static double B(int jahr, int monat, double anzahlKinder)
-        {
-            return Kindergeld(jahr, monat, anzahlKinder);
-        }
-
         /// <summary>Kindergeld for a month in total for a number of children entitled to it.</summary>
         public static double HoleKindergeldImMonat(int jahr, int monat, double anzahlBerechtigte)
         {
@@ -471,7 +465,7 @@ namespace Finanzplaner
         /// Basiszins for the Vorabpauschale in percent (§ 18 Abs. 4 InvStG, BMF letters of each
         /// January); from 2018, before that there was none (0).
         /// </summary>
-        public static double C(int jahr)
+        public static double Basiszins(int jahr)
         {
             switch (jahr)
             {
@@ -483,12 +477,6 @@ namespace Finanzplaner
                 case 2023: return 2.55;
                 default: return jahr < 2018 ? 0 : 2.29;
             }
-        }
-
-        /// <summary>Basiszins for the Vorabpauschale in percent (see <see cref="C(int)"/>).</summary>
-        public static double Basiszins(int jahr)
-        {
-            return C(jahr);
         }
 
         /// <summary>

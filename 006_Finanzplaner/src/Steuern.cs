@@ -207,7 +207,7 @@ namespace Finanzplaner
             int soliJahr = !e.NeueRegelungAb2021 && jahr > 2020 ? 2020 : jahr;
             r.Soli = Solidaritaetszuschlag.SoliZuschlag(soliJahr, bemessungsgrundlage, splitting);
 
-            double kistSatz = Rechengroessen.A(e.Kirchensteuerpflichtig, e.Bundesland);
+            double kistSatz = Rechengroessen.KirchensteuerSatz(e.Kirchensteuerpflichtig, e.Bundesland);
             double kist = Math.Floor(bemessungsgrundlage * kistSatz) / 100;
             double kappungSatz = Rechengroessen.KirchensteuerKappungSatz(e.Bundesland);
             if (e.KirchensteuerKappung && kist > 0 && kappungSatz > 0)

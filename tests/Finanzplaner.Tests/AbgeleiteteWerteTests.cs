@@ -156,7 +156,7 @@ namespace Finanzplaner.Tests
                 300, eZahlungsweise.Monat, 0, new DateTime(2046, 7, 1), new DateTime(2060, 12, 1), eVorsorgeart.PrivateRentenversicherung);
             fall.Vorsorgen.Liste.Add(rv);
             Assert.Equal(67, rv.ZahlungsstromAuszahlungsphase.Ergebnis.BeginnAlter.Jahre);
-            Assert.Equal(17, Rechengroessen.ljx(rv.ZahlungsstromAuszahlungsphase.Ergebnis.BeginnAlter.Jahre));
+            Assert.Equal(17, Rechengroessen.ErtragsanteilAb2005(rv.ZahlungsstromAuszahlungsphase.Ergebnis.BeginnAlter.Jahre));
             // Born a year later, the same start comes at 66.
             fall.Kunde.Geburtsdatum = new DateTime(1980, 6, 2);
             Assert.Equal(66, rv.ZahlungsstromAuszahlungsphase.Ergebnis.BeginnAlter.Jahre);

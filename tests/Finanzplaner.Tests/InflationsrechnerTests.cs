@@ -5,7 +5,7 @@ namespace Finanzplaner.Tests
 {
     /// <summary>
     /// The inflation calculator: the consumer price index built from the yearly rates since 1962
-    /// (Rechengroessen.L) and the averages over the last years.
+    /// (Rechengroessen.Inflationsrate) and the averages over the last years.
     /// </summary>
     public class InflationsrechnerTests
     {

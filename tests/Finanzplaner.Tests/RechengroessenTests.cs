@@ -29,17 +29,17 @@ namespace Finanzplaner.Tests
         {
             // § 55 Abs. 2 EStDV, the example of the pension-tax tables: 10 years give 12 %; from a
             // starting age of 75 the life-annuity table (11 %) applies instead.
-            Assert.Equal(12, Rechengroessen.lju(10));
-            Assert.Equal(75, Rechengroessen.ljv(10));
-            Assert.Equal(11, Rechengroessen.ljx(Rechengroessen.ljv(10)));
+            Assert.Equal(12, Rechengroessen.ErtragsanteilAbgekuerzteLeibrente(10));
+            Assert.Equal(75, Rechengroessen.AbgekuerzteLeibrenteGrenzalter(10));
+            Assert.Equal(11, Rechengroessen.ErtragsanteilAb2005(Rechengroessen.AbgekuerzteLeibrenteGrenzalter(10)));
             // Rows spanning several terms, and the short terms without an age column.
-            Assert.Equal(16, Rechengroessen.lju(14));
-            Assert.Equal(16, Rechengroessen.lju(15));
-            Assert.Equal(18, Rechengroessen.lju(16));
-            Assert.Equal(0, Rechengroessen.lju(1));
-            Assert.Equal(1, Rechengroessen.lju(2));
-            Assert.Equal(59, Rechengroessen.lju(79));
-            Assert.Equal(2, Rechengroessen.ljv(79));
+            Assert.Equal(16, Rechengroessen.ErtragsanteilAbgekuerzteLeibrente(14));
+            Assert.Equal(16, Rechengroessen.ErtragsanteilAbgekuerzteLeibrente(15));
+            Assert.Equal(18, Rechengroessen.ErtragsanteilAbgekuerzteLeibrente(16));
+            Assert.Equal(0, Rechengroessen.ErtragsanteilAbgekuerzteLeibrente(1));
+            Assert.Equal(1, Rechengroessen.ErtragsanteilAbgekuerzteLeibrente(2));
+            Assert.Equal(59, Rechengroessen.ErtragsanteilAbgekuerzteLeibrente(79));
+            Assert.Equal(2, Rechengroessen.AbgekuerzteLeibrenteGrenzalter(79));
         }
 
         [Fact]
@@ -47,9 +47,9 @@ namespace Finanzplaner.Tests
         {
             Assert.Equal(18.6, Rechengroessen.RV_Satz(2024));
             Assert.Equal(2.6, Rechengroessen.ALV_Satz(2024));
-            Assert.Equal(0.146, Rechengroessen.A(2024, true));
-            Assert.Equal(0.14, Rechengroessen.A(2024, false));
-            Assert.Equal(1.7, Rechengroessen.A(2024, 0d));
+            Assert.Equal(0.146, Rechengroessen.KV_Satz(2024, true));
+            Assert.Equal(0.14, Rechengroessen.KV_Satz(2024, false));
+            Assert.Equal(1.7, Rechengroessen.KV_Zusatzbeitrag(2024, 0d));
             // From 2019 the Zusatzbeitrag is shared; 2015 to 2018 the employee paid it alone.
             Assert.Equal(0.85, Rechengroessen.KV_AN_Zusatzbeitrag(2024, 1.7, true, 0), 10);
             Assert.Equal(0.85, Rechengroessen.KV_AG_Zusatzbeitrag(2024, 1.7, 0), 10);
@@ -83,16 +83,16 @@ namespace Finanzplaner.Tests
             Assert.Equal(538, Rechengroessen.MinijobGrenze(datum));
             Assert.Equal(2000, Rechengroessen.MidijobGrenze(datum));
             // 1,000 € pay: F × 538 + (2000 / 1462 − 538 / 1462 × F) × 462 with F = 0.6846.
-            Assert.Equal(883.94, Rechengroessen.A(datum, 1000, false), 2);
+            Assert.Equal(883.94, Rechengroessen.GleitzoneBemessungsentgelt(datum, 1000, false), 2);
             // Employee's base: 2000 / 1462 × 462.
-            Assert.Equal(632.01, Rechengroessen.B(datum, 1000, false), 2);
+            Assert.Equal(632.01, Rechengroessen.GleitzoneBemessungsentgeltAN(datum, 1000, false), 2);
             // 2012 with the limits 400 / 800 and F = 0.7491: F × 400 + (2 − F) × 200.
-            Assert.Equal(0.7491 * 400 + (2 - 0.7491) * 200, Rechengroessen.A(new DateTime(2012, 5, 1), 600, false), 6);
+            Assert.Equal(0.7491 * 400 + (2 - 0.7491) * 200, Rechengroessen.GleitzoneBemessungsentgelt(new DateTime(2012, 5, 1), 600, false), 6);
             // Before 2009 F follows the formula of § 163 Abs. 10 SGB VI: for 2007 30 % over the
             // rates of 1 January 2006 (19.5 + 6.5 + 1.7 + 13.3 + 0.9 = 41.9).
             Assert.Equal(0.716, Rechengroessen.Gleitzonenfaktor(new DateTime(2007, 3, 1)), 4);
             // The transition rule keeps the 2012 limits up to 2014.
-            Assert.Equal(0.7605 * 400 + (2 - 0.7605) * 200, Rechengroessen.A(new DateTime(2014, 5, 1), 600, true), 6);
+            Assert.Equal(0.7605 * 400 + (2 - 0.7605) * 200, Rechengroessen.GleitzoneBemessungsentgelt(new DateTime(2014, 5, 1), 600, true), 6);
         }
 
         [Fact]
@@ -107,8 +107,8 @@ namespace Finanzplaner.Tests
             // the earliest start with deductions three years before.
             Assert.Equal(63 * 12, Rechengroessen.ErmittleRentenbeginnAlter(new DateTime(1950, 3, 1), 50).MonateGesamt);
             Assert.Equal(63 * 12 + 2, Rechengroessen.ErmittleRentenbeginnAlter(new DateTime(1952, 2, 1), 50).MonateGesamt);
-            Assert.Equal(new DateTime(2026, 1, 1), Rechengroessen.A(new DateTime(1964, 1, 1), 60));
-            Assert.Equal(new DateTime(2033, 1, 1), Rechengroessen.A(new DateTime(1970, 1, 1), 0));
+            Assert.Equal(new DateTime(2026, 1, 1), Rechengroessen.FruehesterRentenbeginn(new DateTime(1964, 1, 1), 60));
+            Assert.Equal(new DateTime(2033, 1, 1), Rechengroessen.FruehesterRentenbeginn(new DateTime(1970, 1, 1), 0));
         }
 
         [Fact]
@@ -145,12 +145,12 @@ namespace Finanzplaner.Tests
         {
             // The table of § 22 EStG up to 2004: a pension starting at 62 had 30 % (the worked
             // example in Littmann/Bitz/Pust, § 22 Rn. 203), at 65 27 %; the first and the last rows.
-            Assert.Equal(30, Rechengroessen.ljw(62));
-            Assert.Equal(27, Rechengroessen.ljw(65));
-            Assert.Equal(73, Rechengroessen.ljw(3));
-            Assert.Equal(72, Rechengroessen.ljw(4));
-            Assert.Equal(2, Rechengroessen.ljw(97));
-            Assert.Equal(1, Rechengroessen.ljw(105));
+            Assert.Equal(30, Rechengroessen.ErtragsanteilBis2004(62));
+            Assert.Equal(27, Rechengroessen.ErtragsanteilBis2004(65));
+            Assert.Equal(73, Rechengroessen.ErtragsanteilBis2004(3));
+            Assert.Equal(72, Rechengroessen.ErtragsanteilBis2004(4));
+            Assert.Equal(2, Rechengroessen.ErtragsanteilBis2004(97));
+            Assert.Equal(1, Rechengroessen.ErtragsanteilBis2004(105));
 
             Assert.Throws<FormatException>(() => Rechengroessen.LeseErtragsanteilTabelle("Alter;Ertragsanteil\n1;50"));
             Assert.Throws<FormatException>(() => Rechengroessen.LeseErtragsanteilTabelle("Alter;Ertragsanteil\n0;50\n0;49"));

@@ -43,7 +43,7 @@ namespace A
                     case eVorsorgeart.BerufsstaendigeVersorgung:
                     case eVorsorgeart.BerufsstaendigeVersorgung_alt:
                     case eVorsorgeart.BasisRente:
-                        anteil = Rechengroessen.O(vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.BeginnZeitpunktErrechnet.Year);
+                        anteil = Rechengroessen.Besteuerungsanteil(vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.BeginnZeitpunktErrechnet.Year);
                         break;
                     case eVorsorgeart.PrivateRentenversicherung:
                     case eVorsorgeart.PrivateRentenversicherungFondsgebunden:
@@ -51,7 +51,7 @@ namespace A
                     case eVorsorgeart.PrivateRentenversicherungFondsgebundenKW:
                     case eVorsorgeart.DirektversicherungNach40B_AN_PSt:
                     case eVorsorgeart.DirektversicherungNach40B_AG_PSt:
-                        anteil = Rechengroessen.ljx(vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.BeginnAlter.Jahre);
+                        anteil = Rechengroessen.ErtragsanteilAb2005(vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.BeginnAlter.Jahre);
                         break;
                     default:
                         continue;

@@ -473,7 +473,7 @@ namespace A
 
                 // The church tax rate is in percent. Flooring wage tax times rate gives cents, so
                 // wage tax 1000 at rate 9 gives floor(9000) × 0.01 = 90.00.
-                hrg.ErgebnisseS.Kirchensteuer = Math.Floor(hrg.ErgebnisseS.Lohnsteuer * Rechengroessen.A(this.hrf.hsx, this.hrf.hse)) * 0.01;
+                hrg.ErgebnisseS.Kirchensteuer = Math.Floor(hrg.ErgebnisseS.Lohnsteuer * Rechengroessen.KirchensteuerSatz(this.hrf.hsx, this.hrf.hse)) * 0.01;
 
                 // The differences above can come out negative, so all three are clamped to 0.
                 if (hrg.ErgebnisseS.Lohnsteuer < 0)
@@ -695,7 +695,7 @@ namespace A
                     // comes from the reduced AN base and the AG pays the rest of the total.
                     if (hrg.ErgebnisseL.SV_Brutto < Rechengroessen.MidijobGrenze(this.hrf.hsb))
                     {
-                        double beitragspflichtigeEinnahmeAN = Rechengroessen.B(this.hrf.hsb, hrg.Arbeitsentgelt, this.hrf.hsj);
+                        double beitragspflichtigeEinnahmeAN = Rechengroessen.GleitzoneBemessungsentgeltAN(this.hrf.hsb, hrg.Arbeitsentgelt, this.hrf.hsj);
                         if (this.hrf.hsr && this.hrf.hsb >= new DateTime(2022, 10, 1))
                         {
                             beitragAN = beitragspflichtigeEinnahmeAN * versorgungswerkSatz * 0.5;
@@ -776,7 +776,7 @@ namespace A
 
             // Sachbezuege are added back after the PKV premium is taken off.
             hrg.NettoNachPKV = hrg.Auszahlungsbetrag - hrg.SummePKV + hrg.Sachbezuege;
-            hrg.KirchensteuerSatz = Rechengroessen.A(this.hrf.hsx, this.hrf.hse);
+            hrg.KirchensteuerSatz = Rechengroessen.KirchensteuerSatz(this.hrf.hsx, this.hrf.hse);
         }
 
         #endregion Internal Methoden
@@ -937,7 +937,7 @@ namespace A
                         // Kirchensteuer ?
                         if (hrf.hsx)
                         {
-                            hrg.AddBruttoBezug("KiSt. pauschal Arbeitnehmer", eBezugsart.kein, eBezugsart.kein, -(dwBeitragAN + dwBeitragAG) * 0.2 * Finanzplaner.Rechengroessen.A(true, this.hrf.hse) * 0.01);
+                            hrg.AddBruttoBezug("KiSt. pauschal Arbeitnehmer", eBezugsart.kein, eBezugsart.kein, -(dwBeitragAN + dwBeitragAG) * 0.2 * Finanzplaner.Rechengroessen.KirchensteuerSatz(true, this.hrf.hse) * 0.01);
                         }
 
                         hrg.AddBruttoBezug("SolZ. pauschal Arbeitnehmer", eBezugsart.kein, eBezugsart.kein, -(dwBeitragAN + dwBeitragAG) * 0.2 * 0.055);
@@ -1004,7 +1004,7 @@ namespace A
                         if (this.hrf.hsx)
                         {
                             // plus KiSt
-                            pauschalsteuerBav += (dwBeitragAG + dwBeitragAN) * 0.2 * Finanzplaner.Rechengroessen.B(true, this.hrf.hse) * 0.01;
+                            pauschalsteuerBav += (dwBeitragAG + dwBeitragAN) * 0.2 * Finanzplaner.Rechengroessen.KirchensteuerSatzPauschaleLohnsteuer(true, this.hrf.hse) * 0.01;
                         }
                         // plus SC
                         pauschalsteuerBav += (dwBeitragAG + dwBeitragAN) * 0.2 * 0.055;
@@ -1362,7 +1362,7 @@ namespace A
                                 double plusKiStundSOLI = 1.055;
                                 if (hrf.hsx)
                                 {
-                                    plusKiStundSOLI = 1 + (0.055 + Rechengroessen.B(true, this.hrf.hse) * 0.01);
+                                    plusKiStundSOLI = 1 + (0.055 + Rechengroessen.KirchensteuerSatzPauschaleLohnsteuer(true, this.hrf.hse) * 0.01);
                                 }
                                 this.pauschalsteuerOptimierung += tmpLoptim.PauschalSteuerAG() * plusKiStundSOLI;
                             }
@@ -1573,13 +1573,13 @@ namespace A
                 var dwZVKAGSteuerpflichtigerAltfall = hrg.ZVK.ZVK_AG_Beitrag;
 
                 // The monthly free amount is the monthly BBG times the percentage from
-                // Rechengroessen.I.
-                var dwZVKFreibetrag = Math.Round((Rechengroessen.BBG_zur_SV(hrf.hsb.Year, eBundesland.West, 0, 12) / 12) * Rechengroessen.I(hrf.hsb.Year) * 0.01, 2);
+                // Rechengroessen.Paragraph3Nr56Prozent.
+                var dwZVKFreibetrag = Math.Round((Rechengroessen.BBG_zur_SV(hrf.hsb.Year, eBundesland.West, 0, 12) / 12) * Rechengroessen.Paragraph3Nr56Prozent(hrf.hsb.Year) * 0.01, 2);
 
                 // vereinfachtes Schema im Aufzehr-Modell
                 if (hrf.hrz.ZVKModell == eZVKModell.Aufzehrmodell)
                 {
-                    double aufzehr100 = Math.Round(Rechengroessen.BBG_zur_SV(hrf.hsb.Year, eBundesland.West, 0, 12) * Rechengroessen.I(hrf.hsb.Year) * 0.01, 2);
+                    double aufzehr100 = Math.Round(Rechengroessen.BBG_zur_SV(hrf.hsb.Year, eBundesland.West, 0, 12) * Rechengroessen.Paragraph3Nr56Prozent(hrf.hsb.Year) * 0.01, 2);
                     // In the Aufzehr model the annual amount is reduced by the monthly ZVK
                     // contributions of the months before this one. Month 4 with 250 a month
                     // subtracts 750.
@@ -1771,12 +1771,12 @@ namespace A
                 {
                     double KV_PV_Zuschuss_AN = (hrf.hsm.PKV_BeitragBasisleistungen + hrf.hsm.PKV_BeitragKomfortleistungen + hrf.F + hrf.G) * 0.5;
                     // Reads hrg.KV_Brutto_Summe before the BBG caps below are applied.
-                    double KV_Zuschuss_AN = Rechengroessen.A(hrf.hsb.Year, true, 0, hrg.KV_Brutto_Summe * 12, 0);
+                    double KV_Zuschuss_AN = Rechengroessen.MaxAGZuschussPKV(hrf.hsb.Year, true, 0, hrg.KV_Brutto_Summe * 12, 0);
 
                     // AG-Beitragszuschuss bis zur Höhe des vom Arbeitgeber für eine entsprechende Beschäftigung im Inland zu zahlenden Arbeitgeberanteils
                     double KV_Zuschuss_AN_Satz = Math.Min(KV_PV_Zuschuss_AN, KV_Zuschuss_AN);
 
-                    double PV_Zuschuss_AN = (Math.Min((hrf.hsm.PKV_BeitragPflege * 0.5), Rechengroessen.A(hrf.hsb.Year, hrf.hsd, 0, hrg.PV_Brutto_Summe * 12)));
+                    double PV_Zuschuss_AN = (Math.Min((hrf.hsm.PKV_BeitragPflege * 0.5), Rechengroessen.MaxAGZuschussPPV(hrf.hsb.Year, hrf.hsd, 0, hrg.PV_Brutto_Summe * 12)));
 
                     hrg.AddNettoBezug("AG-Zuschuss zur privaten KV", KV_Zuschuss_AN_Satz);
                     hrg.AddNettoBezug("AG-Zuschuss zur privaten PV", PV_Zuschuss_AN);
@@ -2158,31 +2158,31 @@ namespace A
             int[] pauschbetraege = new int[7];
             if (jahr >= 2015)
             {
-                int werbungskostenPauschale = (int)Rechengroessen.ljt(this.hrf.hsb.Year);
+                int werbungskostenPauschale = (int)Rechengroessen.ArbeitnehmerPauschbetrag(this.hrf.hsb.Year);
                 if (jahr == 2023)
                 {
                     // In 2023 the earlier amount applies before April.
                     if (this.hrf.hsb.Month < 4)
                     {
-                        werbungskostenPauschale = (int)Rechengroessen.ljt(2022);
+                        werbungskostenPauschale = (int)Rechengroessen.ArbeitnehmerPauschbetrag(2022);
                     }
                 }
 
                 pauschbetraege[0] = 0;
                 pauschbetraege[1] = werbungskostenPauschale + 36;
-                // Index 2 also adds Rechengroessen.B for a year, with 2015 without hsv using 2014
+                // Index 2 also adds Rechengroessen.EntlastungsbetragAlleinerziehende for a year, with 2015 without hsv using 2014
                 // and 2020/2021 using 2019.
                 if (jahr == 2015 && !this.hrf.hsv)
                 {
-                    pauschbetraege[2] = werbungskostenPauschale + 36 + (int)Rechengroessen.B(2014, 1);
+                    pauschbetraege[2] = werbungskostenPauschale + 36 + (int)Rechengroessen.EntlastungsbetragAlleinerziehende(2014, 1);
                 }
                 else if (jahr == 2020 || jahr == 2021)
                 {
-                    pauschbetraege[2] = werbungskostenPauschale + 36 + (int)Rechengroessen.B(2019, 1);
+                    pauschbetraege[2] = werbungskostenPauschale + 36 + (int)Rechengroessen.EntlastungsbetragAlleinerziehende(2019, 1);
                 }
                 else
                 {
-                    pauschbetraege[2] = werbungskostenPauschale + 36 + (int)Rechengroessen.B(jahr, 1);
+                    pauschbetraege[2] = werbungskostenPauschale + 36 + (int)Rechengroessen.EntlastungsbetragAlleinerziehende(jahr, 1);
                 }
                 pauschbetraege[3] = werbungskostenPauschale + 36;
                 pauschbetraege[4] = werbungskostenPauschale + 36;
@@ -2193,7 +2193,7 @@ namespace A
             {
                 pauschbetraege[0] = 0;
                 pauschbetraege[1] = 1036;
-                pauschbetraege[2] = 1036 + (int)Rechengroessen.B(jahr, 1);
+                pauschbetraege[2] = 1036 + (int)Rechengroessen.EntlastungsbetragAlleinerziehende(jahr, 1);
                 pauschbetraege[3] = 1036;
                 pauschbetraege[4] = 1036;
                 pauschbetraege[5] = 1036;
@@ -2333,9 +2333,9 @@ namespace A
             {
                 // Gleitzone / Übergangsbereich
                 double monatsentgelt = svBruttoJahr / 12;
-                double beitragspflichtigeEinnahme = Rechengroessen.A(this.hrf.hsb, monatsentgelt, this.hrf.hsj);
+                double beitragspflichtigeEinnahme = Rechengroessen.GleitzoneBemessungsentgelt(this.hrf.hsb, monatsentgelt, this.hrf.hsj);
                 hrg.Arbeitsentgelt = monatsentgelt;
-                double beitragspflichtigeEinnahmeAN = Rechengroessen.B(this.hrf.hsb, monatsentgelt, this.hrf.hsj);
+                double beitragspflichtigeEinnahmeAN = Rechengroessen.GleitzoneBemessungsentgeltAN(this.hrf.hsb, monatsentgelt, this.hrf.hsj);
                 // From 2022-10-01 the AN share is half the rate on the reduced AN base. Before, it
                 // is the full rate on the transition base minus half the rate on actual pay.
                 bool neueRegelung = this.hrf.hsb >= new DateTime(2022, 10, 1);
@@ -2527,10 +2527,10 @@ namespace A
                     if (BerufsgruppeConverter.isFreiberuflerSelbstaendiger(this.hrf.hsf))
                     {
                         // Voluntarily insured self-employed pay on at least the base from
-                        // Rechengroessen.A for Grenze75.
-                        if (kvBemessung < Rechengroessen.A(jahr, eFGKVGrenze.Grenze75))
+                        // Rechengroessen.KV_MindestbemessungFreiwillige for Grenze75.
+                        if (kvBemessung < Rechengroessen.KV_MindestbemessungFreiwillige(jahr, eFGKVGrenze.Grenze75))
                         {
-                            kvBemessung = Rechengroessen.A(jahr, eFGKVGrenze.Grenze75);
+                            kvBemessung = Rechengroessen.KV_MindestbemessungFreiwillige(jahr, eFGKVGrenze.Grenze75);
                         }
                     }
                 }
@@ -2549,7 +2549,7 @@ namespace A
 
                 if (this.hrf.hsf == eBerufsgruppe.Freiberufler || this.hrf.hsf == eBerufsgruppe.Selbstaendiger)
                 {
-                    kvVorsorgeBeitrag = kvVorsorgeBemessung * Rechengroessen.A(jahr, false);
+                    kvVorsorgeBeitrag = kvVorsorgeBemessung * Rechengroessen.KV_Satz(jahr, false);
                     pvVorsorgeBeitrag = kvVorsorgeBemessung * (pvSatzVorsorge + pvSatzAG);
                 }
                 else if (BerufsgruppeConverter.isGGF(this.hrf.hsf))
@@ -2558,12 +2558,12 @@ namespace A
                     {
                         if (this.hrf.hsm.SteuerfreierArbeitgeberAnteil)
                         {
-                            kvVorsorgeBeitrag = kvVorsorgeBemessung * (Rechengroessen.A(jahr, false) * 0.5 + Rechengroessen.KV_AN_Zusatzbeitrag(jahr, kvZusatzbeitrag, true, 0) * 0.01);
+                            kvVorsorgeBeitrag = kvVorsorgeBemessung * (Rechengroessen.KV_Satz(jahr, false) * 0.5 + Rechengroessen.KV_AN_Zusatzbeitrag(jahr, kvZusatzbeitrag, true, 0) * 0.01);
                             pvVorsorgeBeitrag = kvVorsorgeBemessung * pvSatzVorsorge;
                         }
                         else
                         {
-                            kvVorsorgeBeitrag = kvVorsorgeBemessung * Rechengroessen.A(jahr, false) + kvVorsorgeBemessung * Rechengroessen.KV_AN_Zusatzbeitrag(jahr, kvZusatzbeitrag, false, 0) * 0.01;
+                            kvVorsorgeBeitrag = kvVorsorgeBemessung * Rechengroessen.KV_Satz(jahr, false) + kvVorsorgeBemessung * Rechengroessen.KV_AN_Zusatzbeitrag(jahr, kvZusatzbeitrag, false, 0) * 0.01;
                             pvVorsorgeBeitrag = kvVorsorgeBemessung * (pvSatzVorsorge + pvSatzAG);
                         }
                     }
@@ -2584,7 +2584,7 @@ namespace A
                         svBeitraegeAN[2] = 0;
                     }
 
-                    kvVorsorgeBeitrag = kvVorsorgeBemessung * (Rechengroessen.A(jahr, false) * 0.5 + Rechengroessen.KV_AN_Zusatzbeitrag(jahr, kvZusatzbeitrag, true, 0) * 0.01);
+                    kvVorsorgeBeitrag = kvVorsorgeBemessung * (Rechengroessen.KV_Satz(jahr, false) * 0.5 + Rechengroessen.KV_AN_Zusatzbeitrag(jahr, kvZusatzbeitrag, true, 0) * 0.01);
                     pvVorsorgeBeitrag = kvVorsorgeBemessung * pvSatzVorsorge;
                 }
             }
@@ -2607,7 +2607,7 @@ namespace A
                 double monatsentgelt = svBruttoJahr / 12;
                 // In the transition zone the AG share is the total on the transition base minus
                 // the AN share.
-                double beitragspflichtigeEinnahmeJahr = 12 * Rechengroessen.A(this.hrf.hsb, monatsentgelt, this.hrf.hsj);
+                double beitragspflichtigeEinnahmeJahr = 12 * Rechengroessen.GleitzoneBemessungsentgelt(this.hrf.hsb, monatsentgelt, this.hrf.hsj);
 
                 if (rvUebergang)
                 {
@@ -2793,14 +2793,14 @@ namespace A
             // Kirchensteuer
             if (this.hrf.hsb.Year == 2015 && this.hrf.hsb.Month == 12)
             {
-                double kirchensteuerVorjahr = einkommensteuerVorjahr * Rechengroessen.A(this.hrf.hsx, this.hrf.hse) * 0.01;
-                double kirchensteuerAktuell = einkommensteuerAktuell * Rechengroessen.A(this.hrf.hsx, this.hrf.hse) * 0.01;
+                double kirchensteuerVorjahr = einkommensteuerVorjahr * Rechengroessen.KirchensteuerSatz(this.hrf.hsx, this.hrf.hse) * 0.01;
+                double kirchensteuerAktuell = einkommensteuerAktuell * Rechengroessen.KirchensteuerSatz(this.hrf.hsx, this.hrf.hse) * 0.01;
                 steuern[2] = Math.Max(kirchensteuerAktuell - 11 * (kirchensteuerVorjahr - kirchensteuerAktuell), 0) / 12;
                 return;
             }
 
             // /1200 turns the percent rate into a monthly amount. A base of 12,000 at 9 gives 90.
-            steuern[2] = bemessungsgrundlage * Rechengroessen.A(this.hrf.hsx, this.hrf.hse) / 1200;
+            steuern[2] = bemessungsgrundlage * Rechengroessen.KirchensteuerSatz(this.hrf.hsx, this.hrf.hse) / 1200;
         }
 
         /// <summary>
@@ -2823,12 +2823,12 @@ namespace A
                     }
                     else
                     {
-                        // Below the base from Rechengroessen.J the employee pays the full rate on
+                        // Below the base from Rechengroessen.RV_MindestbemessungMinijob the employee pays the full rate on
                         // that base minus the AG's 15 % of actual pay. With 175, rate 18.6 and pay
                         // 100, that is 32.55 − 15 = 17.55.
-                        if (hrg.ErgebnisseL.RV_Brutto != 0 && hrg.ErgebnisseL.RV_Brutto < Rechengroessen.J(this.hrf.hsb.Year))
+                        if (hrg.ErgebnisseL.RV_Brutto != 0 && hrg.ErgebnisseL.RV_Brutto < Rechengroessen.RV_MindestbemessungMinijob(this.hrf.hsb.Year))
                         {
-                            hrg.ErgebnisseL.RV_Beitrag = Rechengroessen.J(this.hrf.hsb.Year) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01 - hrg.ErgebnisseL.RV_Brutto * 0.15;
+                            hrg.ErgebnisseL.RV_Beitrag = Rechengroessen.RV_MindestbemessungMinijob(this.hrf.hsb.Year) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01 - hrg.ErgebnisseL.RV_Brutto * 0.15;
                         }
                         else
                         {
@@ -2883,7 +2883,7 @@ namespace A
                 double zvkFaktor = 1.055;
                 if (this.hrf.hsx)
                 {
-                    zvkFaktor = 1 + (0.055 + Rechengroessen.B(true, this.hrf.hse) * 0.01);
+                    zvkFaktor = 1 + (0.055 + Rechengroessen.KirchensteuerSatzPauschaleLohnsteuer(true, this.hrf.hse) * 0.01);
                 }
                 hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(zvkPauschalversteuert * 0.2 * zvkFaktor, 2);
             }
@@ -2892,7 +2892,7 @@ namespace A
             double pauschalFaktor = 1.055;
             if (this.hrf.hsx)
             {
-                pauschalFaktor = 1 + (0.055 + Rechengroessen.B(true, this.hrf.hse) * 0.01);
+                pauschalFaktor = 1 + (0.055 + Rechengroessen.KirchensteuerSatzPauschaleLohnsteuer(true, this.hrf.hse) * 0.01);
             }
 
             // Each flat-taxed amount gets its rate times the soli and church factor, rounded per
@@ -3158,8 +3158,8 @@ namespace A
             {
                 double gleitzonenfaktor = Rechengroessen.Gleitzonenfaktor(this.hrf.hsb);
                 double arbeitsentgelt = hrg.SVPflichtigesBruttogehalt;
-                double gleitzonenentgelt = Rechengroessen.A(this.hrf.hsb, arbeitsentgelt, this.hrf.hsj);
-                // The transition base from Rechengroessen.A is clamped at 0.
+                double gleitzonenentgelt = Rechengroessen.GleitzoneBemessungsentgelt(this.hrf.hsb, arbeitsentgelt, this.hrf.hsj);
+                // The transition base from Rechengroessen.GleitzoneBemessungsentgelt is clamped at 0.
                 if (gleitzonenentgelt < 0)
                 {
                     gleitzonenentgelt = 0;
@@ -3194,7 +3194,7 @@ namespace A
 
                     if (this.hrf.hsb >= new DateTime(2022, 10, 1))
                     {
-                        double beitragspflichtigeEinnahmeAN = Rechengroessen.B(this.hrf.hsb, arbeitsentgelt, this.hrf.hsj);
+                        double beitragspflichtigeEinnahmeAN = Rechengroessen.GleitzoneBemessungsentgeltAN(this.hrf.hsb, arbeitsentgelt, this.hrf.hsj);
                         string zusatzText = Environment.NewLine + "beitragspflichtigen Einnahme des vom Arbeitnehmer zu tragenden Anteils am Sozialversicherungsbeitrag" + Environment.NewLine + "(§ 20 Absatz 2a Satz 6 SGB IV)" + Environment.NewLine
                             + "(" + midijobGrenze + " / (" + midijobGrenze + " - " + minijobGrenze + ")) * (" + arbeitsentgelt.ToString() + " - " + minijobGrenze + ") = " + beitragspflichtigeEinnahmeAN.ToString("#,##0.00");
                         hrg.Gleitzonen_Text += zusatzText;

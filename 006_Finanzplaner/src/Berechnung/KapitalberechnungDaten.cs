@@ -20,7 +20,7 @@ namespace Finanzplaner.Berechnung
         /// Evaluated when the object is created, with the current year. The default therefore
         /// depends on the day of construction, and Zuruecksetzen repeats the same call.
         /// </summary>
-        public double Basiszins = Rechengroessen.C(System.DateTime.Today.Year);
+        public double Basiszins = Rechengroessen.Basiszins(System.DateTime.Today.Year);
         /// <summary>
         /// Default 30, which Zuruecksetzen restores. UebernehmeSteuern overwrites it only for the
         /// two fund taxation types.
@@ -242,7 +242,7 @@ namespace Finanzplaner.Berechnung
             AnlZinsenAnteil = 0;
             Kapital = 0;
             Beitrag = 0;
-            Basiszins = Rechengroessen.C(System.DateTime.Today.Year);
+            Basiszins = Rechengroessen.Basiszins(System.DateTime.Today.Year);
             Teilfreistellung = 30;
             Dynamik = 0;
             Renditen.Clear();

@@ -288,7 +288,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                     double avAnteilPVMitVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && AZ > 22, eBeitragsanteil.Gesamt) * 0.01;
 
-                    double Basisleistungen_in_Bezug_anzahl_Monate_KV = Rechengroessen.A(eingaben.Jahr, false) + av_Anteil_KV_ZUSATZBEITRAGAN + av_Anteil_KV_ZUSATZBEITRAG_AG; // KV_Satz_Krankengeldberechtigt
+                    double Basisleistungen_in_Bezug_anzahl_Monate_KV = Rechengroessen.KV_Satz(eingaben.Jahr, false) + av_Anteil_KV_ZUSATZBEITRAGAN + av_Anteil_KV_ZUSATZBEITRAG_AG; // KV_Satz_Krankengeldberechtigt
 
                     double kvDurchschnittsSatz = ergebnis.KV_DurchschnittsSatz;
                     ausgabenPerson.kvDurchschnittsSatz = kvDurchschnittsSatz;
@@ -492,7 +492,7 @@ namespace Finanzplaner.InvestitionsRechner
                     double avAnteilPVMitVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && AZ > 22, eBeitragsanteil.Gesamt) * 0.01;
 
 
-                    double Basisleistungen_in_Bezug_anzahl_Monate_KV = Rechengroessen.A(eingaben.Jahr, false) + Rechengroessen.KV_AN_Zusatzbeitrag(fdb.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
+                    double Basisleistungen_in_Bezug_anzahl_Monate_KV = Rechengroessen.KV_Satz(eingaben.Jahr, false) + Rechengroessen.KV_AN_Zusatzbeitrag(fdb.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
 
                     ausgabenPerson.KV_Pflichtiges_Einkommen = fdc.J(zuordnung).RB + fdd.JahresSumme(zuordnung) + ausgabenPerson.beitrag120telRegelung;
                     double summeANWX = fdc.J(zuordnung).NB;
@@ -515,9 +515,9 @@ namespace Finanzplaner.InvestitionsRechner
                     // Bezugsgroesse of 45,000, the floor is 15,000.
                     if (BerufsgruppeConverter.isFreiberuflerSelbstaendiger(eingabenPerson.Berufsgruppe) && ausgabenPerson.RentenbeginnJahr > fdb.Jahr)
                     {
-                        if (ausgabenPerson.KV_Pflichtiges_Einkommen < Rechengroessen.A(fdb.Jahr,eingabenPerson.Krankenversicherung.FGKVGrenze) * 12)
+                        if (ausgabenPerson.KV_Pflichtiges_Einkommen < Rechengroessen.KV_MindestbemessungFreiwillige(fdb.Jahr,eingabenPerson.Krankenversicherung.FGKVGrenze) * 12)
                         {
-                            ausgabenPerson.KV_Pflichtiges_Einkommen = Rechengroessen.A(fdb.Jahr, eingabenPerson.Krankenversicherung.FGKVGrenze) * 12;
+                            ausgabenPerson.KV_Pflichtiges_Einkommen = Rechengroessen.KV_MindestbemessungFreiwillige(fdb.Jahr, eingabenPerson.Krankenversicherung.FGKVGrenze) * 12;
                         }
                     }
                     else if (ausgabenPerson.KV_Pflichtiges_Einkommen < Rechengroessen.Bezugsgroesse(fdb.Jahr, eingabenPerson.Bundesland, fdh.BezugsgroesseSteigerung) / 3)
@@ -561,14 +561,14 @@ namespace Finanzplaner.InvestitionsRechner
                 if (steuerfreierArbeitgeberAnteil)
                 {
 
-                    double Grenze_Zuschuss_KV = Rechengroessen.A(eingaben.Jahr, true, fdh.BBGSteigerung, 0, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag);
-                    double Grenze_Zuschuss_Pflege = Rechengroessen.A(eingaben.Jahr, eingabenPerson.Bundesland, fdh.BBGSteigerung, 0);
+                    double Grenze_Zuschuss_KV = Rechengroessen.MaxAGZuschussPKV(eingaben.Jahr, true, fdh.BBGSteigerung, 0, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag);
+                    double Grenze_Zuschuss_Pflege = Rechengroessen.MaxAGZuschussPPV(eingaben.Jahr, eingabenPerson.Bundesland, fdh.BBGSteigerung, 0);
 
                     // A pensioner's KV subsidy is half the pension-based contribution on the
                     // pension capped at the ceiling, and it never exceeds half the premium.
                     if (ausgabenPerson.summeRentenAuszahlung > 0)
                     {
-                        double Auf_Rente_Beitrag = Rechengroessen.A(eingaben.Jahr, true) + Rechengroessen.A(eingaben.Jahr, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
+                        double Auf_Rente_Beitrag = Rechengroessen.KV_Satz(eingaben.Jahr, true) + Rechengroessen.KV_Zusatzbeitrag(eingaben.Jahr, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
 
                         if (fdb.Jahr == ausgabenPerson.RentenbeginnJahr)
                         {

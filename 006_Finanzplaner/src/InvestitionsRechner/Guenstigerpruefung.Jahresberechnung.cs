@@ -435,7 +435,7 @@ namespace Finanzplaner.InvestitionsRechner
             // a child has Kindergeld entitlement. It is always booked on the client.
             if (!FamilienstandConverter.is2Personen(fdb.Familienstand) && anzahlKinder > 0)
             {
-                ergebnisse.Kunde.ErgebnisJahr.EntlastungsbetragfuerAlleinerziehende = Rechengroessen.B(fdb.Jahr, anzahlKinder);
+                ergebnisse.Kunde.ErgebnisJahr.EntlastungsbetragfuerAlleinerziehende = Rechengroessen.EntlastungsbetragAlleinerziehende(fdb.Jahr, anzahlKinder);
             }
             ergebnisse.ErgebnisJahr.EntlastungsbetragfuerAlleinerziehende = ergebnisse.Kunde.ErgebnisJahr.EntlastungsbetragfuerAlleinerziehende + ergebnisse.Partner.ErgebnisJahr.EntlastungsbetragfuerAlleinerziehende;
 
@@ -477,14 +477,14 @@ namespace Finanzplaner.InvestitionsRechner
                     // The taxable share depends only on the pension start year and stays fixed for
                     // the whole payout. Example: 12,000 a year with a share of 80 takes 12,000 ×
                     // 20 × 0.01 = 2,400 off the taxable income.
-                    double anteil = Rechengroessen.O(einnahme.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet.Year);
+                    double anteil = Rechengroessen.Besteuerungsanteil(einnahme.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet.Year);
                     einnahme.Ergebnisse.SteuerplichtigerAnteil = anteil;
                     person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fdb.Jahr) * (100d - anteil) * 0.01;
                 }
                 else if (einnahme.Einnahmeart == eEinnahmeart.BerufsunfaehigkeitsrenteSchicht3 || einnahme.Einnahmeart == eEinnahmeart.Erwerbsunfaehigkeitsrente || einnahme.Einnahmeart == eEinnahmeart.Grundfähigkeitsrente)
                 {
                     // The share depends on the number of years between payout start and end.
-                    int anteil = Rechengroessen.lju(AlterErgebnis.Erstelle(einnahme.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet, einnahme.Zahlungsstrom.Ergebnis.EndZeitpunktErrechnet, true).Jahre);
+                    int anteil = Rechengroessen.ErtragsanteilAbgekuerzteLeibrente(AlterErgebnis.Erstelle(einnahme.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet, einnahme.Zahlungsstrom.Ergebnis.EndZeitpunktErrechnet, true).Jahre);
                     einnahme.Ergebnisse.SteuerplichtigerAnteil = anteil;
                     person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fdb.Jahr) * (100d - anteil) * 0.01;
                 }
@@ -500,13 +500,13 @@ namespace Finanzplaner.InvestitionsRechner
                     // The share depends on the person's age in whole years at payout start. The
                     // years computed here are tax years from 2005 on, so the Ertragsanteil table
                     // in force since 2005 applies, as for the lifelong kind.
-                    int anteil = Rechengroessen.ljx(einnahme.Zahlungsstrom.Ergebnis.BeginnAlter.Jahre);
+                    int anteil = Rechengroessen.ErtragsanteilAb2005(einnahme.Zahlungsstrom.Ergebnis.BeginnAlter.Jahre);
                     einnahme.Ergebnisse.SteuerplichtigerAnteil = anteil;
                     person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fdb.Jahr) * (100d - anteil) * 0.01;
                 }
                 else if (einnahme.Einnahmeart == eEinnahmeart.privateUnfallrenteLebenslang)
                 {
-                    int anteil = Rechengroessen.ljx(einnahme.Zahlungsstrom.Ergebnis.BeginnAlter.Jahre);
+                    int anteil = Rechengroessen.ErtragsanteilAb2005(einnahme.Zahlungsstrom.Ergebnis.BeginnAlter.Jahre);
                     einnahme.Ergebnisse.SteuerplichtigerAnteil = anteil;
                     person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fdb.Jahr) * (100d - anteil) * 0.01;
                 }
@@ -1356,7 +1356,7 @@ namespace Finanzplaner.InvestitionsRechner
                 // the partner's share.
                 if (fdb.Kunde.Kirchensteuerpflichtig)
                 {
-                    ergebnisse.ErgebnisJahr.KiSt += pauschalsteuer * Rechengroessen.A(true, fdb.Kunde.BundeslandFuerKirchensteuer) * 0.01;
+                    ergebnisse.ErgebnisJahr.KiSt += pauschalsteuer * Rechengroessen.KirchensteuerSatz(true, fdb.Kunde.BundeslandFuerKirchensteuer) * 0.01;
                 }
             }
 

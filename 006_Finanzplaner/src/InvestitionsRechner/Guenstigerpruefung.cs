@@ -382,7 +382,7 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.RV_Satz = Rechengroessen.RV_Satz(jahr);
             ergebnisse.AV_Satz = Rechengroessen.ALV_Satz(jahr);
             // Der ermäßigte allgemeine Beitragssatz (ohne Krankengeld), mit dem die Basisabsicherung der GKV zählt.
-            ergebnisse.KV_DurchschnittsSatz = Rechengroessen.A(jahr, false);
+            ergebnisse.KV_DurchschnittsSatz = Rechengroessen.KV_Satz(jahr, false);
 
             Einnahmen.SetJahreswerte(jahr);
             Maxima_bestimmen(ergebnisse);

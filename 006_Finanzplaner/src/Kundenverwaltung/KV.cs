@@ -49,7 +49,7 @@ namespace Finanzplaner.Kundenverwaltung
 		private double _PKV_Beitragsrueckerstattung;
 
 		/// <summary>
-		/// Every constructor overwrites this initial value with Rechengroessen.A for the current
+		/// Every constructor overwrites this initial value with Rechengroessen.KV_Zusatzbeitrag for the current
 		/// year.
 		/// </summary>
 		private double _GKV_ZusatzbeitragProzent = 1.3;
@@ -826,7 +826,7 @@ namespace Finanzplaner.Kundenverwaltung
 			Ergebnisse = new KVErgebnisse();
 			_Versicherungstyp = eKrankenversicherung.keineAngabe;
 			_GKV_KinderlosAb23 = true;
-			_GKV_ZusatzbeitragProzent = Rechengroessen.A(DateTime.Today.Year, 0.0);
+			_GKV_ZusatzbeitragProzent = Rechengroessen.KV_Zusatzbeitrag(DateTime.Today.Year, 0.0);
 		}
 
 		public KV(double beitragssatzgkv, bool kinderlosab23, eKrankenversicherung Versicherungstyp = eKrankenversicherung.Pflicht)
@@ -835,7 +835,7 @@ namespace Finanzplaner.Kundenverwaltung
 			_Versicherungstyp = Versicherungstyp;
 			_GKV_Beitragssatz = beitragssatzgkv;
 			_GKV_KinderlosAb23 = kinderlosab23;
-			_GKV_ZusatzbeitragProzent = Rechengroessen.A(DateTime.Today.Year, 0.0);
+			_GKV_ZusatzbeitragProzent = Rechengroessen.KV_Zusatzbeitrag(DateTime.Today.Year, 0.0);
 		}
 
 		public KV(double beitragbasisleistungen, double beitragkomfortleistungen, double beitragpflege)
@@ -845,7 +845,7 @@ namespace Finanzplaner.Kundenverwaltung
 			_PKV_BeitragBasisleistungen = beitragbasisleistungen;
 			_PKV_BeitragKomfortleistungen = beitragkomfortleistungen;
 			_PKV_BeitragPflege = beitragpflege;
-			_GKV_ZusatzbeitragProzent = Rechengroessen.A(DateTime.Today.Year, 0.0);
+			_GKV_ZusatzbeitragProzent = Rechengroessen.KV_Zusatzbeitrag(DateTime.Today.Year, 0.0);
 			AktualisierePKVGesamtbeitrag();
 		}
 

@@ -27,7 +27,7 @@ namespace Finanzplaner.Rechner
             steuerpflichtigerAnteil = 0;
             // Read for the current calendar year on every call, so a reset in a new year picks up
             // that year's value.
-            Basiszins = Rechengroessen.C(DateTime.Today.Year);
+            Basiszins = Rechengroessen.Basiszins(DateTime.Today.Year);
             Fondsart = eTeilfreistellung.Aktienfonds;
             // The nested objects are cleared in place, not replaced. Their forwarding handlers
             // therefore stay attached.
@@ -544,7 +544,7 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public AGStEingaben()
         {
-            Basiszins = Rechengroessen.C(DateTime.Today.Year);
+            Basiszins = Rechengroessen.Basiszins(DateTime.Today.Year);
 
             Fondsanlage = new AGStVorgaben();
             Fondspolice = new AGStVorgaben();

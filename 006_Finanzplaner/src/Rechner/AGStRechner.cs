@@ -695,7 +695,7 @@ namespace Finanzplaner.Rechner
             e.Jahreseinkommen = 50000;
             e.Fondsart = eTeilfreistellung.Aktienfonds;
             e.Ausschuettungsart = eFondsAusschuettungsart.thesaurierend;
-            e.Sparerfreibetrag = Rechengroessen.B(DateTime.Today.Year);
+            e.Sparerfreibetrag = Rechengroessen.SparerPauschbetrag(DateTime.Today.Year);
             e.Fondsanlage.Sparrate = 200;
             e.Fondsanlage.Rendite = 6;
             e.Fondsanlage.Ausgabekosten = 5;

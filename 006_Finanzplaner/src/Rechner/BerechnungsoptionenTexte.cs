@@ -62,8 +62,8 @@ namespace Finanzplaner.Rechner
             wert = renten.DurchschnittlicheSteigerung20;
             this.BeschriftungSteigerungRentenwert = wert.ToString("0.00") + " % p. a. in den letzten 20 Jahren";
 
-            double a2015 = Rechengroessen.A(2015, 0.0);
-            double a2023 = Rechengroessen.A(2023, 0.0);
+            double a2015 = Rechengroessen.KV_Zusatzbeitrag(2015, 0.0);
+            double a2023 = Rechengroessen.KV_Zusatzbeitrag(2023, 0.0);
             double durchschnitt = global::A.QN.C(a2015, a2023, 8);
             // The 8 passed to C equals 2023 − 2015, and the label prints the same 8. If either
             // year changes, update the span and the label text with it.

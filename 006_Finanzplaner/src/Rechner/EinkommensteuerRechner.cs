@@ -208,7 +208,7 @@ namespace Finanzplaner.Rechner
             Ergebnis.Ergebnis_alt.Durchschnittssteuersatz = steuern.Ergebnisse.Durchschnittssteuersatz;
             Ergebnis.Ergebnis_alt.ErgebnisGuenstigerpruefung = steuern.Ergebnisse.ErgebnisGPText;
             // The church tax rate is taken from the inputs here, not from the calculation result.
-            Ergebnis.Ergebnis_alt.KirchensteuerSatz = Rechengroessen.A(Eingaben.Kirchensteuerpflichtig, Eingaben.Bundesland);
+            Ergebnis.Ergebnis_alt.KirchensteuerSatz = Rechengroessen.KirchensteuerSatz(Eingaben.Kirchensteuerpflichtig, Eingaben.Bundesland);
             Ergebnis.Ergebnis_alt.HinweisKappungKist = steuern.Ergebnisse.HinweisKappungKist;
 
 
@@ -324,7 +324,7 @@ namespace Finanzplaner.Rechner
             Ergebnis.HinweisTextTabelle = String.Empty;
             if (Eingaben.Kirchensteuerpflichtig == true)
             {
-                Ergebnis.HinweisTextTabelle += "Berücksichtigter Kirchensteuersatz " + Rechengroessen.A(true, Eingaben.Bundesland).toProzentString(true);
+                Ergebnis.HinweisTextTabelle += "Berücksichtigter Kirchensteuersatz " + Rechengroessen.KirchensteuerSatz(true, Eingaben.Bundesland).toProzentString(true);
             }
             else
             {

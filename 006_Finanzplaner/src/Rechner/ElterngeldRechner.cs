@@ -24,9 +24,9 @@ namespace Finanzplaner.Rechner
         public void Berechnen()
         {
             this.Ergebnisse.Nettogehalt = this.Eingaben.DurchschnittlichesNettoeinkommen;
-            // The year passed to Rechengroessen.ljt is fixed at 2014 and does not follow any
+            // The year passed to Rechengroessen.ArbeitnehmerPauschbetrag is fixed at 2014 and does not follow any
             // input.
-            this.Ergebnisse.Nettogehalt -= Rechengroessen.ljt(2014) / 12.0;
+            this.Ergebnisse.Nettogehalt -= Rechengroessen.ArbeitnehmerPauschbetrag(2014) / 12.0;
             double NettogehaltMax = System.Math.Min(this.Ergebnisse.Nettogehalt, 2770.0);
             this.Ergebnisse.Elterngeld = Berechnungen.Elterngeld(NettogehaltMax - this.Eingaben.NettoNachGeburt);
             this.Ergebnisse.ElterngeldOhneErwerbstaetigkeit = Berechnungen.Elterngeld(NettogehaltMax);

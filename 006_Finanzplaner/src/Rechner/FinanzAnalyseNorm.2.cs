@@ -139,12 +139,12 @@ namespace Finanzplaner.Rechner
 
             // 21 days x 8 hours x the value for the forecast date x 0.75, rounded to cents.
             // Example: 12.00 gives 168 x 12.00 = 2016.00, and x 0.75 = 1512.00.
-            Ergebnisse.Mindestbedarfsgroesse = Math.Round(21 * 8 * Rechengroessen.F(gar.Prognosedatum) * 0.75, 2);
+            Ergebnisse.Mindestbedarfsgroesse = Math.Round(21 * 8 * Rechengroessen.Mindestlohn(gar.Prognosedatum) * 0.75, 2);
             // The tooltip builds the same formula text from the same value, so a change to the
             // factors has to be made in both places.
             Ergebnisse.MindestbedarfsgroesseTTT = "<p>Die Mindestbedarfsgröße wird nach der folgenden Formel ermittlet:<br />" +
                 "21 Arbeitstage x 8 Stunden / Arbeitstag x Mindestlohn / Stunde * 75% = <br />" +
-                $"21 x 8h x {Rechengroessen.F(gar.Prognosedatum).ToString("0.00")} € / h * 0,75 = " +
+                $"21 x 8h x {Rechengroessen.Mindestlohn(gar.Prognosedatum).ToString("0.00")} € / h * 0,75 = " +
                 $"{Ergebnisse.Mindestbedarfsgroesse.toEuroStringOhneCents()}</p>";
 
             swReal.Start("Finanzthemen #1 Kostenrisiko Krankheit");

@@ -22,7 +22,7 @@ namespace Finanzplaner.Rechner
 
             // K is taken once from the year of the forecast date and passed to every ErmittleRente
             // call, so all sources share it.
-            var k = Rechengroessen.K(gar.Prognosedatum.Year);
+            var k = Rechengroessen.InflationPrognose(gar.Prognosedatum.Year);
 
             foreach (Vorsorge vo in gar.Vorsorgen.Liste)
             {

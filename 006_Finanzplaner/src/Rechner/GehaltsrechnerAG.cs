@@ -46,9 +46,9 @@ namespace Finanzplaner.Rechner
             int jahr = _fall.Prognosedatum.Year;
             double RV_Satz = Rechengroessen.RV_Satz(jahr) * 0.5 / 100;
             double ALV_Satz = Rechengroessen.ALV_Satz(jahr) * 0.5 / 100;
-            // Unlike the other rates, Rechengroessen.A is used as a fraction, so it is only halved
+            // Unlike the other rates, Rechengroessen.KV_Satz is used as a fraction, so it is only halved
             // here. The explanatory text multiplies it by 100 for display.
-            double KV_Satz = Rechengroessen.A(jahr, true) * 0.5;
+            double KV_Satz = Rechengroessen.KV_Satz(jahr, true) * 0.5;
             // The care-insurance rate is requested as the employer share directly, so it is not
             // halved; only percent is turned into a fraction.
             double PV_Satz = Rechengroessen.PV_Satz(_fall.Prognosedatum, eBundesland.NordrheinWestfalen, false, eBeitragsanteil.AG) / 100;
@@ -166,7 +166,7 @@ namespace Finanzplaner.Rechner
             Ergebnisse.HinweisAG = "Es handelt sich um eine steuerlich vereinfachte Darstellung und ersetzt nicht die für den Einzelfall erforderliche steuerliche Beratung. Die vereinfachte Darstellung geht von einem ausgeschöpften Freibetrag für die Gewerbesteuer aus. Die Gewerbesteuer wird aus der Steuermesszahl von 3,5 und dem Hebesatz von " + Eingaben.Hebesatz.ToString("#,##0") + "% ermittelt.";
             // The text lists the full rates, but the closing total is the employer share used for
             // the savings: halved, with U3 in full. The total is shown as fraction × 100.
-            Ergebnisse.HinweisBerechnung1 = "Die SV-Ersparnis wird aus folgenden Komponenten berechnet: Rentenversicherung " + Rechengroessen.RV_Satz(jahr).toProzentString() + ", Arbeitslosenversicherung " + Rechengroessen.ALV_Satz(jahr).toProzentString() + ", Krankenversicherung " + (Rechengroessen.A(jahr, true) * 100).toProzentString() + ", Pflegeversicherung " + (Rechengroessen.PV_Satz(new DateTime(jahr, 1, 1), eBundesland.NordrheinWestfalen, false, eBeitragsanteil.Gesamt)).toProzentString() + ", Umlagesatz U3 (Insolvenzgeldumlage) " + Rechengroessen.UmlageSatzU3(jahr).toProzentString() + ". Der Arbeitgeber trägt die Hälfte dieser Aufwendungen (außer Insolvenzgeldumlage). In Summe sind dies " + ((RV_Satz + ALV_Satz + KV_Satz + PV_Satz + U3_Satz) * 100).ToString("0.00#") + "%.";
+            Ergebnisse.HinweisBerechnung1 = "Die SV-Ersparnis wird aus folgenden Komponenten berechnet: Rentenversicherung " + Rechengroessen.RV_Satz(jahr).toProzentString() + ", Arbeitslosenversicherung " + Rechengroessen.ALV_Satz(jahr).toProzentString() + ", Krankenversicherung " + (Rechengroessen.KV_Satz(jahr, true) * 100).toProzentString() + ", Pflegeversicherung " + (Rechengroessen.PV_Satz(new DateTime(jahr, 1, 1), eBundesland.NordrheinWestfalen, false, eBeitragsanteil.Gesamt)).toProzentString() + ", Umlagesatz U3 (Insolvenzgeldumlage) " + Rechengroessen.UmlageSatzU3(jahr).toProzentString() + ". Der Arbeitgeber trägt die Hälfte dieser Aufwendungen (außer Insolvenzgeldumlage). In Summe sind dies " + ((RV_Satz + ALV_Satz + KV_Satz + PV_Satz + U3_Satz) * 100).ToString("0.00#") + "%.";
             Ergebnisse.HinweisBerechnung2 = "Die SV-Ersparnis wird aus folgenden Komponenten berechnet: Rentenversicherung " + Rechengroessen.RV_Satz(jahr).toProzentString() + ", Arbeitslosenversicherung " + Rechengroessen.ALV_Satz(jahr).toProzentString() + ", Umlagesatz U3 (Insolvenzgeldumlage) " + Rechengroessen.UmlageSatzU3(jahr).toProzentString() + ". Der Arbeitgeber trägt die Hälfte dieser Aufwendungen (außer Insolvenzgeldumlage). In Summe sind dies " + ((RV_Satz + ALV_Satz  + U3_Satz) * 100).ToString("0.00#") + "%.";
             // The chart reads the period totals set above, so it must run after them.
             CreateDiagramm();

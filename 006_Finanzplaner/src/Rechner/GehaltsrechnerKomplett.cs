@@ -208,7 +208,7 @@ namespace Finanzplaner.Rechner {
 			// year's GKV rate. The person's rate is put back right after the rA() run, and hsb
 			// returns to the forecast date, so only this slip sees the change.
 			this.rechner.hrf.hsb = new DateTime(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), 12, 1);
-			this.rechner.hrf.hsm.GKV_Beitragssatz = Rechengroessen.A(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), true) * 100;
+			this.rechner.hrf.hsm.GKV_Beitragssatz = Rechengroessen.KV_Satz(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), true) * 100;
 			this.rechner.D();
 			this.rechner.hrf.hsm.GKV_Beitragssatz = alterBeitrag;
 			this.rechner.hrg.CopyValues(Ergebnisse.Abrechnung_Vorjahr);
@@ -257,11 +257,11 @@ namespace Finanzplaner.Rechner {
 			// waiver search takes a new copy later on.
 			var vergleichsRechner = new KJB() { hrf = this.rechner.hrf.DeepCopy() };
 			this.rechner.hrf.hry.Clear();
-			Ergebnisse.MaxVerpflegungszuschussProTag = Rechengroessen.F(this.fall.Prognosedatum.Year);
+			Ergebnisse.MaxVerpflegungszuschussProTag = Rechengroessen.MaxVerpflegungszuschussProTag(this.fall.Prognosedatum.Year);
 			Ergebnisse.MaxSachbezugP37b = 10000;
-			Ergebnisse.MaxGesundheitsfuersorge = Math.Round(Rechengroessen.D(this.fall.Prognosedatum.Year) / 12, 2);
+			Ergebnisse.MaxGesundheitsfuersorge = Math.Round(Rechengroessen.MaxGesundheitsfuersorge(this.fall.Prognosedatum.Year) / 12, 2);
 			Ergebnisse.MaxWerbeflaechenmietvertrag = Math.Round(256d / 12, 2);
-			Ergebnisse.MaxWertSachbezug = Rechengroessen.E(this.fall.Prognosedatum.Year);
+			Ergebnisse.MaxWertSachbezug = Rechengroessen.MaxWertSachbezug(this.fall.Prognosedatum.Year);
 			Ergebnisse.MaxVerpflegungsmehraufwand = Rechengroessen.MaxVerpflegungsmehraufwand(this.fall.Prognosedatum.Year);
 			// If existing VWL stay in force, the new-VWL inputs are hidden and cleared in the
 			// person's data.
@@ -622,11 +622,11 @@ namespace Finanzplaner.Rechner {
 				// Each voucher is capped at F for the year, and the flat-taxed part at G per
 				// voucher; the rest counts as tax-free. Example with Menge 15, Betrag 6, F 7 and G
 				// 4: betrag = 90, pauschal = 60, stfrei = 30.
-				betrag = menge * Math.Min(betrag2, Rechengroessen.F(this.fall.Prognosedatum.Year));
+				betrag = menge * Math.Min(betrag2, Rechengroessen.MaxVerpflegungszuschussProTag(this.fall.Prognosedatum.Year));
 				this.person.LohnOptimierungen.Essensgutscheine.Ergebnisse.Summe = betrag;
 				double pauschal = betrag;
-				if (pauschal > menge * Rechengroessen.G(this.fall.Prognosedatum.Year)) {
-					pauschal = menge * Rechengroessen.G(this.fall.Prognosedatum.Year);
+				if (pauschal > menge * Rechengroessen.Sachbezugswert(this.fall.Prognosedatum.Year)) {
+					pauschal = menge * Rechengroessen.Sachbezugswert(this.fall.Prognosedatum.Year);
 				}
 				double stfrei = betrag - pauschal;
 				// An AusBrutto voucher adds nothing unless ausBruttoAktiv is set; it does not fall

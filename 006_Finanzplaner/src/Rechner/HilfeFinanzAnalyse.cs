@@ -241,14 +241,14 @@ namespace Finanzplaner.Rechner
 
                 // The month is passed as well as the year, so the table depends on today's month,
                 // not only the year. kg1 is used as returned for a count of one.
-                double kg1 = Rechengroessen.B(datum.Year, datum.Month, 1d);
+                double kg1 = Rechengroessen.Kindergeld(datum.Year, datum.Month, 1d);
                 // Each later kgN is the step from the value for N-1 to the value for N. For
                 // example, 100 for one and 220 for two give kg2 = 120. The value for N-1 is
                 // fetched again for each step rather than kept from the previous line.
-                double kg2 = Rechengroessen.B(datum.Year, datum.Month, 2d) - Rechengroessen.B(datum.Year, datum.Month, 1d);
-                double kg3 = Rechengroessen.B(datum.Year, datum.Month, 3d) - Rechengroessen.B(datum.Year, datum.Month, 2d);
-                double kg4 = Rechengroessen.B(datum.Year, datum.Month, 4d) - Rechengroessen.B(datum.Year, datum.Month, 3d);
-                double kg5 = Rechengroessen.B(datum.Year, datum.Month, 5d) - Rechengroessen.B(datum.Year, datum.Month, 4d);
+                double kg2 = Rechengroessen.Kindergeld(datum.Year, datum.Month, 2d) - Rechengroessen.Kindergeld(datum.Year, datum.Month, 1d);
+                double kg3 = Rechengroessen.Kindergeld(datum.Year, datum.Month, 3d) - Rechengroessen.Kindergeld(datum.Year, datum.Month, 2d);
+                double kg4 = Rechengroessen.Kindergeld(datum.Year, datum.Month, 4d) - Rechengroessen.Kindergeld(datum.Year, datum.Month, 3d);
+                double kg5 = Rechengroessen.Kindergeld(datum.Year, datum.Month, 5d) - Rechengroessen.Kindergeld(datum.Year, datum.Month, 4d);
 
                 string hilfe = string.Empty;
 

@@ -26,11 +26,11 @@ namespace Finanzplaner.Rechner
                 // The note is added only when the value is strictly below zero. At exactly zero
                 // hinweisz stays empty, and the last paragraph ends with ". " and nothing after
                 // it.
-                string hinweisz = Rechengroessen.C(DateTime.Today.Year) < 0d ? "Da der Basiszins negativ ist, wird keine Vorabpauschale mit 0,00 % berechnet." : string.Empty;
+                string hinweisz = Rechengroessen.Basiszins(DateTime.Today.Year) < 0d ? "Da der Basiszins negativ ist, wird keine Vorabpauschale mit 0,00 % berechnet." : string.Empty;
 
                 return "<p>Der Basiszins leitet sich aus der langfristigen Rendite öffentlicher Anleihen ab. Er orientiert sich am Zinssatz, den die Deutsche Bundesbank anhand der Zinsstrukturdaten jeweils auf den ersten Börsentag des Jahres errechnet.</p>"
                        + "<p>Das Bundesministerium für Finanzen veröffentlicht den maßgeblichen Zinssatz im <a href=\"https://www.bundesfinanzministerium.de/Content/DE/Downloads/BMF_Schreiben/Steuerarten/Investmentsteuer/2023-01-04-basiszins-zur-berechnung-der-vorabpauschale-gemaess-paragraf-18-absatz-4-InvStG-basiszins-zum-2-januar-2023.html\" target =\"_blank\">Bundessteuerblatt</a>.</p>"
-                       + "<p>Aktuell beträgt der Basiszins " + Rechengroessen.C(DateTime.Today.Year).toProzentString(true) + ". " + hinweisz + "</p>";
+                       + "<p>Aktuell beträgt der Basiszins " + Rechengroessen.Basiszins(DateTime.Today.Year).toProzentString(true) + ". " + hinweisz + "</p>";
             }
         }
 
@@ -57,7 +57,7 @@ namespace Finanzplaner.Rechner
             {
                 // Read once so both amounts come from the same figure. The joint amount is always
                 // exactly twice the single one, e.g. 1,000 gives 2,000.
-                double sparer = Rechengroessen.B(DateTime.Today.Year);
+                double sparer = Rechengroessen.SparerPauschbetrag(DateTime.Today.Year);
 
                 return "<p>Erfassen Sie hier den Sparerpauschbetrag, der bei der Berechnung verwendet werden soll."
                        + "</p>"

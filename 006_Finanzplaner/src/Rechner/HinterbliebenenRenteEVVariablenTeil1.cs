@@ -185,7 +185,7 @@ namespace Finanzplaner.Rechner
                 Ergebnis.EntgeltpunkteRegelaltersrente = MitZurechnungszeit(bisherigeEntgeltpunkte + kuenftigeEntgeltpunkte, regelalter, berufsstartalter);
             }
 
-            double zurechnungsalter = Rechengroessen.A(prognosejahr).Jahre;
+            double zurechnungsalter = Rechengroessen.ZurechnungszeitAlter(prognosejahr).Jahre;
             // Without contributions up to this age, only the points earned so far are projected to
             // it.
             if (Eingaben.BeitraegeBisZurechnungsalter)
@@ -230,7 +230,7 @@ namespace Finanzplaner.Rechner
                 return;
             }
 
-            DateTime fruehesterRentenbeginn = Rechengroessen.A(Eingaben.Geburtsdatum, Eingaben.GradDerBehinderung);
+            DateTime fruehesterRentenbeginn = Rechengroessen.FruehesterRentenbeginn(Eingaben.Geburtsdatum, Eingaben.GradDerBehinderung);
 
             Ergebnis.Regelaltersrente = Ergebnis.EntgeltpunkteRegelaltersrente * Ergebnis.Rentenwert;
             if (Eingaben.AngenommeneRentensteigerung != 0d)

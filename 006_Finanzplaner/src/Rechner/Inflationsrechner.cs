@@ -65,7 +65,7 @@ namespace Finanzplaner.Rechner
 			// added just before it.
 			for (int jahr = 1962; jahr <= Ergebnis.LetztesJahr; jahr++)
 			{
-				FuegeJahrHinzu(jahr, Rechengroessen.L(jahr));
+				FuegeJahrHinzu(jahr, Rechengroessen.Inflationsrate(jahr));
 			}
 			Eingaben.KaufkrafterhaltGewuenschteKaufkraft = 1000.0;
 			Eingaben.KaufkrafterhaltInflationsrate = 2.5;

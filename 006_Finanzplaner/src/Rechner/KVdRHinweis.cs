@@ -47,11 +47,11 @@ namespace Finanzplaner.Rechner
         public string Hinweis2A => "(*) Freiw. Versicherter Rentner (§ 106 SGB VI)\r\nRentenbezieher, die freiwillig in der gesetzlichen Krankenversicherung oder bei einem Krankenversicherungsunternehmen, das der deutschen Aufsicht unterliegt, versichert sind, erhalten auf Antrag zu ihrer Rente einen Zuschuss zu den Aufwendungen für die Krankenversicherung.";
 
         /// <summary>
-        /// This text is rebuilt on every read, and Rechengroessen.A is called twice with the
+        /// This text is rebuilt on every read, and Rechengroessen.KV_Satz is called twice with the
         /// current year. Both percentages use "0.00", which follows the current culture's decimal
         /// separator. In a German culture that is a comma, matching the surrounding German text.
         /// </summary>
-        public string HinweisPKV => $"Bei freiwillig und privat versicherten Rentnern wird der Zuschuss in Höhe des halben Betrags geleistet, der sich nach der Anwendung des um 0,9 Beitragspunkte geminderten allgemeine Beitragssatzes in Höhe von " + $"{(Rechengroessen.A(DateTime.Today.Year, true) * 100 + 0.9).ToString("0.00")}% auf den Zahlbetrag der Rente ergibt. Der Zuschuss beträgt demnach {(Rechengroessen.A(DateTime.Today.Year, true) * 0.5 * 100).ToString("0.00")}% der Rente.{Environment.NewLine}Für private versicherte Rentner gelten die Beitrags/ Prämienregelungen des jeweiligen privaten Krankenversicherungsunternehmens. Die Beiträge zahlt der Rentner in voller Höhe selbst.";
+        public string HinweisPKV => $"Bei freiwillig und privat versicherten Rentnern wird der Zuschuss in Höhe des halben Betrags geleistet, der sich nach der Anwendung des um 0,9 Beitragspunkte geminderten allgemeine Beitragssatzes in Höhe von " + $"{(Rechengroessen.KV_Satz(DateTime.Today.Year, true) * 100 + 0.9).ToString("0.00")}% auf den Zahlbetrag der Rente ergibt. Der Zuschuss beträgt demnach {(Rechengroessen.KV_Satz(DateTime.Today.Year, true) * 0.5 * 100).ToString("0.00")}% der Rente.{Environment.NewLine}Für private versicherte Rentner gelten die Beitrags/ Prämienregelungen des jeweiligen privaten Krankenversicherungsunternehmens. Die Beiträge zahlt der Rentner in voller Höhe selbst.";
 
         public string HinweisZuschussUB => "Freiw. Versicherter Rentner (§ 106 SGB VI), private krankenversicherte Rentner";
 
@@ -73,7 +73,7 @@ namespace Finanzplaner.Rechner
         public string HinweisZuschuss2 => "versichert sind.";
 
         /// <summary>
-        /// Unlike the constant texts, this body calls Rechengroessen.A for the current year, so its
+        /// Unlike the constant texts, this body calls Rechengroessen.KV_Zusatzbeitrag for the current year, so its
         /// output depends on the clock and on that call.
         /// </summary>
         public string HinweisZuschussHoehe
@@ -83,7 +83,7 @@ namespace Finanzplaner.Rechner
                 // The year is read from the system clock on every access, so the text changes at
                 // the turn of the year without the object being recreated.
                 var jahr = DateTime.Today.Year;
-                var BeitragssatzAllgemein = Rechengroessen.A(jahr, 0d);
+                var BeitragssatzAllgemein = Rechengroessen.KV_Zusatzbeitrag(jahr, 0d);
                 // The shown rate is half of 14.6 plus the value for the year, formatted with at
                 // most two decimals. For example, a value of 1.7 gives (14.6 + 1.7) * 0.5 = 8.15,
                 // shown as "8.15" or "8,15" depending on the current culture.

@@ -169,7 +169,7 @@ namespace Finanzplaner.Rechner
         /// amounts go through different formatting calls, so they may be shown in different styles.
         /// </summary>
         public string HinweisPauschbetrag =>
-         "<p>Hier können Sie den Sparer-Pauschbetrag (gem. § 20 Absatz 9 EStG) erfassen. Dieser beträgt für ledige " + Rechengroessen.B(DateTime.Today.Year).toEuroStringOhneCents(false, false) + " und für verheiratete " + (2 * Rechengroessen.B(DateTime.Today.Year)).toEuroString(eStringFormatZero.value, false) + ".</p>";
+         "<p>Hier können Sie den Sparer-Pauschbetrag (gem. § 20 Absatz 9 EStG) erfassen. Dieser beträgt für ledige " + Rechengroessen.SparerPauschbetrag(DateTime.Today.Year).toEuroStringOhneCents(false, false) + " und für verheiratete " + (2 * Rechengroessen.SparerPauschbetrag(DateTime.Today.Year)).toEuroString(eStringFormatZero.value, false) + ".</p>";
 
         public string HinweisVertragswert =>
             "<p>Das Vertragsguthaben ist der Vertragswert zum v. g. Termin. Häufig liegt der Vertragswert in der ersten Hälfte der Laufzeit unter der Summe der eingezahlten Beiträge. " +

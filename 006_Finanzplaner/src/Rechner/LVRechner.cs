@@ -293,7 +293,7 @@ namespace Finanzplaner.Rechner
 				jahr = prognosedatum.Year;
 			}
 			Ergebnis.Hinweis1 = "Anstelle der einmaligen Kapitalauszahlung kann bei Rentenversicherungen die Auszahlung in Form einer lebenslangen Leibrente gewählt werden.\r\nDie Besteuerung richtet sich hier nach dem erreichten Alter des Rentenempfängers bei Rentenbeginn und dem Überschreiten des geltenden Grundfreibetrages.\r\nDer Grundfreibetrag ab dem Jahr " + jahr + " beträgt " + Rechengroessen.Grundfreibetrag(jahr).toEuroString(eStringFormatZero.value, false) + " für Ledige und " + (Rechengroessen.Grundfreibetrag(jahr) * 2.0).toEuroString(eStringFormatZero.value, false) + " für Verheiratete.";
-			int ertragsanteil = Rechengroessen.ljx(Person.LVRechnerEingaben.Ablaufalter.Jahre);
+			int ertragsanteil = Rechengroessen.ErtragsanteilAb2005(Person.LVRechnerEingaben.Ablaufalter.Jahre);
 			Ergebnis.Hinweis2 = "Nach § 22 EStG. beträgt der steuerpflichtige Ertragsanteil der Leibrente bei einem " + Person.LVRechnerEingaben.Ablaufalter.Jahre + "-jährigen Rentenempfänger nur " + ertragsanteil + "% der bezogenen Rente.\r\nDas heißt, nur " + ertragsanteil + "% der laufenden Rente sind steuerpflichtig und " + (100 - ertragsanteil) + "% der laufenden Rente sind steuerfrei.";
 			// Months from the maturity date to the life expectancy point are the payout period for
 			// the possible annuity.

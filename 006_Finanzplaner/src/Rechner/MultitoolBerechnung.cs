@@ -305,7 +305,7 @@ namespace Finanzplaner.Rechner
 						Ergebnisse.SteuerText = "15% TFS, l. stpfl. " + _steuerEingaben.Steueranteil.ToString("0") + "%; " + _steuerEingaben.Steuerbelastung.ToString("0.00#") + "% AgSt";
 						break;
 					case eSteuerart.Ertragsanteil:
-						Ergebnisse.Ertragsanteil = Rechengroessen.ljx(_steuerEingaben.AlterBeiRentenbeginn.Jahre);
+						Ergebnisse.Ertragsanteil = Rechengroessen.ErtragsanteilAb2005(_steuerEingaben.AlterBeiRentenbeginn.Jahre);
 						_parameter.M = Ergebnisse.Ertragsanteil;
 						_parameter.L = _steuerEingaben.Steuerbelastung;
 						Ergebnisse.HinweisTextSteuern = string.Empty;

@@ -587,23 +587,23 @@ namespace Finanzplaner.Rechner
                                     // settings, so fall.Partner must be set in that case.
                                     var pp = zuordnung == eZuordnung.Kunde ? fall.Kunde : fall.Partner;
                                     // The benefit is the given percentage of the cost above
-                                    // Rechengroessen.C for that grade. Example: cost 3,000, value
+                                    // Rechengroessen.PflegeleistungStationaer for that grade. Example: cost 3,000, value
                                     // 1,200 and 50 percent give (3,000 - 1,200) * 0.5 = 900. If
                                     // the value exceeds the cost, Math.Max keeps the contribution
                                     // at 0 instead of letting it go negative.
-                                    PflegeleistungStationaer[0] += Math.Max((pp.SVAngaben.PflegeStationaer.PflegeGrad1Kosten - Rechengroessen.C(fall.Prognosedatum, ePflegegrad.PflegeGrad1)) * versicherung.Leistungen.Pflege.Stationaer.ProzentPG1*0.01, 0);
-                                    PflegeleistungStationaer[1] += Math.Max((pp.SVAngaben.PflegeStationaer.PflegeGrad2Kosten - Rechengroessen.C(fall.Prognosedatum, ePflegegrad.PflegeGrad2)) * versicherung.Leistungen.Pflege.Stationaer.ProzentPG2*0.01, 0);
-                                    PflegeleistungStationaer[2] += Math.Max((pp.SVAngaben.PflegeStationaer.PflegeGrad3Kosten - Rechengroessen.C(fall.Prognosedatum, ePflegegrad.PflegeGrad3)) * versicherung.Leistungen.Pflege.Stationaer.ProzentPG3*0.01, 0);
-                                    PflegeleistungStationaer[3] += Math.Max((pp.SVAngaben.PflegeStationaer.PflegeGrad4Kosten - Rechengroessen.C(fall.Prognosedatum, ePflegegrad.PflegeGrad4)) * versicherung.Leistungen.Pflege.Stationaer.ProzentPG4*0.01, 0);
-                                    PflegeleistungStationaer[4] += Math.Max((pp.SVAngaben.PflegeStationaer.PflegeGrad5Kosten - Rechengroessen.C(fall.Prognosedatum, ePflegegrad.PflegeGrad5)) * versicherung.Leistungen.Pflege.Stationaer.ProzentPG5*0.01, 0); ;
+                                    PflegeleistungStationaer[0] += Math.Max((pp.SVAngaben.PflegeStationaer.PflegeGrad1Kosten - Rechengroessen.PflegeleistungStationaer(fall.Prognosedatum, ePflegegrad.PflegeGrad1)) * versicherung.Leistungen.Pflege.Stationaer.ProzentPG1*0.01, 0);
+                                    PflegeleistungStationaer[1] += Math.Max((pp.SVAngaben.PflegeStationaer.PflegeGrad2Kosten - Rechengroessen.PflegeleistungStationaer(fall.Prognosedatum, ePflegegrad.PflegeGrad2)) * versicherung.Leistungen.Pflege.Stationaer.ProzentPG2*0.01, 0);
+                                    PflegeleistungStationaer[2] += Math.Max((pp.SVAngaben.PflegeStationaer.PflegeGrad3Kosten - Rechengroessen.PflegeleistungStationaer(fall.Prognosedatum, ePflegegrad.PflegeGrad3)) * versicherung.Leistungen.Pflege.Stationaer.ProzentPG3*0.01, 0);
+                                    PflegeleistungStationaer[3] += Math.Max((pp.SVAngaben.PflegeStationaer.PflegeGrad4Kosten - Rechengroessen.PflegeleistungStationaer(fall.Prognosedatum, ePflegegrad.PflegeGrad4)) * versicherung.Leistungen.Pflege.Stationaer.ProzentPG4*0.01, 0);
+                                    PflegeleistungStationaer[4] += Math.Max((pp.SVAngaben.PflegeStationaer.PflegeGrad5Kosten - Rechengroessen.PflegeleistungStationaer(fall.Prognosedatum, ePflegegrad.PflegeGrad5)) * versicherung.Leistungen.Pflege.Stationaer.ProzentPG5*0.01, 0); ;
 
                                     // Same rule for home care, but using the home care costs and
-                                    // Rechengroessen.B.
-                                    PflegeleistungAmbulant[0] += Math.Max((pp.SVAngaben.PflegeAmbulant.PflegeGrad1Kosten - Rechengroessen.B(fall.Prognosedatum, ePflegegrad.PflegeGrad1)) * versicherung.Leistungen.Pflege.AmbulantPflegedienst.ProzentPG1*0.01, 0);
-                                    PflegeleistungAmbulant[1] += Math.Max((pp.SVAngaben.PflegeAmbulant.PflegeGrad2Kosten - Rechengroessen.B(fall.Prognosedatum, ePflegegrad.PflegeGrad2)) * versicherung.Leistungen.Pflege.AmbulantPflegedienst.ProzentPG2*0.01, 0);
-                                    PflegeleistungAmbulant[2] += Math.Max((pp.SVAngaben.PflegeAmbulant.PflegeGrad3Kosten - Rechengroessen.B(fall.Prognosedatum, ePflegegrad.PflegeGrad3)) * versicherung.Leistungen.Pflege.AmbulantPflegedienst.ProzentPG3*0.01, 0);
-                                    PflegeleistungAmbulant[3] += Math.Max((pp.SVAngaben.PflegeAmbulant.PflegeGrad4Kosten - Rechengroessen.B(fall.Prognosedatum, ePflegegrad.PflegeGrad4)) * versicherung.Leistungen.Pflege.AmbulantPflegedienst.ProzentPG4*0.01, 0);
-                                    PflegeleistungAmbulant[4] += Math.Max((pp.SVAngaben.PflegeAmbulant.PflegeGrad5Kosten - Rechengroessen.B(fall.Prognosedatum, ePflegegrad.PflegeGrad5)) * versicherung.Leistungen.Pflege.AmbulantPflegedienst.ProzentPG5*0.01, 0);
+                                    // Rechengroessen.Pflegesachleistung.
+                                    PflegeleistungAmbulant[0] += Math.Max((pp.SVAngaben.PflegeAmbulant.PflegeGrad1Kosten - Rechengroessen.Pflegesachleistung(fall.Prognosedatum, ePflegegrad.PflegeGrad1)) * versicherung.Leistungen.Pflege.AmbulantPflegedienst.ProzentPG1*0.01, 0);
+                                    PflegeleistungAmbulant[1] += Math.Max((pp.SVAngaben.PflegeAmbulant.PflegeGrad2Kosten - Rechengroessen.Pflegesachleistung(fall.Prognosedatum, ePflegegrad.PflegeGrad2)) * versicherung.Leistungen.Pflege.AmbulantPflegedienst.ProzentPG2*0.01, 0);
+                                    PflegeleistungAmbulant[2] += Math.Max((pp.SVAngaben.PflegeAmbulant.PflegeGrad3Kosten - Rechengroessen.Pflegesachleistung(fall.Prognosedatum, ePflegegrad.PflegeGrad3)) * versicherung.Leistungen.Pflege.AmbulantPflegedienst.ProzentPG3*0.01, 0);
+                                    PflegeleistungAmbulant[3] += Math.Max((pp.SVAngaben.PflegeAmbulant.PflegeGrad4Kosten - Rechengroessen.Pflegesachleistung(fall.Prognosedatum, ePflegegrad.PflegeGrad4)) * versicherung.Leistungen.Pflege.AmbulantPflegedienst.ProzentPG4*0.01, 0);
+                                    PflegeleistungAmbulant[4] += Math.Max((pp.SVAngaben.PflegeAmbulant.PflegeGrad5Kosten - Rechengroessen.Pflegesachleistung(fall.Prognosedatum, ePflegegrad.PflegeGrad5)) * versicherung.Leistungen.Pflege.AmbulantPflegedienst.ProzentPG5*0.01, 0);
                                 }
 
                                 break;

@@ -63,11 +63,11 @@ namespace Finanzplaner.Rechner
         {
             DateTime DatumEingeben = new DateTime(2017, 1, 1);
 
-            Ergebnisse.LeistungenPG1 = Rechengroessen.C(DatumEingeben, ePflegegrad.PflegeGrad1);
-            Ergebnisse.LeistungenPG2 = Rechengroessen.C(DatumEingeben, ePflegegrad.PflegeGrad2);
-            Ergebnisse.LeistungenPG3 = Rechengroessen.C(DatumEingeben, ePflegegrad.PflegeGrad3);
-            Ergebnisse.LeistungenPG4 = Rechengroessen.C(DatumEingeben, ePflegegrad.PflegeGrad4);
-            Ergebnisse.LeistungenPG5 = Rechengroessen.C(DatumEingeben, ePflegegrad.PflegeGrad5);
+            Ergebnisse.LeistungenPG1 = Rechengroessen.PflegeleistungStationaer(DatumEingeben, ePflegegrad.PflegeGrad1);
+            Ergebnisse.LeistungenPG2 = Rechengroessen.PflegeleistungStationaer(DatumEingeben, ePflegegrad.PflegeGrad2);
+            Ergebnisse.LeistungenPG3 = Rechengroessen.PflegeleistungStationaer(DatumEingeben, ePflegegrad.PflegeGrad3);
+            Ergebnisse.LeistungenPG4 = Rechengroessen.PflegeleistungStationaer(DatumEingeben, ePflegegrad.PflegeGrad4);
+            Ergebnisse.LeistungenPG5 = Rechengroessen.PflegeleistungStationaer(DatumEingeben, ePflegegrad.PflegeGrad5);
 
             Ergebnisse.GesamtkostenPG1 = Eingaben.EigenanteilPG1 + Ergebnisse.LeistungenPG1;
             Ergebnisse.GesamtkostenPG2 = Eingaben.EigenanteilPG2 + Ergebnisse.LeistungenPG2;

@@ -35,13 +35,13 @@ namespace Finanzplaner.Rechner
                     objZeile.Spalte1 = intJahr.ToString();
                 // Spalte2 holds the taxable share (O) and Spalte3 the deductible share (A × 100).
                 // The columns are in the opposite order to Wert1 and Wert2 below.
-                objZeile.Spalte2 = Rechengroessen.O(intJahr).ToString("0.0") + "%";
+                objZeile.Spalte2 = Rechengroessen.Besteuerungsanteil(intJahr).ToString("0.0") + "%";
                 objZeile.Spalte3 = (Berechnungen.A(intJahr) * 100.0).ToString("0") + "%";
 
                 // Wert1 is the deductible share and Wert2 the taxable share. The chart and tooltip
                 // below rely on this mapping.
                 objZeile.Wert1 = Berechnungen.A(intJahr) * 100.0;
-                objZeile.Wert2 = Rechengroessen.O(intJahr);
+                objZeile.Wert2 = Rechengroessen.Besteuerungsanteil(intJahr);
                 Besteurungsanteil.Add(objZeile);
             }
 
@@ -89,8 +89,8 @@ namespace Finanzplaner.Rechner
                 if (intJahr == 97) objZeile.Spalte1 = "ab 97"; else objZeile.Spalte1 = intJahr.ToString();
                 // Spalte2 is the rate charted as "bis 2004" (ljw) and Spalte3 the rate charted as
                 // "ab 2005" (ljx), matching the "statt … nun" tooltip.
-                objZeile.Spalte2 = Rechengroessen.ljw(intJahr).ToString("0") + "%";
-                objZeile.Spalte3 = Rechengroessen.ljx(intJahr).ToString("0") + "%";
+                objZeile.Spalte2 = Rechengroessen.ErtragsanteilBis2004(intJahr).ToString("0") + "%";
+                objZeile.Spalte3 = Rechengroessen.ErtragsanteilAb2005(intJahr).ToString("0") + "%";
                 Ertragsanteilbesteuerung.Add(objZeile);
             }
 
@@ -139,16 +139,16 @@ namespace Finanzplaner.Rechner
             {
                 RentenbesteuerungZeile objZeile = new RentenbesteuerungZeile();
                 objZeile.Spalte1 = intJahr.ToString();
-                objZeile.Spalte2 = Rechengroessen.lju(intJahr).ToString("0") + "%";
+                objZeile.Spalte2 = Rechengroessen.ErtragsanteilAbgekuerzteLeibrente(intJahr).ToString("0") + "%";
 
                 // Durations 1 and 2 have no value in the third and fourth columns. They show
                 // "entfällt" and "-" instead.
                 if (intJahr > 2)
                 {
-                    objZeile.Spalte3 = Rechengroessen.ljv(intJahr).ToString();
+                    objZeile.Spalte3 = Rechengroessen.AbgekuerzteLeibrenteGrenzalter(intJahr).ToString();
                     // Passes ljv's result to ljx, the same lookup that fills the "ab 2005" column
                     // of the Ertragsanteil table.
-                    objZeile.Spalte4 = Rechengroessen.ljx(Rechengroessen.ljv(intJahr)).ToString("0") + "%";
+                    objZeile.Spalte4 = Rechengroessen.ErtragsanteilAb2005(Rechengroessen.AbgekuerzteLeibrenteGrenzalter(intJahr)).ToString("0") + "%";
                 }
                 else
                 {
@@ -219,7 +219,7 @@ namespace Finanzplaner.Rechner
         /// Recomputed on every read from Jahr. The married cap shown is always twice the single cap
         /// from MaximalBeitragBasisRente(Jahr, 0).
         /// </summary>
-        public string HinweisRentenbesteuerngvsAbsetzbarkeit => $"Im Jahr 2005 wurde mit dem Alterseinkünftegesetz der schrittweise Übergang zur nachgelagerten Besteuerung von Renteneinkünften der Schicht 1 neu geregelt. Demnach werden Renten aus den gesetzlichen Versorgungssystemen, wie auch die Renten aus der Basisrente nach Rürup nachgelagert besteuert. Rentner des Jahres 2005 mussten 50 % der Renten aus der Schicht 1 versteuern. Für Erstrentner des Jahres {Jahr.ToString()} beträgt der Besteuerungsanteil  der Schicht 1 Renten {Rechengroessen.O(Jahr).ToString()}%. Erstrentner des Jahres 2056 müssen 100% der Renteneinkünfte aus der Schicht 1 versteuern.\r\n\r\nAndererseits gehören seit dem Jahr 2005 die Beiträge zu den gesetzlichen Rentenversicherungssystemen oder der berufsständischen Versorgungswerke wie auch die Beiträge zur Basisrente (Rürup) steuerlich zu den Altersvorsorgeaufwendungen der Schicht 1. Von diesen Zahlungen berücksichtigt das Finanzamt innerhalb der Höchstbeträge von {Rechengroessen.MaximalBeitragBasisRente(Jahr, 0).ToString("#,##0")}.- € für Ledige und {(2 * Rechengroessen.MaximalBeitragBasisRente(Jahr, 0)).ToString("#,##0")}.- € für Verheiratete für {Jahr.ToString()} bereits {(Berechnungen.A(Jahr) * 100.0).ToString()}% dieser Aufwendungen steuermindernd. Der Umfang der Steuervergünstigung in der Einzahlphase steigt in den nächsten Jahren kontinuierlich an. Ab dem Jahr 2023 akzeptiert das Finanzamt dann 100 % der Altersvorsorgebeiträge zur Schicht 1 als Sonderausgaben.";
+        public string HinweisRentenbesteuerngvsAbsetzbarkeit => $"Im Jahr 2005 wurde mit dem Alterseinkünftegesetz der schrittweise Übergang zur nachgelagerten Besteuerung von Renteneinkünften der Schicht 1 neu geregelt. Demnach werden Renten aus den gesetzlichen Versorgungssystemen, wie auch die Renten aus der Basisrente nach Rürup nachgelagert besteuert. Rentner des Jahres 2005 mussten 50 % der Renten aus der Schicht 1 versteuern. Für Erstrentner des Jahres {Jahr.ToString()} beträgt der Besteuerungsanteil  der Schicht 1 Renten {Rechengroessen.Besteuerungsanteil(Jahr).ToString()}%. Erstrentner des Jahres 2056 müssen 100% der Renteneinkünfte aus der Schicht 1 versteuern.\r\n\r\nAndererseits gehören seit dem Jahr 2005 die Beiträge zu den gesetzlichen Rentenversicherungssystemen oder der berufsständischen Versorgungswerke wie auch die Beiträge zur Basisrente (Rürup) steuerlich zu den Altersvorsorgeaufwendungen der Schicht 1. Von diesen Zahlungen berücksichtigt das Finanzamt innerhalb der Höchstbeträge von {Rechengroessen.MaximalBeitragBasisRente(Jahr, 0).ToString("#,##0")}.- € für Ledige und {(2 * Rechengroessen.MaximalBeitragBasisRente(Jahr, 0)).ToString("#,##0")}.- € für Verheiratete für {Jahr.ToString()} bereits {(Berechnungen.A(Jahr) * 100.0).ToString()}% dieser Aufwendungen steuermindernd. Der Umfang der Steuervergünstigung in der Einzahlphase steigt in den nächsten Jahren kontinuierlich an. Ab dem Jahr 2023 akzeptiert das Finanzamt dann 100 % der Altersvorsorgebeiträge zur Schicht 1 als Sonderausgaben.";
         
         public string HinweisRentenbesteuerung => "Seit Einführung des Alterseinkünftegesetzes ab 2005 beträgt der zu versteuernde Anteil für alle Renten der Schicht 1 (gesetzliche Altersrenten, Versorgungswerkrenten, Rürup-Renten, Renten der landwirtschaftlichen Alterskassen, Künstlersozialkasse, etc.) 50%. Dieser Besteuerungsanteil gilt sowohl für Bestandsrentner als auch für Neurentner des Jahres 2005. Für die Rentenempfänger von 2005 bleibt der Besteuerungsanteil von 50% künftig bestehen. Für Neurentner der kommenden Rentenbeginnjahre steigt der Besteuerungsanteil bis 2020 um 2% pro Jahr; von 2020 bis 2022 um 1% pro Jahr, und ab 2022 um 0,5% pro Jahr und wird für diese, bezogen auf die ursprüngliche Rentenhöhe festgeschrieben. Für Neurentner des Jahres 2058 beträgt der Besteuerungsanteil 100%.";
         

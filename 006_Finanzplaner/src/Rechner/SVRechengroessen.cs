@@ -104,7 +104,7 @@ namespace Finanzplaner.Rechner
             d.Grundfreibetrag = Rechengroessen.Grundfreibetrag(jahr);
             d.RV_Satz = Rechengroessen.RV_Satz(jahr);
             d.ALV_Satz = Rechengroessen.ALV_Satz(jahr);
-            d.KV_Satz = Rechengroessen.A(jahr, true) * 100.0;
+            d.KV_Satz = Rechengroessen.KV_Satz(jahr, true) * 100.0;
             d.PV_Satz = Rechengroessen.PV_Satz(stichtag, West, false, eBeitragsanteil.Gesamt);
             d.PV_Zuschlag_Kinderlose = Rechengroessen.PV_Satz_Zuschlag(stichtag);
             d.bAV_SV_frei = d.BBG_RV_West * 0.04;
@@ -239,7 +239,7 @@ namespace Finanzplaner.Rechner
                 DateTime stichtag = new DateTime(jahr, 1, 1);
                 var g = new SVRechengroessenGKVJahr { Jahr = jahr };
                 g.BBG = Rechengroessen.BBG_zur_KV(jahr) / 12.0;
-                g.KVSatz = Rechengroessen.A(jahr, true) * 100.0;
+                g.KVSatz = Rechengroessen.KV_Satz(jahr, true) * 100.0;
                 g.KVBeitrag = g.BBG * g.KVSatz / 100.0;
                 double pv = Rechengroessen.PV_Satz(stichtag, West, false, eBeitragsanteil.Gesamt);
                 double zuschlag = Rechengroessen.PV_Satz_Zuschlag(stichtag);

@@ -866,22 +866,22 @@ namespace Finanzplaner.Rechner
                 return "<P>Die Grunderwerbsteuer ist abhängig vom Bundesland und beträgt " +
                        "ab " + dtVergleich.ToString("dd.MM.yyyy") + ":" +
                        "<ul>" +
-                           "<li>Baden-Württemberg <b>" + Rechengroessen.A(eBundesland.BadenWuerttemberg, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
-                           "<li>Bayern <b>" + Rechengroessen.A(eBundesland.Bayern, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
-                           "<li>Berlin (Ost/West) <b>" + Rechengroessen.A(eBundesland.BerlinWest, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
-                           "<li>Brandenburg <b>" + Rechengroessen.A(eBundesland.Brandenburg, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
-                           "<li>Bremen <b>" + Rechengroessen.A(eBundesland.Bremen, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
-                           "<li>Hamburg <b>" + Rechengroessen.A(eBundesland.Hamburg, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
-                           "<li>Hessen <b>" + Rechengroessen.A(eBundesland.Hessen, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
-                           "<li>Mecklenburg-Vorpommern <b>" + Rechengroessen.A(eBundesland.MecklenburgVorpommern, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
-                           "<li>Niedersachsen <b>" + Rechengroessen.A(eBundesland.Niedersachsen, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
-                           "<li>Nordrhein-Westfalen <b>" + Rechengroessen.A(eBundesland.NordrheinWestfalen, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
-                           "<li>Rheinland-Pfalz <b>" + Rechengroessen.A(eBundesland.RheinlandPfalz, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
-                           "<li>Saarland <b>" + Rechengroessen.A(eBundesland.Saarland, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
-                           "<li>Sachsen <b>" + Rechengroessen.A(eBundesland.Sachsen, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
-                           "<li>Sachsen-Anhalt <b>" + Rechengroessen.A(eBundesland.SachsenAnhalt, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
-                           "<li>Schleswig-Holstein <b>" + Rechengroessen.A(eBundesland.SchleswigHolstein, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
-                           "<li>Thüringen <b>" + Rechengroessen.A(eBundesland.Thueringen, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
+                           "<li>Baden-Württemberg <b>" + Rechengroessen.KirchensteuerSatz(eBundesland.BadenWuerttemberg, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
+                           "<li>Bayern <b>" + Rechengroessen.KirchensteuerSatz(eBundesland.Bayern, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
+                           "<li>Berlin (Ost/West) <b>" + Rechengroessen.KirchensteuerSatz(eBundesland.BerlinWest, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
+                           "<li>Brandenburg <b>" + Rechengroessen.KirchensteuerSatz(eBundesland.Brandenburg, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
+                           "<li>Bremen <b>" + Rechengroessen.KirchensteuerSatz(eBundesland.Bremen, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
+                           "<li>Hamburg <b>" + Rechengroessen.KirchensteuerSatz(eBundesland.Hamburg, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
+                           "<li>Hessen <b>" + Rechengroessen.KirchensteuerSatz(eBundesland.Hessen, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
+                           "<li>Mecklenburg-Vorpommern <b>" + Rechengroessen.KirchensteuerSatz(eBundesland.MecklenburgVorpommern, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
+                           "<li>Niedersachsen <b>" + Rechengroessen.KirchensteuerSatz(eBundesland.Niedersachsen, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
+                           "<li>Nordrhein-Westfalen <b>" + Rechengroessen.KirchensteuerSatz(eBundesland.NordrheinWestfalen, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
+                           "<li>Rheinland-Pfalz <b>" + Rechengroessen.KirchensteuerSatz(eBundesland.RheinlandPfalz, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
+                           "<li>Saarland <b>" + Rechengroessen.KirchensteuerSatz(eBundesland.Saarland, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
+                           "<li>Sachsen <b>" + Rechengroessen.KirchensteuerSatz(eBundesland.Sachsen, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
+                           "<li>Sachsen-Anhalt <b>" + Rechengroessen.KirchensteuerSatz(eBundesland.SachsenAnhalt, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
+                           "<li>Schleswig-Holstein <b>" + Rechengroessen.KirchensteuerSatz(eBundesland.SchleswigHolstein, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
+                           "<li>Thüringen <b>" + Rechengroessen.KirchensteuerSatz(eBundesland.Thueringen, dtVergleich).toProzentString1(eStringFormatZero.value) + "</b></li>" +
                        "</ul>" +
                        "</p>";
             }

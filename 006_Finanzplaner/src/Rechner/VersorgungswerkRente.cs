@@ -86,17 +86,17 @@ namespace Finanzplaner.Rechner
                 + StringValueEnumConverter.GetStringValueOfEnumItem(e.LebenserwartungNach);
 
             Steuersaetze(e, r, fall.Prognosedatum.Year);
-            double anteil62 = Rechengroessen.O(beginn62.Year);
-            double anteil67 = Rechengroessen.O(beginn67.Year);
+            double anteil62 = Rechengroessen.Besteuerungsanteil(beginn62.Year);
+            double anteil67 = Rechengroessen.Besteuerungsanteil(beginn67.Year);
             int alter67 = Alter.Erstelle(geburt, beginn67).Jahre;
             int zeitrenteJahre = e.AuszahlungsdauerZeitrente.Jahre;
             r.BesteuerungsanteilRenteAb62 = anteil62;
             r.BesteuerungsanteilRenteAb67 = anteil67;
             r.BesteuerungsanteilRenteAb62Text = "Rentenbeginn " + beginn62.Year + ": " + anteil62.toProzentString();
             r.BesteuerungsanteilRenteAb67Text = "Rentenbeginn " + beginn67.Year + ": " + anteil67.toProzentString();
-            r.ErtragsanteilLeibrente = Rechengroessen.ljx(alter67);
-            int abAlter = Rechengroessen.ljv(zeitrenteJahre);
-            r.ErtragsanteilZeitrente = abAlter > 0 && alter67 >= abAlter ? Rechengroessen.ljx(alter67) : Rechengroessen.lju(zeitrenteJahre);
+            r.ErtragsanteilLeibrente = Rechengroessen.ErtragsanteilAb2005(alter67);
+            int abAlter = Rechengroessen.AbgekuerzteLeibrenteGrenzalter(zeitrenteJahre);
+            r.ErtragsanteilZeitrente = abAlter > 0 && alter67 >= abAlter ? Rechengroessen.ErtragsanteilAb2005(alter67) : Rechengroessen.ErtragsanteilAbgekuerzteLeibrente(zeitrenteJahre);
             r.Rentenkuerzung = e.Renteab67 > 0 ? (1 - e.Renteab62 / e.Renteab67) * 100 : 0;
 
             // Versorgungswerk: Beiträge, ihr absetzbarer Anteil je Kalenderjahr, Nettoaufwand und Renten.

@@ -512,7 +512,7 @@ namespace Finanzplaner.Rechner.BasisRente
             int alter = Alter.Erstelle(geburt, aus.BeginnZeitpunkt).Jahre;
             BasisRenteErgebnisVergleich v = new BasisRenteErgebnisVergleich();
             v.moeglichesVerrentungskapital = Math.Round(kapital, 2);
-            v.Steueranteil = alsLeibrente ? Rechengroessen.Ertragsanteil(alter) : Rechengroessen.O(aus.BeginnZeitpunkt.Year);
+            v.Steueranteil = alsLeibrente ? Rechengroessen.Ertragsanteil(alter) : Rechengroessen.Besteuerungsanteil(aus.BeginnZeitpunkt.Year);
             if (ein.Betrag > 0)
                 v.Kapitalkonto.AddZahlungen(ein.BeginnZeitpunkt, ein.EndZeitpunkt, ein.Betrag, 0d, 1, ein.Zahlungsweise, "Beitrag", DateTime.MaxValue, 0);
             if (aus.Betrag > 0)
