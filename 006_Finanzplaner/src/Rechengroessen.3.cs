@@ -302,7 +302,7 @@ namespace Finanzplaner
         /// 2021) that can be built up by a completed age: 6,000 € a year from 18 to 27 and 7,000 €
         /// a year from 28 to 67, in total at most 340,000 €.
         /// </summary>
-        public static double BasiszinsSatz(DateTime datum, int alter)
+        public static double PfaendungsschutzSchonvermoegen(DateTime datum, int alter)
         {
             double summe = 0;
             for (int jahr = 18; jahr <= Math.Min(alter, 67); jahr++)

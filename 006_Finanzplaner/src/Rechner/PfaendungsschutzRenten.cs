@@ -23,7 +23,7 @@ namespace Finanzplaner.Rechner
 			{
 				// The reference date is fixed, so the per-age amounts do not change with the
 				// current date. HinweisGrafik must use the same date.
-				this.Liste.Add(new PfaendungsschutzRentenDetail(i, Rechengroessen.BasiszinsSatz(new DateTime(2022, 1, 1), i)));
+				this.Liste.Add(new PfaendungsschutzRentenDetail(i, Rechengroessen.PfaendungsschutzSchonvermoegen(new DateTime(2022, 1, 1), i)));
 			}
 			this.Diagrammdaten = new BarChartDescription()
 			{
@@ -54,7 +54,7 @@ namespace Finanzplaner.Rechner
 		/// The value for age 67, the last age in Liste, is shown as the overall total. It must use
 		/// the same date as the constructor, or the text and the tallest bar diverge.
 		/// </summary>
-		public string HinweisGrafik { get => "Um Versicherten den Aufbau einer angemessenen Alterssicherung zu ermöglichen, kann unter Berücksichtigung der Entwicklung auf dem Kapitalmarkt, des Sterblichkeitsrisikos und der Höhe der Pfändungsfreigrenze, nach seinem Lebensalter gestaffelt, jährlich ein bestimmter Betrag unpfändbar auf der Grundlage eines in § 851c Absatz 1 ZPO bezeichneten Vertrags bis zu einer Gesamtsumme von " + Rechengroessen.BasiszinsSatz(new DateTime(2022, 1, 1), 67).ToString("#,##0") + " Euro angesammelt werden."; }
+		public string HinweisGrafik { get => "Um Versicherten den Aufbau einer angemessenen Alterssicherung zu ermöglichen, kann unter Berücksichtigung der Entwicklung auf dem Kapitalmarkt, des Sterblichkeitsrisikos und der Höhe der Pfändungsfreigrenze, nach seinem Lebensalter gestaffelt, jährlich ein bestimmter Betrag unpfändbar auf der Grundlage eines in § 851c Absatz 1 ZPO bezeichneten Vertrags bis zu einer Gesamtsumme von " + Rechengroessen.PfaendungsschutzSchonvermoegen(new DateTime(2022, 1, 1), 67).ToString("#,##0") + " Euro angesammelt werden."; }
 
 		public string Hinweis1 { get => "(1) Ansprüche auf Leistungen, die auf Grund von Verträgen gewährt werden, dürfen nur wie Arbeitseinkommen gepfändet werden, wenn"; }
 		public string Hinweis11 { get => "die Leistung in regelmäßigen Zeitabständen lebenslang und nicht vor Vollendung des 60. Lebensjahres oder nur bei Eintritt der Berufsunfähigkeit gewährt wird,"; }
