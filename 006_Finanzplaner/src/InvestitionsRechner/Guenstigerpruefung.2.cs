@@ -38,11 +38,11 @@ namespace Finanzplaner.InvestitionsRechner
 
 
 
-            foreach (Einnahme ein in this.fdc.Liste)
+            foreach (Einnahme ein in this.Einnahmen.Liste)
             {
                 if (ein.Aktiv == false) continue;
                 if (ein.Zuordnung != zuordnung) continue;
-                if (ein.Einnahmeart == eEinnahmeart.BerufsunfaehigkeitsrenteSchicht2) { btrInkl120RegelungBrutto += ein.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fdb.Jahr); }
+                if (ein.Einnahmeart == eEinnahmeart.BerufsunfaehigkeitsrenteSchicht2) { btrInkl120RegelungBrutto += ein.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(Eingaben.Jahr); }
             }
 
             // A pensioner in statutory insurance who has neither pension nor net payouts, outside
@@ -52,15 +52,15 @@ namespace Finanzplaner.InvestitionsRechner
             {
                 if (eingabenPerson.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Pflicht || eingabenPerson.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig)
                 {
-                    if (ausgabenPerson.summeRentenAuszahlung == 0 && ausgabenPerson.summeNettoAuszahlung == 0 && !fdb.ErwerbsminderungsRentenRechner)
+                    if (ausgabenPerson.summeRentenAuszahlung == 0 && ausgabenPerson.summeNettoAuszahlung == 0 && !Eingaben.ErwerbsminderungsRentenRechner)
                     {
                         // With two persons and a matching insurance situation, the person counts
                         // as family co-insured, and otherwise as voluntary.
-                        if (fdh.AnzahlPersonen == 2
-                            && ((zuordnung == eZuordnung.Kunde && fdb.Kunde.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Pflicht)
-                                || fdb.Kunde.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig
-                                || (zuordnung == eZuordnung.Partner && fdb.Partner.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Pflicht)
-                                || fdb.Partner.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig))
+                        if (Fall.AnzahlPersonen == 2
+                            && ((zuordnung == eZuordnung.Kunde && Eingaben.Kunde.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Pflicht)
+                                || Eingaben.Kunde.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig
+                                || (zuordnung == eZuordnung.Partner && Eingaben.Partner.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Pflicht)
+                                || Eingaben.Partner.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig))
                         {
                             kv = eKrankenversicherung.FamilienMitversicherung;
                             steuerfreierArbeitgeberAnteil = false;
@@ -77,18 +77,18 @@ namespace Finanzplaner.InvestitionsRechner
             ausgabenPerson.Versicherungstyp = kv;
             ausgabenPerson.SteuerfreierArbeitgeberAnteil = steuerfreierArbeitgeberAnteil;
 
-            double av_Anteil_KV_ZUSATZBEITRAGAN = Rechengroessen.KV_AN_Zusatzbeitrag(fdb.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, true, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
-            double av_Anteil_KV_ZUSATZBEITRAG_AG = Rechengroessen.KV_AG_Zusatzbeitrag(fdb.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
-            double av_Anteil_KV_ZUSATZBEITRAG_RENTNER = Rechengroessen.KV_AN_Zusatzbeitrag(fdb.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
+            double av_Anteil_KV_ZUSATZBEITRAGAN = Rechengroessen.KV_AN_Zusatzbeitrag(Eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, true, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
+            double av_Anteil_KV_ZUSATZBEITRAG_AG = Rechengroessen.KV_AG_Zusatzbeitrag(Eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
+            double av_Anteil_KV_ZUSATZBEITRAG_RENTNER = Rechengroessen.KV_AN_Zusatzbeitrag(Eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
 
-            double summeSV_Pflichtig = this.fdc.J(zuordnung).C + this.fdc.J(zuordnung).D + this.fdc.J(zuordnung).O + this.fdc.J(zuordnung).P + this.fdc.J(zuordnung).OB + ausgabenPerson.ZVKSVPflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung - ausgabenPerson.bAV_Anteil_SV_Anrechnungsfähig - ausgabenPerson.summeHalbwaisenrente;
+            double summeSV_Pflichtig = this.Einnahmen.J(zuordnung).C + this.Einnahmen.J(zuordnung).D + this.Einnahmen.J(zuordnung).O + this.Einnahmen.J(zuordnung).P + this.Einnahmen.J(zuordnung).OB + ausgabenPerson.ZVKSVPflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung - ausgabenPerson.bAV_Anteil_SV_Anrechnungsfähig - ausgabenPerson.summeHalbwaisenrente;
 
 
             if (steuerfreierArbeitgeberAnteil)
             {
                 if (eingabenPerson.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Pflicht || eingabenPerson.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig)
                 {
-                    summeSV_Pflichtig += (this.fdc.J(zuordnung).G + this.fdc.J(zuordnung).H + this.fdc.J(zuordnung).I);
+                    summeSV_Pflichtig += (this.Einnahmen.J(zuordnung).G + this.Einnahmen.J(zuordnung).H + this.Einnahmen.J(zuordnung).I);
                 }
             }
 
@@ -109,13 +109,13 @@ namespace Finanzplaner.InvestitionsRechner
                 }
             }
 
-            double eTNR = this.fdc.J(zuordnung).RB + this.fdd.JahresSumme(zuordnung);
+            double eTNR = this.Einnahmen.J(zuordnung).RB + this.Vorsorgen.JahresSumme(zuordnung);
 
             double nichtArbeitsentgelteOhneRentenOhnebAV_KV = 0;
             double nichtArbeitsentgelte = 0;
-            double basisinsolvenzgeldkranken = this.fdc.J(zuordnung).lmy();
+            double basisinsolvenzgeldkranken = this.Einnahmen.J(zuordnung).lmy();
 
-            foreach (Einnahme ein in this.fdc.Liste)
+            foreach (Einnahme ein in this.Einnahmen.Liste)
             {
                 if (ein.Aktiv == false) continue;
                 if (ein.Zuordnung != zuordnung) continue;
@@ -123,13 +123,13 @@ namespace Finanzplaner.InvestitionsRechner
                 if (ein.Einnahmeart == eEinnahmeart.Einkommensersatzleistungen) { nichtArbeitsentgelte += ein.Zahlungsstrom.Ergebnis.aktuellerWert; }
             }
 
-            foreach (Vorsorge vor in this.fdd.Liste)
+            foreach (Vorsorge vor in this.Vorsorgen.Liste)
             {
                 if (vor.Aktiv == false) continue;
                 if (vor.Zuordnung != zuordnung) continue;
                 if(vor.Vorsorgeart == eVorsorgeart.GesetzlicheAltersrente || vor.Vorsorgeart == eVorsorgeart.BerufsstaendigeVersorgung)
                 {
-                    nichtArbeitsentgelteOhneRentenOhnebAV_KV += vor.ZahlungsstromAuszahlungsphase.Ergebnis.Betraege.GetJahresWert(fdb.Jahr);
+                    nichtArbeitsentgelteOhneRentenOhnebAV_KV += vor.ZahlungsstromAuszahlungsphase.Ergebnis.Betraege.GetJahresWert(Eingaben.Jahr);
                 }
             }
 
@@ -154,7 +154,7 @@ namespace Finanzplaner.InvestitionsRechner
 
             if (kv == eKrankenversicherung.Pflicht)
             {
-                double summeSV_Pflichtig2 = fdd.SummebAVOhneEinmalauszahlung(zuordnung)  + ausgabenPerson.beitrag120telRegelung + btrInkl120RegelungBrutto;
+                double summeSV_Pflichtig2 = Vorsorgen.SummebAVOhneEinmalauszahlung(zuordnung)  + ausgabenPerson.beitrag120telRegelung + btrInkl120RegelungBrutto;
 
 
 
@@ -171,11 +171,11 @@ namespace Finanzplaner.InvestitionsRechner
 
                     double kvDurchschnittsSatz = ergebnis.KV_DurchschnittsSatz;
                     ausgabenPerson.kvDurchschnittsSatz = kvDurchschnittsSatz;
-                    ausgabenPerson.kvZusatzbeitrag = Rechengroessen.KV_AN_Zusatzbeitrag(eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag);
+                    ausgabenPerson.kvZusatzbeitrag = Rechengroessen.KV_AN_Zusatzbeitrag(eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag);
 
                     // beitragspflichteinnahmen bei voller Sozialversicherungspflicht
                     // Fal 1 (§ 240 SGB V)
-                    ausgabenPerson.KV_Pflichtiges_Einkommen = this.fdc.J(zuordnung).C + this.fdc.J(zuordnung).D + this.fdc.J(zuordnung).O + this.fdc.J(zuordnung).P + this.fdc.J(zuordnung).OB + fdc.J(zuordnung).G + fdc.J(zuordnung).H + fdc.J(zuordnung).I + ausgabenPerson.ZVKSVPflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung + ausgabenPerson.BerufsstaendigeVersorgung - ausgabenPerson.summeHalbwaisenrente;
+                    ausgabenPerson.KV_Pflichtiges_Einkommen = this.Einnahmen.J(zuordnung).C + this.Einnahmen.J(zuordnung).D + this.Einnahmen.J(zuordnung).O + this.Einnahmen.J(zuordnung).P + this.Einnahmen.J(zuordnung).OB + Einnahmen.J(zuordnung).G + Einnahmen.J(zuordnung).H + Einnahmen.J(zuordnung).I + ausgabenPerson.ZVKSVPflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung + ausgabenPerson.BerufsstaendigeVersorgung - ausgabenPerson.summeHalbwaisenrente;
 
                     // beitragspflichteinnahmen bei voller Sozialversicherungspflicht
                     // Fall 2 Kein Entgelt für Krankengeld beitragsfrei (beitragsfrei wegen bAV im Entgelt)
@@ -203,7 +203,7 @@ namespace Finanzplaner.InvestitionsRechner
                     if (summeSV_Pflichtig2 > 0)
                     {
 
-                        if (fdb.Jahr >= 2020) // §226 Abs 2 SGB V
+                        if (Eingaben.Jahr >= 2020) // §226 Abs 2 SGB V
                         {
                             // From 2020 the annual threshold (monthly value × 12) works two ways.
                             // For health insurance (Pflichtig3) it is an allowance, so only the
@@ -212,7 +212,7 @@ namespace Finanzplaner.InvestitionsRechner
                             // With a threshold of 100 a month (1,200 a year) and 2,000 of bAV, the
                             // KV base is 800 and the PV base is 2,000. With 1,000 of bAV, both
                             // bases are 0.
-                            double minestbeitragbav = Rechengroessen.BagatellgrenzebAV(fdb.Jahr, fdh.BezugsgroesseSteigerung) * 12;
+                            double minestbeitragbav = Rechengroessen.BagatellgrenzebAV(Eingaben.Jahr, Fall.BezugsgroesseSteigerung) * 12;
                             ausgabenPerson.GeringbeziehergrenzeBeruecksichtigt = true;
 
                             if (summeSV_Pflichtig3 > minestbeitragbav)  // PV429 max. vollem Satz 
@@ -234,7 +234,7 @@ namespace Finanzplaner.InvestitionsRechner
                             // Before 2020 the threshold is a pure cut-off for both KV and PV.
                             // Below it all three bAV bases drop to 0, and above it the full amount
                             // counts.
-                            if (summeSV_Pflichtig2 < Rechengroessen.BagatellgrenzebAV(fdb.Jahr, fdh.BezugsgroesseSteigerung) * 12)
+                            if (summeSV_Pflichtig2 < Rechengroessen.BagatellgrenzebAV(Eingaben.Jahr, Fall.BezugsgroesseSteigerung) * 12)
                             {
                                 summeSV_Pflichtig2 = 0;
                                 summeSV_Pflichtig3 = 0;
@@ -292,10 +292,10 @@ namespace Finanzplaner.InvestitionsRechner
 
                     double kvDurchschnittsSatz = ergebnis.KV_DurchschnittsSatz;
                     ausgabenPerson.kvDurchschnittsSatz = kvDurchschnittsSatz;
-                    ausgabenPerson.kvZusatzbeitrag = Rechengroessen.KV_AN_Zusatzbeitrag(eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag);
-                    ausgabenPerson.KV_Pflichtiges_Einkommen = this.fdc.J(zuordnung).C + this.fdc.J(zuordnung).D + this.fdc.J(zuordnung).O + this.fdc.J(zuordnung).P
+                    ausgabenPerson.kvZusatzbeitrag = Rechengroessen.KV_AN_Zusatzbeitrag(eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag);
+                    ausgabenPerson.KV_Pflichtiges_Einkommen = this.Einnahmen.J(zuordnung).C + this.Einnahmen.J(zuordnung).D + this.Einnahmen.J(zuordnung).O + this.Einnahmen.J(zuordnung).P
                         + ausgabenPerson.ZVKSVPflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung - ausgabenPerson.summeHalbwaisenrente + ausgabenPerson.BerufsstaendigeVersorgung +
-                        fdd.SummebAVOhneEinmalauszahlung(zuordnung) + ausgabenPerson.beitrag120telRegelung ;
+                        Vorsorgen.SummebAVOhneEinmalauszahlung(zuordnung) + ausgabenPerson.beitrag120telRegelung ;
 
                     // Fall bAV ist anrechnungsfähiges Einkommen
                     ausgabenPerson.KV_Pflichtiges_Einkommen -= ausgabenPerson.bAV_Anteil_SV_Anrechnungsfähig;
@@ -315,9 +315,9 @@ namespace Finanzplaner.InvestitionsRechner
 
                     if (summeSV_Pflichtig2 > 0)
                     {
-                        if (fdb.Jahr >= 2020) // §226 Abs 2 SGB V
+                        if (Eingaben.Jahr >= 2020) // §226 Abs 2 SGB V
                         {
-                            double minestbeitragbav = Rechengroessen.BagatellgrenzebAV(fdb.Jahr, fdh.BezugsgroesseSteigerung) * 12;
+                            double minestbeitragbav = Rechengroessen.BagatellgrenzebAV(Eingaben.Jahr, Fall.BezugsgroesseSteigerung) * 12;
                             ausgabenPerson.GeringbeziehergrenzeBeruecksichtigt = true;
 
                             if (summeSV_Pflichtig3 > minestbeitragbav)  // PV429 max. vollem Satz 
@@ -336,7 +336,7 @@ namespace Finanzplaner.InvestitionsRechner
                         }
                         else
                         {
-                            if (summeSV_Pflichtig2 < Rechengroessen.BagatellgrenzebAV(fdb.Jahr, fdh.BezugsgroesseSteigerung) * 12)
+                            if (summeSV_Pflichtig2 < Rechengroessen.BagatellgrenzebAV(Eingaben.Jahr, Fall.BezugsgroesseSteigerung) * 12)
                             {
                                 summeSV_Pflichtig2 = 0;
                                 summeSV_Pflichtig3 = 0;
@@ -368,7 +368,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                     ausgabenPerson.kv = avKVMitvolleRunden;
                     ausgabenPerson.kvDurchschnittsSatz = kvDurchschnittsSatz;
-                    ausgabenPerson.kvZusatzbeitrag = Rechengroessen.KV_AN_Zusatzbeitrag(eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag);
+                    ausgabenPerson.kvZusatzbeitrag = Rechengroessen.KV_AN_Zusatzbeitrag(eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag);
                     ausgabenPerson.pv = avAnteilPVMitVolleRunden;
                 }
             }
@@ -383,17 +383,17 @@ namespace Finanzplaner.InvestitionsRechner
                     double avAnteilPVMitVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && AZ > 22, eBeitragsanteil.AN) * 0.01;
                     double avAnteilPVgesamtVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && AZ > 22, eBeitragsanteil.Gesamt) * 0.01;
 
-                    // Income from fdc and fdd, minus NB and minus the earned part, leaves the
+                    // Income from Einnahmen and Vorsorgen, minus NB and minus the earned part, leaves the
                     // other income that voluntary members also pay on.
-                    double eTNR_minusnichtArbeitsentgelteOhneRentenOhnebAV_KV = fdc.J(zuordnung).RB + fdd.JahresSumme(zuordnung);
-                    double summeANWX = fdc.J(zuordnung).NB;
+                    double eTNR_minusnichtArbeitsentgelteOhneRentenOhnebAV_KV = Einnahmen.J(zuordnung).RB + Vorsorgen.JahresSumme(zuordnung);
+                    double summeANWX = Einnahmen.J(zuordnung).NB;
 
                     if (summeANWX != 0)
                     {
                         eTNR_minusnichtArbeitsentgelteOhneRentenOhnebAV_KV -= summeANWX;
                     }
 
-                    double summeSV_PflichtigFreiwillig = this.fdc.J(zuordnung).C + this.fdc.J(zuordnung).D + this.fdc.J(zuordnung).O + this.fdc.J(zuordnung).P + this.fdc.J(zuordnung).OB + fdc.J(zuordnung).G + fdc.J(zuordnung).H + fdc.J(zuordnung).I + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung - ausgabenPerson.summeHalbwaisenrente;
+                    double summeSV_PflichtigFreiwillig = this.Einnahmen.J(zuordnung).C + this.Einnahmen.J(zuordnung).D + this.Einnahmen.J(zuordnung).O + this.Einnahmen.J(zuordnung).P + this.Einnahmen.J(zuordnung).OB + Einnahmen.J(zuordnung).G + Einnahmen.J(zuordnung).H + Einnahmen.J(zuordnung).I + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung - ausgabenPerson.summeHalbwaisenrente;
 
                     double eTNR_minusbAVohneEinmalauszahlung = eTNR_minusnichtArbeitsentgelteOhneRentenOhnebAV_KV - summeSV_PflichtigFreiwillig;
 
@@ -480,7 +480,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                     ausgabenPerson.kv = averkKVmitVolleRunden;
                     ausgabenPerson.kvDurchschnittsSatz = ergebnis.KV_DurchschnittsSatz;
-                    ausgabenPerson.kvZusatzbeitrag = Rechengroessen.KV_AN_Zusatzbeitrag(eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag);
+                    ausgabenPerson.kvZusatzbeitrag = Rechengroessen.KV_AN_Zusatzbeitrag(eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag);
                     ausgabenPerson.KV_Pflichtiges_Einkommen = summeSV_Pflichtig2;
                     ausgabenPerson.sonstigeEinnahmen = summeSV_Pflichtig2OhneSteuerfreieAbgfindung;
                     ausgabenPerson.pv = avAnteilPVMitVolleRunden;
@@ -488,14 +488,14 @@ namespace Finanzplaner.InvestitionsRechner
                 else
                 {
 
-                    double avKVMitvolleRunden = eingabenPerson.Krankenversicherung.GKV_Beitragssatz * 0.01 + Rechengroessen.KV_AN_Zusatzbeitrag(fdb.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
+                    double avKVMitvolleRunden = eingabenPerson.Krankenversicherung.GKV_Beitragssatz * 0.01 + Rechengroessen.KV_AN_Zusatzbeitrag(Eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
                     double avAnteilPVMitVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && AZ > 22, eBeitragsanteil.Gesamt) * 0.01;
 
 
-                    double Basisleistungen_in_Bezug_anzahl_Monate_KV = Rechengroessen.KV_Satz(eingaben.Jahr, false) + Rechengroessen.KV_AN_Zusatzbeitrag(fdb.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
+                    double Basisleistungen_in_Bezug_anzahl_Monate_KV = Rechengroessen.KV_Satz(eingaben.Jahr, false) + Rechengroessen.KV_AN_Zusatzbeitrag(Eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
 
-                    ausgabenPerson.KV_Pflichtiges_Einkommen = fdc.J(zuordnung).RB + fdd.JahresSumme(zuordnung) + ausgabenPerson.beitrag120telRegelung;
-                    double summeANWX = fdc.J(zuordnung).NB;
+                    ausgabenPerson.KV_Pflichtiges_Einkommen = Einnahmen.J(zuordnung).RB + Vorsorgen.JahresSumme(zuordnung) + ausgabenPerson.beitrag120telRegelung;
+                    double summeANWX = Einnahmen.J(zuordnung).NB;
 
                     if (summeANWX != 0)
                     {
@@ -513,16 +513,16 @@ namespace Finanzplaner.InvestitionsRechner
                     // win. Self-employed people before their pension start use A(...) × 12 as the
                     // floor, and everyone else uses a third of the Bezugsgroesse. With a
                     // Bezugsgroesse of 45,000, the floor is 15,000.
-                    if (BerufsgruppeConverter.isFreiberuflerSelbstaendiger(eingabenPerson.Berufsgruppe) && ausgabenPerson.RentenbeginnJahr > fdb.Jahr)
+                    if (BerufsgruppeConverter.isFreiberuflerSelbstaendiger(eingabenPerson.Berufsgruppe) && ausgabenPerson.RentenbeginnJahr > Eingaben.Jahr)
                     {
-                        if (ausgabenPerson.KV_Pflichtiges_Einkommen < Rechengroessen.KV_MindestbemessungFreiwillige(fdb.Jahr,eingabenPerson.Krankenversicherung.FGKVGrenze) * 12)
+                        if (ausgabenPerson.KV_Pflichtiges_Einkommen < Rechengroessen.KV_MindestbemessungFreiwillige(Eingaben.Jahr,eingabenPerson.Krankenversicherung.FGKVGrenze) * 12)
                         {
-                            ausgabenPerson.KV_Pflichtiges_Einkommen = Rechengroessen.KV_MindestbemessungFreiwillige(fdb.Jahr, eingabenPerson.Krankenversicherung.FGKVGrenze) * 12;
+                            ausgabenPerson.KV_Pflichtiges_Einkommen = Rechengroessen.KV_MindestbemessungFreiwillige(Eingaben.Jahr, eingabenPerson.Krankenversicherung.FGKVGrenze) * 12;
                         }
                     }
-                    else if (ausgabenPerson.KV_Pflichtiges_Einkommen < Rechengroessen.Bezugsgroesse(fdb.Jahr, eingabenPerson.Bundesland, fdh.BezugsgroesseSteigerung) / 3)
+                    else if (ausgabenPerson.KV_Pflichtiges_Einkommen < Rechengroessen.Bezugsgroesse(Eingaben.Jahr, eingabenPerson.Bundesland, Fall.BezugsgroesseSteigerung) / 3)
                     {
-                        ausgabenPerson.KV_Pflichtiges_Einkommen = Rechengroessen.Bezugsgroesse(fdb.Jahr, eingabenPerson.Bundesland, fdh.BezugsgroesseSteigerung) / 3;
+                        ausgabenPerson.KV_Pflichtiges_Einkommen = Rechengroessen.Bezugsgroesse(Eingaben.Jahr, eingabenPerson.Bundesland, Fall.BezugsgroesseSteigerung) / 3;
                     }
 
 
@@ -545,7 +545,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                     ausgabenPerson.kv = avKVMitvolleRunden;
                     ausgabenPerson.kvDurchschnittsSatz = ergebnis.KV_DurchschnittsSatz;
-                    ausgabenPerson.kvZusatzbeitrag = Rechengroessen.KV_AN_Zusatzbeitrag(eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag);
+                    ausgabenPerson.kvZusatzbeitrag = Rechengroessen.KV_AN_Zusatzbeitrag(eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag);
                     ausgabenPerson.pv = avAnteilPVMitVolleRunden;
                 }
             }
@@ -561,16 +561,16 @@ namespace Finanzplaner.InvestitionsRechner
                 if (steuerfreierArbeitgeberAnteil)
                 {
 
-                    double Grenze_Zuschuss_KV = Rechengroessen.MaxAGZuschussPKV(eingaben.Jahr, true, fdh.BBGSteigerung, 0, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag);
-                    double Grenze_Zuschuss_Pflege = Rechengroessen.MaxAGZuschussPPV(eingaben.Jahr, eingabenPerson.Bundesland, fdh.BBGSteigerung, 0);
+                    double Grenze_Zuschuss_KV = Rechengroessen.MaxAGZuschussPKV(eingaben.Jahr, true, Fall.BBGSteigerung, 0, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag);
+                    double Grenze_Zuschuss_Pflege = Rechengroessen.MaxAGZuschussPPV(eingaben.Jahr, eingabenPerson.Bundesland, Fall.BBGSteigerung, 0);
 
                     // A pensioner's KV subsidy is half the pension-based contribution on the
                     // pension capped at the ceiling, and it never exceeds half the premium.
                     if (ausgabenPerson.summeRentenAuszahlung > 0)
                     {
-                        double Auf_Rente_Beitrag = Rechengroessen.KV_Satz(eingaben.Jahr, true) + Rechengroessen.KV_Zusatzbeitrag(eingaben.Jahr, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
+                        double Auf_Rente_Beitrag = Rechengroessen.KV_Satz(eingaben.Jahr, true) + Rechengroessen.KV_Zusatzbeitrag(eingaben.Jahr, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
 
-                        if (fdb.Jahr == ausgabenPerson.RentenbeginnJahr)
+                        if (Eingaben.Jahr == ausgabenPerson.RentenbeginnJahr)
                         {
                           
                             int Monatanzahl = ausgabenPerson.RentenbeginnZeitpunkt.Month; 
@@ -608,9 +608,9 @@ namespace Finanzplaner.InvestitionsRechner
                     // it overrides them.
                     if (BerufsgruppeConverter.isAN(eingabenPerson.Berufsgruppe) || eingabenPerson.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || eingabenPerson.Berufsgruppe == eBerufsgruppe.Rentner)
                     {
-                        if (ausgabenPerson.summeRentenAuszahlung == 0 && this.fdc.J(zuordnung).C == 0)
+                        if (ausgabenPerson.summeRentenAuszahlung == 0 && this.Einnahmen.J(zuordnung).C == 0)
                         {
-                            if (this.fdc.J(zuordnung).D == 0)
+                            if (this.Einnahmen.J(zuordnung).D == 0)
                             {
                                 ausgabenPerson.PKV_Zuschuss_KV = 0;
                                 ausgabenPerson.PKV_Zuschuss_Pflege = 0;
@@ -624,7 +624,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                     // The employee outlay is the whole PKV premium minus the subsidy, plus the
                     // employee half of unemployment insurance on C, capped at Basis_SV.
-                    ausgabenPerson.AN_Anteil = eingabenPerson.Krankenversicherung.Ergebnisse.PKV_GesamtBeitrag * 12 - ausgabenPerson.PKV_Zuschuss + Math.Min(this.fdc.J(zuordnung).C, Basis_SV) * av * 0.5;
+                    ausgabenPerson.AN_Anteil = eingabenPerson.Krankenversicherung.Ergebnisse.PKV_GesamtBeitrag * 12 - ausgabenPerson.PKV_Zuschuss + Math.Min(this.Einnahmen.J(zuordnung).C, Basis_SV) * av * 0.5;
 
                     ausgabenPerson.Summe_KV_BasisLeistungen = eingabenPerson.Krankenversicherung.PKV_BeitragBasisleistungen * 12;
                     ausgabenPerson.Summe_KV_BasisPflege = eingabenPerson.Krankenversicherung.PKV_BeitragPflege * 12;

@@ -14,14 +14,14 @@ namespace Finanzplaner.InvestitionsRechner
 
         void AddSonstigeVersicherungen(GuenstigerpruefungErgebnisse gpe)
         {
-            foreach (SonstigeVersicherung sv in fdh.SonstigeVersicherungen.Liste)
+            foreach (SonstigeVersicherung sv in Fall.SonstigeVersicherungen.Liste)
             {
                 if (sv.Aktiv == true)
                 {
                     double Praemie;
 
                     // Only the premium for the checked year counts.
-                    Praemie = sv.Einzahlung.Ergebnis.Betraege.GetJahresWert(fdb.Jahr);
+                    Praemie = sv.Einzahlung.Ergebnis.Betraege.GetJahresWert(Eingaben.Jahr);
 
                     // Zero premiums are skipped so no zero-amount entries appear, while negative
                     // amounts still pass and are added.

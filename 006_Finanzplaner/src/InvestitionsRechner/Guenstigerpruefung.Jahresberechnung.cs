@@ -6,8 +6,8 @@ namespace Finanzplaner.InvestitionsRechner
     public sealed partial class Guenstigerpruefung
     {
         /// <summary>
-        /// Computes one projection year, reading the year from fdb.Jahr. Besides ergebnisse it
-        /// writes fdb.KapitalKontoJahresAnfang and the current values of all active contracts and
+        /// Computes one projection year, reading the year from Eingaben.Jahr. Besides ergebnisse it
+        /// writes Eingaben.KapitalKontoJahresAnfang and the current values of all active contracts and
         /// expenses. For Riester contracts over the cap it also rewrites the stored yearly amount.
         /// Some result fields, such as the extraordinary burden, single-parent relief and loan
         /// interest, are set only on some branches. Values already in ergebnisse stay wherever
@@ -16,23 +16,23 @@ namespace Finanzplaner.InvestitionsRechner
         private void BerechneJahr(GuenstigerpruefungErgebnisse ergebnisse, bool kapitalkontoBerechnen, bool ueberschussInKapitalkonto)
         {
             // Aktuelle Jahreswerte der Vorsorgen und Ausgaben setzen
-            foreach (Vorsorge vorsorge in fdd.Liste)
+            foreach (Vorsorge vorsorge in Vorsorgen.Liste)
             {
                 // Current-year values of all active contracts are set first, because most later
                 // steps read aktuellerWert instead of the yearly tables.
                 if (vorsorge.Aktiv)
                 {
-                    vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.SetzeAktuelleWerte(fdb.Jahr);
-                    vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.aktuellerWert = vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.Betraege.GetJahresWert(fdb.Jahr);
+                    vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.SetzeAktuelleWerte(Eingaben.Jahr);
+                    vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.aktuellerWert = vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.Betraege.GetJahresWert(Eingaben.Jahr);
                 }
             }
 
             // The same for expenses; inactive ones keep their earlier current value.
-            foreach (Ausgabe ausgabe in fde.Liste)
+            foreach (Ausgabe ausgabe in Ausgaben.Liste)
             {
                 if (ausgabe.Aktiv)
                 {
-                    ausgabe.Zahlungsstrom.Ergebnis.aktuellerWert = ausgabe.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fdb.Jahr);
+                    ausgabe.Zahlungsstrom.Ergebnis.aktuellerWert = ausgabe.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(Eingaben.Jahr);
                 }
             }
 
@@ -45,11 +45,11 @@ namespace Finanzplaner.InvestitionsRechner
             double bavZusagePartner = 0d;
             double bavBeitragAGPartner = 0d;
 
-            A(ergebnisse.Kunde);
-            A(ergebnisse.Partner);
+            SetzeSummenZurueck(ergebnisse.Kunde);
+            SetzeSummenZurueck(ergebnisse.Partner);
 
             // Renten- und Nettoauszahlungen aus Einnahmen
-            foreach (Einnahme einnahme in fdc.Liste)
+            foreach (Einnahme einnahme in Einnahmen.Liste)
             {
                 // Statutory disability and survivor pensions count toward the assigned person's
                 // pension total. Incomes with any other Zuordnung are not counted here.
@@ -93,7 +93,7 @@ namespace Finanzplaner.InvestitionsRechner
             }
 
             // bAV-Beiträge und gesetzliche Renten aus Vorsorgen
-            foreach (Vorsorge vorsorge in fdd.Liste)
+            foreach (Vorsorge vorsorge in Vorsorgen.Liste)
             {
                 if (!vorsorge.Aktiv)
                     continue;
@@ -173,8 +173,8 @@ namespace Finanzplaner.InvestitionsRechner
             // the person is not GGF, freelancer, self-employed, civil servant, pensioner or
             // receiving a BU/EM pension. For those groups the capped value stands.
             if (bavBeitragKunde + bavBeitragAGKunde >= ergebnisse.BBG_SV_Kunde * 0.04 && bavBeitragAGKunde > 0d
-                && !BerufsgruppeConverter.isGGF(fdb.Kunde.Berufsgruppe) && fdb.Kunde.Berufsgruppe != eBerufsgruppe.Freiberufler && fdb.Kunde.Berufsgruppe != eBerufsgruppe.Selbstaendiger
-                && !BerufsgruppeConverter.isBeamter(fdb.Kunde.Berufsgruppe) && fdb.Kunde.Berufsgruppe != eBerufsgruppe.Rentner && fdb.Kunde.Berufsgruppe != eBerufsgruppe.BezieherEinerBUEM_Rente)
+                && !BerufsgruppeConverter.isGGF(Eingaben.Kunde.Berufsgruppe) && Eingaben.Kunde.Berufsgruppe != eBerufsgruppe.Freiberufler && Eingaben.Kunde.Berufsgruppe != eBerufsgruppe.Selbstaendiger
+                && !BerufsgruppeConverter.isBeamter(Eingaben.Kunde.Berufsgruppe) && Eingaben.Kunde.Berufsgruppe != eBerufsgruppe.Rentner && Eingaben.Kunde.Berufsgruppe != eBerufsgruppe.BezieherEinerBUEM_Rente)
             {
                 // The part of employee plus employer contribution above 4 % of the ceiling is
                 // taken off again. Example with a ceiling of 90,000: the limit is 3,600. Employee
@@ -187,12 +187,12 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.Kunde.bAV_Anteil_Steuerlich_Anrechnungsfaehig = bavBeitragKunde + bavZusageKunde;
 
             // With one person the partner's bAV fields are not touched in this year.
-            if (fdb.AnzahlPersonen == 2)
+            if (Eingaben.AnzahlPersonen == 2)
             {
                 ergebnisse.Partner.bAV_Anteil_SV_Anrechnungsfähig = Math.Min(bavBeitragPartner, ergebnisse.BBG_SV_Partner * 0.04) + Math.Min(bavZusagePartner, ergebnisse.BBG_SV_Partner * 0.04);
                 if (bavBeitragPartner + bavBeitragAGPartner >= ergebnisse.BBG_SV_Partner * 0.04 && bavBeitragAGPartner > 0d
-                    && !BerufsgruppeConverter.isGGF(fdb.Partner.Berufsgruppe) && fdb.Partner.Berufsgruppe != eBerufsgruppe.Freiberufler && !BerufsgruppeConverter.isBeamter(fdb.Partner.Berufsgruppe)
-                    && fdb.Partner.Berufsgruppe != eBerufsgruppe.Selbstaendiger && fdb.Partner.Berufsgruppe != eBerufsgruppe.Rentner && fdb.Partner.Berufsgruppe != eBerufsgruppe.BezieherEinerBUEM_Rente)
+                    && !BerufsgruppeConverter.isGGF(Eingaben.Partner.Berufsgruppe) && Eingaben.Partner.Berufsgruppe != eBerufsgruppe.Freiberufler && !BerufsgruppeConverter.isBeamter(Eingaben.Partner.Berufsgruppe)
+                    && Eingaben.Partner.Berufsgruppe != eBerufsgruppe.Selbstaendiger && Eingaben.Partner.Berufsgruppe != eBerufsgruppe.Rentner && Eingaben.Partner.Berufsgruppe != eBerufsgruppe.BezieherEinerBUEM_Rente)
                 {
                     ergebnisse.Partner.bAV_Anteil_SV_Anrechnungsfähig -= bavBeitragPartner + bavBeitragAGPartner - ergebnisse.BBG_SV_Partner * 0.04;
                 }
@@ -202,7 +202,7 @@ namespace Finanzplaner.InvestitionsRechner
             // 120tel-Regelung bei Kapitalauszahlungen und Abfindungen
             ergebnisse.Kunde.beitrag120telRegelung = 0d;
             ergebnisse.Partner.beitrag120telRegelung = 0d;
-            foreach (Vorsorge vorsorge in fdd.Liste)
+            foreach (Vorsorge vorsorge in Vorsorgen.Liste)
             {
                 if (!vorsorge.Aktiv || vorsorge.ZahlungsstromAuszahlungsphase.Zahlungsweise != eZahlungsweise.Einmal)
                     continue;
@@ -210,24 +210,24 @@ namespace Finanzplaner.InvestitionsRechner
                 // && binds tighter than ||. Every bAV contract paid as a lump sum qualifies. A
                 // life insurance with capital option qualifies only if the person it is assigned
                 // to has a voluntary health insurance.
-                if (vorsorge.IsbAV() || vorsorge.ISLVmitKW() && (vorsorge.Zuordnung == eZuordnung.Kunde && fdb.Kunde.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig || vorsorge.Zuordnung == eZuordnung.Partner && fdb.Partner.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig))
+                if (vorsorge.IsbAV() || vorsorge.ISLVmitKW() && (vorsorge.Zuordnung == eZuordnung.Kunde && Eingaben.Kunde.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig || vorsorge.Zuordnung == eZuordnung.Partner && Eingaben.Partner.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig))
                 {
                     DateTime beginn = vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.BeginnZeitpunktErrechnet;
                     // The window runs from the payout start year through the year that contains
                     // the start plus 120 months, both years inclusive. For a start in April 2025
                     // that is 2025 through 2035.
-                    if (fdb.Jahr >= beginn.Year && fdb.Jahr <= beginn.AddMonths(120).Year)
+                    if (Eingaben.Jahr >= beginn.Year && Eingaben.Jahr <= beginn.AddMonths(120).Year)
                     {
                         // One 120th of the lump sum per month, times the months of the window that
                         // fall into this year. Example: 60,000 starting in April 2025 gives 500
                         // per month. 2025 takes 13 − 4 = 9 months (4,500), each year in between
                         // takes 12 months (6,000) and 2035 takes 4 months (2,000).
                         double beitrag = vorsorge.ZahlungsstromAuszahlungsphase.Betrag / 120d;
-                        if (fdb.Jahr == beginn.Year)
+                        if (Eingaben.Jahr == beginn.Year)
                         {
                             beitrag *= 13d - beginn.Month;
                         }
-                        else if (fdb.Jahr == beginn.AddMonths(120).Year)
+                        else if (Eingaben.Jahr == beginn.AddMonths(120).Year)
                         {
                             beitrag *= beginn.Month;
                         }
@@ -251,10 +251,10 @@ namespace Finanzplaner.InvestitionsRechner
                     DateTime beginn = vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.BeginnZeitpunktErrechnet;
                     // The Abfindung window runs from the start year through the year reached after
                     // MonateGesamt months, both inclusive.
-                    if (fdb.Jahr >= beginn.Year && fdb.Jahr <= beginn.AddMonths(vorsorge.Ergebnisse.AbfindungDauerFGKV.MonateGesamt).Year)
+                    if (Eingaben.Jahr >= beginn.Year && Eingaben.Jahr <= beginn.AddMonths(vorsorge.Ergebnisse.AbfindungDauerFGKV.MonateGesamt).Year)
                     {
                         int monate = 12;
-                        if (beginn.Year == fdb.Jahr)
+                        if (beginn.Year == Eingaben.Jahr)
                         {
                             // The start year counts the months from the start month through
                             // December, so a start in October gives 3. The year reached after
@@ -262,7 +262,7 @@ namespace Finanzplaner.InvestitionsRechner
                             // 12.
                             monate = 13 - beginn.Month;
                         }
-                        else if (beginn.AddMonths(vorsorge.Ergebnisse.AbfindungDauerFGKV.Monate).Year == fdb.Jahr)
+                        else if (beginn.AddMonths(vorsorge.Ergebnisse.AbfindungDauerFGKV.Monate).Year == Eingaben.Jahr)
                         {
                             monate = beginn.AddMonths(vorsorge.Ergebnisse.AbfindungDauerFGKV.Monate).Month;
                         }
@@ -293,19 +293,19 @@ namespace Finanzplaner.InvestitionsRechner
 
             // Income replacement benefits and extraordinary income are taken per person and summed
             // for the household.
-            ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen = fdc.J(eZuordnung.Kunde).Q;
-            ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte = fdc.J(eZuordnung.Kunde).jey;
-            ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen = fdc.J(eZuordnung.Partner).Q;
-            ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte = fdc.J(eZuordnung.Partner).jey;
+            ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen = Einnahmen.J(eZuordnung.Kunde).Q;
+            ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte = Einnahmen.J(eZuordnung.Kunde).jey;
+            ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen = Einnahmen.J(eZuordnung.Partner).Q;
+            ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte = Einnahmen.J(eZuordnung.Partner).jey;
             ergebnisse.ErgebnisJahr.Einkommensersatzleistungen = ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen + ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen;
             ergebnisse.ErgebnisJahr.AusserordentlicheEinkuenfte = ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte + ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte;
 
             // Partner values are computed only with two persons, but the sums below always add the
             // partner fields.
-            A(fdb, ergebnisse, fdb.Kunde, ergebnisse.Kunde, eZuordnung.Kunde);
-            if (fdb.AnzahlPersonen == 2)
+            BerechneAbgabenPerson(Eingaben, ergebnisse, Eingaben.Kunde, ergebnisse.Kunde, eZuordnung.Kunde);
+            if (Eingaben.AnzahlPersonen == 2)
             {
-                A(fdb, ergebnisse, fdb.Partner, ergebnisse.Partner, eZuordnung.Partner);
+                BerechneAbgabenPerson(Eingaben, ergebnisse, Eingaben.Partner, ergebnisse.Partner, eZuordnung.Partner);
             }
 
             ergebnisse.ErgebnisJahr.Arbeitnehmer_Pauschbetrag = ergebnisse.Kunde.ErgebnisJahr.Arbeitnehmer_Pauschbetrag + ergebnisse.Partner.ErgebnisJahr.Arbeitnehmer_Pauschbetrag;
@@ -316,34 +316,34 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.ErgebnisJahr.Sonderausgaben_Pauschbetrag = ergebnisse.Kunde.ErgebnisJahr.Sonderausgaben_Pauschbetrag + ergebnisse.Partner.ErgebnisJahr.Sonderausgaben_Pauschbetrag;
 
             ergebnisse.SozialversicherungsabgabenListe.Clear();
-            B(ergebnisse);
+            BerechneSozialversicherung(ergebnisse);
 
             // Summe aus allen Einkunftsarten
-            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = fdc.fbi.RB + fdc.fbi.GB;
-            if (fdb.AnzahlPersonen == 2)
+            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = Einnahmen.fbi.RB + Einnahmen.fbi.GB;
+            if (Eingaben.AnzahlPersonen == 2)
             {
-                ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = fdc.B.RB + fdc.B.GB;
+                ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = Einnahmen.B.RB + Einnahmen.B.GB;
             }
 
-            foreach (Vorsorge vorsorge in fdd.Liste)
+            foreach (Vorsorge vorsorge in Vorsorgen.Liste)
             {
                 // Contracts without an active payout or without a yearly amount table contribute
                 // nothing.
                 if (!vorsorge.Aktiv || !vorsorge.ZahlungsstromAuszahlungsphase.Aktiv || vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.Betraege == null)
                     continue;
                 // With one person, any contract not assigned to the client is skipped.
-                if (fdb.AnzahlPersonen == 1 && vorsorge.Zuordnung != eZuordnung.Kunde)
+                if (Eingaben.AnzahlPersonen == 1 && vorsorge.Zuordnung != eZuordnung.Kunde)
                     continue;
 
                 // Any Zuordnung other than Kunde, including Beide, is booked on the partner.
                 GuenstigerpruefungErgebnisJahr ergebnisJahr = vorsorge.Zuordnung == eZuordnung.Kunde ? ergebnisse.Kunde.ErgebnisJahr : ergebnisse.Partner.ErgebnisJahr;
-                ergebnisJahr.Summe_aus_allen_Einkunftsarten += vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.Betraege.GetJahresWert(fdb.Jahr);
+                ergebnisJahr.Summe_aus_allen_Einkunftsarten += vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.Betraege.GetJahresWert(Eingaben.Jahr);
             }
 
             // This is taken before the clamp below, so it can be negative while
             // Summe_aus_allen_Einkunftsarten stops at zero.
-            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - fdc.fbi.NB;
-            ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - fdc.B.NB;
+            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - Einnahmen.fbi.NB;
+            ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - Einnahmen.B.NB;
             // Negative sums are set to zero per person before they are added, so a loss of one
             // person does not lower the other's income in the household sum.
             if (ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten < 0d)
@@ -357,10 +357,10 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten + ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten;
 
             // Altersentlastungsbetrag
-            ergebnisse.Kunde.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(fdc.fbi.C + fdc.fbi.E + fdc.fbi.Z + fdc.fbi.BB, fdb.Jahr, fdb.Kunde.Geburtsdatum);
-            if (fdb.AnzahlPersonen == 2)
+            ergebnisse.Kunde.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(Einnahmen.fbi.C + Einnahmen.fbi.E + Einnahmen.fbi.Z + Einnahmen.fbi.BB, Eingaben.Jahr, Eingaben.Kunde.Geburtsdatum);
+            if (Eingaben.AnzahlPersonen == 2)
             {
-                ergebnisse.Partner.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(fdc.B.C + fdc.B.E + fdc.B.Z + fdc.B.BB, fdb.Jahr, fdb.Partner.Geburtsdatum);
+                ergebnisse.Partner.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(Einnahmen.B.C + Einnahmen.B.E + Einnahmen.B.Z + Einnahmen.B.BB, Eingaben.Jahr, Eingaben.Partner.Geburtsdatum);
             }
             ergebnisse.ErgebnisJahr.AltersEntlastungsbetrag = ergebnisse.Kunde.ErgebnisJahr.AltersEntlastungsbetrag + ergebnisse.Partner.ErgebnisJahr.AltersEntlastungsbetrag;
 
@@ -371,7 +371,7 @@ namespace Finanzplaner.InvestitionsRechner
             double versorgungsbezuegePartner = 0d;
             // Only Beamtenpension, U-Kasse, Direktzusage and Pensionszusage count. Each counts
             // only while the year lies between its payout start and end year.
-            foreach (Vorsorge vorsorge in fdd.Liste)
+            foreach (Vorsorge vorsorge in Vorsorgen.Liste)
             {
                 if (!vorsorge.Aktiv || !vorsorge.ZahlungsstromAuszahlungsphase.Aktiv)
                     continue;
@@ -379,7 +379,7 @@ namespace Finanzplaner.InvestitionsRechner
                     continue;
 
                 DateTime beginn = vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.BeginnZeitpunktErrechnet;
-                if (fdb.Jahr < beginn.Year || fdb.Jahr > vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.EndZeitpunktErrechnet.Year)
+                if (Eingaben.Jahr < beginn.Year || Eingaben.Jahr > vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.EndZeitpunktErrechnet.Year)
                     continue;
 
                 if (vorsorge.Zuordnung == eZuordnung.Kunde)
@@ -430,22 +430,22 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.ErgebnisJahr.PauschbetragVersorgungsbezuege = ergebnisse.Kunde.ErgebnisJahr.PauschbetragVersorgungsbezuege + ergebnisse.Partner.ErgebnisJahr.PauschbetragVersorgungsbezuege;
 
             // Entlastungsbetrag für Alleinerziehende
-            int anzahlKinder = fdh.Kinder.AnzahlKinderMitKindergeldanspruch(fdb.Jahr, 12);
+            int anzahlKinder = Fall.Kinder.AnzahlKinderMitKindergeldanspruch(Eingaben.Jahr, 12);
             // Single-parent relief applies only when the Familienstand is not a two-person one and
             // a child has Kindergeld entitlement. It is always booked on the client.
-            if (!FamilienstandConverter.is2Personen(fdb.Familienstand) && anzahlKinder > 0)
+            if (!FamilienstandConverter.is2Personen(Eingaben.Familienstand) && anzahlKinder > 0)
             {
-                ergebnisse.Kunde.ErgebnisJahr.EntlastungsbetragfuerAlleinerziehende = Rechengroessen.EntlastungsbetragAlleinerziehende(fdb.Jahr, anzahlKinder);
+                ergebnisse.Kunde.ErgebnisJahr.EntlastungsbetragfuerAlleinerziehende = Rechengroessen.EntlastungsbetragAlleinerziehende(Eingaben.Jahr, anzahlKinder);
             }
             ergebnisse.ErgebnisJahr.EntlastungsbetragfuerAlleinerziehende = ergebnisse.Kunde.ErgebnisJahr.EntlastungsbetragfuerAlleinerziehende + ergebnisse.Partner.ErgebnisJahr.EntlastungsbetragfuerAlleinerziehende;
 
             ergebnisse.SteuerplichtigeEinkuenfteListe.Clear();
-            A(eZuordnung.Kunde, ergebnisse);
-            A(eZuordnung.Partner, ergebnisse);
+            BerechneSteuerpflichtigeEinkuenfte(eZuordnung.Kunde, ergebnisse);
+            BerechneSteuerpflichtigeEinkuenfte(eZuordnung.Partner, ergebnisse);
             ergebnisse.ErgebnisJahr.bAV_Anteil_Steuerlich_Anrechnungsfaehig = ergebnisse.Kunde.ErgebnisJahr.bAV_Anteil_Steuerlich_Anrechnungsfaehig + ergebnisse.Partner.ErgebnisJahr.bAV_Anteil_Steuerlich_Anrechnungsfaehig;
 
             // Nicht oder nur anteilig steuerpflichtige Einnahmen abziehen
-            foreach (Einnahme einnahme in fdc.Liste)
+            foreach (Einnahme einnahme in Einnahmen.Liste)
             {
                 // Inactive incomes and incomes with a zero base amount are skipped before their
                 // yearly value is read.
@@ -459,18 +459,18 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     // Net incomes and private survivor pensions were counted in full and are taken
                     // out completely.
-                    person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fdb.Jahr);
+                    person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(Eingaben.Jahr);
                 }
                 else if (einnahme.Einnahmeart == eEinnahmeart.GesetzlicheHalbwaisenrente)
                 {
-                    person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fdb.Jahr);
+                    person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(Eingaben.Jahr);
                 }
                 else if (einnahme.Einnahmeart == eEinnahmeart.Ausgleichszahlung_P187_SGV_VI)
                 {
                     // The 50 % share is only recorded on the income. The full yearly amount goes
                     // into extraordinary income instead of being deducted here.
                     einnahme.Ergebnisse.SteuerplichtigerAnteil = 50d;
-                    person.ErgebnisJahr.AusserordentlicheEinkuenfte += einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fdb.Jahr);
+                    person.ErgebnisJahr.AusserordentlicheEinkuenfte += einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(Eingaben.Jahr);
                 }
                 else if (einnahme.Einnahmeart == eEinnahmeart.GesetzlicheErwerbsminderungsrente || einnahme.Einnahmeart == eEinnahmeart.GesetzlicheBerufsunfähigkeitsrente || einnahme.Einnahmeart == eEinnahmeart.BerufsunfaehigkeitsrenteSchicht1 || einnahme.Einnahmeart == eEinnahmeart.GesetzlicheHinterbliebenenrente || einnahme.Einnahmeart == eEinnahmeart.Dienstunfaehigkeitsrente)
                 {
@@ -479,20 +479,20 @@ namespace Finanzplaner.InvestitionsRechner
                     // 20 × 0.01 = 2,400 off the taxable income.
                     double anteil = Rechengroessen.Besteuerungsanteil(einnahme.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet.Year);
                     einnahme.Ergebnisse.SteuerplichtigerAnteil = anteil;
-                    person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fdb.Jahr) * (100d - anteil) * 0.01;
+                    person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(Eingaben.Jahr) * (100d - anteil) * 0.01;
                 }
                 else if (einnahme.Einnahmeart == eEinnahmeart.BerufsunfaehigkeitsrenteSchicht3 || einnahme.Einnahmeart == eEinnahmeart.Erwerbsunfaehigkeitsrente || einnahme.Einnahmeart == eEinnahmeart.Grundfähigkeitsrente)
                 {
                     // The share depends on the number of years between payout start and end.
                     int anteil = Rechengroessen.ErtragsanteilAbgekuerzteLeibrente(AlterErgebnis.Erstelle(einnahme.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet, einnahme.Zahlungsstrom.Ergebnis.EndZeitpunktErrechnet, true).Jahre);
                     einnahme.Ergebnisse.SteuerplichtigerAnteil = anteil;
-                    person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fdb.Jahr) * (100d - anteil) * 0.01;
+                    person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(Eingaben.Jahr) * (100d - anteil) * 0.01;
                 }
                 else if (einnahme.Einnahmeart == eEinnahmeart.Verletztenrente || einnahme.Einnahmeart == eEinnahmeart.gesetzlichesPflegetagegeld || einnahme.Einnahmeart == eEinnahmeart.Pflegesachleistungen || einnahme.Einnahmeart == eEinnahmeart.privatePflegeversicherung)
                 {
                     // These benefits are removed in full, and their taxable share is recorded as
                     // zero.
-                    person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fdb.Jahr);
+                    person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(Eingaben.Jahr);
                     einnahme.Ergebnisse.SteuerplichtigerAnteil = 0d;
                 }
                 else if (einnahme.Einnahmeart == eEinnahmeart.privateUnfallrente)
@@ -502,26 +502,26 @@ namespace Finanzplaner.InvestitionsRechner
                     // in force since 2005 applies, as for the lifelong kind.
                     int anteil = Rechengroessen.ErtragsanteilAb2005(einnahme.Zahlungsstrom.Ergebnis.BeginnAlter.Jahre);
                     einnahme.Ergebnisse.SteuerplichtigerAnteil = anteil;
-                    person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fdb.Jahr) * (100d - anteil) * 0.01;
+                    person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(Eingaben.Jahr) * (100d - anteil) * 0.01;
                 }
                 else if (einnahme.Einnahmeart == eEinnahmeart.privateUnfallrenteLebenslang)
                 {
                     int anteil = Rechengroessen.ErtragsanteilAb2005(einnahme.Zahlungsstrom.Ergebnis.BeginnAlter.Jahre);
                     einnahme.Ergebnisse.SteuerplichtigerAnteil = anteil;
-                    person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fdb.Jahr) * (100d - anteil) * 0.01;
+                    person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(Eingaben.Jahr) * (100d - anteil) * 0.01;
                 }
                 else if (einnahme.Einnahmeart == eEinnahmeart.Einkuenfte_aus_Gewerbebetrieb)
                 {
                     // For business income, the share entered on the income itself is used.
                     double anteil = einnahme.SteuerplichtigerAnteil;
                     einnahme.Ergebnisse.SteuerplichtigerAnteil = anteil;
-                    person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fdb.Jahr) * (100d - anteil) * 0.01;
+                    person.ErgebnisJahr.SteuerplichtigeEinkuenfte -= einnahme.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(Eingaben.Jahr) * (100d - anteil) * 0.01;
                 }
             }
 
             // Runs after all shares were removed and before negative taxable incomes are clamped.
             A.FFB hilfsrechnung = new A.FFB();
-            hilfsrechnung.A(ergebnisse, fdd, fdh, fdb);
+            hilfsrechnung.A(ergebnisse, Vorsorgen, Fall, Eingaben);
 
             // Clamped per person, so a negative value cannot lower the household sum below.
             if (ergebnisse.Kunde.ErgebnisJahr.SteuerplichtigeEinkuenfte < 0d)
@@ -534,14 +534,14 @@ namespace Finanzplaner.InvestitionsRechner
             }
 
             // Darlehen: abzugsfähige Zinsen und Annuität
-            if (fdh.Darlehen.Liste.Count > 0 && fdh.Darlehen.Ergebnisse.Zahlungsjahre.Count > 0)
+            if (Fall.Darlehen.Liste.Count > 0 && Fall.Darlehen.Ergebnisse.Zahlungsjahre.Count > 0)
             {
                 // Only the first entry for the projection year is used. Without one, no loan
                 // values are set.
                 int jahresIndex = -1;
-                for (int index = 0; index < fdh.Darlehen.Ergebnisse.Zahlungsjahre.Count; index++)
+                for (int index = 0; index < Fall.Darlehen.Ergebnisse.Zahlungsjahre.Count; index++)
                 {
-                    if (fdb.Jahr == fdh.Darlehen.Ergebnisse.Zahlungsjahre[index].Jahr)
+                    if (Eingaben.Jahr == Fall.Darlehen.Ergebnisse.Zahlungsjahre[index].Jahr)
                     {
                         jahresIndex = index;
                         break;
@@ -550,7 +550,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                 if (jahresIndex != -1)
                 {
-                    var zahlungsjahr = fdh.Darlehen.Ergebnisse.Zahlungsjahre[jahresIndex];
+                    var zahlungsjahr = Fall.Darlehen.Ergebnisse.Zahlungsjahre[jahresIndex];
                     // All loan values are booked on the client. A zero interest or annuity leaves
                     // the field as it stood, and the discount is added on top of the interest.
                     if (zahlungsjahr.ZinsenAbzugsfaehig != 0d)
@@ -574,14 +574,14 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.ErgebnisJahr.SteuerplichtigeEinkuenfte = ergebnisse.Kunde.ErgebnisJahr.SteuerplichtigeEinkuenfte + ergebnisse.Partner.ErgebnisJahr.SteuerplichtigeEinkuenfte;
 
             // Außergewöhnliche Belastungen
-            double belastungKunde = fdc.J(eZuordnung.Kunde).U;
-            double belastungPartner = fdc.J(eZuordnung.Partner).U;
+            double belastungKunde = Einnahmen.J(eZuordnung.Kunde).U;
+            double belastungPartner = Einnahmen.J(eZuordnung.Partner).U;
             if (belastungKunde > 0d)
             {
                 // The reasonable burden is a percentage of the person's own total income. At 5 %
                 // of 40,000 = 2,000, a burden of 3,000 leaves 1,000 deductible. At or below the
                 // threshold nothing is written.
-                double zumutbarProzent = Rechengroessen.ZumutbareBelastung(ergebnisse.Kunde.ErgebnisJahr.Gesamtbetrag_der_Einkuenfte, fdb.Familienstand, fdh.Kinder.AnzahlAktiveKinder);
+                double zumutbarProzent = Rechengroessen.ZumutbareBelastung(ergebnisse.Kunde.ErgebnisJahr.Gesamtbetrag_der_Einkuenfte, Eingaben.Familienstand, Fall.Kinder.AnzahlAktiveKinder);
                 double zumutbar = zumutbarProzent * 0.01 * ergebnisse.Kunde.ErgebnisJahr.Gesamtbetrag_der_Einkuenfte;
                 if (belastungKunde > zumutbar)
                 {
@@ -589,9 +589,9 @@ namespace Finanzplaner.InvestitionsRechner
                     ergebnisse.Kunde.ErgebnisJahr.AussergewoehnlicheBelastungZumutbar = zumutbarProzent;
                 }
             }
-            if (fdh.AnzahlPersonen > 1 && belastungPartner > 0d)
+            if (Fall.AnzahlPersonen > 1 && belastungPartner > 0d)
             {
-                double zumutbarProzent = Rechengroessen.ZumutbareBelastung(ergebnisse.Partner.ErgebnisJahr.Gesamtbetrag_der_Einkuenfte, fdb.Familienstand, fdh.Kinder.AnzahlAktiveKinder);
+                double zumutbarProzent = Rechengroessen.ZumutbareBelastung(ergebnisse.Partner.ErgebnisJahr.Gesamtbetrag_der_Einkuenfte, Eingaben.Familienstand, Fall.Kinder.AnzahlAktiveKinder);
                 double zumutbar = zumutbarProzent * 0.01 * ergebnisse.Partner.ErgebnisJahr.Gesamtbetrag_der_Einkuenfte;
                 if (belastungPartner > zumutbar)
                 {
@@ -603,7 +603,7 @@ namespace Finanzplaner.InvestitionsRechner
             // sum of the two individual results.
             if (belastungKunde + belastungPartner > 0d)
             {
-                double zumutbarProzent = Rechengroessen.ZumutbareBelastung(ergebnisse.ErgebnisJahr.Gesamtbetrag_der_Einkuenfte, fdb.Familienstand, fdh.Kinder.AnzahlAktiveKinder);
+                double zumutbarProzent = Rechengroessen.ZumutbareBelastung(ergebnisse.ErgebnisJahr.Gesamtbetrag_der_Einkuenfte, Eingaben.Familienstand, Fall.Kinder.AnzahlAktiveKinder);
                 double zumutbar = zumutbarProzent * 0.01 * ergebnisse.ErgebnisJahr.Gesamtbetrag_der_Einkuenfte;
                 if (belastungKunde + belastungPartner > zumutbar)
                 {
@@ -612,19 +612,19 @@ namespace Finanzplaner.InvestitionsRechner
                 }
             }
 
-            ergebnisse.Kunde.ErgebnisJahr.PauschbetragFuerMenschenMitBehinderungen = Rechengroessen.PauschbetraegeFuerMenschenMitBehinderungen(fdh.Kunde.GradDerBehinderung, fdh.Kunde.BlindOderTaubblind);
-            if (fdh.AnzahlPersonen > 1)
+            ergebnisse.Kunde.ErgebnisJahr.PauschbetragFuerMenschenMitBehinderungen = Rechengroessen.PauschbetraegeFuerMenschenMitBehinderungen(Fall.Kunde.GradDerBehinderung, Fall.Kunde.BlindOderTaubblind);
+            if (Fall.AnzahlPersonen > 1)
             {
-                ergebnisse.Partner.ErgebnisJahr.PauschbetragFuerMenschenMitBehinderungen = Rechengroessen.PauschbetraegeFuerMenschenMitBehinderungen(fdh.Partner.GradDerBehinderung, fdh.Partner.BlindOderTaubblind);
+                ergebnisse.Partner.ErgebnisJahr.PauschbetragFuerMenschenMitBehinderungen = Rechengroessen.PauschbetraegeFuerMenschenMitBehinderungen(Fall.Partner.GradDerBehinderung, Fall.Partner.BlindOderTaubblind);
             }
             ergebnisse.ErgebnisJahr.PauschbetragFuerMenschenMitBehinderungen = ergebnisse.Kunde.ErgebnisJahr.PauschbetragFuerMenschenMitBehinderungen + ergebnisse.Partner.ErgebnisJahr.PauschbetragFuerMenschenMitBehinderungen;
 
             // Beiträge zu Lebensversicherungen und Alterskassen
-            foreach (Vorsorge vorsorge in fdd.Liste)
+            foreach (Vorsorge vorsorge in Vorsorgen.Liste)
             {
                 if (!vorsorge.Aktiv)
                     continue;
-                if (fdb.AnzahlPersonen == 1 && vorsorge.Zuordnung != eZuordnung.Kunde)
+                if (Eingaben.AnzahlPersonen == 1 && vorsorge.Zuordnung != eZuordnung.Kunde)
                     continue;
 
                 // The current contribution set at the start of the year is used. Contracts without
@@ -635,7 +635,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                 // With one person every contract lands on the client, whatever its Zuordnung.
                 GuenstigerpruefungErgebnisPerson person = ergebnisse.Kunde;
-                if (fdb.AnzahlPersonen == 2 && vorsorge.Zuordnung == eZuordnung.Partner)
+                if (Eingaben.AnzahlPersonen == 2 && vorsorge.Zuordnung == eZuordnung.Partner)
                 {
                     person = ergebnisse.Partner;
                 }
@@ -667,20 +667,20 @@ namespace Finanzplaner.InvestitionsRechner
 
             // Pre-2005 life insurances without capital option are added to the entered other
             // provision expenses; those with capital option are not.
-            ergebnisse.Kunde.Beitraege_sonstige_Vorsorgeaufwendungen = fdh.Kunde.SVAngaben.SonstigeVorsorgeaufwendungen + ergebnisse.Kunde.BeitraegeLV_ohne_Kapitalwahlrecht;
-            ergebnisse.Partner.Beitraege_sonstige_Vorsorgeaufwendungen = fdh.Partner.SVAngaben.SonstigeVorsorgeaufwendungen + ergebnisse.Partner.BeitraegeLV_ohne_Kapitalwahlrecht;
+            ergebnisse.Kunde.Beitraege_sonstige_Vorsorgeaufwendungen = Fall.Kunde.SVAngaben.SonstigeVorsorgeaufwendungen + ergebnisse.Kunde.BeitraegeLV_ohne_Kapitalwahlrecht;
+            ergebnisse.Partner.Beitraege_sonstige_Vorsorgeaufwendungen = Fall.Partner.SVAngaben.SonstigeVorsorgeaufwendungen + ergebnisse.Partner.BeitraegeLV_ohne_Kapitalwahlrecht;
 
             // Günstigerprüfung der Vorsorgeaufwendungen
-            GuenstigerpruefungEingabenIntern eingabenKunde = new GuenstigerpruefungEingabenIntern(ergebnisse.Kunde, fdb.Jahr, false);
-            GuenstigerpruefungEingabenIntern eingabenPartner = new GuenstigerpruefungEingabenIntern(ergebnisse.Partner, fdb.Jahr, false);
+            GuenstigerpruefungEingabenIntern eingabenKunde = new GuenstigerpruefungEingabenIntern(ergebnisse.Kunde, Eingaben.Jahr, false);
+            GuenstigerpruefungEingabenIntern eingabenPartner = new GuenstigerpruefungEingabenIntern(ergebnisse.Partner, Eingaben.Jahr, false);
             GuenstigerpruefungEingabenIntern eingabenGesamt;
             // Married couples and civil partners are checked on combined inputs. Jahr, the married
             // flag and the household extraordinary burden are set after the addition. Everyone
             // else uses the client's inputs alone.
-            if (FamilienstandConverter.isVerheiratetOrLebenspartnerschaft(fdb.Familienstand))
+            if (FamilienstandConverter.isVerheiratetOrLebenspartnerschaft(Eingaben.Familienstand))
             {
                 eingabenGesamt = eingabenKunde + eingabenPartner;
-                eingabenGesamt.Jahr = fdb.Jahr;
+                eingabenGesamt.Jahr = Eingaben.Jahr;
                 eingabenGesamt.Verheiratet = true;
                 eingabenGesamt.AussergewoehnlicheBelastungen = ergebnisse.ErgebnisJahr.AussergewoehnlicheBelastung;
             }
@@ -691,28 +691,28 @@ namespace Finanzplaner.InvestitionsRechner
 
             // Individual checks run only with two persons. The household check always runs and
             // fills ergebnisse.GPDetails.
-            if (fdb.AnzahlPersonen == 2)
+            if (Eingaben.AnzahlPersonen == 2)
             {
-                Finanzplaner.Rechner.GuenstigerpruefungVorsorgeaufwendungenHelper.BerechneGuenstigerpruefungVorsorgeaufwendungen(eingabenKunde, ergebnisse.Kunde.GPDetails, fdb.Jahr);
-                Finanzplaner.Rechner.GuenstigerpruefungVorsorgeaufwendungenHelper.BerechneGuenstigerpruefungVorsorgeaufwendungen(eingabenPartner, ergebnisse.Partner.GPDetails, fdb.Jahr);
+                Finanzplaner.Rechner.GuenstigerpruefungVorsorgeaufwendungenHelper.BerechneGuenstigerpruefungVorsorgeaufwendungen(eingabenKunde, ergebnisse.Kunde.GPDetails, Eingaben.Jahr);
+                Finanzplaner.Rechner.GuenstigerpruefungVorsorgeaufwendungenHelper.BerechneGuenstigerpruefungVorsorgeaufwendungen(eingabenPartner, ergebnisse.Partner.GPDetails, Eingaben.Jahr);
             }
-            Finanzplaner.Rechner.GuenstigerpruefungVorsorgeaufwendungenHelper.BerechneGuenstigerpruefungVorsorgeaufwendungen(eingabenGesamt, ergebnisse.GPDetails, fdb.Jahr);
+            Finanzplaner.Rechner.GuenstigerpruefungVorsorgeaufwendungenHelper.BerechneGuenstigerpruefungVorsorgeaufwendungen(eingabenGesamt, ergebnisse.GPDetails, Eingaben.Jahr);
 
-            if (fdh.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommen != 0d && fdb.Jahr < fdh.Ergebnisse.Rentenbeginnzeitpunkt.Year)
+            if (Fall.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommen != 0d && Eingaben.Jahr < Fall.Ergebnisse.Rentenbeginnzeitpunkt.Year)
             {
-                ergebnisse.GPDetails.J(fdh.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommen);
+                ergebnisse.GPDetails.J(Fall.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommen);
             }
             // For unmarried couples the deviation applies per person, each only before that
             // person's desired pension start year.
-            if (fdb.Familienstand == eFamilienstand.eheaehnlicheGemeinschaft)
+            if (Eingaben.Familienstand == eFamilienstand.eheaehnlicheGemeinschaft)
             {
-                if (fdh.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommenKunde != 0d && fdb.Jahr < fdh.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year)
+                if (Fall.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommenKunde != 0d && Eingaben.Jahr < Fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year)
                 {
-                    ergebnisse.Kunde.GPDetails.J(fdh.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommenKunde);
+                    ergebnisse.Kunde.GPDetails.J(Fall.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommenKunde);
                 }
-                if (fdh.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommenPartner != 0d && fdb.Jahr < fdh.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year)
+                if (Fall.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommenPartner != 0d && Eingaben.Jahr < Fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year)
                 {
-                    ergebnisse.Partner.GPDetails.J(fdh.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommenPartner);
+                    ergebnisse.Partner.GPDetails.J(Fall.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommenPartner);
                 }
             }
 
@@ -721,7 +721,7 @@ namespace Finanzplaner.InvestitionsRechner
             HoechtsBeitragErgebnis hoechstbetrag = Finanzplaner.Rechner.GuenstigerpruefungVorsorgeaufwendungenHelper.BerechneHoechtsBeitrag(ergebnisse.GPDetails);
             ergebnisse.ErgebnisJahr.Einkommen = hoechstbetrag.Einkommen;
             ergebnisse.ErgebnisJahr.Abziehbarer_Hoechstbetrag = hoechstbetrag.Abziehbarer_Hoechstbetrag;
-            if (fdb.AnzahlPersonen == 2)
+            if (Eingaben.AnzahlPersonen == 2)
             {
                 hoechstbetrag = Finanzplaner.Rechner.GuenstigerpruefungVorsorgeaufwendungenHelper.BerechneHoechtsBeitrag(ergebnisse.Kunde.GPDetails);
                 ergebnisse.Kunde.ErgebnisJahr.Einkommen = hoechstbetrag.Einkommen;
@@ -734,73 +734,73 @@ namespace Finanzplaner.InvestitionsRechner
             }
 
             // Einkommensteuer
-            if (fdb.Familienstand != eFamilienstand.eheaehnlicheGemeinschaft)
+            if (Eingaben.Familienstand != eFamilienstand.eheaehnlicheGemeinschaft)
             {
-                // From here on fdi is used for a chain of runs on the same inputs. Each Berechnen
+                // From here on Steuern is used for a chain of runs on the same inputs. Each Berechnen
                 // reads the current Eingaben, and later runs change only Einkommen or
                 // NeueRegelungAb2021. All other inputs set here stay in force for every run.
-                fdi.Eingaben.Jahr = fdb.Jahr;
+                Steuern.Eingaben.Jahr = Eingaben.Jahr;
                 // Splitting applies only while both persons are within their calculation end year.
                 // Once either one has passed it, the basic table is used.
-                if (fdb.AnzahlPersonen == 1)
+                if (Eingaben.AnzahlPersonen == 1)
                 {
-                    fdi.Eingaben.Steuertabelle = eSteuerTabelle.Grundtabelle;
+                    Steuern.Eingaben.Steuertabelle = eSteuerTabelle.Grundtabelle;
                 }
-                else if (fdb.Jahr <= fdh.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year && fdb.Jahr <= fdh.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year)
+                else if (Eingaben.Jahr <= Fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year && Eingaben.Jahr <= Fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year)
                 {
-                    fdi.Eingaben.Steuertabelle = eSteuerTabelle.Splittingtabelle;
+                    Steuern.Eingaben.Steuertabelle = eSteuerTabelle.Splittingtabelle;
                 }
                 else
                 {
-                    fdi.Eingaben.Steuertabelle = eSteuerTabelle.Grundtabelle;
+                    Steuern.Eingaben.Steuertabelle = eSteuerTabelle.Grundtabelle;
                 }
 
-                fdi.Eingaben.Kirchensteuerpflichtig = fdb.Kunde.Kirchensteuerpflichtig;
-                fdi.Eingaben.KirchensteuerKappung = fdb.Kunde.KirchensteuerKappung;
-                fdi.Eingaben.Bundesland = fdb.Kunde.BundeslandFuerKirchensteuer;
-                fdi.Eingaben.KinderFreibetrag = fdf.GetKinderFreibetrag(-1, eZuordnung.Beide);
+                Steuern.Eingaben.Kirchensteuerpflichtig = Eingaben.Kunde.Kirchensteuerpflichtig;
+                Steuern.Eingaben.KirchensteuerKappung = Eingaben.Kunde.KirchensteuerKappung;
+                Steuern.Eingaben.Bundesland = Eingaben.Kunde.BundeslandFuerKirchensteuer;
+                Steuern.Eingaben.KinderFreibetrag = Kinder.GetKinderFreibetrag(-1, eZuordnung.Beide);
                 // The first run uses income under the old rules and is the reference for the
                 // savings below.
-                fdi.Eingaben.Einkommen = ergebnisse.GPDetails.Ergebnis_AltesRecht.Einkommen;
-                fdi.Eingaben.Einkommensersatzleistungen = ergebnisse.ErgebnisJahr.Einkommensersatzleistungen;
-                fdi.Eingaben.AusserordentlicheEinkuenfte = ergebnisse.ErgebnisJahr.AusserordentlicheEinkuenfte;
-                fdi.Eingaben.NeueRegelungAb2021 = NeueRegelungAb2021;
-                if (fdb.BerechneInflationierteSteuertabelle)
+                Steuern.Eingaben.Einkommen = ergebnisse.GPDetails.Ergebnis_AltesRecht.Einkommen;
+                Steuern.Eingaben.Einkommensersatzleistungen = ergebnisse.ErgebnisJahr.Einkommensersatzleistungen;
+                Steuern.Eingaben.AusserordentlicheEinkuenfte = ergebnisse.ErgebnisJahr.AusserordentlicheEinkuenfte;
+                Steuern.Eingaben.NeueRegelungAb2021 = NeueRegelungAb2021;
+                if (Eingaben.BerechneInflationierteSteuertabelle)
                 {
-                    fdi.Eingaben.Inflationierung_Steuertabelle = fdb.Inflationierung_Steuertabelle;
+                    Steuern.Eingaben.Inflationierung_Steuertabelle = Eingaben.Inflationierung_Steuertabelle;
                 }
                 else
                 {
-                    fdi.Eingaben.Inflationierung_Steuertabelle = 0d;
+                    Steuern.Eingaben.Inflationierung_Steuertabelle = 0d;
                 }
 
-                ergebnisse.Kinderfreibetrag = fdf.GetKinderFreibetrag(-1, eZuordnung.Beide);
+                ergebnisse.Kinderfreibetrag = Kinder.GetKinderFreibetrag(-1, eZuordnung.Beide);
                 // Reflects the table actually chosen above, not the Familienstand.
-                ergebnisse.VerheiratetSteuern = fdi.Eingaben.Steuertabelle == eSteuerTabelle.Splittingtabelle;
-                ergebnisse.InflationierungSteuertabelle = fdi.Eingaben.Inflationierung_Steuertabelle;
+                ergebnisse.VerheiratetSteuern = Steuern.Eingaben.Steuertabelle == eSteuerTabelle.Splittingtabelle;
+                ergebnisse.InflationierungSteuertabelle = Steuern.Eingaben.Inflationierung_Steuertabelle;
 
-                fdi.Berechnen();
-                double steuerGesamt = fdi.Ergebnisse.EstGesamt;
-                double steuerOhneSoli = fdi.Ergebnisse.ESt + fdi.Ergebnisse.KiSt;
+                Steuern.Berechnen();
+                double steuerGesamt = Steuern.Ergebnisse.EstGesamt;
+                double steuerOhneSoli = Steuern.Ergebnisse.ESt + Steuern.Ergebnisse.KiSt;
 
                 // From 2007 the lower of new-rule and JStG2007 income is taken. The saving is the
                 // drop in total tax between the first run and this one: 8,000 against 7,400 gives
                 // 600. A rise counts as no saving.
-                if (fdb.Jahr >= 2007)
+                if (Eingaben.Jahr >= 2007)
                 {
-                    fdi.Eingaben.Einkommen = Math.Min(ergebnisse.GPDetails.Ergebnis_NeuesRecht.Einkommen, ergebnisse.GPDetails.Ergebnis_JStG2007.Einkommen);
+                    Steuern.Eingaben.Einkommen = Math.Min(ergebnisse.GPDetails.Ergebnis_NeuesRecht.Einkommen, ergebnisse.GPDetails.Ergebnis_JStG2007.Einkommen);
                 }
                 else
                 {
-                    fdi.Eingaben.Einkommen = ergebnisse.GPDetails.Ergebnis_NeuesRecht.Einkommen;
+                    Steuern.Eingaben.Einkommen = ergebnisse.GPDetails.Ergebnis_NeuesRecht.Einkommen;
                 }
-                fdi.Eingaben.Jahr = fdb.Jahr;
-                fdi.Berechnen();
-                if (steuerGesamt - fdi.Ergebnisse.EstGesamt > 0d)
+                Steuern.Eingaben.Jahr = Eingaben.Jahr;
+                Steuern.Berechnen();
+                if (steuerGesamt - Steuern.Ergebnisse.EstGesamt > 0d)
                 {
-                    ergebnisse.ErgebnisJahr.Steuerersparnis_aus_Bestehenden_Vorsorgeaufwendungen = steuerGesamt - fdi.Ergebnisse.EstGesamt;
+                    ergebnisse.ErgebnisJahr.Steuerersparnis_aus_Bestehenden_Vorsorgeaufwendungen = steuerGesamt - Steuern.Ergebnisse.EstGesamt;
                     // The variant without Soli compares only income and church tax of both runs.
-                    ergebnisse.ErgebnisJahr.Steuerersparnis_aus_Bestehenden_VorsorgeaufwendungenOhneSoli = steuerOhneSoli - fdi.Ergebnisse.ESt - fdi.Ergebnisse.KiSt;
+                    ergebnisse.ErgebnisJahr.Steuerersparnis_aus_Bestehenden_VorsorgeaufwendungenOhneSoli = steuerOhneSoli - Steuern.Ergebnisse.ESt - Steuern.Ergebnisse.KiSt;
                 }
                 else
                 {
@@ -811,14 +811,14 @@ namespace Finanzplaner.InvestitionsRechner
                 // The next comparison starts from the tax just computed. The BEG saving is
                 // therefore measured on top of the provision-expense saving, not against the first
                 // run.
-                steuerGesamt = fdi.Ergebnisse.EstGesamt;
-                steuerOhneSoli = fdi.Ergebnisse.ESt + fdi.Ergebnisse.KiSt;
-                fdi.Eingaben.Einkommen = ergebnisse.GPDetails.Ergebnis_BEG.Einkommen;
-                fdi.Berechnen();
-                if (steuerGesamt - fdi.Ergebnisse.EstGesamt > 0d && fdb.Jahr >= 2010)
+                steuerGesamt = Steuern.Ergebnisse.EstGesamt;
+                steuerOhneSoli = Steuern.Ergebnisse.ESt + Steuern.Ergebnisse.KiSt;
+                Steuern.Eingaben.Einkommen = ergebnisse.GPDetails.Ergebnis_BEG.Einkommen;
+                Steuern.Berechnen();
+                if (steuerGesamt - Steuern.Ergebnisse.EstGesamt > 0d && Eingaben.Jahr >= 2010)
                 {
-                    ergebnisse.ErgebnisJahr.Steuerersparnis_aus_BEG = steuerGesamt - fdi.Ergebnisse.EstGesamt;
-                    ergebnisse.ErgebnisJahr.Steuerersparnis_aus_BEGOhneSoli = steuerOhneSoli - fdi.Ergebnisse.ESt - fdi.Ergebnisse.KiSt;
+                    ergebnisse.ErgebnisJahr.Steuerersparnis_aus_BEG = steuerGesamt - Steuern.Ergebnisse.EstGesamt;
+                    ergebnisse.ErgebnisJahr.Steuerersparnis_aus_BEGOhneSoli = steuerOhneSoli - Steuern.Ergebnisse.ESt - Steuern.Ergebnisse.KiSt;
                 }
                 else
                 {
@@ -826,18 +826,18 @@ namespace Finanzplaner.InvestitionsRechner
                     ergebnisse.ErgebnisJahr.Steuerersparnis_aus_BEGOhneSoli = 0d;
                 }
 
-                fdi.Eingaben.Einkommen = ergebnisse.ErgebnisJahr.Einkommen;
-                fdi.Berechnen();
+                Steuern.Eingaben.Einkommen = ergebnisse.ErgebnisJahr.Einkommen;
+                Steuern.Berechnen();
                 // Soli saving: the same income once without and once with NeueRegelungAb2021,
                 // counted only from 2021.
-                fdi.Eingaben.NeueRegelungAb2021 = false;
-                fdi.Berechnen();
-                steuerGesamt = fdi.Ergebnisse.EstGesamt;
-                fdi.Eingaben.NeueRegelungAb2021 = true;
-                fdi.Berechnen();
-                if (steuerGesamt - fdi.Ergebnisse.EstGesamt > 0d && fdb.Jahr >= 2021)
+                Steuern.Eingaben.NeueRegelungAb2021 = false;
+                Steuern.Berechnen();
+                steuerGesamt = Steuern.Ergebnisse.EstGesamt;
+                Steuern.Eingaben.NeueRegelungAb2021 = true;
+                Steuern.Berechnen();
+                if (steuerGesamt - Steuern.Ergebnisse.EstGesamt > 0d && Eingaben.Jahr >= 2021)
                 {
-                    ergebnisse.ErgebnisJahr.Steuerersparnis_Soli = steuerGesamt - fdi.Ergebnisse.EstGesamt;
+                    ergebnisse.ErgebnisJahr.Steuerersparnis_Soli = steuerGesamt - Steuern.Ergebnisse.EstGesamt;
                 }
                 else
                 {
@@ -846,27 +846,27 @@ namespace Finanzplaner.InvestitionsRechner
 
                 // The final run has the flag set and uses ergebnisse.ErgebnisJahr.Einkommen. All
                 // stored tax results below come from it.
-                fdi.Eingaben.NeueRegelungAb2021 = true;
-                fdi.Berechnen();
-                fdi.CheckGrenzSteuerSatz();
+                Steuern.Eingaben.NeueRegelungAb2021 = true;
+                Steuern.Berechnen();
+                Steuern.CheckGrenzSteuerSatz();
 
-                ergebnisse.ErgebnisJahr.Einkommensteuer_Inkl_Soli_und_Kist = fdi.Ergebnisse.EstGesamt;
-                ergebnisse.ErgebnisJahr.ESt = fdi.Ergebnisse.ESt;
-                ergebnisse.ErgebnisJahr.ESt5telR = fdi.Ergebnisse.ESt5telR;
-                ergebnisse.ErgebnisJahr.SteuerTabelle = fdi.Ergebnisse.Steuertabelle;
-                ergebnisse.ErgebnisJahr.KiSt = fdi.Ergebnisse.KiSt;
-                ergebnisse.ErgebnisJahr.Soli = fdi.Ergebnisse.Soli;
-                ergebnisse.ErgebnisJahr.Durchschnittssteuersatz = fdi.Ergebnisse.Durchschnittssteuersatz;
-                ergebnisse.ErgebnisJahr.KinderGeld = fdi.Ergebnisse.Kindergeld;
-                ergebnisse.ErgebnisJahr.Grenzsteuersatz = fdi.Ergebnisse.Grenzsteuersatz;
-                ergebnisse.ErgebnisJahr.ErgebnisGPKindergeldText = fdi.Ergebnisse.ErgebnisGPText;
-                ergebnisse.ErgebnisJahr.RueckzahlungKindergeld = fdi.Ergebnisse.RueckzahlungKindergeld;
+                ergebnisse.ErgebnisJahr.Einkommensteuer_Inkl_Soli_und_Kist = Steuern.Ergebnisse.EstGesamt;
+                ergebnisse.ErgebnisJahr.ESt = Steuern.Ergebnisse.ESt;
+                ergebnisse.ErgebnisJahr.ESt5telR = Steuern.Ergebnisse.ESt5telR;
+                ergebnisse.ErgebnisJahr.SteuerTabelle = Steuern.Ergebnisse.Steuertabelle;
+                ergebnisse.ErgebnisJahr.KiSt = Steuern.Ergebnisse.KiSt;
+                ergebnisse.ErgebnisJahr.Soli = Steuern.Ergebnisse.Soli;
+                ergebnisse.ErgebnisJahr.Durchschnittssteuersatz = Steuern.Ergebnisse.Durchschnittssteuersatz;
+                ergebnisse.ErgebnisJahr.KinderGeld = Steuern.Ergebnisse.Kindergeld;
+                ergebnisse.ErgebnisJahr.Grenzsteuersatz = Steuern.Ergebnisse.Grenzsteuersatz;
+                ergebnisse.ErgebnisJahr.ErgebnisGPKindergeldText = Steuern.Ergebnisse.ErgebnisGPText;
+                ergebnisse.ErgebnisJahr.RueckzahlungKindergeld = Steuern.Ergebnisse.RueckzahlungKindergeld;
                 ergebnisse.ErgebnisJahr.zu_versteuerndes_Einkommen = ergebnisse.ErgebnisJahr.Einkommen;
                 // When Kindergeld has to be repaid, the child allowance is taken off the taxable
                 // income and Kindergeld is set to zero. Only one of the two reduces the burden.
                 if (ergebnisse.ErgebnisJahr.RueckzahlungKindergeld)
                 {
-                    ergebnisse.ErgebnisJahr.KinderFreibetragInEuro = fdi.Ergebnisse.KinderFreibetragInEuro;
+                    ergebnisse.ErgebnisJahr.KinderFreibetragInEuro = Steuern.Ergebnisse.KinderFreibetragInEuro;
                     ergebnisse.ErgebnisJahr.zu_versteuerndes_Einkommen -= ergebnisse.ErgebnisJahr.KinderFreibetragInEuro;
                     ergebnisse.ErgebnisJahr.KinderGeld = 0d;
                 }
@@ -889,26 +889,26 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.Partner.MaximalBeitrag_Riesterrente = 2100d;
             // With one person the partner has no cap, and the client has none unless directly
             // entitled.
-            if (fdb.AnzahlPersonen == 1)
+            if (Eingaben.AnzahlPersonen == 1)
             {
                 ergebnisse.Partner.MaximalBeitrag_Riesterrente = 0d;
-                if (!fdh.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt)
+                if (!Fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt)
                 {
                     ergebnisse.Kunde.MaximalBeitrag_Riesterrente = 0d;
                 }
             }
-            else if (fdh.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt && !fdh.Partner.Riesterangaben.UnmittelbarZulagenberechtigt)
+            else if (Fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt && !Fall.Partner.Riesterangaben.UnmittelbarZulagenberechtigt)
             {
-                // When only one partner is directly entitled, the other keeps a cap only if lkr
+                // When only one partner is directly entitled, the other keeps a cap only if ZahltSelbstInRiester
                 // returns true for the entitled one.
-                if (!lkr(eZuordnung.Kunde, ergebnisse))
+                if (!ZahltSelbstInRiester(eZuordnung.Kunde, ergebnisse))
                 {
                     ergebnisse.Partner.MaximalBeitrag_Riesterrente = 0d;
                 }
             }
-            else if (!fdh.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt && fdh.Partner.Riesterangaben.UnmittelbarZulagenberechtigt)
+            else if (!Fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt && Fall.Partner.Riesterangaben.UnmittelbarZulagenberechtigt)
             {
-                if (!lkr(eZuordnung.Partner, ergebnisse))
+                if (!ZahltSelbstInRiester(eZuordnung.Partner, ergebnisse))
                 {
                     ergebnisse.Kunde.MaximalBeitrag_Riesterrente = 0d;
                 }
@@ -919,12 +919,12 @@ namespace Finanzplaner.InvestitionsRechner
             // With both caps at zero no contract is read, and both Riester sums stay zero.
             if (ergebnisse.Kunde.MaximalBeitrag_Riesterrente + ergebnisse.Partner.MaximalBeitrag_Riesterrente > 0d)
             {
-                foreach (Vorsorge vorsorge in fdd.Liste)
+                foreach (Vorsorge vorsorge in Vorsorgen.Liste)
                 {
                     if (!vorsorge.Aktiv || vorsorge.Vorsorgeart != eVorsorgeart.RiesterRentePrivat)
                         continue;
 
-                    double beitrag = vorsorge.J(fdb.Jahr);
+                    double beitrag = vorsorge.J(Eingaben.Jahr);
                     if (beitrag == 0d)
                         continue;
 
@@ -937,7 +937,7 @@ namespace Finanzplaner.InvestitionsRechner
                         if (beitrag > ergebnisse.Kunde.MaximalBeitrag_Riesterrente)
                         {
                             beitrag = ergebnisse.Kunde.MaximalBeitrag_Riesterrente;
-                            vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege.J(fdb.Jahr, beitrag, true);
+                            vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege.J(Eingaben.Jahr, beitrag, true);
                             vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.aktuellerWert = beitrag;
                         }
                         riesterKunde += beitrag;
@@ -948,7 +948,7 @@ namespace Finanzplaner.InvestitionsRechner
                         if (beitrag > ergebnisse.Partner.MaximalBeitrag_Riesterrente)
                         {
                             beitrag = ergebnisse.Partner.MaximalBeitrag_Riesterrente;
-                            vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege.J(fdb.Jahr, beitrag, true);
+                            vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege.J(Eingaben.Jahr, beitrag, true);
                             vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.aktuellerWert = beitrag;
                         }
                         riesterPartner += beitrag;
@@ -960,52 +960,52 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = riesterPartner;
 
             // Riester: Zulagen und Sonderausgabenabzug
-            if (riesterKunde > 0d || (fdb.AnzahlPersonen == 2 && riesterPartner > 0d))
+            if (riesterKunde > 0d || (Eingaben.AnzahlPersonen == 2 && riesterPartner > 0d))
             {
                 // Zulagen and the special-expense deduction are computed only when a Riester
                 // contribution remains after capping.
-                fdj.A(fdh);
-                fdj.fgy = fdf;
-                fdj.fgw.A = fdb.Jahr;
-                fdj.fgw.fhb = 60d;
-                fdj.fgw.E = fdb.Inflationierung_Steuertabelle;
-                if (fdb.Familienstand == eFamilienstand.eheaehnlicheGemeinschaft)
+                riesterRechner.A(Fall);
+                riesterRechner.fgy = Kinder;
+                riesterRechner.fgw.A = Eingaben.Jahr;
+                riesterRechner.fgw.fhb = 60d;
+                riesterRechner.fgw.E = Eingaben.Inflationierung_Steuertabelle;
+                if (Eingaben.Familienstand == eFamilienstand.eheaehnlicheGemeinschaft)
                 {
-                    fdj.fgw.fha = false;
+                    riesterRechner.fgw.fha = false;
                     if (riesterKunde > 0d)
                     {
-                        fdj.fgw.fhj = eZuordnung.Kunde;
-                        fdj.fgw.fhd = fdb.Kunde.BundeslandFuerKirchensteuer;
-                        fdj.fgw.B = fdb.Kunde.Kirchensteuerpflichtig;
-                        fdj.fgw.fhi = ergebnisse.Kunde.ErgebnisJahr.Einkommen;
-                        fdj.fgw.C = ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen;
-                        fdj.fgw.D = ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte;
-                        fdj.fgw.fhg.fhq = fdb.Kunde.RV_pflichtiges_Einkommen_Vorjahr;
-                        fdj.fgw.fhg.fho = fdb.VorgabeBestehenderRiesterVertraege;
-                        fdj.fgw.fhg.fhp = fdh.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt;
+                        riesterRechner.fgw.fhj = eZuordnung.Kunde;
+                        riesterRechner.fgw.fhd = Eingaben.Kunde.BundeslandFuerKirchensteuer;
+                        riesterRechner.fgw.B = Eingaben.Kunde.Kirchensteuerpflichtig;
+                        riesterRechner.fgw.fhi = ergebnisse.Kunde.ErgebnisJahr.Einkommen;
+                        riesterRechner.fgw.C = ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen;
+                        riesterRechner.fgw.D = ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte;
+                        riesterRechner.fgw.fhg.fhq = Eingaben.Kunde.RV_pflichtiges_Einkommen_Vorjahr;
+                        riesterRechner.fgw.fhg.fho = Eingaben.VorgabeBestehenderRiesterVertraege;
+                        riesterRechner.fgw.fhg.fhp = Fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt;
                         // The Berufseinsteigerbonus setting is passed only in the forecast year;
                         // in later years it is false.
-                        if (fdb.Prognosedatum.Year == fdb.Jahr)
+                        if (Eingaben.Prognosedatum.Year == Eingaben.Jahr)
                         {
-                            fdj.fgw.fhg.fhs = fdh.Kunde.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
+                            riesterRechner.fgw.fhg.fhs = Fall.Kunde.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
                         }
                         else
                         {
-                            fdj.fgw.fhg.fhs = false;
+                            riesterRechner.fgw.fhg.fhs = false;
                         }
-                        fdj.fgw.fhg.C = riesterKunde;
-                        fdj.fgw.fhg.fht = true;
-                        fdj.fgw.fhg.fhm = fdb.Jahr;
-                        fdj.fgw.fhg.fhn = fdb.Jahr + 1;
-                        fdj.A(true, eZuordnung.Kunde);
+                        riesterRechner.fgw.fhg.C = riesterKunde;
+                        riesterRechner.fgw.fhg.fht = true;
+                        riesterRechner.fgw.fhg.fhm = Eingaben.Jahr;
+                        riesterRechner.fgw.fhg.fhn = Eingaben.Jahr + 1;
+                        riesterRechner.A(true, eZuordnung.Kunde);
 
-                        if (ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente < fdj.fgx.Kunde.Sparleistung)
+                        if (ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente < riesterRechner.fgx.Kunde.Sparleistung)
                         {
-                            ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Kunde.Sparleistung;
+                            ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Kunde.Sparleistung;
                         }
-                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Kunde.Sparleistung;
-                        ergebnisse.Kunde.ErgebnisJahr.SteuerersparnisDurchZulagen = fdj.fgx.SteuerersparnisAusSonderausgabe;
-                        ergebnisse.Kunde.ErgebnisJahr.AbzugBeiEinkommensteuer = fdj.fgx.AbzugBeiEinkommensteuer;
+                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Kunde.Sparleistung;
+                        ergebnisse.Kunde.ErgebnisJahr.SteuerersparnisDurchZulagen = riesterRechner.fgx.SteuerersparnisAusSonderausgabe;
+                        ergebnisse.Kunde.ErgebnisJahr.AbzugBeiEinkommensteuer = riesterRechner.fgx.AbzugBeiEinkommensteuer;
                         if (ergebnisse.Kunde.ErgebnisJahr.AbzugBeiEinkommensteuer)
                         {
                             ergebnisse.Kunde.ErgebnisJahr.Beitrag_RiesterrenteAbzugsfaehig = ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente;
@@ -1014,28 +1014,28 @@ namespace Finanzplaner.InvestitionsRechner
                         {
                             ergebnisse.Kunde.ErgebnisJahr.Beitrag_RiesterrenteAbzugsfaehig = 0d;
                         }
-                        ergebnisse.Kunde.ErgebnisJahr.ESt = fdj.fgx.Einkommensteuer;
-                        ergebnisse.Kunde.ErgebnisJahr.ESt5telR = fdj.fgx.Einkommensteuer5telR;
-                        ergebnisse.Kunde.ErgebnisJahr.SteuerTabelle = fdj.fgx.SteuerTabelle;
-                        ergebnisse.Kunde.ErgebnisJahr.Soli = fdj.fgx.Soli;
-                        ergebnisse.Kunde.ErgebnisJahr.KiSt = fdj.fgx.KiSt;
+                        ergebnisse.Kunde.ErgebnisJahr.ESt = riesterRechner.fgx.Einkommensteuer;
+                        ergebnisse.Kunde.ErgebnisJahr.ESt5telR = riesterRechner.fgx.Einkommensteuer5telR;
+                        ergebnisse.Kunde.ErgebnisJahr.SteuerTabelle = riesterRechner.fgx.SteuerTabelle;
+                        ergebnisse.Kunde.ErgebnisJahr.Soli = riesterRechner.fgx.Soli;
+                        ergebnisse.Kunde.ErgebnisJahr.KiSt = riesterRechner.fgx.KiSt;
                         // Total tax is rebuilt from the three parts returned by the Riester run.
                         // This replaces this person's result from the separate assessment.
                         ergebnisse.Kunde.ErgebnisJahr.Einkommensteuer_Inkl_Soli_und_Kist = ergebnisse.Kunde.ErgebnisJahr.ESt + ergebnisse.Kunde.ErgebnisJahr.Soli + ergebnisse.Kunde.ErgebnisJahr.KiSt;
-                        ergebnisse.Kunde.ErgebnisJahr.Durchschnittssteuersatz = fdj.fgx.Durchschnittssteuersatz;
-                        ergebnisse.Kunde.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = fdj.fgx.Kunde.Grundzulage + fdj.fgx.Kunde.Kinderzulage;
-                        ergebnisse.Kunde.Grundzulage_Riester = fdj.fgx.Kunde.Grundzulage;
-                        ergebnisse.Kunde.Kinderzulage_Riester = fdj.fgx.Kunde.Kinderzulage;
-                        ergebnisse.Kunde.ErgebnisJahr.KinderGeld = fdj.fgx.Kindergeld;
-                        ergebnisse.Kunde.ErgebnisJahr.Grenzsteuersatz = fdj.fgx.Grenzsteuersatz;
-                        ergebnisse.Kunde.ErgebnisJahr.Einkommen = fdj.fgx.Einkommen;
-                        ergebnisse.Kunde.RueckzahlungKindergeld = fdj.fgx.RueckzahlungKindergeld;
-                        ergebnisse.Kunde.ErgebnisJahr.KinderFreibetragInEuro = fdj.fgx.KinderFreibetragInEuro;
-                        ergebnisse.Kunde.ErgebnisJahr.zu_versteuerndes_Einkommen = fdj.fgx.Einkommen;
-                        ergebnisse.Kunde.ErgebnisJahr.ErgebnisGPKindergeldText = fdj.fgx.ErgebnisGPKindergeldText;
+                        ergebnisse.Kunde.ErgebnisJahr.Durchschnittssteuersatz = riesterRechner.fgx.Durchschnittssteuersatz;
+                        ergebnisse.Kunde.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = riesterRechner.fgx.Kunde.Grundzulage + riesterRechner.fgx.Kunde.Kinderzulage;
+                        ergebnisse.Kunde.Grundzulage_Riester = riesterRechner.fgx.Kunde.Grundzulage;
+                        ergebnisse.Kunde.Kinderzulage_Riester = riesterRechner.fgx.Kunde.Kinderzulage;
+                        ergebnisse.Kunde.ErgebnisJahr.KinderGeld = riesterRechner.fgx.Kindergeld;
+                        ergebnisse.Kunde.ErgebnisJahr.Grenzsteuersatz = riesterRechner.fgx.Grenzsteuersatz;
+                        ergebnisse.Kunde.ErgebnisJahr.Einkommen = riesterRechner.fgx.Einkommen;
+                        ergebnisse.Kunde.RueckzahlungKindergeld = riesterRechner.fgx.RueckzahlungKindergeld;
+                        ergebnisse.Kunde.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.fgx.KinderFreibetragInEuro;
+                        ergebnisse.Kunde.ErgebnisJahr.zu_versteuerndes_Einkommen = riesterRechner.fgx.Einkommen;
+                        ergebnisse.Kunde.ErgebnisJahr.ErgebnisGPKindergeldText = riesterRechner.fgx.ErgebnisGPKindergeldText;
                         if (ergebnisse.Kunde.RueckzahlungKindergeld)
                         {
-                            ergebnisse.Kunde.ErgebnisJahr.KinderFreibetragInEuro = fdj.fgx.KinderFreibetragInEuro;
+                            ergebnisse.Kunde.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.fgx.KinderFreibetragInEuro;
                             ergebnisse.Kunde.ErgebnisJahr.zu_versteuerndes_Einkommen -= ergebnisse.Kunde.ErgebnisJahr.KinderFreibetragInEuro;
                             ergebnisse.Kunde.ErgebnisJahr.KinderGeld = 0d;
                         }
@@ -1056,36 +1056,36 @@ namespace Finanzplaner.InvestitionsRechner
 
                     if (riesterPartner > 0d)
                     {
-                        fdj.fgw.fhj = eZuordnung.Partner;
-                        fdj.fgw.fhd = fdb.Partner.BundeslandFuerKirchensteuer;
-                        fdj.fgw.B = fdb.Partner.Kirchensteuerpflichtig;
-                        fdj.fgw.fhi = ergebnisse.Partner.ErgebnisJahr.Einkommen;
-                        fdj.fgw.C = ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen;
-                        fdj.fgw.D = ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte;
-                        fdj.fgw.fhh.fhq = fdb.Partner.RV_pflichtiges_Einkommen_Vorjahr;
-                        fdj.fgw.fhh.fho = fdb.VorgabeBestehenderRiesterVertraege;
-                        fdj.fgw.fhh.fhp = fdh.Partner.Riesterangaben.UnmittelbarZulagenberechtigt;
-                        if (fdb.Prognosedatum.Year == fdb.Jahr)
+                        riesterRechner.fgw.fhj = eZuordnung.Partner;
+                        riesterRechner.fgw.fhd = Eingaben.Partner.BundeslandFuerKirchensteuer;
+                        riesterRechner.fgw.B = Eingaben.Partner.Kirchensteuerpflichtig;
+                        riesterRechner.fgw.fhi = ergebnisse.Partner.ErgebnisJahr.Einkommen;
+                        riesterRechner.fgw.C = ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen;
+                        riesterRechner.fgw.D = ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte;
+                        riesterRechner.fgw.fhh.fhq = Eingaben.Partner.RV_pflichtiges_Einkommen_Vorjahr;
+                        riesterRechner.fgw.fhh.fho = Eingaben.VorgabeBestehenderRiesterVertraege;
+                        riesterRechner.fgw.fhh.fhp = Fall.Partner.Riesterangaben.UnmittelbarZulagenberechtigt;
+                        if (Eingaben.Prognosedatum.Year == Eingaben.Jahr)
                         {
-                            fdj.fgw.fhh.fhs = fdh.Partner.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
+                            riesterRechner.fgw.fhh.fhs = Fall.Partner.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
                         }
                         else
                         {
-                            fdj.fgw.fhh.fhs = false;
+                            riesterRechner.fgw.fhh.fhs = false;
                         }
-                        fdj.fgw.fhh.C = riesterPartner;
-                        fdj.fgw.fhh.fht = true;
-                        fdj.fgw.fhh.fhm = fdb.Jahr;
-                        fdj.fgw.fhh.fhn = fdb.Jahr + 1;
-                        fdj.A(true, eZuordnung.Partner);
+                        riesterRechner.fgw.fhh.C = riesterPartner;
+                        riesterRechner.fgw.fhh.fht = true;
+                        riesterRechner.fgw.fhh.fhm = Eingaben.Jahr;
+                        riesterRechner.fgw.fhh.fhn = Eingaben.Jahr + 1;
+                        riesterRechner.A(true, eZuordnung.Partner);
 
-                        if (ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente < fdj.fgx.Partner.Sparleistung)
+                        if (ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente < riesterRechner.fgx.Partner.Sparleistung)
                         {
-                            ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Partner.Sparleistung;
+                            ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Partner.Sparleistung;
                         }
-                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Partner.Sparleistung;
-                        ergebnisse.Partner.ErgebnisJahr.SteuerersparnisDurchZulagen = fdj.fgx.SteuerersparnisAusSonderausgabe;
-                        ergebnisse.Partner.ErgebnisJahr.AbzugBeiEinkommensteuer = fdj.fgx.AbzugBeiEinkommensteuer;
+                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Partner.Sparleistung;
+                        ergebnisse.Partner.ErgebnisJahr.SteuerersparnisDurchZulagen = riesterRechner.fgx.SteuerersparnisAusSonderausgabe;
+                        ergebnisse.Partner.ErgebnisJahr.AbzugBeiEinkommensteuer = riesterRechner.fgx.AbzugBeiEinkommensteuer;
                         if (ergebnisse.Partner.ErgebnisJahr.AbzugBeiEinkommensteuer)
                         {
                             ergebnisse.Partner.ErgebnisJahr.Beitrag_RiesterrenteAbzugsfaehig = ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente;
@@ -1094,26 +1094,26 @@ namespace Finanzplaner.InvestitionsRechner
                         {
                             ergebnisse.Partner.ErgebnisJahr.Beitrag_RiesterrenteAbzugsfaehig = 0d;
                         }
-                        ergebnisse.Partner.ErgebnisJahr.ESt = fdj.fgx.Einkommensteuer;
-                        ergebnisse.Partner.ErgebnisJahr.ESt5telR = fdj.fgx.Einkommensteuer5telR;
-                        ergebnisse.Partner.ErgebnisJahr.SteuerTabelle = fdj.fgx.SteuerTabelle;
-                        ergebnisse.Partner.ErgebnisJahr.Soli = fdj.fgx.Soli;
-                        ergebnisse.Partner.ErgebnisJahr.KiSt = fdj.fgx.KiSt;
+                        ergebnisse.Partner.ErgebnisJahr.ESt = riesterRechner.fgx.Einkommensteuer;
+                        ergebnisse.Partner.ErgebnisJahr.ESt5telR = riesterRechner.fgx.Einkommensteuer5telR;
+                        ergebnisse.Partner.ErgebnisJahr.SteuerTabelle = riesterRechner.fgx.SteuerTabelle;
+                        ergebnisse.Partner.ErgebnisJahr.Soli = riesterRechner.fgx.Soli;
+                        ergebnisse.Partner.ErgebnisJahr.KiSt = riesterRechner.fgx.KiSt;
                         ergebnisse.Partner.ErgebnisJahr.Einkommensteuer_Inkl_Soli_und_Kist = ergebnisse.Partner.ErgebnisJahr.ESt + ergebnisse.Partner.ErgebnisJahr.Soli + ergebnisse.Partner.ErgebnisJahr.KiSt;
-                        ergebnisse.Partner.ErgebnisJahr.Durchschnittssteuersatz = fdj.fgx.Durchschnittssteuersatz;
-                        ergebnisse.Partner.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = fdj.fgx.Partner.Grundzulage + fdj.fgx.Partner.Kinderzulage;
-                        ergebnisse.Partner.Grundzulage_Riester = fdj.fgx.Partner.Grundzulage;
-                        ergebnisse.Partner.Kinderzulage_Riester = fdj.fgx.Partner.Kinderzulage;
-                        ergebnisse.Partner.ErgebnisJahr.KinderGeld = fdj.fgx.Kindergeld;
-                        ergebnisse.Partner.ErgebnisJahr.Grenzsteuersatz = fdj.fgx.Grenzsteuersatz;
-                        ergebnisse.Partner.ErgebnisJahr.Einkommen = fdj.fgx.Einkommen;
-                        ergebnisse.Partner.RueckzahlungKindergeld = fdj.fgx.RueckzahlungKindergeld;
-                        ergebnisse.Partner.ErgebnisJahr.KinderFreibetragInEuro = fdj.fgx.KinderFreibetragInEuro;
-                        ergebnisse.Partner.ErgebnisJahr.zu_versteuerndes_Einkommen = fdj.fgx.Einkommen;
-                        ergebnisse.Partner.ErgebnisJahr.ErgebnisGPKindergeldText = fdj.fgx.ErgebnisGPKindergeldText;
+                        ergebnisse.Partner.ErgebnisJahr.Durchschnittssteuersatz = riesterRechner.fgx.Durchschnittssteuersatz;
+                        ergebnisse.Partner.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = riesterRechner.fgx.Partner.Grundzulage + riesterRechner.fgx.Partner.Kinderzulage;
+                        ergebnisse.Partner.Grundzulage_Riester = riesterRechner.fgx.Partner.Grundzulage;
+                        ergebnisse.Partner.Kinderzulage_Riester = riesterRechner.fgx.Partner.Kinderzulage;
+                        ergebnisse.Partner.ErgebnisJahr.KinderGeld = riesterRechner.fgx.Kindergeld;
+                        ergebnisse.Partner.ErgebnisJahr.Grenzsteuersatz = riesterRechner.fgx.Grenzsteuersatz;
+                        ergebnisse.Partner.ErgebnisJahr.Einkommen = riesterRechner.fgx.Einkommen;
+                        ergebnisse.Partner.RueckzahlungKindergeld = riesterRechner.fgx.RueckzahlungKindergeld;
+                        ergebnisse.Partner.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.fgx.KinderFreibetragInEuro;
+                        ergebnisse.Partner.ErgebnisJahr.zu_versteuerndes_Einkommen = riesterRechner.fgx.Einkommen;
+                        ergebnisse.Partner.ErgebnisJahr.ErgebnisGPKindergeldText = riesterRechner.fgx.ErgebnisGPKindergeldText;
                         if (ergebnisse.Partner.RueckzahlungKindergeld)
                         {
-                            ergebnisse.Partner.ErgebnisJahr.KinderFreibetragInEuro = fdj.fgx.KinderFreibetragInEuro;
+                            ergebnisse.Partner.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.fgx.KinderFreibetragInEuro;
                             ergebnisse.Partner.ErgebnisJahr.zu_versteuerndes_Einkommen -= ergebnisse.Partner.ErgebnisJahr.KinderFreibetragInEuro;
                             ergebnisse.Partner.ErgebnisJahr.KinderGeld = 0d;
                         }
@@ -1141,101 +1141,101 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     // All other cases use one joint run on the household income. A person without
                     // a Riester contribution gets zero inputs and fht false.
-                    fdj.fgw.A = fdb.Jahr;
-                    fdj.fgw.fhb = 60d;
-                    fdj.fgw.fha = FamilienstandConverter.isVerheiratetOrLebenspartnerschaft(fdh.Familienstand);
-                    fdj.fgw.fhd = fdb.Kunde.BundeslandFuerKirchensteuer;
-                    fdj.fgw.B = fdb.Kunde.Kirchensteuerpflichtig;
-                    fdj.fgw.fhi = ergebnisse.ErgebnisJahr.Einkommen;
-                    fdj.fgw.C = ergebnisse.ErgebnisJahr.Einkommensersatzleistungen;
-                    fdj.fgw.D = ergebnisse.ErgebnisJahr.AusserordentlicheEinkuenfte;
+                    riesterRechner.fgw.A = Eingaben.Jahr;
+                    riesterRechner.fgw.fhb = 60d;
+                    riesterRechner.fgw.fha = FamilienstandConverter.isVerheiratetOrLebenspartnerschaft(Fall.Familienstand);
+                    riesterRechner.fgw.fhd = Eingaben.Kunde.BundeslandFuerKirchensteuer;
+                    riesterRechner.fgw.B = Eingaben.Kunde.Kirchensteuerpflichtig;
+                    riesterRechner.fgw.fhi = ergebnisse.ErgebnisJahr.Einkommen;
+                    riesterRechner.fgw.C = ergebnisse.ErgebnisJahr.Einkommensersatzleistungen;
+                    riesterRechner.fgw.D = ergebnisse.ErgebnisJahr.AusserordentlicheEinkuenfte;
 
                     if (riesterKunde > 0d)
                     {
-                        fdj.fgw.fhg.fhq = fdb.Kunde.RV_pflichtiges_Einkommen_Vorjahr;
-                        fdj.fgw.fhg.fho = fdb.VorgabeBestehenderRiesterVertraege;
-                        fdj.fgw.fhg.fhp = fdh.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt;
-                        if (fdb.Prognosedatum.Year == fdb.Jahr)
+                        riesterRechner.fgw.fhg.fhq = Eingaben.Kunde.RV_pflichtiges_Einkommen_Vorjahr;
+                        riesterRechner.fgw.fhg.fho = Eingaben.VorgabeBestehenderRiesterVertraege;
+                        riesterRechner.fgw.fhg.fhp = Fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt;
+                        if (Eingaben.Prognosedatum.Year == Eingaben.Jahr)
                         {
-                            fdj.fgw.fhg.fhs = fdh.Kunde.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
+                            riesterRechner.fgw.fhg.fhs = Fall.Kunde.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
                         }
                         else
                         {
-                            fdj.fgw.fhg.fhs = false;
+                            riesterRechner.fgw.fhg.fhs = false;
                         }
-                        fdj.fgw.fhg.C = riesterKunde;
-                        fdj.fgw.fhg.fht = true;
-                        fdj.fgw.fhg.fhm = fdb.Jahr;
-                        fdj.fgw.fhg.fhn = fdb.Jahr + 1;
+                        riesterRechner.fgw.fhg.C = riesterKunde;
+                        riesterRechner.fgw.fhg.fht = true;
+                        riesterRechner.fgw.fhg.fhm = Eingaben.Jahr;
+                        riesterRechner.fgw.fhg.fhn = Eingaben.Jahr + 1;
                     }
                     else
                     {
-                        fdj.fgw.fhg.fht = false;
-                        fdj.fgw.fhg.fhq = 0d;
-                        fdj.fgw.fhg.fho = fdb.VorgabeBestehenderRiesterVertraege;
-                        fdj.fgw.fhg.fhp = false;
-                        fdj.fgw.fhg.fhs = false;
-                        fdj.fgw.fhg.C = riesterKunde;
-                        fdj.fgw.fhg.fhm = 0;
-                        fdj.fgw.fhg.fhn = 0;
+                        riesterRechner.fgw.fhg.fht = false;
+                        riesterRechner.fgw.fhg.fhq = 0d;
+                        riesterRechner.fgw.fhg.fho = Eingaben.VorgabeBestehenderRiesterVertraege;
+                        riesterRechner.fgw.fhg.fhp = false;
+                        riesterRechner.fgw.fhg.fhs = false;
+                        riesterRechner.fgw.fhg.C = riesterKunde;
+                        riesterRechner.fgw.fhg.fhm = 0;
+                        riesterRechner.fgw.fhg.fhn = 0;
                     }
 
-                    if (fdb.AnzahlPersonen == 2 && riesterPartner > 0d)
+                    if (Eingaben.AnzahlPersonen == 2 && riesterPartner > 0d)
                     {
-                        fdj.fgw.fhh.fht = true;
-                        fdj.fgw.fhh.fhq = fdb.Partner.RV_pflichtiges_Einkommen_Vorjahr;
-                        fdj.fgw.fhh.fho = fdb.VorgabeBestehenderRiesterVertraege;
-                        fdj.fgw.fhh.fhp = fdh.Partner.Riesterangaben.UnmittelbarZulagenberechtigt;
-                        if (fdb.Prognosedatum.Year == fdb.Jahr)
+                        riesterRechner.fgw.fhh.fht = true;
+                        riesterRechner.fgw.fhh.fhq = Eingaben.Partner.RV_pflichtiges_Einkommen_Vorjahr;
+                        riesterRechner.fgw.fhh.fho = Eingaben.VorgabeBestehenderRiesterVertraege;
+                        riesterRechner.fgw.fhh.fhp = Fall.Partner.Riesterangaben.UnmittelbarZulagenberechtigt;
+                        if (Eingaben.Prognosedatum.Year == Eingaben.Jahr)
                         {
-                            fdj.fgw.fhh.fhs = fdh.Partner.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
+                            riesterRechner.fgw.fhh.fhs = Fall.Partner.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
                         }
                         else
                         {
-                            fdj.fgw.fhh.fhs = false;
+                            riesterRechner.fgw.fhh.fhs = false;
                         }
-                        fdj.fgw.fhh.C = riesterPartner;
-                        fdj.fgw.fhh.fhm = fdb.Jahr;
-                        fdj.fgw.fhh.fhn = fdb.Jahr + 1;
+                        riesterRechner.fgw.fhh.C = riesterPartner;
+                        riesterRechner.fgw.fhh.fhm = Eingaben.Jahr;
+                        riesterRechner.fgw.fhh.fhn = Eingaben.Jahr + 1;
                     }
                     else
                     {
-                        fdj.fgw.fhh.fht = false;
-                        fdj.fgw.fhh.fhq = 0d;
-                        fdj.fgw.fhh.fhs = false;
-                        fdj.fgw.fhh.C = 0d;
-                        fdj.fgw.fhh.fhm = 0;
-                        fdj.fgw.fhh.fhn = 0;
+                        riesterRechner.fgw.fhh.fht = false;
+                        riesterRechner.fgw.fhh.fhq = 0d;
+                        riesterRechner.fgw.fhh.fhs = false;
+                        riesterRechner.fgw.fhh.C = 0d;
+                        riesterRechner.fgw.fhh.fhm = 0;
+                        riesterRechner.fgw.fhh.fhn = 0;
                     }
 
-                    fdj.A(true, eZuordnung.Beide);
+                    riesterRechner.A(true, eZuordnung.Beide);
 
-                    if (ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente < fdj.fgx.Kunde.Sparleistung)
+                    if (ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente < riesterRechner.fgx.Kunde.Sparleistung)
                     {
-                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Kunde.Sparleistung;
+                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Kunde.Sparleistung;
                     }
-                    if (ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente < fdj.fgx.Partner.Sparleistung)
+                    if (ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente < riesterRechner.fgx.Partner.Sparleistung)
                     {
-                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Partner.Sparleistung;
+                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Partner.Sparleistung;
                     }
                     // Married couple with only one directly entitled partner and more than 2,160
                     // in total: both contributions are reset to the savings amounts returned by
                     // the run, even where the step above had raised them. In every other case each
                     // contribution stays at the higher of the capped contribution and the savings
                     // amount.
-                    if (FamilienstandConverter.isVerheiratetOrLebenspartnerschaft(fdb.Familienstand)
-                        && (fdh.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt && !fdh.Partner.Riesterangaben.UnmittelbarZulagenberechtigt || !fdh.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt && fdh.Partner.Riesterangaben.UnmittelbarZulagenberechtigt)
+                    if (FamilienstandConverter.isVerheiratetOrLebenspartnerschaft(Eingaben.Familienstand)
+                        && (Fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt && !Fall.Partner.Riesterangaben.UnmittelbarZulagenberechtigt || !Fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt && Fall.Partner.Riesterangaben.UnmittelbarZulagenberechtigt)
                         && ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente + ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente > 2160d)
                     {
-                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Kunde.Sparleistung;
-                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Partner.Sparleistung;
+                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Kunde.Sparleistung;
+                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Partner.Sparleistung;
                     }
 
                     // The household contribution is the sum of the returned savings amounts,
                     // regardless of the per-person adjustments above.
-                    ergebnisse.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Kunde.Sparleistung + fdj.fgx.Partner.Sparleistung;
-                    ergebnisse.ErgebnisJahr.SteuerersparnisDurchZulagen = fdj.fgx.SteuerersparnisAusSonderausgabe;
-                    ergebnisse.ErgebnisJahr.AbzugBeiEinkommensteuer = fdj.fgx.AbzugBeiEinkommensteuer;
+                    ergebnisse.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Kunde.Sparleistung + riesterRechner.fgx.Partner.Sparleistung;
+                    ergebnisse.ErgebnisJahr.SteuerersparnisDurchZulagen = riesterRechner.fgx.SteuerersparnisAusSonderausgabe;
+                    ergebnisse.ErgebnisJahr.AbzugBeiEinkommensteuer = riesterRechner.fgx.AbzugBeiEinkommensteuer;
                     // Contributions count as deductible only when AbzugBeiEinkommensteuer is set
                     // by the run.
                     if (ergebnisse.ErgebnisJahr.AbzugBeiEinkommensteuer)
@@ -1246,28 +1246,28 @@ namespace Finanzplaner.InvestitionsRechner
                     {
                         ergebnisse.ErgebnisJahr.Beitrag_RiesterrenteAbzugsfaehig = 0d;
                     }
-                    ergebnisse.ErgebnisJahr.ESt = fdj.fgx.Einkommensteuer;
-                    ergebnisse.ErgebnisJahr.ESt5telR = fdj.fgx.Einkommensteuer5telR;
-                    ergebnisse.ErgebnisJahr.SteuerTabelle = fdj.fgx.SteuerTabelle;
-                    ergebnisse.ErgebnisJahr.Soli = fdj.fgx.Soli;
-                    ergebnisse.ErgebnisJahr.KiSt = fdj.fgx.KiSt;
+                    ergebnisse.ErgebnisJahr.ESt = riesterRechner.fgx.Einkommensteuer;
+                    ergebnisse.ErgebnisJahr.ESt5telR = riesterRechner.fgx.Einkommensteuer5telR;
+                    ergebnisse.ErgebnisJahr.SteuerTabelle = riesterRechner.fgx.SteuerTabelle;
+                    ergebnisse.ErgebnisJahr.Soli = riesterRechner.fgx.Soli;
+                    ergebnisse.ErgebnisJahr.KiSt = riesterRechner.fgx.KiSt;
                     ergebnisse.ErgebnisJahr.Einkommensteuer_Inkl_Soli_und_Kist = ergebnisse.ErgebnisJahr.ESt + ergebnisse.ErgebnisJahr.Soli + ergebnisse.ErgebnisJahr.KiSt;
-                    ergebnisse.ErgebnisJahr.Durchschnittssteuersatz = fdj.fgx.Durchschnittssteuersatz;
-                    ergebnisse.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = fdj.fgx.Kunde.Grundzulage + fdj.fgx.Kunde.Kinderzulage + fdj.fgx.Partner.Grundzulage + fdj.fgx.Partner.Kinderzulage;
-                    ergebnisse.Kunde.Grundzulage_Riester = fdj.fgx.Kunde.Grundzulage;
-                    ergebnisse.Kunde.Kinderzulage_Riester = fdj.fgx.Kunde.Kinderzulage;
-                    ergebnisse.Partner.Grundzulage_Riester = fdj.fgx.Partner.Grundzulage;
-                    ergebnisse.Partner.Kinderzulage_Riester = fdj.fgx.Partner.Kinderzulage;
-                    ergebnisse.ErgebnisJahr.KinderGeld = fdj.fgx.Kindergeld;
-                    ergebnisse.ErgebnisJahr.Grenzsteuersatz = fdj.fgx.Grenzsteuersatz;
-                    ergebnisse.ErgebnisJahr.Einkommen = fdj.fgx.Einkommen;
-                    ergebnisse.ErgebnisJahr.RueckzahlungKindergeld = fdj.fgx.RueckzahlungKindergeld;
-                    ergebnisse.ErgebnisJahr.KinderFreibetragInEuro = fdj.fgx.KinderFreibetragInEuro;
-                    ergebnisse.ErgebnisJahr.zu_versteuerndes_Einkommen = fdj.fgx.Einkommen;
-                    ergebnisse.ErgebnisJahr.ErgebnisGPKindergeldText = fdj.fgx.ErgebnisGPKindergeldText;
+                    ergebnisse.ErgebnisJahr.Durchschnittssteuersatz = riesterRechner.fgx.Durchschnittssteuersatz;
+                    ergebnisse.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = riesterRechner.fgx.Kunde.Grundzulage + riesterRechner.fgx.Kunde.Kinderzulage + riesterRechner.fgx.Partner.Grundzulage + riesterRechner.fgx.Partner.Kinderzulage;
+                    ergebnisse.Kunde.Grundzulage_Riester = riesterRechner.fgx.Kunde.Grundzulage;
+                    ergebnisse.Kunde.Kinderzulage_Riester = riesterRechner.fgx.Kunde.Kinderzulage;
+                    ergebnisse.Partner.Grundzulage_Riester = riesterRechner.fgx.Partner.Grundzulage;
+                    ergebnisse.Partner.Kinderzulage_Riester = riesterRechner.fgx.Partner.Kinderzulage;
+                    ergebnisse.ErgebnisJahr.KinderGeld = riesterRechner.fgx.Kindergeld;
+                    ergebnisse.ErgebnisJahr.Grenzsteuersatz = riesterRechner.fgx.Grenzsteuersatz;
+                    ergebnisse.ErgebnisJahr.Einkommen = riesterRechner.fgx.Einkommen;
+                    ergebnisse.ErgebnisJahr.RueckzahlungKindergeld = riesterRechner.fgx.RueckzahlungKindergeld;
+                    ergebnisse.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.fgx.KinderFreibetragInEuro;
+                    ergebnisse.ErgebnisJahr.zu_versteuerndes_Einkommen = riesterRechner.fgx.Einkommen;
+                    ergebnisse.ErgebnisJahr.ErgebnisGPKindergeldText = riesterRechner.fgx.ErgebnisGPKindergeldText;
                     if (ergebnisse.ErgebnisJahr.RueckzahlungKindergeld)
                     {
-                        ergebnisse.ErgebnisJahr.KinderFreibetragInEuro = fdj.fgx.KinderFreibetragInEuro;
+                        ergebnisse.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.fgx.KinderFreibetragInEuro;
                         ergebnisse.ErgebnisJahr.zu_versteuerndes_Einkommen -= ergebnisse.ErgebnisJahr.KinderFreibetragInEuro;
                         ergebnisse.ErgebnisJahr.KinderGeld = 0d;
                     }
@@ -1298,12 +1298,12 @@ namespace Finanzplaner.InvestitionsRechner
             }
 
             // Hinweistext zur Steuerberechnung
-            if (!fdg)
+            if (!fWirkLog)
             {
-                // Hint entries are built only when fdg is false; otherwise the previous text
+                // Hint entries are built only when fWirkLog is false; otherwise the previous text
                 // stays. Entries are joined with CRLF.
                 List<string> hinweise = new List<string>();
-                if (FamilienstandConverter.isVerheiratetOrLebenspartnerschaft(fdb.Familienstand))
+                if (FamilienstandConverter.isVerheiratetOrLebenspartnerschaft(Eingaben.Familienstand))
                 {
                     hinweise.Add("- Splittingtabelle");
                 }
@@ -1311,25 +1311,25 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     hinweise.Add("- Grundtabelle");
                 }
-                if (fdb.Inflationierung_Steuertabelle == 0d)
+                if (Eingaben.Inflationierung_Steuertabelle == 0d)
                 {
                     hinweise.Add("- heutiger Steuertarif");
                 }
                 else
                 {
-                    hinweise.Add("- inflationierte Steuertabelle (" + Extensions.toProzentString(fdb.Inflationierung_Steuertabelle, true) + " p. a.)");
+                    hinweise.Add("- inflationierte Steuertabelle (" + Extensions.toProzentString(Eingaben.Inflationierung_Steuertabelle, true) + " p. a.)");
                 }
-                if (fdb.Kunde.Kirchensteuerpflichtig)
+                if (Eingaben.Kunde.Kirchensteuerpflichtig)
                 {
-                    hinweise.Add("- kirchensteuerpflichtig (" + BundeslandConverter.Convert(fdb.Kunde.BundeslandFuerKirchensteuer) + ")");
+                    hinweise.Add("- kirchensteuerpflichtig (" + BundeslandConverter.Convert(Eingaben.Kunde.BundeslandFuerKirchensteuer) + ")");
                 }
                 else
                 {
                     hinweise.Add("- nicht kirchensteuerpflichtig");
                 }
-                if (fdf.GetKinderFreibetrag(-1, eZuordnung.Beide) > 0d)
+                if (Kinder.GetKinderFreibetrag(-1, eZuordnung.Beide) > 0d)
                 {
-                    hinweise.Add("- Kinderfreibetrag = " + fdf.GetKinderFreibetrag(-1, eZuordnung.Beide).ToString("0.0"));
+                    hinweise.Add("- Kinderfreibetrag = " + Kinder.GetKinderFreibetrag(-1, eZuordnung.Beide).ToString("0.0"));
                 }
                 if (ergebnisse.ErgebnisJahr.Einkommensersatzleistungen != 0d)
                 {
@@ -1343,7 +1343,7 @@ namespace Finanzplaner.InvestitionsRechner
             }
 
             // Pauschal mit 20 % versteuerte Einkünfte
-            ergebnisse.Pauschal_Steuerpflichtig_20Prozent = fdc.J(eZuordnung.Kunde).KB + fdc.J(eZuordnung.Kunde).LB + fdc.J(eZuordnung.Partner).KB + fdc.J(eZuordnung.Partner).LB;
+            ergebnisse.Pauschal_Steuerpflichtig_20Prozent = Einnahmen.J(eZuordnung.Kunde).KB + Einnahmen.J(eZuordnung.Kunde).LB + Einnahmen.J(eZuordnung.Partner).KB + Einnahmen.J(eZuordnung.Partner).LB;
             // A flat 20 % tax on these incomes is added on top of the assessed tax, with Soli and
             // church tax as percentages of it. Example: 1,000 gives 200 tax, and a Soli rate of
             // 5.5 adds 11.
@@ -1351,25 +1351,25 @@ namespace Finanzplaner.InvestitionsRechner
             {
                 double pauschalsteuer = ergebnisse.Pauschal_Steuerpflichtig_20Prozent * 0.2;
                 ergebnisse.ErgebnisJahr.ESt += pauschalsteuer;
-                ergebnisse.ErgebnisJahr.Soli += pauschalsteuer * Rechengroessen.Solidaritaetszuschlag(fdb.Jahr) * 0.01;
+                ergebnisse.ErgebnisJahr.Soli += pauschalsteuer * Rechengroessen.Solidaritaetszuschlag(Eingaben.Jahr) * 0.01;
                 // Church tax on the flat part follows the client's liability and state, also for
                 // the partner's share.
-                if (fdb.Kunde.Kirchensteuerpflichtig)
+                if (Eingaben.Kunde.Kirchensteuerpflichtig)
                 {
-                    ergebnisse.ErgebnisJahr.KiSt += pauschalsteuer * Rechengroessen.KirchensteuerSatz(true, fdb.Kunde.BundeslandFuerKirchensteuer) * 0.01;
+                    ergebnisse.ErgebnisJahr.KiSt += pauschalsteuer * Rechengroessen.KirchensteuerSatz(true, Eingaben.Kunde.BundeslandFuerKirchensteuer) * 0.01;
                 }
             }
 
             // Minijob pay is collected here and added to the net income further down, not to the
             // taxable sums.
-            ergebnisse.MinijobberGehalt = fdc.fbi.J + fdc.fbi.K + fdc.B.J + fdc.B.K;
-            E(ergebnisse);
+            ergebnisse.MinijobberGehalt = Einnahmen.fbi.J + Einnahmen.fbi.K + Einnahmen.B.J + Einnahmen.B.K;
+            BerechneMonatsrechnung(ergebnisse);
 
             ergebnisse.ZinsenAusLiquidesVermoegen = 0d;
             ergebnisse.AbgeltungssteuerKapitalKonto = 0d;
             // Riester contributions enter the expenses after capping.
-            ergebnisse.SummeAusgaben = ergebnisse.ErgebnisJahr.Beitrag_Riesterrente + fde.SummeAusgaben;
-            foreach (Vorsorge vorsorge in fdd.Liste)
+            ergebnisse.SummeAusgaben = ergebnisse.ErgebnisJahr.Beitrag_Riesterrente + Ausgaben.SummeAusgaben;
+            foreach (Vorsorge vorsorge in Vorsorgen.Liste)
             {
                 if (vorsorge.Vorsorgeart == eVorsorgeart.BasisRente
                     || vorsorge.Vorsorgeart == eVorsorgeart.DirektversicherungNach40B_AN_PSt
@@ -1396,10 +1396,10 @@ namespace Finanzplaner.InvestitionsRechner
                     || vorsorge.Vorsorgeart == eVorsorgeart.Sonstiges)
                 {
                     // For the listed kinds, the contract's yearly value counts as an expense.
-                    ergebnisse.SummeAusgaben += vorsorge.J(fdb.Jahr);
+                    ergebnisse.SummeAusgaben += vorsorge.J(Eingaben.Jahr);
                 }
             }
-            ergebnisse.Summe_Ausgaben_ohne_Benoetigte_Kaufkraft = fde.SummeGesamt;
+            ergebnisse.Summe_Ausgaben_ohne_Benoetigte_Kaufkraft = Ausgaben.SummeGesamt;
 
             // Kapitalkonto (liquides Vermögen)
             if (kapitalkontoBerechnen)
@@ -1407,10 +1407,10 @@ namespace Finanzplaner.InvestitionsRechner
                 // The account runs when it starts at the cut-off date, when surpluses go into it,
                 // when it holds a balance, when there are monthly expenses, or from the pension
                 // start year on.
-                if (fdh.EingabenRuhestandsplanung.KapitalkontoAbStichtag | ueberschussInKapitalkonto || fdb.KapitalKontoJahresAnfang != 0d || ergebnisse.MonatsAusgabenSumme != 0d || fdb.Jahr >= fdh.Ergebnisse.Rentenbeginnzeitpunkt.Year)
+                if (Fall.EingabenRuhestandsplanung.KapitalkontoAbStichtag | ueberschussInKapitalkonto || Eingaben.KapitalKontoJahresAnfang != 0d || ergebnisse.MonatsAusgabenSumme != 0d || Eingaben.Jahr >= Fall.Ergebnisse.Rentenbeginnzeitpunkt.Year)
                 {
                     // Ansparphase
-                    if (fdb.Jahr <= fdh.Ergebnisse.Rentenbeginnzeitpunkt.AddMonths(-1).Year)
+                    if (Eingaben.Jahr <= Fall.Ergebnisse.Rentenbeginnzeitpunkt.AddMonths(-1).Year)
                     {
                         // The saving phase ends with the month before pension start. For a start
                         // in January the whole start year already belongs to the payout phase. A
@@ -1426,30 +1426,30 @@ namespace Finanzplaner.InvestitionsRechner
                             }
                         }
 
-                        if (ueberschussVorhanden || fdh.EingabenRuhestandsplanung.KapitalkontoAbStichtag || fdb.KapitalKontoJahresAnfang != 0d || ergebnisse.MonatsAusgabenSumme != 0d)
+                        if (ueberschussVorhanden || Fall.EingabenRuhestandsplanung.KapitalkontoAbStichtag || Eingaben.KapitalKontoJahresAnfang != 0d || ergebnisse.MonatsAusgabenSumme != 0d)
                         {
                             double zinsen = 0d;
                             double steuern = 0d;
-                            // Starts from the balance carried in fdb from the previous year's end.
+                            // Starts from the balance carried in Eingaben from the previous year's end.
                             // Years therefore have to be computed in ascending order.
-                            double kontostand = fdb.KapitalKontoJahresAnfang;
+                            double kontostand = Eingaben.KapitalKontoJahresAnfang;
                             int ersterMonat = 1;
                             // The first projected year starts in the forecast month. In the
                             // pension start year the last month is the one before the pension
                             // starts; a start in July gives months up to June.
-                            if (fdb.Jahr == fdb.Prognosedatum.Year)
+                            if (Eingaben.Jahr == Eingaben.Prognosedatum.Year)
                             {
-                                ersterMonat = fdb.Prognosedatum.Month;
+                                ersterMonat = Eingaben.Prognosedatum.Month;
                             }
                             int letzterMonat = 12;
-                            if (fdb.Jahr == fdh.Ergebnisse.Rentenbeginnzeitpunkt.Year)
+                            if (Eingaben.Jahr == Fall.Ergebnisse.Rentenbeginnzeitpunkt.Year)
                             {
-                                letzterMonat = fdh.Ergebnisse.Rentenbeginnzeitpunkt.AddMonths(-1).Month;
+                                letzterMonat = Fall.Ergebnisse.Rentenbeginnzeitpunkt.AddMonths(-1).Month;
                             }
 
                             // With the account from the cut-off date, every month's net balance
                             // minus desired purchasing power flows in, deficits included.
-                            if (fdh.EingabenRuhestandsplanung.KapitalkontoAbStichtag)
+                            if (Fall.EingabenRuhestandsplanung.KapitalkontoAbStichtag)
                             {
                                 for (int monat = ersterMonat; monat <= letzterMonat; monat++)
                                 {
@@ -1461,9 +1461,9 @@ namespace Finanzplaner.InvestitionsRechner
                                     // 1200, counted only when the product is positive. Example:
                                     // 10,000 at 3 gives 25 for that month. A negative balance or a
                                     // negative rate adds nothing.
-                                    if (kontostand * fdh.EingabenRuhestandsplanung.RenditeAuszahlungsphase / 1200d > 0d)
+                                    if (kontostand * Fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase / 1200d > 0d)
                                     {
-                                        zinsen += kontostand * fdh.EingabenRuhestandsplanung.RenditeAuszahlungsphase / 1200d;
+                                        zinsen += kontostand * Fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase / 1200d;
                                     }
                                 }
                             }
@@ -1484,21 +1484,21 @@ namespace Finanzplaner.InvestitionsRechner
                                         kontostand += ergebnisse.MonatsAusgaben[monat - 1];
                                     }
                                     ergebnisse.MonatsKapitalKonto[monat - 1] = kontostand;
-                                    if (kontostand * fdh.EingabenRuhestandsplanung.RenditeAuszahlungsphase / 1200d > 0d)
+                                    if (kontostand * Fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase / 1200d > 0d)
                                     {
-                                        zinsen += kontostand * fdh.EingabenRuhestandsplanung.RenditeAuszahlungsphase / 1200d;
+                                        zinsen += kontostand * Fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase / 1200d;
                                     }
                                 }
                             }
 
-                            if (fdh.EingabenRuhestandsplanung.SteuernBeruecksichtigen && fdh.EingabenRuhestandsplanung.SteuernZielsparrate.Steuerart == eSteuerart.Abgeltungssteuer)
+                            if (Fall.EingabenRuhestandsplanung.SteuernBeruecksichtigen && Fall.EingabenRuhestandsplanung.SteuernZielsparrate.Steuerart == eSteuerart.Abgeltungssteuer)
                             {
                                 // Tax is computed on the year's unrounded interest above the
                                 // saver's allowance, rounded to cents and floored at zero. The
                                 // rate is used here as a fraction and is multiplied by 100 where a
                                 // percentage is needed. Example: interest 1,200, allowance 1,000
                                 // and a rate of 0.25 give 50.00.
-                                steuern = Math.Round((zinsen - fdh.EingabenRuhestandsplanung.SteuernZielsparrate.Sparerpauschbetrag) * Rechengroessen.AbgeltungSteuerSatz(fdh.Kunde.Bundesland, fdb.Kunde.Kirchensteuerpflichtig, true), 2);
+                                steuern = Math.Round((zinsen - Fall.EingabenRuhestandsplanung.SteuernZielsparrate.Sparerpauschbetrag) * Rechengroessen.AbgeltungSteuerSatz(Fall.Kunde.Bundesland, Eingaben.Kunde.Kirchensteuerpflichtig, true), 2);
                                 if (steuern < 0d)
                                 {
                                     steuern = 0d;
@@ -1529,27 +1529,27 @@ namespace Finanzplaner.InvestitionsRechner
 
                             // Interest and tax are added to the balance only after all monthly
                             // balances were written, so only the last month shows them. The end
-                            // balance is written back to fdb as the start balance of the next
+                            // balance is written back to Eingaben as the start balance of the next
                             // year.
-                            F(ergebnisse);
+                            AktualisiereMonatssalden(ergebnisse);
                             kontostand += zinsen;
                             kontostand -= steuern;
                             ergebnisse.MonatsKapitalKonto[letzterMonat - 1] = kontostand;
                             ergebnisse.KapitalKontoJahresEnde = kontostand;
-                            fdb.KapitalKontoJahresAnfang = kontostand;
+                            Eingaben.KapitalKontoJahresAnfang = kontostand;
                         }
                     }
 
                     // Einmalanlage: Ablaufleistung zum Rentenbeginn
-                    if (fdh.EingabenRuhestandsplanung.GetEinmalanlage > 0d && fdb.Jahr == fdh.Ergebnisse.Rentenbeginnzeitpunkt.Year)
+                    if (Fall.EingabenRuhestandsplanung.GetEinmalanlage > 0d && Eingaben.Jahr == Fall.Ergebnisse.Rentenbeginnzeitpunkt.Year)
                     {
                         // The lump sum is invested on the first of the forecast month and run
                         // month by month up to, but not including, the pension start month. The
                         // payout is credited in the pension start month.
                         Finanzplaner.Rechner.Kapitalkonto kapitalkonto = new Finanzplaner.Rechner.Kapitalkonto();
-                        Finanzplaner.Allgemein.Date anlagedatum = new Finanzplaner.Allgemein.Date(fdb.Prognosedatum.Year, fdb.Prognosedatum.Month, 1);
-                        Finanzplaner.Allgemein.Date auszahlungsdatum = new Finanzplaner.Allgemein.Date(fdh.Ergebnisse.Rentenbeginnzeitpunkt.Year, fdh.Ergebnisse.Rentenbeginnzeitpunkt.Month, 1);
-                        kapitalkonto.J(anlagedatum, fdh.EingabenRuhestandsplanung.GetEinmalanlage);
+                        Finanzplaner.Allgemein.Date anlagedatum = new Finanzplaner.Allgemein.Date(Eingaben.Prognosedatum.Year, Eingaben.Prognosedatum.Month, 1);
+                        Finanzplaner.Allgemein.Date auszahlungsdatum = new Finanzplaner.Allgemein.Date(Fall.Ergebnisse.Rentenbeginnzeitpunkt.Year, Fall.Ergebnisse.Rentenbeginnzeitpunkt.Month, 1);
+                        kapitalkonto.J(anlagedatum, Fall.EingabenRuhestandsplanung.GetEinmalanlage);
                         for (Finanzplaner.Allgemein.Date monat = anlagedatum; monat < auszahlungsdatum; monat = monat.AddMonths(1))
                         {
                             kapitalkonto.J(monat, 0d);
@@ -1557,29 +1557,29 @@ namespace Finanzplaner.InvestitionsRechner
                         kapitalkonto.N();
 
                         Finanzplaner.Rechner.KapitalkontoEingabenSteuerKostenInt steuerKosten = new Finanzplaner.Rechner.KapitalkontoEingabenSteuerKostenInt();
-                        if (fdh.EingabenRuhestandsplanung.SteuernBeruecksichtigen)
+                        if (Fall.EingabenRuhestandsplanung.SteuernBeruecksichtigen)
                         {
-                            steuerKosten.Steuerart = fdh.EingabenRuhestandsplanung.SteuernEinmalanlage.Steuerart;
+                            steuerKosten.Steuerart = Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.Steuerart;
                             if (steuerKosten.Steuerart == eSteuerart.Abgeltungssteuer)
                             {
                                 // The fraction returned for Abgeltungssteuer is turned into a
                                 // percentage here, the form in which the normal rate is entered.
-                                steuerKosten.Steuersatz = Rechengroessen.AbgeltungSteuerSatz(fdh.Kunde.Bundesland, fdb.Kunde.Kirchensteuerpflichtig, true) * 100d;
-                                steuerKosten.SteuerpflichtigerAnteil = fdh.EingabenRuhestandsplanung.SteuernEinmalanlage.SteuerpflichtigerAnteil;
-                                steuerKosten.Sparerpauschbetrag = fdh.EingabenRuhestandsplanung.SteuernEinmalanlage.Sparerpauschbetrag;
+                                steuerKosten.Steuersatz = Rechengroessen.AbgeltungSteuerSatz(Fall.Kunde.Bundesland, Eingaben.Kunde.Kirchensteuerpflichtig, true) * 100d;
+                                steuerKosten.SteuerpflichtigerAnteil = Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.SteuerpflichtigerAnteil;
+                                steuerKosten.Sparerpauschbetrag = Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.Sparerpauschbetrag;
                             }
                             else if (steuerKosten.Steuerart == eSteuerart.Normal)
                             {
-                                steuerKosten.Steuersatz = fdh.EingabenRuhestandsplanung.SteuernEinmalanlage.SteuerSatz;
-                                steuerKosten.SteuerpflichtigerAnteil = fdh.EingabenRuhestandsplanung.SteuernEinmalanlage.SteuerpflichtigerAnteil;
-                                steuerKosten.Sparerpauschbetrag = fdh.EingabenRuhestandsplanung.SteuernEinmalanlage.Sparerpauschbetrag;
+                                steuerKosten.Steuersatz = Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.SteuerSatz;
+                                steuerKosten.SteuerpflichtigerAnteil = Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.SteuerpflichtigerAnteil;
+                                steuerKosten.Sparerpauschbetrag = Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.Sparerpauschbetrag;
                             }
                         }
-                        steuerKosten.Steuerart = fdh.EingabenRuhestandsplanung.SteuernEinmalanlage.Steuerart;
-                        steuerKosten.LaufendeKosten = fdh.EingabenRuhestandsplanung.SteuernEinmalanlage.KostenAufKapital;
-                        steuerKosten.StueckKosten = fdh.EingabenRuhestandsplanung.SteuernEinmalanlage.Stueckkosten;
+                        steuerKosten.Steuerart = Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.Steuerart;
+                        steuerKosten.LaufendeKosten = Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.KostenAufKapital;
+                        steuerKosten.StueckKosten = Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.Stueckkosten;
 
-                        double ablaufleistung = kapitalkonto.J(fdh.EingabenRuhestandsplanung.RenditeEinmalanlage, steuerKosten).Kapital;
+                        double ablaufleistung = kapitalkonto.J(Fall.EingabenRuhestandsplanung.RenditeEinmalanlage, steuerKosten).Kapital;
                         // The payout is rounded to cents before it enters the sums and the month
                         // matrix.
                         ablaufleistung = Math.Round(ablaufleistung, 2);
@@ -1588,32 +1588,32 @@ namespace Finanzplaner.InvestitionsRechner
                         ergebnisse.ErgebnisJahr.Summe_aus_allen_Einkunftsarten += ablaufleistung;
                         ergebnisse.AblaufleistungAusEinmalanlage = ablaufleistung;
 
-                        GuenstigerpruefungMonatxMatrix ablaufZeile = new GuenstigerpruefungMonatxMatrix() { Beschriftung = "Ablaufleistung aus Einmalanlage " + Extensions.toEuroString(fdh.EingabenRuhestandsplanung.GetEinmalanlage, eStringFormatZero.value, false), Zuordnung = eZuordnung.keine };
-                        ablaufZeile.setzeMonat(fdh.Ergebnisse.Rentenbeginnzeitpunkt.Month, ablaufleistung);
+                        GuenstigerpruefungMonatxMatrix ablaufZeile = new GuenstigerpruefungMonatxMatrix() { Beschriftung = "Ablaufleistung aus Einmalanlage " + Extensions.toEuroString(Fall.EingabenRuhestandsplanung.GetEinmalanlage, eStringFormatZero.value, false), Zuordnung = eZuordnung.keine };
+                        ablaufZeile.setzeMonat(Fall.Ergebnisse.Rentenbeginnzeitpunkt.Month, ablaufleistung);
                         ablaufZeile.Summe = ablaufleistung;
                         ergebnisse.MonatsMatrixNetto.Add(ablaufZeile);
                         ergebnisse.MonatsMatrixNettoSumme.AddWerte(ablaufZeile);
-                        F(ergebnisse);
+                        AktualisiereMonatssalden(ergebnisse);
                     }
 
                     // Auszahlungsphase
-                    if (fdb.Jahr >= fdh.Ergebnisse.Rentenbeginnzeitpunkt.Year)
+                    if (Eingaben.Jahr >= Fall.Ergebnisse.Rentenbeginnzeitpunkt.Year)
                     {
                         // Payout phase from the pension start year on. It starts in the pension
                         // start month and ends in the month before BerechnungBisZeitpunkt in that
                         // year.
                         double zinsen = 0d;
                         double steuern = 0d;
-                        double kontostand = fdb.KapitalKontoJahresAnfang;
+                        double kontostand = Eingaben.KapitalKontoJahresAnfang;
                         int ersterMonat = 1;
-                        if (fdb.Jahr == fdh.Ergebnisse.Rentenbeginnzeitpunkt.Year)
+                        if (Eingaben.Jahr == Fall.Ergebnisse.Rentenbeginnzeitpunkt.Year)
                         {
-                            ersterMonat = fdh.Ergebnisse.Rentenbeginnzeitpunkt.Month;
+                            ersterMonat = Fall.Ergebnisse.Rentenbeginnzeitpunkt.Month;
                         }
                         int letzterMonat = 12;
-                        if (fdb.Jahr == fdh.Ergebnisse.BerechnungBisZeitpunkt.Year)
+                        if (Eingaben.Jahr == Fall.Ergebnisse.BerechnungBisZeitpunkt.Year)
                         {
-                            letzterMonat = fdh.Ergebnisse.BerechnungBisZeitpunkt.AddMonths(-1).Month;
+                            letzterMonat = Fall.Ergebnisse.BerechnungBisZeitpunkt.AddMonths(-1).Month;
                         }
 
                         for (int monat = ersterMonat; monat <= letzterMonat; monat++)
@@ -1622,7 +1622,7 @@ namespace Finanzplaner.InvestitionsRechner
                             // deficits included.
                             kontostand += ergebnisse.MonatsNettoSaldo[monat - 1] - ergebnisse.GewuenschteKauftkraft[monat - 1];
                             ergebnisse.MonatsKapitalKonto[monat - 1] = kontostand;
-                            double monatsZins = kontostand * fdh.EingabenRuhestandsplanung.RenditeAuszahlungsphase / 1200d;
+                            double monatsZins = kontostand * Fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase / 1200d;
                             if (monatsZins > 0d)
                             {
                                 zinsen += monatsZins;
@@ -1633,16 +1633,16 @@ namespace Finanzplaner.InvestitionsRechner
                         // a fraction; the normal rate and the taxable share are both percentages.
                         // Example: (1,500 − 1,000) × 30 × 0.01 × 50 × 0.01 = 75.00. The result is
                         // floored at zero.
-                        if (fdh.EingabenRuhestandsplanung.SteuernBeruecksichtigen)
+                        if (Fall.EingabenRuhestandsplanung.SteuernBeruecksichtigen)
                         {
                             steuern = 0d;
-                            if (fdh.EingabenRuhestandsplanung.SteuernAuszahlungsphase.Steuerart == eSteuerart.Abgeltungssteuer)
+                            if (Fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase.Steuerart == eSteuerart.Abgeltungssteuer)
                             {
-                                steuern = Math.Round((zinsen - fdh.EingabenRuhestandsplanung.SteuernAuszahlungsphase.Sparerpauschbetrag) * Rechengroessen.AbgeltungSteuerSatz(fdb.Kunde.Bundesland, fdb.Kunde.Kirchensteuerpflichtig, true), 2);
+                                steuern = Math.Round((zinsen - Fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase.Sparerpauschbetrag) * Rechengroessen.AbgeltungSteuerSatz(Eingaben.Kunde.Bundesland, Eingaben.Kunde.Kirchensteuerpflichtig, true), 2);
                             }
-                            else if (fdh.EingabenRuhestandsplanung.SteuernAuszahlungsphase.Steuerart == eSteuerart.Normal)
+                            else if (Fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase.Steuerart == eSteuerart.Normal)
                             {
-                                steuern = Math.Round((zinsen - fdh.EingabenRuhestandsplanung.SteuernAuszahlungsphase.Sparerpauschbetrag) * fdh.EingabenRuhestandsplanung.SteuernAuszahlungsphase.SteuerSatz * 0.01 * fdh.EingabenRuhestandsplanung.SteuernAuszahlungsphase.SteuerpflichtigerAnteil * 0.01, 2);
+                                steuern = Math.Round((zinsen - Fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase.Sparerpauschbetrag) * Fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase.SteuerSatz * 0.01 * Fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase.SteuerpflichtigerAnteil * 0.01, 2);
                             }
                             if (steuern < 0d)
                             {
@@ -1670,7 +1670,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                         if (zinsen != 0d || steuern != 0d)
                         {
-                            F(ergebnisse);
+                            AktualisiereMonatssalden(ergebnisse);
                         }
 
                         // The last month's balance is rebuilt from the previous month's balance,
@@ -1684,12 +1684,12 @@ namespace Finanzplaner.InvestitionsRechner
                         }
                         else
                         {
-                            kontostand = fdb.KapitalKontoJahresAnfang;
+                            kontostand = Eingaben.KapitalKontoJahresAnfang;
                         }
                         kontostand += ergebnisse.MonatsNettoSaldo[letzterMonat - 1] - ergebnisse.GewuenschteKauftkraft[letzterMonat - 1];
                         ergebnisse.MonatsKapitalKonto[letzterMonat - 1] = kontostand;
                         ergebnisse.KapitalKontoJahresEnde = kontostand;
-                        fdb.KapitalKontoJahresAnfang = kontostand;
+                        Eingaben.KapitalKontoJahresAnfang = kontostand;
                     }
                 }
             }
@@ -1704,7 +1704,7 @@ namespace Finanzplaner.InvestitionsRechner
             // The net after expenses also adds other incomes, capital account interest, Zulagen
             // and income replacement benefits. It subtracts the account's tax and the loan
             // annuity.
-            ergebnisse.Netto_nach_Ausgaben = ergebnisse.NettoEinkuenfte + ergebnisse.MinijobberGehalt - ergebnisse.SummeAusgaben + fde.SummeEinnahmen - ergebnisse.AbgeltungssteuerKapitalKonto;
+            ergebnisse.Netto_nach_Ausgaben = ergebnisse.NettoEinkuenfte + ergebnisse.MinijobberGehalt - ergebnisse.SummeAusgaben + Ausgaben.SummeEinnahmen - ergebnisse.AbgeltungssteuerKapitalKonto;
             ergebnisse.Netto_nach_Ausgaben += ergebnisse.ZinsenAusLiquidesVermoegen;
             ergebnisse.Netto_nach_Ausgaben += ergebnisse.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG;
             ergebnisse.Netto_nach_Ausgaben -= ergebnisse.ErgebnisJahr.Annuitaet_Darlehen;
@@ -1721,7 +1721,7 @@ namespace Finanzplaner.InvestitionsRechner
 
             // In the pension start year only months with a desired purchasing power count, so the
             // months before the pension start stay out.
-            if (fdb.Jahr == fdh.Ergebnisse.Rentenbeginnzeitpunkt.Year)
+            if (Eingaben.Jahr == Fall.Ergebnisse.Rentenbeginnzeitpunkt.Year)
             {
                 ergebnisse.DifferenzFuerRente = 0d;
                 for (int monat = 0; monat < 12; monat++)
@@ -1788,47 +1788,47 @@ namespace Finanzplaner.InvestitionsRechner
         /// </summary>
         private void BerechneEinkommensteuerEinzeln(GuenstigerpruefungErgebnisPerson person, eZuordnung zuordnung)
         {
-            var stammdaten = zuordnung == eZuordnung.Kunde ? fdb.Kunde : fdb.Partner;
+            var stammdaten = zuordnung == eZuordnung.Kunde ? Eingaben.Kunde : Eingaben.Partner;
 
-            fdi.Eingaben.Steuertabelle = eSteuerTabelle.Grundtabelle;
-            fdi.Eingaben.Jahr = fdb.Jahr;
-            fdi.Eingaben.Kirchensteuerpflichtig = stammdaten.Kirchensteuerpflichtig;
-            fdi.Eingaben.KirchensteuerKappung = stammdaten.KirchensteuerKappung;
-            fdi.Eingaben.Bundesland = stammdaten.BundeslandFuerKirchensteuer;
-            fdi.Eingaben.KinderFreibetrag = fdf.GetKinderFreibetrag(-1, zuordnung);
-            fdi.Eingaben.Einkommen = person.GPDetails.Ergebnis_AltesRecht.Einkommen;
-            fdi.Eingaben.Einkommensersatzleistungen = person.ErgebnisJahr.Einkommensersatzleistungen;
-            fdi.Eingaben.AusserordentlicheEinkuenfte = person.ErgebnisJahr.AusserordentlicheEinkuenfte;
-            fdi.Eingaben.NeueRegelungAb2021 = NeueRegelungAb2021;
+            Steuern.Eingaben.Steuertabelle = eSteuerTabelle.Grundtabelle;
+            Steuern.Eingaben.Jahr = Eingaben.Jahr;
+            Steuern.Eingaben.Kirchensteuerpflichtig = stammdaten.Kirchensteuerpflichtig;
+            Steuern.Eingaben.KirchensteuerKappung = stammdaten.KirchensteuerKappung;
+            Steuern.Eingaben.Bundesland = stammdaten.BundeslandFuerKirchensteuer;
+            Steuern.Eingaben.KinderFreibetrag = Kinder.GetKinderFreibetrag(-1, zuordnung);
+            Steuern.Eingaben.Einkommen = person.GPDetails.Ergebnis_AltesRecht.Einkommen;
+            Steuern.Eingaben.Einkommensersatzleistungen = person.ErgebnisJahr.Einkommensersatzleistungen;
+            Steuern.Eingaben.AusserordentlicheEinkuenfte = person.ErgebnisJahr.AusserordentlicheEinkuenfte;
+            Steuern.Eingaben.NeueRegelungAb2021 = NeueRegelungAb2021;
             // The inflation factor is passed only when inflation is enabled and nonzero.
-            if (fdb.BerechneInflationierteSteuertabelle && fdb.Inflationierung_Steuertabelle != 0d)
+            if (Eingaben.BerechneInflationierteSteuertabelle && Eingaben.Inflationierung_Steuertabelle != 0d)
             {
-                fdi.Eingaben.Inflationierung_Steuertabelle = fdb.Inflationierung_Steuertabelle;
+                Steuern.Eingaben.Inflationierung_Steuertabelle = Eingaben.Inflationierung_Steuertabelle;
             }
             else
             {
-                fdi.Eingaben.Inflationierung_Steuertabelle = 0d;
+                Steuern.Eingaben.Inflationierung_Steuertabelle = 0d;
             }
 
-            fdi.Berechnen();
-            double steuerGesamt = fdi.Ergebnisse.EstGesamt;
-            double steuerOhneSoli = fdi.Ergebnisse.ESt + fdi.Ergebnisse.KiSt;
+            Steuern.Berechnen();
+            double steuerGesamt = Steuern.Ergebnisse.EstGesamt;
+            double steuerOhneSoli = Steuern.Ergebnisse.ESt + Steuern.Ergebnisse.KiSt;
 
-            if (fdb.Jahr >= 2007)
+            if (Eingaben.Jahr >= 2007)
             {
                 // From 2007 the lower of new-rule and JStG2007 income; the saving is the positive
                 // drop against the old-rule run.
-                fdi.Eingaben.Einkommen = Math.Min(person.GPDetails.Ergebnis_NeuesRecht.Einkommen, person.GPDetails.Ergebnis_JStG2007.Einkommen);
+                Steuern.Eingaben.Einkommen = Math.Min(person.GPDetails.Ergebnis_NeuesRecht.Einkommen, person.GPDetails.Ergebnis_JStG2007.Einkommen);
             }
             else
             {
-                fdi.Eingaben.Einkommen = person.GPDetails.Ergebnis_NeuesRecht.Einkommen;
+                Steuern.Eingaben.Einkommen = person.GPDetails.Ergebnis_NeuesRecht.Einkommen;
             }
-            fdi.Berechnen();
-            if (steuerGesamt - fdi.Ergebnisse.EstGesamt > 0d)
+            Steuern.Berechnen();
+            if (steuerGesamt - Steuern.Ergebnisse.EstGesamt > 0d)
             {
-                person.ErgebnisJahr.Steuerersparnis_aus_Bestehenden_Vorsorgeaufwendungen = steuerGesamt - fdi.Ergebnisse.EstGesamt;
-                person.ErgebnisJahr.Steuerersparnis_aus_Bestehenden_VorsorgeaufwendungenOhneSoli = steuerOhneSoli - fdi.Ergebnisse.ESt - fdi.Ergebnisse.KiSt;
+                person.ErgebnisJahr.Steuerersparnis_aus_Bestehenden_Vorsorgeaufwendungen = steuerGesamt - Steuern.Ergebnisse.EstGesamt;
+                person.ErgebnisJahr.Steuerersparnis_aus_Bestehenden_VorsorgeaufwendungenOhneSoli = steuerOhneSoli - Steuern.Ergebnisse.ESt - Steuern.Ergebnisse.KiSt;
             }
             else
             {
@@ -1836,15 +1836,15 @@ namespace Finanzplaner.InvestitionsRechner
                 person.ErgebnisJahr.Steuerersparnis_aus_Bestehenden_VorsorgeaufwendungenOhneSoli = 0d;
             }
 
-            steuerGesamt = fdi.Ergebnisse.EstGesamt;
-            steuerOhneSoli = fdi.Ergebnisse.ESt + fdi.Ergebnisse.KiSt;
-            fdi.Eingaben.Einkommen = person.GPDetails.Ergebnis_BEG.Einkommen;
-            fdi.Berechnen();
+            steuerGesamt = Steuern.Ergebnisse.EstGesamt;
+            steuerOhneSoli = Steuern.Ergebnisse.ESt + Steuern.Ergebnisse.KiSt;
+            Steuern.Eingaben.Einkommen = person.GPDetails.Ergebnis_BEG.Einkommen;
+            Steuern.Berechnen();
             // The BEG saving is measured against the previous run and counted only from 2010.
-            if (steuerGesamt - fdi.Ergebnisse.EstGesamt > 0d && fdb.Jahr >= 2010)
+            if (steuerGesamt - Steuern.Ergebnisse.EstGesamt > 0d && Eingaben.Jahr >= 2010)
             {
-                person.ErgebnisJahr.Steuerersparnis_aus_BEG = steuerGesamt - fdi.Ergebnisse.EstGesamt;
-                person.ErgebnisJahr.Steuerersparnis_aus_BEGOhneSoli = steuerOhneSoli - fdi.Ergebnisse.ESt - fdi.Ergebnisse.KiSt;
+                person.ErgebnisJahr.Steuerersparnis_aus_BEG = steuerGesamt - Steuern.Ergebnisse.EstGesamt;
+                person.ErgebnisJahr.Steuerersparnis_aus_BEGOhneSoli = steuerOhneSoli - Steuern.Ergebnisse.ESt - Steuern.Ergebnisse.KiSt;
             }
             else
             {
@@ -1854,14 +1854,14 @@ namespace Finanzplaner.InvestitionsRechner
 
             // Runs once with the flag off and once with it on. From 2021 the difference is the
             // Soli saving. The flag stays on for the final run.
-            fdi.Eingaben.NeueRegelungAb2021 = false;
-            fdi.Berechnen();
-            steuerGesamt = fdi.Ergebnisse.EstGesamt;
-            fdi.Eingaben.NeueRegelungAb2021 = true;
-            fdi.Berechnen();
-            if (steuerGesamt - fdi.Ergebnisse.EstGesamt > 0d && fdb.Jahr >= 2021)
+            Steuern.Eingaben.NeueRegelungAb2021 = false;
+            Steuern.Berechnen();
+            steuerGesamt = Steuern.Ergebnisse.EstGesamt;
+            Steuern.Eingaben.NeueRegelungAb2021 = true;
+            Steuern.Berechnen();
+            if (steuerGesamt - Steuern.Ergebnisse.EstGesamt > 0d && Eingaben.Jahr >= 2021)
             {
-                person.ErgebnisJahr.Steuerersparnis_Soli = steuerGesamt - fdi.Ergebnisse.EstGesamt;
+                person.ErgebnisJahr.Steuerersparnis_Soli = steuerGesamt - Steuern.Ergebnisse.EstGesamt;
             }
             else
             {
@@ -1869,22 +1869,22 @@ namespace Finanzplaner.InvestitionsRechner
             }
 
             // The final run on the person's Einkommen; its results are the ones stored.
-            fdi.Eingaben.Einkommen = person.ErgebnisJahr.Einkommen;
-            fdi.Berechnen();
+            Steuern.Eingaben.Einkommen = person.ErgebnisJahr.Einkommen;
+            Steuern.Berechnen();
 
-            person.ErgebnisJahr.ESt = fdi.Ergebnisse.ESt;
-            person.ErgebnisJahr.ESt5telR = fdi.Ergebnisse.ESt5telR;
-            person.ErgebnisJahr.SteuerTabelle = fdi.Ergebnisse.Steuertabelle;
-            person.ErgebnisJahr.Soli = fdi.Ergebnisse.Soli;
-            person.ErgebnisJahr.KiSt = fdi.Ergebnisse.KiSt;
-            person.ErgebnisJahr.Einkommensteuer_Inkl_Soli_und_Kist = fdi.Ergebnisse.EstGesamt;
-            person.ErgebnisJahr.KinderGeld = fdi.Ergebnisse.Kindergeld;
-            person.ErgebnisJahr.RueckzahlungKindergeld = fdi.Ergebnisse.RueckzahlungKindergeld;
+            person.ErgebnisJahr.ESt = Steuern.Ergebnisse.ESt;
+            person.ErgebnisJahr.ESt5telR = Steuern.Ergebnisse.ESt5telR;
+            person.ErgebnisJahr.SteuerTabelle = Steuern.Ergebnisse.Steuertabelle;
+            person.ErgebnisJahr.Soli = Steuern.Ergebnisse.Soli;
+            person.ErgebnisJahr.KiSt = Steuern.Ergebnisse.KiSt;
+            person.ErgebnisJahr.Einkommensteuer_Inkl_Soli_und_Kist = Steuern.Ergebnisse.EstGesamt;
+            person.ErgebnisJahr.KinderGeld = Steuern.Ergebnisse.Kindergeld;
+            person.ErgebnisJahr.RueckzahlungKindergeld = Steuern.Ergebnisse.RueckzahlungKindergeld;
             person.ErgebnisJahr.zu_versteuerndes_Einkommen = person.ErgebnisJahr.Einkommen;
-            person.ErgebnisJahr.ErgebnisGPKindergeldText = fdi.Ergebnisse.ErgebnisGPText;
+            person.ErgebnisJahr.ErgebnisGPKindergeldText = Steuern.Ergebnisse.ErgebnisGPText;
             if (person.ErgebnisJahr.RueckzahlungKindergeld)
             {
-                person.ErgebnisJahr.KinderFreibetragInEuro = fdi.Ergebnisse.KinderFreibetragInEuro;
+                person.ErgebnisJahr.KinderFreibetragInEuro = Steuern.Ergebnisse.KinderFreibetragInEuro;
                 person.ErgebnisJahr.zu_versteuerndes_Einkommen -= person.ErgebnisJahr.KinderFreibetragInEuro;
                 person.ErgebnisJahr.KinderGeld = 0d;
             }

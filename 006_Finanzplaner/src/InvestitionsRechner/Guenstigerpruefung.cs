@@ -404,13 +404,13 @@ namespace Finanzplaner.InvestitionsRechner
         /// Planungsjahre (isVergleich) führt das Kapitalkonto durch die Monate; die
         /// Monatsüberschüsse fließen hinein, außer im Lauf eines Vorschlags (isVorschlag).
         /// </summary>
-        public GuenstigerpruefungErgebnisse A(bool isVorschlag, bool isVergleich)
+        public GuenstigerpruefungErgebnisse BerechneJahr(bool isVorschlag, bool isVergleich)
         {
             return Berechne(isVergleich, !isVorschlag);
         }
 
         /// <summary>
-        /// Übernimmt das Einkommen der Person aus ihren Gehaltsangaben in die Einnahmen (fdc), wie
+        /// Übernimmt das Einkommen der Person aus ihren Gehaltsangaben in die Einnahmen (Einnahmen), wie
         /// es die Rechner nach SetzteDatenAusPerson brauchen: das monatliche Bruttogehalt mit der
         /// Dynamik der Gehaltsangaben vom Monat des Prognosedatums bis zum Monat vor dem
         /// Rentenbeginn der Person, in der Einnahmeart ihrer Berufsgruppe. Führen die Einnahmen
@@ -418,9 +418,9 @@ namespace Finanzplaner.InvestitionsRechner
         /// zählt jenes und es kommt nichts hinzu. Berufsgruppen ohne Gehalt (Selbständige,
         /// Rentner, …) und ein Bruttogehalt von 0 fügen nichts hinzu.
         /// </summary>
-        internal void A(eZuordnung zuordnung, eZuordnung gemeinsam)
+        internal void UebernehmeGehaltAusGehaltsangaben(eZuordnung zuordnung, eZuordnung gemeinsam)
         {
-            Erwachsener person = fdh.GetPersonFromZuordnung(zuordnung);
+            Erwachsener person = Fall.GetPersonFromZuordnung(zuordnung);
             if (person == null || person.Gehaltsangaben == null || person.Gehaltsangaben.Bruttogehalt == 0d)
                 return;
 
@@ -444,16 +444,16 @@ namespace Finanzplaner.InvestitionsRechner
                 default: return;
             }
 
-            foreach (Einnahme einnahme in fdc.Liste)
+            foreach (Einnahme einnahme in Einnahmen.Liste)
             {
                 if (einnahme.Aktiv && einnahme.Einnahmeart == einnahmeart && (einnahme.Zuordnung == zuordnung || einnahme.Zuordnung == gemeinsam))
                     return;
             }
 
-            DateTime beginn = new DateTime(fdh.Prognosedatum.Year, fdh.Prognosedatum.Month, 1);
+            DateTime beginn = new DateTime(Fall.Prognosedatum.Year, Fall.Prognosedatum.Month, 1);
             DateTime rentenbeginn = Rentenangaben.RentenbeginnZeitpunktFuerBerechnung(person.Rentenangaben);
             DateTime ende = rentenbeginn > beginn ? rentenbeginn.AddMonths(-1) : beginn;
-            fdc.Liste.Add(new Einnahme(fdh, string.Empty, zuordnung, person.Gehaltsangaben.Bruttogehalt, eZahlungsweise.Monat, person.Gehaltsangaben.Dynamik, beginn, ende, einnahmeart, eVerrentungBis.eigeneVorgabe));
+            Einnahmen.Liste.Add(new Einnahme(Fall, string.Empty, zuordnung, person.Gehaltsangaben.Bruttogehalt, eZahlungsweise.Monat, person.Gehaltsangaben.Dynamik, beginn, ende, einnahmeart, eVerrentungBis.eigeneVorgabe));
         }
 
         /// <summary>
@@ -467,7 +467,7 @@ namespace Finanzplaner.InvestitionsRechner
         {
             GuenstigerpruefungErgebnisPerson person = zuordnung == eZuordnung.Kunde ? results.Kunde : results.Partner;
             GuenstigerpruefungEingabenPerson eingabenPerson = zuordnung == eZuordnung.Kunde ? Eingaben.Kunde : Eingaben.Partner;
-            var hkb = fdc.J(zuordnung);
+            var hkb = Einnahmen.J(zuordnung);
             double rvSatz = Rechengroessen.RV_Satz(Eingaben.Jahr);
             double bezugsgroesse = Rechengroessen.Bezugsgroesse(Eingaben.Jahr, eingabenPerson.Bundesland, Fall.BezugsgroesseSteigerung);
             System.Collections.Generic.List<string> teile = new System.Collections.Generic.List<string>();
@@ -496,16 +496,16 @@ namespace Finanzplaner.InvestitionsRechner
         /// </summary>
         private void SetzePersonenwerte(GuenstigerpruefungErgebnisse ergebnisse)
         {
-            SetzePersonenwerte(ergebnisse.Kunde, fdh.Kunde, eZuordnung.Kunde);
+            SetzePersonenwerte(ergebnisse.Kunde, Fall.Kunde, eZuordnung.Kunde);
             if (Eingaben.AnzahlPersonen == 2)
             {
-                SetzePersonenwerte(ergebnisse.Partner, fdh.Partner, eZuordnung.Partner);
+                SetzePersonenwerte(ergebnisse.Partner, Fall.Partner, eZuordnung.Partner);
             }
         }
 
         private void SetzePersonenwerte(GuenstigerpruefungErgebnisPerson person, Erwachsener erwachsener, eZuordnung zuordnung)
         {
-            var hkb = fdc.J(zuordnung);
+            var hkb = Einnahmen.J(zuordnung);
             if (erwachsener != null)
             {
                 person.RentenbeginnZeitpunkt = Rentenangaben.RentenbeginnZeitpunktFuerBerechnung(erwachsener.Rentenangaben);
@@ -536,7 +536,7 @@ namespace Finanzplaner.InvestitionsRechner
         /// Setzt die Summen einer Person, die die Jahresrechnung aus Einnahmen und Vorsorgen
         /// aufaddiert, auf 0.
         /// </summary>
-        private void A(GuenstigerpruefungErgebnisPerson person)
+        private void SetzeSummenZurueck(GuenstigerpruefungErgebnisPerson person)
         {
             person.summeRentenAuszahlung = 0d;
             person.summeHalbwaisenrente = 0d;
@@ -553,7 +553,7 @@ namespace Finanzplaner.InvestitionsRechner
         /// </summary>
         private void SetzeSVPflichtigeEinkommen(GuenstigerpruefungErgebnisse ergebnis, GuenstigerpruefungErgebnisPerson ausgabenPerson, eZuordnung zuordnung)
         {
-            var hkb = fdc.J(zuordnung);
+            var hkb = Einnahmen.J(zuordnung);
             double bbg = zuordnung == eZuordnung.Kunde ? ergebnis.BBG_SV_Kunde : ergebnis.BBG_SV_Partner;
             double entgelt = hkb.C + hkb.O + hkb.P + hkb.OB + GetSvpflichtigesAusbildungsgehalt(zuordnung) + ausgabenPerson.ZVKSVPflichtig - ausgabenPerson.bAV_Anteil_SV_Anrechnungsfähig;
             ausgabenPerson.RV_pflichtiges_Einkommen = Math.Max(0d, Math.Min(entgelt + hkb.BruttogehaltVorstandRVpflichtig, bbg));
@@ -569,12 +569,12 @@ namespace Finanzplaner.InvestitionsRechner
         /// Sozialversicherungsabgaben mit den Kranken-, Pflege- und Arbeitslosenversicherungsanteilen
         /// (AN_Anteil); danach die begünstigten Altersvorsorgeaufwendungen.
         /// </summary>
-        private void B(GuenstigerpruefungErgebnisse ergebnisse)
+        private void BerechneSozialversicherung(GuenstigerpruefungErgebnisse ergebnisse)
         {
-            double summe = B(ergebnisse, ergebnisse.Kunde, eZuordnung.Kunde, ergebnisse.BBG_SV_Kunde);
+            double summe = BerechneRentenversicherungPerson(ergebnisse, ergebnisse.Kunde, eZuordnung.Kunde, ergebnisse.BBG_SV_Kunde);
             if (Eingaben.AnzahlPersonen == 2)
             {
-                summe += B(ergebnisse, ergebnisse.Partner, eZuordnung.Partner, ergebnisse.BBG_SV_Partner);
+                summe += BerechneRentenversicherungPerson(ergebnisse, ergebnisse.Partner, eZuordnung.Partner, ergebnisse.BBG_SV_Partner);
             }
             ergebnisse.Sozialversicherungsabgaben = summe;
             ergebnisse.ErgebnisJahr.Sozialversicherungsabgaben = summe;
@@ -582,12 +582,12 @@ namespace Finanzplaner.InvestitionsRechner
             Guenstigerpruefung_Basisrente_und_Co(ergebnisse);
         }
 
-        private double B(GuenstigerpruefungErgebnisse ergebnisse, GuenstigerpruefungErgebnisPerson person, eZuordnung zuordnung, double bbg)
+        private double BerechneRentenversicherungPerson(GuenstigerpruefungErgebnisse ergebnisse, GuenstigerpruefungErgebnisPerson person, eZuordnung zuordnung, double bbg)
         {
-            var hkb = fdc.J(zuordnung);
+            var hkb = Einnahmen.J(zuordnung);
             GuenstigerpruefungEingabenPerson eingabenPerson = zuordnung == eZuordnung.Kunde ? Eingaben.Kunde : Eingaben.Partner;
             double rvSatz = ergebnisse.RV_Satz * 0.01;
-            double bezugsgroesseJahr = Rechengroessen.Bezugsgroesse(Eingaben.Jahr, eingabenPerson.Bundesland, fdh.BezugsgroesseSteigerung) * 12d;
+            double bezugsgroesseJahr = Rechengroessen.Bezugsgroesse(Eingaben.Jahr, eingabenPerson.Bundesland, Fall.BezugsgroesseSteigerung) * 12d;
             double selbststaendig = Math.Min(hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp, bbg)
                 + (hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_halberRegelBeitrag != 0d ? bezugsgroesseJahr * 0.5 : 0d)
                 + (hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_vollerRegelBeitrag != 0d ? bezugsgroesseJahr : 0d);
@@ -626,7 +626,7 @@ namespace Finanzplaner.InvestitionsRechner
         /// umlagefähiger Nebenkosten, Versorgungsfreibetrag und Pauschbetrag für
         /// Versorgungsbezüge. Ohne zweite Person bleiben die Einkünfte des Partners 0.
         /// </summary>
-        private void A(eZuordnung zuordnung, GuenstigerpruefungErgebnisse ergebnisse)
+        private void BerechneSteuerpflichtigeEinkuenfte(eZuordnung zuordnung, GuenstigerpruefungErgebnisse ergebnisse)
         {
             GuenstigerpruefungErgebnisPerson person = zuordnung == eZuordnung.Kunde ? ergebnisse.Kunde : ergebnisse.Partner;
             GuenstigerpruefungErgebnisJahr jahr = person.ErgebnisJahr;
@@ -646,9 +646,9 @@ namespace Finanzplaner.InvestitionsRechner
         /// Ob die unmittelbar zulageberechtigte Person im Jahr selbst in einen Riester-Vertrag
         /// einzahlt; nur dann ist ihr Ehegatte mittelbar zulageberechtigt (§ 79 Satz 2 EStG).
         /// </summary>
-        private bool lkr(eZuordnung zuordnung, GuenstigerpruefungErgebnisse ergebnisse)
+        private bool ZahltSelbstInRiester(eZuordnung zuordnung, GuenstigerpruefungErgebnisse ergebnisse)
         {
-            foreach (Vorsorge vorsorge in fdd.Liste)
+            foreach (Vorsorge vorsorge in Vorsorgen.Liste)
             {
                 if (vorsorge.Aktiv && vorsorge.Vorsorgeart == eVorsorgeart.RiesterRentePrivat && vorsorge.Zuordnung == zuordnung && vorsorge.J(Eingaben.Jahr) > 0d)
                     return true;
@@ -664,9 +664,9 @@ namespace Finanzplaner.InvestitionsRechner
         /// gewünschte Kaufkraft der Monate und je Zufluss das Detail mit seinem Nettowert (Steuern
         /// und Abgaben im Verhältnis seines Jahresbetrags).
         /// </summary>
-        private void E(GuenstigerpruefungErgebnisse ergebnisse)
+        private void BerechneMonatsrechnung(GuenstigerpruefungErgebnisse ergebnisse)
         {
-            int jahr = fdb.Jahr;
+            int jahr = Eingaben.Jahr;
             ergebnisse.MonatsMatrixNetto.Clear();
             ergebnisse.MonatsMatrixNettoSumme = new GuenstigerpruefungMonatxMatrix();
             ergebnisse.ZDetails.Clear();
@@ -675,9 +675,9 @@ namespace Finanzplaner.InvestitionsRechner
             var zufluesse = new List<GuenstigerpruefungMonatxMatrix>();
             var details = new List<GuenstigerpruefungZDetail>();
             double[] ausVorsorgen = new double[12];
-            foreach (Einnahme einnahme in fdc.Liste)
+            foreach (Einnahme einnahme in Einnahmen.Liste)
             {
-                if (!einnahme.Aktiv || !IstZufluss(einnahme.Einnahmeart) || (fdb.AnzahlPersonen == 1 && einnahme.Zuordnung == eZuordnung.Partner))
+                if (!einnahme.Aktiv || !IstZufluss(einnahme.Einnahmeart) || (Eingaben.AnzahlPersonen == 1 && einnahme.Zuordnung == eZuordnung.Partner))
                     continue;
                 double[] monate = Monatswerte(einnahme.Zahlungsstrom.Ergebnis.Betraege, jahr);
                 if (Summe(monate) == 0d)
@@ -685,9 +685,9 @@ namespace Finanzplaner.InvestitionsRechner
                 zufluesse.Add(Zeile(einnahme.Beschreibung, einnahme.Zuordnung, monate));
                 details.Add(new GuenstigerpruefungZDetail { Beschreibung = einnahme.Beschreibung, Zuordnung = einnahme.Zuordnung, Einnahmeart = einnahme.Einnahmeart, Zahlweise = einnahme.Zahlungsstrom.Zahlungsweise, Jahreswert = Summe(monate) });
             }
-            foreach (Vorsorge vorsorge in fdd.Liste)
+            foreach (Vorsorge vorsorge in Vorsorgen.Liste)
             {
-                if (!vorsorge.Aktiv || !vorsorge.ZahlungsstromAuszahlungsphase.Aktiv || (fdb.AnzahlPersonen == 1 && vorsorge.Zuordnung == eZuordnung.Partner))
+                if (!vorsorge.Aktiv || !vorsorge.ZahlungsstromAuszahlungsphase.Aktiv || (Eingaben.AnzahlPersonen == 1 && vorsorge.Zuordnung == eZuordnung.Partner))
                     continue;
                 double[] monate = Monatswerte(vorsorge.ZahlungsstromAuszahlungsphase.Ergebnis.Betraege, jahr);
                 if (Summe(monate) == 0d)
@@ -714,7 +714,7 @@ namespace Finanzplaner.InvestitionsRechner
             // Ausgaben und Beiträge der Vorsorgen, als Abflüsse negativ. Nur die Ausgaben gehen
             // als MonatsAusgaben in das Kapitalkonto; die Beiträge zahlt das laufende Netto.
             double[] ausgaben = new double[12];
-            foreach (Ausgabe ausgabe in fde.Liste)
+            foreach (Ausgabe ausgabe in Ausgaben.Liste)
             {
                 if (!ausgabe.Aktiv)
                     continue;
@@ -723,7 +723,7 @@ namespace Finanzplaner.InvestitionsRechner
                     ausgaben[monat] -= monate[monat];
             }
             double[] abfluesse = (double[])ausgaben.Clone();
-            foreach (Vorsorge vorsorge in fdd.Liste)
+            foreach (Vorsorge vorsorge in Vorsorgen.Liste)
             {
                 if (!vorsorge.Aktiv)
                     continue;
@@ -744,7 +744,7 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.MonatsMatrixNetto.Add(ausgabenZeile);
             ergebnisse.MonatsMatrixNettoSumme.AddWerte(ausgabenZeile);
 
-            double[] kaufkraft = Monatswerte(fdh.Ergebnisse.GewuenschteKaufkraft, jahr);
+            double[] kaufkraft = Monatswerte(Fall.Ergebnisse.GewuenschteKaufkraft, jahr);
             for (int monat = 0; monat < 12; monat++)
             {
                 ergebnisse.MonatsAusgaben[monat] = ausgaben[monat];
@@ -777,14 +777,14 @@ namespace Finanzplaner.InvestitionsRechner
                 ergebnisse.ZDetails.Add(detail);
                 ergebnisse.ZDetailsSumme.Add(detail);
             }
-            F(ergebnisse);
+            AktualisiereMonatssalden(ergebnisse);
         }
 
         /// <summary>
         /// Bildet nach jeder neuen Zeile der Netto-Monatsmatrix die Monatssalden und die
         /// Jahressummen aus ihrer Summenzeile neu.
         /// </summary>
-        private void F(GuenstigerpruefungErgebnisse ergebnisse)
+        private void AktualisiereMonatssalden(GuenstigerpruefungErgebnisse ergebnisse)
         {
             for (int monat = 0; monat < 12; monat++)
                 ergebnisse.MonatsNettoSaldo[monat] = ergebnisse.MonatsMatrixNettoSumme.Monate[monat];
@@ -800,8 +800,8 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.SummeNettoeinnahmenMonat = ergebnisse.SummeNettoeinnahmenJahr / 12d;
             ergebnisse.SummeNettoeinnahmenAusgabenJahr = ergebnisse.SummeNettoSaldoJahr - ergebnisse.SummeNettoeinnahmenJahr;
             ergebnisse.SummeNettoeinnahmenAusgabenMonat = ergebnisse.SummeNettoeinnahmenAusgabenJahr / 12d;
-            double inflation = fdh == null ? 0d : fdh.Inflationsrate;
-            double abzinsung = Math.Pow(1d + 0.01 * inflation, Math.Max(0, fdb.Jahr - fdb.Prognosedatum.Year));
+            double inflation = Fall == null ? 0d : Fall.Inflationsrate;
+            double abzinsung = Math.Pow(1d + 0.01 * inflation, Math.Max(0, Eingaben.Jahr - Eingaben.Prognosedatum.Year));
             ergebnisse.SummeNettoeinnahmenNachInflationJahr = ergebnisse.SummeNettoSaldoJahr / abzinsung;
             ergebnisse.SummeNettoeinnahmenNachInflationMonat = ergebnisse.SummeNettoeinnahmenNachInflationJahr / 12d;
             ergebnisse.NettoeinnahmenNachInflationBeschreibung = "Netto-Saldo in heutiger Kaufkraft (Inflation " + inflation.toProzentString(true) + " p. a.)";
@@ -862,26 +862,17 @@ namespace Finanzplaner.InvestitionsRechner
         #region Namen der Teile für dieselben Felder
         // Die Teile der Klasse und ihre Aufrufer führen die Felder unter weiteren Namen.
 
-        /// <summary>Eingaben (Jahr, Kapitalkonto zum Jahresanfang, Personen).</summary>
-        internal GuenstigerpruefungEingaben fdb { get => Eingaben; set => Eingaben = value; }
         internal GuenstigerpruefungEingaben Einstellungen { get => Eingaben; set => Eingaben = value; }
         internal GuenstigerpruefungEingaben KapitalKontoM { get => Eingaben; set => Eingaben = value; }
 
-        internal Einnahmen fdc { get => Einnahmen; set => Einnahmen = value; }
         internal Einnahmen BruttoeinkuenfteM { get => Einnahmen; set => Einnahmen = value; }
 
-        internal Vorsorgen fdd { get => Vorsorgen; set => Vorsorgen = value; }
         internal Vorsorgen VorsorgenM { get => Vorsorgen; set => Vorsorgen = value; }
 
-        internal Ausgaben fde { get => Ausgaben; set => Ausgaben = value; }
         internal Ausgaben AusgabenM { get => Ausgaben; set => Ausgaben = value; }
 
-        internal Kundenverwaltung.Kinder fdf { get => Kinder2; set => Kinder2 = value; }
         internal Kundenverwaltung.Kinder KinderM { get => Kinder2; set => Kinder2 = value; }
         internal Kundenverwaltung.Kinder Kinder { get => Kinder2; set => Kinder2 = value; }
-
-        /// <summary>Die Jahresberechnung liest den Schalter fWirkLog unter diesem Namen.</summary>
-        private bool fdg => fWirkLog;
 
         /// <summary>
         /// Das sozialversicherungspflichtige Ausbildungsgehalt der Person im Jahr (Einnahmen der
@@ -889,27 +880,21 @@ namespace Finanzplaner.InvestitionsRechner
         /// </summary>
         private double GetSvpflichtigesAusbildungsgehalt(eZuordnung zuordnung)
         {
-            return fdc.J(zuordnung).BruttogehaltAusbildung;
+            return Einnahmen.J(zuordnung).BruttogehaltAusbildung;
         }
-
-        /// <summary>Die Kundenakte.</summary>
-        private Kundenverwaltung.Fall fdh => Fall;
-
-        /// <summary>Die Einkommensteuerberechnung.</summary>
-        private Steuerberechnung.Steuern fdi => Steuern;
 
         /// <summary>
         /// Die Jahresberechnung ruft unter diesem Namen die Abgaben einer Person: erst ihre
         /// beitragspflichtigen Einnahmen, dann die Kranken- und Pflegeversicherung.
         /// </summary>
-        private void A(GuenstigerpruefungEingaben eingaben, GuenstigerpruefungErgebnisse ergebnis, GuenstigerpruefungEingabenPerson eingabenPerson, GuenstigerpruefungErgebnisPerson ausgabenPerson, eZuordnung zuordnung)
+        private void BerechneAbgabenPerson(GuenstigerpruefungEingaben eingaben, GuenstigerpruefungErgebnisse ergebnis, GuenstigerpruefungEingabenPerson eingabenPerson, GuenstigerpruefungErgebnisPerson ausgabenPerson, eZuordnung zuordnung)
         {
             SetzeSVPflichtigeEinkommen(ergebnis, ausgabenPerson, zuordnung);
             BerechneAbgabenKrankenversicherung(eingaben, ergebnis, eingabenPerson, ausgabenPerson, zuordnung);
         }
 
         /// <summary>Riester-Zulagen und Sonderausgabenabzug je Jahr.</summary>
-        private readonly RiesterAltRechner fdj = new RiesterAltRechner();
+        private readonly RiesterAltRechner riesterRechner = new RiesterAltRechner();
 
         #endregion
     }

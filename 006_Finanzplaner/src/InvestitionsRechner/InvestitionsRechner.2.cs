@@ -10,7 +10,7 @@ namespace Finanzplaner.InvestitionsRechner
 {
     public sealed partial class InvestitionsRechner
     {
-        private BerechneVorschlaegeErgebnis A(List<Vorschlag> vorschlaege, int startIndex)
+        private BerechneVorschlaegeErgebnis BerechneVorschlaegeAb(List<Vorschlag> vorschlaege, int startIndex)
         {
             MultiStopWatch stopWatch = new MultiStopWatch("")
             {
@@ -31,7 +31,7 @@ namespace Finanzplaner.InvestitionsRechner
             {
                 // With no proposals, a zero contribution with an empty proposal list gives the
                 // baseline gap and cost. The product type and person passed here are fixed.
-                DurchfuehrungswegErgebnis durchfuehrungswegErgebnis = this.A(eVorsorgeart.BasisRente, eZuordnung.Kunde, 0, ligVorByVorschlaege, double.MinValue, false, 0, false, eZahlungsweise.Monat, false);
+                DurchfuehrungswegErgebnis durchfuehrungswegErgebnis = this.BerechneDurchfuehrungsweg(eVorsorgeart.BasisRente, eZuordnung.Kunde, 0, ligVorByVorschlaege, double.MinValue, false, 0, false, eZahlungsweise.Monat, false);
                 deckungsluecke = durchfuehrungswegErgebnis.Deckungsluecke;
                 isZero = durchfuehrungswegErgebnis.IsZero;
                 bruttoaufwand += durchfuehrungswegErgebnis.Durchschnitt.Brutto;
@@ -48,7 +48,7 @@ namespace Finanzplaner.InvestitionsRechner
                     // proposals are evaluated with them in place. With startIndex -1, every
                     // proposal is recalculated.
                     if (vorschlagIndex >= startIndex)
-                        vorschlag.Ergebnisse.DurchfuehrungswegErgebnis = this.A(vorschlag.Vorsorgeart, vorschlag.Zuordnung, vorschlag.Beitrag, ligVorByVorschlaege, double.MinValue, false, vorschlag.BeitragAG, false, vorschlag.AuszahlungZahlweise, false);
+                        vorschlag.Ergebnisse.DurchfuehrungswegErgebnis = this.BerechneDurchfuehrungsweg(vorschlag.Vorsorgeart, vorschlag.Zuordnung, vorschlag.Beitrag, ligVorByVorschlaege, double.MinValue, false, vorschlag.BeitragAG, false, vorschlag.AuszahlungZahlweise, false);
                     // With startIndex -1 this runs on every pass, so the last proposal's ratio is
                     // kept. Otherwise the ratio comes only from the proposal at startIndex.
                     if (vorschlagIndex == startIndex || startIndex == -1)
@@ -66,15 +66,15 @@ namespace Finanzplaner.InvestitionsRechner
                     vorschlag.Ergebnisse.Verrentungskapital = vorschlag.Ergebnisse.DurchfuehrungswegErgebnis.Verrentungskapital;
                     vorschlag.Ergebnisse.BruttoBeitrag = vorschlag.Ergebnisse.DurchfuehrungswegErgebnis.Durchschnitt.Brutto;
                     vorschlag.Ergebnisse.BruttoBeitragAG = vorschlag.Ergebnisse.DurchfuehrungswegErgebnis.Durchschnitt.AGZuschuss;
-                    DateTime dtpStart = this.A(vorschlag.Zuordnung, vorschlag.Vorsorgeart);
+                    DateTime dtpStart = this.ErmittleAuszahlungsbeginn(vorschlag.Zuordnung, vorschlag.Vorsorgeart);
                     DateTime dtpEnde2 = vorschlag.Zuordnung == eZuordnung.Kunde
-                        ? fgo.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt
-                        : fgo.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt;
+                        ? m_fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt
+                        : m_fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt;
                     // Contributions run from the first day of the forecast month to the month
                     // before payout starts, and payout runs to the month before
                     // Berechnung_bis_Zeitpunkt. For example, if payout starts in month M, the last
                     // contribution is in M−1.
-                    ligVorByVorschlaege.Add(new Vorsorge(fgo, "Vorschlag", vorschlag.Zuordnung, vorschlag.Beitrag, vorschlag.BeitragAG, eZahlungsweise.Monat, 0, new DateTime(fgo.Prognosedatum.Year, fgo.Prognosedatum.Month, 1), dtpStart.AddMonths(-1), vorschlag.Ergebnisse.Rente, vorschlag.AuszahlungZahlweise, 0, dtpStart, dtpEnde2.AddMonths(-1), vorschlag.Vorsorgeart));
+                    ligVorByVorschlaege.Add(new Vorsorge(m_fall, "Vorschlag", vorschlag.Zuordnung, vorschlag.Beitrag, vorschlag.BeitragAG, eZahlungsweise.Monat, 0, new DateTime(m_fall.Prognosedatum.Year, m_fall.Prognosedatum.Month, 1), dtpStart.AddMonths(-1), vorschlag.Ergebnisse.Rente, vorschlag.AuszahlungZahlweise, 0, dtpStart, dtpEnde2.AddMonths(-1), vorschlag.Vorsorgeart));
                     // All proposals' flows go into one account, so the effective rate below covers
                     // the proposals together rather than each one alone.
                     kapitalkonto.J(vorschlag.Ergebnisse.DurchfuehrungswegErgebnis.kkEffektivzins._zahlungen);
@@ -93,16 +93,16 @@ namespace Finanzplaner.InvestitionsRechner
             vorschlaegeErgebnis.NettoaufwandDurchschnitt = nettoaufwand;
             vorschlaegeErgebnis.BruttoaufwandDurchschnitt = bruttoaufwand;
             vorschlaegeErgebnis.Ignore = false;
-            if (fgo.AnzahlPersonen == 2)
+            if (m_fall.AnzahlPersonen == 2)
             {
-                DateTime rentenbeginnKunde = new DateTime(fgo.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year, fgo.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Month, 1);
-                DateTime rentenbeginnPartner = new DateTime(fgo.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year, fgo.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Month, 1);
+                DateTime rentenbeginnKunde = new DateTime(m_fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year, m_fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Month, 1);
+                DateTime rentenbeginnPartner = new DateTime(m_fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year, m_fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Month, 1);
                 // A retirement start set before the 62nd birthday is raised to that birthday. The
                 // birthday is not moved to the first of the month.
-                if (rentenbeginnKunde < fgo.Kunde.Geburtsdatum.AddYears(62))
-                    rentenbeginnKunde = fgo.Kunde.Geburtsdatum.AddYears(62);
-                if (rentenbeginnPartner < fgo.Partner.Geburtsdatum.AddYears(62))
-                    rentenbeginnPartner = fgo.Partner.Geburtsdatum.AddYears(62);
+                if (rentenbeginnKunde < m_fall.Kunde.Geburtsdatum.AddYears(62))
+                    rentenbeginnKunde = m_fall.Kunde.Geburtsdatum.AddYears(62);
+                if (rentenbeginnPartner < m_fall.Partner.Geburtsdatum.AddYears(62))
+                    rentenbeginnPartner = m_fall.Partner.Geburtsdatum.AddYears(62);
                 // If both start in the same month, Ignore stays false. If the starts differ and
                 // there are no proposals, the result is always ignored.
                 if (rentenbeginnKunde != rentenbeginnPartner)
@@ -174,7 +174,7 @@ namespace Finanzplaner.InvestitionsRechner
             };
             stopWatch.Start("Start");
             DurchfuehrungswegErgebnis durchfuehrungswegErgebnis = new DurchfuehrungswegErgebnis();
-            int letztesJahrPositivesKK = this.fgo.Ergebnisse.Rentenbeginnzeitpunkt.Year;
+            int letztesJahrPositivesKK = this.m_fall.Ergebnisse.Rentenbeginnzeitpunkt.Year;
             this.Ergebnis.VorschlagEffektivzins = 0.0;
             this.Ergebnis.VorschlagSumme.Clear();
             List<Vorsorge> ligVorByVorschlaege = new List<Vorsorge>();
@@ -185,10 +185,10 @@ namespace Finanzplaner.InvestitionsRechner
             double bruttoaufwandDurchschnitt = 0.0;
             double nettoAuszahlungGesamt = 0.0;
             // Baseline gap with no proposals. It stays the result if no proposal is active.
-            double deckungsluecke = this.A(eVorsorgeart.BasisRente, eZuordnung.Kunde, 0.0, ligVorByVorschlaege, double.MinValue, true, 0.0, false, eZahlungsweise.Monat, false).Deckungsluecke;
+            double deckungsluecke = this.BerechneDurchfuehrungsweg(eVorsorgeart.BasisRente, eZuordnung.Kunde, 0.0, ligVorByVorschlaege, double.MinValue, true, 0.0, false, eZahlungsweise.Monat, false).Deckungsluecke;
             stopWatch.Start("Vorschläge");
             int anzahlAktiv = 0;
-            foreach (Vorschlag vorschlag in this.fgo.SchichtenvergleichEingaben.Vorschlaege)
+            foreach (Vorschlag vorschlag in this.m_fall.SchichtenvergleichEingaben.Vorschlaege)
             {
                 if (!vorschlag.Aktiv)
                 {
@@ -199,13 +199,13 @@ namespace Finanzplaner.InvestitionsRechner
                     ++anzahlAktiv;
                     // double.MinValue is passed where no pension amount is prescribed. With the
                     // option on, the proposal's own pension amount is used.
-                    if (this.fgo.SchichtenvergleichEingaben.RentenInOptimierungVorgeben)
+                    if (this.m_fall.SchichtenvergleichEingaben.RentenInOptimierungVorgeben)
                     {
-                        durchfuehrungswegErgebnis = this.A(vorschlag.Vorsorgeart, vorschlag.Zuordnung, vorschlag.Beitrag, ligVorByVorschlaege, vorschlag.Rente, true, vorschlag.BeitragAG, false, vorschlag.AuszahlungZahlweise, false);
+                        durchfuehrungswegErgebnis = this.BerechneDurchfuehrungsweg(vorschlag.Vorsorgeart, vorschlag.Zuordnung, vorschlag.Beitrag, ligVorByVorschlaege, vorschlag.Rente, true, vorschlag.BeitragAG, false, vorschlag.AuszahlungZahlweise, false);
                     }
                     else
                     {
-                        durchfuehrungswegErgebnis = this.A(vorschlag.Vorsorgeart, vorschlag.Zuordnung, vorschlag.Beitrag, ligVorByVorschlaege, double.MinValue, true, vorschlag.BeitragAG, false, vorschlag.AuszahlungZahlweise, false);
+                        durchfuehrungswegErgebnis = this.BerechneDurchfuehrungsweg(vorschlag.Vorsorgeart, vorschlag.Zuordnung, vorschlag.Beitrag, ligVorByVorschlaege, double.MinValue, true, vorschlag.BeitragAG, false, vorschlag.AuszahlungZahlweise, false);
                     }
                     deckungsluecke = durchfuehrungswegErgebnis.Deckungsluecke;
                     verrentungskapital += durchfuehrungswegErgebnis.Verrentungskapital;
@@ -231,13 +231,13 @@ namespace Finanzplaner.InvestitionsRechner
                     int vorschlagNummer = 0;
 
                     RentenangabenErgebnisse rentenangabenErgebnisse = vorschlag.Zuordnung == eZuordnung.Kunde
-                        ? fgo.Kunde.Rentenangaben.Ergebnisse
-                        : fgo.Partner.Rentenangaben.Ergebnisse;
+                        ? m_fall.Kunde.Rentenangaben.Ergebnisse
+                        : m_fall.Partner.Rentenangaben.Ergebnisse;
 
                     DateTime berechnung_bis_Zeitpunkt = rentenangabenErgebnisse.Berechnung_bis_Zeitpunkt;
-                    DateTime dtpStart = this.A(vorschlag.Zuordnung, vorschlag.Vorsorgeart);
+                    DateTime dtpStart = this.ErmittleAuszahlungsbeginn(vorschlag.Zuordnung, vorschlag.Vorsorgeart);
 
-                    Vorsorge vorsorge = new Vorsorge(this.fgo, "Vorschlag " + (++vorschlagNummer).ToString(), vorschlag.Zuordnung, vorschlag.Beitrag, vorschlag.BeitragAG, eZahlungsweise.Monat, 0.0, new DateTime(this.fgo.Prognosedatum.Year, this.fgo.Prognosedatum.Month, 1), dtpStart.AddMonths(-1), durchfuehrungswegErgebnis.BruttoRente, vorschlag.AuszahlungZahlweise, 0.0, dtpStart, berechnung_bis_Zeitpunkt.AddMonths(-1), vorschlag.Vorsorgeart) { HochrechnungBisRentenbeginn = false };
+                    Vorsorge vorsorge = new Vorsorge(this.m_fall, "Vorschlag " + (++vorschlagNummer).ToString(), vorschlag.Zuordnung, vorschlag.Beitrag, vorschlag.BeitragAG, eZahlungsweise.Monat, 0.0, new DateTime(this.m_fall.Prognosedatum.Year, this.m_fall.Prognosedatum.Month, 1), dtpStart.AddMonths(-1), durchfuehrungswegErgebnis.BruttoRente, vorschlag.AuszahlungZahlweise, 0.0, dtpStart, berechnung_bis_Zeitpunkt.AddMonths(-1), vorschlag.Vorsorgeart) { HochrechnungBisRentenbeginn = false };
                     vorsorge.Listtyp = VersicherungItemTyp.Vorschlag;
                     // Only an investment payout plan gets the return and depot value of its payout
                     // phase from the evaluation.
@@ -291,27 +291,27 @@ namespace Finanzplaner.InvestitionsRechner
             Ergebnis.VorschlagBruttoaufwandDurchschnitt = bruttoaufwandDurchschnitt;
             Ergebnis.VorschlagNettoaufwandDurchschnitt = nettoaufwandDurchschnitt;
             this.Ergebnis.JahreNachOptimierung.Clear();
-            this.A(this.fgp, -1);
-            this.fgp.fdd = this.Ergebnis.Vorsorgen;
-            this.fgp.fdc = this.Ergebnis.Bruttoeinkuenfte;
-            this.fgp.fde = this.Ergebnis.Ausgaben;
-            this.fgp.fdf = this.fgo.Kinder;
+            this.Initialisiere(this.m_guenstigerpruefung, -1);
+            this.m_guenstigerpruefung.Vorsorgen = this.Ergebnis.Vorsorgen;
+            this.m_guenstigerpruefung.Einnahmen = this.Ergebnis.Bruttoeinkuenfte;
+            this.m_guenstigerpruefung.Ausgaben = this.Ergebnis.Ausgaben;
+            this.m_guenstigerpruefung.Kinder = this.m_fall.Kinder;
             // Each year run starts from an empty capital account.
-            this.fgp.fdb.KapitalKontoJahresAnfang = 0.0;
+            this.m_guenstigerpruefung.Eingaben.KapitalKontoJahresAnfang = 0.0;
             // Copies are appended rather than the entries of ligVorByVorschlaege, and they stay in
             // the list only for the year loop below.
             foreach (Vorsorge vorschlagsVorsorge in ligVorByVorschlaege)
             {
-                this.fgp.fdd.Liste.Add(vorschlagsVorsorge.DeepCopy());
+                this.m_guenstigerpruefung.Vorsorgen.Liste.Add(vorschlagsVorsorge.DeepCopy());
             }
             for (int jahr = this.Ergebnis.ErstesJahr; jahr <= this.Ergebnis.LetztesJahr; jahr++)
             {
-                this.fgp.fdb.Jahr = jahr;
-                this.Ergebnis.JahreNachOptimierung.Add(this.fgp.A(false, true));
+                this.m_guenstigerpruefung.Eingaben.Jahr = jahr;
+                this.Ergebnis.JahreNachOptimierung.Add(this.m_guenstigerpruefung.BerechneJahr(false, true));
             }
-            this.A(this.fgo.Ausgaben, this.fgo.EingabenRuhestandsplanung.Restkapital, this.Ergebnis.ErgebnisRuhestandsplanungNachOptimierung, this.Ergebnis.JahreNachOptimierung);
-            this.llb();
-            if (this.fgo.EingabenRuhestandsplanung.ZeigeVorschlaegeInDisplay)
+            this.BerechneDisplay(this.m_fall.Ausgaben, this.m_fall.EingabenRuhestandsplanung.Restkapital, this.Ergebnis.ErgebnisRuhestandsplanungNachOptimierung, this.Ergebnis.JahreNachOptimierung);
+            this.FuelleSaldenListeNachBerechnung();
+            if (this.m_fall.EingabenRuhestandsplanung.ZeigeVorschlaegeInDisplay)
             {
                 this.Ergebnis.ErgebnisRuhestandsplanungAusgewaehlt = this.Ergebnis.ErgebnisRuhestandsplanungNachOptimierung;
             }
@@ -322,13 +322,13 @@ namespace Finanzplaner.InvestitionsRechner
             this.Ergebnis.ErforderlicheSparrate = this.Ergebnis.ErgebnisRuhestandsplanungNachOptimierung.ErforderlicheZielsparrate;
             // The dynamics part is left out when either the rate or the interval is 0. An interval
             // of 1 reads " p. a."; for example, an interval of 3 reads " alle 3 Jahre".
-            this.Ergebnis.ErforderlicheSparrateTTT = "<p>Die noch zusätzlich erforderliche Sparrate gibt die Sparrate an, die nach Abschluss aller getroffene Vorschläge notwendig ist, um die Versorgungslücke innerhalb der Rentenphase zu schließen.</p> <p>Annahmen: Rendite " + this.fgo.EingabenRuhestandsplanung.RenditeSparrate.toProzentString(true) + (((this.fgo.EingabenRuhestandsplanung.AnsparDynamik == 0.0) || (this.fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall == 0)) ? "" : (", Dynamik " + this.fgo.EingabenRuhestandsplanung.AnsparDynamik.toProzentString(true) + ((this.fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall == 1) ? " p. a." : (" alle " + this.fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall.ToString() + " Jahre")))) + ", Erforderliches Verrentungskapital: " + this.Ergebnis.ErgebnisRuhestandsplanungNachOptimierung.ErforderlichesVerrentungskapital.toEuroString() + ".</p>";
+            this.Ergebnis.ErforderlicheSparrateTTT = "<p>Die noch zusätzlich erforderliche Sparrate gibt die Sparrate an, die nach Abschluss aller getroffene Vorschläge notwendig ist, um die Versorgungslücke innerhalb der Rentenphase zu schließen.</p> <p>Annahmen: Rendite " + this.m_fall.EingabenRuhestandsplanung.RenditeSparrate.toProzentString(true) + (((this.m_fall.EingabenRuhestandsplanung.AnsparDynamik == 0.0) || (this.m_fall.EingabenRuhestandsplanung.AnsparDynamikIntervall == 0)) ? "" : (", Dynamik " + this.m_fall.EingabenRuhestandsplanung.AnsparDynamik.toProzentString(true) + ((this.m_fall.EingabenRuhestandsplanung.AnsparDynamikIntervall == 1) ? " p. a." : (" alle " + this.m_fall.EingabenRuhestandsplanung.AnsparDynamikIntervall.ToString() + " Jahre")))) + ", Erforderliches Verrentungskapital: " + this.Ergebnis.ErgebnisRuhestandsplanungNachOptimierung.ErforderlichesVerrentungskapital.toEuroString() + ".</p>";
             for (int i = 0; i < ligVorByVorschlaege.Count; i++)
             {
-                // The proposal copies were appended at the end of fdd.Liste, so exactly that many
+                // The proposal copies were appended at the end of Vorsorgen.Liste, so exactly that many
                 // entries are removed from the end. Nothing may add to or remove from that list
                 // between the append loop and this loop, or other entries would be dropped.
-                this.fgp.fdd.Liste.RemoveAt(this.fgp.fdd.Liste.Count - 1);
+                this.m_guenstigerpruefung.Vorsorgen.Liste.RemoveAt(this.m_guenstigerpruefung.Vorsorgen.Liste.Count - 1);
             }
             // A negative value is an uncovered gap. Zero or more is remaining capital, so exactly
             // 0 counts as reached.
@@ -337,7 +337,7 @@ namespace Finanzplaner.InvestitionsRechner
                 // If the last positive year equals the retirement start year, no payout year is
                 // covered and the text says "nicht erreicht". Otherwise it says "teilweise" and
                 // names the year from which the gap remains.
-                if (letztesJahrPositivesKK == this.fgo.Ergebnisse.Rentenbeginnzeitpunkt.Year)
+                if (letztesJahrPositivesKK == this.m_fall.Ergebnisse.Rentenbeginnzeitpunkt.Year)
                 {
                     this.Ergebnis.VorschlagFazit = "Durch die von Ihnen ausgewählten Durchführungswege wird die gewünschte Versorgung nicht erreicht. " + 
                         "Zum Ausgleich der Versorgungslücke wird ab Ruhestandsbeginn ein zusätzlicher Rentenbarwert in Höhe von " + 
@@ -356,7 +356,7 @@ namespace Finanzplaner.InvestitionsRechner
             else
             {
                 this.Ergebnis.VorschlagFazit = "Durch die von Ihnen ausgewählten Durchführungswege wird die gewünschte Versorgung erreicht. " +
-                                       "Zum Ende der Planungsphase im Jahr " + this.fgo.Ergebnisse.BerechnungBisZeitpunkt.Year.ToString() + " verbleibt ein Restkapital von " + 
+                                       "Zum Ende der Planungsphase im Jahr " + this.m_fall.Ergebnisse.BerechnungBisZeitpunkt.Year.ToString() + " verbleibt ein Restkapital von " + 
                                         deckungsluecke.toEuroString() + " auf dem Kapitalkonto.";
             }
 
@@ -368,9 +368,9 @@ namespace Finanzplaner.InvestitionsRechner
         /// Vorschlägen, so folgt ihr die Saldenliste (Jahre nach der Optimierung), sonst bleibt sie
         /// bei den Jahren ohne Vorschläge.
         /// </summary>
-        private void llb()
+        private void FuelleSaldenListeNachBerechnung()
         {
-            FuelleSaldenListe(fgo.EingabenRuhestandsplanung.ZeigeVorschlaegeInDisplay ? Ergebnis.JahreNachOptimierung : Ergebnis.Jahre);
+            FuelleSaldenListe(m_fall.EingabenRuhestandsplanung.ZeigeVorschlaegeInDisplay ? Ergebnis.JahreNachOptimierung : Ergebnis.Jahre);
         }
 
         /// <summary>
@@ -378,27 +378,27 @@ namespace Finanzplaner.InvestitionsRechner
         /// both included. Only active incomes of that person count, and rental and capital income
         /// are left out.
         /// </summary>
-        internal double A(eZuordnung zuordnung)
+        internal double SummeBruttoeinkuenfteBisRentenbeginn(eZuordnung zuordnung)
         {
             double summe = 0.0;
             // Yearly results and the product and expense lists are cleared, so the projection runs
             // without them.
             this.Ergebnis.Jahre.Clear();
-            this.B();
-            this.lks();
-            this.A(this.fgp, -1);
-            this.fgp.fdc = this.Ergebnis.Bruttoeinkuenfte;
-            this.fgp.fdf = this.fgo.Kinder;
-            this.fgp.fdd.Liste.Clear();
-            this.fgp.fde.Liste.Clear();
-            this.fgp.fdb.KapitalKontoJahresAnfang = 0.0;
-            int rentenbeginnJahr = (zuordnung == eZuordnung.Kunde) ? this.fgo.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year : this.fgo.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year;
+            this.ErmittlePlanungsjahre();
+            this.FuelleErgebnislisten();
+            this.Initialisiere(this.m_guenstigerpruefung, -1);
+            this.m_guenstigerpruefung.Einnahmen = this.Ergebnis.Bruttoeinkuenfte;
+            this.m_guenstigerpruefung.Kinder = this.m_fall.Kinder;
+            this.m_guenstigerpruefung.Vorsorgen.Liste.Clear();
+            this.m_guenstigerpruefung.Ausgaben.Liste.Clear();
+            this.m_guenstigerpruefung.Eingaben.KapitalKontoJahresAnfang = 0.0;
+            int rentenbeginnJahr = (zuordnung == eZuordnung.Kunde) ? this.m_fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year : this.m_fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year;
             for (int jahr = this.Ergebnis.ErstesJahr; jahr <= rentenbeginnJahr; jahr++)
             {
-                this.fgp.fdb.Jahr = jahr;
+                this.m_guenstigerpruefung.Eingaben.Jahr = jahr;
                 // The year is computed before its incomes are read.
-                this.Ergebnis.Jahre.Add(this.fgp.A(isVorschlag: false, isVergleich: true));
-                foreach (Einnahme item in this.fgp.fdc.Liste)
+                this.Ergebnis.Jahre.Add(this.m_guenstigerpruefung.BerechneJahr(isVorschlag: false, isVergleich: true));
+                foreach (Einnahme item in this.m_guenstigerpruefung.Einnahmen.Liste)
                 {
                     Einnahme einnahme = item;
                     if (einnahme.Aktiv && einnahme.Zuordnung == zuordnung && einnahme.Einnahmeart != eEinnahmeart.Miet_und_Pachteinkuenfte)
@@ -421,15 +421,15 @@ namespace Finanzplaner.InvestitionsRechner
         /// Derives the planning span: first year, retirement start year and last year, plus both
         /// people's own values.
         /// </summary>
-        private void B()
+        private void ErmittlePlanungsjahre()
         {
-            Ergebnis.ErstesJahr = fgo.Prognosedatum.Year;
+            Ergebnis.ErstesJahr = m_fall.Prognosedatum.Year;
 
-            Ergebnis.RentenbeginnJahrKunde = fgo.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year;
+            Ergebnis.RentenbeginnJahrKunde = m_fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year;
             // Uses the year of the month before the end date. For example, an end on 1 January of
             // year Y gives Y−1 as the last year. An unset end gives 0.
-            if (fgo.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt != DateTime.MinValue)
-                Ergebnis.LetztesJahrKunde = fgo.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.AddMonths(-1).Year;
+            if (m_fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt != DateTime.MinValue)
+                Ergebnis.LetztesJahrKunde = m_fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.AddMonths(-1).Year;
             else
                 Ergebnis.LetztesJahrKunde = 0;
             // Raised to the retirement year only when it lies before the first year, which covers
@@ -438,11 +438,11 @@ namespace Finanzplaner.InvestitionsRechner
                 if (Ergebnis.LetztesJahrKunde < Ergebnis.RentenbeginnJahrKunde)
                     Ergebnis.LetztesJahrKunde = Ergebnis.RentenbeginnJahrKunde;
 
-            if (fgo.AnzahlPersonen == 2)
+            if (m_fall.AnzahlPersonen == 2)
             {
-                Ergebnis.RentenbeginnJahrPartner = fgo.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year;
-                if (fgo.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt != DateTime.MinValue)
-                    Ergebnis.LetztesJahrPartner = fgo.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.AddMonths(-1).Year;
+                Ergebnis.RentenbeginnJahrPartner = m_fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year;
+                if (m_fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt != DateTime.MinValue)
+                    Ergebnis.LetztesJahrPartner = m_fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.AddMonths(-1).Year;
                 else
                     Ergebnis.LetztesJahrPartner = 0;
                 // For two people, the earlier retirement year and the later last year are used.
@@ -470,13 +470,13 @@ namespace Finanzplaner.InvestitionsRechner
                 Ergebnis.LetztesJahr = Ergebnis.RentenbeginnJahr;
 
             // The selected year is clamped into the planning span.
-            if (fgo.EingabenRuhestandsplanung.AktuellesJahr < Ergebnis.ErstesJahr)
-                fgo.EingabenRuhestandsplanung.SetAktuellesJahr(Ergebnis.ErstesJahr);
-            else if (fgo.EingabenRuhestandsplanung.AktuellesJahr > Ergebnis.LetztesJahr)
-                fgo.EingabenRuhestandsplanung.SetAktuellesJahr(Ergebnis.LetztesJahr);
+            if (m_fall.EingabenRuhestandsplanung.AktuellesJahr < Ergebnis.ErstesJahr)
+                m_fall.EingabenRuhestandsplanung.SetAktuellesJahr(Ergebnis.ErstesJahr);
+            else if (m_fall.EingabenRuhestandsplanung.AktuellesJahr > Ergebnis.LetztesJahr)
+                m_fall.EingabenRuhestandsplanung.SetAktuellesJahr(Ergebnis.LetztesJahr);
 
-            Ergebnis.DauerAnsparphase = fgo.Ergebnisse.DauerAnsparphase;
-            Ergebnis.DauerEntnahmephase = fgo.Ergebnisse.DauerEntnahmephase;
+            Ergebnis.DauerAnsparphase = m_fall.Ergebnisse.DauerAnsparphase;
+            Ergebnis.DauerEntnahmephase = m_fall.Ergebnisse.DauerEntnahmephase;
         }
 
         /// <summary>
@@ -484,7 +484,7 @@ namespace Finanzplaner.InvestitionsRechner
         /// cut-off is the month before retirement start; otherwise it is 1 January of the following
         /// year.
         /// </summary>
-        internal static void A(Fall fall, Erwachsener person, InvestitionsRechnerErgebnis ergebnis, int jahr = -1)
+        internal static void FuelleEinnahmenAusgabenVorsorgen(Fall fall, Erwachsener person, InvestitionsRechnerErgebnis ergebnis, int jahr = -1)
         {
             DateTime stichtag = DateTime.MinValue;
             if (person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt != DateTime.MinValue)
@@ -513,16 +513,16 @@ namespace Finanzplaner.InvestitionsRechner
                 Vorsorgen = ergebnis.Vorsorgen
             });
             // The salary of the person's Gehaltsangaben counts where the incomes hold no salary of its kind, as in the other calculators.
-            new Guenstigerpruefung(fall) { fdc = ergebnis.Bruttoeinkuenfte }.A(ReferenceEquals(person, fall.Partner) ? eZuordnung.Partner : eZuordnung.Kunde, eZuordnung.Beide);
+            new Guenstigerpruefung(fall) { Einnahmen = ergebnis.Bruttoeinkuenfte }.UebernehmeGehaltAusGehaltsangaben(ReferenceEquals(person, fall.Partner) ? eZuordnung.Partner : eZuordnung.Kunde, eZuordnung.Beide);
         }
 
         /// <summary>
         /// Die Günstigerprüfung des Falls für ein Kalenderjahr mit seinen Einnahmen, Vorsorgen,
         /// Ausgaben und Kindern, wie sie jetzt stehen (so rechnet auch die Prognose des Falls).
         /// </summary>
-        internal GuenstigerpruefungErgebnisse A(int jahr)
+        internal GuenstigerpruefungErgebnisse GuenstigerpruefungJahr(int jahr)
         {
-            return BeamtenPension.GuenstigerpruefungJahr(this.fgo.DeepCopy(), jahr);
+            return BeamtenPension.GuenstigerpruefungJahr(this.m_fall.DeepCopy(), jahr);
         }
     }
 }

@@ -111,9 +111,9 @@ namespace Finanzplaner.InvestitionsRechner
             {
                 Eg.ZeigeGefuehrteBeratung = eVisibility.Visible;
             }
-            Eg.BeschriftungOptionen = DarstellungRuhestandsdisplayConverter.Convert(fgo.EingabenRuhestandsplanung.SwitchValue);
+            Eg.BeschriftungOptionen = DarstellungRuhestandsdisplayConverter.Convert(m_fall.EingabenRuhestandsplanung.SwitchValue);
             Eg.BeschriftungOptionen += "\r\nSteuern berücksichtigen: ";
-            if (fgo.EingabenRuhestandsplanung.SteuernBeruecksichtigen)
+            if (m_fall.EingabenRuhestandsplanung.SteuernBeruecksichtigen)
             {
                 Eg.BeschriftungOptionen += "Ja";
             }
@@ -121,7 +121,7 @@ namespace Finanzplaner.InvestitionsRechner
             {
                 Eg.BeschriftungOptionen += "Nein";
             }
-            if (fgo.EingabenRuhestandsplanung.ZeigeRuhestandsdisplayErgebnisse)
+            if (m_fall.EingabenRuhestandsplanung.ZeigeRuhestandsdisplayErgebnisse)
             {
                 Eg.ZeigeKapitalkontoEingaben = eVisibility.Visible;
             }
@@ -131,78 +131,78 @@ namespace Finanzplaner.InvestitionsRechner
             }
             mstw.Start("Zeitpunkte setzen");
             // Every schedule below starts on the first of the forecast month, not at retirement
-            // start, so all accounts share one monthly grid beginning at fgs.
-            fgs = new Finanzplaner.Allgemein.Date(fgo.Prognosedatum.Year, fgo.Prognosedatum.Month, 1); //Alle Berechnungen beginnen beim Prognosedatum anstatt beim Ruhestandsbeginn
-            fgt = new Finanzplaner.Allgemein.Date(fgo.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year, fgo.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Month);
-            fgv = new Finanzplaner.Allgemein.Date(fgo.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year, fgo.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Month);
-            fgu = new Finanzplaner.Allgemein.Date(fgo.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year, fgo.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Month, 1);
-            // For two persons, fgt moves to the earlier retirement start that is not before fgs,
-            // fgv to the later calculation end, and fgu to the earlier calculation end.
-            if (fgo.AnzahlPersonen == 2)
+            // start, so all accounts share one monthly grid beginning at m_beginnPrognose.
+            m_beginnPrognose = new Finanzplaner.Allgemein.Date(m_fall.Prognosedatum.Year, m_fall.Prognosedatum.Month, 1); //Alle Berechnungen beginnen beim Prognosedatum anstatt beim Ruhestandsbeginn
+            m_ruhestandsbeginn = new Finanzplaner.Allgemein.Date(m_fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year, m_fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Month);
+            m_berechnungsende = new Finanzplaner.Allgemein.Date(m_fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year, m_fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Month);
+            m_berechnungsendeFruehestes = new Finanzplaner.Allgemein.Date(m_fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year, m_fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Month, 1);
+            // For two persons, m_ruhestandsbeginn moves to the earlier retirement start that is not before m_beginnPrognose,
+            // m_berechnungsende to the later calculation end, and m_berechnungsendeFruehestes to the earlier calculation end.
+            if (m_fall.AnzahlPersonen == 2)
             {
 
-                if (new Finanzplaner.Allgemein.Date(fgo.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year, fgo.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Month) < this.fgt)
+                if (new Finanzplaner.Allgemein.Date(m_fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year, m_fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Month) < this.m_ruhestandsbeginn)
                 {
                     //Rentenbeginntermin des Partners wird ausgewählt
-                    var partnerRentenbeginn = new Finanzplaner.Allgemein.Date(fgo.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year, fgo.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Month);
-                    // The partner's earlier start is taken only if it is not already before fgs,
-                    // so fgt is never moved into the past by this step.
-                    if (partnerRentenbeginn >= fgs)
+                    var partnerRentenbeginn = new Finanzplaner.Allgemein.Date(m_fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year, m_fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Month);
+                    // The partner's earlier start is taken only if it is not already before m_beginnPrognose,
+                    // so m_ruhestandsbeginn is never moved into the past by this step.
+                    if (partnerRentenbeginn >= m_beginnPrognose)
                     {
-                        this.fgt = partnerRentenbeginn.Clone();
+                        this.m_ruhestandsbeginn = partnerRentenbeginn.Clone();
                     }
                 }
                 // If the client's start lies before the forecast date but the partner's lies
-                // later, the partner's start becomes fgt. This keeps the partner's still-open
+                // later, the partner's start becomes m_ruhestandsbeginn. This keeps the partner's still-open
                 // start in the calculation.
-                if(fgo.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt < fgo.Prognosedatum)
+                if(m_fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt < m_fall.Prognosedatum)
                 {
-                    if (fgo.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt < fgo.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt)
+                    if (m_fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt < m_fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt)
                     {
                         //Beim Kunden ist es in Ordnung, wenn der Rentenbeginntermin in der Vergangenheit liegt => der andoch offene Rentenbeginn des Partners muss dennoch mitgerechnet werden
-                        var rentenbeginn = new Finanzplaner.Allgemein.Date(fgo.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year, fgo.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Month);
-                        this.fgt = rentenbeginn.Clone();
+                        var rentenbeginn = new Finanzplaner.Allgemein.Date(m_fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year, m_fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Month);
+                        this.m_ruhestandsbeginn = rentenbeginn.Clone();
                     }                    
                 }
-                if(fgo.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt < fgo.Prognosedatum)
+                if(m_fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt < m_fall.Prognosedatum)
                 {
-                    if (fgo.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt < fgo.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt)
+                    if (m_fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt < m_fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt)
                     {
                         //analog zum Kunden
-                        var rentenbeginn = new Finanzplaner.Allgemein.Date(fgo.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year, fgo.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Month);
-                        this.fgt = rentenbeginn.Clone();
+                        var rentenbeginn = new Finanzplaner.Allgemein.Date(m_fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year, m_fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Month);
+                        this.m_ruhestandsbeginn = rentenbeginn.Clone();
                     }
                 }
 
 
-                if (new Finanzplaner.Allgemein.Date(fgo.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year, fgo.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Month) > fgv)
+                if (new Finanzplaner.Allgemein.Date(m_fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year, m_fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Month) > m_berechnungsende)
                 {
                     //Berechnung bis des Partners wird ausgewählt
-                    this.fgv = new Finanzplaner.Allgemein.Date(fgo.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year, fgo.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Month);
+                    this.m_berechnungsende = new Finanzplaner.Allgemein.Date(m_fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year, m_fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Month);
                 }
-                // fgu is compared with day 1 on both sides, so only year and month decide which
+                // m_berechnungsendeFruehestes is compared with day 1 on both sides, so only year and month decide which
                 // end is earlier.
-                if (new Finanzplaner.Allgemein.Date(fgo.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year, fgo.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Month, 1) < new Finanzplaner.Allgemein.Date(fgo.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year, fgo.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Month, 1))
+                if (new Finanzplaner.Allgemein.Date(m_fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year, m_fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Month, 1) < new Finanzplaner.Allgemein.Date(m_fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year, m_fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Month, 1))
                 {
-                    this.fgu = new Finanzplaner.Allgemein.Date(fgo.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year, fgo.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Month, 1);
+                    this.m_berechnungsendeFruehestes = new Finanzplaner.Allgemein.Date(m_fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Year, m_fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt.Month, 1);
                 }
             }
             mstw.Start("Kaufkraft hochrechnen");
             // Purchasing power is compounded yearly with inflation over the saving years. Example:
             // 2000 at 2 % over 20 years gives 2000 * 1.02^20 ≈ 2971.89.
-            Eg.GewuenschteKaufkraft = fgo.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand * Math.Pow((1 + (0.01 * fgo.Inflationsrate)), Ergebnis.DauerAnsparphase.Jahre);
-            Eg.GewuensterRentenbeginnZeitpunkt = new DateTime(fgt.Year, fgt.Month, 1);
+            Eg.GewuenschteKaufkraft = m_fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand * Math.Pow((1 + (0.01 * m_fall.Inflationsrate)), Ergebnis.DauerAnsparphase.Jahre);
+            Eg.GewuensterRentenbeginnZeitpunkt = new DateTime(m_ruhestandsbeginn.Year, m_ruhestandsbeginn.Month, 1);
             
             // The partner figure is today's purchasing power times the share in percent, without
             // inflation. Example: 2000 at 70 gives 1400.
-            Eg.GewuenschteKaufkraftPartner = fgo.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand * fgo.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner * 0.01;
+            Eg.GewuenschteKaufkraftPartner = m_fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand * m_fall.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner * 0.01;
 
             // The year index is capped at the last entry of gre_lst, so a retirement year beyond
             // the list uses the last year's net balance. A start before the first year uses entry
             // 0. gre_lst must not be empty.
-            if (fgt.Year - Ergebnis.ErstesJahr >= 0)
+            if (m_ruhestandsbeginn.Year - Ergebnis.ErstesJahr >= 0)
             {
-                int BisJahrIndex = fgt.Year - Ergebnis.ErstesJahr;
+                int BisJahrIndex = m_ruhestandsbeginn.Year - Ergebnis.ErstesJahr;
                 if (BisJahrIndex >= gre_lst.Count)
                 {
                     BisJahrIndex = gre_lst.Count - 1;
@@ -213,15 +213,15 @@ namespace Finanzplaner.InvestitionsRechner
             }
             else
             {
-                if (fgt.Year < Ergebnis.ErstesJahr)
+                if (m_ruhestandsbeginn.Year < Ergebnis.ErstesJahr)
                 {
                     Eg.AnpruecheGRV_etc = gre_lst[0].SummeNettoSaldoJahr / 12;
                 }
             }
             Eg.Nettoluecke = Eg.GewuenschteKaufkraft - Eg.AnpruecheGRV_etc;
-            if (fgo.EingabenRuhestandsplanung.SteuernBeruecksichtigen)
+            if (m_fall.EingabenRuhestandsplanung.SteuernBeruecksichtigen)
             {
-                double dbl = Rechengroessen.AbgeltungSteuerSatz(fgo.Kunde.Bundesland, fgo.Kunde.Kirchensteuerpflichtig, true) *100;
+                double dbl = Rechengroessen.AbgeltungSteuerSatz(m_fall.Kunde.Bundesland, m_fall.Kunde.Kirchensteuerpflichtig, true) *100;
                 Eg.HinweisSteuern = @"Es wird Abgeltungssteuer mit " + Extensions.toProzentString(dbl,true) + @" und 100 % steuerpflichtigen Anteil am Ertrag
 über die Gesamtlaufzeit unterstellt. Der Sparerfreibetrag bleibt unberücksichtigt.";
             }
@@ -231,43 +231,43 @@ namespace Finanzplaner.InvestitionsRechner
             }
             // kkZahlungstrom is the common source that the accumulation, gap, and withdrawal
             // accounts below copy from. It must be built before any of them.
-            Eg.kkZahlungstrom = A(gre_lst, true, Ausgaben);
+            Eg.kkZahlungstrom = ErstelleKapitalkonto(gre_lst, true, Ausgaben);
             Finanzplaner.Rechner.KapitalkontoEingabenSteuerKostenInt ks = new Finanzplaner.Rechner.KapitalkontoEingabenSteuerKostenInt();
             // ks is a single object that is reused. It is cleared and refilled with the matching
             // tax settings before every calculation that takes it, so settings from one phase
             // never leak into the next.
-            A(fgo.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
-            Eg.kkZahlungstrom.J(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
+            UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
+            Eg.kkZahlungstrom.J(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
             mstw.Start("vorhandene Einmalanlage");
             Eg.kkVorhandeneEinmalanlage.M();
-            // The existing lump sum is booked at fgs. The zero entries then fill every month up to
-            // fgt, so interest runs month by month until retirement start.
-            Eg.kkVorhandeneEinmalanlage.J(this.fgs, fgo.EingabenRuhestandsplanung.GetEinmalanlage);  //Anfangszahlung
+            // The existing lump sum is booked at m_beginnPrognose. The zero entries then fill every month up to
+            // m_ruhestandsbeginn, so interest runs month by month until retirement start.
+            Eg.kkVorhandeneEinmalanlage.J(this.m_beginnPrognose, m_fall.EingabenRuhestandsplanung.GetEinmalanlage);  //Anfangszahlung
             {
-                Finanzplaner.Allgemein.Date datum = fgs;
-                for (; datum < fgt; datum = datum.AddMonths(1))
+                Finanzplaner.Allgemein.Date datum = m_beginnPrognose;
+                for (; datum < m_ruhestandsbeginn; datum = datum.AddMonths(1))
                 {
                     Eg.kkVorhandeneEinmalanlage.J(datum, 0);
                 }
             }
             Eg.kkVorhandeneEinmalanlage.N();
             ks.Clear();
-            A(fgo.EingabenRuhestandsplanung.SteuernEinmalanlage, ks);
-            Eg.Einmalanlage_zum_Ruhestandsbeginn = Eg.kkVorhandeneEinmalanlage.J(fgo.EingabenRuhestandsplanung.RenditeEinmalanlage, ks).Kapital;
+            UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernEinmalanlage, ks);
+            Eg.Einmalanlage_zum_Ruhestandsbeginn = Eg.kkVorhandeneEinmalanlage.J(m_fall.EingabenRuhestandsplanung.RenditeEinmalanlage, ks).Kapital;
             mstw.Start("Kapitalkonto in der Ansparphase");
             Eg.kkAnsparphase.M();
             {
-                Finanzplaner.Allgemein.Date datum = this.fgs;
-                for (; datum < fgt; datum = datum.AddMonths(1))
+                Finanzplaner.Allgemein.Date datum = this.m_beginnPrognose;
+                for (; datum < m_ruhestandsbeginn; datum = datum.AddMonths(1))
                 {
                     Eg.kkAnsparphase.J(datum, 0);
                 }
             }
-            // Only flows before fgt with a non-zero amount go into the accumulation account. Flows
-            // from fgt on belong to the payout accounts below.
+            // Only flows before m_ruhestandsbeginn with a non-zero amount go into the accumulation account. Flows
+            // from m_ruhestandsbeginn on belong to the payout accounts below.
             for (int i = 0; i < Eg.kkZahlungstrom._zahlungen.Count; i++)
             {
-                if (Eg.kkZahlungstrom._zahlungen[i].Datum<fgt)
+                if (Eg.kkZahlungstrom._zahlungen[i].Datum<m_ruhestandsbeginn)
                 {
                     if (Eg.kkZahlungstrom._zahlungen[i].Betrag != 0) // nur echte Zahlungsbewegungen in die Ansparphase reintun, Leerläufe ohne Bewegung weglassen!
                     {
@@ -276,19 +276,19 @@ namespace Finanzplaner.InvestitionsRechner
                 }
             }
             Eg.kkAnsparphase.N();
-            // The capital-account value in the month of fgt is read from the yearly row at month
-            // index fgt.Month - 1 (January is 0). The year index is capped the same way as above.
-            if (fgt.Year - Ergebnis.ErstesJahr >= 0)
+            // The capital-account value in the month of m_ruhestandsbeginn is read from the yearly row at month
+            // index m_ruhestandsbeginn.Month - 1 (January is 0). The year index is capped the same way as above.
+            if (m_ruhestandsbeginn.Year - Ergebnis.ErstesJahr >= 0)
             {
-                // dtmae is the month before fgt. Its value is read only when that month still lies
+                // dtmae is the month before m_ruhestandsbeginn. Its value is read only when that month still lies
                 // within the years covered by gre_lst.
-                Finanzplaner.Allgemein.Date dtmae = fgt.AddMonths(-1);
-                int BisJahrIndex = fgt.Year - Ergebnis.ErstesJahr;
+                Finanzplaner.Allgemein.Date dtmae = m_ruhestandsbeginn.AddMonths(-1);
+                int BisJahrIndex = m_ruhestandsbeginn.Year - Ergebnis.ErstesJahr;
                 if (BisJahrIndex >= gre_lst.Count)
                 {
                     BisJahrIndex = gre_lst.Count - 1;
                 }
-                Eg.Nettoeinkuenfte_zum_Rentenbeginn = gre_lst[BisJahrIndex].MonatsKapitalKonto[fgt.Month - 1];
+                Eg.Nettoeinkuenfte_zum_Rentenbeginn = gre_lst[BisJahrIndex].MonatsKapitalKonto[m_ruhestandsbeginn.Month - 1];
                 if (dtmae.Year >= Ergebnis.ErstesJahr)
                 {
                     Eg.Nettoeinkuenfte_vor_Rentenbeginn = gre_lst[dtmae.Year - Ergebnis.ErstesJahr].MonatsKapitalKonto[dtmae.Month - 1];
@@ -310,9 +310,9 @@ namespace Finanzplaner.InvestitionsRechner
             
             for (int i = 0; i < Eg.kkZahlungstrom._zahlungen.Count; i++)
             {
-                if (Eg.kkZahlungstrom._zahlungen[i].Datum >= fgt)
+                if (Eg.kkZahlungstrom._zahlungen[i].Datum >= m_ruhestandsbeginn)
                 {
-                    // Only outflows and zero amounts from fgt on form the total gap, so the
+                    // Only outflows and zero amounts from m_ruhestandsbeginn on form the total gap, so the
                     // capital it requires ignores income.
                     if (Eg.kkZahlungstrom._zahlungen[i].Betrag <= 0)
                     {
@@ -353,36 +353,36 @@ namespace Finanzplaner.InvestitionsRechner
                 }
             }
             ks.Clear();
-            A(fgo.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
-            // VerrentungskapitalGesamt is the capital needed at fgt for the total gap alone,
+            UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
+            // VerrentungskapitalGesamt is the capital needed at m_ruhestandsbeginn for the total gap alone,
             // without crediting any income after retirement start.
-            Eg.VerrentungskapitalGesamt = Eg.kkDeckungslueckeTotal.BestimmeAnfangskapital(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, eps, ks);
+            Eg.VerrentungskapitalGesamt = Eg.kkDeckungslueckeTotal.BestimmeAnfangskapital(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, eps, ks);
             Eg.kkDeckungsluecke.M();
             double dbl3 = 0;
-            // This fetches the capital-account value of the month before fgt. For January it is
+            // This fetches the capital-account value of the month before m_ruhestandsbeginn. For January it is
             // December (index 11) of the previous year. The checks use > 0, so when that month
             // lies in the first year of gre_lst the opening value stays 0.
-            if (fgt.Month == 1)
+            if (m_ruhestandsbeginn.Month == 1)
             {
-                if (fgt.Year - Ergebnis.ErstesJahr - 1 > 0)
+                if (m_ruhestandsbeginn.Year - Ergebnis.ErstesJahr - 1 > 0)
                 {
-                    dbl3 = gre_lst[fgt.Year - Ergebnis.ErstesJahr - 1].MonatsKapitalKonto[11];
+                    dbl3 = gre_lst[m_ruhestandsbeginn.Year - Ergebnis.ErstesJahr - 1].MonatsKapitalKonto[11];
                 }
             }
             else
             {
-                if (fgt.Year - Ergebnis.ErstesJahr > 0)
+                if (m_ruhestandsbeginn.Year - Ergebnis.ErstesJahr > 0)
                 {
-                    dbl3 = gre_lst[fgt.Year - Ergebnis.ErstesJahr].MonatsKapitalKonto[fgt.Month - 2];
+                    dbl3 = gre_lst[m_ruhestandsbeginn.Year - Ergebnis.ErstesJahr].MonatsKapitalKonto[m_ruhestandsbeginn.Month - 2];
                 }
             }
-            Eg.kkDeckungsluecke._zahlungen.Add(new Finanzplaner.Rechner.KapitalKontoZahlung(fgt, dbl3));
+            Eg.kkDeckungsluecke._zahlungen.Add(new Finanzplaner.Rechner.KapitalKontoZahlung(m_ruhestandsbeginn, dbl3));
 
-            // Unlike the total gap, this account keeps income after fgt and leaves out loan
+            // Unlike the total gap, this account keeps income after m_ruhestandsbeginn and leaves out loan
             // annuities. ErforderlichesVerrentungskapital is therefore the net remaining need.
             foreach (Finanzplaner.Rechner.KapitalKontoZahlung item in Eg.kkZahlungstrom._zahlungen)
             {
-                if (item.Datum >= fgt)
+                if (item.Datum >= m_ruhestandsbeginn)
                 {
                     if (item.Bemerkung != "Annuität Darlehen")
                     {
@@ -392,9 +392,9 @@ namespace Finanzplaner.InvestitionsRechner
 
             }
             ks.Clear();
-            A(fgo.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
-            Eg.ErforderlichesVerrentungskapital = Eg.kkDeckungsluecke.BestimmeAnfangskapital(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, eps, ks);
-            string tmp_string = ", soll bis zum Jahr " + fgt.Year + " ein Zielsparkapital von " + Extensions.toEuroString( Eg.ErforderlichesVerrentungskapital, eStringFormatZero.value, false) + " erwirtschaften.";
+            UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
+            Eg.ErforderlichesVerrentungskapital = Eg.kkDeckungsluecke.BestimmeAnfangskapital(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, eps, ks);
+            string tmp_string = ", soll bis zum Jahr " + m_ruhestandsbeginn.Year + " ein Zielsparkapital von " + Extensions.toEuroString( Eg.ErforderlichesVerrentungskapital, eStringFormatZero.value, false) + " erwirtschaften.";
             Eg.WunschsparrateBeschriftung = tmp_string;
             // Present value of future net payments = total need - remaining need - liquid assets -
             // lump sum - accumulation value. Example: 500000 - 300000 - 20000 - 30000 - 10000 =
@@ -406,32 +406,32 @@ namespace Finanzplaner.InvestitionsRechner
             Eg.AnzusparendesVerrentungskapital = Eg.ErforderlichesVerrentungskapital + Eg.Einmalanlage_zum_Ruhestandsbeginn;
             mstw.Start("Sparrate bestimmen");
             Eg.kkSparrate.M();
-            // The rate schedule runs monthly from fgs up to the month before fgt, with a nominal
-            // amount of 0.01. A closing entry sits at fgt. ErforderlicheZielsparrate takes the
+            // The rate schedule runs monthly from m_beginnPrognose up to the month before m_ruhestandsbeginn, with a nominal
+            // amount of 0.01. A closing entry sits at m_ruhestandsbeginn. ErforderlicheZielsparrate takes the
             // value K returns for the target capital.
-            Eg.kkSparrate.J(fgs, fgt.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
-            Eg.kkSparrate.J(fgt, 0.01, "Rentenbeginn");
+            Eg.kkSparrate.J(m_beginnPrognose, m_ruhestandsbeginn.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
+            Eg.kkSparrate.J(m_ruhestandsbeginn, 0.01, "Rentenbeginn");
             Eg.kkSparrate.N();
             ks.Clear();
-            A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-            Eg.ErforderlicheZielsparrate = Eg.kkSparrate.K(fgo.EingabenRuhestandsplanung.RenditeSparrate, fgo.EingabenRuhestandsplanung.GetAnsparDynamik, fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall, Eg.ErforderlichesVerrentungskapital, ks);
+            UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
+            Eg.ErforderlicheZielsparrate = Eg.kkSparrate.K(m_fall.EingabenRuhestandsplanung.RenditeSparrate, m_fall.EingabenRuhestandsplanung.GetAnsparDynamik, m_fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, Eg.ErforderlichesVerrentungskapital, ks);
             Eg.kkSparrateOhneDynamik.M();
             // The rate without increases is computed only when both the increase and its interval
             // are non-zero. Otherwise it is 0, and the explanation text further down omits it.
-            if ((fgo.EingabenRuhestandsplanung.GetAnsparDynamik != 0) && (fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall != 0))
+            if ((m_fall.EingabenRuhestandsplanung.GetAnsparDynamik != 0) && (m_fall.EingabenRuhestandsplanung.AnsparDynamikIntervall != 0))
             {
                 Eg.ZeigeSparrateOhneDynamik = eVisibility.Visible;
-                Eg.kkSparrateOhneDynamik.J(fgs, fgt.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
-                Eg.kkSparrateOhneDynamik.J(fgt, 0.01, "Rentenbeginn");
+                Eg.kkSparrateOhneDynamik.J(m_beginnPrognose, m_ruhestandsbeginn.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
+                Eg.kkSparrateOhneDynamik.J(m_ruhestandsbeginn, 0.01, "Rentenbeginn");
                 Eg.kkSparrateOhneDynamik.N();
-                Eg.ErforderlicheZielsparrateOhneDynamik = Eg.kkSparrateOhneDynamik.K(fgo.EingabenRuhestandsplanung.RenditeSparrate, 0, 0, Eg.ErforderlichesVerrentungskapital, ks);
+                Eg.ErforderlicheZielsparrateOhneDynamik = Eg.kkSparrateOhneDynamik.K(m_fall.EingabenRuhestandsplanung.RenditeSparrate, 0, 0, Eg.ErforderlichesVerrentungskapital, ks);
             }
             else
             {
                 Eg.ErforderlicheZielsparrateOhneDynamik = 0;
                 Eg.ZeigeSparrateOhneDynamik = eVisibility.Collapsed;
             }
-            Eg.HinweisBarwerte =  "Der vorhandene Nettobarwert zum Ruhestandbeginn resultiert aus allen zukünftigen Zahlungen ab dem Rentenbeginn in "+fgo.Ergebnisse.Rentenbeginnzeitpunkt.Year+". Es handelt sich um den Barwert der Nettozahlungen. Er resultiert aus der Differenz des erforderlichen Gesamt-Kapitalbedarfs von " + Extensions.toEuroString(Eg.VerrentungskapitalGesamt, eStringFormatZero.value, false) + " abzüglich des verbleibenden Kapitalbedarfs von " + Extensions.toEuroString(Eg.ErforderlichesVerrentungskapital, eStringFormatZero.value, false);
+            Eg.HinweisBarwerte =  "Der vorhandene Nettobarwert zum Ruhestandbeginn resultiert aus allen zukünftigen Zahlungen ab dem Rentenbeginn in "+m_fall.Ergebnisse.Rentenbeginnzeitpunkt.Year+". Es handelt sich um den Barwert der Nettozahlungen. Er resultiert aus der Differenz des erforderlichen Gesamt-Kapitalbedarfs von " + Extensions.toEuroString(Eg.VerrentungskapitalGesamt, eStringFormatZero.value, false) + " abzüglich des verbleibenden Kapitalbedarfs von " + Extensions.toEuroString(Eg.ErforderlichesVerrentungskapital, eStringFormatZero.value, false);
             // Amounts of 10 or less in liquid assets are treated as absent and not mentioned. For
             // the lump sum on its own, any positive amount is mentioned.
             if (Eg.Nettoeinkuenfte_zum_Rentenbeginn > 10 && Eg.Einmalanlage_zum_Ruhestandsbeginn > 10)
@@ -456,15 +456,15 @@ namespace Finanzplaner.InvestitionsRechner
             // Double spaces from the concatenation are reduced before the text is wrapped to width
             // 80.
             Eg.HinweisBarwerte = Eg.HinweisBarwerte.Replace("  ", " ").FormatTextBreite(80);
-            Eg.HinweisEinmalanlage = "Ablaufleistung aus Einmalanlage zum Ruhestandsbeginn:  " + Extensions.toEuroString(fgo.EingabenRuhestandsplanung.GetEinmalanlage, eStringFormatZero.value, false);
-            Eg.HinweisKapitalBedarf = "<p>Kapitalbedarf (erforderlicher Rentenbarwert) zum Ruhestandsbeginn: " + Extensions.toEuroString(Eg.ErforderlichesVerrentungskapital, eStringFormatZero.value, false) + "</p><p>Dieser Wert ergibt sich aus einer monatlichen Sparrate von " + Extensions.toEuroString(Eg.ErforderlicheZielsparrate, eStringFormatZero.value, false) + " in " + fgo.Ergebnisse.DauerAnsparphase.ToString(AlterFormate.JahrenundMonaten);
-            if ((fgo.EingabenRuhestandsplanung.GetAnsparDynamik != 0) && (fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall != 0))
+            Eg.HinweisEinmalanlage = "Ablaufleistung aus Einmalanlage zum Ruhestandsbeginn:  " + Extensions.toEuroString(m_fall.EingabenRuhestandsplanung.GetEinmalanlage, eStringFormatZero.value, false);
+            Eg.HinweisKapitalBedarf = "<p>Kapitalbedarf (erforderlicher Rentenbarwert) zum Ruhestandsbeginn: " + Extensions.toEuroString(Eg.ErforderlichesVerrentungskapital, eStringFormatZero.value, false) + "</p><p>Dieser Wert ergibt sich aus einer monatlichen Sparrate von " + Extensions.toEuroString(Eg.ErforderlicheZielsparrate, eStringFormatZero.value, false) + " in " + m_fall.Ergebnisse.DauerAnsparphase.ToString(AlterFormate.JahrenundMonaten);
+            if ((m_fall.EingabenRuhestandsplanung.GetAnsparDynamik != 0) && (m_fall.EingabenRuhestandsplanung.AnsparDynamikIntervall != 0))
             {
 
-                Eg.HinweisKapitalBedarf += "mit einer Dynamik von " + Extensions.toProzentString(fgo.EingabenRuhestandsplanung.GetAnsparDynamik, true) + " alle " + fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall + " Jahre ";
+                Eg.HinweisKapitalBedarf += "mit einer Dynamik von " + Extensions.toProzentString(m_fall.EingabenRuhestandsplanung.GetAnsparDynamik, true) + " alle " + m_fall.EingabenRuhestandsplanung.AnsparDynamikIntervall + " Jahre ";
             }
-            Eg.HinweisKapitalBedarf += "und einer Rendite von " + Extensions.toProzentString(fgo.EingabenRuhestandsplanung.RenditeSparrate, true) + ".</p>";
-            Eg.HinweisLiquidesVermoegen = "<p>Kapitalkonto (Liquides Vermögen) zum Ruhestandsbeginn in " + fgo.Ergebnisse.Rentenbeginnzeitpunkt.Year + ": " + Extensions.toEuroString(Eg.Nettoeinkuenfte_zum_Rentenbeginn, eStringFormatZero.value, false) + "</p><p>Das Kapitalkonto (Liquides Vermögen) resultiert aus allen Nettozahlungen, die vor oder im Monat des Ruhestandsbeginns in " + fgo.Ergebnisse.Rentenbeginnzeitpunkt.Year + " erfolgen. Dies können vorzeitig ausgezahlte Vorsorgen (z. B. Kapitallebensversicherungen) sein, die mit einem Zinssatz von " + Extensions.toProzentString(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, true) + " p. a. bis zum Ruhestandsbeginn angelegt sind. Der Wert des Kapitalkontos kann der Monatstabelle im Jahr " + fgo.Ergebnisse.Rentenbeginnzeitpunkt.Year + " in der Zeile 'Wert Kapitalkonto (Liquides Vermögen)' entnommen werden.</p>";
+            Eg.HinweisKapitalBedarf += "und einer Rendite von " + Extensions.toProzentString(m_fall.EingabenRuhestandsplanung.RenditeSparrate, true) + ".</p>";
+            Eg.HinweisLiquidesVermoegen = "<p>Kapitalkonto (Liquides Vermögen) zum Ruhestandsbeginn in " + m_fall.Ergebnisse.Rentenbeginnzeitpunkt.Year + ": " + Extensions.toEuroString(Eg.Nettoeinkuenfte_zum_Rentenbeginn, eStringFormatZero.value, false) + "</p><p>Das Kapitalkonto (Liquides Vermögen) resultiert aus allen Nettozahlungen, die vor oder im Monat des Ruhestandsbeginns in " + m_fall.Ergebnisse.Rentenbeginnzeitpunkt.Year + " erfolgen. Dies können vorzeitig ausgezahlte Vorsorgen (z. B. Kapitallebensversicherungen) sein, die mit einem Zinssatz von " + Extensions.toProzentString(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, true) + " p. a. bis zum Ruhestandsbeginn angelegt sind. Der Wert des Kapitalkontos kann der Monatstabelle im Jahr " + m_fall.Ergebnisse.Rentenbeginnzeitpunkt.Year + " in der Zeile 'Wert Kapitalkonto (Liquides Vermögen)' entnommen werden.</p>";
             mstw.Start("Werte Display setzen");
 
             {
@@ -477,7 +477,7 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     if (jahr < Ergebnis.RentenbeginnJahr)
                     {
-                        if (fgo.EingabenRuhestandsplanung.RenditeSparrate > 0)
+                        if (m_fall.EingabenRuhestandsplanung.RenditeSparrate > 0)
                         {
                             // Accumulation-phase flows are included only if the total stays
                             // positive. Otherwise the row shows the saving rate plus the lump sum
@@ -506,7 +506,7 @@ namespace Finanzplaner.InvestitionsRechner
                     }
                     else
                     {
-                        if (fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase > 0)
+                        if (m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase > 0)
                         {
                             gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto = Eg.kkDeckungsluecke.J(jahr, false);
                             gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Soll = Eg.kkDeckungslueckeTotal.J(jahr, false);
@@ -518,20 +518,20 @@ namespace Finanzplaner.InvestitionsRechner
                 mstw.Start("Zeileinmalanlage");
                 Eg.kkZielEinmalanlage.M();
                 // The target lump sum is booked on the first of the forecast month with a nominal
-                // amount of 0.01. Zero entries up to fgt let it earn interest until retirement.
-                Eg.kkZielEinmalanlage.J(new Finanzplaner.Allgemein.Date(fgo.Prognosedatum.Year, fgo.Prognosedatum.Month, 1), 0.01);
-                for (Finanzplaner.Allgemein.Date datum = fgs.Clone(); datum < fgt; datum = datum.AddMonths(1))
+                // amount of 0.01. Zero entries up to m_ruhestandsbeginn let it earn interest until retirement.
+                Eg.kkZielEinmalanlage.J(new Finanzplaner.Allgemein.Date(m_fall.Prognosedatum.Year, m_fall.Prognosedatum.Month, 1), 0.01);
+                for (Finanzplaner.Allgemein.Date datum = m_beginnPrognose.Clone(); datum < m_ruhestandsbeginn; datum = datum.AddMonths(1))
                 {
                     Eg.kkZielEinmalanlage.J(datum, 0);
                 }
                 Eg.kkZielEinmalanlage.N();
                 ks.Clear();
-                A(fgo.EingabenRuhestandsplanung.SteuernZieleinmalanlage, ks);
+                UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZieleinmalanlage, ks);
                 // With no remaining capital need, the target lump sum is 0 and no calculation is
                 // run.
                 if (Eg.ErforderlichesVerrentungskapital > 0)
                 {
-                    Eg.ZielEinmalanlage = Eg.kkZielEinmalanlage.K(fgo.EingabenRuhestandsplanung.RenditeZieleinmalanlage, Eg.ErforderlichesVerrentungskapital + Eg.Einmalanlage_zum_Ruhestandsbeginn, ks);
+                    Eg.ZielEinmalanlage = Eg.kkZielEinmalanlage.K(m_fall.EingabenRuhestandsplanung.RenditeZieleinmalanlage, Eg.ErforderlichesVerrentungskapital + Eg.Einmalanlage_zum_Ruhestandsbeginn, ks);
                 }
                 else
                 {
@@ -540,29 +540,29 @@ namespace Finanzplaner.InvestitionsRechner
                 Eg.kkZielEinmalanlage.J();
                 mstw.Start("Wunschsparrate");
                 Eg.kkWunschsparrateErreichesKapital.M();
-                Eg.kkWunschsparrateErreichesKapital.J(fgs, fgt.AddMonths(-1), fgo.EingabenRuhestandsplanung.Wunschsparrate, fgo.EingabenRuhestandsplanung.WunschsparrateDynamik, fgo.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, eZahlungsweise.Monat, "Wunschsparrate");
-                Eg.kkWunschsparrateErreichesKapital.J(fgt, 0.01, "Ruhestandsbeginn");
+                Eg.kkWunschsparrateErreichesKapital.J(m_beginnPrognose, m_ruhestandsbeginn.AddMonths(-1), m_fall.EingabenRuhestandsplanung.Wunschsparrate, m_fall.EingabenRuhestandsplanung.WunschsparrateDynamik, m_fall.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, eZahlungsweise.Monat, "Wunschsparrate");
+                Eg.kkWunschsparrateErreichesKapital.J(m_ruhestandsbeginn, 0.01, "Ruhestandsbeginn");
                 Eg.kkWunschsparrateErreichesKapital.N();
                 ks.Clear();
-                A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                Eg.Wunschsparrate_ErreichtesVerrentungskapital = Eg.kkWunschsparrateErreichesKapital.J(fgo.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
+                UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
+                Eg.Wunschsparrate_ErreichtesVerrentungskapital = Eg.kkWunschsparrateErreichesKapital.J(m_fall.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
                 // ErstesJahr/January marks "no depletion month found". The check after the search
-                // replaces it with fgv.
+                // replaces it with m_berechnungsende.
                 Finanzplaner.Allgemein.Date entnahmeEnde = new Finanzplaner.Allgemein.Date(Ergebnis.ErstesJahr, 1);
                 Eg.kkMoeglicheEntnahmeDauer.M();
                 // This works out how long the capital reached with the desired rate lasts. Any
-                // liquid balance from the month before fgt and the reached capital are booked at
-                // fgt, followed by all flows from fgt on.
-                if (fgo.EingabenRuhestandsplanung.FaktorEntnahmeAktiv)
+                // liquid balance from the month before m_ruhestandsbeginn and the reached capital are booked at
+                // m_ruhestandsbeginn, followed by all flows from m_ruhestandsbeginn on.
+                if (m_fall.EingabenRuhestandsplanung.FaktorEntnahmeAktiv)
                 {
                     if (Eg.Nettoeinkuenfte_vor_Rentenbeginn != 0)
                     {
-                        Eg.kkMoeglicheEntnahmeDauer.J(fgt, Eg.Nettoeinkuenfte_vor_Rentenbeginn);
+                        Eg.kkMoeglicheEntnahmeDauer.J(m_ruhestandsbeginn, Eg.Nettoeinkuenfte_vor_Rentenbeginn);
                     }
-                    Eg.kkMoeglicheEntnahmeDauer.J(fgt, Eg.Wunschsparrate_ErreichtesVerrentungskapital);
+                    Eg.kkMoeglicheEntnahmeDauer.J(m_ruhestandsbeginn, Eg.Wunschsparrate_ErreichtesVerrentungskapital);
                     for (int i = 0; i < Eg.kkZahlungstrom._zahlungen.Count; i++)
                     {
-                        if (Eg.kkZahlungstrom._zahlungen[i].Datum >= fgt)
+                        if (Eg.kkZahlungstrom._zahlungen[i].Datum >= m_ruhestandsbeginn)
                         {
                             Eg.kkMoeglicheEntnahmeDauer._zahlungen.Add(Eg.kkZahlungstrom._zahlungen[i].Clone());
                         }
@@ -570,16 +570,16 @@ namespace Finanzplaner.InvestitionsRechner
                     Eg.kkMoeglicheEntnahmeDauer.N();
 
                     ks.Clear();
-                    A(fgo.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
-                    A.QGB entnahmeErgebnis = Eg.kkMoeglicheEntnahmeDauer.J(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
+                    UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
+                    A.QGB entnahmeErgebnis = Eg.kkMoeglicheEntnahmeDauer.J(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
                     for (int i = 0; i < Eg.kkMoeglicheEntnahmeDauer._zahlungen.Count; i++)
                     {
-                        // The first month after fgt in which capital plus interest turns negative
-                        // is the end of withdrawals. A negative balance in the month of fgt itself
+                        // The first month after m_ruhestandsbeginn in which capital plus interest turns negative
+                        // is the end of withdrawals. A negative balance in the month of m_ruhestandsbeginn itself
                         // is ignored.
                         if (Eg.kkMoeglicheEntnahmeDauer._zahlungen[i].Kapital + Eg.kkMoeglicheEntnahmeDauer._zahlungen[i].SummeZinsen < 0)
                         {
-                            if (Eg.kkMoeglicheEntnahmeDauer._zahlungen[i].Datum != fgt)
+                            if (Eg.kkMoeglicheEntnahmeDauer._zahlungen[i].Datum != m_ruhestandsbeginn)
                             {
                                 entnahmeEnde = Eg.kkMoeglicheEntnahmeDauer._zahlungen[i].Datum.Clone();
                                 break;
@@ -588,12 +588,12 @@ namespace Finanzplaner.InvestitionsRechner
                     }
                     if (entnahmeEnde == new Finanzplaner.Allgemein.Date(Ergebnis.ErstesJahr, 1))
                     {
-                        entnahmeEnde = fgv.Clone();
+                        entnahmeEnde = m_berechnungsende.Clone();
                     }
-                    // The duration is the month difference between entnahmeEnde and fgt. Example:
-                    // fgt 03.2040 and end 07.2055 give 15*12 + 4 = 184 months, which is 15 years
+                    // The duration is the month difference between entnahmeEnde and m_ruhestandsbeginn. Example:
+                    // m_ruhestandsbeginn 03.2040 and end 07.2055 give 15*12 + 4 = 184 months, which is 15 years
                     // and 4 months.
-                    int months = entnahmeEnde.Year * 12 + entnahmeEnde.Month - fgt.Year * 12 - fgt.Month;
+                    int months = entnahmeEnde.Year * 12 + entnahmeEnde.Month - m_ruhestandsbeginn.Year * 12 - m_ruhestandsbeginn.Month;
                     Alter a = new Alter(months / 12, months % 12);
                     // A positive final capital means the money outlasts the plan. The texts then
                     // say "mehr als" before the duration.
@@ -602,12 +602,12 @@ namespace Finanzplaner.InvestitionsRechner
                     {
                         restBetrag = Eg.kkMoeglicheEntnahmeDauer._zahlungen[Eg.kkMoeglicheEntnahmeDauer._zahlungen.Count - 1].Kapital;
                     }
-                    Eg.WunschsparrateDauerToolTipText = "Mit Ihrer Wunschsparrate von mtl. " + Extensions.toEuroString(fgo.EingabenRuhestandsplanung.Wunschsparrate, eStringFormatZero.value, false) + " ";
-                    if (fgo.EingabenRuhestandsplanung.WunschsparrateDynamik > 0)
+                    Eg.WunschsparrateDauerToolTipText = "Mit Ihrer Wunschsparrate von mtl. " + Extensions.toEuroString(m_fall.EingabenRuhestandsplanung.Wunschsparrate, eStringFormatZero.value, false) + " ";
+                    if (m_fall.EingabenRuhestandsplanung.WunschsparrateDynamik > 0)
                     {
-                        if (fgo.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall > 0)
+                        if (m_fall.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall > 0)
                         {
-                            Eg.WunschsparrateDauerToolTipText +=  "(" + Extensions.toProzentString(fgo.EingabenRuhestandsplanung.WunschsparrateDynamik, true) + " alle " + fgo.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall + " Jahre ) ";
+                            Eg.WunschsparrateDauerToolTipText +=  "(" + Extensions.toProzentString(m_fall.EingabenRuhestandsplanung.WunschsparrateDynamik, true) + " alle " + m_fall.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall + " Jahre ) ";
                         }
                     }
                     Eg.WunschsparrateDauerToolTipText += "erreichen Sie ein Verrentungskapital in Höhe von " + Extensions.toEuroString(Eg.Wunschsparrate_ErreichtesVerrentungskapital, eStringFormatZero.value, false)+ ".\r\nDie Entnahme kann aufgrund des Verrentungskapitals für eine Dauer von ";
@@ -619,9 +619,9 @@ namespace Finanzplaner.InvestitionsRechner
                     {
                         Eg.WunschsparrateDauerToolTipText += "mehr als " + a.ToShortString();
                     }
-                    Eg.WunschsparrateDauerToolTipText += " (bis " + fgt.AddMonths(a.MonateGesamt).Month.ToString("00") + "." + fgt.AddMonths(a.MonateGesamt).Year.ToString("0000") + ")  ab Rentenbeginn getätigt werden.\r\nDas Kapitalkonto ist danach verbraucht.";
-                    Eg.FazitFaktorEntnahmeDauer.Sichtbar = fgo.EingabenRuhestandsplanung.FaktorEntnahmeAktiv.SetzeVisibility();
-                    Eg.FazitFaktorEntnahmeDauer.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + fgo.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % kann die Entnahme ab " + fgt.Month.ToString("00") + "." + fgt.Year.ToString("0000") + " für eine";
+                    Eg.WunschsparrateDauerToolTipText += " (bis " + m_ruhestandsbeginn.AddMonths(a.MonateGesamt).Month.ToString("00") + "." + m_ruhestandsbeginn.AddMonths(a.MonateGesamt).Year.ToString("0000") + ")  ab Rentenbeginn getätigt werden.\r\nDas Kapitalkonto ist danach verbraucht.";
+                    Eg.FazitFaktorEntnahmeDauer.Sichtbar = m_fall.EingabenRuhestandsplanung.FaktorEntnahmeAktiv.SetzeVisibility();
+                    Eg.FazitFaktorEntnahmeDauer.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + m_fall.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % kann die Entnahme ab " + m_ruhestandsbeginn.Month.ToString("00") + "." + m_ruhestandsbeginn.Year.ToString("0000") + " für eine";
                     if (restBetrag <= 0)
                     {
                         Eg.FazitFaktorEntnahmeDauer.Text2 = "Dauer von " + a.ToShortString();
@@ -637,7 +637,7 @@ namespace Finanzplaner.InvestitionsRechner
                     // The yearly desired-rate values are filled only when the capital is actually
                     // used up and the desired-rate inputs are shown. Otherwise all rows are 0 and
                     // the year is set to -1000, meaning none.
-                    if ((fgo.EingabenRuhestandsplanung.FaktorEntnahmeAktiv) && (this.fgo.EingabenRuhestandsplanung.Wunschsparrate > 0) && (restBetrag <= 0) && (fgo.EingabenRuhestandsplanung.ZeigeWunschsparrateEingaben))
+                    if ((m_fall.EingabenRuhestandsplanung.FaktorEntnahmeAktiv) && (this.m_fall.EingabenRuhestandsplanung.Wunschsparrate > 0) && (restBetrag <= 0) && (m_fall.EingabenRuhestandsplanung.ZeigeWunschsparrateEingaben))
                     {
                         for (int i = Ergebnis.ErstesJahr; i <= Ergebnis.LetztesJahr; i++)
                         {
@@ -674,13 +674,13 @@ namespace Finanzplaner.InvestitionsRechner
                     Eg.WunschsparrateFazitFaktorEntnahmeBisJahr = -1000;
                     Eg.FazitFaktorEntnahmeDauer.Reset();
                 }
-                if (fgo.EingabenRuhestandsplanung.FaktorRenteAktiv)
+                if (m_fall.EingabenRuhestandsplanung.FaktorRenteAktiv)
                 {
                     Eg.FazitFaktorRente.Sichtbar = eVisibility.Visible;
                     A.JN rentenParameter = new A.JN();
                     rentenParameter.ahf = Eg.Wunschsparrate_ErreichtesVerrentungskapital;
-                    rentenParameter.E = fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase;
-                    rentenParameter.J = fgo.EingabenRuhestandsplanung.EntnahmeDynamik;
+                    rentenParameter.E = m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase;
+                    rentenParameter.J = m_fall.EingabenRuhestandsplanung.EntnahmeDynamik;
                     rentenParameter.K = 1;
                     rentenParameter.ahn = eZahlungsweise.Monat;
                     // The annuity runs over the whole withdrawal phase in months, with monthly
@@ -700,7 +700,7 @@ namespace Finanzplaner.InvestitionsRechner
                     Eg.FazitFaktorRente.Reset();
                 }
                 Eg.kkWunschsparrateDauer.M();
-                if (fgo.EingabenRuhestandsplanung.FaktorZeitAktiv)
+                if (m_fall.EingabenRuhestandsplanung.FaktorZeitAktiv)
                 {
                     // With no capital need, nothing needs to be saved, so the duration calculation
                     // is skipped.
@@ -717,17 +717,17 @@ namespace Finanzplaner.InvestitionsRechner
                         // Upper bound on the number of months: capital / rate + 1, capped at 1200
                         // (100 years). Example: 240000 / 1000 + 1 = 241. A desired rate of 0 gives
                         // infinity, which the cap also limits to 1200.
-                        double max = Eg.ErforderlichesVerrentungskapital / fgo.EingabenRuhestandsplanung.Wunschsparrate + 1;
+                        double max = Eg.ErforderlichesVerrentungskapital / m_fall.EingabenRuhestandsplanung.Wunschsparrate + 1;
                         if ((max > 1200))
                         {
                             max = 1200;
                         }
-                        Eg.kkWunschsparrateDauer.J(fgs.toDateTime(), (int)max, fgo.EingabenRuhestandsplanung.Wunschsparrate, eZahlungsweise.Monat, true, eZahlungstyp.Einzahlung, this.fgo.EingabenRuhestandsplanung.WunschsparrateDynamik, fgo.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, "", DateTime.MaxValue, 0);
+                        Eg.kkWunschsparrateDauer.J(m_beginnPrognose.toDateTime(), (int)max, m_fall.EingabenRuhestandsplanung.Wunschsparrate, eZahlungsweise.Monat, true, eZahlungstyp.Einzahlung, this.m_fall.EingabenRuhestandsplanung.WunschsparrateDynamik, m_fall.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, "", DateTime.MaxValue, 0);
                         Eg.kkWunschsparrateDauer.N();
                         ks.Clear();
-                        A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                        Eg.kkWunschsparrateDauer.J(fgo.EingabenRuhestandsplanung.RenditeSparrate, ks);
-                        Finanzplaner.Allgemein.Date dtmp1 = new Finanzplaner.Allgemein.Date(fgo.Prognosedatum.Year, fgo.Prognosedatum.Month);
+                        UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
+                        Eg.kkWunschsparrateDauer.J(m_fall.EingabenRuhestandsplanung.RenditeSparrate, ks);
+                        Finanzplaner.Allgemein.Date dtmp1 = new Finanzplaner.Allgemein.Date(m_fall.Prognosedatum.Year, m_fall.Prognosedatum.Month);
                         int count = 0;
                         for (int i = 0; i < Eg.kkWunschsparrateDauer._zahlungen.Count; ++i)
                         {
@@ -747,24 +747,24 @@ namespace Finanzplaner.InvestitionsRechner
                         }
                         // months is the saving duration from the forecast date. Adding the
                         // client's current age in months gives the age when the target is reached.
-                        int months = dtmp1.Year * 12 + dtmp1.Month - fgo.Prognosedatum.Year * 12 - fgo.Prognosedatum.Month;
+                        int months = dtmp1.Year * 12 + dtmp1.Month - m_fall.Prognosedatum.Year * 12 - m_fall.Prognosedatum.Month;
                         int mon = months;
-                        months += fgo.Kunde.Ergebnisse.Alter.MonateGesamt;
+                        months += m_fall.Kunde.Ergebnisse.Alter.MonateGesamt;
                         Alter a = new Alter(months / 12, months % 12);
-                        DateTime dtmp2 = fgo.Prognosedatum.AddMonths(mon);
+                        DateTime dtmp2 = m_fall.Prognosedatum.AddMonths(mon);
                         // A result on the forecast date itself, or 1200 months without reaching
                         // the target, is reported as not reachable within 100 years.
-                        if (dtmp2 == fgo.Prognosedatum || count == 1200)
+                        if (dtmp2 == m_fall.Prognosedatum || count == 1200)
                         {
-                            Eg.FazitFaktorZeit.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + fgo.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % kann das genannte Zielsparkapital in den nächsten 100 Jahren";
+                            Eg.FazitFaktorZeit.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + m_fall.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % kann das genannte Zielsparkapital in den nächsten 100 Jahren";
                             Eg.FazitFaktorZeit.Text2 = "nicht";
                             Eg.FazitFaktorZeit.Text3 = "erreicht werden!";
                             Eg.FazitFaktorZeit.Text1Short = "Die Anspardauer beträgt mehr als 100 Jahre!";
                             Eg.FazitFaktorZeit.Text2Short = "";
                         }
-                        else if (dtmp2 < fgo.Ergebnisse.Rentenbeginnzeitpunkt)
+                        else if (dtmp2 < m_fall.Ergebnisse.Rentenbeginnzeitpunkt)
                         {
-                            Eg.FazitFaktorZeit.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + fgo.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % ist das genannte Zielsparkapital mit";
+                            Eg.FazitFaktorZeit.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + m_fall.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % ist das genannte Zielsparkapital mit";
                             Eg.FazitFaktorZeit.Text2 = "Alter " + a.ToShortString();
                             Eg.FazitFaktorZeit.Text3 = "des Kunden (in " + dtmp2.ToString("MM.yyyy") + ") erreicht.";
                             Eg.FazitFaktorZeit.Text1Short = "Ihr Zielsparkapital ist bereits erreicht mit";
@@ -772,46 +772,46 @@ namespace Finanzplaner.InvestitionsRechner
                         }
                         else
                         {
-                            Eg.FazitFaktorZeit.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + fgo.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % ist das genannte Zielsparkapital mit";
+                            Eg.FazitFaktorZeit.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + m_fall.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % ist das genannte Zielsparkapital mit";
                             Eg.FazitFaktorZeit.Text2 = "Alter " + a.ToShortString();
                             Eg.FazitFaktorZeit.Text3 = "des Kunden (in " + dtmp2.ToString("MM.yyyy") + ") erreicht.";
                             Eg.FazitFaktorZeit.Text1Short = "Ihr Zielsparkapital ist erst erreicht mit Alter";
                             Eg.FazitFaktorZeit.Text2Short = a.ToShortString();
                         }
                     }
-                    Eg.FazitFaktorZeit.Sichtbar = fgo.EingabenRuhestandsplanung.FaktorZeitAktiv.SetzeVisibility();
+                    Eg.FazitFaktorZeit.Sichtbar = m_fall.EingabenRuhestandsplanung.FaktorZeitAktiv.SetzeVisibility();
                 }
                 else
                 {
                     Eg.FazitFaktorZeit.Reset();
                 }
                 Eg.kkMoeglicheEntnahme.M();
-                if (fgo.EingabenRuhestandsplanung.FaktorVersorgungszielAktiv)
+                if (m_fall.EingabenRuhestandsplanung.FaktorVersorgungszielAktiv)
                 {
                     if (Eg.Nettoeinkuenfte_vor_Rentenbeginn != 0)
                     {
-                        Eg.kkMoeglicheEntnahme.J(fgt, Eg.Nettoeinkuenfte_vor_Rentenbeginn);
+                        Eg.kkMoeglicheEntnahme.J(m_ruhestandsbeginn, Eg.Nettoeinkuenfte_vor_Rentenbeginn);
                     }
-                    Eg.kkMoeglicheEntnahme.J(fgt, Eg.Wunschsparrate_ErreichtesVerrentungskapital);
+                    Eg.kkMoeglicheEntnahme.J(m_ruhestandsbeginn, Eg.Wunschsparrate_ErreichtesVerrentungskapital);
                     for (int i = 0; i < Eg.kkZahlungstrom._zahlungen.Count; i++)
                     {
-                        if (Eg.kkZahlungstrom._zahlungen[i].Datum >= fgt)
+                        if (Eg.kkZahlungstrom._zahlungen[i].Datum >= m_ruhestandsbeginn)
                         {
                             Eg.kkMoeglicheEntnahme._zahlungen.Add(Eg.kkZahlungstrom._zahlungen[i].Clone());
                         }
                     }
                     Eg.kkMoeglicheEntnahme.N();
                     ks.Clear();
-                    A(fgo.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
-                    // d is the monthly withdrawal the reached capital supports until fgu, taking
+                    UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
+                    // d is the monthly withdrawal the reached capital supports until m_berechnungsendeFruehestes, taking
                     // the partner share into account.
-                    double d = Eg.kkMoeglicheEntnahme.J(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, fgo.EingabenRuhestandsplanung.EntnahmeDynamik, fgu, fgo.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner, ks);
-                    Eg.FazitFaktorVersorgungsziel.Sichtbar = fgo.EingabenRuhestandsplanung.FaktorVersorgungszielAktiv.SetzeVisibility();
+                    double d = Eg.kkMoeglicheEntnahme.J(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, m_fall.EingabenRuhestandsplanung.EntnahmeDynamik, m_berechnungsendeFruehestes, m_fall.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner, ks);
+                    Eg.FazitFaktorVersorgungsziel.Sichtbar = m_fall.EingabenRuhestandsplanung.FaktorVersorgungszielAktiv.SetzeVisibility();
                     // The coverage percentage is d divided by the inflated purchasing power times
                     // 100. Example: 1500 / 3000 * 100 = 50 %.
                     Eg.FazitFaktorVersorgungsziel.Text1Short = "Ihr Gesamtziel wird erreicht zu " + Extensions.toProzentString(d / Eg.GewuenschteKaufkraft * 100, true) + " = ";
                     Eg.FazitFaktorVersorgungsziel.Text2Short = Extensions.toEuroString(d, eStringFormatZero.value, false);
-                    Eg.FazitFaktorVersorgungsziel.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + fgo.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % wird das Gesamtziel mit ";
+                    Eg.FazitFaktorVersorgungsziel.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + m_fall.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % wird das Gesamtziel mit ";
                     Eg.FazitFaktorVersorgungsziel.Text2 = Extensions.toEuroString(d, eStringFormatZero.value, false) + "(zu " + Extensions.toProzentString(d / Eg.GewuenschteKaufkraft * 100, true) + ")";
                     Eg.FazitFaktorVersorgungsziel.Text3 = "erreicht.";
                     Eg.FazitFaktorVersorgungsziel.ToolTipText = "<p>Mit Ihrer Wunschsparrate können Sie eine monatliche Entnahme von " + Extensions.toEuroString(d, eStringFormatZero.value, false) + " realisieren, die bis zum Ende der Planung reicht. Dies entspricht " + Extensions.toProzentString(d / Eg.GewuenschteKaufkraft * 100, true) + " der gewünschten monatlichen Kaufkaft im ersten Rentenjahr von " + Extensions.toEuroString(Eg.GewuenschteKaufkraft, eStringFormatZero.value, false) + ".</p>";
@@ -821,18 +821,18 @@ namespace Finanzplaner.InvestitionsRechner
                     Eg.FazitFaktorVersorgungsziel.Reset();
                 }
                 Eg.kkWunschsparrateDynamik.M();
-                if (fgo.EingabenRuhestandsplanung.FaktorDynamikAktiv)
+                if (m_fall.EingabenRuhestandsplanung.FaktorDynamikAktiv)
                 {
-                    Eg.kkWunschsparrateDynamik.J(fgs, fgt.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
+                    Eg.kkWunschsparrateDynamik.J(m_beginnPrognose, m_ruhestandsbeginn.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
                     // The closing entry here is 0, unlike the 0.01 used in the other rate
                     // schedules.
-                    Eg.kkWunschsparrateDynamik.J(fgt, 0, "Ruhestandsbeginn");
+                    Eg.kkWunschsparrateDynamik.J(m_ruhestandsbeginn, 0, "Ruhestandsbeginn");
                     Eg.kkWunschsparrateDynamik.N();
                     ks.Clear();
-                    A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                    double d = Eg.kkWunschsparrateDynamik.J(fgo.EingabenRuhestandsplanung.Wunschsparrate, fgo.EingabenRuhestandsplanung.RenditeSparrate, 1, Eg.ErforderlichesVerrentungskapital, ks);
-                    Eg.FazitFaktorDynamik.Sichtbar = fgo.EingabenRuhestandsplanung.FaktorDynamikAktiv.SetzeVisibility();
-                    Eg.FazitFaktorDynamik.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + fgo.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % können Sie das Zielsparkapital mit einer";
+                    UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
+                    double d = Eg.kkWunschsparrateDynamik.J(m_fall.EingabenRuhestandsplanung.Wunschsparrate, m_fall.EingabenRuhestandsplanung.RenditeSparrate, 1, Eg.ErforderlichesVerrentungskapital, ks);
+                    Eg.FazitFaktorDynamik.Sichtbar = m_fall.EingabenRuhestandsplanung.FaktorDynamikAktiv.SetzeVisibility();
+                    Eg.FazitFaktorDynamik.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + m_fall.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % können Sie das Zielsparkapital mit einer";
                     Eg.FazitFaktorDynamik.Text2 = "Anspardynamik von " + d.ToString("0.00") + " %";
                     Eg.FazitFaktorDynamik.Text3 = "p. a. erreichen.";
                     if (d > 0)
@@ -851,18 +851,18 @@ namespace Finanzplaner.InvestitionsRechner
                     Eg.FazitFaktorDynamik.Reset();
                 }
                 Eg.kkWunschsparrateBenoetigeRendite.M();
-                if (fgo.EingabenRuhestandsplanung.FaktorRenditeAktiv)
+                if (m_fall.EingabenRuhestandsplanung.FaktorRenditeAktiv)
                 {
-                    Eg.kkWunschsparrateBenoetigeRendite.J(fgs, fgt.AddMonths(-1), fgo.EingabenRuhestandsplanung.Wunschsparrate, fgo.EingabenRuhestandsplanung.WunschsparrateDynamik, fgo.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, eZahlungsweise.Monat, "Wunschsparrate");
-                    // The required capital is booked as an outflow at fgt. d is then the return
+                    Eg.kkWunschsparrateBenoetigeRendite.J(m_beginnPrognose, m_ruhestandsbeginn.AddMonths(-1), m_fall.EingabenRuhestandsplanung.Wunschsparrate, m_fall.EingabenRuhestandsplanung.WunschsparrateDynamik, m_fall.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, eZahlungsweise.Monat, "Wunschsparrate");
+                    // The required capital is booked as an outflow at m_ruhestandsbeginn. d is then the return
                     // that balances the desired-rate payments against it.
-                    Eg.kkWunschsparrateBenoetigeRendite.J(fgt, -Eg.ErforderlichesVerrentungskapital);
+                    Eg.kkWunschsparrateBenoetigeRendite.J(m_ruhestandsbeginn, -Eg.ErforderlichesVerrentungskapital);
                     Eg.kkWunschsparrateBenoetigeRendite.N();
                     ks.Clear();
-                    A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
+                    UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
                     double d = Eg.kkWunschsparrateBenoetigeRendite.J(ks);
-                    Eg.FazitFaktorRendite.Sichtbar = fgo.EingabenRuhestandsplanung.FaktorRenditeAktiv.SetzeVisibility();
-                    Eg.FazitFaktorRendite.Text1 = "Damit Sie Ihren Kapitalbedarf ab " + fgt.Month.ToString("00") + "." + fgt.Year.ToString("0000") + " decken können, benötigen Sie in der Ansparphase eine";
+                    Eg.FazitFaktorRendite.Sichtbar = m_fall.EingabenRuhestandsplanung.FaktorRenditeAktiv.SetzeVisibility();
+                    Eg.FazitFaktorRendite.Text1 = "Damit Sie Ihren Kapitalbedarf ab " + m_ruhestandsbeginn.Month.ToString("00") + "." + m_ruhestandsbeginn.Year.ToString("0000") + " decken können, benötigen Sie in der Ansparphase eine";
                     Eg.FazitFaktorRendite.Text2 = "persönliche Altersvorsorgerendite von " + d.ToString("0.00") + " %.";
                     if (d > 0)
                     {
@@ -880,51 +880,51 @@ namespace Finanzplaner.InvestitionsRechner
                     Eg.FazitFaktorRendite.Reset();
                 }
                 double vv_Verlust = 0;
-                // The cost of delay is the final capital of the same saving rate started at fgs,
+                // The cost of delay is the final capital of the same saving rate started at m_beginnPrognose,
                 // minus the final capital when started AufschubinMonaten later. Both run until
-                // fgt.
+                // m_ruhestandsbeginn.
                 if ((Fall.EingabenRuhestandsplanung.AufschubinMonaten > 0))
                 {
                     //Berechnung ohne Aufschub
                     Eg.kkFrueherBeginn.M();
-                    Eg.kkFrueherBeginn.J(fgs, fgt, Eg.ErforderlicheZielsparrate, Fall.EingabenRuhestandsplanung.GetAnsparDynamik, Fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, eZahlungsweise.Monat, "");
+                    Eg.kkFrueherBeginn.J(m_beginnPrognose, m_ruhestandsbeginn, Eg.ErforderlicheZielsparrate, Fall.EingabenRuhestandsplanung.GetAnsparDynamik, Fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, eZahlungsweise.Monat, "");
                     Eg.kkFrueherBeginn.N();
                     ks.Clear();
-                    A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                    double v1 = Eg.kkFrueherBeginn.J(fgo.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
+                    UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
+                    double v1 = Eg.kkFrueherBeginn.J(m_fall.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
                     //Berechnung mit Aufschub
                     Eg.kkFrueherBeginn.M();
-                    Eg.kkFrueherBeginn.J(fgs.AddMonths(Fall.EingabenRuhestandsplanung.AufschubinMonaten), fgt, Eg.ErforderlicheZielsparrate, Fall.EingabenRuhestandsplanung.GetAnsparDynamik, Fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, eZahlungsweise.Monat, "");
+                    Eg.kkFrueherBeginn.J(m_beginnPrognose.AddMonths(Fall.EingabenRuhestandsplanung.AufschubinMonaten), m_ruhestandsbeginn, Eg.ErforderlicheZielsparrate, Fall.EingabenRuhestandsplanung.GetAnsparDynamik, Fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, eZahlungsweise.Monat, "");
                     Eg.kkFrueherBeginn.N();
                     ks.Clear();
-                    A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                    double v2 = Eg.kkFrueherBeginn.J(fgo.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
+                    UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
+                    double v2 = Eg.kkFrueherBeginn.J(m_fall.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
                     vv_Verlust = v1 - v2;
                 }
                 Eg.VerlustDurchAufschub = vv_Verlust;
-                Eg.FazitFrueherBeginn1 = "Sie sind heute " + fgo.Kunde.Ergebnisse.Alter?.ToString() + " alt." + "\r\nDas Ansparkapital von " + Extensions.toEuroString(Eg.ErforderlichesVerrentungskapital, eStringFormatZero.value, false) + " soll in " + Ergebnis.DauerAnsparphase.ToString(AlterFormate.JahrenundMonaten) + " bis zum Alter " + fgo.Kunde.Rentenangaben.Rentenbeginn.ToString(AlterFormate.JahreundMonate) + ", angespart werden." + "\r\n";
-                Eg.FazitFrueherBeginn2 = "Neben der Höhe Ihrer monatlichen Ansparrate (" + Extensions.toEuroString(Eg.ErforderlicheZielsparrate, eStringFormatZero.value, false) + ") und der zu Grunde liegenden Anlagerendite von " + Extensions.toProzentString(fgo.EingabenRuhestandsplanung.RenditeSparrate, true);
-                if ((fgo.EingabenRuhestandsplanung.GetAnsparDynamik != 0) && (fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall != 0))
+                Eg.FazitFrueherBeginn1 = "Sie sind heute " + m_fall.Kunde.Ergebnisse.Alter?.ToString() + " alt." + "\r\nDas Ansparkapital von " + Extensions.toEuroString(Eg.ErforderlichesVerrentungskapital, eStringFormatZero.value, false) + " soll in " + Ergebnis.DauerAnsparphase.ToString(AlterFormate.JahrenundMonaten) + " bis zum Alter " + m_fall.Kunde.Rentenangaben.Rentenbeginn.ToString(AlterFormate.JahreundMonate) + ", angespart werden." + "\r\n";
+                Eg.FazitFrueherBeginn2 = "Neben der Höhe Ihrer monatlichen Ansparrate (" + Extensions.toEuroString(Eg.ErforderlicheZielsparrate, eStringFormatZero.value, false) + ") und der zu Grunde liegenden Anlagerendite von " + Extensions.toProzentString(m_fall.EingabenRuhestandsplanung.RenditeSparrate, true);
+                if ((m_fall.EingabenRuhestandsplanung.GetAnsparDynamik != 0) && (m_fall.EingabenRuhestandsplanung.AnsparDynamikIntervall != 0))
                 {
-                    Eg.FazitFrueherBeginn2 += " mit einer Dynamik von " + Extensions.toProzentString(fgo.EingabenRuhestandsplanung.GetAnsparDynamik, true) + " alle " + fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall + " Jahre";
+                    Eg.FazitFrueherBeginn2 += " mit einer Dynamik von " + Extensions.toProzentString(m_fall.EingabenRuhestandsplanung.GetAnsparDynamik, true) + " alle " + m_fall.EingabenRuhestandsplanung.AnsparDynamikIntervall + " Jahre";
                 }
                 Eg.FazitFrueherBeginn2 += ", ist die Anlagedauer (" + Ergebnis.DauerAnsparphase?.ToString() + ") von entscheidender Bedeutung.";
-                int Monate = fgo.EingabenRuhestandsplanung.AufschubinMonaten;
+                int Monate = m_fall.EingabenRuhestandsplanung.AufschubinMonaten;
                 bool Einmonat = Monate == 1;
                 // The daily loss assumes 30-day months. Example: a loss of 3000 over 2 months is
                 // 3000 / 60 = 50 per day. With no loss the value is 0.
-                double VerlustProTag = vv_Verlust > 0 ? vv_Verlust / (30 * fgo.EingabenRuhestandsplanung.AufschubinMonaten) : 0;
+                double VerlustProTag = vv_Verlust > 0 ? vv_Verlust / (30 * m_fall.EingabenRuhestandsplanung.AufschubinMonaten) : 0;
                 Eg.VerlustDurchAufschubTaeglich = VerlustProTag;
                 // One month gets the singular wording "nur einen Monat". Other counts show the
                 // number with "Monate".
                 Eg.FazitFrueherBeginn3 = "Das bedeutet, der Aufschub um " + (Einmonat ? "nur einen" : Monate.ToString()) +
                     (Einmonat ? " Monat" : " Monate") + " kostet Sie täglich " + Extensions.toEuroString(VerlustProTag, eStringFormatZero.value, false) + ".";
                 Eg.kkFrueherBeginnSparrate.M();
-                // This rate schedule starts late by the delay and runs up to fgt.
+                // This rate schedule starts late by the delay and runs up to m_ruhestandsbeginn.
                 // FrueherBeginnSparrate is the rate needed to still reach the same capital.
                 Eg.kkFrueherBeginnSparrate.J(
-                    fgs.AddMonths(fgo.EingabenRuhestandsplanung.AufschubinMonaten),
-                    fgt,
+                    m_beginnPrognose.AddMonths(m_fall.EingabenRuhestandsplanung.AufschubinMonaten),
+                    m_ruhestandsbeginn,
                     0.01,
                     0,
                     1,
@@ -932,11 +932,11 @@ namespace Finanzplaner.InvestitionsRechner
                     "Rate");
                 Eg.kkFrueherBeginnSparrate.N();
                 ks.Clear();
-                A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
+                UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
                 Eg.FrueherBeginnSparrate = Eg.kkFrueherBeginnSparrate.K(
-                    fgo.EingabenRuhestandsplanung.RenditeSparrate,
-                    fgo.EingabenRuhestandsplanung.GetAnsparDynamik,
-                    fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall,
+                    m_fall.EingabenRuhestandsplanung.RenditeSparrate,
+                    m_fall.EingabenRuhestandsplanung.GetAnsparDynamik,
+                    m_fall.EingabenRuhestandsplanung.AnsparDynamikIntervall,
                     Eg.ErforderlichesVerrentungskapital,
                     ks);
                 Eg.FazitFrueherBeginnSparrate = "Die benötigte Sparrate steigt dann von " + Extensions.toEuroString(Eg.ErforderlicheZielsparrate, eStringFormatZero.value, false) + " um " + Extensions.toEuroString(Eg.FrueherBeginnSparrate - Eg.ErforderlicheZielsparrate, eStringFormatZero.value, false) + " auf " + Extensions.toEuroString(Eg.FrueherBeginnSparrate, eStringFormatZero.value, false) + ".";
@@ -944,24 +944,24 @@ namespace Finanzplaner.InvestitionsRechner
                 mstw.Start("Werte setzen");
                 // AktuellesJahr defaults to the retirement year, but only when a retirement start
                 // is set and no year has been chosen yet (value 0).
-                if (fgo.Kunde.Rentenangaben.GewuenschterRentenbeginn.MonateGesamt != 0)
+                if (m_fall.Kunde.Rentenangaben.GewuenschterRentenbeginn.MonateGesamt != 0)
                 {
-                    if (fgo.EingabenRuhestandsplanung.AktuellesJahr == 0)
+                    if (m_fall.EingabenRuhestandsplanung.AktuellesJahr == 0)
                     {
-                        fgo.EingabenRuhestandsplanung.AktuellesJahr = Ergebnis.RentenbeginnJahr;
+                        m_fall.EingabenRuhestandsplanung.AktuellesJahr = Ergebnis.RentenbeginnJahr;
                     }
                 }
-                SetAktuellesJahr(fgo.EingabenRuhestandsplanung.AktuellesJahr, true);
-                Eg.ErklaerungGewuenschteKaufkraft = "Ein entscheidender Planungsparameter ist die gewünschte monatliche Kaufkraft, die ab dem Ruhestandsbeginn in " + Ergebnis.RentenbeginnJahr + " zur Verfügung stehen soll. Basierend auf der gewünschten monatlichen Kaufkraft von " + Extensions.toEuroString(fgo.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand, eStringFormatZero.value, false) + " und einer Teuerungsrate von " + Extensions.toProzentString(fgo.Inflationsrate, true) + " p. a. bis zum Ruhestandsbeginn ergibt sich ein Bedarf von " + Extensions.toEuroString(Eg.GewuenschteKaufkraft, eStringFormatZero.value, false) + ".";
-                Eg.ErklaerungGewuenschteKaufkraft2 = "Dieser Bedarf wird in den Folgejahren des Ruhestandsbeginns mit einer Teuerungsrate von " + Extensions.toProzentString(fgo.EingabenRuhestandsplanung.EntnahmeDynamik, true) + " p. a. ab Ruhestandsbeginn hochgerechnet.";
-                if (fgo.AnzahlPersonen == 2)
+                SetAktuellesJahr(m_fall.EingabenRuhestandsplanung.AktuellesJahr, true);
+                Eg.ErklaerungGewuenschteKaufkraft = "Ein entscheidender Planungsparameter ist die gewünschte monatliche Kaufkraft, die ab dem Ruhestandsbeginn in " + Ergebnis.RentenbeginnJahr + " zur Verfügung stehen soll. Basierend auf der gewünschten monatlichen Kaufkraft von " + Extensions.toEuroString(m_fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand, eStringFormatZero.value, false) + " und einer Teuerungsrate von " + Extensions.toProzentString(m_fall.Inflationsrate, true) + " p. a. bis zum Ruhestandsbeginn ergibt sich ein Bedarf von " + Extensions.toEuroString(Eg.GewuenschteKaufkraft, eStringFormatZero.value, false) + ".";
+                Eg.ErklaerungGewuenschteKaufkraft2 = "Dieser Bedarf wird in den Folgejahren des Ruhestandsbeginns mit einer Teuerungsrate von " + Extensions.toProzentString(m_fall.EingabenRuhestandsplanung.EntnahmeDynamik, true) + " p. a. ab Ruhestandsbeginn hochgerechnet.";
+                if (m_fall.AnzahlPersonen == 2)
                 {
                     // The single-person sentence is added only for two persons whose last years
                     // differ and whose share is not 100. The period runs from the earlier last
                     // year to the later one.
                     if (Ergebnis.LetztesJahrKunde != Ergebnis.LetztesJahrPartner)
                     {
-                        if (fgo.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner != 100)
+                        if (m_fall.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner != 100)
                         {
                             Eg.ErklaerungGewuenschteKaufkraft2 += "\r\n\r\nFür den Zeitraum von ";
                             if (Ergebnis.LetztesJahrPartner > Ergebnis.LetztesJahrKunde)
@@ -972,21 +972,21 @@ namespace Finanzplaner.InvestitionsRechner
                             {
                                 Eg.ErklaerungGewuenschteKaufkraft2 += Ergebnis.LetztesJahrPartner + " bis " + Ergebnis.LetztesJahrKunde + " ";
                             }
-                            Eg.ErklaerungGewuenschteKaufkraft2 += "muss die Kaufkraft nur noch für eine Person zur Verfügung stehen. Da sich hierdurch Kosten wie z. B. die Lebenshaltung reduzieren wird für diesen Zeitraum nur noch " + Extensions.toProzentString(fgo.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner, true) + " der gewünschten Kaufkraft berücksichtigt.";
+                            Eg.ErklaerungGewuenschteKaufkraft2 += "muss die Kaufkraft nur noch für eine Person zur Verfügung stehen. Da sich hierdurch Kosten wie z. B. die Lebenshaltung reduzieren wird für diesen Zeitraum nur noch " + Extensions.toProzentString(m_fall.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner, true) + " der gewünschten Kaufkraft berücksichtigt.";
                         }
                     }
                 }
                 Eg.ErklaerungGewuenschteKaufkraft2 += " Einen genauen Verlauf zeigt die nachfolgende Grafik.";
                 Eg.ErklaerungVersorgungsLuecke = "Die zur Verfügung stehenden Rentenleistungen werden aus den erfassten Versorgungen in den Schichten (1 bis 3) sowie ggf. vorhandener Bruttoeinkünfte nach Abzug von Steuern und Sozialabgaben ermittelt.";
                 Eg.ErklaerungVersorgungsLuecke2 = "Die verbleibenden Nettoeinnahmen (nach Steuern und SV) werden gegen die zuvor ermittelte gewünschte Kaufkraft gerechnet und ergibt die Versorgungslücke. Die Grafik veranschaulicht die Entwicklung der Versorgungslücke Jahr für Jahr.";
-                Eg.ErklaerungBedarf = "Um den jährlichen Bedarf decken zu können wird zum Ruhestandsbeginn in " + Ergebnis.RentenbeginnJahr + " ein Kapital (Rentenbarwert) von " + Extensions.toEuroString(Eg.VerrentungskapitalGesamt, eStringFormatZero.value, false) + " benötigt, das zu jährlich " + Extensions.toProzentString(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, true) + " angelegt wird. Um die Kaufkraft Ihrer Entnahme während Ihres Ruhestandes möglichst zu erhalten, berücksichtigen wir nach Ihrem Wunsch eine jährlich um " + Extensions.toProzentString(fgo.EingabenRuhestandsplanung.EntnahmeDynamik, true) + " steigende Entnahme. ";
-                if (fgo.EingabenRuhestandsplanung.Restkapital == 0)
+                Eg.ErklaerungBedarf = "Um den jährlichen Bedarf decken zu können wird zum Ruhestandsbeginn in " + Ergebnis.RentenbeginnJahr + " ein Kapital (Rentenbarwert) von " + Extensions.toEuroString(Eg.VerrentungskapitalGesamt, eStringFormatZero.value, false) + " benötigt, das zu jährlich " + Extensions.toProzentString(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, true) + " angelegt wird. Um die Kaufkraft Ihrer Entnahme während Ihres Ruhestandes möglichst zu erhalten, berücksichtigen wir nach Ihrem Wunsch eine jährlich um " + Extensions.toProzentString(m_fall.EingabenRuhestandsplanung.EntnahmeDynamik, true) + " steigende Entnahme. ";
+                if (m_fall.EingabenRuhestandsplanung.Restkapital == 0)
                 {
                     Eg.ErklaerungBedarf += "Durch die Entnahme wird das Verrentungskapital bis " + Fall.Ergebnisse.BerechnungBisZeitpunkt.ToString("MM.yyyy") + " verzehrt.";
                 }
                 else
                 {
-                    Eg.ErklaerungBedarf += "Durch die Entnahme wird sich das Verrentungskapital bis " + Fall.Ergebnisse.BerechnungBisZeitpunkt.ToString("MM.yyyy") + " auf den Betrag von " + Extensions.toEuroString(fgo.EingabenRuhestandsplanung.Restkapital, eStringFormatZero.value, false) + " (Restkapital) reduzieren.";
+                    Eg.ErklaerungBedarf += "Durch die Entnahme wird sich das Verrentungskapital bis " + Fall.Ergebnisse.BerechnungBisZeitpunkt.ToString("MM.yyyy") + " auf den Betrag von " + Extensions.toEuroString(m_fall.EingabenRuhestandsplanung.Restkapital, eStringFormatZero.value, false) + " (Restkapital) reduzieren.";
                 }
                 // The text is built only if liquid assets, accumulation value and present value
                 // together are positive. ", sowie" joins the parts only when both kinds are
@@ -1012,32 +1012,32 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     Eg.ErklaerungVorhandenesKapital = "Da keine Einkünfte zum Ruhestandsbeginn zur Verfügung stehen entfällt dieser Punkt.";
                 }
-                Eg.ErklaerungErforderlicheEinmalanlage = "Um das erforderliche Verrentungskapital von " + Extensions.toEuroString(Eg.ErforderlichesVerrentungskapital + Eg.Einmalanlage_zum_Ruhestandsbeginn, eStringFormatZero.value, false) + " zu Ihrem Ruhestandsbeginn in " + Eg.GewuensterRentenbeginnZeitpunkt.ToString("MM.yyyy") + " verfügbar zu haben, müssten Sie für die kommenden " + fgo.Ergebnisse.DauerAnsparphase?.ToString() + " ab heute " + Extensions.toEuroString(Eg.ZielEinmalanlage, eStringFormatZero.value, false) + " zu " + Extensions.toProzentString(fgo.EingabenRuhestandsplanung.RenditeZieleinmalanlage, true) + " dauerhaft anlegen. Dann wäre keine weitere Ansparung erforderlich." +
-                    "\r\n\r\nSollte diese Anlagesumme zurzeit nicht zur Verfügung stehen, muss das benötigte Kapital von " + Extensions.toEuroString(Eg.ErforderlichesVerrentungskapital + Eg.Einmalanlage_zum_Ruhestandsbeginn, eStringFormatZero.value, false) + " innerhalb der nächsten " + fgo.Ergebnisse.DauerAnsparphase?.ToString() + ", bis zum Beginn Ihres Ruhestandes in " + Eg.GewuensterRentenbeginnZeitpunkt.ToString("MM.yyyy") + " angespart werden.";
+                Eg.ErklaerungErforderlicheEinmalanlage = "Um das erforderliche Verrentungskapital von " + Extensions.toEuroString(Eg.ErforderlichesVerrentungskapital + Eg.Einmalanlage_zum_Ruhestandsbeginn, eStringFormatZero.value, false) + " zu Ihrem Ruhestandsbeginn in " + Eg.GewuensterRentenbeginnZeitpunkt.ToString("MM.yyyy") + " verfügbar zu haben, müssten Sie für die kommenden " + m_fall.Ergebnisse.DauerAnsparphase?.ToString() + " ab heute " + Extensions.toEuroString(Eg.ZielEinmalanlage, eStringFormatZero.value, false) + " zu " + Extensions.toProzentString(m_fall.EingabenRuhestandsplanung.RenditeZieleinmalanlage, true) + " dauerhaft anlegen. Dann wäre keine weitere Ansparung erforderlich." +
+                    "\r\n\r\nSollte diese Anlagesumme zurzeit nicht zur Verfügung stehen, muss das benötigte Kapital von " + Extensions.toEuroString(Eg.ErforderlichesVerrentungskapital + Eg.Einmalanlage_zum_Ruhestandsbeginn, eStringFormatZero.value, false) + " innerhalb der nächsten " + m_fall.Ergebnisse.DauerAnsparphase?.ToString() + ", bis zum Beginn Ihres Ruhestandes in " + Eg.GewuensterRentenbeginnZeitpunkt.ToString("MM.yyyy") + " angespart werden.";
                 // A required capital of 0 or less counts as over-provision, and this takes
                 // priority over the existing lump-sum text.
                 if (Eg.ErforderlichesVerrentungskapital <= 0)
                 {
                     Eg.ErklaerungVorhandeneEinmalanlage = "Dieser Punkt entfällt, da eine Überversorgung vorliegt!";
                 }
-                else if (fgo.EingabenRuhestandsplanung.GetEinmalanlage != 0)
+                else if (m_fall.EingabenRuhestandsplanung.GetEinmalanlage != 0)
                 {
-                    Eg.ErklaerungVorhandeneEinmalanlage = "Sie beabsichtigen heute " + Extensions.toEuroString(fgo.EingabenRuhestandsplanung.GetEinmalanlage, eStringFormatZero.value, false) + " als Einmalanlage für Ihren Ruhestand langfristig anzulegen. Für die nächsten " + fgo.Ergebnisse.DauerAnsparphase?.ToString() + " rechnen Sie mit einer Rendite von " + Extensions.toProzentString(fgo.EingabenRuhestandsplanung.RenditeEinmalanlage, true) + " brutto." +
+                    Eg.ErklaerungVorhandeneEinmalanlage = "Sie beabsichtigen heute " + Extensions.toEuroString(m_fall.EingabenRuhestandsplanung.GetEinmalanlage, eStringFormatZero.value, false) + " als Einmalanlage für Ihren Ruhestand langfristig anzulegen. Für die nächsten " + m_fall.Ergebnisse.DauerAnsparphase?.ToString() + " rechnen Sie mit einer Rendite von " + Extensions.toProzentString(m_fall.EingabenRuhestandsplanung.RenditeEinmalanlage, true) + " brutto." +
                         "\r\n\r\nDas erforderliche Verrentungskapital von " + Extensions.toEuroString(Eg.ErforderlichesVerrentungskapital + Eg.Einmalanlage_zum_Ruhestandsbeginn, eStringFormatZero.value, false) + " vermindert sich unter Berücksichtigung des Betrages von " + Extensions.toEuroString(Eg.Einmalanlage_zum_Ruhestandsbeginn, eStringFormatZero.value, false) + " aus Ihrer Einmalanlage auf ein nunmehr erforderliches Verrentungskapital von " + Extensions.toEuroString(Eg.ErforderlichesVerrentungskapital, eStringFormatZero.value, false) + " zum Ruhestandsbeginn.";
                 }
                 else
                 {
                     Eg.ErklaerungVorhandeneEinmalanlage = "Dieser Punkt entfällt, da Sie keine Einmalanlage gewählt haben!";
                 }
-                Eg.ErklaerungZielsparrate = "Ebenso können Sie das benötigte Verrentungskapital von " + Extensions.toEuroString(Eg.ErforderlichesVerrentungskapital, eStringFormatZero.value, false) + " zum Ruhestandsbeginn in " + Eg.GewuensterRentenbeginnZeitpunkt.ToString("MM.yyyy") + " mit einer monatlichen Rate ansparen. Bei einer angenommenen Rendite von " + Extensions.toProzentString(fgo.EingabenRuhestandsplanung.RenditeSparrate, true);
+                Eg.ErklaerungZielsparrate = "Ebenso können Sie das benötigte Verrentungskapital von " + Extensions.toEuroString(Eg.ErforderlichesVerrentungskapital, eStringFormatZero.value, false) + " zum Ruhestandsbeginn in " + Eg.GewuensterRentenbeginnZeitpunkt.ToString("MM.yyyy") + " mit einer monatlichen Rate ansparen. Bei einer angenommenen Rendite von " + Extensions.toProzentString(m_fall.EingabenRuhestandsplanung.RenditeSparrate, true);
 
                 // The increase wording appears only when both the interval and the rate are
                 // positive.
-                if (fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall > 0)
+                if (m_fall.EingabenRuhestandsplanung.AnsparDynamikIntervall > 0)
                 {
-                    if (fgo.EingabenRuhestandsplanung.GetAnsparDynamik > 0)
+                    if (m_fall.EingabenRuhestandsplanung.GetAnsparDynamik > 0)
                     {
-                        Eg.ErklaerungZielsparrate += " und einer " + fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall + "-jährlichen Erhöhung der Sparrate um " + Extensions.toProzentString(fgo.EingabenRuhestandsplanung.GetAnsparDynamik, true) + ",";
+                        Eg.ErklaerungZielsparrate += " und einer " + m_fall.EingabenRuhestandsplanung.AnsparDynamikIntervall + "-jährlichen Erhöhung der Sparrate um " + Extensions.toProzentString(m_fall.EingabenRuhestandsplanung.GetAnsparDynamik, true) + ",";
                     }
                 }
                 Eg.ErklaerungZielsparrate += " beträgt die monatliche Anfangsrate " + Extensions.toEuroString(Eg.ErforderlicheZielsparrate, eStringFormatZero.value, false) + ".";
@@ -1045,10 +1045,10 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     Eg.ErklaerungZielsparrate += " Ohne die Dynamik wird eine konstante Sparrate von " + Extensions.toEuroString(Eg.ErforderlicheZielsparrateOhneDynamik, eStringFormatZero.value, false) + " benötigt.";
                 }
-                Eg.TextFaktorZeit = "Das benötigte Verrentungskapital von " + Extensions.toEuroString(Eg.ErforderlichesVerrentungskapital, eStringFormatZero.value, false) + " soll in " + fgo.Ergebnisse.DauerAnsparphase.ToString(AlterFormate.JahrenundMonaten) + " angespart werden. Wenn Sie den Beginn Ihres Sparens von " + Extensions.toEuroString(Eg.ErforderlicheZielsparrate, eStringFormatZero.value, false) + " nur um " + fgo.EingabenRuhestandsplanung.AufschubinMonaten + " Monat(e) aufschieben, beträgt der entgangene Vermögenszuwachs " + Extensions.toEuroString(Eg.VerlustDurchAufschub, eStringFormatZero.value, false) + ". Das entspricht " + Extensions.toEuroString(Eg.VerlustDurchAufschub / (30 * fgo.EingabenRuhestandsplanung.AufschubinMonaten), eStringFormatZero.value, false) + " täglich.";
+                Eg.TextFaktorZeit = "Das benötigte Verrentungskapital von " + Extensions.toEuroString(Eg.ErforderlichesVerrentungskapital, eStringFormatZero.value, false) + " soll in " + m_fall.Ergebnisse.DauerAnsparphase.ToString(AlterFormate.JahrenundMonaten) + " angespart werden. Wenn Sie den Beginn Ihres Sparens von " + Extensions.toEuroString(Eg.ErforderlicheZielsparrate, eStringFormatZero.value, false) + " nur um " + m_fall.EingabenRuhestandsplanung.AufschubinMonaten + " Monat(e) aufschieben, beträgt der entgangene Vermögenszuwachs " + Extensions.toEuroString(Eg.VerlustDurchAufschub, eStringFormatZero.value, false) + ". Das entspricht " + Extensions.toEuroString(Eg.VerlustDurchAufschub / (30 * m_fall.EingabenRuhestandsplanung.AufschubinMonaten), eStringFormatZero.value, false) + " täglich.";
                 // Gross income is shown either in the "Versorgungssituation" view or when
                 // explicitly switched on.
-                if (fgo.EingabenRuhestandsplanung.SwitchValue == eDarstellungRuhestandsdisplay.Versorgungssituation || fgo.EingabenRuhestandsplanung.ZeigeBruttoEinkuenfteDisplay)
+                if (m_fall.EingabenRuhestandsplanung.SwitchValue == eDarstellungRuhestandsdisplay.Versorgungssituation || m_fall.EingabenRuhestandsplanung.ZeigeBruttoEinkuenfteDisplay)
                 {
                     Eg.ZeigeBruttoeinkuenfteDisplay = eVisibility.Visible;
                 }
@@ -1058,7 +1058,7 @@ namespace Finanzplaner.InvestitionsRechner
                 }
                 Ergebnis.HinweisKapitalkonto = @"Mittels des fiktiven Kapitalkontos wird das zum Ruhestandsbeginn erforderliche Verrentungskapital ermittelt, das erforderlich ist, um den gesamten Kapitalbedarf in der Ruhestandsphase zu finanzieren.
 
-Bei der Gesamtbetrachtung der Einnahmen und Ausgaben werden alle positiven Einkünfte (nach Steuern und SV), sowie Ausgaben und Entnahmen, bzw. in der Ruhestandsphase der ermittelte Netto Bedarf (erforderliche monatliche Kaufkraft nach Inflation) auf dem fiktiven Kapitalkonto monatlich saldiert und fortgeschrieben. Sofern sich ein positiver Saldo errechnet, wird dieser mit " + Extensions.toProzentString(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, true) + @" verzinst. Habenzinsen werden dem Kapitalkonto am Ende eines Jahres gutgeschrieben. Die Versteuerung erfolgt nach (Auswahl gem. Optionen). Ein negativer Saldo, der i.d.R. dadurch entsteht, dass der vorgegebene Ruhestandsbedarf oder die Ausgaben größer sind als die gebuchten Einnahmen wird nicht negativ verzinst, da kein Kredit zur Ausfinanzierung des Bedarfs vorgesehen ist.
+Bei der Gesamtbetrachtung der Einnahmen und Ausgaben werden alle positiven Einkünfte (nach Steuern und SV), sowie Ausgaben und Entnahmen, bzw. in der Ruhestandsphase der ermittelte Netto Bedarf (erforderliche monatliche Kaufkraft nach Inflation) auf dem fiktiven Kapitalkonto monatlich saldiert und fortgeschrieben. Sofern sich ein positiver Saldo errechnet, wird dieser mit " + Extensions.toProzentString(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, true) + @" verzinst. Habenzinsen werden dem Kapitalkonto am Ende eines Jahres gutgeschrieben. Die Versteuerung erfolgt nach (Auswahl gem. Optionen). Ein negativer Saldo, der i.d.R. dadurch entsteht, dass der vorgegebene Ruhestandsbedarf oder die Ausgaben größer sind als die gebuchten Einnahmen wird nicht negativ verzinst, da kein Kredit zur Ausfinanzierung des Bedarfs vorgesehen ist.
 
 Auszahlungen/Einnahmen aus Versorgungsverträgen und Vermögensanlagen, die vor dem Ruhestandsbeginn zufließen, werden dem Kapitalkonto ebenfalls gutgeschrieben. Sind ab Ruhestandsbeginn die Einnahmen kleiner als die geplanten Entnahme/Ausgaben  und/oder die erforderliche monatliche Kaufkraft nach Inflation, so wird die verbleibende Differenz als Bedarf dem Kapitalkonto entnommen, solange hier ein positiver Saldo als Guthaben verfügbar ist.
 
@@ -1066,24 +1066,24 @@ Ist der Bedarf im Ruhestand größer als die erwarteten Einnahmen so baut sich a
 
                 mstw.Stop();
                 mstw.WriteDebug();
-                lkz();
+                VervollstaendigeErgebnis();
             }
         }
 
         /// <summary>
         /// Baut den monatlichen Zahlungsstrom des fiktiven Kapitalkontos aus den Jahresergebnissen
-        /// der Planung, je Monat vom Beginn bis zum Monat vor dem Berechnungsende (fgv):
-        /// vor dem Ruhestandsbeginn (fgt) werden die Auszahlungen aus Vorsorgen, die über das
+        /// der Planung, je Monat vom Beginn bis zum Monat vor dem Berechnungsende (m_berechnungsende):
+        /// vor dem Ruhestandsbeginn (m_ruhestandsbeginn) werden die Auszahlungen aus Vorsorgen, die über das
         /// Netto ohne Vorsorgen hinaus zufließen, gutgeschrieben und die Ausgaben/Entnahmen
         /// belastet; ab dem Ruhestandsbeginn wird das Netto nach Steuern und SV abzüglich der
         /// erforderlichen Kaufkraft gebucht ("Einnahmen pro Monat") und die Annuität der Darlehen
         /// als eigene Entnahme ("Annuität Darlehen"). Mit abPrognosedatum beginnt der Strom im
-        /// Monat des Prognosedatums (fgs), sonst beim Ruhestandsbeginn.
+        /// Monat des Prognosedatums (m_beginnPrognose), sonst beim Ruhestandsbeginn.
         /// </summary>
-        private Finanzplaner.Rechner.Kapitalkonto A(List<GuenstigerpruefungErgebnisse> jahre, bool abPrognosedatum, Ausgaben ausgaben)
+        private Finanzplaner.Rechner.Kapitalkonto ErstelleKapitalkonto(List<GuenstigerpruefungErgebnisse> jahre, bool abPrognosedatum, Ausgaben ausgaben)
         {
             Finanzplaner.Rechner.Kapitalkonto konto = new Finanzplaner.Rechner.Kapitalkonto();
-            Finanzplaner.Allgemein.Date beginn = abPrognosedatum ? fgs : fgt;
+            Finanzplaner.Allgemein.Date beginn = abPrognosedatum ? m_beginnPrognose : m_ruhestandsbeginn;
             for (int index = 0; index < jahre.Count; index++)
             {
                 GuenstigerpruefungErgebnisse jahresErgebnis = jahre[index];
@@ -1106,11 +1106,11 @@ Ist der Bedarf im Ruhestand größer als die erwarteten Einnahmen so baut sich a
                 for (int monat = 0; monat < 12; monat++)
                 {
                     Finanzplaner.Allgemein.Date datum = new Finanzplaner.Allgemein.Date(jahr, monat + 1);
-                    if (datum < beginn || datum >= fgv)
+                    if (datum < beginn || datum >= m_berechnungsende)
                     {
                         continue;
                     }
-                    if (datum < fgt)
+                    if (datum < m_ruhestandsbeginn)
                     {
                         double ueberschuss = jahresErgebnis.MonatsNettoSaldo[monat] - jahresErgebnis.MonatsNetto_ohne_Vorsorgen[monat];
                         if (ueberschuss > 0)
@@ -1142,10 +1142,10 @@ Ist der Bedarf im Ruhestand größer als die erwarteten Einnahmen so baut sich a
         /// (Zuordnung des Schichtenvergleichs) und die Saldenliste der Planungsjahre ohne
         /// Vorschläge.
         /// </summary>
-        private void lkz()
+        private void VervollstaendigeErgebnis()
         {
-            eZuordnung zuordnung = fgo.AnzahlPersonen == 2 ? fgo.SchichtenvergleichEingaben.Zuordnung : eZuordnung.Kunde;
-            Kundenverwaltung.Erwachsener person = zuordnung == eZuordnung.Partner ? fgo.Partner : fgo.Kunde;
+            eZuordnung zuordnung = m_fall.AnzahlPersonen == 2 ? m_fall.SchichtenvergleichEingaben.Zuordnung : eZuordnung.Kunde;
+            Kundenverwaltung.Erwachsener person = zuordnung == eZuordnung.Partner ? m_fall.Partner : m_fall.Kunde;
             string name = ((person.Vorname ?? string.Empty) + " " + (person.Nachname ?? string.Empty)).Trim();
             Ergebnis.DarstellungFuer2 = zuordnung;
             Ergebnis.DarstellungFuer = name.Length > 0 ? "für " + name : string.Empty;

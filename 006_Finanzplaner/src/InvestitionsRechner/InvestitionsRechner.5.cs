@@ -14,14 +14,14 @@ public sealed partial class InvestitionsRechner
         // Inactive inputs keep their current contribution, and A is never evaluated for them.
         if (eingaben.Aktiv)
         {
-            eingaben.SetzeBeitrag(this.A(vorsorgeart));
+            eingaben.SetzeBeitrag(this.ErmittleUebernahmeBeitrag(vorsorgeart));
         }
     }
 
     private DurchfuehrungswegErgebnis ErmittleSichtbaresErgebnis(DurchfuehrungswegErgebnis ergebnis, eVorsorgeart vorsorgeart)
     {
         // A result that is not visible is replaced; a visible one is returned unchanged.
-        return ergebnis.Sichtbar != eVisibility.Visible ? llc(vorsorgeart) : ergebnis;
+        return ergebnis.Sichtbar != eVisibility.Visible ? LeeresErgebnis(vorsorgeart) : ergebnis;
     }
 
     /// <summary>
@@ -29,7 +29,7 @@ public sealed partial class InvestitionsRechner
     /// durchschnittliche monatliche Bruttobeitrag seines Soll-Ergebnisses, also der Beitrag, mit
     /// dem dieser Weg allein die Versorgungslücke schließt.
     /// </summary>
-    private double A(eVorsorgeart vorsorgeart)
+    private double ErmittleUebernahmeBeitrag(eVorsorgeart vorsorgeart)
     {
         return GetSollErgebnis(vorsorgeart).BruttoBeitrag;
     }
@@ -85,7 +85,7 @@ public sealed partial class InvestitionsRechner
     /// nicht sichtbar, mit den Konditionen (Renditen und Kosten) aus den Eingaben des Wegs, so
     /// dass ein ausgeblendeter Weg keine Werte einer früheren Berechnung mehr zeigt.
     /// </summary>
-    private DurchfuehrungswegErgebnis llc(eVorsorgeart vorsorgeart)
+    private DurchfuehrungswegErgebnis LeeresErgebnis(eVorsorgeart vorsorgeart)
     {
         DurchfuehrungswegErgebnis ergebnis = new DurchfuehrungswegErgebnis
         {
@@ -160,14 +160,14 @@ public sealed partial class InvestitionsRechner
             probe.Add(new Vorschlag(string.Empty, vorsorgeart, zuordnung, addWert, minBeitragAG, zahlweise));
         }
 
-        BerechneVorschlaegeErgebnis ergebnis = A(probe, -1);
+        BerechneVorschlaegeErgebnis ergebnis = BerechneVorschlaegeAb(probe, -1);
         if (ergebnis.Ignore || ergebnis.Deckungsluecke <= aktuelleDeckungsluecke)
         {
             erlaubt = false;
             return;
         }
-        if (fgo.SchichtenvergleichEingaben.Optimierungsvorgabe == eOptimierungsvorgabe.BruttoBeitrag
-            && ergebnis.BruttoaufwandDurchschnitt > fgo.SchichtenvergleichEingaben.OptimierungMaxBeitrag + 1)
+        if (m_fall.SchichtenvergleichEingaben.Optimierungsvorgabe == eOptimierungsvorgabe.BruttoBeitrag
+            && ergebnis.BruttoaufwandDurchschnitt > m_fall.SchichtenvergleichEingaben.OptimierungMaxBeitrag + 1)
         {
             erlaubt = false;
             return;
@@ -248,10 +248,10 @@ public sealed partial class InvestitionsRechner
     {
         if (!GetEingaben(vorsorgeart).Aktiv)
         {
-            return llc(vorsorgeart);
+            return LeeresErgebnis(vorsorgeart);
         }
         bool rentenkuerzung = vorsorgeart == eVorsorgeart.DirektversicherungNach363 || vorsorgeart == eVorsorgeart.UKasse;
-        DurchfuehrungswegErgebnis ergebnis = A(vorsorgeart, zuordnung, beitrag, new List<Vorsorge>(), double.MinValue, true, 0, false, eZahlungsweise.Monat, rentenkuerzung);
+        DurchfuehrungswegErgebnis ergebnis = BerechneDurchfuehrungsweg(vorsorgeart, zuordnung, beitrag, new List<Vorsorge>(), double.MinValue, true, 0, false, eZahlungsweise.Monat, rentenkuerzung);
         return ErmittleSichtbaresErgebnis(ergebnis, vorsorgeart);
     }
 
@@ -346,7 +346,7 @@ public sealed partial class InvestitionsRechner
     /// </summary>
     private void OptimierungDurchlaufHintergrund(List<Vorschlag> vorschlaege)
     {
-        A(vorschlaege, -1);
+        BerechneVorschlaegeAb(vorschlaege, -1);
     }
 
     /// <summary>
@@ -355,7 +355,7 @@ public sealed partial class InvestitionsRechner
     /// </summary>
     private eZahlungsweise GetAuszahlungZahlweise(eVorsorgeart vorsorgeart, eZuordnung zuordnung)
     {
-        foreach (Vorschlag v in fgo.SchichtenvergleichEingaben.Vorschlaege)
+        foreach (Vorschlag v in m_fall.SchichtenvergleichEingaben.Vorschlaege)
         {
             if (v.Aktiv && v.Vorsorgeart == vorsorgeart && v.Zuordnung == zuordnung)
             {
@@ -379,7 +379,7 @@ public sealed partial class InvestitionsRechner
         {
             jahr = Ergebnis.ErstesJahr;
         }
-        fgo.EingabenRuhestandsplanung.SetAktuellesJahr(jahr);
+        m_fall.EingabenRuhestandsplanung.SetAktuellesJahr(jahr);
         int index = jahr - Ergebnis.ErstesJahr;
         if (ergebnisSetzen && index >= 0 && index < Ergebnis.Jahre.Count)
         {

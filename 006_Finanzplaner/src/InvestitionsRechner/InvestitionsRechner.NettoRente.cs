@@ -18,7 +18,7 @@ namespace Finanzplaner.InvestitionsRechner
             {
                 Ergebnis.NettoRentenRechnerErgebnis.JahreOhneNeueRente.Add(NettoRentenRechner.Jahreswerte(Ergebnis.Jahre[jahr - Ergebnis.ErstesJahr]));
             }
-            NettoRentenRechner.SetzeNettoRentenRechnerErgebnisse(Ergebnis, fgo);
+            NettoRentenRechner.SetzeNettoRentenRechnerErgebnisse(Ergebnis, m_fall);
         }
     }
 }

@@ -24,24 +24,22 @@ namespace Finanzplaner.InvestitionsRechner
 
         private Kundenverwaltung.Fall fall => m_fall;
 
-        private Kundenverwaltung.Fall fgo => m_fall;
-
         /// <summary>
         /// Die Günstigerprüfung, mit der jedes Planungsjahr gerechnet wird; die Teile nennen sie
-        /// fgp und guenstigerpruefung.
+        /// m_guenstigerpruefung und guenstigerpruefung.
         /// </summary>
-        private Guenstigerpruefung fgp;
+        private Guenstigerpruefung m_guenstigerpruefung;
 
-        private Guenstigerpruefung guenstigerpruefung => fgp;
+        private Guenstigerpruefung guenstigerpruefung => m_guenstigerpruefung;
 
         /// <summary>
         /// Monatsraster der Ruhestandsplanung: Beginn (Prognosedatum), Ruhestandsbeginn, frühestes
         /// und spätestes Berechnungsende der Personen.
         /// </summary>
-        private Finanzplaner.Allgemein.Date fgs;
-        private Finanzplaner.Allgemein.Date fgt;
-        private Finanzplaner.Allgemein.Date fgu;
-        private Finanzplaner.Allgemein.Date fgv;
+        private Finanzplaner.Allgemein.Date m_beginnPrognose;
+        private Finanzplaner.Allgemein.Date m_ruhestandsbeginn;
+        private Finanzplaner.Allgemein.Date m_berechnungsendeFruehestes;
+        private Finanzplaner.Allgemein.Date m_berechnungsende;
 
         /// <summary>
         /// Ergebnisse aller Planungsjahre, der Vorschläge und des Ruhestandsdisplays.
@@ -52,14 +50,14 @@ namespace Finanzplaner.InvestitionsRechner
         {
             m_fall = fall;
             Ergebnis = new InvestitionsRechnerErgebnis(fall);
-            fgp = new Guenstigerpruefung(fall);
+            m_guenstigerpruefung = new Guenstigerpruefung(fall);
         }
 
         /// <summary>
         /// Setzt die Steuer- und Kostenvorgaben einer Phase der Ruhestandsplanung in die wiederverwendeten
         /// Kapitalkonto-Einstellungen ks; vorher wird ks geleert. Beide führen Sätze und Anteile in Prozent.
         /// </summary>
-        private static void A(RuhestandsplanungEingabenSteuern steuern, Finanzplaner.Rechner.KapitalkontoEingabenSteuerKostenInt ks)
+        private static void UebernehmeSteuernUndKosten(RuhestandsplanungEingabenSteuern steuern, Finanzplaner.Rechner.KapitalkontoEingabenSteuerKostenInt ks)
         {
             ks.Clear();
             ks.Steuerart = steuern.Steuerart;
@@ -80,18 +78,6 @@ namespace Finanzplaner.InvestitionsRechner
             return person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt;
         }
 
-        private DateTime A(eZuordnung zuordnung, eVorsorgeart vorsorgeart)
-        {
-            return ErmittleAuszahlungsbeginn(zuordnung, vorsorgeart);
-        }
-
-        /// <summary>Die Teile rufen die Berechnung eines Durchführungswegs unter diesem Namen.</summary>
-        private DurchfuehrungswegErgebnis A(eVorsorgeart vorsorgeart, eZuordnung zuordnung, double beitrag, List<Vorsorge> vorsorgen, double vorgabeRente,
-            bool berechneEffektivzins, double beitragAG, bool vwlUmschichten, eZahlungsweise auszahlungsweise, bool rentenkuerzungBeruecksichtigen)
-        {
-            return BerechneDurchfuehrungsweg(vorsorgeart, zuordnung, beitrag, vorsorgen, vorgabeRente, berechneEffektivzins, beitragAG, vwlUmschichten, auszahlungsweise, rentenkuerzungBeruecksichtigen);
-        }
-
         /// <summary>Die Optimierung ruft die Berechnung eines Durchführungswegs unter diesem Namen.</summary>
         private DurchfuehrungswegErgebnis GetDFWErgebnis_BV(eVorsorgeart vorsorgeart, eZuordnung zuordnung, double beitrag, List<Vorsorge> vorsorgen, double vorgabeRente,
             bool berechneEffektivzins, double beitragAG, bool vwlUmschichten, eZahlungsweise auszahlungsweise, bool rentenkuerzungBeruecksichtigen)
@@ -102,19 +88,13 @@ namespace Finanzplaner.InvestitionsRechner
         /// <summary>Die Optimierung ruft die Berechnung aller Vorschläge ab startIndex unter diesem Namen.</summary>
         private BerechneVorschlaegeErgebnis GetDFWErgebnis_BV(List<Vorschlag> vorschlaege, int startIndex)
         {
-            return A(vorschlaege, startIndex);
+            return BerechneVorschlaegeAb(vorschlaege, startIndex);
         }
 
         /// <summary>Beginn der Auszahlung (Deckungsbeginn) eines Vorschlags der Person.</summary>
         private DateTime GetDeckungsbeginnZeitpunkt(eZuordnung zuordnung, eVorsorgeart vorsorgeart)
         {
             return ErmittleAuszahlungsbeginn(zuordnung, vorsorgeart);
-        }
-
-        /// <summary>Die Teile rufen die Berechnung des Ruhestandsdisplays unter diesem Namen.</summary>
-        private void A(Ausgaben ausgaben, double eps, ErgebnisRuhestandsplanung eg, List<GuenstigerpruefungErgebnisse> jahre)
-        {
-            BerechneDisplay(ausgaben, eps, eg, jahre);
         }
 
         /// <summary>
@@ -1117,23 +1097,23 @@ namespace Finanzplaner.InvestitionsRechner
         public void Berechnen()
         {
             Ergebnis.Jahre.Clear();
-            B();
+            ErmittlePlanungsjahre();
             BucheGewuenschteKaufkraft();
-            lks();
-            Initialisiere(fgp, -1);
-            fgp.fdc = Ergebnis.Bruttoeinkuenfte;
-            fgp.fdd = Ergebnis.Vorsorgen;
-            fgp.fde = Ergebnis.Ausgaben;
-            fgp.fdf = fgo.Kinder;
+            FuelleErgebnislisten();
+            Initialisiere(m_guenstigerpruefung, -1);
+            m_guenstigerpruefung.Einnahmen = Ergebnis.Bruttoeinkuenfte;
+            m_guenstigerpruefung.Vorsorgen = Ergebnis.Vorsorgen;
+            m_guenstigerpruefung.Ausgaben = Ergebnis.Ausgaben;
+            m_guenstigerpruefung.Kinder = m_fall.Kinder;
             // Die Jahre bauen aufeinander auf: das Kapitalkonto beginnt leer und jedes Jahr
             // übernimmt den Stand vom Ende des Vorjahres.
-            fgp.fdb.KapitalKontoJahresAnfang = 0.0;
+            m_guenstigerpruefung.Eingaben.KapitalKontoJahresAnfang = 0.0;
             for (int jahr = Ergebnis.ErstesJahr; jahr <= Ergebnis.LetztesJahr; jahr++)
             {
-                fgp.fdb.Jahr = jahr;
-                Ergebnis.Jahre.Add(fgp.A(isVorschlag: false, isVergleich: true));
+                m_guenstigerpruefung.Eingaben.Jahr = jahr;
+                Ergebnis.Jahre.Add(m_guenstigerpruefung.BerechneJahr(isVorschlag: false, isVergleich: true));
             }
-            BerechneDisplay(fgo.Ausgaben, fgo.EingabenRuhestandsplanung.Restkapital, Ergebnis.ErgebnisRuhestandsplanung, Ergebnis.Jahre);
+            BerechneDisplay(m_fall.Ausgaben, m_fall.EingabenRuhestandsplanung.Restkapital, Ergebnis.ErgebnisRuhestandsplanung, Ergebnis.Jahre);
             Ergebnis.ErgebnisRuhestandsplanungAusgewaehlt = Ergebnis.ErgebnisRuhestandsplanung;
         }
 
@@ -1147,28 +1127,28 @@ namespace Finanzplaner.InvestitionsRechner
         /// </summary>
         private void BucheGewuenschteKaufkraft()
         {
-            JahresWerte kaufkraft = fgo.Ergebnisse.GewuenschteKaufkraft;
+            JahresWerte kaufkraft = m_fall.Ergebnisse.GewuenschteKaufkraft;
             kaufkraft.Clear();
-            DateTime beginn = fgo.Ergebnisse.Rentenbeginnzeitpunkt;
-            DateTime ende = fgo.Ergebnisse.BerechnungBisZeitpunkt;
-            if (fgo.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand == 0 || beginn.Year < 2 || ende <= beginn)
+            DateTime beginn = m_fall.Ergebnisse.Rentenbeginnzeitpunkt;
+            DateTime ende = m_fall.Ergebnisse.BerechnungBisZeitpunkt;
+            if (m_fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand == 0 || beginn.Year < 2 || ende <= beginn)
             {
                 return;
             }
             DateTime einePerson = DateTime.MaxValue;
-            if (fgo.AnzahlPersonen == 2)
+            if (m_fall.AnzahlPersonen == 2)
             {
-                DateTime endeKunde = Rentenangaben.BerechnungBisZeitpunktFuerBerechnung(fgo, eZuordnung.Kunde);
-                DateTime endePartner = Rentenangaben.BerechnungBisZeitpunktFuerBerechnung(fgo, eZuordnung.Partner);
+                DateTime endeKunde = Rentenangaben.BerechnungBisZeitpunktFuerBerechnung(m_fall, eZuordnung.Kunde);
+                DateTime endePartner = Rentenangaben.BerechnungBisZeitpunktFuerBerechnung(m_fall, eZuordnung.Partner);
                 einePerson = endeKunde < endePartner ? endeKunde : endePartner;
             }
-            double monatsbetrag = fgo.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand * Pow(1 + 0.01 * fgo.Inflationsrate, Ergebnis.DauerAnsparphase.Jahre);
+            double monatsbetrag = m_fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand * Pow(1 + 0.01 * m_fall.Inflationsrate, Ergebnis.DauerAnsparphase.Jahre);
             for (DateTime monat = new DateTime(beginn.Year, beginn.Month, 1); monat < ende; monat = monat.AddMonths(1))
             {
-                double betrag = monatsbetrag * Pow(1 + 0.01 * fgo.EingabenRuhestandsplanung.EntnahmeDynamik, monat.Year - beginn.Year);
+                double betrag = monatsbetrag * Pow(1 + 0.01 * m_fall.EingabenRuhestandsplanung.EntnahmeDynamik, monat.Year - beginn.Year);
                 if (monat >= einePerson)
                 {
-                    betrag *= fgo.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner * 0.01;
+                    betrag *= m_fall.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner * 0.01;
                 }
                 kaufkraft.Addiere(monat.Year, monat.Month, betrag);
             }
@@ -1178,15 +1158,15 @@ namespace Finanzplaner.InvestitionsRechner
         /// Füllt die Einnahmen, Ausgaben und Vorsorgen des Ergebnisses neu aus dem Fall: erst die
         /// des Kunden, bei zwei Personen dann die des Partners.
         /// </summary>
-        private void lks()
+        private void FuelleErgebnislisten()
         {
             Ergebnis.Bruttoeinkuenfte.Liste.Clear();
             Ergebnis.Ausgaben.Liste.Clear();
             Ergebnis.Vorsorgen.Liste.Clear();
-            A(fgo, fgo.Kunde, Ergebnis);
-            if (fgo.AnzahlPersonen == 2)
+            FuelleEinnahmenAusgabenVorsorgen(m_fall, m_fall.Kunde, Ergebnis);
+            if (m_fall.AnzahlPersonen == 2)
             {
-                A(fgo, fgo.Partner, Ergebnis);
+                FuelleEinnahmenAusgabenVorsorgen(m_fall, m_fall.Partner, Ergebnis);
             }
         }
 
@@ -1198,24 +1178,18 @@ namespace Finanzplaner.InvestitionsRechner
         /// </summary>
         private void Initialisiere(Guenstigerpruefung gp, int jahr)
         {
-            GuenstigerpruefungEingaben eingaben = gp.fdb;
-            eingaben.Familienstand = fgo.Familienstand;
-            eingaben.AnzahlPersonen = fgo.AnzahlPersonen;
-            eingaben.Prognosedatum = fgo.Prognosedatum;
-            eingaben.Inflationierung_Steuertabelle = fgo.Inflationierung_Steuertabelle;
-            eingaben.Kunde.SetzteDatenAusPerson(fgo.Kunde);
-            if (fgo.AnzahlPersonen == 2)
+            GuenstigerpruefungEingaben eingaben = gp.Eingaben;
+            eingaben.Familienstand = m_fall.Familienstand;
+            eingaben.AnzahlPersonen = m_fall.AnzahlPersonen;
+            eingaben.Prognosedatum = m_fall.Prognosedatum;
+            eingaben.Inflationierung_Steuertabelle = m_fall.Inflationierung_Steuertabelle;
+            eingaben.Kunde.SetzteDatenAusPerson(m_fall.Kunde);
+            if (m_fall.AnzahlPersonen == 2)
             {
-                eingaben.Partner.SetzteDatenAusPerson(fgo.Partner);
+                eingaben.Partner.SetzteDatenAusPerson(m_fall.Partner);
             }
             eingaben.Jahr = jahr == -1 ? Ergebnis.ErstesJahr : jahr;
             eingaben.KapitalKontoJahresAnfang = 0.0;
-        }
-
-        /// <summary>Die Teile rufen <see cref="Initialisiere"/> unter diesem Namen.</summary>
-        private void A(Guenstigerpruefung gp, int jahr)
-        {
-            Initialisiere(gp, jahr);
         }
 
         /// <summary>

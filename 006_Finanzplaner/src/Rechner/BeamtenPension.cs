@@ -275,21 +275,21 @@ namespace Finanzplaner.Rechner
         internal static GuenstigerpruefungErgebnisse GuenstigerpruefungJahr(Fall kopie, int jahr)
         {
             Guenstigerpruefung gp = new Guenstigerpruefung(kopie);
-            gp.fdb.Jahr = jahr;
-            gp.fdb.Familienstand = kopie.Familienstand;
-            gp.fdb.AnzahlPersonen = kopie.AnzahlPersonen;
-            gp.fdc = kopie.Einnahmen;
-            gp.fdb.Kunde.SetzteDatenAusPerson(kopie.Kunde);
-            gp.A(eZuordnung.Kunde, eZuordnung.Beide);
+            gp.Eingaben.Jahr = jahr;
+            gp.Eingaben.Familienstand = kopie.Familienstand;
+            gp.Eingaben.AnzahlPersonen = kopie.AnzahlPersonen;
+            gp.Einnahmen = kopie.Einnahmen;
+            gp.Eingaben.Kunde.SetzteDatenAusPerson(kopie.Kunde);
+            gp.UebernehmeGehaltAusGehaltsangaben(eZuordnung.Kunde, eZuordnung.Beide);
             if (FamilienstandConverter.is2Personen(kopie.Familienstand))
             {
-                gp.fdb.Partner.SetzteDatenAusPerson(kopie.Partner);
-                gp.A(eZuordnung.Partner, eZuordnung.Beide);
+                gp.Eingaben.Partner.SetzteDatenAusPerson(kopie.Partner);
+                gp.UebernehmeGehaltAusGehaltsangaben(eZuordnung.Partner, eZuordnung.Beide);
             }
-            gp.fdd = kopie.Vorsorgen;
-            gp.fde = kopie.Ausgaben;
-            gp.fdf = kopie.Kinder;
-            gp.fdb.KapitalKontoJahresAnfang = 0.0;
+            gp.Vorsorgen = kopie.Vorsorgen;
+            gp.Ausgaben = kopie.Ausgaben;
+            gp.Kinder = kopie.Kinder;
+            gp.Eingaben.KapitalKontoJahresAnfang = 0.0;
             return gp.HauptrechenlaufEigenerDurchlauf(false, false);
         }
 

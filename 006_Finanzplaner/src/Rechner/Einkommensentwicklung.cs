@@ -355,27 +355,27 @@ namespace Finanzplaner.Rechner
 
             _Guenstigerpruefung = new InvestitionsRechner.Guenstigerpruefung(ldf);
 
-            _Guenstigerpruefung.fdb.Familienstand = ldf.Familienstand;
-            _Guenstigerpruefung.fdb.AnzahlPersonen = ldf.AnzahlPersonen;
+            _Guenstigerpruefung.Eingaben.Familienstand = ldf.Familienstand;
+            _Guenstigerpruefung.Eingaben.AnzahlPersonen = ldf.AnzahlPersonen;
 
             // The tax year is the forecast year of the original case.
-            _Guenstigerpruefung.fdb.Jahr = f.Prognosedatum.Year;
-            _Guenstigerpruefung.fdb.ErwerbsminderungsRentenRechner = true;
-            _Guenstigerpruefung.fdf = f.Kinder;
-            _Guenstigerpruefung.fdb.Kunde.SetzteDatenAusPerson(f.Kunde);
+            _Guenstigerpruefung.Eingaben.Jahr = f.Prognosedatum.Year;
+            _Guenstigerpruefung.Eingaben.ErwerbsminderungsRentenRechner = true;
+            _Guenstigerpruefung.Kinder = f.Kinder;
+            _Guenstigerpruefung.Eingaben.Kunde.SetzteDatenAusPerson(f.Kunde);
             // An age of 120 years is set as life expectancy for both persons.
-            _Guenstigerpruefung.fdb.Kunde.Lebenserwartung = new Alter(120);
-            _Guenstigerpruefung.fdb.Partner.SetzteDatenAusPerson(f.Partner);
-            _Guenstigerpruefung.fdb.Partner.Lebenserwartung = new Alter(120);
+            _Guenstigerpruefung.Eingaben.Kunde.Lebenserwartung = new Alter(120);
+            _Guenstigerpruefung.Eingaben.Partner.SetzteDatenAusPerson(f.Partner);
+            _Guenstigerpruefung.Eingaben.Partner.Lebenserwartung = new Alter(120);
 
             // With two persons, the call gets the other person, not the one named by zuordnung,
             // together with Beide.
             if (f.AnzahlPersonen == 2)
             {
                 if (zuordnung == eZuordnung.Partner)
-                    _Guenstigerpruefung.A(eZuordnung.Kunde, eZuordnung.Beide);
+                    _Guenstigerpruefung.UebernehmeGehaltAusGehaltsangaben(eZuordnung.Kunde, eZuordnung.Beide);
                 else
-                    _Guenstigerpruefung.A(eZuordnung.Partner, eZuordnung.Beide);
+                    _Guenstigerpruefung.UebernehmeGehaltAusGehaltsangaben(eZuordnung.Partner, eZuordnung.Beide);
             }
 
             int bgnJahr = f.Prognosedatum.Year;
@@ -410,14 +410,14 @@ namespace Finanzplaner.Rechner
 
                 // The new Einnahme uses the computed begin and end dates of the source, so the
                 // source's own settings for its period do not carry over.
-                _Guenstigerpruefung.fdc.Liste.Add(new Einnahme(f, e.Beschreibung, e.Zuordnung, e.Zahlungsstrom.Betrag, e.Zahlungsstrom.Zahlungsweise, e.Zahlungsstrom.Dynamik, e.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet, e.Zahlungsstrom.Ergebnis.EndZeitpunktErrechnet, e.Einnahmeart, eVerrentungBis.eigeneVorgabe));
+                _Guenstigerpruefung.Einnahmen.Liste.Add(new Einnahme(f, e.Beschreibung, e.Zuordnung, e.Zahlungsstrom.Betrag, e.Zahlungsstrom.Zahlungsweise, e.Zahlungsstrom.Dynamik, e.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet, e.Zahlungsstrom.Ergebnis.EndZeitpunktErrechnet, e.Einnahmeart, eVerrentungBis.eigeneVorgabe));
             }
 
             GuenstigerpruefungErgebnisse der;
 
             // Rent and non-recoverable costs of the case's let properties (rents not entered as
             // an income of their own).
-            global::Finanzplaner.Hilfsklassen.ImmobilienHilfsfunktionen.MieteinnahmenErfassen(f, _Guenstigerpruefung.fdc, _Guenstigerpruefung.fde);
+            global::Finanzplaner.Hilfsklassen.ImmobilienHilfsfunktionen.MieteinnahmenErfassen(f, _Guenstigerpruefung.Einnahmen, _Guenstigerpruefung.Ausgaben);
 
             // Sum of the monthly rents added from the policies below. It ends up in
             // SummeLeistungen.
@@ -436,7 +436,7 @@ namespace Finanzplaner.Rechner
                     if (sl.Grundfaehigkeit.Rente != 0)
                     {
                         weitereLimitLeistungen += sl.Grundfaehigkeit.Rente;
-                        _Guenstigerpruefung.fdc.Liste.Add(new Einnahme(ldf, "", zuordnung, sl.Grundfaehigkeit.Rente, eZahlungsweise.Monat, 0.0, new DateTime(ldf.Prognosedatum.Year, 1, 1), new DateTime(ldf.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.Grundfähigkeitsrente, eVerrentungBis.eigeneVorgabe));
+                        _Guenstigerpruefung.Einnahmen.Liste.Add(new Einnahme(ldf, "", zuordnung, sl.Grundfaehigkeit.Rente, eZahlungsweise.Monat, 0.0, new DateTime(ldf.Prognosedatum.Year, 1, 1), new DateTime(ldf.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.Grundfähigkeitsrente, eVerrentungBis.eigeneVorgabe));
                     }
                 }
                 else if (sv.Versicherungssparte == eVersicherungssparte.Berufsunfaehigkeit || sv.Versicherungssparte == eVersicherungssparte.Erwerbsunfaehigkeit)
@@ -449,7 +449,7 @@ namespace Finanzplaner.Rechner
                         if (sl.EUBU.Rente != 0)
                         {
                             weitereLimitLeistungen += sl.EUBU.Rente;
-                            _Guenstigerpruefung.fdc.Liste.Add(new Einnahme(ldf, "", zuordnung, sl.EUBU.Rente, eZahlungsweise.Monat, 0.0, new DateTime(ldf.Prognosedatum.Year, 1, 1), new DateTime(ldf.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.BerufsunfaehigkeitsrenteSchicht3, eVerrentungBis.eigeneVorgabe));
+                            _Guenstigerpruefung.Einnahmen.Liste.Add(new Einnahme(ldf, "", zuordnung, sl.EUBU.Rente, eZahlungsweise.Monat, 0.0, new DateTime(ldf.Prognosedatum.Year, 1, 1), new DateTime(ldf.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.BerufsunfaehigkeitsrenteSchicht3, eVerrentungBis.eigeneVorgabe));
                         }
                     }
                 }
@@ -458,8 +458,8 @@ namespace Finanzplaner.Rechner
             Ergebnisse.SummeLeistungen = weitereLimitLeistungen;
 
             // The result is read only after all incomes, including the policy rents, have been
-            // added to fdc.
-            der = _Guenstigerpruefung.A(false, false);
+            // added to Einnahmen.
+            der = _Guenstigerpruefung.BerechneJahr(false, false);
             Ergebnisse.Clear();
 
             // Details of the other person are skipped; details assigned to Beide are kept.

@@ -23,27 +23,27 @@ namespace Finanzplaner.Rechner
                 return new EinkommensvorgabeHelperErgebnisse();
             }
 
-            // The calculator gets its data from kopie, and fdb.Jahr is changed on every pass of
+            // The calculator gets its data from kopie, and Eingaben.Jahr is changed on every pass of
             // the loop below.
             var kopie = fall.DeepCopy();
             var infirechner = new Guenstigerpruefung(kopie);
-            infirechner.fdb.Jahr = kopie.Prognosedatum.Year;
-            infirechner.fdb.Familienstand = kopie.Familienstand;
-            infirechner.fdc = kopie.Einnahmen;
-            infirechner.fdb.Kunde.SetzteDatenAusPerson(kopie.Kunde);
+            infirechner.Eingaben.Jahr = kopie.Prognosedatum.Year;
+            infirechner.Eingaben.Familienstand = kopie.Familienstand;
+            infirechner.Einnahmen = kopie.Einnahmen;
+            infirechner.Eingaben.Kunde.SetzteDatenAusPerson(kopie.Kunde);
             // For two-person cases the partner data is set in the same way right after this, using
             // eZuordnung.Partner.
-            infirechner.A(eZuordnung.Kunde, eZuordnung.Beide);
+            infirechner.UebernehmeGehaltAusGehaltsangaben(eZuordnung.Kunde, eZuordnung.Beide);
             if (FamilienstandConverter.is2Personen(kopie.Familienstand))
             {
-                infirechner.fdb.Partner.SetzteDatenAusPerson(kopie.Partner);
-                infirechner.A(eZuordnung.Partner, eZuordnung.Beide);
+                infirechner.Eingaben.Partner.SetzteDatenAusPerson(kopie.Partner);
+                infirechner.UebernehmeGehaltAusGehaltsangaben(eZuordnung.Partner, eZuordnung.Beide);
             }
-            infirechner.fdd = kopie.Vorsorgen;
-            infirechner.fde = kopie.Ausgaben;
-            infirechner.fdf = kopie.Kinder;
+            infirechner.Vorsorgen = kopie.Vorsorgen;
+            infirechner.Ausgaben = kopie.Ausgaben;
+            infirechner.Kinder = kopie.Kinder;
             // Every run starts with a capital account of zero, whatever the case holds.
-            infirechner.fdb.KapitalKontoJahresAnfang = 0.0;
+            infirechner.Eingaben.KapitalKontoJahresAnfang = 0.0;
 
             // The retirement year comes from the person that GetPersonFromZuordnung picks. The
             // loop below includes this year: a forecast year of 2024 and a retirement year of 2050
@@ -74,9 +74,9 @@ namespace Finanzplaner.Rechner
             // sum stays 0 and the chart has no bars.
             for (int year = kopie.Prognosedatum.Year; year <= founddRetirementPoint; year++)
             {
-                // The year must be set before each call, because the call reads the year from fdb.
-                infirechner.fdb.Jahr = year;
-                var result = infirechner.A(false, true);
+                // The year must be set before each call, because the call reads the year from Eingaben.
+                infirechner.Eingaben.Jahr = year;
+                var result = infirechner.BerechneJahr(false, true);
                 // The axis label uses the year that the result reports, not the loop counter.
                 x.Add(result.Jahr.ToString());
                 // Any Zuordnung other than Kunde takes the partner branch.

@@ -165,7 +165,7 @@ namespace Finanzplaner.Rechner
                 kopie.Einnahmen.Liste.Add(rente);
             }
             Guenstigerpruefung vertraege = new Guenstigerpruefung(kopie);
-            vertraege.fdc = kopie.Einnahmen;
+            vertraege.Einnahmen = kopie.Einnahmen;
             int anzahl = 0;
             ErwerbsminderungsrentenRechnerHelper.SetzeVertraege(kopie, this.Zuordnung, vertraege, gradBU, keinAnspruch, ref anzahl, modus);
             List<string> vorschlaege = new List<string>();

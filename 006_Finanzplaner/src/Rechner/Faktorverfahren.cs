@@ -89,7 +89,7 @@ namespace Finanzplaner.Rechner
             // all.
             if (BerufsgruppeConverter.isAN(Erwachsener.Berufsgruppe))
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                kjb.Einnahmen.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -106,7 +106,7 @@ namespace Finanzplaner.Rechner
             }
             else if (Erwachsener.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                kjb.Einnahmen.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -120,7 +120,7 @@ namespace Finanzplaner.Rechner
             }
             else if (Erwachsener.Berufsgruppe == eBerufsgruppe.Beamter)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                kjb.Einnahmen.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -133,7 +133,7 @@ namespace Finanzplaner.Rechner
             }
             else if (Erwachsener.Berufsgruppe == eBerufsgruppe.Soldat_auf_Zeit)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                kjb.Einnahmen.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -146,7 +146,7 @@ namespace Finanzplaner.Rechner
             }
             else if (Erwachsener.Berufsgruppe == eBerufsgruppe.Berufssoldat)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                kjb.Einnahmen.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -160,7 +160,7 @@ namespace Finanzplaner.Rechner
             else if (Erwachsener.Berufsgruppe == eBerufsgruppe.Richter
                 || Erwachsener.Berufsgruppe == eBerufsgruppe.Staatsanwalt)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                kjb.Einnahmen.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -173,7 +173,7 @@ namespace Finanzplaner.Rechner
             }
             else if (Erwachsener.Berufsgruppe == eBerufsgruppe.Fremdgeschaeftsfuehrer)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                kjb.Einnahmen.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -187,7 +187,7 @@ namespace Finanzplaner.Rechner
             }
             else if (Erwachsener.Berufsgruppe == eBerufsgruppe.Gesellschafter)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                kjb.Einnahmen.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -201,7 +201,7 @@ namespace Finanzplaner.Rechner
             }
             else if (Erwachsener.Berufsgruppe == eBerufsgruppe.Gesellschafter_mit_bAV)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                kjb.Einnahmen.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -228,7 +228,7 @@ namespace Finanzplaner.Rechner
             // month before the desired pension start.
             if (Erwachsener.Gehaltsangaben.VWL_AG != 0)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                kjb.Einnahmen.Liste.Add(new Einnahme(
                     aktuellerFall, "VWL",
                     zuordnung,
                     Erwachsener.Gehaltsangaben.VWL_AG,
@@ -260,7 +260,7 @@ namespace Finanzplaner.Rechner
             {
                 // The expense carries the negative amount and shares the end date of the employer
                 // VWL income.
-                kjb.fde.Liste.Add(new Ausgabe(
+                kjb.Ausgaben.Liste.Add(new Ausgabe(
                     aktuellerFall, "VWL",
                     zuordnung,
                     vwleigenanteil,
@@ -359,15 +359,15 @@ namespace Finanzplaner.Rechner
             Ergebnis.Summe.Steuern_Stkl5 = Ergebnis.Kunde.Steuern_Stkl5 + Ergebnis.Partner.Steuern_Stkl3;
             //Einkommensteuerberechnung nach Splittingtabelle
             Guenstigerpruefung guenstigerpruefung = new Guenstigerpruefung(aktuellerFall);
-            guenstigerpruefung.fdb.Jahr = aktuellerFall.Prognosedatum.Year;
+            guenstigerpruefung.Eingaben.Jahr = aktuellerFall.Prognosedatum.Year;
             // This is forced to married so the income tax is taken from the splitting table,
             // whatever status the case holds.
-            guenstigerpruefung.fdb.Familienstand = eFamilienstand.verheiratet;
-            guenstigerpruefung.fdb.Kunde.SetzteDatenAusPerson(aktuellerFall.Kunde);
-            guenstigerpruefung.fdb.Kunde.Lebenserwartung = new Alter(120);
+            guenstigerpruefung.Eingaben.Familienstand = eFamilienstand.verheiratet;
+            guenstigerpruefung.Eingaben.Kunde.SetzteDatenAusPerson(aktuellerFall.Kunde);
+            guenstigerpruefung.Eingaben.Kunde.Lebenserwartung = new Alter(120);
             EingabenUebergeben(guenstigerpruefung, aktuellerFall.Kunde, eZuordnung.Kunde);
-            guenstigerpruefung.fdb.Partner.SetzteDatenAusPerson(aktuellerFall.Partner);
-            guenstigerpruefung.fdb.Partner.Lebenserwartung = new Alter(120);
+            guenstigerpruefung.Eingaben.Partner.SetzteDatenAusPerson(aktuellerFall.Partner);
+            guenstigerpruefung.Eingaben.Partner.Lebenserwartung = new Alter(120);
             EingabenUebergeben(guenstigerpruefung, aktuellerFall.Partner, eZuordnung.Partner);
             // This is the annual income tax for both incomes together. Every class combination is
             // compared with it.

@@ -1793,7 +1793,7 @@ namespace Finanzplaner.Rechner {
 
 			sw.Start("Jahresbetrachtung berechnen (berechne Jahr)");
 			// The before value for the full year, computed on the copy before any change below.
-			Ergebnisse.JahresergebnisVorher = invrechner.A(this.fall.Prognosedatum.Year);
+			Ergebnisse.JahresergebnisVorher = invrechner.GuenstigerpruefungJahr(this.fall.Prognosedatum.Year);
 
 			sw.Start("Jahresbetrachtung Rest");
 			dummyPerson_zve.CanCalculate = false;
@@ -1925,7 +1925,7 @@ namespace Finanzplaner.Rechner {
 
 			dummyPerson_zve.CanCalculate = true;
 			sw.Start("Jahresbetrachtung Teil 3");
-			Ergebnisse.JahresergebnisNachher = invrechner.A(this.fall.Prognosedatum.Year);
+			Ergebnisse.JahresergebnisNachher = invrechner.GuenstigerpruefungJahr(this.fall.Prognosedatum.Year);
 			sw.Start("Jahresbetrachtung Teil 3a");
 			dummyPerson_zve.CanCalculate = false;
 			// The temporary pensions are removed again, one RemoveLast for each plan added above.

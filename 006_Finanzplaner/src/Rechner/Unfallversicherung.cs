@@ -309,17 +309,17 @@ namespace Finanzplaner.Rechner
             ldf.AbweichendesZuVersteuerndesJahresEinkommen = 0.0;
 
             Guenstigerpruefung gp = new Guenstigerpruefung(ldf);
-            gp.fdb.Familienstand = ldf.Familienstand;
-            gp.fdb.AnzahlPersonen = ldf.AnzahlPersonen;
-            gp.fdb.Jahr = _fall.Prognosedatum.Year;
-            gp.fdb.ErwerbsminderungsRentenRechner = true;
-            gp.fdf = _fall.Kinder;
-            gp.fdb.Kunde.SetzteDatenAusPerson(_fall.Kunde);
-            gp.fdb.Kunde.Lebenserwartung = new Alter(120);
-            gp.fdb.Partner.SetzteDatenAusPerson(_fall.Partner);
-            gp.fdb.Partner.Lebenserwartung = new Alter(120);
+            gp.Eingaben.Familienstand = ldf.Familienstand;
+            gp.Eingaben.AnzahlPersonen = ldf.AnzahlPersonen;
+            gp.Eingaben.Jahr = _fall.Prognosedatum.Year;
+            gp.Eingaben.ErwerbsminderungsRentenRechner = true;
+            gp.Kinder = _fall.Kinder;
+            gp.Eingaben.Kunde.SetzteDatenAusPerson(_fall.Kunde);
+            gp.Eingaben.Kunde.Lebenserwartung = new Alter(120);
+            gp.Eingaben.Partner.SetzteDatenAusPerson(_fall.Partner);
+            gp.Eingaben.Partner.Lebenserwartung = new Alter(120);
             if (_fall.AnzahlPersonen == 2)
-                gp.A(wer == eZuordnung.Kunde ? eZuordnung.Partner : eZuordnung.Kunde, eZuordnung.Beide);
+                gp.UebernehmeGehaltAusGehaltsangaben(wer == eZuordnung.Kunde ? eZuordnung.Partner : eZuordnung.Kunde, eZuordnung.Beide);
 
             int jahr = _fall.Prognosedatum.Year;
             foreach (Einnahme e in _fall.Einnahmen.Liste)
@@ -332,13 +332,13 @@ namespace Finanzplaner.Rechner
                     continue;
                 if (e.Zuordnung == wer && IstErwerbseinkommen(e.Einnahmeart))
                     continue;
-                gp.fdc.Liste.Add(new Einnahme(ldf, e.Beschreibung, e.Zuordnung, e.Zahlungsstrom.Betrag, e.Zahlungsstrom.Zahlungsweise, e.Zahlungsstrom.Dynamik, e.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet, e.Zahlungsstrom.Ergebnis.EndZeitpunktErrechnet, e.Einnahmeart, eVerrentungBis.eigeneVorgabe));
+                gp.Einnahmen.Liste.Add(new Einnahme(ldf, e.Beschreibung, e.Zuordnung, e.Zahlungsstrom.Betrag, e.Zahlungsstrom.Zahlungsweise, e.Zahlungsstrom.Dynamik, e.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet, e.Zahlungsstrom.Ergebnis.EndZeitpunktErrechnet, e.Einnahmeart, eVerrentungBis.eigeneVorgabe));
             }
-            global::Finanzplaner.Hilfsklassen.ImmobilienHilfsfunktionen.MieteinnahmenErfassen(_fall, gp.fdc, gp.fde);
+            global::Finanzplaner.Hilfsklassen.ImmobilienHilfsfunktionen.MieteinnahmenErfassen(_fall, gp.Einnahmen, gp.Ausgaben);
             foreach (Einnahme r in renten)
-                gp.fdc.Liste.Add(r);
+                gp.Einnahmen.Liste.Add(r);
 
-            GuenstigerpruefungErgebnisse erg = gp.A(false, false);
+            GuenstigerpruefungErgebnisse erg = gp.BerechneJahr(false, false);
             s.gpErgebnisse = erg;
             foreach (GuenstigerpruefungZDetail d in erg.ZDetails)
             {

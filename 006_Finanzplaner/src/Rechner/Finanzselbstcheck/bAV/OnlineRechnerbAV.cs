@@ -96,7 +96,7 @@ namespace Finanzplaner.Rechner.Finanzselbstcheck.bAV
             #region Ergebnisse 3Punkte
 
             Guenstigerpruefung Guenstigerpruefung = new Guenstigerpruefung(Fall);
-            GuenstigerpruefungEingaben guenstigerpruefungEingaben = Guenstigerpruefung.fdb;
+            GuenstigerpruefungEingaben guenstigerpruefungEingaben = Guenstigerpruefung.Eingaben;
             // The evaluation year is the year after the 67th birthday. For example, born 1980
             // gives 2047 + 1 = 2048. It comes from the birth date alone.
             guenstigerpruefungEingaben.Jahr = Fall.Kunde.Geburtsdatum.AddYears(67).Year + 1;
@@ -107,11 +107,11 @@ namespace Finanzplaner.Rechner.Finanzselbstcheck.bAV
             gesetzlicheRente.ZahlungsstromAuszahlungsphase.Betrag = OnlineRechnerbAVErgebnisse.GesetzlicheRente;
             // The first run holds only the statutory pension, giving its net value without any
             // company pension.
-            Guenstigerpruefung.fdd.AddItem(gesetzlicheRente);
+            Guenstigerpruefung.Vorsorgen.AddItem(gesetzlicheRente);
 
             // If several details carry this type, the last one wins. If none does,
             // GesetzlicheRenteNetto keeps 0.
-            foreach (GuenstigerpruefungZDetail GuenstigerpruefungZDetail in Guenstigerpruefung.A(false, true).ZDetails)
+            foreach (GuenstigerpruefungZDetail GuenstigerpruefungZDetail in Guenstigerpruefung.BerechneJahr(false, true).ZDetails)
             {
                 if (GuenstigerpruefungZDetail.Vorsorgeart == eVorsorgeart.GesetzlicheAltersrente)
                 {
@@ -129,11 +129,11 @@ namespace Finanzplaner.Rechner.Finanzselbstcheck.bAV
             Direktversicherung.ZahlungsstromAuszahlungsphase.Betrag = OnlineRechnerbAVErgebnisse.bAVRente;
 
            
-            Guenstigerpruefung.fdd.AddItem(Direktversicherung);
+            Guenstigerpruefung.Vorsorgen.AddItem(Direktversicherung);
 
             // The second run holds both pensions, and both net values below come from this one
             // run.
-            foreach (GuenstigerpruefungZDetail GuenstigerpruefungZDetail in Guenstigerpruefung.A(false, true).ZDetails)
+            foreach (GuenstigerpruefungZDetail GuenstigerpruefungZDetail in Guenstigerpruefung.BerechneJahr(false, true).ZDetails)
             {
                 if (GuenstigerpruefungZDetail.Vorsorgeart == eVorsorgeart.GesetzlicheAltersrente)
                 {
