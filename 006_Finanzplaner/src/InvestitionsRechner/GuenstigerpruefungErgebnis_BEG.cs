@@ -14,16 +14,16 @@ namespace Finanzplaner.InvestitionsRechner
     [SuppressMessage("SonarLint.CodeSmellSeverity", "S117:Local variable and function parameter names should comply with a naming convention", Justification = "<Pending>")]
     public sealed class GuenstigerpruefungErgebnis_BEG : ViewModelBase
     {
-        private double A; // Altersvorsorgeaufwendungen //
-        private double B; // steuerlich abzugsfaehiger Anteil der Altersvorsorgeaufwendungen //
-        private double C; // pauschale Berücksichtigung sonstiger Vorsorgeaufwendungen //
-        private double D; // steuerlich abzugsfähiger Anteil der Altersvorsorgeaufwendungen nach Berücksichtigung der pauschalen Vorsorgeaufwendungen //
-        private double E; // sonstige Vorsorgeaufwendungen //
-        private double F; // Abziehbare sonstige Vorsorgeaufwendungen//
-        private double G; // abziehbarer Maximalwert //
-        private double H; // nach § 10 (4) EStG zu berücksichtiger Betrag //
-        private double I; // Einkommen des Steuerpflichtigen//
-        private double J; // abzugsfähiger Hoechstbetrag//
+        private double _altersvorsorgeaufwendungen; // Altersvorsorgeaufwendungen //
+        private double _steuerlichAbzugfaehig; // steuerlich abzugsfaehiger Anteil der Altersvorsorgeaufwendungen //
+        private double _vorsorgePauschale; // pauschale Berücksichtigung sonstiger Vorsorgeaufwendungen //
+        private double _abziehbare_Altersvorsorgeaufwendungen; // steuerlich abzugsfähiger Anteil der Altersvorsorgeaufwendungen nach Berücksichtigung der pauschalen Vorsorgeaufwendungen //
+        private double _sonstigeVorsorgeaufwendungen; // sonstige Vorsorgeaufwendungen //
+        private double _abziehbareSonstigeVorsorgeaufwendungen; // Abziehbare sonstige Vorsorgeaufwendungen//
+        private double _abziehbarer_Maximalwert; // abziehbarer Maximalwert //
+        private double _summe_Basisabsicherung; // nach § 10 (4) EStG zu berücksichtiger Betrag //
+        private double _einkommen; // Einkommen des Steuerpflichtigen//
+        private double _abzugsfaehiger_Hoechstbetrag; // abzugsfähiger Hoechstbetrag//
 
         public GuenstigerpruefungErgebnis_BEG()
         {
@@ -37,13 +37,13 @@ namespace Finanzplaner.InvestitionsRechner
         {
             get
             {
-                return A;
+                return _altersvorsorgeaufwendungen;
             }
             // The setters only assign the backing field and raise no change notification here, so
             // a bound view does not refresh through these properties.
             set
             {
-                A = value;
+                _altersvorsorgeaufwendungen = value;
             }
         }
 
@@ -52,11 +52,11 @@ namespace Finanzplaner.InvestitionsRechner
         {
             get
             {
-                return B;
+                return _steuerlichAbzugfaehig;
             }
             set
             {
-                B = value;
+                _steuerlichAbzugfaehig = value;
             }
         }
 
@@ -65,11 +65,11 @@ namespace Finanzplaner.InvestitionsRechner
         {
             get
             {
-                return C;
+                return _vorsorgePauschale;
             }
             set
             {
-                C = value;
+                _vorsorgePauschale = value;
             }
         }
 
@@ -78,11 +78,11 @@ namespace Finanzplaner.InvestitionsRechner
         {
             get
             {
-                return D;
+                return _abziehbare_Altersvorsorgeaufwendungen;
             }
             set
             {
-                D = value;
+                _abziehbare_Altersvorsorgeaufwendungen = value;
             }
         }
 
@@ -91,11 +91,11 @@ namespace Finanzplaner.InvestitionsRechner
         {
             get
             {
-                return E;
+                return _sonstigeVorsorgeaufwendungen;
             }
             set
             {
-                E = value;
+                _sonstigeVorsorgeaufwendungen = value;
             }
         }
 
@@ -104,11 +104,11 @@ namespace Finanzplaner.InvestitionsRechner
         {
             get
             {
-                return F;
+                return _abziehbareSonstigeVorsorgeaufwendungen;
             }
             set
             {
-                F = value;
+                _abziehbareSonstigeVorsorgeaufwendungen = value;
             }
         }
 
@@ -121,11 +121,11 @@ namespace Finanzplaner.InvestitionsRechner
         {
             get
             {
-                return G;
+                return _abziehbarer_Maximalwert;
             }
             set
             {
-                G = value;
+                _abziehbarer_Maximalwert = value;
             }
         }
 
@@ -137,11 +137,11 @@ namespace Finanzplaner.InvestitionsRechner
         {
             get
             {
-                return H;
+                return _summe_Basisabsicherung;
             }
             set
             {
-                H = value;
+                _summe_Basisabsicherung = value;
             }
         }
 
@@ -150,11 +150,11 @@ namespace Finanzplaner.InvestitionsRechner
         {
             get
             {
-                return I;
+                return _einkommen;
             }
             set
             {
-                I = value;
+                _einkommen = value;
             }
         }
 
@@ -163,11 +163,11 @@ namespace Finanzplaner.InvestitionsRechner
         {
             get
             {
-                return J;
+                return _abzugsfaehiger_Hoechstbetrag;
             }
             set
             {
-                J = value;
+                _abzugsfaehiger_Hoechstbetrag = value;
             }
         }
 
