@@ -170,7 +170,7 @@ namespace Finanzplaner.Allgemein
         /// <summary>
         /// After the adviser profile is read: its derived values follow the read inputs.
         /// </summary>
-        private void A(Vermittler vermittler, MyXmlReader reader)
+        private void AktualisiereVermittler(Vermittler vermittler, MyXmlReader reader)
         {
             vermittler.Update();
         }

@@ -1027,7 +1027,7 @@ namespace Finanzplaner.Allgemein
 
             ReadProperties(reader, data.Einstellungen.Vermittler, "/Vermittler", true);
 
-            this.A(data.Einstellungen.Vermittler, reader);
+            this.AktualisiereVermittler(data.Einstellungen.Vermittler, reader);
         }
 
         public string GetXMLString(string filename)
