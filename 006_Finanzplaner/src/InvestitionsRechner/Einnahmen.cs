@@ -659,12 +659,6 @@ namespace Finanzplaner.InvestitionsRechner
             }
         }
 
-        // Die Günstigerprüfung liest die Einkünfte je Person unter diesen Namen.
-        internal HKB J(eZuordnung zuo) => GetKundenPartnerHKB(zuo);
-        internal HKB fbi => this.mHKBKunden;
-        internal HKB B => this.mHKBPartner;
-
-
         /// <summary>
         /// Erstellt und fügt eine neue Einnahme hinzu
         /// </summary>

@@ -293,10 +293,10 @@ namespace Finanzplaner.InvestitionsRechner
 
             // Income replacement benefits and extraordinary income are taken per person and summed
             // for the household.
-            ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen = Einnahmen.J(eZuordnung.Kunde).Q;
-            ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte = Einnahmen.J(eZuordnung.Kunde).jey;
-            ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen = Einnahmen.J(eZuordnung.Partner).Q;
-            ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte = Einnahmen.J(eZuordnung.Partner).jey;
+            ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen = Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).Q;
+            ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte = Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).jey;
+            ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen = Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).Q;
+            ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte = Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).jey;
             ergebnisse.ErgebnisJahr.Einkommensersatzleistungen = ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen + ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen;
             ergebnisse.ErgebnisJahr.AusserordentlicheEinkuenfte = ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte + ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte;
 
@@ -319,10 +319,10 @@ namespace Finanzplaner.InvestitionsRechner
             BerechneSozialversicherung(ergebnisse);
 
             // Summe aus allen Einkunftsarten
-            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = Einnahmen.fbi.RB + Einnahmen.fbi.GB;
+            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = Einnahmen.mHKBKunden.RB + Einnahmen.mHKBKunden.GB;
             if (Eingaben.AnzahlPersonen == 2)
             {
-                ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = Einnahmen.B.RB + Einnahmen.B.GB;
+                ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = Einnahmen.mHKBPartner.RB + Einnahmen.mHKBPartner.GB;
             }
 
             foreach (Vorsorge vorsorge in Vorsorgen.Liste)
@@ -342,8 +342,8 @@ namespace Finanzplaner.InvestitionsRechner
 
             // This is taken before the clamp below, so it can be negative while
             // Summe_aus_allen_Einkunftsarten stops at zero.
-            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - Einnahmen.fbi.NB;
-            ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - Einnahmen.B.NB;
+            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - Einnahmen.mHKBKunden.NB;
+            ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - Einnahmen.mHKBPartner.NB;
             // Negative sums are set to zero per person before they are added, so a loss of one
             // person does not lower the other's income in the household sum.
             if (ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten < 0d)
@@ -357,10 +357,10 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten + ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten;
 
             // Altersentlastungsbetrag
-            ergebnisse.Kunde.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(Einnahmen.fbi.C + Einnahmen.fbi.E + Einnahmen.fbi.Z + Einnahmen.fbi.BB, Eingaben.Jahr, Eingaben.Kunde.Geburtsdatum);
+            ergebnisse.Kunde.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(Einnahmen.mHKBKunden.C + Einnahmen.mHKBKunden.E + Einnahmen.mHKBKunden.Z + Einnahmen.mHKBKunden.BB, Eingaben.Jahr, Eingaben.Kunde.Geburtsdatum);
             if (Eingaben.AnzahlPersonen == 2)
             {
-                ergebnisse.Partner.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(Einnahmen.B.C + Einnahmen.B.E + Einnahmen.B.Z + Einnahmen.B.BB, Eingaben.Jahr, Eingaben.Partner.Geburtsdatum);
+                ergebnisse.Partner.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(Einnahmen.mHKBPartner.C + Einnahmen.mHKBPartner.E + Einnahmen.mHKBPartner.Z + Einnahmen.mHKBPartner.BB, Eingaben.Jahr, Eingaben.Partner.Geburtsdatum);
             }
             ergebnisse.ErgebnisJahr.AltersEntlastungsbetrag = ergebnisse.Kunde.ErgebnisJahr.AltersEntlastungsbetrag + ergebnisse.Partner.ErgebnisJahr.AltersEntlastungsbetrag;
 
@@ -574,8 +574,8 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.ErgebnisJahr.SteuerplichtigeEinkuenfte = ergebnisse.Kunde.ErgebnisJahr.SteuerplichtigeEinkuenfte + ergebnisse.Partner.ErgebnisJahr.SteuerplichtigeEinkuenfte;
 
             // Außergewöhnliche Belastungen
-            double belastungKunde = Einnahmen.J(eZuordnung.Kunde).U;
-            double belastungPartner = Einnahmen.J(eZuordnung.Partner).U;
+            double belastungKunde = Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).U;
+            double belastungPartner = Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).U;
             if (belastungKunde > 0d)
             {
                 // The reasonable burden is a percentage of the person's own total income. At 5 %
@@ -700,7 +700,7 @@ namespace Finanzplaner.InvestitionsRechner
 
             if (Fall.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommen != 0d && Eingaben.Jahr < Fall.Ergebnisse.Rentenbeginnzeitpunkt.Year)
             {
-                ergebnisse.GPDetails.J(Fall.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommen);
+                ergebnisse.GPDetails.UebertrageEinkommensabweichung(Fall.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommen);
             }
             // For unmarried couples the deviation applies per person, each only before that
             // person's desired pension start year.
@@ -708,11 +708,11 @@ namespace Finanzplaner.InvestitionsRechner
             {
                 if (Fall.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommenKunde != 0d && Eingaben.Jahr < Fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year)
                 {
-                    ergebnisse.Kunde.GPDetails.J(Fall.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommenKunde);
+                    ergebnisse.Kunde.GPDetails.UebertrageEinkommensabweichung(Fall.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommenKunde);
                 }
                 if (Fall.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommenPartner != 0d && Eingaben.Jahr < Fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.Year)
                 {
-                    ergebnisse.Partner.GPDetails.J(Fall.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommenPartner);
+                    ergebnisse.Partner.GPDetails.UebertrageEinkommensabweichung(Fall.Ergebnisse.AbweichungZuVersteuerndesJahreseinkommenPartner);
                 }
             }
 
@@ -937,7 +937,7 @@ namespace Finanzplaner.InvestitionsRechner
                         if (beitrag > ergebnisse.Kunde.MaximalBeitrag_Riesterrente)
                         {
                             beitrag = ergebnisse.Kunde.MaximalBeitrag_Riesterrente;
-                            vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege.J(Eingaben.Jahr, beitrag, true);
+                            vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege.SetzeJahreswert(Eingaben.Jahr, beitrag, true);
                             vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.aktuellerWert = beitrag;
                         }
                         riesterKunde += beitrag;
@@ -948,7 +948,7 @@ namespace Finanzplaner.InvestitionsRechner
                         if (beitrag > ergebnisse.Partner.MaximalBeitrag_Riesterrente)
                         {
                             beitrag = ergebnisse.Partner.MaximalBeitrag_Riesterrente;
-                            vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege.J(Eingaben.Jahr, beitrag, true);
+                            vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege.SetzeJahreswert(Eingaben.Jahr, beitrag, true);
                             vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.aktuellerWert = beitrag;
                         }
                         riesterPartner += beitrag;
@@ -1343,7 +1343,7 @@ namespace Finanzplaner.InvestitionsRechner
             }
 
             // Pauschal mit 20 % versteuerte Einkünfte
-            ergebnisse.Pauschal_Steuerpflichtig_20Prozent = Einnahmen.J(eZuordnung.Kunde).KB + Einnahmen.J(eZuordnung.Kunde).LB + Einnahmen.J(eZuordnung.Partner).KB + Einnahmen.J(eZuordnung.Partner).LB;
+            ergebnisse.Pauschal_Steuerpflichtig_20Prozent = Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).KB + Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).LB + Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).KB + Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).LB;
             // A flat 20 % tax on these incomes is added on top of the assessed tax, with Soli and
             // church tax as percentages of it. Example: 1,000 gives 200 tax, and a Soli rate of
             // 5.5 adds 11.
@@ -1362,7 +1362,7 @@ namespace Finanzplaner.InvestitionsRechner
 
             // Minijob pay is collected here and added to the net income further down, not to the
             // taxable sums.
-            ergebnisse.MinijobberGehalt = Einnahmen.fbi.J + Einnahmen.fbi.K + Einnahmen.B.J + Einnahmen.B.K;
+            ergebnisse.MinijobberGehalt = Einnahmen.mHKBKunden.J + Einnahmen.mHKBKunden.K + Einnahmen.mHKBPartner.J + Einnahmen.mHKBPartner.K;
             BerechneMonatsrechnung(ergebnisse);
 
             ergebnisse.ZinsenAusLiquidesVermoegen = 0d;

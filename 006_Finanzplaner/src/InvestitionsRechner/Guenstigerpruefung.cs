@@ -143,7 +143,7 @@ namespace Finanzplaner.InvestitionsRechner
                                 // contribution is cut to 4,000 and the budget ends at 0.
                                 if (AGZuschuss > maxima.MaximalBeitrag_Direktversicherung)
                                 {
-                                    vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.BetraegeAG.J(Eingaben.Jahr, maxima.MaximalBeitrag_Direktversicherung, true);
+                                    vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.BetraegeAG.SetzeJahreswert(Eingaben.Jahr, maxima.MaximalBeitrag_Direktversicherung, true);
                                     vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.aktuellerWert = maxima.MaximalBeitrag_Direktversicherung;
                                     maxima.MaximalBeitrag_Direktversicherung = 0;
                                 }
@@ -154,7 +154,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                                 if (eigenerBeitrag > maxima.MaximalBeitrag_Direktversicherung)
                                 {
-                                    vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege.J(Eingaben.Jahr, maxima.MaximalBeitrag_Direktversicherung, true);
+                                    vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege.SetzeJahreswert(Eingaben.Jahr, maxima.MaximalBeitrag_Direktversicherung, true);
                                     // If both the subsidy and the own contribution were cut, this
                                     // overwrites the value set for the subsidy, so aktuellerWert
                                     // ends up holding the capped own contribution.
@@ -259,7 +259,7 @@ namespace Finanzplaner.InvestitionsRechner
                                 // room is then either set to zero or reduced by the contribution.
                                 if (vorsorge.J(Eingaben.Jahr) > result.Maximaler_Beitrag_fuer_neue_Basis_Rente)
                                 {
-                                    vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege.J(Eingaben.Jahr, result.Maximaler_Beitrag_fuer_neue_Basis_Rente, true);
+                                    vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege.SetzeJahreswert(Eingaben.Jahr, result.Maximaler_Beitrag_fuer_neue_Basis_Rente, true);
                                     vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.aktuellerWert = result.Maximaler_Beitrag_fuer_neue_Basis_Rente;
                                     result.Maximaler_Beitrag_fuer_neue_Basis_Rente = 0;
                                 }
@@ -467,7 +467,7 @@ namespace Finanzplaner.InvestitionsRechner
         {
             GuenstigerpruefungErgebnisPerson person = zuordnung == eZuordnung.Kunde ? results.Kunde : results.Partner;
             GuenstigerpruefungEingabenPerson eingabenPerson = zuordnung == eZuordnung.Kunde ? Eingaben.Kunde : Eingaben.Partner;
-            var hkb = Einnahmen.J(zuordnung);
+            var hkb = Einnahmen.GetKundenPartnerHKB(zuordnung);
             double rvSatz = Rechengroessen.RV_Satz(Eingaben.Jahr);
             double bezugsgroesse = Rechengroessen.Bezugsgroesse(Eingaben.Jahr, eingabenPerson.Bundesland, Fall.BezugsgroesseSteigerung);
             System.Collections.Generic.List<string> teile = new System.Collections.Generic.List<string>();
@@ -505,7 +505,7 @@ namespace Finanzplaner.InvestitionsRechner
 
         private void SetzePersonenwerte(GuenstigerpruefungErgebnisPerson person, Erwachsener erwachsener, eZuordnung zuordnung)
         {
-            var hkb = Einnahmen.J(zuordnung);
+            var hkb = Einnahmen.GetKundenPartnerHKB(zuordnung);
             if (erwachsener != null)
             {
                 person.RentenbeginnZeitpunkt = Rentenangaben.RentenbeginnZeitpunktFuerBerechnung(erwachsener.Rentenangaben);
@@ -553,7 +553,7 @@ namespace Finanzplaner.InvestitionsRechner
         /// </summary>
         private void SetzeSVPflichtigeEinkommen(GuenstigerpruefungErgebnisse ergebnis, GuenstigerpruefungErgebnisPerson ausgabenPerson, eZuordnung zuordnung)
         {
-            var hkb = Einnahmen.J(zuordnung);
+            var hkb = Einnahmen.GetKundenPartnerHKB(zuordnung);
             double bbg = zuordnung == eZuordnung.Kunde ? ergebnis.BBG_SV_Kunde : ergebnis.BBG_SV_Partner;
             double entgelt = hkb.C + hkb.O + hkb.P + hkb.OB + GetSvpflichtigesAusbildungsgehalt(zuordnung) + ausgabenPerson.ZVKSVPflichtig - ausgabenPerson.bAV_Anteil_SV_Anrechnungsfähig;
             ausgabenPerson.RV_pflichtiges_Einkommen = Math.Max(0d, Math.Min(entgelt + hkb.BruttogehaltVorstandRVpflichtig, bbg));
@@ -584,7 +584,7 @@ namespace Finanzplaner.InvestitionsRechner
 
         private double BerechneRentenversicherungPerson(GuenstigerpruefungErgebnisse ergebnisse, GuenstigerpruefungErgebnisPerson person, eZuordnung zuordnung, double bbg)
         {
-            var hkb = Einnahmen.J(zuordnung);
+            var hkb = Einnahmen.GetKundenPartnerHKB(zuordnung);
             GuenstigerpruefungEingabenPerson eingabenPerson = zuordnung == eZuordnung.Kunde ? Eingaben.Kunde : Eingaben.Partner;
             double rvSatz = ergebnisse.RV_Satz * 0.01;
             double bezugsgroesseJahr = Rechengroessen.Bezugsgroesse(Eingaben.Jahr, eingabenPerson.Bundesland, Fall.BezugsgroesseSteigerung) * 12d;
@@ -880,7 +880,7 @@ namespace Finanzplaner.InvestitionsRechner
         /// </summary>
         private double GetSvpflichtigesAusbildungsgehalt(eZuordnung zuordnung)
         {
-            return Einnahmen.J(zuordnung).BruttogehaltAusbildung;
+            return Einnahmen.GetKundenPartnerHKB(zuordnung).BruttogehaltAusbildung;
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace Finanzplaner.InvestitionsRechner
         /// Überträgt die Abweichung zwischen dem aus den Eingaben berechneten und dem vorgegebenen
         /// zu versteuernden Einkommen auf das Einkommen jedes Rechtsstands.
         /// </summary>
-        public void J(double abweichung)
+        public void UebertrageEinkommensabweichung(double abweichung)
         {
             Ergebnis_AltesRecht.Einkommen += abweichung;
             Ergebnis_NeuesRecht.Einkommen += abweichung;

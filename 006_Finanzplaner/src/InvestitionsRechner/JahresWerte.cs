@@ -13,7 +13,7 @@ namespace Finanzplaner.InvestitionsRechner
         /// <summary>
         /// Whether the year has an entry.
         /// </summary>
-        public bool K(int jahr)
+        public bool HatJahr(int jahr)
         {
             return JahresBetraege.Any(j => j.Jahr == jahr);
         }
@@ -23,7 +23,7 @@ namespace Finanzplaner.InvestitionsRechner
         /// is spread evenly over its twelve months; without, the months stay as they are and the
         /// caller fills them.
         /// </summary>
-        public void J(int jahr, double wert, bool monateVerteilen = true)
+        public void SetzeJahreswert(int jahr, double wert, bool monateVerteilen = true)
         {
             JahresWert jw = JahresBetraege.FirstOrDefault(j => j.Jahr == jahr);
             if (jw == null)
@@ -48,8 +48,8 @@ namespace Finanzplaner.InvestitionsRechner
         /// </summary>
         internal void Addiere(int jahr, int monat, double betrag)
         {
-            if (!K(jahr))
-                J(jahr, 0);
+            if (!HatJahr(jahr))
+                SetzeJahreswert(jahr, 0);
             JahresWert jw = JahresBetraege.First(j => j.Jahr == jahr);
             jw.Monate[monat - 1] += betrag;
             jw.Wert += betrag;

@@ -110,13 +110,13 @@ namespace Finanzplaner.Rechner
                     }
                 }
 
-                if (!kaufkraftKapitalBedarf.K(mmm.Year))
+                if (!kaufkraftKapitalBedarf.HatJahr(mmm.Year))
                 {
-                    kaufkraftKapitalBedarf.J(mmm.Year, 0);
+                    kaufkraftKapitalBedarf.SetzeJahreswert(mmm.Year, 0);
                 }
 
                 // The year total gets this month's amount before the survivor cut below.
-                kaufkraftKapitalBedarf.J(mmm.Year,
+                kaufkraftKapitalBedarf.SetzeJahreswert(mmm.Year,
                     (kaufkraftKapitalBedarf.GetJahresWert(mmm.Year) + gewKaufkraft), false);
                 if (mmm == bbm1)
                 {
