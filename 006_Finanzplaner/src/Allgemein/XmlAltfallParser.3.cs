@@ -640,12 +640,12 @@ public sealed partial class XmlAltfallParser : ViewModelBase
 
     /// <summary>
     /// Collects one expense. Amount, assignment and description go straight into ausgabe, while
-    /// note fragments only accumulate in txt. AddNotiz never touches ausgabe.
+    /// note fragments only accumulate in notiz. AddNotiz never touches ausgabe.
     /// </summary>
     private sealed class AusgabeSetter
     {
         public Ausgabe ausgabe;
-        public string txt;
+        public string notiz;
 
         internal void SetBetrag(double wert)
         {
@@ -663,13 +663,13 @@ public sealed partial class XmlAltfallParser : ViewModelBase
         }
 
         /// <summary>
-        /// Fragments are joined with no separator, so "ab" followed by "cd" gives "abcd". While txt
+        /// Fragments are joined with no separator, so "ab" followed by "cd" gives "abcd". While notiz
         /// is still null, C# string concatenation treats it as empty, so the first call simply
         /// stores wert.
         /// </summary>
         internal void AddNotiz(string wert)
         {
-            txt += wert;
+            notiz += wert;
         }
     }
 
