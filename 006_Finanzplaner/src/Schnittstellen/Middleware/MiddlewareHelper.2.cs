@@ -183,8 +183,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
             String hersteller_modell = vrwHersteller + " " + vrwModell;
             var dingelChen = new List<String> { hersteller_modell.Trim(), vrwKennzeichen };
             dingelChen = dingelChen.Where(x => !string.IsNullOrEmpty(x)).ToList();
-            var result = String.Join(", ", dingelChen);
-            return result;
+            return String.Join(", ", dingelChen);
         }
         public static string GetKfzBeschreibungFromDetails(MiddlewareModel.Vertragsdaten.VertragsDetails.KFZHaftpflichtDetails details)
         {
