@@ -892,23 +892,5 @@ namespace Finanzplaner
 
         return 0;
     }
-
-    #region Namen, unter denen die Günstigerprüfung den Rechner nutzt
-
-    internal RiesterEingaben fgw { get => Eingaben; set => Eingaben = value; }
-    internal Finanzplaner.InvestitionsRechner.RiesterErgebnis fgx { get => Ergebnis; set => Ergebnis = value; }
-    internal Finanzplaner.Kundenverwaltung.Kinder fgy { get => Kinder; set => Kinder = value; }
-
-    internal void A(Finanzplaner.Kundenverwaltung.Fall fall)
-    {
-        UebernehmeFall(fall);
-    }
-
-    internal void A(bool mitSteuerberechnung, Finanzplaner.eZuordnung zuordnung)
-    {
-        Berechnen(mitSteuerberechnung, zuordnung);
-    }
-
-    #endregion
     }
 }

@@ -39,22 +39,5 @@ namespace Finanzplaner
             Kunde = new RiesterPersonEingaben();
             Partner = new RiesterPersonEingaben();
         }
-
-        #region Namen, unter denen die Günstigerprüfung die Felder setzt
-
-        internal int A { get => Jahr; set => Jahr = value; }
-        internal bool B { get => Kirchensteuerpflichtig; set => Kirchensteuerpflichtig = value; }
-        internal double C { get => Einkommensersatzleistungen; set => Einkommensersatzleistungen = value; }
-        internal double D { get => AusserordentlicheEinkuenfte; set => AusserordentlicheEinkuenfte = value; }
-        internal double E { get => InflationierungSteuertabelle; set => InflationierungSteuertabelle = value; }
-        internal bool fha { get => Zusammenveranlagung; set => Zusammenveranlagung = value; }
-        internal double fhb { get => Mindesteigenbeitrag; set => Mindesteigenbeitrag = value; }
-        internal eBundesland fhd { get => Bundesland; set => Bundesland = value; }
-        internal RiesterPersonEingaben fhg { get => Kunde; set => Kunde = value; }
-        internal RiesterPersonEingaben fhh { get => Partner; set => Partner = value; }
-        internal double fhi { get => Einkommen; set => Einkommen = value; }
-        internal eZuordnung fhj { get => Zuordnung; set => Zuordnung = value; }
-
-        #endregion
     }
 }

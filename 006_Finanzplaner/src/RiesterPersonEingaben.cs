@@ -29,18 +29,5 @@ namespace Finanzplaner
         /// <summary>Erstes und letztes Jahr der Förderung.</summary>
         public int StartJahr;
         public int EndJahr;
-
-        #region Namen, unter denen die Günstigerprüfung die Felder setzt
-
-        internal double C { get => Beitrag; set => Beitrag = value; }
-        internal int fhm { get => StartJahr; set => StartJahr = value; }
-        internal int fhn { get => EndJahr; set => EndJahr = value; }
-        internal eRiesterEigenbeitragsErmittlung fho { get => Ermittlung; set => Ermittlung = value; }
-        internal bool fhp { get => Pflichtversichert; set => Pflichtversichert = value; }
-        internal double fhq { get => VorjahresEinkommen; set => VorjahresEinkommen = value; }
-        internal bool fhs { get => Berufseinsteiger; set => Berufseinsteiger = value; }
-        internal bool fht { get => Steuerpflichtig; set => Steuerpflichtig = value; }
-
-        #endregion
     }
 }

@@ -964,48 +964,48 @@ namespace Finanzplaner.InvestitionsRechner
             {
                 // Zulagen and the special-expense deduction are computed only when a Riester
                 // contribution remains after capping.
-                fdj.A(fdh);
-                fdj.fgy = fdf;
-                fdj.fgw.A = fdb.Jahr;
-                fdj.fgw.fhb = 60d;
-                fdj.fgw.E = fdb.Inflationierung_Steuertabelle;
+                fdj.UebernehmeFall(fdh);
+                fdj.Kinder = fdf;
+                fdj.Eingaben.Jahr = fdb.Jahr;
+                fdj.Eingaben.Mindesteigenbeitrag = 60d;
+                fdj.Eingaben.InflationierungSteuertabelle = fdb.Inflationierung_Steuertabelle;
                 if (fdb.Familienstand == eFamilienstand.eheaehnlicheGemeinschaft)
                 {
-                    fdj.fgw.fha = false;
+                    fdj.Eingaben.Zusammenveranlagung = false;
                     if (riesterKunde > 0d)
                     {
-                        fdj.fgw.fhj = eZuordnung.Kunde;
-                        fdj.fgw.fhd = fdb.Kunde.BundeslandFuerKirchensteuer;
-                        fdj.fgw.B = fdb.Kunde.Kirchensteuerpflichtig;
-                        fdj.fgw.fhi = ergebnisse.Kunde.ErgebnisJahr.Einkommen;
-                        fdj.fgw.C = ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen;
-                        fdj.fgw.D = ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte;
-                        fdj.fgw.fhg.fhq = fdb.Kunde.RV_pflichtiges_Einkommen_Vorjahr;
-                        fdj.fgw.fhg.fho = fdb.VorgabeBestehenderRiesterVertraege;
-                        fdj.fgw.fhg.fhp = fdh.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt;
+                        fdj.Eingaben.Zuordnung = eZuordnung.Kunde;
+                        fdj.Eingaben.Bundesland = fdb.Kunde.BundeslandFuerKirchensteuer;
+                        fdj.Eingaben.Kirchensteuerpflichtig = fdb.Kunde.Kirchensteuerpflichtig;
+                        fdj.Eingaben.Einkommen = ergebnisse.Kunde.ErgebnisJahr.Einkommen;
+                        fdj.Eingaben.Einkommensersatzleistungen = ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen;
+                        fdj.Eingaben.AusserordentlicheEinkuenfte = ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte;
+                        fdj.Eingaben.Kunde.VorjahresEinkommen = fdb.Kunde.RV_pflichtiges_Einkommen_Vorjahr;
+                        fdj.Eingaben.Kunde.Ermittlung = fdb.VorgabeBestehenderRiesterVertraege;
+                        fdj.Eingaben.Kunde.Pflichtversichert = fdh.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt;
                         // The Berufseinsteigerbonus setting is passed only in the forecast year;
                         // in later years it is false.
                         if (fdb.Prognosedatum.Year == fdb.Jahr)
                         {
-                            fdj.fgw.fhg.fhs = fdh.Kunde.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
+                            fdj.Eingaben.Kunde.Berufseinsteiger = fdh.Kunde.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
                         }
                         else
                         {
-                            fdj.fgw.fhg.fhs = false;
+                            fdj.Eingaben.Kunde.Berufseinsteiger = false;
                         }
-                        fdj.fgw.fhg.C = riesterKunde;
-                        fdj.fgw.fhg.fht = true;
-                        fdj.fgw.fhg.fhm = fdb.Jahr;
-                        fdj.fgw.fhg.fhn = fdb.Jahr + 1;
-                        fdj.A(true, eZuordnung.Kunde);
+                        fdj.Eingaben.Kunde.Beitrag = riesterKunde;
+                        fdj.Eingaben.Kunde.Steuerpflichtig = true;
+                        fdj.Eingaben.Kunde.StartJahr = fdb.Jahr;
+                        fdj.Eingaben.Kunde.EndJahr = fdb.Jahr + 1;
+                        fdj.Berechnen(true, eZuordnung.Kunde);
 
-                        if (ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente < fdj.fgx.Kunde.Sparleistung)
+                        if (ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente < fdj.Ergebnis.Kunde.Sparleistung)
                         {
-                            ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Kunde.Sparleistung;
+                            ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = fdj.Ergebnis.Kunde.Sparleistung;
                         }
-                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Kunde.Sparleistung;
-                        ergebnisse.Kunde.ErgebnisJahr.SteuerersparnisDurchZulagen = fdj.fgx.SteuerersparnisAusSonderausgabe;
-                        ergebnisse.Kunde.ErgebnisJahr.AbzugBeiEinkommensteuer = fdj.fgx.AbzugBeiEinkommensteuer;
+                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = fdj.Ergebnis.Kunde.Sparleistung;
+                        ergebnisse.Kunde.ErgebnisJahr.SteuerersparnisDurchZulagen = fdj.Ergebnis.SteuerersparnisAusSonderausgabe;
+                        ergebnisse.Kunde.ErgebnisJahr.AbzugBeiEinkommensteuer = fdj.Ergebnis.AbzugBeiEinkommensteuer;
                         if (ergebnisse.Kunde.ErgebnisJahr.AbzugBeiEinkommensteuer)
                         {
                             ergebnisse.Kunde.ErgebnisJahr.Beitrag_RiesterrenteAbzugsfaehig = ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente;
@@ -1014,28 +1014,28 @@ namespace Finanzplaner.InvestitionsRechner
                         {
                             ergebnisse.Kunde.ErgebnisJahr.Beitrag_RiesterrenteAbzugsfaehig = 0d;
                         }
-                        ergebnisse.Kunde.ErgebnisJahr.ESt = fdj.fgx.Einkommensteuer;
-                        ergebnisse.Kunde.ErgebnisJahr.ESt5telR = fdj.fgx.Einkommensteuer5telR;
-                        ergebnisse.Kunde.ErgebnisJahr.SteuerTabelle = fdj.fgx.SteuerTabelle;
-                        ergebnisse.Kunde.ErgebnisJahr.Soli = fdj.fgx.Soli;
-                        ergebnisse.Kunde.ErgebnisJahr.KiSt = fdj.fgx.KiSt;
+                        ergebnisse.Kunde.ErgebnisJahr.ESt = fdj.Ergebnis.Einkommensteuer;
+                        ergebnisse.Kunde.ErgebnisJahr.ESt5telR = fdj.Ergebnis.Einkommensteuer5telR;
+                        ergebnisse.Kunde.ErgebnisJahr.SteuerTabelle = fdj.Ergebnis.SteuerTabelle;
+                        ergebnisse.Kunde.ErgebnisJahr.Soli = fdj.Ergebnis.Soli;
+                        ergebnisse.Kunde.ErgebnisJahr.KiSt = fdj.Ergebnis.KiSt;
                         // Total tax is rebuilt from the three parts returned by the Riester run.
                         // This replaces this person's result from the separate assessment.
                         ergebnisse.Kunde.ErgebnisJahr.Einkommensteuer_Inkl_Soli_und_Kist = ergebnisse.Kunde.ErgebnisJahr.ESt + ergebnisse.Kunde.ErgebnisJahr.Soli + ergebnisse.Kunde.ErgebnisJahr.KiSt;
-                        ergebnisse.Kunde.ErgebnisJahr.Durchschnittssteuersatz = fdj.fgx.Durchschnittssteuersatz;
-                        ergebnisse.Kunde.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = fdj.fgx.Kunde.Grundzulage + fdj.fgx.Kunde.Kinderzulage;
-                        ergebnisse.Kunde.Grundzulage_Riester = fdj.fgx.Kunde.Grundzulage;
-                        ergebnisse.Kunde.Kinderzulage_Riester = fdj.fgx.Kunde.Kinderzulage;
-                        ergebnisse.Kunde.ErgebnisJahr.KinderGeld = fdj.fgx.Kindergeld;
-                        ergebnisse.Kunde.ErgebnisJahr.Grenzsteuersatz = fdj.fgx.Grenzsteuersatz;
-                        ergebnisse.Kunde.ErgebnisJahr.Einkommen = fdj.fgx.Einkommen;
-                        ergebnisse.Kunde.RueckzahlungKindergeld = fdj.fgx.RueckzahlungKindergeld;
-                        ergebnisse.Kunde.ErgebnisJahr.KinderFreibetragInEuro = fdj.fgx.KinderFreibetragInEuro;
-                        ergebnisse.Kunde.ErgebnisJahr.zu_versteuerndes_Einkommen = fdj.fgx.Einkommen;
-                        ergebnisse.Kunde.ErgebnisJahr.ErgebnisGPKindergeldText = fdj.fgx.ErgebnisGPKindergeldText;
+                        ergebnisse.Kunde.ErgebnisJahr.Durchschnittssteuersatz = fdj.Ergebnis.Durchschnittssteuersatz;
+                        ergebnisse.Kunde.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = fdj.Ergebnis.Kunde.Grundzulage + fdj.Ergebnis.Kunde.Kinderzulage;
+                        ergebnisse.Kunde.Grundzulage_Riester = fdj.Ergebnis.Kunde.Grundzulage;
+                        ergebnisse.Kunde.Kinderzulage_Riester = fdj.Ergebnis.Kunde.Kinderzulage;
+                        ergebnisse.Kunde.ErgebnisJahr.KinderGeld = fdj.Ergebnis.Kindergeld;
+                        ergebnisse.Kunde.ErgebnisJahr.Grenzsteuersatz = fdj.Ergebnis.Grenzsteuersatz;
+                        ergebnisse.Kunde.ErgebnisJahr.Einkommen = fdj.Ergebnis.Einkommen;
+                        ergebnisse.Kunde.RueckzahlungKindergeld = fdj.Ergebnis.RueckzahlungKindergeld;
+                        ergebnisse.Kunde.ErgebnisJahr.KinderFreibetragInEuro = fdj.Ergebnis.KinderFreibetragInEuro;
+                        ergebnisse.Kunde.ErgebnisJahr.zu_versteuerndes_Einkommen = fdj.Ergebnis.Einkommen;
+                        ergebnisse.Kunde.ErgebnisJahr.ErgebnisGPKindergeldText = fdj.Ergebnis.ErgebnisGPKindergeldText;
                         if (ergebnisse.Kunde.RueckzahlungKindergeld)
                         {
-                            ergebnisse.Kunde.ErgebnisJahr.KinderFreibetragInEuro = fdj.fgx.KinderFreibetragInEuro;
+                            ergebnisse.Kunde.ErgebnisJahr.KinderFreibetragInEuro = fdj.Ergebnis.KinderFreibetragInEuro;
                             ergebnisse.Kunde.ErgebnisJahr.zu_versteuerndes_Einkommen -= ergebnisse.Kunde.ErgebnisJahr.KinderFreibetragInEuro;
                             ergebnisse.Kunde.ErgebnisJahr.KinderGeld = 0d;
                         }
@@ -1056,36 +1056,36 @@ namespace Finanzplaner.InvestitionsRechner
 
                     if (riesterPartner > 0d)
                     {
-                        fdj.fgw.fhj = eZuordnung.Partner;
-                        fdj.fgw.fhd = fdb.Partner.BundeslandFuerKirchensteuer;
-                        fdj.fgw.B = fdb.Partner.Kirchensteuerpflichtig;
-                        fdj.fgw.fhi = ergebnisse.Partner.ErgebnisJahr.Einkommen;
-                        fdj.fgw.C = ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen;
-                        fdj.fgw.D = ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte;
-                        fdj.fgw.fhh.fhq = fdb.Partner.RV_pflichtiges_Einkommen_Vorjahr;
-                        fdj.fgw.fhh.fho = fdb.VorgabeBestehenderRiesterVertraege;
-                        fdj.fgw.fhh.fhp = fdh.Partner.Riesterangaben.UnmittelbarZulagenberechtigt;
+                        fdj.Eingaben.Zuordnung = eZuordnung.Partner;
+                        fdj.Eingaben.Bundesland = fdb.Partner.BundeslandFuerKirchensteuer;
+                        fdj.Eingaben.Kirchensteuerpflichtig = fdb.Partner.Kirchensteuerpflichtig;
+                        fdj.Eingaben.Einkommen = ergebnisse.Partner.ErgebnisJahr.Einkommen;
+                        fdj.Eingaben.Einkommensersatzleistungen = ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen;
+                        fdj.Eingaben.AusserordentlicheEinkuenfte = ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte;
+                        fdj.Eingaben.Partner.VorjahresEinkommen = fdb.Partner.RV_pflichtiges_Einkommen_Vorjahr;
+                        fdj.Eingaben.Partner.Ermittlung = fdb.VorgabeBestehenderRiesterVertraege;
+                        fdj.Eingaben.Partner.Pflichtversichert = fdh.Partner.Riesterangaben.UnmittelbarZulagenberechtigt;
                         if (fdb.Prognosedatum.Year == fdb.Jahr)
                         {
-                            fdj.fgw.fhh.fhs = fdh.Partner.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
+                            fdj.Eingaben.Partner.Berufseinsteiger = fdh.Partner.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
                         }
                         else
                         {
-                            fdj.fgw.fhh.fhs = false;
+                            fdj.Eingaben.Partner.Berufseinsteiger = false;
                         }
-                        fdj.fgw.fhh.C = riesterPartner;
-                        fdj.fgw.fhh.fht = true;
-                        fdj.fgw.fhh.fhm = fdb.Jahr;
-                        fdj.fgw.fhh.fhn = fdb.Jahr + 1;
-                        fdj.A(true, eZuordnung.Partner);
+                        fdj.Eingaben.Partner.Beitrag = riesterPartner;
+                        fdj.Eingaben.Partner.Steuerpflichtig = true;
+                        fdj.Eingaben.Partner.StartJahr = fdb.Jahr;
+                        fdj.Eingaben.Partner.EndJahr = fdb.Jahr + 1;
+                        fdj.Berechnen(true, eZuordnung.Partner);
 
-                        if (ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente < fdj.fgx.Partner.Sparleistung)
+                        if (ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente < fdj.Ergebnis.Partner.Sparleistung)
                         {
-                            ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Partner.Sparleistung;
+                            ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = fdj.Ergebnis.Partner.Sparleistung;
                         }
-                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Partner.Sparleistung;
-                        ergebnisse.Partner.ErgebnisJahr.SteuerersparnisDurchZulagen = fdj.fgx.SteuerersparnisAusSonderausgabe;
-                        ergebnisse.Partner.ErgebnisJahr.AbzugBeiEinkommensteuer = fdj.fgx.AbzugBeiEinkommensteuer;
+                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = fdj.Ergebnis.Partner.Sparleistung;
+                        ergebnisse.Partner.ErgebnisJahr.SteuerersparnisDurchZulagen = fdj.Ergebnis.SteuerersparnisAusSonderausgabe;
+                        ergebnisse.Partner.ErgebnisJahr.AbzugBeiEinkommensteuer = fdj.Ergebnis.AbzugBeiEinkommensteuer;
                         if (ergebnisse.Partner.ErgebnisJahr.AbzugBeiEinkommensteuer)
                         {
                             ergebnisse.Partner.ErgebnisJahr.Beitrag_RiesterrenteAbzugsfaehig = ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente;
@@ -1094,26 +1094,26 @@ namespace Finanzplaner.InvestitionsRechner
                         {
                             ergebnisse.Partner.ErgebnisJahr.Beitrag_RiesterrenteAbzugsfaehig = 0d;
                         }
-                        ergebnisse.Partner.ErgebnisJahr.ESt = fdj.fgx.Einkommensteuer;
-                        ergebnisse.Partner.ErgebnisJahr.ESt5telR = fdj.fgx.Einkommensteuer5telR;
-                        ergebnisse.Partner.ErgebnisJahr.SteuerTabelle = fdj.fgx.SteuerTabelle;
-                        ergebnisse.Partner.ErgebnisJahr.Soli = fdj.fgx.Soli;
-                        ergebnisse.Partner.ErgebnisJahr.KiSt = fdj.fgx.KiSt;
+                        ergebnisse.Partner.ErgebnisJahr.ESt = fdj.Ergebnis.Einkommensteuer;
+                        ergebnisse.Partner.ErgebnisJahr.ESt5telR = fdj.Ergebnis.Einkommensteuer5telR;
+                        ergebnisse.Partner.ErgebnisJahr.SteuerTabelle = fdj.Ergebnis.SteuerTabelle;
+                        ergebnisse.Partner.ErgebnisJahr.Soli = fdj.Ergebnis.Soli;
+                        ergebnisse.Partner.ErgebnisJahr.KiSt = fdj.Ergebnis.KiSt;
                         ergebnisse.Partner.ErgebnisJahr.Einkommensteuer_Inkl_Soli_und_Kist = ergebnisse.Partner.ErgebnisJahr.ESt + ergebnisse.Partner.ErgebnisJahr.Soli + ergebnisse.Partner.ErgebnisJahr.KiSt;
-                        ergebnisse.Partner.ErgebnisJahr.Durchschnittssteuersatz = fdj.fgx.Durchschnittssteuersatz;
-                        ergebnisse.Partner.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = fdj.fgx.Partner.Grundzulage + fdj.fgx.Partner.Kinderzulage;
-                        ergebnisse.Partner.Grundzulage_Riester = fdj.fgx.Partner.Grundzulage;
-                        ergebnisse.Partner.Kinderzulage_Riester = fdj.fgx.Partner.Kinderzulage;
-                        ergebnisse.Partner.ErgebnisJahr.KinderGeld = fdj.fgx.Kindergeld;
-                        ergebnisse.Partner.ErgebnisJahr.Grenzsteuersatz = fdj.fgx.Grenzsteuersatz;
-                        ergebnisse.Partner.ErgebnisJahr.Einkommen = fdj.fgx.Einkommen;
-                        ergebnisse.Partner.RueckzahlungKindergeld = fdj.fgx.RueckzahlungKindergeld;
-                        ergebnisse.Partner.ErgebnisJahr.KinderFreibetragInEuro = fdj.fgx.KinderFreibetragInEuro;
-                        ergebnisse.Partner.ErgebnisJahr.zu_versteuerndes_Einkommen = fdj.fgx.Einkommen;
-                        ergebnisse.Partner.ErgebnisJahr.ErgebnisGPKindergeldText = fdj.fgx.ErgebnisGPKindergeldText;
+                        ergebnisse.Partner.ErgebnisJahr.Durchschnittssteuersatz = fdj.Ergebnis.Durchschnittssteuersatz;
+                        ergebnisse.Partner.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = fdj.Ergebnis.Partner.Grundzulage + fdj.Ergebnis.Partner.Kinderzulage;
+                        ergebnisse.Partner.Grundzulage_Riester = fdj.Ergebnis.Partner.Grundzulage;
+                        ergebnisse.Partner.Kinderzulage_Riester = fdj.Ergebnis.Partner.Kinderzulage;
+                        ergebnisse.Partner.ErgebnisJahr.KinderGeld = fdj.Ergebnis.Kindergeld;
+                        ergebnisse.Partner.ErgebnisJahr.Grenzsteuersatz = fdj.Ergebnis.Grenzsteuersatz;
+                        ergebnisse.Partner.ErgebnisJahr.Einkommen = fdj.Ergebnis.Einkommen;
+                        ergebnisse.Partner.RueckzahlungKindergeld = fdj.Ergebnis.RueckzahlungKindergeld;
+                        ergebnisse.Partner.ErgebnisJahr.KinderFreibetragInEuro = fdj.Ergebnis.KinderFreibetragInEuro;
+                        ergebnisse.Partner.ErgebnisJahr.zu_versteuerndes_Einkommen = fdj.Ergebnis.Einkommen;
+                        ergebnisse.Partner.ErgebnisJahr.ErgebnisGPKindergeldText = fdj.Ergebnis.ErgebnisGPKindergeldText;
                         if (ergebnisse.Partner.RueckzahlungKindergeld)
                         {
-                            ergebnisse.Partner.ErgebnisJahr.KinderFreibetragInEuro = fdj.fgx.KinderFreibetragInEuro;
+                            ergebnisse.Partner.ErgebnisJahr.KinderFreibetragInEuro = fdj.Ergebnis.KinderFreibetragInEuro;
                             ergebnisse.Partner.ErgebnisJahr.zu_versteuerndes_Einkommen -= ergebnisse.Partner.ErgebnisJahr.KinderFreibetragInEuro;
                             ergebnisse.Partner.ErgebnisJahr.KinderGeld = 0d;
                         }
@@ -1141,82 +1141,82 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     // All other cases use one joint run on the household income. A person without
                     // a Riester contribution gets zero inputs and fht false.
-                    fdj.fgw.A = fdb.Jahr;
-                    fdj.fgw.fhb = 60d;
-                    fdj.fgw.fha = FamilienstandConverter.isVerheiratetOrLebenspartnerschaft(fdh.Familienstand);
-                    fdj.fgw.fhd = fdb.Kunde.BundeslandFuerKirchensteuer;
-                    fdj.fgw.B = fdb.Kunde.Kirchensteuerpflichtig;
-                    fdj.fgw.fhi = ergebnisse.ErgebnisJahr.Einkommen;
-                    fdj.fgw.C = ergebnisse.ErgebnisJahr.Einkommensersatzleistungen;
-                    fdj.fgw.D = ergebnisse.ErgebnisJahr.AusserordentlicheEinkuenfte;
+                    fdj.Eingaben.Jahr = fdb.Jahr;
+                    fdj.Eingaben.Mindesteigenbeitrag = 60d;
+                    fdj.Eingaben.Zusammenveranlagung = FamilienstandConverter.isVerheiratetOrLebenspartnerschaft(fdh.Familienstand);
+                    fdj.Eingaben.Bundesland = fdb.Kunde.BundeslandFuerKirchensteuer;
+                    fdj.Eingaben.Kirchensteuerpflichtig = fdb.Kunde.Kirchensteuerpflichtig;
+                    fdj.Eingaben.Einkommen = ergebnisse.ErgebnisJahr.Einkommen;
+                    fdj.Eingaben.Einkommensersatzleistungen = ergebnisse.ErgebnisJahr.Einkommensersatzleistungen;
+                    fdj.Eingaben.AusserordentlicheEinkuenfte = ergebnisse.ErgebnisJahr.AusserordentlicheEinkuenfte;
 
                     if (riesterKunde > 0d)
                     {
-                        fdj.fgw.fhg.fhq = fdb.Kunde.RV_pflichtiges_Einkommen_Vorjahr;
-                        fdj.fgw.fhg.fho = fdb.VorgabeBestehenderRiesterVertraege;
-                        fdj.fgw.fhg.fhp = fdh.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt;
+                        fdj.Eingaben.Kunde.VorjahresEinkommen = fdb.Kunde.RV_pflichtiges_Einkommen_Vorjahr;
+                        fdj.Eingaben.Kunde.Ermittlung = fdb.VorgabeBestehenderRiesterVertraege;
+                        fdj.Eingaben.Kunde.Pflichtversichert = fdh.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt;
                         if (fdb.Prognosedatum.Year == fdb.Jahr)
                         {
-                            fdj.fgw.fhg.fhs = fdh.Kunde.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
+                            fdj.Eingaben.Kunde.Berufseinsteiger = fdh.Kunde.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
                         }
                         else
                         {
-                            fdj.fgw.fhg.fhs = false;
+                            fdj.Eingaben.Kunde.Berufseinsteiger = false;
                         }
-                        fdj.fgw.fhg.C = riesterKunde;
-                        fdj.fgw.fhg.fht = true;
-                        fdj.fgw.fhg.fhm = fdb.Jahr;
-                        fdj.fgw.fhg.fhn = fdb.Jahr + 1;
+                        fdj.Eingaben.Kunde.Beitrag = riesterKunde;
+                        fdj.Eingaben.Kunde.Steuerpflichtig = true;
+                        fdj.Eingaben.Kunde.StartJahr = fdb.Jahr;
+                        fdj.Eingaben.Kunde.EndJahr = fdb.Jahr + 1;
                     }
                     else
                     {
-                        fdj.fgw.fhg.fht = false;
-                        fdj.fgw.fhg.fhq = 0d;
-                        fdj.fgw.fhg.fho = fdb.VorgabeBestehenderRiesterVertraege;
-                        fdj.fgw.fhg.fhp = false;
-                        fdj.fgw.fhg.fhs = false;
-                        fdj.fgw.fhg.C = riesterKunde;
-                        fdj.fgw.fhg.fhm = 0;
-                        fdj.fgw.fhg.fhn = 0;
+                        fdj.Eingaben.Kunde.Steuerpflichtig = false;
+                        fdj.Eingaben.Kunde.VorjahresEinkommen = 0d;
+                        fdj.Eingaben.Kunde.Ermittlung = fdb.VorgabeBestehenderRiesterVertraege;
+                        fdj.Eingaben.Kunde.Pflichtversichert = false;
+                        fdj.Eingaben.Kunde.Berufseinsteiger = false;
+                        fdj.Eingaben.Kunde.Beitrag = riesterKunde;
+                        fdj.Eingaben.Kunde.StartJahr = 0;
+                        fdj.Eingaben.Kunde.EndJahr = 0;
                     }
 
                     if (fdb.AnzahlPersonen == 2 && riesterPartner > 0d)
                     {
-                        fdj.fgw.fhh.fht = true;
-                        fdj.fgw.fhh.fhq = fdb.Partner.RV_pflichtiges_Einkommen_Vorjahr;
-                        fdj.fgw.fhh.fho = fdb.VorgabeBestehenderRiesterVertraege;
-                        fdj.fgw.fhh.fhp = fdh.Partner.Riesterangaben.UnmittelbarZulagenberechtigt;
+                        fdj.Eingaben.Partner.Steuerpflichtig = true;
+                        fdj.Eingaben.Partner.VorjahresEinkommen = fdb.Partner.RV_pflichtiges_Einkommen_Vorjahr;
+                        fdj.Eingaben.Partner.Ermittlung = fdb.VorgabeBestehenderRiesterVertraege;
+                        fdj.Eingaben.Partner.Pflichtversichert = fdh.Partner.Riesterangaben.UnmittelbarZulagenberechtigt;
                         if (fdb.Prognosedatum.Year == fdb.Jahr)
                         {
-                            fdj.fgw.fhh.fhs = fdh.Partner.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
+                            fdj.Eingaben.Partner.Berufseinsteiger = fdh.Partner.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
                         }
                         else
                         {
-                            fdj.fgw.fhh.fhs = false;
+                            fdj.Eingaben.Partner.Berufseinsteiger = false;
                         }
-                        fdj.fgw.fhh.C = riesterPartner;
-                        fdj.fgw.fhh.fhm = fdb.Jahr;
-                        fdj.fgw.fhh.fhn = fdb.Jahr + 1;
+                        fdj.Eingaben.Partner.Beitrag = riesterPartner;
+                        fdj.Eingaben.Partner.StartJahr = fdb.Jahr;
+                        fdj.Eingaben.Partner.EndJahr = fdb.Jahr + 1;
                     }
                     else
                     {
-                        fdj.fgw.fhh.fht = false;
-                        fdj.fgw.fhh.fhq = 0d;
-                        fdj.fgw.fhh.fhs = false;
-                        fdj.fgw.fhh.C = 0d;
-                        fdj.fgw.fhh.fhm = 0;
-                        fdj.fgw.fhh.fhn = 0;
+                        fdj.Eingaben.Partner.Steuerpflichtig = false;
+                        fdj.Eingaben.Partner.VorjahresEinkommen = 0d;
+                        fdj.Eingaben.Partner.Berufseinsteiger = false;
+                        fdj.Eingaben.Partner.Beitrag = 0d;
+                        fdj.Eingaben.Partner.StartJahr = 0;
+                        fdj.Eingaben.Partner.EndJahr = 0;
                     }
 
-                    fdj.A(true, eZuordnung.Beide);
+                    fdj.Berechnen(true, eZuordnung.Beide);
 
-                    if (ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente < fdj.fgx.Kunde.Sparleistung)
+                    if (ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente < fdj.Ergebnis.Kunde.Sparleistung)
                     {
-                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Kunde.Sparleistung;
+                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = fdj.Ergebnis.Kunde.Sparleistung;
                     }
-                    if (ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente < fdj.fgx.Partner.Sparleistung)
+                    if (ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente < fdj.Ergebnis.Partner.Sparleistung)
                     {
-                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Partner.Sparleistung;
+                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = fdj.Ergebnis.Partner.Sparleistung;
                     }
                     // Married couple with only one directly entitled partner and more than 2,160
                     // in total: both contributions are reset to the savings amounts returned by
@@ -1227,15 +1227,15 @@ namespace Finanzplaner.InvestitionsRechner
                         && (fdh.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt && !fdh.Partner.Riesterangaben.UnmittelbarZulagenberechtigt || !fdh.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt && fdh.Partner.Riesterangaben.UnmittelbarZulagenberechtigt)
                         && ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente + ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente > 2160d)
                     {
-                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Kunde.Sparleistung;
-                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Partner.Sparleistung;
+                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = fdj.Ergebnis.Kunde.Sparleistung;
+                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = fdj.Ergebnis.Partner.Sparleistung;
                     }
 
                     // The household contribution is the sum of the returned savings amounts,
                     // regardless of the per-person adjustments above.
-                    ergebnisse.ErgebnisJahr.Beitrag_Riesterrente = fdj.fgx.Kunde.Sparleistung + fdj.fgx.Partner.Sparleistung;
-                    ergebnisse.ErgebnisJahr.SteuerersparnisDurchZulagen = fdj.fgx.SteuerersparnisAusSonderausgabe;
-                    ergebnisse.ErgebnisJahr.AbzugBeiEinkommensteuer = fdj.fgx.AbzugBeiEinkommensteuer;
+                    ergebnisse.ErgebnisJahr.Beitrag_Riesterrente = fdj.Ergebnis.Kunde.Sparleistung + fdj.Ergebnis.Partner.Sparleistung;
+                    ergebnisse.ErgebnisJahr.SteuerersparnisDurchZulagen = fdj.Ergebnis.SteuerersparnisAusSonderausgabe;
+                    ergebnisse.ErgebnisJahr.AbzugBeiEinkommensteuer = fdj.Ergebnis.AbzugBeiEinkommensteuer;
                     // Contributions count as deductible only when AbzugBeiEinkommensteuer is set
                     // by the run.
                     if (ergebnisse.ErgebnisJahr.AbzugBeiEinkommensteuer)
@@ -1246,28 +1246,28 @@ namespace Finanzplaner.InvestitionsRechner
                     {
                         ergebnisse.ErgebnisJahr.Beitrag_RiesterrenteAbzugsfaehig = 0d;
                     }
-                    ergebnisse.ErgebnisJahr.ESt = fdj.fgx.Einkommensteuer;
-                    ergebnisse.ErgebnisJahr.ESt5telR = fdj.fgx.Einkommensteuer5telR;
-                    ergebnisse.ErgebnisJahr.SteuerTabelle = fdj.fgx.SteuerTabelle;
-                    ergebnisse.ErgebnisJahr.Soli = fdj.fgx.Soli;
-                    ergebnisse.ErgebnisJahr.KiSt = fdj.fgx.KiSt;
+                    ergebnisse.ErgebnisJahr.ESt = fdj.Ergebnis.Einkommensteuer;
+                    ergebnisse.ErgebnisJahr.ESt5telR = fdj.Ergebnis.Einkommensteuer5telR;
+                    ergebnisse.ErgebnisJahr.SteuerTabelle = fdj.Ergebnis.SteuerTabelle;
+                    ergebnisse.ErgebnisJahr.Soli = fdj.Ergebnis.Soli;
+                    ergebnisse.ErgebnisJahr.KiSt = fdj.Ergebnis.KiSt;
                     ergebnisse.ErgebnisJahr.Einkommensteuer_Inkl_Soli_und_Kist = ergebnisse.ErgebnisJahr.ESt + ergebnisse.ErgebnisJahr.Soli + ergebnisse.ErgebnisJahr.KiSt;
-                    ergebnisse.ErgebnisJahr.Durchschnittssteuersatz = fdj.fgx.Durchschnittssteuersatz;
-                    ergebnisse.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = fdj.fgx.Kunde.Grundzulage + fdj.fgx.Kunde.Kinderzulage + fdj.fgx.Partner.Grundzulage + fdj.fgx.Partner.Kinderzulage;
-                    ergebnisse.Kunde.Grundzulage_Riester = fdj.fgx.Kunde.Grundzulage;
-                    ergebnisse.Kunde.Kinderzulage_Riester = fdj.fgx.Kunde.Kinderzulage;
-                    ergebnisse.Partner.Grundzulage_Riester = fdj.fgx.Partner.Grundzulage;
-                    ergebnisse.Partner.Kinderzulage_Riester = fdj.fgx.Partner.Kinderzulage;
-                    ergebnisse.ErgebnisJahr.KinderGeld = fdj.fgx.Kindergeld;
-                    ergebnisse.ErgebnisJahr.Grenzsteuersatz = fdj.fgx.Grenzsteuersatz;
-                    ergebnisse.ErgebnisJahr.Einkommen = fdj.fgx.Einkommen;
-                    ergebnisse.ErgebnisJahr.RueckzahlungKindergeld = fdj.fgx.RueckzahlungKindergeld;
-                    ergebnisse.ErgebnisJahr.KinderFreibetragInEuro = fdj.fgx.KinderFreibetragInEuro;
-                    ergebnisse.ErgebnisJahr.zu_versteuerndes_Einkommen = fdj.fgx.Einkommen;
-                    ergebnisse.ErgebnisJahr.ErgebnisGPKindergeldText = fdj.fgx.ErgebnisGPKindergeldText;
+                    ergebnisse.ErgebnisJahr.Durchschnittssteuersatz = fdj.Ergebnis.Durchschnittssteuersatz;
+                    ergebnisse.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = fdj.Ergebnis.Kunde.Grundzulage + fdj.Ergebnis.Kunde.Kinderzulage + fdj.Ergebnis.Partner.Grundzulage + fdj.Ergebnis.Partner.Kinderzulage;
+                    ergebnisse.Kunde.Grundzulage_Riester = fdj.Ergebnis.Kunde.Grundzulage;
+                    ergebnisse.Kunde.Kinderzulage_Riester = fdj.Ergebnis.Kunde.Kinderzulage;
+                    ergebnisse.Partner.Grundzulage_Riester = fdj.Ergebnis.Partner.Grundzulage;
+                    ergebnisse.Partner.Kinderzulage_Riester = fdj.Ergebnis.Partner.Kinderzulage;
+                    ergebnisse.ErgebnisJahr.KinderGeld = fdj.Ergebnis.Kindergeld;
+                    ergebnisse.ErgebnisJahr.Grenzsteuersatz = fdj.Ergebnis.Grenzsteuersatz;
+                    ergebnisse.ErgebnisJahr.Einkommen = fdj.Ergebnis.Einkommen;
+                    ergebnisse.ErgebnisJahr.RueckzahlungKindergeld = fdj.Ergebnis.RueckzahlungKindergeld;
+                    ergebnisse.ErgebnisJahr.KinderFreibetragInEuro = fdj.Ergebnis.KinderFreibetragInEuro;
+                    ergebnisse.ErgebnisJahr.zu_versteuerndes_Einkommen = fdj.Ergebnis.Einkommen;
+                    ergebnisse.ErgebnisJahr.ErgebnisGPKindergeldText = fdj.Ergebnis.ErgebnisGPKindergeldText;
                     if (ergebnisse.ErgebnisJahr.RueckzahlungKindergeld)
                     {
-                        ergebnisse.ErgebnisJahr.KinderFreibetragInEuro = fdj.fgx.KinderFreibetragInEuro;
+                        ergebnisse.ErgebnisJahr.KinderFreibetragInEuro = fdj.Ergebnis.KinderFreibetragInEuro;
                         ergebnisse.ErgebnisJahr.zu_versteuerndes_Einkommen -= ergebnisse.ErgebnisJahr.KinderFreibetragInEuro;
                         ergebnisse.ErgebnisJahr.KinderGeld = 0d;
                     }
