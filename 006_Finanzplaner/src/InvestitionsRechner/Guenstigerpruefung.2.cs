@@ -81,14 +81,14 @@ namespace Finanzplaner.InvestitionsRechner
             double av_Anteil_KV_ZUSATZBEITRAG_AG = Rechengroessen.KV_AG_Zusatzbeitrag(fdb.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
             double av_Anteil_KV_ZUSATZBEITRAG_RENTNER = Rechengroessen.KV_AN_Zusatzbeitrag(fdb.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
 
-            double summeSV_Pflichtig = this.fdc.J(zuordnung).C + this.fdc.J(zuordnung).D + this.fdc.J(zuordnung).O + this.fdc.J(zuordnung).P + this.fdc.J(zuordnung).OB + ausgabenPerson.ZVKSVPflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung - ausgabenPerson.bAV_Anteil_SV_Anrechnungsfähig - ausgabenPerson.summeHalbwaisenrente;
+            double summeSV_Pflichtig = this.fdc.J(zuordnung).BruttogehaltAN + this.fdc.J(zuordnung).BruttoGehalt_An_Kammerberuf + this.fdc.J(zuordnung).WeitereSVpflichtigeEntgelte + this.fdc.J(zuordnung).WeitereSVpflichtigeGehaelter + this.fdc.J(zuordnung).SVpflichtigeSonderzahlungen + ausgabenPerson.ZVKSVPflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung - ausgabenPerson.bAV_Anteil_SV_Anrechnungsfähig - ausgabenPerson.summeHalbwaisenrente;
 
 
             if (steuerfreierArbeitgeberAnteil)
             {
                 if (eingabenPerson.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Pflicht || eingabenPerson.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig)
                 {
-                    summeSV_Pflichtig += (this.fdc.J(zuordnung).G + this.fdc.J(zuordnung).H + this.fdc.J(zuordnung).I);
+                    summeSV_Pflichtig += (this.fdc.J(zuordnung).JahrsbruttogehaltGGF + this.fdc.J(zuordnung).JahrsbruttogehaltGGFmitbAV + this.fdc.J(zuordnung).BruttogehaltVorstandNichtVollSVpflichtig);
                 }
             }
 
@@ -109,11 +109,11 @@ namespace Finanzplaner.InvestitionsRechner
                 }
             }
 
-            double eTNR = this.fdc.J(zuordnung).RB + this.fdd.JahresSumme(zuordnung);
+            double eTNR = this.fdc.J(zuordnung).Zeitmonate + this.fdd.JahresSumme(zuordnung);
 
             double nichtArbeitsentgelteOhneRentenOhnebAV_KV = 0;
             double nichtArbeitsentgelte = 0;
-            double basisinsolvenzgeldkranken = this.fdc.J(zuordnung).lmy();
+            double basisinsolvenzgeldkranken = this.fdc.J(zuordnung).ArbeitsentgeltAusBeschaeftigung();
 
             foreach (Einnahme ein in this.fdc.Liste)
             {
@@ -175,7 +175,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                     // beitragspflichteinnahmen bei voller Sozialversicherungspflicht
                     // Fal 1 (§ 240 SGB V)
-                    ausgabenPerson.KV_Pflichtiges_Einkommen = this.fdc.J(zuordnung).C + this.fdc.J(zuordnung).D + this.fdc.J(zuordnung).O + this.fdc.J(zuordnung).P + this.fdc.J(zuordnung).OB + fdc.J(zuordnung).G + fdc.J(zuordnung).H + fdc.J(zuordnung).I + ausgabenPerson.ZVKSVPflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung + ausgabenPerson.BerufsstaendigeVersorgung - ausgabenPerson.summeHalbwaisenrente;
+                    ausgabenPerson.KV_Pflichtiges_Einkommen = this.fdc.J(zuordnung).BruttogehaltAN + this.fdc.J(zuordnung).BruttoGehalt_An_Kammerberuf + this.fdc.J(zuordnung).WeitereSVpflichtigeEntgelte + this.fdc.J(zuordnung).WeitereSVpflichtigeGehaelter + this.fdc.J(zuordnung).SVpflichtigeSonderzahlungen + fdc.J(zuordnung).JahrsbruttogehaltGGF + fdc.J(zuordnung).JahrsbruttogehaltGGFmitbAV + fdc.J(zuordnung).BruttogehaltVorstandNichtVollSVpflichtig + ausgabenPerson.ZVKSVPflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung + ausgabenPerson.BerufsstaendigeVersorgung - ausgabenPerson.summeHalbwaisenrente;
 
                     // beitragspflichteinnahmen bei voller Sozialversicherungspflicht
                     // Fall 2 Kein Entgelt für Krankengeld beitragsfrei (beitragsfrei wegen bAV im Entgelt)
@@ -293,7 +293,7 @@ namespace Finanzplaner.InvestitionsRechner
                     double kvDurchschnittsSatz = ergebnis.KV_DurchschnittsSatz;
                     ausgabenPerson.kvDurchschnittsSatz = kvDurchschnittsSatz;
                     ausgabenPerson.kvZusatzbeitrag = Rechengroessen.KV_AN_Zusatzbeitrag(eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag);
-                    ausgabenPerson.KV_Pflichtiges_Einkommen = this.fdc.J(zuordnung).C + this.fdc.J(zuordnung).D + this.fdc.J(zuordnung).O + this.fdc.J(zuordnung).P
+                    ausgabenPerson.KV_Pflichtiges_Einkommen = this.fdc.J(zuordnung).BruttogehaltAN + this.fdc.J(zuordnung).BruttoGehalt_An_Kammerberuf + this.fdc.J(zuordnung).WeitereSVpflichtigeEntgelte + this.fdc.J(zuordnung).WeitereSVpflichtigeGehaelter
                         + ausgabenPerson.ZVKSVPflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung - ausgabenPerson.summeHalbwaisenrente + ausgabenPerson.BerufsstaendigeVersorgung +
                         fdd.SummebAVOhneEinmalauszahlung(zuordnung) + ausgabenPerson.beitrag120telRegelung ;
 
@@ -385,15 +385,15 @@ namespace Finanzplaner.InvestitionsRechner
 
                     // Income from fdc and fdd, minus NB and minus the earned part, leaves the
                     // other income that voluntary members also pay on.
-                    double eTNR_minusnichtArbeitsentgelteOhneRentenOhnebAV_KV = fdc.J(zuordnung).RB + fdd.JahresSumme(zuordnung);
-                    double summeANWX = fdc.J(zuordnung).NB;
+                    double eTNR_minusnichtArbeitsentgelteOhneRentenOhnebAV_KV = fdc.J(zuordnung).Zeitmonate + fdd.JahresSumme(zuordnung);
+                    double summeANWX = fdc.J(zuordnung).Nettoeinkuenfte;
 
                     if (summeANWX != 0)
                     {
                         eTNR_minusnichtArbeitsentgelteOhneRentenOhnebAV_KV -= summeANWX;
                     }
 
-                    double summeSV_PflichtigFreiwillig = this.fdc.J(zuordnung).C + this.fdc.J(zuordnung).D + this.fdc.J(zuordnung).O + this.fdc.J(zuordnung).P + this.fdc.J(zuordnung).OB + fdc.J(zuordnung).G + fdc.J(zuordnung).H + fdc.J(zuordnung).I + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung - ausgabenPerson.summeHalbwaisenrente;
+                    double summeSV_PflichtigFreiwillig = this.fdc.J(zuordnung).BruttogehaltAN + this.fdc.J(zuordnung).BruttoGehalt_An_Kammerberuf + this.fdc.J(zuordnung).WeitereSVpflichtigeEntgelte + this.fdc.J(zuordnung).WeitereSVpflichtigeGehaelter + this.fdc.J(zuordnung).SVpflichtigeSonderzahlungen + fdc.J(zuordnung).JahrsbruttogehaltGGF + fdc.J(zuordnung).JahrsbruttogehaltGGFmitbAV + fdc.J(zuordnung).BruttogehaltVorstandNichtVollSVpflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung - ausgabenPerson.summeHalbwaisenrente;
 
                     double eTNR_minusbAVohneEinmalauszahlung = eTNR_minusnichtArbeitsentgelteOhneRentenOhnebAV_KV - summeSV_PflichtigFreiwillig;
 
@@ -494,8 +494,8 @@ namespace Finanzplaner.InvestitionsRechner
 
                     double Basisleistungen_in_Bezug_anzahl_Monate_KV = Rechengroessen.A(eingaben.Jahr, false) + Rechengroessen.KV_AN_Zusatzbeitrag(fdb.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, fdh.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
 
-                    ausgabenPerson.KV_Pflichtiges_Einkommen = fdc.J(zuordnung).RB + fdd.JahresSumme(zuordnung) + ausgabenPerson.beitrag120telRegelung;
-                    double summeANWX = fdc.J(zuordnung).NB;
+                    ausgabenPerson.KV_Pflichtiges_Einkommen = fdc.J(zuordnung).Zeitmonate + fdd.JahresSumme(zuordnung) + ausgabenPerson.beitrag120telRegelung;
+                    double summeANWX = fdc.J(zuordnung).Nettoeinkuenfte;
 
                     if (summeANWX != 0)
                     {
@@ -608,9 +608,9 @@ namespace Finanzplaner.InvestitionsRechner
                     // it overrides them.
                     if (BerufsgruppeConverter.isAN(eingabenPerson.Berufsgruppe) || eingabenPerson.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || eingabenPerson.Berufsgruppe == eBerufsgruppe.Rentner)
                     {
-                        if (ausgabenPerson.summeRentenAuszahlung == 0 && this.fdc.J(zuordnung).C == 0)
+                        if (ausgabenPerson.summeRentenAuszahlung == 0 && this.fdc.J(zuordnung).BruttogehaltAN == 0)
                         {
-                            if (this.fdc.J(zuordnung).D == 0)
+                            if (this.fdc.J(zuordnung).BruttoGehalt_An_Kammerberuf == 0)
                             {
                                 ausgabenPerson.PKV_Zuschuss_KV = 0;
                                 ausgabenPerson.PKV_Zuschuss_Pflege = 0;
@@ -624,7 +624,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                     // The employee outlay is the whole PKV premium minus the subsidy, plus the
                     // employee half of unemployment insurance on C, capped at Basis_SV.
-                    ausgabenPerson.AN_Anteil = eingabenPerson.Krankenversicherung.Ergebnisse.PKV_GesamtBeitrag * 12 - ausgabenPerson.PKV_Zuschuss + Math.Min(this.fdc.J(zuordnung).C, Basis_SV) * av * 0.5;
+                    ausgabenPerson.AN_Anteil = eingabenPerson.Krankenversicherung.Ergebnisse.PKV_GesamtBeitrag * 12 - ausgabenPerson.PKV_Zuschuss + Math.Min(this.fdc.J(zuordnung).BruttogehaltAN, Basis_SV) * av * 0.5;
 
                     ausgabenPerson.Summe_KV_BasisLeistungen = eingabenPerson.Krankenversicherung.PKV_BeitragBasisleistungen * 12;
                     ausgabenPerson.Summe_KV_BasisPflege = eingabenPerson.Krankenversicherung.PKV_BeitragPflege * 12;

@@ -293,10 +293,10 @@ namespace Finanzplaner.InvestitionsRechner
 
             // Income replacement benefits and extraordinary income are taken per person and summed
             // for the household.
-            ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen = fdc.J(eZuordnung.Kunde).Q;
-            ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte = fdc.J(eZuordnung.Kunde).jey;
-            ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen = fdc.J(eZuordnung.Partner).Q;
-            ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte = fdc.J(eZuordnung.Partner).jey;
+            ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen = fdc.J(eZuordnung.Kunde).Einkommensersatzleistungen_ALG;
+            ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte = fdc.J(eZuordnung.Kunde).AbfindungAusserordentlichEinkuenfte;
+            ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen = fdc.J(eZuordnung.Partner).Einkommensersatzleistungen_ALG;
+            ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte = fdc.J(eZuordnung.Partner).AbfindungAusserordentlichEinkuenfte;
             ergebnisse.ErgebnisJahr.Einkommensersatzleistungen = ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen + ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen;
             ergebnisse.ErgebnisJahr.AusserordentlicheEinkuenfte = ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte + ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte;
 
@@ -319,10 +319,10 @@ namespace Finanzplaner.InvestitionsRechner
             B(ergebnisse);
 
             // Summe aus allen Einkunftsarten
-            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = fdc.fbi.RB + fdc.fbi.GB;
+            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = fdc.fbi.Zeitmonate + fdc.fbi.WeitereSteuerpflichtigeZufluesse;
             if (fdb.AnzahlPersonen == 2)
             {
-                ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = fdc.B.RB + fdc.B.GB;
+                ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = fdc.B.Zeitmonate + fdc.B.WeitereSteuerpflichtigeZufluesse;
             }
 
             foreach (Vorsorge vorsorge in fdd.Liste)
@@ -342,8 +342,8 @@ namespace Finanzplaner.InvestitionsRechner
 
             // This is taken before the clamp below, so it can be negative while
             // Summe_aus_allen_Einkunftsarten stops at zero.
-            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - fdc.fbi.NB;
-            ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - fdc.B.NB;
+            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - fdc.fbi.Nettoeinkuenfte;
+            ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - fdc.B.Nettoeinkuenfte;
             // Negative sums are set to zero per person before they are added, so a loss of one
             // person does not lower the other's income in the household sum.
             if (ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten < 0d)
@@ -357,10 +357,10 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten + ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten;
 
             // Altersentlastungsbetrag
-            ergebnisse.Kunde.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(fdc.fbi.C + fdc.fbi.E + fdc.fbi.Z + fdc.fbi.BB, fdb.Jahr, fdb.Kunde.Geburtsdatum);
+            ergebnisse.Kunde.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(fdc.fbi.BruttogehaltAN + fdc.fbi.UebrigerArbeitslohn + fdc.fbi.EinkuenfteSelbststaendigGesamt + fdc.fbi.MietKapitalLandForstEinkuenfte, fdb.Jahr, fdb.Kunde.Geburtsdatum);
             if (fdb.AnzahlPersonen == 2)
             {
-                ergebnisse.Partner.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(fdc.B.C + fdc.B.E + fdc.B.Z + fdc.B.BB, fdb.Jahr, fdb.Partner.Geburtsdatum);
+                ergebnisse.Partner.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(fdc.B.BruttogehaltAN + fdc.B.UebrigerArbeitslohn + fdc.B.EinkuenfteSelbststaendigGesamt + fdc.B.MietKapitalLandForstEinkuenfte, fdb.Jahr, fdb.Partner.Geburtsdatum);
             }
             ergebnisse.ErgebnisJahr.AltersEntlastungsbetrag = ergebnisse.Kunde.ErgebnisJahr.AltersEntlastungsbetrag + ergebnisse.Partner.ErgebnisJahr.AltersEntlastungsbetrag;
 
@@ -574,8 +574,8 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.ErgebnisJahr.SteuerplichtigeEinkuenfte = ergebnisse.Kunde.ErgebnisJahr.SteuerplichtigeEinkuenfte + ergebnisse.Partner.ErgebnisJahr.SteuerplichtigeEinkuenfte;
 
             // Außergewöhnliche Belastungen
-            double belastungKunde = fdc.J(eZuordnung.Kunde).U;
-            double belastungPartner = fdc.J(eZuordnung.Partner).U;
+            double belastungKunde = fdc.J(eZuordnung.Kunde).Sonderausgabe;
+            double belastungPartner = fdc.J(eZuordnung.Partner).Sonderausgabe;
             if (belastungKunde > 0d)
             {
                 // The reasonable burden is a percentage of the person's own total income. At 5 %
@@ -1343,7 +1343,7 @@ namespace Finanzplaner.InvestitionsRechner
             }
 
             // Pauschal mit 20 % versteuerte Einkünfte
-            ergebnisse.Pauschal_Steuerpflichtig_20Prozent = fdc.J(eZuordnung.Kunde).KB + fdc.J(eZuordnung.Kunde).LB + fdc.J(eZuordnung.Partner).KB + fdc.J(eZuordnung.Partner).LB;
+            ergebnisse.Pauschal_Steuerpflichtig_20Prozent = fdc.J(eZuordnung.Kunde).PauschalversteuertSVfrei + fdc.J(eZuordnung.Kunde).Pauschalversteuer20Prozent_SVpflichtig + fdc.J(eZuordnung.Partner).PauschalversteuertSVfrei + fdc.J(eZuordnung.Partner).Pauschalversteuer20Prozent_SVpflichtig;
             // A flat 20 % tax on these incomes is added on top of the assessed tax, with Soli and
             // church tax as percentages of it. Example: 1,000 gives 200 tax, and a Soli rate of
             // 5.5 adds 11.
@@ -1362,7 +1362,7 @@ namespace Finanzplaner.InvestitionsRechner
 
             // Minijob pay is collected here and added to the net income further down, not to the
             // taxable sums.
-            ergebnisse.MinijobberGehalt = fdc.fbi.J + fdc.fbi.K + fdc.B.J + fdc.B.K;
+            ergebnisse.MinijobberGehalt = fdc.fbi.Minijobgehalt + fdc.fbi.Minijobgehalt_RV_Pflichtig + fdc.B.Minijobgehalt + fdc.B.Minijobgehalt_RV_Pflichtig;
             E(ergebnisse);
 
             ergebnisse.ZinsenAusLiquidesVermoegen = 0d;

@@ -511,7 +511,7 @@ namespace Finanzplaner.InvestitionsRechner
                 person.RentenbeginnZeitpunkt = Rentenangaben.RentenbeginnZeitpunktFuerBerechnung(erwachsener.Rentenangaben);
                 person.RentenbeginnJahr = person.RentenbeginnZeitpunkt.Year;
             }
-            double arbeitslohn = hkb.C + hkb.E;
+            double arbeitslohn = hkb.BruttogehaltAN + hkb.UebrigerArbeitslohn;
             person.ErgebnisJahr.Werbungskosten = hkb.Werbungskosten;
             person.ErgebnisJahr.Arbeitnehmer_Pauschbetrag = arbeitslohn > 0d && hkb.Werbungskosten < ArbeitnehmerPauschbetrag(Eingaben.Jahr) ? Math.Min(ArbeitnehmerPauschbetrag(Eingaben.Jahr), arbeitslohn) : 0d;
             person.ErgebnisJahr.Abschreibungen = hkb.Abschreibung;
@@ -555,10 +555,10 @@ namespace Finanzplaner.InvestitionsRechner
         {
             var hkb = fdc.J(zuordnung);
             double bbg = zuordnung == eZuordnung.Kunde ? ergebnis.BBG_SV_Kunde : ergebnis.BBG_SV_Partner;
-            double entgelt = hkb.C + hkb.O + hkb.P + hkb.OB + GetSvpflichtigesAusbildungsgehalt(zuordnung) + ausgabenPerson.ZVKSVPflichtig - ausgabenPerson.bAV_Anteil_SV_Anrechnungsfähig;
+            double entgelt = hkb.BruttogehaltAN + hkb.WeitereSVpflichtigeEntgelte + hkb.WeitereSVpflichtigeGehaelter + hkb.SVpflichtigeSonderzahlungen + GetSvpflichtigesAusbildungsgehalt(zuordnung) + ausgabenPerson.ZVKSVPflichtig - ausgabenPerson.bAV_Anteil_SV_Anrechnungsfähig;
             ausgabenPerson.RV_pflichtiges_Einkommen = Math.Max(0d, Math.Min(entgelt + hkb.BruttogehaltVorstandRVpflichtig, bbg));
-            ausgabenPerson.SV_Pflichtiges_Einkommen = Math.Max(0d, Math.Min(entgelt + hkb.D + hkb.BruttogehaltVorstandAVpflichtig, bbg));
-            ausgabenPerson.Einkommen_Arbeitnehmer = hkb.C + hkb.E;
+            ausgabenPerson.SV_Pflichtiges_Einkommen = Math.Max(0d, Math.Min(entgelt + hkb.BruttoGehalt_An_Kammerberuf + hkb.BruttogehaltVorstandAVpflichtig, bbg));
+            ausgabenPerson.Einkommen_Arbeitnehmer = hkb.BruttogehaltAN + hkb.UebrigerArbeitslohn;
         }
 
         /// <summary>
@@ -603,7 +603,7 @@ namespace Finanzplaner.InvestitionsRechner
             // Arbeitslohn ohne eigene Rentenversicherungsbeiträge (Beamte, Soldaten, Richter,
             // Gesellschafter-Geschäftsführer, Vorstände) kürzt den Höchstbetrag um den Beitrag,
             // der auf ihn zu zahlen wäre.
-            double ohneRV = hkb.Beamtenbezuege + hkb.Wehrsold + hkb.BerufssoldatenGehalt + hkb.Richtersold + hkb.G + hkb.H + hkb.BruttogehaltVorstandSVFrei + hkb.BruttogehaltVorstandAVpflichtig;
+            double ohneRV = hkb.Beamtenbezuege + hkb.Wehrsold + hkb.BerufssoldatenGehalt + hkb.Richtersold + hkb.JahrsbruttogehaltGGF + hkb.JahrsbruttogehaltGGFmitbAV + hkb.BruttogehaltVorstandSVFrei + hkb.BruttogehaltVorstandAVpflichtig;
             person.fiktiver_RV_Beitrag = Math.Min(ohneRV, bbg) * rvSatz;
 
             double abgaben = person.Rentenversicherung + person.AN_Anteil;

@@ -105,83 +105,44 @@ namespace Finanzplaner.Kalkulation
             return (HKB)this.MemberwiseClone();
         }
 
-        // Die Günstigerprüfung liest einige Einkünfte unter diesen Namen.
-
-        /// <summary>Bruttogehalt als Arbeitnehmer (SV-pflichtig).</summary>
-        public double C => BruttogehaltAN;
-
-        /// <summary>Bruttogehalt als Arbeitnehmer in einem Kammerberuf (SV-pflichtig).</summary>
-        public double D => BruttoGehalt_An_Kammerberuf;
-
-        /// <summary>Minijobgehalt.</summary>
-        public double J => Minijobgehalt;
-
-        /// <summary>Minijobgehalt mit Rentenversicherungspflicht.</summary>
-        public double K => Minijobgehalt_RV_Pflichtig;
-
-        /// <summary>Einkommensersatzleistungen (Arbeitslosengeld u. ä.).</summary>
-        public double Q => Einkommensersatzleistungen_ALG;
-
-        /// <summary>Außergewöhnliche Belastungen des Jahres.</summary>
-        public double U => Sonderausgabe;
-
-        /// <summary>Nettoeinkünfte (nicht steuerpflichtige Zuflüsse).</summary>
-        public double NB => Nettoeinkuenfte;
-
-        /// <summary>Abfindungen und außerordentliche Einkünfte.</summary>
-        public double jey => AbfindungAusserordentlichEinkuenfte;
+        // Summen einzelner Einkunftsarten, die die Günstigerprüfung liest.
 
         /// <summary>Weitere sozialversicherungspflichtige Entgeltbestandteile (SV-pflichtige Zuflüsse, Bruttoerhöhung, freiwilliges letztes Beschäftigungsjahr).</summary>
-        public double O => SVpflichtig + BruttoErhoehung + Freiwilliges_letztes_Beschäftigungsjahr;
+        public double WeitereSVpflichtigeEntgelte => SVpflichtig + BruttoErhoehung + Freiwilliges_letztes_Beschäftigungsjahr;
 
         /// <summary>Weitere sozialversicherungspflichtige Gehälter (Fremdgeschäftsführer, Vorstand sv-pflichtig).</summary>
-        public double P => Fremdgeschaeftsfuehrergehalt + BruttogehaltVorstandSVPflichtig;
+        public double WeitereSVpflichtigeGehaelter => Fremdgeschaeftsfuehrergehalt + BruttogehaltVorstandSVPflichtig;
 
         /// <summary>Steuer- und sozialversicherungspflichtige Sonderzahlungen (pauschal versteuert sv-pflichtig, ZVK steuer- und sv-pflichtig).</summary>
-        public double OB => Pauschalversteuer20Prozent_SVpflichtig + ZVKSteuerUndSVpflichtig;
-
-        /// <summary>Bruttogehalt als Gesellschafter-Geschäftsführer (sv-frei; KV-Bemessung nur mit Arbeitgeberzuschuss).</summary>
-        public double G => JahrsbruttogehaltGGF;
-
-        /// <summary>Bruttogehalt als Gesellschafter-Geschäftsführer mit bAV-Anspruch (sv-frei; KV-Bemessung nur mit Arbeitgeberzuschuss).</summary>
-        public double H => JahrsbruttogehaltGGFmitbAV;
+        public double SVpflichtigeSonderzahlungen => Pauschalversteuer20Prozent_SVpflichtig + ZVKSteuerUndSVpflichtig;
 
         /// <summary>Bruttogehalt als Vorstand, soweit nicht voll sv-pflichtig (KV-Bemessung nur mit Arbeitgeberzuschuss).</summary>
-        public double I => BruttogehaltVorstandSVFrei + BruttogehaltVorstandRVpflichtig + BruttogehaltVorstandAVpflichtig;
+        public double BruttogehaltVorstandNichtVollSVpflichtig => BruttogehaltVorstandSVFrei + BruttogehaltVorstandRVpflichtig + BruttogehaltVorstandAVpflichtig;
 
         /// <summary>Übriger Arbeitslohn neben dem Bruttogehalt als Arbeitnehmer (Altersentlastungsbetrag).</summary>
-        public double E => BruttoGehalt_An_Kammerberuf + Beamtenbezuege + Wehrsold + BerufssoldatenGehalt + Richtersold + JahrsbruttogehaltGGF + JahrsbruttogehaltGGFmitbAV + Fremdgeschaeftsfuehrergehalt + Aufsichtsratgehalt + Beiratgehalt + BruttogehaltAusbildung + BruttogehaltVorstandSVPflichtig + BruttogehaltVorstandSVFrei + BruttogehaltVorstandRVpflichtig + BruttogehaltVorstandAVpflichtig;
+        public double UebrigerArbeitslohn => BruttoGehalt_An_Kammerberuf + Beamtenbezuege + Wehrsold + BerufssoldatenGehalt + Richtersold + JahrsbruttogehaltGGF + JahrsbruttogehaltGGFmitbAV + Fremdgeschaeftsfuehrergehalt + Aufsichtsratgehalt + Beiratgehalt + BruttogehaltAusbildung + BruttogehaltVorstandSVPflichtig + BruttogehaltVorstandSVFrei + BruttogehaltVorstandRVpflichtig + BruttogehaltVorstandAVpflichtig;
 
         /// <summary>Einkünfte aus selbständiger Tätigkeit, mit und ohne Rentenversicherungspflicht (Altersentlastungsbetrag).</summary>
-        public double Z => EinkuenfteSelbststaendig + Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp + Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_halberRegelBeitrag + Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_vollerRegelBeitrag;
+        public double EinkuenfteSelbststaendigGesamt => EinkuenfteSelbststaendig + Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp + Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_halberRegelBeitrag + Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_vollerRegelBeitrag;
 
         /// <summary>Miet-, Kapital- und land- und forstwirtschaftliche Einkünfte (Altersentlastungsbetrag).</summary>
-        public double BB => Mieteinnahmen + Kapitalvermoegen + Land_und_Forstwirtschaft;
+        public double MietKapitalLandForstEinkuenfte => Mieteinnahmen + Kapitalvermoegen + Land_und_Forstwirtschaft;
 
         /// <summary>Pauschal mit 20 % versteuerte, sozialversicherungsfreie Zuflüsse.</summary>
-        public double KB => Pauschalversteuert_20_Prozent + Pauschalversteuer20Prozent_SVfrei;
-
-        /// <summary>Pauschal mit 20 % versteuerte, sozialversicherungspflichtige Zuflüsse.</summary>
-        public double LB => Pauschalversteuer20Prozent_SVpflichtig;
-
-        /// <summary>
-        /// Laufende Einnahmen des Jahres: die in Zeitmonate gebuchten Beträge (alle Einnahmen ohne
-        /// Minijobs, Einkommensersatzleistungen, Abfindungen und die gesondert gebuchten Steuer-,
-        /// SV-, Kosten- und Pauschalarten).
-        /// </summary>
-        public double RB => Zeitmonate;
+        public double PauschalversteuertSVfrei => Pauschalversteuert_20_Prozent + Pauschalversteuer20Prozent_SVfrei;
 
         /// <summary>
         /// Steuerpflichtige Zuflüsse, die nicht in Zeitmonate stehen: Bruttoerhöhung und ZVK
-        /// (steuer- und sv-pflichtig); mit RB die Summe aus allen Einkunftsarten.
+        /// (steuer- und sv-pflichtig); mit Zeitmonate die Summe aus allen Einkunftsarten.
         /// </summary>
-        public double GB => BruttoErhoehung + ZVKSteuerUndSVpflichtig;
+        public double WeitereSteuerpflichtigeZufluesse => BruttoErhoehung + ZVKSteuerUndSVpflichtig;
 
         /// <summary>
         /// Arbeitsentgelt aus Beschäftigung, nach dem die Insolvenzgeldumlage und die
-        /// Krankenversicherung bemessen werden (C, D, O, P, OB und das Ausbildungsgehalt); ohne es
+        /// Krankenversicherung bemessen werden (Bruttogehalt als Arbeitnehmer, auch im Kammerberuf, die
+        /// weiteren SV-pflichtigen Entgelte, Gehälter und Sonderzahlungen und das Ausbildungsgehalt); ohne es
         /// hat ein privat Versicherter keinen Arbeitgeber, der einen Zuschuss zahlt.
         /// </summary>
-        public double lmy() => C + D + O + P + OB + BruttogehaltAusbildung;
+        public double ArbeitsentgeltAusBeschaeftigung() => BruttogehaltAN + BruttoGehalt_An_Kammerberuf + WeitereSVpflichtigeEntgelte + WeitereSVpflichtigeGehaelter + SVpflichtigeSonderzahlungen + BruttogehaltAusbildung;
     }
 }
