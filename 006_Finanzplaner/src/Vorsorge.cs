@@ -859,7 +859,7 @@ namespace Finanzplaner
         /// <summary>
         /// The contribution paid in the calendar year.
         /// </summary>
-        public double J(int jahr)
+        public double BeitragImJahr(int jahr)
         {
             return this._zahlungsstromEinzahlungsphase.Ergebnis.Betraege.GetJahresWert(jahr);
         }

@@ -924,7 +924,7 @@ namespace Finanzplaner.InvestitionsRechner
                     if (!vorsorge.Aktiv || vorsorge.Vorsorgeart != eVorsorgeart.RiesterRentePrivat)
                         continue;
 
-                    double beitrag = vorsorge.J(fdb.Jahr);
+                    double beitrag = vorsorge.BeitragImJahr(fdb.Jahr);
                     if (beitrag == 0d)
                         continue;
 
@@ -1396,7 +1396,7 @@ namespace Finanzplaner.InvestitionsRechner
                     || vorsorge.Vorsorgeart == eVorsorgeart.Sonstiges)
                 {
                     // For the listed kinds, the contract's yearly value counts as an expense.
-                    ergebnisse.SummeAusgaben += vorsorge.J(fdb.Jahr);
+                    ergebnisse.SummeAusgaben += vorsorge.BeitragImJahr(fdb.Jahr);
                 }
             }
             ergebnisse.Summe_Ausgaben_ohne_Benoetigte_Kaufkraft = fde.SummeGesamt;

@@ -127,7 +127,7 @@ namespace Finanzplaner.InvestitionsRechner
                             // any other person count, all active contracts are processed.
                             if ((Eingaben.AnzahlPersonen != 1) || (vorsorge.Zuordnung == eZuordnung.Kunde))
                             {
-                                double eigenerBeitrag = vorsorge.J(Eingaben.Jahr);
+                                double eigenerBeitrag = vorsorge.BeitragImJahr(Eingaben.Jahr);
                                 double AGZuschuss = vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.BetraegeAG.GetJahresWert(Eingaben.Jahr);
 
                                 GuenstigerpruefungErgebnisPerson maxima = results.Kunde;
@@ -257,7 +257,7 @@ namespace Finanzplaner.InvestitionsRechner
                             case eVorsorgeart.BasisRente:
                                 // Only basic pension contracts are cut to the remaining room. The
                                 // room is then either set to zero or reduced by the contribution.
-                                if (vorsorge.J(Eingaben.Jahr) > result.Maximaler_Beitrag_fuer_neue_Basis_Rente)
+                                if (vorsorge.BeitragImJahr(Eingaben.Jahr) > result.Maximaler_Beitrag_fuer_neue_Basis_Rente)
                                 {
                                     vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege.J(Eingaben.Jahr, result.Maximaler_Beitrag_fuer_neue_Basis_Rente, true);
                                     vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.aktuellerWert = result.Maximaler_Beitrag_fuer_neue_Basis_Rente;
@@ -265,9 +265,9 @@ namespace Finanzplaner.InvestitionsRechner
                                 }
                                 else
                                 {
-                                    result.Maximaler_Beitrag_fuer_neue_Basis_Rente = result.Maximaler_Beitrag_fuer_neue_Basis_Rente - vorsorge.J(Eingaben.Jahr);
+                                    result.Maximaler_Beitrag_fuer_neue_Basis_Rente = result.Maximaler_Beitrag_fuer_neue_Basis_Rente - vorsorge.BeitragImJahr(Eingaben.Jahr);
                                 }
-                                double basisrente = vorsorge.J(Eingaben.Jahr);
+                                double basisrente = vorsorge.BeitragImJahr(Eingaben.Jahr);
                                 switch (vorsorge.Zuordnung)
                                 {
                                     case eZuordnung.Kunde:
@@ -286,7 +286,7 @@ namespace Finanzplaner.InvestitionsRechner
                             case eVorsorgeart.Kuenstlersozialkasse:
                             case eVorsorgeart.Seekasse:
                             case eVorsorgeart.Knappschaft:
-                                double vorsorgebeitrag = vorsorge.J(Eingaben.Jahr);
+                                double vorsorgebeitrag = vorsorge.BeitragImJahr(Eingaben.Jahr);
                                 if (vorsorgebeitrag > result.Maximaler_Beitrag_fuer_neue_Basis_Rente)
                                 {
                                     result.Maximaler_Beitrag_fuer_neue_Basis_Rente = 0;
@@ -309,7 +309,7 @@ namespace Finanzplaner.InvestitionsRechner
                             // subsidy each use up room and both count as favoured expenses. The
                             // subsidy is also added to the employer pension share.
                             case eVorsorgeart.BerufsstaendigeVersorgung:
-                                double EBeitrag = vorsorge.J(Eingaben.Jahr);
+                                double EBeitrag = vorsorge.BeitragImJahr(Eingaben.Jahr);
                                 double AGZuschuss = vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.BetraegeAG.GetJahresWert(Eingaben.Jahr);
                                 if (EBeitrag > result.Maximaler_Beitrag_fuer_neue_Basis_Rente)
                                 {
@@ -650,7 +650,7 @@ namespace Finanzplaner.InvestitionsRechner
         {
             foreach (Vorsorge vorsorge in fdd.Liste)
             {
-                if (vorsorge.Aktiv && vorsorge.Vorsorgeart == eVorsorgeart.RiesterRentePrivat && vorsorge.Zuordnung == zuordnung && vorsorge.J(Eingaben.Jahr) > 0d)
+                if (vorsorge.Aktiv && vorsorge.Vorsorgeart == eVorsorgeart.RiesterRentePrivat && vorsorge.Zuordnung == zuordnung && vorsorge.BeitragImJahr(Eingaben.Jahr) > 0d)
                     return true;
             }
             return false;

@@ -220,7 +220,7 @@ namespace Finanzplaner.InvestitionsRechner
             double bestehend = 0;
             foreach (Vorsorge v in _fall.Vorsorgen.Liste)
                 if (v.Aktiv && v.Vorsorgeart == eVorsorgeart.RiesterRentePrivat && v.Zuordnung == zuordnung)
-                    bestehend += v.J(startJahr);
+                    bestehend += v.BeitragImJahr(startJahr);
             if (bestehend > 0)
                 Setze(erg.AuswertungBestehenderVertrag, auswertung(eRiesterEigenbeitragsErmittlung.vorgegebener_Eigenbeitrag, bestehend));
             Setze(erg.AuswertungMindesteigenBeitrag, auswertung(eRiesterEigenbeitragsErmittlung.Mindesteigenbeitrag_fuer_volle_zulage, null));

@@ -890,7 +890,7 @@ namespace Finanzplaner.Kundenverwaltung
         /// <summary>
         /// Rechnet die Ergebnisse der Person nach geänderten Angaben neu: Namen, Anrede und Alter,
         /// die Rentendaten (Rentenbeginn, Lebenserwartung, Ende der Berechnung:
-        /// Rentenangaben.J), die Gehaltswerte der aktuellen Abrechnung (BerechneNettoGehalt), die
+        /// Rentenangaben.BerechneRentendaten), die Gehaltswerte der aktuellen Abrechnung (BerechneNettoGehalt), die
         /// Beitragsreihen ihrer Krankenversicherung (PKV-Beiträge bzw. GKV-Zusatzbeiträge bis zum
         /// Rentenende), wie PKVvsGKV sie für ein GKV-Szenario braucht, und die Alter in den
         /// Zahlungsströmen ihrer Einnahmen und Vorsorgen. Ohne Fall nur Namen und Alter.
@@ -903,7 +903,7 @@ namespace Finanzplaner.Kundenverwaltung
             this._berechnungLaeuft = true;
             try
             {
-                this._rentenangaben.J(this._fall);
+                this._rentenangaben.BerechneRentendaten(this._fall);
                 // The pay reads the child allowances, which the given allowance, the client's tax class and the forecast date change.
                 this._fall.Kinder?.SetzteKinderFreibetraege();
                 // A person with a child in the case is not childless (care surcharge), fixed; once the last such child is gone,

@@ -1537,7 +1537,7 @@ namespace Finanzplaner.Kundenverwaltung
         /// VI); someone born on the first reaches it the day before. Details that belong to no
         /// person of the case are left as they are.
         /// </summary>
-        public void J(Fall fall)
+        public void BerechneRentendaten(Fall fall)
         {
             Erwachsener person = ReferenceEquals(fall.Kunde.Rentenangaben, this) ? fall.Kunde
                 : ReferenceEquals(fall.Partner?.Rentenangaben, this) ? fall.Partner : null;

@@ -81,8 +81,8 @@ namespace Finanzplaner.Rechner
                     }
                 }
             }
-            gar.Kunde.Rentenangaben.J(gar);
-            gar.Partner.Rentenangaben.J(gar);
+            gar.Kunde.Rentenangaben.BerechneRentendaten(gar);
+            gar.Partner.Rentenangaben.BerechneRentendaten(gar);
             gar.SetFGKVBeitragKundePartner();
             gar.UpdateItemTexte();
 
