@@ -12,19 +12,19 @@ namespace Finanzplaner
     public sealed class SteuerjahreConverter : EnumConverterBase<eSteuerjahre>
     {
         static private List<string> list = new List<string>();
-        static private int anj = 0;
+        static private int neuestesJahr = 0;
 
         static SteuerjahreConverter()
         {
             var all = (eSteuerjahre[])Enum.GetValues(typeof(eSteuerjahre));
-            // The list is filled before anj is set, because ConvertToInt reads its text from this
+            // The list is filled before neuestesJahr is set, because ConvertToInt reads its text from this
             // list.
             for (int i = 0; i <= all.GetUpperBound(0); i++)
             {
                 list.Add(FastStringEnumHelper.stringValueOf(all[i]));
             }
 
-            anj = ConvertToInt(all[0]);
+            neuestesJahr = ConvertToInt(all[0]);
         }
 
         /// <summary>
@@ -101,8 +101,8 @@ namespace Finanzplaner
         {
             // Years after the newest one are clamped to it; if the first member is 2024, then 2030
             // becomes 2024.
-            if (jahr > anj)
-                jahr = anj;
+            if (jahr > neuestesJahr)
+                jahr = neuestesJahr;
 
             return (eSteuerjahre)FastStringEnumHelper.StringtoEnum(jahr.ToString(), list);
         }

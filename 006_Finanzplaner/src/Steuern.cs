@@ -107,7 +107,7 @@ namespace Finanzplaner
         /// <paramref name="zvE"/> (for wage tax: of one splitting half); for wage tax classes V and VI
         /// by § 39b Abs. 2 Satz 7 EStG. With the Splittingtabelle twice the tax on half the income.
         /// </summary>
-        public static double ESB(double zvE, eSteuerTabelle tabelle, int jahr, int steuerklasse, double inflationierung)
+        public static double Einkommensteuer(double zvE, eSteuerTabelle tabelle, int jahr, int steuerklasse, double inflationierung)
         {
             double x = Math.Floor(Math.Max(zvE, 0));
             if (tabelle == eSteuerTabelle.Splittingtabelle)
@@ -139,10 +139,10 @@ namespace Finanzplaner
             double ersatz = Math.Max(Eingaben.Einkommensersatzleistungen, 0);
             if (ersatz <= 0 || x <= 0)
             {
-                return ESB(x, Eingaben.Steuertabelle, jahr, 1, inflation);
+                return Einkommensteuer(x, Eingaben.Steuertabelle, jahr, 1, inflation);
             }
             double basis = Math.Floor(x + ersatz);
-            double satz = ESB(basis, Eingaben.Steuertabelle, jahr, 1, inflation) / basis;
+            double satz = Einkommensteuer(basis, Eingaben.Steuertabelle, jahr, 1, inflation) / basis;
             return Math.Floor(x * satz);
         }
 

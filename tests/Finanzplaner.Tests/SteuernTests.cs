@@ -36,7 +36,7 @@ namespace Finanzplaner.Tests
         public void EinkommensteuerNachTarif(int jahr, double zvE, eSteuerTabelle tabelle, double erwartet)
         {
             Assert.Equal(erwartet, Rechne(jahr, zvE, tabelle).Ergebnisse.ESt);
-            Assert.Equal(erwartet, Steuern.ESB(zvE, tabelle, jahr, 1, 0));
+            Assert.Equal(erwartet, Steuern.Einkommensteuer(zvE, tabelle, jahr, 1, 0));
         }
 
         [Fact]
@@ -45,9 +45,9 @@ namespace Finanzplaner.Tests
             // 2024, 20,000 €: 2 × (T(25,000) − T(15,000)) = 2 × (3,023 − 548) = 4,950 €, but above the
             // first limit of 13,432 € at most 2 × (T(16,790) − T(10,074)) = 1,880 € plus 42 % of
             // the 6,568 € above it: 4,638 €.
-            Assert.Equal(4638, Steuern.ESB(20000, eSteuerTabelle.Grundtabelle, 2024, 5, 0));
+            Assert.Equal(4638, Steuern.Einkommensteuer(20000, eSteuerTabelle.Grundtabelle, 2024, 5, 0));
             // Below the first limit at least the entry rate: 14 % of 5,000 €.
-            Assert.Equal(700, Steuern.ESB(5000, eSteuerTabelle.Grundtabelle, 2024, 6, 0));
+            Assert.Equal(700, Steuern.Einkommensteuer(5000, eSteuerTabelle.Grundtabelle, 2024, 6, 0));
         }
 
         [Fact]

@@ -2690,12 +2690,12 @@ namespace A
             {
                 if (this.hrf.hsb.Month < 12)
                 {
-                    einkommensteuer = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.hsp, 0);
+                    einkommensteuer = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.hsp, 0);
                 }
                 else
                 {
-                    einkommensteuerVorjahr = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.hsp, 0);
-                    einkommensteuerAktuell = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2015, this.hrf.hsp, 0);
+                    einkommensteuerVorjahr = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.hsp, 0);
+                    einkommensteuerAktuell = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2015, this.hrf.hsp, 0);
                     // December 2015 catches up the year in one month. With 5,000 under 2014 and
                     // 4,900 under 2015, the annual figure becomes 4,900 − 11 × 100 = 3,800.
                     einkommensteuer = einkommensteuerAktuell - 11 * (einkommensteuerVorjahr - einkommensteuerAktuell);
@@ -2703,7 +2703,7 @@ namespace A
             }
             else
             {
-                einkommensteuer = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, jahr, this.hrf.hsp, 0);
+                einkommensteuer = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, jahr, this.hrf.hsp, 0);
             }
 
             // The tariff result per half is doubled back and cut to cents; steuern[0] stays
@@ -2727,7 +2727,7 @@ namespace A
             {
                 if (this.hrf.hsb.Month < 12)
                 {
-                    einkommensteuer = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.hsp, 0);
+                    einkommensteuer = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.hsp, 0);
                 }
                 else
                 {
@@ -2742,7 +2742,7 @@ namespace A
                     }
 
                     zuVersteuern = fpMath.Truncate((jahresBrutto - abzuegeOhneKinder - kinderfreibetragVorjahr - freibetrag) / splittingFaktor);
-                    einkommensteuerVorjahr = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.hsp, 0);
+                    einkommensteuerVorjahr = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.hsp, 0);
 
                     double kinderfreibetragAktuell = 0;
                     if (this.hrf.hsp < 4)
@@ -2755,14 +2755,14 @@ namespace A
                     }
 
                     zuVersteuern = fpMath.Truncate((jahresBrutto - abzuegeOhneKinder - kinderfreibetragAktuell - freibetrag) / splittingFaktor);
-                    einkommensteuerAktuell = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2015, this.hrf.hsp, 0);
+                    einkommensteuerAktuell = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2015, this.hrf.hsp, 0);
 
                     einkommensteuer = Math.Max(einkommensteuerAktuell - 11 * (einkommensteuerVorjahr - einkommensteuerAktuell), 0);
                 }
             }
             else
             {
-                einkommensteuer = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, jahr, this.hrf.hsp, 0);
+                einkommensteuer = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, jahr, this.hrf.hsp, 0);
             }
 
             // Soli and church tax base, cut to whole euros.

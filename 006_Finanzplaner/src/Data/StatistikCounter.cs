@@ -49,10 +49,10 @@ namespace Finanzplaner.Data
 
                 // The same year and month go to all four lists, so their current entries always
                 // describe the same month.
-                done(jahr, monat, Monate, out CurrentCounter);
-                done(jahr, monat, MonateDruck, out CurrentCounterDruck);
-                done(jahr, monat, MonateDruckPDF, out CurrentCounterDruckPDF);
-                done(jahr, monat, MonateDruckvorschau, out CurrentCounterDruckvorschau);
+                Monatseintrag(jahr, monat, Monate, out CurrentCounter);
+                Monatseintrag(jahr, monat, MonateDruck, out CurrentCounterDruck);
+                Monatseintrag(jahr, monat, MonateDruckPDF, out CurrentCounterDruckPDF);
+                Monatseintrag(jahr, monat, MonateDruckvorschau, out CurrentCounterDruckvorschau);
             }
             else
             {
@@ -104,7 +104,7 @@ namespace Finanzplaner.Data
         /// Searches the list for the entry matching both year and month. An empty list gets a fresh
         /// entry for that month, which is returned, so the list never stays empty after this call.
         /// </summary>
-        private void done(int Jahr, int Monat, List<StatistikCounterDetail> Days, out StatistikCounterDetail output)
+        private void Monatseintrag(int Jahr, int Monat, List<StatistikCounterDetail> Days, out StatistikCounterDetail output)
         {
             output = null;
 
@@ -205,11 +205,11 @@ namespace Finanzplaner.Data
 
         #region SET_CURRENT_COUNTER
         /// <summary>
-        /// Unlike done, this compares only the last entry. It relies on the list being in
+        /// Unlike Monatseintrag, this compares only the last entry. It relies on the list being in
         /// chronological order with the newest month last. If the current month sits earlier in the
         /// list, a second entry for it is appended.
         /// </summary>
-        private void done2(int Jahr, int Monat, List<StatistikCounterDetail> monate, out StatistikCounterDetail counter)
+        private void MonatseintragAmEnde(int Jahr, int Monat, List<StatistikCounterDetail> monate, out StatistikCounterDetail counter)
         {
 
 
@@ -247,10 +247,10 @@ namespace Finanzplaner.Data
             monat = System.DateTime.Today.Month;
 
 
-            done2(jahr, monat, Monate, out CurrentCounter);
-            done2(jahr, monat, MonateDruck, out CurrentCounterDruck);
-            done2(jahr, monat, MonateDruckPDF, out CurrentCounterDruckPDF);
-            done2(jahr, monat, MonateDruckvorschau, out CurrentCounterDruckvorschau);
+            MonatseintragAmEnde(jahr, monat, Monate, out CurrentCounter);
+            MonatseintragAmEnde(jahr, monat, MonateDruck, out CurrentCounterDruck);
+            MonatseintragAmEnde(jahr, monat, MonateDruckPDF, out CurrentCounterDruckPDF);
+            MonatseintragAmEnde(jahr, monat, MonateDruckvorschau, out CurrentCounterDruckvorschau);
 
         }
 

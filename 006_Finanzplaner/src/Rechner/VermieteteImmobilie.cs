@@ -140,7 +140,7 @@ namespace Finanzplaner.Rechner
                 double einkuenfte = j.NettoMiete - j.BewirtschaftungskostenSA - j.Abschreibung - j.Schuldzinsen;
                 j.zvE = zvE;
                 j.zvENachher = Math.Max(0.0, zvE + einkuenfte);
-                j.Steuern = Steuern.ESB(j.zvENachher, tabelle, jahr, 1, 0.0) - Steuern.ESB(zvE, tabelle, jahr, 1, 0.0);
+                j.Steuern = Steuern.Einkommensteuer(j.zvENachher, tabelle, jahr, 1, 0.0) - Steuern.Einkommensteuer(zvE, tabelle, jahr, 1, 0.0);
                 j.Steuersatz = einkuenfte != 0 ? j.Steuern / einkuenfte * 100.0 : 0.0;
                 j.Netto = j.Reinertrag - j.Annuitaet - j.Steuern;
                 j.SummeKosten = j.Bewirtschaftungskosten + j.Annuitaet + j.Steuern;

@@ -71,8 +71,7 @@ namespace Finanzplaner.Schnittstellen
                 }
                 else if (pi != null)
                 {
-                    bool abc = SetProperty(pi.GetValue(target), string.Join(".", fields.Skip(1)), setTo);
-                    return abc;
+                    return SetProperty(pi.GetValue(target), string.Join(".", fields.Skip(1)), setTo);
                 }
                 else
                 {

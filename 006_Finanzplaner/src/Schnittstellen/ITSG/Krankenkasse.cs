@@ -105,8 +105,7 @@ namespace Finanzplaner.Schnittstellen.ITSG
             {
                 foreach (Umlagesatz us in Umlagesaetze)
                 {
-                    var dude = us;
-                    sb.Append("Erstattungssatz: " + dude.Erstattungssatz + delimiter);
+                    sb.Append("Erstattungssatz: " + us.Erstattungssatz + delimiter);
                 }
             }
 
