@@ -67,9 +67,9 @@ namespace Finanzplaner.Tests
 
             Assert.True(po.PrintArgsList[0].Show);
             Assert.True(ersteBav.Show);
-            Assert.True(ersteBav.b);
+            Assert.True(ersteBav.selected);
             Assert.False(zweiteBav.Show);
-            Assert.False(zweiteBav.b);
+            Assert.False(zweiteBav.selected);
         }
     }
 }

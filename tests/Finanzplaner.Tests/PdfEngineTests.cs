@@ -91,7 +91,7 @@ namespace Finanzplaner.Tests
             data.Eingaben.KapitalbedarfEingaben.Entnahme = 1025;
             combined_print_object combined = data.GetCombinedPO();
             foreach (print_args_entry rechner in combined.PrintArgsList.Where(e => e.args != null))
-                rechner.b = rechner.description == "Kapitalverrentung" || rechner.description == "Kapitalbedarf";
+                rechner.selected = rechner.description == "Kapitalverrentung" || rechner.description == "Kapitalbedarf";
             var fortschritt = new List<double>();
             string file = TempPdf();
             try
@@ -113,7 +113,7 @@ namespace Finanzplaner.Tests
             }
 
             foreach (print_args_entry rechner in combined.PrintArgsList)
-                rechner.b = false;
+                rechner.selected = false;
             Assert.Throws<InvalidOperationException>(() => new pdf_generator(data).print_pdf_NEU(combined, data.Eingaben, data.Einstellungen, null));
         }
     }

@@ -46,7 +46,7 @@ namespace Finanzplaner.Tests
             var praemiensparen = new praemiensparen_print_object();
             combined.Add("Prämiensparen", praemiensparen);
 
-            combined.PrintArgsList.Last().args.Single(e => e.description == "Diagramm").b = false;
+            combined.PrintArgsList.Last().args.Single(e => e.description == "Diagramm").selected = false;
 
             Assert.False(praemiensparen.is_option_set("Diagramm"));
             Assert.True(praemiensparen.is_option_set("Tabelle"));
@@ -56,10 +56,10 @@ namespace Finanzplaner.Tests
         public void SavedPrintOptionsLoadBackIntoAnotherSessionWithTheirUncheckedSections()
         {
             var data = new XmlData();
-            data.GetPraemiensparenPO().PrintArgsList.Single(e => e.description == "Diagramm").b = false;
+            data.GetPraemiensparenPO().PrintArgsList.Single(e => e.description == "Diagramm").selected = false;
             var gehalt = data.GetGehaltsrechnerPO();
             var gruppe = gehalt.PrintArgsList.First(e => e.args != null && e.args.Count > 1);
-            gruppe.args[0].b = false;
+            gruppe.args[0].selected = false;
             string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".fpDV");
             try
             {
@@ -71,8 +71,8 @@ namespace Finanzplaner.Tests
                 Assert.False(geladen.GetPraemiensparenPO().is_option_set("Diagramm"));
                 Assert.True(geladen.GetPraemiensparenPO().is_option_set("Tabelle"));
                 var gruppeGeladen = geladen.GetGehaltsrechnerPO().PrintArgsList.Single(e => e.description == gruppe.description);
-                Assert.False(gruppeGeladen.args[0].b);
-                Assert.Equal(gruppe.args.Skip(1).Select(e => e.b), gruppeGeladen.args.Skip(1).Select(e => e.b));
+                Assert.False(gruppeGeladen.args[0].selected);
+                Assert.Equal(gruppe.args.Skip(1).Select(e => e.selected), gruppeGeladen.args.Skip(1).Select(e => e.selected));
             }
             finally
             {

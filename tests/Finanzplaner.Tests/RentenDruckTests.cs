@@ -115,7 +115,7 @@ namespace Finanzplaner.Tests
             var po = new witwenrenten_print_object();
             print_object.uncheck_rec(po.PrintArgsList);
             foreach (print_args_entry eintrag in po.PrintArgsList)
-                eintrag.b = eintrag.description == witwenrenten_print_object._print_berechnung_str || eintrag.description == witwenrenten_print_object._print_kunde_partner_str;
+                eintrag.selected = eintrag.description == witwenrenten_print_object._print_berechnung_str || eintrag.description == witwenrenten_print_object._print_kunde_partner_str;
 
             string text = Drucken(po, new Daten { Fall = fall });
 

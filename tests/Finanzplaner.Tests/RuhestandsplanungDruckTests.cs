@@ -124,7 +124,7 @@ namespace Finanzplaner.Tests
             foreach (print_args_entry eintrag in liste)
             {
                 if (eintrag.description == abschnitt)
-                    eintrag.b = true;
+                    eintrag.selected = true;
                 if (eintrag.args != null)
                     Markiere(eintrag.args, abschnitt);
             }

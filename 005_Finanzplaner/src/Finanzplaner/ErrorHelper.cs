@@ -186,12 +186,12 @@ namespace Finanzplaner
             {
                 if(entry.args != null)
                 {
-                    if (entry.b)
+                    if (entry.selected)
                     {
                         return sl(entry.args);
                     }
                 }
-                if(entry.b)
+                if(entry.selected)
                 {
                     ret.Add("\n" + entry.description);
                 }

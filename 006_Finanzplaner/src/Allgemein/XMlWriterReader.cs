@@ -159,12 +159,12 @@ namespace Finanzplaner.Allgemein
 
                         string file = basePath + "/" + key;
 
-                        bo.b = this.ReadPrintArgs(bo.args, file, reader);
+                        bo.selected = this.ReadPrintArgs(bo.args, file, reader);
 
                     }
                     else
                     {
-                        bo.b = Finanzplaner.Extensions.toBoolean(reader.get_value(key));
+                        bo.selected = Finanzplaner.Extensions.toBoolean(reader.get_value(key));
                     }
                 }
                 catch
@@ -172,7 +172,7 @@ namespace Finanzplaner.Allgemein
 
                 }
 
-                if ((bo.b == true))
+                if ((bo.selected == true))
                 {
                     anySelected = true;
                 }
@@ -232,7 +232,7 @@ namespace Finanzplaner.Allgemein
                     // its deeper path.
                     writer.SetBasePath(basePath);
 
-                    writer.add_element(key, bo.b);
+                    writer.add_element(key, bo.selected);
                 }
 
             }

@@ -92,7 +92,7 @@ namespace Finanzplaner.PDFGenerator
         {
             foreach (print_args_entry e in list)
             {
-                if (e.description == description && e.b)
+                if (e.description == description && e.selected)
                     return true;
                 if (e.args != null && is_option_set(e.args, description))
                     return true;
@@ -112,20 +112,20 @@ namespace Finanzplaner.PDFGenerator
             check_rec(list, false);
         }
 
-        private static void check_rec(List<print_args_entry> list, bool b)
+        private static void check_rec(List<print_args_entry> list, bool selected)
         {
             if (list == null)
                 return;
             foreach (print_args_entry e in list)
             {
-                e.b = b;
-                check_rec(e.args, b);
+                e.selected = selected;
+                check_rec(e.args, selected);
             }
         }
 
         private static bool any_checked(List<print_args_entry> list)
         {
-            return list != null && list.Any(e => e.b || any_checked(e.args));
+            return list != null && list.Any(e => e.selected || any_checked(e.args));
         }
     }
 }

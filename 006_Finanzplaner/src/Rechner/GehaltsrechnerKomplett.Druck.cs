@@ -35,7 +35,7 @@ namespace Finanzplaner.Rechner {
 				if (eintrag.description == beschreibung) {
 					eintrag.Show = zeigen;
 					if (!zeigen) {
-						eintrag.b = false;
+						eintrag.selected = false;
 					}
 				}
 				Zeige(eintrag.args, beschreibung, zeigen);

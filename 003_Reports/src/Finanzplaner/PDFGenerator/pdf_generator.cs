@@ -225,7 +225,7 @@ namespace Finanzplaner.PDFGenerator
         private DWrapper print_combined(combined_print_object combined, Daten eingaben, Einstellungen e, Action<double> setPercent)
         {
             List<print_object> selected = combined.PrintObjects
-                .Where(po => combined.PrintArgsList.Any(entry => entry.b && entry.args == po.PrintArgsList))
+                .Where(po => combined.PrintArgsList.Any(entry => entry.selected && entry.args == po.PrintArgsList))
                 .ToList();
             DWrapper document = null;
             for (int i = 0; i < selected.Count; i++)

@@ -141,18 +141,18 @@ namespace Finanzplaner.Data.XmlPrintObjects
                     {
                         string new_base_path = BasePath
                                                + "/" + tmp_check_key;
-                        e.b = this.ProcessPrintArgList(e.args, new_base_path, reader);
+                        e.selected = this.ProcessPrintArgList(e.args, new_base_path, reader);
                     }
                     else
                     {
-                        e.b = reader.get_value(tmp_check_key).toBoolean();
+                        e.selected = reader.get_value(tmp_check_key).toBoolean();
                     }
                 }
                 catch //wir ignorieren alles
                 {
                 }
                 // An entry whose read threw keeps the b of the freshly created object.
-                if (e.b)
+                if (e.selected)
                 {
                     AtLeastOne = true;
                 }
@@ -254,7 +254,7 @@ namespace Finanzplaner.Data.XmlPrintObjects
                     // Leaves the writer's base path on the last path written, so callers that add
                     // more elements must set it again.
                     writer.SetBasePath(BasePath);
-                    writer.add_element(PathExtension, e.b);
+                    writer.add_element(PathExtension, e.selected);
                 }
             }
         }

@@ -273,7 +273,7 @@ namespace Finanzplaner.WPF.Common
                     var cb = new fpCheckBox();
                     cb.Margin = new Thickness(0, 4, 0, 0);
                     cb.Content = list[i].description;
-                    cb.IsChecked = list[i].b;
+                    cb.IsChecked = list[i].selected;
                     cb.Tag = list[i];
 
                     fpTreeViewItem item = new fpTreeViewItem();
@@ -292,7 +292,7 @@ namespace Finanzplaner.WPF.Common
                         {
                             // A hidden entry is forced to unchecked so it cannot be printed even
                             // though the user never sees it.
-                            list[i].b = false;
+                            list[i].selected = false;
                         }
                     }
                     else if (root.GetType() == typeof(fpTreeViewItem))
@@ -304,7 +304,7 @@ namespace Finanzplaner.WPF.Common
                         }
                         else
                         {
-                            list[i].b = false;
+                            list[i].selected = false;
                         }
                     }
                     else
@@ -325,7 +325,7 @@ namespace Finanzplaner.WPF.Common
                         {
                             // Children of an entry that is filtered out are unchecked recursively
                             // so the whole hidden subtree stays off.
-                            list[i].b = false;
+                            list[i].selected = false;
                             Finanzplaner.PDFGenerator.print_object.uncheck_rec(list[i].args);
                         }
                         
@@ -333,7 +333,7 @@ namespace Finanzplaner.WPF.Common
                     // The entry is copied to a local before the lambda so each click handler
                     // updates its own entry and not a shared loop variable.
                     print_args_entry entry = list[i];
-                    cb.Click += delegate { entry.b = cb.IsChecked.Value; };
+                    cb.Click += delegate { entry.selected = cb.IsChecked.Value; };
                 }
             }
 
@@ -350,7 +350,7 @@ namespace Finanzplaner.WPF.Common
             {
                 fpCheckBox box = item.Header as fpCheckBox;
                 box.IsChecked = (rootitem.Header as fpCheckBox).IsChecked;
-                (box.Tag as print_args_entry).b = box.IsChecked.Value;
+                (box.Tag as print_args_entry).selected = box.IsChecked.Value;
                 if (item.HasItems)
                 {
                     box.Checked += delegate (object s, RoutedEventArgs e)
@@ -359,7 +359,7 @@ namespace Finanzplaner.WPF.Common
                         {
                             fpCheckBox b = it.Header as fpCheckBox;
                             b.IsChecked = box.IsChecked;
-                            (b.Tag as print_args_entry).b = b.IsChecked.Value;
+                            (b.Tag as print_args_entry).selected = b.IsChecked.Value;
                             if (it.HasItems)
                             {
                                 AddEventsToExpandableCheckBox(it);
@@ -373,7 +373,7 @@ namespace Finanzplaner.WPF.Common
                         {
                             fpCheckBox b = it.Header as fpCheckBox;
                             b.IsChecked = box.IsChecked;
-                            (b.Tag as print_args_entry).b = b.IsChecked.Value;
+                            (b.Tag as print_args_entry).selected = b.IsChecked.Value;
                             if (it.HasItems)
                             {
                                 AddEventsToExpandableCheckBox(it);
@@ -411,7 +411,7 @@ namespace Finanzplaner.WPF.Common
             {
                 fpCheckBox b = it.Header as fpCheckBox;
                 b.IsChecked = (sender as fpCheckBox).IsChecked;
-                (b.Tag as print_args_entry).b = b.IsChecked.Value;
+                (b.Tag as print_args_entry).selected = b.IsChecked.Value;
                 if (it.HasItems)
                 {
                     AddEventsToExpandableCheckBox(it);
@@ -421,7 +421,7 @@ namespace Finanzplaner.WPF.Common
             {
                 fpCheckBox b2 = (item.Parent as fpTreeViewItem).Header as fpCheckBox;
                 b2.IsChecked = true;
-                (b2.Tag as print_args_entry).b = b2.IsChecked.Value;
+                (b2.Tag as print_args_entry).selected = b2.IsChecked.Value;
             }
         }
 
@@ -448,7 +448,7 @@ namespace Finanzplaner.WPF.Common
                 {
                     fpCheckBox b2 = ii.Header as fpCheckBox;
                     b2.IsChecked = false;
-                    (b2.Tag as print_args_entry).b = b2.IsChecked.Value;
+                    (b2.Tag as print_args_entry).selected = b2.IsChecked.Value;
                     return;
                 }
             }
@@ -457,7 +457,7 @@ namespace Finanzplaner.WPF.Common
             {
                 fpCheckBox b = i.Header as fpCheckBox;
                 b.IsChecked = (sender as fpCheckBox).IsChecked;
-                (b.Tag as print_args_entry).b = b.IsChecked.Value;
+                (b.Tag as print_args_entry).selected = b.IsChecked.Value;
                 if (i.HasItems)
                 {
                     AddEventsToExpandableCheckBox(i);
@@ -539,7 +539,7 @@ namespace Finanzplaner.WPF.Common
                 {
                     fpCheckBox box = item.Header as fpCheckBox;
                     box.IsChecked = b;
-                    (box.Tag as print_args_entry).b = box.IsChecked.Value;
+                    (box.Tag as print_args_entry).selected = box.IsChecked.Value;
                     if (item.HasItems)
                     {
                         SetAllCheck(b, item);
@@ -552,7 +552,7 @@ namespace Finanzplaner.WPF.Common
                 {
                     fpCheckBox treeviewcheckbox = treeviewitem.Header as fpCheckBox;
                     treeviewcheckbox.IsChecked = b;
-                    (treeviewcheckbox.Tag as print_args_entry).b = treeviewcheckbox.IsChecked.Value;
+                    (treeviewcheckbox.Tag as print_args_entry).selected = treeviewcheckbox.IsChecked.Value;
                     if (treeviewitem.HasItems)
                     {
                         SetAllCheck(b, treeviewitem);
@@ -573,7 +573,7 @@ namespace Finanzplaner.WPF.Common
                 {
                     fpCheckBox box = ititem.Header as fpCheckBox;
                     box.IsChecked = box.IsChecked == null ? null : !box.IsChecked;
-                    (box.Tag as print_args_entry).b = box.IsChecked.Value;
+                    (box.Tag as print_args_entry).selected = box.IsChecked.Value;
                 }
             }
             else
@@ -582,7 +582,7 @@ namespace Finanzplaner.WPF.Common
                 {
                     fpCheckBox treeviewcheckbox = treeviewitem.Header as fpCheckBox;
                     treeviewcheckbox.IsChecked = treeviewcheckbox.IsChecked == null ? null : !treeviewcheckbox.IsChecked;
-                    (treeviewcheckbox.Tag as print_args_entry).b = treeviewcheckbox.IsChecked.Value;
+                    (treeviewcheckbox.Tag as print_args_entry).selected = treeviewcheckbox.IsChecked.Value;
                 }
             }
         }
