@@ -193,9 +193,9 @@ namespace Finanzplaner
           }
 
           //Der Mindesteigenbeitrag muss 4% des letztjährigen  abzüglich der Ansprüche auf Einkommensersatzleistungen gezahlt werden.
-          if (ergebnis.Eigenbeitrag < (double) Eingaben.Mindesteigenbeitrag)
+          if (ergebnis.Eigenbeitrag < Eingaben.Mindesteigenbeitrag)
           {
-            ergebnis.Eigenbeitrag = (double) Eingaben.Mindesteigenbeitrag;
+            ergebnis.Eigenbeitrag = Eingaben.Mindesteigenbeitrag;
             ergebnis.Sparleistung = ergebnis.Eigenbeitrag + ergebnis.Kinderzulage + ergebnis.Grundzulage;
           }
         }
@@ -368,8 +368,8 @@ namespace Finanzplaner
             ergebnis.Eigenbeitrag -= ergebnis.Grundzulage + partnerKinder * GetKinderzulage(Eingaben.Jahr, 1) * faktor + partnerKinderAb2008 * 300 * faktor + ergebnis.BerufseinsteigerBonus;
             if (ergebnis.Eigenbeitrag < 60)
               ergebnis.Eigenbeitrag = 60;
-            if (ergebnis.Eigenbeitrag < (double)Eingaben.Mindesteigenbeitrag)
-              ergebnis.Eigenbeitrag = (double)Eingaben.Mindesteigenbeitrag;
+            if (ergebnis.Eigenbeitrag < Eingaben.Mindesteigenbeitrag)
+              ergebnis.Eigenbeitrag = Eingaben.Mindesteigenbeitrag;
             // The partner gets the person's basic allowance without the person's career-starter
             // bonus.
             ergebnisPartner.Grundzulage = ergebnis.Grundzulage - ergebnis.BerufseinsteigerBonus;
@@ -424,10 +424,10 @@ namespace Finanzplaner
             }
           }
           //Der Mindesteigenbeitrag muss 4% des letztjährigen  abzüglich der Ansprüche auf Einkommensersatzleistungen gezahlt werden.
-          if (ergebnisPartner.Eigenbeitrag < (double) Eingaben.Mindesteigenbeitrag)
+          if (ergebnisPartner.Eigenbeitrag < Eingaben.Mindesteigenbeitrag)
           {
             partner.Beitrag = Eingaben.Mindesteigenbeitrag;
-            ergebnisPartner.Eigenbeitrag = (double) Eingaben.Mindesteigenbeitrag;
+            ergebnisPartner.Eigenbeitrag = Eingaben.Mindesteigenbeitrag;
             ergebnisPartner.Sparleistung = ergebnisPartner.Eigenbeitrag + ergebnisPartner.Grundzulage + ergebnisPartner.Kinderzulage;
             // Raising the partner to the minimum can push the couple over 2160. The excess then
             // comes off the person's own share.

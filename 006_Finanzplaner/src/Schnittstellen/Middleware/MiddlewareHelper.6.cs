@@ -474,7 +474,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                 if (Partner.Bruttogehalt == 0 && (refOrNull == null || refOrNull == 0))
                     return 0;
                 else if (Partner.Bruttogehalt == 0)
-                    return (double)input;
+                    return input;
                 else
                     return Partner.Bruttogehalt;
             }
