@@ -570,7 +570,7 @@ namespace Finanzplaner
                         Ergebnisse.ZeigeWohnungen = eVisibility.Visible;
                         if (_Wohnungen.Count == 0)
                         {
-                            var w = AddItem(null);
+                            AddItem(null);
                         }
                     }
                     else
@@ -656,17 +656,17 @@ namespace Finanzplaner
             // result lands in Ergebnisse.Verkaufswert, so it is only current after Verkehrswert,
             // Wertentwicklung, Prognosedatum or a non-empty Verkaufsdatum has been set.
             var verkaufsdatum = AlterErgebnis.Erstelle(_Prognosedatum, _Verkaufsdatum, true);
-            var a = Verkehrswert;
+            var verkaufswert = Verkehrswert;
             if(Wertentwicklung>0) {
-                a = Verkehrswert*Math.Pow(1+(Wertentwicklung*0.01), verkaufsdatum.Jahre);
+                verkaufswert = Verkehrswert*Math.Pow(1+(Wertentwicklung*0.01), verkaufsdatum.Jahre);
             }
             else {
                 var p = Math.Pow(1+(Math.Abs(Wertentwicklung)*0.01), verkaufsdatum.Jahre);
                 if(p!=0d) {
-                    a = Verkehrswert / p;
+                    verkaufswert = Verkehrswert / p;
                 }
             }
-            Ergebnisse.Verkaufswert = a;
+            Ergebnisse.Verkaufswert = verkaufswert;
         }
         #endregion
 

@@ -608,22 +608,22 @@ namespace Finanzplaner.Kundenverwaltung
                 // no bars and no year labels.
                 for (int i = 0; i < PKVBeitraege.Count; i++)
                 {
-                    PKVBeitragJahr GTG = PKVBeitraege[i];
+                    PKVBeitragJahr beitrag = PKVBeitraege[i];
                     // Text for one bar: the year, a blank line, then the total and its three
                     // parts, one per line with CRLF breaks. The total is not summed from the parts
                     // here; it is shown as PKV_Summe.
-                    string S = "Jahr: " + GTG.Jahr.ToString() +
-                        "\r\n\r\nPKV-Gesamt: " + GTG.PKV_Summe.toEuroString(eStringFormatZero.value, false) +
-                        "\r\nBeitrag Basis-Leistungen: " + GTG.PKV_BeitragBasisleistungen.toEuroString(eStringFormatZero.value, false) +
-                        "\r\nBeitrag Komfortleistungen-Leistungen: " + GTG.PKV_BeitragKomfortleistungen.toEuroString(eStringFormatZero.value, false) +
-                        "\r\nBeitrag Pflege: " + GTG.PKV_BeitragPflege.toEuroString(eStringFormatZero.value, false);
+                    string text = "Jahr: " + beitrag.Jahr.ToString() +
+                        "\r\n\r\nPKV-Gesamt: " + beitrag.PKV_Summe.toEuroString(eStringFormatZero.value, false) +
+                        "\r\nBeitrag Basis-Leistungen: " + beitrag.PKV_BeitragBasisleistungen.toEuroString(eStringFormatZero.value, false) +
+                        "\r\nBeitrag Komfortleistungen-Leistungen: " + beitrag.PKV_BeitragKomfortleistungen.toEuroString(eStringFormatZero.value, false) +
+                        "\r\nBeitrag Pflege: " + beitrag.PKV_BeitragPflege.toEuroString(eStringFormatZero.value, false);
 
                     // Bar i and x-axis label i come from the same list entry, so both sequences
                     // always have the same length and order. Adding or skipping an entry in only
                     // one of them would put bars under the wrong years. The bar height is
-                    // PKV_Summe; the other three amounts appear only in the text S.
-                    BS.Add(GTG.PKV_Summe, "", S, true);
-                    XS.Add(GTG.Jahr.ToString());
+                    // PKV_Summe; the other three amounts appear only in the text.
+                    BS.Add(beitrag.PKV_Summe, "", text, true);
+                    XS.Add(beitrag.Jahr.ToString());
                 }
 
                 BC.Add(XS);

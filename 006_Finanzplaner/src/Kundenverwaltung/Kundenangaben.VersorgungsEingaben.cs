@@ -144,7 +144,7 @@ namespace Finanzplaner.Kundenverwaltung
         /// </summary>
         public VersorgungsstatusEingabenDetail DeepCopy()
         {
-            var D = new VersorgungsstatusEingabenDetail()
+            var kopie = new VersorgungsstatusEingabenDetail()
             {
                 _Aktiv = this._Aktiv,
                 _AbweichendeGewuenschteVersorgung = this._AbweichendeGewuenschteVersorgung,
@@ -152,10 +152,10 @@ namespace Finanzplaner.Kundenverwaltung
                 _Beitrag = this._Beitrag,
                 _LeistungRente = this._LeistungRente,
             };
-            D.Beschreibung = this.Beschreibung;
-            D._AbsicherungGewuenscht = this._AbsicherungGewuenscht;
+            kopie.Beschreibung = this.Beschreibung;
+            kopie._AbsicherungGewuenscht = this._AbsicherungGewuenscht;
 
-            return D;
+            return kopie;
         }
 
         public VersorgungsstatusEingabenDetail() { }
