@@ -1140,7 +1140,7 @@ namespace Finanzplaner.InvestitionsRechner
                 else
                 {
                     // All other cases use one joint run on the household income. A person without
-                    // a Riester contribution gets zero inputs and fht false.
+                    // a Riester contribution gets zero inputs and Steuerpflichtig false.
                     fdj.Eingaben.Jahr = fdb.Jahr;
                     fdj.Eingaben.Mindesteigenbeitrag = 60d;
                     fdj.Eingaben.Zusammenveranlagung = FamilienstandConverter.isVerheiratetOrLebenspartnerschaft(fdh.Familienstand);
