@@ -293,10 +293,10 @@ namespace Finanzplaner.InvestitionsRechner
 
             // Income replacement benefits and extraordinary income are taken per person and summed
             // for the household.
-            ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen = Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).Q;
-            ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte = Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).jey;
-            ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen = Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).Q;
-            ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte = Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).jey;
+            ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen = Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).Einkommensersatzleistungen_ALG;
+            ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte = Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).AbfindungAusserordentlichEinkuenfte;
+            ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen = Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).Einkommensersatzleistungen_ALG;
+            ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte = Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).AbfindungAusserordentlichEinkuenfte;
             ergebnisse.ErgebnisJahr.Einkommensersatzleistungen = ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen + ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen;
             ergebnisse.ErgebnisJahr.AusserordentlicheEinkuenfte = ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte + ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte;
 
@@ -319,10 +319,10 @@ namespace Finanzplaner.InvestitionsRechner
             BerechneSozialversicherung(ergebnisse);
 
             // Summe aus allen Einkunftsarten
-            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = Einnahmen.mHKBKunden.RB + Einnahmen.mHKBKunden.GB;
+            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = Einnahmen.mHKBKunden.Zeitmonate + Einnahmen.mHKBKunden.WeitereSteuerpflichtigeZufluesse;
             if (Eingaben.AnzahlPersonen == 2)
             {
-                ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = Einnahmen.mHKBPartner.RB + Einnahmen.mHKBPartner.GB;
+                ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = Einnahmen.mHKBPartner.Zeitmonate + Einnahmen.mHKBPartner.WeitereSteuerpflichtigeZufluesse;
             }
 
             foreach (Vorsorge vorsorge in Vorsorgen.Liste)
@@ -342,8 +342,8 @@ namespace Finanzplaner.InvestitionsRechner
 
             // This is taken before the clamp below, so it can be negative while
             // Summe_aus_allen_Einkunftsarten stops at zero.
-            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - Einnahmen.mHKBKunden.NB;
-            ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - Einnahmen.mHKBPartner.NB;
+            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - Einnahmen.mHKBKunden.Nettoeinkuenfte;
+            ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - Einnahmen.mHKBPartner.Nettoeinkuenfte;
             // Negative sums are set to zero per person before they are added, so a loss of one
             // person does not lower the other's income in the household sum.
             if (ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten < 0d)
@@ -357,10 +357,10 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten + ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten;
 
             // Altersentlastungsbetrag
-            ergebnisse.Kunde.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(Einnahmen.mHKBKunden.C + Einnahmen.mHKBKunden.E + Einnahmen.mHKBKunden.Z + Einnahmen.mHKBKunden.BB, Eingaben.Jahr, Eingaben.Kunde.Geburtsdatum);
+            ergebnisse.Kunde.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(Einnahmen.mHKBKunden.BruttogehaltAN + Einnahmen.mHKBKunden.UebrigerArbeitslohn + Einnahmen.mHKBKunden.EinkuenfteSelbststaendigGesamt + Einnahmen.mHKBKunden.MietKapitalLandForstEinkuenfte, Eingaben.Jahr, Eingaben.Kunde.Geburtsdatum);
             if (Eingaben.AnzahlPersonen == 2)
             {
-                ergebnisse.Partner.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(Einnahmen.mHKBPartner.C + Einnahmen.mHKBPartner.E + Einnahmen.mHKBPartner.Z + Einnahmen.mHKBPartner.BB, Eingaben.Jahr, Eingaben.Partner.Geburtsdatum);
+                ergebnisse.Partner.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(Einnahmen.mHKBPartner.BruttogehaltAN + Einnahmen.mHKBPartner.UebrigerArbeitslohn + Einnahmen.mHKBPartner.EinkuenfteSelbststaendigGesamt + Einnahmen.mHKBPartner.MietKapitalLandForstEinkuenfte, Eingaben.Jahr, Eingaben.Partner.Geburtsdatum);
             }
             ergebnisse.ErgebnisJahr.AltersEntlastungsbetrag = ergebnisse.Kunde.ErgebnisJahr.AltersEntlastungsbetrag + ergebnisse.Partner.ErgebnisJahr.AltersEntlastungsbetrag;
 
@@ -574,8 +574,8 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.ErgebnisJahr.SteuerplichtigeEinkuenfte = ergebnisse.Kunde.ErgebnisJahr.SteuerplichtigeEinkuenfte + ergebnisse.Partner.ErgebnisJahr.SteuerplichtigeEinkuenfte;
 
             // Außergewöhnliche Belastungen
-            double belastungKunde = Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).U;
-            double belastungPartner = Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).U;
+            double belastungKunde = Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).Sonderausgabe;
+            double belastungPartner = Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).Sonderausgabe;
             if (belastungKunde > 0d)
             {
                 // The reasonable burden is a percentage of the person's own total income. At 5 %
@@ -924,7 +924,7 @@ namespace Finanzplaner.InvestitionsRechner
                     if (!vorsorge.Aktiv || vorsorge.Vorsorgeart != eVorsorgeart.RiesterRentePrivat)
                         continue;
 
-                    double beitrag = vorsorge.J(Eingaben.Jahr);
+                    double beitrag = vorsorge.BeitragImJahr(Eingaben.Jahr);
                     if (beitrag == 0d)
                         continue;
 
@@ -964,48 +964,48 @@ namespace Finanzplaner.InvestitionsRechner
             {
                 // Zulagen and the special-expense deduction are computed only when a Riester
                 // contribution remains after capping.
-                riesterRechner.A(Fall);
-                riesterRechner.fgy = Kinder;
-                riesterRechner.fgw.A = Eingaben.Jahr;
-                riesterRechner.fgw.fhb = 60d;
-                riesterRechner.fgw.E = Eingaben.Inflationierung_Steuertabelle;
+                riesterRechner.UebernehmeFall(Fall);
+                riesterRechner.Kinder = Kinder;
+                riesterRechner.Eingaben.Jahr = Eingaben.Jahr;
+                riesterRechner.Eingaben.Mindesteigenbeitrag = 60d;
+                riesterRechner.Eingaben.InflationierungSteuertabelle = Eingaben.Inflationierung_Steuertabelle;
                 if (Eingaben.Familienstand == eFamilienstand.eheaehnlicheGemeinschaft)
                 {
-                    riesterRechner.fgw.fha = false;
+                    riesterRechner.Eingaben.Zusammenveranlagung = false;
                     if (riesterKunde > 0d)
                     {
-                        riesterRechner.fgw.fhj = eZuordnung.Kunde;
-                        riesterRechner.fgw.fhd = Eingaben.Kunde.BundeslandFuerKirchensteuer;
-                        riesterRechner.fgw.B = Eingaben.Kunde.Kirchensteuerpflichtig;
-                        riesterRechner.fgw.fhi = ergebnisse.Kunde.ErgebnisJahr.Einkommen;
-                        riesterRechner.fgw.C = ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen;
-                        riesterRechner.fgw.D = ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte;
-                        riesterRechner.fgw.fhg.fhq = Eingaben.Kunde.RV_pflichtiges_Einkommen_Vorjahr;
-                        riesterRechner.fgw.fhg.fho = Eingaben.VorgabeBestehenderRiesterVertraege;
-                        riesterRechner.fgw.fhg.fhp = Fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt;
+                        riesterRechner.Eingaben.Zuordnung = eZuordnung.Kunde;
+                        riesterRechner.Eingaben.Bundesland = Eingaben.Kunde.BundeslandFuerKirchensteuer;
+                        riesterRechner.Eingaben.Kirchensteuerpflichtig = Eingaben.Kunde.Kirchensteuerpflichtig;
+                        riesterRechner.Eingaben.Einkommen = ergebnisse.Kunde.ErgebnisJahr.Einkommen;
+                        riesterRechner.Eingaben.Einkommensersatzleistungen = ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen;
+                        riesterRechner.Eingaben.AusserordentlicheEinkuenfte = ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte;
+                        riesterRechner.Eingaben.Kunde.VorjahresEinkommen = Eingaben.Kunde.RV_pflichtiges_Einkommen_Vorjahr;
+                        riesterRechner.Eingaben.Kunde.Ermittlung = Eingaben.VorgabeBestehenderRiesterVertraege;
+                        riesterRechner.Eingaben.Kunde.Pflichtversichert = Fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt;
                         // The Berufseinsteigerbonus setting is passed only in the forecast year;
                         // in later years it is false.
                         if (Eingaben.Prognosedatum.Year == Eingaben.Jahr)
                         {
-                            riesterRechner.fgw.fhg.fhs = Fall.Kunde.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
+                            riesterRechner.Eingaben.Kunde.Berufseinsteiger = Fall.Kunde.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
                         }
                         else
                         {
-                            riesterRechner.fgw.fhg.fhs = false;
+                            riesterRechner.Eingaben.Kunde.Berufseinsteiger = false;
                         }
-                        riesterRechner.fgw.fhg.C = riesterKunde;
-                        riesterRechner.fgw.fhg.fht = true;
-                        riesterRechner.fgw.fhg.fhm = Eingaben.Jahr;
-                        riesterRechner.fgw.fhg.fhn = Eingaben.Jahr + 1;
-                        riesterRechner.A(true, eZuordnung.Kunde);
+                        riesterRechner.Eingaben.Kunde.Beitrag = riesterKunde;
+                        riesterRechner.Eingaben.Kunde.Steuerpflichtig = true;
+                        riesterRechner.Eingaben.Kunde.StartJahr = Eingaben.Jahr;
+                        riesterRechner.Eingaben.Kunde.EndJahr = Eingaben.Jahr + 1;
+                        riesterRechner.Berechnen(true, eZuordnung.Kunde);
 
-                        if (ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente < riesterRechner.fgx.Kunde.Sparleistung)
+                        if (ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente < riesterRechner.Ergebnis.Kunde.Sparleistung)
                         {
-                            ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Kunde.Sparleistung;
+                            ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.Ergebnis.Kunde.Sparleistung;
                         }
-                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Kunde.Sparleistung;
-                        ergebnisse.Kunde.ErgebnisJahr.SteuerersparnisDurchZulagen = riesterRechner.fgx.SteuerersparnisAusSonderausgabe;
-                        ergebnisse.Kunde.ErgebnisJahr.AbzugBeiEinkommensteuer = riesterRechner.fgx.AbzugBeiEinkommensteuer;
+                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.Ergebnis.Kunde.Sparleistung;
+                        ergebnisse.Kunde.ErgebnisJahr.SteuerersparnisDurchZulagen = riesterRechner.Ergebnis.SteuerersparnisAusSonderausgabe;
+                        ergebnisse.Kunde.ErgebnisJahr.AbzugBeiEinkommensteuer = riesterRechner.Ergebnis.AbzugBeiEinkommensteuer;
                         if (ergebnisse.Kunde.ErgebnisJahr.AbzugBeiEinkommensteuer)
                         {
                             ergebnisse.Kunde.ErgebnisJahr.Beitrag_RiesterrenteAbzugsfaehig = ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente;
@@ -1014,28 +1014,28 @@ namespace Finanzplaner.InvestitionsRechner
                         {
                             ergebnisse.Kunde.ErgebnisJahr.Beitrag_RiesterrenteAbzugsfaehig = 0d;
                         }
-                        ergebnisse.Kunde.ErgebnisJahr.ESt = riesterRechner.fgx.Einkommensteuer;
-                        ergebnisse.Kunde.ErgebnisJahr.ESt5telR = riesterRechner.fgx.Einkommensteuer5telR;
-                        ergebnisse.Kunde.ErgebnisJahr.SteuerTabelle = riesterRechner.fgx.SteuerTabelle;
-                        ergebnisse.Kunde.ErgebnisJahr.Soli = riesterRechner.fgx.Soli;
-                        ergebnisse.Kunde.ErgebnisJahr.KiSt = riesterRechner.fgx.KiSt;
+                        ergebnisse.Kunde.ErgebnisJahr.ESt = riesterRechner.Ergebnis.Einkommensteuer;
+                        ergebnisse.Kunde.ErgebnisJahr.ESt5telR = riesterRechner.Ergebnis.Einkommensteuer5telR;
+                        ergebnisse.Kunde.ErgebnisJahr.SteuerTabelle = riesterRechner.Ergebnis.SteuerTabelle;
+                        ergebnisse.Kunde.ErgebnisJahr.Soli = riesterRechner.Ergebnis.Soli;
+                        ergebnisse.Kunde.ErgebnisJahr.KiSt = riesterRechner.Ergebnis.KiSt;
                         // Total tax is rebuilt from the three parts returned by the Riester run.
                         // This replaces this person's result from the separate assessment.
                         ergebnisse.Kunde.ErgebnisJahr.Einkommensteuer_Inkl_Soli_und_Kist = ergebnisse.Kunde.ErgebnisJahr.ESt + ergebnisse.Kunde.ErgebnisJahr.Soli + ergebnisse.Kunde.ErgebnisJahr.KiSt;
-                        ergebnisse.Kunde.ErgebnisJahr.Durchschnittssteuersatz = riesterRechner.fgx.Durchschnittssteuersatz;
-                        ergebnisse.Kunde.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = riesterRechner.fgx.Kunde.Grundzulage + riesterRechner.fgx.Kunde.Kinderzulage;
-                        ergebnisse.Kunde.Grundzulage_Riester = riesterRechner.fgx.Kunde.Grundzulage;
-                        ergebnisse.Kunde.Kinderzulage_Riester = riesterRechner.fgx.Kunde.Kinderzulage;
-                        ergebnisse.Kunde.ErgebnisJahr.KinderGeld = riesterRechner.fgx.Kindergeld;
-                        ergebnisse.Kunde.ErgebnisJahr.Grenzsteuersatz = riesterRechner.fgx.Grenzsteuersatz;
-                        ergebnisse.Kunde.ErgebnisJahr.Einkommen = riesterRechner.fgx.Einkommen;
-                        ergebnisse.Kunde.RueckzahlungKindergeld = riesterRechner.fgx.RueckzahlungKindergeld;
-                        ergebnisse.Kunde.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.fgx.KinderFreibetragInEuro;
-                        ergebnisse.Kunde.ErgebnisJahr.zu_versteuerndes_Einkommen = riesterRechner.fgx.Einkommen;
-                        ergebnisse.Kunde.ErgebnisJahr.ErgebnisGPKindergeldText = riesterRechner.fgx.ErgebnisGPKindergeldText;
+                        ergebnisse.Kunde.ErgebnisJahr.Durchschnittssteuersatz = riesterRechner.Ergebnis.Durchschnittssteuersatz;
+                        ergebnisse.Kunde.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = riesterRechner.Ergebnis.Kunde.Grundzulage + riesterRechner.Ergebnis.Kunde.Kinderzulage;
+                        ergebnisse.Kunde.Grundzulage_Riester = riesterRechner.Ergebnis.Kunde.Grundzulage;
+                        ergebnisse.Kunde.Kinderzulage_Riester = riesterRechner.Ergebnis.Kunde.Kinderzulage;
+                        ergebnisse.Kunde.ErgebnisJahr.KinderGeld = riesterRechner.Ergebnis.Kindergeld;
+                        ergebnisse.Kunde.ErgebnisJahr.Grenzsteuersatz = riesterRechner.Ergebnis.Grenzsteuersatz;
+                        ergebnisse.Kunde.ErgebnisJahr.Einkommen = riesterRechner.Ergebnis.Einkommen;
+                        ergebnisse.Kunde.RueckzahlungKindergeld = riesterRechner.Ergebnis.RueckzahlungKindergeld;
+                        ergebnisse.Kunde.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.Ergebnis.KinderFreibetragInEuro;
+                        ergebnisse.Kunde.ErgebnisJahr.zu_versteuerndes_Einkommen = riesterRechner.Ergebnis.Einkommen;
+                        ergebnisse.Kunde.ErgebnisJahr.ErgebnisGPKindergeldText = riesterRechner.Ergebnis.ErgebnisGPKindergeldText;
                         if (ergebnisse.Kunde.RueckzahlungKindergeld)
                         {
-                            ergebnisse.Kunde.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.fgx.KinderFreibetragInEuro;
+                            ergebnisse.Kunde.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.Ergebnis.KinderFreibetragInEuro;
                             ergebnisse.Kunde.ErgebnisJahr.zu_versteuerndes_Einkommen -= ergebnisse.Kunde.ErgebnisJahr.KinderFreibetragInEuro;
                             ergebnisse.Kunde.ErgebnisJahr.KinderGeld = 0d;
                         }
@@ -1056,36 +1056,36 @@ namespace Finanzplaner.InvestitionsRechner
 
                     if (riesterPartner > 0d)
                     {
-                        riesterRechner.fgw.fhj = eZuordnung.Partner;
-                        riesterRechner.fgw.fhd = Eingaben.Partner.BundeslandFuerKirchensteuer;
-                        riesterRechner.fgw.B = Eingaben.Partner.Kirchensteuerpflichtig;
-                        riesterRechner.fgw.fhi = ergebnisse.Partner.ErgebnisJahr.Einkommen;
-                        riesterRechner.fgw.C = ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen;
-                        riesterRechner.fgw.D = ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte;
-                        riesterRechner.fgw.fhh.fhq = Eingaben.Partner.RV_pflichtiges_Einkommen_Vorjahr;
-                        riesterRechner.fgw.fhh.fho = Eingaben.VorgabeBestehenderRiesterVertraege;
-                        riesterRechner.fgw.fhh.fhp = Fall.Partner.Riesterangaben.UnmittelbarZulagenberechtigt;
+                        riesterRechner.Eingaben.Zuordnung = eZuordnung.Partner;
+                        riesterRechner.Eingaben.Bundesland = Eingaben.Partner.BundeslandFuerKirchensteuer;
+                        riesterRechner.Eingaben.Kirchensteuerpflichtig = Eingaben.Partner.Kirchensteuerpflichtig;
+                        riesterRechner.Eingaben.Einkommen = ergebnisse.Partner.ErgebnisJahr.Einkommen;
+                        riesterRechner.Eingaben.Einkommensersatzleistungen = ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen;
+                        riesterRechner.Eingaben.AusserordentlicheEinkuenfte = ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte;
+                        riesterRechner.Eingaben.Partner.VorjahresEinkommen = Eingaben.Partner.RV_pflichtiges_Einkommen_Vorjahr;
+                        riesterRechner.Eingaben.Partner.Ermittlung = Eingaben.VorgabeBestehenderRiesterVertraege;
+                        riesterRechner.Eingaben.Partner.Pflichtversichert = Fall.Partner.Riesterangaben.UnmittelbarZulagenberechtigt;
                         if (Eingaben.Prognosedatum.Year == Eingaben.Jahr)
                         {
-                            riesterRechner.fgw.fhh.fhs = Fall.Partner.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
+                            riesterRechner.Eingaben.Partner.Berufseinsteiger = Fall.Partner.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
                         }
                         else
                         {
-                            riesterRechner.fgw.fhh.fhs = false;
+                            riesterRechner.Eingaben.Partner.Berufseinsteiger = false;
                         }
-                        riesterRechner.fgw.fhh.C = riesterPartner;
-                        riesterRechner.fgw.fhh.fht = true;
-                        riesterRechner.fgw.fhh.fhm = Eingaben.Jahr;
-                        riesterRechner.fgw.fhh.fhn = Eingaben.Jahr + 1;
-                        riesterRechner.A(true, eZuordnung.Partner);
+                        riesterRechner.Eingaben.Partner.Beitrag = riesterPartner;
+                        riesterRechner.Eingaben.Partner.Steuerpflichtig = true;
+                        riesterRechner.Eingaben.Partner.StartJahr = Eingaben.Jahr;
+                        riesterRechner.Eingaben.Partner.EndJahr = Eingaben.Jahr + 1;
+                        riesterRechner.Berechnen(true, eZuordnung.Partner);
 
-                        if (ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente < riesterRechner.fgx.Partner.Sparleistung)
+                        if (ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente < riesterRechner.Ergebnis.Partner.Sparleistung)
                         {
-                            ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Partner.Sparleistung;
+                            ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.Ergebnis.Partner.Sparleistung;
                         }
-                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Partner.Sparleistung;
-                        ergebnisse.Partner.ErgebnisJahr.SteuerersparnisDurchZulagen = riesterRechner.fgx.SteuerersparnisAusSonderausgabe;
-                        ergebnisse.Partner.ErgebnisJahr.AbzugBeiEinkommensteuer = riesterRechner.fgx.AbzugBeiEinkommensteuer;
+                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.Ergebnis.Partner.Sparleistung;
+                        ergebnisse.Partner.ErgebnisJahr.SteuerersparnisDurchZulagen = riesterRechner.Ergebnis.SteuerersparnisAusSonderausgabe;
+                        ergebnisse.Partner.ErgebnisJahr.AbzugBeiEinkommensteuer = riesterRechner.Ergebnis.AbzugBeiEinkommensteuer;
                         if (ergebnisse.Partner.ErgebnisJahr.AbzugBeiEinkommensteuer)
                         {
                             ergebnisse.Partner.ErgebnisJahr.Beitrag_RiesterrenteAbzugsfaehig = ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente;
@@ -1094,26 +1094,26 @@ namespace Finanzplaner.InvestitionsRechner
                         {
                             ergebnisse.Partner.ErgebnisJahr.Beitrag_RiesterrenteAbzugsfaehig = 0d;
                         }
-                        ergebnisse.Partner.ErgebnisJahr.ESt = riesterRechner.fgx.Einkommensteuer;
-                        ergebnisse.Partner.ErgebnisJahr.ESt5telR = riesterRechner.fgx.Einkommensteuer5telR;
-                        ergebnisse.Partner.ErgebnisJahr.SteuerTabelle = riesterRechner.fgx.SteuerTabelle;
-                        ergebnisse.Partner.ErgebnisJahr.Soli = riesterRechner.fgx.Soli;
-                        ergebnisse.Partner.ErgebnisJahr.KiSt = riesterRechner.fgx.KiSt;
+                        ergebnisse.Partner.ErgebnisJahr.ESt = riesterRechner.Ergebnis.Einkommensteuer;
+                        ergebnisse.Partner.ErgebnisJahr.ESt5telR = riesterRechner.Ergebnis.Einkommensteuer5telR;
+                        ergebnisse.Partner.ErgebnisJahr.SteuerTabelle = riesterRechner.Ergebnis.SteuerTabelle;
+                        ergebnisse.Partner.ErgebnisJahr.Soli = riesterRechner.Ergebnis.Soli;
+                        ergebnisse.Partner.ErgebnisJahr.KiSt = riesterRechner.Ergebnis.KiSt;
                         ergebnisse.Partner.ErgebnisJahr.Einkommensteuer_Inkl_Soli_und_Kist = ergebnisse.Partner.ErgebnisJahr.ESt + ergebnisse.Partner.ErgebnisJahr.Soli + ergebnisse.Partner.ErgebnisJahr.KiSt;
-                        ergebnisse.Partner.ErgebnisJahr.Durchschnittssteuersatz = riesterRechner.fgx.Durchschnittssteuersatz;
-                        ergebnisse.Partner.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = riesterRechner.fgx.Partner.Grundzulage + riesterRechner.fgx.Partner.Kinderzulage;
-                        ergebnisse.Partner.Grundzulage_Riester = riesterRechner.fgx.Partner.Grundzulage;
-                        ergebnisse.Partner.Kinderzulage_Riester = riesterRechner.fgx.Partner.Kinderzulage;
-                        ergebnisse.Partner.ErgebnisJahr.KinderGeld = riesterRechner.fgx.Kindergeld;
-                        ergebnisse.Partner.ErgebnisJahr.Grenzsteuersatz = riesterRechner.fgx.Grenzsteuersatz;
-                        ergebnisse.Partner.ErgebnisJahr.Einkommen = riesterRechner.fgx.Einkommen;
-                        ergebnisse.Partner.RueckzahlungKindergeld = riesterRechner.fgx.RueckzahlungKindergeld;
-                        ergebnisse.Partner.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.fgx.KinderFreibetragInEuro;
-                        ergebnisse.Partner.ErgebnisJahr.zu_versteuerndes_Einkommen = riesterRechner.fgx.Einkommen;
-                        ergebnisse.Partner.ErgebnisJahr.ErgebnisGPKindergeldText = riesterRechner.fgx.ErgebnisGPKindergeldText;
+                        ergebnisse.Partner.ErgebnisJahr.Durchschnittssteuersatz = riesterRechner.Ergebnis.Durchschnittssteuersatz;
+                        ergebnisse.Partner.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = riesterRechner.Ergebnis.Partner.Grundzulage + riesterRechner.Ergebnis.Partner.Kinderzulage;
+                        ergebnisse.Partner.Grundzulage_Riester = riesterRechner.Ergebnis.Partner.Grundzulage;
+                        ergebnisse.Partner.Kinderzulage_Riester = riesterRechner.Ergebnis.Partner.Kinderzulage;
+                        ergebnisse.Partner.ErgebnisJahr.KinderGeld = riesterRechner.Ergebnis.Kindergeld;
+                        ergebnisse.Partner.ErgebnisJahr.Grenzsteuersatz = riesterRechner.Ergebnis.Grenzsteuersatz;
+                        ergebnisse.Partner.ErgebnisJahr.Einkommen = riesterRechner.Ergebnis.Einkommen;
+                        ergebnisse.Partner.RueckzahlungKindergeld = riesterRechner.Ergebnis.RueckzahlungKindergeld;
+                        ergebnisse.Partner.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.Ergebnis.KinderFreibetragInEuro;
+                        ergebnisse.Partner.ErgebnisJahr.zu_versteuerndes_Einkommen = riesterRechner.Ergebnis.Einkommen;
+                        ergebnisse.Partner.ErgebnisJahr.ErgebnisGPKindergeldText = riesterRechner.Ergebnis.ErgebnisGPKindergeldText;
                         if (ergebnisse.Partner.RueckzahlungKindergeld)
                         {
-                            ergebnisse.Partner.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.fgx.KinderFreibetragInEuro;
+                            ergebnisse.Partner.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.Ergebnis.KinderFreibetragInEuro;
                             ergebnisse.Partner.ErgebnisJahr.zu_versteuerndes_Einkommen -= ergebnisse.Partner.ErgebnisJahr.KinderFreibetragInEuro;
                             ergebnisse.Partner.ErgebnisJahr.KinderGeld = 0d;
                         }
@@ -1140,83 +1140,83 @@ namespace Finanzplaner.InvestitionsRechner
                 else
                 {
                     // All other cases use one joint run on the household income. A person without
-                    // a Riester contribution gets zero inputs and fht false.
-                    riesterRechner.fgw.A = Eingaben.Jahr;
-                    riesterRechner.fgw.fhb = 60d;
-                    riesterRechner.fgw.fha = FamilienstandConverter.isVerheiratetOrLebenspartnerschaft(Fall.Familienstand);
-                    riesterRechner.fgw.fhd = Eingaben.Kunde.BundeslandFuerKirchensteuer;
-                    riesterRechner.fgw.B = Eingaben.Kunde.Kirchensteuerpflichtig;
-                    riesterRechner.fgw.fhi = ergebnisse.ErgebnisJahr.Einkommen;
-                    riesterRechner.fgw.C = ergebnisse.ErgebnisJahr.Einkommensersatzleistungen;
-                    riesterRechner.fgw.D = ergebnisse.ErgebnisJahr.AusserordentlicheEinkuenfte;
+                    // a Riester contribution gets zero inputs and Steuerpflichtig false.
+                    riesterRechner.Eingaben.Jahr = Eingaben.Jahr;
+                    riesterRechner.Eingaben.Mindesteigenbeitrag = 60d;
+                    riesterRechner.Eingaben.Zusammenveranlagung = FamilienstandConverter.isVerheiratetOrLebenspartnerschaft(Fall.Familienstand);
+                    riesterRechner.Eingaben.Bundesland = Eingaben.Kunde.BundeslandFuerKirchensteuer;
+                    riesterRechner.Eingaben.Kirchensteuerpflichtig = Eingaben.Kunde.Kirchensteuerpflichtig;
+                    riesterRechner.Eingaben.Einkommen = ergebnisse.ErgebnisJahr.Einkommen;
+                    riesterRechner.Eingaben.Einkommensersatzleistungen = ergebnisse.ErgebnisJahr.Einkommensersatzleistungen;
+                    riesterRechner.Eingaben.AusserordentlicheEinkuenfte = ergebnisse.ErgebnisJahr.AusserordentlicheEinkuenfte;
 
                     if (riesterKunde > 0d)
                     {
-                        riesterRechner.fgw.fhg.fhq = Eingaben.Kunde.RV_pflichtiges_Einkommen_Vorjahr;
-                        riesterRechner.fgw.fhg.fho = Eingaben.VorgabeBestehenderRiesterVertraege;
-                        riesterRechner.fgw.fhg.fhp = Fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt;
+                        riesterRechner.Eingaben.Kunde.VorjahresEinkommen = Eingaben.Kunde.RV_pflichtiges_Einkommen_Vorjahr;
+                        riesterRechner.Eingaben.Kunde.Ermittlung = Eingaben.VorgabeBestehenderRiesterVertraege;
+                        riesterRechner.Eingaben.Kunde.Pflichtversichert = Fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt;
                         if (Eingaben.Prognosedatum.Year == Eingaben.Jahr)
                         {
-                            riesterRechner.fgw.fhg.fhs = Fall.Kunde.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
+                            riesterRechner.Eingaben.Kunde.Berufseinsteiger = Fall.Kunde.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
                         }
                         else
                         {
-                            riesterRechner.fgw.fhg.fhs = false;
+                            riesterRechner.Eingaben.Kunde.Berufseinsteiger = false;
                         }
-                        riesterRechner.fgw.fhg.C = riesterKunde;
-                        riesterRechner.fgw.fhg.fht = true;
-                        riesterRechner.fgw.fhg.fhm = Eingaben.Jahr;
-                        riesterRechner.fgw.fhg.fhn = Eingaben.Jahr + 1;
+                        riesterRechner.Eingaben.Kunde.Beitrag = riesterKunde;
+                        riesterRechner.Eingaben.Kunde.Steuerpflichtig = true;
+                        riesterRechner.Eingaben.Kunde.StartJahr = Eingaben.Jahr;
+                        riesterRechner.Eingaben.Kunde.EndJahr = Eingaben.Jahr + 1;
                     }
                     else
                     {
-                        riesterRechner.fgw.fhg.fht = false;
-                        riesterRechner.fgw.fhg.fhq = 0d;
-                        riesterRechner.fgw.fhg.fho = Eingaben.VorgabeBestehenderRiesterVertraege;
-                        riesterRechner.fgw.fhg.fhp = false;
-                        riesterRechner.fgw.fhg.fhs = false;
-                        riesterRechner.fgw.fhg.C = riesterKunde;
-                        riesterRechner.fgw.fhg.fhm = 0;
-                        riesterRechner.fgw.fhg.fhn = 0;
+                        riesterRechner.Eingaben.Kunde.Steuerpflichtig = false;
+                        riesterRechner.Eingaben.Kunde.VorjahresEinkommen = 0d;
+                        riesterRechner.Eingaben.Kunde.Ermittlung = Eingaben.VorgabeBestehenderRiesterVertraege;
+                        riesterRechner.Eingaben.Kunde.Pflichtversichert = false;
+                        riesterRechner.Eingaben.Kunde.Berufseinsteiger = false;
+                        riesterRechner.Eingaben.Kunde.Beitrag = riesterKunde;
+                        riesterRechner.Eingaben.Kunde.StartJahr = 0;
+                        riesterRechner.Eingaben.Kunde.EndJahr = 0;
                     }
 
                     if (Eingaben.AnzahlPersonen == 2 && riesterPartner > 0d)
                     {
-                        riesterRechner.fgw.fhh.fht = true;
-                        riesterRechner.fgw.fhh.fhq = Eingaben.Partner.RV_pflichtiges_Einkommen_Vorjahr;
-                        riesterRechner.fgw.fhh.fho = Eingaben.VorgabeBestehenderRiesterVertraege;
-                        riesterRechner.fgw.fhh.fhp = Fall.Partner.Riesterangaben.UnmittelbarZulagenberechtigt;
+                        riesterRechner.Eingaben.Partner.Steuerpflichtig = true;
+                        riesterRechner.Eingaben.Partner.VorjahresEinkommen = Eingaben.Partner.RV_pflichtiges_Einkommen_Vorjahr;
+                        riesterRechner.Eingaben.Partner.Ermittlung = Eingaben.VorgabeBestehenderRiesterVertraege;
+                        riesterRechner.Eingaben.Partner.Pflichtversichert = Fall.Partner.Riesterangaben.UnmittelbarZulagenberechtigt;
                         if (Eingaben.Prognosedatum.Year == Eingaben.Jahr)
                         {
-                            riesterRechner.fgw.fhh.fhs = Fall.Partner.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
+                            riesterRechner.Eingaben.Partner.Berufseinsteiger = Fall.Partner.Riesterangaben.Berufseinsteigerbonus_Beruecksichtigen;
                         }
                         else
                         {
-                            riesterRechner.fgw.fhh.fhs = false;
+                            riesterRechner.Eingaben.Partner.Berufseinsteiger = false;
                         }
-                        riesterRechner.fgw.fhh.C = riesterPartner;
-                        riesterRechner.fgw.fhh.fhm = Eingaben.Jahr;
-                        riesterRechner.fgw.fhh.fhn = Eingaben.Jahr + 1;
+                        riesterRechner.Eingaben.Partner.Beitrag = riesterPartner;
+                        riesterRechner.Eingaben.Partner.StartJahr = Eingaben.Jahr;
+                        riesterRechner.Eingaben.Partner.EndJahr = Eingaben.Jahr + 1;
                     }
                     else
                     {
-                        riesterRechner.fgw.fhh.fht = false;
-                        riesterRechner.fgw.fhh.fhq = 0d;
-                        riesterRechner.fgw.fhh.fhs = false;
-                        riesterRechner.fgw.fhh.C = 0d;
-                        riesterRechner.fgw.fhh.fhm = 0;
-                        riesterRechner.fgw.fhh.fhn = 0;
+                        riesterRechner.Eingaben.Partner.Steuerpflichtig = false;
+                        riesterRechner.Eingaben.Partner.VorjahresEinkommen = 0d;
+                        riesterRechner.Eingaben.Partner.Berufseinsteiger = false;
+                        riesterRechner.Eingaben.Partner.Beitrag = 0d;
+                        riesterRechner.Eingaben.Partner.StartJahr = 0;
+                        riesterRechner.Eingaben.Partner.EndJahr = 0;
                     }
 
-                    riesterRechner.A(true, eZuordnung.Beide);
+                    riesterRechner.Berechnen(true, eZuordnung.Beide);
 
-                    if (ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente < riesterRechner.fgx.Kunde.Sparleistung)
+                    if (ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente < riesterRechner.Ergebnis.Kunde.Sparleistung)
                     {
-                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Kunde.Sparleistung;
+                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.Ergebnis.Kunde.Sparleistung;
                     }
-                    if (ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente < riesterRechner.fgx.Partner.Sparleistung)
+                    if (ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente < riesterRechner.Ergebnis.Partner.Sparleistung)
                     {
-                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Partner.Sparleistung;
+                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.Ergebnis.Partner.Sparleistung;
                     }
                     // Married couple with only one directly entitled partner and more than 2,160
                     // in total: both contributions are reset to the savings amounts returned by
@@ -1227,15 +1227,15 @@ namespace Finanzplaner.InvestitionsRechner
                         && (Fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt && !Fall.Partner.Riesterangaben.UnmittelbarZulagenberechtigt || !Fall.Kunde.Riesterangaben.UnmittelbarZulagenberechtigt && Fall.Partner.Riesterangaben.UnmittelbarZulagenberechtigt)
                         && ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente + ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente > 2160d)
                     {
-                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Kunde.Sparleistung;
-                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Partner.Sparleistung;
+                        ergebnisse.Kunde.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.Ergebnis.Kunde.Sparleistung;
+                        ergebnisse.Partner.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.Ergebnis.Partner.Sparleistung;
                     }
 
                     // The household contribution is the sum of the returned savings amounts,
                     // regardless of the per-person adjustments above.
-                    ergebnisse.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.fgx.Kunde.Sparleistung + riesterRechner.fgx.Partner.Sparleistung;
-                    ergebnisse.ErgebnisJahr.SteuerersparnisDurchZulagen = riesterRechner.fgx.SteuerersparnisAusSonderausgabe;
-                    ergebnisse.ErgebnisJahr.AbzugBeiEinkommensteuer = riesterRechner.fgx.AbzugBeiEinkommensteuer;
+                    ergebnisse.ErgebnisJahr.Beitrag_Riesterrente = riesterRechner.Ergebnis.Kunde.Sparleistung + riesterRechner.Ergebnis.Partner.Sparleistung;
+                    ergebnisse.ErgebnisJahr.SteuerersparnisDurchZulagen = riesterRechner.Ergebnis.SteuerersparnisAusSonderausgabe;
+                    ergebnisse.ErgebnisJahr.AbzugBeiEinkommensteuer = riesterRechner.Ergebnis.AbzugBeiEinkommensteuer;
                     // Contributions count as deductible only when AbzugBeiEinkommensteuer is set
                     // by the run.
                     if (ergebnisse.ErgebnisJahr.AbzugBeiEinkommensteuer)
@@ -1246,28 +1246,28 @@ namespace Finanzplaner.InvestitionsRechner
                     {
                         ergebnisse.ErgebnisJahr.Beitrag_RiesterrenteAbzugsfaehig = 0d;
                     }
-                    ergebnisse.ErgebnisJahr.ESt = riesterRechner.fgx.Einkommensteuer;
-                    ergebnisse.ErgebnisJahr.ESt5telR = riesterRechner.fgx.Einkommensteuer5telR;
-                    ergebnisse.ErgebnisJahr.SteuerTabelle = riesterRechner.fgx.SteuerTabelle;
-                    ergebnisse.ErgebnisJahr.Soli = riesterRechner.fgx.Soli;
-                    ergebnisse.ErgebnisJahr.KiSt = riesterRechner.fgx.KiSt;
+                    ergebnisse.ErgebnisJahr.ESt = riesterRechner.Ergebnis.Einkommensteuer;
+                    ergebnisse.ErgebnisJahr.ESt5telR = riesterRechner.Ergebnis.Einkommensteuer5telR;
+                    ergebnisse.ErgebnisJahr.SteuerTabelle = riesterRechner.Ergebnis.SteuerTabelle;
+                    ergebnisse.ErgebnisJahr.Soli = riesterRechner.Ergebnis.Soli;
+                    ergebnisse.ErgebnisJahr.KiSt = riesterRechner.Ergebnis.KiSt;
                     ergebnisse.ErgebnisJahr.Einkommensteuer_Inkl_Soli_und_Kist = ergebnisse.ErgebnisJahr.ESt + ergebnisse.ErgebnisJahr.Soli + ergebnisse.ErgebnisJahr.KiSt;
-                    ergebnisse.ErgebnisJahr.Durchschnittssteuersatz = riesterRechner.fgx.Durchschnittssteuersatz;
-                    ergebnisse.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = riesterRechner.fgx.Kunde.Grundzulage + riesterRechner.fgx.Kunde.Kinderzulage + riesterRechner.fgx.Partner.Grundzulage + riesterRechner.fgx.Partner.Kinderzulage;
-                    ergebnisse.Kunde.Grundzulage_Riester = riesterRechner.fgx.Kunde.Grundzulage;
-                    ergebnisse.Kunde.Kinderzulage_Riester = riesterRechner.fgx.Kunde.Kinderzulage;
-                    ergebnisse.Partner.Grundzulage_Riester = riesterRechner.fgx.Partner.Grundzulage;
-                    ergebnisse.Partner.Kinderzulage_Riester = riesterRechner.fgx.Partner.Kinderzulage;
-                    ergebnisse.ErgebnisJahr.KinderGeld = riesterRechner.fgx.Kindergeld;
-                    ergebnisse.ErgebnisJahr.Grenzsteuersatz = riesterRechner.fgx.Grenzsteuersatz;
-                    ergebnisse.ErgebnisJahr.Einkommen = riesterRechner.fgx.Einkommen;
-                    ergebnisse.ErgebnisJahr.RueckzahlungKindergeld = riesterRechner.fgx.RueckzahlungKindergeld;
-                    ergebnisse.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.fgx.KinderFreibetragInEuro;
-                    ergebnisse.ErgebnisJahr.zu_versteuerndes_Einkommen = riesterRechner.fgx.Einkommen;
-                    ergebnisse.ErgebnisJahr.ErgebnisGPKindergeldText = riesterRechner.fgx.ErgebnisGPKindergeldText;
+                    ergebnisse.ErgebnisJahr.Durchschnittssteuersatz = riesterRechner.Ergebnis.Durchschnittssteuersatz;
+                    ergebnisse.ErgebnisJahr.Zulagen_nach_Paragraph_10a_EStG = riesterRechner.Ergebnis.Kunde.Grundzulage + riesterRechner.Ergebnis.Kunde.Kinderzulage + riesterRechner.Ergebnis.Partner.Grundzulage + riesterRechner.Ergebnis.Partner.Kinderzulage;
+                    ergebnisse.Kunde.Grundzulage_Riester = riesterRechner.Ergebnis.Kunde.Grundzulage;
+                    ergebnisse.Kunde.Kinderzulage_Riester = riesterRechner.Ergebnis.Kunde.Kinderzulage;
+                    ergebnisse.Partner.Grundzulage_Riester = riesterRechner.Ergebnis.Partner.Grundzulage;
+                    ergebnisse.Partner.Kinderzulage_Riester = riesterRechner.Ergebnis.Partner.Kinderzulage;
+                    ergebnisse.ErgebnisJahr.KinderGeld = riesterRechner.Ergebnis.Kindergeld;
+                    ergebnisse.ErgebnisJahr.Grenzsteuersatz = riesterRechner.Ergebnis.Grenzsteuersatz;
+                    ergebnisse.ErgebnisJahr.Einkommen = riesterRechner.Ergebnis.Einkommen;
+                    ergebnisse.ErgebnisJahr.RueckzahlungKindergeld = riesterRechner.Ergebnis.RueckzahlungKindergeld;
+                    ergebnisse.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.Ergebnis.KinderFreibetragInEuro;
+                    ergebnisse.ErgebnisJahr.zu_versteuerndes_Einkommen = riesterRechner.Ergebnis.Einkommen;
+                    ergebnisse.ErgebnisJahr.ErgebnisGPKindergeldText = riesterRechner.Ergebnis.ErgebnisGPKindergeldText;
                     if (ergebnisse.ErgebnisJahr.RueckzahlungKindergeld)
                     {
-                        ergebnisse.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.fgx.KinderFreibetragInEuro;
+                        ergebnisse.ErgebnisJahr.KinderFreibetragInEuro = riesterRechner.Ergebnis.KinderFreibetragInEuro;
                         ergebnisse.ErgebnisJahr.zu_versteuerndes_Einkommen -= ergebnisse.ErgebnisJahr.KinderFreibetragInEuro;
                         ergebnisse.ErgebnisJahr.KinderGeld = 0d;
                     }
@@ -1343,7 +1343,7 @@ namespace Finanzplaner.InvestitionsRechner
             }
 
             // Pauschal mit 20 % versteuerte Einkünfte
-            ergebnisse.Pauschal_Steuerpflichtig_20Prozent = Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).KB + Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).LB + Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).KB + Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).LB;
+            ergebnisse.Pauschal_Steuerpflichtig_20Prozent = Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).PauschalversteuertSVfrei + Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).Pauschalversteuer20Prozent_SVpflichtig + Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).PauschalversteuertSVfrei + Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).Pauschalversteuer20Prozent_SVpflichtig;
             // A flat 20 % tax on these incomes is added on top of the assessed tax, with Soli and
             // church tax as percentages of it. Example: 1,000 gives 200 tax, and a Soli rate of
             // 5.5 adds 11.
@@ -1362,7 +1362,7 @@ namespace Finanzplaner.InvestitionsRechner
 
             // Minijob pay is collected here and added to the net income further down, not to the
             // taxable sums.
-            ergebnisse.MinijobberGehalt = Einnahmen.mHKBKunden.J + Einnahmen.mHKBKunden.K + Einnahmen.mHKBPartner.J + Einnahmen.mHKBPartner.K;
+            ergebnisse.MinijobberGehalt = Einnahmen.mHKBKunden.Minijobgehalt + Einnahmen.mHKBKunden.Minijobgehalt_RV_Pflichtig + Einnahmen.mHKBPartner.Minijobgehalt + Einnahmen.mHKBPartner.Minijobgehalt_RV_Pflichtig;
             BerechneMonatsrechnung(ergebnisse);
 
             ergebnisse.ZinsenAusLiquidesVermoegen = 0d;
@@ -1396,7 +1396,7 @@ namespace Finanzplaner.InvestitionsRechner
                     || vorsorge.Vorsorgeart == eVorsorgeart.Sonstiges)
                 {
                     // For the listed kinds, the contract's yearly value counts as an expense.
-                    ergebnisse.SummeAusgaben += vorsorge.J(Eingaben.Jahr);
+                    ergebnisse.SummeAusgaben += vorsorge.BeitragImJahr(Eingaben.Jahr);
                 }
             }
             ergebnisse.Summe_Ausgaben_ohne_Benoetigte_Kaufkraft = Ausgaben.SummeGesamt;

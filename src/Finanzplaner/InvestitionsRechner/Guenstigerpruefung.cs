@@ -127,7 +127,7 @@ namespace Finanzplaner.InvestitionsRechner
                             // any other person count, all active contracts are processed.
                             if ((Eingaben.AnzahlPersonen != 1) || (vorsorge.Zuordnung == eZuordnung.Kunde))
                             {
-                                double eigenerBeitrag = vorsorge.J(Eingaben.Jahr);
+                                double eigenerBeitrag = vorsorge.BeitragImJahr(Eingaben.Jahr);
                                 double AGZuschuss = vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.BetraegeAG.GetJahresWert(Eingaben.Jahr);
 
                                 GuenstigerpruefungErgebnisPerson maxima = results.Kunde;
@@ -257,7 +257,7 @@ namespace Finanzplaner.InvestitionsRechner
                             case eVorsorgeart.BasisRente:
                                 // Only basic pension contracts are cut to the remaining room. The
                                 // room is then either set to zero or reduced by the contribution.
-                                if (vorsorge.J(Eingaben.Jahr) > result.Maximaler_Beitrag_fuer_neue_Basis_Rente)
+                                if (vorsorge.BeitragImJahr(Eingaben.Jahr) > result.Maximaler_Beitrag_fuer_neue_Basis_Rente)
                                 {
                                     vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.Betraege.SetzeJahreswert(Eingaben.Jahr, result.Maximaler_Beitrag_fuer_neue_Basis_Rente, true);
                                     vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.aktuellerWert = result.Maximaler_Beitrag_fuer_neue_Basis_Rente;
@@ -265,9 +265,9 @@ namespace Finanzplaner.InvestitionsRechner
                                 }
                                 else
                                 {
-                                    result.Maximaler_Beitrag_fuer_neue_Basis_Rente = result.Maximaler_Beitrag_fuer_neue_Basis_Rente - vorsorge.J(Eingaben.Jahr);
+                                    result.Maximaler_Beitrag_fuer_neue_Basis_Rente = result.Maximaler_Beitrag_fuer_neue_Basis_Rente - vorsorge.BeitragImJahr(Eingaben.Jahr);
                                 }
-                                double basisrente = vorsorge.J(Eingaben.Jahr);
+                                double basisrente = vorsorge.BeitragImJahr(Eingaben.Jahr);
                                 switch (vorsorge.Zuordnung)
                                 {
                                     case eZuordnung.Kunde:
@@ -286,7 +286,7 @@ namespace Finanzplaner.InvestitionsRechner
                             case eVorsorgeart.Kuenstlersozialkasse:
                             case eVorsorgeart.Seekasse:
                             case eVorsorgeart.Knappschaft:
-                                double vorsorgebeitrag = vorsorge.J(Eingaben.Jahr);
+                                double vorsorgebeitrag = vorsorge.BeitragImJahr(Eingaben.Jahr);
                                 if (vorsorgebeitrag > result.Maximaler_Beitrag_fuer_neue_Basis_Rente)
                                 {
                                     result.Maximaler_Beitrag_fuer_neue_Basis_Rente = 0;
@@ -309,7 +309,7 @@ namespace Finanzplaner.InvestitionsRechner
                             // subsidy each use up room and both count as favoured expenses. The
                             // subsidy is also added to the employer pension share.
                             case eVorsorgeart.BerufsstaendigeVersorgung:
-                                double EBeitrag = vorsorge.J(Eingaben.Jahr);
+                                double EBeitrag = vorsorge.BeitragImJahr(Eingaben.Jahr);
                                 double AGZuschuss = vorsorge.ZahlungsstromEinzahlungsphase.Ergebnis.BetraegeAG.GetJahresWert(Eingaben.Jahr);
                                 if (EBeitrag > result.Maximaler_Beitrag_fuer_neue_Basis_Rente)
                                 {
@@ -511,7 +511,7 @@ namespace Finanzplaner.InvestitionsRechner
                 person.RentenbeginnZeitpunkt = Rentenangaben.RentenbeginnZeitpunktFuerBerechnung(erwachsener.Rentenangaben);
                 person.RentenbeginnJahr = person.RentenbeginnZeitpunkt.Year;
             }
-            double arbeitslohn = hkb.C + hkb.E;
+            double arbeitslohn = hkb.BruttogehaltAN + hkb.UebrigerArbeitslohn;
             person.ErgebnisJahr.Werbungskosten = hkb.Werbungskosten;
             person.ErgebnisJahr.Arbeitnehmer_Pauschbetrag = arbeitslohn > 0d && hkb.Werbungskosten < ArbeitnehmerPauschbetrag(Eingaben.Jahr) ? Math.Min(ArbeitnehmerPauschbetrag(Eingaben.Jahr), arbeitslohn) : 0d;
             person.ErgebnisJahr.Abschreibungen = hkb.Abschreibung;
@@ -555,10 +555,10 @@ namespace Finanzplaner.InvestitionsRechner
         {
             var hkb = Einnahmen.GetKundenPartnerHKB(zuordnung);
             double bbg = zuordnung == eZuordnung.Kunde ? ergebnis.BBG_SV_Kunde : ergebnis.BBG_SV_Partner;
-            double entgelt = hkb.C + hkb.O + hkb.P + hkb.OB + GetSvpflichtigesAusbildungsgehalt(zuordnung) + ausgabenPerson.ZVKSVPflichtig - ausgabenPerson.bAV_Anteil_SV_Anrechnungsfähig;
+            double entgelt = hkb.BruttogehaltAN + hkb.WeitereSVpflichtigeEntgelte + hkb.WeitereSVpflichtigeGehaelter + hkb.SVpflichtigeSonderzahlungen + GetSvpflichtigesAusbildungsgehalt(zuordnung) + ausgabenPerson.ZVKSVPflichtig - ausgabenPerson.bAV_Anteil_SV_Anrechnungsfähig;
             ausgabenPerson.RV_pflichtiges_Einkommen = Math.Max(0d, Math.Min(entgelt + hkb.BruttogehaltVorstandRVpflichtig, bbg));
-            ausgabenPerson.SV_Pflichtiges_Einkommen = Math.Max(0d, Math.Min(entgelt + hkb.D + hkb.BruttogehaltVorstandAVpflichtig, bbg));
-            ausgabenPerson.Einkommen_Arbeitnehmer = hkb.C + hkb.E;
+            ausgabenPerson.SV_Pflichtiges_Einkommen = Math.Max(0d, Math.Min(entgelt + hkb.BruttoGehalt_An_Kammerberuf + hkb.BruttogehaltVorstandAVpflichtig, bbg));
+            ausgabenPerson.Einkommen_Arbeitnehmer = hkb.BruttogehaltAN + hkb.UebrigerArbeitslohn;
         }
 
         /// <summary>
@@ -603,7 +603,7 @@ namespace Finanzplaner.InvestitionsRechner
             // Arbeitslohn ohne eigene Rentenversicherungsbeiträge (Beamte, Soldaten, Richter,
             // Gesellschafter-Geschäftsführer, Vorstände) kürzt den Höchstbetrag um den Beitrag,
             // der auf ihn zu zahlen wäre.
-            double ohneRV = hkb.Beamtenbezuege + hkb.Wehrsold + hkb.BerufssoldatenGehalt + hkb.Richtersold + hkb.G + hkb.H + hkb.BruttogehaltVorstandSVFrei + hkb.BruttogehaltVorstandAVpflichtig;
+            double ohneRV = hkb.Beamtenbezuege + hkb.Wehrsold + hkb.BerufssoldatenGehalt + hkb.Richtersold + hkb.JahrsbruttogehaltGGF + hkb.JahrsbruttogehaltGGFmitbAV + hkb.BruttogehaltVorstandSVFrei + hkb.BruttogehaltVorstandAVpflichtig;
             person.fiktiver_RV_Beitrag = Math.Min(ohneRV, bbg) * rvSatz;
 
             double abgaben = person.Rentenversicherung + person.AN_Anteil;
@@ -650,7 +650,7 @@ namespace Finanzplaner.InvestitionsRechner
         {
             foreach (Vorsorge vorsorge in Vorsorgen.Liste)
             {
-                if (vorsorge.Aktiv && vorsorge.Vorsorgeart == eVorsorgeart.RiesterRentePrivat && vorsorge.Zuordnung == zuordnung && vorsorge.J(Eingaben.Jahr) > 0d)
+                if (vorsorge.Aktiv && vorsorge.Vorsorgeart == eVorsorgeart.RiesterRentePrivat && vorsorge.Zuordnung == zuordnung && vorsorge.BeitragImJahr(Eingaben.Jahr) > 0d)
                     return true;
             }
             return false;
