@@ -108,15 +108,15 @@ namespace DrawingWrapper
         private int GetSplittedLineCount(string content, XFont font, double maxWidth)
         {
             Func<string, IList<string>> listFor = val => new List<string> {val};
-            Func<string, bool> nOe = str => string.IsNullOrEmpty(str);
-            Func<string, string> sIe = str => nOe(str) ? " " : str;
+            Func<string, bool> istLeer = str => string.IsNullOrEmpty(str);
+            Func<string, string> leerzeichenWennLeer = str => istLeer(str) ? " " : str;
             Func<string, string, bool> canFitText = (t1, t2) =>
-                xg.MeasureString((nOe(t1) ? "" : t1 + " ") + sIe(t2), font).Width <= maxWidth;
+                xg.MeasureString((istLeer(t1) ? "" : t1 + " ") + leerzeichenWennLeer(t2), font).Width <= maxWidth;
             Func<IList<string>, string, IList<string>> appendtoLast = (list, val) =>
                 list.Take(list.Count - 1).Concat(
                     listFor(
-                        (nOe(list.Last()) ? "" : list.Last() + " ")
-                        + sIe(val)
+                        (istLeer(list.Last()) ? "" : list.Last() + " ")
+                        + leerzeichenWennLeer(val)
                     )).ToList();
             return content.Split(' ')
                 .Aggregate(listFor(""), (lfeed, next) =>
@@ -511,9 +511,7 @@ namespace DrawingWrapper
                 _ImageQuerCopy = FpImage.Copy(_ImageQuer);
             }
 
-            var l = pages;
-
-            foreach (page p in l)
+            foreach (page p in pages)
             {
                 // Each step is inserted at index 0, so the background is drawn first, beneath all
                 // content. In C# 5 and later the foreach variable is new per iteration, so each
@@ -522,8 +520,8 @@ namespace DrawingWrapper
                 FpImage im = p.is_querformat() ? _ImageHochkantCopy : _ImageQuerCopy;
 
                 Action<GraphicsDummy, Func<double, double>> f = (gd, scale_func) =>
-                    DrawFpImageScaleWrapper(gd, scale_func, im, 0, 0, p.is_querformat() ? 29.7 : 21.0,
-                        p.is_querformat() ? 21.0 : 29.7, false);
+                    DrawFpImageScaleWrapper(gd, scale_func, im, 0, 0, p.is_querformat() ? page_height_din_a4 : page_width_din_a4,
+                        p.is_querformat() ? page_width_din_a4 : page_height_din_a4, false);
 
                 p.operations.Insert(0, f);
             }
@@ -551,16 +549,16 @@ namespace DrawingWrapper
                         // The clip circle takes the shorter side as its diameter and is centred
                         // along the longer side. Example: width 6 and height 4 give a circle of
                         // diameter 4 starting at X + 1.
-                        double fversh = Math.Min(Width, Height);
+                        double durchmesser = Math.Min(Width, Height);
 
                         if (Width > Height)
-                            ellipseClip.AddEllipse(X + (Width - Height) / 2, Y, fversh, fversh);
+                            ellipseClip.AddEllipse(X + (Width - Height) / 2, Y, durchmesser, durchmesser);
                         else
-                            ellipseClip.AddEllipse(X, Y + (Height - Width) / 2, fversh, fversh);
+                            ellipseClip.AddEllipse(X, Y + (Height - Width) / 2, durchmesser, durchmesser);
                         // Save and Restore bracket the clip so it does not apply to the steps
                         // drawn after this image.
                         gd.xg.Save();
-                        gd.xg.IntersectClip((XGraphicsPath)ellipseClip);
+                        gd.xg.IntersectClip(ellipseClip);
 
                         gd.xg.DrawImage(image.GetXImage(), X, Y, Width, Height);
                         gd.xg.Restore();
@@ -1038,7 +1036,7 @@ namespace DrawingWrapper
                     XGraphicsPath ellipseClip = new XGraphicsPath();
                     ellipseClip.AddEllipse(x, y, width, height);
                     gd.xg.Save();
-                    gd.xg.IntersectClip((XGraphicsPath) ellipseClip);
+                    gd.xg.IntersectClip(ellipseClip);
 
                     gd.xg.DrawRectangle(
                         XBrushes.Black, //Bei QuerFormatSprung verschwinden die Farben.
@@ -1338,15 +1336,14 @@ namespace DrawingWrapper
 
             // Splits into runs of spaces and runs of other characters, keeping both. Example: "ab
             // cd" gives "ab", "  " and "cd"; an empty string gives an empty list.
-            List<string> MySplit(string @do)
+            List<string> MySplit(string text)
             {
-                List<string> doList = new List<string>();
+                List<string> teile = new List<string>();
                 bool newFlag = true, lastspace = false;
                 string content = "";
-                string doValue = @do;
-                for (var i = 0; i < doValue.Length; i++)
+                for (var i = 0; i < text.Length; i++)
                 {
-                    var currentChar = doValue[i];
+                    var currentChar = text[i];
                     if (currentChar == ' ')
                     {
                         if (lastspace || newFlag)
@@ -1357,7 +1354,7 @@ namespace DrawingWrapper
                         {
                             if (content.Length != 0)
                             {
-                                doList.Add(content);
+                                teile.Add(content);
                                 newFlag = true;
                                 content = currentChar + "";
                             }
@@ -1375,7 +1372,7 @@ namespace DrawingWrapper
                         {
                             if (content.Length != 0)
                             {
-                                doList.Add(content);
+                                teile.Add(content);
                                 newFlag = true;
                                 content = currentChar + "";
                             }
@@ -1389,10 +1386,10 @@ namespace DrawingWrapper
 
                 if (content.Length != 0)
                 {
-                    doList.Add(content);
+                    teile.Add(content);
                 }
 
-                return doList;
+                return teile;
             }
 
             foreach (HtmlEntry entry in HtmlEntry.GetHtmlEntries(htmlSource,
@@ -1980,15 +1977,15 @@ namespace DrawingWrapper
             // Outline page numbers become indexes into the written PDF: -1 without a cover page,
             // plus the table of contents pages. Example: no cover page, two contents pages and an
             // outline offset of 5 give 5 - 1 + 2 = 6.
-            int page_somewhat_offset = 0;
-            if (!has_coverpage) page_somewhat_offset = -1;
+            int outline_seiten_offset = 0;
+            if (!has_coverpage) outline_seiten_offset = -1;
             if (has_inhaltsverzeichnis)
-                page_somewhat_offset += inhaltsverzeichnis.AnzahlSeiten;
+                outline_seiten_offset += inhaltsverzeichnis.AnzahlSeiten;
 
             for (int i = 0; i < RootOutline.outlines.Count; i++)
             {
                 generate_outlines(RootOutline.outlines[i], pdf, pdf.Outlines,
-                    page_somewhat_offset + RootOutline.outlines[i]._page_offset);
+                    outline_seiten_offset + RootOutline.outlines[i]._page_offset);
             }
             
             
@@ -2153,15 +2150,15 @@ namespace DrawingWrapper
                 j++;
             }
 
-            int page_somewhat_offset = 0;
-            if (!has_coverpage) page_somewhat_offset = -1;
+            int outline_seiten_offset = 0;
+            if (!has_coverpage) outline_seiten_offset = -1;
             if (has_inhaltsverzeichnis)
-                page_somewhat_offset += inhaltsverzeichnis.AnzahlSeiten;
+                outline_seiten_offset += inhaltsverzeichnis.AnzahlSeiten;
 
             for (int i = 0; i < RootOutline.outlines.Count; i++)
             {
                 generate_outlines(RootOutline.outlines[i], pdf, pdf.Outlines,
-                    page_somewhat_offset + RootOutline.outlines[i]._page_offset);
+                    outline_seiten_offset + RootOutline.outlines[i]._page_offset);
             }
 
             // PDFsharp 6 saves a document only once: it goes to memory, and the file is written
@@ -2399,9 +2396,9 @@ namespace DrawingWrapper
             else
                 c.A = (byte) (color.A * 255.0);
 
-            c.R = (byte) color.R;
-            c.G = (byte) color.G;
-            c.B = (byte) color.B;
+            c.R = color.R;
+            c.G = color.G;
+            c.B = color.B;
 
             return c;
         }
@@ -2411,7 +2408,7 @@ namespace DrawingWrapper
         /// </summary>
         public System.Drawing.Color ColorFromXColor(XColor xcolor)
         {
-            return System.Drawing.Color.FromArgb((int) xcolor.R, (int) xcolor.G, (int) xcolor.B);
+            return System.Drawing.Color.FromArgb(xcolor.R, xcolor.G, xcolor.B);
         }
 
         public XPen copy(PdfSharp.Drawing.XPen pen, bool useBlueTheme)
@@ -3103,10 +3100,10 @@ namespace DrawingWrapper
             {
                 // The bar grows with the number of title lines: 0.8 cm plus 0.35 cm per line, so
                 // two lines give 1.5 cm.
-                double header_hackup = 0.8 + ((float) hfi.deckblatt_titel.Split('\n').Length * 0.35);
+                double titel_balken_hoehe = 0.8 + (hfi.deckblatt_titel.Split('\n').Length * 0.35);
                 DrawBorderedFilledRectangleWrapper(new PdfSharp.Drawing.XPen(hfi.deckblatt_titel_bg_color, 1),
                     hfi.deckblatt_titel_bg_color, hfi.deckblatt_titel_bg_color,
-                    XLinearGradientMode.Horizontal, 0, 7.8, pixel_per_cm_, header_hackup);
+                    XLinearGradientMode.Horizontal, 0, 7.8, pixel_per_cm_, titel_balken_hoehe);
 
                 DrawTextWrapper(hfi.deckblatt_titel, font7,
                     new XSolidBrush(hfi.deckblatt_titel_fg_color), XParagraphAlignment.Left, XStringFormats.TopLeft,

@@ -80,9 +80,9 @@ namespace DrawingWrapper
 
             var timeout = false;
 
-            var x = new System.Timers.Timer(5000);
-            x.Elapsed += (sender, args) => timeout = true;
-            x.Start();
+            var timer = new System.Timers.Timer(5000);
+            timer.Elapsed += (sender, args) => timeout = true;
+            timer.Start();
 
             // Retries the open every 100 ms while an IOException occurs, for example while another
             // process still holds the file. It stops once the file opens or the 5-second timer

@@ -86,7 +86,7 @@ namespace DrawingWrapper
             int div_count = 0;
             bool has_numbers = false;
 
-            bool stylage = false;
+            bool farbe_gefunden = false;
             for (int i = 0; i < orig.Length; i++)
             {
                 var x = orig[i].ToString();
@@ -94,7 +94,7 @@ namespace DrawingWrapper
                 if (x == ">")
                 {
                     on_tag = false;
-                    stylage = false;
+                    farbe_gefunden = false;
                     tag += x;
 
                     // A tag starting with "</" is closing; one ending in "/>" is self-closing and is
@@ -206,15 +206,15 @@ namespace DrawingWrapper
                         XColor c = defaultTextColor;
 
                         HtmlEntry entry = new HtmlEntry(content, Enumerable.Reverse(tags.ToArray()).ToList());
-                        if (!stylage)
+                        if (!farbe_gefunden)
                         {
                             // The stack is read from the innermost tag outward and each match
                             // overwrites c, so the outermost tag with a colour decides. A failing
                             // colour in an outer tag resets c to the default.
                             for (int j = 0; j < tags.Count; j++)
                             {
-                                var regxx = new System.Text.RegularExpressions.Regex(regex);
-                                var matches = regxx.Matches(tags.ElementAt(j));
+                                var farb_regex = new System.Text.RegularExpressions.Regex(regex);
+                                var matches = farb_regex.Matches(tags.ElementAt(j));
                                 if (matches != null && matches.Count > 0)
                                 {
                                     foreach (Match match in matches)
@@ -223,17 +223,17 @@ namespace DrawingWrapper
 
                                         try
                                         {
-                                            string xxx = match.Value;
+                                            string farbwert = match.Value;
                                             // #RRGGBB Support
-                                            if (xxx.Contains("#"))
+                                            if (farbwert.Contains("#"))
                                             {
-                                                System.Drawing.Color cc = ColorTranslator.FromHtml(xxx);
+                                                System.Drawing.Color cc = ColorTranslator.FromHtml(farbwert);
                                                 c = XColor.FromArgb(cc.R, cc.G, cc.B);
                                             }
                                             else // rgb(num1, num2, num3) Support
                                             {
                                                 // get stylistic colors
-                                                string[] src = xxx.Replace("rgb(", "").Replace("rgba(", "").Replace(")", "").Split(',');
+                                                string[] src = farbwert.Replace("rgb(", "").Replace("rgba(", "").Replace(")", "").Split(',');
 
                                                 // rgba with four parts, and 0x forms (a single part
                                                 // after splitting), fall back to the default colour.
@@ -250,7 +250,7 @@ namespace DrawingWrapper
                                                 }
                                             }
 
-                                            stylage = true;
+                                            farbe_gefunden = true;
 
                                             break;
                                         }

@@ -53,9 +53,9 @@ namespace DrawingWrapper
         /// parent then takes the shifted page plus the offset again, e.g. 3 with offset 2 becomes 5
         /// on the child and 7 on the parent.
         /// </summary>
-        public void Add2(OutlineContainer outline, int page_offset = 0, bool update_parent_page = true, bool test = false)
+        public void AddVerschoben(OutlineContainer outline, int page_offset = 0, bool update_parent_page = true, bool test = false)
         {
-            helper(outline, page_offset);
+            VerschiebeSeiten(outline, page_offset);
 
             if (outlines.Count == 0 & update_parent_page)
             {
@@ -67,11 +67,11 @@ namespace DrawingWrapper
         /// <summary>
         /// Children go first, so every node in the subtree is shifted exactly once.
         /// </summary>
-        private void helper(OutlineContainer c , int offset)
+        private void VerschiebeSeiten(OutlineContainer c , int offset)
         {
-            foreach (OutlineContainer c2 in c.outlines)
+            foreach (OutlineContainer kind in c.outlines)
             {
-                helper(c2, offset);
+                VerschiebeSeiten(kind, offset);
             }
 
             c.page += offset;
