@@ -417,45 +417,45 @@ namespace Finanzplaner.PdfSharp
     public XPoint DrawMultilineTextAtPosition(string text, double leftAsCm, double topAsCm, double widthAsCm, XColor textColor)
     {
       XPoint xPoint = new XPoint(leftAsCm, topAsCm);
-      double num = _dwrapper.MeasureFontHeigth(m_lastFont);
+      double zeilenHoehe = _dwrapper.MeasureFontHeigth(m_lastFont);
       // Lines are split on "\n" and any leftover "\r" is removed before drawing, so CRLF text
       // works. The word == Environment.NewLine check can never match after this split.
-      string[] source = text.Split(Convert.ToChar("\n"));
-      foreach (string text2 in source)
+      string[] zeilen = text.Split(Convert.ToChar("\n"));
+      foreach (string zeile in zeilen)
       {
-        double num2 = 0.0;
-        string text3 = string.Empty;
-        double num3 = 0.0;
-        string[] source2 = text2.Split(Convert.ToChar(" "));
-        foreach (string text4 in source2)
+        double zeilenBreite = 0.0;
+        string zeilenText = string.Empty;
+        double wortBreite = 0.0;
+        string[] woerter = zeile.Split(Convert.ToChar(" "));
+        foreach (string wort in woerter)
         {
           // The first word on a line is measured without its leading space, so the width check is
           // not off by one space.
-          num3 = ((num2 != 0.0) ? _dwrapper.MeasureStringWidth(" " + text4, m_lastFont) : _dwrapper.MeasureStringWidth(text4, m_lastFont));
+          wortBreite = ((zeilenBreite != 0.0) ? _dwrapper.MeasureStringWidth(" " + wort, m_lastFont) : _dwrapper.MeasureStringWidth(wort, m_lastFont));
           // A word that is wider than the whole width still goes on its own line unbroken, and it
           // may run past the right edge.
-          if (num2 + num3 > widthAsCm || text4 == Environment.NewLine)
+          if (zeilenBreite + wortBreite > widthAsCm || wort == Environment.NewLine)
           {
             // This guard stops an empty line being drawn when the first word already overflows,
             // but the y position still moves down by one line.
-            if (text3.Length > 0)
+            if (zeilenText.Length > 0)
             {
-              _dwrapper.DrawStringWrapper(text3.Replace("\r", ""), m_lastFont, new XSolidBrush(textColor), XStringFormats.TopLeft, xPoint.X, xPoint.Y, 0.0, 0.0, 0.0);
+              _dwrapper.DrawStringWrapper(zeilenText.Replace("\r", ""), m_lastFont, new XSolidBrush(textColor), XStringFormats.TopLeft, xPoint.X, xPoint.Y, 0.0, 0.0, 0.0);
             }
-            xPoint.Y += num;
-            num2 = num3;
-            text3 = text4 + " ";
+            xPoint.Y += zeilenHoehe;
+            zeilenBreite = wortBreite;
+            zeilenText = wort + " ";
           }
           else
           {
-            num2 += num3;
-            text3 = text3 + text4 + " ";
+            zeilenBreite += wortBreite;
+            zeilenText = zeilenText + wort + " ";
           }
         }
-        if (text3.Length > 0)
+        if (zeilenText.Length > 0)
         {
-          _dwrapper.DrawStringWrapper(text3.Replace("\r", ""), m_lastFont, new XSolidBrush(textColor), XStringFormats.TopLeft, xPoint.X, xPoint.Y, 0.0, 0.0, 0.0);
-          xPoint.Y += num;
+          _dwrapper.DrawStringWrapper(zeilenText.Replace("\r", ""), m_lastFont, new XSolidBrush(textColor), XStringFormats.TopLeft, xPoint.X, xPoint.Y, 0.0, 0.0, 0.0);
+          xPoint.Y += zeilenHoehe;
         }
       }
       return new XPoint(xPoint.X, xPoint.Y);
@@ -496,10 +496,10 @@ namespace Finanzplaner.PdfSharp
           break;
         case XStringAlignment.Center:
           {
-            double num = 0.0;
-            num = (x2 - x1) / 2.0;
-            num += x1;
-            _dwrapper.DrawStringWrapper(strText, m_lastFont, m_lastBrush, format, num, y, 0.0, 0.0, 0.0);
+            double mitte = 0.0;
+            mitte = (x2 - x1) / 2.0;
+            mitte += x1;
+            _dwrapper.DrawStringWrapper(strText, m_lastFont, m_lastBrush, format, mitte, y, 0.0, 0.0, 0.0);
             break;
           }
       }
@@ -554,7 +554,7 @@ namespace Finanzplaner.PdfSharp
     {
       for (int i = 0; i < x.Count; i++)
       {
-        _dwrapper.DrawLineWrapper(oPen, Convert.ToDouble(x[i]), y, Convert.ToDouble(x[i]), y + dLength);
+        _dwrapper.DrawLineWrapper(oPen, x[i], y, x[i], y + dLength);
       }
     }
   }
