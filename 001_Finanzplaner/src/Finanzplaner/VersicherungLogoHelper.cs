@@ -858,13 +858,13 @@ namespace Finanzplaner {
             // Both sides of the comparison are normalized the same way, so "Allianz Leben (AG)"
             // and "allianzleben-ag" are equal. Dots are kept, so "Vers." differs from "Vers".
             gesellschaftsname = FormatRemoveSpaceToLower(gesellschaftsname);
-            string lo = "";
+            string listenLogo = "";
             string newLogo = "";
             // The first list entry with a matching normalized name wins. Later duplicates are
             // ignored.
-            foreach (Finanzplaner.Allgemein.GesellschaftsInfos gl in Finanzplaner.Allgemein.Gesellschaftsdaten.Liste) {
-                if (gesellschaftsname == FormatRemoveSpaceToLower(gl.Name)) {
-                    lo = gl.Logo;
+            foreach (Finanzplaner.Allgemein.GesellschaftsInfos gesellschaft in Finanzplaner.Allgemein.Gesellschaftsdaten.Liste) {
+                if (gesellschaftsname == FormatRemoveSpaceToLower(gesellschaft.Name)) {
+                    listenLogo = gesellschaft.Logo;
                     break;
                 }
             }
@@ -872,12 +872,12 @@ namespace Finanzplaner {
             // The name rules run only when the list gave no logo or gave an empty one. The
             // already-normalized name is passed on, which the rules normalize again without
             // changing its meaning.
-            if(lo == "") { 
+            if(listenLogo == "") { 
                 newLogo = GetLogoFromString(gesellschaftsname);
             }
             
 
-            if (newLogo == "" && lo == "")
+            if (newLogo == "" && listenLogo == "")
                 return "";
 
             // List logos go under "Logos/". Rule logos go under "Gesellschaften/" unless they
@@ -892,7 +892,7 @@ namespace Finanzplaner {
                     ret += "Gesellschaften/" + newLogo;
                 }
             } else {
-                ret += "Logos/" + lo;
+                ret += "Logos/" + listenLogo;
             }
             return ret;
         }
@@ -909,9 +909,9 @@ namespace Finanzplaner {
             gesellschaftsname = FormatRemoveSpaceToLower(gesellschaftsname);
             // This uses the same first-match lookup as GesellschaftsLogo, but returns immediately,
             // even when the list logo is empty.
-            foreach (Finanzplaner.Allgemein.GesellschaftsInfos gl in Finanzplaner.Allgemein.Gesellschaftsdaten.Liste) {
-                if (gesellschaftsname == FormatRemoveSpaceToLower(gl.Name)) {
-                    return gl.Logo;
+            foreach (Finanzplaner.Allgemein.GesellschaftsInfos gesellschaft in Finanzplaner.Allgemein.Gesellschaftsdaten.Liste) {
+                if (gesellschaftsname == FormatRemoveSpaceToLower(gesellschaft.Name)) {
+                    return gesellschaft.Logo;
                 }
             }
 

@@ -1692,11 +1692,11 @@ namespace Finanzplaner.PdfSharp
 										FpImage img;
 										img = FpImage.FromManifestResourceStream(application, path);
 
-										double xx = img.XUnitHeight / 940.0;
-										xx = 31.0 / img.XUnitHeight;
+										double skalierung = img.XUnitHeight / 940.0;
+										skalierung = 31.0 / img.XUnitHeight;
 										if (img.Bitmap != null)
 										{
-											_drawer.DrawImage(img, pos.X + cell.x_offset, pos.Y + cell.y_text_offset, xx);
+											_drawer.DrawImage(img, pos.X + cell.x_offset, pos.Y + cell.y_text_offset, skalierung);
 										}
 
 										// Returning here skips the borders and the legend marker
