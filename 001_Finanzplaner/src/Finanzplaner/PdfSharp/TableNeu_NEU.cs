@@ -1072,11 +1072,11 @@ namespace Finanzplaner.PdfSharp
 									// plus "herung". The second part starts at length/2 and takes
 									// length - length/2 characters, so an odd length such as 7
 									// gives 3 + "-" and 4.
-									string back = word.Substring(0, (word.Length / 2)) + "-";
+									string erste_haelfte = word.Substring(0, (word.Length / 2)) + "-";
 									int index = word.Length - 1 - ((word.Length / 2) - 1);
-									string front = word.Substring(word.Length / 2, index);
+									string zweite_haelfte = word.Substring(word.Length / 2, index);
 
-									cellText = cellText.Replace(word, back + " " + front);
+									cellText = cellText.Replace(word, erste_haelfte + " " + zweite_haelfte);
 									loop = true;
 								}
 							}
@@ -1449,11 +1449,11 @@ namespace Finanzplaner.PdfSharp
 								double word_width = _drawer.MeasureTextWidth(word);
 								if (word_width > cell.width && word.Length > 2)
 								{
-									string back = word.Substring(0, (word.Length / 2)) + "-";
+									string erste_haelfte = word.Substring(0, (word.Length / 2)) + "-";
 									int rindex = word.Length - 1 - ((word.Length / 2) - 1);
-									string front = word.Substring(word.Length / 2, rindex);
+									string zweite_haelfte = word.Substring(word.Length / 2, rindex);
 
-									cellText = cellText.Replace(word, back + " " + front);
+									cellText = cellText.Replace(word, erste_haelfte + " " + zweite_haelfte);
 									loop = true;
 								}
 							}
@@ -1566,11 +1566,11 @@ namespace Finanzplaner.PdfSharp
 							double word_width = _drawer.MeasureTextWidth(word);
 							if (word_width > width && word.Length > 2)
 							{
-								string back = word.Substring(0, (word.Length / 2)) + "-";
+								string erste_haelfte = word.Substring(0, (word.Length / 2)) + "-";
 								int rindex = word.Length - 1 - ((word.Length / 2) - 1);
-								string front = word.Substring(word.Length / 2, rindex);
+								string zweite_haelfte = word.Substring(word.Length / 2, rindex);
 
-								cellText = cellText.Replace(word, back + " " + front);
+								cellText = cellText.Replace(word, erste_haelfte + " " + zweite_haelfte);
 								loop = true;
 							}
 						}
