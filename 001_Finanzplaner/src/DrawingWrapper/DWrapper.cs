@@ -1313,7 +1313,7 @@ namespace DrawingWrapper
         /// DrawHtmlTextWrapper call is therefore spaced by the font of the previous call's last
         /// entry.
         /// </summary>
-        private PdfSharp.Drawing.XFont PreviousFontSize { get; set; }
+        private PdfSharp.Drawing.XFont VorherigeSchrift { get; set; }
 
         /// <summary>
         /// Lays out simple HTML word by word from (x, y) within width, all in centimetres, and
@@ -1405,9 +1405,9 @@ namespace DrawingWrapper
                 else if (entry.SpecialTag == eSpecialTag.Heading)
                 {
                     xoffset = 0;
-                    if (PreviousFontSize != null)
+                    if (VorherigeSchrift != null)
                     {
-                        yoffset += MeasureFontHeigth(PreviousFontSize);
+                        yoffset += MeasureFontHeigth(VorherigeSchrift);
                     }
                     else
                     {
@@ -1482,7 +1482,7 @@ namespace DrawingWrapper
                     if (entry.SpecialTag == eSpecialTag.None)
                         isListElement = false;
 
-                    PreviousFontSize = entry.GetFont();
+                    VorherigeSchrift = entry.GetFont();
                 }
             }
 
@@ -1653,8 +1653,7 @@ namespace DrawingWrapper
         public double MeasureFontHeigth(XFont font)
         {
             // Convert from point to cm
-            XUnit x = XUnit.FromPoint(font.GetHeight());
-            return x.Centimeter;
+            return XUnit.FromPoint(font.GetHeight()).Centimeter;
         }
 
         public double MeasureStringHeigth(string text, XFont font, XStringFormat format)
@@ -1662,8 +1661,7 @@ namespace DrawingWrapper
             XSize tmp = xg.MeasureString(text, font, format);
 
             // Convert from point to cm
-            XUnit x = XUnit.FromPoint(tmp.Height);
-            return x.Centimeter;
+            return XUnit.FromPoint(tmp.Height).Centimeter;
         }
 
         public double MeasureStringWidth(string s, XFont font)
@@ -1671,8 +1669,7 @@ namespace DrawingWrapper
             XSize tmp = xg.MeasureString(s, font);
 
             // Convert from point to cm
-            XUnit x = XUnit.FromPoint(tmp.Width);
-            return x.Centimeter;
+            return XUnit.FromPoint(tmp.Width).Centimeter;
         }
 
         /// <summary>
@@ -1794,8 +1791,7 @@ namespace DrawingWrapper
 
         private PdfSharp.Drawing.XPen create_pen(XColor color, double width)
         {
-            PdfSharp.Drawing.XPen new_pen = new PdfSharp.Drawing.XPen(color, width);
-            return new_pen;
+            return new PdfSharp.Drawing.XPen(color, width);
         }
 
         /// <summary>
