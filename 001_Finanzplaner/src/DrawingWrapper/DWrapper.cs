@@ -2919,20 +2919,20 @@ namespace DrawingWrapper
                 }
             }
 
-            XFont font8 =
+            XFont schrift_fuer =
                 new XFont("Open Sans", 12, XFontStyle.Bold);
 
-            XFont font6 =
+            XFont schrift_erstellt_von =
                 new XFont("Open Sans", 11, XFontStyle.Regular);
 
-            XFont font4 =
+            XFont schrift_kontakt =
                 new XFont("Open Sans", 10, XFontStyle.Regular);
 
             double x_window_start = 10.4;
 
             double y_length = 18.0;
 
-            XFont font5 =
+            XFont schrift_titel =
                 new XFont("Open Sans", 18, XFontStyle.Bold);
 
             double y_header_height = 2.6;
@@ -2951,7 +2951,7 @@ namespace DrawingWrapper
                 hfi.deckblatt_titel_fg_color = XColors.White;
 
 
-            DrawTextWrapper(title, font5,
+            DrawTextWrapper(title, schrift_titel,
                 new XSolidBrush(hfi.deckblatt_titel_fg_color), XParagraphAlignment.Left, XStringFormats.TopLeft,
                 x_window_start, 7.4,
                 y_length, 3.4);
@@ -2977,7 +2977,7 @@ namespace DrawingWrapper
             // nothing but still take their space, because the height grows for every line.
             foreach (string t in liste)
             {
-                DrawTextWrapper(t, font8, GetDefaultTextColorSolidBrush(),
+                DrawTextWrapper(t, schrift_fuer, GetDefaultTextColorSolidBrush(),
                     XParagraphAlignment.Left, XStringFormats.TopLeft, x_window_start, currentHeight,
                     y_length, 3);
 
@@ -3000,7 +3000,7 @@ namespace DrawingWrapper
 
             foreach (string t in liste)
             {
-                DrawTextWrapper(t, font6, GetDefaultTextColorSolidBrush(),
+                DrawTextWrapper(t, schrift_erstellt_von, GetDefaultTextColorSolidBrush(),
                     XParagraphAlignment.Left, XStringFormats.TopLeft, x_window_start, currentHeight, y_length, 3);
 
                increaseHeight();
@@ -3031,10 +3031,10 @@ namespace DrawingWrapper
             // empty value leaves only the label, since DrawTextWrapper records nothing for it.
             for (int i = 0; i < 5; i++)
             {
-                DrawTextWrapper(header[i], font4, GetDefaultTextColorSolidBrush(),
+                DrawTextWrapper(header[i], schrift_kontakt, GetDefaultTextColorSolidBrush(),
                     XParagraphAlignment.Left, XStringFormats.TopLeft, x_window_start, currentHeight, y_length, 3);
                 DrawTextWrapper(values[i],
-                    font4,
+                    schrift_kontakt,
                     GetDefaultTextColorSolidBrush(),
                     XParagraphAlignment.Left, 
                     XStringFormats.TopLeft, 
@@ -3076,16 +3076,16 @@ namespace DrawingWrapper
                 DrawFpImageWrapper(hfi.logo_image, 9, 19.8, WidthInCm * scale, HeightInCm * scale, false);
             }
 
-            XFont font7 =
+            XFont schrift_titel =
                 new XFont("Arial", 20, XFontStyle.Bold);
 
-            XFont font8 =
+            XFont schrift_fuer =
                 new XFont("Arial", 14, XFontStyle.Bold);
 
-            XFont font6 =
+            XFont schrift_fett =
                 new XFont("Arial", 10, XFontStyle.Bold);
 
-            XFont font4 =
+            XFont schrift_normal =
                 new XFont("Arial", 10);
 
             double x_window_start = 9;
@@ -3101,40 +3101,40 @@ namespace DrawingWrapper
                     hfi.deckblatt_titel_bg_color, hfi.deckblatt_titel_bg_color,
                     XLinearGradientMode.Horizontal, 0, 7.8, pixel_per_cm_, titel_balken_hoehe);
 
-                DrawTextWrapper(hfi.deckblatt_titel, font7,
+                DrawTextWrapper(hfi.deckblatt_titel, schrift_titel,
                     new XSolidBrush(hfi.deckblatt_titel_fg_color), XParagraphAlignment.Left, XStringFormats.TopLeft,
                     x_window_start, 7.5,
                     y_length, 3.4);
             }
             else
             {
-                DrawTextWrapper(hfi.deckblatt_titel, font7,
+                DrawTextWrapper(hfi.deckblatt_titel, schrift_titel,
                     new XSolidBrush(GetDefaultTextColor()), XParagraphAlignment.Left, XStringFormats.TopLeft,
                     x_window_start, 7.5,
                     y_length, 3.4);
             }
 
-            DrawStringWrapper("für:", font6, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
+            DrawStringWrapper("für:", schrift_fett, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
                 11, 0, 0);
-            DrawTextWrapper(hfi.deckblatt_auswertung_für, font8, GetDefaultTextColorSolidBrush(),
+            DrawTextWrapper(hfi.deckblatt_auswertung_für, schrift_fuer, GetDefaultTextColorSolidBrush(),
                 XParagraphAlignment.Left, XStringFormats.TopLeft, x_window_start, 12, y_length, 3);
 
             DrawTextWrapper(
                "Die Auswertung\r\n" +
-               "wurde erstellt von:", font4,
+               "wurde erstellt von:", schrift_normal,
                 GetDefaultTextColorSolidBrush(), XParagraphAlignment.Left, XStringFormats.TopLeft, x_window_start,
                 15.5, y_length, 3);
-            DrawTextWrapper(hfi.deckblatt_erstellt_von, font6, GetDefaultTextColorSolidBrush(),
+            DrawTextWrapper(hfi.deckblatt_erstellt_von, schrift_fett, GetDefaultTextColorSolidBrush(),
                 XParagraphAlignment.Left, XStringFormats.TopLeft, x_window_start, 17, y_length, 2.5);
 
             if (hfi.print_logo_DIN77230)
             {
                 DrawTextWrapper(
-                    "Defino-Zertifikatsnummer:", font4, GetDefaultTextColorSolidBrush(), XParagraphAlignment.Left,
+                    "Defino-Zertifikatsnummer:", schrift_normal, GetDefaultTextColorSolidBrush(), XParagraphAlignment.Left,
                     XStringFormats.TopLeft,
                     x_window_start, 18.9, y_length, 3);
                 DrawTextWrapper(
-                    "77230-2019-01234", font6
+                    "77230-2019-01234", schrift_fett
                     , GetDefaultTextColorSolidBrush(), XParagraphAlignment.Left, XStringFormats.TopLeft,
                     x_window_start,
                     19.3, y_length, 2.5);
@@ -3146,36 +3146,36 @@ namespace DrawingWrapper
 
             double info_col_width = 2;
 
-            DrawStringWrapper("Telefon:", font4, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
+            DrawStringWrapper("Telefon:", schrift_normal, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
                 y_data_start, 0, 0);
-            DrawStringWrapper(hfi.deckblatt_telefon, font4, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
+            DrawStringWrapper(hfi.deckblatt_telefon, schrift_normal, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
                 x_window_start + info_col_width, y_data_start, 0, 0);
             y_data_start += dist;
 
-            DrawStringWrapper("Telefax:", font4, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
+            DrawStringWrapper("Telefax:", schrift_normal, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
                 y_data_start, 0, 0);
-            DrawStringWrapper(hfi.deckblatt_telefax, font4, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
+            DrawStringWrapper(hfi.deckblatt_telefax, schrift_normal, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
                 x_window_start + info_col_width, y_data_start, 0, 0);
             y_data_start += dist;
 
-            DrawStringWrapper("E-Mail", font4, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
+            DrawStringWrapper("E-Mail", schrift_normal, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
                 y_data_start, 0, 0);
-            DrawStringWrapper(hfi.deckblatt_email, font4, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
+            DrawStringWrapper(hfi.deckblatt_email, schrift_normal, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
                 x_window_start + info_col_width, y_data_start, 0, 0);
             y_data_start += dist;
 
-            DrawStringWrapper("Internet:", font4, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
+            DrawStringWrapper("Internet:", schrift_normal, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
                 x_window_start, y_data_start, 0, 0);
-            DrawStringWrapper(hfi.deckblatt_internet, font4, GetDefaultTextColorSolidBrush(),
+            DrawStringWrapper(hfi.deckblatt_internet, schrift_normal, GetDefaultTextColorSolidBrush(),
                 XStringFormats.TopLeft,
                 x_window_start + info_col_width, y_data_start, 0, 0);
             y_data_start += dist;
 
-            DrawStringWrapper("Datum:", font4, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
+            DrawStringWrapper("Datum:", schrift_normal, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
                 y_data_start, 0, 0);
             DrawStringWrapper(
                 DateTime.Now.ToString("dddd, dd. MMMM yyyy"),
-                font4,
+                schrift_normal,
                 GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
                 x_window_start + info_col_width, y_data_start, 0, 0);
             y_data_start += dist;
@@ -3197,22 +3197,22 @@ namespace DrawingWrapper
             page inhv_page = new page(false);
             pages.Insert(InsertAfterFirstPage ? 1 : 0, inhv_page);
             active_page = inhv_page;
-            XFont font =
+            XFont schrift_titel =
                 new XFont("Arial", 13, XFontStyle.Bold);
 
-            XFont font2 =
+            XFont schrift_ebene1 =
                 new XFont("Arial", 11, XFontStyle.Bold);
 
-            XFont font4 =
+            XFont schrift_ebene2 =
                 new XFont("Arial", 10, XFontStyle.Bold);
 
-            XFont font5 =
+            XFont schrift_ebene3 =
                 new XFont("Arial", 9.5, XFontStyle.Bold);
 
-            XFont font6 =
+            XFont schrift_ebene4 =
                 new XFont("Arial", 9, XFontStyle.Bold);
 
-            DrawTextWrapper("Inhaltsverzeichnis", font,
+            DrawTextWrapper("Inhaltsverzeichnis", schrift_titel,
                 new XSolidBrush(UseBlueTheme ? XColors.White : XColors.Black), XParagraphAlignment.Left,
                 XStringFormats.TopLeft, 1.9,
                 1.9, 20, 20,
@@ -3228,13 +3228,13 @@ namespace DrawingWrapper
                 // In MIRINIA-like prints every listed page number is raised by 2.
                 inhaltsverzeichnis.Liste.ForEach(x => { x.Seite += 2;});
                 
-                font2 =
+                schrift_ebene1 =
                     new XFont("Inter", 11, XFontStyle.Bold);
-                font4 =
+                schrift_ebene2 =
                     new XFont("Inter", 10, XFontStyle.Regular);
-                font5 =
+                schrift_ebene3 =
                     new XFont("Inter", 9.5, XFontStyle.Regular);
-                font6 =
+                schrift_ebene4 =
                     new XFont("Inter", 9, XFontStyle.Regular);
             }
 
@@ -3260,12 +3260,12 @@ namespace DrawingWrapper
                 if (ive.Einrueckungslevel != 0)
                 {
                     XFont fontToUse = ive.Einrueckungslevel == 1
-                        ? font2
+                        ? schrift_ebene1
                         : ive.Einrueckungslevel == 2
-                            ? font4
+                            ? schrift_ebene2
                             : ive.Einrueckungslevel == 3
-                                ? font5
-                                : font6;
+                                ? schrift_ebene3
+                                : schrift_ebene4;
 
                     // Average dot width, used to work out how many dots fill the gap up to 18.4
                     // cm.
