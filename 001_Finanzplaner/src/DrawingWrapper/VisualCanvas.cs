@@ -94,16 +94,16 @@ namespace DrawingWrapper
 
             using (DrawingContext cc = dv.RenderOpen())
             {
-                PolyLineSegment h = new PolyLineSegment();
+                PolyLineSegment segment = new PolyLineSegment();
 
                 for (int i = 0; i < pc.Count; i++)
                 {
-                    h.Points.Add(pc[i]);
+                    segment.Points.Add(pc[i]);
                 }
 
                 PathFigure pf = new PathFigure();
-                pf.StartPoint = new Point(h.Points[0].X, h.Points[0].Y);
-                pf.Segments.Add(h);
+                pf.StartPoint = new Point(segment.Points[0].X, segment.Points[0].Y);
+                pf.Segments.Add(segment);
                 PathGeometry pg = new PathGeometry();
                 pg.Figures.Add(pf);
 
@@ -267,25 +267,25 @@ namespace DrawingWrapper
         private void DrawPiePiece(DrawingContext cc, Rect rect, double startAngle, double beta, System.Windows.Media.Color c1, System.Windows.Media.Color c2, bool isDonut)
         {
             double r = 5;
-            double extrusion = rect.Width;
-            double radius = extrusion / 2 - r - 5; ;
+            double durchmesser = rect.Width;
+            double radius = durchmesser / 2 - r - 5; ;
             double innerRadius = 5;
             double x = rect.X;
             double y = rect.Y;
-            double tempX = extrusion / 2 + x;
-            double tempY = extrusion / 2 + y;
+            double tempX = durchmesser / 2 + x;
+            double tempY = durchmesser / 2 + y;
 
             // A donut slice starts at the exact centre with the full radius. A normal slice loses
             // 10 units of radius and is pushed 5 units outward.
             if (isDonut)
             {
-                radius = extrusion / 2;
+                radius = durchmesser / 2;
                 innerRadius = 0;
             }
 
             Canvas canvas = new Canvas();
-            canvas.Width = extrusion;
-            canvas.Height = extrusion;
+            canvas.Width = durchmesser;
+            canvas.Height = durchmesser;
 
 
             // The first stop lies before the centre, so at the middle c1 is already partly blended
@@ -304,8 +304,8 @@ namespace DrawingWrapper
             var alpha = System.Math.PI * shift / 180;
             // tempX and tempY now hold the displaced apex. The arc below is drawn around that
             // point, so the whole slice moves outward.
-            tempX = x + extrusion / 2 + innerRadius * System.Math.Cos(alpha);
-            tempY = y + extrusion / 2 + innerRadius * System.Math.Sin(alpha);
+            tempX = x + durchmesser / 2 + innerRadius * System.Math.Cos(alpha);
+            tempY = y + durchmesser / 2 + innerRadius * System.Math.Sin(alpha);
 
             points.Add(new Point(tempX, tempY));
 
@@ -323,16 +323,16 @@ namespace DrawingWrapper
 
             // Ending at the apex closes the outline.
             points.Add(new Point(points[0].X, points[0].Y));
-            PolyLineSegment h = new PolyLineSegment();
+            PolyLineSegment segment = new PolyLineSegment();
             PathFigure pf = new PathFigure();
 
             for (int i = 0; i < points.Count; i++)
             {
-                h.Points.Add(points[i]);
+                segment.Points.Add(points[i]);
             }
 
-            pf.StartPoint = new Point(h.Points[0].X, h.Points[0].Y);
-            pf.Segments.Add(h);
+            pf.StartPoint = new Point(segment.Points[0].X, segment.Points[0].Y);
+            pf.Segments.Add(segment);
             PathGeometry pg = new PathGeometry();
             pg.Figures.Add(pf);
 
