@@ -17,11 +17,11 @@ namespace Finanzplaner {
 
             // Example: 400x200 gives fact 2, so a 100x100 box becomes 100x50. A 200x400 source
             // gives 0.5, so the box becomes 50x100.
-            double fact = (double)source.Width/(double)source.Height;
-            if (fact > (double)width / (double)height)
-                height = (int)((double)width / fact);
+            double fact = (double)source.Width/source.Height;
+            if (fact > (double)width / height)
+                height = (int)(width / fact);
             else
-                width = (int)((double)height * fact);
+                width = (int)(height * fact);
 
             Bitmap result = new Bitmap(width, height);
             Graphics g = Graphics.FromImage(result);

@@ -30,10 +30,10 @@ namespace Finanzplaner.Allgemein
 
       // Encoding.Default is the system ANSI code page, so the files are read with whatever code
       // page the machine uses.
-      string n = GetStringFromResource(assembly, resource, System.Text.Encoding.Default);
+      string inhalt = GetStringFromResource(assembly, resource, System.Text.Encoding.Default);
       // Both CRLF and LF endings are split; empty lines stay in the result and are dropped later
       // by the column-count checks.
-      return n.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
+      return inhalt.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
     }
 
     private static string GetStringFromResource(Assembly assembly, string resourceName, Encoding encoding)
@@ -105,7 +105,7 @@ namespace Finanzplaner.Allgemein
             {
               // The logo column may hold a path; only the part after the last backslash is kept,
               // e.g. "x\\y\\a.png" gives "a.png".
-              GesellschaftsInfos i = new GesellschaftsInfos { Name = teile[0],
+              GesellschaftsInfos gesellschaft = new GesellschaftsInfos { Name = teile[0],
                                                               Logo = teile[3].Substring(teile[3].LastIndexOf("\\")+1),
                                                               Strasse = teile[4],
                                                               PLZ = teile[5],
@@ -114,7 +114,7 @@ namespace Finanzplaner.Allgemein
                                                               EMail = teile[10],
                                                               Webseite = teile.Count() > 11 ? teile[11] : ""};
               // Unlike the fixed entries, file entries search only on the lowercased name.
-              i.filtertext = i.Name.ToLower();
+              gesellschaft.filtertext = gesellschaft.Name.ToLower();
               if (teile.Count() > 11)
               {
                 // Columns from index 12 on are lines of business; empty cells are ignored. Column
@@ -123,11 +123,11 @@ namespace Finanzplaner.Allgemein
                 {
                   if (teile[j] != "")
                   {
-                    i.Sparten.Add(teile[j]);
+                    gesellschaft.Sparten.Add(teile[j]);
                   }
                 }
               }
-              Liste.Add(i);
+              Liste.Add(gesellschaft);
             }
           }
           AddOtherGesellschaften(assembly, "DrawingWrapper.FromKern.Daten.Versicherer.zusatzversorgungskassen.csv", eGesellschaftsInfoTyp.Zusatzversorgungskasse);
@@ -151,11 +151,11 @@ namespace Finanzplaner.Allgemein
 
       string ret = "";
       List<string> erg = new List<string>();
-      foreach (GesellschaftsInfos i in Liste)
+      foreach (GesellschaftsInfos gesellschaft in Liste)
       {
-        if (i.isValid(name))
+        if (gesellschaft.isValid(name))
         {
-          erg.Add(i.Name);
+          erg.Add(gesellschaft.Name);
         }
       }
       if (erg.Count == 1)
@@ -211,7 +211,7 @@ namespace Finanzplaner.Allgemein
         string[] teile = zeile.Split(';');
         if (teile.Count() >= 2)
         {
-          GesellschaftsInfos i = new GesellschaftsInfos
+          GesellschaftsInfos gesellschaft = new GesellschaftsInfos
           {
             Name = teile[0],
             Strasse = "",
@@ -219,8 +219,8 @@ namespace Finanzplaner.Allgemein
             Ort = "",
             GesellschaftsInfoTyp = gesellschaftsInfoTyp
           };
-          i.filtertext = i.Name.ToLower();
-          Liste.Add(i);
+          gesellschaft.filtertext = gesellschaft.Name.ToLower();
+          Liste.Add(gesellschaft);
         }
       }
     }

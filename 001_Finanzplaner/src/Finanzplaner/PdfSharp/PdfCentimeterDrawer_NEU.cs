@@ -72,8 +72,7 @@ namespace Finanzplaner.PdfSharp
                 double height = this.MeasureTextHeight();
                 // Extra gap is the font height times (LineSpacingFactor - 1). With a height of 0.3
                 // cm and the default 1.2, that is 0.36 - 0.3 = 0.06 cm.
-                double distance = (height * this.LineSpacingFactor) - height;
-                return distance;
+                return (height * this.LineSpacingFactor) - height;
 
             }
         }
