@@ -651,13 +651,13 @@ namespace Finanzplaner.PdfSharp
                 }
             }
 
-            var Rows = 1;
+            var anzahlZeilen = 1;
 
             text = text.Replace("\r", "");
 
             // Splits the text into tokens: runs of non-space characters, runs of spaces, and a
             // "\n" marker for each line break.
-            var rows1 = new List<string>();
+            var teile = new List<string>();
             var lastSeperatorIsSpace = false;
             var currentString = "";
             foreach (var c in text)
@@ -666,11 +666,11 @@ namespace Finanzplaner.PdfSharp
                 {
                     if (currentString.Length > 0)
                     {
-                        rows1.Add(currentString);
+                        teile.Add(currentString);
                         currentString = "";
                     }
 
-                    rows1.Add("\n");
+                    teile.Add("\n");
                     lastSeperatorIsSpace = true;
                     continue;
                 }
@@ -680,7 +680,7 @@ namespace Finanzplaner.PdfSharp
                     if (c == ' ')
                     {
                         if (currentString.Length > 0)
-                            rows1.Add(currentString);
+                            teile.Add(currentString);
 
                         currentString = c.ToString();
                         lastSeperatorIsSpace = true;
@@ -696,61 +696,61 @@ namespace Finanzplaner.PdfSharp
                 else
                 {
                     if (currentString.Length > 0)
-                        rows1.Add(currentString);
+                        teile.Add(currentString);
                     currentString = c.ToString();
                     lastSeperatorIsSpace = false;
                 }
             }
 
             if (currentString.Length > 0)
-                rows1.Add(currentString);
+                teile.Add(currentString);
 
             // Packs the tokens greedily into rows no wider than max_width. A space run that
             // overflows is dropped at the break. A single word wider than max_width still gets a
             // row of its own.
-            var rows2 = new List<String>();
+            var zeilen = new List<String>();
             currentString = "";
-            for (int i = 0; i < rows1.Count; i++)
+            for (int i = 0; i < teile.Count; i++)
             {
 
-                var value = rows1[i];
+                var value = teile[i];
                 if (value == "\n")
                 {
                     var forceLinebreak = false;
                     // A newline is ignored when the next token or space-word pair would overflow
                     // anyway, so only one break is counted there.
-                    if (i < rows1.Count - 1)
+                    if (i < teile.Count - 1)
                     {
-                        if (rows1[i + 1][0] != ' ')
+                        if (teile[i + 1][0] != ' ')
                         {
-                            if (drawer.MeasureTextWidth(currentString + rows1[i + 1]) > max_width)
+                            if (drawer.MeasureTextWidth(currentString + teile[i + 1]) > max_width)
                                 forceLinebreak = true;
-                            else if (i < rows1.Count - 2)
-                                if (drawer.MeasureTextWidth(currentString + rows1[i + 1] + rows1[i + 2]) > max_width)
-                                    if (rows1[i + 1] == " ")
+                            else if (i < teile.Count - 2)
+                                if (drawer.MeasureTextWidth(currentString + teile[i + 1] + teile[i + 2]) > max_width)
+                                    if (teile[i + 1] == " ")
                                         forceLinebreak = true;
                         }
                     }
                     if(!forceLinebreak)
                     {
-                        rows2.Add(currentString);
+                        zeilen.Add(currentString);
                         currentString = "";
-                        Rows++;
+                        anzahlZeilen++;
                     }
                 }
                 else if (drawer.MeasureTextWidth(currentString + value) > max_width)
                 {
                     if (value[0] == ' ')
                     {
-                        rows2.Add(currentString);
+                        zeilen.Add(currentString);
                         currentString = "";
-                        Rows++;
+                        anzahlZeilen++;
                     }
                     else
                     {
-                        rows2.Add(currentString);
+                        zeilen.Add(currentString);
                         currentString = value;
-                        Rows++;
+                        anzahlZeilen++;
                     }
                 }
                 else
@@ -760,15 +760,15 @@ namespace Finanzplaner.PdfSharp
             }
 
             if (currentString.Length > 0)
-                rows2.Add(currentString);
+                zeilen.Add(currentString);
 
             // Height equals line height times row count, plus the extra spacing between lines.
             // Example: 3 rows at 0.5 with spacing 0.1 gives 1.7.
-            var result = drawer.MeasureTextHeight() * Rows + drawer.ExtraDistanceBetweenLines * (Rows - 1);
+            var result = drawer.MeasureTextHeight() * anzahlZeilen + drawer.ExtraDistanceBetweenLines * (anzahlZeilen - 1);
 
             drawer.TextFont = old_font;
 
-            return (result, rows2);
+            return (result, zeilen);
         }
     }
 
