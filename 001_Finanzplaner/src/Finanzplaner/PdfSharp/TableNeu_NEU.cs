@@ -443,16 +443,16 @@ namespace Finanzplaner.PdfSharp
 
 			// The number of rows added by draw_last_row is taken from the difference in row count,
 			// so exactly those rows are removed if they overflow the page.
-			int result1 = row_count; // post
+			int postDrawRow = row_count;
 			draw_last_row();
-			int result2 = row_count - result1; // delta
+			int delta = row_count - postDrawRow;
 
 			// spezielle letzte Zeile -> allerletzte kleine Tabelle wird sonst durch die print-Methode
 			// nicht aufgefangen.
 			format_table();
 			if (is_table_to_long(height))
 			{
-				for (int i = 0; i < result2; i++)
+				for (int i = 0; i < delta; i++)
 				{
 					remove_row();
 				}
@@ -607,16 +607,16 @@ namespace Finanzplaner.PdfSharp
 				}
 			} // for
 
-			int result1 = row_count; // post
+			int postDrawRow = row_count;
 			draw_last_row();
-			int result2 = row_count - result1; // delta
+			int delta = row_count - postDrawRow;
 
 			// spezielle letzte Zeile -> allerletzte kleine Tabelle wird sonst durch die print-Methode
 			// nicht aufgefangen.
 			format_table();
 			if (is_table_to_long(height))
 			{
-				for (int i = 0; i < result2; i++)
+				for (int i = 0; i < delta; i++)
 				{
 					remove_row();
 				}
@@ -1892,7 +1892,7 @@ namespace Finanzplaner.PdfSharp
 					// 04.06.2020
 					// Test if the page break is acceptable
 					bool acceptable = false;
-					var cell = _Cells[0][_Cells[0].Count - 1].text;
+					var cellText = _Cells[0][_Cells[0].Count - 1].text;
 					remove_row();
 					if (enable_text_splitting_with_row_generation)
 					{
@@ -1911,10 +1911,10 @@ namespace Finanzplaner.PdfSharp
 					if (enable_text_splitting_with_row_generation & acceptable)
 					{
 						add_row();
-						get_cell(1).Text(cell);
+						get_cell(1).Text(cellText);
 
 						// Full
-						var currentSplits = new List<string>(cell.Split(' '));
+						var currentSplits = new List<string>(cellText.Split(' '));
 						var samePage_ans = new List<string>();
 
 						// Loop
