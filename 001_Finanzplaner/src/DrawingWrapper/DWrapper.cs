@@ -1899,9 +1899,9 @@ namespace DrawingWrapper
 
         /// <summary>
         /// Draws at print scale (96 / 2.54 units per centimetre) into a new VisualCanvas and adds
-        /// it to page1.
+        /// it to fixedPage.
         /// </summary>
-        public void draw_page_to_wpf_drawing_context(int page_number, FixedPage page1, bool isQuerformat)
+        public void draw_page_to_wpf_drawing_context(int page_number, FixedPage fixedPage, bool isQuerformat)
         {
             VisualCanvas vc = new VisualCanvas();
 
@@ -1926,7 +1926,7 @@ namespace DrawingWrapper
             }
 
 
-            page1.Children.Add(vc);
+            fixedPage.Children.Add(vc);
         }
 
         /// <summary>
@@ -2067,7 +2067,7 @@ namespace DrawingWrapper
             int j = from - 1;
             for (int page_index = from - 1; page_index < to; page_index++)
             {
-                FixedPage page1 = new FixedPage
+                FixedPage fixedPage = new FixedPage
                 {
                     Width = document.DocumentPaginator.PageSize.Width,
                     Height = document.DocumentPaginator.PageSize.Height,
@@ -2085,13 +2085,13 @@ namespace DrawingWrapper
                 {
                     // Landscape content is laid out on a portrait-sized FixedPage and rotated by
                     // 270 degrees.
-                    page1.LayoutTransform = new System.Windows.Media.RotateTransform(270);
+                    fixedPage.LayoutTransform = new System.Windows.Media.RotateTransform(270);
                 }
 
-                draw_page_to_wpf_drawing_context(j, page1,pages[page_index].is_querformat());
-                PageContent page = new PageContent();
-                ((System.Windows.Markup.IAddChild) page).AddChild(page1);
-                document.Pages.Add(page);
+                draw_page_to_wpf_drawing_context(j, fixedPage,pages[page_index].is_querformat());
+                PageContent pageContent = new PageContent();
+                ((System.Windows.Markup.IAddChild) pageContent).AddChild(fixedPage);
+                document.Pages.Add(pageContent);
                 j++;
             }
 
