@@ -1498,16 +1498,16 @@ namespace DrawingWrapper
             // Nothing is recorded for null text, for text that is empty once line breaks are
             // removed and it is trimmed, or for a box without area. The test uses the stripped
             // copy, but the original text with its line breaks is what gets recorded.
-            String t = text;
+            String bereinigterText = text;
 
-            if (t == null)
+            if (bereinigterText == null)
                 return;
 
-            t = t.Replace("\r", "");
-            t = t.Replace("\n", "");
-            t = t.Trim();
+            bereinigterText = bereinigterText.Replace("\r", "");
+            bereinigterText = bereinigterText.Replace("\n", "");
+            bereinigterText = bereinigterText.Trim();
 
-            if (t.Equals(""))
+            if (bereinigterText.Equals(""))
                 return;
 
             if (width <= 0 || height <= 0)
