@@ -200,7 +200,7 @@ namespace Finanzplaner.PDFGenerator
         public static XFont FontInter16Bold = new XFont("Inter", 16.00, XFontStyle.Bold, options);
         public static XFont FontInter18Bold = new XFont("Inter", 18.00, XFontStyle.Bold, options);
         public static XFont FontInter20Bold = new XFont("Inter", 20.00, XFontStyle.Bold, options);
-        public static XFont FontInter25Regular = new XFont("Inter", 20.00, XFontStyle.Regular, options);
+        public static XFont FontInter20Regular = new XFont("Inter", 20.00, XFontStyle.Regular, options);
         public static XFont FontInter37Bold = new XFont("Inter", 37.00, XFontStyle.Bold, options);
 
         public static XFont FontDranevel10 = new XFont("Dranevel", 10.00, XFontStyle.Regular, options);
@@ -209,7 +209,7 @@ namespace Finanzplaner.PDFGenerator
         public static XFont FontDranevel30 = new XFont("Dranevel", 30.00, XFontStyle.Regular, options);
         public static XFont FontDranevel40 = new XFont("Dranevel", 40.00, XFontStyle.Regular, options);
         public static XFont FontDranevel455 = new XFont("Dranevel", 455.00, XFontStyle.Regular, options);
-        public static XFont FontDranevel460 = new XFont("Dranevel", 440.00, XFontStyle.Regular, options);
+        public static XFont FontDranevel440 = new XFont("Dranevel", 440.00, XFontStyle.Regular, options);
         public static XFont FontDranevel530 = new XFont("Dranevel", 530.00, XFontStyle.Regular, options);
 
         public static XFont default_font_italic = new XFont((OpenSans) ? "Open Sans" : "Arial", OpenSansFactor * 9.00, XFontStyle.Italic, options);
