@@ -634,8 +634,7 @@ namespace DrawingWrapper
                     }
                     else if (image != null && image.ImageUri != null)
                     {
-                        var bitmapImage = new BitmapImage(image.ImageUri);
-                        gd.vc.DrawImage(bitmapImage, new Rect(X, Y, Width, Height));
+                        gd.vc.DrawImage(new BitmapImage(image.ImageUri), new Rect(X, Y, Width, Height));
                     }
                 }
             }
@@ -3430,15 +3429,13 @@ namespace DrawingWrapper
                     {
                         // Standard labels read "Seite n von m". Example: five pages without flags
                         // give "Seite 1 von 5" to "Seite 5 von 5".
-                        string seitenzahl = string.Format("Seite {0} von {1}", i + 1 - offset,
-                            curNext_endpos - off_on_page_remember);
-                        retstring.Add(seitenzahl);
+                        retstring.Add(string.Format("Seite {0} von {1}", i + 1 - offset,
+                            curNext_endpos - off_on_page_remember));
                     }
                     else if (hfi.PrintMode == DrawingWrapper.FromPDFGenerator.FinanzSelbstCheck.ePrintMode.MIRINIA)
                     {
                         // MIRINIA labels number the first page 3; the modes below number it 2.
-                        string seitenzahl = string.Format("Seite {0}", i + 3 - offset);
-                        retstring.Add(seitenzahl);
+                        retstring.Add(string.Format("Seite {0}", i + 3 - offset));
                     }
                     else if (
                         hfi.IsESGDruck() ||
@@ -3446,8 +3443,7 @@ namespace DrawingWrapper
                         hfi.PrintMode == DrawingWrapper.FromPDFGenerator.FinanzSelbstCheck.ePrintMode.RdLight)
                     {
                         //Cover, Inhaltsverzeichnis
-                        string seitenzahl = string.Format("Seite {0}", i + 2 - offset);
-                        retstring.Add(seitenzahl);
+                        retstring.Add(string.Format("Seite {0}", i + 2 - offset));
                     }
 
                     //To observe the next start value //i is 0 based!
