@@ -108,15 +108,15 @@ namespace DrawingWrapper
         private int GetSplittedLineCount(string content, XFont font, double maxWidth)
         {
             Func<string, IList<string>> listFor = val => new List<string> {val};
-            Func<string, bool> nOe = str => string.IsNullOrEmpty(str);
-            Func<string, string> sIe = str => nOe(str) ? " " : str;
+            Func<string, bool> istLeer = str => string.IsNullOrEmpty(str);
+            Func<string, string> leerzeichenWennLeer = str => istLeer(str) ? " " : str;
             Func<string, string, bool> canFitText = (t1, t2) =>
-                xg.MeasureString((nOe(t1) ? "" : t1 + " ") + sIe(t2), font).Width <= maxWidth;
+                xg.MeasureString((istLeer(t1) ? "" : t1 + " ") + leerzeichenWennLeer(t2), font).Width <= maxWidth;
             Func<IList<string>, string, IList<string>> appendtoLast = (list, val) =>
                 list.Take(list.Count - 1).Concat(
                     listFor(
-                        (nOe(list.Last()) ? "" : list.Last() + " ")
-                        + sIe(val)
+                        (istLeer(list.Last()) ? "" : list.Last() + " ")
+                        + leerzeichenWennLeer(val)
                     )).ToList();
             return content.Split(' ')
                 .Aggregate(listFor(""), (lfeed, next) =>
@@ -511,9 +511,7 @@ namespace DrawingWrapper
                 _ImageQuerCopy = FpImage.Copy(_ImageQuer);
             }
 
-            var l = pages;
-
-            foreach (page p in l)
+            foreach (page p in pages)
             {
                 // Each step is inserted at index 0, so the background is drawn first, beneath all
                 // content. In C# 5 and later the foreach variable is new per iteration, so each
@@ -522,8 +520,8 @@ namespace DrawingWrapper
                 FpImage im = p.is_querformat() ? _ImageHochkantCopy : _ImageQuerCopy;
 
                 Action<GraphicsDummy, Func<double, double>> f = (gd, scale_func) =>
-                    DrawFpImageScaleWrapper(gd, scale_func, im, 0, 0, p.is_querformat() ? 29.7 : 21.0,
-                        p.is_querformat() ? 21.0 : 29.7, false);
+                    DrawFpImageScaleWrapper(gd, scale_func, im, 0, 0, p.is_querformat() ? page_height_din_a4 : page_width_din_a4,
+                        p.is_querformat() ? page_width_din_a4 : page_height_din_a4, false);
 
                 p.operations.Insert(0, f);
             }
@@ -551,16 +549,16 @@ namespace DrawingWrapper
                         // The clip circle takes the shorter side as its diameter and is centred
                         // along the longer side. Example: width 6 and height 4 give a circle of
                         // diameter 4 starting at X + 1.
-                        double fversh = Math.Min(Width, Height);
+                        double durchmesser = Math.Min(Width, Height);
 
                         if (Width > Height)
-                            ellipseClip.AddEllipse(X + (Width - Height) / 2, Y, fversh, fversh);
+                            ellipseClip.AddEllipse(X + (Width - Height) / 2, Y, durchmesser, durchmesser);
                         else
-                            ellipseClip.AddEllipse(X, Y + (Height - Width) / 2, fversh, fversh);
+                            ellipseClip.AddEllipse(X, Y + (Height - Width) / 2, durchmesser, durchmesser);
                         // Save and Restore bracket the clip so it does not apply to the steps
                         // drawn after this image.
                         gd.xg.Save();
-                        gd.xg.IntersectClip((XGraphicsPath)ellipseClip);
+                        gd.xg.IntersectClip(ellipseClip);
 
                         gd.xg.DrawImage(image.GetXImage(), X, Y, Width, Height);
                         gd.xg.Restore();
@@ -636,8 +634,7 @@ namespace DrawingWrapper
                     }
                     else if (image != null && image.ImageUri != null)
                     {
-                        var bitmapImage = new BitmapImage(image.ImageUri);
-                        gd.vc.DrawImage(bitmapImage, new Rect(X, Y, Width, Height));
+                        gd.vc.DrawImage(new BitmapImage(image.ImageUri), new Rect(X, Y, Width, Height));
                     }
                 }
             }
@@ -1038,7 +1035,7 @@ namespace DrawingWrapper
                     XGraphicsPath ellipseClip = new XGraphicsPath();
                     ellipseClip.AddEllipse(x, y, width, height);
                     gd.xg.Save();
-                    gd.xg.IntersectClip((XGraphicsPath) ellipseClip);
+                    gd.xg.IntersectClip(ellipseClip);
 
                     gd.xg.DrawRectangle(
                         XBrushes.Black, //Bei QuerFormatSprung verschwinden die Farben.
@@ -1315,7 +1312,7 @@ namespace DrawingWrapper
         /// DrawHtmlTextWrapper call is therefore spaced by the font of the previous call's last
         /// entry.
         /// </summary>
-        private PdfSharp.Drawing.XFont PreviousFontSize { get; set; }
+        private PdfSharp.Drawing.XFont VorherigeSchrift { get; set; }
 
         /// <summary>
         /// Lays out simple HTML word by word from (x, y) within width, all in centimetres, and
@@ -1338,15 +1335,14 @@ namespace DrawingWrapper
 
             // Splits into runs of spaces and runs of other characters, keeping both. Example: "ab
             // cd" gives "ab", "  " and "cd"; an empty string gives an empty list.
-            List<string> MySplit(string @do)
+            List<string> MySplit(string text)
             {
-                List<string> doList = new List<string>();
+                List<string> teile = new List<string>();
                 bool newFlag = true, lastspace = false;
                 string content = "";
-                string doValue = @do;
-                for (var i = 0; i < doValue.Length; i++)
+                for (var i = 0; i < text.Length; i++)
                 {
-                    var currentChar = doValue[i];
+                    var currentChar = text[i];
                     if (currentChar == ' ')
                     {
                         if (lastspace || newFlag)
@@ -1357,7 +1353,7 @@ namespace DrawingWrapper
                         {
                             if (content.Length != 0)
                             {
-                                doList.Add(content);
+                                teile.Add(content);
                                 newFlag = true;
                                 content = currentChar + "";
                             }
@@ -1375,7 +1371,7 @@ namespace DrawingWrapper
                         {
                             if (content.Length != 0)
                             {
-                                doList.Add(content);
+                                teile.Add(content);
                                 newFlag = true;
                                 content = currentChar + "";
                             }
@@ -1389,10 +1385,10 @@ namespace DrawingWrapper
 
                 if (content.Length != 0)
                 {
-                    doList.Add(content);
+                    teile.Add(content);
                 }
 
-                return doList;
+                return teile;
             }
 
             foreach (HtmlEntry entry in HtmlEntry.GetHtmlEntries(htmlSource,
@@ -1408,9 +1404,9 @@ namespace DrawingWrapper
                 else if (entry.SpecialTag == eSpecialTag.Heading)
                 {
                     xoffset = 0;
-                    if (PreviousFontSize != null)
+                    if (VorherigeSchrift != null)
                     {
-                        yoffset += MeasureFontHeigth(PreviousFontSize);
+                        yoffset += MeasureFontHeigth(VorherigeSchrift);
                     }
                     else
                     {
@@ -1485,7 +1481,7 @@ namespace DrawingWrapper
                     if (entry.SpecialTag == eSpecialTag.None)
                         isListElement = false;
 
-                    PreviousFontSize = entry.GetFont();
+                    VorherigeSchrift = entry.GetFont();
                 }
             }
 
@@ -1501,16 +1497,16 @@ namespace DrawingWrapper
             // Nothing is recorded for null text, for text that is empty once line breaks are
             // removed and it is trimmed, or for a box without area. The test uses the stripped
             // copy, but the original text with its line breaks is what gets recorded.
-            String t = text;
+            String bereinigterText = text;
 
-            if (t == null)
+            if (bereinigterText == null)
                 return;
 
-            t = t.Replace("\r", "");
-            t = t.Replace("\n", "");
-            t = t.Trim();
+            bereinigterText = bereinigterText.Replace("\r", "");
+            bereinigterText = bereinigterText.Replace("\n", "");
+            bereinigterText = bereinigterText.Trim();
 
-            if (t.Equals(""))
+            if (bereinigterText.Equals(""))
                 return;
 
             if (width <= 0 || height <= 0)
@@ -1656,8 +1652,7 @@ namespace DrawingWrapper
         public double MeasureFontHeigth(XFont font)
         {
             // Convert from point to cm
-            XUnit x = XUnit.FromPoint(font.GetHeight());
-            return x.Centimeter;
+            return XUnit.FromPoint(font.GetHeight()).Centimeter;
         }
 
         public double MeasureStringHeigth(string text, XFont font, XStringFormat format)
@@ -1665,8 +1660,7 @@ namespace DrawingWrapper
             XSize tmp = xg.MeasureString(text, font, format);
 
             // Convert from point to cm
-            XUnit x = XUnit.FromPoint(tmp.Height);
-            return x.Centimeter;
+            return XUnit.FromPoint(tmp.Height).Centimeter;
         }
 
         public double MeasureStringWidth(string s, XFont font)
@@ -1674,8 +1668,7 @@ namespace DrawingWrapper
             XSize tmp = xg.MeasureString(s, font);
 
             // Convert from point to cm
-            XUnit x = XUnit.FromPoint(tmp.Width);
-            return x.Centimeter;
+            return XUnit.FromPoint(tmp.Width).Centimeter;
         }
 
         /// <summary>
@@ -1797,8 +1790,7 @@ namespace DrawingWrapper
 
         private PdfSharp.Drawing.XPen create_pen(XColor color, double width)
         {
-            PdfSharp.Drawing.XPen new_pen = new PdfSharp.Drawing.XPen(color, width);
-            return new_pen;
+            return new PdfSharp.Drawing.XPen(color, width);
         }
 
         /// <summary>
@@ -1906,9 +1898,9 @@ namespace DrawingWrapper
 
         /// <summary>
         /// Draws at print scale (96 / 2.54 units per centimetre) into a new VisualCanvas and adds
-        /// it to page1.
+        /// it to fixedPage.
         /// </summary>
-        public void draw_page_to_wpf_drawing_context(int page_number, FixedPage page1, bool isQuerformat)
+        public void draw_page_to_wpf_drawing_context(int page_number, FixedPage fixedPage, bool isQuerformat)
         {
             VisualCanvas vc = new VisualCanvas();
 
@@ -1933,7 +1925,7 @@ namespace DrawingWrapper
             }
 
 
-            page1.Children.Add(vc);
+            fixedPage.Children.Add(vc);
         }
 
         /// <summary>
@@ -1980,15 +1972,15 @@ namespace DrawingWrapper
             // Outline page numbers become indexes into the written PDF: -1 without a cover page,
             // plus the table of contents pages. Example: no cover page, two contents pages and an
             // outline offset of 5 give 5 - 1 + 2 = 6.
-            int page_somewhat_offset = 0;
-            if (!has_coverpage) page_somewhat_offset = -1;
+            int outline_seiten_offset = 0;
+            if (!has_coverpage) outline_seiten_offset = -1;
             if (has_inhaltsverzeichnis)
-                page_somewhat_offset += inhaltsverzeichnis.AnzahlSeiten;
+                outline_seiten_offset += inhaltsverzeichnis.AnzahlSeiten;
 
             for (int i = 0; i < RootOutline.outlines.Count; i++)
             {
                 generate_outlines(RootOutline.outlines[i], pdf, pdf.Outlines,
-                    page_somewhat_offset + RootOutline.outlines[i]._page_offset);
+                    outline_seiten_offset + RootOutline.outlines[i]._page_offset);
             }
             
             
@@ -2074,7 +2066,7 @@ namespace DrawingWrapper
             int j = from - 1;
             for (int page_index = from - 1; page_index < to; page_index++)
             {
-                FixedPage page1 = new FixedPage
+                FixedPage fixedPage = new FixedPage
                 {
                     Width = document.DocumentPaginator.PageSize.Width,
                     Height = document.DocumentPaginator.PageSize.Height,
@@ -2092,13 +2084,13 @@ namespace DrawingWrapper
                 {
                     // Landscape content is laid out on a portrait-sized FixedPage and rotated by
                     // 270 degrees.
-                    page1.LayoutTransform = new System.Windows.Media.RotateTransform(270);
+                    fixedPage.LayoutTransform = new System.Windows.Media.RotateTransform(270);
                 }
 
-                draw_page_to_wpf_drawing_context(j, page1,pages[page_index].is_querformat());
-                PageContent page = new PageContent();
-                ((System.Windows.Markup.IAddChild) page).AddChild(page1);
-                document.Pages.Add(page);
+                draw_page_to_wpf_drawing_context(j, fixedPage,pages[page_index].is_querformat());
+                PageContent pageContent = new PageContent();
+                ((System.Windows.Markup.IAddChild) pageContent).AddChild(fixedPage);
+                document.Pages.Add(pageContent);
                 j++;
             }
 
@@ -2153,15 +2145,15 @@ namespace DrawingWrapper
                 j++;
             }
 
-            int page_somewhat_offset = 0;
-            if (!has_coverpage) page_somewhat_offset = -1;
+            int outline_seiten_offset = 0;
+            if (!has_coverpage) outline_seiten_offset = -1;
             if (has_inhaltsverzeichnis)
-                page_somewhat_offset += inhaltsverzeichnis.AnzahlSeiten;
+                outline_seiten_offset += inhaltsverzeichnis.AnzahlSeiten;
 
             for (int i = 0; i < RootOutline.outlines.Count; i++)
             {
                 generate_outlines(RootOutline.outlines[i], pdf, pdf.Outlines,
-                    page_somewhat_offset + RootOutline.outlines[i]._page_offset);
+                    outline_seiten_offset + RootOutline.outlines[i]._page_offset);
             }
 
             // PDFsharp 6 saves a document only once: it goes to memory, and the file is written
@@ -2399,9 +2391,9 @@ namespace DrawingWrapper
             else
                 c.A = (byte) (color.A * 255.0);
 
-            c.R = (byte) color.R;
-            c.G = (byte) color.G;
-            c.B = (byte) color.B;
+            c.R = color.R;
+            c.G = color.G;
+            c.B = color.B;
 
             return c;
         }
@@ -2411,7 +2403,7 @@ namespace DrawingWrapper
         /// </summary>
         public System.Drawing.Color ColorFromXColor(XColor xcolor)
         {
-            return System.Drawing.Color.FromArgb((int) xcolor.R, (int) xcolor.G, (int) xcolor.B);
+            return System.Drawing.Color.FromArgb(xcolor.R, xcolor.G, xcolor.B);
         }
 
         public XPen copy(PdfSharp.Drawing.XPen pen, bool useBlueTheme)
@@ -2926,20 +2918,20 @@ namespace DrawingWrapper
                 }
             }
 
-            XFont font8 =
+            XFont schrift_fuer =
                 new XFont("Open Sans", 12, XFontStyle.Bold);
 
-            XFont font6 =
+            XFont schrift_erstellt_von =
                 new XFont("Open Sans", 11, XFontStyle.Regular);
 
-            XFont font4 =
+            XFont schrift_kontakt =
                 new XFont("Open Sans", 10, XFontStyle.Regular);
 
             double x_window_start = 10.4;
 
             double y_length = 18.0;
 
-            XFont font5 =
+            XFont schrift_titel =
                 new XFont("Open Sans", 18, XFontStyle.Bold);
 
             double y_header_height = 2.6;
@@ -2958,7 +2950,7 @@ namespace DrawingWrapper
                 hfi.deckblatt_titel_fg_color = XColors.White;
 
 
-            DrawTextWrapper(title, font5,
+            DrawTextWrapper(title, schrift_titel,
                 new XSolidBrush(hfi.deckblatt_titel_fg_color), XParagraphAlignment.Left, XStringFormats.TopLeft,
                 x_window_start, 7.4,
                 y_length, 3.4);
@@ -2984,7 +2976,7 @@ namespace DrawingWrapper
             // nothing but still take their space, because the height grows for every line.
             foreach (string t in liste)
             {
-                DrawTextWrapper(t, font8, GetDefaultTextColorSolidBrush(),
+                DrawTextWrapper(t, schrift_fuer, GetDefaultTextColorSolidBrush(),
                     XParagraphAlignment.Left, XStringFormats.TopLeft, x_window_start, currentHeight,
                     y_length, 3);
 
@@ -3007,7 +2999,7 @@ namespace DrawingWrapper
 
             foreach (string t in liste)
             {
-                DrawTextWrapper(t, font6, GetDefaultTextColorSolidBrush(),
+                DrawTextWrapper(t, schrift_erstellt_von, GetDefaultTextColorSolidBrush(),
                     XParagraphAlignment.Left, XStringFormats.TopLeft, x_window_start, currentHeight, y_length, 3);
 
                increaseHeight();
@@ -3038,10 +3030,10 @@ namespace DrawingWrapper
             // empty value leaves only the label, since DrawTextWrapper records nothing for it.
             for (int i = 0; i < 5; i++)
             {
-                DrawTextWrapper(header[i], font4, GetDefaultTextColorSolidBrush(),
+                DrawTextWrapper(header[i], schrift_kontakt, GetDefaultTextColorSolidBrush(),
                     XParagraphAlignment.Left, XStringFormats.TopLeft, x_window_start, currentHeight, y_length, 3);
                 DrawTextWrapper(values[i],
-                    font4,
+                    schrift_kontakt,
                     GetDefaultTextColorSolidBrush(),
                     XParagraphAlignment.Left, 
                     XStringFormats.TopLeft, 
@@ -3083,16 +3075,16 @@ namespace DrawingWrapper
                 DrawFpImageWrapper(hfi.logo_image, 9, 19.8, WidthInCm * scale, HeightInCm * scale, false);
             }
 
-            XFont font7 =
+            XFont schrift_titel =
                 new XFont("Arial", 20, XFontStyle.Bold);
 
-            XFont font8 =
+            XFont schrift_fuer =
                 new XFont("Arial", 14, XFontStyle.Bold);
 
-            XFont font6 =
+            XFont schrift_fett =
                 new XFont("Arial", 10, XFontStyle.Bold);
 
-            XFont font4 =
+            XFont schrift_normal =
                 new XFont("Arial", 10);
 
             double x_window_start = 9;
@@ -3103,45 +3095,45 @@ namespace DrawingWrapper
             {
                 // The bar grows with the number of title lines: 0.8 cm plus 0.35 cm per line, so
                 // two lines give 1.5 cm.
-                double header_hackup = 0.8 + ((float) hfi.deckblatt_titel.Split('\n').Length * 0.35);
+                double titel_balken_hoehe = 0.8 + (hfi.deckblatt_titel.Split('\n').Length * 0.35);
                 DrawBorderedFilledRectangleWrapper(new PdfSharp.Drawing.XPen(hfi.deckblatt_titel_bg_color, 1),
                     hfi.deckblatt_titel_bg_color, hfi.deckblatt_titel_bg_color,
-                    XLinearGradientMode.Horizontal, 0, 7.8, pixel_per_cm_, header_hackup);
+                    XLinearGradientMode.Horizontal, 0, 7.8, pixel_per_cm_, titel_balken_hoehe);
 
-                DrawTextWrapper(hfi.deckblatt_titel, font7,
+                DrawTextWrapper(hfi.deckblatt_titel, schrift_titel,
                     new XSolidBrush(hfi.deckblatt_titel_fg_color), XParagraphAlignment.Left, XStringFormats.TopLeft,
                     x_window_start, 7.5,
                     y_length, 3.4);
             }
             else
             {
-                DrawTextWrapper(hfi.deckblatt_titel, font7,
+                DrawTextWrapper(hfi.deckblatt_titel, schrift_titel,
                     new XSolidBrush(GetDefaultTextColor()), XParagraphAlignment.Left, XStringFormats.TopLeft,
                     x_window_start, 7.5,
                     y_length, 3.4);
             }
 
-            DrawStringWrapper("für:", font6, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
+            DrawStringWrapper("für:", schrift_fett, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
                 11, 0, 0);
-            DrawTextWrapper(hfi.deckblatt_auswertung_für, font8, GetDefaultTextColorSolidBrush(),
+            DrawTextWrapper(hfi.deckblatt_auswertung_für, schrift_fuer, GetDefaultTextColorSolidBrush(),
                 XParagraphAlignment.Left, XStringFormats.TopLeft, x_window_start, 12, y_length, 3);
 
             DrawTextWrapper(
                "Die Auswertung\r\n" +
-               "wurde erstellt von:", font4,
+               "wurde erstellt von:", schrift_normal,
                 GetDefaultTextColorSolidBrush(), XParagraphAlignment.Left, XStringFormats.TopLeft, x_window_start,
                 15.5, y_length, 3);
-            DrawTextWrapper(hfi.deckblatt_erstellt_von, font6, GetDefaultTextColorSolidBrush(),
+            DrawTextWrapper(hfi.deckblatt_erstellt_von, schrift_fett, GetDefaultTextColorSolidBrush(),
                 XParagraphAlignment.Left, XStringFormats.TopLeft, x_window_start, 17, y_length, 2.5);
 
             if (hfi.print_logo_DIN77230)
             {
                 DrawTextWrapper(
-                    "Defino-Zertifikatsnummer:", font4, GetDefaultTextColorSolidBrush(), XParagraphAlignment.Left,
+                    "Defino-Zertifikatsnummer:", schrift_normal, GetDefaultTextColorSolidBrush(), XParagraphAlignment.Left,
                     XStringFormats.TopLeft,
                     x_window_start, 18.9, y_length, 3);
                 DrawTextWrapper(
-                    "77230-2019-01234", font6
+                    "77230-2019-01234", schrift_fett
                     , GetDefaultTextColorSolidBrush(), XParagraphAlignment.Left, XStringFormats.TopLeft,
                     x_window_start,
                     19.3, y_length, 2.5);
@@ -3153,36 +3145,36 @@ namespace DrawingWrapper
 
             double info_col_width = 2;
 
-            DrawStringWrapper("Telefon:", font4, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
+            DrawStringWrapper("Telefon:", schrift_normal, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
                 y_data_start, 0, 0);
-            DrawStringWrapper(hfi.deckblatt_telefon, font4, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
+            DrawStringWrapper(hfi.deckblatt_telefon, schrift_normal, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
                 x_window_start + info_col_width, y_data_start, 0, 0);
             y_data_start += dist;
 
-            DrawStringWrapper("Telefax:", font4, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
+            DrawStringWrapper("Telefax:", schrift_normal, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
                 y_data_start, 0, 0);
-            DrawStringWrapper(hfi.deckblatt_telefax, font4, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
+            DrawStringWrapper(hfi.deckblatt_telefax, schrift_normal, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
                 x_window_start + info_col_width, y_data_start, 0, 0);
             y_data_start += dist;
 
-            DrawStringWrapper("E-Mail", font4, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
+            DrawStringWrapper("E-Mail", schrift_normal, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
                 y_data_start, 0, 0);
-            DrawStringWrapper(hfi.deckblatt_email, font4, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
+            DrawStringWrapper(hfi.deckblatt_email, schrift_normal, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
                 x_window_start + info_col_width, y_data_start, 0, 0);
             y_data_start += dist;
 
-            DrawStringWrapper("Internet:", font4, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
+            DrawStringWrapper("Internet:", schrift_normal, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
                 x_window_start, y_data_start, 0, 0);
-            DrawStringWrapper(hfi.deckblatt_internet, font4, GetDefaultTextColorSolidBrush(),
+            DrawStringWrapper(hfi.deckblatt_internet, schrift_normal, GetDefaultTextColorSolidBrush(),
                 XStringFormats.TopLeft,
                 x_window_start + info_col_width, y_data_start, 0, 0);
             y_data_start += dist;
 
-            DrawStringWrapper("Datum:", font4, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
+            DrawStringWrapper("Datum:", schrift_normal, GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft, x_window_start,
                 y_data_start, 0, 0);
             DrawStringWrapper(
                 DateTime.Now.ToString("dddd, dd. MMMM yyyy"),
-                font4,
+                schrift_normal,
                 GetDefaultTextColorSolidBrush(), XStringFormats.TopLeft,
                 x_window_start + info_col_width, y_data_start, 0, 0);
             y_data_start += dist;
@@ -3204,22 +3196,22 @@ namespace DrawingWrapper
             page inhv_page = new page(false);
             pages.Insert(InsertAfterFirstPage ? 1 : 0, inhv_page);
             active_page = inhv_page;
-            XFont font =
+            XFont schrift_titel =
                 new XFont("Arial", 13, XFontStyle.Bold);
 
-            XFont font2 =
+            XFont schrift_ebene1 =
                 new XFont("Arial", 11, XFontStyle.Bold);
 
-            XFont font4 =
+            XFont schrift_ebene2 =
                 new XFont("Arial", 10, XFontStyle.Bold);
 
-            XFont font5 =
+            XFont schrift_ebene3 =
                 new XFont("Arial", 9.5, XFontStyle.Bold);
 
-            XFont font6 =
+            XFont schrift_ebene4 =
                 new XFont("Arial", 9, XFontStyle.Bold);
 
-            DrawTextWrapper("Inhaltsverzeichnis", font,
+            DrawTextWrapper("Inhaltsverzeichnis", schrift_titel,
                 new XSolidBrush(UseBlueTheme ? XColors.White : XColors.Black), XParagraphAlignment.Left,
                 XStringFormats.TopLeft, 1.9,
                 1.9, 20, 20,
@@ -3235,13 +3227,13 @@ namespace DrawingWrapper
                 // In MIRINIA-like prints every listed page number is raised by 2.
                 inhaltsverzeichnis.Liste.ForEach(x => { x.Seite += 2;});
                 
-                font2 =
+                schrift_ebene1 =
                     new XFont("Inter", 11, XFontStyle.Bold);
-                font4 =
+                schrift_ebene2 =
                     new XFont("Inter", 10, XFontStyle.Regular);
-                font5 =
+                schrift_ebene3 =
                     new XFont("Inter", 9.5, XFontStyle.Regular);
-                font6 =
+                schrift_ebene4 =
                     new XFont("Inter", 9, XFontStyle.Regular);
             }
 
@@ -3267,12 +3259,12 @@ namespace DrawingWrapper
                 if (ive.Einrueckungslevel != 0)
                 {
                     XFont fontToUse = ive.Einrueckungslevel == 1
-                        ? font2
+                        ? schrift_ebene1
                         : ive.Einrueckungslevel == 2
-                            ? font4
+                            ? schrift_ebene2
                             : ive.Einrueckungslevel == 3
-                                ? font5
-                                : font6;
+                                ? schrift_ebene3
+                                : schrift_ebene4;
 
                     // Average dot width, used to work out how many dots fill the gap up to 18.4
                     // cm.
@@ -3437,15 +3429,13 @@ namespace DrawingWrapper
                     {
                         // Standard labels read "Seite n von m". Example: five pages without flags
                         // give "Seite 1 von 5" to "Seite 5 von 5".
-                        string seitenzahl = string.Format("Seite {0} von {1}", i + 1 - offset,
-                            curNext_endpos - off_on_page_remember);
-                        retstring.Add(seitenzahl);
+                        retstring.Add(string.Format("Seite {0} von {1}", i + 1 - offset,
+                            curNext_endpos - off_on_page_remember));
                     }
                     else if (hfi.PrintMode == DrawingWrapper.FromPDFGenerator.FinanzSelbstCheck.ePrintMode.MIRINIA)
                     {
                         // MIRINIA labels number the first page 3; the modes below number it 2.
-                        string seitenzahl = string.Format("Seite {0}", i + 3 - offset);
-                        retstring.Add(seitenzahl);
+                        retstring.Add(string.Format("Seite {0}", i + 3 - offset));
                     }
                     else if (
                         hfi.IsESGDruck() ||
@@ -3453,8 +3443,7 @@ namespace DrawingWrapper
                         hfi.PrintMode == DrawingWrapper.FromPDFGenerator.FinanzSelbstCheck.ePrintMode.RdLight)
                     {
                         //Cover, Inhaltsverzeichnis
-                        string seitenzahl = string.Format("Seite {0}", i + 2 - offset);
-                        retstring.Add(seitenzahl);
+                        retstring.Add(string.Format("Seite {0}", i + 2 - offset));
                     }
 
                     //To observe the next start value //i is 0 based!

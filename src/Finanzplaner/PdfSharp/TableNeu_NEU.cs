@@ -443,16 +443,16 @@ namespace Finanzplaner.PdfSharp
 
 			// The number of rows added by draw_last_row is taken from the difference in row count,
 			// so exactly those rows are removed if they overflow the page.
-			int result1 = row_count; // post
+			int postDrawRow = row_count;
 			draw_last_row();
-			int result2 = row_count - result1; // delta
+			int delta = row_count - postDrawRow;
 
 			// spezielle letzte Zeile -> allerletzte kleine Tabelle wird sonst durch die print-Methode
 			// nicht aufgefangen.
 			format_table();
 			if (is_table_to_long(height))
 			{
-				for (int i = 0; i < result2; i++)
+				for (int i = 0; i < delta; i++)
 				{
 					remove_row();
 				}
@@ -607,16 +607,16 @@ namespace Finanzplaner.PdfSharp
 				}
 			} // for
 
-			int result1 = row_count; // post
+			int postDrawRow = row_count;
 			draw_last_row();
-			int result2 = row_count - result1; // delta
+			int delta = row_count - postDrawRow;
 
 			// spezielle letzte Zeile -> allerletzte kleine Tabelle wird sonst durch die print-Methode
 			// nicht aufgefangen.
 			format_table();
 			if (is_table_to_long(height))
 			{
-				for (int i = 0; i < result2; i++)
+				for (int i = 0; i < delta; i++)
 				{
 					remove_row();
 				}
@@ -1072,11 +1072,11 @@ namespace Finanzplaner.PdfSharp
 									// plus "herung". The second part starts at length/2 and takes
 									// length - length/2 characters, so an odd length such as 7
 									// gives 3 + "-" and 4.
-									string back = word.Substring(0, (word.Length / 2)) + "-";
+									string erste_haelfte = word.Substring(0, (word.Length / 2)) + "-";
 									int index = word.Length - 1 - ((word.Length / 2) - 1);
-									string front = word.Substring(word.Length / 2, index);
+									string zweite_haelfte = word.Substring(word.Length / 2, index);
 
-									cellText = cellText.Replace(word, back + " " + front);
+									cellText = cellText.Replace(word, erste_haelfte + " " + zweite_haelfte);
 									loop = true;
 								}
 							}
@@ -1449,11 +1449,11 @@ namespace Finanzplaner.PdfSharp
 								double word_width = _drawer.MeasureTextWidth(word);
 								if (word_width > cell.width && word.Length > 2)
 								{
-									string back = word.Substring(0, (word.Length / 2)) + "-";
+									string erste_haelfte = word.Substring(0, (word.Length / 2)) + "-";
 									int rindex = word.Length - 1 - ((word.Length / 2) - 1);
-									string front = word.Substring(word.Length / 2, rindex);
+									string zweite_haelfte = word.Substring(word.Length / 2, rindex);
 
-									cellText = cellText.Replace(word, back + " " + front);
+									cellText = cellText.Replace(word, erste_haelfte + " " + zweite_haelfte);
 									loop = true;
 								}
 							}
@@ -1566,11 +1566,11 @@ namespace Finanzplaner.PdfSharp
 							double word_width = _drawer.MeasureTextWidth(word);
 							if (word_width > width && word.Length > 2)
 							{
-								string back = word.Substring(0, (word.Length / 2)) + "-";
+								string erste_haelfte = word.Substring(0, (word.Length / 2)) + "-";
 								int rindex = word.Length - 1 - ((word.Length / 2) - 1);
-								string front = word.Substring(word.Length / 2, rindex);
+								string zweite_haelfte = word.Substring(word.Length / 2, rindex);
 
-								cellText = cellText.Replace(word, back + " " + front);
+								cellText = cellText.Replace(word, erste_haelfte + " " + zweite_haelfte);
 								loop = true;
 							}
 						}
@@ -1692,11 +1692,11 @@ namespace Finanzplaner.PdfSharp
 										FpImage img;
 										img = FpImage.FromManifestResourceStream(application, path);
 
-										double xx = img.XUnitHeight / 940.0;
-										xx = 31.0 / img.XUnitHeight;
+										double skalierung = img.XUnitHeight / 940.0;
+										skalierung = 31.0 / img.XUnitHeight;
 										if (img.Bitmap != null)
 										{
-											_drawer.DrawImage(img, pos.X + cell.x_offset, pos.Y + cell.y_text_offset, xx);
+											_drawer.DrawImage(img, pos.X + cell.x_offset, pos.Y + cell.y_text_offset, skalierung);
 										}
 
 										// Returning here skips the borders and the legend marker
@@ -1892,7 +1892,7 @@ namespace Finanzplaner.PdfSharp
 					// 04.06.2020
 					// Test if the page break is acceptable
 					bool acceptable = false;
-					var cell = _Cells[0][_Cells[0].Count - 1].text;
+					var cellText = _Cells[0][_Cells[0].Count - 1].text;
 					remove_row();
 					if (enable_text_splitting_with_row_generation)
 					{
@@ -1911,10 +1911,10 @@ namespace Finanzplaner.PdfSharp
 					if (enable_text_splitting_with_row_generation & acceptable)
 					{
 						add_row();
-						get_cell(1).Text(cell);
+						get_cell(1).Text(cellText);
 
 						// Full
-						var currentSplits = new List<string>(cell.Split(' '));
+						var currentSplits = new List<string>(cellText.Split(' '));
 						var samePage_ans = new List<string>();
 
 						// Loop
