@@ -319,7 +319,7 @@ namespace Finanzplaner.PDFGenerator
         /// Only active customer goals are passed on; inactive ones are left out of the table and of
         /// the returned sum.
         /// </summary>
-        private double SumActiveGoals()
+        private double BuildActiveGoalsReport()
         {
             var vermoegenserfassungsstrecken = new List<ZielDetails>();
             foreach (var item in currentCase.Ziele.Kundenziele)
@@ -337,7 +337,7 @@ namespace Finanzplaner.PDFGenerator
         /// Lists statutory pensions. Entries that are not GesetzlicheAltersvorsorge3P_VI are
         /// skipped.
         /// </summary>
-        private double SumStatutoryPensions()
+        private double BuildStatutoryPensionsReport()
         {
             var vermoegenserfassungsstrecken = new List<ValueTuple<string, List<ValueTuple<string, string>>, double>>();
             foreach (var item in Case3P.GesetzlicheAltersvorsorgen)
@@ -374,7 +374,7 @@ namespace Finanzplaner.PDFGenerator
         /// Lists occupational and private pensions. Null entries are skipped; each of the others
         /// gets its own helper and Vorsorge for conversion.
         /// </summary>
-        private double SumPrivatePensions()
+        private double BuildPrivatePensionsReport()
         {
             var vermoegenserfassungsstrecken = new List<ValueTuple<string, List<ValueTuple<string, string>>, double>>();
             foreach (var item in Case3P.Altersvorsorgen)
@@ -403,7 +403,7 @@ namespace Finanzplaner.PDFGenerator
         /// Lists property insurances. Entries with no line of business and PHV entries are excluded
         /// here; PHV entries are listed with the personal insurances instead.
         /// </summary>
-        private double SumPropertyInsurances()
+        private double BuildPropertyInsurancesReport()
         {
             var vermoegenserfassungsstrecken = new List<ValueTuple<string, List<ValueTuple<string, string>>, double>>();
             foreach (var item in Case3P.Sachversicherungen)
@@ -436,7 +436,7 @@ namespace Finanzplaner.PDFGenerator
         /// Collects personal insurances and the PHV entries of the property insurances into one
         /// list. Personal insurances come first, then PHV, and the rows are printed in that order.
         /// </summary>
-        private double SumPersonInsurances()
+        private double BuildPersonInsurancesReport()
         {
             var vermoegenserfassungsstrecken = new List<ValueTuple<string, List<ValueTuple<string, string>>, double>>();
             var items = new List<ValueTuple<SonstigeVersicherung, List<ePerson3P_VI>>>();

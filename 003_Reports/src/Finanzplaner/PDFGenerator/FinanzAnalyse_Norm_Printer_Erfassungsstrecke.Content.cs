@@ -122,7 +122,7 @@ namespace Finanzplaner.PDFGenerator
 
             // Ziele und Wünsche
             NeueSeite();
-            DrawSection(SumActiveGoals);
+            DrawSection(BuildActiveGoalsReport);
 
             // Vermögen, Vorsorgen, Versicherungen, Verbindlichkeiten
             NeueSeite();
@@ -132,10 +132,10 @@ namespace Finanzplaner.PDFGenerator
             DrawNow(BuildLifeInsuranceReport);
             DrawNow(BuildRealEstateReport);
             DrawNow(BuildAssetsReport);
-            DrawNow(SumStatutoryPensions);
-            DrawNow(SumPrivatePensions);
-            DrawNow(SumPropertyInsurances);
-            DrawNow(SumPersonInsurances);
+            DrawNow(BuildStatutoryPensionsReport);
+            DrawNow(BuildPrivatePensionsReport);
+            DrawNow(BuildPropertyInsurancesReport);
+            DrawNow(BuildPersonInsurancesReport);
             DrawNow(() => DrawLoanSection(eDarlehenTyp.ImmobilienDarlehen, "Immobiliendarlehen"));
             DrawNow(() => DrawLoanSection(eDarlehenTyp.Konsumentenkredit, "Konsumentenkredite"));
             DrawNow(() => DrawLoanSection(eDarlehenTyp.Dispositionskredit, "Dispositionskredite"));
