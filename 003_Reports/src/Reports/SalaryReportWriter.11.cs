@@ -281,7 +281,7 @@ namespace Reports
                             new XPoint(PdfConstants.distance_border_left, currentY),
                             pdfWrapper.GetGFXLast(),
                             PdfConstants.table_width,
-                            bwe() + " " + GehaltsrechnerPrintStrings.GehaltsrechnerGehaltsabrechnung._print_jahresbetrachtung_str);
+                            aktuellesJahr() + " " + GehaltsrechnerPrintStrings.GehaltsrechnerGehaltsabrechnung._print_jahresbetrachtung_str);
 
 
             // The cover outline records this table's headline with the current page number, and
@@ -383,7 +383,7 @@ namespace Reports
                             new XPoint(PdfConstants.distance_border_left, currentY),
                             pdfWrapper.GetGFXLast(),
                             PdfConstants.table_width,
-                            bwe() + " Vergleich monatlicher Abrechnung mit Jahresgesamtbetrachtung");
+                            aktuellesJahr() + " Vergleich monatlicher Abrechnung mit Jahresgesamtbetrachtung");
 
             if (commit)
                 coverOutline.Add(table1.headline, pdfWrapper.CurrPageNumber);

@@ -19,7 +19,7 @@ namespace Reports
 		private double BuildComparisonTable(bool addToOutline, bool draw)
 								{
         SalaryReportWriter.ReportState state = new SalaryReportWriter.ReportState();
-        string headline = GetTaxIdText() + " AG-Ansicht: Vergleich optimierte Abrechnung mit alternativer Bruttolohnerhöhung per " + caseFile.Prognosedatum.ToString("MMMM yyyy");
+        string headline = aktuellesJahr() + " AG-Ansicht: Vergleich optimierte Abrechnung mit alternativer Bruttolohnerhöhung per " + caseFile.Prognosedatum.ToString("MMMM yyyy");
         List<GehaltsrechnerErgebnis> results = new List<GehaltsrechnerErgebnis>()
         {
             calculationResult.aktuelle_Abrechnung,

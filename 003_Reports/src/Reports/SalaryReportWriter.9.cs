@@ -30,7 +30,7 @@ namespace Reports
                 columnWidths = new List<double>() { 7.8, 2.9, 2.9, 2.9 };
             else
                 columnWidths = new List<double>() { 10.5, 3, 3, 3 };
-            Finanzplaner.PdfSharp.TableNeu_NEU table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), columnWidths, new XPoint(distance_border_left, currentY), pdfWrapper.GetGFXLast(), table_width, bwe() + " Variantenberechnung - Eingaben", false);
+            Finanzplaner.PdfSharp.TableNeu_NEU table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), columnWidths, new XPoint(distance_border_left, currentY), pdfWrapper.GetGFXLast(), table_width, aktuellesJahr() + " Variantenberechnung - Eingaben", false);
 
             // Non-short-circuit & on two bools; the outline entry is added only on a real drawing
             // pass that also asks for it, so a measuring pass leaves the outline untouched.
@@ -185,12 +185,12 @@ namespace Reports
                 results.Add(calculationResult.nach_neuer_bAVB);
             if (person.bAVAngaben.neuebAV1C.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner)
                 results.Add(calculationResult.nach_neuer_bAVC);
-            double height = DrawSalaryResultsTable(results, bwe() + " Variantenberechnung für " + person.Ergebnisse.VollerNameMitAnrede + ", geb. am " + person.Geburtsdatum.ToShortDateString() + ",", "", "Variantenberechnung", draw, true);
+            double height = DrawSalaryResultsTable(results, aktuellesJahr() + " Variantenberechnung für " + person.Ergebnisse.VollerNameMitAnrede + ", geb. am " + person.Geburtsdatum.ToShortDateString() + ",", "", "Variantenberechnung", draw, true);
             // The outline entry is added after drawing, so CurrPageNumber reflects the page the
             // table ended up on if drawing moved to a new page.
             if (draw)
             {
-                outline.Add(bwe() + " Variantenberechnung", pdfWrapper.CurrPageNumber);
+                outline.Add(aktuellesJahr() + " Variantenberechnung", pdfWrapper.CurrPageNumber);
             }
             return height;
         }
@@ -212,7 +212,7 @@ namespace Reports
             double height = RenderComparisonTable(results, false, draw, true);
             if (draw)
             {
-                outline.Add(bwe() + " Varianten im Vergleich", pdfWrapper.CurrPageNumber);
+                outline.Add(aktuellesJahr() + " Varianten im Vergleich", pdfWrapper.CurrPageNumber);
             }
             return height;
         }
@@ -228,7 +228,7 @@ namespace Reports
             calculator.Berechnen();
 
             var columnWidths = new List<double>() { 8, 4 };
-            var table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), columnWidths, new XPoint(distance_border_left, currentY), pdfWrapper.GetGFXLast(), table_width, bwe() + " Firmenberechnung", false);
+            var table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), columnWidths, new XPoint(distance_border_left, currentY), pdfWrapper.GetGFXLast(), table_width, aktuellesJahr() + " Firmenberechnung", false);
 
             outline.Add(table.headline, pdfWrapper.CurrPageNumber);
 
@@ -379,7 +379,7 @@ namespace Reports
             // amount.
             List<double> columnWidths = new List<double>() { 9, 0.5, 2.5 };
 
-            TableNeu_NEU table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), columnWidths, new XPoint(distance_border_left, currentY), pdfWrapper.GetGFXLast(), table_width, bwe() + " Arbeitgeberfinanzierte bAV", false);
+            TableNeu_NEU table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), columnWidths, new XPoint(distance_border_left, currentY), pdfWrapper.GetGFXLast(), table_width, aktuellesJahr() + " Arbeitgeberfinanzierte bAV", false);
 
             outline.Add(table.headline, pdfWrapper.CurrPageNumber);
 

@@ -24,8 +24,6 @@ namespace Reports
         private string aktuellesJahr() => caseFile.Prognosedatum.Year.ToString();
 
         /// <summary>Further names of aktuellesJahr used by the other pages.</summary>
-        private string bwe() => aktuellesJahr();
-        private string GetTaxIdText() => aktuellesJahr();
         private string GetSectionPrefix() => aktuellesJahr();
         private string GetTimeAccountTitle() => aktuellesJahr();
 

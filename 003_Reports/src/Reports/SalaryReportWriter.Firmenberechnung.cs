@@ -63,7 +63,7 @@ namespace Reports
         /// </summary>
         private double RenderCompanyConclusion(GehaltsrechnerAGErgebnisse ergebnisse, OutlineContainer outline, bool draw)
         {
-            TableNeu_NEU table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), new List<double>() { table_width }, new XPoint(distance_border_left, currentY), pdfWrapper.GetGFXLast(), table_width, bwe() + " " + F._print_fazit, false);
+            TableNeu_NEU table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), new List<double>() { table_width }, new XPoint(distance_border_left, currentY), pdfWrapper.GetGFXLast(), table_width, aktuellesJahr() + " " + F._print_fazit, false);
             table.add_row();
             table.get_cell(1).text = ergebnisse.Fazit.RemoveHTMLTags().Trim();
             double chartHeight = ergebnisse.Diagramm == null ? 0 : 7;
