@@ -12,7 +12,7 @@ namespace Reports
     /// Ausdruck der LV-/RV-Analyse (LVCheckViewModel): je Lebens- und Rentenversicherung des Falls
     /// der Rückkauf und je Berechnung die Zahlungsreihen (Vertrag, Fortführung, Beitragsfreistellung,
     /// nach Steuern und Inflation) mit Beiträgen, Leistung, Überschuss und Rendite, wie die Ansicht sie
-    /// zeigt; dann die Anlageverteilung der Lebensversicherer (WE.A), der wichtige Hinweis und die
+    /// zeigt; dann die Anlageverteilung der Lebensversicherer (AnlageverteilungBlock.Zeichne), der wichtige Hinweis und die
     /// Notizen. Gerechnet wie in der Ansicht (LVCheck.Berechnen).
     /// </summary>
     internal sealed class LVRVAnalyseReport : RechnerTabellenReport
@@ -57,7 +57,7 @@ namespace Reports
             if (po.is_option_set(lvrvanalyse_print_object._print_anlageverteilung_str))
             {
                 LVCheckEingaben e = lvCheck.Eingaben;
-                AddBlock(true, draw => WE.A(draw, e.Anlageverteilung, e.EigeneAnlageverteilung, e.ZeigeEigeneAnlageverteilung, pdfWrapper, settings, lvCheck, currentY));
+                AddBlock(true, draw => AnlageverteilungBlock.Zeichne(draw, e.Anlageverteilung, e.EigeneAnlageverteilung, e.ZeigeEigeneAnlageverteilung, pdfWrapper, settings, lvCheck, currentY));
             }
             if (po.is_option_set(lvrvanalyse_print_object._print_wichtiger_hinweis_str))
                 Text(lvrvanalyse_print_object._print_wichtiger_hinweis_str, lvCheck.Ergebnisse.WichtigerHinweis);

@@ -49,13 +49,13 @@ namespace Reports
 			{
 				// The first call with false measures the height only; if the block would pass the
 				// bottom margin a new page is started before the second call draws it with true.
-				if (current_height + WE.A(false, eingaben.Anlageverteilung, eingaben.EigeneAnlageverteilung, eingaben.ZeigeEigeneAnlageverteilung, wrapper, einstellungen, new LVCheck(fall), current_height) > PdfConstants.page_height - PdfConstants.distance_border_bottom)
+				if (current_height + AnlageverteilungBlock.Zeichne(false, eingaben.Anlageverteilung, eingaben.EigeneAnlageverteilung, eingaben.ZeigeEigeneAnlageverteilung, wrapper, einstellungen, new LVCheck(fall), current_height) > PdfConstants.page_height - PdfConstants.distance_border_bottom)
 				{
 					wrapper.AddPage(PdfSharp.PageOrientation.Portrait);
 					current_height = PdfConstants.distance_border_top;
 				}
 				// Advances by the drawn height plus the standard gap between tables.
-				current_height += WE.A(true, eingaben.Anlageverteilung, eingaben.EigeneAnlageverteilung, eingaben.ZeigeEigeneAnlageverteilung, wrapper, einstellungen, new LVCheck(fall), current_height) + PdfConstants.distance_between_tables + 0;
+				current_height += AnlageverteilungBlock.Zeichne(true, eingaben.Anlageverteilung, eingaben.EigeneAnlageverteilung, eingaben.ZeigeEigeneAnlageverteilung, wrapper, einstellungen, new LVCheck(fall), current_height) + PdfConstants.distance_between_tables + 0;
 			}
 
 			string ueberschrift = "Anlageverteilung im Deckungsstock\r\nder deutschen\r\nLebensversicherer";

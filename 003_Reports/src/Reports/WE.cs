@@ -15,7 +15,7 @@ namespace Reports
     /// notice and, when the own split is shown, a second pie beside it with its notice, in the colours of
     /// the life-insurance check.
     /// </summary>
-    internal static class WE
+    internal static class AnlageverteilungBlock
     {
         private const double TitelHoehe = 0.8;
         private const double TorteHoehe = 6.0;
@@ -25,7 +25,7 @@ namespace Reports
         /// Height of the block; with zeichnen it is also drawn from y on the wrapper's last page. The
         /// notices come from the LV check's results (HinweisAnlageverteilung1 and 2).
         /// </summary>
-        internal static double A(bool zeichnen, LVCheckEingabenAnlageverteilung anlageverteilung, LVCheckEingabenAnlageverteilung eigeneAnlageverteilung,
+        internal static double Zeichne(bool zeichnen, LVCheckEingabenAnlageverteilung anlageverteilung, LVCheckEingabenAnlageverteilung eigeneAnlageverteilung,
             bool zeigeEigeneAnlageverteilung, cPDFWrapper_NEU_Derived wrapper, Einstellungen einstellungen, LVCheck lvCheck, double y)
         {
             double hoehe = TitelHoehe + TorteHoehe + HinweisHoehe;
