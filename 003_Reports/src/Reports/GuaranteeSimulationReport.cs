@@ -164,7 +164,7 @@ namespace Reports
 
             foreach (var sequence in description.BarSequences)
             {
-                var line = new Finanzplaner.PdfSharp.Line(BrushFactory.A(sequence.DefaultBackgroundColorVerlauf), sequence.BeschriftungLegende, false);
+                var line = new Finanzplaner.PdfSharp.Line(BrushFactory.ToXColorOrGray(sequence.DefaultBackgroundColorVerlauf), sequence.BeschriftungLegende, false);
 
                 foreach (var e in sequence.EntriesList)
                 {
@@ -176,7 +176,7 @@ namespace Reports
 
             foreach (var sequence in description.LineSequences)
             {
-                var line = new Finanzplaner.PdfSharp.Line(BrushFactory.A(sequence.DefaultBackgroundColorVerlauf), sequence.BeschriftungLegende, false);
+                var line = new Finanzplaner.PdfSharp.Line(BrushFactory.ToXColorOrGray(sequence.DefaultBackgroundColorVerlauf), sequence.BeschriftungLegende, false);
 
                 foreach (var bar in sequence.EntriesList)
                 {
@@ -261,7 +261,7 @@ namespace Reports
 
             foreach (var sequence in chart.BarSequences)
             {
-                var line = new Finanzplaner.PdfSharp.Line(BrushFactory.A(sequence.DefaultBackgroundColorVerlauf), sequence.BeschriftungLegende, false);
+                var line = new Finanzplaner.PdfSharp.Line(BrushFactory.ToXColorOrGray(sequence.DefaultBackgroundColorVerlauf), sequence.BeschriftungLegende, false);
 
                 foreach (var e in sequence.EntriesList)
                 {
@@ -273,7 +273,7 @@ namespace Reports
 
             foreach (var sequence in chart.LineSequences)
             {
-                var line = new Finanzplaner.PdfSharp.Line(BrushFactory.A(sequence.DefaultBackgroundColorVerlauf), sequence.BeschriftungLegende, false);
+                var line = new Finanzplaner.PdfSharp.Line(BrushFactory.ToXColorOrGray(sequence.DefaultBackgroundColorVerlauf), sequence.BeschriftungLegende, false);
 
                 foreach (var bar in sequence.EntriesList)
                 {

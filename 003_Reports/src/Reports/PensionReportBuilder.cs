@@ -342,7 +342,7 @@ namespace Reports
 
             foreach (BarSequence bs in bcd.BarSequences)
             {
-                BarLine bl = new BarLine(BrushFactory.A(bs.DefaultBackgroundColorVerlauf), bs.BeschriftungLegende);
+                BarLine bl = new BarLine(BrushFactory.ToXColorOrGray(bs.DefaultBackgroundColorVerlauf), bs.BeschriftungLegende);
                 // Reverse works in place on the entry list held by the result object, so each call
                 // of this method flips that list's order again.
                 bs.EntriesList.Reverse();

@@ -526,7 +526,7 @@ namespace Reports
             ChartData chartData = new ChartData(chartTodesursachen);
             foreach (BarSequence barSequence in chartTodesursachen.BarSequences)
             {
-                BarLine barLine = new BarLine(BrushFactory.A(barSequence.DefaultBackgroundColorVerlauf), barSequence.BeschriftungLegende);
+                BarLine barLine = new BarLine(BrushFactory.ToXColorOrGray(barSequence.DefaultBackgroundColorVerlauf), barSequence.BeschriftungLegende);
                 // Reverse changes the result's own lists in place, and this method runs twice
                 // because of the measuring pass. The second call therefore reverses them back, so
                 // the drawn order is the original order.
@@ -572,7 +572,7 @@ namespace Reports
             ChartData chartData = new ChartData(chartVerlauf);
             foreach (LineSequence lineSequence in chartVerlauf.LineSequences)
             {
-                Line line = new Line(BrushFactory.A(lineSequence.DefaultBackgroundColorVerlauf), lineSequence.BeschriftungLegende, false);
+                Line line = new Line(BrushFactory.ToXColorOrGray(lineSequence.DefaultBackgroundColorVerlauf), lineSequence.BeschriftungLegende, false);
                 // Like the causes-of-death chart, the in-place reversals run once in the measuring
                 // pass and once in the drawing pass.
                 lineSequence.EntriesList.Reverse();
@@ -584,7 +584,7 @@ namespace Reports
             }
             foreach (BarSequence barSequence in chartVerlauf.BarSequences)
             {
-                BarLine barLine = new BarLine(BrushFactory.A(barSequence.DefaultBackgroundColorVerlauf), barSequence.BeschriftungLegende);
+                BarLine barLine = new BarLine(BrushFactory.ToXColorOrGray(barSequence.DefaultBackgroundColorVerlauf), barSequence.BeschriftungLegende);
                 barSequence.EntriesList.Reverse();
                 foreach (BarEntry entry in barSequence.EntriesList)
                 {

@@ -10,15 +10,15 @@ namespace Finanzplaner.PdfSharp
     public static class BrushFactory
     {
         /// <summary>A series without a colour is drawn in gray.</summary>
-        public static XColor A(fpColor color)
+        public static XColor ToXColorOrGray(fpColor color)
         {
             return color == null ? XColors.Gray : XColor.FromArgb(color.A, color.R, color.G, color.B);
         }
 
-        public static XColor Convert(fpColor color) => A(color);
+        public static XColor Convert(fpColor color) => ToXColorOrGray(color);
 
-        public static XColor ConvertIBrushesStructToBrushesObject(fpColor color) => A(color);
+        public static XColor ConvertIBrushesStructToBrushesObject(fpColor color) => ToXColorOrGray(color);
 
-        public static XColor ToXColor(this fpColor color) => A(color);
+        public static XColor ToXColor(this fpColor color) => ToXColorOrGray(color);
     }
 }

@@ -63,14 +63,14 @@ namespace Finanzplaner.PdfSharp
                 return;
             foreach (BarSequence sequence in description.BarSequences)
             {
-                BarLine bar_line = new BarLine(BrushFactory.A(sequence.DefaultBackgroundColorVerlauf ?? sequence.DefaultBackgroundColor), sequence.BeschriftungLegende);
+                BarLine bar_line = new BarLine(BrushFactory.ToXColorOrGray(sequence.DefaultBackgroundColorVerlauf ?? sequence.DefaultBackgroundColor), sequence.BeschriftungLegende);
                 foreach (BarEntry entry in sequence.EntriesList)
                     bar_line.Add(new Bar(entry.Value, null, text_in_bars ? entry.TextinBalken : null));
                 AddBarLine(bar_line);
             }
             foreach (LineSequence sequence in description.LineSequences)
             {
-                Line line = new Line(BrushFactory.A(sequence.DefaultForegroundColor ?? sequence.DefaultBackgroundColorVerlauf), sequence.BeschriftungLegende);
+                Line line = new Line(BrushFactory.ToXColorOrGray(sequence.DefaultForegroundColor ?? sequence.DefaultBackgroundColorVerlauf), sequence.BeschriftungLegende);
                 foreach (LineEntry entry in sequence.EntriesList)
                     line.Add(entry.Value);
                 AddLine(line);
