@@ -268,9 +268,9 @@ namespace Reports
                 PrivatbilanzSections bilanz = new PrivatbilanzSections(bilanzDaten, einstellungen);
                 pdf.AddPage(PageOrientation.Landscape);
                 Gliederung(S.AnhangNode._print_privatbilanz);
-                bilanz.A(pdf);
-                bilanz.A(PdfConstants.distance_border_top);
-                bilanz.B(false, bilanzDaten.PrivatBilanz.Zuordnung);
+                bilanz.SetzeWrapper(pdf);
+                bilanz.SetzeY(PdfConstants.distance_border_top);
+                bilanz.ZeichneBilanz(false, bilanzDaten.PrivatBilanz.Zuordnung);
                 neueSeite = true;
             }
             // An annex without any part keeps the page.

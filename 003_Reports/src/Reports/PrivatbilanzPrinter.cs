@@ -49,11 +49,11 @@ namespace Reports
 
 				// Each section gets the current wrapper and a reset Y before drawing, since it
 				// keeps its own position state.
-				this.sections.A(this.pdf);
-				this.sections.A(PdfConstants.distance_border_top);
+				this.sections.SetzeWrapper(this.pdf);
+				this.sections.SetzeY(PdfConstants.distance_border_top);
 
 				bool p = printObject.is_option_set(PrivatbilanzStrings.PrivatbilanzInnerStrings._print_privatbilanz_details_str);
-				this.sections.B(p, this.privatBilanz.Eingaben.Zuordnung);
+				this.sections.ZeichneBilanz(p, this.privatBilanz.Eingaben.Zuordnung);
 			}
 
 			bool flag2 = printObject.is_option_set(PrivatbilanzStrings._print_kreis_diagramm_str);
@@ -61,10 +61,10 @@ namespace Reports
 			{
 				this.pdf.AddPage(PageOrientation.Landscape);
 
-				this.sections.A(this.pdf);
-				this.sections.A(PdfConstants.distance_border_top);
+				this.sections.SetzeWrapper(this.pdf);
+				this.sections.SetzeY(PdfConstants.distance_border_top);
 
-				this.sections.A(this.privatBilanz.Eingaben.Zuordnung);
+				this.sections.ZeichneTorten(this.privatBilanz.Eingaben.Zuordnung);
 			}
 
 			bool flag4 = printObject.is_option_set(PrivatbilanzStrings._print_diagramm_entwicklung_str);
@@ -72,21 +72,21 @@ namespace Reports
 			{
 				this.pdf.AddPage(PageOrientation.Landscape);
 
-				this.sections.A(this.pdf);
-				this.sections.A(PdfConstants.distance_border_top);
+				this.sections.SetzeWrapper(this.pdf);
+				this.sections.SetzeY(PdfConstants.distance_border_top);
 
-				this.sections.A(this.privatBilanz.Eingaben.Zuordnung, true);
+				this.sections.ZeichneDiagramm(this.privatBilanz.Eingaben.Zuordnung, true);
 			}
 
 			bool flag6 = printObject.is_option_set(PrivatbilanzStrings._print_wichtiger_hinweis_str);
 			if (flag6)
 			{
-				// Unlike the other sections, the notice page is added through sections.aep and not
+				// Unlike the other sections, the notice page is added through sections.wrapper and not
 				// in landscape here.
-				this.sections.A(this.pdf);
-				this.sections.aep.AddPage();
-				this.sections.A(PdfConstants.distance_border_top);
-				this.sections.A(true, false);
+				this.sections.SetzeWrapper(this.pdf);
+				this.sections.wrapper.AddPage();
+				this.sections.SetzeY(PdfConstants.distance_border_top);
+				this.sections.ZeichneHinweis(true, false);
 			}
 
 			var deckblatt = printObject.is_option_set("Deckblatt");

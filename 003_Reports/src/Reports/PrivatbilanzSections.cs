@@ -13,9 +13,9 @@ using PdfSharp.Drawing.Layout;
 namespace Reports
 {
     /// <summary>
-    /// The sections of the household balance sheet report, drawn on the wrapper handed in with A(pdf)
-    /// from the position set with A(y): the balance table (B), the pies of assets and liabilities
-    /// (A(zuordnung)), the development chart (A(zuordnung, true)) and the notice (A(true, false)). The
+    /// The sections of the household balance sheet report, drawn on the wrapper handed in with SetzeWrapper
+    /// from the position set with SetzeY: the balance table (ZeichneBilanz), the pies of assets and liabilities
+    /// (ZeichneTorten), the development chart (ZeichneDiagramm(zuordnung, true)) and the notice (ZeichneHinweis). The
     /// balance is computed once, on its own PrivatBilanz of the case with the stored inputs, at the
     /// balance date.
     /// </summary>
@@ -28,7 +28,7 @@ namespace Reports
         private double y;
 
         /// <summary>The wrapper the sections draw on.</summary>
-        internal cPDFWrapper_NEU_Derived aep;
+        internal cPDFWrapper_NEU_Derived wrapper;
 
         internal PrivatbilanzSections(Daten daten, Einstellungen einstellungen)
         {
@@ -40,12 +40,12 @@ namespace Reports
             this.privatBilanz.ErstelleChartDaten();
         }
 
-        internal void A(cPDFWrapper_NEU_Derived pdf)
+        internal void SetzeWrapper(cPDFWrapper_NEU_Derived pdf)
         {
-            this.aep = pdf;
+            this.wrapper = pdf;
         }
 
-        internal void A(double y)
+        internal void SetzeY(double y)
         {
             this.y = y;
         }
@@ -54,7 +54,7 @@ namespace Reports
         /// The balance table: assets on the left, liabilities and equity on the right, each category with its
         /// sum; with details also the single positions under it.
         /// </summary>
-        internal void B(bool details, eZuordnung zuordnung)
+        internal void ZeichneBilanz(bool details, eZuordnung zuordnung)
         {
             PrivatBilanzErgebnisseDetails e = this.privatBilanz.Ergebnisse.GetErgebnisFromZuordnung(zuordnung);
             double breite = PdfConstants.table_width_quer / 2.0 - 0.5;
@@ -68,7 +68,7 @@ namespace Reports
         /// <summary>
         /// The pies of assets and of liabilities by category.
         /// </summary>
-        internal void A(eZuordnung zuordnung)
+        internal void ZeichneTorten(eZuordnung zuordnung)
         {
             PrivatBilanzErgebnisseDetails e = this.privatBilanz.Ergebnisse.GetErgebnisFromZuordnung(zuordnung);
             Ueberschrift("Aufteilung der Privatbilanz");
@@ -82,44 +82,44 @@ namespace Reports
         /// With verlauf the development chart over the years (assets, liabilities, net worth); without,
         /// the pies.
         /// </summary>
-        internal void A(eZuordnung zuordnung, bool verlauf)
+        internal void ZeichneDiagramm(eZuordnung zuordnung, bool verlauf)
         {
             if (!verlauf)
             {
-                A(zuordnung);
+                ZeichneTorten(zuordnung);
                 return;
             }
             Ueberschrift("Entwicklung der Privatbilanz");
             ChartData daten = new ChartData(this.privatBilanz.Ergebnisse.ChartVerlauf, true);
             XRect diagramm = new XRect(new XPoint(PdfConstants.distance_border_left + 1.2, this.y), new XPoint(PdfConstants.distance_border_left + PdfConstants.table_width_quer, this.y + 10.0));
             XRect legende = new XRect(new XPoint(diagramm.Left, diagramm.Bottom + 1.0), new XPoint(diagramm.Right - 7.0, diagramm.Bottom + 2.0));
-            new BarChart_ALT(this.settings, this.aep.GetGFXLast(), diagramm, daten, string.Empty, true).Draw();
-            new Legend_NEU(this.settings, this.aep.GetGFXLast(), legende, daten, 3).Draw();
+            new BarChart_ALT(this.settings, this.wrapper.GetGFXLast(), diagramm, daten, string.Empty, true).Draw();
+            new Legend_NEU(this.settings, this.wrapper.GetGFXLast(), legende, daten, 3).Draw();
             this.y = legende.Bottom + 0.5;
         }
 
         /// <summary>
         /// The important notice of the balance sheet; the second flag is not used by the notice.
         /// </summary>
-        internal void A(bool hinweis, bool unbenutzt)
+        internal void ZeichneHinweis(bool hinweis, bool unbenutzt)
         {
             if (!hinweis)
                 return;
             Ueberschrift("Wichtiger Hinweis");
-            this.aep.GetGFXLast().DrawTextWrapper(this.privatBilanz.Ergebnisse.WichtigerHinweis, PdfConstants.medium_normal_font, new XSolidBrush(XColors.Black),
+            this.wrapper.GetGFXLast().DrawTextWrapper(this.privatBilanz.Ergebnisse.WichtigerHinweis, PdfConstants.medium_normal_font, new XSolidBrush(XColors.Black),
                 XParagraphAlignment.Justify, XStringFormats.TopLeft, PdfConstants.distance_border_left, this.y, PdfConstants.table_width, 20.0);
         }
 
         private void Ueberschrift(string text)
         {
-            this.aep.GetGFXLast().DrawTextWrapper(text, PdfConstants.headline_2_font, new XSolidBrush(XColors.Black), XParagraphAlignment.Left, XStringFormats.TopLeft,
+            this.wrapper.GetGFXLast().DrawTextWrapper(text, PdfConstants.headline_2_font, new XSolidBrush(XColors.Black), XParagraphAlignment.Left, XStringFormats.TopLeft,
                 PdfConstants.distance_border_left, this.y, PdfConstants.table_width_quer, 0.8);
             this.y += 1.0;
         }
 
         private double Spalte(List<PrivatBilanzEintrag> liste, bool details, string summeText, double summe, double x, double y, double breite)
         {
-            DWrapper gfx = this.aep.GetGFXLast();
+            DWrapper gfx = this.wrapper.GetGFXLast();
             XSolidBrush schwarz = new XSolidBrush(XColors.Black);
             foreach (PrivatBilanzEintrag eintrag in liste)
             {
@@ -139,7 +139,7 @@ namespace Reports
 
         private void Torte(string titel, List<PrivatBilanzEintrag> liste, double x, double breite)
         {
-            PieChart torte = new PieChart(this.aep.GetGFXLast(), this.settings);
+            PieChart torte = new PieChart(this.wrapper.GetGFXLast(), this.settings);
             torte.Titles.Add(new TextBlock { Text = titel });
             foreach (PrivatBilanzEintrag eintrag in liste)
             {
