@@ -15,7 +15,7 @@ namespace Reports
     {
         private void BuildAmendmentDocument(bool withoutReservation)
         {
-            ClauseContext2 TBA = new ClauseContext2();
+            ClauseCollector vereinbarung = new ClauseCollector();
             // The outline entry takes the page number before anything is drawn, so the bookmark
             // points to the page where the title starts.
             currentOutline.Add("Vereinbarung Änderung Arbeitsvertrag", pdfWrapper.CurrPageNumber);
@@ -33,33 +33,33 @@ namespace Reports
             DrawContractParties(0, "Arbeitgeber", "- nachstehend Arbeitgeber genannt -", "Arbeitnehmer", "- nachstehend Arbeitnehmer genannt -");
             // Clauses are only collected here. Nothing is rendered until WriteClauses runs after
             // the final provisions.
-            TBA.Clauses = new List<Clause>();
-            TBA.Clauses.Add(new Clause(ClauseKind.First, "Präambel"));
+            vereinbarung.Clauses = new List<Clause>();
+            vereinbarung.Clauses.Add(new Clause(ClauseKind.First, "Präambel"));
             // Only the guaranteed variant states that the agreement offsets net pay after an
             // agreed salary reduction. The voluntary variant leaves that purpose out.
             if (withoutReservation)
             {
-                TBA.Clauses.Add(new Clause(ClauseKind.Second, "Die nachfolgende Vereinbarung dient dazu, bei einer einvernehmlichen Gehaltsreduzierung einen Nettolohnausgleich zu schaffen, die Bedingungen für die Zahlung von Entgeltbestandteilen festzulegen und den Arbeitnehmern entsprechende Hinweise zu erteilen, soweit sich die Bedingungen nicht bereits aus dem Gesetz, insbesondere dem Einkommensteuergesetz und den Lohnsteuerrichtlinien, ergeben."));
+                vereinbarung.Clauses.Add(new Clause(ClauseKind.Second, "Die nachfolgende Vereinbarung dient dazu, bei einer einvernehmlichen Gehaltsreduzierung einen Nettolohnausgleich zu schaffen, die Bedingungen für die Zahlung von Entgeltbestandteilen festzulegen und den Arbeitnehmern entsprechende Hinweise zu erteilen, soweit sich die Bedingungen nicht bereits aus dem Gesetz, insbesondere dem Einkommensteuergesetz und den Lohnsteuerrichtlinien, ergeben."));
             }
             else
             {
-                TBA.Clauses.Add(new Clause(ClauseKind.Second, "Die nachfolgende Vereinbarung dient dazu, die Bedingungen für die Zahlung von Entgeltbestandteilen festzulegen und den Arbeitnehmern entsprechende Hinweise zu erteilen, soweit sich die Bedingungen nicht bereits aus dem Gesetz, insbesondere dem Einkommensteuergesetz und den Lohnsteuerrichtlinien, ergeben."));
+                vereinbarung.Clauses.Add(new Clause(ClauseKind.Second, "Die nachfolgende Vereinbarung dient dazu, die Bedingungen für die Zahlung von Entgeltbestandteilen festzulegen und den Arbeitnehmern entsprechende Hinweise zu erteilen, soweit sich die Bedingungen nicht bereits aus dem Gesetz, insbesondere dem Einkommensteuergesetz und den Lohnsteuerrichtlinien, ergeben."));
             }
-            TBA.Clauses.Add(new Clause(ClauseKind.Fourth, "Tarifliche Regelungen und Ansprüche, sofern sie wirksam begründet sind und bestehen, bleiben von dieser Verordnung unberührt."));
+            vereinbarung.Clauses.Add(new Clause(ClauseKind.Fourth, "Tarifliche Regelungen und Ansprüche, sofern sie wirksam begründet sind und bestehen, bleiben von dieser Verordnung unberührt."));
             // This line closes the preamble. All numbered sections follow it.
-            TBA.Clauses.Add(new Clause(ClauseKind.First, "Dies vorausgeschickt wird folgendes vereinbart:"));
+            vereinbarung.Clauses.Add(new Clause(ClauseKind.First, "Dies vorausgeschickt wird folgendes vereinbart:"));
 
             // Section numbers are pre-incremented when each clause is added. Starting at 0 makes
             // the first included component section 1, and every later section shifts with how many
             // components are included.
-            TBA.SectionNumber = 0;
+            vereinbarung.SectionNumber = 0;
             // Sub-items are numbered from SubNumber. Each later section resets it to 1 before its
             // first sub-item, so numbering restarts at .1 in every section.
-            TBA.SubNumber = 1;
-            // This delegate is bound to this TBA instance. Every sub-item added through it goes
-            // into TBA and picks up TBA's current SectionNumber and SubNumber, so the order of
+            vereinbarung.SubNumber = 1;
+            // This delegate is bound to this vereinbarung instance. Every sub-item added through it goes
+            // into vereinbarung and picks up vereinbarung's current SectionNumber and SubNumber, so the order of
             // calls is the printed order.
-            Action<string> ausnonumber = new Action<string>(TBA.AddSubItem);
+            Action<string> ausnonumber = new Action<string>(vereinbarung.AddSubItem);
             // The voucher component is handled before any other, so when it is included it always
             // becomes section 1.
             LohnOptimierung vergütung = person.LohnOptimierungen.WarenUndBezingutschein;
@@ -72,7 +72,7 @@ namespace Reports
                 {
                     // The heading text and the legal reference are joined with lineBreak, so the
                     // reference prints on its own line under the title.
-                    TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Sachbezug" + lineBreak + "(§ 8 Abs. 2 Satz 11 EStG)"));
+                    vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Sachbezug" + lineBreak + "(§ 8 Abs. 2 Satz 11 EStG)"));
                     ausnonumber("Der Arbeitnehmer erhält monatlich einen Sachbezug in Höhe von " + person.LohnOptimierungen.WarenUndBezingutschein.Betrag.toEuroString() + " je Monat nach Wunsch des Arbeitnehmers in Form einer Gutscheinkarte zur persönlichen Nutzung (Sachbezug).");
                     ausnonumber("Die Gutscheinkarte wird jeweils monatlich mit " + person.LohnOptimierungen.WarenUndBezingutschein.Betrag.toEuroString() + " aufgeladen.Die Aufladung erfolgt zum Zeitpunkt der jeweiligen monatlichen Lohnzahlung.");
                     ausnonumber("Die Weitergabe des Sachbezugs an Dritte ist unzulässig.");
@@ -91,10 +91,10 @@ namespace Reports
                         // The reset must come before the section heading and its sub-items.
                         // Without it, numbering would continue from the previous component's last
                         // sub-item.
-                        TBA.SubNumber = 1;
-                        TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Nutzung eines betrieblichen Telekommunikationsgeräts, Zuschuss für Verbindungsentgelte" + lineBreak + "(§3 Nr. 45 EStG)"));
+                        vereinbarung.SubNumber = 1;
+                        vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Nutzung eines betrieblichen Telekommunikationsgeräts, Zuschuss für Verbindungsentgelte" + lineBreak + "(§3 Nr. 45 EStG)"));
                         ausnonumber("Der Arbeitgeber stellt dem Arbeitnehmer ein betriebliches Telekommunikationsgerät für die betriebliche Nutzung zur Verfügung, § 3 Nr. 45 EStG. Die Auswahl und Beschaffung des Telekommunikationsgeräts liegt beim Arbeitgeber. Der Arbeitgeber ist Eigentümer des Telekommunikationsgeräts. Eine private Nutzung ist zulässig. Der Arbeitnehmer ist verpflichtet, das Telekommunikationsgerät pfleglich zu behandeln. Es besteht kein Anspruch auf Ersatz. Bei Beendigung des Arbeitsverhältnisses ist das Telekommunikationsgerät unverzüglich an den Arbeitgeber zurück zu geben.");
-                        ausnonumber("Der Arbeitgeber übernimmt die Verbindungsentgelte (Grundgebühr und sonstige laufende Kosten) für das in Ziff. " + TBA.SectionNumber + ".1 genannte Telekommunikationsgerät bis zum Betrag von " + person.LohnOptimierungen.Handykostenzuschuss.Betrag.toEuroString() + " je Monat.");
+                        ausnonumber("Der Arbeitgeber übernimmt die Verbindungsentgelte (Grundgebühr und sonstige laufende Kosten) für das in Ziff. " + vereinbarung.SectionNumber + ".1 genannte Telekommunikationsgerät bis zum Betrag von " + person.LohnOptimierungen.Handykostenzuschuss.Betrag.toEuroString() + " je Monat.");
                         ausnonumber("Der Arbeitgeber wird den Nutzwert und den Auslagenersatz für die Betriebskosten monatlich pauschal mit dem in der vorstehenden Ziffer genannten Betrag in der Lohnabrechnung ansetzen. Zu diesem Zweck vereinbaren der Arbeitgeber und der Arbeitnehmer auf der Basis der letzten sechs Mobilfunkrechnungen bzw. Monatskosten des Arbeitnehmers gemeinsam einen Pauschalbetrag im Sinne eines Vorschusses. Die Angemessenheit und Richtigkeit des vereinbarten Pauschalbetrages wird der Arbeitnehmer anhand der tatsächlichen Betriebskosten zum Ende eines jeden Kalenderjahres überprüfen und dem Arbeitgeber formlos bescheinigen. Stellt sich bei dieser Überprüfung heraus, dass die tatsächlichen durchschnittlichen Aufwendungen den vereinbarten monatlichen Pauschalbetrag unterschreiten, ist der Arbeitnehmer verpflichtet, den übersteigenden Betrag zu erstatten.");
                     }
                 }
@@ -106,8 +106,8 @@ namespace Reports
                 {
                     if (vergütung.AusBrutto == withoutReservation)
                     {
-                        TBA.SubNumber = 1;
-                        TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Garagengeld für Dienstwagen" + lineBreak + "(§ 3 Nr. 50 2. Alt. EStG)"));
+                        vereinbarung.SubNumber = 1;
+                        vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Garagengeld für Dienstwagen" + lineBreak + "(§ 3 Nr. 50 2. Alt. EStG)"));
                         ausnonumber("Der Arbeitgeber leistet einen Zuschuss in Höhe von monatlich " + person.LohnOptimierungen.GaragenGeld.Betrag.toEuroString() + " zu den Aufwendungen des Arbeitnehmers hinsichtlich der Anmiete einer Garage, eines Carports oder eines Stellplatzes für den ihm zur Verfügung gestellten Dienstwagen des Arbeitgebers. Der Arbeitnehmer hat die hierfür erforderlichen Aufwendungen durch Vorlage des jeweiligen Mietvertrages dem Arbeitgeber nachzuweisen. Ist der Arbeitnehmer Eigentümer der Garage, des Carports oder des Stellplatzes sind die ihm entstandenen Aufwendungen durch Vorlage einer Kalkulation nachzuweisen und ein gesonderter Mietvertrag mit dem Arbeitgeber hinsichtlich der Anmiete der entsprechenden Garage, des Carports oder des Stellplatzes zu schließen.");
                         ausnonumber("Der Arbeitnehmer verpflichtet sich, das Dienstfahrzeug zu Stillstandzeiten und nachts in der Garage, in dem Carport bzw. auf dem entsprechenden Stellplatz abzustellen. Des Weiteren hat der Arbeitnehmer unaufgefordert den Arbeitgeber darüber zu unterrichten, wenn ihm die Garage, das Carport oder der Stellplatz gekündigt wird oder er selbst den entsprechenden Mietvertrag aufkündigt. Die Mietzahlungen des Arbeitgebers für die Unterbringung eines Dienstwagens in einer Garage, einem Carport, oder auf einem Stellplatz, die sich im Eigentum des Arbeitnehmers befindet, führen bei dem Arbeitnehmer zu Einnahmen aus Vermietung und Verpachtung und sind im Rahmen der Einkommenssteuererklärung des Arbeitnehmers anzugeben.");
                         ausnonumber("Die Nutzungsbedingungen hinsichtlich der gemieteten Garage, Carport oder Stellplatzes werden in einem gesonderten Mietvertrag zwischen Arbeitgeber und dem jeweiligen Arbeitnehmer festgelegt. Die Durchführung des Vergütungsbausteines „Garagengeld für Dienstwagen“ erfolgt nach § 3 Nr. 50 2.Alt. EStG.");
@@ -121,8 +121,8 @@ namespace Reports
                 {
                     if (vergütung.AusBrutto == withoutReservation)
                     {
-                        TBA.SubNumber = 1;
-                        TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Fehlgeldentschädigung" + lineBreak + "(§19 EStG; R19.3 Abs. 1 Satz 2 Nr. 4 LStR)"));
+                        vereinbarung.SubNumber = 1;
+                        vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Fehlgeldentschädigung" + lineBreak + "(§19 EStG; R19.3 Abs. 1 Satz 2 Nr. 4 LStR)"));
                         ausnonumber("Der Arbeitgeber zahlt den im Kassen- und Zähldienst beschäftigten Arbeitnehmern  einen pauschalen Ausgleich von Kassenfehlbeträgen, die auch bei Anwendung der gebotenen Sorgfalt auftreten können, als Ausgleich für ein erhöhtes Haftungsrisiko.");
                         ausnonumber("Die Fehlgeldentschädigung beträgt monatlich " + person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag.toEuroString() + ".");
                         ausnonumber("Die Zahlung einer Fehlgeldentschädigung schließt nicht aus, dass der Arbeitnehmer arbeitsrechtlich für einen Kassenfehlbe¬stand verantwortlich gemacht werden kann. Für die arbeitsrechtliche Inanspruchnahme gelten die Grundsätze der Arbeitnehmerhaftung.");
@@ -136,8 +136,8 @@ namespace Reports
             {
                 if (vergütung.Menge > 0)
                 {
-                    TBA.SubNumber = 1;
-                    TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Restaurantscheck/Essensgutscheine" + lineBreak + "(§ 8 Abs. 2 EStG; R 8. 1 Abs. 7 LStR; §40 Abs. 2 Nr. 1 EStG)"));
+                    vereinbarung.SubNumber = 1;
+                    vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Restaurantscheck/Essensgutscheine" + lineBreak + "(§ 8 Abs. 2 EStG; R 8. 1 Abs. 7 LStR; §40 Abs. 2 Nr. 1 EStG)"));
                     // The bracketed total is Menge times the daily Betrag. For example, 15
                     // vouchers at 6,90 each print as a total of 103,50 monthly. Menge must be
                     // above zero (checked above), otherwise the total would read zero.
@@ -156,12 +156,12 @@ namespace Reports
                 {
                     if (vergütung.AusBrutto == withoutReservation)
                     {
-                        TBA.SubNumber = 1;
-                        TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Werkzeuggeld" + lineBreak + "(§ 3 Nr. 30 EStG, R 3.30 LStR 2015)"));
+                        vereinbarung.SubNumber = 1;
+                        vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Werkzeuggeld" + lineBreak + "(§ 3 Nr. 30 EStG, R 3.30 LStR 2015)"));
                         ausnonumber("Der Arbeitnehmer nutzt zur Erfüllung seiner dienstlichen Verpflichtungen Werkzeug, das in seinem persönlichen Eigentum steht. Der Arbeitnehmer versichert dies ausdrücklich.Das von ihm genutzte Werkzeug hat einen Anschaffungswert von " + person.LohnOptimierungen.Werkzeuggeld.Betrag.toEuroString() + " (maximal EUR 410,00 zzgl.MwSt.). Der Arbeitnehmer ist verpflichtet, dies auf Verlangen nachzuweisen.");
                         ausnonumber("Sofern das Werkzeug abgenutzt oder nicht mehr brauchbar ist, verpflichtet sich der Arbeitnehmer, auf eigene Kosten für Ersatz zu sorgen.");
                         ausnonumber("Der Arbeitnehmer erhält vom Arbeitgeber ein monatliches Werkzeuggeld zum Ausgleich für die Abnutzung der Werkzeuge und als Ersatz für die Kosten der Beförderung der Werkzeuge zwischen Wohnung und Einsatzstelle. Das Werkzeuggeld beträgt monatlich 7% des Anschaffungswertes des Werkzeugs. Die Parteien gehen davon aus, dass dies den tatsächlichen Aufwendungen des Arbeitnehmers entspricht.");
-                        ausnonumber("Der Arbeitnehmer ist verpflichtet, den Arbeitgeber unverzüglich zu informieren, falls die Voraussetzungen der Ziff. " + TBA.SectionNumber + ".1 nicht mehr vorliegen");
+                        ausnonumber("Der Arbeitnehmer ist verpflichtet, den Arbeitgeber unverzüglich zu informieren, falls die Voraussetzungen der Ziff. " + vereinbarung.SectionNumber + ".1 nicht mehr vorliegen");
                     }
                 }
             }
@@ -174,11 +174,11 @@ namespace Reports
                 {
                     if (vergütung.AusBrutto == withoutReservation)
                     {
-                        TBA.SubNumber = 1;
-                        TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Verpflegungsmehraufwand" + lineBreak + "(§§ 4 Abs. 5 Satz 1 Nr. 5, 9 Abs. 4a EStG sowie R 9.6 LStR 2015 (steuerfrei))"));
+                        vereinbarung.SubNumber = 1;
+                        vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Verpflegungsmehraufwand" + lineBreak + "(§§ 4 Abs. 5 Satz 1 Nr. 5, 9 Abs. 4a EStG sowie R 9.6 LStR 2015 (steuerfrei))"));
                         ausnonumber("Der Arbeitgeber erstattet bei Auswärtstätigkeit mit einer Abwesenheit von der Wohnung und der ersten Tätigkeitsstätte von mehr als 8 Stunden den Betrag von " + person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Betrag.toEuroString() + ".");
                         ausnonumber("Der Arbeitnehmer ist verpflichtet, die Reisezeiten (Abreise und Rückkehr) genau zu erfassen und dem Arbeitgeber zur Abrechnung unverzüglich vorzulegen.");
-                        ausnonumber("Der Arbeitnehmer darf im Rahmen seiner persönlichen Einkommensteuererklärung keinen Abzug für Werbungskosten vornehmen, soweit er einen Ersatz für Verpflegungsmehraufwendungen nach Ziff. " + TBA.SectionNumber + ".1 erhalten hat.");
+                        ausnonumber("Der Arbeitnehmer darf im Rahmen seiner persönlichen Einkommensteuererklärung keinen Abzug für Werbungskosten vornehmen, soweit er einen Ersatz für Verpflegungsmehraufwendungen nach Ziff. " + vereinbarung.SectionNumber + ".1 erhalten hat.");
                         // The bracketed sum is the assumed number of travel days times the daily
                         // rate. For example, 10 days at 14,00 gives 140,00 monthly. Menge is not
                         // checked for zero here, so a zero count prints a zero sum.
@@ -194,11 +194,11 @@ namespace Reports
                 {
                     if (vergütung.AusBrutto == withoutReservation)
                     {
-                        TBA.SubNumber = 1;
-                        TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Verpflegungsmehraufwand" + lineBreak + "(§ 40 Abs. 2 Satz 1 Nr. 4 EStG, R 40.2 Abs. 4 Satz 4 LStR (Pauschalsteuer))"));
+                        vereinbarung.SubNumber = 1;
+                        vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Verpflegungsmehraufwand" + lineBreak + "(§ 40 Abs. 2 Satz 1 Nr. 4 EStG, R 40.2 Abs. 4 Satz 4 LStR (Pauschalsteuer))"));
                         ausnonumber("Der Arbeitgeber erstattet bei Auswärtstätigkeit mit einer Abwesenheit von der Wohnung und der ersten Tätigkeitsstätte von mehr als 8 Stunden den Betrag von " + person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Betrag.toEuroString() + ".");
                         ausnonumber("Der Arbeitnehmer ist verpflichtet, die Reisezeiten (Abreise und Rückkehr) genau zu erfassen und dem Arbeitgeber zur Abrechnung unverzüglich vorzulegen.");
-                        ausnonumber("Der Arbeitnehmer darf im Rahmen seiner persönlichen Einkommensteuererklärung keinen Abzug für Werbungskosten vornehmen, soweit er einen Ersatz für Verpflegungsmehraufwendungen nach Ziff. " + TBA.SectionNumber + ".1 erhalten hat.");
+                        ausnonumber("Der Arbeitnehmer darf im Rahmen seiner persönlichen Einkommensteuererklärung keinen Abzug für Werbungskosten vornehmen, soweit er einen Ersatz für Verpflegungsmehraufwendungen nach Ziff. " + vereinbarung.SectionNumber + ".1 erhalten hat.");
                         // The sum is computed in the same way as in the tax-free variant, using
                         // the flat-tax component's own Menge and Betrag.
                         ausnonumber("Zur Verwaltungsvereinfachung wird zunächst davon ausgegangen, dass der  Arbeitnehmer monatlich an " + person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Menge + " Arbeitstagen Dienstreisen mit einer Dauer von acht Stunden unternimmt (Summe = " + (person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Menge * person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Betrag).toEuroString() + " monatlich). Die tatsächliche Zahl und Dauer der Dienstreisen wird in regelmäßigen Abständen abgerechnet.");
@@ -220,8 +220,8 @@ namespace Reports
                     {
                         if (vergütung.AusBrutto == withoutReservation)
                         {
-                            TBA.SubNumber = 1;
-                            TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Gesundheitsförderung" + lineBreak + "(§ 40 Abs. 2 S.1 Nr. 3 EStG, R40.2 Abs. 3 LStR)"));
+                            vereinbarung.SubNumber = 1;
+                            vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Gesundheitsförderung" + lineBreak + "(§ 40 Abs. 2 S.1 Nr. 3 EStG, R40.2 Abs. 3 LStR)"));
                             ausnonumber("Der Arbeitgeber erstattet dem Arbeitnehmer dessen Aufwendungen zur Verbesserung des allgemeinen Gesundheitszustands und der Gesundheitsförderung, die hinsichtlich Qualität, Zweckbindung und Zielgerichtetheit den Anforderungen der §§ 20 und 20a des Fünften Buches Sozialgesetzbuch genügen.");
                             ausnonumber("Der Arbeitnehmer hat nur dann Anspruch auf Erstattung, wenn er die Aufwendungen tatsächlich hat. Dazu gibt er eine entsprechende Erklärung ab. Die Aufwendungen sind auf Verlangen nachzuweisen.");
                             ausnonumber("Die Erstattung beträgt " + person.LohnOptimierungen.Gesundheitsfuersorge.Betrag.toEuroString() + ".");
@@ -235,8 +235,8 @@ namespace Reports
                     {
                         if (vergütung.AusBrutto == withoutReservation)
                         {
-                            TBA.SubNumber = 1;
-                            TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Erholungsbeihilfe" + lineBreak + "(§ 40 Abs. 2 S.1 Nr. 3 EStG, R40.2 Abs. 3 LStR)"));
+                            vereinbarung.SubNumber = 1;
+                            vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Erholungsbeihilfe" + lineBreak + "(§ 40 Abs. 2 S.1 Nr. 3 EStG, R40.2 Abs. 3 LStR)"));
                             // The payout month is shown as text produced by MonatConverter from
                             // the component's Monat value.
                             ausnonumber("Die begünstigten Arbeitnehmer erhalten zusätzlich zum vereinbarten Entgelt eine Erholungsbeihilfe nach § 40 Abs. 2 S.1 Nr. 3 EStG, R40.2 Abs. 3 LStR in Höhe von " + person.LohnOptimierungen.Erholungsbeihilfe.Betrag.toEuroString() + ". Die Erholungsbeihilfe erfolgt mit der Lohnauszahlung im Monat " + MonatConverter.Convert(person.LohnOptimierungen.Erholungsbeihilfe.Monat) + ".");
@@ -252,8 +252,8 @@ namespace Reports
                     {
                         if (vergütung.AusBrutto == withoutReservation)
                         {
-                            TBA.SubNumber = 1;
-                            TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Kinderbetreuungszuschuss" + lineBreak + "(§ 3 Nr. 33 EStG, R 21c LStR)"));
+                            vereinbarung.SubNumber = 1;
+                            vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Kinderbetreuungszuschuss" + lineBreak + "(§ 3 Nr. 33 EStG, R 21c LStR)"));
                             ausnonumber("Der Arbeitnehmer erhält einen Zuschuss zur Unterbringung, einschl. Unterkunft und Verpflegung, und Betreuung von nicht schulpflichtigen Kindern des Arbeitnehmers in Kindergärten oder vergleichbaren Einrichtungen in Höhe von monatlich " + person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag.toEuroString() + ".");
                             ausnonumber("Der Zuschuss wird als zweckgebundene Barzuwendung gewährt. Der Arbeitnehmer ist daher verpflichtet, die zweckentsprechende Verwendung der Barzuwendung nachzuweisen. Dazu hat er dem Arbeitgeber spätestens zum 28.02. eines Jahres Originalbelege oder Kopien von Originalbelegen (Belege) zu übergeben. Bei zweckwidriger Verwendung oder ohne Übergabe der Belege innerhalb der genannten Frist ist der Arbeitgeber berechtigt, die Barzuwendung zurück zu fordern und einen Ersatz eines möglicherweise entstehenden Schadens vom Arbeitnehmer zu verlangen.");
                         }
@@ -271,8 +271,8 @@ namespace Reports
                         {
                             if (vergütung.AusBrutto == withoutReservation)
                             {
-                                TBA.SubNumber = 1;
-                                TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Entfernungspauschale/Fahrtkostenzuschuss" + lineBreak + "(§ 40 Abs. 2 S. 2 EStG, R40.2 Abs. 6 S. 1 Nr. 2 LStR)"));
+                                vereinbarung.SubNumber = 1;
+                                vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Entfernungspauschale/Fahrtkostenzuschuss" + lineBreak + "(§ 40 Abs. 2 S. 2 EStG, R40.2 Abs. 6 S. 1 Nr. 2 LStR)"));
                                 // Both the amount and its label are computed for
                                 // caseFile.Prognosedatum, so the printed value follows the
                                 // forecast date rather than the current date.
@@ -290,8 +290,8 @@ namespace Reports
                     {
                         if (vergütung.AusBrutto == withoutReservation)
                         {
-                            TBA.SubNumber = 1;
-                            TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Zuschuss zum Internetzugang/Internetpauschale" + lineBreak + "(§ 40 Abs. 2 S.1 Nr. 5 EStG; R 40.2 Abs. 5 LStR)"));
+                            vereinbarung.SubNumber = 1;
+                            vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Zuschuss zum Internetzugang/Internetpauschale" + lineBreak + "(§ 40 Abs. 2 S.1 Nr. 5 EStG; R 40.2 Abs. 5 LStR)"));
                             ausnonumber("Der Arbeitgeber gewährt einen Zuschuss zu den Kosten der Einrichtung und zu den laufenden Aufwendungen eines Internetzugangs des Arbeitnehmers. Dieser Zuschuss beträgt " + person.LohnOptimierungen.Internetpauschale.Betrag.toEuroString() + " im Monat. Zu den Aufwendungen für die Internetnutzung in diesem Sinne gehören sowohl die laufenden Kosten (z. B. Grundgebühr für den Internetzugang, laufende Gebühren für die Internetnutzung, Flatrate), als auch der Verschleiß aller erforderlichen technischen Geräte einschließlich Computer und dessen Peripheriegeräte, die erforderliche Software, die Betriebskosten und die Verbrauchsmaterialien.");
                             ausnonumber("Der Zuschuss wird in der Höhe geleistet, in der dem Arbeitnehmer Aufwendungen für den Internetzugang  entstehen, jedoch bis zu maximal EUR 50,00 je Monat.");
                             ausnonumber("Der Arbeitnehmer ist verpflichtet, dem Arbeitgeber zu erklären und auf jederzeit mögliches Verlangen nachzuweisen, wie hoch seine Kosten tatsächlich sind. Der Arbeitnehmer ist verpflichtet, jede Änderung hinsichtlich der Kosten seines Internetanschlusses unverzüglich dem Arbeitgeber bekannt zu geben, sofern er Zuschüsse zum Internetzugang erhält.");
@@ -303,35 +303,35 @@ namespace Reports
             }
             // The payroll tax section is always added, whichever components were included. The
             // sections after it therefore get the next numbers in sequence.
-            TBA.SubNumber = 1;
-            TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Lohnsteuer"));
+            vereinbarung.SubNumber = 1;
+            vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Lohnsteuer"));
             ausnonumber("Soweit pauschale Lohnsteuer auf die vorstehend genannten Vergütungsbestandteile anfällt, trägt diese der Arbeitgeber.");
             // The voluntariness clause appears only in the voluntary variant. The duration and
             // termination clause below appears only in the guaranteed one, so each document gets
             // exactly one of the two.
             if (withoutReservation == false)
             {
-                TBA.SubNumber = 1;
-                TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Freiwilligkeit"));
+                vereinbarung.SubNumber = 1;
+                vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Freiwilligkeit"));
                 ausnonumber("Die Zahlung der Entgeltbestandteile ist jeweils eine freiwillige Leistung. Die Zahlung begründet keinen Anspruch des Arbeitnehmers auf künftige Leistungen. Auch durch mehrfache Leistung entsteht kein Rechtsanspruch des Arbeitnehmers für die Zukunft. Der Arbeitgeber ist jederzeit berechtigt, die Zahlung freiwilliger Entgeltbestandteile ganz oder teilweise, dauerhaft oder zeitweise einzustellen. Sollte zwischen Arbeitnehmer und Arbeitgeber ein Widerrufsvorbehalt für freiwillige Zahlungen vereinbart sein, ist dieser hinsichtlich der vorstehenden Regelung nicht beachtlich, weil er wegen der Freiwilligkeit nicht notwendig ist.");
             }
             if (withoutReservation)
             {
-                TBA.SubNumber = 1;
-                TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Laufzeit"));
+                vereinbarung.SubNumber = 1;
+                vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Laufzeit"));
                 ausnonumber("Diese Vereinbarung läuft, solange das Arbeitsverhältnis besteht.Sie endet auch ohne ausdrückliche Kündigung mit dem Ende des Arbeitsverhältnisses.");
                 ausnonumber("Der Arbeitgeber ist berechtigt, diesen Vertrag jederzeit mit einer Frist von einem Monat zum Monatsende zu kündigen, wenn sich die steuerlichen oder sozialversicherungsrechtlichen Vorschriften, die die vereinbarten Lohnbestandteile betreffen, ändern. Die Parteien sind in diesem Fall verpflichtet, eine ergänzende Vereinbarung zu treffen, die der gekündigten Vereinbarung wirtschaftlich entspricht.");
             }
             //Schlussbestimmungen
-            TBA.SubNumber = 1;
-            TBA.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++TBA.SectionNumber, "Schlussbestimmungen"));
+            vereinbarung.SubNumber = 1;
+            vereinbarung.Clauses.Add(new Clause(ClauseKind.Auflistungspunkt, ++vereinbarung.SectionNumber, "Schlussbestimmungen"));
             ausnonumber("Nebenabreden zu diesem Vertrag sind nicht getroffen. Änderungen oder Ergänzungen bedürfen zu ihrer Wirksamkeit der Schriftform. Auf dieses Formerfordernis kann nur durch eine gesonderte Vereinbarung verzichtet werden, die ihrerseits der Schriftform bedarf. Mündliche Vereinbarungen haben in keinem Fall Wirksamkeit.");
             ausnonumber("Sollten einzelne Bestimmungen dieses Vertrages unwirksam sein oder werden, so bleibt der Vertrag im Übrigen wirksam. Es sollen dann im Wege der (auch ergänzenden) Auslegung die Regelungen gelten, die dem wirtschaftlichen Zweck der unwirksamen Bestimmung soweit wie möglich entsprechen. Sofern die Auslegung aus Rechtsgründen ausscheidet, verpflichten sich die Parteien, dementsprechende ergänzende Vereinbarungen zu treffen. Das gilt auch, wenn sich bei der Durchführung oder Auslegung des Vertrages eine ausfüllungsbedürftige Lücke ergibt.");
             ausnonumber("Für alle Rechtsverhältnisse, die aus diesem Vertrag herrühren oder im Zusammenhang mit diesem Vertrag stehen,  ist allein deutsches Recht unter Ausschluss anderer Rechtssysteme maßgeblich.");
 
             // Rendering happens in one pass over the collected list, so clause order on the page
             // matches the order of the Add calls above.
-            WriteClauses(TBA.Clauses);
+            WriteClauses(vereinbarung.Clauses);
             //Unterschriften
             currentY = currentY + 0.4; // Abstand zur letzten Zeile
             // If the signature block would start below this position, it moves to a fresh page.

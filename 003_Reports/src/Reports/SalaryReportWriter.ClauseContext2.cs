@@ -7,7 +7,7 @@ namespace Reports
         /// <summary>
         /// Collects the clauses of a contract with its running section and sub-item numbers.
         /// </summary>
-        private sealed class ClauseContext2
+        private sealed class ClauseCollector
         {
             public List<Clause> Clauses = new List<Clause>();
             public int SectionNumber;
