@@ -70,18 +70,18 @@ namespace Reports
             public Finanzplaner.PdfSharp.TableNeu_NEU Table;
             internal void WriteOptimizationRow(OptimizationEntry entry)
             {
-                // In gross mode, entries without C are skipped before any value is read.
-                if (IsGrossMode && !entry.C) return;
+                // In gross mode, entries without Vertraglich are skipped before any value is read.
+                if (IsGrossMode && !entry.Vertraglich) return;
 
-                double zahl = entry.atp;
-                var anzahl = entry.atr;
-                var menge = entry.att;
+                double zahl = entry.Betrag;
+                var anzahl = entry.Arbeitstage;
+                var menge = entry.Menge;
 
                 // Each mode zeroes the values unless its own switch is on: on-top needs onTopAktiv
-                // and B false, gross needs ausBruttoAktiv and B true. A zeroed amount then ends
+                // and AusBrutto false, gross needs ausBruttoAktiv and AusBrutto true. A zeroed amount then ends
                 // the method, so each entry shows in at most one mode.
                 if (!IsGrossMode)
-                    if (!Parent.person.LohnOptimierungen.onTopAktiv || entry.B)
+                    if (!Parent.person.LohnOptimierungen.onTopAktiv || entry.AusBrutto)
                     {
                         zahl = 0;
                         anzahl = 0;
@@ -89,7 +89,7 @@ namespace Reports
                     }
 
                 if (IsGrossMode)
-                    if (!Parent.person.LohnOptimierungen.ausBruttoAktiv || !entry.B)
+                    if (!Parent.person.LohnOptimierungen.ausBruttoAktiv || !entry.AusBrutto)
                     {
                         zahl = 0;
                         anzahl = 0;
@@ -106,15 +106,15 @@ namespace Reports
 
                 Table.get_cell(6).text = zahl.toEuroString();
 
-                // With F set, whole euro amounts drop their ",00" part; a Replace on the text also
+                // With OhneCent set, whole euro amounts drop their ",00" part; a Replace on the text also
                 // removes ",00" inside other amounts.
-                if (entry.F && zahl > 0) Table.get_cell(6).text = Table.get_cell(6).text.Replace(",00", "");
+                if (entry.OhneCent && zahl > 0) Table.get_cell(6).text = Table.get_cell(6).text.Replace(",00", "");
 
                 // Nudges the square marker upward because column 3 uses the larger 16 pt font set
                 // below.
                 Table.get_cell(3).Y_TextOffset(-0.07);
 
-                Table.get_cell(4).text = entry.atq;
+                Table.get_cell(4).text = entry.Beschreibung;
 
                 Table.get_cell(6).b_bottom();
                 Table.row.Font(Parent.bodyFont);
@@ -122,23 +122,23 @@ namespace Reports
 
                 Table.row.VAlign();
 
-                // D and E exclude each other here: D wins and shows days with kilometres, E shows
+                // MitArbeitstagen and MitStueckpreis exclude each other here: MitArbeitstagen wins and shows days with kilometres, MitStueckpreis shows
                 // pieces with a unit price. With a zero count only the unit letter is printed,
                 // leaving room to fill in by hand.
-                if (entry.D)
+                if (entry.MitArbeitstagen)
                 {
                     Table.get_cell(7).b_bottom();
 
                     if (anzahl > 0)
-                        Table.get_cell(7).text = anzahl + "T / " + entry.ats + "km";
+                        Table.get_cell(7).text = anzahl + "T / " + entry.Entfernung + "km";
                     else
                         Table.get_cell(7).text = " T.";
                 }
-                else if (entry.E)
+                else if (entry.MitStueckpreis)
                 {
                     Table.get_cell(7).b_bottom();
                     if (menge > 0)
-                        Table.get_cell(7).text = menge + " St. zu" + Environment.NewLine + "je " + entry.atu.toEuroString();
+                        Table.get_cell(7).text = menge + " St. zu" + Environment.NewLine + "je " + entry.Einzelwert.toEuroString();
                     else
                         Table.get_cell(7).text = " St.";
                 }

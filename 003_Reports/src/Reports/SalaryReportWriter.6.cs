@@ -73,12 +73,12 @@ namespace Reports
                 new OptimizationEntry( person.LohnOptimierungen.Werkzeuggeld.Aktiv, true , person.LohnOptimierungen.Werkzeuggeld.AusBrutto, person.LohnOptimierungen.Werkzeuggeld.Betrag, "Werkzeuggeld:"),
                 new OptimizationEntry( person.LohnOptimierungen.GaragenGeld.Aktiv, true , person.LohnOptimierungen.GaragenGeld.AusBrutto, person.LohnOptimierungen.GaragenGeld.Betrag, "Garagengeld:"),
                 new OptimizationEntry( person.LohnOptimierungen.Fehlgeldentschaedigungen.Aktiv, true , person.LohnOptimierungen.Fehlgeldentschaedigungen.AusBrutto, person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag, "Fehlgeldentschädigung:"),
-                new OptimizationEntry( person.LohnOptimierungen.Essensgutscheine.Aktiv, true , person.LohnOptimierungen.Essensgutscheine.AusBrutto, (person.LohnOptimierungen.Essensgutscheine.Menge * person.LohnOptimierungen.Essensgutscheine.Betrag > 0) ? person.LohnOptimierungen.Essensgutscheine.Betrag *  person.LohnOptimierungen.Essensgutscheine.Menge : 0, "Einkaufsgutscheine, pauschal besteuert:") { E = true, att = person.LohnOptimierungen.Essensgutscheine.Menge, atu = person.LohnOptimierungen.Essensgutscheine.Betrag },
-                new OptimizationEntry( person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Aktiv, true , person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.AusBrutto, (person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Menge * person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Betrag > 0) ? person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Betrag  * person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Menge : 0, "Verpflegungsmehraufwand, St./Sv-frei:"){ E = true, att = person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Menge, atu = person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Betrag},
-                new OptimizationEntry( person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Aktiv, false, false ,(person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Menge*person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Betrag >0)? person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Betrag *  person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Menge : 0, "Verpflegungsmehraufwand, PSt.:") { E = true, att = person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Menge, atu = person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Betrag},
+                new OptimizationEntry( person.LohnOptimierungen.Essensgutscheine.Aktiv, true , person.LohnOptimierungen.Essensgutscheine.AusBrutto, (person.LohnOptimierungen.Essensgutscheine.Menge * person.LohnOptimierungen.Essensgutscheine.Betrag > 0) ? person.LohnOptimierungen.Essensgutscheine.Betrag *  person.LohnOptimierungen.Essensgutscheine.Menge : 0, "Einkaufsgutscheine, pauschal besteuert:") { MitStueckpreis = true, Menge = person.LohnOptimierungen.Essensgutscheine.Menge, Einzelwert = person.LohnOptimierungen.Essensgutscheine.Betrag },
+                new OptimizationEntry( person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Aktiv, true , person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.AusBrutto, (person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Menge * person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Betrag > 0) ? person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Betrag  * person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Menge : 0, "Verpflegungsmehraufwand, St./Sv-frei:"){ MitStueckpreis = true, Menge = person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Menge, Einzelwert = person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Betrag},
+                new OptimizationEntry( person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Aktiv, false, false ,(person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Menge*person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Betrag >0)? person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Betrag *  person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Menge : 0, "Verpflegungsmehraufwand, PSt.:") { MitStueckpreis = true, Menge = person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Menge, Einzelwert = person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Betrag},
                 new OptimizationEntry( person.LohnOptimierungen.Kinderbetreuungszuschuss.Aktiv, false, false , person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag, "Kindergartenzuschuss:"),
                 new OptimizationEntry( person.LohnOptimierungen.Gesundheitsfuersorge.Aktiv, false, false , person.LohnOptimierungen.Gesundheitsfuersorge.Betrag, "Gesundheitsfürsorge:"),
-                new OptimizationEntry( person.LohnOptimierungen.Fahrtkostenzuschuss.Aktiv, false, false , person.LohnOptimierungen.GetEntfernungspauschaleWert(caseFile.Prognosedatum), "Fahrtkostenzuschuss:") { D = true, atr = person.LohnOptimierungen.Fahrtkostenzuschuss.Menge, ats = person.LohnOptimierungen.Fahrtkostenzuschuss.Entfernung, F = true },
+                new OptimizationEntry( person.LohnOptimierungen.Fahrtkostenzuschuss.Aktiv, false, false , person.LohnOptimierungen.GetEntfernungspauschaleWert(caseFile.Prognosedatum), "Fahrtkostenzuschuss:") { MitArbeitstagen = true, Arbeitstage = person.LohnOptimierungen.Fahrtkostenzuschuss.Menge, Entfernung = person.LohnOptimierungen.Fahrtkostenzuschuss.Entfernung, OhneCent = true },
                 new OptimizationEntry( person.LohnOptimierungen.Internetpauschale.Aktiv, false, false , person.LohnOptimierungen.Internetpauschale.Betrag, "Internetpauschale:"),
 
             };
@@ -109,31 +109,31 @@ namespace Reports
                 }
             }
             // The flag controls the silver background on highlighted rows. It is cleared after one
-            // use and set again by the second check in a1.
+            // use and set again by the second check in schreibeZeile.
             var bold = true;
             var checkmark = '✔';
-            // a1 writes one component row. Cells 3 to 5 get a check mark for A, B and C. Cell 6
-            // shows "quantity x unit price" when E is set and only the unit value otherwise. Cell
+            // schreibeZeile writes one component row. Cells 3 to 5 get a check mark for Aktiv, AusBrutto and Vertraglich. Cell 6
+            // shows "quantity x unit price" when MitStueckpreis is set and only the unit value otherwise. Cell
             // 7 gets the amount.
-            System.Action<OptimizationEntry> a1 = (row) =>
+            System.Action<OptimizationEntry> schreibeZeile = (row) =>
             {
                 t.add_row();
                 t.get_cell(2).text = row.Beschreibung;
-                t.get_cell(3).text = row.A ? checkmark.ToString() : "";
-                t.get_cell(4).text = row.B ? checkmark.ToString() : "";
-                t.get_cell(5).text = row.C ? checkmark.ToString() : "";
+                t.get_cell(3).text = row.Aktiv ? checkmark.ToString() : "";
+                t.get_cell(4).text = row.AusBrutto ? checkmark.ToString() : "";
+                t.get_cell(5).text = row.Vertraglich ? checkmark.ToString() : "";
 
-                if (row.E)
+                if (row.MitStueckpreis)
                 {
                     // For quantity-based entries this gives, for example, "15 x 6,90 €", while
                     // cell 7 holds the product of 103,50 €.
-                    t.get_cell(6).text = row.att + " x " + row.atu.toEuroString();
+                    t.get_cell(6).text = row.Menge + " x " + row.Einzelwert.toEuroString();
                 }
                 else
                 {
-                    t.get_cell(6).text = row.atu.toEuroString();
+                    t.get_cell(6).text = row.Einzelwert.toEuroString();
                 }
-                t.get_cell(7).text = row.atp.toEuroString();
+                t.get_cell(7).text = row.Betrag.toEuroString();
 
                 if (t.get_cell(1).text == "x")
                 {
@@ -174,21 +174,21 @@ namespace Reports
             t.get_cell(2).text = "Bausteine – Zuschüsse und Zulagen – gesamt:";
             t.get_cell(2).Width(17);
             t.get_cell(5).b_bottom(true);
-            // sum1 collects the amounts of active entries that have C set, and sum2 those without
-            // C. Inactive entries count toward neither.
+            // sum1 collects the amounts of active entries that have Vertraglich set, and sum2 those without
+            // Vertraglich. Inactive entries count toward neither.
             var sum1 = 0.0;
             var sum2 = 0.0;
             foreach (var item in l)
             {
-                if (item.A)
+                if (item.Aktiv)
                 {
-                    if (item.C)
+                    if (item.Vertraglich)
                     {
-                        sum1 += item.atp;
+                        sum1 += item.Betrag;
                     }
                     else
                     {
-                        sum2 += item.atp;
+                        sum2 += item.Betrag;
                     }
                 }
             }
@@ -201,9 +201,9 @@ namespace Reports
             t.row_height = 0;
             foreach (var item in l)
             {
-                if (item.A && item.C)
+                if (item.Aktiv && item.Vertraglich)
                 {
-                    a1(item);
+                    schreibeZeile(item);
                 }
             }
 
@@ -219,9 +219,9 @@ namespace Reports
             bold = false;
             foreach (var item in l)
             {
-                if (item.A && !item.C)
+                if (item.Aktiv && !item.Vertraglich)
                 {
-                    a1(item);
+                    schreibeZeile(item);
                 }
             }
 

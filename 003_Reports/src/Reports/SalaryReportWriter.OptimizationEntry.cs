@@ -8,41 +8,38 @@ namespace Reports
         private sealed class OptimizationEntry
         {
             /// <summary>The component is active.</summary>
-            public bool A;
+            public bool Aktiv;
             /// <summary>Paid out of gross pay (AusBrutto).</summary>
-            public bool B;
+            public bool AusBrutto;
             /// <summary>Belongs to the contractual "Zuschüsse und Zulagen" group rather than the voluntary one.</summary>
-            public bool C;
-            /// <summary>Shown with working days and kilometres (atr, ats).</summary>
-            public bool D;
-            /// <summary>Shown as pieces times unit price (att, atu).</summary>
-            public bool E;
+            public bool Vertraglich;
+            /// <summary>Shown with working days and kilometres (Arbeitstage, Entfernung).</summary>
+            public bool MitArbeitstagen;
+            /// <summary>Shown as pieces times unit price (Menge, Einzelwert).</summary>
+            public bool MitStueckpreis;
             /// <summary>Whole euro amounts are printed without ",00".</summary>
-            public bool F;
+            public bool OhneCent;
             /// <summary>Monthly amount.</summary>
-            public double atp;
+            public double Betrag;
             /// <summary>Working days.</summary>
-            public int atr;
+            public int Arbeitstage;
             /// <summary>Distance in kilometres.</summary>
-            public int ats;
+            public int Entfernung;
             /// <summary>Number of pieces.</summary>
-            public int att;
+            public int Menge;
             /// <summary>Unit value; the amount itself unless a unit price is given.</summary>
-            public double atu;
+            public double Einzelwert;
             public string Beschreibung;
 
             public OptimizationEntry(bool aktiv, bool vertraglich, bool ausBrutto, double betrag, string beschreibung)
             {
-                A = aktiv;
-                C = vertraglich;
-                B = ausBrutto;
-                atp = betrag;
-                atu = betrag;
+                Aktiv = aktiv;
+                Vertraglich = vertraglich;
+                AusBrutto = ausBrutto;
+                Betrag = betrag;
+                Einzelwert = betrag;
                 Beschreibung = beschreibung;
             }
-
-            /// <summary>The label (second name of Beschreibung).</summary>
-            public string atq => Beschreibung;
         }
     }
 }
