@@ -356,15 +356,15 @@ namespace Reports
 				1.75
 			}, new XPoint(2.450000047683716, top - 0.25), this.pdfWrapper.GetGFXLast(), 10.3, "", false);
 			tableNeu_NEU.add_row();
-			// Both operands of the OR test the same field, so this block depends only on za and on
-			// A being non-zero.
-			if (surplus.za && (surplus.A != 0.0 || surplus.A != 0.0))
+			// Both operands of the OR test the same field, so this block depends only on ZeigeAltersvorsorgeHinweis and on
+			// NettoVerzicht being non-zero.
+			if (surplus.ZeigeAltersvorsorgeHinweis && (surplus.NettoVerzicht != 0.0 || surplus.NettoVerzicht != 0.0))
 			{
 				tableNeu_NEU.add_row();
-				// A positive A means net pay given up; a negative A means a net surplus. The
+				// A positive NettoVerzicht means net pay given up; a negative one means a net surplus. The
 				// amount is shown as an absolute value because the wording already carries the
 				// sign.
-				if (surplus.A > 0.0)
+				if (surplus.NettoVerzicht > 0.0)
 				{
 					tableNeu_NEU.get_cell(1).text = "Durch einen Netto-Verzicht von";
 				}
@@ -372,20 +372,20 @@ namespace Reports
 				{
 					tableNeu_NEU.get_cell(1).text = "Bei einem Netto-Überschuss von";
 				}
-				tableNeu_NEU.get_cell(2).text = Math.Abs(surplus.A).toEuroString(0, false);
+				tableNeu_NEU.get_cell(2).text = Math.Abs(surplus.NettoVerzicht).toEuroString(0, false);
 				tableNeu_NEU.add_row();
 				tableNeu_NEU.get_cell(1).text = "stehen Ihnen";
-				tableNeu_NEU.get_cell(2).text = surplus.B.toEuroString(0, false);
+				tableNeu_NEU.get_cell(2).text = surplus.Altersvorsorgebetrag.toEuroString(0, false);
 				tableNeu_NEU.add_row();
 				tableNeu_NEU.get_cell(1).text = "für den Aufbau Ihrer Altersvorsorge\r\nzur Verfügung.";
 			}
-			// The voucher line is independent of the retirement note and appears whenever C is
+			// The voucher line is independent of the retirement note and appears whenever Sachbezuege is
 			// non-zero.
-			if (surplus.C != 0.0)
+			if (surplus.Sachbezuege != 0.0)
 			{
 				tableNeu_NEU.add_row();
 				tableNeu_NEU.get_cell(1).text = "zusätzlich zum u. g. Auszahlungs-\r\nbetrag erhalten Sie Sachbezüge/Gutscheine im Wert von";
-				tableNeu_NEU.get_cell(2).text = surplus.C.toEuroString(0, false);
+				tableNeu_NEU.get_cell(2).text = surplus.Sachbezuege.toEuroString(0, false);
 			}
 			if (draw)
 			{

@@ -8,13 +8,13 @@ namespace Reports
         internal sealed class NetSurplusInfo
         {
             /// <summary>The retirement note is shown.</summary>
-            public bool za;
+            public bool ZeigeAltersvorsorgeHinweis;
             /// <summary>Net pay given up (positive) or net surplus (negative).</summary>
-            public double A;
+            public double NettoVerzicht;
             /// <summary>Amount available for the retirement provision.</summary>
-            public double B;
+            public double Altersvorsorgebetrag;
             /// <summary>Value of the vouchers and benefits in kind paid on top.</summary>
-            public double C;
+            public double Sachbezuege;
         }
     }
 }
