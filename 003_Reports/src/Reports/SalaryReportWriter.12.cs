@@ -178,11 +178,11 @@ namespace Reports
             {
                 if (costRows[outer].DieBezeichnung == costRows[inner].DieBezeichnung)
                 {
-                    costRows[inner].Dies0 += costRows[outer].Dies0;
-                    costRows[inner].Dies1 += costRows[outer].Dies1;
-                    costRows[inner].Dies2 += costRows[outer].Dies2;
-                    costRows[inner].Dies3 += costRows[outer].Dies3;
-                    costRows[inner].Dies4 += costRows[outer].Dies4;
+                    costRows[inner].v0 += costRows[outer].v0;
+                    costRows[inner].v1 += costRows[outer].v1;
+                    costRows[inner].v2 += costRows[outer].v2;
+                    costRows[inner].v3 += costRows[outer].v3;
+                    costRows[inner].v4 += costRows[outer].v4;
                     costRows.RemoveAt(outer);
                     break;
                 }
