@@ -28,7 +28,7 @@ namespace Finanzplaner.PDFGenerator
                     {
                         // The child enum values are assumed to be consecutive from Kind1, so the
                         // third child (index 2) maps to Kind1 + 2.
-                        betroffenePersonen.Add(ePerson3P_VI.Kind1 + (int)kindIndex);
+                        betroffenePersonen.Add(ePerson3P_VI.Kind1 + kindIndex);
                     }
                 }
                 // The index grows for every child, even ones skipped above, so Kind1 + kindIndex

@@ -59,8 +59,7 @@ namespace Finanzplaner.PDFGenerator
                     {
                         AddChildPerson(i, list);
                     }
-                    int num = i;
-                    i = num + 1;
+                    i++;
                 }
             }
             return list;
@@ -71,7 +70,7 @@ namespace Finanzplaner.PDFGenerator
             List<(string, string)> list = new List<(string, string)>();
             if (goal.Zielkapital.HasValue)
             {
-                list.Add(("Investitionsbetrag", ((double)goal.Zielkapital.Value).toEuroStringOhneCents()));
+                list.Add(("Investitionsbetrag", goal.Zielkapital.Value.toEuroStringOhneCents()));
             }
             if (goal.ZielZeitpunkt.HasValue)
             {
@@ -98,7 +97,7 @@ namespace Finanzplaner.PDFGenerator
             // to the deposit below.
             if (investment.AktuellerWert.Value != 0)
             {
-                list.Add(("Wert", ((double)investment.AktuellerWert.Value).toEuroStringOhneCents()));
+                list.Add(("Wert", investment.AktuellerWert.Value.toEuroStringOhneCents()));
             }
             if (!string.IsNullOrWhiteSpace(investment.Institut))
             {
@@ -106,7 +105,7 @@ namespace Finanzplaner.PDFGenerator
             }
             if (investment.Einzahlung.Value != 0)
             {
-                list.Add(("Einzahlungsbetrag", ((double)investment.Einzahlung.Value).toEuroStringOhneCents()));
+                list.Add(("Einzahlungsbetrag", investment.Einzahlung.Value.toEuroStringOhneCents()));
             }
             // The RdLight (pension gap) layout shows the payout side (start and amount) instead of the
             // payment mode.
@@ -124,7 +123,7 @@ namespace Finanzplaner.PDFGenerator
             {
                 // Unlike the other amounts this keeps cents and prints an explicit zero format,
                 // although zero payouts are already filtered out above.
-                list.Add(("Auszahlung", ((double)investment.Auszahlung.Value).toEuroString(eStringFormatZero.Zero, false)));
+                list.Add(("Auszahlung", investment.Auszahlung.Value.toEuroString(eStringFormatZero.Zero, false)));
             }
             return list;
         }
@@ -140,7 +139,7 @@ namespace Finanzplaner.PDFGenerator
             {
                 list.Add(("Kontoinhaber", PersonNamesOf(investment.Kontoinhaber)));
             }
-            _ = (double)investment.AktuellerWert.Value;
+            _ = investment.AktuellerWert.Value;
             if (!string.IsNullOrWhiteSpace(investment.Institut))
             {
                 list.Add(("Institut", investment.Institut));
@@ -150,7 +149,7 @@ namespace Finanzplaner.PDFGenerator
                 eZahlungsweise zahlweise = Zahlweise3pConverter.ToZahlweise(investment.Zahlweise, eZahlungsweise.Monat);
                 list.Add(("Zahlweise", ZahlungsweiseConverter.Convert(zahlweise)));
             }
-            double num = (double)investment.Einzahlung.Value;
+            double num = investment.Einzahlung.Value;
             if (num != 0.0)
             {
                 list.Add(("Einzahlungsbetrag", num.toEuroStringOhneCents()));
@@ -171,12 +170,12 @@ namespace Finanzplaner.PDFGenerator
             }
             // The contribution is shown only outside VERSORGUNGSLUECKE and only when it is not
             // zero; the pension amount is shown only inside that mode.
-            double num = (double)pension.Beitrag.Value;
+            double num = pension.Beitrag.Value;
             if (num != 0.0 && printMode != ePrintMode.RdLight)
             {
                 list.Add(("Beitrag", num.toEuroStringOhneCents()));
             }
-            _ = (double)pension.AktuellerWert.Value;
+            _ = pension.AktuellerWert.Value;
             if (!string.IsNullOrWhiteSpace(pension.Gesellschaft))
             {
                 list.Add(("Gesellschaft", pension.Gesellschaft));
@@ -214,7 +213,7 @@ namespace Finanzplaner.PDFGenerator
             }
             if (printMode == ePrintMode.RdLight && pension.Rente.HasValue)
             {
-                double num2 = (double)pension.Rente.Value;
+                double num2 = pension.Rente.Value;
                 if (num2 != 0.0)
                 {
                     list.Add(("Rente", num2.toEuroStringOhneCents()));
@@ -256,14 +255,14 @@ namespace Finanzplaner.PDFGenerator
 			{
 				("Kontoinhaber", PersonNamesOf(Person3pConverter.ListFromZuordnung(provision.Zuordnung)))
 			};
-            double num = (double)provision.Rueckkaufswert;
+            double num = provision.Rueckkaufswert;
             list.Add(("Wert", num.toEuroStringOhneCents()));
             list.Add(("Institut", provision.Gesellschaft));
             if (printMode != ePrintMode.RdLight)
             {
                 list.Add(("Zahlweise", ZahlungsweiseConverter.Convert(provision.ZahlungsstromEinzahlungsphase.Zahlungsweise)));
             }
-            num = (double)provision.ZahlungsstromEinzahlungsphase.Betrag;
+            num = provision.ZahlungsstromEinzahlungsphase.Betrag;
             if (num != 0.0 && printMode != ePrintMode.RdLight)
             {
                 list.Add(("Einzahlungsbetrag", num.toEuroStringOhneCents()));
@@ -278,13 +277,13 @@ namespace Finanzplaner.PDFGenerator
         {
             List<(string, string)> list = new List<(string, string)>();
             list.Add(("Kontoinhaber", PersonNamesOf(Person3pConverter.ListFromZuordnung(participation.Zuordnung))));
-            double num = (double)participation.Wert;
+            double num = participation.Wert;
             list.Add(("aktueller Wert", num.toEuroStringOhneCents()));
             if (printMode != ePrintMode.RdLight)
             {
                 list.Add(("Zahlweise", ZahlungsweiseConverter.Convert(participation.Beitraege.Zahlungsweise)));
             }
-            num = (double)participation.Beitraege.Betrag;
+            num = participation.Beitraege.Betrag;
             list.Add(("Einzahlungsbetrag", num.toEuroStringOhneCents()));
             return list;
         }
@@ -296,9 +295,9 @@ namespace Finanzplaner.PDFGenerator
         private List<(string, string)> LoanRows(Finanzplaner.Finanzierungsrechner.Finanzierungsrechner calculator, eDarlehenTyp loanType)
         {
             List<(string, string)> list = new List<(string, string)>();
-            double num = (double)calculator.Ergebnis.GetRestschuld(new Allgemein.Date(System.DateTime.Now));
+            double num = calculator.Ergebnis.GetRestschuld(new Allgemein.Date(System.DateTime.Now));
             string item = ZahlungsweiseConverter.Convert(calculator.Eingaben.Zahlungsweise_Annuitaet);
-            num = (double)calculator.Eingaben.Annuitaet;
+            num = calculator.Eingaben.Annuitaet;
             if (num != 0.0)
             {
                 list.Add(("Annuität", num.toEuroStringOhneCents() + " (" + item + ")"));
