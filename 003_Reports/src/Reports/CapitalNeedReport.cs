@@ -292,7 +292,7 @@ namespace Reports
                     // variant-name row. Cell 3 is widened and shifted left with its inner borders
                     // removed, so the label visually spans the first three columns. Callers then
                     // overwrite the text of cell 3.
-                    Action a = new Action(    
+                    Action neueZeile = new Action(    
                                 () =>
                     {
                         sens_t.add_row();
@@ -317,7 +317,7 @@ namespace Reports
                     if (include_line(list_abschlusskosten))
                     {
                         List<int> list_abschlusskosten_verteilung = new List<int>() { eigaben.Details1.Kosten.AbschkusskostenEuroDauer, eigaben.Details2.Kosten.AbschkusskostenEuroDauer, eigaben.Details3.Kosten.AbschkusskostenEuroDauer, eigaben.Details4.Kosten.AbschkusskostenEuroDauer, eigaben.Details5.Kosten.AbschkusskostenEuroDauer };
-                        a();
+                        neueZeile();
                         sens_t.get_cell(3).text = "Abschlusskosten in Euro / Verteilung auf:";
                         // Variant i (0 to 4) maps to table column j (4 to 8). A variant whose
                         // value is zero leaves its cell blank instead of printing a zero.
@@ -335,7 +335,7 @@ namespace Reports
                     if (include_line(list_abschlusskosten))
                     {
                         List<int> list_abschlusskosten_verteilung = new List<int>() { eigaben.Details1.Kosten.AbschkusskostenDauer, eigaben.Details2.Kosten.AbschkusskostenDauer, eigaben.Details3.Kosten.AbschkusskostenDauer, eigaben.Details4.Kosten.AbschkusskostenDauer, eigaben.Details5.Kosten.AbschkusskostenDauer };
-                        a();
+                        neueZeile();
                         sens_t.get_cell(3).text = "Abschlusskosten Beitragssumme (alpha-Kosten) / Verteilung auf:";
                         for (int i = 0, j = 4; j <= 8; j++, i++)
                         {
@@ -350,7 +350,7 @@ namespace Reports
                     list_abschlusskosten2 = new List<double>() { eigaben.Details1.Kosten.VerwaltungskostenSparrate, eigaben.Details2.Kosten.VerwaltungskostenSparrate, eigaben.Details3.Kosten.VerwaltungskostenSparrate, eigaben.Details4.Kosten.VerwaltungskostenSparrate, eigaben.Details5.Kosten.VerwaltungskostenSparrate };
                     if (include_line(list_abschlusskosten) || include_line(list_abschlusskosten2))
                     {
-                        a();
+                        neueZeile();
                         sens_t.get_cell(3).text = "Verwaltungskosten Anfangskapital / Sparrate (beta-Kosten):";
                         for (int i = 0, j = 4; j <= 8; j++, i++)
                         {
@@ -364,7 +364,7 @@ namespace Reports
                     list_abschlusskosten = new List<double>() { eigaben.Details1.Kosten.KostenAufGebildetesKapital, eigaben.Details2.Kosten.KostenAufGebildetesKapital, eigaben.Details3.Kosten.KostenAufGebildetesKapital, eigaben.Details4.Kosten.KostenAufGebildetesKapital, eigaben.Details5.Kosten.KostenAufGebildetesKapital };
                     if (include_line(list_abschlusskosten))
                     {
-                        a();
+                        neueZeile();
                         sens_t.get_cell(3).text = "Kosten vom gebildeten Kapital (gamma-Kosten) p. a.:";
                         for (int i = 0, j = 4; j <= 8; j++, i++)
                         {
@@ -378,7 +378,7 @@ namespace Reports
                     list_abschlusskosten = new List<double>() { eigaben.Details1.Kosten.Fixkosten, eigaben.Details2.Kosten.Fixkosten, eigaben.Details3.Kosten.Fixkosten, eigaben.Details4.Kosten.Fixkosten, eigaben.Details5.Kosten.Fixkosten };
                     if (include_line(list_abschlusskosten))
                     {
-                        a();
+                        neueZeile();
                         sens_t.get_cell(3).text = "Fixkosten / Stückkosten pro Jahr (K-Kosten):";
                         for (int i = 0, j = 4; j <= 8; j++, i++)
                         {
@@ -393,7 +393,7 @@ namespace Reports
                     list_abschlusskosten2 = new List<double>() { eigaben.Details1.Kosten.AusgabekostenSpar, eigaben.Details2.Kosten.AusgabekostenSpar, eigaben.Details3.Kosten.AusgabekostenSpar, eigaben.Details4.Kosten.AusgabekostenSpar, eigaben.Details5.Kosten.AusgabekostenSpar };
                     if (include_line(list_abschlusskosten) || include_line(list_abschlusskosten2))
                     {
-                        a();
+                        neueZeile();
                         sens_t.get_cell(3).text = "Ausgabeaufschlag (Agio) auf Einmalanlage / Sparrate:";
                         for (int i = 0, j = 4; j <= 8; j++, i++)
                         {
@@ -405,7 +405,7 @@ namespace Reports
                     list_abschlusskosten = new List<double>() { eigaben.Details1.Kosten.TER, eigaben.Details2.Kosten.TER, eigaben.Details3.Kosten.TER, eigaben.Details4.Kosten.TER, eigaben.Details5.Kosten.TER };
                     if (include_line(list_abschlusskosten))
                     {
-                        a();
+                        neueZeile();
                         sens_t.get_cell(3).text = "TER (Management- und Depotgebühren) p. a.:";
                         for (int i = 0, j = 4; j <= 8; j++, i++)
                         {
@@ -419,7 +419,7 @@ namespace Reports
                     list_abschlusskosten = new List<double>() { eigaben.Details1.Kosten.SonstigeKosten, eigaben.Details2.Kosten.SonstigeKosten, eigaben.Details3.Kosten.SonstigeKosten, eigaben.Details4.Kosten.SonstigeKosten, eigaben.Details5.Kosten.SonstigeKosten };
                     if (include_line(list_abschlusskosten))
                     {
-                        a();
+                        neueZeile();
                         sens_t.get_cell(3).text = "Sonstige Kosten (Transaktionskosten, Market Impact Kosten, Performancegebühren) p. a.:";
                         for (int i = 0, j = 4; j <= 8; j++, i++)
                         {
@@ -455,7 +455,7 @@ namespace Reports
 
                     // The variant names follow the cost rows so that the names sit directly above
                     // the tax and return rows that belong to them.
-                    a();
+                    neueZeile();
 
                     sens_t.get_cell(4).text = ergebnisse.Details1.Bezeichnung;
                     sens_t.get_cell(5).text = ergebnisse.Details2.Bezeichnung;
