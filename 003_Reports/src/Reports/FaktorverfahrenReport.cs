@@ -13,23 +13,23 @@ using DrawingWrapper;
 
 namespace Reports {
     internal sealed class FaktorverfahrenReport {
-        cPDFWrapper_NEU_Derived fc;
-        Fall famBL;
-        double fd = 0;
-        Options ante;
-        Einstellungen bif;
+        cPDFWrapper_NEU_Derived pdf;
+        Fall fall;
+        double currentY = 0;
+        Options optionen;
+        Einstellungen einstellungen;
         Finanzplaner.Rechner.Faktorverfahren helper;
 
         internal FaktorverfahrenReport(Finanzplaner.Data.Daten daten, Finanzplaner.Data.Einstellungen _Einstellungen) {
-            bif = _Einstellungen;
-            fc = new cPDFWrapper_NEU_Derived(bif.Optionen, PrintHelpers.getResourcesAssembly());
-            fc.PreparePDF("Musterberatung GmbH", "Faktorverfahren");
-            famBL = daten.Fall;
+            einstellungen = _Einstellungen;
+            pdf = new cPDFWrapper_NEU_Derived(einstellungen.Optionen, PrintHelpers.getResourcesAssembly());
+            pdf.PreparePDF("Musterberatung GmbH", "Faktorverfahren");
+            fall = daten.Fall;
             // Berechnen must run before any report section reads helper.Ergebnis; every table
             // below reads only the precomputed result.
-            helper = new Finanzplaner.Rechner.Faktorverfahren(famBL);
+            helper = new Finanzplaner.Rechner.Faktorverfahren(fall);
             helper.Berechnen();
-            ante = _Einstellungen.Optionen;
+            optionen = _Einstellungen.Optionen;
         }
 
 
@@ -47,11 +47,11 @@ namespace Reports {
 
        
         internal DrawingWrapper.DWrapper BuildDocument(bool print_deckblatt = true, bool print_stammdaten = true, bool print_lstv = true, bool print_faktor = true, bool print_erlaeuterung = true, bool print_note = true) {
-            this.fd = PdfConstants.distance_border_top;
+            this.currentY = PdfConstants.distance_border_top;
 
             // A page must exist before any table is built, because every table draws on
-            // fc.GetGFXLast(), the graphics of the last page.
-            fc.AddPage();
+            // pdf.GetGFXLast(), the graphics of the last page.
+            pdf.AddPage();
             HeaderFooterCoverInfo hfci;
 
             if (print_stammdaten) {
@@ -74,10 +74,10 @@ namespace Reports {
                 printoption.print_gp                              = false;
                 printoption.print_erm_zve                         = false;
 
-                var id = new MasterDataPrinter();
+                var stammdatenDrucker = new MasterDataPrinter();
                 // The master-data printer returns the new vertical position, which the following
                 // sections continue from.
-                fd = id.fill_page(famBL, bif, fc, PdfConstants.distance_border_top, printoption, null);
+                currentY = stammdatenDrucker.fill_page(fall, einstellungen, pdf, PdfConstants.distance_border_top, printoption, null);
 
             }
 
@@ -86,24 +86,24 @@ namespace Reports {
             if (helper.Ergebnis.ZeigeErgebnis == eVisibility.Visible) {
                 // print "Ermittlung des Faktors" and "Nettovergleich"
                 if (print_faktor) {
-                    // The returned position replaces fd; page breaks inside the call may already
+                    // The returned position replaces currentY; page breaks inside the call may already
                     // have reset it to the top border.
-                    fd = ErmittlungUndNettovergleichDraw(drawImmediatly: true);
+                    currentY = ErmittlungUndNettovergleichDraw(drawImmediatly: true);
                 }
 
                 // print "Lohnsteuervergleich" (on the next page if it does not fit)
                 if (print_lstv) {
                     // Measure first, then draw: the call with drawImmediatly false only lays the
-                    // table out at the current fd and returns its height. If the table would reach
-                    // past the bottom border, a new page is started and fd is reset to the top
+                    // table out at the current currentY and returns its height. If the table would reach
+                    // past the bottom border, a new page is started and currentY is reset to the top
                     // border before the real draw.
-                    if (this.fd + LohnsteuervergleichTabelleDraw(drawImmediatly: false) > PdfConstants.page_height - PdfConstants.distance_border_bottom) {
-                        this.fc.AddPage();
-                        this.fd = PdfConstants.distance_border_top;
+                    if (this.currentY + LohnsteuervergleichTabelleDraw(drawImmediatly: false) > PdfConstants.page_height - PdfConstants.distance_border_bottom) {
+                        this.pdf.AddPage();
+                        this.currentY = PdfConstants.distance_border_top;
                     }
-                    // The table is built a second time here, now at the possibly reset fd. fd then
+                    // The table is built a second time here, now at the possibly reset currentY. currentY then
                     // moves past its height plus the fixed gap between tables.
-                    this.fd += this.LohnsteuervergleichTabelleDraw(drawImmediatly: true) + PdfConstants.distance_between_tables;
+                    this.currentY += this.LohnsteuervergleichTabelleDraw(drawImmediatly: true) + PdfConstants.distance_between_tables;
                 }
 
             }
@@ -112,8 +112,8 @@ namespace Reports {
             if (print_note) {
                 // Notes are drawn only when there is text, so an empty note field adds no heading
                 // and no height.
-                if (NotesTableLayout.HasText(famBL.NotizenFaktorverfahren)) {
-                    fd = NotesTableLayout.DrawNotes(famBL.NotizenFaktorverfahren, fd, fc, bif, false, Assignment.keine, "Notizen", null);
+                if (NotesTableLayout.HasText(fall.NotizenFaktorverfahren)) {
+                    currentY = NotesTableLayout.DrawNotes(fall.NotizenFaktorverfahren, currentY, pdf, einstellungen, false, Assignment.keine, "Notizen", null);
                 }
             }
 
@@ -121,23 +121,23 @@ namespace Reports {
             if (print_erlaeuterung) {
                 // Each explanatory table is checked on its own, so a page break can fall between
                 // the explanation, the advantages and the note.
-                if (fd + FaktorverfahrenDraw(drawImmediatly: false) > PdfConstants.page_height - PdfConstants.distance_border_bottom) {
-                    this.fc.AddPage();
-                    this.fd = PdfConstants.distance_border_top;
+                if (currentY + FaktorverfahrenDraw(drawImmediatly: false) > PdfConstants.page_height - PdfConstants.distance_border_bottom) {
+                    this.pdf.AddPage();
+                    this.currentY = PdfConstants.distance_border_top;
                 }
-                this.fd += this.FaktorverfahrenDraw(drawImmediatly: true) + PdfConstants.distance_between_tables;
+                this.currentY += this.FaktorverfahrenDraw(drawImmediatly: true) + PdfConstants.distance_between_tables;
 
-                if (fd + VorteileDFaktorverfahrenDraw(drawImmediatly: false) > PdfConstants.page_height - PdfConstants.distance_border_bottom) {
-                    this.fc.AddPage();
-                    this.fd = PdfConstants.distance_border_top;
+                if (currentY + VorteileDFaktorverfahrenDraw(drawImmediatly: false) > PdfConstants.page_height - PdfConstants.distance_border_bottom) {
+                    this.pdf.AddPage();
+                    this.currentY = PdfConstants.distance_border_top;
                 }
-                this.fd += this.VorteileDFaktorverfahrenDraw(drawImmediatly: true) + PdfConstants.distance_between_tables;
+                this.currentY += this.VorteileDFaktorverfahrenDraw(drawImmediatly: true) + PdfConstants.distance_between_tables;
 
-                if (fd + WichtigerHinweisTabelleDraw(drawImmediatly: false) > PdfConstants.page_height - PdfConstants.distance_border_bottom) {
-                    this.fc.AddPage();
-                    this.fd = PdfConstants.distance_border_top;
+                if (currentY + WichtigerHinweisTabelleDraw(drawImmediatly: false) > PdfConstants.page_height - PdfConstants.distance_border_bottom) {
+                    this.pdf.AddPage();
+                    this.currentY = PdfConstants.distance_border_top;
                 }
-                this.fd += this.WichtigerHinweisTabelleDraw(drawImmediatly: true) + PdfConstants.distance_between_tables;
+                this.currentY += this.WichtigerHinweisTabelleDraw(drawImmediatly: true) + PdfConstants.distance_between_tables;
             }
 
 
@@ -145,17 +145,17 @@ namespace Reports {
             // they can cover every page that was added.
             hfci = new HeaderFooterCoverInfo(print_deckblatt, "Faktorverfahren");
             
-            fc.CreateHeaderFooterCoverpage(bif, famBL, hfci);
+            pdf.CreateHeaderFooterCoverpage(einstellungen, fall, hfci);
 
-            return fc.getDrawingWrapper();
+            return pdf.getDrawingWrapper();
         }
 
         /// <summary>
         /// Die Tabelle "Das Faktorverfahren" draw, gibt benötigte höhe zurück
         /// </summary>
         double FaktorverfahrenDraw(bool drawImmediatly = true) {
-            var tab = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(bif.Optionen), new List<double> { PdfConstants.table_width }, new XPoint(PdfConstants.distance_border_left, this.fd),
-                                fc.GetGFXLast(), PdfConstants.table_width,
+            var tab = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double> { PdfConstants.table_width }, new XPoint(PdfConstants.distance_border_left, this.currentY),
+                                pdf.GetGFXLast(), PdfConstants.table_width,
                                 "Das Faktorverfahren", false);
             //***********************************************************************
             //              Zeile "Das Faktorverfahren" "Erklärung"
@@ -170,7 +170,7 @@ namespace Reports {
             tab._draw_border = true;
             tab._draw_border_caption_blue = false;
             tab._draw_border_only_caption = true;
-            if (drawImmediatly) tab.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(bif.Optionen), true);
+            if (drawImmediatly) tab.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), true);
             return tab.GetHeight();
         }
 
@@ -179,13 +179,13 @@ namespace Reports {
         ///</summary>
         double VorteileDFaktorverfahrenDraw(bool drawImmediatly = true) {
             // Tabelle  "Vorteile des Faktorverfahrens" __________________________
-            var tab = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(bif.Optionen), new List<double> { .5, 15.7 }, new XPoint(PdfConstants.distance_border_left, this.fd),
-                                          fc.GetGFXLast(), PdfConstants.table_width,
+            var tab = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double> { .5, 15.7 }, new XPoint(PdfConstants.distance_border_left, this.currentY),
+                                          pdf.GetGFXLast(), PdfConstants.table_width,
                                           "Vorteile des Faktorverfahrens", false);
             // Zeile "Vorteile des Faktorverfahrens: überschrift"
             if (drawImmediatly) { 
                 // Outline entry only on the drawing pass; measuring must not create a bookmark.
-                fc.add_outline(tab.headline);
+                pdf.add_outline(tab.headline);
             }
             //***********************************************************************
             //              Zeile "Vorteile des Faktorverfahrens : 1.Vorteil"
@@ -215,7 +215,7 @@ namespace Reports {
             tab._draw_border = true;
             tab._draw_border_caption_blue = false;
             tab._draw_border_only_caption = true;
-            if (drawImmediatly) tab.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(bif.Optionen), true);
+            if (drawImmediatly) tab.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), true);
             return tab.GetHeight();
         }
         ///<summary>
@@ -223,12 +223,12 @@ namespace Reports {
         /// gibt benötigte höhe zurück
         ///</summary>
         double WichtigerHinweisTabelleDraw(bool drawImmediatly = true) {
-            var tab = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(bif.Optionen), new List<double> { .5, 15.7 }, new XPoint(PdfConstants.distance_border_left, this.fd),
-                                          fc.GetGFXLast(), PdfConstants.table_width,
+            var tab = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double> { .5, 15.7 }, new XPoint(PdfConstants.distance_border_left, this.currentY),
+                                          pdf.GetGFXLast(), PdfConstants.table_width,
                                           "Wichtiger Hinweis", false);
             if (drawImmediatly) {
                 // Outline entry only on the drawing pass; measuring must not create a bookmark.
-                fc.add_outline(tab.headline);
+                pdf.add_outline(tab.headline);
             }
             tab.add_row();
             // A single full-width cell of width 16 spans both columns.
@@ -237,7 +237,7 @@ namespace Reports {
             tab._draw_border = true;
             tab._draw_border_caption_blue = false;
             tab._draw_border_only_caption = true;
-            if (drawImmediatly) tab.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(bif.Optionen), true);
+            if (drawImmediatly) tab.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), true);
             return tab.GetHeight();
         }
         ///<summary>
@@ -249,15 +249,15 @@ namespace Reports {
             // 7.071) and each value column one share (about 2.357). Together they add up to 16.5.
             double column_width    = 16.5 / 7;
             double column_width_x3 = column_width * 3;
-            var tab = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(bif.Optionen),
+            var tab = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen),
                                        new List<double> { column_width_x3, column_width, column_width, column_width, column_width }, 
-                                       new XPoint(PdfConstants.distance_border_left, this.fd),
-                                          fc.GetGFXLast(), PdfConstants.table_width,
+                                       new XPoint(PdfConstants.distance_border_left, this.currentY),
+                                          pdf.GetGFXLast(), PdfConstants.table_width,
                                           "Lohnsteuervergleich", false);
             if (drawImmediatly) {
                 // Outline entries are added only on the drawing pass, so the measuring pass leaves
                 // no extra bookmark in the document.
-                var outline = fc.add_outline(tab.headline);
+                var outline = pdf.add_outline(tab.headline);
             }
             //***********************************************************************
             //      Tabelle ... Zeile "Lohnsteuervergleich"
@@ -270,12 +270,12 @@ namespace Reports {
             //***********************************************************************
             //      Tabelle ... Zeile "Geschätzte Jahres-Einkommensteuer (ESt) nach Splittingtabelle" "Kunde" "Partner" "Summe"
             tab.add_row();
-            tab.get_cell(1).text = "Geschätzte Jahres-EInkommensteuer (EkSt) nach Splittingtabelle " + famBL.Prognosedatum.Year.ToString();
+            tab.get_cell(1).text = "Geschätzte Jahres-EInkommensteuer (EkSt) nach Splittingtabelle " + fall.Prognosedatum.Year.ToString();
             tab.get_cell(4).text = helper.Ergebnis.EKsT_nach_Splittingtabelle.toEuroString();
             // The splitting-table tax is the reference value, so it has no difference of its own.
             tab.get_cell(5).text = "-";
             // Alternate rows get the background colour that matches the chosen theme.
-            tab.row.BgColor(bif.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor);
+            tab.row.BgColor(einstellungen.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor);
             //***********************************************************************
             //      Tabelle ... Zeile "Steuerklasse III / V" "Kunde" "Partner" "Summe"
             tab.add_row();
@@ -292,7 +292,7 @@ namespace Reports {
             tab.get_cell(3).text = helper.Ergebnis.Partner.Steuern_Stkl4_ohne_Faktor.toEuroString();
             tab.get_cell(4).text = helper.Ergebnis.Summe.Steuern_Stkl4_ohne_Faktor.toEuroString();
             tab.get_cell(5).text = helper.Ergebnis.Differenz.Steuern_Stkl4_ohne_Faktor.toEuroString();
-            tab.row.BgColor(bif.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor);
+            tab.row.BgColor(einstellungen.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor);
             //***********************************************************************
             //      Tabelle ... Zeile "Steuerklasse V / III" "Kunde" "Partner" "Summe"
             tab.add_row();
@@ -309,7 +309,7 @@ namespace Reports {
             tab.get_cell(3).text = helper.Ergebnis.Partner.Steuern_Stkl4_mit_Faktor.toEuroString();
             tab.get_cell(4).text = helper.Ergebnis.Summe.Steuern_Stkl4_mit_Faktor.toEuroString();
             tab.get_cell(5).text = helper.Ergebnis.Differenz.Steuern_Stkl4_mit_Faktor.toEuroString();
-            tab.row.BgColor(bif.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor);
+            tab.row.BgColor(einstellungen.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor);
             //***********************************************************************
             //      Tabelle Zeile "Entscheidung ?" ""  ""  ""  ""
             tab.add_row();
@@ -327,32 +327,32 @@ namespace Reports {
             tab._draw_border_only_caption = true;
             // Negative amounts are coloured red. This must happen before Draw, otherwise the
             // colour does not reach the output.
-            fc.RedIfNeg(tab.all);
+            pdf.RedIfNeg(tab.all);
             tab.all.VAlign(VAlignment.BOTTOM);
-            if (drawImmediatly) tab.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(bif.Optionen), true);
+            if (drawImmediatly) tab.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), true);
 
             return tab.GetHeight();
         }
 
         /// <summary>
-        /// Builds the table "Ermittlung des Faktors" at the current fd and returns its height,
+        /// Builds the table "Ermittlung des Faktors" at the current currentY and returns its height,
         /// drawing it only if drawImmediatly is set.
         /// </summary>
         double ErmittlungFaktorDraw(bool drawImmediatly = true) {
             double column_width    = 16.5 / 7;
             double column_width_x3 = column_width * 3;
-            // fs starts at zero, so the table sits at fd and the return value equals the table
+            // fs starts at zero, so the table sits at currentY and the return value equals the table
             // height.
             double fs = 0;
             //Tabelle __________________
             //      Tabelle ... Zeile "Ermittlung des Faktors"
-            var tab = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(bif.Optionen),
-                                       new List<double> { column_width_x3, column_width, column_width, column_width, column_width }, new XPoint(PdfConstants.distance_border_left, this.fd + fs),
-                                                   fc.GetGFXLast(), PdfConstants.table_width,
+            var tab = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen),
+                                       new List<double> { column_width_x3, column_width, column_width, column_width, column_width }, new XPoint(PdfConstants.distance_border_left, this.currentY + fs),
+                                                   pdf.GetGFXLast(), PdfConstants.table_width,
                                                    "Ermittlung des Faktors", false);
             if (drawImmediatly) {
                 // Outline entry only on the drawing pass; measuring must not create a bookmark.
-                fc.add_outline(tab.headline);
+                pdf.add_outline(tab.headline);
             }
             tab.add_row();
             tab.get_cell(2).text = "Kunde";
@@ -362,9 +362,9 @@ namespace Reports {
             tab.row.Font(PdfConstants.not_so_small_font_bold).VAlign(VAlignment.BOTTOM).Set_Border_TB();
 
             tab.add_row();
-            tab.get_cell(1).text = "Geschätzte Jahres-Einkommensteuer (EkSt) nach Splittingtabelle " + famBL.Prognosedatum.Year.ToString() + "*";
+            tab.get_cell(1).text = "Geschätzte Jahres-Einkommensteuer (EkSt) nach Splittingtabelle " + fall.Prognosedatum.Year.ToString() + "*";
             tab.get_cell(4).text = helper.Ergebnis.EKsT_nach_Splittingtabelle.toEuroString();
-            tab.row.BgColor(bif.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor);
+            tab.row.BgColor(einstellungen.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor);
 
             tab.add_row();
             tab.get_cell(1).text = "Steuerklasse IV / IV (ohne Faktor)";
@@ -378,7 +378,7 @@ namespace Reports {
             // Shown with exactly three decimals, matching the row label, for example 0.9564 gives
             // "0.956".
             tab.get_cell(5).text = helper.Ergebnis.Faktor.ToString("0.000");
-            tab.row.BgColor(bif.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor);
+            tab.row.BgColor(einstellungen.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor);
 
             tab.add_row();
             // The label repeats the same three-decimal factor as the row above, so both rows
@@ -403,9 +403,9 @@ namespace Reports {
             tab._draw_border = true;
             tab._draw_border_caption_blue = false;
             tab._draw_border_only_caption = true;
-            fc.RedIfNeg(tab.all);
+            pdf.RedIfNeg(tab.all);
             tab.all.VAlign(VAlignment.BOTTOM);
-            if (drawImmediatly) tab.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(bif.Optionen), true);
+            if (drawImmediatly) tab.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), true);
             fs += tab.GetHeight();
             return fs;
         }
@@ -415,13 +415,13 @@ namespace Reports {
         double NettovergleichTabelleDraw(bool drawImmediatly = true) {
             double column_width    = 16.5 / 7;
             double column_width_x3 = column_width * 3;
-            var tab = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(bif.Optionen),
-                                       new List<double> { column_width_x3, column_width, column_width, column_width, column_width }, new XPoint(PdfConstants.distance_border_left, this.fd),
-                                                   fc.GetGFXLast(), PdfConstants.table_width,
+            var tab = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen),
+                                       new List<double> { column_width_x3, column_width, column_width, column_width, column_width }, new XPoint(PdfConstants.distance_border_left, this.currentY),
+                                                   pdf.GetGFXLast(), PdfConstants.table_width,
                                                    "Nettovergleich", false);
             if (drawImmediatly) {
                 // Outline entry only on the drawing pass; measuring must not create a bookmark.
-                fc.add_outline(tab.headline);
+                pdf.add_outline(tab.headline);
             }
             tab.add_row();
             tab.get_cell(2).text = "Kunde";
@@ -439,7 +439,7 @@ namespace Reports {
             tab.get_cell(4).text = helper.Ergebnis.Summe.Netto_aktuell.toEuroString();
             // The current net is the reference line, so it has no difference of its own.
             tab.get_cell(5).text = "-";
-            tab.row.BgColor(bif.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor);
+            tab.row.BgColor(einstellungen.Optionen.UseBlueTheme ? PdfConstants.oddRowColorBlueTheme : PdfConstants.oddRowColor);
 
             tab.add_row();
             tab.get_cell(1).text = "Steuerklasse IV / IV (mit Faktor " + helper.Ergebnis.Faktor.ToString("0.000") + ")";
@@ -461,9 +461,9 @@ namespace Reports {
             tab._draw_border_caption_blue = false;
             tab._draw_border_only_caption = true;
             tab._draw_border = true;
-            fc.RedIfNeg(tab.all);
+            pdf.RedIfNeg(tab.all);
             tab.all.VAlign(VAlignment.BOTTOM);
-            if (drawImmediatly) tab.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(bif.Optionen), true);
+            if (drawImmediatly) tab.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), true);
 
             return tab.GetHeight();
         }
@@ -474,22 +474,22 @@ namespace Reports {
         ///</summary>
         double ErmittlungUndNettovergleichDraw(bool drawImmediatly = true) {
             // Same measure-then-draw pattern as in BuildDocument. ErmittlungFaktorDraw places its
-            // table at this.fd, so the reset must happen before the drawing call.
-            if (fd + ErmittlungFaktorDraw(drawImmediatly: false) > PdfConstants.page_height - PdfConstants.distance_border_bottom) {
-                this.fc.AddPage();
-                this.fd = PdfConstants.distance_border_top;
+            // table at this.currentY, so the reset must happen before the drawing call.
+            if (currentY + ErmittlungFaktorDraw(drawImmediatly: false) > PdfConstants.page_height - PdfConstants.distance_border_bottom) {
+                this.pdf.AddPage();
+                this.currentY = PdfConstants.distance_border_top;
             }
-            // This method moves this.fd itself and also returns it. The caller's assignment of the
-            // return value to fd is therefore consistent with the field.
-            this.fd += this.ErmittlungFaktorDraw(drawImmediatly: true) + PdfConstants.distance_between_tables;
+            // This method moves this.currentY itself and also returns it. The caller's assignment of the
+            // return value to currentY is therefore consistent with the field.
+            this.currentY += this.ErmittlungFaktorDraw(drawImmediatly: true) + PdfConstants.distance_between_tables;
 
-            if (fd + NettovergleichTabelleDraw(drawImmediatly: false) > PdfConstants.page_height - PdfConstants.distance_border_bottom) {
-                this.fc.AddPage();
-                this.fd = PdfConstants.distance_border_top;
+            if (currentY + NettovergleichTabelleDraw(drawImmediatly: false) > PdfConstants.page_height - PdfConstants.distance_border_bottom) {
+                this.pdf.AddPage();
+                this.currentY = PdfConstants.distance_border_top;
             }
-            this.fd += this.NettovergleichTabelleDraw(drawImmediatly: true) + PdfConstants.distance_between_tables;
+            this.currentY += this.NettovergleichTabelleDraw(drawImmediatly: true) + PdfConstants.distance_between_tables;
             // The returned value already includes the trailing gap after "Nettovergleich".
-            return this.fd;
+            return this.currentY;
         }
 
     }
