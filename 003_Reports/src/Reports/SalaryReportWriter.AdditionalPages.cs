@@ -28,8 +28,8 @@ namespace Reports
 
             currentY = PdfConstants.distance_border_top;
 
-            var mtw = cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen);
-            var t = new TableNeu_NEU(mtw, new List<double> { 17.1 }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
+            var optionen = cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen);
+            var t = new TableNeu_NEU(optionen, new List<double> { 17.1 }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
             t.add_row();
             t.get_cell(1).HAlign(HAlignment.Center).Font(titleFont).text = "Ihre Meinung ist uns sehr wichtig";
             t.add_row();
@@ -48,16 +48,16 @@ namespace Reports
             t.add_row();
             t.get_cell(1).HAlign(HAlignment.Center).Font(TextFontItalic12).text = "Die Benotung bitte von 1 bis 5 vornehmen (1 = sehr gut / 5 = schlecht)";
 
-            t.Draw(mtw);
+            t.Draw(optionen);
 
             currentY += t.GetHeight();
 
-            t = new TableNeu_NEU(mtw, new List<double> { 3, 10 }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
+            t = new TableNeu_NEU(optionen, new List<double> { 3, 10 }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
             t.add_row();
             t.get_cell(1).HAlign(HAlignment.Left).Font(TextFontBold12).text = "Ihr Berater:";
             t.get_cell(2).HAlign(HAlignment.Left).Font(TextFontRegular12).text = settings.Optionen.EntgeldoptimierungsOptionen.Berater;
 
-            t.Draw(mtw);
+            t.Draw(optionen);
 
             currentY += t.GetHeight();
 
@@ -65,7 +65,7 @@ namespace Reports
             // the comment table below.
             var distribution = 4.2;
 
-            t = new TableNeu_NEU(mtw, new List<double> { distribution, distribution, distribution, distribution }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
+            t = new TableNeu_NEU(optionen, new List<double> { distribution, distribution, distribution, distribution }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
             t.add_row();
             t.get_cell(1).HAlign(HAlignment.Center).Font(TextFontBold11).text = "Fachlich-inhaltsliche Darstellung";
             t.get_cell(2).HAlign(HAlignment.Center).Font(TextFontBold11).text = "Verständliche Unterlagen";
@@ -85,7 +85,7 @@ namespace Reports
 
             t.all.borders(5);
 
-            t.Draw(mtw);
+            t.Draw(optionen);
 
             currentY += t.GetHeight();
 
@@ -101,7 +101,7 @@ namespace Reports
             // The box strip is drawn 1.8 above currentY, so it overlaps the bottom of the grading
             // table (the empty third row at height 1.1) and places the boxes under the "1 2 3 4 5"
             // labels.
-            t = new TableNeu_NEU(mtw, columns, new XPoint(PdfConstants.distance_border_left, currentY - 1.8), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
+            t = new TableNeu_NEU(optionen, columns, new XPoint(PdfConstants.distance_border_left, currentY - 1.8), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
             t.add_row();
             t.row.Padding(0);
 
@@ -115,9 +115,9 @@ namespace Reports
 
             // currentY is deliberately not advanced after the box strip, so the comment table that
             // follows starts at the same Y as the strip's reference point.
-            t.Draw(mtw);
+            t.Draw(optionen);
 
-            t = new TableNeu_NEU(mtw, new List<double> { 16.8 }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
+            t = new TableNeu_NEU(optionen, new List<double> { 16.8 }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
             t.add_row();
             t.get_cell(1).HAlign(HAlignment.Left).Font(TextFontRegular11).text = "Ihre Verbesserungsvorschläge / Bemerkungen / Anregungen:";
 
@@ -128,14 +128,14 @@ namespace Reports
 
                 var _ = t.get_cell(1).borders(5);
             }
-            t.Draw(mtw);
+            t.Draw(optionen);
 
             currentY += t.GetHeight();
 
             // The signature table is placed at a fixed Y of 25.8 rather than at currentY, so it
             // stays at the foot of the page however tall the content above is. The 4-wide middle
             // column separates the two signature lines.
-            t = new TableNeu_NEU(mtw, new List<double> { PdfConstants.table_width / 2 - 2, 4, PdfConstants.table_width / 2 - 2 }, new XPoint(PdfConstants.distance_border_left, 25.8), pdfWrapper.GetGFXLast(), PdfConstants.page_width, "");
+            t = new TableNeu_NEU(optionen, new List<double> { PdfConstants.table_width / 2 - 2, 4, PdfConstants.table_width / 2 - 2 }, new XPoint(PdfConstants.distance_border_left, 25.8), pdfWrapper.GetGFXLast(), PdfConstants.page_width, "");
             t.add_row();
             t.add_row();
             t.add_row();
@@ -153,7 +153,7 @@ namespace Reports
             t._draw_border = false;
 
             var _2 = t.all.Font(TextFontRegular11);
-            t.Draw(mtw);
+            t.Draw(optionen);
         }
 
         void AddWaiverPage()
@@ -163,8 +163,8 @@ namespace Reports
             pdfWrapper.reset_page_counter();
             currentY = PdfConstants.distance_border_top;
 
-            var mtw = cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen);
-            var t = new TableNeu_NEU(mtw, new List<double> { 17.1 }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
+            var optionen = cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen);
+            var t = new TableNeu_NEU(optionen, new List<double> { 17.1 }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
 
             t.add_row();
             t.get_cell(1).Font(TextFontItalic16).text = "VERZICHTSERKLÄRUNG";
@@ -173,13 +173,13 @@ namespace Reports
             t.get_cell(1).Font(TextFontItalic13).text = "Lohnkonzept - Entgeltoptimierung";
             t.get_cell(1).h_alignment = HAlignment.Center;
 
-            t.Draw(mtw);
+            t.Draw(optionen);
 
             // A fixed gap of 2 is used here instead of the title table's height, so the text below
             // sits at a set distance from the top margin.
             currentY += 2;
 
-            t = new TableNeu_NEU(mtw, new List<double> { 2, 6, 3, 6, }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
+            t = new TableNeu_NEU(optionen, new List<double> { 2, 6, 3, 6, }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
             t.add_row();
             t.get_cell(1).text = "Hier erkläre ich,";
             // Cell 1 is widened to 17 so the introductory sentence spans the whole row instead of
@@ -210,9 +210,9 @@ namespace Reports
             // currentY is advanced before Draw. This makes no difference because the table's
             // position was fixed when it was constructed.
             currentY += t.GetHeight();
-            t.Draw(mtw);
+            t.Draw(optionen);
 
-            t = new TableNeu_NEU(mtw, new List<double> { 17 }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
+            t = new TableNeu_NEU(optionen, new List<double> { 17 }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
 
             t.add_row();
             t.get_cell(1).text = "dass ich über die Möglichkeiten der Entgeltoptimierung ausführlich in einem persönlichen Beratungsgespräch informiert wurde, insbesondere über die Auswirkungen hinsichtlich Steuer und Sozialversicherung.";
@@ -232,11 +232,11 @@ namespace Reports
             var _ = t.all.Font(TextFontRegular11);
 
             currentY += t.GetHeight();
-            t.Draw(mtw);
+            t.Draw(optionen);
 
             // The two signature lines (place/date, then employee) are stacked at a fixed Y of 21,
             // below the declaration text.
-            t = new TableNeu_NEU(mtw, new List<double> { PdfConstants.table_width / 2 - 2, 4, PdfConstants.table_width / 2 - 2 }, new XPoint(PdfConstants.distance_border_left, 21), pdfWrapper.GetGFXLast(), PdfConstants.page_width, "");
+            t = new TableNeu_NEU(optionen, new List<double> { PdfConstants.table_width / 2 - 2, 4, PdfConstants.table_width / 2 - 2 }, new XPoint(PdfConstants.distance_border_left, 21), pdfWrapper.GetGFXLast(), PdfConstants.page_width, "");
             t.add_row();
 
             var _1 = t.get_cell(1).borders(2);
@@ -255,7 +255,7 @@ namespace Reports
             t._draw_border = false;
 
             var ___2 = t.all.Font(TextFontRegular11);
-            t.Draw(mtw);
+            t.Draw(optionen);
         }
 
         /// <summary>
@@ -287,17 +287,17 @@ namespace Reports
             pdfWrapper.reset_page_counter();
             currentY = PdfConstants.distance_border_top;
 
-            var mtw = cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen);
-            var t = new TableNeu_NEU(mtw, new List<double> { 17.1 }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
+            var optionen = cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen);
+            var t = new TableNeu_NEU(optionen, new List<double> { 17.1 }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
 
             t.add_row();
             t.get_cell(1).HAlign(HAlignment.Center).Font(titleFont).text = "Erklärung zur Erholungsbeihilfe";
 
-            t.Draw(mtw);
+            t.Draw(optionen);
 
             currentY += t.GetHeight();
 
-            t = new TableNeu_NEU(mtw, new List<double> { 7, 10 }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
+            t = new TableNeu_NEU(optionen, new List<double> { 7, 10 }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "");
 
             t.add_row();
             t.get_cell(1).text = "Arbeitgeber";
@@ -334,12 +334,12 @@ namespace Reports
             t.add_row();
 
             var _ = t.all.Font(TextFontRegular11);
-            t.Draw(mtw);
+            t.Draw(optionen);
             currentY += t.GetHeight();
 
             // The signature block on this page sits higher, at a fixed Y of 18.5, leaving room
             // below the declaration.
-            t = new TableNeu_NEU(mtw, new List<double> { PdfConstants.table_width / 2 - 2, 4, PdfConstants.table_width / 2 - 2 }, new XPoint(PdfConstants.distance_border_left, 18.5), pdfWrapper.GetGFXLast(), PdfConstants.page_width, "");
+            t = new TableNeu_NEU(optionen, new List<double> { PdfConstants.table_width / 2 - 2, 4, PdfConstants.table_width / 2 - 2 }, new XPoint(PdfConstants.distance_border_left, 18.5), pdfWrapper.GetGFXLast(), PdfConstants.page_width, "");
             t.add_row();
             t.add_row();
             t.add_row();
@@ -353,7 +353,7 @@ namespace Reports
             t._draw_border = false;
 
             var ___1 = t.all.Font(TextFontRegular11);
-            t.Draw(mtw);
+            t.Draw(optionen);
         }
 
         /// <summary>
