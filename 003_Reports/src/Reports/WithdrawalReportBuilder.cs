@@ -22,25 +22,25 @@ namespace Reports
     /// </summary>
     internal sealed class WithdrawalReportBuilder
     {
-        private readonly Zinsentnahme tr = new Zinsentnahme();
-        private TabellenRechnerEingaben r;
-        private TabellenRechnerErgebnisse res;
+        private readonly Zinsentnahme rechner = new Zinsentnahme();
+        private TabellenRechnerEingaben eingaben;
+        private TabellenRechnerErgebnisse ergebnisse;
         private cPDFWrapper_NEU_Derived pdf;
         private Einstellungen opts;
         private Fall fall;
-        double v;
+        double currentY;
         /// <summary>
         /// Assigns the plan's inputs to the calculator and runs it before any table is built,
-        /// because the tables read both the inputs (r) and the results (res). The PDF made here is
+        /// because the tables read both the inputs (eingaben) and the results (ergebnisse). The PDF made here is
         /// replaced in BuildDocument.
         /// </summary>
         internal WithdrawalReportBuilder(Daten _d, Einstellungen _opt)
         {
             this.fall = _d.Fall;
             opts = _opt;
-            r = tr.Eingaben = _d.Zinsentnahme;
-            tr.Berechnen();
-            res = tr.Ergebnisse;
+            eingaben = rechner.Eingaben = _d.Zinsentnahme;
+            rechner.Berechnen();
+            ergebnisse = rechner.Ergebnisse;
 
             // Gets overwritten by BuildDocument, so any setup done on this instance is lost.
             pdf = new cPDFWrapper_NEU_Derived(this.opts.Optionen, PrintHelpers.getResourcesAssembly());
@@ -68,9 +68,9 @@ namespace Reports
         /// </summary>
         internal DrawingWrapper.DWrapper BuildDocument(bool _table = true, bool _hint = true)
         {
-            // v is the vertical drawing cursor on the current page, in the same units as the
+            // currentY is the vertical drawing cursor on the current page, in the same units as the
             // PdfConstants margins. The get-table methods read it as their start position.
-            v = PdfConstants.distance_border_top;
+            currentY = PdfConstants.distance_border_top;
             pdf = new cPDFWrapper_NEU_Derived(this.opts.Optionen, PrintHelpers.getResourcesAssembly());
 
             pdf.PreparePDF("Musterberatung AG", "Zinsentnahme");
@@ -79,32 +79,32 @@ namespace Reports
           
                 pdf.AddPage();
                 {
-                    v = PdfConstants.distance_border_top;
+                    currentY = PdfConstants.distance_border_top;
                     // The two negative tweaks move content up: the title by 0.6, then the
                     // comparison table by 1.2 less than the standard gap after the title.
-                    v -= .6;
-                    v += getTable1() + PdfConstants.distance_between_tables;
-                    v -= 1.2;
+                    currentY -= .6;
+                    currentY += getTable1() + PdfConstants.distance_between_tables;
+                    currentY -= 1.2;
                     if (_table)
                     {
                         // The value is assigned, not added, because draw_with_pagebreak returns
                         // the cursor position after the table. The table may end on a later page,
                         // so a height would not work here.
-                        v = getTable2();
+                        currentY = getTable2();
                     }
                     if (_hint)
                     {
                         // getTable3(false) only measures the notice without drawing it. If the
                         // notice would run past the bottom margin, a new page is started, so the
                         // notice is never split.
-                        if (v + getTable3(false) > PdfConstants.page_height - PdfConstants.distance_border_bottom)
+                        if (currentY + getTable3(false) > PdfConstants.page_height - PdfConstants.distance_border_bottom)
                         {
                             pdf.AddPage();
-                            v = PdfConstants.distance_border_top;
+                            currentY = PdfConstants.distance_border_top;
                         }
                         // The notice is drawn here at the cursor position checked above. Measuring
-                        // and drawing must use the same v, or the page-fit check is wrong.
-                        v += getTable3() + PdfConstants.distance_between_tables;
+                        // and drawing must use the same currentY, or the page-fit check is wrong.
+                        currentY += getTable3() + PdfConstants.distance_between_tables;
                     }
                 }
 
@@ -124,7 +124,7 @@ namespace Reports
         double getTable1(bool _draw = true)
         {
             TableNeu_NEU tn = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(this.opts.Optionen),
-                new List<double>() { 16.5 }, new PdfSharp.Drawing.XPoint(PdfConstants.distance_border_left, v),
+                new List<double>() { 16.5 }, new PdfSharp.Drawing.XPoint(PdfConstants.distance_border_left, currentY),
                 pdf.GetGFXLast(),
                 table_width,
                 "", false);
@@ -169,7 +169,7 @@ namespace Reports
             var columnWidth = 2.24;
 
             TableNeu_NEU tn3 = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(this.opts.Optionen),
-                 new List<double>() { 1.5, columnWidth, columnWidth, columnWidth, columnWidth, columnWidth, columnWidth, columnWidth }, new PdfSharp.Drawing.XPoint(PdfConstants.distance_border_left, v),
+                 new List<double>() { 1.5, columnWidth, columnWidth, columnWidth, columnWidth, columnWidth, columnWidth, columnWidth }, new PdfSharp.Drawing.XPoint(PdfConstants.distance_border_left, currentY),
                  pdf.GetGFXLast(),
                  table_width,
                  "", false);
@@ -188,10 +188,10 @@ namespace Reports
                            this.pdf.add_outline( "Tabelle");
                            tn3.add_row();
                            tn3.get_cell(1).text = "Anfangskapital";
-                           tn3.get_cell(2).text = r.Anfangkapital.toEuroString(eStringFormatZero.zeropoint, false);
+                           tn3.get_cell(2).text = eingaben.Anfangkapital.toEuroString(eStringFormatZero.zeropoint, false);
 
                            tn3.get_cell(3).text = "Zahlweise";
-                           tn3.get_cell(4).text = ZahlungsweiseConverter.Convert(r.Zahlungsweise);
+                           tn3.get_cell(4).text = ZahlungsweiseConverter.Convert(eingaben.Zahlungsweise);
 
                            var c11 = tn3.get_column(1).Width(5).borders(4).HVAlign(HAlignment.Right,VAlignment.Center).Font(bold_font);
                            var c21 = tn3.get_column(2).Width(5).HVAlign(HAlignment.Left, VAlignment.Center);
@@ -199,8 +199,7 @@ namespace Reports
                            var c31 = tn3.get_column(3).Width(5).HVAlign(HAlignment.Right, VAlignment.Center).Font(bold_font);
                            var c41 = tn3.get_column(4).Width(5).HVAlign(HAlignment.Left, VAlignment.Center);
 
-                           // The loop variable v shadows the field v, the page cursor, inside this
-                           // callback. Renaming it to v would not change the cursor.
+                           // The loop variable v is a table cell; the page cursor is the field currentY.
                            foreach (var v in tn3.get_column(2)) v.XOffset(1);
                            foreach (var v in tn3.get_column(3)) v.XOffset(6);
                            foreach (var v in tn3.get_column(4)) v.XOffset(6);
@@ -231,14 +230,14 @@ namespace Reports
                                tn3.get_cell(3).Width(6).XOffset(-3.8).b_right = false;
                            };
 
-                           List<double> values = new List<double>() { r.Details1.Kosten.AbschlusskostenEuro, r.Details2.Kosten.AbschlusskostenEuro, r.Details3.Kosten.AbschlusskostenEuro, r.Details4.Kosten.AbschlusskostenEuro, r.Details5.Kosten.AbschlusskostenEuro };
+                           List<double> values = new List<double>() { eingaben.Details1.Kosten.AbschlusskostenEuro, eingaben.Details2.Kosten.AbschlusskostenEuro, eingaben.Details3.Kosten.AbschlusskostenEuro, eingaben.Details4.Kosten.AbschlusskostenEuro, eingaben.Details5.Kosten.AbschlusskostenEuro };
                            List<double> values2;
                            // In each cost block, product column col shows the value at index
                            // col-4, so the five lists must stay in Details1..5 order. A product
                            // whose value is zero gets a blank cell and no "0".
                            if (exists(values))
                            {
-                               List<int> years = new List<int>() { r.Details1.Kosten.AbschkusskostenEuroDauer, r.Details2.Kosten.AbschkusskostenEuroDauer, r.Details3.Kosten.AbschkusskostenEuroDauer, r.Details4.Kosten.AbschkusskostenEuroDauer, r.Details5.Kosten.AbschkusskostenEuroDauer };
+                               List<int> years = new List<int>() { eingaben.Details1.Kosten.AbschkusskostenEuroDauer, eingaben.Details2.Kosten.AbschkusskostenEuroDauer, eingaben.Details3.Kosten.AbschkusskostenEuroDauer, eingaben.Details4.Kosten.AbschkusskostenEuroDauer, eingaben.Details5.Kosten.AbschkusskostenEuroDauer };
                                nextSectionAction();
                                tn3.get_cell(3).text = "Abschlusskosten in Euro / Verteilung auf:";
                                for (int index = 0, col = 4; col <= 8; col++, index++)
@@ -248,10 +247,10 @@ namespace Reports
                                }
                            }
 
-                           values = new List<double>() { r.Details1.Kosten.Abschlusskosten, r.Details2.Kosten.Abschlusskosten, r.Details3.Kosten.Abschlusskosten, r.Details4.Kosten.Abschlusskosten, r.Details5.Kosten.Abschlusskosten };
+                           values = new List<double>() { eingaben.Details1.Kosten.Abschlusskosten, eingaben.Details2.Kosten.Abschlusskosten, eingaben.Details3.Kosten.Abschlusskosten, eingaben.Details4.Kosten.Abschlusskosten, eingaben.Details5.Kosten.Abschlusskosten };
                            if (exists(values))
                            {
-                               List<int> years = new List<int>() { r.Details1.Kosten.AbschkusskostenDauer, r.Details2.Kosten.AbschkusskostenDauer, r.Details3.Kosten.AbschkusskostenDauer, r.Details4.Kosten.AbschkusskostenDauer, r.Details5.Kosten.AbschkusskostenDauer };
+                               List<int> years = new List<int>() { eingaben.Details1.Kosten.AbschkusskostenDauer, eingaben.Details2.Kosten.AbschkusskostenDauer, eingaben.Details3.Kosten.AbschkusskostenDauer, eingaben.Details4.Kosten.AbschkusskostenDauer, eingaben.Details5.Kosten.AbschkusskostenDauer };
                                nextSectionAction();
                                tn3.get_cell(3).text = "Abschlusskosten Beitragssumme (alpha-Kosten) / Verteilung auf:";
                                for (int index = 0, col = 4; col <= 8; col++, index++)
@@ -261,8 +260,8 @@ namespace Reports
                                }
                            }
 
-                           values = new List<double>() { r.Details1.Kosten.VerwaltungskostenAnfangskapital, r.Details2.Kosten.VerwaltungskostenAnfangskapital, r.Details3.Kosten.VerwaltungskostenAnfangskapital, r.Details4.Kosten.VerwaltungskostenAnfangskapital, r.Details5.Kosten.VerwaltungskostenAnfangskapital };
-                           values2 = new List<double>() { r.Details1.Kosten.VerwaltungskostenSparrate, r.Details2.Kosten.VerwaltungskostenSparrate, r.Details3.Kosten.VerwaltungskostenSparrate, r.Details4.Kosten.VerwaltungskostenSparrate, r.Details5.Kosten.VerwaltungskostenSparrate };
+                           values = new List<double>() { eingaben.Details1.Kosten.VerwaltungskostenAnfangskapital, eingaben.Details2.Kosten.VerwaltungskostenAnfangskapital, eingaben.Details3.Kosten.VerwaltungskostenAnfangskapital, eingaben.Details4.Kosten.VerwaltungskostenAnfangskapital, eingaben.Details5.Kosten.VerwaltungskostenAnfangskapital };
+                           values2 = new List<double>() { eingaben.Details1.Kosten.VerwaltungskostenSparrate, eingaben.Details2.Kosten.VerwaltungskostenSparrate, eingaben.Details3.Kosten.VerwaltungskostenSparrate, eingaben.Details4.Kosten.VerwaltungskostenSparrate, eingaben.Details5.Kosten.VerwaltungskostenSparrate };
                            if (exists(values) || exists(values2))
                            {
                                nextSectionAction();
@@ -276,7 +275,7 @@ namespace Reports
                                }
                            }
 
-                           values = new List<double>() { r.Details1.Kosten.KostenAufGebildetesKapital, r.Details2.Kosten.KostenAufGebildetesKapital, r.Details3.Kosten.KostenAufGebildetesKapital, r.Details4.Kosten.KostenAufGebildetesKapital, r.Details5.Kosten.KostenAufGebildetesKapital };
+                           values = new List<double>() { eingaben.Details1.Kosten.KostenAufGebildetesKapital, eingaben.Details2.Kosten.KostenAufGebildetesKapital, eingaben.Details3.Kosten.KostenAufGebildetesKapital, eingaben.Details4.Kosten.KostenAufGebildetesKapital, eingaben.Details5.Kosten.KostenAufGebildetesKapital };
                            if (exists(values))
                            {
                                nextSectionAction();
@@ -288,7 +287,7 @@ namespace Reports
                                }
                            }
 
-                           values = new List<double>() { r.Details1.Kosten.Fixkosten, r.Details2.Kosten.Fixkosten, r.Details3.Kosten.Fixkosten, r.Details4.Kosten.Fixkosten, r.Details5.Kosten.Fixkosten };
+                           values = new List<double>() { eingaben.Details1.Kosten.Fixkosten, eingaben.Details2.Kosten.Fixkosten, eingaben.Details3.Kosten.Fixkosten, eingaben.Details4.Kosten.Fixkosten, eingaben.Details5.Kosten.Fixkosten };
                            if (exists(values))
                            {
                                nextSectionAction();
@@ -300,8 +299,8 @@ namespace Reports
                                }
                            }
 
-                           values = new List<double>() { r.Details1.Kosten.AusgabekostenEinmal, r.Details2.Kosten.AusgabekostenEinmal, r.Details3.Kosten.AusgabekostenEinmal, r.Details4.Kosten.AusgabekostenEinmal, r.Details5.Kosten.AusgabekostenEinmal };
-                           values2 = new List<double>() { r.Details1.Kosten.AusgabekostenSpar, r.Details2.Kosten.AusgabekostenSpar, r.Details3.Kosten.AusgabekostenSpar, r.Details4.Kosten.AusgabekostenSpar, r.Details5.Kosten.AusgabekostenSpar };
+                           values = new List<double>() { eingaben.Details1.Kosten.AusgabekostenEinmal, eingaben.Details2.Kosten.AusgabekostenEinmal, eingaben.Details3.Kosten.AusgabekostenEinmal, eingaben.Details4.Kosten.AusgabekostenEinmal, eingaben.Details5.Kosten.AusgabekostenEinmal };
+                           values2 = new List<double>() { eingaben.Details1.Kosten.AusgabekostenSpar, eingaben.Details2.Kosten.AusgabekostenSpar, eingaben.Details3.Kosten.AusgabekostenSpar, eingaben.Details4.Kosten.AusgabekostenSpar, eingaben.Details5.Kosten.AusgabekostenSpar };
                            if (exists(values) || exists(values2))
                            {
                                nextSectionAction();
@@ -313,7 +312,7 @@ namespace Reports
                                }
                            }
 
-                           values = new List<double>() { r.Details1.Kosten.TER, r.Details2.Kosten.TER, r.Details3.Kosten.TER, r.Details4.Kosten.TER, r.Details5.Kosten.TER };
+                           values = new List<double>() { eingaben.Details1.Kosten.TER, eingaben.Details2.Kosten.TER, eingaben.Details3.Kosten.TER, eingaben.Details4.Kosten.TER, eingaben.Details5.Kosten.TER };
                            if (exists(values))
                            {
                                nextSectionAction();
@@ -325,7 +324,7 @@ namespace Reports
                                }
                            }
 
-                           values = new List<double>() { r.Details1.Kosten.SonstigeKosten, r.Details2.Kosten.SonstigeKosten, r.Details3.Kosten.SonstigeKosten, r.Details4.Kosten.SonstigeKosten, r.Details5.Kosten.SonstigeKosten };
+                           values = new List<double>() { eingaben.Details1.Kosten.SonstigeKosten, eingaben.Details2.Kosten.SonstigeKosten, eingaben.Details3.Kosten.SonstigeKosten, eingaben.Details4.Kosten.SonstigeKosten, eingaben.Details5.Kosten.SonstigeKosten };
                            if (exists(values))
                            {
                                nextSectionAction();
@@ -353,11 +352,11 @@ namespace Reports
                            // Product-name row, built on the section layout. The label text
                            // "Anlageform:" from nextSectionAction stays in column 3.
                            nextSectionAction();
-                           tn3.get_cell(4).text = res.Details1.Bezeichnung;
-                           tn3.get_cell(5).text = res.Details2.Bezeichnung;
-                           tn3.get_cell(6).text = res.Details3.Bezeichnung;
-                           tn3.get_cell(7).text = res.Details4.Bezeichnung;
-                           tn3.get_cell(8).text = res.Details5.Bezeichnung;
+                           tn3.get_cell(4).text = ergebnisse.Details1.Bezeichnung;
+                           tn3.get_cell(5).text = ergebnisse.Details2.Bezeichnung;
+                           tn3.get_cell(6).text = ergebnisse.Details3.Bezeichnung;
+                           tn3.get_cell(7).text = ergebnisse.Details4.Bezeichnung;
+                           tn3.get_cell(8).text = ergebnisse.Details5.Bezeichnung;
                            tn3.row.Font(bold_font);
 
                            tn3.add_row();
@@ -370,11 +369,11 @@ namespace Reports
                            tn3.get_cell(2).b_left = false;
                            tn3.get_cell(2).b_right = false;
                            tn3.get_cell(3).b_left = false;
-                           tn3.get_cell(4).text = SteuerartConverter.ConvertToShort(r.Details1.Steuern.Steuern);
-                           tn3.get_cell(5).text = SteuerartConverter.ConvertToShort(r.Details2.Steuern.Steuern);
-                           tn3.get_cell(6).text = SteuerartConverter.ConvertToShort(r.Details3.Steuern.Steuern);
-                           tn3.get_cell(7).text = SteuerartConverter.ConvertToShort(r.Details4.Steuern.Steuern);
-                           tn3.get_cell(8).text = SteuerartConverter.ConvertToShort(r.Details5.Steuern.Steuern);
+                           tn3.get_cell(4).text = SteuerartConverter.ConvertToShort(eingaben.Details1.Steuern.Steuern);
+                           tn3.get_cell(5).text = SteuerartConverter.ConvertToShort(eingaben.Details2.Steuern.Steuern);
+                           tn3.get_cell(6).text = SteuerartConverter.ConvertToShort(eingaben.Details3.Steuern.Steuern);
+                           tn3.get_cell(7).text = SteuerartConverter.ConvertToShort(eingaben.Details4.Steuern.Steuern);
+                           tn3.get_cell(8).text = SteuerartConverter.ConvertToShort(eingaben.Details5.Steuern.Steuern);
                            tn3.row.Font(bold_font);
                            tn3.get_cell(4).Font(medium_bold_font);
                            tn3.get_cell(5).Font(medium_bold_font);
@@ -422,11 +421,11 @@ namespace Reports
                            tn3.get_cell(2).b_right = false;
                            tn3.get_cell(2).b_left = false;
                            tn3.get_cell(3).b_left = false;
-                           tn3.get_cell(4).text = r.Details1.Rendite.toProzentString(true);
-                           tn3.get_cell(5).text = r.Details2.Rendite.toProzentString(true);
-                           tn3.get_cell(6).text = r.Details3.Rendite.toProzentString(true);
-                           tn3.get_cell(7).text = r.Details4.Rendite.toProzentString(true);
-                           tn3.get_cell(8).text = r.Details5.Rendite.toProzentString(true);
+                           tn3.get_cell(4).text = eingaben.Details1.Rendite.toProzentString(true);
+                           tn3.get_cell(5).text = eingaben.Details2.Rendite.toProzentString(true);
+                           tn3.get_cell(6).text = eingaben.Details3.Rendite.toProzentString(true);
+                           tn3.get_cell(7).text = eingaben.Details4.Rendite.toProzentString(true);
+                           tn3.get_cell(8).text = eingaben.Details5.Rendite.toProzentString(true);
                            tn3.row.Font(bold_font);
                            // Marks the full header as drawn, so every later page start takes the
                            // short product-name header.
@@ -441,11 +440,11 @@ namespace Reports
                            tn3.get_cell(2).b_right = false;
                            tn3.get_cell(2).b_left = false;
                            tn3.get_cell(3).b_left = false;
-                           tn3.get_cell(4).text = res.Details1.Bezeichnung;
-                           tn3.get_cell(5).text = res.Details2.Bezeichnung;
-                           tn3.get_cell(6).text = res.Details3.Bezeichnung;
-                           tn3.get_cell(7).text = res.Details4.Bezeichnung;
-                           tn3.get_cell(8).text = res.Details5.Bezeichnung;
+                           tn3.get_cell(4).text = ergebnisse.Details1.Bezeichnung;
+                           tn3.get_cell(5).text = ergebnisse.Details2.Bezeichnung;
+                           tn3.get_cell(6).text = ergebnisse.Details3.Bezeichnung;
+                           tn3.get_cell(7).text = ergebnisse.Details4.Bezeichnung;
+                           tn3.get_cell(8).text = ergebnisse.Details5.Bezeichnung;
                            tn3.row.Font(bold_font);
                        }
                    },
@@ -461,11 +460,11 @@ namespace Reports
                        tn3.get_cell(2).b_right = false;
                        tn3.get_cell(2).b_left = false;
                        tn3.get_cell(3).b_left = false;
-                       tn3.get_cell(4).text = res.Wert1.toEuroString(eStringFormatZero.zeropoint, false);
-                       tn3.get_cell(5).text = res.Wert2.toEuroString(eStringFormatZero.zeropoint, false);
-                       tn3.get_cell(6).text = res.Wert3.toEuroString(eStringFormatZero.zeropoint, false);
-                       tn3.get_cell(7).text = res.Wert4.toEuroString(eStringFormatZero.zeropoint, false);
-                       tn3.get_cell(8).text = res.Wert5.toEuroString(eStringFormatZero.zeropoint, false);
+                       tn3.get_cell(4).text = ergebnisse.Wert1.toEuroString(eStringFormatZero.zeropoint, false);
+                       tn3.get_cell(5).text = ergebnisse.Wert2.toEuroString(eStringFormatZero.zeropoint, false);
+                       tn3.get_cell(6).text = ergebnisse.Wert3.toEuroString(eStringFormatZero.zeropoint, false);
+                       tn3.get_cell(7).text = ergebnisse.Wert4.toEuroString(eStringFormatZero.zeropoint, false);
+                       tn3.get_cell(8).text = ergebnisse.Wert5.toEuroString(eStringFormatZero.zeropoint, false);
                        tn3.row.Font(bold_font);
                    },
                    () => // page end
@@ -480,7 +479,7 @@ namespace Reports
                        tn3.get_cell(1).b_left = true;
                        tn3.get_cell(8).b_right = true;
                        tn3.get_cell(1).Width(17.25);
-                       tn3.get_cell(1).text = res.Beschreibung;
+                       tn3.get_cell(1).text = ergebnisse.Beschreibung;
 
                        tn3.add_row();
                        tn3.get_cell(1).Width(17.25);
@@ -492,7 +491,7 @@ namespace Reports
                        tn3.get_cell(1).b_left = true;
                        tn3.get_cell(8).b_right = true;
                        tn3.get_cell(1).Width(17.25);
-                       tn3.get_cell(1).text = res.BeschreibungSteuern;
+                       tn3.get_cell(1).text = ergebnisse.BeschreibungSteuern;
 
                        tn3.add_row();
                        tn3.get_cell(1).Width(17.25);
@@ -507,7 +506,7 @@ namespace Reports
                        tn3.get_cell(1).b_left = true;
                        tn3.get_cell(8).b_right = true;
                        tn3.get_cell(1).Width(17.25);
-                       tn3.get_cell(1).text = res.BechreibungKosten;
+                       tn3.get_cell(1).text = ergebnisse.BechreibungKosten;
                    },
                    () =>
                    {
@@ -517,7 +516,7 @@ namespace Reports
                        
                    },
                    1 // number of rows per page 
-                , this.pdf, v, cPDFWrapper_NEU_Derived.GetDWrapperOptions(this.opts.Optionen), 1, false, true, 50d);
+                , this.pdf, currentY, cPDFWrapper_NEU_Derived.GetDWrapperOptions(this.opts.Optionen), 1, false, true, 50d);
         }
         /// <summary>
         /// Important-notice block, headed "Wichtiger Hinweis". With _draw false it adds no outline
@@ -527,7 +526,7 @@ namespace Reports
         double getTable3(bool _draw = true)
         {
             TableNeu_NEU tn = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(this.opts.Optionen),
-                new List<double>() { table_width }, new PdfSharp.Drawing.XPoint(PdfConstants.distance_border_left, v),
+                new List<double>() { table_width }, new PdfSharp.Drawing.XPoint(PdfConstants.distance_border_left, currentY),
                 pdf.GetGFXLast(),
                 table_width,
                 "Wichtiger Hinweis", false);
@@ -537,7 +536,7 @@ namespace Reports
             }
 
             tn.add_row();
-            tn.get_cell(1).text = res.WichtigerHinweis;
+            tn.get_cell(1).text = ergebnisse.WichtigerHinweis;
 
             if (_draw) tn.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(this.opts.Optionen));
             return tn.GetHeight();
