@@ -19,9 +19,9 @@ namespace Reports
 {
     internal sealed class InflationReportBuilder
     {
-        private readonly InflationsAusgleich p = new InflationsAusgleich();
-        private TabellenRechnerEingaben e;
-        private TabellenRechnerErgebnisse r;
+        private readonly InflationsAusgleich rechner = new InflationsAusgleich();
+        private TabellenRechnerEingaben eingaben;
+        private TabellenRechnerErgebnisse ergebnisse;
         private cPDFWrapper_NEU_Derived wrapper;
         private Einstellungen _einstellungen;
         private Finanzplaner.Kundenverwaltung.Fall _fall;
@@ -37,9 +37,9 @@ namespace Reports
         {
             _fall = daten.Fall;
             _einstellungen = einstellungen;
-            this.e = this.p.Eingaben = daten.Inflationsausgleich;
-            this.p.Berechnen();
-            this.r = this.p.Ergebnisse;
+            this.eingaben = this.rechner.Eingaben = daten.Inflationsausgleich;
+            this.rechner.Berechnen();
+            this.ergebnisse = this.rechner.Ergebnisse;
         }
 
         internal DWrapper BuildFromPrintObject(inflationsausgleich_print_object print_obj)
@@ -143,15 +143,15 @@ namespace Reports
         {
             var chart = new ChartData();
 
-            var line0 = new Line(XColors.Black, "Inflationsrate " + e.Details1.Rendite.toProzentString());
-            var line1 = new Line(XColors.Gray, "Inflationsrate " + e.Details2.Rendite.toProzentString());
-            var line2 = new Line(XColors.Yellow, "Inflationsrate " + e.Details3.Rendite.toProzentString());
-            var line3 = new Line(XColors.Pink, "Inflationsrate " + e.Details4.Rendite.toProzentString());
-            var line4 = new Line(XColors.Orange, "Inflationsrate " + e.Details5.Rendite.toProzentString());
+            var line0 = new Line(XColors.Black, "Inflationsrate " + eingaben.Details1.Rendite.toProzentString());
+            var line1 = new Line(XColors.Gray, "Inflationsrate " + eingaben.Details2.Rendite.toProzentString());
+            var line2 = new Line(XColors.Yellow, "Inflationsrate " + eingaben.Details3.Rendite.toProzentString());
+            var line3 = new Line(XColors.Pink, "Inflationsrate " + eingaben.Details4.Rendite.toProzentString());
+            var line4 = new Line(XColors.Orange, "Inflationsrate " + eingaben.Details5.Rendite.toProzentString());
 
             // Each year adds one point to each of the five lines and one x-axis label, so every
             // line has as many points as there are labels.
-            foreach (var el in r.Jahre)
+            foreach (var el in ergebnisse.Jahre)
             {
                 line0.Add(el.Ergebnis1, false);
                 line1.Add(el.Ergebnis2, false);
@@ -197,13 +197,13 @@ namespace Reports
         private double create_table(bool nur_bereich_druck, bool render = true)
         {
             // AuswahlZeile is treated as zero-based, so selectedYear is one-based; below it is
-            // compared with Jahr, which assumes the year numbers in r.Jahre start at 1.
-            var selectedYear = e.AuswahlZeile + 1;
+            // compared with Jahr, which assumes the year numbers in ergebnisse.Jahre start at 1.
+            var selectedYear = eingaben.AuswahlZeile + 1;
             var font8B = new XFont("Arial", 8, XFontStyle.Bold, new XPdfFontOptions(PdfFontEncoding.Unicode));
             var spaltenbreite = 3.13;
             var table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(_einstellungen.Optionen), new List<double> { 1.5, spaltenbreite, spaltenbreite, spaltenbreite, spaltenbreite, spaltenbreite }, new XPoint(PdfConstants.distance_border_left, this.y), wrapper.GetGFXLast(), PdfConstants.table_width, "", false);
 
-            var years = r.Jahre;
+            var years = ergebnisse.Jahre;
             if (nur_bereich_druck)
             {
                 // When selectedYear is 0, the full list of years is kept even though only the
@@ -218,11 +218,11 @@ namespace Reports
                     var zeilenende = selectedYear - 1 + 3;
                     if (zeilenanfang < 0) zeilenanfang = 0;
 
-                    if (zeilenende > r.Jahre.Count - 1) zeilenende = r.Jahre.Count - 1;
+                    if (zeilenende > ergebnisse.Jahre.Count - 1) zeilenende = ergebnisse.Jahre.Count - 1;
 
                     for (var zeilenindex = zeilenanfang; zeilenindex <= zeilenende; zeilenindex++)
                     {
-                        years.Add(r.Jahre[zeilenindex]);
+                        years.Add(ergebnisse.Jahre[zeilenindex]);
                     }
                 }
             }
@@ -240,7 +240,7 @@ namespace Reports
                         var o = wrapper.add_outline("Tabelle");
                         table.add_row();
                         table.get_cell(1).text = "Verrentungskapital";
-                        table.get_cell(2).text = e.Anfangkapital.toEuroString();
+                        table.get_cell(2).text = eingaben.Anfangkapital.toEuroString();
 
                         var all1 = table.get_column(1).Width(5).borders(4).HVAlign(HAlignment.Left, VAlignment.Center).Font(PdfConstants.bold_font);
                         var all2 = table.get_column(2).Width(5).HVAlign(HAlignment.Right, VAlignment.Center);
@@ -255,11 +255,11 @@ namespace Reports
                     table.row.HVAlign(HAlignment.Center, VAlignment.Center);
 
                     table.get_cell(1).text = "Jahr";
-                    table.get_cell(2).text = e.Details1.Rendite.toProzentString();
-                    table.get_cell(3).text = e.Details2.Rendite.toProzentString();
-                    table.get_cell(4).text = e.Details3.Rendite.toProzentString();
-                    table.get_cell(5).text = e.Details4.Rendite.toProzentString();
-                    table.get_cell(6).text = e.Details5.Rendite.toProzentString();
+                    table.get_cell(2).text = eingaben.Details1.Rendite.toProzentString();
+                    table.get_cell(3).text = eingaben.Details2.Rendite.toProzentString();
+                    table.get_cell(4).text = eingaben.Details3.Rendite.toProzentString();
+                    table.get_cell(5).text = eingaben.Details4.Rendite.toProzentString();
+                    table.get_cell(6).text = eingaben.Details5.Rendite.toProzentString();
 
                     var all4 = table.row.Font(PdfConstants.bold_font);
                 },
@@ -294,11 +294,11 @@ namespace Reports
                     // value of 0 means no cell is marked.
                     if (selectedYear == years[row].Jahr)
                     {
-                        if (e.AuswahlSpalte != 0)
+                        if (eingaben.AuswahlSpalte != 0)
                         {
                             // AuswahlSpalte is used directly as the table cell number: 1 is the
                             // year column and 2 to 6 are the five rates.
-                            table.get_cell(e.AuswahlSpalte).FgColor(XColors.Blue).Font(PdfConstants.bold_font);
+                            table.get_cell(eingaben.AuswahlSpalte).FgColor(XColors.Blue).Font(PdfConstants.bold_font);
 
                             if (_einstellungen.Optionen.UseBlueTheme)
                             {
@@ -329,7 +329,7 @@ namespace Reports
                     table.get_cell(6).b_right = true;
                     var c2 = table.get_cell(1).Width(16.75);
 
-                    table.get_cell(1).text = r.Beschreibung;
+                    table.get_cell(1).text = ergebnisse.Beschreibung;
                     table.row.b_bottom(true);
                 },
                 () => { wrapper.RedIfNeg(table.all); },
@@ -358,7 +358,7 @@ namespace Reports
             }
 
             table.add_row();
-            table.get_cell(1).text = r.WichtigerHinweis;
+            table.get_cell(1).text = ergebnisse.WichtigerHinweis;
 
 
             if (render)
