@@ -21,7 +21,7 @@ namespace Reports {
         private Finanzplaner.Kundenverwaltung.Fall fall;
         private Finanzplaner.Kundenverwaltung.Erwachsener erwachsener;
         private cPDFWrapper_NEU_Derived pdf;
-        private Versorgungsstatus VS;
+        private Versorgungsstatus versorgungsstatus;
         private double currY;
         private VersorgungsstatusErgebnis ergebnis;
         private Finanzplaner.Data.Einstellungen einstellungen;
@@ -31,7 +31,7 @@ namespace Reports {
         private XColor fin_rot = new XColor { R = 187, G = 31, B = 55 };
         private XColor fin_rot_light = new XColor { R = 242, G = 219, B = 219 };
         private double hBar = 16;
-        private DrawingWrapper.OutlineContainer o;
+        private DrawingWrapper.OutlineContainer outline;
 
         internal PensionStatusPrinter(Finanzplaner.Data.Daten daten, Finanzplaner.Data.Einstellungen einstellungen)
         {
@@ -55,9 +55,9 @@ namespace Reports {
             this.fall = daten.Fall;
             // The calculation runs on a deep copy of the case, so Berechnen works on that copy
             // while the listings below read the case held in fall.
-            this.VS = new Versorgungsstatus(daten.Fall.DeepCopy());
-            VS.Berechnen();
-            ergebnis = VS.Ergebnis;
+            this.versorgungsstatus = new Versorgungsstatus(daten.Fall.DeepCopy());
+            versorgungsstatus.Berechnen();
+            ergebnis = versorgungsstatus.Ergebnis;
             // The wrapper is created only after the calculation, so the PDF is never started for a
             // case whose calculation throws.
             pdf = new cPDFWrapper_NEU_Derived(this.einstellungen.Optionen, Finanzplaner.PDFGenerator.PrintHelpers.getResourcesAssembly());
@@ -183,7 +183,7 @@ namespace Reports {
             // doPrint false add no duplicate bookmarks.
             if (doPrint)
             {
-                o.Add(c.headline, pdf.CurrPageNumber);
+                outline.Add(c.headline, pdf.CurrPageNumber);
             }
             c.add_row();
             // The empty rows between paragraphs act as spacing, so removing them changes the
@@ -219,7 +219,7 @@ namespace Reports {
             }, new XPoint(PdfConstants.distance_border_left, currY), pdf.GetGFXLast(), PdfConstants.table_width, "Krankengeld", false);
             if (doPrint)
             {
-                o.Add(c.headline, pdf.CurrPageNumber);
+                outline.Add(c.headline, pdf.CurrPageNumber);
             }
             c.add_row();
             Extensions.Font(c.get_cell(1), PdfConstants.bold_font).text = "Entgeltfortzahlung im Krankheitsfall";
@@ -249,49 +249,49 @@ namespace Reports {
             if (pocd.Year < 2017)
             {
 
-                TableNeu_NEU poc = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>
+                TableNeu_NEU pflegeTabelle = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>
                 {
                   16.5
                 }, new XPoint(PdfConstants.distance_border_left, currY), pdf.GetGFXLast(), PdfConstants.table_width, "Pflegeversicherung", false);
                 if (doPrint)
                 {
-                    o.Add(poc.headline, pdf.CurrPageNumber);
+                    outline.Add(pflegeTabelle.headline, pdf.CurrPageNumber);
                 }
-                poc.add_row();
-                var poch3 = Extensions.Font(Extensions.Text(poc.get_cell(1), "Pflegegrade"), PdfConstants.headline_2_font);
-                poc.add_row();
-                poc.get_cell(1).text = ergebnis.PflegeStationaer.Hinweis;
+                pflegeTabelle.add_row();
+                var poch3 = Extensions.Font(Extensions.Text(pflegeTabelle.get_cell(1), "Pflegegrade"), PdfConstants.headline_2_font);
+                pflegeTabelle.add_row();
+                pflegeTabelle.get_cell(1).text = ergebnis.PflegeStationaer.Hinweis;
 
-                poc.add_row();
-                poc.add_row();
-                var pocpg1 = Extensions.Font(Extensions.Text(poc.get_cell(1), "Pflegegrad 1"), PdfConstants.bold_font);
-                poc.add_row();
-                poc.get_cell(1).text = ergebnis.PflegeStationaer.Hinweis2;
-                poc.add_row();
-                poc.add_row();
-                var pocpg2 = Extensions.Font(Extensions.Text(poc.get_cell(1), "Pflegegrad 2"), PdfConstants.bold_font);
-                poc.add_row();
-                poc.get_cell(1).text = ergebnis.PflegeStationaer.Hinweis3;
-                poc.add_row();
-                poc.add_row();
-                var pocpg3 = Extensions.Font(Extensions.Text(poc.get_cell(1), "Pflegegrad 3"), PdfConstants.bold_font);
-                poc.add_row();
-                poc.get_cell(1).text = ergebnis.PflegeStationaer.Hinweis4;
-                poc.add_row();
-                poc.add_row();
-                var pocpg4 = Extensions.Font(Extensions.Text(poc.get_cell(1), "Pflegegrad 4"), PdfConstants.bold_font);
-                poc.add_row();
-                poc.get_cell(1).text = ergebnis.PflegeStationaer.Hinweis5;
-                poc.add_row();
-                poc.add_row();
-                var pocpg5 = Extensions.Font(Extensions.Text(poc.get_cell(1), "Pflegegrad 5"), PdfConstants.bold_font);
-                poc.add_row();
-                poc.get_cell(1).text = ergebnis.PflegeStationaer.Hinweis6;
+                pflegeTabelle.add_row();
+                pflegeTabelle.add_row();
+                var pocpg1 = Extensions.Font(Extensions.Text(pflegeTabelle.get_cell(1), "Pflegegrad 1"), PdfConstants.bold_font);
+                pflegeTabelle.add_row();
+                pflegeTabelle.get_cell(1).text = ergebnis.PflegeStationaer.Hinweis2;
+                pflegeTabelle.add_row();
+                pflegeTabelle.add_row();
+                var pocpg2 = Extensions.Font(Extensions.Text(pflegeTabelle.get_cell(1), "Pflegegrad 2"), PdfConstants.bold_font);
+                pflegeTabelle.add_row();
+                pflegeTabelle.get_cell(1).text = ergebnis.PflegeStationaer.Hinweis3;
+                pflegeTabelle.add_row();
+                pflegeTabelle.add_row();
+                var pocpg3 = Extensions.Font(Extensions.Text(pflegeTabelle.get_cell(1), "Pflegegrad 3"), PdfConstants.bold_font);
+                pflegeTabelle.add_row();
+                pflegeTabelle.get_cell(1).text = ergebnis.PflegeStationaer.Hinweis4;
+                pflegeTabelle.add_row();
+                pflegeTabelle.add_row();
+                var pocpg4 = Extensions.Font(Extensions.Text(pflegeTabelle.get_cell(1), "Pflegegrad 4"), PdfConstants.bold_font);
+                pflegeTabelle.add_row();
+                pflegeTabelle.get_cell(1).text = ergebnis.PflegeStationaer.Hinweis5;
+                pflegeTabelle.add_row();
+                pflegeTabelle.add_row();
+                var pocpg5 = Extensions.Font(Extensions.Text(pflegeTabelle.get_cell(1), "Pflegegrad 5"), PdfConstants.bold_font);
+                pflegeTabelle.add_row();
+                pflegeTabelle.get_cell(1).text = ergebnis.PflegeStationaer.Hinweis6;
                 if (doPrint)
                 {
-                    poc.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), true);
+                    pflegeTabelle.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), true);
                 }
-                return poc.GetHeight(-1);
+                return pflegeTabelle.GetHeight(-1);
             }
             else
             {
@@ -302,41 +302,41 @@ namespace Reports {
 
                 // The columns of 1.5 and 15 add up to the 16.5 used by the single-column tables,
                 // so both layouts have the same width.
-                TableNeu_NEU poc = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>
+                TableNeu_NEU pflegeTabelle = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>
                 {
                   1.5,15
                 }, new XPoint(PdfConstants.distance_border_left, currY), pdf.GetGFXLast(), PdfConstants.table_width, "Pflegeversicherung", false);
                 if (doPrint)
                 {
-                    o.Add(poc.headline, pdf.CurrPageNumber);
+                    outline.Add(pflegeTabelle.headline, pdf.CurrPageNumber);
                 }
-                poc.add_row();
+                pflegeTabelle.add_row();
                 // The width of 17.1 lets the introduction span both columns.
-                var poch3 = Extensions.Width(poc.get_cell(1),17.1).text = vsPflgerechenr.HinweisPfelgegrade;
+                var poch3 = Extensions.Width(pflegeTabelle.get_cell(1),17.1).text = vsPflgerechenr.HinweisPfelgegrade;
                 
-                poc.add_row();
-                poc.add_row();
+                pflegeTabelle.add_row();
+                pflegeTabelle.add_row();
                 // The dash in the narrow column serves as the bullet for each care grade.
-                poc.get_cell(1).text = "-";
-                var pocpg1 = poc.get_cell(2).text = vsPflgerechenr.HinweisPfelgegrad1;
-                poc.add_row();
-                poc.get_cell(1).text = "-";
-                var pocpg2 =poc.get_cell(2).text =vsPflgerechenr.HinweisPfelgegrad2;
-                poc.add_row();
-                poc.get_cell(1).text = "-";
-                var pocpg3 =poc.get_cell(2).text =vsPflgerechenr.HinweisPfelgegrad3;
-                poc.add_row();
-                poc.get_cell(1).text = "-";
-                var pocpg4 =poc.get_cell(2).text =vsPflgerechenr.HinweisPfelgegrad4;
-                poc.add_row();
-                poc.get_cell(1).text = "-";
-                var pocpg5 =poc.get_cell(2).text=vsPflgerechenr.HinweisPfelgegrad5;
+                pflegeTabelle.get_cell(1).text = "-";
+                var pocpg1 = pflegeTabelle.get_cell(2).text = vsPflgerechenr.HinweisPfelgegrad1;
+                pflegeTabelle.add_row();
+                pflegeTabelle.get_cell(1).text = "-";
+                var pocpg2 =pflegeTabelle.get_cell(2).text =vsPflgerechenr.HinweisPfelgegrad2;
+                pflegeTabelle.add_row();
+                pflegeTabelle.get_cell(1).text = "-";
+                var pocpg3 =pflegeTabelle.get_cell(2).text =vsPflgerechenr.HinweisPfelgegrad3;
+                pflegeTabelle.add_row();
+                pflegeTabelle.get_cell(1).text = "-";
+                var pocpg4 =pflegeTabelle.get_cell(2).text =vsPflgerechenr.HinweisPfelgegrad4;
+                pflegeTabelle.add_row();
+                pflegeTabelle.get_cell(1).text = "-";
+                var pocpg5 =pflegeTabelle.get_cell(2).text=vsPflgerechenr.HinweisPfelgegrad5;
                
                 if (doPrint)
                 {
-                    poc.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), true);
+                    pflegeTabelle.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), true);
                 }
-                return poc.GetHeight(-1);
+                return pflegeTabelle.GetHeight(-1);
 
 
             }
@@ -354,7 +354,7 @@ namespace Reports {
             }, new XPoint(PdfConstants.distance_border_left, currY), pdf.GetGFXLast(), PdfConstants.table_width, "Alters-Rente", false);
             if (doPrint)
             {
-                o.Add(c.headline, pdf.CurrPageNumber);
+                outline.Add(c.headline, pdf.CurrPageNumber);
             }
             c.add_row();
             // Headings are set in bold; the texts below them come from the calculation result.
@@ -385,7 +385,7 @@ namespace Reports {
             }, new XPoint(PdfConstants.distance_border_left, currY), pdf.GetGFXLast(), PdfConstants.table_width, "Erwerbsminderungsrente", false);
             if (doPrint)
             {
-                o.Add(t.headline, pdf.CurrPageNumber);
+                outline.Add(t.headline, pdf.CurrPageNumber);
             }
             t.add_row();
             Extensions.Font(Extensions.Text(t.get_cell(1), "Anspruchsvoraussetzungen für die Erwerbsminderungsrente"), PdfConstants.bold_font);
@@ -415,7 +415,7 @@ namespace Reports {
             }, new XPoint(PdfConstants.distance_border_left, currY), pdf.GetGFXLast(), PdfConstants.table_width, "Hinterbliebenenrente", false);
             if (doPrint)
             {
-                o.Add(c.headline, pdf.CurrPageNumber);
+                outline.Add(c.headline, pdf.CurrPageNumber);
             }
             c.add_row();
             Extensions.Font(Extensions.Text(c.get_cell(1), "Witwen- und Witwerversorgung"), PdfConstants.bold_font);
@@ -459,7 +459,7 @@ namespace Reports {
             }, new XPoint(PdfConstants.distance_border_left, currY), pdf.GetGFXLast(), PdfConstants.table_width, "Unfallversicherung", false);
             if (doPrint)
             {
-                o.Add(c.headline, pdf.CurrPageNumber);
+                outline.Add(c.headline, pdf.CurrPageNumber);
             }
             c.add_row();
             Extensions.Font(Extensions.Text(c.get_cell(1), "Berechnung der gesetzlichen Unfallversicherung gem. SGB VII §§ 56 ff."), PdfConstants.bold_font);
@@ -484,19 +484,19 @@ namespace Reports {
         {
             // The person the calculator shows, and with "Kunde und Partner drucken" the other one
             // of a couple, whose status is calculated the same way.
-            List<Assignment> personen = new List<Assignment> { VS.Zuordnung };
+            List<Assignment> personen = new List<Assignment> { versorgungsstatus.Zuordnung };
             if (po.is_option_set(VersorgungsstatusPrintStrings._print_partner_str) && FamilienstandConverter.is2Personen(fall.Familienstand))
             {
-                personen.Add(VS.Zuordnung == Assignment.Partner ? Assignment.Kunde : Assignment.Partner);
+                personen.Add(versorgungsstatus.Zuordnung == Assignment.Partner ? Assignment.Kunde : Assignment.Partner);
             }
             pdf.AddPage(PdfSharp.PageOrientation.Portrait);
             currY = PdfConstants.distance_border_top;
-            o = pdf.add_outline("Versorgungsstatus");
+            outline = pdf.add_outline("Versorgungsstatus");
             if (po.is_option_set(VersorgungsstatusPrintStrings._print_stammdaten_str))
                 Abschnitt(d => PrintStammdaten(true, d));
             foreach (Assignment zuordnung in personen)
             {
-                if (zuordnung != VS.Zuordnung)
+                if (zuordnung != versorgungsstatus.Zuordnung)
                 {
                     Versorgungsstatus status = new Versorgungsstatus(fall.DeepCopy()) { Zuordnung = zuordnung };
                     status.Berechnen();
@@ -531,10 +531,10 @@ namespace Reports {
                 if (po.is_option_set(VersorgungsstatusPrintStrings._print_beratungsprotokoll_str))
                     Abschnitt(d => PrintUnterschriften(d, zuordnung));
             }
-            ergebnis = VS.Ergebnis;
+            ergebnis = versorgungsstatus.Ergebnis;
             DrawingWrapper.HeaderFooterCoverInfo info = new DrawingWrapper.HeaderFooterCoverInfo(po.is_option_set(print_object._print_deckblatt_str),
                 po.is_option_set(print_object._print_inhaltsverzeichnis_str), "Versorgungsstatus");
-            pdf.CreateHeaderFooterCoverpage(einstellungen, fall, info, personen.Count > 1 ? Assignment.Beide : VS.Zuordnung);
+            pdf.CreateHeaderFooterCoverpage(einstellungen, fall, info, personen.Count > 1 ? Assignment.Beide : versorgungsstatus.Zuordnung);
             return pdf.getDrawingWrapper();
         }
 
@@ -580,7 +580,7 @@ namespace Reports {
                 (neu ? "Vorschläge Versorgungsstatus" : "Übersicht Versorgungsstatus") + fuer, false);
             if (doPrint)
             {
-                o.Add(t.headline, pdf.CurrPageNumber);
+                outline.Add(t.headline, pdf.CurrPageNumber);
             }
             t.add_row();
             t.get_cell(1).text = "Risiko";
@@ -639,7 +639,7 @@ namespace Reports {
                 new XPoint(PdfConstants.distance_border_left, currY), pdf.GetGFXLast(), PdfConstants.table_width, "Versicherungsliste", false);
             if (doPrint)
             {
-                o.Add(t.headline, pdf.CurrPageNumber);
+                outline.Add(t.headline, pdf.CurrPageNumber);
             }
             t.add_row();
             t.get_cell(1).text = "Art";
