@@ -18,7 +18,7 @@ using static Finanzplaner.PDFGenerator.PrintHelpers;
 namespace Finanzplaner {
 
 public sealed partial class GehaltsrechnerPrinter_Firmenberechnung {
-    private cPDFWrapper_NEU_Derived wp;
+    private cPDFWrapper_NEU_Derived wrapper;
     private Einstellungen einstellungen;
     private GehaltsrechnerFirmenberechnung firmenberechnung;
     private double yPos;
@@ -39,10 +39,10 @@ public sealed partial class GehaltsrechnerPrinter_Firmenberechnung {
     public DWrapper print() {
         yPos = distance_border_top;
 
-        wp = new cPDFWrapper_NEU_Derived(einstellungen.Optionen, getResourcesAssembly());
-        wp.PreparePDF("Beispielberatung AG", "Firmenberechnung");
+        wrapper = new cPDFWrapper_NEU_Derived(einstellungen.Optionen, getResourcesAssembly());
+        wrapper.PreparePDF("Beispielberatung AG", "Firmenberechnung");
 
-        wp.AddPage();
+        wrapper.AddPage();
 
         yPos += printFirma();
         yPos += distance_between_tables;
@@ -55,7 +55,7 @@ public sealed partial class GehaltsrechnerPrinter_Firmenberechnung {
         // printDetailuebersichtUeberschrift always returns 0, so this check only breaks the page
         // when yPos itself is already past the bottom margin.
         if (yPos + printDetailuebersichtUeberschrift(print: false) > page_height - distance_border_bottom) {
-            wp.AddPage();
+            wrapper.AddPage();
             yPos = distance_border_top;
         }
 
@@ -71,7 +71,7 @@ public sealed partial class GehaltsrechnerPrinter_Firmenberechnung {
         var coverInfo = new HeaderFooterCoverInfo(true, "Potenzialanalyse");
         // The cover page takes a Fall, so the employer is passed as a customer whose first name is
         // the company name and whose address is copied field by field from the employer's address.
-        wp.CreateHeaderFooterCoverpage(einstellungen, new Fall(true) {
+        wrapper.CreateHeaderFooterCoverpage(einstellungen, new Fall(true) {
             Kunde = new Erwachsener() {
                 Vorname = firmenberechnung.Arbeitgeberangaben.Firmenname,
                 Kontaktdaten = new Kontaktdaten() {
@@ -86,7 +86,7 @@ public sealed partial class GehaltsrechnerPrinter_Firmenberechnung {
         coverInfo,
         Assignment.Alle, false);
 
-        return wp.getDrawingWrapper();
+        return wrapper.getDrawingWrapper();
     }
 
     public void printFiles(List<string> files) {
@@ -97,8 +97,8 @@ public sealed partial class GehaltsrechnerPrinter_Firmenberechnung {
     /// out when Internet is null or empty, so the block has two or three rows.
     /// </summary>
     public double printFirma() {
-        var t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>() { table_width }, new XPoint(distance_border_left, yPos), wp.GetGFXLast(), table_width, $"Arbeitgeberdaten", printHeadline: false);
-        wp.add_outline(t.headline);
+        var t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>() { table_width }, new XPoint(distance_border_left, yPos), wrapper.GetGFXLast(), table_width, $"Arbeitgeberdaten", printHeadline: false);
+        wrapper.add_outline(t.headline);
 
         var fir = firmenberechnung.Arbeitgeberangaben;
 
@@ -123,8 +123,8 @@ public sealed partial class GehaltsrechnerPrinter_Firmenberechnung {
         double breite1 = 2.2;
         double breite2 = 1.8;
 
-        var t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>() { 4.8, breite1, breite1, breite2, breite1, breite1, breite2 }, new XPoint(distance_border_left, yPos), wp.GetGFXLast(), table_width, "Vergleich vorher/nachher", false);
-        wp.add_outline(t.headline);
+        var t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>() { 4.8, breite1, breite1, breite2, breite1, breite1, breite2 }, new XPoint(distance_border_left, yPos), wrapper.GetGFXLast(), table_width, "Vergleich vorher/nachher", false);
+        wrapper.add_outline(t.headline);
         var arbeitgeberangaben = firmenberechnung.Arbeitgeberangaben;
 
         Action headerActionÜberschrift = delegate {
@@ -195,12 +195,12 @@ public sealed partial class GehaltsrechnerPrinter_Firmenberechnung {
 
         // Runs over the whole table, t.all, so negative differences and totals are shown in red.
         Action markiereNeg = delegate {
-            wp.RedIfNeg(t.all);
+            wrapper.RedIfNeg(t.all);
         };
 
         int count = firmenberechnung.Angestellte.Count;
 
-        return t.draw_with_pagebreak(headerActionÜberschrift, headerActionEntries, footerAction, markiereNeg, count, wp, yPos, cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), 1);
+        return t.draw_with_pagebreak(headerActionÜberschrift, headerActionEntries, footerAction, markiereNeg, count, wrapper, yPos, cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), 1);
     }
 
     /// <summary>
@@ -213,7 +213,7 @@ public sealed partial class GehaltsrechnerPrinter_Firmenberechnung {
         foreach (var angestellter in firmenberechnung.Angestellte) {
             var t = detailTabelle(angestellter);
             if (yPos + t.GetHeight() > page_height - distance_border_bottom) {
-                wp.AddPage();
+                wrapper.AddPage();
                 yPos = distance_border_top;
                 t = detailTabelle(angestellter);
             }
@@ -224,7 +224,7 @@ public sealed partial class GehaltsrechnerPrinter_Firmenberechnung {
 
     private TableNeu_NEU detailTabelle(GehaltsrechnerFirmenberechnungAngestellter angestellter) {
         double breite = 3.0;
-        var t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>() { table_width - 3 * breite, breite, breite, breite }, new XPoint(distance_border_left, yPos), wp.GetGFXLast(), table_width, angestellter.Person.Ergebnisse.VollerNameMitAnrede);
+        var t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>() { table_width - 3 * breite, breite, breite, breite }, new XPoint(distance_border_left, yPos), wrapper.GetGFXLast(), table_width, angestellter.Person.Ergebnisse.VollerNameMitAnrede);
         GehaltsrechnerErgebnis vorher = angestellter.Rechner.Ergebnisse.aktuelle_Abrechnung;
         GehaltsrechnerErgebnis nachher = angestellter.Rechner.Ergebnisse.nach_neuer_bAV_2;
 
@@ -252,7 +252,7 @@ public sealed partial class GehaltsrechnerPrinter_Firmenberechnung {
             t.get_cell(3).Text(wertNachher.toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: false)).HAlign(HAlignment.right);
             t.get_cell(4).Text((wertNachher - wertVorher).toEuroString(eStringFormatZero.leer_wenn_0Euro, canBeNeg: true)).HAlign(HAlignment.right);
         }
-        wp.RedIfNeg(t.all);
+        wrapper.RedIfNeg(t.all);
         return t;
     }
 
@@ -260,7 +260,7 @@ public sealed partial class GehaltsrechnerPrinter_Firmenberechnung {
     /// With print false, nothing is drawn and the return value stays 0.
     /// </summary>
     public double printDetailuebersichtUeberschrift(bool print) {
-        var t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>() { table_width }, new XPoint(distance_border_left, yPos), wp.GetGFXLast(), table_width, $"Detailübersicht nach Personen", printHeadline: false);
+        var t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>() { table_width }, new XPoint(distance_border_left, yPos), wrapper.GetGFXLast(), table_width, $"Detailübersicht nach Personen", printHeadline: false);
         
         if(print) t.Draw();
 
