@@ -10,7 +10,6 @@ using Finanzplaner.PdfSharp;
 using Finanzplaner.Rechner;
 using PdfSharp;
 using PdfSharp.Drawing;
-using D = Finanzplaner.FromInterop.Pdf.Common.cPDFWrapper_NEU_Derived;
 
 namespace Reports
 {
@@ -166,7 +165,7 @@ namespace Reports
         }
         private double CreateErbenlisteQuerformat(bool includeTitle = true)
         {
-            TableNeu_NEU table = new TableNeu_NEU(D.GetDWrapperOptions(MEinstellungen.Optionen), new List<double>() { 4.5, 4, 1.6, 1.6, 1.9, 1.9, 3.5, 3.4, 3.4 }, new XPoint(PdfConstants.distance_border_left, distance), MPDF.GetGFXLast(), PdfConstants.table_width_quer, "Erbenliste");
+            TableNeu_NEU table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(MEinstellungen.Optionen), new List<double>() { 4.5, 4, 1.6, 1.6, 1.9, 1.9, 3.5, 3.4, 3.4 }, new XPoint(PdfConstants.distance_border_left, distance), MPDF.GetGFXLast(), PdfConstants.table_width_quer, "Erbenliste");
             table.isQuerformat = true;
             table.add_row();
             table.get_cell(1).text = "Name";
@@ -209,13 +208,13 @@ namespace Reports
             if (includeTitle)
             {
                 var outline = MPDF.add_outline(table.headline);
-                table.Draw(D.GetDWrapperOptions(MEinstellungen.Optionen), true);
+                table.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(MEinstellungen.Optionen), true);
             }
             return table.GetHeight();
         }
         private double CreateWichtigerHinweis(bool includeTitle = true)
         {
-            TableNeu_NEU table = new TableNeu_NEU(D.GetDWrapperOptions(MEinstellungen.Optionen), new List<double>() { PdfConstants.table_width }, new XPoint(PdfConstants.distance_border_left, distance), MPDF.GetGFXLast(), PdfConstants.table_width, "Wichtiger Hinweis");
+            TableNeu_NEU table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(MEinstellungen.Optionen), new List<double>() { PdfConstants.table_width }, new XPoint(PdfConstants.distance_border_left, distance), MPDF.GetGFXLast(), PdfConstants.table_width, "Wichtiger Hinweis");
 
             // The outline entry is added only on the drawing pass, so the measuring pass leaves no
             // duplicate bookmark.
@@ -230,7 +229,7 @@ namespace Reports
             table.get_cell(1).text = MErbfolge.Ergebnisse.Risikohinweis;
             if (includeTitle)
             {
-                table.Draw(D.GetDWrapperOptions(MEinstellungen.Optionen), true);
+                table.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(MEinstellungen.Optionen), true);
             }
             return table.GetHeight();
 
