@@ -21,8 +21,8 @@ namespace Finanzplaner.PdfSharp
 
 
         // Pie
-        private const Double C_PieScale = 0.1;
-        private const Double D_PieScroll = 0.5;
+        private const Double LabelLineStart = 0.1;
+        private const Double LabelLineEnd = 0.5;
 
         private Double _finalFactor;
 
@@ -432,7 +432,7 @@ namespace Finanzplaner.PdfSharp
 
                         _centimeterDrawer.PenColor = _lineColor;
                         _centimeterDrawer.PenThickness = 0.0353;
-                        _centimeterDrawer.DrawLine(cx + ((pieRadiusX + C_PieScale) * gX), cy + ((pieRadiusX + C_PieScale) * gY), cx + ((pieRadiusX + D_PieScroll) * gX), cy + ((pieRadiusX + D_PieScroll) * gY));
+                        _centimeterDrawer.DrawLine(cx + ((pieRadiusX + LabelLineStart) * gX), cy + ((pieRadiusX + LabelLineStart) * gY), cx + ((pieRadiusX + LabelLineEnd) * gX), cy + ((pieRadiusX + LabelLineEnd) * gY));
                     }
 
                     _centimeterDrawer.TextFont = PdfConstants.RundChartFont;
@@ -586,7 +586,7 @@ namespace Finanzplaner.PdfSharp
                         // Draw little lines
                         _centimeterDrawer.PenColor = _lineColor;
                         _centimeterDrawer.PenThickness = 0.0353;
-                        _centimeterDrawer.DrawLine(cx + ((pieRadiusX + C_PieScale) * gX), cy + ((pieRadiusX + C_PieScale) * gY), cx + ((pieRadiusX + D_PieScroll) * gX), cy + ((pieRadiusX + D_PieScroll) * gY));
+                        _centimeterDrawer.DrawLine(cx + ((pieRadiusX + LabelLineStart) * gX), cy + ((pieRadiusX + LabelLineStart) * gY), cx + ((pieRadiusX + LabelLineEnd) * gX), cy + ((pieRadiusX + LabelLineEnd) * gY));
                     }
 
                     _centimeterDrawer.TextFont = PdfConstants.RundChartFont;
