@@ -10,7 +10,7 @@ namespace Finanzplaner.PdfSharp
     /// Base of the PDF charts: the headline above, the y value labels to the left and the x labels
     /// below a plot area (_area) whose virtual size is the number of x segments times the height
     /// of the y axis. Values become virtual y by value * _min_max_factor + _min_max_offset (or,
-    /// with negatives allowed, _yet_another_y_offset + value * _yet_another_factor); both lead to
+    /// with negatives allowed, _negativ_y_offset + value * _negativ_factor); both lead to
     /// the axis minimum at y = 0.
     /// </summary>
     public class ChartBase_ALT
@@ -43,8 +43,8 @@ namespace Finanzplaner.PdfSharp
 
         protected double _min_max_factor = 1.0;
         protected double _min_max_offset;
-        protected double _yet_another_factor = 1.0;
-        protected double _yet_another_y_offset;
+        protected double _negativ_factor = 1.0;
+        protected double _negativ_y_offset;
 
         public ChartBase_ALT(Einstellungen einstellungen, DWrapper dwrapper, XRect drawing_rect, ChartData chart_data,
             string headline, eChartTypAlt chart_typ, bool allow_negativ = false, double min_value = 0.0)
@@ -73,7 +73,7 @@ namespace Finanzplaner.PdfSharp
             double lowest = _allow_negativ ? _lowest_value : (min_value > 0.0 && min_value < _highest_value ? min_value : 0.0);
             _axises.calculate_y_axis(lowest, _highest_value);
             _min_max_offset = -_axises.Min;
-            _yet_another_y_offset = _axises.get_y_offset_till_zero();
+            _negativ_y_offset = _axises.get_y_offset_till_zero();
             _area.SetVirtualSize(_x_segment_count, _axises.GetMaxHeight());
         }
 

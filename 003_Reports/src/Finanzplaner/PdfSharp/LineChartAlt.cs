@@ -34,9 +34,9 @@ namespace Finanzplaner.PdfSharp
             this._area.GetDrawer().PenThickness = (double)this._chart_data.pen_thickness;
             this._area.SetVirtualSize((double)this._x_segment_count, this._axises.GetMaxHeight() * this._min_max_factor);
             // With negatives allowed, values are placed relative to the zero offset and use
-            // _yet_another_factor instead of _min_max_factor and _min_max_offset.
+            // _negativ_factor instead of _min_max_factor and _min_max_offset.
             if (this._allow_negativ)
-                this._yet_another_y_offset = this._axises.get_y_offset_till_zero() * this._yet_another_factor;
+                this._negativ_y_offset = this._axises.get_y_offset_till_zero() * this._negativ_factor;
             foreach (Line line in this._chart_data.GetLines())
             {
                 List<XPoint> poi_list_orginal = new List<XPoint>();
@@ -55,24 +55,24 @@ namespace Finanzplaner.PdfSharp
                         if (line.draw_as_poligon && line.GetValues().Count >= 2)
                         {
                             if (this._allow_negativ)
-                                poi_list_orginal.Add(new XPoint(0.0, this._yet_another_y_offset));
+                                poi_list_orginal.Add(new XPoint(0.0, this._negativ_y_offset));
                             else
                                 poi_list_orginal.Add(new XPoint(0.0, 0.0 * this._min_max_factor + this._min_max_offset));
                         }
                         if (this._allow_negativ)
-                            poi_list_orginal.Add(new XPoint((double)(index1 - 1), this._yet_another_y_offset + line.GetValues()[index2] * this._yet_another_factor));
+                            poi_list_orginal.Add(new XPoint((double)(index1 - 1), this._negativ_y_offset + line.GetValues()[index2] * this._negativ_factor));
                         else
                             poi_list_orginal.Add(new XPoint((double)(index1 - 1), line.GetValues()[index2] * this._min_max_factor + this._min_max_offset));
                     }
                     if (this._allow_negativ)
-                        poi_list_orginal.Add(new XPoint((double)index1, this._yet_another_y_offset + line.GetValues()[index1] * this._yet_another_factor));
+                        poi_list_orginal.Add(new XPoint((double)index1, this._negativ_y_offset + line.GetValues()[index1] * this._negativ_factor));
                     else
                         poi_list_orginal.Add(new XPoint((double)index1, line.GetValues()[index1] * this._min_max_factor + this._min_max_offset));
                 }
                 if (line.draw_as_poligon && line.GetValues().Count >= 2)
                 {
                     if (this._allow_negativ)
-                        poi_list_orginal.Add(new XPoint((double)(line.GetValues().Count - 1), this._yet_another_y_offset));
+                        poi_list_orginal.Add(new XPoint((double)(line.GetValues().Count - 1), this._negativ_y_offset));
                     else
                         poi_list_orginal.Add(new XPoint((double)(line.GetValues().Count - 1), 0.0 * this._min_max_factor + this._min_max_offset));
                 }
