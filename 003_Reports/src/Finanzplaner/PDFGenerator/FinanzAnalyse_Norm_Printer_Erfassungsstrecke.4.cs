@@ -78,7 +78,7 @@ namespace Finanzplaner.PDFGenerator
             // The customer, the partner and every child count. The partner is read only when
             // hasPartner is set, so a missing partner is not touched. Only an explicit Ja counts;
             // Nein and Unbekannt both leave the risk undeclared.
-            Jagdausuebung_VorhandenOderBeantragt = currentCase.Kunde.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja || (hasPartner && currentCase.Partner.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja) || currentCase.Kinder.Liste.Any(kDALO => (kDALO.JagdAusuebung == eJaNeinUnbekannt.Ja));
+            Jagdausuebung_VorhandenOderBeantragt = currentCase.Kunde.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja || (hasPartner && currentCase.Partner.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja) || currentCase.Kinder.Liste.Any(kind => (kind.JagdAusuebung == eJaNeinUnbekannt.Ja));
             if (Jagdausuebung_VorhandenOderBeantragt)
             {
                 ret = true;
@@ -98,7 +98,7 @@ namespace Finanzplaner.PDFGenerator
                         currentCase.Partner.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.Ehrenamt == eJaNeinUnbekannt.Ja
                     )
                     ||
-                    currentCase.Kinder.Liste.Any(kDALO => (kDALO.HaftungsrisikoAusTaetigkeitUndEhrenamt != null && kDALO.HaftungsrisikoAusTaetigkeitUndEhrenamt.Ehrenamt == eJaNeinUnbekannt.Ja))
+                    currentCase.Kinder.Liste.Any(kind => (kind.HaftungsrisikoAusTaetigkeitUndEhrenamt != null && kind.HaftungsrisikoAusTaetigkeitUndEhrenamt.Ehrenamt == eJaNeinUnbekannt.Ja))
                 );
 
             if (Ehrenamt_VorhandenOderBeantragt)
@@ -108,7 +108,7 @@ namespace Finanzplaner.PDFGenerator
 
             // Immobilien and its Liste are both null-checked first, so a case without property
             // data gives false here and the risk is listed as not considered.
-            HausUndGrundbesitz_VorhandenOderBeantragt = (currentCase.Immobilien != null && currentCase.Immobilien.Liste != null && currentCase.Immobilien.Liste.Any(hTT => (hTT.Objektart != eImmobilieObjektart.Mietwohnung)));
+            HausUndGrundbesitz_VorhandenOderBeantragt = (currentCase.Immobilien != null && currentCase.Immobilien.Liste != null && currentCase.Immobilien.Liste.Any(immobilie => (immobilie.Objektart != eImmobilieObjektart.Mietwohnung)));
             if (HausUndGrundbesitz_VorhandenOderBeantragt)
             {
                 ret = true;
@@ -116,13 +116,13 @@ namespace Finanzplaner.PDFGenerator
 
             // Uses the same null guards as the property check above. Only entries whose Art is
             // exactly PVAnlage count.
-            PVAnlage_VorhandenOderBeantragt = (currentCase.Immobilien != null && currentCase.Immobilien.Liste != null && currentCase.Immobilien.Liste.Any(hTT => (hTT.Photovoltaikanlage == eJaNeinUnbekannt.Ja)));
+            PVAnlage_VorhandenOderBeantragt = (currentCase.Immobilien != null && currentCase.Immobilien.Liste != null && currentCase.Immobilien.Liste.Any(immobilie => (immobilie.Photovoltaikanlage == eJaNeinUnbekannt.Ja)));
             if (PVAnlage_VorhandenOderBeantragt)
             {
                 ret = true;
             }
 
-            Oeltank_VorhandenOderBeantragt = (currentCase.Immobilien != null && currentCase.Immobilien.Liste != null && currentCase.Immobilien.Liste.Any(hTT => (hTT.Oeltankvorhanden())));
+            Oeltank_VorhandenOderBeantragt = (currentCase.Immobilien != null && currentCase.Immobilien.Liste != null && currentCase.Immobilien.Liste.Any(immobilie => (immobilie.Oeltankvorhanden())));
             if (Oeltank_VorhandenOderBeantragt)
             {
                 ret = true;
@@ -135,7 +135,7 @@ namespace Finanzplaner.PDFGenerator
         /// <summary>
         /// Erste Seite zusammenfassen
         /// </summary>
-        private double GetCBRisikenErstesBlatt()
+        private double BuildUnconsideredRisksReport()
         {
             // Each entry is a risk label, a list of measures and a cost sum. Entries for
             // undeclared risks carry an empty measure list and a cost of 0, so they add nothing to

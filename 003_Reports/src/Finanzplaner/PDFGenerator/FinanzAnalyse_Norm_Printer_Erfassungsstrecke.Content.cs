@@ -117,7 +117,7 @@ namespace Finanzplaner.PDFGenerator
 
             // Haftung und Risiken
             NeueSeite();
-            DrawNow(GetCBRisikenErstesBlatt);
+            DrawNow(BuildUnconsideredRisksReport);
             DrawNow(BuildLiabilityReport);
 
             // Ziele und Wünsche
