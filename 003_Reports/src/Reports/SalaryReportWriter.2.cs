@@ -316,7 +316,7 @@ new List<double>() { 8.35, 8.35
                 _SaveFile();
                 neuBogen = true;
                 DrawTitleBlock();
-                currentY = 3.8;
+                currentY = PdfConstants.distance_border_top;
             }
 
             // Tabelle Teil 2
@@ -440,7 +440,7 @@ widths_rente, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrappe
                 _SaveFile();
                 neuBogen = true;
                 DrawTitleBlock();
-                currentY = 3.8;
+                currentY = PdfConstants.distance_border_top;
             }
 
 

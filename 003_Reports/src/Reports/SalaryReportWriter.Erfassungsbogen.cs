@@ -15,7 +15,7 @@ namespace Reports
         private void CreateHeader()
         {
             new RenderContext { Parent = this }.DrawTitleBlock();
-            currentY = 3.8;
+            currentY = Finanzplaner.PDFGenerator.PdfConstants.distance_border_top;
         }
 
         /// <summary>
