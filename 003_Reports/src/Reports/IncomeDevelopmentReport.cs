@@ -23,7 +23,7 @@ namespace Reports
     /// </summary>
     class IncomeDevelopmentReport
     {
-        EinkommensentwicklungErgebnisse ee = null;
+        EinkommensentwicklungErgebnisse ergebnisse = null;
         Einstellungen optionen;
         Fall fall;
         cPDFWrapper_NEU_Derived pdf;
@@ -37,7 +37,7 @@ namespace Reports
             // Results are taken straight from a new calculator instance. The case data are not
             // passed to it.
             Einkommensentwicklung e = new Einkommensentwicklung();
-            this.ee = e.Ergebnis;
+            this.ergebnisse = e.Ergebnis;
 
             this.pdf = new cPDFWrapper_NEU_Derived(optionen.Optionen, PrintHelpers.getResourcesAssembly());
             pdf.PreparePDF("VelsaVik GmbH", "Einkommensentwicklung");
@@ -136,9 +136,9 @@ namespace Reports
             Line line_green = new Line(XColors.Green, "Eingangssteuersatz",false);
             Line line_blue = new Line(XColors.Blue, "Spitzensteuersatz",false);
 
-            for (int i = 0; i < ee.Steuerjahre.Count; i++)
+            for (int i = 0; i < ergebnisse.Steuerjahre.Count; i++)
             {
-                int jahr = ee.Steuerjahre[i].Jahr;
+                int jahr = ergebnisse.Steuerjahre[i].Jahr;
 
                 // Only years divisible by five get a label, for example 2000, 2005 and 2010. Other
                 // years get an empty label, so labels and data points stay the same in number.
@@ -179,7 +179,7 @@ namespace Reports
             rect_chart.Height *= height_factor;
             rect_legend.Height = rect_legend.Height * height_factor;
 
-            LineChartAlt chart = new LineChartAlt(optionen, pdf.GetGFXLast(), rect_chart, chart_data, this.ee.DiagrammTitel, false);
+            LineChartAlt chart = new LineChartAlt(optionen, pdf.GetGFXLast(), rect_chart, chart_data, this.ergebnisse.DiagrammTitel, false);
             Legend_NEU L1 = new Legend_NEU(optionen, pdf.GetGFXLast(), rect_legend, chart_data, 1, Legend_NEU.legend_style.normal);
 
             // The table is drawn before the chart and the legend, so they are painted on top of
@@ -214,9 +214,9 @@ namespace Reports
             Line line_black = new Line(XColors.Green, "Durchschnittseinkommen", false);
             Line line_blue = new Line(XColors.Blue, "Progressionszone für Spitzensteuersatz", false);
 
-            for (int i = 0; i < ee.Steuerjahre.Count; i++)
+            for (int i = 0; i < ergebnisse.Steuerjahre.Count; i++)
             {
-                int jahr = ee.Steuerjahre[i].Jahr;
+                int jahr = ergebnisse.Steuerjahre[i].Jahr;
 
                 if (jahr % 5 == 0)
                     chart_data.AddXLabel(jahr.ToString());
@@ -252,7 +252,7 @@ namespace Reports
             rect_chart.Height *= height_factor;
             rect_legend.Height *= height_factor;
 
-            LineChartAlt chart = new LineChartAlt(optionen, pdf.GetGFXLast(), rect_chart, chart_data, this.ee.TabellenTitel, false);
+            LineChartAlt chart = new LineChartAlt(optionen, pdf.GetGFXLast(), rect_chart, chart_data, this.ergebnisse.TabellenTitel, false);
             Legend_NEU L1 = new Legend_NEU(optionen, pdf.GetGFXLast(), rect_legend, chart_data, 1, Legend_NEU.legend_style.normal);
 
             table.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(optionen.Optionen));
@@ -279,13 +279,13 @@ namespace Reports
             table.get_cell(1).Font(PdfConstants.bold_font).text = "Kalte Progression";
 
             table.add_row();
-            table.get_cell(1).text = ee.HinweisKalteProgression;
+            table.get_cell(1).text = ergebnisse.HinweisKalteProgression;
 
             table.add_row();
-            table.get_cell(1).Font(PdfConstants.bold_font).text = ee.FaktorDamals;
+            table.get_cell(1).Font(PdfConstants.bold_font).text = ergebnisse.FaktorDamals;
 
             table.add_row();
-            table.get_cell(1).Font(PdfConstants.bold_font).text = ee.FaktorLetztesJahr;
+            table.get_cell(1).Font(PdfConstants.bold_font).text = ergebnisse.FaktorLetztesJahr;
 
             table.add_row();
             table.get_cell(1).text = "* bis 2001 umgerechnet mit 1,95583 DM / Euro      ** vorläufig geschätzte Annahme";
@@ -333,7 +333,7 @@ namespace Reports
             /// </summary>
             internal void AddYearRow(int i)
             {
-                EinkommensentwicklungErgebnisseJahr steuerjahr = owner.ee.Steuerjahre[i];
+                EinkommensentwicklungErgebnisseJahr steuerjahr = owner.ergebnisse.Steuerjahre[i];
 
                 table.add_row();
           
@@ -386,7 +386,7 @@ namespace Reports
             OutlineContainer outline0 = pdf.add_outline(sw.table.headline);
 
             // The empty lambda fills a callback slot that has nothing to do for this table.
-            return sw.table.draw_with_pagebreak( sw.AddHeaderRow, sw.AddYearRow, () => { }, sw.ApplyAlternatingColors, ee.Steuerjahre.Count, pdf, top, cPDFWrapper_NEU_Derived.GetDWrapperOptions(optionen.Optionen));
+            return sw.table.draw_with_pagebreak( sw.AddHeaderRow, sw.AddYearRow, () => { }, sw.ApplyAlternatingColors, ergebnisse.Steuerjahre.Count, pdf, top, cPDFWrapper_NEU_Derived.GetDWrapperOptions(optionen.Optionen));
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace Reports
         /// calculation run.
         /// </summary>
         RuhestandsplanungLightErgebnisse ergebnisse = null;
-        RuhestandsplanungLight rt = null;
+        RuhestandsplanungLight ruhestandsplanung = null;
         Fall fpfall;
         Erwachsener kunde;
         Einstellungen optionen;
@@ -47,9 +47,9 @@ namespace Reports
         {
             this.optionen = einstellungen;
             this.fpfall = daten.Fall;
-            this.rt = new RuhestandsplanungLight(fpfall);         
-            rt.Berechnen();
-            ergebnisse = rt.Ergebnisse;
+            this.ruhestandsplanung = new RuhestandsplanungLight(fpfall);         
+            ruhestandsplanung.Berechnen();
+            ergebnisse = ruhestandsplanung.Ergebnisse;
             // Chooses whose data the Stammdaten table shows. If the calculator is assigned to
             // Partner and the case has more than one person, the partner is used. In every other
             // case the Kunde is used.
@@ -177,7 +177,7 @@ namespace Reports
         private double draw_chart(bool draw = true)
         {
             BarChartDescription barchartdesc =
-                            rt.Ergebnisse.EinnahmenChartSimple.GetBarChartDescription(new FinanzplanerWPF.Common.Hilfsklassen.fpColor(144, 144, 144),
+                            ruhestandsplanung.Ergebnisse.EinnahmenChartSimple.GetBarChartDescription(new FinanzplanerWPF.Common.Hilfsklassen.fpColor(144, 144, 144),
                             new FinanzplanerWPF.Common.Hilfsklassen.fpColor(182, 182, 182),
                             new FinanzplanerWPF.Common.Hilfsklassen.fpColor(0, 131, 143));
            

@@ -107,13 +107,13 @@ namespace Finanzplaner.PDFGenerator
       // This is the offset of the chosen current year within the year list. It can fall before the
       // first year or after the last, so it is clamped below before it is used as an index.
       int indexJahr = currentCase.EingabenRuhestandsplanung.AktuellesJahr - customerResult.ErstesJahr;
-      GuenstigerpruefungErgebnisse ge;
+      GuenstigerpruefungErgebnisse jahresergebnis;
       // A current year earlier than ErstesJahr falls back to the first year's result, and one
       // beyond the list falls back to the last year's result. In both cases the table and the
       // highlight still have a year to show.
-      if (indexJahr < 0) ge = investmentCalculator.Ergebnis.Jahre[0];
-      else if (indexJahr > (investmentCalculator.Ergebnis.Jahre.Count - 1)) ge = customerResult.Jahre[customerResult.Jahre.Count - 1];
-      else ge = customerResult.Jahre[indexJahr];
+      if (indexJahr < 0) jahresergebnis = investmentCalculator.Ergebnis.Jahre[0];
+      else if (indexJahr > (investmentCalculator.Ergebnis.Jahre.Count - 1)) jahresergebnis = customerResult.Jahre[customerResult.Jahre.Count - 1];
+      else jahresergebnis = customerResult.Jahre[indexJahr];
 
       if (!isChartForWord)
       {
@@ -126,10 +126,10 @@ namespace Finanzplaner.PDFGenerator
 
         // The pro-rata gross hint row appears only when that year's result marks it visible. Its
         // line breaks are replaced so the text flows in a single cell.
-        if (ge.ZeigeSummeBruttoMonatJahresanteilig == eVisibility.Visible)
+        if (jahresergebnis.ZeigeSummeBruttoMonatJahresanteilig == eVisibility.Visible)
         {
           t_versorgungsluecke.add_row();
-          t_versorgungsluecke.get_cell(1).text = ge.HinweisSummeBruttoMonatJahresanteilig.Replace("\r\n", " ");
+          t_versorgungsluecke.get_cell(1).text = jahresergebnis.HinweisSummeBruttoMonatJahresanteilig.Replace("\r\n", " ");
         }
         table_versorgungsluecke_height = t_versorgungsluecke.GetHeight();
 
@@ -176,19 +176,19 @@ namespace Finanzplaner.PDFGenerator
 
         t_netto_nach_soziales.add_row();
         t_netto_nach_soziales.get_cell(1).text = "Bruttoeinkünfte monatlich";
-        t_netto_nach_soziales.get_cell(2).text = ge.SummeBruttoeinnahmenMonat.toEuroString();
+        t_netto_nach_soziales.get_cell(2).text = jahresergebnis.SummeBruttoeinnahmenMonat.toEuroString();
         t_netto_nach_soziales.add_row();
         t_netto_nach_soziales.get_cell(1).text = "./. Gesamtsteuer";
-        t_netto_nach_soziales.get_cell(2).text = ge.SummeSteuernMonat.toEuroString();
+        t_netto_nach_soziales.get_cell(2).text = jahresergebnis.SummeSteuernMonat.toEuroString();
         t_netto_nach_soziales.add_row();
         t_netto_nach_soziales.get_cell(1).text = "./. Sozialversicherungsbeiträge";
-        t_netto_nach_soziales.get_cell(2).text = ge.MonatsSVBelastung.toEuroString();
+        t_netto_nach_soziales.get_cell(2).text = jahresergebnis.MonatsSVBelastung.toEuroString();
         t_netto_nach_soziales.add_row();
         t_netto_nach_soziales.get_cell(1).text = "+ weitere Nettoeinnahmen/-ausgaben";
-        t_netto_nach_soziales.get_cell(2).text = ge.SummeNettoeinnahmenAusgabenMonat.toEuroString();
+        t_netto_nach_soziales.get_cell(2).text = jahresergebnis.SummeNettoeinnahmenAusgabenMonat.toEuroString();
         t_netto_nach_soziales.add_row();
         t_netto_nach_soziales.get_cell(1).text = "Netto-Saldo nach Einnahmen/Ausgaben";
-        t_netto_nach_soziales.get_cell(2).text = ge.SummeNettoSaldoMonat.toEuroString();
+        t_netto_nach_soziales.get_cell(2).text = jahresergebnis.SummeNettoSaldoMonat.toEuroString();
         // The withdrawal from capital is listed only when the result marks it visible.
         if (customerResult.ErgebnisRuhestandsplanung.ZeigeSubstanzentnahme == eVisibility.Visible)
         {
@@ -198,7 +198,7 @@ namespace Finanzplaner.PDFGenerator
         }
         t_netto_nach_soziales.add_row();
         t_netto_nach_soziales.get_cell(1).text = "./. gewünschter Bedarf";
-        t_netto_nach_soziales.get_cell(2).text = ge.MonatsGewuenschteKaufkraft2.toEuroString();
+        t_netto_nach_soziales.get_cell(2).text = jahresergebnis.MonatsGewuenschteKaufkraft2.toEuroString();
         t_netto_nach_soziales.add_row();
         t_netto_nach_soziales.get_cell(1).text = customerResult.ErgebnisRuhestandsplanung.AktuellesJahrBeschriftung;
         t_netto_nach_soziales.get_cell(2).text = customerResult.ErgebnisRuhestandsplanung.AktuellesJahrNettoluecke.toEuroString();
