@@ -50,8 +50,8 @@ namespace Reports
 		/// </summary>
 		internal DWrapper RenderDocument(PDFGenerator.kapitalkonto_print_object opt)
 		{
-			bool deck = opt.is_option_set("Deckblatt");
-			bool inha = opt.is_option_set("Inhaltsverzeichnis");
+			bool deckblatt = opt.is_option_set("Deckblatt");
+			bool inhaltsverzeichnis = opt.is_option_set("Inhaltsverzeichnis");
 			bool berechn = opt.is_option_set("Berechnung");
 			bool tabelle = opt.is_option_set("Tabelle");
 			bool diagramm = opt.is_option_set("Diagramm");
@@ -127,7 +127,7 @@ namespace Reports
 
 			// Header, footer, cover page and table of contents are added only after all content
 			// pages exist.
-			HeaderFooterCoverInfo coverinfo = new HeaderFooterCoverInfo(deck, inha, "Kapitalkonto");
+			HeaderFooterCoverInfo coverinfo = new HeaderFooterCoverInfo(deckblatt, inhaltsverzeichnis, "Kapitalkonto");
 			_pdfSite.CreateHeaderFooterCoverpage(_einstellungen, _fall, coverinfo);
 
 			return _pdfSite.getDrawingWrapper();

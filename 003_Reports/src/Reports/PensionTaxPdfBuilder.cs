@@ -286,13 +286,13 @@ namespace Reports
             chartrect.Height *= faktor_höhe;
             legendshiiießrect.Height *= faktor_höhe;
 
-            var eke = new LineChartAlt(this.settings, pdf.GetGFXLast(), chartrect, cd, "", false, 50);
+            var chart = new LineChartAlt(this.settings, pdf.GetGFXLast(), chartrect, cd, "", false, 50);
             var temp_legend99 = new Legend_NEU(this.settings, pdf.GetGFXLast(), legendshiiießrect, cd, 1, Legend_NEU.legend_style.normal, 9999);
 
             // The table is drawn first, then the chart and legend are painted into its chart row
             // on the same page graphics, so the table's own drawing does not paint over them.
             table_.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen));
-            eke.Draw();
+            chart.Draw();
             temp_legend99.Draw();
 
 

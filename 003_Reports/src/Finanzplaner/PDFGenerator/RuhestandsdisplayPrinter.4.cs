@@ -140,7 +140,7 @@ namespace Finanzplaner.PDFGenerator {
 		double DrawYearTotalsTable (bool draw, bool withoutHeadline, GuenstigerpruefungErgebnisse results) {
 			XPdfFontOptions encoding = new XPdfFontOptions (PdfFontEncoding.Unicode);
 			var font = new XFont ("Arial", 8d, XFontStyle.Regular, encoding);
-			var fonT = new XFont ("Arial", 8d, XFontStyle.Bold, encoding);
+			var boldFont = new XFont ("Arial", 8d, XFontStyle.Bold, encoding);
 			double height_fixed = 0.2;
 			DrawingWrapper.DWrapperOptions wrapperoptions = cPDFWrapper_NEU_Derived.GetDWrapperOptions (settings.Optionen);
 			List<double> columnwidths = new List<double> {
@@ -164,7 +164,7 @@ namespace Finanzplaner.PDFGenerator {
 			// yearly value divided by 12, for example 24,000 per year gives 2,000 per month.
 			tableNEU.get_cell (2).text = "ø-Monatswert\r\n(Jahreswert / 12)";
 			tableNEU.get_cell (3).text = "Jahreswert";
-			tableNEU.row.Font (fonT);
+			tableNEU.row.Font (boldFont);
 			// Each empty row with height 0.2 acts as a thin spacer between value rows. The same
 			// pattern is used in the following tables.
 			tableNEU.add_row ();
@@ -215,7 +215,7 @@ namespace Finanzplaner.PDFGenerator {
 		double DrawNetBalanceTable (bool draw, bool withoutHeadline, GuenstigerpruefungErgebnisse results) {
 			XPdfFontOptions encoding = new XPdfFontOptions (PdfFontEncoding.Unicode);
 			var font = new XFont ("Arial", 8d, XFontStyle.Regular, encoding);
-			var fonT = new XFont ("Arial", 8d, XFontStyle.Bold, encoding);
+			var boldFont = new XFont ("Arial", 8d, XFontStyle.Bold, encoding);
 			double height_fixed = 0.2;
 			Finanzplaner.PdfSharp.TableNeu_NEU tableNEU = new Finanzplaner.PdfSharp.TableNeu_NEU (cPDFWrapper_NEU_Derived.GetDWrapperOptions (settings.Optionen), new List<double> {
 				12.9,
@@ -235,7 +235,7 @@ namespace Finanzplaner.PDFGenerator {
 			tableNEU.get_cell (1).text = "Netto-Saldo nach Einnahmen/Ausgaben";
 			tableNEU.get_cell (2).text = results.SummeNettoSaldoMonat.toEuroString ();
 			tableNEU.get_cell (3).text = results.SummeNettoSaldoJahr.toEuroString ();
-			tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColorsBlueTheme.Wheat : XColors.Wheat).Font (fonT);
+			tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColorsBlueTheme.Wheat : XColors.Wheat).Font (boldFont);
 			tableNEU.add_row ();
 			tableNEU.row_height = height_fixed;
 			tableNEU.add_row ();
@@ -258,7 +258,7 @@ namespace Finanzplaner.PDFGenerator {
 		double DrawDifferenceTable (bool draw, bool withoutHeadline, GuenstigerpruefungErgebnisse results) {
 			XPdfFontOptions encoding = new XPdfFontOptions (PdfFontEncoding.Unicode);
 			var font = new XFont ("Arial", 8d, XFontStyle.Regular, encoding);
-			var fonT = new XFont ("Arial", 8d, XFontStyle.Bold, encoding);
+			var boldFont = new XFont ("Arial", 8d, XFontStyle.Bold, encoding);
 			double height_fixed = 0.2;
 			Finanzplaner.PdfSharp.TableNeu_NEU tableNEU = new Finanzplaner.PdfSharp.TableNeu_NEU (cPDFWrapper_NEU_Derived.GetDWrapperOptions (settings.Optionen), new List<double> {
 				12.9,
@@ -271,7 +271,7 @@ namespace Finanzplaner.PDFGenerator {
 			tableNEU.get_cell (1).text = "Differenz (Überschuss / Fehlbetrag)";
 			tableNEU.get_cell (2).text = results.MonatsSaldo.toEuroString ();
 			tableNEU.get_cell (3).text = results.Differenz.toEuroString ();
-			tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColorsBlueTheme.Wheat : XColors.Wheat).Font (fonT);
+			tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColorsBlueTheme.Wheat : XColors.Wheat).Font (boldFont);
 			// The first-year row shows only a monthly value. Its explanation row is widened to
 			// 17.5 so that it spans all columns, and its line breaks are flattened to keep it on
 			// one line of flow.
@@ -281,7 +281,7 @@ namespace Finanzplaner.PDFGenerator {
 				tableNEU.add_row ();
 				tableNEU.get_cell (1).text = "Differenz erstes Rentenjahr (Überschuss / Fehlbetrag)";
 				tableNEU.get_cell (2).text = results.MonatsSaldoJahresAnteilig.toEuroString ();
-				tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColorsBlueTheme.LightPink : XColors.LightPink).Font (fonT);
+				tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColorsBlueTheme.LightPink : XColors.LightPink).Font (boldFont);
 				tableNEU.add_row ();
 				tableNEU.get_cell (1).Width (17.5).Font (PdfConstants.not_so_small_font).text = results.HinweisSummeBruttoMonatJahresanteilig.Replace ("\r\n", " ");
 			}
@@ -292,7 +292,7 @@ namespace Finanzplaner.PDFGenerator {
 				tableNEU.get_cell (1).text = "Substanz-Entnahme aus Kapitalkonto";
 				tableNEU.get_cell (2).text = results.SubstanzEntnahmeMonat.toEuroString ();
 				tableNEU.get_cell (3).text = results.SubstanzEntnahmeJahr.toEuroString ();
-				tableNEU.row.Font (fonT);
+				tableNEU.row.Font (boldFont);
 			}
 			tableNEU.add_row ();
 			tableNEU.row_height = height_fixed;
@@ -301,7 +301,7 @@ namespace Finanzplaner.PDFGenerator {
 			// The year-end capital-account value is a stock figure rather than a flow, so the
 			// monthly column is left empty.
 			tableNEU.get_cell (3).text = results.KapitalKontoJahresEnde.toEuroString ();
-			tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColorsBlueTheme.Wheat : XColors.Wheat).Font (fonT);
+			tableNEU.row.BgColor (settings.Optionen.UseBlueTheme ? XColorsBlueTheme.Wheat : XColors.Wheat).Font (boldFont);
 			tableNEU.add_row ();
 			tableNEU.row_height = height_fixed;
 			tableNEU.add_row ();
