@@ -680,7 +680,7 @@ namespace Reports {
             header.PrintAngabenBerufFinanzenKrankenversicherung();
             header.PrintAngabenBerufFinanzenMonatlichesBrutto();
             header.PrintAngabenBerufFinanzenNettoeinkommenOhneSonderzahlungen();
-            TableNeu_NEU t = header.t;
+            TableNeu_NEU t = header.tabelle;
             // The block runs only when the client has a different net income, or when the partner
             // of a two-person case has one.
             if (fall.Kunde.Gehaltsangaben.AbweichendesNettogehalt != 0 || (FamilienstandConverter.is2Personen(fall.Familienstand) && fall.Partner.Gehaltsangaben.AbweichendesNettogehalt != 0)

@@ -14,7 +14,7 @@ namespace Reports
     /// The personal data table at the start of a report: five columns, the block label in column
     /// 1, the client's lines in column 3 and, for two persons, the partner's in column 5 (columns 2
     /// and 4 hold the dash before each line). The rows come from StammdatenPrinterHelpNeu; the
-    /// report adds its own rows to t afterwards and draws it.
+    /// report adds its own rows to tabelle afterwards and draws it.
     /// </summary>
     internal sealed class PersonendatenPrinterHelper
     {
@@ -27,7 +27,7 @@ namespace Reports
         private readonly double y_position;
         private StammdatenPrinterHelpNeu stammdaten;
 
-        internal TableNeu_NEU t;
+        internal TableNeu_NEU tabelle;
 
         internal PersonendatenPrinterHelper(Einstellungen einstellungen, Fall fall, cPDFWrapper_NEU_Derived pdf, double y_position)
         {
@@ -45,7 +45,7 @@ namespace Reports
         {
             ErstelleTabelle(titel);
             if (drucken && outline != null)
-                outline.Add(t.headline, pdf.CurrPageNumber);
+                outline.Add(tabelle.headline, pdf.CurrPageNumber);
         }
 
         /// <summary>Creates the table; with addOutline its headline becomes an outline entry of the document.</summary>
@@ -53,16 +53,16 @@ namespace Reports
         {
             ErstelleTabelle(titel);
             if (addOutline)
-                pdf.add_outline(t.headline);
+                pdf.add_outline(tabelle.headline);
         }
 
         private void ErstelleTabelle(string titel)
         {
             double personBreite = (PdfConstants.table_width - LabelBreite - 2 * StrichBreite) / 2;
-            t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen),
+            tabelle = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen),
                 new List<double> { LabelBreite, StrichBreite, personBreite, StrichBreite, personBreite },
                 new XPoint(PdfConstants.distance_border_left, y_position), pdf.GetGFXLast(), PdfConstants.table_width, titel);
-            stammdaten = new StammdatenPrinterHelpNeu(fall, t);
+            stammdaten = new StammdatenPrinterHelpNeu(fall, tabelle);
         }
 
         private bool ZweiPersonen => FamilienstandConverter.is2Personen(fall.Familienstand);
@@ -73,16 +73,16 @@ namespace Reports
         /// </summary>
         internal void PrintAnalyseAngabenUndHaushaltsverantwortliche()
         {
-            t.add_row();
-            t.get_cell(2).Width(StrichBreite + SpaltenBreite(3)).text = fall.Kunde.Ergebnisse.VollerNameMitRolle;
+            tabelle.add_row();
+            tabelle.get_cell(2).Width(StrichBreite + SpaltenBreite(3)).text = fall.Kunde.Ergebnisse.VollerNameMitRolle;
             if (ZweiPersonen)
-                t.get_cell(4).Width(StrichBreite + SpaltenBreite(5)).text = fall.Partner.Ergebnisse.VollerNameMitRolle;
-            t.row.Font(PdfConstants.bold_font);
-            t.add_row();
-            t.get_cell(1).Font(PdfConstants.bold_font).text = "Analysedaten";
+                tabelle.get_cell(4).Width(StrichBreite + SpaltenBreite(5)).text = fall.Partner.Ergebnisse.VollerNameMitRolle;
+            tabelle.row.Font(PdfConstants.bold_font);
+            tabelle.add_row();
+            tabelle.get_cell(1).Font(PdfConstants.bold_font).text = "Analysedaten";
             stammdaten.PrintGeburtsdatum(false);
             stammdaten.PrintFamilienStand();
-            t.row.borders(8);
+            tabelle.row.borders(8);
         }
 
         private double SpaltenBreite(int spalte)
@@ -93,8 +93,8 @@ namespace Reports
         /// <summary>Starts the block "Beruf und Finanzen" with the occupation.</summary>
         internal void PrintAngabenBerufFinanzenHeadline()
         {
-            t.add_row();
-            t.get_cell(1).Font(PdfConstants.bold_font).text = "Beruf und Finanzen";
+            tabelle.add_row();
+            tabelle.get_cell(1).Font(PdfConstants.bold_font).text = "Beruf und Finanzen";
             stammdaten.PrintBerufAusgeuebterBeruf(false);
         }
 
@@ -111,13 +111,13 @@ namespace Reports
         /// <summary>Monthly gross salary; freelancers and self-employed show their yearly income instead.</summary>
         internal void PrintAngabenBerufFinanzenMonatlichesBrutto()
         {
-            t.add_row();
-            t.get_cell(2).text = "-";
-            t.get_cell(3).text = MonatlichesBrutto(fall.Kunde);
+            tabelle.add_row();
+            tabelle.get_cell(2).text = "-";
+            tabelle.get_cell(3).text = MonatlichesBrutto(fall.Kunde);
             if (ZweiPersonen)
             {
-                t.get_cell(4).text = "-";
-                t.get_cell(5).text = MonatlichesBrutto(fall.Partner);
+                tabelle.get_cell(4).text = "-";
+                tabelle.get_cell(5).text = MonatlichesBrutto(fall.Partner);
             }
         }
 
@@ -136,8 +136,8 @@ namespace Reports
         /// <summary>The block "Rentenangaben": pension start and the end of the calculation.</summary>
         internal void PrintRentenangaben()
         {
-            t.add_row();
-            t.get_cell(1).Font(PdfConstants.bold_font).text = "Rentenangaben";
+            tabelle.add_row();
+            tabelle.get_cell(1).Font(PdfConstants.bold_font).text = "Rentenangaben";
             stammdaten.PrintRentenbeginn(false);
             stammdaten.PrintBerechnungBis();
         }

@@ -172,8 +172,8 @@ namespace Reports
                 helper.PrintAngabenBerufFinanzenMonatlichesBrutto();
                 helper.PrintRentenangaben();
                 if (draw)
-                    helper.t.Draw(Optionen, true);
-                return helper.t.GetHeight();
+                    helper.tabelle.Draw(Optionen, true);
+                return helper.tabelle.GetHeight();
             });
         }
 

@@ -108,7 +108,7 @@ namespace Reports
             helper.PrintAngabenBerufFinanzenKrankenversicherung();
             helper.PrintAngabenBerufFinanzenMonatlichesBrutto();
             helper.PrintRentenangaben();
-            TableNeu_NEU t = helper.t;
+            TableNeu_NEU t = helper.tabelle;
             t.add_row();
             t.get_cell(1).Font(PdfConstants.bold_font).text = "Riestervorgaben Neuvertrag";
             t.get_cell(2).text = "-";
