@@ -313,7 +313,7 @@ new List<double>() { 8.35, 8.35
             // header.
             if (currentY > 26.1)
             {
-                _SaveFile();
+                NewPage();
                 neuBogen = true;
                 DrawTitleBlock();
                 currentY = PdfConstants.distance_border_top;
@@ -437,7 +437,7 @@ widths_rente, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrappe
             // three gap tables therefore always start at the top of a new page.
             if(neuBogen == false)
             {
-                _SaveFile();
+                NewPage();
                 neuBogen = true;
                 DrawTitleBlock();
                 currentY = PdfConstants.distance_border_top;

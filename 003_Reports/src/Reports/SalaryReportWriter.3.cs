@@ -404,7 +404,7 @@ namespace Reports
 
             texts.Add(new Clause(ClauseKind.Sixth, punkt++, "Für alle Rechtsverhältnisse, die aus diesem Vertrag herrühren oder im Zusammenhang mit diesem Vertrag stehen,  ist allein deutsches Recht unter Ausschluss anderer Rechtssysteme maßgeblich."));
 
-            write_EPs(texts);
+            WriteClauses(texts);
 
             // Moves the signature block up a little; the amount is in the same units as the page
             // coordinates used above.

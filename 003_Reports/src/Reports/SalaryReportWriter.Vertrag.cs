@@ -28,12 +28,6 @@ namespace Reports
         private void _NewPage() => NewPage();
 
         /// <summary>
-        /// Third name of NewPage: the consultation record closes the filled page and goes on on a
-        /// new one.
-        /// </summary>
-        private void _SaveFile() => NewPage();
-
-        /// <summary>
         /// Writes the contract title and its subtitle at currentY and moves currentY below them.
         /// </summary>
         private void DrawDocumentTitle(string title, string subtitle)
@@ -127,9 +121,6 @@ namespace Reports
             t.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), false);
             currentY += t.GetHeight();
         }
-
-        /// <summary>Second name of WriteClauses.</summary>
-        private void write_EPs(List<Clause> clauses) => WriteClauses(clauses);
 
         /// <summary>
         /// Draws the signature block at currentY: a line to sign on for each party with its role
