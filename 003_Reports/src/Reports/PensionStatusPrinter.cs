@@ -242,11 +242,9 @@ namespace Reports {
         /// from the calculation result, from 2017 a bulleted two-column list.
         /// </summary>
         private double PrintPflegeversicherung(bool doPrint = true) {
-            var pocd = fall.Prognosedatum;
-
             // Only the year is compared, so any forecast date in 2017 already takes the second
             // branch.
-            if (pocd.Year < 2017)
+            if (fall.Prognosedatum.Year < 2017)
             {
 
                 TableNeu_NEU pflegeTabelle = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>
