@@ -555,8 +555,7 @@ internal sealed class ErforderlicheEinmalanlageReport
             table.add_row();
             // The description rows set the first cell to 17.25 wide, spanning the whole table,
             // while the outer borders are kept on cells 1 and 8 to close the frame.
-            var width = table.get_cell(1);
-            width.Width(17.25);
+            table.get_cell(1).Width(17.25);
             table.get_cell(1).b_left = true;
             table.get_cell(8).b_right = true;
             table.get_cell(1).Text(ergebnisse.BeschriftungBeispiel).Font(PdfConstants.bold_font);
@@ -564,13 +563,11 @@ internal sealed class ErforderlicheEinmalanlageReport
             table.add_row();
             table.get_cell(1).b_left = true;
             table.get_cell(8).b_right = true;
-            var width2 = table.get_cell(1);
-            width2.Width(17.25);
+            table.get_cell(1).Width(17.25);
             table.get_cell(1).text = ergebnisse.Beschreibung;
 
             table.add_row();
-            var width3 = table.get_cell(1);
-            width3.Width(17.25);
+            table.get_cell(1).Width(17.25);
             table.get_cell(1).b_left = true;
             table.get_cell(8).b_right = true;
             table.get_cell(1).Text("Steuerliche Annahme").Font(PdfConstants.bold_font);
@@ -578,8 +575,7 @@ internal sealed class ErforderlicheEinmalanlageReport
             table.row.borders(2);
             table.get_cell(1).b_left = true;
             table.get_cell(8).b_right = true;
-            var width4 = table.get_cell(1);
-            width4.Width(17.25);
+            table.get_cell(1).Width(17.25);
             table.get_cell(1).text = ergebnisse.BeschreibungSteuern;
         }
 

@@ -42,8 +42,7 @@ namespace Reports
 		internal DWrapper PrintPages(privatbilanz_print_object printObject)
 		{
 			this.currentY = PdfConstants.distance_border_top;
-			bool flag = printObject.is_option_set(PrivatbilanzStrings.PrivatbilanzInnerStrings._print_privatbilanz_tabelle);
-			if (flag)
+			if (printObject.is_option_set(PrivatbilanzStrings.PrivatbilanzInnerStrings._print_privatbilanz_tabelle))
 			{
 				this.pdf.AddPage(PageOrientation.Landscape);
 
@@ -52,12 +51,11 @@ namespace Reports
 				this.sections.SetzeWrapper(this.pdf);
 				this.sections.SetzeY(PdfConstants.distance_border_top);
 
-				bool p = printObject.is_option_set(PrivatbilanzStrings.PrivatbilanzInnerStrings._print_privatbilanz_details_str);
-				this.sections.ZeichneBilanz(p, this.privatBilanz.Eingaben.Zuordnung);
+				bool details = printObject.is_option_set(PrivatbilanzStrings.PrivatbilanzInnerStrings._print_privatbilanz_details_str);
+				this.sections.ZeichneBilanz(details, this.privatBilanz.Eingaben.Zuordnung);
 			}
 
-			bool flag2 = printObject.is_option_set(PrivatbilanzStrings._print_kreis_diagramm_str);
-			if (flag2)
+			if (printObject.is_option_set(PrivatbilanzStrings._print_kreis_diagramm_str))
 			{
 				this.pdf.AddPage(PageOrientation.Landscape);
 
@@ -67,8 +65,7 @@ namespace Reports
 				this.sections.ZeichneTorten(this.privatBilanz.Eingaben.Zuordnung);
 			}
 
-			bool flag4 = printObject.is_option_set(PrivatbilanzStrings._print_diagramm_entwicklung_str);
-			if (flag4)
+			if (printObject.is_option_set(PrivatbilanzStrings._print_diagramm_entwicklung_str))
 			{
 				this.pdf.AddPage(PageOrientation.Landscape);
 
@@ -78,8 +75,7 @@ namespace Reports
 				this.sections.ZeichneDiagramm(this.privatBilanz.Eingaben.Zuordnung, true);
 			}
 
-			bool flag6 = printObject.is_option_set(PrivatbilanzStrings._print_wichtiger_hinweis_str);
-			if (flag6)
+			if (printObject.is_option_set(PrivatbilanzStrings._print_wichtiger_hinweis_str))
 			{
 				// Unlike the other sections, the notice page is added through sections.wrapper and not
 				// in landscape here.

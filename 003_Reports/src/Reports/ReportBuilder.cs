@@ -74,8 +74,7 @@ namespace Reports
 			bool needs_deckblatt = demoprint_object.is_option_set("Deckblatt");
 			bool needs_table = demoprint_object.is_option_set("Tabelle");
 
-			var tmp = CreateDocument(needs_deckblatt, needs_table);
-			return tmp;
+			return CreateDocument(needs_deckblatt, needs_table);
 		}
 
 		//

@@ -55,9 +55,8 @@ namespace Finanzplaner.PDFGenerator
         /// </summary>
         public static Assembly getResourcesAssembly()
         {
-            bool flag = PrintHelpers.ressourcesAssembly != null;
             Assembly result;
-            if (flag)
+            if (PrintHelpers.ressourcesAssembly != null)
             {
                 result = PrintHelpers.ressourcesAssembly;
             }
@@ -77,8 +76,7 @@ namespace Finanzplaner.PDFGenerator
                 }
                 foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
                 {
-                    bool flag2 = assembly.FullName.Contains("Finanzplaner.Ressourcen");
-                    if (flag2)
+                    if (assembly.FullName.Contains("Finanzplaner.Ressourcen"))
                     {
                         PrintHelpers.ressourcesAssembly = assembly;
                         return PrintHelpers.ressourcesAssembly;

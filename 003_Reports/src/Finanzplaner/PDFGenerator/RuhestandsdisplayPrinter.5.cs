@@ -406,8 +406,7 @@ namespace Finanzplaner.PDFGenerator
             }
             // The height is measured whether or not the table was drawn, matching the chart
             // methods' dry-run use.
-            var ret_val = tableTop5.GetHeight(-1);
-            return ret_val;
+            return tableTop5.GetHeight(-1);
         }
 
         /// <summary>
