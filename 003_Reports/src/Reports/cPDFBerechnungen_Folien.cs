@@ -1,6 +1,5 @@
 using Finanzplaner.PdfSharp;
 using Finanzplaner.Rechner;
-using SIL = System.Drawing;
 using PdfSharp.Drawing;
 using System;
 using System.Collections.Generic;
