@@ -313,10 +313,10 @@ new List<double>() { 8.35, 8.35
             // header.
             if (currentY > 26.1)
             {
-                _SaveFile();
+                NewPage();
                 neuBogen = true;
                 DrawTitleBlock();
-                currentY = 3.8;
+                currentY = PdfConstants.distance_border_top;
             }
 
             // Tabelle Teil 2
@@ -437,10 +437,10 @@ widths_rente, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrappe
             // three gap tables therefore always start at the top of a new page.
             if(neuBogen == false)
             {
-                _SaveFile();
+                NewPage();
                 neuBogen = true;
                 DrawTitleBlock();
-                currentY = 3.8;
+                currentY = PdfConstants.distance_border_top;
             }
 
 
