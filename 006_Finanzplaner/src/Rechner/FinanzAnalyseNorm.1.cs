@@ -7,24 +7,24 @@ namespace Finanzplaner.Rechner
     /// <summary>
     /// Die Basis-Finanzanalyse für Privathaushalte nach DIN 77230 (Finanzanalyse Norm): Sie
     /// bewertet die 42 Finanzthemen für Kunde, Partner, Kinder und Haushalt, hält die Einträge
-    /// in den Eingaben des Falls (gas.Liste) und die Auswertung in Ergebnisse.
+    /// in den Eingaben des Falls (analyseEingaben.Liste) und die Auswertung in Ergebnisse.
     /// Dieser Teil hält die Daten des Rechners und die Schritte, die alle Themen teilen;
     /// Berechnen steht in FinanzAnalyseNorm.2.cs.
     /// </summary>
     public sealed partial class FinanzAnalyseNorm
     {
         /// <summary>Der Fall, dessen Haushalt analysiert wird.</summary>
-        private readonly Fall gar;
+        private readonly Fall fall;
         /// <summary>Die Eingaben der Finanzanalyse dieses Falls.</summary>
-        private readonly FinanzAnalyseNorm_Eingaben gas;
+        private readonly FinanzAnalyseNorm_Eingaben analyseEingaben;
         /// <summary>Ob der Partner in diesem Lauf berücksichtigt wird; Berechnen setzt es.</summary>
         private bool mitPartner;
         private eBerechnungsmodus berechnungsmodus;
 
         public FinanzAnalyseNorm(Fall fall, FinanzAnalyseNorm_Eingaben eingaben)
         {
-            gar = fall ?? throw new ArgumentNullException(nameof(fall));
-            gas = eingaben ?? throw new ArgumentNullException(nameof(eingaben));
+            this.fall = fall ?? throw new ArgumentNullException(nameof(fall));
+            analyseEingaben = eingaben ?? throw new ArgumentNullException(nameof(eingaben));
             Ergebnisse = new FinanzAnalyseNorm_Ergebnisse();
         }
 
@@ -35,11 +35,11 @@ namespace Finanzplaner.Rechner
         /// </summary>
         private bool zweitperson
         {
-            get { return gar.AnzahlPersonen == 2 && gas.PartnerBeruecksichtigen; }
+            get { return fall.AnzahlPersonen == 2 && analyseEingaben.PartnerBeruecksichtigen; }
         }
 
         /// <summary>Sichtbar, wenn die Bedingung gilt, sonst ausgeblendet.</summary>
-        private static eVisibility A(bool sichtbar)
+        private static eVisibility Sichtbarkeit(bool sichtbar)
         {
             return sichtbar ? eVisibility.Visible : eVisibility.Collapsed;
         }
@@ -50,7 +50,7 @@ namespace Finanzplaner.Rechner
         /// </summary>
         private void aufgabengrupeDefinieren()
         {
-            gas.Liste.Clear();
+            analyseEingaben.Liste.Clear();
             UebernehmeVorhandeneAngaben();
             SetzeThemenVisibilities();
         }
@@ -124,9 +124,9 @@ namespace Finanzplaner.Rechner
             switch (zuordnung)
             {
                 case eZuordnung.Kunde:
-                    return gar.Kunde.Vorname;
+                    return fall.Kunde.Vorname;
                 case eZuordnung.Partner:
-                    return gar.Partner.Vorname;
+                    return fall.Partner.Vorname;
                 default:
                     return Allgemein.FastStringEnumHelper.stringValueOf(zuordnung);
             }
@@ -138,18 +138,18 @@ namespace Finanzplaner.Rechner
         /// der Liste und wird nicht berechnet. Die besondere Tätigkeit und das Ehrenamt (RF 16)
         /// sind ohne eine solche Angabe im Haushalt betrachtet, aber nicht relevant.
         /// </summary>
-        private bool setzeThemenclusterInGlobal(eFinanzthemaNorm thema, ref LHB lhb)
+        private bool setzeThemenclusterInGlobal(eFinanzthemaNorm thema, ref FinanzAnalyseNormLaufzustand lhb)
         {
-            if (gas.Themencluster.GetMoeglicherweiseRelevanz(thema))
+            if (analyseEingaben.Themencluster.GetMoeglicherweiseRelevanz(thema))
             {
                 var eintrag = NeuerEintrag(thema, eZuordnung.Haushalt);
                 eintrag.MoeglicherweiseRelevant = true;
                 eintrag.Status = eFinanzthemaStatus.NichtBetrachtetMoeglicherweiseRelevant;
                 eintrag.Zielerreichung = -1;
-                gas.Liste.Add(eintrag);
+                analyseEingaben.Liste.Add(eintrag);
                 return false;
             }
-            if (thema == eFinanzthemaNorm.RF16_HaftungsrisikoAusBesondereTaetigkeitUndEhrenamt && !lhb.A)
+            if (thema == eFinanzthemaNorm.RF16_HaftungsrisikoAusBesondereTaetigkeitUndEhrenamt && !lhb.BesondereTaetigkeitOderEhrenamt)
             {
                 ThemenclusterAnhaken(thema, ref lhb);
                 return false;
@@ -161,15 +161,15 @@ namespace Finanzplaner.Rechner
         /// Hakt ein betrachtetes Finanzthema ab. Hat es für keine Person einen Eintrag ergeben,
         /// steht es als "betrachtet, nicht relevant" für den Haushalt in der Liste.
         /// </summary>
-        private void ThemenclusterAnhaken(eFinanzthemaNorm thema, ref LHB lhb)
+        private void ThemenclusterAnhaken(eFinanzthemaNorm thema, ref FinanzAnalyseNormLaufzustand lhb)
         {
-            if (!gas.Liste.Any(x => x.FinanzThemaNorm == thema))
+            if (!analyseEingaben.Liste.Any(x => x.FinanzThemaNorm == thema))
             {
                 var eintrag = NeuerEintrag(thema, eZuordnung.Haushalt);
                 eintrag.BetrachtetNichtRelevant = true;
                 eintrag.Status = eFinanzthemaStatus.BetrachtetNichtRelevant;
                 eintrag.Zielerreichung = -1;
-                gas.Liste.Add(eintrag);
+                analyseEingaben.Liste.Add(eintrag);
             }
             lhb.Angehakt.Add(thema);
         }
@@ -177,10 +177,10 @@ namespace Finanzplaner.Rechner
         /// <summary>
         /// Merkt sich eine besondere Tätigkeit oder ein Ehrenamt mit Haftungsrisiko im Haushalt.
         /// </summary>
-        private static void setztBesondereTaetigkeitEhrenamtAufgabendeckung(HaftungsrisikoAusTaetigkeitUndEhrenamt angaben, ref LHB lhb)
+        private static void setztBesondereTaetigkeitEhrenamtAufgabendeckung(HaftungsrisikoAusTaetigkeitUndEhrenamt angaben, ref FinanzAnalyseNormLaufzustand lhb)
         {
             if (angaben != null && angaben.isDetailJa())
-                lhb.A = true;
+                lhb.BesondereTaetigkeitOderEhrenamt = true;
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace Finanzplaner.Rechner
         {
             if (eintrag == null || !mitEintrag)
                 return;
-            gas.Liste.Add(eintrag);
+            analyseEingaben.Liste.Add(eintrag);
         }
 
         /// <summary>

@@ -24,14 +24,14 @@ namespace Finanzplaner.Rechner
         private void setzeRF33_InstandhaltungImmobilien()
         {
             double soll = 0.0;
-            foreach (Immobilie immobilie in gar.Immobilien.Liste)
+            foreach (Immobilie immobilie in fall.Immobilien.Liste)
             {
                 if (!immobilie.Aktiv || !immobilie.isGebaeude() || immobilie.Eigentumsverhaeltnis != eEigentumsverhaeltnis.Eigentum || immobilie.AnteilEigennutzung == 0)
                     continue;
                 int bezugsjahr = Math.Max(immobilie.Baujahr, immobilie.JahrDerLetztenSanierung);
                 if (bezugsjahr <= 0)
                     continue;
-                soll += immobilie.Gebaeudewert * InstandhaltungsSatz(gar.Prognosedatum.Year - bezugsjahr);
+                soll += immobilie.Gebaeudewert * InstandhaltungsSatz(fall.Prognosedatum.Year - bezugsjahr);
             }
             if (soll <= 0)
                 return;
@@ -47,7 +47,7 @@ namespace Finanzplaner.Rechner
             eintrag.Zielerreichung = Math.Min(100.0, ist / soll * 100.0);
             if (ist < soll)
                 eintrag.Luecke = (soll - ist).toEuroStringOhneCents();
-            gas.Liste.Add(eintrag);
+            analyseEingaben.Liste.Add(eintrag);
         }
 
         /// <summary>
@@ -57,12 +57,12 @@ namespace Finanzplaner.Rechner
         private double ZweckgebundenesVermoegen(eVerwendungszweckNorm zweck)
         {
             double summe = 0.0;
-            foreach (VermoegensWert wert in gar.Vermoegenswerte.Liste)
+            foreach (VermoegensWert wert in fall.Vermoegenswerte.Liste)
             {
                 if (wert.Aktiv && wert.FinanzAnalyseNormZuordnung.Finanzthema == zweck)
                     summe += wert.Betrag ?? 0.0;
             }
-            foreach (Vorsorge vorsorge in gar.Vorsorgen.Liste)
+            foreach (Vorsorge vorsorge in fall.Vorsorgen.Liste)
             {
                 if (vorsorge.Berechnungsrelevant(berechnungsmodus) && vorsorge.FinanzAnalyseNormZuordnung.Finanzthema == zweck)
                     summe += vorsorge.Rueckkaufswert;

@@ -14,7 +14,7 @@ namespace Finanzplaner.Rechner
     {
         private double BeamtenpensionNaeherungsverfahren(Erwachsener person)
         {
-            PensionsHelperErgebnis pension = PensionsHelper.Berechnen(person, gar.Prognosedatum, ePensiontyp.Ruhegehalt);
+            PensionsHelperErgebnis pension = PensionsHelper.Berechnen(person, fall.Prognosedatum, ePensiontyp.Ruhegehalt);
             if (pension.DauerDienstzeit.Jahre < 5)
                 return 0.0;
             double versorgungssatz = Math.Min(71.75, Math.Max(35.0, pension.Versorgungssatz));

@@ -28,14 +28,14 @@ namespace Finanzplaner.Rechner
         /// </summary>
         private void Erstelle_Bilanz()
         {
-            var bilanz = new Vermoegensbilanz(gar);
-            bilanz.Erstellen(gar.Prognosedatum, 0.0);
+            var bilanz = new Vermoegensbilanz(fall);
+            bilanz.Erstellen(fall.Prognosedatum, 0.0);
             Ergebnisse.Vermoegensbilanz = bilanz.Ergebnisse;
         }
 
         private void setzeRF37_SchaffungStartkapital()
         {
-            int anzahl = gar.Kinder.Liste.Count(k => k.Aktiv);
+            int anzahl = fall.Kinder.Liste.Count(k => k.Aktiv);
             if (anzahl == 0)
                 return;
             double soll = StartkapitalAusbildungSoll(Ergebnisse.SummeNettoeinkommen);

@@ -37,10 +37,10 @@ namespace Finanzplaner.Rechner
         /// Nettoerwerbseinkommen der Finanzanalyse, solange dort noch keines erfasst ist. Ein
         /// erfasster Betrag wird nie überschrieben.
         /// </summary>
-        private void llo(eZuordnung zuordnung)
+        private void UebernehmeNettoerwerbseinkommen(eZuordnung zuordnung)
         {
-            Erwachsener person = gar.GetPersonFromZuordnung(zuordnung);
-            FinanzAnalyseNorm_Eingaben_Person angaben = zuordnung == eZuordnung.Partner ? gas.Partner : gas.Kunde;
+            Erwachsener person = fall.GetPersonFromZuordnung(zuordnung);
+            FinanzAnalyseNorm_Eingaben_Person angaben = zuordnung == eZuordnung.Partner ? analyseEingaben.Partner : analyseEingaben.Kunde;
             if (person == null || angaben == null || angaben.Nettoerwerbseinkommen != 0)
                 return;
             double netto = person.Gehaltsangaben.AbweichendesNettogehalt != 0d ? person.Gehaltsangaben.AbweichendesNettogehalt : person.Gehaltsangaben.NettoGehalt;
@@ -61,17 +61,17 @@ namespace Finanzplaner.Rechner
             liquiditaetsreserve[eZuordnung.Kunde] = 0.0;
             liquiditaetsreserve[eZuordnung.Partner] = 0.0;
             eigenkapitalImmobilie = 0.0;
-            foreach (VermoegensWert wert in gar.Vermoegenswerte.Liste)
+            foreach (VermoegensWert wert in fall.Vermoegenswerte.Liste)
             {
                 if (wert.Aktiv)
                     Zuordnen(wert.FinanzAnalyseNormZuordnung, wert.Zuordnung, wert.Betrag ?? 0.0);
             }
-            foreach (Vorsorge vorsorge in gar.Vorsorgen.Liste)
+            foreach (Vorsorge vorsorge in fall.Vorsorgen.Liste)
             {
                 if (vorsorge.Berechnungsrelevant(berechnungsmodus))
                     Zuordnen(vorsorge.FinanzAnalyseNormZuordnung, vorsorge.Zuordnung, vorsorge.Rueckkaufswert);
             }
-            Ergebnisse.ZeigeSonstigesLandfahrzeugeTabelle = A(HatVermoegenswert(eArtVermoegenswert.SonstigesLandfahrzeug));
+            Ergebnisse.ZeigeSonstigesLandfahrzeugeTabelle = Sichtbarkeit(HatVermoegenswert(eArtVermoegenswert.SonstigesLandfahrzeug));
         }
 
         private void Zuordnen(FinanzAnalyseNormverwendungszweck zweck, eZuordnung eigentuemer, double betrag)
@@ -97,7 +97,7 @@ namespace Finanzplaner.Rechner
         /// </summary>
         private void holeVersicherteRisiken()
         {
-            gar.UpdateVersicherteRisiken();
+            fall.UpdateVersicherteRisiken();
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace Finanzplaner.Rechner
         {
             if (zuordnung == eZuordnung.Partner && !mitPartner)
                 return;
-            foreach (Finanzierungsrechner.Finanzierungsrechner darlehen in gar.Darlehen.Liste)
+            foreach (Finanzierungsrechner.Finanzierungsrechner darlehen in fall.Darlehen.Liste)
             {
                 if (!darlehen.Aktiv)
                     continue;
@@ -255,7 +255,7 @@ namespace Finanzplaner.Rechner
                 {
                     eintrag.Zielerreichung = 100.0;
                 }
-                gas.Liste.Add(eintrag);
+                analyseEingaben.Liste.Add(eintrag);
             }
         }
 
@@ -267,9 +267,9 @@ namespace Finanzplaner.Rechner
         private FinanzanalyseNormEintrag SetzeRF41_SchaffungEigenkapitalImmobilie()
         {
             var eintrag = NeuerEintrag(eFinanzthemaNorm.RF41_SchaffungEigenkapitalImmobilie, eZuordnung.Haushalt);
-            SetzeBetraege(eintrag, "Eigenkapital für die Wunschimmobilie", EigenkapitalquoteRF41 * gar.Wohnsituation.WertDerZielimmobilie, eigenkapitalImmobilie);
-            if (!gar.Wohnsituation.Zielzeitpunkt.IsMinValue())
-                eintrag.Ziel += " bis " + gar.Wohnsituation.Zielzeitpunkt.ToShortDateString();
+            SetzeBetraege(eintrag, "Eigenkapital für die Wunschimmobilie", EigenkapitalquoteRF41 * fall.Wohnsituation.WertDerZielimmobilie, eigenkapitalImmobilie);
+            if (!fall.Wohnsituation.Zielzeitpunkt.IsMinValue())
+                eintrag.Ziel += " bis " + fall.Wohnsituation.Zielzeitpunkt.ToShortDateString();
             return eintrag;
         }
 
@@ -290,7 +290,7 @@ namespace Finanzplaner.Rechner
                 return;
             if (eintrag.Zielerreichung >= 100.0)
                 return;
-            Erwachsener person = gar.GetPersonFromZuordnung(eintrag.Zuordnung);
+            Erwachsener person = fall.GetPersonFromZuordnung(eintrag.Zuordnung);
             if (person.Krankenversicherungstyp != eKrankenversicherung.Pflicht || ErgebnissePerson(eintrag.Zuordnung).ZeigeLohnfortzahlung != eVisibility.Visible)
                 return;
             eintrag.IstWert = "Lohnfortzahlung und Krankengeld der gesetzlichen Krankenversicherung";
@@ -309,13 +309,13 @@ namespace Finanzplaner.Rechner
         /// </summary>
         private void CheckTabKonkreteBeratungErwuenschtFehler(eZuordnung zuordnung)
         {
-            Erwachsener person = gar.GetPersonFromZuordnung(zuordnung);
+            Erwachsener person = fall.GetPersonFromZuordnung(zuordnung);
             string wer = zuordnung == eZuordnung.Partner ? "den Partner" : "den Kunden";
             if (person.Berufsgruppe == eBerufsgruppe.keineAngabe)
                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = "DIN-Erfassung", Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Berufsgruppe für " + wer + " erfasst." });
             if (zuordnung != eZuordnung.Kunde)
                 return;
-            FinanzanalyseNormThemencluster t = gas.Themencluster;
+            FinanzanalyseNormThemencluster t = analyseEingaben.Themencluster;
             if (!(t.AlleThemen || t.Krankheit || t.Haftung || t.Arbeitskraft || t.Familie || t.Mobilitaet || t.Wohnen || t.Liquiditaet || t.Altersvorsorge || t.Sparen))
                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = "DIN-Erfassung", Rahmen = "Konkrete Beratung erwünscht", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Bedarfsfeld gewählt, zu dem eine Beratung gewünscht ist." });
         }

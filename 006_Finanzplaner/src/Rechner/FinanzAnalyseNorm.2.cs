@@ -28,13 +28,13 @@ namespace Finanzplaner.Rechner
             aufgabengrupeDefinieren();
             holeEinnahmenAusgaben();
             holeVermoegenswerte();
-            holeMitversicherte(gar.Kunde.Berufsgruppe, Ergebnisse.Kunde);
-            holeMitversicherte(gar.Partner.Berufsgruppe, Ergebnisse.Partner);
+            holeMitversicherte(fall.Kunde.Berufsgruppe, Ergebnisse.Kunde);
+            holeMitversicherte(fall.Partner.Berufsgruppe, Ergebnisse.Partner);
             holeVersicherteRisiken();
             // Only active private or supplementary health contracts pass their KV benefits on.
             // Each contract goes to the client and/or the partner according to its insured-person
             // flags. This happens before any topic is evaluated.
-            foreach (var leist in gar.SonstigeVersicherungen.Liste)
+            foreach (var leist in fall.SonstigeVersicherungen.Liste)
             {
                 if (!leist.Aktiv)
                     continue;
@@ -43,9 +43,9 @@ namespace Finanzplaner.Rechner
                     case eVersicherungssparte.KrankenversicherungPrivat:
                     case eVersicherungssparte.Krankenzusatzversicherung:
                         if (leist.Leistungen.VersichertePersonen.Kunde)
-                            gar.Kunde.KVLeistungen.SetztzeLeistungenAusvertrag(leist.Leistungen.KV);
+                            fall.Kunde.KVLeistungen.SetztzeLeistungenAusvertrag(leist.Leistungen.KV);
                         if (leist.Leistungen.VersichertePersonen.Partner)
-                            gar.Partner.KVLeistungen.SetztzeLeistungenAusvertrag(leist.Leistungen.KV);
+                            fall.Partner.KVLeistungen.SetztzeLeistungenAusvertrag(leist.Leistungen.KV);
                         break;
                     default:
                         break;
@@ -54,7 +54,7 @@ namespace Finanzplaner.Rechner
 
             // The partner is only taken into account with exactly two persons and
             // PartnerBeruecksichtigen set. Otherwise the partner filter is also switched off.
-            if (gar.AnzahlPersonen == 2 && gas.PartnerBeruecksichtigen)
+            if (fall.AnzahlPersonen == 2 && analyseEingaben.PartnerBeruecksichtigen)
             {
                 Ergebnisse.ZeigePartnerEingaben = eVisibility.Visible;
             }
@@ -63,49 +63,49 @@ namespace Finanzplaner.Rechner
                 Ergebnisse.ZeigePartnerEingaben = eVisibility.Collapsed;
                 // The partner filter is cleared so that the partner view is not filtered without a
                 // partner.
-                gar.FinanzanalyseNormEingaben.FilterPersonPartner = false;
+                fall.FinanzanalyseNormEingaben.FilterPersonPartner = false;
             }
-            if (gar != null)
+            if (fall != null)
             {
-                if (gar.Kinder != null)
+                if (fall.Kinder != null)
                 {
-                    if (gar.Kinder.Liste != null)
+                    if (fall.Kinder.Liste != null)
                     {
                         // The child filter is offered only if at least one child is active.
                         // Otherwise the child filter flag is cleared.
-                        Ergebnisse.ZeigeKinderFilter = gar.Kinder.Liste.Exists(x => x.Aktiv == true) ? eVisibility.Visible : eVisibility.Collapsed;
+                        Ergebnisse.ZeigeKinderFilter = fall.Kinder.Liste.Exists(x => x.Aktiv == true) ? eVisibility.Visible : eVisibility.Collapsed;
                         if (Ergebnisse.ZeigeKinderFilter == eVisibility.Collapsed)
                         {
-                            gar.FinanzanalyseNormEingaben.FilterPersonKinder = false;
+                            fall.FinanzanalyseNormEingaben.FilterPersonKinder = false;
                         }
                     }
                 }
             }
-            gar.Kunde.Rentenangaben.J(gar);
-            gar.Partner.Rentenangaben.J(gar);
-            gar.SetFGKVBeitragKundePartner();
-            gar.UpdateItemTexte();
+            fall.Kunde.Rentenangaben.J(fall);
+            fall.Partner.Rentenangaben.J(fall);
+            fall.SetFGKVBeitragKundePartner();
+            fall.UpdateItemTexte();
 
-            gar.UpdateVersicherteRisiken();
-            gar.UpdateZuordnungenVermoegenswerte();
+            fall.UpdateVersicherteRisiken();
+            fall.UpdateZuordnungenVermoegenswerte();
 
             holeAltersRenten();
 
             // The same lhb instance is passed by ref through the Ehrenamt step and every
             // setzeThemenclusterInGlobal / ThemenclusterAnhaken pair. It therefore carries state
             // across all topics in order.
-            var lhb = new LHB() { A = false };
+            var lhb = new FinanzAnalyseNormLaufzustand() { BesondereTaetigkeitOderEhrenamt = false };
             // Only Ja triggers the Ehrenamt coverage. Nein and Unbekannt leave lhb untouched.
-            switch (gas.BesondereTaetigkeitenVorhanden)
+            switch (analyseEingaben.BesondereTaetigkeitenVorhanden)
             {
                 case eJaNeinUnbekannt.Ja:
-                    setztBesondereTaetigkeitEhrenamtAufgabendeckung(gar.Kunde.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt, ref lhb);
+                    setztBesondereTaetigkeitEhrenamtAufgabendeckung(fall.Kunde.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt, ref lhb);
                     // This reads the visibility directly because this.mitPartner is not assigned
                     // until further down.
                     switch (Ergebnisse.ZeigePartnerEingaben)
                     {
                         case eVisibility.Visible:
-                            setztBesondereTaetigkeitEhrenamtAufgabendeckung(gar.Partner.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt, ref lhb);
+                            setztBesondereTaetigkeitEhrenamtAufgabendeckung(fall.Partner.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt, ref lhb);
                             break;
 
                     }
@@ -115,14 +115,14 @@ namespace Finanzplaner.Rechner
 
 
             SetzeEinnahmen();
-            Ergebnisse.AusgabenVorbelegung = AusgabenHelper.SetzeAusgaben(gar);
+            Ergebnisse.AusgabenVorbelegung = AusgabenHelper.SetzeAusgaben(fall);
 
             swReal.Start("nach SetzteDeckungssummen");
             // this.mitPartner is derived from the visibility set above, so it has to stay after
             // that step. Every topic block below reads it, and so do the plain mitPartner checks
             // in blocks without a local of that name.
             this.mitPartner = Ergebnisse.ZeigePartnerEingaben == eVisibility.Visible;
-            Ergebnisse.ThemenFilter = gar.FinanzanalyseNormEingaben.Themencluster.GetAuswahlString();
+            Ergebnisse.ThemenFilter = fall.FinanzanalyseNormEingaben.Themencluster.GetAuswahlString();
 
             Erstelle_EinnahmenAusgaben();
             Erstelle_Bilanz();
@@ -133,18 +133,18 @@ namespace Finanzplaner.Rechner
                 filter.Add("Partner");
             // Alle is offered when there is a partner or when the child list is not empty. This
             // count includes inactive children, unlike the Aktiv check for the child filter above.
-            if (Ergebnisse.ZeigePartnerEingaben == eVisibility.Visible || gar.Kinder.Liste.Count > 0)
+            if (Ergebnisse.ZeigePartnerEingaben == eVisibility.Visible || fall.Kinder.Liste.Count > 0)
                 filter.Add("Alle");
             Ergebnisse.FilterListePersonen = filter;
 
             // 21 days x 8 hours x the value for the forecast date x 0.75, rounded to cents.
             // Example: 12.00 gives 168 x 12.00 = 2016.00, and x 0.75 = 1512.00.
-            Ergebnisse.Mindestbedarfsgroesse = Math.Round(21 * 8 * Rechengroessen.F(gar.Prognosedatum) * 0.75, 2);
+            Ergebnisse.Mindestbedarfsgroesse = Math.Round(21 * 8 * Rechengroessen.F(fall.Prognosedatum) * 0.75, 2);
             // The tooltip builds the same formula text from the same value, so a change to the
             // factors has to be made in both places.
             Ergebnisse.MindestbedarfsgroesseTTT = "<p>Die Mindestbedarfsgröße wird nach der folgenden Formel ermittlet:<br />" +
                 "21 Arbeitstage x 8 Stunden / Arbeitstag x Mindestlohn / Stunde * 75% = <br />" +
-                $"21 x 8h x {Rechengroessen.F(gar.Prognosedatum).ToString("0.00")} € / h * 0,75 = " +
+                $"21 x 8h x {Rechengroessen.F(fall.Prognosedatum).ToString("0.00")} € / h * 0,75 = " +
                 $"{Ergebnisse.Mindestbedarfsgroesse.toEuroStringOhneCents()}</p>";
 
             swReal.Start("Finanzthemen #1 Kostenrisiko Krankheit");
@@ -189,14 +189,14 @@ namespace Finanzplaner.Rechner
             {
                 // The client entry applies only if imBerufstätig holds for the client's
                 // Berufsgruppe. The partner entry additionally requires a partner.
-                var isBoeglichberufstätig = imBerufstätig(gar.Kunde.Berufsgruppe);
+                var isBoeglichberufstätig = imBerufstätig(fall.Kunde.Berufsgruppe);
                 var neuEintrag = SetzeRF03_Erwerbsunfaehigkeit(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, isBoeglichberufstätig);
 
                 isBoeglichberufstätig = false;
                 if (this.mitPartner)
                 {
-                    isBoeglichberufstätig = imBerufstätig(gar.Partner.Berufsgruppe);
+                    isBoeglichberufstätig = imBerufstätig(fall.Partner.Berufsgruppe);
                 }
                 else
                     isBoeglichberufstätig = false;
@@ -207,14 +207,14 @@ namespace Finanzplaner.Rechner
             swReal.Start("BU (Grundschutz)");
             if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF04_ArbeitskraftverlustBerufsDienstunfaehigkeitGrundschutz, ref lhb))
             {
-                var isBoeglichberufstätig = imBerufstätig(gar.Kunde.Berufsgruppe);
+                var isBoeglichberufstätig = imBerufstätig(fall.Kunde.Berufsgruppe);
                 var neuEintrag = SetzeRF04_BerufsUndDienstunfaehigkeit(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, isBoeglichberufstätig);
 
                 isBoeglichberufstätig = false;
                 if (this.mitPartner)
                 {
-                    isBoeglichberufstätig = imBerufstätig(gar.Partner.Berufsgruppe);
+                    isBoeglichberufstätig = imBerufstätig(fall.Partner.Berufsgruppe);
                 }
                 else
                     isBoeglichberufstätig = false;
@@ -227,13 +227,13 @@ namespace Finanzplaner.Rechner
             {
                 // Sick-pay topics use imBerufstätigKTGu18, not imBerufstätig, to decide whether
                 // the entry applies.
-                var isBoeglichberufstätig = imBerufstätigKTGu18(gar.Kunde.Berufsgruppe);
+                var isBoeglichberufstätig = imBerufstätigKTGu18(fall.Kunde.Berufsgruppe);
                 var neuEintrag = SetzeRF05_Arbeitsunfaehigkeit(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, isBoeglichberufstätig);
 
                 if (this.mitPartner)
                 {
-                    isBoeglichberufstätig = imBerufstätigKTGu18(gar.Partner.Berufsgruppe);
+                    isBoeglichberufstätig = imBerufstätigKTGu18(fall.Partner.Berufsgruppe);
                 }
                 else
                     isBoeglichberufstätig = false;
@@ -247,8 +247,8 @@ namespace Finanzplaner.Rechner
                 // Recipients of a care pension get no care-cost entry. The same rule applies to
                 // the partner below.
                 bool mitEintrag = true;
-                if (gar.Kunde.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
-                    if (gar.Kunde.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
+                if (fall.Kunde.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
+                    if (fall.Kunde.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
                         mitEintrag = false;
                 var neuEintrag = SetzeRF06_Pflegebeduerftigkeit(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
@@ -256,8 +256,8 @@ namespace Finanzplaner.Rechner
                 if (this.mitPartner)
                 {
                     mitEintrag = true;
-                    if (gar.Partner.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
-                        if (gar.Partner.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
+                    if (fall.Partner.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
+                        if (fall.Partner.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
                             mitEintrag = false;
 
                 }
@@ -274,7 +274,7 @@ namespace Finanzplaner.Rechner
                 // The client's death-related entry applies only if someone depends on the client,
                 // meaning a partner or at least one child. The partner entry requires a partner.
                 bool mitEintrag = false;
-                if (this.mitPartner || gar.AnzahlKinder > 0)
+                if (this.mitPartner || fall.AnzahlKinder > 0)
                     mitEintrag = true;
                 var neuEintrag = SetzeRF07_TodesfallbedingteEinbussen(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
@@ -326,16 +326,16 @@ namespace Finanzplaner.Rechner
                 // Hunting applies to a person only when the household answer is Ja and that
                 // person's own answer is also Ja.
                 bool mitEintrag = false;
-                if (gas.Jagdausuebung == eJaNeinUnbekannt.Ja)
-                    if (gar.Kunde.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja)
+                if (analyseEingaben.Jagdausuebung == eJaNeinUnbekannt.Ja)
+                    if (fall.Kunde.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja)
                         mitEintrag = true;
                 var neuEintrag = SetzeRF14_Jagdausuebung(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
 
                 mitEintrag = false;
                 if (mitPartner)
-                    if (gas.Jagdausuebung == eJaNeinUnbekannt.Ja)
-                        if (gar.Partner.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja)
+                    if (analyseEingaben.Jagdausuebung == eJaNeinUnbekannt.Ja)
+                        if (fall.Partner.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja)
                             mitEintrag = true;
                 neuEintrag = SetzeRF14_Jagdausuebung(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
@@ -378,14 +378,14 @@ namespace Finanzplaner.Rechner
                 // equal values do not count. The threshold is taken from
                 // Ergebnisse.Vermoegensbilanz, which Erstelle_Bilanz handles earlier in this
                 // method.
-                var Schuldenschwelle = THB.ServicetRF19(gar, eZuordnung.Kunde, eFinanzthemaNorm.RF19_SchuldenrisikoAusDispositionsUndKonsumentenkrediten, Ergebnisse.Vermoegensbilanz);
+                var Schuldenschwelle = THB.ServicetRF19(fall, eZuordnung.Kunde, eFinanzthemaNorm.RF19_SchuldenrisikoAusDispositionsUndKonsumentenkrediten, Ergebnisse.Vermoegensbilanz);
                 bool mitEintrag = false;
                 if (Schuldenschwelle.Istwert > Schuldenschwelle.Schwellenwert)
                     mitEintrag = true;
                 var neuEintrag = SetzeRF19_SchuldenrisikoAusDispositionsUndKonsumentenkrediten(Schuldenschwelle, eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
 
-                Schuldenschwelle = THB.ServicetRF19(gar, eZuordnung.Partner, eFinanzthemaNorm.RF19_SchuldenrisikoAusDispositionsUndKonsumentenkrediten, Ergebnisse.Vermoegensbilanz);
+                Schuldenschwelle = THB.ServicetRF19(fall, eZuordnung.Partner, eFinanzthemaNorm.RF19_SchuldenrisikoAusDispositionsUndKonsumentenkrediten, Ergebnisse.Vermoegensbilanz);
                 mitEintrag = false;
                 if (mitPartner)
                 {
@@ -400,7 +400,7 @@ namespace Finanzplaner.Rechner
             if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF20_AltersvorsorgeGrundschutz, ref lhb))
             {
                 var mitEintrag = true;
-                if (!imBecherufstätigAltersvorsorge(gar.Kunde.Berufsgruppe))
+                if (!imBecherufstätigAltersvorsorge(fall.Kunde.Berufsgruppe))
                     mitEintrag = false;
                 var neuEintrag = SetzeRF20_Altersvorsorge(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
@@ -408,7 +408,7 @@ namespace Finanzplaner.Rechner
                 mitEintrag = true;
                 // The partner entry is excluded for a one-person household, when the partner fails
                 // imBecherufstätigAltersvorsorge, or when no partner is taken into account.
-                if (gar.AnzahlPersonen == 1 || !imBecherufstätigAltersvorsorge(gar.Partner.Berufsgruppe))
+                if (fall.AnzahlPersonen == 1 || !imBecherufstätigAltersvorsorge(fall.Partner.Berufsgruppe))
                     mitEintrag = false;
                 if (!mitPartner)
                     mitEintrag = false;
@@ -427,7 +427,7 @@ namespace Finanzplaner.Rechner
                 bool mitEintrag = true;
                 // Excluded when a stay abroad has been ruled out with Ja. Unknown still counts as
                 // applicable.
-                if (gar.Kunde.Haftungsrisiken.AuslandsaufenthaltAusgeschlossen == eJaNeinUnbekannt.Ja)
+                if (fall.Kunde.Haftungsrisiken.AuslandsaufenthaltAusgeschlossen == eJaNeinUnbekannt.Ja)
                     mitEintrag = false;
                 var neuEintrag = SetzeRF22_Krankenversicherungausland(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
@@ -436,7 +436,7 @@ namespace Finanzplaner.Rechner
                 if (this.mitPartner)
                 {
                     mitEintrag = true;
-                    if (gar.Partner.Haftungsrisiken.AuslandsaufenthaltAusgeschlossen == eJaNeinUnbekannt.Ja)
+                    if (fall.Partner.Haftungsrisiken.AuslandsaufenthaltAusgeschlossen == eJaNeinUnbekannt.Ja)
                         mitEintrag = false;
                 }
                 neuEintrag = SetzeRF22_Krankenversicherungausland(eZuordnung.Partner);
@@ -447,14 +447,14 @@ namespace Finanzplaner.Rechner
             swReal.Start("Finanzthemen Stufe #2");
             if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF23_ArbeitskraftverlustErwerbsunfaehigkeit, ref lhb))
             {
-                var isBoeglichberufstätig = imBerufstätig(gar.Kunde.Berufsgruppe);
+                var isBoeglichberufstätig = imBerufstätig(fall.Kunde.Berufsgruppe);
                 var neuEintrag = SetzeRF23_Erwerbsunfaehigkeit(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, isBoeglichberufstätig);
 
                 isBoeglichberufstätig = false;
                 if (this.mitPartner)
                 {
-                    isBoeglichberufstätig = imBerufstätig(gar.Partner.Berufsgruppe);
+                    isBoeglichberufstätig = imBerufstätig(fall.Partner.Berufsgruppe);
                 }
                 else
                     isBoeglichberufstätig = false;
@@ -464,14 +464,14 @@ namespace Finanzplaner.Rechner
             }
             if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF24_ArbeitskraftverlustBerufsDienstunfaehigkeit, ref lhb))
             {
-                var isBoeglichberufstätig = imBerufstätig(gar.Kunde.Berufsgruppe);
+                var isBoeglichberufstätig = imBerufstätig(fall.Kunde.Berufsgruppe);
                 var neuEintrag = SetzeRF24_BerufsUndDienstunfaehigkeit(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, isBoeglichberufstätig);
 
                 isBoeglichberufstätig = false;
                 if (this.mitPartner)
                 {
-                    isBoeglichberufstätig = imBerufstätig(gar.Partner.Berufsgruppe);
+                    isBoeglichberufstätig = imBerufstätig(fall.Partner.Berufsgruppe);
                 }
                 else
                     isBoeglichberufstätig = false;
@@ -481,13 +481,13 @@ namespace Finanzplaner.Rechner
             }
             if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF25_ArbeitskraftverlustArbeitsunfaehigkeit, ref lhb))
             {
-                var isBoeglichberufstätig = imBerufstätigKTGu18(gar.Kunde.Berufsgruppe);
+                var isBoeglichberufstätig = imBerufstätigKTGu18(fall.Kunde.Berufsgruppe);
                 var neuEintrag = SetzeRF25_Arbeitsunfaehigkeit(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, isBoeglichberufstätig);
 
                 if (this.mitPartner)
                 {
-                    isBoeglichberufstätig = imBerufstätigKTGu18(gar.Partner.Berufsgruppe);
+                    isBoeglichberufstätig = imBerufstätigKTGu18(fall.Partner.Berufsgruppe);
                 }
                 else
                     isBoeglichberufstätig = false;
@@ -498,7 +498,7 @@ namespace Finanzplaner.Rechner
             if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF26_TodesfallbedingteFinanzielleEinbussen, ref lhb))
             {
                 bool mitEintrag = false;
-                if (mitPartner || gar.AnzahlKinder > 0)
+                if (mitPartner || fall.AnzahlKinder > 0)
                     mitEintrag = true;
                 var neuEintrag = SetzeRF26_TodesfallbedingteEinbussen(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
@@ -535,13 +535,13 @@ namespace Finanzplaner.Rechner
                 // Here true means the person is neither Rentner nor Pensionaer, so the
                 // retirement-planning entry applies.
                 var isRentner = true;
-                if (gar.Kunde.Berufsgruppe == eBerufsgruppe.Rentner || gar.Kunde.Berufsgruppe == eBerufsgruppe.Pensionaer)
+                if (fall.Kunde.Berufsgruppe == eBerufsgruppe.Rentner || fall.Kunde.Berufsgruppe == eBerufsgruppe.Pensionaer)
                     isRentner = false;
                 var neuEintrag = SetzeRF29_Altersvorsorge(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, isRentner);
 
                 isRentner = true;
-                if (gar.AnzahlPersonen == 1 || gar.Partner.Berufsgruppe == eBerufsgruppe.Rentner || gar.Partner.Berufsgruppe == eBerufsgruppe.Pensionaer)
+                if (fall.AnzahlPersonen == 1 || fall.Partner.Berufsgruppe == eBerufsgruppe.Rentner || fall.Partner.Berufsgruppe == eBerufsgruppe.Pensionaer)
                     isRentner = false;
                 if (!mitPartner)
                     isRentner = false;
@@ -558,8 +558,8 @@ namespace Finanzplaner.Rechner
             if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF31_KostenrisikoPflegebeduerftigkeit, ref lhb))
             {
                 bool mitEintrag = true;
-                if (gar.Kunde.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
-                    if (gar.Kunde.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
+                if (fall.Kunde.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
+                    if (fall.Kunde.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
                         mitEintrag = false;
                 var neuEintrag = SetzeRF31_KostenrisikoPflegebeduerftigkeit(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
@@ -568,8 +568,8 @@ namespace Finanzplaner.Rechner
                 if (mitPartner)
                 {
                     mitEintrag = true;
-                    if (gar.Partner.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
-                        if (gar.Partner.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
+                    if (fall.Partner.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
+                        if (fall.Partner.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
                             mitEintrag = false;
                 }
                 neuEintrag = SetzeRF31_KostenrisikoPflegebeduerftigkeit(eZuordnung.Partner);
@@ -674,7 +674,7 @@ namespace Finanzplaner.Rechner
                 // Starts true and turns false as soon as one active building is owned and partly
                 // self-used. So true means the household has no self-used property of its own.
                 var isEigentuemer = true;
-                foreach (var i in gar.Immobilien.Liste)
+                foreach (var i in fall.Immobilien.Liste)
                 {
                     if (!i.Aktiv)
                         continue;
@@ -692,7 +692,7 @@ namespace Finanzplaner.Rechner
                 if (isEigentuemer)
                 {
                     Ergebnisse.ZeigeFrageEigentumgewuenscht = eVisibility.Visible;
-                    if (!gar.Wohnsituation.EigentumGewuenscht)
+                    if (!fall.Wohnsituation.EigentumGewuenscht)
                     {
                         isEigentuemer = false;
                     }
@@ -714,14 +714,14 @@ namespace Finanzplaner.Rechner
                 // Removes Rangfolge 42 entries unless their ListFP24ID matches a goal that is
                 // active and not marked Ersatzinvestition. The loop runs backwards so that
                 // RemoveAt keeps the remaining indexes valid.
-                for (var i = gas.Liste.Count - 1; i >= 0; i--)
+                for (var i = analyseEingaben.Liste.Count - 1; i >= 0; i--)
                 {
-                    if (gas.Liste[i].Rangfolge == 42)
+                    if (analyseEingaben.Liste[i].Rangfolge == 42)
                     {
                         var istIndividuellAktiv = false;
-                        foreach (var z in gar.Ziele.Liste)
+                        foreach (var z in fall.Ziele.Liste)
                         {
-                            if (z.FP24ID == gas.Liste[i].ListFP24ID)
+                            if (z.FP24ID == analyseEingaben.Liste[i].ListFP24ID)
                                 if (!z.Ersatzinvestition)
                                     if (z.Aktiv)
                                     {
@@ -730,7 +730,7 @@ namespace Finanzplaner.Rechner
                                     }
                         }
                         if (!istIndividuellAktiv)
-                            gas.Liste.RemoveAt(i);
+                            analyseEingaben.Liste.RemoveAt(i);
                     }
 
                 }
@@ -741,9 +741,9 @@ namespace Finanzplaner.Rechner
             // Entries flagged MoeglicherweiseRelevant or BetrachtetNichtRelevant are always kept.
             // Any other entry stays only if it has a Person or SollWert and a nonzero Rangfolge.
             // Everything else is dropped, including every unflagged entry with Rangfolge 0.
-            for (var i = gas.Liste.Count - 1; i > -1; i--)
+            for (var i = analyseEingaben.Liste.Count - 1; i > -1; i--)
             {
-                var item = gas.Liste[i];
+                var item = analyseEingaben.Liste[i];
                 if (item.MoeglicherweiseRelevant)
                     continue;
                 if (item.BetrachtetNichtRelevant)
@@ -751,14 +751,14 @@ namespace Finanzplaner.Rechner
                 if (!string.IsNullOrEmpty(item.Person) || !string.IsNullOrEmpty(item.SollWert))
                     if (item.Rangfolge != 0)
                         continue;
-                gas.Liste.RemoveAt(i);
+                analyseEingaben.Liste.RemoveAt(i);
             }
             // Sort and grouping must happen before SetzteGKV and the scoring. The run detection in
             // the score loop further down depends on this order.
-            gas.Liste.Sort();
-            gas.SetzteGruppierung(gas.Liste);
+            analyseEingaben.Liste.Sort();
+            analyseEingaben.SetzteGruppierung(analyseEingaben.Liste);
             // SetzteGKV is applied to each remaining entry after grouping.
-            foreach (var eintrag in gas.Liste)
+            foreach (var eintrag in analyseEingaben.Liste)
             {
                 SetzteGKV(eintrag);
             }
@@ -767,10 +767,10 @@ namespace Finanzplaner.Rechner
             swReal.Stop();
             // The score is reset before any AddThema call, so themes from an earlier run are not
             // counted twice.
-            Ergebnisse.FinanzScore.Reset(gar);
+            Ergebnisse.FinanzScore.Reset(fall);
             // The income-expense check is scored only when all themes or the Liquiditaet cluster
             // are selected. A NettoSaldo of exactly 0 counts as not met and scores 0.
-            if (gar.FinanzanalyseNormEingaben.Themencluster.AlleThemen || gar.FinanzanalyseNormEingaben.Themencluster.Liquiditaet)
+            if (fall.FinanzanalyseNormEingaben.Themencluster.AlleThemen || fall.FinanzanalyseNormEingaben.Themencluster.Liquiditaet)
             { 
             if (Ergebnisse.NettoSaldo > 0)
             {
@@ -785,13 +785,13 @@ namespace Finanzplaner.Rechner
                     );
                 }
             }
-            foreach (var eintrag in gas.Liste)
+            foreach (var eintrag in analyseEingaben.Liste)
             {
                 // Unless AlleThemen is set, entries with status
                 // NichtBetrachtetMoeglicherweiseRelevant or BetrachtetNichtRelevant do not count
                 // toward any score. Every other entry always goes to the household score. Only
                 // entries with Zuordnung Kunde or Partner are also added to that person's score.
-                if (!(gar.FinanzanalyseNormEingaben.Themencluster.AlleThemen || (eintrag.Status != eFinanzthemaStatus.NichtBetrachtetMoeglicherweiseRelevant && eintrag.Status != eFinanzthemaStatus.BetrachtetNichtRelevant)))
+                if (!(fall.FinanzanalyseNormEingaben.Themencluster.AlleThemen || (eintrag.Status != eFinanzthemaStatus.NichtBetrachtetMoeglicherweiseRelevant && eintrag.Status != eFinanzthemaStatus.BetrachtetNichtRelevant)))
                     continue;
                 Ergebnisse.FinanzScore.Haushalt.AddThema(eintrag);
                 switch (eintrag.Zuordnung)
@@ -832,24 +832,24 @@ namespace Finanzplaner.Rechner
             {
                 SetzeFunktionsbereicheRisikoscore(item.Vermoegensplanung);
             }
-            if (gas.Liste.Count > 0)
+            if (analyseEingaben.Liste.Count > 0)
             {
                 // Each run of adjacent entries with the same Rangfolge gets the average of its
                 // Zielerreichung as Score, and the loop goes on after the run. The run ends
                 // at the first different Rangfolge, so equal Rangfolge values only group when the
                 // preceding Sort has placed them next to each other.
-                for (var i = 0; i < gas.Liste.Count; i++)
+                for (var i = 0; i < analyseEingaben.Liste.Count; i++)
                 {
                     double Summe = 0.0;
                     double additionsIndex = 0.0;
                     var hasExplicitNone = false;
-                    for (var j = i; j < gas.Liste.Count; j++)
+                    for (var j = i; j < analyseEingaben.Liste.Count; j++)
                     {
-                        if (gas.Liste[i].Rangfolge == gas.Liste[j].Rangfolge)
+                        if (analyseEingaben.Liste[i].Rangfolge == analyseEingaben.Liste[j].Rangfolge)
                         {
-                            if (gas.Liste[j].Zielerreichung != -1)
+                            if (analyseEingaben.Liste[j].Zielerreichung != -1)
                             {
-                                Summe = Summe + gas.Liste[j].Zielerreichung;
+                                Summe = Summe + analyseEingaben.Liste[j].Zielerreichung;
                             }
                             else
                             {
@@ -876,7 +876,7 @@ namespace Finanzplaner.Rechner
                             }
                             for (var z = i; z < j; z++)
                             {
-                                gas.Liste[z].Score = Summe;
+                                analyseEingaben.Liste[z].Score = Summe;
                             }
                             // Resetting Summe before the break means the block after this loop is
                             // skipped for any run that ended at a different Rangfolge.
@@ -894,11 +894,11 @@ namespace Finanzplaner.Rechner
                         {
                             Summe = Summe / additionsIndex * 100;
                         }
-                        for (var z = i; z < gas.Liste.Count; z++)
+                        for (var z = i; z < analyseEingaben.Liste.Count; z++)
                         {
-                            gas.Liste[z].Score = Summe;
+                            analyseEingaben.Liste[z].Score = Summe;
                         }
-                        i = gas.Liste.Count;
+                        i = analyseEingaben.Liste.Count;
                     }
                 }
             }

@@ -31,38 +31,38 @@ namespace Finanzplaner.Rechner
             Ergebnisse.FehlerListe = new List<SidebarItemFehler>();
             // The helper is built on the same household data and fills the list passed in for
             // properties, pensions, investments, holdings and loans.
-            FehlerHelper.FehlerHelper FHlp = new FehlerHelper.FehlerHelper(gar);
+            FehlerHelper.FehlerHelper FHlp = new FehlerHelper.FehlerHelper(fall);
 
             // Haushalt
-            if (gar.Familienstand == eFamilienstand.keineAngabe)
+            if (fall.Familienstand == eFamilienstand.keineAngabe)
                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Beziehungsstatus der Haushaltsverantwortlichen erfasst." });
-            if (gar.Kunde.Anrede == eAnrede.keine)
+            if (fall.Kunde.Anrede == eAnrede.keine)
                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Anrede für den Kunden erfasst." });
-            if (String.IsNullOrEmpty(gar.Kunde.Vorname))
+            if (String.IsNullOrEmpty(fall.Kunde.Vorname))
                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Name für den Kunden erfasst." });
-            if (String.IsNullOrEmpty(gar.Kunde.Nachname))
+            if (String.IsNullOrEmpty(fall.Kunde.Nachname))
                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Nachname für den Kunden erfasst." });
-            if (gar.Kunde.Geburtsdatum.IsMinValue())
+            if (fall.Kunde.Geburtsdatum.IsMinValue())
                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Geburtsdatum für den Kunden erfasst." });
             // Partner checks here and for health cover need both a two person relationship status
             // and zweitperson; the address, liability, pension and income checks test zweitperson
             // alone.
-            if (gar.Familienstand.is2Personen() && zweitperson)
+            if (fall.Familienstand.is2Personen() && zweitperson)
             {
-                if (gar.Partner.Anrede == eAnrede.keine)
+                if (fall.Partner.Anrede == eAnrede.keine)
                     Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Anrede für den Partner erfasst." });
-                if (String.IsNullOrEmpty(gar.Partner.Vorname))
+                if (String.IsNullOrEmpty(fall.Partner.Vorname))
                     Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Name für den Partner erfasst." });
-                if (String.IsNullOrEmpty(gar.Partner.Nachname))
+                if (String.IsNullOrEmpty(fall.Partner.Nachname))
                     Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Nachname für den Partner erfasst." });
-                if (gar.Partner.Geburtsdatum.IsMinValue())
+                if (fall.Partner.Geburtsdatum.IsMinValue())
                     Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Geburtsdatum für den Partner erfasst." });
             }
             // Children are numbered from 1 in the texts. Unlike the other household entries, these
             // carry the child's FP24ID and the view name so they point at one specific child.
-            for (int i = 0; i < gar.Kinder.Liste.Count; i++)
+            for (int i = 0; i < fall.Kinder.Liste.Count; i++)
             {
-                Kind K = gar.Kinder.Liste[i];
+                Kind K = fall.Kinder.Liste[i];
                 if (String.IsNullOrEmpty(K.Vorname))
                     Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Name für das Kind " + (i + 1) + " erfasst.", ObjectFP24ID = K.FP24ID, View = "Kind" });
                 if (String.IsNullOrEmpty(K.Nachname))
@@ -73,16 +73,16 @@ namespace Finanzplaner.Rechner
             // With a differing partner address both addresses are required, each with its own
             // text; otherwise only the customer's address is checked, under a neutral text. A
             // missing address is only a warning.
-            if (zweitperson && gar.Partner.Kontaktdaten.AbweichendeAnschriftPartner)
+            if (zweitperson && fall.Partner.Kontaktdaten.AbweichendeAnschriftPartner)
             {
-                if (gar.Kunde.Kontaktdaten.Anschrift.IsEmpty())
+                if (fall.Kunde.Kontaktdaten.Anschrift.IsEmpty())
                     Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Anschrift", Typ = eSidebarEintrag.Warnung, Text = "Es ist noch keine Anschrift für den Kunden erfasst." });
-                if (gar.Partner.Kontaktdaten.Anschrift.IsEmpty())
+                if (fall.Partner.Kontaktdaten.Anschrift.IsEmpty())
                     Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Anschrift", Typ = eSidebarEintrag.Warnung, Text = "Es ist noch keine Anschrift für den Partner erfasst." });
             }
             else
             {
-                if (gar.Kunde.Kontaktdaten.Anschrift.IsEmpty())
+                if (fall.Kunde.Kontaktdaten.Anschrift.IsEmpty())
                     Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Anschrift", Typ = eSidebarEintrag.Warnung, Text = "Es ist noch keine Anschrift erfasst." });
             }
             // This runs regardless of any section flag; the partner version needs zweitperson.
@@ -94,17 +94,17 @@ namespace Finanzplaner.Rechner
             {
                 // No property gives one error; otherwise the detailed property checks run instead,
                 // so the two outcomes never occur together.
-                if (gar.Immobilien.GetAnzahlImmobilien() == 0)
+                if (fall.Immobilien.GetAnzahlImmobilien() == 0)
                     Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 2, TabName = kzs, Rahmen = "Wohnen", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Wohnung für den Privathaushalt erfasst." });
                 else
                     FHlp.CheckFehlerImmobilien(Ergebnisse.FehlerListe, "", "Wohnen", 1, 2);
                 // Target date and price of a desired property are only required when ownership is
                 // wished; a price of 0 counts as not entered.
-                if (gar.Wohnsituation.EigentumGewuenscht)
+                if (fall.Wohnsituation.EigentumGewuenscht)
                 {
-                    if (gar.Wohnsituation.Zielzeitpunkt.IsMinValue())
+                    if (fall.Wohnsituation.Zielzeitpunkt.IsMinValue())
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 2, TabName = kzs, Rahmen = "Wohnen", Typ = eSidebarEintrag.Fehler, Text = "Es ist kein Zielzeitpunkt für die Wunschimmobilie erfasst." });
-                    if (gar.Wohnsituation.WertDerZielimmobilie == 0)
+                    if (fall.Wohnsituation.WertDerZielimmobilie == 0)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 2, TabName = kzs, Rahmen = "Wohnen", Typ = eSidebarEintrag.Fehler, Text = "Es ist kein Kaufpreis für die Wunschimmobilie erfasst." });
                 }
                
@@ -112,18 +112,18 @@ namespace Finanzplaner.Rechner
             // 1.3 Krankenversicherung
             if (Ergebnisse.ZeigeTabKV == eVisibility.Visible)
             {
-                CheckFehlerKrankenversicherung(gar.Kunde.Krankenversicherung, "Kunde", "Krankenversicherung Kunde");
-                CheckFehlerKVLeistungen(gar.Kunde.KVLeistungen, "den Kunden", "Krankenversicherung Kunde");
-                if (gar.Familienstand.is2Personen() && zweitperson)
+                CheckFehlerKrankenversicherung(fall.Kunde.Krankenversicherung, "Kunde", "Krankenversicherung Kunde");
+                CheckFehlerKVLeistungen(fall.Kunde.KVLeistungen, "den Kunden", "Krankenversicherung Kunde");
+                if (fall.Familienstand.is2Personen() && zweitperson)
                 {
-                    CheckFehlerKrankenversicherung(gar.Partner.Krankenversicherung, "Partner", "Krankenversicherung Partner");
-                    CheckFehlerKVLeistungen(gar.Partner.KVLeistungen, "den Partner", "Krankenversicherung Partner");
+                    CheckFehlerKrankenversicherung(fall.Partner.Krankenversicherung, "Partner", "Krankenversicherung Partner");
+                    CheckFehlerKVLeistungen(fall.Partner.KVLeistungen, "den Partner", "Krankenversicherung Partner");
                 }
                 // Benefits are checked for every child; the child's cover type is checked
                 // separately because children have their own enum for it.
-                for (int i = 0; i < gar.Kinder.Liste.Count; i++)
+                for (int i = 0; i < fall.Kinder.Liste.Count; i++)
                 {
-                    Kind K = gar.Kinder.Liste[i];
+                    Kind K = fall.Kinder.Liste[i];
                     CheckFehlerKVLeistungen(K.KVLeistungen, "das Kind " + (i + 1), "Krankenversicherung Kind " + (i + 1));
                     if (K.Krankenversicherungstyp == eKrankenversicherung.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 3, TabName = kzs, Rahmen = "Krankenversicherung Kind " + (i + 1), Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Krankenversicherungsstatus für das Kind " + (i + 1) + " erfasst." });
@@ -137,9 +137,9 @@ namespace Finanzplaner.Rechner
                 {
                     // No answer is an error; only a yes answer leads to the search for a matching
                     // contract.
-                    if (gar.FinanzanalyseNormEingaben.PrivathaftpflichtVorhanden == eJaNeinUnbekannt.keineAngabe)                    
+                    if (fall.FinanzanalyseNormEingaben.PrivathaftpflichtVorhanden == eJaNeinUnbekannt.keineAngabe)                    
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Private Haftpflicht", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob eine private Haftpflicht vorhanden ist." });
-                    if (gar.FinanzanalyseNormEingaben.PrivathaftpflichtVorhanden == eJaNeinUnbekannt.Ja)
+                    if (fall.FinanzanalyseNormEingaben.PrivathaftpflichtVorhanden == eJaNeinUnbekannt.Ja)
                     {
                         bool empfohlen = false;
                         bool alternative = false;
@@ -147,7 +147,7 @@ namespace Finanzplaner.Rechner
                         // not a new contract, and is either a private liability contract or a
                         // professional liability contract whose benefits include private liability
                         // cover.
-                        foreach (SonstigeVersicherung entry in gar.SonstigeVersicherungen.Liste)
+                        foreach (SonstigeVersicherung entry in fall.SonstigeVersicherungen.Liste)
                             if (entry.Aktiv)
                                 if (entry.Aktion != eVersicherungAktion.neuabschluss)
                                 {
@@ -175,7 +175,7 @@ namespace Finanzplaner.Rechner
                     // contract, whatever the household answered above. Professional liability
                     // contracts with private cover are not checked here even though they count as
                     // existing cover.
-                    foreach (SonstigeVersicherung entry in gar.SonstigeVersicherungen.Liste)
+                    foreach (SonstigeVersicherung entry in fall.SonstigeVersicherungen.Liste)
                     {
                         if (entry.Aktion == Finanzplaner.eVersicherungAktion.neuabschluss)
                             if (entry.Aktiv)
@@ -202,20 +202,20 @@ namespace Finanzplaner.Rechner
                 // This flag counts any active legal expenses contract whatever its action, new
                 // contracts included, unlike the private liability search above. It is computed
                 // even when the frame below is hidden, but only read inside it.
-                foreach (SonstigeVersicherung entry in gar.SonstigeVersicherungen.Liste)
+                foreach (SonstigeVersicherung entry in fall.SonstigeVersicherungen.Liste)
                     if (entry.Aktiv && (entry.Versicherungssparte == eVersicherungssparte.Rechtsschutzversicherung))
                         rechtsschutzversicherung = true;
                 if (Ergebnisse.ZeigeRechtsschutzversicherung == eVisibility.Visible)
                 {
-                    if (gar.FinanzanalyseNormEingaben.RechtsschutzversicherungVorhanden == eJaNeinUnbekannt.keineAngabe)
+                    if (fall.FinanzanalyseNormEingaben.RechtsschutzversicherungVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Rechtsschutzversicherung", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob eine Rechtsschutzversicherung vorhanden ist." });
                     // The error needs both tests to fail: no active legal expenses entry in the
                     // list and no contract reported by VertragVorhanden.
-                    if (gar.FinanzanalyseNormEingaben.RechtsschutzversicherungVorhanden == eJaNeinUnbekannt.Ja)
+                    if (fall.FinanzanalyseNormEingaben.RechtsschutzversicherungVorhanden == eJaNeinUnbekannt.Ja)
                         if (!rechtsschutzversicherung)
-                            if (!gar.SonstigeVersicherungen.VertragVorhanden(eVersicherungssparte.Rechtsschutzversicherung))
+                            if (!fall.SonstigeVersicherungen.VertragVorhanden(eVersicherungssparte.Rechtsschutzversicherung))
                                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Rechtsschutzversicherung", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Rechtsschutzversicherung erfasst worden." });
-                    foreach (SonstigeVersicherung entry in gar.SonstigeVersicherungen.Liste)
+                    foreach (SonstigeVersicherung entry in fall.SonstigeVersicherungen.Liste)
                     {
                         if (entry.Aktion == Finanzplaner.eVersicherungAktion.neuabschluss)
                             if (entry.Aktiv)
@@ -239,12 +239,12 @@ namespace Finanzplaner.Rechner
                     // Same three steps for every asset kind below: no answer is an error, yes with
                     // no such asset recorded is an error, and every active asset of that kind is
                     // checked whatever the answer was.
-                    if (gar.Vermoegenswerte.KFZVorhanden == eJaNeinUnbekannt.keineAngabe)
+                    if (fall.Vermoegenswerte.KFZVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - KFZ", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob KFZs vorhanden sind." });
-                    if (gar.Vermoegenswerte.KFZVorhanden == eJaNeinUnbekannt.Ja)
-                        if (!gar.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.KFZ))
+                    if (fall.Vermoegenswerte.KFZVorhanden == eJaNeinUnbekannt.Ja)
+                        if (!fall.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.KFZ))
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - KFZ", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein KFZ erfasst." });
-                    foreach (VermoegensWert vw in gar.Vermoegenswerte.Liste)
+                    foreach (VermoegensWert vw in fall.Vermoegenswerte.Liste)
                         if (vw.Aktiv)
                             if (vw.ArtVermoegenswert == eArtVermoegenswert.KFZ)
                             {
@@ -262,12 +262,12 @@ namespace Finanzplaner.Rechner
                 // 1.4.3 Haftung - WasserFahrzeuge
                 if (Ergebnisse.ZeigeWasserfahrzeuge == eVisibility.Visible)
                 {
-                    if (gar.Vermoegenswerte.WasserfahrzeugeVorhanden == eJaNeinUnbekannt.keineAngabe)
+                    if (fall.Vermoegenswerte.WasserfahrzeugeVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Wasserfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Wasserfahrzeuge vorhanden sind." });
-                    if (gar.Vermoegenswerte.WasserfahrzeugeVorhanden == eJaNeinUnbekannt.Ja)
-                        if (!gar.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.Wasserfahrzeug))
+                    if (fall.Vermoegenswerte.WasserfahrzeugeVorhanden == eJaNeinUnbekannt.Ja)
+                        if (!fall.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.Wasserfahrzeug))
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Wasserfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Wasserfahrzeug erfasst." });
-                    foreach (VermoegensWert vw in gar.Vermoegenswerte.Liste)
+                    foreach (VermoegensWert vw in fall.Vermoegenswerte.Liste)
                         if (vw.Aktiv)
                             if (vw.ArtVermoegenswert == eArtVermoegenswert.Wasserfahrzeug)
                             {
@@ -285,12 +285,12 @@ namespace Finanzplaner.Rechner
                 // 1.4.3 Haftung - Luftfahrzeuge
                 if (Ergebnisse.ZeigeLuftfahrzeuge == eVisibility.Visible)
                 {
-                    if (gar.Vermoegenswerte.LuftfahrzeugeVorhanden == eJaNeinUnbekannt.keineAngabe)
+                    if (fall.Vermoegenswerte.LuftfahrzeugeVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Luftfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Luftfahrzeuge vorhanden sind." });
-                    if (gar.Vermoegenswerte.LuftfahrzeugeVorhanden == eJaNeinUnbekannt.Ja)
-                        if (!gar.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.Luftfahrzeug))
+                    if (fall.Vermoegenswerte.LuftfahrzeugeVorhanden == eJaNeinUnbekannt.Ja)
+                        if (!fall.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.Luftfahrzeug))
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Luftfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Luftfahrzeug erfasst." });
-                    foreach (VermoegensWert vw in gar.Vermoegenswerte.Liste)
+                    foreach (VermoegensWert vw in fall.Vermoegenswerte.Liste)
                         if (vw.Aktiv)
                             if (vw.ArtVermoegenswert == eArtVermoegenswert.Luftfahrzeug)
                             {
@@ -308,12 +308,12 @@ namespace Finanzplaner.Rechner
                 // 1.4.3 Haftung - Sonstige Fahrzeuge
                 if (Ergebnisse.ZeigeSonstigeFahrzeuge == eVisibility.Visible)
                 {
-                    if (gar.Vermoegenswerte.SonstigesLandfahrzeugeVorhanden == eJaNeinUnbekannt.keineAngabe)
+                    if (fall.Vermoegenswerte.SonstigesLandfahrzeugeVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - SonstigeLandfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob weitere sonstige Landfahrzeuge wie z.B. Fahrräder vorhanden sind." });
-                    if (gar.Vermoegenswerte.SonstigesLandfahrzeugeVorhanden == eJaNeinUnbekannt.Ja)
-                        if (!gar.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.SonstigesLandfahrzeug))
+                    if (fall.Vermoegenswerte.SonstigesLandfahrzeugeVorhanden == eJaNeinUnbekannt.Ja)
+                        if (!fall.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.SonstigesLandfahrzeug))
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - SonstigeLandfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Sonstiges Landfahrzeug erfasst." });
-                    foreach (VermoegensWert vw in gar.Vermoegenswerte.Liste)
+                    foreach (VermoegensWert vw in fall.Vermoegenswerte.Liste)
                         if (vw.Aktiv)
                             if (vw.ArtVermoegenswert == eArtVermoegenswert.SonstigesLandfahrzeug)
                             {
@@ -331,14 +331,14 @@ namespace Finanzplaner.Rechner
                 // Tiere
                 if (Ergebnisse.ZeigeTiere == eVisibility.Visible)
                 {
-                    if (gar.Vermoegenswerte.TiereVorhanden == eJaNeinUnbekannt.keineAngabe)
+                    if (fall.Vermoegenswerte.TiereVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Tiere", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Tiere (Hunde/und oder Pferde) vorhanden sind." });
                     // Either a dog or a horse satisfies a yes answer; both kinds are checked in
                     // the loop below.
-                    if (gar.Vermoegenswerte.TiereVorhanden == eJaNeinUnbekannt.Ja)
-                        if (!gar.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.Hund) && !gar.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.Pferd))
+                    if (fall.Vermoegenswerte.TiereVorhanden == eJaNeinUnbekannt.Ja)
+                        if (!fall.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.Hund) && !fall.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.Pferd))
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Tiere", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Tier (Hund/Pferd) erfasst." });
-                    foreach (VermoegensWert vw in gar.Vermoegenswerte.Liste)
+                    foreach (VermoegensWert vw in fall.Vermoegenswerte.Liste)
                         if (vw.Aktiv)
                             if ((vw.ArtVermoegenswert == eArtVermoegenswert.Hund) || (vw.ArtVermoegenswert == eArtVermoegenswert.Pferd))
                             {
@@ -356,17 +356,17 @@ namespace Finanzplaner.Rechner
                 // Besondere Tätigkeit
                 if (Ergebnisse.ZeigeBesondereTaetigkeiten == eVisibility.Visible)
                 {
-                    if (gar.FinanzanalyseNormEingaben.BesondereTaetigkeitenVorhanden == eJaNeinUnbekannt.keineAngabe)
+                    if (fall.FinanzanalyseNormEingaben.BesondereTaetigkeitenVorhanden == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoEhrenamt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob ein Haushaltsmitglied auf ein Ehrenamt, oder eine besondere Tätigkeit ausübt." });
                     // A yes answer requires the activity details for customer and, with a second
                     // person, partner; children are not asked here, unlike hunting below.
-                    if (gar.FinanzanalyseNormEingaben.BesondereTaetigkeitenVorhanden == eJaNeinUnbekannt.Ja)
+                    if (fall.FinanzanalyseNormEingaben.BesondereTaetigkeitenVorhanden == eJaNeinUnbekannt.Ja)
                     {
-                        if (!gar.Kunde.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.isAusgefuellt())
+                        if (!fall.Kunde.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.isAusgefuellt())
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoEhrenamt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Kunde ein Ehrenamt, oder eine besondere Tätigkeit ausübt." });
                         if (zweitperson)
                         {
-                            if (!gar.Partner.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.isAusgefuellt())
+                            if (!fall.Partner.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.isAusgefuellt())
                                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoEhrenamt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Partner ein Ehrenamt, oder eine besondere Tätigkeit ausübt." });
 
                         }
@@ -375,20 +375,20 @@ namespace Finanzplaner.Rechner
                 // Jagdausübung
                 if (Ergebnisse.ZeigeJagdausuebung == eVisibility.Visible)
                 {
-                    if (gar.FinanzanalyseNormEingaben.Jagdausuebung == eJaNeinUnbekannt.keineAngabe)
+                    if (fall.FinanzanalyseNormEingaben.Jagdausuebung == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoJagd", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob ein Haushaltsmitglied auf die Jagd geht." });
-                    if (gar.FinanzanalyseNormEingaben.Jagdausuebung == eJaNeinUnbekannt.Ja)
+                    if (fall.FinanzanalyseNormEingaben.Jagdausuebung == eJaNeinUnbekannt.Ja)
                     {
-                        if (gar.Kunde.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.keineAngabe)
+                        if (fall.Kunde.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.keineAngabe)
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoJagd", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Kunde auf die Jagd geht." });
                         if (zweitperson)
                         {
-                            if (gar.Partner.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.keineAngabe)
+                            if (fall.Partner.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.keineAngabe)
                                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoJagd", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Partner auf die Jagd geht." });
                         }
                         // With a yes answer every child must have its own hunting answer as well.
-                        for (int i = 0; i < gar.Kinder.Liste.Count; i++)
-                            if (gar.Kinder.Liste[i].JagdAusuebung == eJaNeinUnbekannt.keineAngabe)
+                        for (int i = 0; i < fall.Kinder.Liste.Count; i++)
+                            if (fall.Kinder.Liste[i].JagdAusuebung == eJaNeinUnbekannt.keineAngabe)
                                 Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoJagd", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Kind " + (i + 1) + " auf die Jagd geht." });
                     }
                 }
@@ -397,28 +397,28 @@ namespace Finanzplaner.Rechner
                 {
                     // There is no household question for stays abroad; each person's answer is
                     // required whenever the frame is shown.
-                    if (gar.Kunde.Haftungsrisiken.AuslandsaufenthaltAusgeschlossen == eJaNeinUnbekannt.keineAngabe)
+                    if (fall.Kunde.Haftungsrisiken.AuslandsaufenthaltAusgeschlossen == eJaNeinUnbekannt.keineAngabe)
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoAuslandsaufenthalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Kunde einen Auslandsaufenthalt ausschließt." });
                     if (zweitperson)
                     {
-                        if (gar.Partner.Haftungsrisiken.AuslandsaufenthaltAusgeschlossen == eJaNeinUnbekannt.keineAngabe)
+                        if (fall.Partner.Haftungsrisiken.AuslandsaufenthaltAusgeschlossen == eJaNeinUnbekannt.keineAngabe)
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoAuslandsaufenthalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Partner einen Auslandsaufenthalt ausschließt." });
                     }
-                    for (int i = 0; i < gar.Kinder.Liste.Count; i++)
-                        if (gar.Kinder.Liste[i].AuslandsaufenthaltAusgeschlossen == eJaNeinUnbekannt.keineAngabe)
+                    for (int i = 0; i < fall.Kinder.Liste.Count; i++)
+                        if (fall.Kinder.Liste[i].AuslandsaufenthaltAusgeschlossen == eJaNeinUnbekannt.keineAngabe)
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoAuslandsaufenthalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Kind " + (i + 1) + " einen Auslandsaufenthalt ausschließt." });
                 }
             }
             // 1.5 Sparziele
             if (Ergebnisse.ZeigeTabSparziele == eVisibility.Visible)
             {
-                foreach (Ziel entry in gar.Ziele.Liste)
+                foreach (Ziel entry in fall.Ziele.Liste)
                 {
                     if (entry.Aktiv)
                     {
                         // Savings goals are checked against the whole household data, and only
                         // active goals are checked.
-                        List<SidebarItemFehler> fehlerliste = entry.CheckSparzielFehler(gar);
+                        List<SidebarItemFehler> fehlerliste = entry.CheckSparzielFehler(fall);
                         for (int i = 0; i < fehlerliste.Count; i++)
                         {
                             SidebarItemFehler fehler = fehlerliste[i].DeepCopy();
@@ -432,7 +432,7 @@ namespace Finanzplaner.Rechner
                 // Replacement investment entries are read from the asset's own Ergebnisse list
                 // instead of calling a check as the liability frames do. Only active owned
                 // vehicles flagged as needing replacement contribute.
-                foreach (VermoegensWert entry in gar.Vermoegenswerte.Liste)
+                foreach (VermoegensWert entry in fall.Vermoegenswerte.Liste)
                 {
                     if (entry.Aktiv)
                         if (entry.isFahrzeugImEigentum())
@@ -459,7 +459,7 @@ namespace Finanzplaner.Rechner
                 bool gesetzpartner = false;
                 // Only active statutory pensions count, and only those assigned to customer or
                 // partner; other assignments set neither flag.
-                foreach (Vorsorge vorsorge in gar.Vorsorgen.Liste)
+                foreach (Vorsorge vorsorge in fall.Vorsorgen.Liste)
                     if (vorsorge.Aktiv)
                         if (vorsorge.Vorsorgeart.isGesetzlicheAltersvorsorge())
                             if (vorsorge.Zuordnung == eZuordnung.Kunde)
@@ -469,10 +469,10 @@ namespace Finanzplaner.Rechner
                 // A missing statutory pension is only a warning and only raised when
                 // berechtigteVersorgung holds for the person's Berufsgruppe.
                 if (!gesetzkunde)
-                    if (berechtigteVersorgung(gar.Kunde.Berufsgruppe))
+                    if (berechtigteVersorgung(fall.Kunde.Berufsgruppe))
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 6, TabName = kzs, Rahmen = "Altersvorsorge", Typ = eSidebarEintrag.Warnung, Text = "Für den Kunden ist noch keine gesetzliche Altersvorsorge erfasst!" });
                 if (zweitperson && !gesetzpartner)
-                    if (berechtigteVersorgung(gar.Partner.Berufsgruppe))
+                    if (berechtigteVersorgung(fall.Partner.Berufsgruppe))
                         Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 6, TabName = kzs, Rahmen = "Altersvorsorge", Typ = eSidebarEintrag.Warnung, Text = "Für den Partner ist noch keine gesetzliche Altersvorsorge erfasst!" });
             }
             if (Ergebnisse.ZeigeTabVersicherungen == eVisibility.Visible)
@@ -480,7 +480,7 @@ namespace Finanzplaner.Rechner
                 // Only active recommended contracts are checked. A line that is a personal
                 // insurance goes to the personal frame even if it is also a property insurance; a
                 // line that is neither is not checked here.
-                foreach (SonstigeVersicherung entry in gar.SonstigeVersicherungen.Liste)
+                foreach (SonstigeVersicherung entry in fall.SonstigeVersicherungen.Liste)
                 {
                     if (entry.Aktion == Finanzplaner.eVersicherungAktion.neuabschluss)
                         if (entry.Aktiv)
@@ -535,10 +535,10 @@ namespace Finanzplaner.Rechner
                     Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 10, TabName = kzs, Rahmen = "Einnahmen", Typ = eSidebarEintrag.Fehler, Text = "Es sind noch keine Einnahmen erfasst worden." });
                 else if (zweitperson)
                 {
-                    if (!AusKeinerErwerbstaetigkeit(gar.Kunde.Berufsgruppe))
+                    if (!AusKeinerErwerbstaetigkeit(fall.Kunde.Berufsgruppe))
                         if (Ergebnisse.Kunde.SummeNettoeinkommen == 0)
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 10, TabName = kzs, Rahmen = "Einnahmen", Typ = eSidebarEintrag.Fehler, Text = "Es sind noch keine Einnahmen für den Kunden erfasst worden." });
-                    if (!AusKeinerErwerbstaetigkeit(gar.Partner.Berufsgruppe))
+                    if (!AusKeinerErwerbstaetigkeit(fall.Partner.Berufsgruppe))
                         if (Ergebnisse.Partner.SummeNettoeinkommen == 0)
                             Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 10, TabName = kzs, Rahmen = "Einnahmen", Typ = eSidebarEintrag.Fehler, Text = "Es sind noch keine Einnahmen für den Partner erfasst worden." });
                 }

@@ -18,13 +18,13 @@ namespace Finanzplaner.Rechner
         private List<FinanzAnalyseTableHelper> ErmittleEinzelVorsorgewerte(eZuordnung zuordnung, double versorgungAusImmobilien)
         {
             var helpers = new List<FinanzAnalyseTableHelper>();
-            var person = this.gar.GetPersonFromZuordnung(zuordnung);
+            var person = this.fall.GetPersonFromZuordnung(zuordnung);
 
             // K is taken once from the year of the forecast date and passed to every ErmittleRente
             // call, so all sources share it.
-            var k = Rechengroessen.K(gar.Prognosedatum.Year);
+            var k = Rechengroessen.K(fall.Prognosedatum.Year);
 
-            foreach (Vorsorge vo in gar.Vorsorgen.Liste)
+            foreach (Vorsorge vo in fall.Vorsorgen.Liste)
             {
                 // Items that are not relevant to the calculation are skipped before any type
                 // check.
@@ -177,7 +177,7 @@ namespace Finanzplaner.Rechner
                             else
                             {
 
-                                int periode1 = vo.ZahlungsstromEinzahlungsphase.Ergebnis.EndZeitpunktErrechnet.MonateGesamt() - gar.Prognosedatum.MonateGesamt();
+                                int periode1 = vo.ZahlungsstromEinzahlungsphase.Ergebnis.EndZeitpunktErrechnet.MonateGesamt() - fall.Prognosedatum.MonateGesamt();
                                 var kapitalwertStruct = new KapitalwertEingabe
                                 {
                                     Anfangskapital = vo.Rueckkaufswert,
@@ -269,7 +269,7 @@ namespace Finanzplaner.Rechner
                         (vo.HochrechnungAlternative1 == 0) &&
                         (vo.HochrechnungAlternative2 == 0))
                     {
-                        int periode1 = vo.ZahlungsstromEinzahlungsphase.Ergebnis.EndZeitpunktErrechnet.MonateGesamt() - gar.Prognosedatum.MonateGesamt();
+                        int periode1 = vo.ZahlungsstromEinzahlungsphase.Ergebnis.EndZeitpunktErrechnet.MonateGesamt() - fall.Prognosedatum.MonateGesamt();
                         var kapitalwertStruct = new KapitalwertEingabe
                         {
                             Anfangskapital = vo.Rueckkaufswert,
@@ -625,7 +625,7 @@ namespace Finanzplaner.Rechner
                 }
             }
 
-            foreach (Beteiligung bt in this.gar.Beteiligungen.Liste)
+            foreach (Beteiligung bt in this.fall.Beteiligungen.Liste)
             {
                 // Inactive holdings are skipped.
                 if (bt.Aktiv)
@@ -671,7 +671,7 @@ namespace Finanzplaner.Rechner
                             // This counts the months from the forecast date to the end of the
                             // contribution phase. If contributions end before the forecast date,
                             // it is zero or negative.
-                            int periode1 = bt.Beitraege.Ergebnis.EndZeitpunktErrechnet.MonateGesamt() - gar.Prognosedatum.MonateGesamt();
+                            int periode1 = bt.Beitraege.Ergebnis.EndZeitpunktErrechnet.MonateGesamt() - fall.Prognosedatum.MonateGesamt();
                             var kapitalwertStruct = new KapitalwertEingabe
                             {
                                 Anfangskapital = bt.Wert,
@@ -733,7 +733,7 @@ namespace Finanzplaner.Rechner
             }
 
 
-            foreach (VermoegensWert vw in this.gar.Vermoegenswerte.Liste)
+            foreach (VermoegensWert vw in this.fall.Vermoegenswerte.Liste)
             {
                 // Inactive assets are skipped.
                 if (vw.Aktiv)
@@ -747,7 +747,7 @@ namespace Finanzplaner.Rechner
                             // This counts the months from the forecast date to the desired start.
                             // If it is zero or negative, wert, wert1 and wert2 all stay at the
                             // entered amount.
-                            int periode1 = person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.MonateGesamt() - gar.Prognosedatum.MonateGesamt();
+                            int periode1 = person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.MonateGesamt() - fall.Prognosedatum.MonateGesamt();
                             double wert1 = wert;
                             double wert2 = wert;
                             if (periode1 > 0)
@@ -843,12 +843,12 @@ namespace Finanzplaner.Rechner
             {
                 RentenschaetzerEingaben rse = new RentenschaetzerEingaben()
                 {
-                    Prognosedatum = gar.Prognosedatum,
+                    Prognosedatum = fall.Prognosedatum,
                     Geburtsdatum = person.Geburtsdatum,
                     Bundesland = person.Bundesland,
                     Krankenversicherung = person.Krankenversicherung.Versicherungstyp,
                 };
-                rse.SetzeNettoeinkommenFromFall(gar, person, zuordnung);
+                rse.SetzeNettoeinkommenFromFall(fall, person, zuordnung);
                 Rentenschaetzer r = new Rentenschaetzer();
                 var renteGRV = r.SchaetzeGRVRente(rse);
 
@@ -864,12 +864,12 @@ namespace Finanzplaner.Rechner
             }
 
             // Any assignment other than Kunde reads the partner's rental income. This value comes
-            // from gas, while everything else in the method comes from gar.
-            var nettoeinkommenVerpachtung = (zuordnung == eZuordnung.Kunde) ? gas.Kunde.NettoeinkommenVermietungVerpachtung : gas.Partner.NettoeinkommenVermietungVerpachtung;
+            // from analyseEingaben, while everything else in the method comes from fall.
+            var nettoeinkommenVerpachtung = (zuordnung == eZuordnung.Kunde) ? analyseEingaben.Kunde.NettoeinkommenVermietungVerpachtung : analyseEingaben.Partner.NettoeinkommenVermietungVerpachtung;
             if (nettoeinkommenVerpachtung > 0)
             {
                 // Loan payments that end in retirement are added on top of the rental income.
-                double abzuege = DarlehenHelper.GetWegfallImmodarelehenImRuhestand(gar, zuordnung);
+                double abzuege = DarlehenHelper.GetWegfallImmodarelehenImRuhestand(fall, zuordnung);
                 string formel = nettoeinkommenVerpachtung.toEuroString(eStringFormatZero.value, false) + " x (1,0 + " + FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal).ToString() + " / 100) ^ " + person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.Jahre.ToString() + " - " + nettoeinkommenVerpachtung.toEuroString(eStringFormatZero.value, false);
                 if (abzuege > 0)
                 {
@@ -894,7 +894,7 @@ namespace Finanzplaner.Rechner
             // One matching property is enough. The saving row is added once, however many owned
             // active Altersimmobilien exist.
             bool hasAltersimmo = false;
-            foreach (var immo in this.gar.Immobilien.Liste)
+            foreach (var immo in this.fall.Immobilien.Liste)
             {
                 if (immo.Aktiv && immo.Eigentumsverhaeltnis == eEigentumsverhaeltnis.Eigentum)
                 {

@@ -24,7 +24,7 @@ namespace Finanzplaner.Rechner
         private List<SonstigeVersicherung> VorhandeneVertraege(eZuordnung zuordnung, params eVersicherungssparte[] sparten)
         {
             var liste = new List<SonstigeVersicherung>();
-            foreach (SonstigeVersicherung vertrag in gar.SonstigeVersicherungen.Liste)
+            foreach (SonstigeVersicherung vertrag in fall.SonstigeVersicherungen.Liste)
             {
                 if (Array.IndexOf(sparten, vertrag.Versicherungssparte) < 0)
                     continue;
@@ -40,7 +40,7 @@ namespace Finanzplaner.Rechner
         private List<SonstigeVersicherung> VorhandeneVertraege(Kind kind, params eVersicherungssparte[] sparten)
         {
             var liste = new List<SonstigeVersicherung>();
-            foreach (SonstigeVersicherung vertrag in gar.SonstigeVersicherungen.Liste)
+            foreach (SonstigeVersicherung vertrag in fall.SonstigeVersicherungen.Liste)
             {
                 if (!vertrag.Aktiv || vertrag.Aktion == eVersicherungAktion.kuendigen)
                     continue;
@@ -113,14 +113,14 @@ namespace Finanzplaner.Rechner
 
         private FinanzAnalyseNormKVLeistungen KVLeistungen(eZuordnung zuordnung)
         {
-            return zuordnung == eZuordnung.Partner ? gar.Partner.KVLeistungen : gar.Kunde.KVLeistungen;
+            return zuordnung == eZuordnung.Partner ? fall.Partner.KVLeistungen : fall.Kunde.KVLeistungen;
         }
 
         /// <summary>Ein Eintrag je aktivem Kind, das Kind als Person.</summary>
         private void SetzeKinderEintraege(eFinanzthemaNorm thema, Func<Kind, FinanzanalyseNormEintrag, bool> bewerten)
         {
             int nummer = 0;
-            foreach (Kind kind in gar.Kinder.Liste)
+            foreach (Kind kind in fall.Kinder.Liste)
             {
                 nummer++;
                 if (!kind.Aktiv)
@@ -129,7 +129,7 @@ namespace Finanzplaner.Rechner
                 eintrag.Person = kind.Vorname;
                 eintrag.ZuordnungSort = (int)eZuordnung.Kind + nummer;
                 if (bewerten(kind, eintrag))
-                    gas.Liste.Add(eintrag);
+                    analyseEingaben.Liste.Add(eintrag);
             }
         }
 
@@ -141,17 +141,17 @@ namespace Finanzplaner.Rechner
             if (mitPartner)
                 vertraege = vertraege.Union(VorhandeneVertraege(eZuordnung.Partner, sparten)).ToList();
             SetzeAusVertraegen(eintrag, sollWert, vertraege);
-            gas.Liste.Add(eintrag);
+            analyseEingaben.Liste.Add(eintrag);
         }
 
         private bool HatVermoegenswert(params eArtVermoegenswert[] arten)
         {
-            return gar.Vermoegenswerte.Liste.Any(v => v.Aktiv && Array.IndexOf(arten, v.ArtVermoegenswert) >= 0);
+            return fall.Vermoegenswerte.Liste.Any(v => v.Aktiv && Array.IndexOf(arten, v.ArtVermoegenswert) >= 0);
         }
 
         private bool HatEigeneImmobilie()
         {
-            return gar.Immobilien.Liste.Any(i => i.Aktiv && i.isGebaeude() && i.Eigentumsverhaeltnis == eEigentumsverhaeltnis.Eigentum);
+            return fall.Immobilien.Liste.Any(i => i.Aktiv && i.isGebaeude() && i.Eigentumsverhaeltnis == eEigentumsverhaeltnis.Eigentum);
         }
 
         #region Bedarfsstufe 1
@@ -159,7 +159,7 @@ namespace Finanzplaner.Rechner
         private FinanzanalyseNormEintrag SetzeRF01_KrankheitGrundschutz(eZuordnung zuordnung)
         {
             var eintrag = NeuerEintrag(eFinanzthemaNorm.RF01_KostenrisikoKrankheitGrundschutz, zuordnung);
-            Erwachsener person = zuordnung == eZuordnung.Partner ? gar.Partner : gar.Kunde;
+            Erwachsener person = zuordnung == eZuordnung.Partner ? fall.Partner : fall.Kunde;
             const string soll = "gesetzliche oder private Krankenversicherung";
             eintrag.SollWert = soll;
             eintrag.Ziel = soll;
@@ -215,7 +215,7 @@ namespace Finanzplaner.Rechner
             var eintrag = NeuerEintrag(eFinanzthemaNorm.RF02_AllgemeinesHaftungsrisiko, zuordnung);
             var vertraege = VorhandeneVertraege(zuordnung, eVersicherungssparte.PrivatHaftpflicht)
                 .Union(VorhandeneVertraege(zuordnung, eVersicherungssparte.BerufHP).Where(v => v.Leistungen.Haftpflicht.PrivatHP)).ToList();
-            SetzeAusAngabe(eintrag, "Privathaftpflichtversicherung", gas.PrivathaftpflichtVorhanden, vertraege);
+            SetzeAusAngabe(eintrag, "Privathaftpflichtversicherung", analyseEingaben.PrivathaftpflichtVorhanden, vertraege);
             return eintrag;
         }
 
@@ -227,7 +227,7 @@ namespace Finanzplaner.Rechner
                 vertraege = vertraege.Union(VorhandeneVertraege(eZuordnung.Partner, eVersicherungssparte.PrivatHaftpflicht)).ToList();
             SetzeKinderEintraege(eFinanzthemaNorm.RF02_AllgemeinesHaftungsrisiko, (kind, eintrag) =>
             {
-                SetzeAusAngabe(eintrag, "Privathaftpflichtversicherung (Familie)", gas.PrivathaftpflichtVorhanden, vertraege);
+                SetzeAusAngabe(eintrag, "Privathaftpflichtversicherung (Familie)", analyseEingaben.PrivathaftpflichtVorhanden, vertraege);
                 return true;
             });
         }
@@ -258,7 +258,7 @@ namespace Finanzplaner.Rechner
         private FinanzanalyseNormEintrag SetzeRF06_Pflegebeduerftigkeit(eZuordnung zuordnung)
         {
             var eintrag = NeuerEintrag(eFinanzthemaNorm.RF06_KostenrisikoPflegebeduerftigkeitGrundschutz, zuordnung);
-            Erwachsener person = zuordnung == eZuordnung.Partner ? gar.Partner : gar.Kunde;
+            Erwachsener person = zuordnung == eZuordnung.Partner ? fall.Partner : fall.Kunde;
             var vertraege = VorhandeneVertraege(zuordnung, eVersicherungssparte.Pflegepflichtversicherung);
             SetzeAusVertraegen(eintrag, "Pflegepflichtversicherung", vertraege);
             // Die soziale Pflegeversicherung folgt der gesetzlichen Krankenversicherung.
@@ -339,19 +339,19 @@ namespace Finanzplaner.Rechner
 
         private void setzeRF11_HaftungsrisikoBauUndSanierung()
         {
-            if (gar.Wohnsituation.EigentumGewuenscht)
+            if (fall.Wohnsituation.EigentumGewuenscht)
                 SetzeHaushaltEintrag(eFinanzthemaNorm.RF11_HaftungsrisikoBauUndSanierung, "Bauherrenhaftpflichtversicherung", eVersicherungssparte.BauherrenHP);
         }
 
         private void setzeRF12_HaftungsrisikoGewaesserschaeden()
         {
-            if (gar.Immobilien.Liste.Any(i => i.Aktiv && i.hatFestgelegenenÖltank))
+            if (fall.Immobilien.Liste.Any(i => i.Aktiv && i.hatFestgelegenenÖltank))
                 SetzeHaushaltEintrag(eFinanzthemaNorm.RF12_HaftungsrisikoGewaesserschaeden, "Gewässerschadenhaftpflichtversicherung", eVersicherungssparte.GewaesserschadenHaftplficht);
         }
 
         private void setzeRF13_HaftungsrisikoPhotovoltaikanlage()
         {
-            if (gar.Immobilien.Liste.Any(i => i.Aktiv && i.hatPhotovoltaikanlage))
+            if (fall.Immobilien.Liste.Any(i => i.Aktiv && i.hatPhotovoltaikanlage))
                 SetzeHaushaltEintrag(eFinanzthemaNorm.RF13_HaftungsrisikoPhotovoltaikanlage, "Betreiberhaftpflichtversicherung", eVersicherungssparte.Betreiberhaftpflicht);
         }
 
@@ -364,7 +364,7 @@ namespace Finanzplaner.Rechner
 
         private void SetzeRF14_JagdausuebungInGlobal()
         {
-            if (gas.Jagdausuebung != eJaNeinUnbekannt.Ja)
+            if (analyseEingaben.Jagdausuebung != eJaNeinUnbekannt.Ja)
                 return;
             SetzeKinderEintraege(eFinanzthemaNorm.RF14_HaftungsrisikoJagd, (kind, eintrag) =>
             {
@@ -383,13 +383,13 @@ namespace Finanzplaner.Rechner
         {
             if (zuordnung == eZuordnung.Partner && !mitPartner)
                 return;
-            Erwachsener person = zuordnung == eZuordnung.Partner ? gar.Partner : gar.Kunde;
+            Erwachsener person = zuordnung == eZuordnung.Partner ? fall.Partner : fall.Kunde;
             if (!person.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.isDetailJa())
                 return;
             var eintrag = NeuerEintrag(eFinanzthemaNorm.RF16_HaftungsrisikoAusBesondereTaetigkeitUndEhrenamt, zuordnung);
             SetzeAusVertraegen(eintrag, "Haftpflichtschutz für Tätigkeit und Ehrenamt", VorhandeneVertraege(zuordnung,
                 eVersicherungssparte.BerufHP, eVersicherungssparte.DienstHP, eVersicherungssparte.Vermoegensschadenhaftpflicht, eVersicherungssparte.PrivatHaftpflicht));
-            gas.Liste.Add(eintrag);
+            analyseEingaben.Liste.Add(eintrag);
         }
 
         private void setzeRF17_HaftungsrisikoWasserfahrzeuge()
@@ -538,7 +538,7 @@ namespace Finanzplaner.Rechner
         private FinanzanalyseNormEintrag SetzeRF36_Rechtsdurchsetzung(eZuordnung zuordnung)
         {
             var eintrag = NeuerEintrag(eFinanzthemaNorm.RF36_KostenrisikoRechtsdurchsetzung, zuordnung);
-            SetzeAusAngabe(eintrag, "Rechtsschutzversicherung", gas.RechtsschutzversicherungVorhanden,
+            SetzeAusAngabe(eintrag, "Rechtsschutzversicherung", analyseEingaben.RechtsschutzversicherungVorhanden,
                 VorhandeneVertraege(zuordnung, eVersicherungssparte.Rechtsschutzversicherung));
             return eintrag;
         }
@@ -548,7 +548,7 @@ namespace Finanzplaner.Rechner
             var vertraege = VorhandeneVertraege(eZuordnung.Kunde, eVersicherungssparte.Rechtsschutzversicherung);
             SetzeKinderEintraege(eFinanzthemaNorm.RF36_KostenrisikoRechtsdurchsetzung, (kind, eintrag) =>
             {
-                SetzeAusAngabe(eintrag, "Rechtsschutzversicherung (Familie)", gas.RechtsschutzversicherungVorhanden, vertraege);
+                SetzeAusAngabe(eintrag, "Rechtsschutzversicherung (Familie)", analyseEingaben.RechtsschutzversicherungVorhanden, vertraege);
                 return true;
             });
         }
@@ -609,7 +609,7 @@ namespace Finanzplaner.Rechner
 
         private void SetzeZielEintraege(eFinanzthemaNorm thema, bool ersatzinvestition)
         {
-            foreach (Ziel ziel in gar.Ziele.Liste)
+            foreach (Ziel ziel in fall.Ziele.Liste)
             {
                 if (!ziel.Aktiv || ziel.Ersatzinvestition != ersatzinvestition)
                     continue;
@@ -620,7 +620,7 @@ namespace Finanzplaner.Rechner
                 eintrag.IstWert = ziel.Ergebnisse.ErreichtesKapital.ToString("N2") + " €";
                 eintrag.IstWertShort = eintrag.IstWert;
                 eintrag.Zielerreichung = Math.Max(0.0, Math.Min(100.0, ziel.Ergebnisse.ZielErreichung));
-                gas.Liste.Add(eintrag);
+                analyseEingaben.Liste.Add(eintrag);
             }
         }
 

@@ -63,7 +63,7 @@ namespace Finanzplaner.Rechner
         /// </summary>
         private static void holeMitversicherte(eBerufsgruppe berufsgruppe, FinanzAnalyseNorm_Ergebnisse_Person person)
         {
-            person.ZeigeBerufsangaben = A(imBerufstätig(berufsgruppe));
+            person.ZeigeBerufsangaben = Sichtbarkeit(imBerufstätig(berufsgruppe));
             switch (berufsgruppe)
             {
                 case eBerufsgruppe.AngestellterOeffentlichenDienst:
@@ -88,8 +88,8 @@ namespace Finanzplaner.Rechner
         /// </summary>
         private void holeEinnahmenAusgaben()
         {
-            UebernehmeEinnahmen(gas.Kunde, Ergebnisse.Kunde);
-            UebernehmeEinnahmen(gas.Partner, Ergebnisse.Partner);
+            UebernehmeEinnahmen(analyseEingaben.Kunde, Ergebnisse.Kunde);
+            UebernehmeEinnahmen(analyseEingaben.Partner, Ergebnisse.Partner);
         }
 
         internal static void UebernehmeEinnahmen(FinanzAnalyseNorm_Eingaben_Person eingaben, FinanzAnalyseNorm_Ergebnisse_Person person)
@@ -124,17 +124,17 @@ namespace Finanzplaner.Rechner
         public void Erstelle_EinnahmenAusgaben()
         {
             var einnahmen = new List<FinanzAnalyseNormEinAusgabe>();
-            AddEinnahmen(einnahmen, gas.Kunde, eZuordnung.Kunde);
+            AddEinnahmen(einnahmen, analyseEingaben.Kunde, eZuordnung.Kunde);
             if (Ergebnisse.ZeigePartnerEingaben == eVisibility.Visible)
-                AddEinnahmen(einnahmen, gas.Partner, eZuordnung.Partner);
+                AddEinnahmen(einnahmen, analyseEingaben.Partner, eZuordnung.Partner);
 
             var ausgaben = new List<FinanzAnalyseNormEinAusgabe>();
             int sort = 0;
-            foreach (Ausgabe ausgabe in gar.Ausgaben.Liste)
+            foreach (Ausgabe ausgabe in fall.Ausgaben.Liste)
             {
                 if (!ausgabe.Aktiv)
                     continue;
-                double monatlich = ausgabe.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(gar.Prognosedatum.Year) / 12.0;
+                double monatlich = ausgabe.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(fall.Prognosedatum.Year) / 12.0;
                 if (monatlich == 0)
                     continue;
                 // Each block of rows opens with its heading, as the printout of the Finanzanalyse reads them.
@@ -157,7 +157,7 @@ namespace Finanzplaner.Rechner
             Ergebnisse.Einnahmen = einnahmen;
             Ergebnisse.Ausgaben = ausgaben;
             Ergebnisse.NettoSaldo = Ergebnisse.SummeNettoeinkommen - Ergebnisse.SummeAusgaben;
-            Ergebnisse.ZeigeHinweisUnterdeckung = A(Ergebnisse.NettoSaldo < 0);
+            Ergebnisse.ZeigeHinweisUnterdeckung = Sichtbarkeit(Ergebnisse.NettoSaldo < 0);
             Ergebnisse.ZeigeHinweisNettoSaldo = Ergebnisse.ZeigeHinweisUnterdeckung;
         }
 

@@ -17,7 +17,7 @@ namespace Finanzplaner.Rechner
         {
             var kurz = new FinanzAnalyseNorm_ErgebnisseKurz();
             FinanzAnalyseNorm_ErgebnisseKurz_Finanzthema thema = null;
-            foreach (FinanzanalyseNormEintrag eintrag in gas.Liste)
+            foreach (FinanzanalyseNormEintrag eintrag in analyseEingaben.Liste)
             {
                 if (eintrag.Status != eFinanzthemaStatus.BetrachtetRelevant)
                     continue;

@@ -15,7 +15,7 @@ namespace Finanzplaner.Rechner
     {
         private List<Vorsorge> Altersvorsorgen(eZuordnung zuordnung, bool gesetzlich)
         {
-            return gar.Vorsorgen.Liste
+            return fall.Vorsorgen.Liste
                 .Where(v => v.Zuordnung == zuordnung && v.Berechnungsrelevant(berechnungsmodus)
                     && v.Vorsorgeart.isGesetzlicheAltersvorsorge() == gesetzlich)
                 .ToList();

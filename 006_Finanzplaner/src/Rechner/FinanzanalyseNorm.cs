@@ -17,7 +17,7 @@ public sealed partial class FinanzAnalyseNorm
 	{
 		// Wenn in den Verträgen der Versicherten Personen geeignete Verträge angehakt sind, dann sind diese Verträge beachtet worden.
 		// Das ist auszugeben.
-		foreach (SonstigeVersicherung sTeVetrag in gar.SonstigeVersicherungen.Liste)
+		foreach (SonstigeVersicherung sTeVetrag in fall.SonstigeVersicherungen.Liste)
 		{
 			// Only active contracts marked as existing are taken over. Planned or inactive
 			// contracts leave the inputs unchanged.
@@ -31,17 +31,17 @@ public sealed partial class FinanzAnalyseNorm
 					// Flags are only ever raised to Ja here, never lowered. An existing Nein or
 					// Unbekannt is overwritten by a matching contract, but no absence of contracts
 					// resets a flag that is already Ja.
-					if (gar.FinanzanalyseNormEingaben.PrivathaftpflichtVorhanden != eJaNeinUnbekannt.Ja)
+					if (fall.FinanzanalyseNormEingaben.PrivathaftpflichtVorhanden != eJaNeinUnbekannt.Ja)
 					{
-						gar.FinanzanalyseNormEingaben.PrivathaftpflichtVorhanden = eJaNeinUnbekannt.Ja;
+						fall.FinanzanalyseNormEingaben.PrivathaftpflichtVorhanden = eJaNeinUnbekannt.Ja;
 					}
 				}
 
 				if (sTeVetrag.Versicherungssparte == eVersicherungssparte.Rechtsschutzversicherung)
 				{
-					if (gar.FinanzanalyseNormEingaben.RechtsschutzversicherungVorhanden != eJaNeinUnbekannt.Ja)
+					if (fall.FinanzanalyseNormEingaben.RechtsschutzversicherungVorhanden != eJaNeinUnbekannt.Ja)
 					{
-						gar.FinanzanalyseNormEingaben.RechtsschutzversicherungVorhanden = eJaNeinUnbekannt.Ja;
+						fall.FinanzanalyseNormEingaben.RechtsschutzversicherungVorhanden = eJaNeinUnbekannt.Ja;
 					}
 				}
 
@@ -50,22 +50,22 @@ public sealed partial class FinanzAnalyseNorm
 				{
 					if (sTeVetrag.Leistungen.VersichertePersonen.Kunde)
 					{
-						gar.Kunde.KVLeistungen.SetztzeLeistungenAusvertrag(sTeVetrag.Leistungen.KV);
+						fall.Kunde.KVLeistungen.SetztzeLeistungenAusvertrag(sTeVetrag.Leistungen.KV);
 					}
 
 					// Partner flags on a contract are ignored unless the marital status counts two
 					// persons. The client is always considered.
-					if (FamilienstandConverter.is2Personen(gar.Familienstand))
+					if (FamilienstandConverter.is2Personen(fall.Familienstand))
 					{
 						if (sTeVetrag.Leistungen.VersichertePersonen.Partner)
 						{
-							gar.Partner.KVLeistungen.SetztzeLeistungenAusvertrag(sTeVetrag.Leistungen.KV);
+							fall.Partner.KVLeistungen.SetztzeLeistungenAusvertrag(sTeVetrag.Leistungen.KV);
 						}
 					}
 
 					// Each child is checked on its own against the contract's insured persons, so
 					// one contract can cover several children.
-					foreach (Kind sTeKind in gar.Kinder.Liste)
+					foreach (Kind sTeKind in fall.Kinder.Liste)
 					{
 						if (sTeVetrag.Leistungen.VersichertePersonen.IsVersichert(sTeKind))
 						{
@@ -78,18 +78,18 @@ public sealed partial class FinanzAnalyseNorm
 				{
 					if (sTeVetrag.Leistungen.VersichertePersonen.Kunde)
 					{
-						gar.Kunde.KVLeistungen.AuslandskrankenversicherungVorhanden = eJaNeinUnbekannt.Ja;
+						fall.Kunde.KVLeistungen.AuslandskrankenversicherungVorhanden = eJaNeinUnbekannt.Ja;
 					}
 
-					if (FamilienstandConverter.is2Personen(gar.Familienstand))
+					if (FamilienstandConverter.is2Personen(fall.Familienstand))
 					{
 						if (sTeVetrag.Leistungen.VersichertePersonen.Partner)
 						{
-							gar.Partner.KVLeistungen.AuslandskrankenversicherungVorhanden = eJaNeinUnbekannt.Ja;
+							fall.Partner.KVLeistungen.AuslandskrankenversicherungVorhanden = eJaNeinUnbekannt.Ja;
 						}
 					}
 
-					foreach (Kind sTeKind in gar.Kinder.Liste)
+					foreach (Kind sTeKind in fall.Kinder.Liste)
 					{
 						if (sTeVetrag.Leistungen.VersichertePersonen.IsVersichert(sTeKind))
 						{
@@ -102,43 +102,43 @@ public sealed partial class FinanzAnalyseNorm
 
 		// Only active assets count. Dogs and horses both set the animal flag, and any other asset
 		// type changes no flag.
-		foreach (VermoegensWert sTeVermoegenswert in gar.Vermoegenswerte.Liste)
+		foreach (VermoegensWert sTeVermoegenswert in fall.Vermoegenswerte.Liste)
 		{
 			if (sTeVermoegenswert.Aktiv)
 			{
 				if (sTeVermoegenswert.ArtVermoegenswert == eArtVermoegenswert.KFZ)
 				{
-					if (gar.Vermoegenswerte.KFZVorhanden != eJaNeinUnbekannt.Ja)
+					if (fall.Vermoegenswerte.KFZVorhanden != eJaNeinUnbekannt.Ja)
 					{
-						gar.Vermoegenswerte.KFZVorhanden = eJaNeinUnbekannt.Ja;
+						fall.Vermoegenswerte.KFZVorhanden = eJaNeinUnbekannt.Ja;
 					}
 				}
 				else if (sTeVermoegenswert.ArtVermoegenswert == eArtVermoegenswert.Wasserfahrzeug)
 				{
-					if (gar.Vermoegenswerte.WasserfahrzeugeVorhanden != eJaNeinUnbekannt.Ja)
+					if (fall.Vermoegenswerte.WasserfahrzeugeVorhanden != eJaNeinUnbekannt.Ja)
 					{
-						gar.Vermoegenswerte.WasserfahrzeugeVorhanden = eJaNeinUnbekannt.Ja;
+						fall.Vermoegenswerte.WasserfahrzeugeVorhanden = eJaNeinUnbekannt.Ja;
 					}
 				}
 				else if (sTeVermoegenswert.ArtVermoegenswert == eArtVermoegenswert.Luftfahrzeug)
 				{
-					if (gar.Vermoegenswerte.LuftfahrzeugeVorhanden != eJaNeinUnbekannt.Ja)
+					if (fall.Vermoegenswerte.LuftfahrzeugeVorhanden != eJaNeinUnbekannt.Ja)
 					{
-						gar.Vermoegenswerte.LuftfahrzeugeVorhanden = eJaNeinUnbekannt.Ja;
+						fall.Vermoegenswerte.LuftfahrzeugeVorhanden = eJaNeinUnbekannt.Ja;
 					}
 				}
 				else if (sTeVermoegenswert.ArtVermoegenswert == eArtVermoegenswert.SonstigesLandfahrzeug)
 				{
-					if (gar.Vermoegenswerte.SonstigesLandfahrzeugeVorhanden != eJaNeinUnbekannt.Ja)
+					if (fall.Vermoegenswerte.SonstigesLandfahrzeugeVorhanden != eJaNeinUnbekannt.Ja)
 					{
-						gar.Vermoegenswerte.SonstigesLandfahrzeugeVorhanden = eJaNeinUnbekannt.Ja;
+						fall.Vermoegenswerte.SonstigesLandfahrzeugeVorhanden = eJaNeinUnbekannt.Ja;
 					}
 				}
 				else if (sTeVermoegenswert.ArtVermoegenswert == eArtVermoegenswert.Hund || sTeVermoegenswert.ArtVermoegenswert == eArtVermoegenswert.Pferd)
 				{
-					if (gar.Vermoegenswerte.TiereVorhanden != eJaNeinUnbekannt.Ja)
+					if (fall.Vermoegenswerte.TiereVorhanden != eJaNeinUnbekannt.Ja)
 					{
-						gar.Vermoegenswerte.TiereVorhanden = eJaNeinUnbekannt.Ja;
+						fall.Vermoegenswerte.TiereVorhanden = eJaNeinUnbekannt.Ja;
 					}
 				}
 			}
@@ -147,20 +147,20 @@ public sealed partial class FinanzAnalyseNorm
 		// One person who hunts is enough to mark hunting for the whole household. Inactive
 		// children are skipped.
 		bool sJagdAusuebung = false;
-		if (gar.Kunde.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja)
+		if (fall.Kunde.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja)
 		{
 			sJagdAusuebung = true;
 		}
 
-		if (FamilienstandConverter.is2Personen(gar.Familienstand))
+		if (FamilienstandConverter.is2Personen(fall.Familienstand))
 		{
-			if (gar.Partner.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja)
+			if (fall.Partner.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.Ja)
 			{
 				sJagdAusuebung = true;
 			}
 		}
 
-		foreach (Kind sTeKind in gar.Kinder.Liste)
+		foreach (Kind sTeKind in fall.Kinder.Liste)
 		{
 			if (sTeKind.Aktiv)
 			{
@@ -173,9 +173,9 @@ public sealed partial class FinanzAnalyseNorm
 
 		if (sJagdAusuebung)
 		{
-			if (gar.FinanzanalyseNormEingaben.Jagdausuebung != eJaNeinUnbekannt.Ja)
+			if (fall.FinanzanalyseNormEingaben.Jagdausuebung != eJaNeinUnbekannt.Ja)
 			{
-				gar.FinanzanalyseNormEingaben.Jagdausuebung = eJaNeinUnbekannt.Ja;
+				fall.FinanzanalyseNormEingaben.Jagdausuebung = eJaNeinUnbekannt.Ja;
 			}
 		}
 
@@ -183,21 +183,21 @@ public sealed partial class FinanzAnalyseNorm
 		// enough. Inactive children are skipped.
 		bool sHaftungsrisikoTaetigkeit = false;
 
-		if (gar.Kunde.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.isDetailJa())
+		if (fall.Kunde.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.isDetailJa())
 		{
 			sHaftungsrisikoTaetigkeit = true;
 		}
 
 		// Unlike hunting, the partner's liability risk counts only if the partner is also to be
 		// considered in this analysis. Two persons alone are not enough.
-		if (FamilienstandConverter.is2Personen(gar.Familienstand))
-			if (gar.FinanzanalyseNormEingaben.PartnerBeruecksichtigen)
-				if (gar.Partner.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.isDetailJa())
+		if (FamilienstandConverter.is2Personen(fall.Familienstand))
+			if (fall.FinanzanalyseNormEingaben.PartnerBeruecksichtigen)
+				if (fall.Partner.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.isDetailJa())
 				{
 					sHaftungsrisikoTaetigkeit = true;
 				}
 
-		foreach (Kind sTeKind in gar.Kinder.Liste)
+		foreach (Kind sTeKind in fall.Kinder.Liste)
 		{
 			if (sTeKind.Aktiv)
 			{
@@ -210,26 +210,26 @@ public sealed partial class FinanzAnalyseNorm
 
 		if (sHaftungsrisikoTaetigkeit)
 		{
-			if (gar.FinanzanalyseNormEingaben.BesondereTaetigkeitenVorhanden != eJaNeinUnbekannt.Ja)
+			if (fall.FinanzanalyseNormEingaben.BesondereTaetigkeitenVorhanden != eJaNeinUnbekannt.Ja)
 			{
-				gar.FinanzanalyseNormEingaben.BesondereTaetigkeitenVorhanden = eJaNeinUnbekannt.Ja;
+				fall.FinanzanalyseNormEingaben.BesondereTaetigkeitenVorhanden = eJaNeinUnbekannt.Ja;
 			}
 		}
 
-		llo(eZuordnung.Kunde);
+		UebernehmeNettoerwerbseinkommen(eZuordnung.Kunde);
 
 		// The partner is only handled when the marital status counts two persons.
-		if (FamilienstandConverter.is2Personen(gar.Familienstand))
+		if (FamilienstandConverter.is2Personen(fall.Familienstand))
 		{
-			llo(eZuordnung.Partner);
+			UebernehmeNettoerwerbseinkommen(eZuordnung.Partner);
 		}
 
-		gar.UpdateZuordnungFahrzeugeAusVersicherungen();
-		gar.FinanzanalyseNormEingaben.Kunde.CheckDispoEingaben();
-		gar.FinanzanalyseNormEingaben.Partner.CheckDispoEingaben();
+		fall.UpdateZuordnungFahrzeugeAusVersicherungen();
+		fall.FinanzanalyseNormEingaben.Kunde.CheckDispoEingaben();
+		fall.FinanzanalyseNormEingaben.Partner.CheckDispoEingaben();
 
 		// bei privatem Wohngebäude bzw. Hausrat ist nur ein Haken
-		foreach (SonstigeVersicherung sTeVetrag in gar.SonstigeVersicherungen.Liste)
+		foreach (SonstigeVersicherung sTeVetrag in fall.SonstigeVersicherungen.Liste)
 		{
 			if (sTeVetrag.Aktiv)
 			{
@@ -256,7 +256,7 @@ public sealed partial class FinanzAnalyseNorm
 	/// </summary>
 	private void SetzeThemenVisibilities()
 	{
-		FinanzanalyseNormThemencluster sFNTC = gar.FinanzanalyseNormEingaben.Themencluster;
+		FinanzanalyseNormThemencluster sFNTC = fall.FinanzanalyseNormEingaben.Themencluster;
 
 		// AlleThemen overrides every single topic flag, so the chosen topics are ignored here.
 		if (sFNTC.AlleThemen)
@@ -292,25 +292,25 @@ public sealed partial class FinanzAnalyseNorm
 		else
 		{
 			// Themen festsetzen, die bei allgemeinem Haftungsrisiko kommen.
-			Ergebnisse.ZeigeBerufsangaben = A(sFNTC.Haftung);
+			Ergebnisse.ZeigeBerufsangaben = Sichtbarkeit(sFNTC.Haftung);
 
 			// Themen festsetzen, die bei irgendwie Wohnen kommen.
-			Ergebnisse.ZeigeTabWohnen = A(sFNTC.Haftung || sFNTC.Wohnen || sFNTC.Sparen || sFNTC.Altersvorsorge);
+			Ergebnisse.ZeigeTabWohnen = Sichtbarkeit(sFNTC.Haftung || sFNTC.Wohnen || sFNTC.Sparen || sFNTC.Altersvorsorge);
 
 			// Themen festsetzen, die bei Arbeitskraftabsicherung/ Krankheit kommen.
-			Ergebnisse.ZeigeTabKV = A(sFNTC.Krankheit || sFNTC.Mobilitaet || sFNTC.Arbeitskraft);
+			Ergebnisse.ZeigeTabKV = Sichtbarkeit(sFNTC.Krankheit || sFNTC.Mobilitaet || sFNTC.Arbeitskraft);
 			// Each section below depends only on the topic flags. The tabs that combine several
 			// sections are derived after them.
-			Ergebnisse.ZeigePrivateHaftpflicht = A(sFNTC.Haftung);
-			Ergebnisse.ZeigeKFZ = A(sFNTC.Haftung || sFNTC.Mobilitaet);
-			Ergebnisse.ZeigeWasserfahrzeuge = A(sFNTC.Haftung || sFNTC.Mobilitaet);
-			Ergebnisse.ZeigeLuftfahrzeuge = A(sFNTC.Haftung || sFNTC.Mobilitaet);
-			Ergebnisse.ZeigeSonstigeFahrzeuge = A(sFNTC.Mobilitaet);
-			Ergebnisse.ZeigeTiere = A(sFNTC.Haftung);
-			Ergebnisse.ZeigeJagdausuebung = A(sFNTC.Haftung);
-			Ergebnisse.ZeigeBesondereTaetigkeiten = A(sFNTC.Haftung);
-			Ergebnisse.ZeigeAuslandsaufenthalt = A(sFNTC.Krankheit || sFNTC.Mobilitaet);
-			Ergebnisse.ZeigeRechtsschutzversicherung = A(sFNTC.Haftung);
+			Ergebnisse.ZeigePrivateHaftpflicht = Sichtbarkeit(sFNTC.Haftung);
+			Ergebnisse.ZeigeKFZ = Sichtbarkeit(sFNTC.Haftung || sFNTC.Mobilitaet);
+			Ergebnisse.ZeigeWasserfahrzeuge = Sichtbarkeit(sFNTC.Haftung || sFNTC.Mobilitaet);
+			Ergebnisse.ZeigeLuftfahrzeuge = Sichtbarkeit(sFNTC.Haftung || sFNTC.Mobilitaet);
+			Ergebnisse.ZeigeSonstigeFahrzeuge = Sichtbarkeit(sFNTC.Mobilitaet);
+			Ergebnisse.ZeigeTiere = Sichtbarkeit(sFNTC.Haftung);
+			Ergebnisse.ZeigeJagdausuebung = Sichtbarkeit(sFNTC.Haftung);
+			Ergebnisse.ZeigeBesondereTaetigkeiten = Sichtbarkeit(sFNTC.Haftung);
+			Ergebnisse.ZeigeAuslandsaufenthalt = Sichtbarkeit(sFNTC.Krankheit || sFNTC.Mobilitaet);
+			Ergebnisse.ZeigeRechtsschutzversicherung = Sichtbarkeit(sFNTC.Haftung);
 
 			// The liability tab follows its sections, so those sections must be set above this
 			// check. It also shows whenever Haftung or Mobilitaet is chosen, even if every section
@@ -334,12 +334,12 @@ public sealed partial class FinanzAnalyseNorm
 				Ergebnisse.ZeigeTabHaftung = eVisibility.Collapsed;
 			}
 
-			Ergebnisse.ZeigeTabSparziele = A(sFNTC.Sparen || sFNTC.Mobilitaet || sFNTC.Wohnen);
+			Ergebnisse.ZeigeTabSparziele = Sichtbarkeit(sFNTC.Sparen || sFNTC.Mobilitaet || sFNTC.Wohnen);
 
-			Ergebnisse.ZeigeTabAltersvorsorgen = A(sFNTC.Altersvorsorge || sFNTC.Sparen || sFNTC.Arbeitskraft || sFNTC.Familie || sFNTC.Liquiditaet);
+			Ergebnisse.ZeigeTabAltersvorsorgen = Sichtbarkeit(sFNTC.Altersvorsorge || sFNTC.Sparen || sFNTC.Arbeitskraft || sFNTC.Familie || sFNTC.Liquiditaet);
 
-			Ergebnisse.ZeigePersonenversicherungen = A(sFNTC.Krankheit || sFNTC.Arbeitskraft || sFNTC.Familie);
-			Ergebnisse.ZeigeSachversicherungen = A(sFNTC.Haftung || sFNTC.Wohnen || sFNTC.Mobilitaet);
+			Ergebnisse.ZeigePersonenversicherungen = Sichtbarkeit(sFNTC.Krankheit || sFNTC.Arbeitskraft || sFNTC.Familie);
+			Ergebnisse.ZeigeSachversicherungen = Sichtbarkeit(sFNTC.Haftung || sFNTC.Wohnen || sFNTC.Mobilitaet);
 			// The insurance tab is derived from the two sections set just above, so they must be
 			// assigned first.
 			if (Ergebnisse.ZeigePersonenversicherungen == eVisibility.Visible
@@ -353,12 +353,12 @@ public sealed partial class FinanzAnalyseNorm
 			}
 
 			// Themen festsetzen, die bei irgendwie Liquidität kommen.
-			Ergebnisse.ZeigeTabVermoegen = A(sFNTC.Liquiditaet || sFNTC.Wohnen || sFNTC.Sparen || sFNTC.Mobilitaet
+			Ergebnisse.ZeigeTabVermoegen = Sichtbarkeit(sFNTC.Liquiditaet || sFNTC.Wohnen || sFNTC.Sparen || sFNTC.Mobilitaet
 				|| sFNTC.Krankheit || sFNTC.Familie || sFNTC.Altersvorsorge);
 			// Loans show for Liquiditaet, Familie or Wohnen, and not for Sparen or Altersvorsorge.
-			Ergebnisse.ZeigeTabDarlehen = A(sFNTC.Liquiditaet || sFNTC.Familie || sFNTC.Wohnen);
-			Ergebnisse.ZeigeEinnahmen = A(sFNTC.Liquiditaet || sFNTC.Sparen || sFNTC.Krankheit||sFNTC.Haftung||sFNTC.Wohnen||sFNTC.Arbeitskraft || sFNTC.Familie || sFNTC.Altersvorsorge);
-			Ergebnisse.ZeigeAusgaben = A(sFNTC.Liquiditaet);
+			Ergebnisse.ZeigeTabDarlehen = Sichtbarkeit(sFNTC.Liquiditaet || sFNTC.Familie || sFNTC.Wohnen);
+			Ergebnisse.ZeigeEinnahmen = Sichtbarkeit(sFNTC.Liquiditaet || sFNTC.Sparen || sFNTC.Krankheit||sFNTC.Haftung||sFNTC.Wohnen||sFNTC.Arbeitskraft || sFNTC.Familie || sFNTC.Altersvorsorge);
+			Ergebnisse.ZeigeAusgaben = Sichtbarkeit(sFNTC.Liquiditaet);
 			// The income and expenses tab is derived from the two values above. Expenses depend on
 			// Liquiditaet alone, while income follows almost every topic.
 			if (Ergebnisse.ZeigeEinnahmen == eVisibility.Visible
@@ -371,8 +371,8 @@ public sealed partial class FinanzAnalyseNorm
 				Ergebnisse.ZeigeTabEinnahmenAusgaben = eVisibility.Collapsed;
 			}
 			// Both analysis tabs show only when Liquiditaet is chosen.
-			Ergebnisse.ZeigeTabAnalyseEinahmen = A(sFNTC.Liquiditaet);
-			Ergebnisse.ZeigeTabAnalyseVermoegen = A(sFNTC.Liquiditaet);
+			Ergebnisse.ZeigeTabAnalyseEinahmen = Sichtbarkeit(sFNTC.Liquiditaet);
+			Ergebnisse.ZeigeTabAnalyseVermoegen = Sichtbarkeit(sFNTC.Liquiditaet);
 		}
 	}
 }
