@@ -52,8 +52,8 @@ namespace Finanzplaner.Rechner
                 Ergebnis.Grundfreibetrag.Jahre.Add(dj);
             }
 
-            Ergebnis.Grundfreibetrag.J();
-            Ergebnis.Grundfreibetrag.K();
+            Ergebnis.Grundfreibetrag.BerechneSteigerungen();
+            Ergebnis.Grundfreibetrag.ErstelleDiagramm();
         }
 
         public EinkommensentwicklungErgebnisse Ergebnis { get => _Ergebnis; set => _Ergebnis = value; }

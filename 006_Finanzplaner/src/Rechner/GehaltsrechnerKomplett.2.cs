@@ -81,13 +81,13 @@ namespace Finanzplaner.Rechner {
 				&& !lo.WeitereOptimierungen.Any(o => o.Aktiv);
 		}
 			/// <summary>
-		/// Sammelt beim Anwenden der Lohnoptimierungen die Beträge aus Umwandlung (A, aus dem
-		/// bestehenden Brutto) und on top (B).
+		/// Sammelt beim Anwenden der Lohnoptimierungen die Beträge aus Umwandlung (AusUmwandlung, aus dem
+		/// bestehenden Brutto) und on top (OnTop).
 		/// </summary>
 		private struct Memento {
 			public GehaltsrechnerKomplett Besitzer;
-			public double A;
-			public double B;
+			public double AusUmwandlung;
+			public double OnTop;
 		}
 
 		/// <summary>
@@ -103,14 +103,14 @@ namespace Finanzplaner.Rechner {
 		}
 
 		/// <summary>
-		/// Zählt den Betrag eines Bausteins zur Umwandlung aus Brutto (A), wenn er aus Brutto kommt
-		/// und Umwandlung möglich ist, sonst zu den Beträgen on top (B).
+		/// Zählt den Betrag eines Bausteins zur Umwandlung aus Brutto (AusUmwandlung), wenn er aus Brutto kommt
+		/// und Umwandlung möglich ist, sonst zu den Beträgen on top (OnTop).
 		/// </summary>
 		private void LohnopUmrechnungBrutto(LohnOptimierung optimierung, bool ausBruttoMoeglich, ref Memento brmo) {
 			if (optimierung.AusBrutto && ausBruttoMoeglich) {
-				brmo.A += optimierung.Betrag;
+				brmo.AusUmwandlung += optimierung.Betrag;
 			} else {
-				brmo.B += optimierung.Betrag;
+				brmo.OnTop += optimierung.Betrag;
 			}
 		}
 

@@ -247,8 +247,8 @@ namespace Finanzplaner.Rechner {
 			// reduction and the totals below.
 			Memento brmo = default;
 			brmo.Besitzer = this;
-			brmo.A = 0;
-			brmo.B = 0;
+			brmo.AusUmwandlung = 0;
+			brmo.OnTop = 0;
 			double werbeflaecheOnTop = 0;
 
 			// The comparison copy is taken here, after the current slip and before anything else
@@ -389,9 +389,9 @@ namespace Finanzplaner.Rechner {
 					// The split is decided here: AusBrutto counts only when AusBruttoMoeglich is
 					// also set; otherwise the amount goes on top.
 					if (this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.AusBrutto && this.person.LohnOptimierungen.AusBruttoMoeglich) {
-						brmo.A += betrag;
+						brmo.AusUmwandlung += betrag;
 					} else {
-						brmo.B += betrag;
+						brmo.OnTop += betrag;
 					}
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei, "Kosten Verpflegungsmehraufwand", true);
 				}
@@ -408,9 +408,9 @@ namespace Finanzplaner.Rechner {
 						this.rechner.hrf.M += betrag;
 					}
 					if (this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.AusBrutto && this.person.LohnOptimierungen.AusBruttoMoeglich) {
-						brmo.A += betrag;
+						brmo.AusUmwandlung += betrag;
 					} else {
-						brmo.B += betrag;
+						brmo.OnTop += betrag;
 					}
 					// Z is assigned, not added to, so it holds this one amount.
 					this.rechner.hrf.Z = betrag;
@@ -449,7 +449,7 @@ namespace Finanzplaner.Rechner {
 			}
 
 			if (this.person.LohnOptimierungen.Gesundheitsfuersorge.IsAusgewaehlt) {
-				// Only on top and without a LohnopKorrektur check; counted in brmo.B.
+				// Only on top and without a LohnopKorrektur check; counted in brmo.OnTop.
 				if (this.person.LohnOptimierungen.onTopAktiv) {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gesundheitsfürsorge", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
 					if (this.person.LohnOptimierungen.Gesundheitsfuersorge.Geldkarte) {
@@ -457,21 +457,21 @@ namespace Finanzplaner.Rechner {
 						this.rechner.hrf.M += this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag;
 					}
 					this.rechner.hrf.hrw.Add(new NettoBezug("Gesundheitsfürsorge", 0, true, this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
-					brmo.B += this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag;
+					brmo.OnTop += this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag;
 				}
 			}
 
 			double farbe22_28 = 0;
 			Ergebnisse.ZeigeWarnungWerbeflaechenmietvertrag = eVisibility.Collapsed;
 			if (this.person.LohnOptimierungen.Werbeflaechenmietvertrag.IsAusgewaehlt) {
-				// Gets no gross entry, only a net one. Taken from gross, it counts into brmo.A and
+				// Gets no gross entry, only a net one. Taken from gross, it counts into brmo.AusUmwandlung and
 				// farbe22_28, which keeps it out of BB. On top, it goes to werbeflaecheOnTop
-				// instead of brmo.B, so it reaches the shown totals but not hrf.CB.
+				// instead of brmo.OnTop, so it reaches the shown totals but not hrf.CB.
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Werbeflaechenmietvertrag, ref brmo)) {
 					this.rechner.hrf.hrw.Add(new NettoBezug("Werbeflächenmietvertrag", 0, true, this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag));
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Werbeflaechenmietvertrag, "Kosten Sachbezug (Werbeflächenmietvertrag)", false);
 					if (this.person.LohnOptimierungen.Werbeflaechenmietvertrag.AusBrutto && this.person.LohnOptimierungen.AusBruttoMoeglich) {
-						brmo.A += this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag;
+						brmo.AusUmwandlung += this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag;
 						farbe22_28 = farbe22_28 + this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag;
 						Ergebnisse.ZeigeWarnungWerbeflaechenmietvertrag = eVisibility.Visible;
 						Ergebnisse.WarnungWerbeflaechenmietvertrag = "Achtung: Das FG Rheinland-Pfalz hat am 23.11.2016 - 2 K 1180/16 ein Urteil gesprochen, in dem dieser Baustein bei einer Sozietät von Steuer-und Rechtsanwälten aberkannt wurde.Gegen das Urteil wurde Revision beim BFH eingelegt, so dass es noch keine höchstrichterliche Entscheidung gibt. Es wird empfohlen diesen Baustein nur 'on-top' zu verwenden und über einen separaten, vom Arbeitsvertrag losgelösten Vertrag, abzubilden.";
@@ -487,7 +487,7 @@ namespace Finanzplaner.Rechner {
 				if (this.person.LohnOptimierungen.onTopAktiv) {
 					// Passed as a LohnOptimierung in hry with AGPauschStr25, not as gross and net
 					// entries. M grows only with Geldkarte.
-					brmo.B += this.person.LohnOptimierungen.Internetpauschale.Betrag;
+					brmo.OnTop += this.person.LohnOptimierungen.Internetpauschale.Betrag;
 					var newLopt = new LohnOptimierung() {
 						Aktiv = true,
 						AusBrutto = false,
@@ -513,7 +513,7 @@ namespace Finanzplaner.Rechner {
 					this.rechner.hrf.hrw.Add(new NettoBezug("Kinderbetreuungszuschuss", -this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag));
 					this.rechner.hrf.M += this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag;
 				}
-				brmo.B += this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag;
+				brmo.OnTop += this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag;
 				this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Kinderbetreuungszuschuss, "Kosten Sachbezug (Kinderbetreuungszuschuss)", false);
 			}
 
@@ -527,7 +527,7 @@ namespace Finanzplaner.Rechner {
 				this.rechner.hrf.hrv.Add(new BruttoBezugIntern(wbez, eBezugsart.P, eBezugsart.F, wbe));
 				this.rechner.hrf.hrw.Add(new NettoBezug(wbez, 0, true, wbe));
 				this.rechner.hrf.W = wbe;
-				brmo.B += wbe;
+				brmo.OnTop += wbe;
 			} else {
 				this.rechner.hrf.W = 0;
 				this.person.LohnOptimierungen.Fahrtkostenzuschuss.Ergebnisse.Summe = 0;
@@ -597,14 +597,14 @@ namespace Finanzplaner.Rechner {
 					// entries.
 					this.rechner.hrf.hrw.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", 0, true, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
 					this.rechner.hrf.X += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
-					brmo.B += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
+					brmo.OnTop += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Sachzuwendung37b, "Kosten: Sachzuwendungen pauschal besteuert § 37b", false);
 					this.rechner.hrf.hrw.Add(new NettoBezug("Arbeitgeberanteil zur Sozialversicherung", 0, true, av_arvzhist_gesamt));
 				} else {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Sachzuwendungen pauschal besteuert § 37b", eBezugsart.P, eBezugsart.E, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
 					this.rechner.hrf.hrw.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", 0, true, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
 					this.rechner.hrf.X += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
-					brmo.B += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
+					brmo.OnTop += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Sachzuwendung37b, "Sachzuwendungen pauschal besteuert § 37b", false);
 				}
 				if (this.person.LohnOptimierungen.Sachzuwendung37b.Geldkarte) {
@@ -634,7 +634,7 @@ namespace Finanzplaner.Rechner {
 				// is set.
 				if (this.person.LohnOptimierungen.Essensgutscheine.AusBrutto && this.person.LohnOptimierungen.AusBruttoMoeglich) {
 					if (this.person.LohnOptimierungen.ausBruttoAktiv && this.person.LohnOptimierungen.AusBruttoMoeglich) {
-						brmo.A += betrag;
+						brmo.AusUmwandlung += betrag;
 						this.rechner.hrf.M = this.rechner.hrf.M + betrag;
 						this.rechner.hrf.Y = pauschal;
 						this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Essensgutscheine (pauschalsteuer)", eBezugsart.P, eBezugsart.F, pauschal));
@@ -646,7 +646,7 @@ namespace Finanzplaner.Rechner {
 						this.rechner.hrf.hrw.Add(new NettoBezug("Kosten Essensgutscheine", 0, true, (betrag * (this.person.LohnOptimierungen.Essensgutscheine.Kosten / 100)) + this.person.LohnOptimierungen.Essensgutscheine.KostenEuro));
 					}
 				} else if (this.person.LohnOptimierungen.onTopAktiv) {
-					brmo.B += betrag;
+					brmo.OnTop += betrag;
 					this.rechner.hrf.M = this.rechner.hrf.M + betrag;
 					this.rechner.hrf.Y = pauschal;
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Essensgutscheine (pauschalsteuer)", eBezugsart.P, eBezugsart.F, pauschal));
@@ -700,7 +700,7 @@ namespace Finanzplaner.Rechner {
 							this.rechner.hrf.hry.Add(item.DeepCopy());
 							Ergebnisse.SummeWeitereGehaltsoptimierungen += item.Betrag;
 							if (this.person.LohnOptimierungen.ausBruttoAktiv && this.person.LohnOptimierungen.AusBruttoMoeglich) {
-								brmo.A += item.Betrag;
+								brmo.AusUmwandlung += item.Betrag;
 								if (item.Sachbezug) {
 									this.rechner.hrf.M += item.Betrag;
 								}
@@ -714,7 +714,7 @@ namespace Finanzplaner.Rechner {
 							this.rechner.hrf.hry.Add(item.DeepCopy());
 							Ergebnisse.SummeWeitereGehaltsoptimierungen += item.Betrag;
 							if (this.person.LohnOptimierungen.onTopAktiv) {
-								brmo.B += item.Betrag;
+								brmo.OnTop += item.Betrag;
 								if (item.Sachbezug) {
 									this.rechner.hrf.M += item.Betrag;
 								}
@@ -723,9 +723,9 @@ namespace Finanzplaner.Rechner {
 									this.rechner.hrf.hrw.Add(new NettoBezug(item.Beschreibung, 0, true, item.Betrag));
 								} else if (item.Steuervorschrift == eOptimierungSteuervorschrift.Nettolohnversteuerung) {
 									// On top, the amount returned by LohnopNettoVersteuerung is
-									// added to brmo.B in addition to Betrag. The from-gross path
+									// added to brmo.OnTop in addition to Betrag. The from-gross path
 									// discards it.
-									brmo.B += this.LohnopNettoVersteuerung(item, true);
+									brmo.OnTop += this.LohnopNettoVersteuerung(item, true);
 								}
 							}
 						}
@@ -734,17 +734,17 @@ namespace Finanzplaner.Rechner {
 			}
 
 			this.rechner.hrf.BB = 0;
-			if (brmo.A != 0) {
+			if (brmo.AusUmwandlung != 0) {
 				if (this.person.LohnOptimierungen.VertraglicheEntgeltoptimierungAusweisen) {
 					// The deduction is inserted at bis, the count taken before the first
 					// optimisation entry. It therefore sits between the base salary entries and
 					// the optimisation entries.
-					this.rechner.hrf.hrv.Insert(bis, new BruttoBezugIntern("Vertragliche Entgeltoptimierung", eBezugsart.L, eBezugsart.L, -brmo.A));
+					this.rechner.hrf.hrv.Insert(bis, new BruttoBezugIntern("Vertragliche Entgeltoptimierung", eBezugsart.L, eBezugsart.L, -brmo.AusUmwandlung));
 				} else {
-					double bezug = brmo.A;
+					double bezug = brmo.AusUmwandlung;
 					// Without a separate deduction line, the conversion is taken from convertible
 					// salary entries, last first. An entry no larger than what is left is removed;
-					// a larger one is reduced. For example, brmo.A = 300 € against entries of 100
+					// a larger one is reduced. For example, brmo.AusUmwandlung = 300 € against entries of 100
 					// € and then 500 € from the end: the 100 € entry goes and the 500 € entry
 					// drops to 300 €. Whatever cannot be covered this way is taken off hrf.C. The
 					// loop runs backwards so that RemoveAt never shifts an entry not yet visited.
@@ -764,10 +764,10 @@ namespace Finanzplaner.Rechner {
 				}
 				// BB excludes the advertising-space rent taken from gross, which was collected
 				// separately in farbe22_28.
-				this.rechner.hrf.BB = brmo.A - farbe22_28;
+				this.rechner.hrf.BB = brmo.AusUmwandlung - farbe22_28;
 			}
 
-			if (brmo.A + brmo.B > 0) {
+			if (brmo.AusUmwandlung + brmo.OnTop > 0) {
 				// Entries flagged AenderungDurchOptimierung take their post-optimisation amount
 				// and drop out at zero. Both loops run backwards for the same reason as the
 				// reduction loop above.
@@ -791,12 +791,12 @@ namespace Finanzplaner.Rechner {
 				}
 			}
 
-			// CB holds only brmo.B. The on-top advertising rent is added to the shown totals but
+			// CB holds only brmo.OnTop. The on-top advertising rent is added to the shown totals but
 			// not here.
-			this.rechner.hrf.CB = brmo.B;
-			Ergebnisse.SummeOptimierungen = brmo.A + brmo.B + werbeflaecheOnTop;
-			Ergebnisse.SummeOptimierungenAusUmwandlung = brmo.A;
-			Ergebnisse.SummeOptimierungenOnTop = brmo.B + werbeflaecheOnTop;
+			this.rechner.hrf.CB = brmo.OnTop;
+			Ergebnisse.SummeOptimierungen = brmo.AusUmwandlung + brmo.OnTop + werbeflaecheOnTop;
+			Ergebnisse.SummeOptimierungenAusUmwandlung = brmo.AusUmwandlung;
+			Ergebnisse.SummeOptimierungenOnTop = brmo.OnTop + werbeflaecheOnTop;
 
 			this.rechner.D();
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_Aenderung);
@@ -1917,10 +1917,10 @@ namespace Finanzplaner.Rechner {
 					}
 				}
 			}
-			if (brmo.A > 0) {
+			if (brmo.AusUmwandlung > 0) {
 				// The gross conversion enters the year view as a negative one-off income for the
 				// months still ahead. Example: 200 € from April gives −200 · 9 = −1.800 €.
-				dummyPerson_zve.Einnahmen.Liste.Add(new Einnahme(this.fall, "Verzicht aus Entgeltoptimierung", eZuordnung.keine, -(brmo.A * (13 - this.fall.Prognosedatum.Month)), eZahlungsweise.Einmal, 0, new DateTime(this.fall.Prognosedatum.Year, 1, 1), new DateTime(this.fall.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.JahresbruttogehaltAN, eVerrentungBis.eigeneVorgabe));
+				dummyPerson_zve.Einnahmen.Liste.Add(new Einnahme(this.fall, "Verzicht aus Entgeltoptimierung", eZuordnung.keine, -(brmo.AusUmwandlung * (13 - this.fall.Prognosedatum.Month)), eZahlungsweise.Einmal, 0, new DateTime(this.fall.Prognosedatum.Year, 1, 1), new DateTime(this.fall.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.JahresbruttogehaltAN, eVerrentungBis.eigeneVorgabe));
 			}
 
 			dummyPerson_zve.CanCalculate = true;
@@ -2118,8 +2118,8 @@ namespace Finanzplaner.Rechner {
 					}
 				}
 			} else {// not professional
-				Ergebnisse.Hochrechnung.J();
-				Ergebnisse.Hochrechnung2.J();
+				Ergebnisse.Hochrechnung.Zuruecksetzen();
+				Ergebnisse.Hochrechnung2.Zuruecksetzen();
 			}
 			Ergebnisse.HinweisGleitzone = "<p>Der Wert gibt an, ob bei Einkommen zwischen " + (Rechengroessen.MinijobGrenze(this.fall.Prognosedatum) + 0.01).toEuroString() +
 							" und " + Rechengroessen.MidijobGrenze(this.fall.Prognosedatum).toEuroString() + " die Gleitzonenregelung angewendet werden soll (Midi-Job)." +

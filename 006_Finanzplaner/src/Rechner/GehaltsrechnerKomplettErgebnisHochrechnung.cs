@@ -20,7 +20,7 @@ namespace Finanzplaner.Rechner
         public double AnteilEinmalauszahlungGarantiert { get; set; }
 
         /// <summary>Setzt die Hochrechnung zurück (ohne Hochrechnung, z. B. außerhalb der PROfessional-Version).</summary>
-        public void J()
+        public void Zuruecksetzen()
         {
             Durchfuehrungsweg = eDurchfuehrungsweg_bAV.keiner;
             Beschriftung = string.Empty;

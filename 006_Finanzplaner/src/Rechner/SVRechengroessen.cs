@@ -174,8 +174,8 @@ namespace Finanzplaner.Rechner
                 }
                 v.Jahre.Add(j);
             }
-            v.J();
-            v.K();
+            v.BerechneSteigerungen();
+            v.ErstelleDiagramm();
             return v;
         }
 

@@ -52,7 +52,7 @@ namespace Finanzplaner.Rechner
         /// Computes the average yearly increases (percent) up to the last year; a period reaching
         /// before the first year, or starting at a value of 0, gives 0.
         /// </summary>
-        public void J()
+        public void BerechneSteigerungen()
         {
             WertSteigerung3 = Steigerung(3, j => j.Wert1);
             WertSteigerung5 = Steigerung(5, j => j.Wert1);
@@ -74,7 +74,7 @@ namespace Finanzplaner.Rechner
         /// <summary>
         /// Builds the bar chart: one bar per year and series, labelled with the year.
         /// </summary>
-        public void K()
+        public void ErstelleDiagramm()
         {
             DiagrammDaten = new BarChartDescription();
             BarSequence reihe1 = new BarSequence(Beschriftung1 ?? "", BarSequence.eBarSequenceOnlineColor.blue);
