@@ -137,7 +137,7 @@ namespace Finanzplaner.Rechner
             if (Eingaben.UnterjaehrigerKinderfreibetragAnzeigen == true)
             {
                 // A whole count plus a fractional part, for example 2 + 0.5 gives 2.5.
-                steuern.Eingaben.KinderFreibetrag = (double)(AnzahlConverter.ToInt(Eingaben.UnterjaehrigerKinderfreibetrag) + KinderfreibetragConverterGesamt.ConvertToDouble(Eingaben.UnterjaehrigerKinderfreibetragNachkomma));
+                steuern.Eingaben.KinderFreibetrag = AnzahlConverter.ToInt(Eingaben.UnterjaehrigerKinderfreibetrag) + KinderfreibetragConverterGesamt.ConvertToDouble(Eingaben.UnterjaehrigerKinderfreibetragNachkomma);
                 Ergebnis.ZeigeKinderfreibetragUnterjaehrig = eVisibility.Visible;
                 Ergebnis.ZeigeKinderfreibetragGanz = eVisibility.Collapsed;
             }
@@ -358,7 +358,7 @@ namespace Finanzplaner.Rechner
                 steuern.Eingaben.Bundesland = Eingaben.Bundesland;
                 if (Eingaben.UnterjaehrigerKinderfreibetragAnzeigen == true)
                 {
-                    steuern.Eingaben.KinderFreibetrag = (double)(AnzahlConverter.ToInt(Eingaben.UnterjaehrigerKinderfreibetrag) + KinderfreibetragConverterGesamt.ConvertToDouble(Eingaben.UnterjaehrigerKinderfreibetragNachkomma));
+                    steuern.Eingaben.KinderFreibetrag = AnzahlConverter.ToInt(Eingaben.UnterjaehrigerKinderfreibetrag) + KinderfreibetragConverterGesamt.ConvertToDouble(Eingaben.UnterjaehrigerKinderfreibetragNachkomma);
                     Ergebnis.ZeigeKinderfreibetragUnterjaehrig = eVisibility.Visible;
                     Ergebnis.ZeigeKinderfreibetragGanz = eVisibility.Collapsed;
                 }

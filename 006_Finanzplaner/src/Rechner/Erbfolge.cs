@@ -2116,8 +2116,8 @@ namespace Finanzplaner.Rechner
                     // The display Y is the negated generation difference to the Kunde, so
                     // ancestors get positive rows and descendants negative ones. This overwrites
                     // the Y from BerechneKoordinaten.
-                    aktuellePerson.Ergebnis.Y = (int)(neuePerson.Ergebnis.Generation - getPersonByID(1).Ergebnis.Generation) * (int)-1;
-                    neuePerson.Ergebnis.Y = (int)(neuePerson.Ergebnis.Generation - getPersonByID(1).Ergebnis.Generation) * (int)-1;
+                    aktuellePerson.Ergebnis.Y = (neuePerson.Ergebnis.Generation - getPersonByID(1).Ergebnis.Generation) * -1;
+                    neuePerson.Ergebnis.Y = (neuePerson.Ergebnis.Generation - getPersonByID(1).Ergebnis.Generation) * -1;
                     neuePerson.Ergebnis.X = aktuellePerson.Ergebnis.X;
                     neuePerson.Ergebnis.IsSchwiegerVerhaeltnisZuKunde = aktuellePerson.Ergebnis.IsSchwiegerVerhaeltnisZuKunde;
 
@@ -2139,8 +2139,8 @@ namespace Finanzplaner.Rechner
                 }
 
                 // make erblasser pretty
-                Eingaben.getPersonByID(Eingaben.ErblasserID).Ergebnis.Y = (int)(Eingaben.getPersonByID(Eingaben.ErblasserID).Ergebnis.Generation - getPersonByID(1).Ergebnis.Generation) * (int)-1;
-                getPersonByID(Eingaben.ErblasserID).Ergebnis.Y = (int)(Eingaben.getPersonByID(Eingaben.ErblasserID).Ergebnis.Generation - getPersonByID(1).Ergebnis.Generation) * (int)-1;
+                Eingaben.getPersonByID(Eingaben.ErblasserID).Ergebnis.Y = (Eingaben.getPersonByID(Eingaben.ErblasserID).Ergebnis.Generation - getPersonByID(1).Ergebnis.Generation) * -1;
+                getPersonByID(Eingaben.ErblasserID).Ergebnis.Y = (Eingaben.getPersonByID(Eingaben.ErblasserID).Ergebnis.Generation - getPersonByID(1).Ergebnis.Generation) * -1;
                 Eingaben.getPersonByID(Eingaben.ErblasserID).Ergebnis.X = getPersonByID(Eingaben.ErblasserID).Ergebnis.X;
                 Eingaben.getPersonByID(Eingaben.ErblasserID).Ergebnis.PathToErblasser = new List<eStammbaumHelper>();
 
@@ -2684,8 +2684,8 @@ namespace Finanzplaner.Rechner
             // Sorts by share, largest first. The division is in double, so a zero denominator
             // yields infinity or NaN instead of throwing. Under a joint will both lists are
             // reversed.
-            Ergebnisse.ErgebnisListeKompakt = Ergebnisse.ErgebnisListeKompakt.OrderBy(A => (double)A.Ergebnis.AnteilZaehler / (double)A.Ergebnis.AnteilNenner * (double)-1).ToList();
-            Ergebnisse.ErgebnisListeVollstaendig = Ergebnisse.ErgebnisListeVollstaendig.OrderBy(A => (double)A.Ergebnis.AnteilZaehler / (double)A.Ergebnis.AnteilNenner * (double)-1).ToList();
+            Ergebnisse.ErgebnisListeKompakt = Ergebnisse.ErgebnisListeKompakt.OrderBy(A => (double)A.Ergebnis.AnteilZaehler / (double)A.Ergebnis.AnteilNenner * -1).ToList();
+            Ergebnisse.ErgebnisListeVollstaendig = Ergebnisse.ErgebnisListeVollstaendig.OrderBy(A => (double)A.Ergebnis.AnteilZaehler / (double)A.Ergebnis.AnteilNenner * -1).ToList();
             if ( berlinerTestament )
             {
                 Ergebnisse.ErgebnisListeKompakt.Reverse();

@@ -17,7 +17,7 @@ namespace Finanzplaner.Rechner
             PensionsHelperErgebnis pension = PensionsHelper.Berechnen(person, fall.Prognosedatum, ePensiontyp.Ruhegehalt);
             if (pension.DauerDienstzeit.Jahre < 5)
                 return 0.0;
-            double versorgungssatz = Math.Min(71.75, Math.Max(35.0, pension.Versorgungssatz));
+            double versorgungssatz = Math.Min(BeamtenPension.HoechstVersorgungssatz, Math.Max(BeamtenPension.MindestVersorgungssatz, pension.Versorgungssatz));
             return person.Gehaltsangaben.Ergebnisse.JahresBruttoGehalt / 12.0 * versorgungssatz / 100.0;
         }
     }

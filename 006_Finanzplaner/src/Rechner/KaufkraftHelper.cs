@@ -120,7 +120,7 @@ namespace Finanzplaner.Rechner
                     (kaufkraftKapitalBedarf.GetJahresWert(mmm.Year) + gewKaufkraft), false);
                 if (mmm == bbm1)
                 {
-                    gewKaufkraft = gewKaufkraft * ((double) fall.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner * 0.01);
+                    gewKaufkraft = gewKaufkraft * (fall.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner * 0.01);
                 }
 
                 if (kaufkraftKapitalBedarf.JahresBetraege.Count > 0)
