@@ -146,7 +146,7 @@ namespace Finanzplaner.Rechner
 
         public PflegekostenEingaben DeepCopy()
         {
-            PflegekostenEingaben hret = new PflegekostenEingaben
+            return new PflegekostenEingaben
             {
                 _EigenanteilPG1 = this._EigenanteilPG1,
                 _EigenanteilPG2 = this._EigenanteilPG2,
@@ -154,7 +154,6 @@ namespace Finanzplaner.Rechner
                 _EigenanteilPG4 = this._EigenanteilPG4,
                 _EigenanteilPG5 = this._EigenanteilPG5
             };
-            return hret;
         }
     }
 
