@@ -300,77 +300,77 @@ namespace Finanzplaner.Rechner
             _GrundfaehigkeitErgebnisse = new GrundfaehigkeitErgebnisse();
         }
 
-        public void Berechnen(Kundenverwaltung.Fall f, eZuordnung zuordnung, eBerechnungsmodus berechnungsmodus)
+        public void Berechnen(Kundenverwaltung.Fall fall, eZuordnung zuordnung, eBerechnungsmodus berechnungsmodus)
         {
-            // All changes below go to the deep copy ldf. f is left as it was and is still read for
+            // All changes below go to the deep copy kopie. fall is left as it was and is still read for
             // the original values.
-            Kundenverwaltung.Fall ldf = f.DeepCopy();
-            ldf.CanCalculate = false;
-            ldf.Kunde.CanCalculate = false;
-            ldf.Partner.CanCalculate = false;
-            ldf.Familienstand = f.Familienstand;
-            ldf.Inflationierung_Steuertabelle = 0.0;
-            ldf.EingabenRuhestandsplanung.RenditeAuszahlungsphase = 0.0;
-            ldf.Ergebnisse.GewuenschteKaufkraft.JahresBetraege.Clear();
-            ldf.Darlehen.Liste.Clear();
+            Kundenverwaltung.Fall kopie = fall.DeepCopy();
+            kopie.CanCalculate = false;
+            kopie.Kunde.CanCalculate = false;
+            kopie.Partner.CanCalculate = false;
+            kopie.Familienstand = fall.Familienstand;
+            kopie.Inflationierung_Steuertabelle = 0.0;
+            kopie.EingabenRuhestandsplanung.RenditeAuszahlungsphase = 0.0;
+            kopie.Ergebnisse.GewuenschteKaufkraft.JahresBetraege.Clear();
+            kopie.Darlehen.Liste.Clear();
             // Fresh copies, so the Versicherungstyp and allowance changes below go to objects
-            // separate from f's.
-            ldf.Kunde.Krankenversicherung = f.Kunde.Krankenversicherung.DeepCopy();
-            ldf.Partner.Krankenversicherung = f.Partner.Krankenversicherung.DeepCopy();
+            // separate from fall's.
+            kopie.Kunde.Krankenversicherung = fall.Kunde.Krankenversicherung.DeepCopy();
+            kopie.Partner.Krankenversicherung = fall.Partner.Krankenversicherung.DeepCopy();
 
             // The person named by zuordnung is treated as a Rentner with no salary. The else
             // branch covers every value other than Kunde.
             if (zuordnung == eZuordnung.Kunde)
             {
-                ldf.Kunde.Berufsgruppe = eBerufsgruppe.Rentner;
-                ldf.Kunde.Krankenversicherung.SteuerfreierArbeitgeberAnteil = f.Kunde.Krankenversicherung.SteuerfreierArbeitgeberAnteil;
-                // Read from f, not ldf: ldf's Berufsgruppe was already set to Rentner just above,
+                kopie.Kunde.Berufsgruppe = eBerufsgruppe.Rentner;
+                kopie.Kunde.Krankenversicherung.SteuerfreierArbeitgeberAnteil = fall.Kunde.Krankenversicherung.SteuerfreierArbeitgeberAnteil;
+                // Read from fall, not kopie: kopie's Berufsgruppe was already set to Rentner just above,
                 // so checking the copy would never see an employee.
-                if (f.Kunde.Berufsgruppe.isAN())
+                if (fall.Kunde.Berufsgruppe.isAN())
                 {
                     // An employee with voluntary statutory health insurance is switched to
                     // compulsory insurance on the copy.
-                    if (f.Kunde.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig)
-                        ldf.Kunde.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
+                    if (fall.Kunde.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig)
+                        kopie.Kunde.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
                 }
 
-                ldf.Kunde.Gehaltsangaben.Bruttobezuege.Clear();
-                ldf.Kunde.Gehaltsangaben.Nettobezuege.Clear();
+                kopie.Kunde.Gehaltsangaben.Bruttobezuege.Clear();
+                kopie.Kunde.Gehaltsangaben.Nettobezuege.Clear();
             }
             else
             {
-                ldf.Partner.Berufsgruppe = eBerufsgruppe.Rentner;
-                ldf.Partner.Krankenversicherung.SteuerfreierArbeitgeberAnteil = f.Partner.Krankenversicherung.SteuerfreierArbeitgeberAnteil;
-                if (f.Partner.Berufsgruppe.isAN())
+                kopie.Partner.Berufsgruppe = eBerufsgruppe.Rentner;
+                kopie.Partner.Krankenversicherung.SteuerfreierArbeitgeberAnteil = fall.Partner.Krankenversicherung.SteuerfreierArbeitgeberAnteil;
+                if (fall.Partner.Berufsgruppe.isAN())
                 {
-                    if (f.Partner.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig)
-                        ldf.Partner.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
+                    if (fall.Partner.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig)
+                        kopie.Partner.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
                 }
 
-                ldf.Partner.Gehaltsangaben.Bruttobezuege.Clear();
-                ldf.Partner.Gehaltsangaben.Nettobezuege.Clear();
+                kopie.Partner.Gehaltsangaben.Bruttobezuege.Clear();
+                kopie.Partner.Gehaltsangaben.Nettobezuege.Clear();
             }
 
-            ldf.AbweichendesZuVersteuerndesJahresEinkommen = 0.0;
+            kopie.AbweichendesZuVersteuerndesJahresEinkommen = 0.0;
 
-            _Guenstigerpruefung = new InvestitionsRechner.Guenstigerpruefung(ldf);
+            _Guenstigerpruefung = new InvestitionsRechner.Guenstigerpruefung(kopie);
 
-            _Guenstigerpruefung.fdb.Familienstand = ldf.Familienstand;
-            _Guenstigerpruefung.fdb.AnzahlPersonen = ldf.AnzahlPersonen;
+            _Guenstigerpruefung.fdb.Familienstand = kopie.Familienstand;
+            _Guenstigerpruefung.fdb.AnzahlPersonen = kopie.AnzahlPersonen;
 
             // The tax year is the forecast year of the original case.
-            _Guenstigerpruefung.fdb.Jahr = f.Prognosedatum.Year;
+            _Guenstigerpruefung.fdb.Jahr = fall.Prognosedatum.Year;
             _Guenstigerpruefung.fdb.ErwerbsminderungsRentenRechner = true;
-            _Guenstigerpruefung.fdf = f.Kinder;
-            _Guenstigerpruefung.fdb.Kunde.SetzteDatenAusPerson(f.Kunde);
+            _Guenstigerpruefung.fdf = fall.Kinder;
+            _Guenstigerpruefung.fdb.Kunde.SetzteDatenAusPerson(fall.Kunde);
             // An age of 120 years is set as life expectancy for both persons.
             _Guenstigerpruefung.fdb.Kunde.Lebenserwartung = new Alter(120);
-            _Guenstigerpruefung.fdb.Partner.SetzteDatenAusPerson(f.Partner);
+            _Guenstigerpruefung.fdb.Partner.SetzteDatenAusPerson(fall.Partner);
             _Guenstigerpruefung.fdb.Partner.Lebenserwartung = new Alter(120);
 
             // With two persons, the call gets the other person, not the one named by zuordnung,
             // together with Beide.
-            if (f.AnzahlPersonen == 2)
+            if (fall.AnzahlPersonen == 2)
             {
                 if (zuordnung == eZuordnung.Partner)
                     _Guenstigerpruefung.A(eZuordnung.Kunde, eZuordnung.Beide);
@@ -378,14 +378,14 @@ namespace Finanzplaner.Rechner
                     _Guenstigerpruefung.A(eZuordnung.Partner, eZuordnung.Beide);
             }
 
-            int bgnJahr = f.Prognosedatum.Year;
+            int bgnJahr = fall.Prognosedatum.Year;
 
-            for (int i = 0, c = f.Einnahmen.Liste.Count; i < c; i++)
+            for (int i = 0, c = fall.Einnahmen.Liste.Count; i < c; i++)
             {
-                Einnahme e = f.Einnahmen.Liste[i];
+                Einnahme e = fall.Einnahmen.Liste[i];
                 if (e.Aktiv == false) continue;
 
-                if ((f.AnzahlPersonen == 1) && (e.Zuordnung == eZuordnung.Partner)) continue;
+                if ((fall.AnzahlPersonen == 1) && (e.Zuordnung == eZuordnung.Partner)) continue;
 
                 // Keeps only incomes that have already begun by the forecast year. With
                 // Prognosedatum in 2024, an income beginning in 2026 is skipped.
@@ -410,20 +410,20 @@ namespace Finanzplaner.Rechner
 
                 // The new Einnahme uses the computed begin and end dates of the source, so the
                 // source's own settings for its period do not carry over.
-                _Guenstigerpruefung.fdc.Liste.Add(new Einnahme(f, e.Beschreibung, e.Zuordnung, e.Zahlungsstrom.Betrag, e.Zahlungsstrom.Zahlungsweise, e.Zahlungsstrom.Dynamik, e.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet, e.Zahlungsstrom.Ergebnis.EndZeitpunktErrechnet, e.Einnahmeart, eVerrentungBis.eigeneVorgabe));
+                _Guenstigerpruefung.fdc.Liste.Add(new Einnahme(fall, e.Beschreibung, e.Zuordnung, e.Zahlungsstrom.Betrag, e.Zahlungsstrom.Zahlungsweise, e.Zahlungsstrom.Dynamik, e.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet, e.Zahlungsstrom.Ergebnis.EndZeitpunktErrechnet, e.Einnahmeart, eVerrentungBis.eigeneVorgabe));
             }
 
             GuenstigerpruefungErgebnisse der;
 
             // Rent and non-recoverable costs of the case's let properties (rents not entered as
             // an income of their own).
-            global::Finanzplaner.Hilfsklassen.ImmobilienHilfsfunktionen.MieteinnahmenErfassen(f, _Guenstigerpruefung.fdc, _Guenstigerpruefung.fde);
+            global::Finanzplaner.Hilfsklassen.ImmobilienHilfsfunktionen.MieteinnahmenErfassen(fall, _Guenstigerpruefung.fdc, _Guenstigerpruefung.fde);
 
             // Sum of the monthly rents added from the policies below. It ends up in
             // SummeLeistungen.
             double weitereLimitLeistungen = 0.0;
 
-            foreach (SonstigeVersicherung sv in f.SonstigeVersicherungen.Liste)
+            foreach (SonstigeVersicherung sv in fall.SonstigeVersicherungen.Liste)
             {
                 if (sv.Aktiv == false || sv.Zuordnung != zuordnung) continue;
 
@@ -436,7 +436,7 @@ namespace Finanzplaner.Rechner
                     if (sl.Grundfaehigkeit.Rente != 0)
                     {
                         weitereLimitLeistungen += sl.Grundfaehigkeit.Rente;
-                        _Guenstigerpruefung.fdc.Liste.Add(new Einnahme(ldf, "", zuordnung, sl.Grundfaehigkeit.Rente, eZahlungsweise.Monat, 0.0, new DateTime(ldf.Prognosedatum.Year, 1, 1), new DateTime(ldf.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.Grundfähigkeitsrente, eVerrentungBis.eigeneVorgabe));
+                        _Guenstigerpruefung.fdc.Liste.Add(new Einnahme(kopie, "", zuordnung, sl.Grundfaehigkeit.Rente, eZahlungsweise.Monat, 0.0, new DateTime(kopie.Prognosedatum.Year, 1, 1), new DateTime(kopie.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.Grundfähigkeitsrente, eVerrentungBis.eigeneVorgabe));
                     }
                 }
                 else if (sv.Versicherungssparte == eVersicherungssparte.Berufsunfaehigkeit || sv.Versicherungssparte == eVersicherungssparte.Erwerbsunfaehigkeit)
@@ -449,7 +449,7 @@ namespace Finanzplaner.Rechner
                         if (sl.EUBU.Rente != 0)
                         {
                             weitereLimitLeistungen += sl.EUBU.Rente;
-                            _Guenstigerpruefung.fdc.Liste.Add(new Einnahme(ldf, "", zuordnung, sl.EUBU.Rente, eZahlungsweise.Monat, 0.0, new DateTime(ldf.Prognosedatum.Year, 1, 1), new DateTime(ldf.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.BerufsunfaehigkeitsrenteSchicht3, eVerrentungBis.eigeneVorgabe));
+                            _Guenstigerpruefung.fdc.Liste.Add(new Einnahme(kopie, "", zuordnung, sl.EUBU.Rente, eZahlungsweise.Monat, 0.0, new DateTime(kopie.Prognosedatum.Year, 1, 1), new DateTime(kopie.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.BerufsunfaehigkeitsrenteSchicht3, eVerrentungBis.eigeneVorgabe));
                         }
                     }
                 }

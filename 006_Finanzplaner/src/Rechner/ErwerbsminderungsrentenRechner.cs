@@ -28,7 +28,7 @@ namespace Finanzplaner.Rechner
             if (guenstigerpruefung == null || einnahmenCount == 0)
                 return;
 
-            for (int hret = 0; hret < einnahmenCount; hret++)
+            for (int i = 0; i < einnahmenCount; i++)
             {
                 guenstigerpruefung.Einnahmen.RemoveLast();                
             }

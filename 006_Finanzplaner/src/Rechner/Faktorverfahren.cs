@@ -78,10 +78,10 @@ namespace Finanzplaner.Rechner
         /// <summary>
         /// Einnahmen bzgl. der Gehaltsangaben setzen.
         /// </summary>
-        /// <param name="kjb">Günstigerprüfung</param>
+        /// <param name="guenstigerpruefung">Günstigerprüfung</param>
         /// <param name="Erwachsener">Erwachsener</param>
         /// <param name="zuordnung">Kunde oder Partner</param>
-        private void EingabenUebergeben(Guenstigerpruefung kjb, Erwachsener Erwachsener, eZuordnung zuordnung)
+        private void EingabenUebergeben(Guenstigerpruefung guenstigerpruefung, Erwachsener Erwachsener, eZuordnung zuordnung)
         {
             // Each adult gets one income entry: the monthly gross salary from 1 January of the
             // forecast year to 1 January of the next. The branches are tested in order, so a group
@@ -89,7 +89,7 @@ namespace Finanzplaner.Rechner
             // all.
             if (BerufsgruppeConverter.isAN(Erwachsener.Berufsgruppe))
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                guenstigerpruefung.fdc.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -102,11 +102,11 @@ namespace Finanzplaner.Rechner
                 // Only this branch, chamber professions, external managing directors and both
                 // shareholder groups get the extra VWL entries. Civil servants, soldiers, judges
                 // and prosecutors do not.
-                EingabenUebergebenAN(kjb, Erwachsener, zuordnung, eEinnahmeart.JahresbruttogehaltAN);
+                EingabenUebergebenAN(guenstigerpruefung, Erwachsener, zuordnung, eEinnahmeart.JahresbruttogehaltAN);
             }
             else if (Erwachsener.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                guenstigerpruefung.fdc.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -116,11 +116,11 @@ namespace Finanzplaner.Rechner
                     new DateTime(aktuellerFall.Prognosedatum.Year + 1, 1, 1),
                     eEinnahmeart.BruttoGehaltAN_Kammerberuf,
                     eVerrentungBis.eigeneVorgabe));
-                EingabenUebergebenAN(kjb, Erwachsener, zuordnung, eEinnahmeart.BruttoGehaltAN_Kammerberuf);
+                EingabenUebergebenAN(guenstigerpruefung, Erwachsener, zuordnung, eEinnahmeart.BruttoGehaltAN_Kammerberuf);
             }
             else if (Erwachsener.Berufsgruppe == eBerufsgruppe.Beamter)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                guenstigerpruefung.fdc.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -133,7 +133,7 @@ namespace Finanzplaner.Rechner
             }
             else if (Erwachsener.Berufsgruppe == eBerufsgruppe.Soldat_auf_Zeit)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                guenstigerpruefung.fdc.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -146,7 +146,7 @@ namespace Finanzplaner.Rechner
             }
             else if (Erwachsener.Berufsgruppe == eBerufsgruppe.Berufssoldat)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                guenstigerpruefung.fdc.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -160,7 +160,7 @@ namespace Finanzplaner.Rechner
             else if (Erwachsener.Berufsgruppe == eBerufsgruppe.Richter
                 || Erwachsener.Berufsgruppe == eBerufsgruppe.Staatsanwalt)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                guenstigerpruefung.fdc.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -173,7 +173,7 @@ namespace Finanzplaner.Rechner
             }
             else if (Erwachsener.Berufsgruppe == eBerufsgruppe.Fremdgeschaeftsfuehrer)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                guenstigerpruefung.fdc.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -183,11 +183,11 @@ namespace Finanzplaner.Rechner
                     new DateTime(aktuellerFall.Prognosedatum.Year + 1, 1, 1),
                     eEinnahmeart.FremdgeschaeftsfuehrerGehalt,
                     eVerrentungBis.eigeneVorgabe));
-                EingabenUebergebenAN(kjb, Erwachsener, zuordnung, eEinnahmeart.FremdgeschaeftsfuehrerGehalt);
+                EingabenUebergebenAN(guenstigerpruefung, Erwachsener, zuordnung, eEinnahmeart.FremdgeschaeftsfuehrerGehalt);
             }
             else if (Erwachsener.Berufsgruppe == eBerufsgruppe.Gesellschafter)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                guenstigerpruefung.fdc.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -197,11 +197,11 @@ namespace Finanzplaner.Rechner
                     new DateTime(aktuellerFall.Prognosedatum.Year + 1, 1, 1),
                     eEinnahmeart.JahrsbruttogehaltGGF,
                     eVerrentungBis.eigeneVorgabe));
-                EingabenUebergebenAN(kjb, Erwachsener, zuordnung, eEinnahmeart.JahrsbruttogehaltGGF);
+                EingabenUebergebenAN(guenstigerpruefung, Erwachsener, zuordnung, eEinnahmeart.JahrsbruttogehaltGGF);
             }
             else if (Erwachsener.Berufsgruppe == eBerufsgruppe.Gesellschafter_mit_bAV)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                guenstigerpruefung.fdc.Liste.Add(new Einnahme(
                     aktuellerFall, string.Empty,
                     zuordnung,
                     Erwachsener.Gehaltsangaben.Bruttogehalt,
@@ -211,24 +211,24 @@ namespace Finanzplaner.Rechner
                     new DateTime(aktuellerFall.Prognosedatum.Year + 1, 1, 1),
                     eEinnahmeart.JahrsbruttogehaltGGFmitbAV,
                     eVerrentungBis.eigeneVorgabe));
-                EingabenUebergebenAN(kjb, Erwachsener, zuordnung, eEinnahmeart.JahrsbruttogehaltGGFmitbAV);
+                EingabenUebergebenAN(guenstigerpruefung, Erwachsener, zuordnung, eEinnahmeart.JahrsbruttogehaltGGFmitbAV);
             }
         }
 
         /// <summary>
         /// Zusätzliche Einnahmen/Ausgaben für AN.
         /// </summary>
-        /// <param name="kjb">Günstigerprüfung</param>
+        /// <param name="guenstigerpruefung">Günstigerprüfung</param>
         /// <param name="Erwachsener">Erwachsener</param>
         /// <param name="zuordnung">Kunde oder Partner</param>
         /// <param name="eart">Einnahmeart AN</param>
-        private void EingabenUebergebenAN(Guenstigerpruefung kjb, Erwachsener Erwachsener, eZuordnung zuordnung, eEinnahmeart eart)
+        private void EingabenUebergebenAN(Guenstigerpruefung guenstigerpruefung, Erwachsener Erwachsener, eZuordnung zuordnung, eEinnahmeart eart)
         {
             // The employer's VWL is booked as income of the same kind as the salary. It ends the
             // month before the desired pension start.
             if (Erwachsener.Gehaltsangaben.VWL_AG != 0)
             {
-                kjb.fdc.Liste.Add(new Einnahme(
+                guenstigerpruefung.fdc.Liste.Add(new Einnahme(
                     aktuellerFall, "VWL",
                     zuordnung,
                     Erwachsener.Gehaltsangaben.VWL_AG,
@@ -260,7 +260,7 @@ namespace Finanzplaner.Rechner
             {
                 // The expense carries the negative amount and shares the end date of the employer
                 // VWL income.
-                kjb.fde.Liste.Add(new Ausgabe(
+                guenstigerpruefung.fde.Liste.Add(new Ausgabe(
                     aktuellerFall, "VWL",
                     zuordnung,
                     vwleigenanteil,

@@ -521,13 +521,13 @@ namespace Finanzplaner.Rechner {
 			if (this.person.LohnOptimierungen.Fahrtkostenzuschuss.FahrtkostenBeruecksichtigen() && this.person.LohnOptimierungen.onTopAktiv) {
 				// Value and label are both taken for the forecast date. The else branch clears W
 				// and the shown sum so nothing stale remains.
-				var wbe = this.person.LohnOptimierungen.GetEntfernungspauschaleWert(this.fall.Prognosedatum);
-				this.person.LohnOptimierungen.Fahrtkostenzuschuss.Ergebnisse.Summe = wbe;
-				string wbez = this.person.LohnOptimierungen.GetEntfernungspauschaleBeschriftung(this.rechner.hrf.hsb);
-				this.rechner.hrf.hrv.Add(new BruttoBezugIntern(wbez, eBezugsart.P, eBezugsart.F, wbe));
-				this.rechner.hrf.hrw.Add(new NettoBezug(wbez, 0, true, wbe));
-				this.rechner.hrf.W = wbe;
-				brmo.OnTop += wbe;
+				var fahrtkostenWert = this.person.LohnOptimierungen.GetEntfernungspauschaleWert(this.fall.Prognosedatum);
+				this.person.LohnOptimierungen.Fahrtkostenzuschuss.Ergebnisse.Summe = fahrtkostenWert;
+				string fahrtkostenBeschriftung = this.person.LohnOptimierungen.GetEntfernungspauschaleBeschriftung(this.rechner.hrf.hsb);
+				this.rechner.hrf.hrv.Add(new BruttoBezugIntern(fahrtkostenBeschriftung, eBezugsart.P, eBezugsart.F, fahrtkostenWert));
+				this.rechner.hrf.hrw.Add(new NettoBezug(fahrtkostenBeschriftung, 0, true, fahrtkostenWert));
+				this.rechner.hrf.W = fahrtkostenWert;
+				brmo.OnTop += fahrtkostenWert;
 			} else {
 				this.rechner.hrf.W = 0;
 				this.person.LohnOptimierungen.Fahrtkostenzuschuss.Ergebnisse.Summe = 0;

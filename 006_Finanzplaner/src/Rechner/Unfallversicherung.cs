@@ -296,21 +296,21 @@ namespace Finanzplaner.Rechner
         /// </summary>
         private void NettoBerechnen(UnfallversicherungErgebnisseSzenario s, eZuordnung wer, List<Einnahme> renten)
         {
-            Fall ldf = _fall.DeepCopy();
-            ldf.CanCalculate = false;
-            ldf.Kunde.CanCalculate = false;
-            ldf.Partner.CanCalculate = false;
-            ldf.Darlehen.Liste.Clear();
-            Erwachsener p = wer == eZuordnung.Kunde ? ldf.Kunde : ldf.Partner;
+            Fall kopie = _fall.DeepCopy();
+            kopie.CanCalculate = false;
+            kopie.Kunde.CanCalculate = false;
+            kopie.Partner.CanCalculate = false;
+            kopie.Darlehen.Liste.Clear();
+            Erwachsener p = wer == eZuordnung.Kunde ? kopie.Kunde : kopie.Partner;
             Erwachsener original = wer == eZuordnung.Kunde ? _fall.Kunde : _fall.Partner;
             p.Berufsgruppe = eBerufsgruppe.Rentner;
             p.Gehaltsangaben.Bruttobezuege.Clear();
             p.Gehaltsangaben.Nettobezuege.Clear();
-            ldf.AbweichendesZuVersteuerndesJahresEinkommen = 0.0;
+            kopie.AbweichendesZuVersteuerndesJahresEinkommen = 0.0;
 
-            Guenstigerpruefung gp = new Guenstigerpruefung(ldf);
-            gp.fdb.Familienstand = ldf.Familienstand;
-            gp.fdb.AnzahlPersonen = ldf.AnzahlPersonen;
+            Guenstigerpruefung gp = new Guenstigerpruefung(kopie);
+            gp.fdb.Familienstand = kopie.Familienstand;
+            gp.fdb.AnzahlPersonen = kopie.AnzahlPersonen;
             gp.fdb.Jahr = _fall.Prognosedatum.Year;
             gp.fdb.ErwerbsminderungsRentenRechner = true;
             gp.fdf = _fall.Kinder;
@@ -332,7 +332,7 @@ namespace Finanzplaner.Rechner
                     continue;
                 if (e.Zuordnung == wer && IstErwerbseinkommen(e.Einnahmeart))
                     continue;
-                gp.fdc.Liste.Add(new Einnahme(ldf, e.Beschreibung, e.Zuordnung, e.Zahlungsstrom.Betrag, e.Zahlungsstrom.Zahlungsweise, e.Zahlungsstrom.Dynamik, e.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet, e.Zahlungsstrom.Ergebnis.EndZeitpunktErrechnet, e.Einnahmeart, eVerrentungBis.eigeneVorgabe));
+                gp.fdc.Liste.Add(new Einnahme(kopie, e.Beschreibung, e.Zuordnung, e.Zahlungsstrom.Betrag, e.Zahlungsstrom.Zahlungsweise, e.Zahlungsstrom.Dynamik, e.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet, e.Zahlungsstrom.Ergebnis.EndZeitpunktErrechnet, e.Einnahmeart, eVerrentungBis.eigeneVorgabe));
             }
             global::Finanzplaner.Hilfsklassen.ImmobilienHilfsfunktionen.MieteinnahmenErfassen(_fall, gp.fdc, gp.fde);
             foreach (Einnahme r in renten)

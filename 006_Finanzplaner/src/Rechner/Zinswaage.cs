@@ -32,7 +32,7 @@ namespace Finanzplaner.Rechner
 
         #region Ergebnis
 
-        private Finanzplaner.Finanzierungsrechner.Finanzierungsrechner f = new Finanzplaner.Finanzierungsrechner.Finanzierungsrechner();
+        private Finanzplaner.Finanzierungsrechner.Finanzierungsrechner finanzierungsrechner = new Finanzplaner.Finanzierungsrechner.Finanzierungsrechner();
 
 
         private double tilgungSatz2;
@@ -175,37 +175,37 @@ namespace Finanzplaner.Rechner
 
 
         /// <summary>
-        /// Recomputes all results with the one calculator f. Each f.Berechnen() also uses whatever
-        /// inputs the earlier steps left in f.Eingaben, so the order of the steps matters.
+        /// Recomputes all results with the one calculator finanzierungsrechner. Each finanzierungsrechner.Berechnen() also uses whatever
+        /// inputs the earlier steps left in finanzierungsrechner.Eingaben, so the order of the steps matters.
         /// </summary>
         public void Berechnen()
         {
             
-            f.Clear();
+            finanzierungsrechner.Clear();
 
             //Restschuld nach Sollzinsbindung berechnen
-            f.Eingaben.Darlehen = Eingaben.Darlehen;
-            f.Eingaben.Art_der_Rueckzahlung = eVorgabeRückzahlung.AnfaenglicheTilgung;
-            f.Eingaben.SollZinssatz = Eingaben.SollZinssatz1;
+            finanzierungsrechner.Eingaben.Darlehen = Eingaben.Darlehen;
+            finanzierungsrechner.Eingaben.Art_der_Rueckzahlung = eVorgabeRückzahlung.AnfaenglicheTilgung;
+            finanzierungsrechner.Eingaben.SollZinssatz = Eingaben.SollZinssatz1;
             // Variant 1's rate and repayment run only for variant 2's shorter binding. The result
             // is what variant 1 still owes when variant 2's binding ends, and it is stored as
             // Restschuld2.
-            f.Eingaben.Dauer_der_Sollzinsbindung = Eingaben.Dauer_der_Sollzinsbindung2;
-            f.Eingaben.TilgungSatz = Eingaben.TilgungSatz1;
+            finanzierungsrechner.Eingaben.Dauer_der_Sollzinsbindung = Eingaben.Dauer_der_Sollzinsbindung2;
+            finanzierungsrechner.Eingaben.TilgungSatz = Eingaben.TilgungSatz1;
 
 
             // These fixed dates only anchor the run; only the durations and the monthly payment
             // rhythm affect the results.
-            f.Eingaben.Datum_Kapitalauszahlung = new DateTime(2012, 1, 1);
-            f.Eingaben.Datum_erster_Zinsabschluss = new DateTime(2012, 2, 1);
-            f.Eingaben.Datum_erster_Ratenzahlung = new DateTime(2012, 2, 1);
+            finanzierungsrechner.Eingaben.Datum_Kapitalauszahlung = new DateTime(2012, 1, 1);
+            finanzierungsrechner.Eingaben.Datum_erster_Zinsabschluss = new DateTime(2012, 2, 1);
+            finanzierungsrechner.Eingaben.Datum_erster_Ratenzahlung = new DateTime(2012, 2, 1);
 
-            f.Eingaben.Zahlungsweise_Annuitaet = eZahlungsweise.Monat;
-            f.Eingaben.Zahlungsweise_Zinsabschluesse = eZahlungsweise.Monat;
-            f.Berechnen();
+            finanzierungsrechner.Eingaben.Zahlungsweise_Annuitaet = eZahlungsweise.Monat;
+            finanzierungsrechner.Eingaben.Zahlungsweise_Zinsabschluesse = eZahlungsweise.Monat;
+            finanzierungsrechner.Berechnen();
 
 
-            Restschuld2 = f.Ergebnis.ErgebnisseSollzinsbindung.Restschuld;
+            Restschuld2 = finanzierungsrechner.Ergebnis.ErgebnisseSollzinsbindung.Restschuld;
 
 
             // This is only positive when binding 1 is longer, which is checked further down. For
@@ -213,13 +213,13 @@ namespace Finanzplaner.Rechner
             MonatsDifferenz = (Eingaben.Dauer_der_Sollzinsbindung1.MonateGesamt - Eingaben.Dauer_der_Sollzinsbindung2.MonateGesamt);
 
             //annuität der ersten Variante berechnen
-            f.Eingaben.Dauer_der_Sollzinsbindung = Eingaben.Dauer_der_Sollzinsbindung1;
-            f.Berechnen();
+            finanzierungsrechner.Eingaben.Dauer_der_Sollzinsbindung = Eingaben.Dauer_der_Sollzinsbindung1;
+            finanzierungsrechner.Berechnen();
              
-            Rate1 = f.Ergebnis.Annuitaet;
-            Rate2 = f.Ergebnis.Annuitaet;
+            Rate1 = finanzierungsrechner.Ergebnis.Annuitaet;
+            Rate2 = finanzierungsrechner.Ergebnis.Annuitaet;
 
-            Restschuld1 = f.Ergebnis.ErgebnisseSollzinsbindung.Restschuld;
+            Restschuld1 = finanzierungsrechner.Ergebnis.ErgebnisseSollzinsbindung.Restschuld;
 
            
 
@@ -228,15 +228,15 @@ namespace Finanzplaner.Rechner
 
             // With the defaults, 5 + 2 - 4.5 gives a 2.5 % initial repayment. Interest plus
             // repayment stays at 7 %, so the annuity matches Rate1.
-            f.Eingaben.TilgungSatz = TilgungSatz2;
-            f.Eingaben.SollZinssatz = Eingaben.SollZinssatz2;
-            f.Eingaben.Dauer_der_Sollzinsbindung = Eingaben.Dauer_der_Sollzinsbindung2;
-            f.Berechnen();
+            finanzierungsrechner.Eingaben.TilgungSatz = TilgungSatz2;
+            finanzierungsrechner.Eingaben.SollZinssatz = Eingaben.SollZinssatz2;
+            finanzierungsrechner.Eingaben.Dauer_der_Sollzinsbindung = Eingaben.Dauer_der_Sollzinsbindung2;
+            finanzierungsrechner.Berechnen();
               
              
             // Variant 2's debt at the end of its own binding. Subtracting it from Restschuld2
             // gives the repayment lead.
-            Restschuld12 = f.Ergebnis.ErgebnisseSollzinsbindung.Restschuld;
+            Restschuld12 = finanzierungsrechner.Ergebnis.ErgebnisseSollzinsbindung.Restschuld;
 
             //berechne Differenz der Restschulden, um zu erkennen, wie viel Tilgung bei Variante 2 vorgespart wird
             Tilgungsvorsprung = Restschuld2 - Restschuld12;
@@ -246,17 +246,17 @@ namespace Finanzplaner.Rechner
 
 
             //schaue ob bei einem niedrigeren Sollzinssatz (Anschlusszins!) am Ende die gleiche Restschuld vollenträt wäre
-            f.Eingaben.Darlehen = Restschuld12;
+            finanzierungsrechner.Eingaben.Darlehen = Restschuld12;
             // The follow-up period covers the months variant 1 is still fixed. For example, 66
             // months becomes Alter(5, 6).
-            f.Eingaben.Dauer_der_Sollzinsbindung = new Alter(MonatsDifferenz / 12 , MonatsDifferenz % 12);//umrechnen der Monatsdifferenz in Alter
-            f.Eingaben.Art_der_Rueckzahlung = eVorgabeRückzahlung.AnnuitaetischeTilgung;
+            finanzierungsrechner.Eingaben.Dauer_der_Sollzinsbindung = new Alter(MonatsDifferenz / 12 , MonatsDifferenz % 12);//umrechnen der Monatsdifferenz in Alter
+            finanzierungsrechner.Eingaben.Art_der_Rueckzahlung = eVorgabeRückzahlung.AnnuitaetischeTilgung;
             // From here the annuity is fixed at Rate1, and the calculator derives the repayment
             // from it.
-            f.Eingaben.Annuitaet = Rate1;
-            f.Eingaben.SollZinssatz = 0.1;//dummy
+            finanzierungsrechner.Eingaben.Annuitaet = Rate1;
+            finanzierungsrechner.Eingaben.SollZinssatz = 0.1;//dummy
                 	  
-            f.Berechnen();
+            finanzierungsrechner.Berechnen();
 
             
             //Bestimme neuen Sollzinssatz
@@ -271,13 +271,13 @@ namespace Finanzplaner.Rechner
             for (int x = 0; x < 25; x++)
             {
                 SollZinssatz_mitte = (SollZinssatz_unten + SollZinssatz_oben) * 0.5;
-                f.Eingaben.SollZinssatz = SollZinssatz_mitte;
+                finanzierungsrechner.Eingaben.SollZinssatz = SollZinssatz_mitte;
 
-                f.Berechnen();
+                finanzierungsrechner.Berechnen();
 
                 // If the debt is repaid before the follow-up period ends, the rate can still go
                 // higher, so the lower bound moves up.
-                if (f.Ergebnis.Tatsaechliche_Laufzeit_in_Monaten < MonatsDifferenz)
+                if (finanzierungsrechner.Ergebnis.Tatsaechliche_Laufzeit_in_Monaten < MonatsDifferenz)
                 {
                     //bei Variante 2 ist Restschuld schneller fällig, als bei Variante 1
                     //der Zinssatz ist zu klein
@@ -287,7 +287,7 @@ namespace Finanzplaner.Rechner
                 {
                     // The search assumes the final debt grows with the rate. Once it exceeds
                     // Restschuld1, variant 2 loses, so the upper bound moves down.
-                    if (f.Ergebnis.ErgebnisseSollzinsbindung.Restschuld > Restschuld1)
+                    if (finanzierungsrechner.Ergebnis.ErgebnisseSollzinsbindung.Restschuld > Restschuld1)
                     {
                         SollZinssatz_oben = (SollZinssatz_oben + SollZinssatz_unten) * 0.5;
 
