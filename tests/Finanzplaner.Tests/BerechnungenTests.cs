@@ -25,9 +25,9 @@ namespace Finanzplaner.Tests
             Assert.Equal(28, Berechnungen.Tage360(new Date(2023, 1, 31), new Date(2023, 2, 28), true));
             Assert.Equal(360, Berechnungen.Tage360(new Date(2022, 3, 31), new Date(2023, 3, 31), true));
             Assert.Equal(31, Berechnungen.Tage360(new Date(2023, 3, 30), new Date(2023, 5, 1), false));
-            Assert.Equal(0.6, Berechnungen.A(2005), 9);
-            Assert.Equal(0.94, Berechnungen.A(2022), 9);
-            Assert.Equal(1.0, Berechnungen.A(2023), 9);
+            Assert.Equal(0.6, Berechnungen.AnteilSonderausgabenBasisversorgung(2005), 9);
+            Assert.Equal(0.94, Berechnungen.AnteilSonderausgabenBasisversorgung(2022), 9);
+            Assert.Equal(1.0, Berechnungen.AnteilSonderausgabenBasisversorgung(2023), 9);
             // 100 a month for 12 months at 1.2 % nominal (0.1 % a month), paid in advance.
             double erwartet = 0.0;
             for (int k = 1; k <= 12; k++)

@@ -107,7 +107,7 @@ namespace Finanzplaner.Rechner
         /// Share (0 to 1) of the basic pension contributions deductible as Sonderausgaben in the
         /// given year: 60 % in 2005, two points more each year, 100 % from 2023.
         /// </summary>
-        public static double A(int jahr)
+        public static double AnteilSonderausgabenBasisversorgung(int jahr)
         {
             if (jahr >= 2023)
             {

@@ -116,7 +116,7 @@ namespace Finanzplaner.Rechner.Anforderungsprofil
                 Frage = "Sind Ihnen Steuervorteile / Förderung Ihrer Beiträge in der Ansparphase wichtig, unter Inkaufnahme einer evtl. höheren Besteuerung im Alter?",
                 Spalte1 = string.Concat(
                     "Sonderausgabenabzug der Beiträge, bis ",
-                    (Berechnungen.A(jahr) * 100).ToString("0"),
+                    (Berechnungen.AnteilSonderausgabenBasisversorgung(jahr) * 100).ToString("0"),
                     "% für ",
                     jahr.ToString(),
                     " von max. ",

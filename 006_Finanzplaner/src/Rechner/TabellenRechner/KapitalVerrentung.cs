@@ -36,7 +36,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
        void rechneSpalte(A.JN berechnung, TabellenRechnerEingabenDetails srcSpalte, TabellenRechnerErgebnisseDetails ergSpalte)
        {
            berechnung.E = srcSpalte.Rendite;
-           srcSpalte.Kosten.J(berechnung);
+           srcSpalte.Kosten.KostenUebernehmen(berechnung);
            // The cost text is stored per variant so that FazitBilden can describe whichever column
            // is selected.
            ergSpalte.KostenText = srcSpalte.Kosten.GesamtKostenText;

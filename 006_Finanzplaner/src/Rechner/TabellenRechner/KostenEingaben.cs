@@ -303,14 +303,14 @@ namespace Finanzplaner.Rechner.TabellenRechner
         /// </summary>
         internal void KostenUebernehmen(Eingabeparameter parameter)
         {
-            J(parameter.Berechnung);
+            KostenUebernehmen(parameter.Berechnung);
         }
 
         /// <summary>
         /// KostenAufSparrate and KostenAufAnfangskapital are not copied. They only affect the
         /// KostenBeruecksichtigt label below.
         /// </summary>
-        internal void J(A.JN berechnung)
+        internal void KostenUebernehmen(A.JN berechnung)
         {
             berechnung.Q = _Abschkusskosten;
             berechnung.ahq = _AbschkusskostenDauer;

@@ -57,7 +57,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
             for (int spalte = 0; spalte < 5; spalte++)
             {
                 berechnung.E = eingaben[spalte].Rendite;
-                eingaben[spalte].Kosten.J(berechnung);
+                eingaben[spalte].Kosten.KostenUebernehmen(berechnung);
                 ergebnisse[spalte].KostenText = eingaben[spalte].Kosten.GesamtKostenText;
                 A.EKB.A(berechnung, eingaben[spalte], ergebnisse[spalte]);
                 A.EKB.A(berechnung, ergebnisse[spalte]);
