@@ -413,7 +413,7 @@ namespace Finanzplaner.Rechner
                 _Guenstigerpruefung.fdc.Liste.Add(new Einnahme(fall, e.Beschreibung, e.Zuordnung, e.Zahlungsstrom.Betrag, e.Zahlungsstrom.Zahlungsweise, e.Zahlungsstrom.Dynamik, e.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet, e.Zahlungsstrom.Ergebnis.EndZeitpunktErrechnet, e.Einnahmeart, eVerrentungBis.eigeneVorgabe));
             }
 
-            GuenstigerpruefungErgebnisse der;
+            GuenstigerpruefungErgebnisse guenstigerpruefungErgebnisse;
 
             // Rent and non-recoverable costs of the case's let properties (rents not entered as
             // an income of their own).
@@ -459,40 +459,40 @@ namespace Finanzplaner.Rechner
 
             // The result is read only after all incomes, including the policy rents, have been
             // added to fdc.
-            der = _Guenstigerpruefung.A(false, false);
+            guenstigerpruefungErgebnisse = _Guenstigerpruefung.A(false, false);
             Ergebnisse.Clear();
 
             // Details of the other person are skipped; details assigned to Beide are kept.
-            foreach (GuenstigerpruefungZDetail ldg in der.ZDetails)
+            foreach (GuenstigerpruefungZDetail detail in guenstigerpruefungErgebnisse.ZDetails)
             {
-                if (ldg.Zuordnung != zuordnung && ldg.Zuordnung != eZuordnung.Beide)
+                if (detail.Zuordnung != zuordnung && detail.Zuordnung != eZuordnung.Beide)
                     continue;
 
                 // These four kinds count toward weitereNettoEinnahmen, with an amount shared by
                 // both persons counted half. For example, 800 € net rent assigned to Beide adds
                 // 400 €, while the list still gets the full detail entry.
-                if (ldg.Einnahmeart == eEinnahmeart.Miet_und_Pachteinkuenfte ||
-                    ldg.Einnahmeart == eEinnahmeart.Einkuenfte_aus_Land_und_Forstwirtschaft ||
-                    ldg.Einnahmeart == eEinnahmeart.Einkuenfte_aus_Kapitalvermoegen ||
-                    ldg.Einnahmeart == eEinnahmeart.GesetzlicheHinterbliebenenrente)
+                if (detail.Einnahmeart == eEinnahmeart.Miet_und_Pachteinkuenfte ||
+                    detail.Einnahmeart == eEinnahmeart.Einkuenfte_aus_Land_und_Forstwirtschaft ||
+                    detail.Einnahmeart == eEinnahmeart.Einkuenfte_aus_Kapitalvermoegen ||
+                    detail.Einnahmeart == eEinnahmeart.GesetzlicheHinterbliebenenrente)
                 {
                     double faktor = 0;
 
-                    if (ldg.Zuordnung == zuordnung)
+                    if (detail.Zuordnung == zuordnung)
                         faktor = 1;
-                    else if (ldg.Zuordnung == eZuordnung.Beide)
+                    else if (detail.Zuordnung == eZuordnung.Beide)
                         faktor = 0.5;
 
                     if (faktor > 0)
                     {
-                        Ergebnisse.weitereNettoEinnahmen += (ldg.MonatswertNetto * faktor);
-                        Ergebnisse.WeitereEinnahmenListe.Add(ldg.DeepCopy());
+                        Ergebnisse.weitereNettoEinnahmen += (detail.MonatswertNetto * faktor);
+                        Ergebnisse.WeitereEinnahmenListe.Add(detail.DeepCopy());
                     }
                 }
                 else
                 {
-                    Ergebnisse.VorhandenePrivatvertraegeNachSteuern += ldg.MonatswertNetto;
-                    Ergebnisse.VorhandenePrivateVertraegeListe.Add(ldg.DeepCopy());
+                    Ergebnisse.VorhandenePrivatvertraegeNachSteuern += detail.MonatswertNetto;
+                    Ergebnisse.VorhandenePrivateVertraegeListe.Add(detail.DeepCopy());
                 }
             }
         }

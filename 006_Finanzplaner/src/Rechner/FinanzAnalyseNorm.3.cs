@@ -25,7 +25,7 @@ namespace Finanzplaner.Rechner
         {
             // Only entries built directly in this method get this tab name; entries taken from
             // nested checks keep the tab name their check gave them.
-            string kzs = "DIN-Erfassung";
+            string tabName = "DIN-Erfassung";
             // A fresh list replaces the previous result, so repeated calls never accumulate
             // entries; entries appear in the order the sections run.
             Ergebnisse.FehlerListe = new List<SidebarItemFehler>();
@@ -35,28 +35,28 @@ namespace Finanzplaner.Rechner
 
             // Haushalt
             if (fall.Familienstand == eFamilienstand.keineAngabe)
-                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Beziehungsstatus der Haushaltsverantwortlichen erfasst." });
+                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = tabName, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Beziehungsstatus der Haushaltsverantwortlichen erfasst." });
             if (fall.Kunde.Anrede == eAnrede.keine)
-                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Anrede für den Kunden erfasst." });
+                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = tabName, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Anrede für den Kunden erfasst." });
             if (String.IsNullOrEmpty(fall.Kunde.Vorname))
-                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Name für den Kunden erfasst." });
+                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = tabName, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Name für den Kunden erfasst." });
             if (String.IsNullOrEmpty(fall.Kunde.Nachname))
-                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Nachname für den Kunden erfasst." });
+                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = tabName, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Nachname für den Kunden erfasst." });
             if (fall.Kunde.Geburtsdatum.IsMinValue())
-                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Geburtsdatum für den Kunden erfasst." });
+                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = tabName, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Geburtsdatum für den Kunden erfasst." });
             // Partner checks here and for health cover need both a two person relationship status
             // and zweitperson; the address, liability, pension and income checks test zweitperson
             // alone.
             if (fall.Familienstand.is2Personen() && zweitperson)
             {
                 if (fall.Partner.Anrede == eAnrede.keine)
-                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Anrede für den Partner erfasst." });
+                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = tabName, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Anrede für den Partner erfasst." });
                 if (String.IsNullOrEmpty(fall.Partner.Vorname))
-                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Name für den Partner erfasst." });
+                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = tabName, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Name für den Partner erfasst." });
                 if (String.IsNullOrEmpty(fall.Partner.Nachname))
-                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Nachname für den Partner erfasst." });
+                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = tabName, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Nachname für den Partner erfasst." });
                 if (fall.Partner.Geburtsdatum.IsMinValue())
-                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Geburtsdatum für den Partner erfasst." });
+                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = tabName, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Geburtsdatum für den Partner erfasst." });
             }
             // Children are numbered from 1 in the texts. Unlike the other household entries, these
             // carry the child's FP24ID and the view name so they point at one specific child.
@@ -64,11 +64,11 @@ namespace Finanzplaner.Rechner
             {
                 Kind K = fall.Kinder.Liste[i];
                 if (String.IsNullOrEmpty(K.Vorname))
-                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Name für das Kind " + (i + 1) + " erfasst.", ObjectFP24ID = K.FP24ID, View = "Kind" });
+                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = tabName, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Name für das Kind " + (i + 1) + " erfasst.", ObjectFP24ID = K.FP24ID, View = "Kind" });
                 if (String.IsNullOrEmpty(K.Nachname))
-                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Nachname für das Kind " + (i + 1) + " erfasst.", ObjectFP24ID = K.FP24ID, View = "Kind" });
+                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = tabName, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Nachname für das Kind " + (i + 1) + " erfasst.", ObjectFP24ID = K.FP24ID, View = "Kind" });
                 if (K.Geburtsdatum.IsMinValue())
-                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Geburtsdatum für das Kind " + (i + 1) + " erfasst.", ObjectFP24ID = K.FP24ID, View = "Kind" });
+                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = tabName, Rahmen = "Haushalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Geburtsdatum für das Kind " + (i + 1) + " erfasst.", ObjectFP24ID = K.FP24ID, View = "Kind" });
             }
             // With a differing partner address both addresses are required, each with its own
             // text; otherwise only the customer's address is checked, under a neutral text. A
@@ -76,14 +76,14 @@ namespace Finanzplaner.Rechner
             if (zweitperson && fall.Partner.Kontaktdaten.AbweichendeAnschriftPartner)
             {
                 if (fall.Kunde.Kontaktdaten.Anschrift.IsEmpty())
-                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Anschrift", Typ = eSidebarEintrag.Warnung, Text = "Es ist noch keine Anschrift für den Kunden erfasst." });
+                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = tabName, Rahmen = "Anschrift", Typ = eSidebarEintrag.Warnung, Text = "Es ist noch keine Anschrift für den Kunden erfasst." });
                 if (fall.Partner.Kontaktdaten.Anschrift.IsEmpty())
-                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Anschrift", Typ = eSidebarEintrag.Warnung, Text = "Es ist noch keine Anschrift für den Partner erfasst." });
+                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = tabName, Rahmen = "Anschrift", Typ = eSidebarEintrag.Warnung, Text = "Es ist noch keine Anschrift für den Partner erfasst." });
             }
             else
             {
                 if (fall.Kunde.Kontaktdaten.Anschrift.IsEmpty())
-                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = kzs, Rahmen = "Anschrift", Typ = eSidebarEintrag.Warnung, Text = "Es ist noch keine Anschrift erfasst." });
+                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 1, TabName = tabName, Rahmen = "Anschrift", Typ = eSidebarEintrag.Warnung, Text = "Es ist noch keine Anschrift erfasst." });
             }
             // This runs regardless of any section flag; the partner version needs zweitperson.
             CheckTabKonkreteBeratungErwuenschtFehler(eZuordnung.Kunde);
@@ -95,7 +95,7 @@ namespace Finanzplaner.Rechner
                 // No property gives one error; otherwise the detailed property checks run instead,
                 // so the two outcomes never occur together.
                 if (fall.Immobilien.GetAnzahlImmobilien() == 0)
-                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 2, TabName = kzs, Rahmen = "Wohnen", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Wohnung für den Privathaushalt erfasst." });
+                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 2, TabName = tabName, Rahmen = "Wohnen", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Wohnung für den Privathaushalt erfasst." });
                 else
                     FHlp.CheckFehlerImmobilien(Ergebnisse.FehlerListe, "", "Wohnen", 1, 2);
                 // Target date and price of a desired property are only required when ownership is
@@ -103,9 +103,9 @@ namespace Finanzplaner.Rechner
                 if (fall.Wohnsituation.EigentumGewuenscht)
                 {
                     if (fall.Wohnsituation.Zielzeitpunkt.IsMinValue())
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 2, TabName = kzs, Rahmen = "Wohnen", Typ = eSidebarEintrag.Fehler, Text = "Es ist kein Zielzeitpunkt für die Wunschimmobilie erfasst." });
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 2, TabName = tabName, Rahmen = "Wohnen", Typ = eSidebarEintrag.Fehler, Text = "Es ist kein Zielzeitpunkt für die Wunschimmobilie erfasst." });
                     if (fall.Wohnsituation.WertDerZielimmobilie == 0)
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 2, TabName = kzs, Rahmen = "Wohnen", Typ = eSidebarEintrag.Fehler, Text = "Es ist kein Kaufpreis für die Wunschimmobilie erfasst." });
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 2, TabName = tabName, Rahmen = "Wohnen", Typ = eSidebarEintrag.Fehler, Text = "Es ist kein Kaufpreis für die Wunschimmobilie erfasst." });
                 }
                
             }
@@ -126,7 +126,7 @@ namespace Finanzplaner.Rechner
                     Kind K = fall.Kinder.Liste[i];
                     CheckFehlerKVLeistungen(K.KVLeistungen, "das Kind " + (i + 1), "Krankenversicherung Kind " + (i + 1));
                     if (K.Krankenversicherungstyp == eKrankenversicherung.keineAngabe)
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 3, TabName = kzs, Rahmen = "Krankenversicherung Kind " + (i + 1), Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Krankenversicherungsstatus für das Kind " + (i + 1) + " erfasst." });
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 3, TabName = tabName, Rahmen = "Krankenversicherung Kind " + (i + 1), Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Krankenversicherungsstatus für das Kind " + (i + 1) + " erfasst." });
                 }
             }
             // 1.4 Haftung
@@ -138,7 +138,7 @@ namespace Finanzplaner.Rechner
                     // No answer is an error; only a yes answer leads to the search for a matching
                     // contract.
                     if (fall.FinanzanalyseNormEingaben.PrivathaftpflichtVorhanden == eJaNeinUnbekannt.keineAngabe)                    
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Private Haftpflicht", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob eine private Haftpflicht vorhanden ist." });
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - Private Haftpflicht", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob eine private Haftpflicht vorhanden ist." });
                     if (fall.FinanzanalyseNormEingaben.PrivathaftpflichtVorhanden == eJaNeinUnbekannt.Ja)
                     {
                         bool empfohlen = false;
@@ -167,9 +167,9 @@ namespace Finanzplaner.Rechner
                         // fires exactly when no qualifying entry was found; the warning branch
                         // covers every case where at least one match is marked alternative.
                         if (!empfohlen && !alternative)
-                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Private Haftpflicht", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine private Haftpflicht erfasst worden." });
+                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - Private Haftpflicht", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine private Haftpflicht erfasst worden." });
                         else if (alternative)
-                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Private Haftpflicht", Typ = eSidebarEintrag.Warnung, Text = "Es ist eine private Haftpflicht erfasst worden, aber die Empfehlung steht auf Alternative und wird nicht berücksichtigt." });
+                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - Private Haftpflicht", Typ = eSidebarEintrag.Warnung, Text = "Es ist eine private Haftpflicht erfasst worden, aber die Empfehlung steht auf Alternative und wird nicht berücksichtigt." });
                     }
                     // The detail check runs for every active recommended private liability
                     // contract, whatever the household answered above. Professional liability
@@ -208,13 +208,13 @@ namespace Finanzplaner.Rechner
                 if (Ergebnisse.ZeigeRechtsschutzversicherung == eVisibility.Visible)
                 {
                     if (fall.FinanzanalyseNormEingaben.RechtsschutzversicherungVorhanden == eJaNeinUnbekannt.keineAngabe)
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Rechtsschutzversicherung", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob eine Rechtsschutzversicherung vorhanden ist." });
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - Rechtsschutzversicherung", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob eine Rechtsschutzversicherung vorhanden ist." });
                     // The error needs both tests to fail: no active legal expenses entry in the
                     // list and no contract reported by VertragVorhanden.
                     if (fall.FinanzanalyseNormEingaben.RechtsschutzversicherungVorhanden == eJaNeinUnbekannt.Ja)
                         if (!rechtsschutzversicherung)
                             if (!fall.SonstigeVersicherungen.VertragVorhanden(eVersicherungssparte.Rechtsschutzversicherung))
-                                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Rechtsschutzversicherung", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Rechtsschutzversicherung erfasst worden." });
+                                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - Rechtsschutzversicherung", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch keine Rechtsschutzversicherung erfasst worden." });
                     foreach (SonstigeVersicherung entry in fall.SonstigeVersicherungen.Liste)
                     {
                         if (entry.Aktion == Finanzplaner.eVersicherungAktion.neuabschluss)
@@ -240,10 +240,10 @@ namespace Finanzplaner.Rechner
                     // no such asset recorded is an error, and every active asset of that kind is
                     // checked whatever the answer was.
                     if (fall.Vermoegenswerte.KFZVorhanden == eJaNeinUnbekannt.keineAngabe)
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - KFZ", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob KFZs vorhanden sind." });
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - KFZ", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob KFZs vorhanden sind." });
                     if (fall.Vermoegenswerte.KFZVorhanden == eJaNeinUnbekannt.Ja)
                         if (!fall.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.KFZ))
-                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - KFZ", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein KFZ erfasst." });
+                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - KFZ", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein KFZ erfasst." });
                     foreach (VermoegensWert vw in fall.Vermoegenswerte.Liste)
                         if (vw.Aktiv)
                             if (vw.ArtVermoegenswert == eArtVermoegenswert.KFZ)
@@ -263,10 +263,10 @@ namespace Finanzplaner.Rechner
                 if (Ergebnisse.ZeigeWasserfahrzeuge == eVisibility.Visible)
                 {
                     if (fall.Vermoegenswerte.WasserfahrzeugeVorhanden == eJaNeinUnbekannt.keineAngabe)
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Wasserfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Wasserfahrzeuge vorhanden sind." });
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - Wasserfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Wasserfahrzeuge vorhanden sind." });
                     if (fall.Vermoegenswerte.WasserfahrzeugeVorhanden == eJaNeinUnbekannt.Ja)
                         if (!fall.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.Wasserfahrzeug))
-                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Wasserfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Wasserfahrzeug erfasst." });
+                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - Wasserfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Wasserfahrzeug erfasst." });
                     foreach (VermoegensWert vw in fall.Vermoegenswerte.Liste)
                         if (vw.Aktiv)
                             if (vw.ArtVermoegenswert == eArtVermoegenswert.Wasserfahrzeug)
@@ -286,10 +286,10 @@ namespace Finanzplaner.Rechner
                 if (Ergebnisse.ZeigeLuftfahrzeuge == eVisibility.Visible)
                 {
                     if (fall.Vermoegenswerte.LuftfahrzeugeVorhanden == eJaNeinUnbekannt.keineAngabe)
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Luftfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Luftfahrzeuge vorhanden sind." });
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - Luftfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Luftfahrzeuge vorhanden sind." });
                     if (fall.Vermoegenswerte.LuftfahrzeugeVorhanden == eJaNeinUnbekannt.Ja)
                         if (!fall.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.Luftfahrzeug))
-                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Luftfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Luftfahrzeug erfasst." });
+                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - Luftfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Luftfahrzeug erfasst." });
                     foreach (VermoegensWert vw in fall.Vermoegenswerte.Liste)
                         if (vw.Aktiv)
                             if (vw.ArtVermoegenswert == eArtVermoegenswert.Luftfahrzeug)
@@ -309,10 +309,10 @@ namespace Finanzplaner.Rechner
                 if (Ergebnisse.ZeigeSonstigeFahrzeuge == eVisibility.Visible)
                 {
                     if (fall.Vermoegenswerte.SonstigesLandfahrzeugeVorhanden == eJaNeinUnbekannt.keineAngabe)
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - SonstigeLandfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob weitere sonstige Landfahrzeuge wie z.B. Fahrräder vorhanden sind." });
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - SonstigeLandfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob weitere sonstige Landfahrzeuge wie z.B. Fahrräder vorhanden sind." });
                     if (fall.Vermoegenswerte.SonstigesLandfahrzeugeVorhanden == eJaNeinUnbekannt.Ja)
                         if (!fall.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.SonstigesLandfahrzeug))
-                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - SonstigeLandfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Sonstiges Landfahrzeug erfasst." });
+                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - SonstigeLandfahrzeuge", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Sonstiges Landfahrzeug erfasst." });
                     foreach (VermoegensWert vw in fall.Vermoegenswerte.Liste)
                         if (vw.Aktiv)
                             if (vw.ArtVermoegenswert == eArtVermoegenswert.SonstigesLandfahrzeug)
@@ -332,12 +332,12 @@ namespace Finanzplaner.Rechner
                 if (Ergebnisse.ZeigeTiere == eVisibility.Visible)
                 {
                     if (fall.Vermoegenswerte.TiereVorhanden == eJaNeinUnbekannt.keineAngabe)
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Tiere", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Tiere (Hunde/und oder Pferde) vorhanden sind." });
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - Tiere", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Tiere (Hunde/und oder Pferde) vorhanden sind." });
                     // Either a dog or a horse satisfies a yes answer; both kinds are checked in
                     // the loop below.
                     if (fall.Vermoegenswerte.TiereVorhanden == eJaNeinUnbekannt.Ja)
                         if (!fall.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.Hund) && !fall.Vermoegenswerte.VermoegenswertVorhanden(eArtVermoegenswert.Pferd))
-                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - Tiere", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Tier (Hund/Pferd) erfasst." });
+                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - Tiere", Typ = eSidebarEintrag.Fehler, Text = "Es ist noch kein Tier (Hund/Pferd) erfasst." });
                     foreach (VermoegensWert vw in fall.Vermoegenswerte.Liste)
                         if (vw.Aktiv)
                             if ((vw.ArtVermoegenswert == eArtVermoegenswert.Hund) || (vw.ArtVermoegenswert == eArtVermoegenswert.Pferd))
@@ -357,17 +357,17 @@ namespace Finanzplaner.Rechner
                 if (Ergebnisse.ZeigeBesondereTaetigkeiten == eVisibility.Visible)
                 {
                     if (fall.FinanzanalyseNormEingaben.BesondereTaetigkeitenVorhanden == eJaNeinUnbekannt.keineAngabe)
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoEhrenamt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob ein Haushaltsmitglied auf ein Ehrenamt, oder eine besondere Tätigkeit ausübt." });
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - RisikoEhrenamt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob ein Haushaltsmitglied auf ein Ehrenamt, oder eine besondere Tätigkeit ausübt." });
                     // A yes answer requires the activity details for customer and, with a second
                     // person, partner; children are not asked here, unlike hunting below.
                     if (fall.FinanzanalyseNormEingaben.BesondereTaetigkeitenVorhanden == eJaNeinUnbekannt.Ja)
                     {
                         if (!fall.Kunde.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.isAusgefuellt())
-                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoEhrenamt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Kunde ein Ehrenamt, oder eine besondere Tätigkeit ausübt." });
+                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - RisikoEhrenamt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Kunde ein Ehrenamt, oder eine besondere Tätigkeit ausübt." });
                         if (zweitperson)
                         {
                             if (!fall.Partner.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt.isAusgefuellt())
-                                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoEhrenamt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Partner ein Ehrenamt, oder eine besondere Tätigkeit ausübt." });
+                                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - RisikoEhrenamt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Partner ein Ehrenamt, oder eine besondere Tätigkeit ausübt." });
 
                         }
                     }
@@ -376,20 +376,20 @@ namespace Finanzplaner.Rechner
                 if (Ergebnisse.ZeigeJagdausuebung == eVisibility.Visible)
                 {
                     if (fall.FinanzanalyseNormEingaben.Jagdausuebung == eJaNeinUnbekannt.keineAngabe)
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoJagd", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob ein Haushaltsmitglied auf die Jagd geht." });
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - RisikoJagd", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob ein Haushaltsmitglied auf die Jagd geht." });
                     if (fall.FinanzanalyseNormEingaben.Jagdausuebung == eJaNeinUnbekannt.Ja)
                     {
                         if (fall.Kunde.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.keineAngabe)
-                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoJagd", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Kunde auf die Jagd geht." });
+                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - RisikoJagd", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Kunde auf die Jagd geht." });
                         if (zweitperson)
                         {
                             if (fall.Partner.Zusatzangaben.JagdAusuebung == eJaNeinUnbekannt.keineAngabe)
-                                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoJagd", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Partner auf die Jagd geht." });
+                                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - RisikoJagd", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Partner auf die Jagd geht." });
                         }
                         // With a yes answer every child must have its own hunting answer as well.
                         for (int i = 0; i < fall.Kinder.Liste.Count; i++)
                             if (fall.Kinder.Liste[i].JagdAusuebung == eJaNeinUnbekannt.keineAngabe)
-                                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoJagd", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Kind " + (i + 1) + " auf die Jagd geht." });
+                                Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - RisikoJagd", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Kind " + (i + 1) + " auf die Jagd geht." });
                     }
                 }
                 // Auslandsaufenthalt
@@ -398,15 +398,15 @@ namespace Finanzplaner.Rechner
                     // There is no household question for stays abroad; each person's answer is
                     // required whenever the frame is shown.
                     if (fall.Kunde.Haftungsrisiken.AuslandsaufenthaltAusgeschlossen == eJaNeinUnbekannt.keineAngabe)
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoAuslandsaufenthalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Kunde einen Auslandsaufenthalt ausschließt." });
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - RisikoAuslandsaufenthalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Kunde einen Auslandsaufenthalt ausschließt." });
                     if (zweitperson)
                     {
                         if (fall.Partner.Haftungsrisiken.AuslandsaufenthaltAusgeschlossen == eJaNeinUnbekannt.keineAngabe)
-                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoAuslandsaufenthalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Partner einen Auslandsaufenthalt ausschließt." });
+                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - RisikoAuslandsaufenthalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob der Partner einen Auslandsaufenthalt ausschließt." });
                     }
                     for (int i = 0; i < fall.Kinder.Liste.Count; i++)
                         if (fall.Kinder.Liste[i].AuslandsaufenthaltAusgeschlossen == eJaNeinUnbekannt.keineAngabe)
-                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = kzs, Rahmen = "Haftung - RisikoAuslandsaufenthalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Kind " + (i + 1) + " einen Auslandsaufenthalt ausschließt." });
+                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 4, TabName = tabName, Rahmen = "Haftung - RisikoAuslandsaufenthalt", Typ = eSidebarEintrag.Fehler, Text = "Es ist nicht erfasst worden, ob Kind " + (i + 1) + " einen Auslandsaufenthalt ausschließt." });
                 }
             }
             // 1.5 Sparziele
@@ -470,10 +470,10 @@ namespace Finanzplaner.Rechner
                 // berechtigteVersorgung holds for the person's Berufsgruppe.
                 if (!gesetzkunde)
                     if (berechtigteVersorgung(fall.Kunde.Berufsgruppe))
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 6, TabName = kzs, Rahmen = "Altersvorsorge", Typ = eSidebarEintrag.Warnung, Text = "Für den Kunden ist noch keine gesetzliche Altersvorsorge erfasst!" });
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 6, TabName = tabName, Rahmen = "Altersvorsorge", Typ = eSidebarEintrag.Warnung, Text = "Für den Kunden ist noch keine gesetzliche Altersvorsorge erfasst!" });
                 if (zweitperson && !gesetzpartner)
                     if (berechtigteVersorgung(fall.Partner.Berufsgruppe))
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 6, TabName = kzs, Rahmen = "Altersvorsorge", Typ = eSidebarEintrag.Warnung, Text = "Für den Partner ist noch keine gesetzliche Altersvorsorge erfasst!" });
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 6, TabName = tabName, Rahmen = "Altersvorsorge", Typ = eSidebarEintrag.Warnung, Text = "Für den Partner ist noch keine gesetzliche Altersvorsorge erfasst!" });
             }
             if (Ergebnisse.ZeigeTabVersicherungen == eVisibility.Visible)
             {
@@ -532,28 +532,28 @@ namespace Finanzplaner.Rechner
                 // alone. A person whose Berufsgruppe counts as without gainful employment is never
                 // asked for income.
                 if (Ergebnisse.SummeNettoeinkommen == 0)
-                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 10, TabName = kzs, Rahmen = "Einnahmen", Typ = eSidebarEintrag.Fehler, Text = "Es sind noch keine Einnahmen erfasst worden." });
+                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 10, TabName = tabName, Rahmen = "Einnahmen", Typ = eSidebarEintrag.Fehler, Text = "Es sind noch keine Einnahmen erfasst worden." });
                 else if (zweitperson)
                 {
                     if (!AusKeinerErwerbstaetigkeit(fall.Kunde.Berufsgruppe))
                         if (Ergebnisse.Kunde.SummeNettoeinkommen == 0)
-                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 10, TabName = kzs, Rahmen = "Einnahmen", Typ = eSidebarEintrag.Fehler, Text = "Es sind noch keine Einnahmen für den Kunden erfasst worden." });
+                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 10, TabName = tabName, Rahmen = "Einnahmen", Typ = eSidebarEintrag.Fehler, Text = "Es sind noch keine Einnahmen für den Kunden erfasst worden." });
                     if (!AusKeinerErwerbstaetigkeit(fall.Partner.Berufsgruppe))
                         if (Ergebnisse.Partner.SummeNettoeinkommen == 0)
-                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 10, TabName = kzs, Rahmen = "Einnahmen", Typ = eSidebarEintrag.Fehler, Text = "Es sind noch keine Einnahmen für den Partner erfasst worden." });
+                            Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 10, TabName = tabName, Rahmen = "Einnahmen", Typ = eSidebarEintrag.Fehler, Text = "Es sind noch keine Einnahmen für den Partner erfasst worden." });
                 }
                 // The consumption and housing subtotals are only checked when total spending is
                 // non zero. For example, total spending of 1200 with consumption 0 and housing 800
                 // gives one error for consumption; total spending 0 gives just the single error
                 // below.
                 if (Ergebnisse.SummeAusgaben == 0)
-                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 10, TabName = kzs, Rahmen = "Ausgaben", Typ = eSidebarEintrag.Fehler, Text = "Es sind noch keine Haushaltsausgaben erfasst worden." });
+                    Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 10, TabName = tabName, Rahmen = "Ausgaben", Typ = eSidebarEintrag.Fehler, Text = "Es sind noch keine Haushaltsausgaben erfasst worden." });
                 else
                 {
                     if (Ergebnisse.SummeAusgabenKonsum == 0)
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 10, TabName = kzs, Rahmen = "Ausgaben", Typ = eSidebarEintrag.Fehler, Text = "Es sind noch keine Konsumausgaben erfasst worden." }); 
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 10, TabName = tabName, Rahmen = "Ausgaben", Typ = eSidebarEintrag.Fehler, Text = "Es sind noch keine Konsumausgaben erfasst worden." }); 
                     if (Ergebnisse.SummeAusgabenWohnen == 0)
-                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 10, TabName = kzs, Rahmen = "Ausgaben", Typ = eSidebarEintrag.Fehler, Text = "Es sind noch keine Ausgaben für Wohnen erfasst worden." });
+                        Ergebnisse.FehlerListe.Add(new SidebarItemFehler { Tab = 1, SubTab = 10, TabName = tabName, Rahmen = "Ausgaben", Typ = eSidebarEintrag.Fehler, Text = "Es sind noch keine Ausgaben für Wohnen erfasst worden." });
                 }
             }
         }

@@ -52,7 +52,7 @@ namespace Finanzplaner.Rechner.Anforderungsprofil
         /// <summary>
         /// internes Arbeitsfeld, nicht verwenden
         /// </summary>
-        private List<Model.IKB> _Antwortmatrix = new List<Model.IKB>();
+        private List<Model.AntwortmatrixEintrag> _Antwortmatrix = new List<Model.AntwortmatrixEintrag>();
         #endregion
 
         #region Konstruktor
@@ -361,44 +361,44 @@ namespace Finanzplaner.Rechner.Anforderungsprofil
         {
             // In every question, the Auswahl[0] row stands for keineAnwort and carries 0 in all
             // six columns.
-            _Antwortmatrix.Add(new Model.IKB(1, Ergebnisse.Texte.Texte_Beruf.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
-            _Antwortmatrix.Add(new Model.IKB(1, Ergebnisse.Texte.Texte_Beruf.Auswahl[1], eAntwortAnforderungsprofil.Arbeitnehmer, 3, 3, 3, 3, 3, 3));
-            _Antwortmatrix.Add(new Model.IKB(1, Ergebnisse.Texte.Texte_Beruf.Auswahl[2], eAntwortAnforderungsprofil.Beamter, 3, 1, 1, 3, 3, 3));
-            _Antwortmatrix.Add(new Model.IKB(1, Ergebnisse.Texte.Texte_Beruf.Auswahl[3], eAntwortAnforderungsprofil.SelbstaendigerFreiber, 3, 1, 1, 1, 3, 3));
-            _Antwortmatrix.Add(new Model.IKB(1, Ergebnisse.Texte.Texte_Beruf.Auswahl[4], eAntwortAnforderungsprofil.RV_freieGGF, 3, 3, 3, 1, 3, 3));
-            _Antwortmatrix.Add(new Model.IKB(1, Ergebnisse.Texte.Texte_Beruf.Auswahl[5], eAntwortAnforderungsprofil.EV_pflSelbstaendiger, 3, 1, 1, 3, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(1, Ergebnisse.Texte.Texte_Beruf.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(1, Ergebnisse.Texte.Texte_Beruf.Auswahl[1], eAntwortAnforderungsprofil.Arbeitnehmer, 3, 3, 3, 3, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(1, Ergebnisse.Texte.Texte_Beruf.Auswahl[2], eAntwortAnforderungsprofil.Beamter, 3, 1, 1, 3, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(1, Ergebnisse.Texte.Texte_Beruf.Auswahl[3], eAntwortAnforderungsprofil.SelbstaendigerFreiber, 3, 1, 1, 1, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(1, Ergebnisse.Texte.Texte_Beruf.Auswahl[4], eAntwortAnforderungsprofil.RV_freieGGF, 3, 3, 3, 1, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(1, Ergebnisse.Texte.Texte_Beruf.Auswahl[5], eAntwortAnforderungsprofil.EV_pflSelbstaendiger, 3, 1, 1, 3, 3, 3));
 
-            _Antwortmatrix.Add(new Model.IKB(2, Ergebnisse.Texte.Texte_Auszahlung.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
-            _Antwortmatrix.Add(new Model.IKB(2, Ergebnisse.Texte.Texte_Auszahlung.Auswahl[1], eAntwortAnforderungsprofil.JaVorAlter62, 1, 1, 1, 1, 3, 3));
-            _Antwortmatrix.Add(new Model.IKB(2, Ergebnisse.Texte.Texte_Auszahlung.Auswahl[2], eAntwortAnforderungsprofil.NeinAbAlter62, 3, 3, 3, 3, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(2, Ergebnisse.Texte.Texte_Auszahlung.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(2, Ergebnisse.Texte.Texte_Auszahlung.Auswahl[1], eAntwortAnforderungsprofil.JaVorAlter62, 1, 1, 1, 1, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(2, Ergebnisse.Texte.Texte_Auszahlung.Auswahl[2], eAntwortAnforderungsprofil.NeinAbAlter62, 3, 3, 3, 3, 3, 3));
 
-            _Antwortmatrix.Add(new Model.IKB(3, Ergebnisse.Texte.Texte_Kapital.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
-            _Antwortmatrix.Add(new Model.IKB(3, Ergebnisse.Texte.Texte_Kapital.Auswahl[1], eAntwortAnforderungsprofil.JaEntscheidenWichtig, 1, 3, 3, 2, 3, 3));
-            _Antwortmatrix.Add(new Model.IKB(3, Ergebnisse.Texte.Texte_Kapital.Auswahl[2], eAntwortAnforderungsprofil.NeinUnwichtig, 3, 3, 3, 3, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(3, Ergebnisse.Texte.Texte_Kapital.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(3, Ergebnisse.Texte.Texte_Kapital.Auswahl[1], eAntwortAnforderungsprofil.JaEntscheidenWichtig, 1, 3, 3, 2, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(3, Ergebnisse.Texte.Texte_Kapital.Auswahl[2], eAntwortAnforderungsprofil.NeinUnwichtig, 3, 3, 3, 3, 3, 3));
 
-            _Antwortmatrix.Add(new Model.IKB(4, Ergebnisse.Texte.Texte_Verfügbarkeit.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
-            _Antwortmatrix.Add(new Model.IKB(4, Ergebnisse.Texte.Texte_Verfügbarkeit.Auswahl[1], eAntwortAnforderungsprofil.JaMitVerlust, 1, 1, 1, 2, 2, 3));
-            _Antwortmatrix.Add(new Model.IKB(4, Ergebnisse.Texte.Texte_Verfügbarkeit.Auswahl[2], eAntwortAnforderungsprofil.NeinUnwichtig, 3, 3, 3, 3, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(4, Ergebnisse.Texte.Texte_Verfügbarkeit.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(4, Ergebnisse.Texte.Texte_Verfügbarkeit.Auswahl[1], eAntwortAnforderungsprofil.JaMitVerlust, 1, 1, 1, 2, 2, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(4, Ergebnisse.Texte.Texte_Verfügbarkeit.Auswahl[2], eAntwortAnforderungsprofil.NeinUnwichtig, 3, 3, 3, 3, 3, 3));
 
-            _Antwortmatrix.Add(new Model.IKB(5, Ergebnisse.Texte.Texte_HartzIV.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
-            _Antwortmatrix.Add(new Model.IKB(5, Ergebnisse.Texte.Texte_HartzIV.Auswahl[1], eAntwortAnforderungsprofil.JaSehrWichtig, 3, 3, 3, 3, 2, 1));
-            _Antwortmatrix.Add(new Model.IKB(5, Ergebnisse.Texte.Texte_HartzIV.Auswahl[2], eAntwortAnforderungsprofil.NeinUnwichtig, 3, 3, 3, 3, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(5, Ergebnisse.Texte.Texte_HartzIV.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(5, Ergebnisse.Texte.Texte_HartzIV.Auswahl[1], eAntwortAnforderungsprofil.JaSehrWichtig, 3, 3, 3, 3, 2, 1));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(5, Ergebnisse.Texte.Texte_HartzIV.Auswahl[2], eAntwortAnforderungsprofil.NeinUnwichtig, 3, 3, 3, 3, 3, 3));
 
-            _Antwortmatrix.Add(new Model.IKB(6, Ergebnisse.Texte.Texte_Ansparphase.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
-            _Antwortmatrix.Add(new Model.IKB(6, Ergebnisse.Texte.Texte_Ansparphase.Auswahl[1], eAntwortAnforderungsprofil.JaSehrWichtig, 3, 3, 3, 3, 1, 1));
-            _Antwortmatrix.Add(new Model.IKB(6, Ergebnisse.Texte.Texte_Ansparphase.Auswahl[2], eAntwortAnforderungsprofil.NeinUnwichtig, 3, 3, 3, 3, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(6, Ergebnisse.Texte.Texte_Ansparphase.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(6, Ergebnisse.Texte.Texte_Ansparphase.Auswahl[1], eAntwortAnforderungsprofil.JaSehrWichtig, 3, 3, 3, 3, 1, 1));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(6, Ergebnisse.Texte.Texte_Ansparphase.Auswahl[2], eAntwortAnforderungsprofil.NeinUnwichtig, 3, 3, 3, 3, 3, 3));
 
-            _Antwortmatrix.Add(new Model.IKB(7, Ergebnisse.Texte.Texte_BehAuszahlung.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
-            _Antwortmatrix.Add(new Model.IKB(7, Ergebnisse.Texte.Texte_BehAuszahlung.Auswahl[1], eAntwortAnforderungsprofil.JaSehrWichtig, 2, 1, 2, 2, 3, 3));
-            _Antwortmatrix.Add(new Model.IKB(7, Ergebnisse.Texte.Texte_BehAuszahlung.Auswahl[2], eAntwortAnforderungsprofil.NeinUnwichtig, 3, 3, 3, 3, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(7, Ergebnisse.Texte.Texte_BehAuszahlung.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(7, Ergebnisse.Texte.Texte_BehAuszahlung.Auswahl[1], eAntwortAnforderungsprofil.JaSehrWichtig, 2, 1, 2, 2, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(7, Ergebnisse.Texte.Texte_BehAuszahlung.Auswahl[2], eAntwortAnforderungsprofil.NeinUnwichtig, 3, 3, 3, 3, 3, 3));
 
-            _Antwortmatrix.Add(new Model.IKB(8, Ergebnisse.Texte.Texte_HinterB.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
-            _Antwortmatrix.Add(new Model.IKB(8, Ergebnisse.Texte.Texte_HinterB.Auswahl[1], eAntwortAnforderungsprofil.JaSehrWichtig, 1, 2, 2, 2, 3, 3));
-            _Antwortmatrix.Add(new Model.IKB(8, Ergebnisse.Texte.Texte_HinterB.Auswahl[2], eAntwortAnforderungsprofil.NeinUnwichtig, 3, 3, 3, 3, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(8, Ergebnisse.Texte.Texte_HinterB.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(8, Ergebnisse.Texte.Texte_HinterB.Auswahl[1], eAntwortAnforderungsprofil.JaSehrWichtig, 1, 2, 2, 2, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(8, Ergebnisse.Texte.Texte_HinterB.Auswahl[2], eAntwortAnforderungsprofil.NeinUnwichtig, 3, 3, 3, 3, 3, 3));
 
-            _Antwortmatrix.Add(new Model.IKB(9, Ergebnisse.Texte.Texte_RenteAusland.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
-            _Antwortmatrix.Add(new Model.IKB(9, Ergebnisse.Texte.Texte_RenteAusland.Auswahl[1], eAntwortAnforderungsprofil.JaSehrWichtig, 3, 3, 3, 2, 3, 3));
-            _Antwortmatrix.Add(new Model.IKB(9, Ergebnisse.Texte.Texte_RenteAusland.Auswahl[2], eAntwortAnforderungsprofil.NeinUnwichtig, 3, 3, 3, 3, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(9, Ergebnisse.Texte.Texte_RenteAusland.Auswahl[0], eAntwortAnforderungsprofil.keineAnwort, 0, 0, 0, 0, 0, 0));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(9, Ergebnisse.Texte.Texte_RenteAusland.Auswahl[1], eAntwortAnforderungsprofil.JaSehrWichtig, 3, 3, 3, 2, 3, 3));
+            _Antwortmatrix.Add(new Model.AntwortmatrixEintrag(9, Ergebnisse.Texte.Texte_RenteAusland.Auswahl[2], eAntwortAnforderungsprofil.NeinUnwichtig, 3, 3, 3, 3, 3, 3));
         }
         #endregion
     }

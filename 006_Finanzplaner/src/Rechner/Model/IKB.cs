@@ -6,9 +6,9 @@ namespace Finanzplaner.Rechner.Model
     /// Leibrente, Investmentanlage). Die Stufen werden als 0 = unbekannt, 1 = nicht erfüllt,
     /// 2 = bedingt erfüllt, 3 = erfüllt angegeben.
     /// </summary>
-    internal sealed class IKB
+    internal sealed class AntwortmatrixEintrag
     {
-        public IKB(int id, string antwort, eAntwortAnforderungsprofil antwortTyp,
+        public AntwortmatrixEintrag(int id, string antwort, eAntwortAnforderungsprofil antwortTyp,
             int basisRente, int direktversicherung, int uKasse, int riester, int leibrente, int investment)
         {
             ID = id;
