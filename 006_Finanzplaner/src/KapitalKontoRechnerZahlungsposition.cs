@@ -149,7 +149,7 @@ namespace Finanzplaner
             double vorzeichen = _Zahlungstyp == eZahlungstyp.Auszahlung ? -1.0 : 1.0;
             foreach (Tuple<DateTime, double> zahlung in Zahlungen())
             {
-                kapitalkonto.J(new Date(zahlung.Item1), vorzeichen * zahlung.Item2, _Beschreibung);
+                kapitalkonto.AddZahlung(new Date(zahlung.Item1), vorzeichen * zahlung.Item2, _Beschreibung);
             }
         }
 

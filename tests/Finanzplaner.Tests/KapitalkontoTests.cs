@@ -11,40 +11,40 @@ namespace Finanzplaner.Tests
         public void EinzahlungenUndEntnahmeMitJaehrlicherZinsverrechnungUndEffektivzins()
         {
             var kk = new Kapitalkonto();
-            kk.J(new Date(2021, 1, 1), 1000.0, "Einzahlung");
-            kk.J(new Date(2023, 1, 1), -500.0, "Entnahme");
-            kk.J(new Date(2022, 1, 1), 1000.0, "Einzahlung");
-            kk.J(new Date(2024, 1, 1), 0.0, "Ende");
-            kk.N();
+            kk.AddZahlung(new Date(2021, 1, 1), 1000.0, "Einzahlung");
+            kk.AddZahlung(new Date(2023, 1, 1), -500.0, "Entnahme");
+            kk.AddZahlung(new Date(2022, 1, 1), 1000.0, "Einzahlung");
+            kk.AddZahlung(new Date(2024, 1, 1), 0.0, "Ende");
+            kk.Sortieren();
             var keine = new KapitalkontoEingabenSteuerKostenInt();
             // 1000 -> 1050 + 1000 = 2050 -> 2152.50 - 500 = 1652.50 -> 1735.125
-            Assert.Equal(1735.125, kk.J(5.0, keine).Kapital, 9);
-            Assert.Equal(2152.5, kk.J(2022, true), 9);
-            Assert.Equal(1050.0, kk.J(2022, false), 9);
+            Assert.Equal(1735.125, kk.Berechnen(5.0, keine).Kapital, 9);
+            Assert.Equal(2152.5, kk.Kontostand(2022, true), 9);
+            Assert.Equal(1050.0, kk.Kontostand(2022, false), 9);
             Assert.Equal(2022, kk._zahlungen[1].Datum.Year);
 
             // Taking the final balance out makes the account's own rate the effective rate.
-            kk.J(new Date(2024, 1, 1), -1735.125, "Auszahlung");
-            kk.N();
+            kk.AddZahlung(new Date(2024, 1, 1), -1735.125, "Auszahlung");
+            kk.Sortieren();
             Assert.Equal(5.0, kk.BestimmeRenditeEU3042(), 6);
             Assert.Equal(0.0, kk._zahlungen[kk._zahlungen.Count - 1].SummeBarwert, 6);
             // With yearly payments on 1 January the account method gives the same rate.
-            Assert.Equal(5.0, kk.J(new KapitalkontoEingabenSteuerKostenInt()), 6);
+            Assert.Equal(5.0, kk.BestimmeRendite(new KapitalkontoEingabenSteuerKostenInt()), 6);
 
             // Abgeltungsteuer of 25 % on the whole interest above an allowance of 20 per year.
             var steuer = new KapitalkontoEingabenSteuerKostenInt { Steuerart = eSteuerart.Abgeltungssteuer, Steuersatz = 25.0, Sparerpauschbetrag = 20.0 };
             kk.M();
-            kk.J(new Date(2021, 1, 1), 1000.0);
-            kk.J(new Date(2022, 1, 1), 0.0);
-            kk.N();
-            Assert.Equal(1000.0 + 50.0 - (50.0 - 20.0) * 0.25, kk.J(5.0, steuer).Kapital, 9);
+            kk.AddZahlung(new Date(2021, 1, 1), 1000.0);
+            kk.AddZahlung(new Date(2022, 1, 1), 0.0);
+            kk.Sortieren();
+            Assert.Equal(1000.0 + 50.0 - (50.0 - 20.0) * 0.25, kk.Berechnen(5.0, steuer).Kapital, 9);
         }
 
         [Fact]
         public void AnfangskapitalIstBarwertDerEntnahmen()
         {
             var kk = new Kapitalkonto();
-            kk.J(new Date(2021, 1, 1), new Date(2030, 1, 1), -100.0, 0.0, 0, eZahlungsweise.Jahr, "Rente");
+            kk.AddZahlungen(new Date(2021, 1, 1), new Date(2030, 1, 1), -100.0, 0.0, 0, eZahlungsweise.Jahr, "Rente");
             double erwartet = 0.0;
             for (int k = 0; k < 10; k++)
             {
@@ -70,20 +70,20 @@ namespace Finanzplaner.Tests
         public void MoeglicheEntnahmeReichtBisZumEndeUndSinktAufDenPartneranteil()
         {
             var kk = new Kapitalkonto();
-            kk.J(new Date(2030, 1, 1), 12000.0, "Kapital");
-            kk.J(new Date(2030, 12, 1), 0.0, "Ende");
-            kk.N();
+            kk.AddZahlung(new Date(2030, 1, 1), 12000.0, "Kapital");
+            kk.AddZahlung(new Date(2030, 12, 1), 0.0, "Ende");
+            kk.Sortieren();
             var keine = new KapitalkontoEingabenSteuerKostenInt();
             // 12 withdrawals of x use up 12000 without interest.
-            Assert.Equal(1000.0, kk.J(0.0, 0.0, new Date(2031, 1, 1), 100.0, keine), 6);
+            Assert.Equal(1000.0, kk.BestimmeEntnahme(0.0, 0.0, new Date(2031, 1, 1), 100.0, keine), 6);
             Assert.Equal(0.0, kk._zahlungen[kk._zahlungen.Count - 1].Kapital, 6);
 
             // From July only half of it: 6 x + 6 x / 2 = 12000.
             kk.M();
-            kk.J(new Date(2030, 1, 1), 12000.0, "Kapital");
-            kk.J(new Date(2030, 12, 1), 0.0, "Ende");
-            kk.N();
-            Assert.Equal(12000.0 / 9.0, kk.J(0.0, 0.0, new Date(2030, 7, 1), 50.0, keine), 6);
+            kk.AddZahlung(new Date(2030, 1, 1), 12000.0, "Kapital");
+            kk.AddZahlung(new Date(2030, 12, 1), 0.0, "Ende");
+            kk.Sortieren();
+            Assert.Equal(12000.0 / 9.0, kk.BestimmeEntnahme(0.0, 0.0, new Date(2030, 7, 1), 50.0, keine), 6);
         }
 
         [Fact]
@@ -101,12 +101,12 @@ namespace Finanzplaner.Tests
 
             // Payments within 14 months, quarterly; a payout is booked negative.
             kk.M();
-            kk.J(new DateTime(2030, 1, 1), 14, 50.0, eZahlungsweise.Quartal, true, eZahlungstyp.Auszahlung, 0.0, 0, "", DateTime.MaxValue, 0);
+            kk.AddZahlungen(new DateTime(2030, 1, 1), 14, 50.0, eZahlungsweise.Quartal, true, eZahlungstyp.Auszahlung, 0.0, 0, "", DateTime.MaxValue, 0);
             Assert.Equal(5, kk._zahlungen.Count);
             Assert.Equal(-50.0, kk._zahlungen[4].Betrag, 9);
             // Counted as payments instead.
             kk.M();
-            kk.J(new DateTime(2030, 1, 1), 14, 50.0, eZahlungsweise.Quartal, false, eZahlungstyp.Einzahlung, 0.0, 0, "", DateTime.MaxValue, 0);
+            kk.AddZahlungen(new DateTime(2030, 1, 1), 14, 50.0, eZahlungsweise.Quartal, false, eZahlungstyp.Einzahlung, 0.0, 0, "", DateTime.MaxValue, 0);
             Assert.Equal(14, kk._zahlungen.Count);
             Assert.True(kk._zahlungen[13].Datum == new Date(2033, 4, 1));
         }

@@ -1549,12 +1549,12 @@ namespace Finanzplaner.InvestitionsRechner
                         Finanzplaner.Rechner.Kapitalkonto kapitalkonto = new Finanzplaner.Rechner.Kapitalkonto();
                         Finanzplaner.Allgemein.Date anlagedatum = new Finanzplaner.Allgemein.Date(fdb.Prognosedatum.Year, fdb.Prognosedatum.Month, 1);
                         Finanzplaner.Allgemein.Date auszahlungsdatum = new Finanzplaner.Allgemein.Date(fdh.Ergebnisse.Rentenbeginnzeitpunkt.Year, fdh.Ergebnisse.Rentenbeginnzeitpunkt.Month, 1);
-                        kapitalkonto.J(anlagedatum, fdh.EingabenRuhestandsplanung.GetEinmalanlage);
+                        kapitalkonto.AddZahlung(anlagedatum, fdh.EingabenRuhestandsplanung.GetEinmalanlage);
                         for (Finanzplaner.Allgemein.Date monat = anlagedatum; monat < auszahlungsdatum; monat = monat.AddMonths(1))
                         {
-                            kapitalkonto.J(monat, 0d);
+                            kapitalkonto.AddZahlung(monat, 0d);
                         }
-                        kapitalkonto.N();
+                        kapitalkonto.Sortieren();
 
                         Finanzplaner.Rechner.KapitalkontoEingabenSteuerKostenInt steuerKosten = new Finanzplaner.Rechner.KapitalkontoEingabenSteuerKostenInt();
                         if (fdh.EingabenRuhestandsplanung.SteuernBeruecksichtigen)
@@ -1579,7 +1579,7 @@ namespace Finanzplaner.InvestitionsRechner
                         steuerKosten.LaufendeKosten = fdh.EingabenRuhestandsplanung.SteuernEinmalanlage.KostenAufKapital;
                         steuerKosten.StueckKosten = fdh.EingabenRuhestandsplanung.SteuernEinmalanlage.Stueckkosten;
 
-                        double ablaufleistung = kapitalkonto.J(fdh.EingabenRuhestandsplanung.RenditeEinmalanlage, steuerKosten).Kapital;
+                        double ablaufleistung = kapitalkonto.Berechnen(fdh.EingabenRuhestandsplanung.RenditeEinmalanlage, steuerKosten).Kapital;
                         // The payout is rounded to cents before it enters the sums and the month
                         // matrix.
                         ablaufleistung = Math.Round(ablaufleistung, 2);

@@ -77,7 +77,7 @@ namespace Finanzplaner.InvestitionsRechner
                     ligVorByVorschlaege.Add(new Vorsorge(fgo, "Vorschlag", vorschlag.Zuordnung, vorschlag.Beitrag, vorschlag.BeitragAG, eZahlungsweise.Monat, 0, new DateTime(fgo.Prognosedatum.Year, fgo.Prognosedatum.Month, 1), dtpStart.AddMonths(-1), vorschlag.Ergebnisse.Rente, vorschlag.AuszahlungZahlweise, 0, dtpStart, dtpEnde2.AddMonths(-1), vorschlag.Vorsorgeart));
                     // All proposals' flows go into one account, so the effective rate below covers
                     // the proposals together rather than each one alone.
-                    kapitalkonto.J(vorschlag.Ergebnisse.DurchfuehrungswegErgebnis.kkEffektivzins._zahlungen);
+                    kapitalkonto.AddZahlungen(vorschlag.Ergebnisse.DurchfuehrungswegErgebnis.kkEffektivzins._zahlungen);
                     vorschlaegeErgebnis.KleinsterWertKapitalKonto = vorschlag.Ergebnisse.DurchfuehrungswegErgebnis.KleinsterWertKapitalKonto;
                 }
             }
@@ -249,7 +249,7 @@ namespace Finanzplaner.InvestitionsRechner
                     ligVorByVorschlaege.Add(vorsorge);
                     foreach (KapitalKontoZahlung zahlung in durchfuehrungswegErgebnis.kkEffektivzins._zahlungen)
                     {
-                        kapitalkonto.J(zahlung.Datum, zahlung.Betrag);
+                        kapitalkonto.AddZahlung(zahlung.Datum, zahlung.Betrag);
                     }
                     this.Ergebnis.VorschlagSumme.NettoBeitrag += vorschlag.Ergebnisse.NettoBeitrag;
                     this.Ergebnis.VorschlagSumme.BruttoBeitrag += vorschlag.Ergebnisse.BruttoBeitrag;

@@ -237,30 +237,30 @@ namespace Finanzplaner.InvestitionsRechner
             // tax settings before every calculation that takes it, so settings from one phase
             // never leak into the next.
             A(fgo.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
-            Eg.kkZahlungstrom.J(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
+            Eg.kkZahlungstrom.Berechnen(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
             mstw.Start("vorhandene Einmalanlage");
             Eg.kkVorhandeneEinmalanlage.M();
             // The existing lump sum is booked at fgs. The zero entries then fill every month up to
             // fgt, so interest runs month by month until retirement start.
-            Eg.kkVorhandeneEinmalanlage.J(this.fgs, fgo.EingabenRuhestandsplanung.GetEinmalanlage);  //Anfangszahlung
+            Eg.kkVorhandeneEinmalanlage.AddZahlung(this.fgs, fgo.EingabenRuhestandsplanung.GetEinmalanlage);  //Anfangszahlung
             {
                 Finanzplaner.Allgemein.Date datum = fgs;
                 for (; datum < fgt; datum = datum.AddMonths(1))
                 {
-                    Eg.kkVorhandeneEinmalanlage.J(datum, 0);
+                    Eg.kkVorhandeneEinmalanlage.AddZahlung(datum, 0);
                 }
             }
-            Eg.kkVorhandeneEinmalanlage.N();
+            Eg.kkVorhandeneEinmalanlage.Sortieren();
             ks.Clear();
             A(fgo.EingabenRuhestandsplanung.SteuernEinmalanlage, ks);
-            Eg.Einmalanlage_zum_Ruhestandsbeginn = Eg.kkVorhandeneEinmalanlage.J(fgo.EingabenRuhestandsplanung.RenditeEinmalanlage, ks).Kapital;
+            Eg.Einmalanlage_zum_Ruhestandsbeginn = Eg.kkVorhandeneEinmalanlage.Berechnen(fgo.EingabenRuhestandsplanung.RenditeEinmalanlage, ks).Kapital;
             mstw.Start("Kapitalkonto in der Ansparphase");
             Eg.kkAnsparphase.M();
             {
                 Finanzplaner.Allgemein.Date datum = this.fgs;
                 for (; datum < fgt; datum = datum.AddMonths(1))
                 {
-                    Eg.kkAnsparphase.J(datum, 0);
+                    Eg.kkAnsparphase.AddZahlung(datum, 0);
                 }
             }
             // Only flows before fgt with a non-zero amount go into the accumulation account. Flows
@@ -275,7 +275,7 @@ namespace Finanzplaner.InvestitionsRechner
                     }
                 }
             }
-            Eg.kkAnsparphase.N();
+            Eg.kkAnsparphase.Sortieren();
             // The capital-account value in the month of fgt is read from the yearly row at month
             // index fgt.Month - 1 (January is 0). The year index is capped the same way as above.
             if (fgt.Year - Ergebnis.ErstesJahr >= 0)
@@ -320,7 +320,7 @@ namespace Finanzplaner.InvestitionsRechner
                     }
                 }
             }
-            Eg.kkDeckungslueckeTotal.N();
+            Eg.kkDeckungslueckeTotal.Sortieren();
             // This removes duplicates that occur when a loan annuity and a monthly income entry
             // fall on the same date with the same amount. The list must be sorted by ascending
             // date: the inner loop stops at the first earlier date. After RemoveAt(i) the break is
@@ -409,22 +409,22 @@ namespace Finanzplaner.InvestitionsRechner
             // The rate schedule runs monthly from fgs up to the month before fgt, with a nominal
             // amount of 0.01. A closing entry sits at fgt. ErforderlicheZielsparrate takes the
             // value K returns for the target capital.
-            Eg.kkSparrate.J(fgs, fgt.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
-            Eg.kkSparrate.J(fgt, 0.01, "Rentenbeginn");
-            Eg.kkSparrate.N();
+            Eg.kkSparrate.AddZahlungen(fgs, fgt.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
+            Eg.kkSparrate.AddZahlung(fgt, 0.01, "Rentenbeginn");
+            Eg.kkSparrate.Sortieren();
             ks.Clear();
             A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-            Eg.ErforderlicheZielsparrate = Eg.kkSparrate.K(fgo.EingabenRuhestandsplanung.RenditeSparrate, fgo.EingabenRuhestandsplanung.GetAnsparDynamik, fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall, Eg.ErforderlichesVerrentungskapital, ks);
+            Eg.ErforderlicheZielsparrate = Eg.kkSparrate.BestimmeRate(fgo.EingabenRuhestandsplanung.RenditeSparrate, fgo.EingabenRuhestandsplanung.GetAnsparDynamik, fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall, Eg.ErforderlichesVerrentungskapital, ks);
             Eg.kkSparrateOhneDynamik.M();
             // The rate without increases is computed only when both the increase and its interval
             // are non-zero. Otherwise it is 0, and the explanation text further down omits it.
             if ((fgo.EingabenRuhestandsplanung.GetAnsparDynamik != 0) && (fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall != 0))
             {
                 Eg.ZeigeSparrateOhneDynamik = eVisibility.Visible;
-                Eg.kkSparrateOhneDynamik.J(fgs, fgt.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
-                Eg.kkSparrateOhneDynamik.J(fgt, 0.01, "Rentenbeginn");
-                Eg.kkSparrateOhneDynamik.N();
-                Eg.ErforderlicheZielsparrateOhneDynamik = Eg.kkSparrateOhneDynamik.K(fgo.EingabenRuhestandsplanung.RenditeSparrate, 0, 0, Eg.ErforderlichesVerrentungskapital, ks);
+                Eg.kkSparrateOhneDynamik.AddZahlungen(fgs, fgt.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
+                Eg.kkSparrateOhneDynamik.AddZahlung(fgt, 0.01, "Rentenbeginn");
+                Eg.kkSparrateOhneDynamik.Sortieren();
+                Eg.ErforderlicheZielsparrateOhneDynamik = Eg.kkSparrateOhneDynamik.BestimmeRate(fgo.EingabenRuhestandsplanung.RenditeSparrate, 0, 0, Eg.ErforderlichesVerrentungskapital, ks);
             }
             else
             {
@@ -482,15 +482,15 @@ namespace Finanzplaner.InvestitionsRechner
                             // Accumulation-phase flows are included only if the total stays
                             // positive. Otherwise the row shows the saving rate plus the lump sum
                             // alone.
-                            if ((Eg.kkSparrate.J(jahr, true) + Eg.kkAnsparphase.J(jahr, true) + Eg.kkVorhandeneEinmalanlage.J(jahr, true)) > 0)
+                            if ((Eg.kkSparrate.Kontostand(jahr, true) + Eg.kkAnsparphase.Kontostand(jahr, true) + Eg.kkVorhandeneEinmalanlage.Kontostand(jahr, true)) > 0)
                             {
-                                gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase = Eg.kkSparrate.J(jahr, true) + Eg.kkAnsparphase.J(jahr, true) + Eg.kkVorhandeneEinmalanlage.J(jahr, true);
+                                gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase = Eg.kkSparrate.Kontostand(jahr, true) + Eg.kkAnsparphase.Kontostand(jahr, true) + Eg.kkVorhandeneEinmalanlage.Kontostand(jahr, true);
                             }
                             else
                             {
-                                gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase = Eg.kkSparrate.J(jahr, true) + Eg.kkVorhandeneEinmalanlage.J(jahr, true);
+                                gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase = Eg.kkSparrate.Kontostand(jahr, true) + Eg.kkVorhandeneEinmalanlage.Kontostand(jahr, true);
                             }
-                            gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase2 = Eg.kkAnsparphase.J(jahr, true) + Eg.kkVorhandeneEinmalanlage.J(jahr, true);
+                            gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase2 = Eg.kkAnsparphase.Kontostand(jahr, true) + Eg.kkVorhandeneEinmalanlage.Kontostand(jahr, true);
                         }
                     }
                     else if (jahr == Ergebnis.RentenbeginnJahr)
@@ -498,18 +498,18 @@ namespace Finanzplaner.InvestitionsRechner
                         // In the retirement year, the required capital is the gap-account value
                         // plus all capital already on hand (lump sum, accumulation value, liquid
                         // assets).
-                        gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase = Eg.kkDeckungsluecke.J(jahr, true) + Eg.Einmalanlage_zum_Ruhestandsbeginn + Eg.Wert_kkAnsparphase + Eg.Nettoeinkuenfte_zum_Rentenbeginn;
+                        gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase = Eg.kkDeckungsluecke.Kontostand(jahr, true) + Eg.Einmalanlage_zum_Ruhestandsbeginn + Eg.Wert_kkAnsparphase + Eg.Nettoeinkuenfte_zum_Rentenbeginn;
                         gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase2 = Eg.Einmalanlage_zum_Ruhestandsbeginn + Eg.Wert_kkAnsparphase + Eg.Nettoeinkuenfte_zum_Rentenbeginn;
-                        gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto = Eg.kkDeckungsluecke.J(jahr, true) + Eg.Einmalanlage_zum_Ruhestandsbeginn + Eg.Wert_kkAnsparphase + Eg.Nettoeinkuenfte_zum_Rentenbeginn;
-                        gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Soll = Eg.kkDeckungslueckeTotal.J(jahr, true);
+                        gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto = Eg.kkDeckungsluecke.Kontostand(jahr, true) + Eg.Einmalanlage_zum_Ruhestandsbeginn + Eg.Wert_kkAnsparphase + Eg.Nettoeinkuenfte_zum_Rentenbeginn;
+                        gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Soll = Eg.kkDeckungslueckeTotal.Kontostand(jahr, true);
                         gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ist = Eg.Einmalanlage_zum_Ruhestandsbeginn + Eg.Wert_kkAnsparphase + Eg.Nettoeinkuenfte_zum_Rentenbeginn;
                     }
                     else
                     {
                         if (fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase > 0)
                         {
-                            gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto = Eg.kkDeckungsluecke.J(jahr, false);
-                            gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Soll = Eg.kkDeckungslueckeTotal.J(jahr, false);
+                            gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto = Eg.kkDeckungsluecke.Kontostand(jahr, false);
+                            gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Soll = Eg.kkDeckungslueckeTotal.Kontostand(jahr, false);
                         }
                         gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ist = gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKontoJahresEnde;
                     }
@@ -519,33 +519,33 @@ namespace Finanzplaner.InvestitionsRechner
                 Eg.kkZielEinmalanlage.M();
                 // The target lump sum is booked on the first of the forecast month with a nominal
                 // amount of 0.01. Zero entries up to fgt let it earn interest until retirement.
-                Eg.kkZielEinmalanlage.J(new Finanzplaner.Allgemein.Date(fgo.Prognosedatum.Year, fgo.Prognosedatum.Month, 1), 0.01);
+                Eg.kkZielEinmalanlage.AddZahlung(new Finanzplaner.Allgemein.Date(fgo.Prognosedatum.Year, fgo.Prognosedatum.Month, 1), 0.01);
                 for (Finanzplaner.Allgemein.Date datum = fgs.Clone(); datum < fgt; datum = datum.AddMonths(1))
                 {
-                    Eg.kkZielEinmalanlage.J(datum, 0);
+                    Eg.kkZielEinmalanlage.AddZahlung(datum, 0);
                 }
-                Eg.kkZielEinmalanlage.N();
+                Eg.kkZielEinmalanlage.Sortieren();
                 ks.Clear();
                 A(fgo.EingabenRuhestandsplanung.SteuernZieleinmalanlage, ks);
                 // With no remaining capital need, the target lump sum is 0 and no calculation is
                 // run.
                 if (Eg.ErforderlichesVerrentungskapital > 0)
                 {
-                    Eg.ZielEinmalanlage = Eg.kkZielEinmalanlage.K(fgo.EingabenRuhestandsplanung.RenditeZieleinmalanlage, Eg.ErforderlichesVerrentungskapital + Eg.Einmalanlage_zum_Ruhestandsbeginn, ks);
+                    Eg.ZielEinmalanlage = Eg.kkZielEinmalanlage.BestimmeEinmalzahlung(fgo.EingabenRuhestandsplanung.RenditeZieleinmalanlage, Eg.ErforderlichesVerrentungskapital + Eg.Einmalanlage_zum_Ruhestandsbeginn, ks);
                 }
                 else
                 {
                     Eg.ZielEinmalanlage = 0;
                 }
-                Eg.kkZielEinmalanlage.J();
+                Eg.kkZielEinmalanlage.Endkapital();
                 mstw.Start("Wunschsparrate");
                 Eg.kkWunschsparrateErreichesKapital.M();
-                Eg.kkWunschsparrateErreichesKapital.J(fgs, fgt.AddMonths(-1), fgo.EingabenRuhestandsplanung.Wunschsparrate, fgo.EingabenRuhestandsplanung.WunschsparrateDynamik, fgo.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, eZahlungsweise.Monat, "Wunschsparrate");
-                Eg.kkWunschsparrateErreichesKapital.J(fgt, 0.01, "Ruhestandsbeginn");
-                Eg.kkWunschsparrateErreichesKapital.N();
+                Eg.kkWunschsparrateErreichesKapital.AddZahlungen(fgs, fgt.AddMonths(-1), fgo.EingabenRuhestandsplanung.Wunschsparrate, fgo.EingabenRuhestandsplanung.WunschsparrateDynamik, fgo.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, eZahlungsweise.Monat, "Wunschsparrate");
+                Eg.kkWunschsparrateErreichesKapital.AddZahlung(fgt, 0.01, "Ruhestandsbeginn");
+                Eg.kkWunschsparrateErreichesKapital.Sortieren();
                 ks.Clear();
                 A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                Eg.Wunschsparrate_ErreichtesVerrentungskapital = Eg.kkWunschsparrateErreichesKapital.J(fgo.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
+                Eg.Wunschsparrate_ErreichtesVerrentungskapital = Eg.kkWunschsparrateErreichesKapital.Berechnen(fgo.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
                 // ErstesJahr/January marks "no depletion month found". The check after the search
                 // replaces it with fgv.
                 Finanzplaner.Allgemein.Date entnahmeEnde = new Finanzplaner.Allgemein.Date(Ergebnis.ErstesJahr, 1);
@@ -557,9 +557,9 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     if (Eg.Nettoeinkuenfte_vor_Rentenbeginn != 0)
                     {
-                        Eg.kkMoeglicheEntnahmeDauer.J(fgt, Eg.Nettoeinkuenfte_vor_Rentenbeginn);
+                        Eg.kkMoeglicheEntnahmeDauer.AddZahlung(fgt, Eg.Nettoeinkuenfte_vor_Rentenbeginn);
                     }
-                    Eg.kkMoeglicheEntnahmeDauer.J(fgt, Eg.Wunschsparrate_ErreichtesVerrentungskapital);
+                    Eg.kkMoeglicheEntnahmeDauer.AddZahlung(fgt, Eg.Wunschsparrate_ErreichtesVerrentungskapital);
                     for (int i = 0; i < Eg.kkZahlungstrom._zahlungen.Count; i++)
                     {
                         if (Eg.kkZahlungstrom._zahlungen[i].Datum >= fgt)
@@ -567,11 +567,11 @@ namespace Finanzplaner.InvestitionsRechner
                             Eg.kkMoeglicheEntnahmeDauer._zahlungen.Add(Eg.kkZahlungstrom._zahlungen[i].Clone());
                         }
                     }
-                    Eg.kkMoeglicheEntnahmeDauer.N();
+                    Eg.kkMoeglicheEntnahmeDauer.Sortieren();
 
                     ks.Clear();
                     A(fgo.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
-                    A.QGB entnahmeErgebnis = Eg.kkMoeglicheEntnahmeDauer.J(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
+                    A.QGB entnahmeErgebnis = Eg.kkMoeglicheEntnahmeDauer.Berechnen(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
                     for (int i = 0; i < Eg.kkMoeglicheEntnahmeDauer._zahlungen.Count; i++)
                     {
                         // The first month after fgt in which capital plus interest turns negative
@@ -651,7 +651,7 @@ namespace Finanzplaner.InvestitionsRechner
                             }
                             else
                             {
-                                gre_lst[i - Ergebnis.ErstesJahr].KapitalKonto_Wunschsparrate = Eg.kkMoeglicheEntnahmeDauer.J(i, true);
+                                gre_lst[i - Ergebnis.ErstesJahr].KapitalKonto_Wunschsparrate = Eg.kkMoeglicheEntnahmeDauer.Kontostand(i, true);
                             }
                         }
                         Eg.WunschsparrateFazitFaktorEntnahmeBisJahr = entnahmeEnde.Year;
@@ -722,11 +722,11 @@ namespace Finanzplaner.InvestitionsRechner
                         {
                             max = 1200;
                         }
-                        Eg.kkWunschsparrateDauer.J(fgs.toDateTime(), (int)max, fgo.EingabenRuhestandsplanung.Wunschsparrate, eZahlungsweise.Monat, true, eZahlungstyp.Einzahlung, this.fgo.EingabenRuhestandsplanung.WunschsparrateDynamik, fgo.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, "", DateTime.MaxValue, 0);
-                        Eg.kkWunschsparrateDauer.N();
+                        Eg.kkWunschsparrateDauer.AddZahlungen(fgs.toDateTime(), (int)max, fgo.EingabenRuhestandsplanung.Wunschsparrate, eZahlungsweise.Monat, true, eZahlungstyp.Einzahlung, this.fgo.EingabenRuhestandsplanung.WunschsparrateDynamik, fgo.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, "", DateTime.MaxValue, 0);
+                        Eg.kkWunschsparrateDauer.Sortieren();
                         ks.Clear();
                         A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                        Eg.kkWunschsparrateDauer.J(fgo.EingabenRuhestandsplanung.RenditeSparrate, ks);
+                        Eg.kkWunschsparrateDauer.Berechnen(fgo.EingabenRuhestandsplanung.RenditeSparrate, ks);
                         Finanzplaner.Allgemein.Date dtmp1 = new Finanzplaner.Allgemein.Date(fgo.Prognosedatum.Year, fgo.Prognosedatum.Month);
                         int count = 0;
                         for (int i = 0; i < Eg.kkWunschsparrateDauer._zahlungen.Count; ++i)
@@ -790,9 +790,9 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     if (Eg.Nettoeinkuenfte_vor_Rentenbeginn != 0)
                     {
-                        Eg.kkMoeglicheEntnahme.J(fgt, Eg.Nettoeinkuenfte_vor_Rentenbeginn);
+                        Eg.kkMoeglicheEntnahme.AddZahlung(fgt, Eg.Nettoeinkuenfte_vor_Rentenbeginn);
                     }
-                    Eg.kkMoeglicheEntnahme.J(fgt, Eg.Wunschsparrate_ErreichtesVerrentungskapital);
+                    Eg.kkMoeglicheEntnahme.AddZahlung(fgt, Eg.Wunschsparrate_ErreichtesVerrentungskapital);
                     for (int i = 0; i < Eg.kkZahlungstrom._zahlungen.Count; i++)
                     {
                         if (Eg.kkZahlungstrom._zahlungen[i].Datum >= fgt)
@@ -800,12 +800,12 @@ namespace Finanzplaner.InvestitionsRechner
                             Eg.kkMoeglicheEntnahme._zahlungen.Add(Eg.kkZahlungstrom._zahlungen[i].Clone());
                         }
                     }
-                    Eg.kkMoeglicheEntnahme.N();
+                    Eg.kkMoeglicheEntnahme.Sortieren();
                     ks.Clear();
                     A(fgo.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
                     // d is the monthly withdrawal the reached capital supports until fgu, taking
                     // the partner share into account.
-                    double d = Eg.kkMoeglicheEntnahme.J(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, fgo.EingabenRuhestandsplanung.EntnahmeDynamik, fgu, fgo.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner, ks);
+                    double d = Eg.kkMoeglicheEntnahme.BestimmeEntnahme(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, fgo.EingabenRuhestandsplanung.EntnahmeDynamik, fgu, fgo.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner, ks);
                     Eg.FazitFaktorVersorgungsziel.Sichtbar = fgo.EingabenRuhestandsplanung.FaktorVersorgungszielAktiv.SetzeVisibility();
                     // The coverage percentage is d divided by the inflated purchasing power times
                     // 100. Example: 1500 / 3000 * 100 = 50 %.
@@ -823,14 +823,14 @@ namespace Finanzplaner.InvestitionsRechner
                 Eg.kkWunschsparrateDynamik.M();
                 if (fgo.EingabenRuhestandsplanung.FaktorDynamikAktiv)
                 {
-                    Eg.kkWunschsparrateDynamik.J(fgs, fgt.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
+                    Eg.kkWunschsparrateDynamik.AddZahlungen(fgs, fgt.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
                     // The closing entry here is 0, unlike the 0.01 used in the other rate
                     // schedules.
-                    Eg.kkWunschsparrateDynamik.J(fgt, 0, "Ruhestandsbeginn");
-                    Eg.kkWunschsparrateDynamik.N();
+                    Eg.kkWunschsparrateDynamik.AddZahlung(fgt, 0, "Ruhestandsbeginn");
+                    Eg.kkWunschsparrateDynamik.Sortieren();
                     ks.Clear();
                     A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                    double d = Eg.kkWunschsparrateDynamik.J(fgo.EingabenRuhestandsplanung.Wunschsparrate, fgo.EingabenRuhestandsplanung.RenditeSparrate, 1, Eg.ErforderlichesVerrentungskapital, ks);
+                    double d = Eg.kkWunschsparrateDynamik.BestimmeDynamik(fgo.EingabenRuhestandsplanung.Wunschsparrate, fgo.EingabenRuhestandsplanung.RenditeSparrate, 1, Eg.ErforderlichesVerrentungskapital, ks);
                     Eg.FazitFaktorDynamik.Sichtbar = fgo.EingabenRuhestandsplanung.FaktorDynamikAktiv.SetzeVisibility();
                     Eg.FazitFaktorDynamik.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + fgo.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % können Sie das Zielsparkapital mit einer";
                     Eg.FazitFaktorDynamik.Text2 = "Anspardynamik von " + d.ToString("0.00") + " %";
@@ -853,14 +853,14 @@ namespace Finanzplaner.InvestitionsRechner
                 Eg.kkWunschsparrateBenoetigeRendite.M();
                 if (fgo.EingabenRuhestandsplanung.FaktorRenditeAktiv)
                 {
-                    Eg.kkWunschsparrateBenoetigeRendite.J(fgs, fgt.AddMonths(-1), fgo.EingabenRuhestandsplanung.Wunschsparrate, fgo.EingabenRuhestandsplanung.WunschsparrateDynamik, fgo.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, eZahlungsweise.Monat, "Wunschsparrate");
+                    Eg.kkWunschsparrateBenoetigeRendite.AddZahlungen(fgs, fgt.AddMonths(-1), fgo.EingabenRuhestandsplanung.Wunschsparrate, fgo.EingabenRuhestandsplanung.WunschsparrateDynamik, fgo.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, eZahlungsweise.Monat, "Wunschsparrate");
                     // The required capital is booked as an outflow at fgt. d is then the return
                     // that balances the desired-rate payments against it.
-                    Eg.kkWunschsparrateBenoetigeRendite.J(fgt, -Eg.ErforderlichesVerrentungskapital);
-                    Eg.kkWunschsparrateBenoetigeRendite.N();
+                    Eg.kkWunschsparrateBenoetigeRendite.AddZahlung(fgt, -Eg.ErforderlichesVerrentungskapital);
+                    Eg.kkWunschsparrateBenoetigeRendite.Sortieren();
                     ks.Clear();
                     A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                    double d = Eg.kkWunschsparrateBenoetigeRendite.J(ks);
+                    double d = Eg.kkWunschsparrateBenoetigeRendite.BestimmeRendite(ks);
                     Eg.FazitFaktorRendite.Sichtbar = fgo.EingabenRuhestandsplanung.FaktorRenditeAktiv.SetzeVisibility();
                     Eg.FazitFaktorRendite.Text1 = "Damit Sie Ihren Kapitalbedarf ab " + fgt.Month.ToString("00") + "." + fgt.Year.ToString("0000") + " decken können, benötigen Sie in der Ansparphase eine";
                     Eg.FazitFaktorRendite.Text2 = "persönliche Altersvorsorgerendite von " + d.ToString("0.00") + " %.";
@@ -887,18 +887,18 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     //Berechnung ohne Aufschub
                     Eg.kkFrueherBeginn.M();
-                    Eg.kkFrueherBeginn.J(fgs, fgt, Eg.ErforderlicheZielsparrate, Fall.EingabenRuhestandsplanung.GetAnsparDynamik, Fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, eZahlungsweise.Monat, "");
-                    Eg.kkFrueherBeginn.N();
+                    Eg.kkFrueherBeginn.AddZahlungen(fgs, fgt, Eg.ErforderlicheZielsparrate, Fall.EingabenRuhestandsplanung.GetAnsparDynamik, Fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, eZahlungsweise.Monat, "");
+                    Eg.kkFrueherBeginn.Sortieren();
                     ks.Clear();
                     A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                    double v1 = Eg.kkFrueherBeginn.J(fgo.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
+                    double v1 = Eg.kkFrueherBeginn.Berechnen(fgo.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
                     //Berechnung mit Aufschub
                     Eg.kkFrueherBeginn.M();
-                    Eg.kkFrueherBeginn.J(fgs.AddMonths(Fall.EingabenRuhestandsplanung.AufschubinMonaten), fgt, Eg.ErforderlicheZielsparrate, Fall.EingabenRuhestandsplanung.GetAnsparDynamik, Fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, eZahlungsweise.Monat, "");
-                    Eg.kkFrueherBeginn.N();
+                    Eg.kkFrueherBeginn.AddZahlungen(fgs.AddMonths(Fall.EingabenRuhestandsplanung.AufschubinMonaten), fgt, Eg.ErforderlicheZielsparrate, Fall.EingabenRuhestandsplanung.GetAnsparDynamik, Fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, eZahlungsweise.Monat, "");
+                    Eg.kkFrueherBeginn.Sortieren();
                     ks.Clear();
                     A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                    double v2 = Eg.kkFrueherBeginn.J(fgo.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
+                    double v2 = Eg.kkFrueherBeginn.Berechnen(fgo.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
                     vv_Verlust = v1 - v2;
                 }
                 Eg.VerlustDurchAufschub = vv_Verlust;
@@ -922,7 +922,7 @@ namespace Finanzplaner.InvestitionsRechner
                 Eg.kkFrueherBeginnSparrate.M();
                 // This rate schedule starts late by the delay and runs up to fgt.
                 // FrueherBeginnSparrate is the rate needed to still reach the same capital.
-                Eg.kkFrueherBeginnSparrate.J(
+                Eg.kkFrueherBeginnSparrate.AddZahlungen(
                     fgs.AddMonths(fgo.EingabenRuhestandsplanung.AufschubinMonaten),
                     fgt,
                     0.01,
@@ -930,10 +930,10 @@ namespace Finanzplaner.InvestitionsRechner
                     1,
                     eZahlungsweise.Monat,
                     "Rate");
-                Eg.kkFrueherBeginnSparrate.N();
+                Eg.kkFrueherBeginnSparrate.Sortieren();
                 ks.Clear();
                 A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                Eg.FrueherBeginnSparrate = Eg.kkFrueherBeginnSparrate.K(
+                Eg.FrueherBeginnSparrate = Eg.kkFrueherBeginnSparrate.BestimmeRate(
                     fgo.EingabenRuhestandsplanung.RenditeSparrate,
                     fgo.EingabenRuhestandsplanung.GetAnsparDynamik,
                     fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall,
@@ -1115,25 +1115,25 @@ Ist der Bedarf im Ruhestand größer als die erwarteten Einnahmen so baut sich a
                         double ueberschuss = jahresErgebnis.MonatsNettoSaldo[monat] - jahresErgebnis.MonatsNetto_ohne_Vorsorgen[monat];
                         if (ueberschuss > 0)
                         {
-                            konto.J(datum, ueberschuss, "Einnahmen pro Monat");
+                            konto.AddZahlung(datum, ueberschuss, "Einnahmen pro Monat");
                         }
                         if (ausgabenMonate[monat] != 0)
                         {
-                            konto.J(datum, -ausgabenMonate[monat], "Ausgaben");
+                            konto.AddZahlung(datum, -ausgabenMonate[monat], "Ausgaben");
                         }
                     }
                     else
                     {
-                        konto.J(datum, jahresErgebnis.MonatsNettoSaldo[monat] - jahresErgebnis.GewuenschteKauftkraft[monat], "Einnahmen pro Monat");
+                        konto.AddZahlung(datum, jahresErgebnis.MonatsNettoSaldo[monat] - jahresErgebnis.GewuenschteKauftkraft[monat], "Einnahmen pro Monat");
                         double annuitaet = jahresErgebnis.ErgebnisJahr.Annuitaet_Darlehen / 12;
                         if (annuitaet != 0)
                         {
-                            konto.J(datum, -annuitaet, "Annuität Darlehen");
+                            konto.AddZahlung(datum, -annuitaet, "Annuität Darlehen");
                         }
                     }
                 }
             }
-            konto.N();
+            konto.Sortieren();
             return konto;
         }
 

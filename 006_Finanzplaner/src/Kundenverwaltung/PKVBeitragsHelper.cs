@@ -400,7 +400,7 @@ namespace Finanzplaner.Kundenverwaltung
         {
           // Each year's total is spread as 12 monthly outflows, with a negative sign, from January
           // to December.
-          ka.J(new Date(pers.Ergebnisse.PKVBeitraege[k].Jahr, 1, 1), new Date(pers.Ergebnisse.PKVBeitraege[k].Jahr, 12, 1), -pers.Ergebnisse.PKVBeitraege[k].PKV_Summe / 12, 0, 0, eZahlungsweise.Monat, "Beitrag");
+          ka.AddZahlungen(new Date(pers.Ergebnisse.PKVBeitraege[k].Jahr, 1, 1), new Date(pers.Ergebnisse.PKVBeitraege[k].Jahr, 12, 1), -pers.Ergebnisse.PKVBeitraege[k].PKV_Summe / 12, 0, 0, eZahlungsweise.Monat, "Beitrag");
         }
         // The rate passed here must agree with the 4.0 % stated in the text below.
         double nettobarwert = ka.BestimmeAnfangskapital(4, 0, new KapitalkontoEingabenSteuerKostenInt());

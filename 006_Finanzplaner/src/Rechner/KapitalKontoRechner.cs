@@ -46,7 +46,7 @@ namespace Finanzplaner.Rechner
                     einzahlungen += position.ZahlungenGesamt;
                 }
             }
-            konto.N();
+            konto.Sortieren();
             Ergebnis.SummeEinzahlungen = einzahlungen;
             Ergebnis.SummeAuszahlungen = auszahlungen;
             Ergebnis.Effektivzins = 0.0;
@@ -69,18 +69,18 @@ namespace Finanzplaner.Rechner
                 if (einzahlungen == 0.0 || auszahlungen == 0.0)
                 {
                     Ergebnis.Warnung = "Für die Berechnung des Effektivzinses sind Einzahlungen und Auszahlungen erforderlich.";
-                    konto.J(0.0, keine);
+                    konto.Berechnen(0.0, keine);
                 }
                 else
                 {
-                    Ergebnis.Effektivzins = euMethode ? konto.BestimmeRenditeEU3042() : konto.J(keine);
-                    konto.J(Ergebnis.Effektivzins, keine);
+                    Ergebnis.Effektivzins = euMethode ? konto.BestimmeRenditeEU3042() : konto.BestimmeRendite(keine);
+                    konto.Berechnen(Ergebnis.Effektivzins, keine);
                     Ergebnis.HinweisEffektivzins = "Der Effektivzins der Zahlungen beträgt " + Ergebnis.Effektivzins.ToString("0.000") + " % p. a. (" + Ergebnis.MethodeUeberschrift + ").";
                 }
             }
             else
             {
-                Ergebnis.Auszahlung = konto.J(Eingaben.Rendite, keine).Kapital;
+                Ergebnis.Auszahlung = konto.Berechnen(Eingaben.Rendite, keine).Kapital;
                 Ergebnis.HinweisEffektivzins = "Bei einer Rendite von " + Eingaben.Rendite.ToString("0.00") + " % p. a. beträgt das Kapital am Ende " + Ergebnis.Auszahlung.ToString("#,##0.00") + " €.";
             }
             if (Eingaben.Zinsmethode == eZinsmethode.Barwert)

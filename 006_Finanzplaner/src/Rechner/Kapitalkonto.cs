@@ -8,18 +8,18 @@ namespace Finanzplaner.Rechner
     /// A capital account of dated payments. It runs month-exactly: interest accrues on a positive
     /// balance (a negative balance is not charged interest) and is credited at each change of
     /// year and at the end of the payments, together with the running costs and the taxes on the
-    /// interest. Payments are added with J/AddMonthlyData, sorted with N, and the account is run
-    /// with J(rendite, steuerKosten); the figures of the last run stay in the payments.
+    /// interest. Payments are added with AddZahlung/AddMonthlyData, sorted with Sortieren, and the account is run
+    /// with Berechnen(rendite, steuerKosten); the figures of the last run stay in the payments.
     /// </summary>
     public sealed class Kapitalkonto
     {
         /// <summary>
-        /// The payments; kept sorted by date after N.
+        /// The payments; kept sorted by date after Sortieren.
         /// </summary>
         public List<KapitalKontoZahlung> _zahlungen = new List<KapitalKontoZahlung>();
 
         /// <summary>
-        /// Set by N; a caller that adds payments in date order may set it itself.
+        /// Set by Sortieren; a caller that adds payments in date order may set it itself.
         /// </summary>
         public bool _sortiert;
 
@@ -54,12 +54,12 @@ namespace Finanzplaner.Rechner
         /// <summary>
         /// Adds one payment (a zero amount only makes the account run through that month).
         /// </summary>
-        public void J(Date datum, double betrag)
+        public void AddZahlung(Date datum, double betrag)
         {
-            J(datum, betrag, string.Empty);
+            AddZahlung(datum, betrag, string.Empty);
         }
 
-        public void J(Date datum, double betrag, string bemerkung)
+        public void AddZahlung(Date datum, double betrag, string bemerkung)
         {
             _zahlungen.Add(new KapitalKontoZahlung(datum, betrag, bemerkung));
             _sortiert = false;
@@ -69,14 +69,14 @@ namespace Finanzplaner.Rechner
         /// Adds a payment series from von to bis (both included) in the given payment mode. The
         /// amount rises by dynamik percent every intervall years after the first payment.
         /// </summary>
-        public void J(Date von, Date bis, double betrag, double dynamik, int intervall, eZahlungsweise zahlungsweise, string bemerkung)
+        public void AddZahlungen(Date von, Date bis, double betrag, double dynamik, int intervall, eZahlungsweise zahlungsweise, string bemerkung)
         {
             int abstand = MonateJePeriode(zahlungsweise);
             int monat = 0;
             for (Date datum = von.Clone(); datum <= bis; datum = datum.AddMonths(abstand))
             {
                 int erhoehungen = (dynamik != 0.0 && intervall > 0) ? monat / 12 / intervall : 0;
-                J(datum, betrag * Math.Pow(1.0 + dynamik / 100.0, erhoehungen), bemerkung);
+                AddZahlung(datum, betrag * Math.Pow(1.0 + dynamik / 100.0, erhoehungen), bemerkung);
                 monat += abstand;
                 if (abstand == 0)
                 {
@@ -88,7 +88,7 @@ namespace Finanzplaner.Rechner
         /// <summary>
         /// Adds copies of the given payments.
         /// </summary>
-        public void J(List<KapitalKontoZahlung> zahlungen)
+        public void AddZahlungen(List<KapitalKontoZahlung> zahlungen)
         {
             foreach (KapitalKontoZahlung zahlung in zahlungen)
             {
@@ -102,14 +102,14 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public void AddMonthlyData(Date datum, double betrag)
         {
-            J(datum, betrag);
+            AddZahlung(datum, betrag);
         }
 
         /// <summary>
         /// Sorts the payments by date (payments of the same date keep their order) and numbers
         /// them.
         /// </summary>
-        public void N()
+        public void Sortieren()
         {
             var sortiert = new List<KapitalKontoZahlung>(_zahlungen);
             for (int i = 0; i < sortiert.Count; i++)
@@ -127,17 +127,17 @@ namespace Finanzplaner.Rechner
         }
 
         /// <summary>
-        /// Sorts the payments, like N.
+        /// Sorts the payments, like Sortieren.
         /// </summary>
         public void lmh()
         {
-            N();
+            Sortieren();
         }
 
         /// <summary>
         /// Runs the account at the yearly return rendite (percent) with the given taxes and costs.
         /// </summary>
-        public global::A.QGB J(double rendite, KapitalkontoEingabenSteuerKostenInt steuerKosten)
+        public global::A.QGB Berechnen(double rendite, KapitalkontoEingabenSteuerKostenInt steuerKosten)
         {
             return new global::A.QGB { Kapital = Lauf(rendite, steuerKosten, 0.0, true) };
         }
@@ -147,7 +147,7 @@ namespace Finanzplaner.Rechner
         /// year's first payment. A year after the payments gives the final balance, a year before
         /// them 0.
         /// </summary>
-        public double J(int jahr, bool ende)
+        public double Kontostand(int jahr, bool ende)
         {
             Dictionary<int, double> werte = ende ? _jahresende : _jahresanfang;
             double wert;
@@ -174,7 +174,7 @@ namespace Finanzplaner.Rechner
         /// Balance after the last payment of the last run (interest, costs and taxes credited), 0
         /// for an empty account or one not run yet.
         /// </summary>
-        public double J()
+        public double Endkapital()
         {
             return _zahlungen.Count > 0 ? _zahlungen[_zahlungen.Count - 1].Kapital : 0.0;
         }
@@ -197,11 +197,11 @@ namespace Finanzplaner.Rechner
         /// the account reaches zielkapital at the end. The rate rises by dynamik percent every
         /// intervall years after the first rate. The rates found stay in the account.
         /// </summary>
-        public double K(double rendite, double dynamik, int intervall, double zielkapital, KapitalkontoEingabenSteuerKostenInt steuerKosten)
+        public double BestimmeRate(double rendite, double dynamik, int intervall, double zielkapital, KapitalkontoEingabenSteuerKostenInt steuerKosten)
         {
             if (!_sortiert)
             {
-                N();
+                Sortieren();
             }
             var raten = _zahlungen.FindAll(z => z.Bemerkung == "Rate");
             if (raten.Count == 0)
@@ -229,11 +229,11 @@ namespace Finanzplaner.Rechner
         /// One-off payment at the date of the first payment (entered with a placeholder amount)
         /// needed to reach zielkapital at the end. The amount found stays in the account.
         /// </summary>
-        public double K(double rendite, double zielkapital, KapitalkontoEingabenSteuerKostenInt steuerKosten)
+        public double BestimmeEinmalzahlung(double rendite, double zielkapital, KapitalkontoEingabenSteuerKostenInt steuerKosten)
         {
             if (!_sortiert)
             {
-                N();
+                Sortieren();
             }
             if (_zahlungen.Count == 0)
             {
@@ -251,7 +251,7 @@ namespace Finanzplaner.Rechner
         /// balance of 0 (the deposits just pay for the withdrawals). The run at that return stays
         /// in the payments; 0 when no return between -99 % and 1000 % balances the account.
         /// </summary>
-        public double J(KapitalkontoEingabenSteuerKostenInt steuerKosten)
+        public double BestimmeRendite(KapitalkontoEingabenSteuerKostenInt steuerKosten)
         {
             double ergebnis = Nullstelle(x => Lauf(x, steuerKosten, 0.0, false), -99.0, 1000.0);
             Lauf(ergebnis, steuerKosten, 0.0, true);
@@ -263,11 +263,11 @@ namespace Finanzplaner.Rechner
         /// rate and rise every intervall years) that makes the account reach zielkapital at the
         /// end at the return rendite. The rates found stay in the account.
         /// </summary>
-        public double J(double rate, double rendite, int intervall, double zielkapital, KapitalkontoEingabenSteuerKostenInt steuerKosten)
+        public double BestimmeDynamik(double rate, double rendite, int intervall, double zielkapital, KapitalkontoEingabenSteuerKostenInt steuerKosten)
         {
             if (!_sortiert)
             {
-                N();
+                Sortieren();
             }
             var raten = _zahlungen.FindAll(z => z.Bemerkung == "Rate");
             if (raten.Count == 0 || intervall <= 0)
@@ -328,7 +328,7 @@ namespace Finanzplaner.Rechner
         {
             if (!_sortiert)
             {
-                N();
+                Sortieren();
             }
             if (_zahlungen.Count < 2)
             {
@@ -444,7 +444,7 @@ namespace Finanzplaner.Rechner
         {
             if (!_sortiert)
             {
-                N();
+                Sortieren();
             }
             if (schreiben)
             {
@@ -556,8 +556,8 @@ namespace Finanzplaner.Rechner
     
 
         /// <summary>
-        /// Adds a monthly (or other mode) payment series from von to bis (both included), as J
-        /// with dates. The amount rises by dynamik percent every intervall years after the first
+        /// Adds a monthly (or other mode) payment series from von to bis (both included), as AddZahlungen
+        /// with Date values. The amount rises by dynamik percent every intervall years after the first
         /// payment; from dynamikBis on it rises no further, and the first rise comes
         /// dynamikAufschub years later than intervall alone gives.
         /// </summary>
@@ -572,7 +572,7 @@ namespace Finanzplaner.Rechner
         /// that fall into anzahl months, in the given mode. A payout (eZahlungstyp.Auszahlung or
         /// Ausgabe) is booked negative. Rises as AddZahlungen.
         /// </summary>
-        public void J(DateTime von, int anzahl, double betrag, eZahlungsweise zahlungsweise, bool anzahlInMonaten, eZahlungstyp zahlungstyp, double dynamik, int intervall, string bemerkung, DateTime dynamikBis, int dynamikAufschub)
+        public void AddZahlungen(DateTime von, int anzahl, double betrag, eZahlungsweise zahlungsweise, bool anzahlInMonaten, eZahlungstyp zahlungstyp, double dynamik, int intervall, string bemerkung, DateTime dynamikBis, int dynamikAufschub)
         {
             Date beginn = new Date(von);
             Date ende = new Date(DateTime.MaxValue);
@@ -591,11 +591,11 @@ namespace Finanzplaner.Rechner
         /// balance of 0. From bis on (one of two persons' planning has ended) only anteilPartner
         /// percent of it is withdrawn. The withdrawals found stay in the account.
         /// </summary>
-        public double J(double rendite, double dynamik, Date bis, double anteilPartner, KapitalkontoEingabenSteuerKostenInt steuerKosten)
+        public double BestimmeEntnahme(double rendite, double dynamik, Date bis, double anteilPartner, KapitalkontoEingabenSteuerKostenInt steuerKosten)
         {
             if (!_sortiert)
             {
-                N();
+                Sortieren();
             }
             if (_zahlungen.Count == 0)
             {
@@ -609,7 +609,7 @@ namespace Finanzplaner.Rechner
                 entnahmen.Add(new KapitalKontoZahlung(datum, 0.0, "Entnahme"));
             }
             _zahlungen.AddRange(entnahmen);
-            N();
+            Sortieren();
             Func<double, double> lauf = x =>
             {
                 foreach (KapitalKontoZahlung entnahme in entnahmen)
@@ -641,7 +641,7 @@ namespace Finanzplaner.Rechner
                 {
                     aktuell = betrag * Math.Pow(1.0 + dynamik / 100.0, erhoehungen);
                 }
-                J(datum, aktuell, bemerkung);
+                AddZahlung(datum, aktuell, bemerkung);
                 zahl++;
                 monat += abstand;
                 if (abstand == 0)

@@ -111,11 +111,11 @@ namespace Finanzplaner.Rechner
 
             Kapitalkonto konto = new Kapitalkonto();
             foreach (KapitalKontoZahlung z in einzahlungen)
-                konto.J(z.Datum, z.Betrag, z.Bemerkung);
+                konto.AddZahlung(z.Datum, z.Betrag, z.Bemerkung);
             if (steuer != 0)
-                konto.J(leistung.Datum, steuer, "Steuern auf die Leistung");
-            konto.J(leistung.Datum, leistung.Betrag, leistung.Bemerkung);
-            konto.N();
+                konto.AddZahlung(leistung.Datum, steuer, "Steuern auf die Leistung");
+            konto.AddZahlung(leistung.Datum, leistung.Betrag, leistung.Bemerkung);
+            konto.Sortieren();
 
             d.SummeAusgaben = einzahlungen.Sum(z => z.Betrag);
             d.SummeEinnahmen = -leistung.Betrag;
@@ -124,7 +124,7 @@ namespace Finanzplaner.Rechner
             if (d.SummeAusgaben > 0 && d.SummeEinnahmenNetto > 0)
             {
                 d.Rendite = konto.BestimmeRenditeEU3042();
-                konto.J(d.Rendite, new KapitalkontoEingabenSteuerKostenInt());
+                konto.Berechnen(d.Rendite, new KapitalkontoEingabenSteuerKostenInt());
             }
             d._zahlungen = new FpList<KapitalKontoZahlung>(konto._zahlungen);
             return d;

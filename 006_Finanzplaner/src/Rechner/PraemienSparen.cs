@@ -139,7 +139,7 @@ namespace Finanzplaner.Rechner
 			// Effektivzins beruecksichtigt auch die Berechung von Einmalanlagen
 			if (Eingaben.Einmalanlage != 0)
 			{
-				kontoNeu.J(datum, Eingaben.Einmalanlage);
+				kontoNeu.AddZahlung(datum, Eingaben.Einmalanlage);
 			}
 
 			Int32 zahlungsweiseInterval = ZahlungsweiseConverter.ConvertToMonate(Eingaben.Zahlungsweise);
@@ -174,7 +174,7 @@ namespace Finanzplaner.Rechner
 					jahr.SummeSparrate += sparrate;
 					summeEinzahlung += sparrate;
 					kontostand += sparrate;
-					kontoNeu.J(datum, sparrate);
+					kontoNeu.AddZahlung(datum, sparrate);
 				}
 
 				// The rate is a yearly percentage. Example: 1,000 at 2.5% gives 1,000 × 2.5 / 12 ×
@@ -224,7 +224,7 @@ namespace Finanzplaner.Rechner
 					jahr.KapitalAmJahresende = kontostand;
 					// The balance is entered as a negative flow one month after the current
 					// payment date, so the yield treats it as a payout at that point.
-					kontoNeu.J(datum.AddMonths(1), -kontostand);
+					kontoNeu.AddZahlung(datum.AddMonths(1), -kontostand);
 					jahr.Effektivzins = kontoNeu.BestimmeRenditeEU3042();
 					// der letzte Eintrag muss geloescht werden, denn der wird bei er Naechsten Rendire Berechnung hinzu addiert
 					kontoNeu._zahlungen.RemoveAt(kontoNeu._zahlungen.Count - 1);

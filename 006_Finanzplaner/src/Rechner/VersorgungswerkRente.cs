@@ -171,7 +171,7 @@ namespace Finanzplaner.Rechner
             // Effektivzins: Nettoaufwände gegen die Nettorente ab dem Regelrentenbeginn.
             var effektiv = new Kapitalkonto();
             foreach (VersorgungswerkRenteErgebnisJahr z in monate)
-                effektiv.J(new Date(z.Jahr, z.Monat, 1), z.Nettoaufwand - z.NettoRenteAb67);
+                effektiv.AddZahlung(new Date(z.Jahr, z.Monat, 1), z.Nettoaufwand - z.NettoRenteAb67);
             r.Effektivzins = effektiv.BestimmeRenditeEU3042();
 
             Jahre(r);
@@ -249,9 +249,9 @@ namespace Finanzplaner.Rechner
             if (kapital <= 0 || monate <= 0)
                 return 0;
             var konto = new Kapitalkonto();
-            konto.J(new Date(start), kapital);
-            konto.J(new Date(start.AddMonths(monate - 1)), 0.0);
-            return konto.J(rendite, dynamik, new Date(start), 100, new KapitalkontoEingabenSteuerKostenInt());
+            konto.AddZahlung(new Date(start), kapital);
+            konto.AddZahlung(new Date(start.AddMonths(monate - 1)), 0.0);
+            return konto.BestimmeEntnahme(rendite, dynamik, new Date(start), 100, new KapitalkontoEingabenSteuerKostenInt());
         }
 
         /// <summary>
@@ -267,11 +267,11 @@ namespace Finanzplaner.Rechner
             if (von >= bis)
                 return anfang;
             var konto = new Kapitalkonto();
-            konto.J(new Date(zeilen[von].Jahr, zeilen[von].Monat, 1), anfang);
+            konto.AddZahlung(new Date(zeilen[von].Jahr, zeilen[von].Monat, 1), anfang);
             for (int i = von; i < bis; i++)
-                konto.J(new Date(zeilen[i].Jahr, zeilen[i].Monat, 1), zahlung(zeilen[i]));
-            konto.J(new Date(ende), 0.0);
-            konto.J(rendite, new KapitalkontoEingabenSteuerKostenInt());
+                konto.AddZahlung(new Date(zeilen[i].Jahr, zeilen[i].Monat, 1), zahlung(zeilen[i]));
+            konto.AddZahlung(new Date(ende), 0.0);
+            konto.Berechnen(rendite, new KapitalkontoEingabenSteuerKostenInt());
             double summe = anfang;
             for (int i = von; i < bis; i++)
             {
@@ -280,13 +280,13 @@ namespace Finanzplaner.Rechner
                 summe += zahlung(z);
                 if (i == bis - 1 || zeilen[i + 1].Jahr != z.Jahr)
                 {
-                    z.SaldoKapitalkonto = konto.J(z.Jahr, true);
-                    z.ZinsenKapitalKonto = z.SaldoKapitalkonto - konto.J(z.Jahr, false) - summe;
+                    z.SaldoKapitalkonto = konto.Kontostand(z.Jahr, true);
+                    z.ZinsenKapitalKonto = z.SaldoKapitalkonto - konto.Kontostand(z.Jahr, false) - summe;
                     summe = 0;
                 }
                 KapitalkontoMonate.Add(new VersorgungswerkRenteKKMonat { Jahr = z.Jahr, Monat = z.Monat, Zahlung = zahlung(z), Saldo = z.SaldoKapitalkonto });
             }
-            return konto.J();
+            return konto.Endkapital();
         }
 
         /// <summary>Die Jahreszeilen als Summe ihrer Monate, dazu die Summe aller Jahre.</summary>
