@@ -999,24 +999,24 @@ namespace Finanzplaner
       // An instance made by deserialization holds the freshly constructed accounts from the field
       // initializers, and its account contents have to be calculated again. During finalization an
       // account reachable only through this instance may already have been finalized itself.
-      kkZahlungstrom.M();
-      kkDeckungslueckeTotal.M();
-      kkDeckungsluecke.M();
-      kkSparrate.M();
-      kkSparrateOhneDynamik.M();
+      kkZahlungstrom.Leeren();
+      kkDeckungslueckeTotal.Leeren();
+      kkDeckungsluecke.Leeren();
+      kkSparrate.Leeren();
+      kkSparrateOhneDynamik.Leeren();
 
-      kkVorhandeneEinmalanlage.M();
-      kkZielEinmalanlage.M();
-      kkAnsparphase.M();
+      kkVorhandeneEinmalanlage.Leeren();
+      kkZielEinmalanlage.Leeren();
+      kkAnsparphase.Leeren();
 
-      kkWunschsparrateErreichesKapital.M();
-      kkMoeglicheEntnahmeDauer.M();
-      kkWunschsparrateBenoetigeRendite.M();
-      kkWunschsparrateDynamik.M();
-      kkWunschsparrateDauer.M();
+      kkWunschsparrateErreichesKapital.Leeren();
+      kkMoeglicheEntnahmeDauer.Leeren();
+      kkWunschsparrateBenoetigeRendite.Leeren();
+      kkWunschsparrateDynamik.Leeren();
+      kkWunschsparrateDauer.Leeren();
 
-      kkFrueherBeginn.M();
-      kkFrueherBeginnSparrate.M();
+      kkFrueherBeginn.Leeren();
+      kkFrueherBeginnSparrate.Leeren();
     }
 
     #endregion

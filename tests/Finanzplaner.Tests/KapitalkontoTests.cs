@@ -33,7 +33,7 @@ namespace Finanzplaner.Tests
 
             // Abgeltungsteuer of 25 % on the whole interest above an allowance of 20 per year.
             var steuer = new KapitalkontoEingabenSteuerKostenInt { Steuerart = eSteuerart.Abgeltungssteuer, Steuersatz = 25.0, Sparerpauschbetrag = 20.0 };
-            kk.M();
+            kk.Leeren();
             kk.AddZahlung(new Date(2021, 1, 1), 1000.0);
             kk.AddZahlung(new Date(2022, 1, 1), 0.0);
             kk.Sortieren();
@@ -79,7 +79,7 @@ namespace Finanzplaner.Tests
             Assert.Equal(0.0, kk._zahlungen[kk._zahlungen.Count - 1].Kapital, 6);
 
             // From July only half of it: 6 x + 6 x / 2 = 12000.
-            kk.M();
+            kk.Leeren();
             kk.AddZahlung(new Date(2030, 1, 1), 12000.0, "Kapital");
             kk.AddZahlung(new Date(2030, 12, 1), 0.0, "Ende");
             kk.Sortieren();
@@ -95,17 +95,17 @@ namespace Finanzplaner.Tests
             Assert.Equal(24, kk._zahlungen.Count);
             Assert.Equal(110.0, kk._zahlungen[12].Betrag, 9);
             // A rise stops at dynamikBis.
-            kk.M();
+            kk.Leeren();
             kk.AddZahlungen(new DateTime(2030, 1, 1), new DateTime(2031, 12, 1), 100.0, 10.0, 1, eZahlungsweise.Monat, "Beitrag", new DateTime(2030, 12, 1), 0);
             Assert.Equal(100.0, kk._zahlungen[23].Betrag, 9);
 
             // Payments within 14 months, quarterly; a payout is booked negative.
-            kk.M();
+            kk.Leeren();
             kk.AddZahlungen(new DateTime(2030, 1, 1), 14, 50.0, eZahlungsweise.Quartal, true, eZahlungstyp.Auszahlung, 0.0, 0, "", DateTime.MaxValue, 0);
             Assert.Equal(5, kk._zahlungen.Count);
             Assert.Equal(-50.0, kk._zahlungen[4].Betrag, 9);
             // Counted as payments instead.
-            kk.M();
+            kk.Leeren();
             kk.AddZahlungen(new DateTime(2030, 1, 1), 14, 50.0, eZahlungsweise.Quartal, false, eZahlungstyp.Einzahlung, 0.0, 0, "", DateTime.MaxValue, 0);
             Assert.Equal(14, kk._zahlungen.Count);
             Assert.True(kk._zahlungen[13].Datum == new Date(2033, 4, 1));

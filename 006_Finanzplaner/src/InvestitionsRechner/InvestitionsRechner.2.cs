@@ -83,7 +83,7 @@ namespace Finanzplaner.InvestitionsRechner
             }
             stopWatch.Start("Sortieren");
             // Called only after every flow has been added and before the yield is determined.
-            kapitalkonto.lmh();
+            kapitalkonto.Sortieren();
             stopWatch.Start("Rendite BErechnen");
             effektivzins = kapitalkonto.BestimmeRenditeEU3042();
             stopWatch.Start("Ergebnisse ausgeben");
@@ -273,7 +273,7 @@ namespace Finanzplaner.InvestitionsRechner
             // The after-optimisation result mirrors this visibility.
             Ergebnis.ErgebnisRuhestandsplanungNachOptimierung.ZeigeLoesungenAktivieren = Ergebnis.ErgebnisRuhestandsplanung.ZeigeLoesungenAktivieren;
             stopWatch.Start("Sort");
-            kapitalkonto.lmh();
+            kapitalkonto.Sortieren();
             this.Ergebnis.VorschlagEffektivzins = kapitalkonto.BestimmeRenditeEU3042();
             // Net payout per unit of net cost. For example, 120000 / 80000 = 1.5. Zero cost gives
             // 0 instead of a division by zero.

@@ -239,7 +239,7 @@ namespace Finanzplaner.InvestitionsRechner
             A(fgo.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
             Eg.kkZahlungstrom.Berechnen(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
             mstw.Start("vorhandene Einmalanlage");
-            Eg.kkVorhandeneEinmalanlage.M();
+            Eg.kkVorhandeneEinmalanlage.Leeren();
             // The existing lump sum is booked at fgs. The zero entries then fill every month up to
             // fgt, so interest runs month by month until retirement start.
             Eg.kkVorhandeneEinmalanlage.AddZahlung(this.fgs, fgo.EingabenRuhestandsplanung.GetEinmalanlage);  //Anfangszahlung
@@ -255,7 +255,7 @@ namespace Finanzplaner.InvestitionsRechner
             A(fgo.EingabenRuhestandsplanung.SteuernEinmalanlage, ks);
             Eg.Einmalanlage_zum_Ruhestandsbeginn = Eg.kkVorhandeneEinmalanlage.Berechnen(fgo.EingabenRuhestandsplanung.RenditeEinmalanlage, ks).Kapital;
             mstw.Start("Kapitalkonto in der Ansparphase");
-            Eg.kkAnsparphase.M();
+            Eg.kkAnsparphase.Leeren();
             {
                 Finanzplaner.Allgemein.Date datum = this.fgs;
                 for (; datum < fgt; datum = datum.AddMonths(1))
@@ -306,7 +306,7 @@ namespace Finanzplaner.InvestitionsRechner
                 Eg.Nettoeinkuenfte_zum_Rentenbeginn = 0;
             }
             mstw.Start("Deckungslücke Ruhestand");
-            Eg.kkDeckungslueckeTotal.M();
+            Eg.kkDeckungslueckeTotal.Leeren();
             
             for (int i = 0; i < Eg.kkZahlungstrom._zahlungen.Count; i++)
             {
@@ -357,7 +357,7 @@ namespace Finanzplaner.InvestitionsRechner
             // VerrentungskapitalGesamt is the capital needed at fgt for the total gap alone,
             // without crediting any income after retirement start.
             Eg.VerrentungskapitalGesamt = Eg.kkDeckungslueckeTotal.BestimmeAnfangskapital(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, eps, ks);
-            Eg.kkDeckungsluecke.M();
+            Eg.kkDeckungsluecke.Leeren();
             double dbl3 = 0;
             // This fetches the capital-account value of the month before fgt. For January it is
             // December (index 11) of the previous year. The checks use > 0, so when that month
@@ -405,7 +405,7 @@ namespace Finanzplaner.InvestitionsRechner
             // ErforderlichesVerrentungskapital was computed after the lump sum was deducted.
             Eg.AnzusparendesVerrentungskapital = Eg.ErforderlichesVerrentungskapital + Eg.Einmalanlage_zum_Ruhestandsbeginn;
             mstw.Start("Sparrate bestimmen");
-            Eg.kkSparrate.M();
+            Eg.kkSparrate.Leeren();
             // The rate schedule runs monthly from fgs up to the month before fgt, with a nominal
             // amount of 0.01. A closing entry sits at fgt. ErforderlicheZielsparrate takes the
             // value K returns for the target capital.
@@ -415,7 +415,7 @@ namespace Finanzplaner.InvestitionsRechner
             ks.Clear();
             A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
             Eg.ErforderlicheZielsparrate = Eg.kkSparrate.BestimmeRate(fgo.EingabenRuhestandsplanung.RenditeSparrate, fgo.EingabenRuhestandsplanung.GetAnsparDynamik, fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall, Eg.ErforderlichesVerrentungskapital, ks);
-            Eg.kkSparrateOhneDynamik.M();
+            Eg.kkSparrateOhneDynamik.Leeren();
             // The rate without increases is computed only when both the increase and its interval
             // are non-zero. Otherwise it is 0, and the explanation text further down omits it.
             if ((fgo.EingabenRuhestandsplanung.GetAnsparDynamik != 0) && (fgo.EingabenRuhestandsplanung.AnsparDynamikIntervall != 0))
@@ -516,7 +516,7 @@ namespace Finanzplaner.InvestitionsRechner
                     jahr++;
                 }
                 mstw.Start("Zeileinmalanlage");
-                Eg.kkZielEinmalanlage.M();
+                Eg.kkZielEinmalanlage.Leeren();
                 // The target lump sum is booked on the first of the forecast month with a nominal
                 // amount of 0.01. Zero entries up to fgt let it earn interest until retirement.
                 Eg.kkZielEinmalanlage.AddZahlung(new Finanzplaner.Allgemein.Date(fgo.Prognosedatum.Year, fgo.Prognosedatum.Month, 1), 0.01);
@@ -539,7 +539,7 @@ namespace Finanzplaner.InvestitionsRechner
                 }
                 Eg.kkZielEinmalanlage.Endkapital();
                 mstw.Start("Wunschsparrate");
-                Eg.kkWunschsparrateErreichesKapital.M();
+                Eg.kkWunschsparrateErreichesKapital.Leeren();
                 Eg.kkWunschsparrateErreichesKapital.AddZahlungen(fgs, fgt.AddMonths(-1), fgo.EingabenRuhestandsplanung.Wunschsparrate, fgo.EingabenRuhestandsplanung.WunschsparrateDynamik, fgo.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, eZahlungsweise.Monat, "Wunschsparrate");
                 Eg.kkWunschsparrateErreichesKapital.AddZahlung(fgt, 0.01, "Ruhestandsbeginn");
                 Eg.kkWunschsparrateErreichesKapital.Sortieren();
@@ -549,7 +549,7 @@ namespace Finanzplaner.InvestitionsRechner
                 // ErstesJahr/January marks "no depletion month found". The check after the search
                 // replaces it with fgv.
                 Finanzplaner.Allgemein.Date entnahmeEnde = new Finanzplaner.Allgemein.Date(Ergebnis.ErstesJahr, 1);
-                Eg.kkMoeglicheEntnahmeDauer.M();
+                Eg.kkMoeglicheEntnahmeDauer.Leeren();
                 // This works out how long the capital reached with the desired rate lasts. Any
                 // liquid balance from the month before fgt and the reached capital are booked at
                 // fgt, followed by all flows from fgt on.
@@ -699,7 +699,7 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     Eg.FazitFaktorRente.Reset();
                 }
-                Eg.kkWunschsparrateDauer.M();
+                Eg.kkWunschsparrateDauer.Leeren();
                 if (fgo.EingabenRuhestandsplanung.FaktorZeitAktiv)
                 {
                     // With no capital need, nothing needs to be saved, so the duration calculation
@@ -785,7 +785,7 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     Eg.FazitFaktorZeit.Reset();
                 }
-                Eg.kkMoeglicheEntnahme.M();
+                Eg.kkMoeglicheEntnahme.Leeren();
                 if (fgo.EingabenRuhestandsplanung.FaktorVersorgungszielAktiv)
                 {
                     if (Eg.Nettoeinkuenfte_vor_Rentenbeginn != 0)
@@ -820,7 +820,7 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     Eg.FazitFaktorVersorgungsziel.Reset();
                 }
-                Eg.kkWunschsparrateDynamik.M();
+                Eg.kkWunschsparrateDynamik.Leeren();
                 if (fgo.EingabenRuhestandsplanung.FaktorDynamikAktiv)
                 {
                     Eg.kkWunschsparrateDynamik.AddZahlungen(fgs, fgt.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
@@ -850,7 +850,7 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     Eg.FazitFaktorDynamik.Reset();
                 }
-                Eg.kkWunschsparrateBenoetigeRendite.M();
+                Eg.kkWunschsparrateBenoetigeRendite.Leeren();
                 if (fgo.EingabenRuhestandsplanung.FaktorRenditeAktiv)
                 {
                     Eg.kkWunschsparrateBenoetigeRendite.AddZahlungen(fgs, fgt.AddMonths(-1), fgo.EingabenRuhestandsplanung.Wunschsparrate, fgo.EingabenRuhestandsplanung.WunschsparrateDynamik, fgo.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, eZahlungsweise.Monat, "Wunschsparrate");
@@ -886,14 +886,14 @@ namespace Finanzplaner.InvestitionsRechner
                 if ((Fall.EingabenRuhestandsplanung.AufschubinMonaten > 0))
                 {
                     //Berechnung ohne Aufschub
-                    Eg.kkFrueherBeginn.M();
+                    Eg.kkFrueherBeginn.Leeren();
                     Eg.kkFrueherBeginn.AddZahlungen(fgs, fgt, Eg.ErforderlicheZielsparrate, Fall.EingabenRuhestandsplanung.GetAnsparDynamik, Fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, eZahlungsweise.Monat, "");
                     Eg.kkFrueherBeginn.Sortieren();
                     ks.Clear();
                     A(fgo.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
                     double v1 = Eg.kkFrueherBeginn.Berechnen(fgo.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
                     //Berechnung mit Aufschub
-                    Eg.kkFrueherBeginn.M();
+                    Eg.kkFrueherBeginn.Leeren();
                     Eg.kkFrueherBeginn.AddZahlungen(fgs.AddMonths(Fall.EingabenRuhestandsplanung.AufschubinMonaten), fgt, Eg.ErforderlicheZielsparrate, Fall.EingabenRuhestandsplanung.GetAnsparDynamik, Fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, eZahlungsweise.Monat, "");
                     Eg.kkFrueherBeginn.Sortieren();
                     ks.Clear();
@@ -919,7 +919,7 @@ namespace Finanzplaner.InvestitionsRechner
                 // number with "Monate".
                 Eg.FazitFrueherBeginn3 = "Das bedeutet, der Aufschub um " + (Einmonat ? "nur einen" : Monate.ToString()) +
                     (Einmonat ? " Monat" : " Monate") + " kostet Sie täglich " + Extensions.toEuroString(VerlustProTag, eStringFormatZero.value, false) + ".";
-                Eg.kkFrueherBeginnSparrate.M();
+                Eg.kkFrueherBeginnSparrate.Leeren();
                 // This rate schedule starts late by the delay and runs up to fgt.
                 // FrueherBeginnSparrate is the rate needed to still reach the same capital.
                 Eg.kkFrueherBeginnSparrate.AddZahlungen(

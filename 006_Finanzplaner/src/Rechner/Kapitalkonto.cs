@@ -34,21 +34,13 @@ namespace Finanzplaner.Rechner
         /// <summary>
         /// Empties the account.
         /// </summary>
-        public void M()
+        public void Leeren()
         {
             _zahlungen.Clear();
             _sortiert = false;
             SummeEinzahlungen = 0.0;
             _jahresanfang.Clear();
             _jahresende.Clear();
-        }
-
-        /// <summary>
-        /// Empties the account.
-        /// </summary>
-        public void Leeren()
-        {
-            M();
         }
 
         /// <summary>
@@ -124,14 +116,6 @@ namespace Finanzplaner.Rechner
                 _zahlungen[i].Nummer = i + 1;
             }
             _sortiert = true;
-        }
-
-        /// <summary>
-        /// Sorts the payments, like Sortieren.
-        /// </summary>
-        public void lmh()
-        {
-            Sortieren();
         }
 
         /// <summary>
