@@ -89,11 +89,10 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public EinkommensentwicklungEingaben DeepCopy()
         {
-            EinkommensentwicklungEingaben a = new EinkommensentwicklungEingaben
+            return new EinkommensentwicklungEingaben
             {
                 DarstellungGrafik = _DarstellungGrafik
             };
-            return a;
         }
     }
 

@@ -103,7 +103,7 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public ErbschaftsrechnerErgebnisse DeepCopy()
         {
-            ErbschaftsrechnerErgebnisse  instance = new ErbschaftsrechnerErgebnisse()
+            return new ErbschaftsrechnerErgebnisse()
             {
                 BeschriftungBerechnung = BeschriftungBerechnung,
                 BeschriftungErbschaftsteuer = BeschriftungErbschaftsteuer,
@@ -111,7 +111,6 @@ namespace Finanzplaner.Rechner
                 Freibetrag = Freibetrag,
                 Versorgungsfreibetrag = Versorgungsfreibetrag,
             };
-            return instance;
         }
 
         public eVisibility ZeigeGueterstand

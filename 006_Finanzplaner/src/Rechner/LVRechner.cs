@@ -360,7 +360,7 @@ namespace Finanzplaner.Rechner
 		/// </summary>
 		public InflationsrechnerEingabe Daten2Inflationsrechner()
 		{
-			InflationsrechnerEingabe result = new InflationsrechnerEingabe
+			return new InflationsrechnerEingabe
 			{
 				KaufkrafterhaltGewuenschteKaufkraft = Ergebnis.NettoAuszahlung,
 				KaufkraftverlustStartkapital = Ergebnis.NettoAuszahlung,
@@ -370,7 +370,6 @@ namespace Finanzplaner.Rechner
 				KaufkrafterhaltJahre = new Alter(Ergebnis.Laufzeit.DeepCopy()),
 				KaufkraftverlustZusaetzlicheJahre = new Alter(0)
 			};
-			return result;
 		}
 
 		/// <summary>

@@ -161,8 +161,7 @@ namespace Finanzplaner.Rechner
 			string f_ = ((1 - d) * b + d * b).ToString("X2");
 			string f__ = ((1 - d) * c + d * c).ToString("X2");
 
-			string _ergebnis = "#" + f + f_ + f__;
-			return _ergebnis;
+			return "#" + f + f_ + f__;
 		}
 
 		private double _Restschuld;

@@ -173,8 +173,7 @@ namespace Finanzplaner.Rechner.Unzugeordnet.Nachhaltigkeitspraeferenzen
 							_Antwort2IsAktiv = false;
 						}
 
-						bool result = Antwort1IsAktiv() && (_Antwort1IsAktiv || _Antwort2IsAktiv? true : false);
-						return result;
+						return Antwort1IsAktiv() && (_Antwort1IsAktiv || _Antwort2IsAktiv? true : false);
 					}
 
 				// Same rule as for Frage6, but only Antworten2 holds the topics. "Ja" with no
@@ -183,8 +182,7 @@ namespace Finanzplaner.Rechner.Unzugeordnet.Nachhaltigkeitspraeferenzen
 					{
 						bool _Antwort1IsAktiv = Antworten1.Antworten[0].Aktiv;
 						bool _Antwort2IsAktiv = Antworten1.Antworten[1].Aktiv == true && Antworten2 != null && Antworten2.Antworten.Any(A => A.Aktiv) ? true : false;
-						bool result = Antwort1IsAktiv() && (_Antwort1IsAktiv || _Antwort2IsAktiv ? true : false);
-						return result;
+						return Antwort1IsAktiv() && (_Antwort1IsAktiv || _Antwort2IsAktiv ? true : false);
 					}
 
 				// Finish needs no input and always counts as answered. Any type not listed here
@@ -237,7 +235,7 @@ namespace Finanzplaner.Rechner.Unzugeordnet.Nachhaltigkeitspraeferenzen
 		/// </summary>
 		public NachhaltigkeitspraeferenzenFrage DeepCopy()
 		{
-			var result = new NachhaltigkeitspraeferenzenFrage
+			return new NachhaltigkeitspraeferenzenFrage
 			{
 				Fragetext = this.Fragetext,
 				Fragetyp = this.Fragetyp,
@@ -246,7 +244,6 @@ namespace Finanzplaner.Rechner.Unzugeordnet.Nachhaltigkeitspraeferenzen
 				Antworten2 = this.Antworten2 != null ? this.Antworten2.DeepCopy() : null,
 				Antworten3 = this.Antworten3 != null ? this.Antworten3.DeepCopy() : null
 			};
-			return result;
 		}
 
 		/// <summary>
@@ -644,12 +641,11 @@ namespace Finanzplaner.Rechner.Unzugeordnet.Nachhaltigkeitspraeferenzen
 
 		public NachhaltigkeitspraeferenzenFrageAnwort DeepCopy()
 		{
-			var result = new NachhaltigkeitspraeferenzenFrageAnwort
+			return new NachhaltigkeitspraeferenzenFrageAnwort
 			{
 				Aktiv = this.Aktiv,
 				Text = this.Text
 			};
-			return result;
 		}
 	}
 
