@@ -17,16 +17,16 @@ public sealed partial class FinanzAnalyseNorm
 	{
 		// Wenn in den Verträgen der Versicherten Personen geeignete Verträge angehakt sind, dann sind diese Verträge beachtet worden.
 		// Das ist auszugeben.
-		foreach (SonstigeVersicherung sTeVetrag in fall.SonstigeVersicherungen.Liste)
+		foreach (SonstigeVersicherung vertrag in fall.SonstigeVersicherungen.Liste)
 		{
 			// Only active contracts marked as existing are taken over. Planned or inactive
 			// contracts leave the inputs unchanged.
-			if (sTeVetrag.Aktiv && sTeVetrag.Aktion != eVersicherungAktion.neuabschluss)
+			if (vertrag.Aktiv && vertrag.Aktion != eVersicherungAktion.neuabschluss)
 			{
 				// A professional liability contract counts as private liability only if it
 				// includes private liability cover.
-				if (sTeVetrag.Versicherungssparte == eVersicherungssparte.PrivatHaftpflicht
-					|| (sTeVetrag.Versicherungssparte == eVersicherungssparte.BerufHP && sTeVetrag.Leistungen.Haftpflicht.PrivatHP))
+				if (vertrag.Versicherungssparte == eVersicherungssparte.PrivatHaftpflicht
+					|| (vertrag.Versicherungssparte == eVersicherungssparte.BerufHP && vertrag.Leistungen.Haftpflicht.PrivatHP))
 				{
 					// Flags are only ever raised to Ja here, never lowered. An existing Nein or
 					// Unbekannt is overwritten by a matching contract, but no absence of contracts
@@ -37,7 +37,7 @@ public sealed partial class FinanzAnalyseNorm
 					}
 				}
 
-				if (sTeVetrag.Versicherungssparte == eVersicherungssparte.Rechtsschutzversicherung)
+				if (vertrag.Versicherungssparte == eVersicherungssparte.Rechtsschutzversicherung)
 				{
 					if (fall.FinanzanalyseNormEingaben.RechtsschutzversicherungVorhanden != eJaNeinUnbekannt.Ja)
 					{
@@ -45,21 +45,21 @@ public sealed partial class FinanzAnalyseNorm
 					}
 				}
 
-				if (sTeVetrag.Versicherungssparte == eVersicherungssparte.KrankenversicherungPrivat
-					|| sTeVetrag.Versicherungssparte == eVersicherungssparte.Krankenzusatzversicherung)
+				if (vertrag.Versicherungssparte == eVersicherungssparte.KrankenversicherungPrivat
+					|| vertrag.Versicherungssparte == eVersicherungssparte.Krankenzusatzversicherung)
 				{
-					if (sTeVetrag.Leistungen.VersichertePersonen.Kunde)
+					if (vertrag.Leistungen.VersichertePersonen.Kunde)
 					{
-						fall.Kunde.KVLeistungen.SetztzeLeistungenAusvertrag(sTeVetrag.Leistungen.KV);
+						fall.Kunde.KVLeistungen.SetztzeLeistungenAusvertrag(vertrag.Leistungen.KV);
 					}
 
 					// Partner flags on a contract are ignored unless the marital status counts two
 					// persons. The client is always considered.
 					if (FamilienstandConverter.is2Personen(fall.Familienstand))
 					{
-						if (sTeVetrag.Leistungen.VersichertePersonen.Partner)
+						if (vertrag.Leistungen.VersichertePersonen.Partner)
 						{
-							fall.Partner.KVLeistungen.SetztzeLeistungenAusvertrag(sTeVetrag.Leistungen.KV);
+							fall.Partner.KVLeistungen.SetztzeLeistungenAusvertrag(vertrag.Leistungen.KV);
 						}
 					}
 
@@ -67,23 +67,23 @@ public sealed partial class FinanzAnalyseNorm
 					// one contract can cover several children.
 					foreach (Kind sTeKind in fall.Kinder.Liste)
 					{
-						if (sTeVetrag.Leistungen.VersichertePersonen.IsVersichert(sTeKind))
+						if (vertrag.Leistungen.VersichertePersonen.IsVersichert(sTeKind))
 						{
-							sTeKind.KVLeistungen.SetztzeLeistungenAusvertrag(sTeVetrag.Leistungen.KV);
+							sTeKind.KVLeistungen.SetztzeLeistungenAusvertrag(vertrag.Leistungen.KV);
 						}
 					}
 				}
 
-				if (sTeVetrag.Versicherungssparte == eVersicherungssparte.Auslandsreise)
+				if (vertrag.Versicherungssparte == eVersicherungssparte.Auslandsreise)
 				{
-					if (sTeVetrag.Leistungen.VersichertePersonen.Kunde)
+					if (vertrag.Leistungen.VersichertePersonen.Kunde)
 					{
 						fall.Kunde.KVLeistungen.AuslandskrankenversicherungVorhanden = eJaNeinUnbekannt.Ja;
 					}
 
 					if (FamilienstandConverter.is2Personen(fall.Familienstand))
 					{
-						if (sTeVetrag.Leistungen.VersichertePersonen.Partner)
+						if (vertrag.Leistungen.VersichertePersonen.Partner)
 						{
 							fall.Partner.KVLeistungen.AuslandskrankenversicherungVorhanden = eJaNeinUnbekannt.Ja;
 						}
@@ -91,7 +91,7 @@ public sealed partial class FinanzAnalyseNorm
 
 					foreach (Kind sTeKind in fall.Kinder.Liste)
 					{
-						if (sTeVetrag.Leistungen.VersichertePersonen.IsVersichert(sTeKind))
+						if (vertrag.Leistungen.VersichertePersonen.IsVersichert(sTeKind))
 						{
 							sTeKind.KVLeistungen.AuslandskrankenversicherungVorhanden = eJaNeinUnbekannt.Ja;
 						}
@@ -229,20 +229,20 @@ public sealed partial class FinanzAnalyseNorm
 		fall.FinanzanalyseNormEingaben.Partner.CheckDispoEingaben();
 
 		// bei privatem Wohngebäude bzw. Hausrat ist nur ein Haken
-		foreach (SonstigeVersicherung sTeVetrag in fall.SonstigeVersicherungen.Liste)
+		foreach (SonstigeVersicherung vertrag in fall.SonstigeVersicherungen.Liste)
 		{
-			if (sTeVetrag.Aktiv)
+			if (vertrag.Aktiv)
 			{
-				if (sTeVetrag.Versicherungssparte == eVersicherungssparte.Hausrat
-					|| sTeVetrag.Versicherungssparte == eVersicherungssparte.Wohngebaeudeversicherung)
+				if (vertrag.Versicherungssparte == eVersicherungssparte.Hausrat
+					|| vertrag.Versicherungssparte == eVersicherungssparte.Wohngebaeudeversicherung)
 				{
 					// The single insured object is checked only if it is the only one and nothing
 					// is insured yet. With several objects, or with an existing selection, nothing
 					// is changed.
-					if (sTeVetrag.Leistungen.VersichertesRisiko.Objekte.Count == 1
-						&& sTeVetrag.Leistungen.VersichertesRisiko.IsNichtsVersichert())
+					if (vertrag.Leistungen.VersichertesRisiko.Objekte.Count == 1
+						&& vertrag.Leistungen.VersichertesRisiko.IsNichtsVersichert())
 					{
-						sTeVetrag.Leistungen.VersichertesRisiko.Objekte[0].Aktiv = true;
+						vertrag.Leistungen.VersichertesRisiko.Objekte[0].Aktiv = true;
 					}
 				}
 			}
@@ -256,10 +256,10 @@ public sealed partial class FinanzAnalyseNorm
 	/// </summary>
 	private void SetzeThemenVisibilities()
 	{
-		FinanzanalyseNormThemencluster sFNTC = fall.FinanzanalyseNormEingaben.Themencluster;
+		FinanzanalyseNormThemencluster themencluster = fall.FinanzanalyseNormEingaben.Themencluster;
 
 		// AlleThemen overrides every single topic flag, so the chosen topics are ignored here.
-		if (sFNTC.AlleThemen)
+		if (themencluster.AlleThemen)
 		{
 			// Visibilities so setzen, dass alles komplett angezeigt wird.
 			Ergebnisse.ZeigeBerufsangaben = eVisibility.Visible;
@@ -292,25 +292,25 @@ public sealed partial class FinanzAnalyseNorm
 		else
 		{
 			// Themen festsetzen, die bei allgemeinem Haftungsrisiko kommen.
-			Ergebnisse.ZeigeBerufsangaben = Sichtbarkeit(sFNTC.Haftung);
+			Ergebnisse.ZeigeBerufsangaben = Sichtbarkeit(themencluster.Haftung);
 
 			// Themen festsetzen, die bei irgendwie Wohnen kommen.
-			Ergebnisse.ZeigeTabWohnen = Sichtbarkeit(sFNTC.Haftung || sFNTC.Wohnen || sFNTC.Sparen || sFNTC.Altersvorsorge);
+			Ergebnisse.ZeigeTabWohnen = Sichtbarkeit(themencluster.Haftung || themencluster.Wohnen || themencluster.Sparen || themencluster.Altersvorsorge);
 
 			// Themen festsetzen, die bei Arbeitskraftabsicherung/ Krankheit kommen.
-			Ergebnisse.ZeigeTabKV = Sichtbarkeit(sFNTC.Krankheit || sFNTC.Mobilitaet || sFNTC.Arbeitskraft);
+			Ergebnisse.ZeigeTabKV = Sichtbarkeit(themencluster.Krankheit || themencluster.Mobilitaet || themencluster.Arbeitskraft);
 			// Each section below depends only on the topic flags. The tabs that combine several
 			// sections are derived after them.
-			Ergebnisse.ZeigePrivateHaftpflicht = Sichtbarkeit(sFNTC.Haftung);
-			Ergebnisse.ZeigeKFZ = Sichtbarkeit(sFNTC.Haftung || sFNTC.Mobilitaet);
-			Ergebnisse.ZeigeWasserfahrzeuge = Sichtbarkeit(sFNTC.Haftung || sFNTC.Mobilitaet);
-			Ergebnisse.ZeigeLuftfahrzeuge = Sichtbarkeit(sFNTC.Haftung || sFNTC.Mobilitaet);
-			Ergebnisse.ZeigeSonstigeFahrzeuge = Sichtbarkeit(sFNTC.Mobilitaet);
-			Ergebnisse.ZeigeTiere = Sichtbarkeit(sFNTC.Haftung);
-			Ergebnisse.ZeigeJagdausuebung = Sichtbarkeit(sFNTC.Haftung);
-			Ergebnisse.ZeigeBesondereTaetigkeiten = Sichtbarkeit(sFNTC.Haftung);
-			Ergebnisse.ZeigeAuslandsaufenthalt = Sichtbarkeit(sFNTC.Krankheit || sFNTC.Mobilitaet);
-			Ergebnisse.ZeigeRechtsschutzversicherung = Sichtbarkeit(sFNTC.Haftung);
+			Ergebnisse.ZeigePrivateHaftpflicht = Sichtbarkeit(themencluster.Haftung);
+			Ergebnisse.ZeigeKFZ = Sichtbarkeit(themencluster.Haftung || themencluster.Mobilitaet);
+			Ergebnisse.ZeigeWasserfahrzeuge = Sichtbarkeit(themencluster.Haftung || themencluster.Mobilitaet);
+			Ergebnisse.ZeigeLuftfahrzeuge = Sichtbarkeit(themencluster.Haftung || themencluster.Mobilitaet);
+			Ergebnisse.ZeigeSonstigeFahrzeuge = Sichtbarkeit(themencluster.Mobilitaet);
+			Ergebnisse.ZeigeTiere = Sichtbarkeit(themencluster.Haftung);
+			Ergebnisse.ZeigeJagdausuebung = Sichtbarkeit(themencluster.Haftung);
+			Ergebnisse.ZeigeBesondereTaetigkeiten = Sichtbarkeit(themencluster.Haftung);
+			Ergebnisse.ZeigeAuslandsaufenthalt = Sichtbarkeit(themencluster.Krankheit || themencluster.Mobilitaet);
+			Ergebnisse.ZeigeRechtsschutzversicherung = Sichtbarkeit(themencluster.Haftung);
 
 			// The liability tab follows its sections, so those sections must be set above this
 			// check. It also shows whenever Haftung or Mobilitaet is chosen, even if every section
@@ -325,7 +325,7 @@ public sealed partial class FinanzAnalyseNorm
 				|| Ergebnisse.ZeigeBesondereTaetigkeiten == eVisibility.Visible
 				|| Ergebnisse.ZeigeAuslandsaufenthalt == eVisibility.Visible
 				|| Ergebnisse.ZeigeRechtsschutzversicherung == eVisibility.Visible
-				|| sFNTC.Haftung || sFNTC.Mobilitaet)
+				|| themencluster.Haftung || themencluster.Mobilitaet)
 			{
 				Ergebnisse.ZeigeTabHaftung = eVisibility.Visible;
 			}
@@ -334,12 +334,12 @@ public sealed partial class FinanzAnalyseNorm
 				Ergebnisse.ZeigeTabHaftung = eVisibility.Collapsed;
 			}
 
-			Ergebnisse.ZeigeTabSparziele = Sichtbarkeit(sFNTC.Sparen || sFNTC.Mobilitaet || sFNTC.Wohnen);
+			Ergebnisse.ZeigeTabSparziele = Sichtbarkeit(themencluster.Sparen || themencluster.Mobilitaet || themencluster.Wohnen);
 
-			Ergebnisse.ZeigeTabAltersvorsorgen = Sichtbarkeit(sFNTC.Altersvorsorge || sFNTC.Sparen || sFNTC.Arbeitskraft || sFNTC.Familie || sFNTC.Liquiditaet);
+			Ergebnisse.ZeigeTabAltersvorsorgen = Sichtbarkeit(themencluster.Altersvorsorge || themencluster.Sparen || themencluster.Arbeitskraft || themencluster.Familie || themencluster.Liquiditaet);
 
-			Ergebnisse.ZeigePersonenversicherungen = Sichtbarkeit(sFNTC.Krankheit || sFNTC.Arbeitskraft || sFNTC.Familie);
-			Ergebnisse.ZeigeSachversicherungen = Sichtbarkeit(sFNTC.Haftung || sFNTC.Wohnen || sFNTC.Mobilitaet);
+			Ergebnisse.ZeigePersonenversicherungen = Sichtbarkeit(themencluster.Krankheit || themencluster.Arbeitskraft || themencluster.Familie);
+			Ergebnisse.ZeigeSachversicherungen = Sichtbarkeit(themencluster.Haftung || themencluster.Wohnen || themencluster.Mobilitaet);
 			// The insurance tab is derived from the two sections set just above, so they must be
 			// assigned first.
 			if (Ergebnisse.ZeigePersonenversicherungen == eVisibility.Visible
@@ -353,12 +353,12 @@ public sealed partial class FinanzAnalyseNorm
 			}
 
 			// Themen festsetzen, die bei irgendwie Liquidität kommen.
-			Ergebnisse.ZeigeTabVermoegen = Sichtbarkeit(sFNTC.Liquiditaet || sFNTC.Wohnen || sFNTC.Sparen || sFNTC.Mobilitaet
-				|| sFNTC.Krankheit || sFNTC.Familie || sFNTC.Altersvorsorge);
+			Ergebnisse.ZeigeTabVermoegen = Sichtbarkeit(themencluster.Liquiditaet || themencluster.Wohnen || themencluster.Sparen || themencluster.Mobilitaet
+				|| themencluster.Krankheit || themencluster.Familie || themencluster.Altersvorsorge);
 			// Loans show for Liquiditaet, Familie or Wohnen, and not for Sparen or Altersvorsorge.
-			Ergebnisse.ZeigeTabDarlehen = Sichtbarkeit(sFNTC.Liquiditaet || sFNTC.Familie || sFNTC.Wohnen);
-			Ergebnisse.ZeigeEinnahmen = Sichtbarkeit(sFNTC.Liquiditaet || sFNTC.Sparen || sFNTC.Krankheit||sFNTC.Haftung||sFNTC.Wohnen||sFNTC.Arbeitskraft || sFNTC.Familie || sFNTC.Altersvorsorge);
-			Ergebnisse.ZeigeAusgaben = Sichtbarkeit(sFNTC.Liquiditaet);
+			Ergebnisse.ZeigeTabDarlehen = Sichtbarkeit(themencluster.Liquiditaet || themencluster.Familie || themencluster.Wohnen);
+			Ergebnisse.ZeigeEinnahmen = Sichtbarkeit(themencluster.Liquiditaet || themencluster.Sparen || themencluster.Krankheit||themencluster.Haftung||themencluster.Wohnen||themencluster.Arbeitskraft || themencluster.Familie || themencluster.Altersvorsorge);
+			Ergebnisse.ZeigeAusgaben = Sichtbarkeit(themencluster.Liquiditaet);
 			// The income and expenses tab is derived from the two values above. Expenses depend on
 			// Liquiditaet alone, while income follows almost every topic.
 			if (Ergebnisse.ZeigeEinnahmen == eVisibility.Visible
@@ -371,8 +371,8 @@ public sealed partial class FinanzAnalyseNorm
 				Ergebnisse.ZeigeTabEinnahmenAusgaben = eVisibility.Collapsed;
 			}
 			// Both analysis tabs show only when Liquiditaet is chosen.
-			Ergebnisse.ZeigeTabAnalyseEinahmen = Sichtbarkeit(sFNTC.Liquiditaet);
-			Ergebnisse.ZeigeTabAnalyseVermoegen = Sichtbarkeit(sFNTC.Liquiditaet);
+			Ergebnisse.ZeigeTabAnalyseEinahmen = Sichtbarkeit(themencluster.Liquiditaet);
+			Ergebnisse.ZeigeTabAnalyseVermoegen = Sichtbarkeit(themencluster.Liquiditaet);
 		}
 	}
 }
