@@ -94,8 +94,8 @@ namespace Finanzplaner.Rechner {
 		/// Ob ein Baustein in dieser Abrechnung gilt: aus Brutto, wenn Umwandlung möglich und
 		/// gewählt ist und der Baustein aus Brutto kommt; sonst on top, wenn on top gewählt ist.
 		/// </summary>
-		private bool LohnopKorrektur(LohnOptimierung optimierung, ref Memento brmo) {
-			LohnOptimierungen lo = brmo.Besitzer.person.LohnOptimierungen;
+		private bool LohnopKorrektur(LohnOptimierung optimierung, ref Memento summen) {
+			LohnOptimierungen lo = summen.Besitzer.person.LohnOptimierungen;
 			if (optimierung.AusBrutto && lo.AusBruttoMoeglich) {
 				return lo.ausBruttoAktiv;
 			}
@@ -106,11 +106,11 @@ namespace Finanzplaner.Rechner {
 		/// Zählt den Betrag eines Bausteins zur Umwandlung aus Brutto (AusUmwandlung), wenn er aus Brutto kommt
 		/// und Umwandlung möglich ist, sonst zu den Beträgen on top (OnTop).
 		/// </summary>
-		private void LohnopUmrechnungBrutto(LohnOptimierung optimierung, bool ausBruttoMoeglich, ref Memento brmo) {
+		private void LohnopUmrechnungBrutto(LohnOptimierung optimierung, bool ausBruttoMoeglich, ref Memento summen) {
 			if (optimierung.AusBrutto && ausBruttoMoeglich) {
-				brmo.AusUmwandlung += optimierung.Betrag;
+				summen.AusUmwandlung += optimierung.Betrag;
 			} else {
-				brmo.OnTop += optimierung.Betrag;
+				summen.OnTop += optimierung.Betrag;
 			}
 		}
 

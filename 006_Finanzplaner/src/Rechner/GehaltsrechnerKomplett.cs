@@ -245,10 +245,10 @@ namespace Finanzplaner.Rechner {
 			// A collects amounts paid out of existing gross (AusBrutto together with
 			// AusBruttoMoeglich). B collects amounts paid on top. Together they decide the gross
 			// reduction and the totals below.
-			Memento brmo = default;
-			brmo.Besitzer = this;
-			brmo.AusUmwandlung = 0;
-			brmo.OnTop = 0;
+			Memento summen = default;
+			summen.Besitzer = this;
+			summen.AusUmwandlung = 0;
+			summen.OnTop = 0;
 			double werbeflaecheOnTop = 0;
 
 			// The comparison copy is taken here, after the current slip and before anything else
@@ -312,9 +312,9 @@ namespace Finanzplaner.Rechner {
 			// entry and a flagged net entry with the amount in the last argument. With Geldkarte
 			// it also adds a negative net entry of the same amount and adds the amount to M.
 			if (this.person.LohnOptimierungen.WarenUndBezingutschein.IsAusgewaehlt) {
-				if (this.LohnopKorrektur(this.person.LohnOptimierungen.WarenUndBezingutschein, ref brmo)) {
+				if (this.LohnopKorrektur(this.person.LohnOptimierungen.WarenUndBezingutschein, ref summen)) {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Sachbezug (Waren-/Benzingutschein / Karte)", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
-					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.WarenUndBezingutschein, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
+					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.WarenUndBezingutschein, this.person.LohnOptimierungen.AusBruttoMoeglich, ref summen);
 					this.rechner.hrf.M += this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag;
 					this.rechner.hrf.hrw.Add(new NettoBezug("Sachbezug (Waren-/Benzingutschein / Karte)", -this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
 					this.rechner.hrf.hrw.Add(new NettoBezug("Sachbezug (Waren-/Benzingutschein / Karte)", 0, true, this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
@@ -323,13 +323,13 @@ namespace Finanzplaner.Rechner {
 			}
 
 			if (this.person.LohnOptimierungen.Fehlgeldentschaedigungen.IsAusgewaehlt) {
-				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Fehlgeldentschaedigungen, ref brmo)) {
+				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Fehlgeldentschaedigungen, ref summen)) {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Fehlgeldentschädigung", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
 					if (this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Geldkarte) {
 						this.rechner.hrf.hrw.Add(new NettoBezug("Fehlgeldentschädigung", -this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
 						this.rechner.hrf.M += this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag;
 					}
-					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Fehlgeldentschaedigungen, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
+					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Fehlgeldentschaedigungen, this.person.LohnOptimierungen.AusBruttoMoeglich, ref summen);
 					this.rechner.hrf.hrw.Add(new NettoBezug("Fehlgeldentschädigung", 0, true, this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
 					// Cost is a percentage of the amount plus a fixed sum. Example: 30 € at 5 %
 					// plus 1 € gives 1,50 + 1 = 2,50 €.
@@ -338,20 +338,20 @@ namespace Finanzplaner.Rechner {
 			}
 
 			if (this.person.LohnOptimierungen.Handykostenzuschuss.IsAusgewaehlt) {
-				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Handykostenzuschuss, ref brmo)) {
+				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Handykostenzuschuss, ref summen)) {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Telefon- / Handykostenzuschuss", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
 					if (this.person.LohnOptimierungen.Handykostenzuschuss.Geldkarte) {
 						this.rechner.hrf.hrw.Add(new NettoBezug("Telefon- / Handykostenzuschuss", -this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
 						this.rechner.hrf.M += this.person.LohnOptimierungen.Handykostenzuschuss.Betrag;
 					}
 					this.rechner.hrf.hrw.Add(new NettoBezug("Telefon- / Handykostenzuschuss", 0, true, this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
-					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Handykostenzuschuss, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
+					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Handykostenzuschuss, this.person.LohnOptimierungen.AusBruttoMoeglich, ref summen);
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Handykostenzuschuss, "Kosten Sachbezug (Telefon- / Handykostenzuschuss)", false);
 				}
 			}
 
 			if (this.person.LohnOptimierungen.GaragenGeld.IsAusgewaehlt) {
-				if (this.LohnopKorrektur(this.person.LohnOptimierungen.GaragenGeld, ref brmo)) {
+				if (this.LohnopKorrektur(this.person.LohnOptimierungen.GaragenGeld, ref summen)) {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Garagengeld", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.GaragenGeld.Betrag));
 					if (this.person.LohnOptimierungen.GaragenGeld.Geldkarte) {
 						this.rechner.hrf.hrw.Add(new NettoBezug("Garagengeld", -this.person.LohnOptimierungen.GaragenGeld.Betrag));
@@ -359,19 +359,19 @@ namespace Finanzplaner.Rechner {
 					}
 					this.rechner.hrf.hrw.Add(new NettoBezug("Garagengeld", 0, true, this.person.LohnOptimierungen.GaragenGeld.Betrag));
 					this.rechner.hrf.hrw.Add(new NettoBezug("Kosten Garagengeld", 0, true, (this.person.LohnOptimierungen.GaragenGeld.Betrag * (this.person.LohnOptimierungen.GaragenGeld.Kosten / 100)) + this.person.LohnOptimierungen.GaragenGeld.KostenEuro));
-					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.GaragenGeld, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
+					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.GaragenGeld, this.person.LohnOptimierungen.AusBruttoMoeglich, ref summen);
 				}
 			}
 
 			if (this.person.LohnOptimierungen.Arbeitskleidung.IsAusgewaehlt) {
-				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Arbeitskleidung, ref brmo)) {
+				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Arbeitskleidung, ref summen)) {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Arbeitskleidung", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
 					this.rechner.hrf.hrw.Add(new NettoBezug("Arbeitskleidung", 0, true, this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
 					if (this.person.LohnOptimierungen.Arbeitskleidung.Geldkarte) {
 						this.rechner.hrf.hrw.Add(new NettoBezug("Arbeitskleidung", -this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
 						this.rechner.hrf.M += this.person.LohnOptimierungen.Arbeitskleidung.Betrag;
 					}
-					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Arbeitskleidung, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
+					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Arbeitskleidung, this.person.LohnOptimierungen.AusBruttoMoeglich, ref summen);
 				}
 			}
 
@@ -379,7 +379,7 @@ namespace Finanzplaner.Rechner {
 			double betrag = this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Menge * this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Betrag;
 			string beschriftung = "Verpflegungsmehraufwand (st-/sv-frei) " + this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Menge.ToString() + "AT x " + this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Betrag.toEuroString();
 			if (betrag > 0 && this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Aktiv) {
-				if (this.LohnopKorrektur(this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei, ref brmo)) {
+				if (this.LohnopKorrektur(this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei, ref summen)) {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern(beschriftung, eBezugsart.F, eBezugsart.F, betrag));
 					this.rechner.hrf.hrw.Add(new NettoBezug(beschriftung, 0, true, betrag));
 					if (this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Geldkarte) {
@@ -389,9 +389,9 @@ namespace Finanzplaner.Rechner {
 					// The split is decided here: AusBrutto counts only when AusBruttoMoeglich is
 					// also set; otherwise the amount goes on top.
 					if (this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.AusBrutto && this.person.LohnOptimierungen.AusBruttoMoeglich) {
-						brmo.AusUmwandlung += betrag;
+						summen.AusUmwandlung += betrag;
 					} else {
-						brmo.OnTop += betrag;
+						summen.OnTop += betrag;
 					}
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei, "Kosten Verpflegungsmehraufwand", true);
 				}
@@ -400,7 +400,7 @@ namespace Finanzplaner.Rechner {
 			betrag = this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Menge * this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Betrag;
 			beschriftung = "Verpflegungsmehraufwand (PSt./sv-frei) " + this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Menge.ToString() + "AT x " + this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Betrag.toEuroString();
 			if (betrag > 0 && this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Aktiv) {
-				if (this.LohnopKorrektur(this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer, ref brmo)) {
+				if (this.LohnopKorrektur(this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer, ref summen)) {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern(beschriftung, eBezugsart.P, eBezugsart.F, betrag));
 					this.rechner.hrf.hrw.Add(new NettoBezug(beschriftung, 0, true, betrag));
 					if (this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Geldkarte) {
@@ -408,9 +408,9 @@ namespace Finanzplaner.Rechner {
 						this.rechner.hrf.M += betrag;
 					}
 					if (this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.AusBrutto && this.person.LohnOptimierungen.AusBruttoMoeglich) {
-						brmo.AusUmwandlung += betrag;
+						summen.AusUmwandlung += betrag;
 					} else {
-						brmo.OnTop += betrag;
+						summen.OnTop += betrag;
 					}
 					// Z is assigned, not added to, so it holds this one amount.
 					this.rechner.hrf.Z = betrag;
@@ -419,21 +419,21 @@ namespace Finanzplaner.Rechner {
 			}
 
 			if (this.person.LohnOptimierungen.Werkzeuggeld.IsAusgewaehlt) {
-				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Werkzeuggeld, ref brmo)) {
+				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Werkzeuggeld, ref summen)) {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Werkzeuggeld", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
 					if (this.person.LohnOptimierungen.Werkzeuggeld.Geldkarte) {
 						this.rechner.hrf.hrw.Add(new NettoBezug("Werkzeuggeld", -this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
 						this.rechner.hrf.M += this.person.LohnOptimierungen.Werkzeuggeld.Betrag;
 					}
 					this.rechner.hrf.hrw.Add(new NettoBezug("Werkzeuggeld", 0, true, this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
-					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Werkzeuggeld, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
+					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Werkzeuggeld, this.person.LohnOptimierungen.AusBruttoMoeglich, ref summen);
 				}
 			}
 
 			if (this.person.LohnOptimierungen.Erholungsbeihilfe.IsAusgewaehlt) {
 				// nur im angegebenen Monat
 				if (MonatConverter.ToInt(this.person.LohnOptimierungen.Erholungsbeihilfe.Monat) == this.rechner.hrf.hsb.Month) {
-					if (this.LohnopKorrektur(this.person.LohnOptimierungen.Erholungsbeihilfe, ref brmo)) {
+					if (this.LohnopKorrektur(this.person.LohnOptimierungen.Erholungsbeihilfe, ref summen)) {
 						this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Erholungsbeihilfe", eBezugsart.P, eBezugsart.F, this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
 						this.rechner.hrf.hrw.Add(new NettoBezug("Erholungsbeihilfe", 0, true, this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
 						// AB is added to, which is why it is reset at the start.
@@ -442,14 +442,14 @@ namespace Finanzplaner.Rechner {
 							this.rechner.hrf.hrw.Add(new NettoBezug("Erholungsbeihilfe", -this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
 							this.rechner.hrf.M += this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag;
 						}
-						this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Erholungsbeihilfe, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
+						this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Erholungsbeihilfe, this.person.LohnOptimierungen.AusBruttoMoeglich, ref summen);
 						this.rechner.hrf.hrw.Add(new NettoBezug("Kosten Erholungsbeihilfe", 0, true, (this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag * (this.person.LohnOptimierungen.Erholungsbeihilfe.Kosten / 100)) + this.person.LohnOptimierungen.Erholungsbeihilfe.KostenEuro));
 					}
 				}
 			}
 
 			if (this.person.LohnOptimierungen.Gesundheitsfuersorge.IsAusgewaehlt) {
-				// Only on top and without a LohnopKorrektur check; counted in brmo.OnTop.
+				// Only on top and without a LohnopKorrektur check; counted in summen.OnTop.
 				if (this.person.LohnOptimierungen.onTopAktiv) {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gesundheitsfürsorge", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
 					if (this.person.LohnOptimierungen.Gesundheitsfuersorge.Geldkarte) {
@@ -457,21 +457,21 @@ namespace Finanzplaner.Rechner {
 						this.rechner.hrf.M += this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag;
 					}
 					this.rechner.hrf.hrw.Add(new NettoBezug("Gesundheitsfürsorge", 0, true, this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
-					brmo.OnTop += this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag;
+					summen.OnTop += this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag;
 				}
 			}
 
 			double farbe22_28 = 0;
 			Ergebnisse.ZeigeWarnungWerbeflaechenmietvertrag = eVisibility.Collapsed;
 			if (this.person.LohnOptimierungen.Werbeflaechenmietvertrag.IsAusgewaehlt) {
-				// Gets no gross entry, only a net one. Taken from gross, it counts into brmo.AusUmwandlung and
+				// Gets no gross entry, only a net one. Taken from gross, it counts into summen.AusUmwandlung and
 				// farbe22_28, which keeps it out of BB. On top, it goes to werbeflaecheOnTop
-				// instead of brmo.OnTop, so it reaches the shown totals but not hrf.CB.
-				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Werbeflaechenmietvertrag, ref brmo)) {
+				// instead of summen.OnTop, so it reaches the shown totals but not hrf.CB.
+				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Werbeflaechenmietvertrag, ref summen)) {
 					this.rechner.hrf.hrw.Add(new NettoBezug("Werbeflächenmietvertrag", 0, true, this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag));
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Werbeflaechenmietvertrag, "Kosten Sachbezug (Werbeflächenmietvertrag)", false);
 					if (this.person.LohnOptimierungen.Werbeflaechenmietvertrag.AusBrutto && this.person.LohnOptimierungen.AusBruttoMoeglich) {
-						brmo.AusUmwandlung += this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag;
+						summen.AusUmwandlung += this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag;
 						farbe22_28 = farbe22_28 + this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag;
 						Ergebnisse.ZeigeWarnungWerbeflaechenmietvertrag = eVisibility.Visible;
 						Ergebnisse.WarnungWerbeflaechenmietvertrag = "Achtung: Das FG Rheinland-Pfalz hat am 23.11.2016 - 2 K 1180/16 ein Urteil gesprochen, in dem dieser Baustein bei einer Sozietät von Steuer-und Rechtsanwälten aberkannt wurde.Gegen das Urteil wurde Revision beim BFH eingelegt, so dass es noch keine höchstrichterliche Entscheidung gibt. Es wird empfohlen diesen Baustein nur 'on-top' zu verwenden und über einen separaten, vom Arbeitsvertrag losgelösten Vertrag, abzubilden.";
@@ -487,7 +487,7 @@ namespace Finanzplaner.Rechner {
 				if (this.person.LohnOptimierungen.onTopAktiv) {
 					// Passed as a LohnOptimierung in hry with AGPauschStr25, not as gross and net
 					// entries. M grows only with Geldkarte.
-					brmo.OnTop += this.person.LohnOptimierungen.Internetpauschale.Betrag;
+					summen.OnTop += this.person.LohnOptimierungen.Internetpauschale.Betrag;
 					var newLopt = new LohnOptimierung() {
 						Aktiv = true,
 						AusBrutto = false,
@@ -513,7 +513,7 @@ namespace Finanzplaner.Rechner {
 					this.rechner.hrf.hrw.Add(new NettoBezug("Kinderbetreuungszuschuss", -this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag));
 					this.rechner.hrf.M += this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag;
 				}
-				brmo.OnTop += this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag;
+				summen.OnTop += this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag;
 				this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Kinderbetreuungszuschuss, "Kosten Sachbezug (Kinderbetreuungszuschuss)", false);
 			}
 
@@ -527,7 +527,7 @@ namespace Finanzplaner.Rechner {
 				this.rechner.hrf.hrv.Add(new BruttoBezugIntern(fahrtkostenBeschriftung, eBezugsart.P, eBezugsart.F, fahrtkostenWert));
 				this.rechner.hrf.hrw.Add(new NettoBezug(fahrtkostenBeschriftung, 0, true, fahrtkostenWert));
 				this.rechner.hrf.W = fahrtkostenWert;
-				brmo.OnTop += fahrtkostenWert;
+				summen.OnTop += fahrtkostenWert;
 			} else {
 				this.rechner.hrf.W = 0;
 				this.person.LohnOptimierungen.Fahrtkostenzuschuss.Ergebnisse.Summe = 0;
@@ -597,14 +597,14 @@ namespace Finanzplaner.Rechner {
 					// entries.
 					this.rechner.hrf.hrw.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", 0, true, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
 					this.rechner.hrf.X += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
-					brmo.OnTop += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
+					summen.OnTop += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Sachzuwendung37b, "Kosten: Sachzuwendungen pauschal besteuert § 37b", false);
 					this.rechner.hrf.hrw.Add(new NettoBezug("Arbeitgeberanteil zur Sozialversicherung", 0, true, av_arvzhist_gesamt));
 				} else {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Sachzuwendungen pauschal besteuert § 37b", eBezugsart.P, eBezugsart.E, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
 					this.rechner.hrf.hrw.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", 0, true, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
 					this.rechner.hrf.X += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
-					brmo.OnTop += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
+					summen.OnTop += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Sachzuwendung37b, "Sachzuwendungen pauschal besteuert § 37b", false);
 				}
 				if (this.person.LohnOptimierungen.Sachzuwendung37b.Geldkarte) {
@@ -634,7 +634,7 @@ namespace Finanzplaner.Rechner {
 				// is set.
 				if (this.person.LohnOptimierungen.Essensgutscheine.AusBrutto && this.person.LohnOptimierungen.AusBruttoMoeglich) {
 					if (this.person.LohnOptimierungen.ausBruttoAktiv && this.person.LohnOptimierungen.AusBruttoMoeglich) {
-						brmo.AusUmwandlung += betrag;
+						summen.AusUmwandlung += betrag;
 						this.rechner.hrf.M = this.rechner.hrf.M + betrag;
 						this.rechner.hrf.Y = pauschal;
 						this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Essensgutscheine (pauschalsteuer)", eBezugsart.P, eBezugsart.F, pauschal));
@@ -646,7 +646,7 @@ namespace Finanzplaner.Rechner {
 						this.rechner.hrf.hrw.Add(new NettoBezug("Kosten Essensgutscheine", 0, true, (betrag * (this.person.LohnOptimierungen.Essensgutscheine.Kosten / 100)) + this.person.LohnOptimierungen.Essensgutscheine.KostenEuro));
 					}
 				} else if (this.person.LohnOptimierungen.onTopAktiv) {
-					brmo.OnTop += betrag;
+					summen.OnTop += betrag;
 					this.rechner.hrf.M = this.rechner.hrf.M + betrag;
 					this.rechner.hrf.Y = pauschal;
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Essensgutscheine (pauschalsteuer)", eBezugsart.P, eBezugsart.F, pauschal));
@@ -700,7 +700,7 @@ namespace Finanzplaner.Rechner {
 							this.rechner.hrf.hry.Add(item.DeepCopy());
 							Ergebnisse.SummeWeitereGehaltsoptimierungen += item.Betrag;
 							if (this.person.LohnOptimierungen.ausBruttoAktiv && this.person.LohnOptimierungen.AusBruttoMoeglich) {
-								brmo.AusUmwandlung += item.Betrag;
+								summen.AusUmwandlung += item.Betrag;
 								if (item.Sachbezug) {
 									this.rechner.hrf.M += item.Betrag;
 								}
@@ -714,7 +714,7 @@ namespace Finanzplaner.Rechner {
 							this.rechner.hrf.hry.Add(item.DeepCopy());
 							Ergebnisse.SummeWeitereGehaltsoptimierungen += item.Betrag;
 							if (this.person.LohnOptimierungen.onTopAktiv) {
-								brmo.OnTop += item.Betrag;
+								summen.OnTop += item.Betrag;
 								if (item.Sachbezug) {
 									this.rechner.hrf.M += item.Betrag;
 								}
@@ -723,9 +723,9 @@ namespace Finanzplaner.Rechner {
 									this.rechner.hrf.hrw.Add(new NettoBezug(item.Beschreibung, 0, true, item.Betrag));
 								} else if (item.Steuervorschrift == eOptimierungSteuervorschrift.Nettolohnversteuerung) {
 									// On top, the amount returned by LohnopNettoVersteuerung is
-									// added to brmo.OnTop in addition to Betrag. The from-gross path
+									// added to summen.OnTop in addition to Betrag. The from-gross path
 									// discards it.
-									brmo.OnTop += this.LohnopNettoVersteuerung(item, true);
+									summen.OnTop += this.LohnopNettoVersteuerung(item, true);
 								}
 							}
 						}
@@ -734,17 +734,17 @@ namespace Finanzplaner.Rechner {
 			}
 
 			this.rechner.hrf.BB = 0;
-			if (brmo.AusUmwandlung != 0) {
+			if (summen.AusUmwandlung != 0) {
 				if (this.person.LohnOptimierungen.VertraglicheEntgeltoptimierungAusweisen) {
 					// The deduction is inserted at bis, the count taken before the first
 					// optimisation entry. It therefore sits between the base salary entries and
 					// the optimisation entries.
-					this.rechner.hrf.hrv.Insert(bis, new BruttoBezugIntern("Vertragliche Entgeltoptimierung", eBezugsart.L, eBezugsart.L, -brmo.AusUmwandlung));
+					this.rechner.hrf.hrv.Insert(bis, new BruttoBezugIntern("Vertragliche Entgeltoptimierung", eBezugsart.L, eBezugsart.L, -summen.AusUmwandlung));
 				} else {
-					double bezug = brmo.AusUmwandlung;
+					double bezug = summen.AusUmwandlung;
 					// Without a separate deduction line, the conversion is taken from convertible
 					// salary entries, last first. An entry no larger than what is left is removed;
-					// a larger one is reduced. For example, brmo.AusUmwandlung = 300 € against entries of 100
+					// a larger one is reduced. For example, summen.AusUmwandlung = 300 € against entries of 100
 					// € and then 500 € from the end: the 100 € entry goes and the 500 € entry
 					// drops to 300 €. Whatever cannot be covered this way is taken off hrf.C. The
 					// loop runs backwards so that RemoveAt never shifts an entry not yet visited.
@@ -764,10 +764,10 @@ namespace Finanzplaner.Rechner {
 				}
 				// BB excludes the advertising-space rent taken from gross, which was collected
 				// separately in farbe22_28.
-				this.rechner.hrf.BB = brmo.AusUmwandlung - farbe22_28;
+				this.rechner.hrf.BB = summen.AusUmwandlung - farbe22_28;
 			}
 
-			if (brmo.AusUmwandlung + brmo.OnTop > 0) {
+			if (summen.AusUmwandlung + summen.OnTop > 0) {
 				// Entries flagged AenderungDurchOptimierung take their post-optimisation amount
 				// and drop out at zero. Both loops run backwards for the same reason as the
 				// reduction loop above.
@@ -791,12 +791,12 @@ namespace Finanzplaner.Rechner {
 				}
 			}
 
-			// CB holds only brmo.OnTop. The on-top advertising rent is added to the shown totals but
+			// CB holds only summen.OnTop. The on-top advertising rent is added to the shown totals but
 			// not here.
-			this.rechner.hrf.CB = brmo.OnTop;
-			Ergebnisse.SummeOptimierungen = brmo.AusUmwandlung + brmo.OnTop + werbeflaecheOnTop;
-			Ergebnisse.SummeOptimierungenAusUmwandlung = brmo.AusUmwandlung;
-			Ergebnisse.SummeOptimierungenOnTop = brmo.OnTop + werbeflaecheOnTop;
+			this.rechner.hrf.CB = summen.OnTop;
+			Ergebnisse.SummeOptimierungen = summen.AusUmwandlung + summen.OnTop + werbeflaecheOnTop;
+			Ergebnisse.SummeOptimierungenAusUmwandlung = summen.AusUmwandlung;
+			Ergebnisse.SummeOptimierungenOnTop = summen.OnTop + werbeflaecheOnTop;
 
 			this.rechner.D();
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_Aenderung);
@@ -1917,10 +1917,10 @@ namespace Finanzplaner.Rechner {
 					}
 				}
 			}
-			if (brmo.AusUmwandlung > 0) {
+			if (summen.AusUmwandlung > 0) {
 				// The gross conversion enters the year view as a negative one-off income for the
 				// months still ahead. Example: 200 € from April gives −200 · 9 = −1.800 €.
-				dummyPerson_zve.Einnahmen.Liste.Add(new Einnahme(this.fall, "Verzicht aus Entgeltoptimierung", eZuordnung.keine, -(brmo.AusUmwandlung * (13 - this.fall.Prognosedatum.Month)), eZahlungsweise.Einmal, 0, new DateTime(this.fall.Prognosedatum.Year, 1, 1), new DateTime(this.fall.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.JahresbruttogehaltAN, eVerrentungBis.eigeneVorgabe));
+				dummyPerson_zve.Einnahmen.Liste.Add(new Einnahme(this.fall, "Verzicht aus Entgeltoptimierung", eZuordnung.keine, -(summen.AusUmwandlung * (13 - this.fall.Prognosedatum.Month)), eZahlungsweise.Einmal, 0, new DateTime(this.fall.Prognosedatum.Year, 1, 1), new DateTime(this.fall.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.JahresbruttogehaltAN, eVerrentungBis.eigeneVorgabe));
 			}
 
 			dummyPerson_zve.CanCalculate = true;

@@ -86,39 +86,39 @@ namespace Finanzplaner.Rechner
             double s_ss = fall.EingabenRuhestandsplanung.EntnahmeDynamik * 0.01;
 
             
-            Allgemein.Date mmm = rbm.Clone();
+            Allgemein.Date monat = rbm.Clone();
 
             
             // Counting from the forecast date, today's value first grows with inflation and
             // switches to the withdrawal dynamic in the retirement month.
             if (fall.EingabenRuhestandsplanung.KapitalkontoAbStichtag)
             {
-                mmm = Allgemein.Date.DateWithoutDay(fall.Prognosedatum);
+                monat = Allgemein.Date.DateWithoutDay(fall.Prognosedatum);
                 gewKaufkraft = fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand;
                 s_ss = fall.Inflationsrate*0.01;
             }
 
-            while (mmm < bbm)
+            while (monat < bbm)
             {
                 // Wenn Kapitalkonto ab stichtag
                 if (fall.EingabenRuhestandsplanung.KapitalkontoAbStichtag)
                 {
                     // ist der Monat gleich dem Rentenbeginn
-                    if (new Allgemein.Date(mmm.Year, mmm.Month, 1) == rbm)
+                    if (new Allgemein.Date(monat.Year, monat.Month, 1) == rbm)
                     {
                         s_ss = fall.EingabenRuhestandsplanung.EntnahmeDynamik*0.01;
                     }
                 }
 
-                if (!kaufkraftKapitalBedarf.K(mmm.Year))
+                if (!kaufkraftKapitalBedarf.K(monat.Year))
                 {
-                    kaufkraftKapitalBedarf.J(mmm.Year, 0);
+                    kaufkraftKapitalBedarf.J(monat.Year, 0);
                 }
 
                 // The year total gets this month's amount before the survivor cut below.
-                kaufkraftKapitalBedarf.J(mmm.Year,
-                    (kaufkraftKapitalBedarf.GetJahresWert(mmm.Year) + gewKaufkraft), false);
-                if (mmm == bbm1)
+                kaufkraftKapitalBedarf.J(monat.Year,
+                    (kaufkraftKapitalBedarf.GetJahresWert(monat.Year) + gewKaufkraft), false);
+                if (monat == bbm1)
                 {
                     gewKaufkraft = gewKaufkraft * (fall.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner * 0.01);
                 }
@@ -126,14 +126,14 @@ namespace Finanzplaner.Rechner
                 if (kaufkraftKapitalBedarf.JahresBetraege.Count > 0)
                 {
                     // Expects the last year entry to be the current year.
-                    kaufkraftKapitalBedarf.JahresBetraege[kaufkraftKapitalBedarf.JahresBetraege.Count - 1].Monate[mmm.Month - 1] = gewKaufkraft;
+                    kaufkraftKapitalBedarf.JahresBetraege[kaufkraftKapitalBedarf.JahresBetraege.Count - 1].Monate[monat.Month - 1] = gewKaufkraft;
                 }
 
-                mmm = mmm.AddMonths(1);
+                monat = monat.AddMonths(1);
 
                 // Growth applies once per year at each January, not monthly, and amounts stay
                 // rounded to cents.
-                if (mmm.Month == 1 )
+                if (monat.Month == 1 )
                 {
                     gewKaufkraft = gewKaufkraft * (1 + s_ss);
                 }
