@@ -143,7 +143,7 @@ namespace Finanzplaner.Rechner
 
             for (int jahr = (int)eUrsprungsjahrSteuerabzugsbetraege.Im_Jahr_1958_galt_bereits_der_Grundfreibetrag_von_1500_DM_und_Steuerkartenfreibetrag_von_240_DM; jahr <= AktuellesJahr; jahr++)   // muss hier auf 1958 bestehen bleiben!
             {
-                EinkommensentwicklungErgebnisseJahr csa = new EinkommensentwicklungErgebnisseJahr
+                EinkommensentwicklungErgebnisseJahr steuerjahr = new EinkommensentwicklungErgebnisseJahr
                 {
                     Jahr = jahr,
                     Grundfreibetrag = Rechengroessen.Grundfreibetrag(jahr).ToString("#,##0 €"),
@@ -156,29 +156,29 @@ namespace Finanzplaner.Rechner
                 // flag set to true.
                 if (jahr >= 2007)
                 {
-                    csa.Spitzensteuersatz += " / " + Rechengroessen.SpitzenSteuerSatz(jahr, true).ToString("#.##") + " %";
-                    csa.Progressionszone += " / " + Rechengroessen.Progressionszone(jahr, true).ToString("#,##0 €");
+                    steuerjahr.Spitzensteuersatz += " / " + Rechengroessen.SpitzenSteuerSatz(jahr, true).ToString("#.##") + " %";
+                    steuerjahr.Progressionszone += " / " + Rechengroessen.Progressionszone(jahr, true).ToString("#,##0 €");
                 }
 
                 // The surcharge column has a value only from the enum's 1991 year on; earlier rows
                 // show "-".
                 if (jahr >= (int)eUrsprungsjahrSteuerabzugsbetraege.Im_Jahr_1991_ist_der_Solidaritaetszoll_hinzugekommen)
-                    csa.Solizuschlag = Rechengroessen.Solidaritaetszuschlag(jahr).ToString("0.##") + " %";
+                    steuerjahr.Solizuschlag = Rechengroessen.Solidaritaetszuschlag(jahr).ToString("0.##") + " %";
                 else
-                    csa.Solizuschlag = "-";
+                    steuerjahr.Solizuschlag = "-";
 
-                csa.Jahresdurchschnittseinkommen = Rechengroessen.Durchschnittseinkommen(jahr, eBundesland.West, 0.0).ToString("#,##0 €");
+                steuerjahr.Jahresdurchschnittseinkommen = Rechengroessen.Durchschnittseinkommen(jahr, eBundesland.West, 0.0).ToString("#,##0 €");
 
                 // Rows from 2019 on get "**", which matches the "**" placed before the current
                 // average in FaktorLetztesJahr.
-                if (jahr >= 2019) csa.Jahresdurchschnittseinkommen += " **";
+                if (jahr >= 2019) steuerjahr.Jahresdurchschnittseinkommen += " **";
 
                 // The factor always uses the progression zone without the flag, even for years
                 // from 2007 that show a second value. For example, a zone of 60,000 € against an
                 // average of 20,000 € gives 3.0.
-                csa.Faktor = (Rechengroessen.Progressionszone(jahr, false) / Rechengroessen.Durchschnittseinkommen(jahr, eBundesland.West, 0.0)).ToString("0.0");
+                steuerjahr.Faktor = (Rechengroessen.Progressionszone(jahr, false) / Rechengroessen.Durchschnittseinkommen(jahr, eBundesland.West, 0.0)).ToString("0.0");
 
-                Steuerjahre.Add(csa);
+                Steuerjahre.Add(steuerjahr);
             }
 
             DiagrammTitel = "Entwicklung des Eingangs- und Spitzensteuersatzes in Deutschland von " + (int)eUrsprungsjahrSteuerabzugsbetraege.Im_Jahr_1958_galt_bereits_der_Grundfreibetrag_von_1500_DM_und_Steuerkartenfreibetrag_von_240_DM + " bis " + AktuellesJahr;

@@ -191,7 +191,7 @@ namespace Finanzplaner.Rechner
 
             ret.Zahlungspositionen.Clear();
 
-            ZahlungsPlan hjb = new ZahlungsPlan();
+            ZahlungsPlan zahlungsplan = new ZahlungsPlan();
 
             if (_zahlungenZins.Count > 0)
             {
@@ -230,11 +230,11 @@ namespace Finanzplaner.Rechner
                             wert = Math.Abs(val);
                             typ = eZahlungstyp.Auszahlung;
                         }
-                        hjb.Add(new eintrag(item.Datum, wert, typ, item.Bemerkung));
+                        zahlungsplan.Add(new eintrag(item.Datum, wert, typ, item.Bemerkung));
                     }
                 }
 
-                foreach (var item in hjb.d_)
+                foreach (var item in zahlungsplan.d_)
                 {
                     ret.Zahlungspositionen.Add(item.GetKapitalKontoRechnerZahlungsposition());
                 }
