@@ -1549,12 +1549,12 @@ namespace Finanzplaner.InvestitionsRechner
                         Finanzplaner.Rechner.Kapitalkonto kapitalkonto = new Finanzplaner.Rechner.Kapitalkonto();
                         Finanzplaner.Allgemein.Date anlagedatum = new Finanzplaner.Allgemein.Date(Eingaben.Prognosedatum.Year, Eingaben.Prognosedatum.Month, 1);
                         Finanzplaner.Allgemein.Date auszahlungsdatum = new Finanzplaner.Allgemein.Date(Fall.Ergebnisse.Rentenbeginnzeitpunkt.Year, Fall.Ergebnisse.Rentenbeginnzeitpunkt.Month, 1);
-                        kapitalkonto.J(anlagedatum, Fall.EingabenRuhestandsplanung.GetEinmalanlage);
+                        kapitalkonto.AddZahlung(anlagedatum, Fall.EingabenRuhestandsplanung.GetEinmalanlage);
                         for (Finanzplaner.Allgemein.Date monat = anlagedatum; monat < auszahlungsdatum; monat = monat.AddMonths(1))
                         {
-                            kapitalkonto.J(monat, 0d);
+                            kapitalkonto.AddZahlung(monat, 0d);
                         }
-                        kapitalkonto.N();
+                        kapitalkonto.Sortieren();
 
                         Finanzplaner.Rechner.KapitalkontoEingabenSteuerKostenInt steuerKosten = new Finanzplaner.Rechner.KapitalkontoEingabenSteuerKostenInt();
                         if (Fall.EingabenRuhestandsplanung.SteuernBeruecksichtigen)
@@ -1579,7 +1579,7 @@ namespace Finanzplaner.InvestitionsRechner
                         steuerKosten.LaufendeKosten = Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.KostenAufKapital;
                         steuerKosten.StueckKosten = Fall.EingabenRuhestandsplanung.SteuernEinmalanlage.Stueckkosten;
 
-                        double ablaufleistung = kapitalkonto.J(Fall.EingabenRuhestandsplanung.RenditeEinmalanlage, steuerKosten).Kapital;
+                        double ablaufleistung = kapitalkonto.Berechnen(Fall.EingabenRuhestandsplanung.RenditeEinmalanlage, steuerKosten).Kapital;
                         // The payout is rounded to cents before it enters the sums and the month
                         // matrix.
                         ablaufleistung = Math.Round(ablaufleistung, 2);

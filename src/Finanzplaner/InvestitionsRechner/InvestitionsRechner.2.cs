@@ -77,13 +77,13 @@ namespace Finanzplaner.InvestitionsRechner
                     ligVorByVorschlaege.Add(new Vorsorge(m_fall, "Vorschlag", vorschlag.Zuordnung, vorschlag.Beitrag, vorschlag.BeitragAG, eZahlungsweise.Monat, 0, new DateTime(m_fall.Prognosedatum.Year, m_fall.Prognosedatum.Month, 1), dtpStart.AddMonths(-1), vorschlag.Ergebnisse.Rente, vorschlag.AuszahlungZahlweise, 0, dtpStart, dtpEnde2.AddMonths(-1), vorschlag.Vorsorgeart));
                     // All proposals' flows go into one account, so the effective rate below covers
                     // the proposals together rather than each one alone.
-                    kapitalkonto.J(vorschlag.Ergebnisse.DurchfuehrungswegErgebnis.kkEffektivzins._zahlungen);
+                    kapitalkonto.AddZahlungen(vorschlag.Ergebnisse.DurchfuehrungswegErgebnis.kkEffektivzins._zahlungen);
                     vorschlaegeErgebnis.KleinsterWertKapitalKonto = vorschlag.Ergebnisse.DurchfuehrungswegErgebnis.KleinsterWertKapitalKonto;
                 }
             }
             stopWatch.Start("Sortieren");
             // Called only after every flow has been added and before the yield is determined.
-            kapitalkonto.lmh();
+            kapitalkonto.Sortieren();
             stopWatch.Start("Rendite BErechnen");
             effektivzins = kapitalkonto.BestimmeRenditeEU3042();
             stopWatch.Start("Ergebnisse ausgeben");
@@ -249,7 +249,7 @@ namespace Finanzplaner.InvestitionsRechner
                     ligVorByVorschlaege.Add(vorsorge);
                     foreach (KapitalKontoZahlung zahlung in durchfuehrungswegErgebnis.kkEffektivzins._zahlungen)
                     {
-                        kapitalkonto.J(zahlung.Datum, zahlung.Betrag);
+                        kapitalkonto.AddZahlung(zahlung.Datum, zahlung.Betrag);
                     }
                     this.Ergebnis.VorschlagSumme.NettoBeitrag += vorschlag.Ergebnisse.NettoBeitrag;
                     this.Ergebnis.VorschlagSumme.BruttoBeitrag += vorschlag.Ergebnisse.BruttoBeitrag;
@@ -273,7 +273,7 @@ namespace Finanzplaner.InvestitionsRechner
             // The after-optimisation result mirrors this visibility.
             Ergebnis.ErgebnisRuhestandsplanungNachOptimierung.ZeigeLoesungenAktivieren = Ergebnis.ErgebnisRuhestandsplanung.ZeigeLoesungenAktivieren;
             stopWatch.Start("Sort");
-            kapitalkonto.lmh();
+            kapitalkonto.Sortieren();
             this.Ergebnis.VorschlagEffektivzins = kapitalkonto.BestimmeRenditeEU3042();
             // Net payout per unit of net cost. For example, 120000 / 80000 = 1.5. Zero cost gives
             // 0 instead of a division by zero.

@@ -237,30 +237,30 @@ namespace Finanzplaner.InvestitionsRechner
             // tax settings before every calculation that takes it, so settings from one phase
             // never leak into the next.
             UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
-            Eg.kkZahlungstrom.J(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
+            Eg.kkZahlungstrom.Berechnen(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
             mstw.Start("vorhandene Einmalanlage");
-            Eg.kkVorhandeneEinmalanlage.M();
+            Eg.kkVorhandeneEinmalanlage.Leeren();
             // The existing lump sum is booked at m_beginnPrognose. The zero entries then fill every month up to
             // m_ruhestandsbeginn, so interest runs month by month until retirement start.
-            Eg.kkVorhandeneEinmalanlage.J(this.m_beginnPrognose, m_fall.EingabenRuhestandsplanung.GetEinmalanlage);  //Anfangszahlung
+            Eg.kkVorhandeneEinmalanlage.AddZahlung(this.m_beginnPrognose, m_fall.EingabenRuhestandsplanung.GetEinmalanlage);  //Anfangszahlung
             {
                 Finanzplaner.Allgemein.Date datum = m_beginnPrognose;
                 for (; datum < m_ruhestandsbeginn; datum = datum.AddMonths(1))
                 {
-                    Eg.kkVorhandeneEinmalanlage.J(datum, 0);
+                    Eg.kkVorhandeneEinmalanlage.AddZahlung(datum, 0);
                 }
             }
-            Eg.kkVorhandeneEinmalanlage.N();
+            Eg.kkVorhandeneEinmalanlage.Sortieren();
             ks.Clear();
             UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernEinmalanlage, ks);
-            Eg.Einmalanlage_zum_Ruhestandsbeginn = Eg.kkVorhandeneEinmalanlage.J(m_fall.EingabenRuhestandsplanung.RenditeEinmalanlage, ks).Kapital;
+            Eg.Einmalanlage_zum_Ruhestandsbeginn = Eg.kkVorhandeneEinmalanlage.Berechnen(m_fall.EingabenRuhestandsplanung.RenditeEinmalanlage, ks).Kapital;
             mstw.Start("Kapitalkonto in der Ansparphase");
-            Eg.kkAnsparphase.M();
+            Eg.kkAnsparphase.Leeren();
             {
                 Finanzplaner.Allgemein.Date datum = this.m_beginnPrognose;
                 for (; datum < m_ruhestandsbeginn; datum = datum.AddMonths(1))
                 {
-                    Eg.kkAnsparphase.J(datum, 0);
+                    Eg.kkAnsparphase.AddZahlung(datum, 0);
                 }
             }
             // Only flows before m_ruhestandsbeginn with a non-zero amount go into the accumulation account. Flows
@@ -275,7 +275,7 @@ namespace Finanzplaner.InvestitionsRechner
                     }
                 }
             }
-            Eg.kkAnsparphase.N();
+            Eg.kkAnsparphase.Sortieren();
             // The capital-account value in the month of m_ruhestandsbeginn is read from the yearly row at month
             // index m_ruhestandsbeginn.Month - 1 (January is 0). The year index is capped the same way as above.
             if (m_ruhestandsbeginn.Year - Ergebnis.ErstesJahr >= 0)
@@ -306,7 +306,7 @@ namespace Finanzplaner.InvestitionsRechner
                 Eg.Nettoeinkuenfte_zum_Rentenbeginn = 0;
             }
             mstw.Start("Deckungslücke Ruhestand");
-            Eg.kkDeckungslueckeTotal.M();
+            Eg.kkDeckungslueckeTotal.Leeren();
             
             for (int i = 0; i < Eg.kkZahlungstrom._zahlungen.Count; i++)
             {
@@ -320,7 +320,7 @@ namespace Finanzplaner.InvestitionsRechner
                     }
                 }
             }
-            Eg.kkDeckungslueckeTotal.N();
+            Eg.kkDeckungslueckeTotal.Sortieren();
             // This removes duplicates that occur when a loan annuity and a monthly income entry
             // fall on the same date with the same amount. The list must be sorted by ascending
             // date: the inner loop stops at the first earlier date. After RemoveAt(i) the break is
@@ -357,7 +357,7 @@ namespace Finanzplaner.InvestitionsRechner
             // VerrentungskapitalGesamt is the capital needed at m_ruhestandsbeginn for the total gap alone,
             // without crediting any income after retirement start.
             Eg.VerrentungskapitalGesamt = Eg.kkDeckungslueckeTotal.BestimmeAnfangskapital(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, eps, ks);
-            Eg.kkDeckungsluecke.M();
+            Eg.kkDeckungsluecke.Leeren();
             double dbl3 = 0;
             // This fetches the capital-account value of the month before m_ruhestandsbeginn. For January it is
             // December (index 11) of the previous year. The checks use > 0, so when that month
@@ -405,26 +405,26 @@ namespace Finanzplaner.InvestitionsRechner
             // ErforderlichesVerrentungskapital was computed after the lump sum was deducted.
             Eg.AnzusparendesVerrentungskapital = Eg.ErforderlichesVerrentungskapital + Eg.Einmalanlage_zum_Ruhestandsbeginn;
             mstw.Start("Sparrate bestimmen");
-            Eg.kkSparrate.M();
+            Eg.kkSparrate.Leeren();
             // The rate schedule runs monthly from m_beginnPrognose up to the month before m_ruhestandsbeginn, with a nominal
             // amount of 0.01. A closing entry sits at m_ruhestandsbeginn. ErforderlicheZielsparrate takes the
             // value K returns for the target capital.
-            Eg.kkSparrate.J(m_beginnPrognose, m_ruhestandsbeginn.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
-            Eg.kkSparrate.J(m_ruhestandsbeginn, 0.01, "Rentenbeginn");
-            Eg.kkSparrate.N();
+            Eg.kkSparrate.AddZahlungen(m_beginnPrognose, m_ruhestandsbeginn.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
+            Eg.kkSparrate.AddZahlung(m_ruhestandsbeginn, 0.01, "Rentenbeginn");
+            Eg.kkSparrate.Sortieren();
             ks.Clear();
             UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-            Eg.ErforderlicheZielsparrate = Eg.kkSparrate.K(m_fall.EingabenRuhestandsplanung.RenditeSparrate, m_fall.EingabenRuhestandsplanung.GetAnsparDynamik, m_fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, Eg.ErforderlichesVerrentungskapital, ks);
-            Eg.kkSparrateOhneDynamik.M();
+            Eg.ErforderlicheZielsparrate = Eg.kkSparrate.BestimmeRate(m_fall.EingabenRuhestandsplanung.RenditeSparrate, m_fall.EingabenRuhestandsplanung.GetAnsparDynamik, m_fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, Eg.ErforderlichesVerrentungskapital, ks);
+            Eg.kkSparrateOhneDynamik.Leeren();
             // The rate without increases is computed only when both the increase and its interval
             // are non-zero. Otherwise it is 0, and the explanation text further down omits it.
             if ((m_fall.EingabenRuhestandsplanung.GetAnsparDynamik != 0) && (m_fall.EingabenRuhestandsplanung.AnsparDynamikIntervall != 0))
             {
                 Eg.ZeigeSparrateOhneDynamik = eVisibility.Visible;
-                Eg.kkSparrateOhneDynamik.J(m_beginnPrognose, m_ruhestandsbeginn.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
-                Eg.kkSparrateOhneDynamik.J(m_ruhestandsbeginn, 0.01, "Rentenbeginn");
-                Eg.kkSparrateOhneDynamik.N();
-                Eg.ErforderlicheZielsparrateOhneDynamik = Eg.kkSparrateOhneDynamik.K(m_fall.EingabenRuhestandsplanung.RenditeSparrate, 0, 0, Eg.ErforderlichesVerrentungskapital, ks);
+                Eg.kkSparrateOhneDynamik.AddZahlungen(m_beginnPrognose, m_ruhestandsbeginn.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
+                Eg.kkSparrateOhneDynamik.AddZahlung(m_ruhestandsbeginn, 0.01, "Rentenbeginn");
+                Eg.kkSparrateOhneDynamik.Sortieren();
+                Eg.ErforderlicheZielsparrateOhneDynamik = Eg.kkSparrateOhneDynamik.BestimmeRate(m_fall.EingabenRuhestandsplanung.RenditeSparrate, 0, 0, Eg.ErforderlichesVerrentungskapital, ks);
             }
             else
             {
@@ -482,15 +482,15 @@ namespace Finanzplaner.InvestitionsRechner
                             // Accumulation-phase flows are included only if the total stays
                             // positive. Otherwise the row shows the saving rate plus the lump sum
                             // alone.
-                            if ((Eg.kkSparrate.J(jahr, true) + Eg.kkAnsparphase.J(jahr, true) + Eg.kkVorhandeneEinmalanlage.J(jahr, true)) > 0)
+                            if ((Eg.kkSparrate.Kontostand(jahr, true) + Eg.kkAnsparphase.Kontostand(jahr, true) + Eg.kkVorhandeneEinmalanlage.Kontostand(jahr, true)) > 0)
                             {
-                                gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase = Eg.kkSparrate.J(jahr, true) + Eg.kkAnsparphase.J(jahr, true) + Eg.kkVorhandeneEinmalanlage.J(jahr, true);
+                                gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase = Eg.kkSparrate.Kontostand(jahr, true) + Eg.kkAnsparphase.Kontostand(jahr, true) + Eg.kkVorhandeneEinmalanlage.Kontostand(jahr, true);
                             }
                             else
                             {
-                                gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase = Eg.kkSparrate.J(jahr, true) + Eg.kkVorhandeneEinmalanlage.J(jahr, true);
+                                gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase = Eg.kkSparrate.Kontostand(jahr, true) + Eg.kkVorhandeneEinmalanlage.Kontostand(jahr, true);
                             }
-                            gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase2 = Eg.kkAnsparphase.J(jahr, true) + Eg.kkVorhandeneEinmalanlage.J(jahr, true);
+                            gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase2 = Eg.kkAnsparphase.Kontostand(jahr, true) + Eg.kkVorhandeneEinmalanlage.Kontostand(jahr, true);
                         }
                     }
                     else if (jahr == Ergebnis.RentenbeginnJahr)
@@ -498,58 +498,58 @@ namespace Finanzplaner.InvestitionsRechner
                         // In the retirement year, the required capital is the gap-account value
                         // plus all capital already on hand (lump sum, accumulation value, liquid
                         // assets).
-                        gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase = Eg.kkDeckungsluecke.J(jahr, true) + Eg.Einmalanlage_zum_Ruhestandsbeginn + Eg.Wert_kkAnsparphase + Eg.Nettoeinkuenfte_zum_Rentenbeginn;
+                        gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase = Eg.kkDeckungsluecke.Kontostand(jahr, true) + Eg.Einmalanlage_zum_Ruhestandsbeginn + Eg.Wert_kkAnsparphase + Eg.Nettoeinkuenfte_zum_Rentenbeginn;
                         gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ansparphase2 = Eg.Einmalanlage_zum_Ruhestandsbeginn + Eg.Wert_kkAnsparphase + Eg.Nettoeinkuenfte_zum_Rentenbeginn;
-                        gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto = Eg.kkDeckungsluecke.J(jahr, true) + Eg.Einmalanlage_zum_Ruhestandsbeginn + Eg.Wert_kkAnsparphase + Eg.Nettoeinkuenfte_zum_Rentenbeginn;
-                        gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Soll = Eg.kkDeckungslueckeTotal.J(jahr, true);
+                        gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto = Eg.kkDeckungsluecke.Kontostand(jahr, true) + Eg.Einmalanlage_zum_Ruhestandsbeginn + Eg.Wert_kkAnsparphase + Eg.Nettoeinkuenfte_zum_Rentenbeginn;
+                        gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Soll = Eg.kkDeckungslueckeTotal.Kontostand(jahr, true);
                         gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ist = Eg.Einmalanlage_zum_Ruhestandsbeginn + Eg.Wert_kkAnsparphase + Eg.Nettoeinkuenfte_zum_Rentenbeginn;
                     }
                     else
                     {
                         if (m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase > 0)
                         {
-                            gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto = Eg.kkDeckungsluecke.J(jahr, false);
-                            gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Soll = Eg.kkDeckungslueckeTotal.J(jahr, false);
+                            gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto = Eg.kkDeckungsluecke.Kontostand(jahr, false);
+                            gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Soll = Eg.kkDeckungslueckeTotal.Kontostand(jahr, false);
                         }
                         gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKonto_Ist = gre_lst[jahr - Ergebnis.ErstesJahr].KapitalKontoJahresEnde;
                     }
                     jahr++;
                 }
                 mstw.Start("Zeileinmalanlage");
-                Eg.kkZielEinmalanlage.M();
+                Eg.kkZielEinmalanlage.Leeren();
                 // The target lump sum is booked on the first of the forecast month with a nominal
                 // amount of 0.01. Zero entries up to m_ruhestandsbeginn let it earn interest until retirement.
-                Eg.kkZielEinmalanlage.J(new Finanzplaner.Allgemein.Date(m_fall.Prognosedatum.Year, m_fall.Prognosedatum.Month, 1), 0.01);
+                Eg.kkZielEinmalanlage.AddZahlung(new Finanzplaner.Allgemein.Date(m_fall.Prognosedatum.Year, m_fall.Prognosedatum.Month, 1), 0.01);
                 for (Finanzplaner.Allgemein.Date datum = m_beginnPrognose.Clone(); datum < m_ruhestandsbeginn; datum = datum.AddMonths(1))
                 {
-                    Eg.kkZielEinmalanlage.J(datum, 0);
+                    Eg.kkZielEinmalanlage.AddZahlung(datum, 0);
                 }
-                Eg.kkZielEinmalanlage.N();
+                Eg.kkZielEinmalanlage.Sortieren();
                 ks.Clear();
                 UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZieleinmalanlage, ks);
                 // With no remaining capital need, the target lump sum is 0 and no calculation is
                 // run.
                 if (Eg.ErforderlichesVerrentungskapital > 0)
                 {
-                    Eg.ZielEinmalanlage = Eg.kkZielEinmalanlage.K(m_fall.EingabenRuhestandsplanung.RenditeZieleinmalanlage, Eg.ErforderlichesVerrentungskapital + Eg.Einmalanlage_zum_Ruhestandsbeginn, ks);
+                    Eg.ZielEinmalanlage = Eg.kkZielEinmalanlage.BestimmeEinmalzahlung(m_fall.EingabenRuhestandsplanung.RenditeZieleinmalanlage, Eg.ErforderlichesVerrentungskapital + Eg.Einmalanlage_zum_Ruhestandsbeginn, ks);
                 }
                 else
                 {
                     Eg.ZielEinmalanlage = 0;
                 }
-                Eg.kkZielEinmalanlage.J();
+                Eg.kkZielEinmalanlage.Endkapital();
                 mstw.Start("Wunschsparrate");
-                Eg.kkWunschsparrateErreichesKapital.M();
-                Eg.kkWunschsparrateErreichesKapital.J(m_beginnPrognose, m_ruhestandsbeginn.AddMonths(-1), m_fall.EingabenRuhestandsplanung.Wunschsparrate, m_fall.EingabenRuhestandsplanung.WunschsparrateDynamik, m_fall.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, eZahlungsweise.Monat, "Wunschsparrate");
-                Eg.kkWunschsparrateErreichesKapital.J(m_ruhestandsbeginn, 0.01, "Ruhestandsbeginn");
-                Eg.kkWunschsparrateErreichesKapital.N();
+                Eg.kkWunschsparrateErreichesKapital.Leeren();
+                Eg.kkWunschsparrateErreichesKapital.AddZahlungen(m_beginnPrognose, m_ruhestandsbeginn.AddMonths(-1), m_fall.EingabenRuhestandsplanung.Wunschsparrate, m_fall.EingabenRuhestandsplanung.WunschsparrateDynamik, m_fall.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, eZahlungsweise.Monat, "Wunschsparrate");
+                Eg.kkWunschsparrateErreichesKapital.AddZahlung(m_ruhestandsbeginn, 0.01, "Ruhestandsbeginn");
+                Eg.kkWunschsparrateErreichesKapital.Sortieren();
                 ks.Clear();
                 UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                Eg.Wunschsparrate_ErreichtesVerrentungskapital = Eg.kkWunschsparrateErreichesKapital.J(m_fall.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
+                Eg.Wunschsparrate_ErreichtesVerrentungskapital = Eg.kkWunschsparrateErreichesKapital.Berechnen(m_fall.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
                 // ErstesJahr/January marks "no depletion month found". The check after the search
                 // replaces it with m_berechnungsende.
                 Finanzplaner.Allgemein.Date entnahmeEnde = new Finanzplaner.Allgemein.Date(Ergebnis.ErstesJahr, 1);
-                Eg.kkMoeglicheEntnahmeDauer.M();
+                Eg.kkMoeglicheEntnahmeDauer.Leeren();
                 // This works out how long the capital reached with the desired rate lasts. Any
                 // liquid balance from the month before m_ruhestandsbeginn and the reached capital are booked at
                 // m_ruhestandsbeginn, followed by all flows from m_ruhestandsbeginn on.
@@ -557,9 +557,9 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     if (Eg.Nettoeinkuenfte_vor_Rentenbeginn != 0)
                     {
-                        Eg.kkMoeglicheEntnahmeDauer.J(m_ruhestandsbeginn, Eg.Nettoeinkuenfte_vor_Rentenbeginn);
+                        Eg.kkMoeglicheEntnahmeDauer.AddZahlung(m_ruhestandsbeginn, Eg.Nettoeinkuenfte_vor_Rentenbeginn);
                     }
-                    Eg.kkMoeglicheEntnahmeDauer.J(m_ruhestandsbeginn, Eg.Wunschsparrate_ErreichtesVerrentungskapital);
+                    Eg.kkMoeglicheEntnahmeDauer.AddZahlung(m_ruhestandsbeginn, Eg.Wunschsparrate_ErreichtesVerrentungskapital);
                     for (int i = 0; i < Eg.kkZahlungstrom._zahlungen.Count; i++)
                     {
                         if (Eg.kkZahlungstrom._zahlungen[i].Datum >= m_ruhestandsbeginn)
@@ -567,11 +567,11 @@ namespace Finanzplaner.InvestitionsRechner
                             Eg.kkMoeglicheEntnahmeDauer._zahlungen.Add(Eg.kkZahlungstrom._zahlungen[i].Clone());
                         }
                     }
-                    Eg.kkMoeglicheEntnahmeDauer.N();
+                    Eg.kkMoeglicheEntnahmeDauer.Sortieren();
 
                     ks.Clear();
                     UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
-                    A.QGB entnahmeErgebnis = Eg.kkMoeglicheEntnahmeDauer.J(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
+                    A.QGB entnahmeErgebnis = Eg.kkMoeglicheEntnahmeDauer.Berechnen(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
                     for (int i = 0; i < Eg.kkMoeglicheEntnahmeDauer._zahlungen.Count; i++)
                     {
                         // The first month after m_ruhestandsbeginn in which capital plus interest turns negative
@@ -651,7 +651,7 @@ namespace Finanzplaner.InvestitionsRechner
                             }
                             else
                             {
-                                gre_lst[i - Ergebnis.ErstesJahr].KapitalKonto_Wunschsparrate = Eg.kkMoeglicheEntnahmeDauer.J(i, true);
+                                gre_lst[i - Ergebnis.ErstesJahr].KapitalKonto_Wunschsparrate = Eg.kkMoeglicheEntnahmeDauer.Kontostand(i, true);
                             }
                         }
                         Eg.WunschsparrateFazitFaktorEntnahmeBisJahr = entnahmeEnde.Year;
@@ -699,7 +699,7 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     Eg.FazitFaktorRente.Reset();
                 }
-                Eg.kkWunschsparrateDauer.M();
+                Eg.kkWunschsparrateDauer.Leeren();
                 if (m_fall.EingabenRuhestandsplanung.FaktorZeitAktiv)
                 {
                     // With no capital need, nothing needs to be saved, so the duration calculation
@@ -722,11 +722,11 @@ namespace Finanzplaner.InvestitionsRechner
                         {
                             max = 1200;
                         }
-                        Eg.kkWunschsparrateDauer.J(m_beginnPrognose.toDateTime(), (int)max, m_fall.EingabenRuhestandsplanung.Wunschsparrate, eZahlungsweise.Monat, true, eZahlungstyp.Einzahlung, this.m_fall.EingabenRuhestandsplanung.WunschsparrateDynamik, m_fall.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, "", DateTime.MaxValue, 0);
-                        Eg.kkWunschsparrateDauer.N();
+                        Eg.kkWunschsparrateDauer.AddZahlungen(m_beginnPrognose.toDateTime(), (int)max, m_fall.EingabenRuhestandsplanung.Wunschsparrate, eZahlungsweise.Monat, true, eZahlungstyp.Einzahlung, this.m_fall.EingabenRuhestandsplanung.WunschsparrateDynamik, m_fall.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, "", DateTime.MaxValue, 0);
+                        Eg.kkWunschsparrateDauer.Sortieren();
                         ks.Clear();
                         UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                        Eg.kkWunschsparrateDauer.J(m_fall.EingabenRuhestandsplanung.RenditeSparrate, ks);
+                        Eg.kkWunschsparrateDauer.Berechnen(m_fall.EingabenRuhestandsplanung.RenditeSparrate, ks);
                         Finanzplaner.Allgemein.Date dtmp1 = new Finanzplaner.Allgemein.Date(m_fall.Prognosedatum.Year, m_fall.Prognosedatum.Month);
                         int count = 0;
                         for (int i = 0; i < Eg.kkWunschsparrateDauer._zahlungen.Count; ++i)
@@ -785,14 +785,14 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     Eg.FazitFaktorZeit.Reset();
                 }
-                Eg.kkMoeglicheEntnahme.M();
+                Eg.kkMoeglicheEntnahme.Leeren();
                 if (m_fall.EingabenRuhestandsplanung.FaktorVersorgungszielAktiv)
                 {
                     if (Eg.Nettoeinkuenfte_vor_Rentenbeginn != 0)
                     {
-                        Eg.kkMoeglicheEntnahme.J(m_ruhestandsbeginn, Eg.Nettoeinkuenfte_vor_Rentenbeginn);
+                        Eg.kkMoeglicheEntnahme.AddZahlung(m_ruhestandsbeginn, Eg.Nettoeinkuenfte_vor_Rentenbeginn);
                     }
-                    Eg.kkMoeglicheEntnahme.J(m_ruhestandsbeginn, Eg.Wunschsparrate_ErreichtesVerrentungskapital);
+                    Eg.kkMoeglicheEntnahme.AddZahlung(m_ruhestandsbeginn, Eg.Wunschsparrate_ErreichtesVerrentungskapital);
                     for (int i = 0; i < Eg.kkZahlungstrom._zahlungen.Count; i++)
                     {
                         if (Eg.kkZahlungstrom._zahlungen[i].Datum >= m_ruhestandsbeginn)
@@ -800,12 +800,12 @@ namespace Finanzplaner.InvestitionsRechner
                             Eg.kkMoeglicheEntnahme._zahlungen.Add(Eg.kkZahlungstrom._zahlungen[i].Clone());
                         }
                     }
-                    Eg.kkMoeglicheEntnahme.N();
+                    Eg.kkMoeglicheEntnahme.Sortieren();
                     ks.Clear();
                     UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
                     // d is the monthly withdrawal the reached capital supports until m_berechnungsendeFruehestes, taking
                     // the partner share into account.
-                    double d = Eg.kkMoeglicheEntnahme.J(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, m_fall.EingabenRuhestandsplanung.EntnahmeDynamik, m_berechnungsendeFruehestes, m_fall.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner, ks);
+                    double d = Eg.kkMoeglicheEntnahme.BestimmeEntnahme(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, m_fall.EingabenRuhestandsplanung.EntnahmeDynamik, m_berechnungsendeFruehestes, m_fall.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner, ks);
                     Eg.FazitFaktorVersorgungsziel.Sichtbar = m_fall.EingabenRuhestandsplanung.FaktorVersorgungszielAktiv.SetzeVisibility();
                     // The coverage percentage is d divided by the inflated purchasing power times
                     // 100. Example: 1500 / 3000 * 100 = 50 %.
@@ -820,17 +820,17 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     Eg.FazitFaktorVersorgungsziel.Reset();
                 }
-                Eg.kkWunschsparrateDynamik.M();
+                Eg.kkWunschsparrateDynamik.Leeren();
                 if (m_fall.EingabenRuhestandsplanung.FaktorDynamikAktiv)
                 {
-                    Eg.kkWunschsparrateDynamik.J(m_beginnPrognose, m_ruhestandsbeginn.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
+                    Eg.kkWunschsparrateDynamik.AddZahlungen(m_beginnPrognose, m_ruhestandsbeginn.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
                     // The closing entry here is 0, unlike the 0.01 used in the other rate
                     // schedules.
-                    Eg.kkWunschsparrateDynamik.J(m_ruhestandsbeginn, 0, "Ruhestandsbeginn");
-                    Eg.kkWunschsparrateDynamik.N();
+                    Eg.kkWunschsparrateDynamik.AddZahlung(m_ruhestandsbeginn, 0, "Ruhestandsbeginn");
+                    Eg.kkWunschsparrateDynamik.Sortieren();
                     ks.Clear();
                     UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                    double d = Eg.kkWunschsparrateDynamik.J(m_fall.EingabenRuhestandsplanung.Wunschsparrate, m_fall.EingabenRuhestandsplanung.RenditeSparrate, 1, Eg.ErforderlichesVerrentungskapital, ks);
+                    double d = Eg.kkWunschsparrateDynamik.BestimmeDynamik(m_fall.EingabenRuhestandsplanung.Wunschsparrate, m_fall.EingabenRuhestandsplanung.RenditeSparrate, 1, Eg.ErforderlichesVerrentungskapital, ks);
                     Eg.FazitFaktorDynamik.Sichtbar = m_fall.EingabenRuhestandsplanung.FaktorDynamikAktiv.SetzeVisibility();
                     Eg.FazitFaktorDynamik.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + m_fall.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % können Sie das Zielsparkapital mit einer";
                     Eg.FazitFaktorDynamik.Text2 = "Anspardynamik von " + d.ToString("0.00") + " %";
@@ -850,17 +850,17 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     Eg.FazitFaktorDynamik.Reset();
                 }
-                Eg.kkWunschsparrateBenoetigeRendite.M();
+                Eg.kkWunschsparrateBenoetigeRendite.Leeren();
                 if (m_fall.EingabenRuhestandsplanung.FaktorRenditeAktiv)
                 {
-                    Eg.kkWunschsparrateBenoetigeRendite.J(m_beginnPrognose, m_ruhestandsbeginn.AddMonths(-1), m_fall.EingabenRuhestandsplanung.Wunschsparrate, m_fall.EingabenRuhestandsplanung.WunschsparrateDynamik, m_fall.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, eZahlungsweise.Monat, "Wunschsparrate");
+                    Eg.kkWunschsparrateBenoetigeRendite.AddZahlungen(m_beginnPrognose, m_ruhestandsbeginn.AddMonths(-1), m_fall.EingabenRuhestandsplanung.Wunschsparrate, m_fall.EingabenRuhestandsplanung.WunschsparrateDynamik, m_fall.EingabenRuhestandsplanung.WunschsparrateDynamikIntervall, eZahlungsweise.Monat, "Wunschsparrate");
                     // The required capital is booked as an outflow at m_ruhestandsbeginn. d is then the return
                     // that balances the desired-rate payments against it.
-                    Eg.kkWunschsparrateBenoetigeRendite.J(m_ruhestandsbeginn, -Eg.ErforderlichesVerrentungskapital);
-                    Eg.kkWunschsparrateBenoetigeRendite.N();
+                    Eg.kkWunschsparrateBenoetigeRendite.AddZahlung(m_ruhestandsbeginn, -Eg.ErforderlichesVerrentungskapital);
+                    Eg.kkWunschsparrateBenoetigeRendite.Sortieren();
                     ks.Clear();
                     UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                    double d = Eg.kkWunschsparrateBenoetigeRendite.J(ks);
+                    double d = Eg.kkWunschsparrateBenoetigeRendite.BestimmeRendite(ks);
                     Eg.FazitFaktorRendite.Sichtbar = m_fall.EingabenRuhestandsplanung.FaktorRenditeAktiv.SetzeVisibility();
                     Eg.FazitFaktorRendite.Text1 = "Damit Sie Ihren Kapitalbedarf ab " + m_ruhestandsbeginn.Month.ToString("00") + "." + m_ruhestandsbeginn.Year.ToString("0000") + " decken können, benötigen Sie in der Ansparphase eine";
                     Eg.FazitFaktorRendite.Text2 = "persönliche Altersvorsorgerendite von " + d.ToString("0.00") + " %.";
@@ -886,19 +886,19 @@ namespace Finanzplaner.InvestitionsRechner
                 if ((Fall.EingabenRuhestandsplanung.AufschubinMonaten > 0))
                 {
                     //Berechnung ohne Aufschub
-                    Eg.kkFrueherBeginn.M();
-                    Eg.kkFrueherBeginn.J(m_beginnPrognose, m_ruhestandsbeginn, Eg.ErforderlicheZielsparrate, Fall.EingabenRuhestandsplanung.GetAnsparDynamik, Fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, eZahlungsweise.Monat, "");
-                    Eg.kkFrueherBeginn.N();
+                    Eg.kkFrueherBeginn.Leeren();
+                    Eg.kkFrueherBeginn.AddZahlungen(m_beginnPrognose, m_ruhestandsbeginn, Eg.ErforderlicheZielsparrate, Fall.EingabenRuhestandsplanung.GetAnsparDynamik, Fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, eZahlungsweise.Monat, "");
+                    Eg.kkFrueherBeginn.Sortieren();
                     ks.Clear();
                     UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                    double v1 = Eg.kkFrueherBeginn.J(m_fall.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
+                    double v1 = Eg.kkFrueherBeginn.Berechnen(m_fall.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
                     //Berechnung mit Aufschub
-                    Eg.kkFrueherBeginn.M();
-                    Eg.kkFrueherBeginn.J(m_beginnPrognose.AddMonths(Fall.EingabenRuhestandsplanung.AufschubinMonaten), m_ruhestandsbeginn, Eg.ErforderlicheZielsparrate, Fall.EingabenRuhestandsplanung.GetAnsparDynamik, Fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, eZahlungsweise.Monat, "");
-                    Eg.kkFrueherBeginn.N();
+                    Eg.kkFrueherBeginn.Leeren();
+                    Eg.kkFrueherBeginn.AddZahlungen(m_beginnPrognose.AddMonths(Fall.EingabenRuhestandsplanung.AufschubinMonaten), m_ruhestandsbeginn, Eg.ErforderlicheZielsparrate, Fall.EingabenRuhestandsplanung.GetAnsparDynamik, Fall.EingabenRuhestandsplanung.AnsparDynamikIntervall, eZahlungsweise.Monat, "");
+                    Eg.kkFrueherBeginn.Sortieren();
                     ks.Clear();
                     UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                    double v2 = Eg.kkFrueherBeginn.J(m_fall.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
+                    double v2 = Eg.kkFrueherBeginn.Berechnen(m_fall.EingabenRuhestandsplanung.RenditeSparrate, ks).Kapital;
                     vv_Verlust = v1 - v2;
                 }
                 Eg.VerlustDurchAufschub = vv_Verlust;
@@ -919,10 +919,10 @@ namespace Finanzplaner.InvestitionsRechner
                 // number with "Monate".
                 Eg.FazitFrueherBeginn3 = "Das bedeutet, der Aufschub um " + (Einmonat ? "nur einen" : Monate.ToString()) +
                     (Einmonat ? " Monat" : " Monate") + " kostet Sie täglich " + Extensions.toEuroString(VerlustProTag, eStringFormatZero.value, false) + ".";
-                Eg.kkFrueherBeginnSparrate.M();
+                Eg.kkFrueherBeginnSparrate.Leeren();
                 // This rate schedule starts late by the delay and runs up to m_ruhestandsbeginn.
                 // FrueherBeginnSparrate is the rate needed to still reach the same capital.
-                Eg.kkFrueherBeginnSparrate.J(
+                Eg.kkFrueherBeginnSparrate.AddZahlungen(
                     m_beginnPrognose.AddMonths(m_fall.EingabenRuhestandsplanung.AufschubinMonaten),
                     m_ruhestandsbeginn,
                     0.01,
@@ -930,10 +930,10 @@ namespace Finanzplaner.InvestitionsRechner
                     1,
                     eZahlungsweise.Monat,
                     "Rate");
-                Eg.kkFrueherBeginnSparrate.N();
+                Eg.kkFrueherBeginnSparrate.Sortieren();
                 ks.Clear();
                 UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
-                Eg.FrueherBeginnSparrate = Eg.kkFrueherBeginnSparrate.K(
+                Eg.FrueherBeginnSparrate = Eg.kkFrueherBeginnSparrate.BestimmeRate(
                     m_fall.EingabenRuhestandsplanung.RenditeSparrate,
                     m_fall.EingabenRuhestandsplanung.GetAnsparDynamik,
                     m_fall.EingabenRuhestandsplanung.AnsparDynamikIntervall,
@@ -1115,25 +1115,25 @@ Ist der Bedarf im Ruhestand größer als die erwarteten Einnahmen so baut sich a
                         double ueberschuss = jahresErgebnis.MonatsNettoSaldo[monat] - jahresErgebnis.MonatsNetto_ohne_Vorsorgen[monat];
                         if (ueberschuss > 0)
                         {
-                            konto.J(datum, ueberschuss, "Einnahmen pro Monat");
+                            konto.AddZahlung(datum, ueberschuss, "Einnahmen pro Monat");
                         }
                         if (ausgabenMonate[monat] != 0)
                         {
-                            konto.J(datum, -ausgabenMonate[monat], "Ausgaben");
+                            konto.AddZahlung(datum, -ausgabenMonate[monat], "Ausgaben");
                         }
                     }
                     else
                     {
-                        konto.J(datum, jahresErgebnis.MonatsNettoSaldo[monat] - jahresErgebnis.GewuenschteKauftkraft[monat], "Einnahmen pro Monat");
+                        konto.AddZahlung(datum, jahresErgebnis.MonatsNettoSaldo[monat] - jahresErgebnis.GewuenschteKauftkraft[monat], "Einnahmen pro Monat");
                         double annuitaet = jahresErgebnis.ErgebnisJahr.Annuitaet_Darlehen / 12;
                         if (annuitaet != 0)
                         {
-                            konto.J(datum, -annuitaet, "Annuität Darlehen");
+                            konto.AddZahlung(datum, -annuitaet, "Annuität Darlehen");
                         }
                     }
                 }
             }
-            konto.N();
+            konto.Sortieren();
             return konto;
         }
 

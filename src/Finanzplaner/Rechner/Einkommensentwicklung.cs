@@ -52,8 +52,8 @@ namespace Finanzplaner.Rechner
                 Ergebnis.Grundfreibetrag.Jahre.Add(dj);
             }
 
-            Ergebnis.Grundfreibetrag.J();
-            Ergebnis.Grundfreibetrag.K();
+            Ergebnis.Grundfreibetrag.BerechneSteigerungen();
+            Ergebnis.Grundfreibetrag.ErstelleDiagramm();
         }
 
         public EinkommensentwicklungErgebnisse Ergebnis { get => _Ergebnis; set => _Ergebnis = value; }
@@ -89,11 +89,10 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public EinkommensentwicklungEingaben DeepCopy()
         {
-            EinkommensentwicklungEingaben a = new EinkommensentwicklungEingaben
+            return new EinkommensentwicklungEingaben
             {
                 DarstellungGrafik = _DarstellungGrafik
             };
-            return a;
         }
     }
 
@@ -144,7 +143,7 @@ namespace Finanzplaner.Rechner
 
             for (int jahr = (int)eUrsprungsjahrSteuerabzugsbetraege.Im_Jahr_1958_galt_bereits_der_Grundfreibetrag_von_1500_DM_und_Steuerkartenfreibetrag_von_240_DM; jahr <= AktuellesJahr; jahr++)   // muss hier auf 1958 bestehen bleiben!
             {
-                EinkommensentwicklungErgebnisseJahr csa = new EinkommensentwicklungErgebnisseJahr
+                EinkommensentwicklungErgebnisseJahr steuerjahr = new EinkommensentwicklungErgebnisseJahr
                 {
                     Jahr = jahr,
                     Grundfreibetrag = Rechengroessen.Grundfreibetrag(jahr).ToString("#,##0 €"),
@@ -157,29 +156,29 @@ namespace Finanzplaner.Rechner
                 // flag set to true.
                 if (jahr >= 2007)
                 {
-                    csa.Spitzensteuersatz += " / " + Rechengroessen.SpitzenSteuerSatz(jahr, true).ToString("#.##") + " %";
-                    csa.Progressionszone += " / " + Rechengroessen.Progressionszone(jahr, true).ToString("#,##0 €");
+                    steuerjahr.Spitzensteuersatz += " / " + Rechengroessen.SpitzenSteuerSatz(jahr, true).ToString("#.##") + " %";
+                    steuerjahr.Progressionszone += " / " + Rechengroessen.Progressionszone(jahr, true).ToString("#,##0 €");
                 }
 
                 // The surcharge column has a value only from the enum's 1991 year on; earlier rows
                 // show "-".
                 if (jahr >= (int)eUrsprungsjahrSteuerabzugsbetraege.Im_Jahr_1991_ist_der_Solidaritaetszoll_hinzugekommen)
-                    csa.Solizuschlag = Rechengroessen.Solidaritaetszuschlag(jahr).ToString("0.##") + " %";
+                    steuerjahr.Solizuschlag = Rechengroessen.Solidaritaetszuschlag(jahr).ToString("0.##") + " %";
                 else
-                    csa.Solizuschlag = "-";
+                    steuerjahr.Solizuschlag = "-";
 
-                csa.Jahresdurchschnittseinkommen = Rechengroessen.Durchschnittseinkommen(jahr, eBundesland.West, 0.0).ToString("#,##0 €");
+                steuerjahr.Jahresdurchschnittseinkommen = Rechengroessen.Durchschnittseinkommen(jahr, eBundesland.West, 0.0).ToString("#,##0 €");
 
                 // Rows from 2019 on get "**", which matches the "**" placed before the current
                 // average in FaktorLetztesJahr.
-                if (jahr >= 2019) csa.Jahresdurchschnittseinkommen += " **";
+                if (jahr >= 2019) steuerjahr.Jahresdurchschnittseinkommen += " **";
 
                 // The factor always uses the progression zone without the flag, even for years
                 // from 2007 that show a second value. For example, a zone of 60,000 € against an
                 // average of 20,000 € gives 3.0.
-                csa.Faktor = (Rechengroessen.Progressionszone(jahr, false) / Rechengroessen.Durchschnittseinkommen(jahr, eBundesland.West, 0.0)).ToString("0.0");
+                steuerjahr.Faktor = (Rechengroessen.Progressionszone(jahr, false) / Rechengroessen.Durchschnittseinkommen(jahr, eBundesland.West, 0.0)).ToString("0.0");
 
-                Steuerjahre.Add(csa);
+                Steuerjahre.Add(steuerjahr);
             }
 
             DiagrammTitel = "Entwicklung des Eingangs- und Spitzensteuersatzes in Deutschland von " + (int)eUrsprungsjahrSteuerabzugsbetraege.Im_Jahr_1958_galt_bereits_der_Grundfreibetrag_von_1500_DM_und_Steuerkartenfreibetrag_von_240_DM + " bis " + AktuellesJahr;
@@ -300,77 +299,77 @@ namespace Finanzplaner.Rechner
             _GrundfaehigkeitErgebnisse = new GrundfaehigkeitErgebnisse();
         }
 
-        public void Berechnen(Kundenverwaltung.Fall f, eZuordnung zuordnung, eBerechnungsmodus berechnungsmodus)
+        public void Berechnen(Kundenverwaltung.Fall fall, eZuordnung zuordnung, eBerechnungsmodus berechnungsmodus)
         {
-            // All changes below go to the deep copy ldf. f is left as it was and is still read for
+            // All changes below go to the deep copy kopie. fall is left as it was and is still read for
             // the original values.
-            Kundenverwaltung.Fall ldf = f.DeepCopy();
-            ldf.CanCalculate = false;
-            ldf.Kunde.CanCalculate = false;
-            ldf.Partner.CanCalculate = false;
-            ldf.Familienstand = f.Familienstand;
-            ldf.Inflationierung_Steuertabelle = 0.0;
-            ldf.EingabenRuhestandsplanung.RenditeAuszahlungsphase = 0.0;
-            ldf.Ergebnisse.GewuenschteKaufkraft.JahresBetraege.Clear();
-            ldf.Darlehen.Liste.Clear();
+            Kundenverwaltung.Fall kopie = fall.DeepCopy();
+            kopie.CanCalculate = false;
+            kopie.Kunde.CanCalculate = false;
+            kopie.Partner.CanCalculate = false;
+            kopie.Familienstand = fall.Familienstand;
+            kopie.Inflationierung_Steuertabelle = 0.0;
+            kopie.EingabenRuhestandsplanung.RenditeAuszahlungsphase = 0.0;
+            kopie.Ergebnisse.GewuenschteKaufkraft.JahresBetraege.Clear();
+            kopie.Darlehen.Liste.Clear();
             // Fresh copies, so the Versicherungstyp and allowance changes below go to objects
-            // separate from f's.
-            ldf.Kunde.Krankenversicherung = f.Kunde.Krankenversicherung.DeepCopy();
-            ldf.Partner.Krankenversicherung = f.Partner.Krankenversicherung.DeepCopy();
+            // separate from fall's.
+            kopie.Kunde.Krankenversicherung = fall.Kunde.Krankenversicherung.DeepCopy();
+            kopie.Partner.Krankenversicherung = fall.Partner.Krankenversicherung.DeepCopy();
 
             // The person named by zuordnung is treated as a Rentner with no salary. The else
             // branch covers every value other than Kunde.
             if (zuordnung == eZuordnung.Kunde)
             {
-                ldf.Kunde.Berufsgruppe = eBerufsgruppe.Rentner;
-                ldf.Kunde.Krankenversicherung.SteuerfreierArbeitgeberAnteil = f.Kunde.Krankenversicherung.SteuerfreierArbeitgeberAnteil;
-                // Read from f, not ldf: ldf's Berufsgruppe was already set to Rentner just above,
+                kopie.Kunde.Berufsgruppe = eBerufsgruppe.Rentner;
+                kopie.Kunde.Krankenversicherung.SteuerfreierArbeitgeberAnteil = fall.Kunde.Krankenversicherung.SteuerfreierArbeitgeberAnteil;
+                // Read from fall, not kopie: kopie's Berufsgruppe was already set to Rentner just above,
                 // so checking the copy would never see an employee.
-                if (f.Kunde.Berufsgruppe.isAN())
+                if (fall.Kunde.Berufsgruppe.isAN())
                 {
                     // An employee with voluntary statutory health insurance is switched to
                     // compulsory insurance on the copy.
-                    if (f.Kunde.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig)
-                        ldf.Kunde.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
+                    if (fall.Kunde.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig)
+                        kopie.Kunde.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
                 }
 
-                ldf.Kunde.Gehaltsangaben.Bruttobezuege.Clear();
-                ldf.Kunde.Gehaltsangaben.Nettobezuege.Clear();
+                kopie.Kunde.Gehaltsangaben.Bruttobezuege.Clear();
+                kopie.Kunde.Gehaltsangaben.Nettobezuege.Clear();
             }
             else
             {
-                ldf.Partner.Berufsgruppe = eBerufsgruppe.Rentner;
-                ldf.Partner.Krankenversicherung.SteuerfreierArbeitgeberAnteil = f.Partner.Krankenversicherung.SteuerfreierArbeitgeberAnteil;
-                if (f.Partner.Berufsgruppe.isAN())
+                kopie.Partner.Berufsgruppe = eBerufsgruppe.Rentner;
+                kopie.Partner.Krankenversicherung.SteuerfreierArbeitgeberAnteil = fall.Partner.Krankenversicherung.SteuerfreierArbeitgeberAnteil;
+                if (fall.Partner.Berufsgruppe.isAN())
                 {
-                    if (f.Partner.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig)
-                        ldf.Partner.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
+                    if (fall.Partner.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig)
+                        kopie.Partner.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
                 }
 
-                ldf.Partner.Gehaltsangaben.Bruttobezuege.Clear();
-                ldf.Partner.Gehaltsangaben.Nettobezuege.Clear();
+                kopie.Partner.Gehaltsangaben.Bruttobezuege.Clear();
+                kopie.Partner.Gehaltsangaben.Nettobezuege.Clear();
             }
 
-            ldf.AbweichendesZuVersteuerndesJahresEinkommen = 0.0;
+            kopie.AbweichendesZuVersteuerndesJahresEinkommen = 0.0;
 
-            _Guenstigerpruefung = new InvestitionsRechner.Guenstigerpruefung(ldf);
+            _Guenstigerpruefung = new InvestitionsRechner.Guenstigerpruefung(kopie);
 
-            _Guenstigerpruefung.Eingaben.Familienstand = ldf.Familienstand;
-            _Guenstigerpruefung.Eingaben.AnzahlPersonen = ldf.AnzahlPersonen;
+            _Guenstigerpruefung.Eingaben.Familienstand = kopie.Familienstand;
+            _Guenstigerpruefung.Eingaben.AnzahlPersonen = kopie.AnzahlPersonen;
 
             // The tax year is the forecast year of the original case.
-            _Guenstigerpruefung.Eingaben.Jahr = f.Prognosedatum.Year;
+            _Guenstigerpruefung.Eingaben.Jahr = fall.Prognosedatum.Year;
             _Guenstigerpruefung.Eingaben.ErwerbsminderungsRentenRechner = true;
-            _Guenstigerpruefung.Kinder = f.Kinder;
-            _Guenstigerpruefung.Eingaben.Kunde.SetzteDatenAusPerson(f.Kunde);
+            _Guenstigerpruefung.Kinder = fall.Kinder;
+            _Guenstigerpruefung.Eingaben.Kunde.SetzteDatenAusPerson(fall.Kunde);
             // An age of 120 years is set as life expectancy for both persons.
             _Guenstigerpruefung.Eingaben.Kunde.Lebenserwartung = new Alter(120);
-            _Guenstigerpruefung.Eingaben.Partner.SetzteDatenAusPerson(f.Partner);
+            _Guenstigerpruefung.Eingaben.Partner.SetzteDatenAusPerson(fall.Partner);
             _Guenstigerpruefung.Eingaben.Partner.Lebenserwartung = new Alter(120);
 
             // With two persons, the call gets the other person, not the one named by zuordnung,
             // together with Beide.
-            if (f.AnzahlPersonen == 2)
+            if (fall.AnzahlPersonen == 2)
             {
                 if (zuordnung == eZuordnung.Partner)
                     _Guenstigerpruefung.UebernehmeGehaltAusGehaltsangaben(eZuordnung.Kunde, eZuordnung.Beide);
@@ -378,14 +377,14 @@ namespace Finanzplaner.Rechner
                     _Guenstigerpruefung.UebernehmeGehaltAusGehaltsangaben(eZuordnung.Partner, eZuordnung.Beide);
             }
 
-            int bgnJahr = f.Prognosedatum.Year;
+            int bgnJahr = fall.Prognosedatum.Year;
 
-            for (int i = 0, c = f.Einnahmen.Liste.Count; i < c; i++)
+            for (int i = 0, c = fall.Einnahmen.Liste.Count; i < c; i++)
             {
-                Einnahme e = f.Einnahmen.Liste[i];
+                Einnahme e = fall.Einnahmen.Liste[i];
                 if (e.Aktiv == false) continue;
 
-                if ((f.AnzahlPersonen == 1) && (e.Zuordnung == eZuordnung.Partner)) continue;
+                if ((fall.AnzahlPersonen == 1) && (e.Zuordnung == eZuordnung.Partner)) continue;
 
                 // Keeps only incomes that have already begun by the forecast year. With
                 // Prognosedatum in 2024, an income beginning in 2026 is skipped.
@@ -410,20 +409,20 @@ namespace Finanzplaner.Rechner
 
                 // The new Einnahme uses the computed begin and end dates of the source, so the
                 // source's own settings for its period do not carry over.
-                _Guenstigerpruefung.Einnahmen.Liste.Add(new Einnahme(f, e.Beschreibung, e.Zuordnung, e.Zahlungsstrom.Betrag, e.Zahlungsstrom.Zahlungsweise, e.Zahlungsstrom.Dynamik, e.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet, e.Zahlungsstrom.Ergebnis.EndZeitpunktErrechnet, e.Einnahmeart, eVerrentungBis.eigeneVorgabe));
+                _Guenstigerpruefung.Einnahmen.Liste.Add(new Einnahme(fall, e.Beschreibung, e.Zuordnung, e.Zahlungsstrom.Betrag, e.Zahlungsstrom.Zahlungsweise, e.Zahlungsstrom.Dynamik, e.Zahlungsstrom.Ergebnis.BeginnZeitpunktErrechnet, e.Zahlungsstrom.Ergebnis.EndZeitpunktErrechnet, e.Einnahmeart, eVerrentungBis.eigeneVorgabe));
             }
 
-            GuenstigerpruefungErgebnisse der;
+            GuenstigerpruefungErgebnisse guenstigerpruefungErgebnisse;
 
             // Rent and non-recoverable costs of the case's let properties (rents not entered as
             // an income of their own).
-            global::Finanzplaner.Hilfsklassen.ImmobilienHilfsfunktionen.MieteinnahmenErfassen(f, _Guenstigerpruefung.Einnahmen, _Guenstigerpruefung.Ausgaben);
+            global::Finanzplaner.Hilfsklassen.ImmobilienHilfsfunktionen.MieteinnahmenErfassen(fall, _Guenstigerpruefung.Einnahmen, _Guenstigerpruefung.Ausgaben);
 
             // Sum of the monthly rents added from the policies below. It ends up in
             // SummeLeistungen.
             double weitereLimitLeistungen = 0.0;
 
-            foreach (SonstigeVersicherung sv in f.SonstigeVersicherungen.Liste)
+            foreach (SonstigeVersicherung sv in fall.SonstigeVersicherungen.Liste)
             {
                 if (sv.Aktiv == false || sv.Zuordnung != zuordnung) continue;
 
@@ -436,7 +435,7 @@ namespace Finanzplaner.Rechner
                     if (sl.Grundfaehigkeit.Rente != 0)
                     {
                         weitereLimitLeistungen += sl.Grundfaehigkeit.Rente;
-                        _Guenstigerpruefung.Einnahmen.Liste.Add(new Einnahme(ldf, "", zuordnung, sl.Grundfaehigkeit.Rente, eZahlungsweise.Monat, 0.0, new DateTime(ldf.Prognosedatum.Year, 1, 1), new DateTime(ldf.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.Grundfähigkeitsrente, eVerrentungBis.eigeneVorgabe));
+                        _Guenstigerpruefung.Einnahmen.Liste.Add(new Einnahme(kopie, "", zuordnung, sl.Grundfaehigkeit.Rente, eZahlungsweise.Monat, 0.0, new DateTime(kopie.Prognosedatum.Year, 1, 1), new DateTime(kopie.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.Grundfähigkeitsrente, eVerrentungBis.eigeneVorgabe));
                     }
                 }
                 else if (sv.Versicherungssparte == eVersicherungssparte.Berufsunfaehigkeit || sv.Versicherungssparte == eVersicherungssparte.Erwerbsunfaehigkeit)
@@ -449,7 +448,7 @@ namespace Finanzplaner.Rechner
                         if (sl.EUBU.Rente != 0)
                         {
                             weitereLimitLeistungen += sl.EUBU.Rente;
-                            _Guenstigerpruefung.Einnahmen.Liste.Add(new Einnahme(ldf, "", zuordnung, sl.EUBU.Rente, eZahlungsweise.Monat, 0.0, new DateTime(ldf.Prognosedatum.Year, 1, 1), new DateTime(ldf.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.BerufsunfaehigkeitsrenteSchicht3, eVerrentungBis.eigeneVorgabe));
+                            _Guenstigerpruefung.Einnahmen.Liste.Add(new Einnahme(kopie, "", zuordnung, sl.EUBU.Rente, eZahlungsweise.Monat, 0.0, new DateTime(kopie.Prognosedatum.Year, 1, 1), new DateTime(kopie.Prognosedatum.Year + 1, 1, 1), eEinnahmeart.BerufsunfaehigkeitsrenteSchicht3, eVerrentungBis.eigeneVorgabe));
                         }
                     }
                 }
@@ -459,40 +458,40 @@ namespace Finanzplaner.Rechner
 
             // The result is read only after all incomes, including the policy rents, have been
             // added to Einnahmen.
-            der = _Guenstigerpruefung.BerechneJahr(false, false);
+            guenstigerpruefungErgebnisse = _Guenstigerpruefung.BerechneJahr(false, false);
             Ergebnisse.Clear();
 
             // Details of the other person are skipped; details assigned to Beide are kept.
-            foreach (GuenstigerpruefungZDetail ldg in der.ZDetails)
+            foreach (GuenstigerpruefungZDetail detail in guenstigerpruefungErgebnisse.ZDetails)
             {
-                if (ldg.Zuordnung != zuordnung && ldg.Zuordnung != eZuordnung.Beide)
+                if (detail.Zuordnung != zuordnung && detail.Zuordnung != eZuordnung.Beide)
                     continue;
 
                 // These four kinds count toward weitereNettoEinnahmen, with an amount shared by
                 // both persons counted half. For example, 800 € net rent assigned to Beide adds
                 // 400 €, while the list still gets the full detail entry.
-                if (ldg.Einnahmeart == eEinnahmeart.Miet_und_Pachteinkuenfte ||
-                    ldg.Einnahmeart == eEinnahmeart.Einkuenfte_aus_Land_und_Forstwirtschaft ||
-                    ldg.Einnahmeart == eEinnahmeart.Einkuenfte_aus_Kapitalvermoegen ||
-                    ldg.Einnahmeart == eEinnahmeart.GesetzlicheHinterbliebenenrente)
+                if (detail.Einnahmeart == eEinnahmeart.Miet_und_Pachteinkuenfte ||
+                    detail.Einnahmeart == eEinnahmeart.Einkuenfte_aus_Land_und_Forstwirtschaft ||
+                    detail.Einnahmeart == eEinnahmeart.Einkuenfte_aus_Kapitalvermoegen ||
+                    detail.Einnahmeart == eEinnahmeart.GesetzlicheHinterbliebenenrente)
                 {
                     double faktor = 0;
 
-                    if (ldg.Zuordnung == zuordnung)
+                    if (detail.Zuordnung == zuordnung)
                         faktor = 1;
-                    else if (ldg.Zuordnung == eZuordnung.Beide)
+                    else if (detail.Zuordnung == eZuordnung.Beide)
                         faktor = 0.5;
 
                     if (faktor > 0)
                     {
-                        Ergebnisse.weitereNettoEinnahmen += (ldg.MonatswertNetto * faktor);
-                        Ergebnisse.WeitereEinnahmenListe.Add(ldg.DeepCopy());
+                        Ergebnisse.weitereNettoEinnahmen += (detail.MonatswertNetto * faktor);
+                        Ergebnisse.WeitereEinnahmenListe.Add(detail.DeepCopy());
                     }
                 }
                 else
                 {
-                    Ergebnisse.VorhandenePrivatvertraegeNachSteuern += ldg.MonatswertNetto;
-                    Ergebnisse.VorhandenePrivateVertraegeListe.Add(ldg.DeepCopy());
+                    Ergebnisse.VorhandenePrivatvertraegeNachSteuern += detail.MonatswertNetto;
+                    Ergebnisse.VorhandenePrivateVertraegeListe.Add(detail.DeepCopy());
                 }
             }
         }
