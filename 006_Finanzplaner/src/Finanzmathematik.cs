@@ -1,7 +1,7 @@
 namespace Finanzplaner
 {
     /// <summary>
-    /// Named entry points of the financial mathematics in A.QN.
+    /// Named entry points of the financial mathematics in A.Kapitalberechnung.
     /// </summary>
     public static class Finanzmathematik
     {
@@ -11,7 +11,7 @@ namespace Finanzplaner
         /// </summary>
         public static double DurchschnittlicheJahresrendite(double anfang, double ende, int jahre)
         {
-            return global::A.QN.C(anfang, ende, jahre);
+            return global::A.Kapitalberechnung.DurchschnittlicheJahresrendite(anfang, ende, jahre);
         }
     }
 }

@@ -2,7 +2,7 @@ namespace Finanzplaner
 {
     /// <summary>
     /// One year row of a capital calculation (savings plan, withdrawal plan, LV-Rechner, Multitool).
-    /// The solver in A.QN fills one row per year of the term; a row used as a total collects the
+    /// The solver in A.Kapitalberechnung fills one row per year of the term; a row used as a total collects the
     /// other rows through Add. Einzahlung is signed: deposits are positive, withdrawals negative.
     /// Kapital_Ende = Kapital_Anfang + Einzahlung - Kosten_auf_Einzahlung + Zinsen - Kosten_auf_Kapital - Steuern.
     /// </summary>

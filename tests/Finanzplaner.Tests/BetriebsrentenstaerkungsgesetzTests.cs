@@ -7,7 +7,7 @@ namespace Finanzplaner.Tests
 {
     /// <summary>
     /// The employer's BRSG subsidy to a new company pension (§ 1a Abs. 1a BetrAVG) as the salary
-    /// calculator computes it: the slip before (KJB), the plan added, EHB on the slip after.
+    /// calculator computes it: the slip before (GehaltsrechnungIntern), the plan added, BRSGZuschussRechner on the slip after.
     /// 4,000 € gross in June 2024, West, GKV 14.6 % + 1.7 %.
     /// </summary>
     public class BetriebsrentenstaerkungsgesetzTests
@@ -19,7 +19,7 @@ namespace Finanzplaner.Tests
 
         private static GehaltsrechnerKomplettErgebnisbAV NeuebAV(eDurchfuehrungsweg_bAV weg, double beitragAN, double beitragAG, bool agAnteilVerrechnen, out Durchfuehrungsweg wegNachher)
         {
-            var kjb = new KJB();
+            var kjb = new GehaltsrechnungIntern();
             kjb.hrf.hsb = new DateTime(2024, 6, 1);
             kjb.hrf.hsc = new DateTime(1980, 5, 1);
             kjb.hrf.hsf = eBerufsgruppe.Angestellter;
@@ -31,7 +31,7 @@ namespace Finanzplaner.Tests
             kjb.hrf.hsm.SteuerfreierArbeitgeberAnteil = true;
             kjb.D();
             var vorgaben = new baVVorgaben { Durchfuehrungsweg = weg, bAV_ANAnteil = beitragAN, bAV_AGAnteil = beitragAG, BRSGAnwenden = true, BRSGZuschussFuerAGVerrechnen = agAnteilVerrechnen };
-            var ehb = new EHB(kjb);
+            var ehb = new BRSGZuschussRechner(kjb);
             var vorher = ehb.A(vorgaben, 0, 0, kjb.hrg.SVBelastung_AG_BRSG);
             kjb.hrf.hrx.Add(new Durchfuehrungsweg(weg, eZahlungsweise.Monat, beitragAN, beitragAG));
             kjb.D();

@@ -5,14 +5,14 @@ using Xunit;
 namespace Finanzplaner.Tests
 {
     /// <summary>
-    /// The payroll core (KJB) as the salary calculator runs it: inputs in hrf, one D() run, the
+    /// The payroll core (GehaltsrechnungIntern) as the salary calculator runs it: inputs in hrf, one D() run, the
     /// slip in hrg. Social insurance figures by hand from the 2024 rates.
     /// </summary>
     public class GehaltsabrechnungTests
     {
-        private static KJB Abrechnung(double brutto, DateTime datum, bool kinderlos, int steuerklasse = 1, eBerufsgruppe gruppe = eBerufsgruppe.Angestellter, double einmalzahlung = 0, double bereitsAbgerechnet = 0)
+        private static GehaltsrechnungIntern Abrechnung(double brutto, DateTime datum, bool kinderlos, int steuerklasse = 1, eBerufsgruppe gruppe = eBerufsgruppe.Angestellter, double einmalzahlung = 0, double bereitsAbgerechnet = 0)
         {
-            var kjb = new KJB();
+            var kjb = new GehaltsrechnungIntern();
             kjb.hrf.hsb = datum;
             kjb.hrf.hsc = new DateTime(1980, 5, 1);
             kjb.hrf.hsd = eBundesland.NordrheinWestfalen;

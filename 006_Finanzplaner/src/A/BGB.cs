@@ -4,7 +4,7 @@ namespace A
     /// Begleitobjekt der Günstigerprüfung: jede Günstigerprüfung legt beim Erzeugen eines an und
     /// hält es, liest aber nichts daraus.
     /// </summary>
-    internal sealed class BGB
+    internal sealed class GuenstigerpruefungBegleitobjekt
     {
     }
 }

@@ -3,23 +3,23 @@ using Finanzplaner;
 namespace A
 {
     /// <summary>
-    /// Pension from a capital (DIB), on the payout solver QN.
+    /// Pension from a capital (KapitalverzehrRenteEingaben), on the payout solver Kapitalberechnung.
     /// </summary>
-    public static class CIB
+    public static class KapitalverzehrRente
     {
         /// <summary>
-        /// First monthly pension that, rising by the inflation C every gbl years and paid from the
-        /// capital gbk at the return D, uses the capital up after gbm months. No months (or no
+        /// First monthly pension that, rising by Inflation every Intervall years and paid from the
+        /// capital Kapital at the return Rendite, uses the capital up after Monate months. No months (or no
         /// capital) give no pension.
         /// </summary>
-        public static double A(DIB x)
+        public static double Monatsrente(KapitalverzehrRenteEingaben eingaben)
         {
-            if (x.gbm <= 0 || x.gbk <= 0.0)
+            if (eingaben.Monate <= 0 || eingaben.Kapital <= 0.0)
             {
                 return 0.0;
             }
-            JN p = new JN { ahf = x.gbk, E = x.D, J = x.C, K = x.gbl, ahm = x.gbm, ahj = x.gbm, D = 0.0, ahn = eZahlungsweise.Monat };
-            return QN.B(p, false);
+            KapitalberechnungEingaben p = new KapitalberechnungEingaben { ahf = eingaben.Kapital, E = eingaben.Rendite, J = eingaben.Inflation, K = eingaben.Intervall, ahm = eingaben.Monate, ahj = eingaben.Monate, D = 0.0, ahn = eZahlungsweise.Monat };
+            return Kapitalberechnung.MoeglicheEntnahme(p, false);
         }
     }
 }

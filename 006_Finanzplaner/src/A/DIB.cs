@@ -1,30 +1,30 @@
 namespace A
 {
     /// <summary>
-    /// Parameter set of a capital-consuming pension (CIB.A): the capital is paid out as a monthly
+    /// Parameter set of a capital-consuming pension (KapitalverzehrRente.Monatsrente): the capital is paid out as a monthly
     /// pension that rises yearly with the inflation, until the capital is used up after the given
     /// months. Percent values are given as percent (2.0 means 2 %).
     /// </summary>
-    public sealed class DIB
+    public sealed class KapitalverzehrRenteEingaben
     {
         /// <summary>Capital to convert into a pension (Verrentungskapital).</summary>
-        public double gbk;
+        public double Kapital;
         /// <summary>Return p. a. in percent.</summary>
-        public double D;
+        public double Rendite;
         /// <summary>Inflation p. a. in percent; the pension rises by it.</summary>
-        public double C;
+        public double Inflation;
         /// <summary>Interval of the rise in years (1: every year).</summary>
-        public double gbl;
+        public double Intervall;
         /// <summary>Number of monthly pension payments.</summary>
-        public int gbm;
+        public int Monate;
 
         /// <summary>
         /// Sets the payout period in months (from the pension start to the end of the life
         /// expectancy).
         /// </summary>
-        public void A(int monate)
+        public void SetzeMonate(int monate)
         {
-            gbm = monate;
+            Monate = monate;
         }
     }
 }

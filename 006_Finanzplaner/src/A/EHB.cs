@@ -9,11 +9,11 @@ namespace A
     /// Entgelts, soweit der Arbeitgeber dadurch Sozialversicherungsbeiträge spart, für
     /// Direktversicherung, Pensionskasse und Pensionsfonds.
     /// </summary>
-    internal sealed class EHB
+    internal sealed class BRSGZuschussRechner
     {
-        private readonly KJB rechner;
+        private readonly GehaltsrechnungIntern rechner;
 
-        public EHB(KJB rechner)
+        public BRSGZuschussRechner(GehaltsrechnungIntern rechner)
         {
             this.rechner = rechner;
         }
@@ -25,7 +25,7 @@ namespace A
         /// Arbeitnehmers bei JA_Komplett, die des Arbeitgebers, wenn sie erst als Gehaltserhöhung
         /// gezahlt werden (ohne bAV_VWL_Umschichten_AGZuschuss).
         /// </summary>
-        public EHBErgebnis A(baVVorgaben vorgaben, double vwlArbeitgeber, double vwlArbeitnehmer, double svBelastungAGVorher)
+        public BRSGZuschussAusgangslage A(baVVorgaben vorgaben, double vwlArbeitgeber, double vwlArbeitnehmer, double svBelastungAGVorher)
         {
             double umwandlung = vorgaben.bAV_ANAnteil;
             if (vorgaben.bAV_VWL_Umschichten != eVWLUmschichtung.Nein)
@@ -39,7 +39,7 @@ namespace A
                     umwandlung += vwlArbeitgeber;
                 }
             }
-            return new EHBErgebnis { Umwandlungsbetrag = umwandlung, SVBelastungAGVorher = svBelastungAGVorher };
+            return new BRSGZuschussAusgangslage { Umwandlungsbetrag = umwandlung, SVBelastungAGVorher = svBelastungAGVorher };
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace A
         /// Wegs zu und rechnet die Abrechnung neu. Mit BRSGZuschussFuerAGVerrechnen zählt der
         /// vereinbarte AG-Anteil auf den Zuschuss an.
         /// </summary>
-        public void A(baVVorgaben vorgaben, GehaltsrechnerKomplettErgebnisbAV ergebnis, double vwlArbeitgeber, double vwlArbeitnehmer, EHBErgebnis vorher)
+        public void A(baVVorgaben vorgaben, GehaltsrechnerKomplettErgebnisbAV ergebnis, double vwlArbeitgeber, double vwlArbeitnehmer, BRSGZuschussAusgangslage vorher)
         {
             ergebnis.AGZuschussBRSG = 0;
             if (!vorgaben.BRSGAnwenden || !IstBRSGWeg(vorgaben.Durchfuehrungsweg) || this.rechner.hrf.hrx.Count == 0)

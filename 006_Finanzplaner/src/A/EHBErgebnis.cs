@@ -1,10 +1,10 @@
 namespace A
 {
     /// <summary>
-    /// Stand vor einer neuen bAV, den EHB.A(baVVorgaben, ...) für die Berechnung des
+    /// Stand vor einer neuen bAV, den BRSGZuschussRechner.A(baVVorgaben, ...) für die Berechnung des
     /// BRSG-Zuschusses nach dem Lauf mit der bAV festhält.
     /// </summary>
-    internal sealed class EHBErgebnis
+    internal sealed class BRSGZuschussAusgangslage
     {
         /// <summary>Monatliche Entgeltumwandlung des Arbeitnehmers in die neue bAV</summary>
         public double Umwandlungsbetrag;

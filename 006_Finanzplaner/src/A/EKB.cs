@@ -5,17 +5,17 @@ using Finanzplaner.Rechner.TabellenRechner;
 namespace A
 {
     /// <summary>
-    /// Hands the tax inputs of one table-calculator variant to the solver parameters JN and
+    /// Hands the tax inputs of one table-calculator variant to the solver parameters KapitalberechnungEingaben and
     /// describes taxes and costs in the variant's results, like TabellenRechnerHilfe does for
     /// Berechnungsdaten.
     /// </summary>
-    internal static class EKB
+    internal static class TabellenRechnerSteuernKosten
     {
         /// <summary>
         /// Writes kind of taxation, rate, taxable share, allowance, Basiszins and Teilfreistellung
         /// of the variant into the parameters and the matching text into SteuernText.
         /// </summary>
-        public static void A(JN berechnung, TabellenRechnerEingabenDetails eingabe, TabellenRechnerErgebnisseDetails ergebnis)
+        public static void A(KapitalberechnungEingaben berechnung, TabellenRechnerEingabenDetails eingabe, TabellenRechnerErgebnisseDetails ergebnis)
         {
             SteuerEingaben steuern = eingabe.Steuern;
             berechnung.ahp = steuern.Steuern;
@@ -87,7 +87,7 @@ namespace A
         /// Marks whether the cost fields now in the parameters charge anything. Closing costs count
         /// only together with their duration.
         /// </summary>
-        public static void A(JN berechnung, TabellenRechnerErgebnisseDetails ergebnis)
+        public static void A(KapitalberechnungEingaben berechnung, TabellenRechnerErgebnisseDetails ergebnis)
         {
             if ((berechnung.Q != 0.0 && berechnung.ahq != 0) || (berechnung.O != 0.0 && berechnung.P != 0.0) || berechnung.S != 0.0 || berechnung.R != 0.0 || berechnung.T != 0.0 || berechnung.U != 0.0 || berechnung.W != 0.0 || berechnung.X != 0.0 || berechnung.Y != 0.0 || berechnung.Z != 0.0)
             {

@@ -9,7 +9,7 @@ namespace A
     /// steuerpflichtigen Einkünften jeder Person den nicht steuerpflichtigen Teil ihrer
     /// Rentenzahlungen aus Vorsorgen und bildet den Gesamtbetrag der Einkünfte.
     /// </summary>
-    internal sealed class FFB
+    internal sealed class GuenstigerpruefungEinkuenfte
     {
         /// <summary>
         /// Gesetzliche Renten, Alterskassen, Versorgungswerke und Basisrenten sind mit dem

@@ -3,7 +3,7 @@ using Finanzplaner.Allgemein;
 namespace A
 {
     // debug mems
-    internal static class JKB
+    internal static class DebugStoppuhren
     {
         /// <summary>
         /// Shared static stopwatches with empty names, usable anywhere for timing without passing

@@ -4,11 +4,11 @@ using Finanzplaner;
 namespace A
 {
     /// <summary>
-    /// Parameter set of the capital solver QN. Callers fill the public fields and pass the object
-    /// to one of the QN methods; the year rows of the last detailed run are left in Jahre.
+    /// Parameter set of the capital solver Kapitalberechnung. Callers fill the public fields and pass the object
+    /// to one of the Kapitalberechnung methods; the year rows of the last detailed run are left in Jahre.
     /// Percent values are given as percent (6.0 means 6 %), durations in months unless noted.
     /// </summary>
-    public sealed class JN
+    public sealed class KapitalberechnungEingaben
     {
         /// <summary>Start capital (one-off payment at month 0).</summary>
         public double ahf;
@@ -77,7 +77,7 @@ namespace A
         /// <summary>Year rows of the last detailed run.</summary>
         public List<KapitalberechnungJahr> Jahre = new List<KapitalberechnungJahr>();
 
-        public JN()
+        public KapitalberechnungEingaben()
         {
             K = 1.0;
         }
@@ -85,7 +85,7 @@ namespace A
         /// <summary>
         /// Start capital and rate; everything else keeps its default.
         /// </summary>
-        public JN(double anfangskapital, double beitrag) : this()
+        public KapitalberechnungEingaben(double anfangskapital, double beitrag) : this()
         {
             ahf = anfangskapital;
             I = beitrag;

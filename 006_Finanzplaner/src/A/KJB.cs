@@ -8,7 +8,7 @@ namespace A
     /// <summary>
     /// Interne Gehaltsrechnung
     /// </summary>
-    internal sealed class KJB
+    internal sealed class GehaltsrechnungIntern
     {
         #region Private Felder
 
@@ -57,7 +57,7 @@ namespace A
         /// taxes it at 20 % plus soli and church tax.
         /// </summary>
         private double zvkPauschalversteuert;
-        public LJB hrf;
+        public GehaltsrechnungEingabenIntern hrf;
         public Finanzplaner.Rechner.GehaltsrechnerErgebnis hrg;
 
         #endregion Private Felder
@@ -68,9 +68,9 @@ namespace A
         /// Creates fresh input and result objects. D() reads hrf and rebuilds hrg on every call,
         /// and the private fields above carry intermediate values between its steps.
         /// </summary>
-        public KJB()
+        public GehaltsrechnungIntern()
         {
-            hrf = new LJB();
+            hrf = new GehaltsrechnungEingabenIntern();
             hrg = new Finanzplaner.Rechner.GehaltsrechnerErgebnis();
         }
 

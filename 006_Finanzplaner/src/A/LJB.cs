@@ -6,13 +6,13 @@ using System.Collections.Generic;
 namespace A
 {
     /// <summary>
-    /// Eingaben der internen Gehaltsrechnung (KJB.hrf). Gegenstück zu
-    /// Finanzplaner.Rechner.Lohnsteuer.LohnsteuerEingabe, mit den Namen, die KJB und
+    /// Eingaben der internen Gehaltsrechnung (GehaltsrechnungIntern.hrf). Gegenstück zu
+    /// Finanzplaner.Rechner.Lohnsteuer.LohnsteuerEingabe, mit den Namen, die GehaltsrechnungIntern und
     /// GehaltsrechnerKomplett lesen. Beträge sind Monatsbeträge, Sätze Prozentwerte.
     /// </summary>
-    internal sealed class LJB : IDeepCopy<LJB>
+    internal sealed class GehaltsrechnungEingabenIntern : IDeepCopy<GehaltsrechnungEingabenIntern>
     {
-        public LJB()
+        public GehaltsrechnungEingabenIntern()
         {
             hrv = new List<BruttoBezugIntern>();
             hrw = new List<NettoBezug>();
@@ -61,7 +61,7 @@ namespace A
         public int hsp;
         /// <summary>Anzahl der Kinder</summary>
         public int htf;
-        /// <summary>Bezeichnung; nie null, da KJB sie trimmt</summary>
+        /// <summary>Bezeichnung; nie null, da GehaltsrechnungIntern sie trimmt</summary>
         public string hso;
 
         /// <summary>Bruttogehalt</summary>
@@ -152,9 +152,9 @@ namespace A
         /// Kopie mit eigenen Listen und eigener ZVK- und KV-Angabe; die Listeneinträge werden
         /// einzeln kopiert.
         /// </summary>
-        public LJB DeepCopy()
+        public GehaltsrechnungEingabenIntern DeepCopy()
         {
-            LJB kopie = (LJB)MemberwiseClone();
+            GehaltsrechnungEingabenIntern kopie = (GehaltsrechnungEingabenIntern)MemberwiseClone();
             kopie.hrv = hrv.ConvertAll(x => x.DeepCopy());
             kopie.hrw = hrw.ConvertAll(x => x.DeepCopy());
             kopie.hrx = hrx.ConvertAll(x => x.DeepCopy());

@@ -4,7 +4,7 @@ namespace A
     /// Result of a Kapitalkonto run: the balance after the last payment, credited interest,
     /// costs and taxes included.
     /// </summary>
-    public sealed class QGB
+    public sealed class KapitalkontoErgebnis
     {
         public double Kapital;
     }

@@ -4,7 +4,7 @@ using Finanzplaner;
 namespace A
 {
     /// <summary>
-    /// Capital solver for savings and payout plans on a JN parameter set.
+    /// Capital solver for savings and payout plans on a KapitalberechnungEingaben parameter set.
     /// Convention (as printed by the Multitool): interest is credited per payment period in
     /// arrears, deposits and withdrawals are made in advance. The period rate is the conformal
     /// rate of the yearly return E, so a full year always earns exactly E percent.
@@ -12,7 +12,7 @@ namespace A
     /// then the capital costs; current taxes are booked at the end of each year and the final
     /// taxation of a savings plan at the end of the term.
     /// </summary>
-    public static class QN
+    public static class Kapitalberechnung
     {
         /// <summary>Upper limit of the open-ended runs (saving period, payout period): 100 years.</summary>
         private const int MaxMonate = 1200;
@@ -22,7 +22,7 @@ namespace A
         /// after ahj months, net of costs and taxes. With E = 0 and no costs this is the sum of
         /// the payments. With details the year rows are left in p.Jahre.
         /// </summary>
-        public static double A(JN p, bool details)
+        public static double Endkapital(KapitalberechnungEingaben p, bool details)
         {
             int gesamt = p.ahj > 0 ? p.ahj : p.ahm;
             int monate;
@@ -33,7 +33,7 @@ namespace A
         /// Capital needed (present value) to pay the withdrawal I per period over ahm months (ahj
         /// when ahm is 0) and keep the residual capital D at the end.
         /// </summary>
-        public static double A(JN p)
+        public static double Kapitalbedarf(KapitalberechnungEingaben p)
         {
             int entnahme = p.ahm > 0 ? p.ahm : p.ahj;
             int gesamt = Math.Max(p.ahj, entnahme);
@@ -51,7 +51,7 @@ namespace A
         /// years) that brings the start capital ahf down to the residual capital D after ahm
         /// months (ahj when ahm is 0).
         /// </summary>
-        public static double B(JN p, bool details)
+        public static double MoeglicheEntnahme(KapitalberechnungEingaben p, bool details)
         {
             int entnahme = p.ahm > 0 ? p.ahm : p.ahj;
             if (entnahme <= 0)
@@ -76,7 +76,7 @@ namespace A
         /// With an inflation rate H the payments are deflated, so a deflated target gives the real
         /// return.
         /// </summary>
-        public static double B(JN p)
+        public static double Rendite(KapitalberechnungEingaben p)
         {
             double alt = p.E;
             int gesamt = p.ahj > 0 ? p.ahj : p.ahm;
@@ -123,7 +123,7 @@ namespace A
         /// Value of an amount after the given months at the yearly inflation rate in percent: the
         /// amount needed then to keep today's purchasing power.
         /// </summary>
-        public static double A(double betrag, double inflation, int monate)
+        public static double ErforderlicheKaufkraft(double betrag, double inflation, int monate)
         {
             return betrag * Math.Pow(1.0 + inflation / 100.0, monate / 12.0);
         }
@@ -132,7 +132,7 @@ namespace A
         /// Today's purchasing power of an amount paid after the given months at the yearly
         /// inflation rate in percent.
         /// </summary>
-        public static double B(double betrag, double inflation, int monate)
+        public static double HeutigeKaufkraft(double betrag, double inflation, int monate)
         {
             return betrag / Math.Pow(1.0 + inflation / 100.0, monate / 12.0);
         }
@@ -140,7 +140,7 @@ namespace A
         /// <summary>
         /// Average yearly growth in percent from value a to value b over the given years.
         /// </summary>
-        public static double C(double a, double b, int jahre)
+        public static double DurchschnittlicheJahresrendite(double a, double b, int jahre)
         {
             if (a <= 0.0 || b <= 0.0 || jahre <= 0)
             {
@@ -152,7 +152,7 @@ namespace A
         /// <summary>
         /// Rate per period needed to reach the target capital ahg after ahj months.
         /// </summary>
-        public static double C(JN p)
+        public static double BenoetigteRate(KapitalberechnungEingaben p)
         {
             int gesamt = p.ahj > 0 ? p.ahj : p.ahm;
             double alt = p.I;
@@ -168,7 +168,7 @@ namespace A
         /// Start capital needed to reach the target capital ahg after ahj months, together with the
         /// rates.
         /// </summary>
-        public static double D(JN p)
+        public static double BenoetigtesAnfangskapital(KapitalberechnungEingaben p)
         {
             int gesamt = p.ahj > 0 ? p.ahj : p.ahm;
             double alt = p.ahf;
@@ -184,7 +184,7 @@ namespace A
         /// Saving period in months until the capital reaches the target ahg, with the rates paid
         /// throughout (at most 100 years).
         /// </summary>
-        public static int ljq(JN p)
+        public static int Anspardauer(KapitalberechnungEingaben p)
         {
             if (p.ahf >= p.ahg)
             {
@@ -199,7 +199,7 @@ namespace A
         /// Payout period in months until the withdrawals I bring the capital down to the residual
         /// capital D (at most 100 years).
         /// </summary>
-        public static int ljr(JN p)
+        public static int Entnahmedauer(KapitalberechnungEingaben p)
         {
             if (p.ahf <= p.D)
             {
@@ -268,7 +268,7 @@ namespace A
         /// Rate in month t after the dynamics: it rises by J percent every K years, during the
         /// first ahk years only when ahk is set.
         /// </summary>
-        private static double Rate(JN p, int monat)
+        private static double Rate(KapitalberechnungEingaben p, int monat)
         {
             int jahr = monat / 12;
             if (p.ahk > 0)
@@ -280,7 +280,7 @@ namespace A
         }
 
         /// <summary>Payment falling into month t (0 when it is no payment month).</summary>
-        private static double Zahlung(JN p, int monat, int periode)
+        private static double Zahlung(KapitalberechnungEingaben p, int monat, int periode)
         {
             if (periode == 0 || (periode > 0 && monat % periode != 0))
             {
@@ -295,7 +295,7 @@ namespace A
         /// the term), else withdrawals. abbruch, when given, ends the run at the first month end
         /// whose capital meets it; monate returns the months run.
         /// </summary>
-        private static double Lauf(JN p, bool sparen, int zahlMonate, int gesamtMonate, bool details, Func<double, bool> abbruch, out int monate)
+        private static double Lauf(KapitalberechnungEingaben p, bool sparen, int zahlMonate, int gesamtMonate, bool details, Func<double, bool> abbruch, out int monate)
         {
             if (details)
             {
@@ -451,7 +451,7 @@ namespace A
         /// capital at the start of the year, at most the year's return) after the Teilfreistellung.
         /// The Sparer-Pauschbetrag N is deducted every year.
         /// </summary>
-        private static double LaufendeSteuer(JN p, double ertragJahr, double kapitalJahresanfang, ref double versteuert, ref double vorabpauschalen, KapitalberechnungJahr zeile)
+        private static double LaufendeSteuer(KapitalberechnungEingaben p, double ertragJahr, double kapitalJahresanfang, ref double versteuert, ref double vorabpauschalen, KapitalberechnungJahr zeile)
         {
             double ertrag = Math.Max(0.0, ertragJahr);
             double steuerbar;
@@ -488,7 +488,7 @@ namespace A
         /// the Teilfreistellung G for funds (less the Vorabpauschalen when ahh is set), and the
         /// whole capital when it is fully taxable.
         /// </summary>
-        private static double Endsteuer(JN p, double kapital, double basis, double versteuert, double vorabpauschalen)
+        private static double Endsteuer(KapitalberechnungEingaben p, double kapital, double basis, double versteuert, double vorabpauschalen)
         {
             double gewinn = kapital - basis;
             switch (p.ahp)

@@ -6,7 +6,7 @@ namespace Finanzmathematik
 {
     /// <summary>
     /// Value at the end of the term of a start capital and a series of rates (compound interest
-    /// with the conformal rate per payment period, see A.QN).
+    /// with the conformal rate per payment period, see A.Kapitalberechnung).
     /// </summary>
     public static class KapitalwertRechner
     {
@@ -16,17 +16,17 @@ namespace Finanzmathematik
         /// </summary>
         public static double CalculateKapitalwert(KapitalwertEingabe eingabe, bool vorschuessig)
         {
-            var parameter = new JN(eingabe.Anfangskapital, 0.0)
+            var parameter = new KapitalberechnungEingaben(eingabe.Anfangskapital, 0.0)
             {
                 E = eingabe.Rendite,
                 ahj = eingabe.Laufzeit,
                 ahm = eingabe.Zahlungsdauer,
                 ahn = eingabe.Zahlungsweise
             };
-            double kapital = QN.A(parameter, false);
+            double kapital = Kapitalberechnung.Endkapital(parameter, false);
             parameter.ahf = 0.0;
             parameter.I = eingabe.Rate;
-            double raten = QN.A(parameter, false);
+            double raten = Kapitalberechnung.Endkapital(parameter, false);
             if (!vorschuessig)
             {
                 int periode = Math.Max(1, ZahlungsweiseHelper.ConvertToMonate(eingabe.Zahlungsweise));

@@ -520,7 +520,7 @@ namespace Finanzplaner.InvestitionsRechner
             }
 
             // Runs after all shares were removed and before negative taxable incomes are clamped.
-            A.FFB hilfsrechnung = new A.FFB();
+            A.GuenstigerpruefungEinkuenfte hilfsrechnung = new A.GuenstigerpruefungEinkuenfte();
             hilfsrechnung.A(ergebnisse, fdd, fdh, fdb);
 
             // Clamped per person, so a negative value cannot lower the household sum below.

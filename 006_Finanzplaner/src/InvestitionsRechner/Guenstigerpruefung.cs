@@ -21,7 +21,7 @@ namespace Finanzplaner.InvestitionsRechner
         /// </summary>
         public bool NeueRegelungAb2021=false;
         private Kundenverwaltung.Fall Fall;
-        private A.BGB BGB;
+        private A.GuenstigerpruefungBegleitobjekt begleitobjekt;
         private Steuerberechnung.Steuern Steuern = new Steuerberechnung.Steuern();
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace Finanzplaner.InvestitionsRechner
         public Guenstigerpruefung(Kundenverwaltung.Fall fall)
         {
             Fall = fall;
-            BGB = new A.BGB();
+            begleitobjekt = new A.GuenstigerpruefungBegleitobjekt();
             Eingaben = new GuenstigerpruefungEingaben() { Familienstand = Fall.Familienstand, Prognosedatum = Fall.Prognosedatum, Inflationierung_Steuertabelle = Fall.Inflationierung_Steuertabelle };
             Eingaben.Kunde.Geburtsdatum = Fall.Kunde.Geburtsdatum;
             Eingaben.Kunde.Bundesland = Fall.Kunde.Bundesland;

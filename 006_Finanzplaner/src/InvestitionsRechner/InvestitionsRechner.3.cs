@@ -571,7 +571,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                     ks.Clear();
                     A(fgo.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
-                    A.QGB entnahmeErgebnis = Eg.kkMoeglicheEntnahmeDauer.J(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
+                    A.KapitalkontoErgebnis entnahmeErgebnis = Eg.kkMoeglicheEntnahmeDauer.J(fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
                     for (int i = 0; i < Eg.kkMoeglicheEntnahmeDauer._zahlungen.Count; i++)
                     {
                         // The first month after fgt in which capital plus interest turns negative
@@ -677,7 +677,7 @@ namespace Finanzplaner.InvestitionsRechner
                 if (fgo.EingabenRuhestandsplanung.FaktorRenteAktiv)
                 {
                     Eg.FazitFaktorRente.Sichtbar = eVisibility.Visible;
-                    A.JN rentenParameter = new A.JN();
+                    A.KapitalberechnungEingaben rentenParameter = new A.KapitalberechnungEingaben();
                     rentenParameter.ahf = Eg.Wunschsparrate_ErreichtesVerrentungskapital;
                     rentenParameter.E = fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase;
                     rentenParameter.J = fgo.EingabenRuhestandsplanung.EntnahmeDynamik;
@@ -687,7 +687,7 @@ namespace Finanzplaner.InvestitionsRechner
                     // payments and the payout return and withdrawal increase taken from the
                     // inputs.
                     rentenParameter.A(Ergebnis.DauerEntnahmephase.MonateGesamt);
-                    double res = global::A.QN.B(rentenParameter, true);
+                    double res = global::A.Kapitalberechnung.MoeglicheEntnahme(rentenParameter, true);
                     Eg.FazitFaktorRente.Text1Short = "Ihre Rente/Entnahme kann beginnen mit";
                     Eg.FazitFaktorRente.Text2Short = Extensions.toEuroString(res, eStringFormatZero.value, false);
                     Eg.FazitFaktorRente.Text1 = "Ihre Rente /Entnahme kann mit";

@@ -43,7 +43,7 @@ namespace Finanzplaner.Rechner
 			// 21 percent of the already rounded daily pay, so 101.37 gives 21.29.
 			Ergebnisse.SozialversicherungsPauschale = Math.Round(Ergebnisse.Bemessungsentgelt * 0.21, 2);
 
-			A.KJB lohnsteuerRechner = new A.KJB();
+			A.GehaltsrechnungIntern lohnsteuerRechner = new A.GehaltsrechnungIntern();
 			lohnsteuerRechner.hrf.hsb = Eingaben.PrognoseDatum;
 			// Daily pay scaled back to a month, about 3083.25 in the example.
 			lohnsteuerRechner.hrf.C = (Ergebnisse.Bemessungsentgelt * 365d / 12d);

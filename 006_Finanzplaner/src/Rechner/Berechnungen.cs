@@ -17,9 +17,9 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public static double DoRechnung(Eingabeparameter p, bool mitJahren)
         {
-            JN berechnung = p.Berechnung;
+            KapitalberechnungEingaben berechnung = p.Berechnung;
             berechnung.ahm = berechnung.ahj;
-            p.Sparrate = QN.C(berechnung);
+            p.Sparrate = Kapitalberechnung.BenoetigteRate(berechnung);
             if (!mitJahren)
             {
                 berechnung.Jahre.Clear();
@@ -34,7 +34,7 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public static double ergebnis_discount(Eingabeparameter p)
         {
-            return QN.C(p.Berechnung);
+            return Kapitalberechnung.BenoetigteRate(p.Berechnung);
         }
 
         /// <summary>

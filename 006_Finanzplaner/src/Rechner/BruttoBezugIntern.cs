@@ -3,7 +3,7 @@ using System;
 namespace Finanzplaner.Rechner
 {
     /// <summary>
-    /// Ein Bruttobezug innerhalb der Gehaltsrechnung (KJB). Ohne Angabe von GB zählt der Bezug
+    /// Ein Bruttobezug innerhalb der Gehaltsrechnung (GehaltsrechnungIntern). Ohne Angabe von GB zählt der Bezug
     /// zum Gesamtbrutto (J), wie das Gehalt selbst.
     /// </summary>
     public sealed class BruttoBezugIntern : IDeepCopy<BruttoBezugIntern>

@@ -3,7 +3,7 @@ using System;
 namespace Finanzplaner.Rechner
 {
     /// <summary>
-    /// Ein Durchführungsweg der betrieblichen Altersversorgung in der Gehaltsrechnung (KJB), mit
+    /// Ein Durchführungsweg der betrieblichen Altersversorgung in der Gehaltsrechnung (GehaltsrechnungIntern), mit
     /// den Beiträgen von Arbeitnehmer und Arbeitgeber je Zahlung.
     /// </summary>
     public sealed class Durchfuehrungsweg : IDeepCopy<Durchfuehrungsweg>

@@ -13,7 +13,7 @@ namespace Finanzplaner.Rechner
         /// <summary>
         /// Solver parameters that hold every input.
         /// </summary>
-        internal readonly JN Berechnung = new JN();
+        internal readonly KapitalberechnungEingaben Berechnung = new KapitalberechnungEingaben();
 
         /// <summary>
         /// Current capital (start capital).

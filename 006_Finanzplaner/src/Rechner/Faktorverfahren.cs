@@ -308,7 +308,7 @@ namespace Finanzplaner.Rechner
             // One calculator instance serves every wage-tax run below. The input helper sets the
             // person data but neither hsp nor R, so both keep whatever the previous step left
             // there. The order of the assignments is therefore part of the result.
-            A.KJB kjb_1 = new A.KJB();
+            A.GehaltsrechnungIntern kjb_1 = new A.GehaltsrechnungIntern();
             EingabenKalenderjahrbezogeneErstellungUebergeben(kjb_1, aktuellerFall.Kunde);
             // hsp holds the tax class. This first run uses the class the customer actually has and
             // gives the current net pay.
@@ -504,7 +504,7 @@ namespace Finanzplaner.Rechner
         /// </summary>
         /// <param name="kjb">Kalenderjahr-Berechnung</param>
         /// <param name="Erwachsener">Erwachsener</param>
-        private void EingabenKalenderjahrbezogeneErstellungUebergeben(A.KJB kjb, Erwachsener Erwachsener)
+        private void EingabenKalenderjahrbezogeneErstellungUebergeben(A.GehaltsrechnungIntern kjb, Erwachsener Erwachsener)
         {
             // This copies one adult's data into the calculator. Tax class hsp and factor R are
             // left untouched, so callers set them after this call.

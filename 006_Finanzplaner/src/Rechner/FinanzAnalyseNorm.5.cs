@@ -82,9 +82,9 @@ namespace Finanzplaner.Rechner
         public static double ErmittleRente(double verrentungskapital, int monateBisAlter90, double rendite,
             double inflationsrate)
         {
-            DIB x = new DIB { gbk = verrentungskapital, D = rendite, C = inflationsrate, gbl = 1 };
-            x.A(monateBisAlter90);
-            return CIB.A(x);
+            KapitalverzehrRenteEingaben eingaben = new KapitalverzehrRenteEingaben { Kapital = verrentungskapital, Rendite = rendite, Inflation = inflationsrate, Intervall = 1 };
+            eingaben.SetzeMonate(monateBisAlter90);
+            return KapitalverzehrRente.Monatsrente(eingaben);
         }
 
      

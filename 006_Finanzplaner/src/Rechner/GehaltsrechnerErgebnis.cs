@@ -4,7 +4,7 @@ using System.Reflection;
 namespace Finanzplaner.Rechner
 {
     /// <summary>
-    /// Ergebnis einer Gehaltsabrechnung (KJB, Feld hrg): Bezüge, Steuern und Sozialversicherung je
+    /// Ergebnis einer Gehaltsabrechnung (GehaltsrechnungIntern, Feld hrg): Bezüge, Steuern und Sozialversicherung je
     /// Teil (laufend, sonstig, einmalig, Arbeitgeber), Netto, Auszahlung und Arbeitgeberkosten je Monat.
     /// </summary>
     public sealed class GehaltsrechnerErgebnis
@@ -48,7 +48,7 @@ namespace Finanzplaner.Rechner
         public double KirchensteuerSatz { get; set; }
 
         public double Arbeitsentgelt { get; set; }
-        /// <summary>SV-pflichtiges Brutto aus laufenden, sonstigen und einmaligen Bezügen (KJB prüft daran Minijob und Gleitzone)</summary>
+        /// <summary>SV-pflichtiges Brutto aus laufenden, sonstigen und einmaligen Bezügen (GehaltsrechnungIntern prüft daran Minijob und Gleitzone)</summary>
         public double SVPflichtigesBruttogehalt => ErgebnisseL.SV_Brutto + ErgebnisseS.SV_Brutto + ErgebnisseE.SV_Brutto;
         public double GesamtBrutto { get; set; }
         public double GesamtBruttoN { get; set; }

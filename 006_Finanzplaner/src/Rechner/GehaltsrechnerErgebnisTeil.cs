@@ -1,7 +1,7 @@
 namespace Finanzplaner.Rechner
 {
     /// <summary>
-    /// Ein Teil des Gehaltsrechner-Ergebnisses (KJB): laufende Bezüge (L), sonstige Bezüge (S),
+    /// Ein Teil des Gehaltsrechner-Ergebnisses (GehaltsrechnungIntern): laufende Bezüge (L), sonstige Bezüge (S),
     /// Einmalzahlungen (E) oder Arbeitgeberanteil (AG) mit ihren Bemessungsgrundlagen, Steuern und
     /// Sozialversicherungsbeiträgen je Monat.
     /// </summary>

@@ -1,7 +1,7 @@
 namespace Finanzplaner.Rechner
 {
     /// <summary>
-    /// Ergebnis der Zusatzversorgungskasse in der Gehaltsrechnung (KJB): Umlagen, Zusatzbeiträge,
+    /// Ergebnis der Zusatzversorgungskasse in der Gehaltsrechnung (GehaltsrechnungIntern): Umlagen, Zusatzbeiträge,
     /// Freibeträge und ihre steuer- und SV-rechtliche Behandlung je Monat.
     /// </summary>
     public sealed class GehaltsrechnerErgebnisZVK

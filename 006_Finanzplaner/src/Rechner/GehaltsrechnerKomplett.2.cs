@@ -5,20 +5,20 @@ using System.Linq;
 namespace Finanzplaner.Rechner {
 	/// <summary>
 	/// Gehaltsrechner mit bAV, Lohnoptimierungen und Zeitwertkonto für eine Person eines Falls.
-	/// Die Gehaltsabrechnung selbst rechnet KJB (rechner); Berechnen() stellt die Abrechnungen
+	/// Die Gehaltsabrechnung selbst rechnet GehaltsrechnungIntern (rechner); Berechnen() stellt die Abrechnungen
 	/// und Vergleiche in Ergebnisse zusammen.
 	/// </summary>
 	public sealed partial class GehaltsrechnerKomplett {
 		private readonly Fall fall;
 		private Erwachsener person;
-		internal KJB rechner;
+		internal GehaltsrechnungIntern rechner;
 		private ArbeitslosengeldRechner arbeitslosengeldRechner;
 		private eZuordnung _zuordnung = eZuordnung.Kunde;
 
 		public GehaltsrechnerKomplett(Fall fall) {
 			this.fall = fall;
 			this.person = fall.Kunde;
-			this.rechner = new KJB();
+			this.rechner = new GehaltsrechnungIntern();
 			this.Ergebnisse = new GehaltsrechnerKomplettErgebnis();
 			this.Eingabe = new GehaltsrechnerKomplettEingaben();
 		}

@@ -14,7 +14,7 @@ namespace Finanzplaner.Rechner {
 		/// sie gesetzt hat.
 		/// </summary>
 		private void CalcHRBerechnung() {
-			LJB hrf = this.rechner.hrf;
+			GehaltsrechnungEingabenIntern hrf = this.rechner.hrf;
 			Erwachsener p = this.person;
 			Gehaltsangaben g = p.Gehaltsangaben;
 			// An unset birth date falls back to today, as in LohnsteuerEingabe.
@@ -37,7 +37,7 @@ namespace Finanzplaner.Rechner {
 			hrf.hsz = p.Berufsgruppe != eBerufsgruppe.Vorstand || g.RentenversicherungsPflichtig;
 			hrf.hsy = p.Berufsgruppe != eBerufsgruppe.Vorstand || g.ArbeitslosenversicherungsPflichtig;
 			hrf.hsw = g.WerksstudentenregelungAnwenden;
-			// The insolvency levy U3 (KJB charges it only with hsk) is not owed by a private
+			// The insolvency levy U3 (GehaltsrechnungIntern charges it only with hsk) is not owed by a private
 			// household (§ 358 SGB III); the public employers that section also exempts are not
 			// told apart in the inputs.
 			hrf.hsk = !g.Minijob_Beschaeftigung_Privathaushalt;

@@ -35,7 +35,7 @@ namespace Finanzplaner.Rechner {
 			var zuschuss = BerechneAGZuschussProzentual(vorgaben, 0, 0, Ergebnisse.vor_neuer_bAV.SVBelastung_AG_inkl_PauschalSteuer, bavAN, bavAG, Ergebnisse.vor_neuer_bAV.SVPflichtigesBruttogehalt);
 			ergebnis.AGZuschussProzentual = zuschuss.Zuschuss;
 			ergebnis.AGZuschussProzentualText = zuschuss.Erklaerung;
-			var bavRechner = new EHB(this.rechner);
+			var bavRechner = new BRSGZuschussRechner(this.rechner);
 			var vorher = bavRechner.A(vorgaben, 0, 0, Ergebnisse.vor_neuer_bAV.SVBelastung_AG_BRSG);
 			var neuerWeg = new Durchfuehrungsweg(vorgaben.Durchfuehrungsweg, eZahlungsweise.Monat, vorgaben.bAV_ANAnteil, vorgaben.bAV_AGAnteil + zuschuss.Zuschuss, vorgaben.AusSonderzahlung);
 			this.rechner.hrf.hrx.Add(neuerWeg);

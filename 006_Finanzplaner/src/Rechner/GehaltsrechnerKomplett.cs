@@ -255,7 +255,7 @@ namespace Finanzplaner.Rechner {
 			// is applied to hrf: salary increase, special payment, company car, insurance change,
 			// church exit and all optimisations. The gross-raise search works on this state. The
 			// waiver search takes a new copy later on.
-			var vergleichsRechner = new KJB() { hrf = this.rechner.hrf.DeepCopy() };
+			var vergleichsRechner = new GehaltsrechnungIntern() { hrf = this.rechner.hrf.DeepCopy() };
 			this.rechner.hrf.hry.Clear();
 			Ergebnisse.MaxVerpflegungszuschussProTag = Rechengroessen.F(this.fall.Prognosedatum.Year);
 			Ergebnisse.MaxSachbezugP37b = 10000;
@@ -997,7 +997,7 @@ namespace Finanzplaner.Rechner {
 					bavAgBelastungAG2 = bavAgBelastungAG2 + item.BeitragAG;
 				}
 			}
-			var bavRechner = new EHB(this.rechner);
+			var bavRechner = new BRSGZuschussRechner(this.rechner);
 			// The first plan is measured against the optimised slip and gets both VWL sums. The
 			// second plan is measured against nach_neuer_bAV and passes 0 for both VWL sums to
 			// BerechneAGZuschussProzentual.
@@ -2010,20 +2010,20 @@ namespace Finanzplaner.Rechner {
 				Ergebnisse.Hochrechnung2.SummeNettoBeitraege = monate_jn * (Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag);
 				Ergebnisse.Hochrechnung2.SummeNettoBeitraegeTTT = "<p>" + this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.ToString() + " = " + monate_jn.ToString() + " Monate x  Nettoaufwand " + (Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag).toEuroString() + " = " + Ergebnisse.Hochrechnung2.SummeNettoBeitraege.toEuroString() + ".</p>";
 
-				var jn = new JN();
+				var jn = new KapitalberechnungEingaben();
 				jn.A(monate_jn);
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = this.person.bAVAngaben.HochrechnungRente1.Ablaufleistung;
 					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = this.person.bAVAngaben.HochrechnungRente1.GarantieAblaufleistung;
 				} else {
-					// jn is shared by all the calls below and changed between them. Each QN call
+					// jn is shared by all the calls below and changed between them. Each Kapitalberechnung call
 					// sees only the assignments made before it, so moving a line changes the
 					// inputs of the calls after it.
 					jn.B(Ergebnisse.neue_Bav.UmwandlungsbetragGesamt, 0, 1);
 					jn.E = this.person.bAVAngaben.RenditeAnsparphase;
-					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = QN.A(jn, false);
+					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
 					jn.E = this.person.bAVAngaben.GarantieRendite;
-					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = QN.A(jn, false);
+					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
 					Ergebnisse.Hochrechnung.AnteilEinmalauszahlungGarantiert = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig / 100;
 				}
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
@@ -2032,9 +2032,9 @@ namespace Finanzplaner.Rechner {
 				} else {
 					jn.B(Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt, 0, 1);
 					jn.E = this.person.bAVAngaben.RenditeAnsparphase2;
-					Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung = QN.A(jn, false);
+					Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
 					jn.E = this.person.bAVAngaben.GarantieRendite2;
-					Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung = QN.A(jn, false);
+					Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
 					Ergebnisse.Hochrechnung2.AnteilEinmalauszahlungGarantiert = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig2 / 100;
 				}
 				jn.ljp();
@@ -2048,12 +2048,12 @@ namespace Finanzplaner.Rechner {
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteRente = this.person.bAVAngaben.HochrechnungRente1.GeschaetzteRente;
 				} else {
-					Ergebnisse.Hochrechnung.GeschaetzteRente = QN.B(jn, false);
+					Ergebnisse.Hochrechnung.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
 				}
 				jn.ahf = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
 				jn.E = this.person.bAVAngaben.RenditeAuszahlungsphase2;
 				Ergebnisse.Hochrechnung2.AnteilEinmalauszahlung = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig2 / 100;
-				Ergebnisse.Hochrechnung2.GeschaetzteRente = QN.B(jn, false);
+				Ergebnisse.Hochrechnung2.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
 
 				int monate_eRenBeg_ZweitBav = 0;
 				var geburtsdatum_ZweitBav = this.person.Geburtsdatum;
@@ -2073,14 +2073,14 @@ namespace Finanzplaner.Rechner {
 				} else {
 					jn.ahf = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
 					jn.E = this.person.bAVAngaben.RenditeAuszahlungsphase;
-					Ergebnisse.Hochrechnung.GeschaetzteRenteUnisex = QN.B(jn, false);
+					Ergebnisse.Hochrechnung.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(jn, false);
 				}
 				jn.ahf = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
 				jn.E = this.person.bAVAngaben.GarantieRendite;
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteGarantieRente = this.person.bAVAngaben.HochrechnungRente1.Garantierente;
 				} else {
-					Ergebnisse.Hochrechnung.GeschaetzteGarantieRente = QN.B(jn, false);
+					Ergebnisse.Hochrechnung.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
 				}
 
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
@@ -2089,10 +2089,10 @@ namespace Finanzplaner.Rechner {
 				} else {
 					jn.ahf = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
 					jn.E = this.person.bAVAngaben.RenditeAuszahlungsphase2;
-					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = QN.B(jn, false);
+					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(jn, false);
 					jn.ahf = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
 					jn.E = this.person.bAVAngaben.GarantieRendite2;
-					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = QN.B(jn, false);
+					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
 				}
 
 				// Appended to whatever HinweisRente holds at this point, including '-' or the SV

@@ -19,7 +19,7 @@ namespace Finanzplaner.Rechner
             Jahr2000DM = jahr2000DM;
             Jahr2000Euro = jahr2000DM / 1.95583;
             WertJahrEuro = wertJahrEuro;
-            Teuerung = global::A.QN.C(Jahr2000Euro, wertJahrEuro, jahr - 2000);
+            Teuerung = global::A.Kapitalberechnung.DurchschnittlicheJahresrendite(Jahr2000Euro, wertJahrEuro, jahr - 2000);
         }
 
         public string Mittel { get; set; }

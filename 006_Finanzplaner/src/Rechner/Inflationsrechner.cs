@@ -229,13 +229,13 @@ namespace Finanzplaner.Rechner
 			Ergebnis.ErforderlicheKaufkraftGesamtdauer = new AlterErgebnis(num / 12, num % 12);
 			if (Eingaben.UnterjaehrigRechnen)
 			{
-				Ergebnis.Kaufkraftverlust1 = QN.B(Eingaben.KaufkraftverlustStartkapital, Eingaben.KaufkraftverlustInflationsrate, Eingaben.KaufkraftverlustJahre.MonateGesamt);
-				Ergebnis.Kaufkraftverlust2 = QN.B(Eingaben.KaufkraftverlustStartkapital, Eingaben.KaufkraftverlustInflationsrate, Ergebnis.KaufkraftverlustGesamtdauer.MonateGesamt);
+				Ergebnis.Kaufkraftverlust1 = Kapitalberechnung.HeutigeKaufkraft(Eingaben.KaufkraftverlustStartkapital, Eingaben.KaufkraftverlustInflationsrate, Eingaben.KaufkraftverlustJahre.MonateGesamt);
+				Ergebnis.Kaufkraftverlust2 = Kapitalberechnung.HeutigeKaufkraft(Eingaben.KaufkraftverlustStartkapital, Eingaben.KaufkraftverlustInflationsrate, Ergebnis.KaufkraftverlustGesamtdauer.MonateGesamt);
 			}
 			else
 			{
-				Ergebnis.Kaufkraftverlust1 = QN.B(Eingaben.KaufkraftverlustStartkapital, Eingaben.KaufkraftverlustInflationsrate, Eingaben.KaufkraftverlustJahre.Jahre * 12);
-				Ergebnis.Kaufkraftverlust2 = QN.B(Eingaben.KaufkraftverlustStartkapital, Eingaben.KaufkraftverlustInflationsrate, Ergebnis.KaufkraftverlustGesamtdauer.Jahre * 12);
+				Ergebnis.Kaufkraftverlust1 = Kapitalberechnung.HeutigeKaufkraft(Eingaben.KaufkraftverlustStartkapital, Eingaben.KaufkraftverlustInflationsrate, Eingaben.KaufkraftverlustJahre.Jahre * 12);
+				Ergebnis.Kaufkraftverlust2 = Kapitalberechnung.HeutigeKaufkraft(Eingaben.KaufkraftverlustStartkapital, Eingaben.KaufkraftverlustInflationsrate, Ergebnis.KaufkraftverlustGesamtdauer.Jahre * 12);
 			}
 			// Guards the division. With a start capital of 0 both percentages are shown as 0. If
 			// 1000 falls to 600, the loss is 40.
@@ -254,13 +254,13 @@ namespace Finanzplaner.Rechner
 			Ergebnis.BeschriftungKaufkraftverlust2 = "Kaufkraft in " + Ergebnis.KaufkraftverlustGesamtdauer.ToString(AlterFormate.JahrenundMonaten) + "; -" + Extensions.toProzentString(Ergebnis.Kaufkraftverlust2Prozent, bInklusiveRelativ: true);
 			if (Eingaben.UnterjaehrigRechnen)
 			{
-				Ergebnis.ErforderlicheKaufkraft1 = QN.A(Eingaben.KaufkrafterhaltGewuenschteKaufkraft, Eingaben.KaufkrafterhaltInflationsrate, Eingaben.KaufkrafterhaltJahre.MonateGesamt);
-				Ergebnis.ErforderlicheKaufkraft2 = QN.A(Eingaben.KaufkrafterhaltGewuenschteKaufkraft, Eingaben.KaufkrafterhaltInflationsrate, Ergebnis.ErforderlicheKaufkraftGesamtdauer.MonateGesamt);
+				Ergebnis.ErforderlicheKaufkraft1 = Kapitalberechnung.ErforderlicheKaufkraft(Eingaben.KaufkrafterhaltGewuenschteKaufkraft, Eingaben.KaufkrafterhaltInflationsrate, Eingaben.KaufkrafterhaltJahre.MonateGesamt);
+				Ergebnis.ErforderlicheKaufkraft2 = Kapitalberechnung.ErforderlicheKaufkraft(Eingaben.KaufkrafterhaltGewuenschteKaufkraft, Eingaben.KaufkrafterhaltInflationsrate, Ergebnis.ErforderlicheKaufkraftGesamtdauer.MonateGesamt);
 			}
 			else
 			{
-				Ergebnis.ErforderlicheKaufkraft1 = QN.A(Eingaben.KaufkrafterhaltGewuenschteKaufkraft, Eingaben.KaufkrafterhaltInflationsrate, Eingaben.KaufkrafterhaltJahre.Jahre * 12);
-				Ergebnis.ErforderlicheKaufkraft2 = QN.A(Eingaben.KaufkrafterhaltGewuenschteKaufkraft, Eingaben.KaufkrafterhaltInflationsrate, Ergebnis.ErforderlicheKaufkraftGesamtdauer.Jahre * 12);
+				Ergebnis.ErforderlicheKaufkraft1 = Kapitalberechnung.ErforderlicheKaufkraft(Eingaben.KaufkrafterhaltGewuenschteKaufkraft, Eingaben.KaufkrafterhaltInflationsrate, Eingaben.KaufkrafterhaltJahre.Jahre * 12);
+				Ergebnis.ErforderlicheKaufkraft2 = Kapitalberechnung.ErforderlicheKaufkraft(Eingaben.KaufkrafterhaltGewuenschteKaufkraft, Eingaben.KaufkrafterhaltInflationsrate, Ergebnis.ErforderlicheKaufkraftGesamtdauer.Jahre * 12);
 			}
 			double erhaltProzent1 = 0.0;
 			double erhaltProzent2 = 0.0;

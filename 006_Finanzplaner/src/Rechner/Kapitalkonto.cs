@@ -137,9 +137,9 @@ namespace Finanzplaner.Rechner
         /// <summary>
         /// Runs the account at the yearly return rendite (percent) with the given taxes and costs.
         /// </summary>
-        public global::A.QGB J(double rendite, KapitalkontoEingabenSteuerKostenInt steuerKosten)
+        public global::A.KapitalkontoErgebnis J(double rendite, KapitalkontoEingabenSteuerKostenInt steuerKosten)
         {
-            return new global::A.QGB { Kapital = Lauf(rendite, steuerKosten, 0.0, true) };
+            return new global::A.KapitalkontoErgebnis { Kapital = Lauf(rendite, steuerKosten, 0.0, true) };
         }
 
         /// <summary>

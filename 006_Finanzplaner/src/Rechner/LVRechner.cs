@@ -111,7 +111,7 @@ namespace Finanzplaner.Rechner
 			{
 				einzahlungsmonate = Person.LVRechnerEingaben.Einzahlungsdauer * 12;
 			}
-			JN vertrag = new JN(0.0, 0.0)
+			KapitalberechnungEingaben vertrag = new KapitalberechnungEingaben(0.0, 0.0)
 			{
 				ahf = Person.LVRechnerEingaben.Einmalanlage,
 				ahn = Person.LVRechnerEingaben.Zahlungsweise,
@@ -124,9 +124,9 @@ namespace Finanzplaner.Rechner
 			};
 			// Premiums are read before E is set and maturity value after it, from the same object,
 			// so these three lines must keep their order.
-			Ergebnis.EingezahlteBeitraege = A.QN.A(vertrag, true);
+			Ergebnis.EingezahlteBeitraege = A.Kapitalberechnung.Endkapital(vertrag, true);
 			vertrag.E = Person.LVRechnerEingaben.LV_Rendite_nach_Kosten;
-			Ergebnis.ErwarteteAblaufleistung = A.QN.A(vertrag, true);
+			Ergebnis.ErwarteteAblaufleistung = A.Kapitalberechnung.Endkapital(vertrag, true);
 			Ergebnis.Jahre.Clear();
 			Ergebnis.SummeJahre.Clear();
 			Ergebnis.FehlerListe.Clear();
@@ -254,7 +254,7 @@ namespace Finanzplaner.Rechner
 				Ergebnis.SummeJahre.Add(Ergebnis.Jahre[k]);
 			}
 			Ergebnis.NettoAuszahlung = Ergebnis.ErwarteteAblaufleistung - Ergebnis.Steuern;
-			JN nettoberechnung = new JN
+			KapitalberechnungEingaben nettoberechnung = new KapitalberechnungEingaben
 			{
 				ahm = einzahlungsmonate,
 				ahj = Ergebnis.Laufzeit.MonateGesamt,
@@ -265,7 +265,7 @@ namespace Finanzplaner.Rechner
 				J = Person.LVRechnerEingaben.Beitragsdynamik,
 				K = Person.LVRechnerEingaben.BeitragsdynamikIntervall
 			};
-			Ergebnis.NettoRendite = A.QN.B(nettoberechnung);
+			Ergebnis.NettoRendite = A.Kapitalberechnung.Rendite(nettoberechnung);
 			Ergebnis.BeschriftungNettoauzahlung = "Nettoauszahlung (Rendite " + Ergebnis.NettoRendite.ToString("0.000") + "%)";
 			// Visibility depends only on a non-zero rate. The inflation figures below are computed
 			// in every case.
@@ -277,12 +277,12 @@ namespace Finanzplaner.Rechner
 			{
 				Ergebnis.ZeigeInflationsergebnisse = eVisibility.Collapsed;
 			}
-			Ergebnis.NettoAuszahlung_Nach_Inflation = A.QN.B(Ergebnis.NettoAuszahlung, Person.LVRechnerEingaben.Inflationsrate, Ergebnis.Laufzeit.MonateGesamt);
+			Ergebnis.NettoAuszahlung_Nach_Inflation = A.Kapitalberechnung.HeutigeKaufkraft(Ergebnis.NettoAuszahlung, Person.LVRechnerEingaben.Inflationsrate, Ergebnis.Laufzeit.MonateGesamt);
 			nettoberechnung.ahg = Ergebnis.NettoAuszahlung_Nach_Inflation;
 			nettoberechnung.J = Person.LVRechnerEingaben.Beitragsdynamik;
 			// The second yield run uses the deflated payout together with the inflation rate.
 			nettoberechnung.H = Person.LVRechnerEingaben.Inflationsrate;
-			Ergebnis.NettoRendite_nach_Inflation = A.QN.B(nettoberechnung);
+			Ergebnis.NettoRendite_nach_Inflation = A.Kapitalberechnung.Rendite(nettoberechnung);
 			DateTime prognosedatum = _fall.Prognosedatum;
 			int jahr = prognosedatum.Year;
 			// The forecast year is capped at the current year before the basic allowance is looked
@@ -298,13 +298,13 @@ namespace Finanzplaner.Rechner
 			// Months from the maturity date to the life expectancy point are the payout period for
 			// the possible annuity.
 			int rentenmonate = Person.Rentenangaben.Ergebnisse.LebenserwartungUnisexZeitpunkt.MonateGesamt() - ablaufdatum.MonateGesamt();
-			JN rente = new JN
+			KapitalberechnungEingaben rente = new KapitalberechnungEingaben
 			{
 				ahf = Ergebnis.ErwarteteAblaufleistung,
 				E = 1.75
 			};
 			rente.A(rentenmonate);
-			Ergebnis.MoeglicheRente = A.QN.B(rente, true);
+			Ergebnis.MoeglicheRente = A.Kapitalberechnung.MoeglicheEntnahme(rente, true);
 			// Checks run after the computation and only append entries to FehlerListe.
 			Pruefen();
 		}

@@ -282,7 +282,7 @@ namespace Finanzplaner.Rechner
             // The same input object serves both runs: only E and the two month fields are changed
             // before the second call, so the two results differ only in 1.25 versus 0.9. Moving
             // these assignments after the second call would give both runs the same rate.
-            A.JN eingabenV = new A.JN();
+            A.KapitalberechnungEingaben eingabenV = new A.KapitalberechnungEingaben();
             eingabenV.ahf = Eingaben.Einmalanlage;
             eingabenV.ahm = laufzeitMonateGesamt;
             eingabenV.ahj = laufzeitMonateGesamt;
@@ -293,13 +293,13 @@ namespace Finanzplaner.Rechner
             eingabenV.ahn = eZahlungsweise.Monat;
             // The 1.25 result becomes the old value; after the second call, Differenz is old minus
             // new.
-            RechnungszinsAblaufleistungAlt = global::A.QN.A(eingabenV, true);
+            RechnungszinsAblaufleistungAlt = global::A.Kapitalberechnung.Endkapital(eingabenV, true);
 
             eingabenV.E = 0.9;
             eingabenV.ahj = laufzeitMonateGesamt2012;
             eingabenV.ahm = laufzeitMonateGesamt2012;
 
-            RechnungszinsAblaufleistungNeu = global::A.QN.A(eingabenV, true);
+            RechnungszinsAblaufleistungNeu = global::A.Kapitalberechnung.Endkapital(eingabenV, true);
 
             // The difference is positive when the 1.25 run yields more than the 0.9 run.
             RechnungszinsAblaufleistungDifferenz = RechnungszinsAblaufleistungAlt - RechnungszinsAblaufleistungNeu;

@@ -45,7 +45,7 @@ namespace Finanzplaner.Rechner
 		/// assign keep their value from the previous run, so a new tax or calculation type must set
 		/// every field the solver reads for it.
 		/// </summary>
-		private global::A.JN _parameter = new global::A.JN();
+		private global::A.KapitalberechnungEingaben _parameter = new global::A.KapitalberechnungEingaben();
 		private string _beschreibung = string.Empty;
 		private int _abschlusskostenEuroDauer = 1;
 		private double _inflationsrate = 2.5d;
@@ -406,7 +406,7 @@ namespace Finanzplaner.Rechner
 				case eBerechnungsTypMultitool.Ablaufleistung:
 					// The result is written back to EndKapital. This raises PropertyChanged and
 					// replaces whatever target value was entered before.
-					Ergebnisse.Ergebnis = global::A.QN.A(_parameter, true);
+					Ergebnisse.Ergebnis = global::A.Kapitalberechnung.Endkapital(_parameter, true);
 					EndKapital = Ergebnisse.Ergebnis;
 					Ergebnisse.HinweisText = "Wird ";
 					if (_anfangskapital > 0.0)
@@ -454,7 +454,7 @@ namespace Finanzplaner.Rechner
 					// Rendite, Sparrate and Einmalanlage write the result back only when it is
 					// positive. A zero or negative solution leaves the previous input in place,
 					// while Ergebnis still holds the solution.
-					Ergebnisse.Ergebnis = global::A.QN.B(_parameter);
+					Ergebnisse.Ergebnis = global::A.Kapitalberechnung.Rendite(_parameter);
 					if (Ergebnisse.Ergebnis > 0.0)
 					{
 						Rendite = Ergebnisse.Ergebnis;
@@ -494,7 +494,7 @@ namespace Finanzplaner.Rechner
 					// The solver returns whole months, so 150 months become 12 years and 6 months.
 					// Ergebnis is not assigned in this branch; only ErgebnisWert and the text
 					// carry the duration.
-					int anspardauerMonate = global::A.QN.ljq(_parameter);
+					int anspardauerMonate = global::A.Kapitalberechnung.Anspardauer(_parameter);
 					var alter = new Alter(anspardauerMonate / 12, anspardauerMonate % 12);
 					Ergebnisse.ErgebnisWert = alter.ToString();
 					Ergebnisse.ErgebnisBeschriftung = "Anspardauer";
@@ -523,7 +523,7 @@ namespace Finanzplaner.Rechner
 					break;
 				}
 				case eBerechnungsTypMultitool.Sparrate:
-					Ergebnisse.Ergebnis = global::A.QN.C(_parameter);
+					Ergebnisse.Ergebnis = global::A.Kapitalberechnung.BenoetigteRate(_parameter);
 					if (Ergebnisse.Ergebnis > 0.0)
 					{
 						Sparrate = Ergebnisse.Ergebnis;
@@ -533,7 +533,7 @@ namespace Finanzplaner.Rechner
 					Ergebnisse.ErgebnisBeschriftung = "Sparrate";
 					break;
 				case eBerechnungsTypMultitool.Einmalanlage:
-					Ergebnisse.Ergebnis = global::A.QN.D(_parameter);
+					Ergebnisse.Ergebnis = global::A.Kapitalberechnung.BenoetigtesAnfangskapital(_parameter);
 					if (Ergebnisse.Ergebnis > 0.0)
 					{
 						Anfangskapital = Ergebnisse.Ergebnis;
@@ -547,14 +547,14 @@ namespace Finanzplaner.Rechner
 					// Einzahlungsdauer above is therefore replaced by BerechnungsDauer before the
 					// solver runs.
 					_parameter.ahm = _berechnungsDauer.MonateGesamt;
-					Ergebnisse.Ergebnis = global::A.QN.A(_parameter);
+					Ergebnisse.Ergebnis = global::A.Kapitalberechnung.Kapitalbedarf(_parameter);
 					Ergebnisse.HinweisText = "Bei einer Verzinsung von jährlich " + _rendite.ToString("0.00") + "% und einer Entnahme von " + ZahlungsweiseConverter.Convert(_zahlungsweise) + " " + _sparrate.toEuroString() + " wird in einem Zeitraum von " + _berechnungsDauer.ToString(AlterFormate.JahrenundMonaten) + " ein Verrentungskapital von " + Ergebnisse.Ergebnis.toEuroString() + " benötigt" + ((_sparrateDynamik > 0.0) ? (", wenn die Entnahme alle " + _sparrateDynamikIntervall + " Jahre um " + _sparrateDynamik.ToString("0.00") + "% steigt.") : ".") + ((_restkapital == 0.0) ? " Danach ist das Kapital verbraucht." : (" Danach stehen noch " + _restkapital.toEuroString() + " Restkapital zur Verfügung."));
 					Ergebnisse.ErgebnisWert = Ergebnisse.Ergebnis.toEuroString();
 					Ergebnisse.ErgebnisBeschriftung = "Kapitalbedarf (Rentenbarwert)";
 					break;
 				case eBerechnungsTypMultitool.Kapitalentnahme:
 					_parameter.ahm = _berechnungsDauer.MonateGesamt;
-					Ergebnisse.Ergebnis = global::A.QN.B(_parameter, true);
+					Ergebnisse.Ergebnis = global::A.Kapitalberechnung.MoeglicheEntnahme(_parameter, true);
 					Ergebnisse.HinweisText = "Bei einer Verzinsung von jährlich " + _rendite.ToString("0.00") + "% und einem Verrentungskapital von " + _anfangskapital.toEuroString() + " können über einen Zeitraum von " + _berechnungsDauer.ToString(AlterFormate.JahrenundMonaten) + " " + ZahlungsweiseConverter.Convert(_zahlungsweise) + " " + Ergebnisse.Ergebnis.toEuroString() + " entnommen werden" + ((_sparrateDynamik > 0.0) ? (", wenn die Entnahme alle " + _sparrateDynamikIntervall + " Jahre um " + _sparrateDynamik.ToString("0.00") + "% steigt.") : ".") + ((_restkapital == 0.0) ? " Danach ist das Kapital verbraucht." : (" Danach stehen noch " + _restkapital.toEuroString() + " Restkapital zur Verfügung."));
 					Ergebnisse.ErgebnisWert = Ergebnisse.Ergebnis.toEuroString();
 					Ergebnisse.ErgebnisBeschriftung = "mögliche Entnahme";
@@ -565,7 +565,7 @@ namespace Finanzplaner.Rechner
 					// withdrawal leaves the capital at its starting amount. The Restkapital input
 					// is not passed for this type.
 					_parameter.D = _anfangskapital;
-					Ergebnisse.Ergebnis = global::A.QN.B(_parameter, true);
+					Ergebnisse.Ergebnis = global::A.Kapitalberechnung.MoeglicheEntnahme(_parameter, true);
 					Ergebnisse.ErgebnisWert = Ergebnisse.Ergebnis.toEuroString();
 					Ergebnisse.ErgebnisBeschriftung = "mögliche Entnahme";
 					Ergebnisse.HinweisText = "Aus " + _anfangskapital.toEuroString() + " erhalten Sie eine Kapitalentnahme von " + Ergebnisse.Ergebnis.toEuroString() + " " + ZahlungsweiseConverter.Convert(_zahlungsweise) + " ohne das Kapital zu verbrauchen.";
@@ -575,7 +575,7 @@ namespace Finanzplaner.Rechner
 					// The month split is the same as for Anspardauer. Here Ergebnis holds the
 					// total month count, for example 150, not a euro amount, and the text quotes
 					// the Restkapital input.
-					int entnahmeMonate = global::A.QN.ljr(_parameter);
+					int entnahmeMonate = global::A.Kapitalberechnung.Entnahmedauer(_parameter);
 					Ergebnisse.HinweisText = "Das Verrentungskapital von " + _anfangskapital.toEuroString() + " beträgt bei einer " + ZahlungsweiseConverter.Convert(_zahlungsweise) + " Entnahme von " + _sparrate.toEuroString() + ((_sparrateDynamik > 0.0) ? (" mit einer Entnahmeerhöhung " + _sparrateDynamik.ToString("0.00") + "% alle " + _sparrateDynamikIntervall + " Jahre") : "") + " und einer Rendite von " + _rendite.ToString("0.00") + "% nach " + new Alter(entnahmeMonate / 12, entnahmeMonate % 12).ToString(AlterFormate.JahrenundMonaten) + " " + _restkapital.toEuroString() + ".";
 					var entnahmeDauer = new Alter(entnahmeMonate / 12, entnahmeMonate % 12);
 					Ergebnisse.Ergebnis = entnahmeDauer.MonateGesamt;
@@ -585,14 +585,14 @@ namespace Finanzplaner.Rechner
 				}
 				case eBerechnungsTypMultitool.Inflationsausgleich:
 					Ergebnisse.ErgebnisBeschriftung = "Inflationsausgleich";
-					Ergebnisse.Ergebnis = global::A.QN.A(_kaufkraft, _inflationsrate, _berechnungsDauer.MonateGesamt);
+					Ergebnisse.Ergebnis = global::A.Kapitalberechnung.ErforderlicheKaufkraft(_kaufkraft, _inflationsrate, _berechnungsDauer.MonateGesamt);
 					Ergebnisse.ErgebnisWert = Ergebnisse.Ergebnis.toEuroString();
 					Ergebnisse.HinweisText = "Um in " + _berechnungsDauer.ToString(AlterFormate.JahrenundMonaten) + " bei einer jährlichen Inflation von " + _inflationsrate.ToString("0.00") + "% eine Kaufkraft zu erhalten, die heute " + _kaufkraft.toEuroString() + " entspricht, ist in " + _berechnungsDauer.ToString(AlterFormate.JahrenundMonaten) + " ein Betrag von " + Ergebnisse.Ergebnis.toEuroString() + " erforderlich.";
 					break;
 				case eBerechnungsTypMultitool.Inflationsverlust:
 				{
 					Ergebnisse.ErgebnisBeschriftung = "Kaufkraft nach Inflationsverlust";
-					Ergebnisse.Ergebnis = global::A.QN.B(_kaufkraft, _inflationsrate, _berechnungsDauer.MonateGesamt);
+					Ergebnisse.Ergebnis = global::A.Kapitalberechnung.HeutigeKaufkraft(_kaufkraft, _inflationsrate, _berechnungsDauer.MonateGesamt);
 					Ergebnisse.ErgebnisWert = Ergebnisse.Ergebnis.toEuroString();
 					// With Kaufkraft 0, this double division yields NaN or infinity instead of
 					// throwing.

@@ -3,7 +3,7 @@ using System;
 namespace Finanzplaner.Rechner
 {
     /// <summary>
-    /// Ein Netto-Bezug oder -Abzug innerhalb der Gehaltsrechnung (KJB); er mindert oder erhöht den
+    /// Ein Netto-Bezug oder -Abzug innerhalb der Gehaltsrechnung (GehaltsrechnungIntern); er mindert oder erhöht den
     /// Auszahlungsbetrag.
     /// </summary>
     public sealed class NettoBezugIntern : IDeepCopy<NettoBezugIntern>

@@ -58,7 +58,7 @@ namespace Finanzplaner.Rechner
         /// <returns>Brutto-Monatsgehalt</returns>
         internal double BruttogehaltAusNetto(RentenschaetzerEingaben eingaben)
         {
-            A.KJB brutto = new A.KJB();
+            A.GehaltsrechnungIntern brutto = new A.GehaltsrechnungIntern();
 
             // The occupational group and the health insurance values (14,0 % rate, 1,3 %
             // additional contribution, tax-free employer share) match those in

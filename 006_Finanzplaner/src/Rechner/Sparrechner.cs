@@ -4,7 +4,7 @@ namespace Finanzplaner.Rechner
 {
     /// <summary>
     /// Savings plan on Berechnungsdaten: its final value and the start capital needed to reach the
-    /// savings goal. The calculation itself is done by A.QN.
+    /// savings goal. The calculation itself is done by A.Kapitalberechnung.
     /// </summary>
     public static class Sparrechner
     {
@@ -14,8 +14,8 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public static double Berechnen(Berechnungsdaten daten, bool mitJahren)
         {
-            JN berechnung = Parameter(daten);
-            daten.Endkapital = QN.A(berechnung, mitJahren);
+            KapitalberechnungEingaben berechnung = Parameter(daten);
+            daten.Endkapital = Kapitalberechnung.Endkapital(berechnung, mitJahren);
             if (mitJahren)
             {
                 daten.Jahre = berechnung.Jahre;
@@ -29,13 +29,13 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public static double Anfangskapital(Berechnungsdaten daten)
         {
-            JN berechnung = Parameter(daten);
-            return QN.D(berechnung);
+            KapitalberechnungEingaben berechnung = Parameter(daten);
+            return Kapitalberechnung.BenoetigtesAnfangskapital(berechnung);
         }
 
-        private static JN Parameter(Berechnungsdaten daten)
+        private static KapitalberechnungEingaben Parameter(Berechnungsdaten daten)
         {
-            var berechnung = new JN(daten.Anfangskapital, daten.Sparrate)
+            var berechnung = new KapitalberechnungEingaben(daten.Anfangskapital, daten.Sparrate)
             {
                 ahg = daten.Sparziel,
                 J = daten.Dynamik,

@@ -3,7 +3,7 @@ using A;
 namespace Finanzplaner.Barwertrechnung
 {
     /// <summary>
-    /// Present value of a payment stream, by the conventions of A.QN: monthly payments at the
+    /// Present value of a payment stream, by the conventions of A.Kapitalberechnung: monthly payments at the
     /// start of each month, discounted with the conformal monthly rate of the yearly rate.
     /// </summary>
     public static class BarwertRechner
@@ -13,7 +13,7 @@ namespace Finanzplaner.Barwertrechnung
         /// </summary>
         public static double Berechnung(BarwertzahlungsstromRente zahlungsstrom)
         {
-            var parameter = new JN
+            var parameter = new KapitalberechnungEingaben
             {
                 I = zahlungsstrom.Rentenbetrag,
                 E = zahlungsstrom.Diskontsatz,
@@ -25,7 +25,7 @@ namespace Finanzplaner.Barwertrechnung
             {
                 return 0.0;
             }
-            return QN.A(parameter);
+            return Kapitalberechnung.Kapitalbedarf(parameter);
         }
     }
 }

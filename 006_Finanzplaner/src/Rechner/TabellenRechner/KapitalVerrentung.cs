@@ -33,15 +33,15 @@ namespace Finanzplaner.Rechner.TabellenRechner
        /// fields are overwritten here, so start capital, residual capital, withdrawal increase and
        /// payment mode stay as Berechnen set them.
        /// </summary>
-       void rechneSpalte(A.JN berechnung, TabellenRechnerEingabenDetails srcSpalte, TabellenRechnerErgebnisseDetails ergSpalte)
+       void rechneSpalte(A.KapitalberechnungEingaben berechnung, TabellenRechnerEingabenDetails srcSpalte, TabellenRechnerErgebnisseDetails ergSpalte)
        {
            berechnung.E = srcSpalte.Rendite;
            srcSpalte.Kosten.J(berechnung);
            // The cost text is stored per variant so that FazitBilden can describe whichever column
            // is selected.
            ergSpalte.KostenText = srcSpalte.Kosten.GesamtKostenText;
-           A.EKB.A(berechnung, srcSpalte, ergSpalte);
-           A.EKB.A(berechnung, ergSpalte);
+           A.TabellenRechnerSteuernKosten.A(berechnung, srcSpalte, ergSpalte);
+           A.TabellenRechnerSteuernKosten.A(berechnung, ergSpalte);
        }
        /// <summary>
        /// Only an empty string falls back to the default name; any other label, null included, is
@@ -95,7 +95,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
         /// </summary>
         public void Berechnen()
         {
-            A.JN berechnung = new A.JN(); // Eingaben für die Berechnung der Tabelle
+            A.KapitalberechnungEingaben berechnung = new A.KapitalberechnungEingaben(); // Eingaben für die Berechnung der Tabelle
             berechnung.ahf = Eingaben.Anfangkapital;
             berechnung.D = Eingaben.Restkapital;
            
@@ -119,7 +119,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
                 // Durations are in months: index i stands for year i + 1, e.g. i = 9 gives 120
                 // months.
                 berechnung.ahj = (i + 1) * 12;
-                double test = A.QN.B(berechnung, true);
+                double test = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, true);
                 if (newEntry)
                 {
                     Ergebnisse.Jahre.Add(new TabellenRechnerErgebnisseJahr(i + 1));
@@ -135,7 +135,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
             {
                 berechnung.ahj = (i + 1) * 12;
                 berechnung.ahm = berechnung.ahj;
-                Ergebnisse.Jahre[i].Ergebnis1 = A.QN.B(berechnung, false);
+                Ergebnisse.Jahre[i].Ergebnis1 = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
             }
 
             rechneSpalte(berechnung, Eingaben.Details2, Ergebnisse.Details2);
@@ -146,7 +146,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
             {
                 berechnung.ahj = (i + 1) * 12;
                 berechnung.ahm = berechnung.ahj;
-                Ergebnisse.Jahre[i].Ergebnis2 = A.QN.B(berechnung, false);
+                Ergebnisse.Jahre[i].Ergebnis2 = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
             }
             rechneSpalte(berechnung, Eingaben.Details3, Ergebnisse.Details3);
             badcheckupdateEingabe(Eingaben.Details3, Ergebnisse.Details3, "Anlage 3");
@@ -154,7 +154,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
             {
                 berechnung.ahj = (i + 1) * 12;
                 berechnung.ahm = berechnung.ahj;
-                Ergebnisse.Jahre[i].Ergebnis3 = A.QN.B(berechnung, false);
+                Ergebnisse.Jahre[i].Ergebnis3 = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
             }
             rechneSpalte(berechnung, Eingaben.Details4, Ergebnisse.Details4);
             badcheckupdateEingabe(Eingaben.Details4, Ergebnisse.Details4, "Anlage 4");
@@ -162,7 +162,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
             {
                 berechnung.ahj = (i + 1) * 12;
                 berechnung.ahm = berechnung.ahj;
-                Ergebnisse.Jahre[i].Ergebnis4 = A.QN.B(berechnung, false);
+                Ergebnisse.Jahre[i].Ergebnis4 = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
             }
             rechneSpalte(berechnung, Eingaben.Details5, Ergebnisse.Details5);
             // The fifth column is the user's own variant, hence its default label.
@@ -171,7 +171,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
             {
                 berechnung.ahj = (i + 1) * 12;
                 berechnung.ahm = berechnung.ahj;
-                Ergebnisse.Jahre[i].Ergebnis5 = A.QN.B(berechnung, false); 
+                Ergebnisse.Jahre[i].Ergebnis5 = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, false); 
                 
             }
 

@@ -310,7 +310,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
         /// KostenAufSparrate and KostenAufAnfangskapital are not copied. They only affect the
         /// KostenBeruecksichtigt label below.
         /// </summary>
-        internal void J(A.JN berechnung)
+        internal void J(A.KapitalberechnungEingaben berechnung)
         {
             berechnung.Q = _Abschkusskosten;
             berechnung.ahq = _AbschkusskostenDauer;

@@ -37,7 +37,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
         /// </summary>
         public void Berechnen()
         {
-            A.JN berechnung = new A.JN();
+            A.KapitalberechnungEingaben berechnung = new A.KapitalberechnungEingaben();
             berechnung.ahf = Eingaben.Anfangkapital;
             berechnung.I = Eingaben.Sparrate;
             berechnung.J = Eingaben.Dynamik;
@@ -59,13 +59,13 @@ namespace Finanzplaner.Rechner.TabellenRechner
                 berechnung.E = eingaben[spalte].Rendite;
                 eingaben[spalte].Kosten.J(berechnung);
                 ergebnisse[spalte].KostenText = eingaben[spalte].Kosten.GesamtKostenText;
-                A.EKB.A(berechnung, eingaben[spalte], ergebnisse[spalte]);
-                A.EKB.A(berechnung, ergebnisse[spalte]);
+                A.TabellenRechnerSteuernKosten.A(berechnung, eingaben[spalte], ergebnisse[spalte]);
+                A.TabellenRechnerSteuernKosten.A(berechnung, ergebnisse[spalte]);
                 ergebnisse[spalte].Bezeichnung = eingaben[spalte].Bezeichnung == "" ? standardBezeichnungen[spalte] : eingaben[spalte].Bezeichnung;
                 for (int i = 0; i < Eingaben.MaxJahre; i++)
                 {
                     berechnung.A((i + 1) * 12);
-                    SetzeErgebnis(Ergebnisse.Jahre[i], spalte + 1, A.QN.A(berechnung, false));
+                    SetzeErgebnis(Ergebnisse.Jahre[i], spalte + 1, A.Kapitalberechnung.Endkapital(berechnung, false));
                 }
             }
             FazitBilden(Eingaben.AuswahlSpalte, Eingaben.AuswahlZeile);
