@@ -18,7 +18,7 @@ namespace A
             {
                 return 0.0;
             }
-            KapitalberechnungEingaben p = new KapitalberechnungEingaben { ahf = eingaben.Kapital, E = eingaben.Rendite, J = eingaben.Inflation, K = eingaben.Intervall, ahm = eingaben.Monate, ahj = eingaben.Monate, D = 0.0, ahn = eZahlungsweise.Monat };
+            KapitalberechnungEingaben p = new KapitalberechnungEingaben { Anfangskapital = eingaben.Kapital, Rendite = eingaben.Rendite, Dynamik = eingaben.Inflation, DynamikIntervall = eingaben.Intervall, Zahlmonate = eingaben.Monate, Laufzeit = eingaben.Monate, Restkapital = 0.0, Zahlungsweise = eZahlungsweise.Monat };
             return Kapitalberechnung.MoeglicheEntnahme(p, false);
         }
     }

@@ -18,68 +18,68 @@ namespace A
         public static void A(KapitalberechnungEingaben berechnung, TabellenRechnerEingabenDetails eingabe, TabellenRechnerErgebnisseDetails ergebnis)
         {
             SteuerEingaben steuern = eingabe.Steuern;
-            berechnung.ahp = steuern.Steuern;
-            berechnung.N = steuern.Sparerfreibetrag;
-            berechnung.ahh = steuern.VorabpauschaleVerrechnen;
+            berechnung.Steuerart = steuern.Steuern;
+            berechnung.Sparerpauschbetrag = steuern.Sparerfreibetrag;
+            berechnung.VorabpauschaleVerrechnen = steuern.VorabpauschaleVerrechnen;
             switch (steuern.Steuern)
             {
                 case eSteuerart.Abgeltungssteuer:
                 case eSteuerart.FondspoliceAb2018AgSt:
-                    berechnung.L = Rechengroessen.AbgeltungSteuerSatz(steuern.Bundesland, steuern.Kirchensteuerpflichtig, true) * 100.0;
-                    berechnung.M = steuern.Steueranteil;
-                    ergebnis.SteuernText = (steuern.Steuern == eSteuerart.FondspoliceAb2018AgSt ? "Fondspolice ab 2018, 15% Teilfreistellung. " : "") + "Berücksichtigt die ab dem 01.01.2009 geltende Abgeltungssteuer mit " + berechnung.L.toProzentString() + " (inkl. Soli" + (steuern.Kirchensteuerpflichtig ? ", KiSt." : "") + ") auf einen steuerpflichtigen Anteil am Ertrag von " + berechnung.M.toProzentString() + " aus Dividenden und/oder Zinsen.";
-                    if (berechnung.M != 100.0)
+                    berechnung.Steuersatz = Rechengroessen.AbgeltungSteuerSatz(steuern.Bundesland, steuern.Kirchensteuerpflichtig, true) * 100.0;
+                    berechnung.Steueranteil = steuern.Steueranteil;
+                    ergebnis.SteuernText = (steuern.Steuern == eSteuerart.FondspoliceAb2018AgSt ? "Fondspolice ab 2018, 15% Teilfreistellung. " : "") + "Berücksichtigt die ab dem 01.01.2009 geltende Abgeltungssteuer mit " + berechnung.Steuersatz.toProzentString() + " (inkl. Soli" + (steuern.Kirchensteuerpflichtig ? ", KiSt." : "") + ") auf einen steuerpflichtigen Anteil am Ertrag von " + berechnung.Steueranteil.toProzentString() + " aus Dividenden und/oder Zinsen.";
+                    if (berechnung.Steueranteil != 100.0)
                     {
-                        ergebnis.SteuernText += " Weiterhin resultieren " + (100.0 - berechnung.M).toProzentString() + " des Ertrages aus steuerpflichtigem Wertzuwachs, der bei Verkauf bzw. Realisierung ebenfalls mit Abgeltungssteuer besteuert wird.";
+                        ergebnis.SteuernText += " Weiterhin resultieren " + (100.0 - berechnung.Steueranteil).toProzentString() + " des Ertrages aus steuerpflichtigem Wertzuwachs, der bei Verkauf bzw. Realisierung ebenfalls mit Abgeltungssteuer besteuert wird.";
                     }
                     break;
                 case eSteuerart.Halbeinkuenfteverfahren:
                 case eSteuerart.HalbeinkuenfteverfahrenAgST:
-                    berechnung.L = steuern.Steuerbelastung;
-                    berechnung.M = 50.0;
+                    berechnung.Steuersatz = steuern.Steuerbelastung;
+                    berechnung.Steueranteil = 50.0;
                     ergebnis.SteuernText = "Halbeinkünfteverfahren, " + steuern.Steuerbelastung.toProzentString() + " Steuerbelastung";
                     break;
                 case eSteuerart.FondspoliceAb2018HEK:
-                    berechnung.L = steuern.Steuerbelastung;
+                    berechnung.Steuersatz = steuern.Steuerbelastung;
                     ergebnis.SteuernText = "Fondspolice ab 2018, 15% Teilfreistellung, " + steuern.Steuerbelastung.toProzentString() + " Steuerbelastung";
                     break;
                 case eSteuerart.Normal:
-                    berechnung.L = steuern.Steuerbelastung;
-                    berechnung.M = steuern.Steueranteil;
-                    ergebnis.SteuernText = "steuerpfl. Anteil am Ertrag " + berechnung.M.toProzentString() + ", Steuerbelastung " + berechnung.L.toProzentString();
+                    berechnung.Steuersatz = steuern.Steuerbelastung;
+                    berechnung.Steueranteil = steuern.Steueranteil;
+                    ergebnis.SteuernText = "steuerpfl. Anteil am Ertrag " + berechnung.Steueranteil.toProzentString() + ", Steuerbelastung " + berechnung.Steuersatz.toProzentString();
                     break;
                 case eSteuerart.Vollsteuerpflichtig:
                 case eSteuerart.VollsteuerpflichtigbAV:
-                    berechnung.L = steuern.Steuerbelastung;
+                    berechnung.Steuersatz = steuern.Steuerbelastung;
                     ergebnis.SteuernText = "volle Steuerpflicht, " + steuern.Steuerbelastung.toProzentString() + " Steuerbelastung";
                     break;
                 case eSteuerart.Ertragsanteil:
-                    berechnung.L = steuern.Steuerbelastung;
-                    berechnung.M = steuern.Ergebnisse.Ertragsanteil;
+                    berechnung.Steuersatz = steuern.Steuerbelastung;
+                    berechnung.Steueranteil = steuern.Ergebnisse.Ertragsanteil;
                     ergebnis.SteuernText = "Ertragsanteil " + steuern.Ergebnisse.Ertragsanteil + "%, Steuerstatz " + steuern.Steuerbelastung.toProzentString();
                     break;
                 case eSteuerart.FondsbesteuerungAb2018Thesaurierend:
-                    berechnung.L = Rechengroessen.AbgeltungSteuerSatz(steuern.Bundesland, steuern.Kirchensteuerpflichtig, true) * 100.0;
-                    berechnung.M = 100.0;
-                    berechnung.F = steuern.Basiszins;
-                    berechnung.G = steuern.Ergebnisse.Teilfreistellung;
-                    ergebnis.SteuernText = "Berücksichtigt die Fondsbesteuerung ab 2018 mit " + berechnung.G.toProzentString() + " Teilfreistellung, " + berechnung.F.toProzentString() + " Basiszinssatz, " + berechnung.L.ToString("0.00#") + "% AgSt.";
+                    berechnung.Steuersatz = Rechengroessen.AbgeltungSteuerSatz(steuern.Bundesland, steuern.Kirchensteuerpflichtig, true) * 100.0;
+                    berechnung.Steueranteil = 100.0;
+                    berechnung.Basiszins = steuern.Basiszins;
+                    berechnung.Teilfreistellung = steuern.Ergebnisse.Teilfreistellung;
+                    ergebnis.SteuernText = "Berücksichtigt die Fondsbesteuerung ab 2018 mit " + berechnung.Teilfreistellung.toProzentString() + " Teilfreistellung, " + berechnung.Basiszins.toProzentString() + " Basiszinssatz, " + berechnung.Steuersatz.ToString("0.00#") + "% AgSt.";
                     break;
                 case eSteuerart.FondsbesteuerungAb2018Ausschuettend:
-                    berechnung.L = Rechengroessen.AbgeltungSteuerSatz(steuern.Bundesland, steuern.Kirchensteuerpflichtig, true) * 100.0;
-                    berechnung.M = steuern.Steueranteil;
-                    berechnung.G = steuern.Ergebnisse.Teilfreistellung;
-                    ergebnis.SteuernText = "Berücksichtigt die Fondsbesteuerung ab 2018 mit " + berechnung.G.toProzentString() + " Teilfreistellung,  " + berechnung.L.ToString("0.00#") + "% AgSt.";
+                    berechnung.Steuersatz = Rechengroessen.AbgeltungSteuerSatz(steuern.Bundesland, steuern.Kirchensteuerpflichtig, true) * 100.0;
+                    berechnung.Steueranteil = steuern.Steueranteil;
+                    berechnung.Teilfreistellung = steuern.Ergebnisse.Teilfreistellung;
+                    ergebnis.SteuernText = "Berücksichtigt die Fondsbesteuerung ab 2018 mit " + berechnung.Teilfreistellung.toProzentString() + " Teilfreistellung,  " + berechnung.Steuersatz.ToString("0.00#") + "% AgSt.";
                     break;
                 default:
-                    berechnung.L = 0.0;
-                    berechnung.M = 0.0;
+                    berechnung.Steuersatz = 0.0;
+                    berechnung.Steueranteil = 0.0;
                     ergebnis.SteuernText = "keine Steuern";
                     break;
             }
-            if (berechnung.ahp != eSteuerart.Keine && berechnung.N != 0.0)
+            if (berechnung.Steuerart != eSteuerart.Keine && berechnung.Sparerpauschbetrag != 0.0)
             {
-                ergebnis.SteuernText += ", Freibetrag " + berechnung.N.toEuroString(eStringFormatZero.value);
+                ergebnis.SteuernText += ", Freibetrag " + berechnung.Sparerpauschbetrag.toEuroString(eStringFormatZero.value);
             }
         }
 
@@ -89,7 +89,7 @@ namespace A
         /// </summary>
         public static void A(KapitalberechnungEingaben berechnung, TabellenRechnerErgebnisseDetails ergebnis)
         {
-            if ((berechnung.Q != 0.0 && berechnung.ahq != 0) || (berechnung.O != 0.0 && berechnung.P != 0.0) || berechnung.S != 0.0 || berechnung.R != 0.0 || berechnung.T != 0.0 || berechnung.U != 0.0 || berechnung.W != 0.0 || berechnung.X != 0.0 || berechnung.Y != 0.0 || berechnung.Z != 0.0)
+            if ((berechnung.AbschlusskostenProzent != 0.0 && berechnung.AbschlusskostenJahre != 0) || (berechnung.AbschlusskostenEuro != 0.0 && berechnung.AbschlusskostenEuroJahre != 0.0) || berechnung.VerwaltungskostenAnfangskapital != 0.0 || berechnung.VerwaltungskostenBeitrag != 0.0 || berechnung.Kapitalkosten != 0.0 || berechnung.Fixkosten != 0.0 || berechnung.AgioAnfangskapital != 0.0 || berechnung.AgioBeitrag != 0.0 || berechnung.Gesamtkostenquote != 0.0 || berechnung.SonstigeKosten != 0.0)
             {
                 ergebnis.KostenBeruecksichtigt = "Kosten berücksichtigt";
             }

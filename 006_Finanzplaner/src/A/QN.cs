@@ -7,7 +7,7 @@ namespace A
     /// Capital solver for savings and payout plans on a KapitalberechnungEingaben parameter set.
     /// Convention (as printed by the Multitool): interest is credited per payment period in
     /// arrears, deposits and withdrawals are made in advance. The period rate is the conformal
-    /// rate of the yearly return E, so a full year always earns exactly E percent.
+    /// rate of the yearly return Rendite, so a full year always earns exactly Rendite percent.
     /// The run goes month by month: payment at the start of a payment month, interest at its end,
     /// then the capital costs; current taxes are booked at the end of each year and the final
     /// taxation of a savings plan at the end of the term.
@@ -18,75 +18,75 @@ namespace A
         private const int MaxMonate = 1200;
 
         /// <summary>
-        /// Final value of a savings plan: start capital plus the rates of the first ahm months,
-        /// after ahj months, net of costs and taxes. With E = 0 and no costs this is the sum of
+        /// Final value of a savings plan: start capital plus the rates of the first Zahlmonate months,
+        /// after Laufzeit months, net of costs and taxes. With Rendite = 0 and no costs this is the sum of
         /// the payments. With details the year rows are left in p.Jahre.
         /// </summary>
         public static double Endkapital(KapitalberechnungEingaben p, bool details)
         {
-            int gesamt = p.ahj > 0 ? p.ahj : p.ahm;
+            int gesamt = p.Laufzeit > 0 ? p.Laufzeit : p.Zahlmonate;
             int monate;
-            return Lauf(p, true, p.ahm, gesamt, details, null, out monate);
+            return Lauf(p, true, p.Zahlmonate, gesamt, details, null, out monate);
         }
 
         /// <summary>
-        /// Capital needed (present value) to pay the withdrawal I per period over ahm months (ahj
-        /// when ahm is 0) and keep the residual capital D at the end.
+        /// Capital needed (present value) to pay the withdrawal Beitrag per period over Zahlmonate months (Laufzeit
+        /// when Zahlmonate is 0) and keep the residual capital Restkapital at the end.
         /// </summary>
         public static double Kapitalbedarf(KapitalberechnungEingaben p)
         {
-            int entnahme = p.ahm > 0 ? p.ahm : p.ahj;
-            int gesamt = Math.Max(p.ahj, entnahme);
-            double alt = p.ahf;
+            int entnahme = p.Zahlmonate > 0 ? p.Zahlmonate : p.Laufzeit;
+            int gesamt = Math.Max(p.Laufzeit, entnahme);
+            double alt = p.Anfangskapital;
             int monate;
-            double ergebnis = Loese(x => { p.ahf = x; return Lauf(p, false, entnahme, gesamt, false, null, out monate); }, p.D, 0.0, Math.Max(1.0, p.I * entnahme));
-            p.ahf = ergebnis;
+            double ergebnis = Loese(x => { p.Anfangskapital = x; return Lauf(p, false, entnahme, gesamt, false, null, out monate); }, p.Restkapital, 0.0, Math.Max(1.0, p.Beitrag * entnahme));
+            p.Anfangskapital = ergebnis;
             Lauf(p, false, entnahme, gesamt, true, null, out monate);
-            p.ahf = alt;
+            p.Anfangskapital = alt;
             return ergebnis;
         }
 
         /// <summary>
-        /// Payable annuity: the first withdrawal per period (rising with the dynamics J every K
-        /// years) that brings the start capital ahf down to the residual capital D after ahm
-        /// months (ahj when ahm is 0).
+        /// Payable annuity: the first withdrawal per period (rising with the dynamics Dynamik every DynamikIntervall
+        /// years) that brings the start capital Anfangskapital down to the residual capital Restkapital after Zahlmonate
+        /// months (Laufzeit when Zahlmonate is 0).
         /// </summary>
         public static double MoeglicheEntnahme(KapitalberechnungEingaben p, bool details)
         {
-            int entnahme = p.ahm > 0 ? p.ahm : p.ahj;
+            int entnahme = p.Zahlmonate > 0 ? p.Zahlmonate : p.Laufzeit;
             if (entnahme <= 0)
             {
                 return 0.0;
             }
-            int gesamt = Math.Max(p.ahj, entnahme);
-            double alt = p.I;
+            int gesamt = Math.Max(p.Laufzeit, entnahme);
+            double alt = p.Beitrag;
             int monate;
-            double ergebnis = Loese(x => { p.I = x; return Lauf(p, false, entnahme, gesamt, false, null, out monate); }, p.D, 0.0, Math.Max(1.0, p.ahf / entnahme));
+            double ergebnis = Loese(x => { p.Beitrag = x; return Lauf(p, false, entnahme, gesamt, false, null, out monate); }, p.Restkapital, 0.0, Math.Max(1.0, p.Anfangskapital / entnahme));
             if (details)
             {
-                p.I = ergebnis;
+                p.Beitrag = ergebnis;
                 Lauf(p, false, entnahme, gesamt, true, null, out monate);
             }
-            p.I = alt;
+            p.Beitrag = alt;
             return ergebnis;
         }
 
         /// <summary>
-        /// Return p. a. in percent with which the savings plan reaches the target capital ahg.
-        /// With an inflation rate H the payments are deflated, so a deflated target gives the real
+        /// Return p. a. in percent with which the savings plan reaches the target capital Zielkapital.
+        /// With an inflation rate Inflation the payments are deflated, so a deflated target gives the real
         /// return.
         /// </summary>
         public static double Rendite(KapitalberechnungEingaben p)
         {
-            double alt = p.E;
-            int gesamt = p.ahj > 0 ? p.ahj : p.ahm;
+            double alt = p.Rendite;
+            int gesamt = p.Laufzeit > 0 ? p.Laufzeit : p.Zahlmonate;
             int monate;
             double unten = -99.0;
             double oben = 300.0;
-            p.E = unten;
-            double wertUnten = Lauf(p, true, p.ahm, gesamt, false, null, out monate) - p.ahg;
-            p.E = oben;
-            double wertOben = Lauf(p, true, p.ahm, gesamt, false, null, out monate) - p.ahg;
+            p.Rendite = unten;
+            double wertUnten = Lauf(p, true, p.Zahlmonate, gesamt, false, null, out monate) - p.Zielkapital;
+            p.Rendite = oben;
+            double wertOben = Lauf(p, true, p.Zahlmonate, gesamt, false, null, out monate) - p.Zielkapital;
             double ergebnis;
             if (wertUnten > 0.0)
             {
@@ -101,8 +101,8 @@ namespace A
                 for (int i = 0; i < 200 && oben - unten > 1e-10; i++)
                 {
                     double mitte = (unten + oben) / 2.0;
-                    p.E = mitte;
-                    if (Lauf(p, true, p.ahm, gesamt, false, null, out monate) < p.ahg)
+                    p.Rendite = mitte;
+                    if (Lauf(p, true, p.Zahlmonate, gesamt, false, null, out monate) < p.Zielkapital)
                     {
                         unten = mitte;
                     }
@@ -113,9 +113,9 @@ namespace A
                 }
                 ergebnis = (unten + oben) / 2.0;
             }
-            p.E = ergebnis;
-            Lauf(p, true, p.ahm, gesamt, true, null, out monate);
-            p.E = alt;
+            p.Rendite = ergebnis;
+            Lauf(p, true, p.Zahlmonate, gesamt, true, null, out monate);
+            p.Rendite = alt;
             return ergebnis;
         }
 
@@ -150,63 +150,63 @@ namespace A
         }
 
         /// <summary>
-        /// Rate per period needed to reach the target capital ahg after ahj months.
+        /// Rate per period needed to reach the target capital Zielkapital after Laufzeit months.
         /// </summary>
         public static double BenoetigteRate(KapitalberechnungEingaben p)
         {
-            int gesamt = p.ahj > 0 ? p.ahj : p.ahm;
-            double alt = p.I;
+            int gesamt = p.Laufzeit > 0 ? p.Laufzeit : p.Zahlmonate;
+            double alt = p.Beitrag;
             int monate;
-            double ergebnis = Loese(x => { p.I = x; return Lauf(p, true, p.ahm, gesamt, false, null, out monate); }, p.ahg, 0.0, 100.0);
-            p.I = ergebnis;
-            Lauf(p, true, p.ahm, gesamt, true, null, out monate);
-            p.I = alt;
+            double ergebnis = Loese(x => { p.Beitrag = x; return Lauf(p, true, p.Zahlmonate, gesamt, false, null, out monate); }, p.Zielkapital, 0.0, 100.0);
+            p.Beitrag = ergebnis;
+            Lauf(p, true, p.Zahlmonate, gesamt, true, null, out monate);
+            p.Beitrag = alt;
             return ergebnis;
         }
 
         /// <summary>
-        /// Start capital needed to reach the target capital ahg after ahj months, together with the
+        /// Start capital needed to reach the target capital Zielkapital after Laufzeit months, together with the
         /// rates.
         /// </summary>
         public static double BenoetigtesAnfangskapital(KapitalberechnungEingaben p)
         {
-            int gesamt = p.ahj > 0 ? p.ahj : p.ahm;
-            double alt = p.ahf;
+            int gesamt = p.Laufzeit > 0 ? p.Laufzeit : p.Zahlmonate;
+            double alt = p.Anfangskapital;
             int monate;
-            double ergebnis = Loese(x => { p.ahf = x; return Lauf(p, true, p.ahm, gesamt, false, null, out monate); }, p.ahg, 0.0, Math.Max(1.0, p.ahg));
-            p.ahf = ergebnis;
-            Lauf(p, true, p.ahm, gesamt, true, null, out monate);
-            p.ahf = alt;
+            double ergebnis = Loese(x => { p.Anfangskapital = x; return Lauf(p, true, p.Zahlmonate, gesamt, false, null, out monate); }, p.Zielkapital, 0.0, Math.Max(1.0, p.Zielkapital));
+            p.Anfangskapital = ergebnis;
+            Lauf(p, true, p.Zahlmonate, gesamt, true, null, out monate);
+            p.Anfangskapital = alt;
             return ergebnis;
         }
 
         /// <summary>
-        /// Saving period in months until the capital reaches the target ahg, with the rates paid
+        /// Saving period in months until the capital reaches the target Zielkapital, with the rates paid
         /// throughout (at most 100 years).
         /// </summary>
         public static int Anspardauer(KapitalberechnungEingaben p)
         {
-            if (p.ahf >= p.ahg)
+            if (p.Anfangskapital >= p.Zielkapital)
             {
                 return 0;
             }
             int monate;
-            Lauf(p, true, MaxMonate, MaxMonate, true, k => k >= p.ahg, out monate);
+            Lauf(p, true, MaxMonate, MaxMonate, true, k => k >= p.Zielkapital, out monate);
             return monate;
         }
 
         /// <summary>
-        /// Payout period in months until the withdrawals I bring the capital down to the residual
-        /// capital D (at most 100 years).
+        /// Payout period in months until the withdrawals Beitrag bring the capital down to the residual
+        /// capital Restkapital (at most 100 years).
         /// </summary>
         public static int Entnahmedauer(KapitalberechnungEingaben p)
         {
-            if (p.ahf <= p.D)
+            if (p.Anfangskapital <= p.Restkapital)
             {
                 return 0;
             }
             int monate;
-            Lauf(p, false, MaxMonate, MaxMonate, true, k => k <= p.D, out monate);
+            Lauf(p, false, MaxMonate, MaxMonate, true, k => k <= p.Restkapital, out monate);
             return monate;
         }
 
@@ -265,18 +265,18 @@ namespace A
         }
 
         /// <summary>
-        /// Rate in month t after the dynamics: it rises by J percent every K years, during the
-        /// first ahk years only when ahk is set.
+        /// Rate in month t after the dynamics: it rises by Dynamik percent every DynamikIntervall years, during the
+        /// first DynamikDauer years only when DynamikDauer is set.
         /// </summary>
         private static double Rate(KapitalberechnungEingaben p, int monat)
         {
             int jahr = monat / 12;
-            if (p.ahk > 0)
+            if (p.DynamikDauer > 0)
             {
-                jahr = Math.Min(jahr, p.ahk);
+                jahr = Math.Min(jahr, p.DynamikDauer);
             }
-            int erhoehungen = (p.J != 0.0 && p.K > 0.0) ? (int)Math.Floor(jahr / p.K + 1e-9) : 0;
-            return p.I * Math.Pow(1.0 + p.J / 100.0, erhoehungen);
+            int erhoehungen = (p.Dynamik != 0.0 && p.DynamikIntervall > 0.0) ? (int)Math.Floor(jahr / p.DynamikIntervall + 1e-9) : 0;
+            return p.Beitrag * Math.Pow(1.0 + p.Dynamik / 100.0, erhoehungen);
         }
 
         /// <summary>Payment falling into month t (0 when it is no payment month).</summary>
@@ -300,35 +300,35 @@ namespace A
             if (details)
             {
                 p.Jahre.Clear();
-                p.aho.Clear();
+                p.KapitalMonatsende.Clear();
             }
             monate = 0;
-            double iMonat = Math.Pow(1.0 + p.E / 100.0, 1.0 / 12.0) - 1.0;
-            int periode = PeriodeMonate(p.ahn);
+            double iMonat = Math.Pow(1.0 + p.Rendite / 100.0, 1.0 / 12.0) - 1.0;
+            int periode = PeriodeMonate(p.Zahlungsweise);
             int zahlEnde = Math.Min(zahlMonate, gesamtMonate);
             double alphaMonat = 0.0;
-            int alphaMonate = p.ahq * 12;
-            if (sparen && p.Q != 0.0 && alphaMonate > 0)
+            int alphaMonate = p.AbschlusskostenJahre * 12;
+            if (sparen && p.AbschlusskostenProzent != 0.0 && alphaMonate > 0)
             {
                 double beitragssumme = 0.0;
                 for (int t = 0; t < zahlEnde; t++)
                 {
                     beitragssumme += Zahlung(p, t, periode);
                 }
-                alphaMonat = p.Q / 100.0 * beitragssumme / alphaMonate;
+                alphaMonat = p.AbschlusskostenProzent / 100.0 * beitragssumme / alphaMonate;
             }
-            int euroMonate = (int)Math.Round(p.P * 12.0);
-            double euroMonat = euroMonate > 0 ? p.O / euroMonate : 0.0;
+            int euroMonate = (int)Math.Round(p.AbschlusskostenEuroJahre * 12.0);
+            double euroMonat = euroMonate > 0 ? p.AbschlusskostenEuro / euroMonate : 0.0;
 
             var summe = new KapitalberechnungJahr();
             var zeile = new KapitalberechnungJahr { Jahr = 1 };
-            double kapital = p.ahf;
-            zeile.Einzahlung = p.ahf;
-            zeile.PosEinzahlung = Math.Max(0.0, p.ahf);
-            zeile.Kosten_Ausgabeaufschlag = p.ahf * p.W / 100.0;
-            zeile.Kosten_Beta = p.ahf * p.S / 100.0;
+            double kapital = p.Anfangskapital;
+            zeile.Einzahlung = p.Anfangskapital;
+            zeile.PosEinzahlung = Math.Max(0.0, p.Anfangskapital);
+            zeile.Kosten_Ausgabeaufschlag = p.Anfangskapital * p.AgioAnfangskapital / 100.0;
+            zeile.Kosten_Beta = p.Anfangskapital * p.VerwaltungskostenAnfangskapital / 100.0;
             kapital -= zeile.Kosten_Ausgabeaufschlag + zeile.Kosten_Beta;
-            double basis = p.ahf;
+            double basis = p.Anfangskapital;
             double kapitalJahresanfang = kapital;
             double ertragJahr = 0.0;
             double versteuert = 0.0;
@@ -348,14 +348,14 @@ namespace A
                     if (zahlung != 0.0)
                     {
                         zeile.Rate = Rate(p, t);
-                        if (p.H != 0.0)
+                        if (p.Inflation != 0.0)
                         {
-                            zahlung /= Math.Pow(1.0 + p.H / 100.0, t / 12.0);
+                            zahlung /= Math.Pow(1.0 + p.Inflation / 100.0, t / 12.0);
                         }
                         if (sparen)
                         {
-                            double aufschlag = zahlung * p.X / 100.0;
-                            double verwaltung = zahlung * p.R / 100.0;
+                            double aufschlag = zahlung * p.AgioBeitrag / 100.0;
+                            double verwaltung = zahlung * p.VerwaltungskostenBeitrag / 100.0;
                             zeile.Kosten_Ausgabeaufschlag += aufschlag;
                             zeile.Kosten_Beta += verwaltung;
                             kapital += zahlung - aufschlag - verwaltung;
@@ -367,11 +367,11 @@ namespace A
                         {
                             kapital -= zahlung;
                             zeile.Einzahlung -= zahlung;
-                            if (p.ahp == eSteuerart.Ertragsanteil)
+                            if (p.Steuerart == eSteuerart.Ertragsanteil)
                             {
                                 // The Ertragsanteil of the withdrawal is taxed with the payee;
                                 // the tax is shown but does not reduce the capital.
-                                zeile.Steuern += zahlung * p.M / 100.0 * p.L / 100.0;
+                                zeile.Steuern += zahlung * p.Steueranteil / 100.0 * p.Steuersatz / 100.0;
                             }
                         }
                     }
@@ -392,20 +392,20 @@ namespace A
                 ertragJahr += zinsen;
                 if (kapital > 0.0)
                 {
-                    double gamma = kapital * p.T / 1200.0;
-                    double ter = kapital * p.Y / 1200.0;
-                    double sonstige = kapital * p.Z / 1200.0;
+                    double gamma = kapital * p.Kapitalkosten / 1200.0;
+                    double ter = kapital * p.Gesamtkostenquote / 1200.0;
+                    double sonstige = kapital * p.SonstigeKosten / 1200.0;
                     zeile.Kosten_Gamma += gamma;
                     zeile.Kosten_TER += ter;
                     zeile.Kosten_Sonstige += sonstige;
                     kapital -= gamma + ter + sonstige;
                     ertragJahr -= gamma + ter + sonstige;
                 }
-                if (p.U != 0.0)
+                if (p.Fixkosten != 0.0)
                 {
-                    zeile.Kosten_Fix += p.U / 12.0;
-                    kapital -= p.U / 12.0;
-                    ertragJahr -= p.U / 12.0;
+                    zeile.Kosten_Fix += p.Fixkosten / 12.0;
+                    kapital -= p.Fixkosten / 12.0;
+                    ertragJahr -= p.Fixkosten / 12.0;
                 }
                 monate = t + 1;
                 bool ende = t + 1 == gesamtMonate || (abbruch != null && abbruch(kapital));
@@ -434,7 +434,7 @@ namespace A
                 }
                 if (details)
                 {
-                    p.aho.Add(kapital);
+                    p.KapitalMonatsende.Add(kapital);
                 }
                 if (ende)
                 {
@@ -446,34 +446,34 @@ namespace A
 
         /// <summary>
         /// Tax on the return of one year. Abgeltungsteuer, "Normal" and the AgSt fund policy tax
-        /// the share M of the return every year, distributing funds the distributed share after the
-        /// Teilfreistellung G, accumulating funds the Vorabpauschale (70 % of the Basiszins F on the
+        /// the share Steueranteil of the return every year, distributing funds the distributed share after the
+        /// Teilfreistellung, accumulating funds the Vorabpauschale (70 % of the Basiszins on the
         /// capital at the start of the year, at most the year's return) after the Teilfreistellung.
-        /// The Sparer-Pauschbetrag N is deducted every year.
+        /// The Sparer-Pauschbetrag (Sparerpauschbetrag) is deducted every year.
         /// </summary>
         private static double LaufendeSteuer(KapitalberechnungEingaben p, double ertragJahr, double kapitalJahresanfang, ref double versteuert, ref double vorabpauschalen, KapitalberechnungJahr zeile)
         {
             double ertrag = Math.Max(0.0, ertragJahr);
             double steuerbar;
-            switch (p.ahp)
+            switch (p.Steuerart)
             {
                 case eSteuerart.Abgeltungssteuer:
                 case eSteuerart.Normal:
-                    steuerbar = ertrag * p.M / 100.0;
+                    steuerbar = ertrag * p.Steueranteil / 100.0;
                     versteuert += steuerbar;
-                    return Math.Max(0.0, steuerbar - p.N) * p.L / 100.0;
+                    return Math.Max(0.0, steuerbar - p.Sparerpauschbetrag) * p.Steuersatz / 100.0;
                 case eSteuerart.FondspoliceAb2018AgSt:
-                    steuerbar = ertrag * p.M / 100.0;
+                    steuerbar = ertrag * p.Steueranteil / 100.0;
                     versteuert += steuerbar;
-                    return Math.Max(0.0, steuerbar * 0.85 - p.N) * p.L / 100.0;
+                    return Math.Max(0.0, steuerbar * 0.85 - p.Sparerpauschbetrag) * p.Steuersatz / 100.0;
                 case eSteuerart.FondsbesteuerungAb2018Ausschuettend:
-                    steuerbar = ertrag * p.M / 100.0;
+                    steuerbar = ertrag * p.Steueranteil / 100.0;
                     versteuert += steuerbar;
-                    return Math.Max(0.0, steuerbar * (1.0 - p.G / 100.0) - p.N) * p.L / 100.0;
+                    return Math.Max(0.0, steuerbar * (1.0 - p.Teilfreistellung / 100.0) - p.Sparerpauschbetrag) * p.Steuersatz / 100.0;
                 case eSteuerart.FondsbesteuerungAb2018Thesaurierend:
-                    double vorabpauschale = Math.Max(0.0, Math.Min(kapitalJahresanfang * p.F / 100.0 * 0.7, ertrag));
+                    double vorabpauschale = Math.Max(0.0, Math.Min(kapitalJahresanfang * p.Basiszins / 100.0 * 0.7, ertrag));
                     vorabpauschalen += vorabpauschale;
-                    double steuer = Math.Max(0.0, vorabpauschale * (1.0 - p.G / 100.0) - p.N) * p.L / 100.0;
+                    double steuer = Math.Max(0.0, vorabpauschale * (1.0 - p.Teilfreistellung / 100.0) - p.Sparerpauschbetrag) * p.Steuersatz / 100.0;
                     zeile.SteuernVorabpauschale += steuer;
                     return steuer;
                 default:
@@ -485,30 +485,30 @@ namespace A
         /// Tax at the end of a savings plan on the gain (capital minus the deposits), less what was
         /// taxed during the term: the rest of the gain under Abgeltungsteuer, half of it under the
         /// Halbeinkünfteverfahren, 85 % for fund policies (15 % Teilfreistellung), the gain after
-        /// the Teilfreistellung G for funds (less the Vorabpauschalen when ahh is set), and the
+        /// the Teilfreistellung for funds (less the Vorabpauschalen when VorabpauschaleVerrechnen is set), and the
         /// whole capital when it is fully taxable.
         /// </summary>
         private static double Endsteuer(KapitalberechnungEingaben p, double kapital, double basis, double versteuert, double vorabpauschalen)
         {
             double gewinn = kapital - basis;
-            switch (p.ahp)
+            switch (p.Steuerart)
             {
                 case eSteuerart.Abgeltungssteuer:
-                    return Math.Max(0.0, gewinn - versteuert) * p.L / 100.0;
+                    return Math.Max(0.0, gewinn - versteuert) * p.Steuersatz / 100.0;
                 case eSteuerart.Halbeinkuenfteverfahren:
                 case eSteuerart.HalbeinkuenfteverfahrenAgST:
-                    return Math.Max(0.0, gewinn) * 0.5 * p.L / 100.0;
+                    return Math.Max(0.0, gewinn) * 0.5 * p.Steuersatz / 100.0;
                 case eSteuerart.FondspoliceAb2018HEK:
-                    return Math.Max(0.0, gewinn) * 0.85 * 0.5 * p.L / 100.0;
+                    return Math.Max(0.0, gewinn) * 0.85 * 0.5 * p.Steuersatz / 100.0;
                 case eSteuerart.FondspoliceAb2018AgSt:
-                    return Math.Max(0.0, gewinn - versteuert) * 0.85 * p.L / 100.0;
+                    return Math.Max(0.0, gewinn - versteuert) * 0.85 * p.Steuersatz / 100.0;
                 case eSteuerart.Vollsteuerpflichtig:
                 case eSteuerart.VollsteuerpflichtigbAV:
-                    return Math.Max(0.0, kapital) * p.L / 100.0;
+                    return Math.Max(0.0, kapital) * p.Steuersatz / 100.0;
                 case eSteuerart.FondsbesteuerungAb2018Thesaurierend:
-                    return Math.Max(0.0, gewinn - (p.ahh ? vorabpauschalen : 0.0)) * (1.0 - p.G / 100.0) * p.L / 100.0;
+                    return Math.Max(0.0, gewinn - (p.VorabpauschaleVerrechnen ? vorabpauschalen : 0.0)) * (1.0 - p.Teilfreistellung / 100.0) * p.Steuersatz / 100.0;
                 case eSteuerart.FondsbesteuerungAb2018Ausschuettend:
-                    return Math.Max(0.0, gewinn - versteuert) * (1.0 - p.G / 100.0) * p.L / 100.0;
+                    return Math.Max(0.0, gewinn - versteuert) * (1.0 - p.Teilfreistellung / 100.0) * p.Steuersatz / 100.0;
                 default:
                     return 0.0;
             }

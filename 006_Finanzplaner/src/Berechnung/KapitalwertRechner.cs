@@ -18,14 +18,14 @@ namespace Finanzmathematik
         {
             var parameter = new KapitalberechnungEingaben(eingabe.Anfangskapital, 0.0)
             {
-                E = eingabe.Rendite,
-                ahj = eingabe.Laufzeit,
-                ahm = eingabe.Zahlungsdauer,
-                ahn = eingabe.Zahlungsweise
+                Rendite = eingabe.Rendite,
+                Laufzeit = eingabe.Laufzeit,
+                Zahlmonate = eingabe.Zahlungsdauer,
+                Zahlungsweise = eingabe.Zahlungsweise
             };
             double kapital = Kapitalberechnung.Endkapital(parameter, false);
-            parameter.ahf = 0.0;
-            parameter.I = eingabe.Rate;
+            parameter.Anfangskapital = 0.0;
+            parameter.Beitrag = eingabe.Rate;
             double raten = Kapitalberechnung.Endkapital(parameter, false);
             if (!vorschuessig)
             {

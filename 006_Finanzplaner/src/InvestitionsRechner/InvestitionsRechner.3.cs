@@ -678,15 +678,15 @@ namespace Finanzplaner.InvestitionsRechner
                 {
                     Eg.FazitFaktorRente.Sichtbar = eVisibility.Visible;
                     A.KapitalberechnungEingaben rentenParameter = new A.KapitalberechnungEingaben();
-                    rentenParameter.ahf = Eg.Wunschsparrate_ErreichtesVerrentungskapital;
-                    rentenParameter.E = fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase;
-                    rentenParameter.J = fgo.EingabenRuhestandsplanung.EntnahmeDynamik;
-                    rentenParameter.K = 1;
-                    rentenParameter.ahn = eZahlungsweise.Monat;
+                    rentenParameter.Anfangskapital = Eg.Wunschsparrate_ErreichtesVerrentungskapital;
+                    rentenParameter.Rendite = fgo.EingabenRuhestandsplanung.RenditeAuszahlungsphase;
+                    rentenParameter.Dynamik = fgo.EingabenRuhestandsplanung.EntnahmeDynamik;
+                    rentenParameter.DynamikIntervall = 1;
+                    rentenParameter.Zahlungsweise = eZahlungsweise.Monat;
                     // The annuity runs over the whole withdrawal phase in months, with monthly
                     // payments and the payout return and withdrawal increase taken from the
                     // inputs.
-                    rentenParameter.A(Ergebnis.DauerEntnahmephase.MonateGesamt);
+                    rentenParameter.SetzeMonate(Ergebnis.DauerEntnahmephase.MonateGesamt);
                     double res = global::A.Kapitalberechnung.MoeglicheEntnahme(rentenParameter, true);
                     Eg.FazitFaktorRente.Text1Short = "Ihre Rente/Entnahme kann beginnen mit";
                     Eg.FazitFaktorRente.Text2Short = Extensions.toEuroString(res, eStringFormatZero.value, false);

@@ -18,12 +18,12 @@ namespace Finanzplaner.Rechner
         public static double DoRechnung(Eingabeparameter p, bool mitJahren)
         {
             KapitalberechnungEingaben berechnung = p.Berechnung;
-            berechnung.ahm = berechnung.ahj;
+            berechnung.Zahlmonate = berechnung.Laufzeit;
             p.Sparrate = Kapitalberechnung.BenoetigteRate(berechnung);
             if (!mitJahren)
             {
                 berechnung.Jahre.Clear();
-                berechnung.aho.Clear();
+                berechnung.KapitalMonatsende.Clear();
             }
             return p.Sparrate;
         }

@@ -20,8 +20,8 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public double aktKapital
         {
-            get { return Berechnung.ahf; }
-            set { Berechnung.ahf = value; }
+            get { return Berechnung.Anfangskapital; }
+            set { Berechnung.Anfangskapital = value; }
         }
 
         /// <summary>
@@ -29,8 +29,8 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public double proZiel
         {
-            get { return Berechnung.ahg; }
-            set { Berechnung.ahg = value; }
+            get { return Berechnung.Zielkapital; }
+            set { Berechnung.Zielkapital = value; }
         }
 
         /// <summary>
@@ -38,8 +38,8 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public double prodynBetrag
         {
-            get { return Berechnung.J; }
-            set { Berechnung.J = value; }
+            get { return Berechnung.Dynamik; }
+            set { Berechnung.Dynamik = value; }
         }
 
         /// <summary>
@@ -47,14 +47,14 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public int prodynIntervall
         {
-            get { return (int)Berechnung.K; }
-            set { Berechnung.K = value; }
+            get { return (int)Berechnung.DynamikIntervall; }
+            set { Berechnung.DynamikIntervall = value; }
         }
 
         public eZahlungsweise Zahlungsweise
         {
-            get { return Berechnung.ahn; }
-            set { Berechnung.ahn = value; }
+            get { return Berechnung.Zahlungsweise; }
+            set { Berechnung.Zahlungsweise = value; }
         }
 
         /// <summary>
@@ -62,8 +62,8 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public double AktuelleRendite
         {
-            get { return Berechnung.E; }
-            set { Berechnung.E = value; }
+            get { return Berechnung.Rendite; }
+            set { Berechnung.Rendite = value; }
         }
 
         /// <summary>
@@ -71,8 +71,8 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public int prolaufzeit
         {
-            get { return Berechnung.ahj; }
-            set { Berechnung.ahj = value; }
+            get { return Berechnung.Laufzeit; }
+            set { Berechnung.Laufzeit = value; }
         }
 
         /// <summary>
@@ -80,8 +80,8 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public int endkapital
         {
-            get { return Berechnung.ahm; }
-            set { Berechnung.ahm = value; }
+            get { return Berechnung.Zahlmonate; }
+            set { Berechnung.Zahlmonate = value; }
         }
 
         /// <summary>

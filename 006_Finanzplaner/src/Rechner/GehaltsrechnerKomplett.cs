@@ -2011,7 +2011,7 @@ namespace Finanzplaner.Rechner {
 				Ergebnisse.Hochrechnung2.SummeNettoBeitraegeTTT = "<p>" + this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.ToString() + " = " + monate_jn.ToString() + " Monate x  Nettoaufwand " + (Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag).toEuroString() + " = " + Ergebnisse.Hochrechnung2.SummeNettoBeitraege.toEuroString() + ".</p>";
 
 				var jn = new KapitalberechnungEingaben();
-				jn.A(monate_jn);
+				jn.SetzeMonate(monate_jn);
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = this.person.bAVAngaben.HochrechnungRente1.Ablaufleistung;
 					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = this.person.bAVAngaben.HochrechnungRente1.GarantieAblaufleistung;
@@ -2019,10 +2019,10 @@ namespace Finanzplaner.Rechner {
 					// jn is shared by all the calls below and changed between them. Each Kapitalberechnung call
 					// sees only the assignments made before it, so moving a line changes the
 					// inputs of the calls after it.
-					jn.B(Ergebnisse.neue_Bav.UmwandlungsbetragGesamt, 0, 1);
-					jn.E = this.person.bAVAngaben.RenditeAnsparphase;
+					jn.SetzeBeitrag(Ergebnisse.neue_Bav.UmwandlungsbetragGesamt, 0, 1);
+					jn.Rendite = this.person.bAVAngaben.RenditeAnsparphase;
 					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
-					jn.E = this.person.bAVAngaben.GarantieRendite;
+					jn.Rendite = this.person.bAVAngaben.GarantieRendite;
 					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
 					Ergebnisse.Hochrechnung.AnteilEinmalauszahlungGarantiert = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig / 100;
 				}
@@ -2030,28 +2030,28 @@ namespace Finanzplaner.Rechner {
 					Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung = this.person.bAVAngaben.HochrechnungRente2.Ablaufleistung;
 					Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung = this.person.bAVAngaben.HochrechnungRente2.GarantieAblaufleistung;
 				} else {
-					jn.B(Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt, 0, 1);
-					jn.E = this.person.bAVAngaben.RenditeAnsparphase2;
+					jn.SetzeBeitrag(Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt, 0, 1);
+					jn.Rendite = this.person.bAVAngaben.RenditeAnsparphase2;
 					Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
-					jn.E = this.person.bAVAngaben.GarantieRendite2;
+					jn.Rendite = this.person.bAVAngaben.GarantieRendite2;
 					Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
 					Ergebnisse.Hochrechnung2.AnteilEinmalauszahlungGarantiert = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig2 / 100;
 				}
-				jn.ljp();
-				jn.A(this.person.Rentenangaben.Ergebnisse.DauerBisLebenserwartungUnisex.MonateGesamt);
+				jn.Zuruecksetzen();
+				jn.SetzeMonate(this.person.Rentenangaben.Ergebnisse.DauerBisLebenserwartungUnisex.MonateGesamt);
 				// Only the part not paid as a lump sum is turned into a pension. Example: 100.000
 				// € with 30 % one-off leaves 70.000 € for the pension and 30.000 € as
 				// AnteilEinmalauszahlung.
-				jn.ahf = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
-				jn.E = this.person.bAVAngaben.RenditeAuszahlungsphase;
+				jn.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
+				jn.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase;
 				Ergebnisse.Hochrechnung.AnteilEinmalauszahlung = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig /100;
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteRente = this.person.bAVAngaben.HochrechnungRente1.GeschaetzteRente;
 				} else {
 					Ergebnisse.Hochrechnung.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
 				}
-				jn.ahf = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
-				jn.E = this.person.bAVAngaben.RenditeAuszahlungsphase2;
+				jn.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
+				jn.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase2;
 				Ergebnisse.Hochrechnung2.AnteilEinmalauszahlung = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig2 / 100;
 				Ergebnisse.Hochrechnung2.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
 
@@ -2067,16 +2067,16 @@ namespace Finanzplaner.Rechner {
 					monate_eRenBeg_ZweitBav = Rechengroessen.ErmittleLebenserwartungUnisex(geburtsdatum_ZweitBav, this.person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt).MonateGesamt - this.person.Rentenangaben.GewuenschterRentenbeginn.MonateGesamt;
 				}
 
-				jn.A(monate_eRenBeg_ZweitBav);
+				jn.SetzeMonate(monate_eRenBeg_ZweitBav);
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteRenteUnisex = this.person.bAVAngaben.HochrechnungRente1.GeschaetzteRente;
 				} else {
-					jn.ahf = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
-					jn.E = this.person.bAVAngaben.RenditeAuszahlungsphase;
+					jn.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
+					jn.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase;
 					Ergebnisse.Hochrechnung.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(jn, false);
 				}
-				jn.ahf = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
-				jn.E = this.person.bAVAngaben.GarantieRendite;
+				jn.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
+				jn.Rendite = this.person.bAVAngaben.GarantieRendite;
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteGarantieRente = this.person.bAVAngaben.HochrechnungRente1.Garantierente;
 				} else {
@@ -2087,11 +2087,11 @@ namespace Finanzplaner.Rechner {
 					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = this.person.bAVAngaben.HochrechnungRente2.GeschaetzteRente;
 					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = this.person.bAVAngaben.HochrechnungRente2.Garantierente;
 				} else {
-					jn.ahf = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
-					jn.E = this.person.bAVAngaben.RenditeAuszahlungsphase2;
+					jn.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
+					jn.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase2;
 					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(jn, false);
-					jn.ahf = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
-					jn.E = this.person.bAVAngaben.GarantieRendite2;
+					jn.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
+					jn.Rendite = this.person.bAVAngaben.GarantieRendite2;
 					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
 				}
 

@@ -113,19 +113,19 @@ namespace Finanzplaner.Rechner
 			}
 			KapitalberechnungEingaben vertrag = new KapitalberechnungEingaben(0.0, 0.0)
 			{
-				ahf = Person.LVRechnerEingaben.Einmalanlage,
-				ahn = Person.LVRechnerEingaben.Zahlungsweise,
-				I = Person.LVRechnerEingaben.Beitrag,
-				J = Person.LVRechnerEingaben.Beitragsdynamik,
-				K = Person.LVRechnerEingaben.BeitragsdynamikIntervall,
-				ahk = Person.LVRechnerEingaben.DynamikDauer,
-				ahm = einzahlungsmonate,
-				ahj = Ergebnis.Laufzeit.MonateGesamt
+				Anfangskapital = Person.LVRechnerEingaben.Einmalanlage,
+				Zahlungsweise = Person.LVRechnerEingaben.Zahlungsweise,
+				Beitrag = Person.LVRechnerEingaben.Beitrag,
+				Dynamik = Person.LVRechnerEingaben.Beitragsdynamik,
+				DynamikIntervall = Person.LVRechnerEingaben.BeitragsdynamikIntervall,
+				DynamikDauer = Person.LVRechnerEingaben.DynamikDauer,
+				Zahlmonate = einzahlungsmonate,
+				Laufzeit = Ergebnis.Laufzeit.MonateGesamt
 			};
-			// Premiums are read before E is set and maturity value after it, from the same object,
+			// Premiums are read before Rendite is set and maturity value after it, from the same object,
 			// so these three lines must keep their order.
 			Ergebnis.EingezahlteBeitraege = A.Kapitalberechnung.Endkapital(vertrag, true);
-			vertrag.E = Person.LVRechnerEingaben.LV_Rendite_nach_Kosten;
+			vertrag.Rendite = Person.LVRechnerEingaben.LV_Rendite_nach_Kosten;
 			Ergebnis.ErwarteteAblaufleistung = A.Kapitalberechnung.Endkapital(vertrag, true);
 			Ergebnis.Jahre.Clear();
 			Ergebnis.SummeJahre.Clear();
@@ -136,7 +136,7 @@ namespace Finanzplaner.Rechner
 				// one is edited below.
 				Ergebnis.Jahre.Add(vertrag.Jahre[i].Clone());
 			}
-			vertrag.E = Person.LVRechnerEingaben.LV_Rendite_nach_Kosten;
+			vertrag.Rendite = Person.LVRechnerEingaben.LV_Rendite_nach_Kosten;
 			_steuern.Eingaben.Jahr = 2011;
 			if (verheiratet)
 			{
@@ -256,14 +256,14 @@ namespace Finanzplaner.Rechner
 			Ergebnis.NettoAuszahlung = Ergebnis.ErwarteteAblaufleistung - Ergebnis.Steuern;
 			KapitalberechnungEingaben nettoberechnung = new KapitalberechnungEingaben
 			{
-				ahm = einzahlungsmonate,
-				ahj = Ergebnis.Laufzeit.MonateGesamt,
-				ahg = Ergebnis.NettoAuszahlung,
-				ahf = Person.LVRechnerEingaben.Einmalanlage,
-				ahn = Person.LVRechnerEingaben.Zahlungsweise,
-				I = Person.LVRechnerEingaben.Beitrag,
-				J = Person.LVRechnerEingaben.Beitragsdynamik,
-				K = Person.LVRechnerEingaben.BeitragsdynamikIntervall
+				Zahlmonate = einzahlungsmonate,
+				Laufzeit = Ergebnis.Laufzeit.MonateGesamt,
+				Zielkapital = Ergebnis.NettoAuszahlung,
+				Anfangskapital = Person.LVRechnerEingaben.Einmalanlage,
+				Zahlungsweise = Person.LVRechnerEingaben.Zahlungsweise,
+				Beitrag = Person.LVRechnerEingaben.Beitrag,
+				Dynamik = Person.LVRechnerEingaben.Beitragsdynamik,
+				DynamikIntervall = Person.LVRechnerEingaben.BeitragsdynamikIntervall
 			};
 			Ergebnis.NettoRendite = A.Kapitalberechnung.Rendite(nettoberechnung);
 			Ergebnis.BeschriftungNettoauzahlung = "Nettoauszahlung (Rendite " + Ergebnis.NettoRendite.ToString("0.000") + "%)";
@@ -278,10 +278,10 @@ namespace Finanzplaner.Rechner
 				Ergebnis.ZeigeInflationsergebnisse = eVisibility.Collapsed;
 			}
 			Ergebnis.NettoAuszahlung_Nach_Inflation = A.Kapitalberechnung.HeutigeKaufkraft(Ergebnis.NettoAuszahlung, Person.LVRechnerEingaben.Inflationsrate, Ergebnis.Laufzeit.MonateGesamt);
-			nettoberechnung.ahg = Ergebnis.NettoAuszahlung_Nach_Inflation;
-			nettoberechnung.J = Person.LVRechnerEingaben.Beitragsdynamik;
+			nettoberechnung.Zielkapital = Ergebnis.NettoAuszahlung_Nach_Inflation;
+			nettoberechnung.Dynamik = Person.LVRechnerEingaben.Beitragsdynamik;
 			// The second yield run uses the deflated payout together with the inflation rate.
-			nettoberechnung.H = Person.LVRechnerEingaben.Inflationsrate;
+			nettoberechnung.Inflation = Person.LVRechnerEingaben.Inflationsrate;
 			Ergebnis.NettoRendite_nach_Inflation = A.Kapitalberechnung.Rendite(nettoberechnung);
 			DateTime prognosedatum = _fall.Prognosedatum;
 			int jahr = prognosedatum.Year;
@@ -300,10 +300,10 @@ namespace Finanzplaner.Rechner
 			int rentenmonate = Person.Rentenangaben.Ergebnisse.LebenserwartungUnisexZeitpunkt.MonateGesamt() - ablaufdatum.MonateGesamt();
 			KapitalberechnungEingaben rente = new KapitalberechnungEingaben
 			{
-				ahf = Ergebnis.ErwarteteAblaufleistung,
-				E = 1.75
+				Anfangskapital = Ergebnis.ErwarteteAblaufleistung,
+				Rendite = 1.75
 			};
-			rente.A(rentenmonate);
+			rente.SetzeMonate(rentenmonate);
 			Ergebnis.MoeglicheRente = A.Kapitalberechnung.MoeglicheEntnahme(rente, true);
 			// Checks run after the computation and only append entries to FehlerListe.
 			Pruefen();

@@ -279,25 +279,25 @@ namespace Finanzplaner.Rechner
 
             Laufzeit = new AlterErgebnis(Eingaben.Laufzeit);
 
-            // The same input object serves both runs: only E and the two month fields are changed
+            // The same input object serves both runs: only Rendite and the two month fields are changed
             // before the second call, so the two results differ only in 1.25 versus 0.9. Moving
             // these assignments after the second call would give both runs the same rate.
             A.KapitalberechnungEingaben eingabenV = new A.KapitalberechnungEingaben();
-            eingabenV.ahf = Eingaben.Einmalanlage;
-            eingabenV.ahm = laufzeitMonateGesamt;
-            eingabenV.ahj = laufzeitMonateGesamt;
-            eingabenV.E = 1.25;
-            eingabenV.I = Eingaben.Beitrag;
-            eingabenV.J = Eingaben.Dynamik;
-            eingabenV.K = 1;
-            eingabenV.ahn = eZahlungsweise.Monat;
+            eingabenV.Anfangskapital = Eingaben.Einmalanlage;
+            eingabenV.Zahlmonate = laufzeitMonateGesamt;
+            eingabenV.Laufzeit = laufzeitMonateGesamt;
+            eingabenV.Rendite = 1.25;
+            eingabenV.Beitrag = Eingaben.Beitrag;
+            eingabenV.Dynamik = Eingaben.Dynamik;
+            eingabenV.DynamikIntervall = 1;
+            eingabenV.Zahlungsweise = eZahlungsweise.Monat;
             // The 1.25 result becomes the old value; after the second call, Differenz is old minus
             // new.
             RechnungszinsAblaufleistungAlt = global::A.Kapitalberechnung.Endkapital(eingabenV, true);
 
-            eingabenV.E = 0.9;
-            eingabenV.ahj = laufzeitMonateGesamt2012;
-            eingabenV.ahm = laufzeitMonateGesamt2012;
+            eingabenV.Rendite = 0.9;
+            eingabenV.Laufzeit = laufzeitMonateGesamt2012;
+            eingabenV.Zahlmonate = laufzeitMonateGesamt2012;
 
             RechnungszinsAblaufleistungNeu = global::A.Kapitalberechnung.Endkapital(eingabenV, true);
 

@@ -264,18 +264,18 @@ namespace Finanzplaner.Rechner
 			}
 			if (SteuernBeruecksichtigen)
 			{
-				// M and ahp are preset here for every tax type. The cases below override them
+				// Steueranteil and Steuerart are preset here for every tax type. The cases below override them
 				// where they need other values.
-				_parameter.M = _steuerEingaben.Steueranteil;
-				_parameter.ahp = _steuerEingaben.Steuern;
+				_parameter.Steueranteil = _steuerEingaben.Steueranteil;
+				_parameter.Steuerart = _steuerEingaben.Steuern;
 				switch (_steuerEingaben.Steuern)
 				{
 					case eSteuerart.Abgeltungssteuer:
 						Ergebnisse.AnteilWertzuwachs = 100.0 - _steuerEingaben.Steueranteil;
 						// The rate comes back as a fraction and is scaled to percent, the unit
-						// that L and the texts use.
+						// that Steuersatz and the texts use.
 						Ergebnisse.Abgeltungssteuersatz = Rechengroessen.AbgeltungSteuerSatz(_steuerEingaben.Bundesland, _steuerEingaben.Kirchensteuerpflichtig, true) * 100.0;
-						_parameter.L = Ergebnisse.Abgeltungssteuersatz;
+						_parameter.Steuersatz = Ergebnisse.Abgeltungssteuersatz;
 						// For example, Rendite 6 and Steueranteil 40 give 2.40% taxed current
 						// income and 3.60% value growth, which is 40.00% and 60.00% of the return.
 						Ergebnisse.HinweisTextSteuern = "Rendite " + _rendite.ToString("0.00") + "%, davon " + (_rendite * 0.01 * _steuerEingaben.Steueranteil).ToString("0.00") + "% durch Zinsen und/oder Dividenden, sowie " + (_rendite - _rendite * 0.01 * _steuerEingaben.Steueranteil).ToString("0.00") + "% durch Wertzuwachs. Also: " + _steuerEingaben.Steueranteil.ToString("0.00") + "% des Ertrages werden laufend besteuert und " + (100.0 - _steuerEingaben.Steueranteil).ToString("0.00") + "% des Ertrages resultieren aus Wertzuwachs.";
@@ -283,14 +283,14 @@ namespace Finanzplaner.Rechner
 						break;
 					case eSteuerart.Halbeinkuenfteverfahren:
 					case eSteuerart.FondspoliceAb2018HEK:
-						_parameter.L = _steuerEingaben.Steuerbelastung;
+						_parameter.Steuersatz = _steuerEingaben.Steuerbelastung;
 						Ergebnisse.HinweisTextSteuern = string.Empty;
-						Ergebnisse.SteuerText = _parameter.L.ToString("0.00") + "% Steuerbelastung";
+						Ergebnisse.SteuerText = _parameter.Steuersatz.ToString("0.00") + "% Steuerbelastung";
 						break;
 					case eSteuerart.VollsteuerpflichtigbAV:
-						_parameter.L = _steuerEingaben.Steuerbelastung;
+						_parameter.Steuersatz = _steuerEingaben.Steuerbelastung;
 						Ergebnisse.HinweisTextSteuern = string.Empty;
-						Ergebnisse.SteuerText = _parameter.L.ToString("0.00") + "% Steuerbelastung";
+						Ergebnisse.SteuerText = _parameter.Steuersatz.ToString("0.00") + "% Steuerbelastung";
 						break;
 					case eSteuerart.FondspoliceAb2018AgSt:
 						Ergebnisse.AnteilWertzuwachs = 100.0 - _steuerEingaben.Steueranteil;
@@ -299,48 +299,48 @@ namespace Finanzplaner.Rechner
 						// flat-tax rate, and that value stays in SteuerEingaben after the tax type
 						// is changed.
 						_steuerEingaben.Steuerbelastung = Ergebnisse.Abgeltungssteuersatz;
-						_parameter.L = Ergebnisse.Abgeltungssteuersatz;
-						_parameter.M = _steuerEingaben.Steueranteil;
+						_parameter.Steuersatz = Ergebnisse.Abgeltungssteuersatz;
+						_parameter.Steueranteil = _steuerEingaben.Steueranteil;
 						Ergebnisse.HinweisTextSteuern = string.Empty;
 						Ergebnisse.SteuerText = "15% TFS, l. stpfl. " + _steuerEingaben.Steueranteil.ToString("0") + "%; " + _steuerEingaben.Steuerbelastung.ToString("0.00#") + "% AgSt";
 						break;
 					case eSteuerart.Ertragsanteil:
 						Ergebnisse.Ertragsanteil = Rechengroessen.ljx(_steuerEingaben.AlterBeiRentenbeginn.Jahre);
-						_parameter.M = Ergebnisse.Ertragsanteil;
-						_parameter.L = _steuerEingaben.Steuerbelastung;
+						_parameter.Steueranteil = Ergebnisse.Ertragsanteil;
+						_parameter.Steuersatz = _steuerEingaben.Steuerbelastung;
 						Ergebnisse.HinweisTextSteuern = string.Empty;
 						Ergebnisse.SteuerText = Ergebnisse.Ertragsanteil.ToString("0.00") + "% Ertragsanteil";
 						break;
 					case eSteuerart.Normal:
-						_parameter.L = _steuerEingaben.Steuerbelastung;
-						_parameter.M = _steuerEingaben.Steueranteil;
-						_parameter.ahp = eSteuerart.Normal;
+						_parameter.Steuersatz = _steuerEingaben.Steuerbelastung;
+						_parameter.Steueranteil = _steuerEingaben.Steueranteil;
+						_parameter.Steuerart = eSteuerart.Normal;
 						Ergebnisse.SteuerText = _steuerEingaben.Steuerbelastung.toProzentString() + " / " + _steuerEingaben.Steueranteil.toProzentString();
 						break;
 					case eSteuerart.FondsbesteuerungAb2018Thesaurierend:
-						_parameter.M = 100.0;
+						_parameter.Steueranteil = 100.0;
 						Ergebnisse.Abgeltungssteuersatz = Rechengroessen.AbgeltungSteuerSatz(_steuerEingaben.Bundesland, _steuerEingaben.Kirchensteuerpflichtig, true) * 100.0;
-						_parameter.L = Ergebnisse.Abgeltungssteuersatz;
-						_parameter.F = _steuerEingaben.Basiszins;
-						_parameter.ahh = _steuerEingaben.VorabpauschaleVerrechnen;
+						_parameter.Steuersatz = Ergebnisse.Abgeltungssteuersatz;
+						_parameter.Basiszins = _steuerEingaben.Basiszins;
+						_parameter.VorabpauschaleVerrechnen = _steuerEingaben.VorabpauschaleVerrechnen;
 						Ergebnisse.Teilfreistellung = TeilfreistellungConverter.GetWert(_steuerEingaben.Fondsart);
-						_parameter.G = Ergebnisse.Teilfreistellung;
-						_parameter.N = _steuerEingaben.Sparerfreibetrag;
-						Ergebnisse.SteuerText = Ergebnisse.Teilfreistellung + "% TFS, " + _parameter.L.ToString("0.00#") + "% AgSt";
+						_parameter.Teilfreistellung = Ergebnisse.Teilfreistellung;
+						_parameter.Sparerpauschbetrag = _steuerEingaben.Sparerfreibetrag;
+						Ergebnisse.SteuerText = Ergebnisse.Teilfreistellung + "% TFS, " + _parameter.Steuersatz.ToString("0.00#") + "% AgSt";
 						break;
 					case eSteuerart.FondsbesteuerungAb2018Ausschuettend:
 						Ergebnisse.AnteilWertzuwachs = 100.0 - _steuerEingaben.Steueranteil;
 						Ergebnisse.Abgeltungssteuersatz = Rechengroessen.AbgeltungSteuerSatz(_steuerEingaben.Bundesland, _steuerEingaben.Kirchensteuerpflichtig, true) * 100.0;
-						_parameter.L = Ergebnisse.Abgeltungssteuersatz;
+						_parameter.Steuersatz = Ergebnisse.Abgeltungssteuersatz;
 						Ergebnisse.Teilfreistellung = TeilfreistellungConverter.GetWert(_steuerEingaben.Fondsart);
-						_parameter.G = Ergebnisse.Teilfreistellung;
-						_parameter.N = _steuerEingaben.Sparerfreibetrag;
-						Ergebnisse.SteuerText = Ergebnisse.Teilfreistellung + "% TFS, " + _parameter.L.ToString("0.00#") + "% AgSt";
+						_parameter.Teilfreistellung = Ergebnisse.Teilfreistellung;
+						_parameter.Sparerpauschbetrag = _steuerEingaben.Sparerfreibetrag;
+						Ergebnisse.SteuerText = Ergebnisse.Teilfreistellung + "% TFS, " + _parameter.Steuersatz.ToString("0.00#") + "% AgSt";
 						break;
 					default:
-						_parameter.ahp = eSteuerart.Keine;
-						_parameter.L = 0.0;
-						_parameter.M = 0.0;
+						_parameter.Steuerart = eSteuerart.Keine;
+						_parameter.Steuersatz = 0.0;
+						_parameter.Steueranteil = 0.0;
 						Ergebnisse.HinweisTextSteuern = string.Empty;
 						Ergebnisse.SteuerText = "-";
 						break;
@@ -348,59 +348,59 @@ namespace Finanzplaner.Rechner
 			}
 			else
 			{
-				// Only the tax type is reset. L, M and the tax fields of Ergebnisse keep what an
+				// Only the tax type is reset. Steuersatz, Steueranteil and the tax fields of Ergebnisse keep what an
 				// earlier run set.
-				_parameter.ahp = eSteuerart.Keine;
+				_parameter.Steuerart = eSteuerart.Keine;
 				Ergebnisse.SteuerText = "";
 			}
-			_parameter.ahf = _anfangskapital;
-			_parameter.I = _sparrate;
-			_parameter.ahm = _einzahlungsdauer.MonateGesamt;
-			_parameter.ahj = _berechnungsDauer.MonateGesamt;
-			_parameter.ahg = _endKapital;
-			_parameter.D = _restkapital;
+			_parameter.Anfangskapital = _anfangskapital;
+			_parameter.Beitrag = _sparrate;
+			_parameter.Zahlmonate = _einzahlungsdauer.MonateGesamt;
+			_parameter.Laufzeit = _berechnungsDauer.MonateGesamt;
+			_parameter.Zielkapital = _endKapital;
+			_parameter.Restkapital = _restkapital;
 			// This is set after the switch for every type, including when taxes are off. It
 			// replaces the Sparerfreibetrag written in the fund cases with the same input.
-			_parameter.N = _steuerEingaben.Sparerfreibetrag;
-			_parameter.J = _sparrateDynamik;
-			_parameter.K = _sparrateDynamikIntervall;
-			_parameter.ahn = _zahlungsweise;
-			_parameter.E = _rendite;
+			_parameter.Sparerpauschbetrag = _steuerEingaben.Sparerfreibetrag;
+			_parameter.Dynamik = _sparrateDynamik;
+			_parameter.DynamikIntervall = _sparrateDynamikIntervall;
+			_parameter.Zahlungsweise = _zahlungsweise;
+			_parameter.Rendite = _rendite;
 			// With costs off, every cost field sent to the solver is zero. The cost inputs
 			// themselves are kept, so switching costs back on restores them.
 			if (_kostenBeruecksichtigen)
 			{
-				_parameter.Q = _abschlusskosten;
-				_parameter.ahq = _abschlusskostenDauer;
-				_parameter.O = _abschlusskostenEuro;
-				_parameter.P = _abschlusskostenEuroDauer;
-				_parameter.S = _verwaltungskostenAnfangskapital;
-				_parameter.R = _verwaltungskostenSparrate;
-				_parameter.T = _kostenAufGebildetesKapital;
-				_parameter.U = _Fixkosten;
-				_parameter.Y = _ter;
-				_parameter.Z = _sonstigeKosten;
-				_parameter.W = _kostenAufAnfangskapital;
-				_parameter.X = _kostenAufSparrate;
+				_parameter.AbschlusskostenProzent = _abschlusskosten;
+				_parameter.AbschlusskostenJahre = _abschlusskostenDauer;
+				_parameter.AbschlusskostenEuro = _abschlusskostenEuro;
+				_parameter.AbschlusskostenEuroJahre = _abschlusskostenEuroDauer;
+				_parameter.VerwaltungskostenAnfangskapital = _verwaltungskostenAnfangskapital;
+				_parameter.VerwaltungskostenBeitrag = _verwaltungskostenSparrate;
+				_parameter.Kapitalkosten = _kostenAufGebildetesKapital;
+				_parameter.Fixkosten = _Fixkosten;
+				_parameter.Gesamtkostenquote = _ter;
+				_parameter.SonstigeKosten = _sonstigeKosten;
+				_parameter.AgioAnfangskapital = _kostenAufAnfangskapital;
+				_parameter.AgioBeitrag = _kostenAufSparrate;
 			}
 			else
 			{
-				_parameter.Q = 0.0;
-				_parameter.ahq = 0;
-				_parameter.O = 0.0;
-				_parameter.P = 0.0;
-				_parameter.S = 0.0;
-				_parameter.R = 0.0;
-				_parameter.T = 0.0;
-				_parameter.U = 0.0;
-				_parameter.Y = 0.0;
-				_parameter.Z = 0.0;
-				_parameter.W = 0.0;
-				_parameter.X = 0.0;
+				_parameter.AbschlusskostenProzent = 0.0;
+				_parameter.AbschlusskostenJahre = 0;
+				_parameter.AbschlusskostenEuro = 0.0;
+				_parameter.AbschlusskostenEuroJahre = 0.0;
+				_parameter.VerwaltungskostenAnfangskapital = 0.0;
+				_parameter.VerwaltungskostenBeitrag = 0.0;
+				_parameter.Kapitalkosten = 0.0;
+				_parameter.Fixkosten = 0.0;
+				_parameter.Gesamtkostenquote = 0.0;
+				_parameter.SonstigeKosten = 0.0;
+				_parameter.AgioAnfangskapital = 0.0;
+				_parameter.AgioBeitrag = 0.0;
 			}
 			// This is emptied before each solver call so that every run starts without earlier
 			// content.
-			_parameter.aho.Clear();
+			_parameter.KapitalMonatsende.Clear();
 			switch (_berechnungsTyp)
 			{
 				case eBerechnungsTypMultitool.Ablaufleistung:
@@ -546,25 +546,25 @@ namespace Finanzplaner.Rechner
 					// Withdrawal types have no separate payment phase. The month count set from
 					// Einzahlungsdauer above is therefore replaced by BerechnungsDauer before the
 					// solver runs.
-					_parameter.ahm = _berechnungsDauer.MonateGesamt;
+					_parameter.Zahlmonate = _berechnungsDauer.MonateGesamt;
 					Ergebnisse.Ergebnis = global::A.Kapitalberechnung.Kapitalbedarf(_parameter);
 					Ergebnisse.HinweisText = "Bei einer Verzinsung von jährlich " + _rendite.ToString("0.00") + "% und einer Entnahme von " + ZahlungsweiseConverter.Convert(_zahlungsweise) + " " + _sparrate.toEuroString() + " wird in einem Zeitraum von " + _berechnungsDauer.ToString(AlterFormate.JahrenundMonaten) + " ein Verrentungskapital von " + Ergebnisse.Ergebnis.toEuroString() + " benötigt" + ((_sparrateDynamik > 0.0) ? (", wenn die Entnahme alle " + _sparrateDynamikIntervall + " Jahre um " + _sparrateDynamik.ToString("0.00") + "% steigt.") : ".") + ((_restkapital == 0.0) ? " Danach ist das Kapital verbraucht." : (" Danach stehen noch " + _restkapital.toEuroString() + " Restkapital zur Verfügung."));
 					Ergebnisse.ErgebnisWert = Ergebnisse.Ergebnis.toEuroString();
 					Ergebnisse.ErgebnisBeschriftung = "Kapitalbedarf (Rentenbarwert)";
 					break;
 				case eBerechnungsTypMultitool.Kapitalentnahme:
-					_parameter.ahm = _berechnungsDauer.MonateGesamt;
+					_parameter.Zahlmonate = _berechnungsDauer.MonateGesamt;
 					Ergebnisse.Ergebnis = global::A.Kapitalberechnung.MoeglicheEntnahme(_parameter, true);
 					Ergebnisse.HinweisText = "Bei einer Verzinsung von jährlich " + _rendite.ToString("0.00") + "% und einem Verrentungskapital von " + _anfangskapital.toEuroString() + " können über einen Zeitraum von " + _berechnungsDauer.ToString(AlterFormate.JahrenundMonaten) + " " + ZahlungsweiseConverter.Convert(_zahlungsweise) + " " + Ergebnisse.Ergebnis.toEuroString() + " entnommen werden" + ((_sparrateDynamik > 0.0) ? (", wenn die Entnahme alle " + _sparrateDynamikIntervall + " Jahre um " + _sparrateDynamik.ToString("0.00") + "% steigt.") : ".") + ((_restkapital == 0.0) ? " Danach ist das Kapital verbraucht." : (" Danach stehen noch " + _restkapital.toEuroString() + " Restkapital zur Verfügung."));
 					Ergebnisse.ErgebnisWert = Ergebnisse.Ergebnis.toEuroString();
 					Ergebnisse.ErgebnisBeschriftung = "mögliche Entnahme";
 					break;
 				case eBerechnungsTypMultitool.Zinsentnahme:
-					_parameter.ahm = _berechnungsDauer.MonateGesamt;
+					_parameter.Zahlmonate = _berechnungsDauer.MonateGesamt;
 					// The residual-capital target is set to the starting capital, so the computed
 					// withdrawal leaves the capital at its starting amount. The Restkapital input
 					// is not passed for this type.
-					_parameter.D = _anfangskapital;
+					_parameter.Restkapital = _anfangskapital;
 					Ergebnisse.Ergebnis = global::A.Kapitalberechnung.MoeglicheEntnahme(_parameter, true);
 					Ergebnisse.ErgebnisWert = Ergebnisse.Ergebnis.toEuroString();
 					Ergebnisse.ErgebnisBeschriftung = "mögliche Entnahme";

@@ -37,38 +37,38 @@ namespace Finanzplaner.Rechner
         {
             var berechnung = new KapitalberechnungEingaben(daten.Anfangskapital, daten.Sparrate)
             {
-                ahg = daten.Sparziel,
-                J = daten.Dynamik,
-                K = daten.DynamikIntervall,
-                ahn = daten.Zahlungsweise,
-                E = daten.Rendite,
-                ahp = daten.Steuerart,
-                L = daten.Steuersatz,
-                M = daten.SteuerpflichtigerAnteil,
-                N = daten.Freibetrag,
-                F = daten.Basiszins,
-                G = daten.Teilfreistellung,
-                Q = daten.AbschlussKosten,
-                ahq = daten.AbschlussKostenMonate / 12,
-                O = daten.EinmalKosten,
-                P = daten.EinmalKostenBasis,
-                T = daten.LaufendeKostenProzent,
-                U = daten.LaufendeKostenFix,
-                X = daten.RatenKostenProzent,
-                W = daten.KostenAnfangskapital,
-                R = daten.VerwaltungsKosten,
-                Y = daten.FondsKosten,
-                Z = daten.DepotKosten + daten.SonstigeKosten
+                Zielkapital = daten.Sparziel,
+                Dynamik = daten.Dynamik,
+                DynamikIntervall = daten.DynamikIntervall,
+                Zahlungsweise = daten.Zahlungsweise,
+                Rendite = daten.Rendite,
+                Steuerart = daten.Steuerart,
+                Steuersatz = daten.Steuersatz,
+                Steueranteil = daten.SteuerpflichtigerAnteil,
+                Sparerpauschbetrag = daten.Freibetrag,
+                Basiszins = daten.Basiszins,
+                Teilfreistellung = daten.Teilfreistellung,
+                AbschlusskostenProzent = daten.AbschlussKosten,
+                AbschlusskostenJahre = daten.AbschlussKostenMonate / 12,
+                AbschlusskostenEuro = daten.EinmalKosten,
+                AbschlusskostenEuroJahre = daten.EinmalKostenBasis,
+                Kapitalkosten = daten.LaufendeKostenProzent,
+                Fixkosten = daten.LaufendeKostenFix,
+                AgioBeitrag = daten.RatenKostenProzent,
+                AgioAnfangskapital = daten.KostenAnfangskapital,
+                VerwaltungskostenBeitrag = daten.VerwaltungsKosten,
+                Gesamtkostenquote = daten.FondsKosten,
+                SonstigeKosten = daten.DepotKosten + daten.SonstigeKosten
             };
             // A fixed amount per rate is charged as the same share of every rate.
             if (daten.Sparrate != 0.0)
             {
-                berechnung.X += daten.RatenKostenFix / daten.Sparrate * 100.0;
+                berechnung.AgioBeitrag += daten.RatenKostenFix / daten.Sparrate * 100.0;
             }
-            berechnung.A(daten.LaufzeitMonate);
+            berechnung.SetzeMonate(daten.LaufzeitMonate);
             if (daten.SparLaufzeitMonate > 0)
             {
-                berechnung.ahm = daten.SparLaufzeitMonate;
+                berechnung.Zahlmonate = daten.SparLaufzeitMonate;
             }
             return berechnung;
         }

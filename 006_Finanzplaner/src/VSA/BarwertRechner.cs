@@ -15,13 +15,13 @@ namespace Finanzplaner.Barwertrechnung
         {
             var parameter = new KapitalberechnungEingaben
             {
-                I = zahlungsstrom.Rentenbetrag,
-                E = zahlungsstrom.Diskontsatz,
-                ahm = zahlungsstrom.Zahlungsdauer_in_Monaten,
-                ahj = zahlungsstrom.Laufzeit_in_Monaten,
-                ahn = eZahlungsweise.Monat
+                Beitrag = zahlungsstrom.Rentenbetrag,
+                Rendite = zahlungsstrom.Diskontsatz,
+                Zahlmonate = zahlungsstrom.Zahlungsdauer_in_Monaten,
+                Laufzeit = zahlungsstrom.Laufzeit_in_Monaten,
+                Zahlungsweise = eZahlungsweise.Monat
             };
-            if (parameter.ahm <= 0)
+            if (parameter.Zahlmonate <= 0)
             {
                 return 0.0;
             }

@@ -35,7 +35,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
        /// </summary>
        void rechneSpalte(A.KapitalberechnungEingaben berechnung, TabellenRechnerEingabenDetails srcSpalte, TabellenRechnerErgebnisseDetails ergSpalte)
        {
-           berechnung.E = srcSpalte.Rendite;
+           berechnung.Rendite = srcSpalte.Rendite;
            srcSpalte.Kosten.J(berechnung);
            // The cost text is stored per variant so that FazitBilden can describe whichever column
            // is selected.
@@ -96,12 +96,12 @@ namespace Finanzplaner.Rechner.TabellenRechner
         public void Berechnen()
         {
             A.KapitalberechnungEingaben berechnung = new A.KapitalberechnungEingaben(); // Eingaben für die Berechnung der Tabelle
-            berechnung.ahf = Eingaben.Anfangkapital;
-            berechnung.D = Eingaben.Restkapital;
+            berechnung.Anfangskapital = Eingaben.Anfangkapital;
+            berechnung.Restkapital = Eingaben.Restkapital;
            
-            berechnung.J = Eingaben.Entnahmeerhoehung;
-            berechnung.K = 1.0;
-            berechnung.ahn =  eZahlungsweise.Monat;
+            berechnung.Dynamik = Eingaben.Entnahmeerhoehung;
+            berechnung.DynamikIntervall = 1.0;
+            berechnung.Zahlungsweise =  eZahlungsweise.Monat;
             int maxSpalten = Eingaben.MaxJahre;
             // Existing year rows are kept when the count already matches, so their values are
             // overwritten in place. Otherwise the list is rebuilt starting at year 1.
@@ -118,7 +118,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
             {
                 // Durations are in months: index i stands for year i + 1, e.g. i = 9 gives 120
                 // months.
-                berechnung.ahj = (i + 1) * 12;
+                berechnung.Laufzeit = (i + 1) * 12;
                 double test = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, true);
                 if (newEntry)
                 {
@@ -133,8 +133,8 @@ namespace Finanzplaner.Rechner.TabellenRechner
 
             for (int i = 0; i < maxSpalten; i++)
             {
-                berechnung.ahj = (i + 1) * 12;
-                berechnung.ahm = berechnung.ahj;
+                berechnung.Laufzeit = (i + 1) * 12;
+                berechnung.Zahlmonate = berechnung.Laufzeit;
                 Ergebnisse.Jahre[i].Ergebnis1 = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
             }
 
@@ -144,24 +144,24 @@ namespace Finanzplaner.Rechner.TabellenRechner
             
             for (int i = 0; i < maxSpalten; i++)
             {
-                berechnung.ahj = (i + 1) * 12;
-                berechnung.ahm = berechnung.ahj;
+                berechnung.Laufzeit = (i + 1) * 12;
+                berechnung.Zahlmonate = berechnung.Laufzeit;
                 Ergebnisse.Jahre[i].Ergebnis2 = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
             }
             rechneSpalte(berechnung, Eingaben.Details3, Ergebnisse.Details3);
             badcheckupdateEingabe(Eingaben.Details3, Ergebnisse.Details3, "Anlage 3");
             for (int i = 0; i < maxSpalten; i++)
             {
-                berechnung.ahj = (i + 1) * 12;
-                berechnung.ahm = berechnung.ahj;
+                berechnung.Laufzeit = (i + 1) * 12;
+                berechnung.Zahlmonate = berechnung.Laufzeit;
                 Ergebnisse.Jahre[i].Ergebnis3 = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
             }
             rechneSpalte(berechnung, Eingaben.Details4, Ergebnisse.Details4);
             badcheckupdateEingabe(Eingaben.Details4, Ergebnisse.Details4, "Anlage 4");
             for (int i = 0; i < maxSpalten; i++)
             {
-                berechnung.ahj = (i + 1) * 12;
-                berechnung.ahm = berechnung.ahj;
+                berechnung.Laufzeit = (i + 1) * 12;
+                berechnung.Zahlmonate = berechnung.Laufzeit;
                 Ergebnisse.Jahre[i].Ergebnis4 = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
             }
             rechneSpalte(berechnung, Eingaben.Details5, Ergebnisse.Details5);
@@ -169,8 +169,8 @@ namespace Finanzplaner.Rechner.TabellenRechner
             badcheckupdateEingabe(Eingaben.Details5, Ergebnisse.Details5, "Ihr Wert");
             for (int i = 0; i < maxSpalten; i++)
             {
-                berechnung.ahj = (i + 1) * 12;
-                berechnung.ahm = berechnung.ahj;
+                berechnung.Laufzeit = (i + 1) * 12;
+                berechnung.Zahlmonate = berechnung.Laufzeit;
                 Ergebnisse.Jahre[i].Ergebnis5 = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, false); 
                 
             }

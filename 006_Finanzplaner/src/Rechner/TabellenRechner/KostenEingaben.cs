@@ -84,7 +84,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
         /// </summary>
         public double _Fixkosten;
         /// <summary>
-        /// Backed by _Betakosten. J passes that field as W, and GesamtKostenText reports it as
+        /// Backed by _Betakosten. J passes that field as AgioAnfangskapital, and GesamtKostenText reports it as
         /// "Ausgabekosten auf Anfangskapital".
         /// </summary>
         [XMLParser(0, 1, "", WriteIfDefaultValue = false)]
@@ -312,18 +312,18 @@ namespace Finanzplaner.Rechner.TabellenRechner
         /// </summary>
         internal void J(A.KapitalberechnungEingaben berechnung)
         {
-            berechnung.Q = _Abschkusskosten;
-            berechnung.ahq = _AbschkusskostenDauer;
-            berechnung.O = _AbschlusskostenEuro;
-            berechnung.P = _AbschkusskostenEuroDauer;
-            berechnung.S = _Verwaltungskosten;
-            berechnung.R = _VerwaltungskostenSparrate;
-            berechnung.T = _KostenAufGebildetesKapital;
-            berechnung.U = _Fixkosten;
-            berechnung.W = _Betakosten;
-            berechnung.X = _AusgabekostenSpar;
-            berechnung.Y = _TER;
-            berechnung.Z = _Sonstigekosten;
+            berechnung.AbschlusskostenProzent = _Abschkusskosten;
+            berechnung.AbschlusskostenJahre = _AbschkusskostenDauer;
+            berechnung.AbschlusskostenEuro = _AbschlusskostenEuro;
+            berechnung.AbschlusskostenEuroJahre = _AbschkusskostenEuroDauer;
+            berechnung.VerwaltungskostenAnfangskapital = _Verwaltungskosten;
+            berechnung.VerwaltungskostenBeitrag = _VerwaltungskostenSparrate;
+            berechnung.Kapitalkosten = _KostenAufGebildetesKapital;
+            berechnung.Fixkosten = _Fixkosten;
+            berechnung.AgioAnfangskapital = _Betakosten;
+            berechnung.AgioBeitrag = _AusgabekostenSpar;
+            berechnung.Gesamtkostenquote = _TER;
+            berechnung.SonstigeKosten = _Sonstigekosten;
 
             // A closing cost, whether a percentage or a euro amount, counts only together with a
             // nonzero duration. Every other field counts on its own.

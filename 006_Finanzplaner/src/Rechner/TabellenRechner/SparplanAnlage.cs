@@ -38,11 +38,11 @@ namespace Finanzplaner.Rechner.TabellenRechner
         public void Berechnen()
         {
             A.KapitalberechnungEingaben berechnung = new A.KapitalberechnungEingaben();
-            berechnung.ahf = Eingaben.Anfangkapital;
-            berechnung.I = Eingaben.Sparrate;
-            berechnung.J = Eingaben.Dynamik;
-            berechnung.K = Eingaben.DynamikIntervall;
-            berechnung.ahn = Eingaben.Zahlungsweise;
+            berechnung.Anfangskapital = Eingaben.Anfangkapital;
+            berechnung.Beitrag = Eingaben.Sparrate;
+            berechnung.Dynamik = Eingaben.Dynamik;
+            berechnung.DynamikIntervall = Eingaben.DynamikIntervall;
+            berechnung.Zahlungsweise = Eingaben.Zahlungsweise;
             if (Ergebnisse.Jahre.Count != Eingaben.MaxJahre)
             {
                 Ergebnisse.Jahre.Clear();
@@ -56,7 +56,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
             string[] standardBezeichnungen = { "Anlage 1", "Anlage 2", "Anlage 3", "Anlage 4", "Ihr Wert" };
             for (int spalte = 0; spalte < 5; spalte++)
             {
-                berechnung.E = eingaben[spalte].Rendite;
+                berechnung.Rendite = eingaben[spalte].Rendite;
                 eingaben[spalte].Kosten.J(berechnung);
                 ergebnisse[spalte].KostenText = eingaben[spalte].Kosten.GesamtKostenText;
                 A.TabellenRechnerSteuernKosten.A(berechnung, eingaben[spalte], ergebnisse[spalte]);
@@ -64,7 +64,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
                 ergebnisse[spalte].Bezeichnung = eingaben[spalte].Bezeichnung == "" ? standardBezeichnungen[spalte] : eingaben[spalte].Bezeichnung;
                 for (int i = 0; i < Eingaben.MaxJahre; i++)
                 {
-                    berechnung.A((i + 1) * 12);
+                    berechnung.SetzeMonate((i + 1) * 12);
                     SetzeErgebnis(Ergebnisse.Jahre[i], spalte + 1, A.Kapitalberechnung.Endkapital(berechnung, false));
                 }
             }
