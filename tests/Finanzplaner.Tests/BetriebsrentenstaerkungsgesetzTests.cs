@@ -29,14 +29,14 @@ namespace Finanzplaner.Tests
             kjb.hrf.hsm.GKV_Beitragssatz = 14.6;
             kjb.hrf.hsm.GKV_ZusatzbeitragProzent = 1.7;
             kjb.hrf.hsm.SteuerfreierArbeitgeberAnteil = true;
-            kjb.D();
+            kjb.Berechnen();
             var vorgaben = new baVVorgaben { Durchfuehrungsweg = weg, bAV_ANAnteil = beitragAN, bAV_AGAnteil = beitragAG, BRSGAnwenden = true, BRSGZuschussFuerAGVerrechnen = agAnteilVerrechnen };
             var ehb = new BRSGZuschussRechner(kjb);
-            var vorher = ehb.A(vorgaben, 0, 0, kjb.hrg.SVBelastung_AG_BRSG);
+            var vorher = ehb.ErmittleAusgangslage(vorgaben, 0, 0, kjb.hrg.SVBelastung_AG_BRSG);
             kjb.hrf.hrx.Add(new Durchfuehrungsweg(weg, eZahlungsweise.Monat, beitragAN, beitragAG));
-            kjb.D();
+            kjb.Berechnen();
             var ergebnis = new GehaltsrechnerKomplettErgebnisbAV();
-            ehb.A(vorgaben, ergebnis, 0, 0, vorher);
+            ehb.BerechneZuschuss(vorgaben, ergebnis, 0, 0, vorher);
             wegNachher = kjb.hrf.hrx[0];
             return ergebnis;
         }

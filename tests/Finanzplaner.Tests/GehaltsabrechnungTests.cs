@@ -5,7 +5,7 @@ using Xunit;
 namespace Finanzplaner.Tests
 {
     /// <summary>
-    /// The payroll core (GehaltsrechnungIntern) as the salary calculator runs it: inputs in hrf, one D() run, the
+    /// The payroll core (GehaltsrechnungIntern) as the salary calculator runs it: inputs in hrf, one Berechnen() run, the
     /// slip in hrg. Social insurance figures by hand from the 2024 rates.
     /// </summary>
     public class GehaltsabrechnungTests
@@ -28,7 +28,7 @@ namespace Finanzplaner.Tests
             kjb.hrf.hsm.GKV_ZusatzbeitragProzent = 1.7;
             kjb.hrf.hsm.GKV_KinderlosAb23 = kinderlos;
             kjb.hrf.hsm.SteuerfreierArbeitgeberAnteil = true;
-            kjb.D();
+            kjb.Berechnen();
             return kjb;
         }
 

@@ -25,7 +25,7 @@ namespace A
         /// Arbeitnehmers bei JA_Komplett, die des Arbeitgebers, wenn sie erst als Gehaltserhöhung
         /// gezahlt werden (ohne bAV_VWL_Umschichten_AGZuschuss).
         /// </summary>
-        public BRSGZuschussAusgangslage A(baVVorgaben vorgaben, double vwlArbeitgeber, double vwlArbeitnehmer, double svBelastungAGVorher)
+        public BRSGZuschussAusgangslage ErmittleAusgangslage(baVVorgaben vorgaben, double vwlArbeitgeber, double vwlArbeitnehmer, double svBelastungAGVorher)
         {
             double umwandlung = vorgaben.bAV_ANAnteil;
             if (vorgaben.bAV_VWL_Umschichten != eVWLUmschichtung.Nein)
@@ -48,7 +48,7 @@ namespace A
         /// Wegs zu und rechnet die Abrechnung neu. Mit BRSGZuschussFuerAGVerrechnen zählt der
         /// vereinbarte AG-Anteil auf den Zuschuss an.
         /// </summary>
-        public void A(baVVorgaben vorgaben, GehaltsrechnerKomplettErgebnisbAV ergebnis, double vwlArbeitgeber, double vwlArbeitnehmer, BRSGZuschussAusgangslage vorher)
+        public void BerechneZuschuss(baVVorgaben vorgaben, GehaltsrechnerKomplettErgebnisbAV ergebnis, double vwlArbeitgeber, double vwlArbeitnehmer, BRSGZuschussAusgangslage vorher)
         {
             ergebnis.AGZuschussBRSG = 0;
             if (!vorgaben.BRSGAnwenden || !IstBRSGWeg(vorgaben.Durchfuehrungsweg) || this.rechner.hrf.hrx.Count == 0)
@@ -70,7 +70,7 @@ namespace A
             }
             ergebnis.AGZuschussBRSG = zuschuss;
             this.rechner.hrf.hrx[this.rechner.hrf.hrx.Count - 1].BeitragAG += zuschuss;
-            this.rechner.D();
+            this.rechner.Berechnen();
         }
 
         /// <summary>Die Wege, für die das BRSG den Zuschuss vorschreibt.</summary>

@@ -1,7 +1,7 @@
 namespace A
 {
     /// <summary>
-    /// Stand vor einer neuen bAV, den BRSGZuschussRechner.A(baVVorgaben, ...) für die Berechnung des
+    /// Stand vor einer neuen bAV, den BRSGZuschussRechner.ErmittleAusgangslage für die Berechnung des
     /// BRSG-Zuschusses nach dem Lauf mit der bAV festhält.
     /// </summary>
     internal sealed class BRSGZuschussAusgangslage

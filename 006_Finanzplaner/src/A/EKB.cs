@@ -15,7 +15,7 @@ namespace A
         /// Writes kind of taxation, rate, taxable share, allowance, Basiszins and Teilfreistellung
         /// of the variant into the parameters and the matching text into SteuernText.
         /// </summary>
-        public static void A(KapitalberechnungEingaben berechnung, TabellenRechnerEingabenDetails eingabe, TabellenRechnerErgebnisseDetails ergebnis)
+        public static void UebernehmeSteuern(KapitalberechnungEingaben berechnung, TabellenRechnerEingabenDetails eingabe, TabellenRechnerErgebnisseDetails ergebnis)
         {
             SteuerEingaben steuern = eingabe.Steuern;
             berechnung.Steuerart = steuern.Steuern;
@@ -87,7 +87,7 @@ namespace A
         /// Marks whether the cost fields now in the parameters charge anything. Closing costs count
         /// only together with their duration.
         /// </summary>
-        public static void A(KapitalberechnungEingaben berechnung, TabellenRechnerErgebnisseDetails ergebnis)
+        public static void VermerkeKosten(KapitalberechnungEingaben berechnung, TabellenRechnerErgebnisseDetails ergebnis)
         {
             if ((berechnung.AbschlusskostenProzent != 0.0 && berechnung.AbschlusskostenJahre != 0) || (berechnung.AbschlusskostenEuro != 0.0 && berechnung.AbschlusskostenEuroJahre != 0.0) || berechnung.VerwaltungskostenAnfangskapital != 0.0 || berechnung.VerwaltungskostenBeitrag != 0.0 || berechnung.Kapitalkosten != 0.0 || berechnung.Fixkosten != 0.0 || berechnung.AgioAnfangskapital != 0.0 || berechnung.AgioBeitrag != 0.0 || berechnung.Gesamtkostenquote != 0.0 || berechnung.SonstigeKosten != 0.0)
             {

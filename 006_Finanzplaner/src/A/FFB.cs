@@ -19,7 +19,7 @@ namespace A
         /// die Summe der Einkünfte abzüglich Altersentlastungsbetrag und Entlastungsbetrag für
         /// Alleinerziehende.
         /// </summary>
-        public void A(GuenstigerpruefungErgebnisse ergebnisse, Vorsorgen vorsorgen, Fall fall, GuenstigerpruefungEingaben eingaben)
+        public void BerechneGesamtbetragDerEinkuenfte(GuenstigerpruefungErgebnisse ergebnisse, Vorsorgen vorsorgen, Fall fall, GuenstigerpruefungEingaben eingaben)
         {
             foreach (Vorsorge vorsorge in vorsorgen.Liste)
             {

@@ -9,9 +9,9 @@ namespace A
         /// Shared static stopwatches with empty names, usable anywhere for timing without passing
         /// them around.
         /// </summary>
-        public static MultiStopWatch A = new MultiStopWatch("");
-        public static MultiStopWatch B = new MultiStopWatch("");
-        public static MultiStopWatch C = new MultiStopWatch("");
-        public static MultiStopWatch D = new MultiStopWatch("");
+        public static MultiStopWatch Stoppuhr1 = new MultiStopWatch("");
+        public static MultiStopWatch Stoppuhr2 = new MultiStopWatch("");
+        public static MultiStopWatch Stoppuhr3 = new MultiStopWatch("");
+        public static MultiStopWatch Stoppuhr4 = new MultiStopWatch("");
     }
 }

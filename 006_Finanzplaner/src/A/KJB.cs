@@ -23,7 +23,7 @@ namespace A
         private double pvVorsorgeBeitrag;
         /// <summary>
         /// After BerechneLohnsteuer, index 0 holds the annual wage tax while indexes 1 and 2 hold
-        /// monthly soli and church tax; D() divides only index 0 by 12.
+        /// monthly soli and church tax; Berechnen() divides only index 0 by 12.
         /// </summary>
         private readonly double[] steuern = new double[3]; // Steuern (LSt, SolZ, KiSt)
         /// <summary>
@@ -38,7 +38,7 @@ namespace A
         private readonly double[] svBeitraegeAN = new double[4]; // Versicherungen AN (RV, KV, PV, AV)
         private readonly double[] svBeitraegeAG = new double[4]; // Versicherungen AG (RV, KV, PV, AV)
         /// <summary>
-        /// Set by date in D() and passed to every bAV gross entry added in BerechneBBGZurSV.
+        /// Set by date in Berechnen() and passed to every bAV gross entry added in BerechneBBGZurSV.
         /// </summary>
         private Finanzplaner.eBezugsart bavBezugsart = Finanzplaner.eBezugsart.J;
         private bool istMinijob;
@@ -65,7 +65,7 @@ namespace A
         #region Internal Konstruktoren und Destruktoren
 
         /// <summary>
-        /// Creates fresh input and result objects. D() reads hrf and rebuilds hrg on every call,
+        /// Creates fresh input and result objects. Berechnen() reads hrf and rebuilds hrg on every call,
         /// and the private fields above carry intermediate values between its steps.
         /// </summary>
         public GehaltsrechnungIntern()
@@ -86,7 +86,7 @@ namespace A
         /// <param name="kinderlosenZuschlag">Kinderlosenzuschlag anwenden</param>
         /// <param name="PVAnteil">beitragsanteil</param>
         /// <returns>Pflegeversicherungsbeitragssatz in Prozent</returns>
-        public double A(System.DateTime evalDate, Finanzplaner.eBundesland einZustand, bool kinderlosenZuschlag, Finanzplaner.eBeitragsanteil PVAnteil)
+        public double PflegeversicherungSatz(System.DateTime evalDate, Finanzplaner.eBundesland einZustand, bool kinderlosenZuschlag, Finanzplaner.eBeitragsanteil PVAnteil)
         {
             // The child count comes from hrf.htf, while the kinderlos flag is decided by the
             // caller; both go into the rate.
@@ -96,7 +96,7 @@ namespace A
         /// <summary>
         /// Bereinigen der Ergebnisse
         /// </summary>
-        public void A()
+        public void Bereinigen()
         {
             // Clears the result and also the input lists hrv, hrw and hry, so bezüge entered
             // earlier are lost too.
@@ -110,7 +110,7 @@ namespace A
         /// Ermittelt das Bruttogehalt zu einem gewünschten Nettoverdienst
         /// </summary>
         /// <param name="nettoZiel">gewünschter Nettoverdienst</param>
-        public void lmb(double nettoZiel)
+        public void BruttoZuNettoZiel(double nettoZiel)
         {
             // Bisection on the gross pay in hrf.C. It assumes net pay rises with gross and that
             // the answer lies between 0 and three times the target; otherwise it ends near one of
@@ -122,10 +122,10 @@ namespace A
             // after 23 halvings it is about 0.0007 wide, so the break fires well before 50 steps.
             for (int schritt = 0; schritt < 50; schritt++)
             {
-                // D() reads hrf.C, so the midpoint must be written before the call. hrf.C and hrg
+                // Berechnen() reads hrf.C, so the midpoint must be written before the call. hrf.C and hrg
                 // keep the values of the last midpoint tried, not of either bound.
                 this.hrf.C = (untereGrenze + obereGrenze) * 0.5;
-                D();
+                Berechnen();
 
                 // Net above target means gross is too high, so the upper bound moves down to the
                 // midpoint.
@@ -151,11 +151,11 @@ namespace A
         /// Summe der aktiven Sonderzahlungen
         /// </summary>
         /// <returns>Summe der Sonderzahlungen</returns>
-        public double lma()
+        public double SummeSonderzahlungen()
         {
             double summe = 0;
             // Counts only active entries taxed as S and insured as E, the same kinds FuelleBrutto
-            // uses for the Sonderzahlung. It reads hrg, so it reflects the last D() run.
+            // uses for the Sonderzahlung. It reads hrg, so it reflects the last Berechnen() run.
             foreach (Finanzplaner.Rechner.BruttoBezugIntern bezug in this.hrg.Bruttobezuege)
             {
                 if (bezug.Aktiv)
@@ -172,7 +172,7 @@ namespace A
         /// <summary>
         /// Durchführung der Gehaltsrechnung
         /// </summary>
-        public void D()
+        public void Berechnen()
         {
             // For this case the input KV data is overwritten to private with zero premiums, so no
             // KV/PV contributions arise. The change stays in hrf.hsm after the call.
@@ -599,8 +599,8 @@ namespace A
                         // Same childless rule as in BerechneSVBeitraege: statutory type, flag set,
                         // and age above 22.
                         bool kinderlos = KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp) && this.hrf.hsm.GKV_KinderlosAb23 && hrg.Alter.Jahre > 22;
-                        double pvSatzAN = this.A(this.hrf.hsb, this.hrf.hsd, kinderlos, eBeitragsanteil.AN) * 0.01;
-                        double pvSatzAG = this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AG) * 0.01;
+                        double pvSatzAN = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, kinderlos, eBeitragsanteil.AN) * 0.01;
+                        double pvSatzAG = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AG) * 0.01;
 
                         hrg.ErgebnisseE.PV_Beitrag = hrg.ErgebnisseE.PV_Brutto * pvSatzAN;
                         hrg.ErgebnisseAG.PV_Beitrag += hrg.ErgebnisseE.PV_Brutto * pvSatzAG;
@@ -1224,7 +1224,7 @@ namespace A
         /// </summary>
         private void FuelleBrutto()
         {
-            // Called on every D() run, so all result lists and totals are rebuilt from hrf each
+            // Called on every Berechnen() run, so all result lists and totals are rebuilt from hrf each
             // time.
             hrg.Clear();
             hrg.Bruttobezuege.Clear();
@@ -1243,7 +1243,7 @@ namespace A
             }
 
             // Entered even when hrf.P is 0. Taxed as other pay and insured as one-off pay, the
-            // same kinds lma() sums.
+            // same kinds SummeSonderzahlungen() sums.
             hrg.AddBruttoBezug(sonderzahlung, Finanzplaner.eBezugsart.S, Finanzplaner.eBezugsart.E, this.hrf.P);
 
             // geldwerter Vorteil
@@ -2034,7 +2034,7 @@ namespace A
                             // the total PV rate / 1200, so pkvEigenanteil is monthly and is
                             // compared ×12.
                             double agZuschuss = Math.Min(jahresBrutto, Rechengroessen.BBG_zur_KV(jahr, 0)) / 12 * 0.067
-                                + Math.Min(jahresBrutto, Rechengroessen.BBG_zur_KV(jahr, 0)) * this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.Gesamt) / 1200;
+                                + Math.Min(jahresBrutto, Rechengroessen.BBG_zur_KV(jahr, 0)) * this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.Gesamt) / 1200;
                             double pkvEigenanteil = this.hrf.hsm.PKV_BeitragBasisleistungen + this.hrf.hsm.PKV_BeitragPflege - agZuschuss + this.hrf.F;
 
                             if (12 * pkvEigenanteil > kvPvVorsorge)
@@ -2278,9 +2278,9 @@ namespace A
             double avSatz = Rechengroessen.ALV_Satz(jahr) * 0.01;
 
             bool kinderlos = KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp) && this.hrf.hsm.GKV_KinderlosAb23 && hrg.Alter.Jahre > 22;
-            double pvSatzAN = this.A(this.hrf.hsb, this.hrf.hsd, kinderlos, eBeitragsanteil.AN) * 0.01;
-            double pvSatzANOhneZuschlag = this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AN) * 0.01;
-            double pvSatzAG = this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AG) * 0.01;
+            double pvSatzAN = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, kinderlos, eBeitragsanteil.AN) * 0.01;
+            double pvSatzANOhneZuschlag = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AN) * 0.01;
+            double pvSatzAG = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AG) * 0.01;
 
             // Without a tax-free AG share the employee carries the full PV rate and the AG share
             // is 0.
@@ -2599,7 +2599,7 @@ namespace A
                 svBeitraegeAN[2] = 0;
                 svBeitraegeAG[0] = rvBemessung * rvSatz;
                 svBeitraegeAG[1] = kvBemessung * (kvBeitragssatz + Rechengroessen.KV_AN_Zusatzbeitrag(jahr, kvZusatzbeitrag, false, 0)) * 0.01;
-                svBeitraegeAG[2] = kvBemessung * this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.Gesamt) * 0.01;
+                svBeitraegeAG[2] = kvBemessung * this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.Gesamt) * 0.01;
                 svBeitraegeAG[3] = rvBemessung * avSatz;
             }
             else
@@ -2629,11 +2629,11 @@ namespace A
 
                 if (pvUebergang)
                 {
-                    svBeitraegeAG[2] = beitragspflichtigeEinnahmeJahr * this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.Gesamt) * 0.01 - svBeitraegeAN[2];
+                    svBeitraegeAG[2] = beitragspflichtigeEinnahmeJahr * this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.Gesamt) * 0.01 - svBeitraegeAN[2];
                 }
                 else
                 {
-                    svBeitraegeAG[2] = kvBemessung * this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AG) * 0.01;
+                    svBeitraegeAG[2] = kvBemessung * this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AG) * 0.01;
                 }
 
                 if (avUebergang)

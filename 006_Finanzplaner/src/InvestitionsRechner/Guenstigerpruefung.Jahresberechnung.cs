@@ -521,7 +521,7 @@ namespace Finanzplaner.InvestitionsRechner
 
             // Runs after all shares were removed and before negative taxable incomes are clamped.
             A.GuenstigerpruefungEinkuenfte hilfsrechnung = new A.GuenstigerpruefungEinkuenfte();
-            hilfsrechnung.A(ergebnisse, fdd, fdh, fdb);
+            hilfsrechnung.BerechneGesamtbetragDerEinkuenfte(ergebnisse, fdd, fdh, fdb);
 
             // Clamped per person, so a negative value cannot lower the household sum below.
             if (ergebnisse.Kunde.ErgebnisJahr.SteuerplichtigeEinkuenfte < 0d)

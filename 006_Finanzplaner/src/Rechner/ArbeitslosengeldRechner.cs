@@ -49,7 +49,7 @@ namespace Finanzplaner.Rechner
 			lohnsteuerRechner.hrf.C = (Ergebnisse.Bemessungsentgelt * 365d / 12d);
 			lohnsteuerRechner.hrf.hsp = Eingaben.Steuerklasse;
 			lohnsteuerRechner.hrf.R = Eingaben.SteuerklasseFaktor;
-			lohnsteuerRechner.D();
+			lohnsteuerRechner.Berechnen();
 			
 			// The factor 12/365 turns these results into daily amounts.
 			Ergebnisse.Lohnsteuer = Math.Round(lohnsteuerRechner.hrg.Lohnsteuer*12d/365d, 2);

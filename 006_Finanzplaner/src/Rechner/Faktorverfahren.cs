@@ -313,10 +313,10 @@ namespace Finanzplaner.Rechner
             // hsp holds the tax class. This first run uses the class the customer actually has and
             // gives the current net pay.
             kjb_1.hrf.hsp = aktuellerFall.Kunde.Gehaltsangaben.Steuerklasse;
-            kjb_1.D();
+            kjb_1.Berechnen();
             Ergebnis.Kunde.Netto_aktuell = kjb_1.hrg.Auszahlungsbetrag;
             kjb_1.hrf.hsp = 3;
-            kjb_1.D();
+            kjb_1.Berechnen();
             // Each run yields monthly wage tax, and times 12 gives the year, e.g. 250 a month
             // makes 3,000. Only the class IV amounts are rounded to whole euros; the class III and
             // V amounts keep their cents.
@@ -326,29 +326,29 @@ namespace Finanzplaner.Rechner
             // R = 1 means class IV without factor. The value stays 1 for the class V run and for
             // all partner runs until the factor is set further down.
             kjb_1.hrf.R = 1;
-            kjb_1.D();
+            kjb_1.Berechnen();
             Ergebnis.Kunde.Steuern_Stkl4_ohne_Faktor = Math.Round(kjb_1.hrg.Lohnsteuer * 12, 0);
             Ergebnis.Kunde.Netto_Stkl4_ohne_Faktor = kjb_1.hrg.Auszahlungsbetrag;
             kjb_1.hrf.hsp = 5;
-            kjb_1.D();
+            kjb_1.Berechnen();
             Ergebnis.Kunde.Steuern_Stkl5 = kjb_1.hrg.Lohnsteuer * 12;
             Ergebnis.Kunde.Netto_Stkl5 = kjb_1.hrg.Auszahlungsbetrag;
             // The partner goes through the same sequence. hsp is overwritten on each run, while R
             // is still 1 from the customer's class IV run.
             EingabenKalenderjahrbezogeneErstellungUebergeben(kjb_1, aktuellerFall.Partner);
             kjb_1.hrf.hsp = aktuellerFall.Partner.Gehaltsangaben.Steuerklasse;
-            kjb_1.D();
+            kjb_1.Berechnen();
             Ergebnis.Partner.Netto_aktuell = kjb_1.hrg.Auszahlungsbetrag;
             kjb_1.hrf.hsp = 3;
-            kjb_1.D();
+            kjb_1.Berechnen();
             Ergebnis.Partner.Steuern_Stkl3 = kjb_1.hrg.Lohnsteuer * 12;
             Ergebnis.Partner.Netto_Stkl3 = kjb_1.hrg.Auszahlungsbetrag;
             kjb_1.hrf.hsp = 4;
-            kjb_1.D();
+            kjb_1.Berechnen();
             Ergebnis.Partner.Steuern_Stkl4_ohne_Faktor = Math.Round(kjb_1.hrg.Lohnsteuer * 12, 0);
             Ergebnis.Partner.Netto_Stkl4_ohne_Faktor = kjb_1.hrg.Auszahlungsbetrag;
             kjb_1.hrf.hsp = 5;
-            kjb_1.D();
+            kjb_1.Berechnen();
             Ergebnis.Partner.Steuern_Stkl5 = kjb_1.hrg.Lohnsteuer * 12;
             Ergebnis.Partner.Netto_Stkl5 = kjb_1.hrg.Auszahlungsbetrag;
             Ergebnis.Summe.Netto_aktuell = Ergebnis.Kunde.Netto_aktuell + Ergebnis.Partner.Netto_aktuell;
@@ -413,13 +413,13 @@ namespace Finanzplaner.Rechner
             // From here on R carries the factor. The partner run after this relies on hsp and R
             // staying unchanged.
             kjb_1.hrf.R = Ergebnis.Faktor;
-            kjb_1.D();
+            kjb_1.Berechnen();
             Ergebnis.Kunde.Steuern_Stkl4_mit_Faktor = Math.Round(kjb_1.hrg.Lohnsteuer * 12, 0);
             Ergebnis.Kunde.Netto_Stkl4_mit_Faktor = kjb_1.hrg.Auszahlungsbetrag;
             // There is no hsp or R assignment here, so the partner is calculated with class IV and
             // the factor set for the customer.
             EingabenKalenderjahrbezogeneErstellungUebergeben(kjb_1, aktuellerFall.Partner);
-            kjb_1.D();
+            kjb_1.Berechnen();
             Ergebnis.Partner.Steuern_Stkl4_mit_Faktor = Math.Round(kjb_1.hrg.Lohnsteuer * 12, 0);
             Ergebnis.Partner.Netto_Stkl4_mit_Faktor = kjb_1.hrg.Auszahlungsbetrag;
             Ergebnis.Summe.Steuern_Stkl4_mit_Faktor = Ergebnis.Kunde.Steuern_Stkl4_mit_Faktor + Ergebnis.Partner.Steuern_Stkl4_mit_Faktor;

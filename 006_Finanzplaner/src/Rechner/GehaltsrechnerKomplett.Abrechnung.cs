@@ -121,14 +121,14 @@ namespace Finanzplaner.Rechner {
 		/// vom Arbeitgeber übernommenen Abgaben.
 		/// </summary>
 		private double LohnopNettoVersteuerung(LohnOptimierung optimierung, bool svPflichtig) {
-			this.rechner.D();
+			this.rechner.Berechnen();
 			double nettoVorher = this.rechner.hrg.Nettoverdienst;
 			var bezug = new BruttoBezugIntern(optimierung.Beschreibung + " (Nettolohnversteuerung)", eBezugsart.L, svPflichtig ? eBezugsart.L : eBezugsart.F, optimierung.Betrag);
 			this.rechner.hrf.hrv.Add(bezug);
 			// Fixed-point search: raise the gross by what the net still falls short. Taxes grow
 			// with the gross, so the steps shrink; 30 steps reach the cent.
 			for (int i = 0; i < 30; i++) {
-				this.rechner.D();
+				this.rechner.Berechnen();
 				double fehlt = optimierung.Betrag - (this.rechner.hrg.Nettoverdienst - nettoVorher);
 				if (Math.Abs(fehlt) < 0.005) {
 					break;

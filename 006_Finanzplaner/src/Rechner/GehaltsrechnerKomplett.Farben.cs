@@ -130,7 +130,7 @@ namespace Finanzplaner.Rechner {
 			this.rechner.hrf.Z = 0;
 			this.rechner.hrf.AB = 0;
 			this.rechner.hrf.X = 0;
-			this.rechner.D();
+			this.rechner.Berechnen();
 		}
 	}
 }

@@ -36,11 +36,11 @@ namespace Finanzplaner.Rechner {
 			ergebnis.AGZuschussProzentual = zuschuss.Zuschuss;
 			ergebnis.AGZuschussProzentualText = zuschuss.Erklaerung;
 			var bavRechner = new BRSGZuschussRechner(this.rechner);
-			var vorher = bavRechner.A(vorgaben, 0, 0, Ergebnisse.vor_neuer_bAV.SVBelastung_AG_BRSG);
+			var vorher = bavRechner.ErmittleAusgangslage(vorgaben, 0, 0, Ergebnisse.vor_neuer_bAV.SVBelastung_AG_BRSG);
 			var neuerWeg = new Durchfuehrungsweg(vorgaben.Durchfuehrungsweg, eZahlungsweise.Monat, vorgaben.bAV_ANAnteil, vorgaben.bAV_AGAnteil + zuschuss.Zuschuss, vorgaben.AusSonderzahlung);
 			this.rechner.hrf.hrx.Add(neuerWeg);
-			this.rechner.D();
-			bavRechner.A(vorgaben, ergebnis, 0, 0, vorher);
+			this.rechner.Berechnen();
+			bavRechner.BerechneZuschuss(vorgaben, ergebnis, 0, 0, vorher);
 			this.rechner.hrg.CopyValues(ziel);
 			ergebnis.UmwandlungsbetragGesamt = neuerWeg.Ergebnis.Gesamtbeitrag;
 			ergebnis.HinweisMaximalMoeglicheBeitraege = this.rechner.hrg.HinweisMaximalMoeglicheBeitraege ?? string.Empty;

@@ -87,7 +87,7 @@ namespace Finanzplaner.Rechner {
 			this.SetzeAbweichendeBruttogehaelter(0, 0);
 			if (this.person.Gehaltsangaben.AbweichendeBruttoGehaelterVorgeben) {
 				if (this.person.Gehaltsangaben.SteuerpflichtigesBruttogehalt != 0 || this.person.Gehaltsangaben.SozialversicherungspflichtigesBruttogehalt != 0) {
-					this.rechner.D();
+					this.rechner.Berechnen();
 					if (this.person.Gehaltsangaben.SteuerpflichtigesBruttogehalt != 0) {
 						if (this.person.Gehaltsangaben.SozialversicherungspflichtigesBruttogehalt != 0) {
 							// Each offset is the target minus the value in hrg. A target taxable
@@ -209,7 +209,7 @@ namespace Finanzplaner.Rechner {
 			// returns to the forecast date, so only this slip sees the change.
 			this.rechner.hrf.hsb = new DateTime(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), 12, 1);
 			this.rechner.hrf.hsm.GKV_Beitragssatz = Rechengroessen.A(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), true) * 100;
-			this.rechner.D();
+			this.rechner.Berechnen();
 			this.rechner.hrf.hsm.GKV_Beitragssatz = alterBeitrag;
 			this.rechner.hrg.CopyValues(Ergebnisse.Abrechnung_Vorjahr);
 			Ergebnisse.Abrechnung_Vorjahr.Beschreibung = "Abrechnung aus " + JahrConverter.Convert(Eingabe.JahrVergleichsBerechnung);
@@ -219,7 +219,7 @@ namespace Finanzplaner.Rechner {
 			// The current slip is the reference for every later stage. It is taken before any
 			// optimisation, salary increase or plan is applied to hrf.
 			CalcHRBerechnung();
-			this.rechner.D();
+			this.rechner.Berechnen();
 			this.rechner.hrg.CopyValues(Ergebnisse.aktuelle_Abrechnung);
 			Ergebnisse.aktuelle_Abrechnung.Beschreibung = "aktuelle\r\nAbrechnung";
 			Ergebnisse.DurchfuehrungswegeHinweisAnzeigen = (!this.rechner.hrg.durchfuehrungswegeValide).SetzeVisibility();	
@@ -538,7 +538,7 @@ namespace Finanzplaner.Rechner {
 				if (this.person.LohnOptimierungen.Sachzuwendung37b.AGUebernimmtSV) {
 					// This rA() sets the baseline that av_bemso_nachher is measured from, so it
 					// must run before the temporary entry is added.
-					this.rechner.D();
+					this.rechner.Berechnen();
 					double av_knbst = 7.3;
 					double av_kvzst = Rechengroessen.KV_AN_Zusatzbeitrag(this.rechner.hrf.hsb.Year, this.rechner.hrf.hsm.GKV_ZusatzbeitragProzent, true, 0);
 					double av_pvbst = Rechengroessen.PV_Satz(this.rechner.hrf.hsb, this.rechner.hrf.hsd, this.rechner.hrf.hsm.GKV_KinderlosAb23, eBeitragsanteil.AN, 0);
@@ -568,7 +568,7 @@ namespace Finanzplaner.Rechner {
 					// av_bemso_nachher therefore ends up as the increase in
 					// SVPflichtigesBruttogehalt, not as a total.
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("", eBezugsart.P, eBezugsart.L, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
-					this.rechner.D();
+					this.rechner.Berechnen();
 					this.rechner.hrf.hrv.RemoveAt(this.rechner.hrf.hrv.Count - 1);
 					av_bemso_nachher = this.rechner.hrg.SVPflichtigesBruttogehalt - av_bemso_nachher;
 					double av_arvzhist = av_bemso_nachher * av_fak / 100;
@@ -798,7 +798,7 @@ namespace Finanzplaner.Rechner {
 			Ergebnisse.SummeOptimierungenAusUmwandlung = brmo.A;
 			Ergebnisse.SummeOptimierungenOnTop = brmo.B + werbeflaecheOnTop;
 
-			this.rechner.D();
+			this.rechner.Berechnen();
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_Aenderung);
 			Ergebnisse.Differenz_Aktuell_nach_Aenderung = GehaltsrechnerErgebnis.Diff(Ergebnisse.nach_Aenderung, Ergebnisse.aktuelle_Abrechnung);
 
@@ -840,7 +840,7 @@ namespace Finanzplaner.Rechner {
 				var erhoehung = 0d;
 				var bruttobezug = new BruttoBezugIntern("Gehaltserhöhung", eBezugsart.L, eBezugsart.L, 0);
 				vergleichsRechner.hrf.hrv.Add(bruttobezug);
-				vergleichsRechner.D();
+				vergleichsRechner.Berechnen();
 				// Bisection for the gross raise that gives the same NettoNachPKV as
 				// nach_Aenderung. It runs on the copy taken before any optimisation. The bracket
 				// starts at −nettoDifferenz to five times nettoDifferenz. Each step rounds the
@@ -851,7 +851,7 @@ namespace Finanzplaner.Rechner {
 				for (int i = 0; i < 30; i++) {
 					erhoehung = Math.Round((untereGrenze + obereGrenze) * 0.5, 2);
 					bruttobezug.Betrag = erhoehung;
-					vergleichsRechner.D();
+					vergleichsRechner.Berechnen();
 					if (vergleichsRechner.hrg.NettoNachPKV > Ergebnisse.nach_Aenderung.NettoNachPKV) {
 						obereGrenze = (untereGrenze + obereGrenze) * 0.5;
 					} else {
@@ -877,12 +877,12 @@ namespace Finanzplaner.Rechner {
 				vergleichsRechner.hrf = this.rechner.hrf.DeepCopy();
 				bruttobezug = new BruttoBezugIntern("Gehaltsverzicht", eBezugsart.L, eBezugsart.L, 0);
 				vergleichsRechner.hrf.hrv.Add(bruttobezug);
-				vergleichsRechner.D();
+				vergleichsRechner.Berechnen();
 				var verzicht = 0d;
 				for (int i = 0; i < 30; i++) {
 					verzicht = Math.Round((untereGrenze + obereGrenze) * 0.5, 2);
 					bruttobezug.Betrag = verzicht;
-					vergleichsRechner.D();
+					vergleichsRechner.Berechnen();
 					if (vergleichsRechner.hrg.NettoNachPKV > Ergebnisse.aktuelle_Abrechnung.NettoNachPKV) {
 						obereGrenze = (untereGrenze + obereGrenze) * 0.5;
 					} else {
@@ -970,7 +970,7 @@ namespace Finanzplaner.Rechner {
 			// True when at least one variant has a non-zero total.
 			Ergebnisse.StaffelIsEmpty = Ergebnisse.neue_Bav_A.UmwandlungsbetragGesamt != 0 || Ergebnisse.neue_Bav_B.UmwandlungsbetragGesamt != 0 || Ergebnisse.neue_Bav_C.UmwandlungsbetragGesamt != 0;
 			sw.Start("Berechnung mit neuer bAV");
-			if (this.rechner.lma() != 0) {
+			if (this.rechner.SummeSonderzahlungen() != 0) {
 				Ergebnisse.ZeigeUmschichtungSonderzahlung = eVisibility.Visible;
 			} else {
 				Ergebnisse.ZeigeUmschichtungSonderzahlung = eVisibility.Collapsed;
@@ -1001,7 +1001,7 @@ namespace Finanzplaner.Rechner {
 			// The first plan is measured against the optimised slip and gets both VWL sums. The
 			// second plan is measured against nach_neuer_bAV and passes 0 for both VWL sums to
 			// BerechneAGZuschussProzentual.
-			var bavErgebnis1 = bavRechner.A(this.person.bAVAngaben.neuebAV1, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, Ergebnisse.nach_Aenderung.SVBelastung_AG_BRSG);
+			var bavErgebnis1 = bavRechner.ErmittleAusgangslage(this.person.bAVAngaben.neuebAV1, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, Ergebnisse.nach_Aenderung.SVBelastung_AG_BRSG);
 			var zuschuss1 = BerechneAGZuschussProzentual(this.person.bAVAngaben.neuebAV1, summeAGAnteilumlagepflichtigAG, summeANAnteilumlagepflichtigAG, Ergebnisse.nach_Aenderung.SVBelastung_AG_inkl_PauschalSteuer, bavAgBelastungAN2, bavAgBelastungAG2, Ergebnisse.vor_neuer_bAV.SVPflichtigesBruttogehalt);
 			Ergebnisse.neue_Bav.AGZuschussProzentual = zuschuss1.Zuschuss;
 			Ergebnisse.neue_Bav.AGZuschussProzentualText = zuschuss1.Erklaerung;
@@ -1079,8 +1079,8 @@ namespace Finanzplaner.Rechner {
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAN = 0;
 			}
 			Ergebnisse.neue_Bav.HinweisMaximalMoeglicheBeitraege = this.rechner.hrg.HinweisMaximalMoeglicheBeitraege;
-			this.rechner.D();
-			bavRechner.A(this.person.bAVAngaben.neuebAV1, Ergebnisse.neue_Bav, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, bavErgebnis1);
+			this.rechner.Berechnen();
+			bavRechner.BerechneZuschuss(this.person.bAVAngaben.neuebAV1, Ergebnisse.neue_Bav, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, bavErgebnis1);
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_neuer_bAV);
 			// An unchanged slip keeps the current label. Without optimisation the plan alone names
 			// it. A plan adding nothing over the optimised slip is labelled as that slip.
@@ -1275,15 +1275,15 @@ namespace Finanzplaner.Rechner {
 						bavAgBelastungAG2 = bavAgBelastungAG2 + item.BeitragAG;
 					}
 				}
-				var bavErgebnis2 = bavRechner.A(this.person.bAVAngaben.neuebAV2, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, Ergebnisse.nach_neuer_bAV.SVBelastung_AG_BRSG);
+				var bavErgebnis2 = bavRechner.ErmittleAusgangslage(this.person.bAVAngaben.neuebAV2, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, Ergebnisse.nach_neuer_bAV.SVBelastung_AG_BRSG);
 				var zuschuss2 = BerechneAGZuschussProzentual(this.person.bAVAngaben.neuebAV2, 0, 0, Ergebnisse.nach_neuer_bAV.SVBelastung_AG_inkl_PauschalSteuer, bavAgBelastungAN2, bavAgBelastungAG2, Ergebnisse.nach_neuer_bAV.SVPflichtigesBruttogehalt);
 				Ergebnisse.AGZuschussProzentual2 = zuschuss2.Zuschuss;
 				Ergebnisse.AGZuschussProzentual2Text = zuschuss2.Erklaerung;
 	
 				if (this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner) {
 					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV2.bAV_ANAnteil, this.person.bAVAngaben.neuebAV2.bAV_AGAnteil + Ergebnisse.AGZuschussProzentual2));
-					this.rechner.D();
-					bavRechner.A(this.person.bAVAngaben.neuebAV2, Ergebnisse.neue_Bav_2, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, bavErgebnis2);
+					this.rechner.Berechnen();
+					bavRechner.BerechneZuschuss(this.person.bAVAngaben.neuebAV2, Ergebnisse.neue_Bav_2, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, bavErgebnis2);
 					this.rechner.hrg.CopyValues(Ergebnisse.nach_neuer_bAV_2);
 					Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt = this.rechner.hrf.hrx[this.rechner.hrf.hrx.Count - 1].Ergebnis.Gesamtbeitrag;
 				} else {
@@ -1415,7 +1415,7 @@ namespace Finanzplaner.Rechner {
 			// overwritten.
 			this.rechner.hrf.N = bZk;
 			this.rechner.hrf.O = zuschussAGZwk;
-			this.rechner.D();
+			this.rechner.Berechnen();
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_Zeitwertkonto);
 			// The label is taken from the first earlier slip that compares equal. An unchanged
 			// slip is therefore shown under the name of the stage it matches.

@@ -73,7 +73,7 @@ namespace Finanzplaner.Rechner
             brutto.hrf.hsm.SteuerfreierArbeitgeberAnteil = true;
             brutto.hrf.hsm.GKV_Beitragssatz = 14.0;
             brutto.hrf.hsm.GKV_ZusatzbeitragProzent = 1.3;
-            brutto.lmb(eingaben.Nettoeinkommen);
+            brutto.BruttoZuNettoZiel(eingaben.Nettoeinkommen);
 
             return brutto.hrf.C;
         }

@@ -40,8 +40,8 @@ namespace Finanzplaner.Rechner.TabellenRechner
            // The cost text is stored per variant so that FazitBilden can describe whichever column
            // is selected.
            ergSpalte.KostenText = srcSpalte.Kosten.GesamtKostenText;
-           A.TabellenRechnerSteuernKosten.A(berechnung, srcSpalte, ergSpalte);
-           A.TabellenRechnerSteuernKosten.A(berechnung, ergSpalte);
+           A.TabellenRechnerSteuernKosten.UebernehmeSteuern(berechnung, srcSpalte, ergSpalte);
+           A.TabellenRechnerSteuernKosten.VermerkeKosten(berechnung, ergSpalte);
        }
        /// <summary>
        /// Only an empty string falls back to the default name; any other label, null included, is

@@ -130,7 +130,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
         /// </summary>
         public static void SteuernBerechnen(Eingabeparameter parameter, TabellenRechnerEingabenDetails eingabe, TabellenRechnerErgebnisseDetails ergebnis)
         {
-            A.TabellenRechnerSteuernKosten.A(parameter.Berechnung, eingabe, ergebnis);
+            A.TabellenRechnerSteuernKosten.UebernehmeSteuern(parameter.Berechnung, eingabe, ergebnis);
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
         /// </summary>
         public static void ErgebnisBerechnen(Eingabeparameter parameter, TabellenRechnerErgebnisseDetails ergebnis)
         {
-            A.TabellenRechnerSteuernKosten.A(parameter.Berechnung, ergebnis);
+            A.TabellenRechnerSteuernKosten.VermerkeKosten(parameter.Berechnung, ergebnis);
         }
 
         /// <summary>

@@ -59,8 +59,8 @@ namespace Finanzplaner.Rechner.TabellenRechner
                 berechnung.Rendite = eingaben[spalte].Rendite;
                 eingaben[spalte].Kosten.J(berechnung);
                 ergebnisse[spalte].KostenText = eingaben[spalte].Kosten.GesamtKostenText;
-                A.TabellenRechnerSteuernKosten.A(berechnung, eingaben[spalte], ergebnisse[spalte]);
-                A.TabellenRechnerSteuernKosten.A(berechnung, ergebnisse[spalte]);
+                A.TabellenRechnerSteuernKosten.UebernehmeSteuern(berechnung, eingaben[spalte], ergebnisse[spalte]);
+                A.TabellenRechnerSteuernKosten.VermerkeKosten(berechnung, ergebnisse[spalte]);
                 ergebnisse[spalte].Bezeichnung = eingaben[spalte].Bezeichnung == "" ? standardBezeichnungen[spalte] : eingaben[spalte].Bezeichnung;
                 for (int i = 0; i < Eingaben.MaxJahre; i++)
                 {
