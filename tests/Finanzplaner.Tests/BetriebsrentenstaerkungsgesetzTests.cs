@@ -21,10 +21,10 @@ namespace Finanzplaner.Tests
         {
             var kjb = new GehaltsrechnungIntern();
             kjb.hrf.hsb = new DateTime(2024, 6, 1);
-            kjb.hrf.hsc = new DateTime(1980, 5, 1);
-            kjb.hrf.hsf = eBerufsgruppe.Angestellter;
-            kjb.hrf.hsx = false;
-            kjb.hrf.C = 4000;
+            kjb.hrf.Geburtsdatum = new DateTime(1980, 5, 1);
+            kjb.hrf.Berufsgruppe = eBerufsgruppe.Angestellter;
+            kjb.hrf.Kirchensteuerpflichtig = false;
+            kjb.hrf.Bruttogehalt = 4000;
             kjb.hrf.hsm.Versicherungstyp = eKrankenversicherung.Pflicht;
             kjb.hrf.hsm.GKV_Beitragssatz = 14.6;
             kjb.hrf.hsm.GKV_ZusatzbeitragProzent = 1.7;
@@ -33,11 +33,11 @@ namespace Finanzplaner.Tests
             var vorgaben = new baVVorgaben { Durchfuehrungsweg = weg, bAV_ANAnteil = beitragAN, bAV_AGAnteil = beitragAG, BRSGAnwenden = true, BRSGZuschussFuerAGVerrechnen = agAnteilVerrechnen };
             var ehb = new BRSGZuschussRechner(kjb);
             var vorher = ehb.ErmittleAusgangslage(vorgaben, 0, 0, kjb.hrg.SVBelastung_AG_BRSG);
-            kjb.hrf.hrx.Add(new Durchfuehrungsweg(weg, eZahlungsweise.Monat, beitragAN, beitragAG));
+            kjb.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(weg, eZahlungsweise.Monat, beitragAN, beitragAG));
             kjb.Berechnen();
             var ergebnis = new GehaltsrechnerKomplettErgebnisbAV();
             ehb.BerechneZuschuss(vorgaben, ergebnis, 0, 0, vorher);
-            wegNachher = kjb.hrf.hrx[0];
+            wegNachher = kjb.hrf.Durchfuehrungswege[0];
             return ergebnis;
         }
 

@@ -14,15 +14,15 @@ namespace Finanzplaner.Tests
         {
             var kjb = new GehaltsrechnungIntern();
             kjb.hrf.hsb = datum;
-            kjb.hrf.hsc = new DateTime(1980, 5, 1);
-            kjb.hrf.hsd = eBundesland.NordrheinWestfalen;
-            kjb.hrf.hse = eBundesland.NordrheinWestfalen;
-            kjb.hrf.hsf = gruppe;
-            kjb.hrf.hsp = steuerklasse;
-            kjb.hrf.hsx = false;
-            kjb.hrf.C = brutto;
-            kjb.hrf.P = einmalzahlung;
-            kjb.hrf.Q = bereitsAbgerechnet;
+            kjb.hrf.Geburtsdatum = new DateTime(1980, 5, 1);
+            kjb.hrf.Bundesland = eBundesland.NordrheinWestfalen;
+            kjb.hrf.BundeslandKirchensteuer = eBundesland.NordrheinWestfalen;
+            kjb.hrf.Berufsgruppe = gruppe;
+            kjb.hrf.Steuerklasse = steuerklasse;
+            kjb.hrf.Kirchensteuerpflichtig = false;
+            kjb.hrf.Bruttogehalt = brutto;
+            kjb.hrf.Einmalzahlung = einmalzahlung;
+            kjb.hrf.BereitsAbgerechneteEinmalbezuege = bereitsAbgerechnet;
             kjb.hrf.hsm.Versicherungstyp = eKrankenversicherung.Pflicht;
             kjb.hrf.hsm.GKV_Beitragssatz = 14.6;
             kjb.hrf.hsm.GKV_ZusatzbeitragProzent = 1.7;

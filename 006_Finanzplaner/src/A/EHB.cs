@@ -43,7 +43,7 @@ namespace A
         }
 
         /// <summary>
-        /// Nach dem Lauf mit der neuen bAV (deren Weg der letzte in hrf.hrx ist): ermittelt den
+        /// Nach dem Lauf mit der neuen bAV (deren Weg der letzte in hrf.Durchfuehrungswege ist): ermittelt den
         /// BRSG-Zuschuss, legt ihn in ergebnis.AGZuschussBRSG ab, schlägt ihn dem AG-Beitrag des
         /// Wegs zu und rechnet die Abrechnung neu. Mit BRSGZuschussFuerAGVerrechnen zählt der
         /// vereinbarte AG-Anteil auf den Zuschuss an.
@@ -51,7 +51,7 @@ namespace A
         public void BerechneZuschuss(baVVorgaben vorgaben, GehaltsrechnerKomplettErgebnisbAV ergebnis, double vwlArbeitgeber, double vwlArbeitnehmer, BRSGZuschussAusgangslage vorher)
         {
             ergebnis.AGZuschussBRSG = 0;
-            if (!vorgaben.BRSGAnwenden || !IstBRSGWeg(vorgaben.Durchfuehrungsweg) || this.rechner.hrf.hrx.Count == 0)
+            if (!vorgaben.BRSGAnwenden || !IstBRSGWeg(vorgaben.Durchfuehrungsweg) || this.rechner.hrf.Durchfuehrungswege.Count == 0)
             {
                 return;
             }
@@ -69,7 +69,7 @@ namespace A
                 return;
             }
             ergebnis.AGZuschussBRSG = zuschuss;
-            this.rechner.hrf.hrx[this.rechner.hrf.hrx.Count - 1].BeitragAG += zuschuss;
+            this.rechner.hrf.Durchfuehrungswege[this.rechner.hrf.Durchfuehrungswege.Count - 1].BeitragAG += zuschuss;
             this.rechner.Berechnen();
         }
 

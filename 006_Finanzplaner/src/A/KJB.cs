@@ -88,9 +88,9 @@ namespace A
         /// <returns>Pflegeversicherungsbeitragssatz in Prozent</returns>
         public double PflegeversicherungSatz(System.DateTime evalDate, Finanzplaner.eBundesland einZustand, bool kinderlosenZuschlag, Finanzplaner.eBeitragsanteil PVAnteil)
         {
-            // The child count comes from hrf.htf, while the kinderlos flag is decided by the
+            // The child count comes from hrf.AnzahlKinder, while the kinderlos flag is decided by the
             // caller; both go into the rate.
-            int anzahlKinder = this.hrf.htf;
+            int anzahlKinder = this.hrf.AnzahlKinder;
             return Finanzplaner.Rechengroessen.PV_Satz(evalDate, einZustand, kinderlosenZuschlag, PVAnteil, anzahlKinder);
         }
         /// <summary>
@@ -98,12 +98,12 @@ namespace A
         /// </summary>
         public void Bereinigen()
         {
-            // Clears the result and also the input lists hrv, hrw and hry, so bezüge entered
+            // Clears the result and also the input lists hrv, hrw and Lohnoptimierungen, so bezüge entered
             // earlier are lost too.
             this.hrg.Clear();
             this.hrf.hrv.Clear(); //Bruttobezuege.Clear( );
             this.hrf.hrw.Clear(); //Nettobezuege.Clear( );
-            this.hrf.hry.Clear();
+            this.hrf.Lohnoptimierungen.Clear();
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace A
         /// <param name="nettoZiel">gewünschter Nettoverdienst</param>
         public void BruttoZuNettoZiel(double nettoZiel)
         {
-            // Bisection on the gross pay in hrf.C. It assumes net pay rises with gross and that
+            // Bisection on the gross pay in hrf.Bruttogehalt. It assumes net pay rises with gross and that
             // the answer lies between 0 and three times the target; otherwise it ends near one of
             // the bounds.
             double untereGrenze = 0;
@@ -122,9 +122,9 @@ namespace A
             // after 23 halvings it is about 0.0007 wide, so the break fires well before 50 steps.
             for (int schritt = 0; schritt < 50; schritt++)
             {
-                // Berechnen() reads hrf.C, so the midpoint must be written before the call. hrf.C and hrg
+                // Berechnen() reads hrf.Bruttogehalt, so the midpoint must be written before the call. hrf.Bruttogehalt and hrg
                 // keep the values of the last midpoint tried, not of either bound.
-                this.hrf.C = (untereGrenze + obereGrenze) * 0.5;
+                this.hrf.Bruttogehalt = (untereGrenze + obereGrenze) * 0.5;
                 Berechnen();
 
                 // Net above target means gross is too high, so the upper bound moves down to the
@@ -176,7 +176,7 @@ namespace A
         {
             // For this case the input KV data is overwritten to private with zero premiums, so no
             // KV/PV contributions arise. The change stays in hrf.hsm after the call.
-            if (this.hrf.hsf == eBerufsgruppe.Student & this.hrf.hsw)
+            if (this.hrf.Berufsgruppe == eBerufsgruppe.Student & this.hrf.Werkstudent)
             {
                 this.hrf.hsm.Versicherungstyp = eKrankenversicherung.Privat;
                 this.hrf.hsm.PKV_BeitragBasisleistungen = 0;
@@ -186,8 +186,8 @@ namespace A
 
             // These groups get an empty result. The return comes before any flag or field is
             // updated, so those keep the values of the previous run.
-            if (this.hrf.hsf == eBerufsgruppe.Keine || this.hrf.hsf == eBerufsgruppe.keineAngabe
-                || this.hrf.hsf == eBerufsgruppe.Arbeitslos || this.hrf.hsf == eBerufsgruppe.HausfrauHausmann || this.hrf.hsf == eBerufsgruppe.Schueler)
+            if (this.hrf.Berufsgruppe == eBerufsgruppe.Keine || this.hrf.Berufsgruppe == eBerufsgruppe.keineAngabe
+                || this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitslos || this.hrf.Berufsgruppe == eBerufsgruppe.HausfrauHausmann || this.hrf.Berufsgruppe == eBerufsgruppe.Schueler)
             {
                 hrg.Clear();
                 hrg.Bruttobezuege.Clear();
@@ -209,7 +209,7 @@ namespace A
 
             // The flags must be set before FuelleBrutto, because its BBG part zeroes the AV bases
             // when avPflichtig is false.
-            switch (this.hrf.hsf)
+            switch (this.hrf.Berufsgruppe)
             {
                 case eBerufsgruppe.Beirat:
                 case eBerufsgruppe.Beamter:
@@ -227,13 +227,13 @@ namespace A
                     break;
                 case eBerufsgruppe.Student:
                     rvKvPflichtig = true;
-                    if (this.hrf.hsw)
+                    if (this.hrf.Werkstudent)
                     {
                         avPflichtig = false;
                     }
                     else
                     {
-                        avPflichtig = this.hrf.hsy;
+                        avPflichtig = this.hrf.Arbeitslosenversicherungspflichtig;
                     }
                     break;
                 case eBerufsgruppe.Selbstaendiger_RVPflichtig:
@@ -243,7 +243,7 @@ namespace A
                     break;
                 case eBerufsgruppe.Arbeitnehmer_Kammerberuf:
                     rvKvPflichtig = true;
-                    avPflichtig = this.hrf.hsy;
+                    avPflichtig = this.hrf.Arbeitslosenversicherungspflichtig;
                     break;
                 case eBerufsgruppe.Auszubildender:
                     rvKvPflichtig = true;
@@ -257,16 +257,16 @@ namespace A
                     this.hrf.hst = false;
                     break;
                 case eBerufsgruppe.Vorstand:
-                    rvKvPflichtig = this.hrf.hsz;
-                    avPflichtig = this.hrf.hsy;
+                    rvKvPflichtig = this.hrf.RentenKrankenversicherungspflichtig;
+                    avPflichtig = this.hrf.Arbeitslosenversicherungspflichtig;
                     this.hrf.hsu = false;
                     this.hrf.hsr = false;
                     this.hrf.hss = false;
                     this.hrf.hst = false;
                     break;
                 default:
-                    rvKvPflichtig = this.hrf.hsz;
-                    avPflichtig = this.hrf.hsy;
+                    rvKvPflichtig = this.hrf.RentenKrankenversicherungspflichtig;
+                    avPflichtig = this.hrf.Arbeitslosenversicherungspflichtig;
                     break;
             }
 
@@ -288,10 +288,10 @@ namespace A
 
             // Set after FuelleBrutto, whose hrg.Clear() runs first, and before the SV runs, which
             // read hrg.Alter.Jahre for the childless surcharge.
-            hrg.Alter = AlterErgebnis.Erstelle(this.hrf.hsc, this.hrf.hsb, true);
+            hrg.Alter = AlterErgebnis.Erstelle(this.hrf.Geburtsdatum, this.hrf.hsb, true);
 
             // allgemeine oder besondere Lohnsteuertabelle
-            switch (this.hrf.hsf)
+            switch (this.hrf.Berufsgruppe)
             {
                 case eBerufsgruppe.AngestellterOeffentlichenDienst:
                 case eBerufsgruppe.Angestellter:
@@ -324,11 +324,11 @@ namespace A
                     besondereTabelle = 0;
                     break;
                 default:
-                    // Before 2010 a Gesellschafter uses the special table only when hrf.hrx has
+                    // Before 2010 a Gesellschafter uses the special table only when hrf.Durchfuehrungswege has
                     // entries.
-                    if (this.hrf.hsf == eBerufsgruppe.Gesellschafter && this.hrf.hsb.Year < 2010)
+                    if (this.hrf.Berufsgruppe == eBerufsgruppe.Gesellschafter && this.hrf.hsb.Year < 2010)
                     {
-                        if (this.hrf.hrx.Count > 0)
+                        if (this.hrf.Durchfuehrungswege.Count > 0)
                         {
                             besondereTabelle = 1;
                         }
@@ -363,10 +363,10 @@ namespace A
                 kvZusatzbeitrag = this.hrf.hsm.GKV_ZusatzbeitragProzent;
             }
 
-            freibetrag = this.hrf.H;
+            freibetrag = this.hrf.Freibetrag;
 
             // Splittingverfahren bei Steuerklasse 3
-            if (this.hrf.hsp == 3)
+            if (this.hrf.Steuerklasse == 3)
             {
                 // The income is halved before the tariff and the tax is doubled afterwards. The
                 // factor also doubles several caps in BerechneAbzugsbetraege.
@@ -382,9 +382,9 @@ namespace A
             istMinijob = false;
             // A minijob needs a minijob or AN group, the minijob rule selected, and SV gross not
             // above the limit; a gross exactly at the limit still counts.
-            if (BerufsgruppeConverter.isMinijobber(this.hrf.hsf) || BerufsgruppeConverter.isAN(this.hrf.hsf))
+            if (BerufsgruppeConverter.isMinijobber(this.hrf.Berufsgruppe) || BerufsgruppeConverter.isAN(this.hrf.Berufsgruppe))
             {
-                if (this.hrf.hsi == eRegelungUnter400.Minijobregelung && hrg.SVPflichtigesBruttogehalt <= minijobGrenze)
+                if (this.hrf.RegelungUnter400 == eRegelungUnter400.Minijobregelung && hrg.SVPflichtigesBruttogehalt <= minijobGrenze)
                 {
                     istMinijob = true;
                 }
@@ -423,23 +423,23 @@ namespace A
             // sonstige Bezüge
             if (hrg.ErgebnisseS.Steuer_Brutto > 0)
             {
-                // The annual figure includes this month's other pay plus hrf.Q.
-                jahresBrutto = hrg.ErgebnisseL.Steuer_Brutto * 12 + hrg.ErgebnisseS.Steuer_Brutto + this.hrf.Q;
-                svBruttoJahr = hrg.ErgebnisseL.RV_Brutto * 12 + hrg.ErgebnisseE.RV_Brutto + this.hrf.Q;
+                // The annual figure includes this month's other pay plus hrf.BereitsAbgerechneteEinmalbezuege.
+                jahresBrutto = hrg.ErgebnisseL.Steuer_Brutto * 12 + hrg.ErgebnisseS.Steuer_Brutto + this.hrf.BereitsAbgerechneteEinmalbezuege;
+                svBruttoJahr = hrg.ErgebnisseL.RV_Brutto * 12 + hrg.ErgebnisseE.RV_Brutto + this.hrf.BereitsAbgerechneteEinmalbezuege;
 
                 // The last argument is the one-off amount for the SV part of this run.
-                BerechneLohnsteuer(AltersEinkuenfteAbzug(jahresBrutto), splittingFaktor, besondereTabelle, svBruttoJahr, kvBeitragssatz, kvZusatzbeitrag, freibetrag, hrg.ErgebnisseS.Steuer_Brutto + this.hrf.Q);
+                BerechneLohnsteuer(AltersEinkuenfteAbzug(jahresBrutto), splittingFaktor, besondereTabelle, svBruttoJahr, kvBeitragssatz, kvZusatzbeitrag, freibetrag, hrg.ErgebnisseS.Steuer_Brutto + this.hrf.BereitsAbgerechneteEinmalbezuege);
 
-                // With hrf.Q present, the tax on other pay is the tax with S and Q minus the tax
-                // with Q alone, so Q itself is not charged this month.
-                if (this.hrf.Q > 0)
+                // With hrf.BereitsAbgerechneteEinmalbezuege present, the tax on other pay is the tax with S and BereitsAbgerechneteEinmalbezuege minus the tax
+                // with BereitsAbgerechneteEinmalbezuege alone, so that amount itself is not charged this month.
+                if (this.hrf.BereitsAbgerechneteEinmalbezuege > 0)
                 {
                     double lohnsteuerGesamt = steuern[0];
 
-                    jahresBrutto = hrg.ErgebnisseL.Steuer_Brutto * 12 + this.hrf.Q;
-                    svBruttoJahr = hrg.ErgebnisseL.RV_Brutto * 12 + this.hrf.Q;
+                    jahresBrutto = hrg.ErgebnisseL.Steuer_Brutto * 12 + this.hrf.BereitsAbgerechneteEinmalbezuege;
+                    svBruttoJahr = hrg.ErgebnisseL.RV_Brutto * 12 + this.hrf.BereitsAbgerechneteEinmalbezuege;
 
-                    BerechneLohnsteuer(AltersEinkuenfteAbzug(jahresBrutto), splittingFaktor, besondereTabelle, svBruttoJahr, kvBeitragssatz, kvZusatzbeitrag, freibetrag, this.hrf.Q);
+                    BerechneLohnsteuer(AltersEinkuenfteAbzug(jahresBrutto), splittingFaktor, besondereTabelle, svBruttoJahr, kvBeitragssatz, kvZusatzbeitrag, freibetrag, this.hrf.BereitsAbgerechneteEinmalbezuege);
 
                     // Both values are annual, so their difference is the tax on this month's other
                     // pay, cut to cents. For example, 9200.40 − 8700.10 gives 500.30.
@@ -447,7 +447,7 @@ namespace A
                 }
                 else
                 {
-                    // Without hrf.Q, the tax on other pay is the annual tax with it minus the
+                    // Without hrf.BereitsAbgerechneteEinmalbezuege, the tax on other pay is the annual tax with it minus the
                     // annual tax on current pay alone.
                     hrg.ErgebnisseS.Lohnsteuer = Math.Floor((steuern[0] - steuernLaufend[0]) * 100) * 0.01;
                 }
@@ -473,7 +473,7 @@ namespace A
 
                 // The church tax rate is in percent. Flooring wage tax times rate gives cents, so
                 // wage tax 1000 at rate 9 gives floor(9000) × 0.01 = 90.00.
-                hrg.ErgebnisseS.Kirchensteuer = Math.Floor(hrg.ErgebnisseS.Lohnsteuer * Rechengroessen.A(this.hrf.hsx, this.hrf.hse)) * 0.01;
+                hrg.ErgebnisseS.Kirchensteuer = Math.Floor(hrg.ErgebnisseS.Lohnsteuer * Rechengroessen.A(this.hrf.Kirchensteuerpflichtig, this.hrf.BundeslandKirchensteuer)) * 0.01;
 
                 // The differences above can come out negative, so all three are clamped to 0.
                 if (hrg.ErgebnisseS.Lohnsteuer < 0)
@@ -495,7 +495,7 @@ namespace A
 
             // && binds tighter than ||, so a minijob always gets RV values whatever rvKvPflichtig
             // is.
-            if (rvKvPflichtig && this.hrf.hsf != eBerufsgruppe.Arbeitnehmer_Kammerberuf || istMinijob)
+            if (rvKvPflichtig && this.hrf.Berufsgruppe != eBerufsgruppe.Arbeitnehmer_Kammerberuf || istMinijob)
             {
                 hrg.ErgebnisseL.RV_Beitrag = Math.Round(svBeitraegeAN[0] / 12, 2);
                 hrg.ErgebnisseAG.RV_Beitrag = Math.Round(svBeitraegeAG[0] / 12, 2);
@@ -541,7 +541,7 @@ namespace A
             if (hrg.ErgebnisseE.RV_Brutto > 0 || hrg.ErgebnisseE.KV_Brutto > 0 || hrg.ErgebnisseE.AV_Brutto > 0)
             {
                 // For this group the RV bases are 0 (see above), so the AV bases carry the run.
-                if (this.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
+                if (this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
                 {
                     BerechneSVBeitraege(hrg.ErgebnisseL.AV_Brutto * 12 + hrg.ErgebnisseE.AV_Brutto, kvBeitragssatz, kvZusatzbeitrag, hrg.ErgebnisseE.AV_Brutto);
                 }
@@ -564,7 +564,7 @@ namespace A
                     BerechneSVBeitraege(laufendesSVBrutto * 12 + einmaligesSVBrutto, kvBeitragssatz, kvZusatzbeitrag, einmaligesSVBrutto);
                 }
 
-                if (rvKvPflichtig && this.hrf.hsf != eBerufsgruppe.Arbeitnehmer_Kammerberuf)
+                if (rvKvPflichtig && this.hrf.Berufsgruppe != eBerufsgruppe.Arbeitnehmer_Kammerberuf)
                 {
                     // The one-off share is the annual amount with one-off pay minus 12 times the
                     // already rounded monthly share. For example, 7440 − 12 × 558.00 = 744.00.
@@ -579,9 +579,9 @@ namespace A
 
                 if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
                 {
-                    // With hrf.Q present, one-off KV/PV is the capped one-off base times the rate,
+                    // With hrf.BereitsAbgerechneteEinmalbezuege present, one-off KV/PV is the capped one-off base times the rate,
                     // instead of a difference of annual amounts.
-                    if (this.hrf.Q != 0)
+                    if (this.hrf.BereitsAbgerechneteEinmalbezuege != 0)
                     {
                         double kvSatzEinmalbezug = 0;
                         if (this.hrf.hsm.SteuerfreierArbeitgeberAnteil)
@@ -599,8 +599,8 @@ namespace A
                         // Same childless rule as in BerechneSVBeitraege: statutory type, flag set,
                         // and age above 22.
                         bool kinderlos = KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp) && this.hrf.hsm.GKV_KinderlosAb23 && hrg.Alter.Jahre > 22;
-                        double pvSatzAN = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, kinderlos, eBeitragsanteil.AN) * 0.01;
-                        double pvSatzAG = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AG) * 0.01;
+                        double pvSatzAN = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, kinderlos, eBeitragsanteil.AN) * 0.01;
+                        double pvSatzAG = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, false, eBeitragsanteil.AG) * 0.01;
 
                         hrg.ErgebnisseE.PV_Beitrag = hrg.ErgebnisseE.PV_Brutto * pvSatzAN;
                         hrg.ErgebnisseAG.PV_Beitrag += hrg.ErgebnisseE.PV_Brutto * pvSatzAG;
@@ -652,14 +652,14 @@ namespace A
             hrg.Nettoverdienst = hrg.GesamtBrutto - hrg.steuerrechtliche_Abzuege - hrg.SV_rechtliche_Abzuege;
 
             // Versorgungswerk bei Kammerberufen
-            if (this.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
+            if (this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
             {
-                // With hte set, the fixed amounts hrf.DB and hrf.EB are used. Otherwise the
+                // With hrf.VersorgungswerkFesteBetraege set, the fixed amounts hrf.FestbeitragVersorgungswerkAN and hrf.FestzuschussVersorgungswerkAG are used. Otherwise the
                 // contribution is computed from the SV base.
-                if (this.hrf.hte)
+                if (this.hrf.VersorgungswerkFesteBetraege)
                 {
-                    double beitragAN = this.hrf.DB;
-                    double zuschussAG = this.hrf.EB;
+                    double beitragAN = this.hrf.FestbeitragVersorgungswerkAN;
+                    double zuschussAG = this.hrf.FestzuschussVersorgungswerkAG;
 
                     if (zuschussAG > 0)
                     {
@@ -678,12 +678,12 @@ namespace A
                 }
                 else
                 {
-                    // The default is the statutory RV rate; a nonzero hrf.I in percent replaces
+                    // The default is the statutory RV rate; a nonzero hrf.RVSatz in percent replaces
                     // it.
                     double versorgungswerkSatz = Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
-                    if (this.hrf.I != 0)
+                    if (this.hrf.RVSatz != 0)
                     {
-                        versorgungswerkSatz = this.hrf.I * 0.01;
+                        versorgungswerkSatz = this.hrf.RVSatz * 0.01;
                     }
 
                     // The rate applies to current plus one-off SV base, split half and half.
@@ -695,7 +695,7 @@ namespace A
                     // comes from the reduced AN base and the AG pays the rest of the total.
                     if (hrg.ErgebnisseL.SV_Brutto < Rechengroessen.MidijobGrenze(this.hrf.hsb))
                     {
-                        double beitragspflichtigeEinnahmeAN = Rechengroessen.B(this.hrf.hsb, hrg.Arbeitsentgelt, this.hrf.hsj);
+                        double beitragspflichtigeEinnahmeAN = Rechengroessen.B(this.hrf.hsb, hrg.Arbeitsentgelt, this.hrf.UebergangsregelungGleitzone);
                         if (this.hrf.hsr && this.hrf.hsb >= new DateTime(2022, 10, 1))
                         {
                             beitragAN = beitragspflichtigeEinnahmeAN * versorgungswerkSatz * 0.5;
@@ -729,10 +729,10 @@ namespace A
             hrg.Auszahlungsbetrag = hrg.Nettoverdienst;
 
             // Arbeitskammerbeitrag
-            if (BerufsgruppeConverter.isAN(this.hrf.hsf) || this.hrf.hsf == eBerufsgruppe.Fremdgeschaeftsfuehrer || this.hrf.hsf == eBerufsgruppe.Auszubildender || BerufsgruppeConverter.isGGF(this.hrf.hsf))
+            if (BerufsgruppeConverter.isAN(this.hrf.Berufsgruppe) || this.hrf.Berufsgruppe == eBerufsgruppe.Fremdgeschaeftsfuehrer || this.hrf.Berufsgruppe == eBerufsgruppe.Auszubildender || BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe))
             {
                 // Based on current RV gross, so it is 0 when the RV bases were zeroed above.
-                double arbeitskammerBeitrag = Math.Round(hrg.ErgebnisseL.RV_Brutto * Rechengroessen.BeitragArbeitskammer(this.hrf.hsb.Year, this.hrf.hsd) * 0.01, 2);
+                double arbeitskammerBeitrag = Math.Round(hrg.ErgebnisseL.RV_Brutto * Rechengroessen.BeitragArbeitskammer(this.hrf.hsb.Year, this.hrf.Bundesland) * 0.01, 2);
                 if (arbeitskammerBeitrag != 0)
                 {
                     hrg.ArbeitskammerBeitrag = arbeitskammerBeitrag;
@@ -760,13 +760,13 @@ namespace A
             if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp))
             {
                 // A GGF whose KV is outside the payroll has no PKV premium deducted here.
-                if (BerufsgruppeConverter.isGGF(this.hrf.hsf) && !this.hrf.hsm.GGF_KV_In_Gehaltsabrechnung)
+                if (BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe) && !this.hrf.hsm.GGF_KV_In_Gehaltsabrechnung)
                 {
                     hrg.SummePKV = 0;
                 }
                 else
                 {
-                    hrg.SummePKV = this.hrf.hsm.PKV_GesamtBeitrag + this.hrf.F + this.hrf.G;
+                    hrg.SummePKV = this.hrf.hsm.PKV_GesamtBeitrag + this.hrf.WeiterePKVBeitraege + this.hrf.G;
                 }
             }
             else
@@ -776,7 +776,7 @@ namespace A
 
             // Sachbezuege are added back after the PKV premium is taken off.
             hrg.NettoNachPKV = hrg.Auszahlungsbetrag - hrg.SummePKV + hrg.Sachbezuege;
-            hrg.KirchensteuerSatz = Rechengroessen.A(this.hrf.hsx, this.hrf.hse);
+            hrg.KirchensteuerSatz = Rechengroessen.A(this.hrf.Kirchensteuerpflichtig, this.hrf.BundeslandKirchensteuer);
         }
 
         #endregion Internal Methoden
@@ -791,7 +791,7 @@ namespace A
         private double AltersEinkuenfteAbzug(double einkommen)
         {
             // The Altersentlastungsbetrag is computed from the same income it is taken from.
-            return einkommen - Finanzplaner.Rechengroessen.AltersEntlastungsbetrag(einkommen, this.hrf.hsb.Year, this.hrf.hsc);
+            return einkommen - Finanzplaner.Rechengroessen.AltersEntlastungsbetrag(einkommen, this.hrf.hsb.Year, this.hrf.Geburtsdatum);
         }
         /// <summary>
         /// Berücksichtigung der Beitragsbemessungsgrenze zur SV
@@ -823,7 +823,7 @@ namespace A
             double basisForKGV_GGF_ZVK = 0;
 
             // With private KV or Beihilfe, GGF and Beamte get no SV-free room.
-            if (BerufsgruppeConverter.isGGF(hrf.hsf) || BerufsgruppeConverter.isBeamter(hrf.hsf))
+            if (BerufsgruppeConverter.isGGF(hrf.Berufsgruppe) || BerufsgruppeConverter.isBeamter(hrf.Berufsgruppe))
             {
                 if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.hsm.Versicherungstyp))
                 {
@@ -833,10 +833,10 @@ namespace A
                 }
             }
 
-            // Before 2018 one active or inactive 40b way in hrf.hrx is enough to drop the 1,800.
+            // Before 2018 one active or inactive 40b way in hrf.Durchfuehrungswege is enough to drop the 1,800.
             if (hrf.hsb.Year < 2018)
             {
-                foreach (Finanzplaner.Rechner.Durchfuehrungsweg item in hrf.hrx)
+                foreach (Finanzplaner.Rechner.Durchfuehrungsweg item in hrf.Durchfuehrungswege)
                 {
                     Finanzplaner.Rechner.Durchfuehrungsweg tmpDurchfuehrungsweg = item;
 
@@ -866,7 +866,7 @@ namespace A
             hrg.bavVorhaden_mit_Zahlweise_Ungleich_Mtl = false;
 
             // Durchführungswege aufaddieren
-            foreach (Finanzplaner.Rechner.Durchfuehrungsweg drw in this.hrf.hrx)
+            foreach (Finanzplaner.Rechner.Durchfuehrungsweg drw in this.hrf.Durchfuehrungswege)
             {
                 // Inactive ways also set this flag.
                 if (drw.Zahlweise != eZahlungsweise.Monat)
@@ -935,9 +935,9 @@ namespace A
                         hrg.AddBruttoBezug("LSt. pauschal Arbeitnehmer", eBezugsart.kein, eBezugsart.kein, -(dwBeitragAN + dwBeitragAG) * 0.2);
 
                         // Kirchensteuer ?
-                        if (hrf.hsx)
+                        if (hrf.Kirchensteuerpflichtig)
                         {
-                            hrg.AddBruttoBezug("KiSt. pauschal Arbeitnehmer", eBezugsart.kein, eBezugsart.kein, -(dwBeitragAN + dwBeitragAG) * 0.2 * Finanzplaner.Rechengroessen.A(true, this.hrf.hse) * 0.01);
+                            hrg.AddBruttoBezug("KiSt. pauschal Arbeitnehmer", eBezugsart.kein, eBezugsart.kein, -(dwBeitragAN + dwBeitragAG) * 0.2 * Finanzplaner.Rechengroessen.A(true, this.hrf.BundeslandKirchensteuer) * 0.01);
                         }
 
                         hrg.AddBruttoBezug("SolZ. pauschal Arbeitnehmer", eBezugsart.kein, eBezugsart.kein, -(dwBeitragAN + dwBeitragAG) * 0.2 * 0.055);
@@ -1001,10 +1001,10 @@ namespace A
                         // Pauschalsteuer inkl. SC und KiSt wg. AG
                         pauschalsteuerBav = (dwBeitragAG + dwBeitragAN) * 0.2;
 
-                        if (this.hrf.hsx)
+                        if (this.hrf.Kirchensteuerpflichtig)
                         {
                             // plus KiSt
-                            pauschalsteuerBav += (dwBeitragAG + dwBeitragAN) * 0.2 * Finanzplaner.Rechengroessen.B(true, this.hrf.hse) * 0.01;
+                            pauschalsteuerBav += (dwBeitragAG + dwBeitragAN) * 0.2 * Finanzplaner.Rechengroessen.B(true, this.hrf.BundeslandKirchensteuer) * 0.01;
                         }
                         // plus SC
                         pauschalsteuerBav += (dwBeitragAG + dwBeitragAN) * 0.2 * 0.055;
@@ -1197,7 +1197,7 @@ namespace A
 
             // Without SV room these entries are not SV-liable, so only the label text is
             // shortened.
-            if (BerufsgruppeConverter.isGGF(hrf.hsf) || BerufsgruppeConverter.isBeamter(hrf.hsf))
+            if (BerufsgruppeConverter.isGGF(hrf.Berufsgruppe) || BerufsgruppeConverter.isBeamter(hrf.Berufsgruppe))
             {
                 if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.hsm.Versicherungstyp))
                 {
@@ -1232,69 +1232,69 @@ namespace A
             hrg.AGKosten.Clear();
 
             // Standard Brutto-Entgelt im Monat
-            hrg.AddBruttoBezug("Gehalt", Finanzplaner.eBezugsart.L, Finanzplaner.eBezugsart.L, this.hrf.C);
+            hrg.AddBruttoBezug("Gehalt", Finanzplaner.eBezugsart.L, Finanzplaner.eBezugsart.L, this.hrf.Bruttogehalt);
 
             // Sonderzahlung
             string sonderzahlung = "Sonderzahlung";
-            // hrf.hso must not be null, since Trim() is called on it.
-            if (hrf.hso.Trim().Length > 0)
+            // hrf.Bezeichnung must not be null, since Trim() is called on it.
+            if (hrf.Bezeichnung.Trim().Length > 0)
             {
-                sonderzahlung = $"{sonderzahlung} ({this.hrf.hso.Trim()})";
+                sonderzahlung = $"{sonderzahlung} ({this.hrf.Bezeichnung.Trim()})";
             }
 
-            // Entered even when hrf.P is 0. Taxed as other pay and insured as one-off pay, the
+            // Entered even when hrf.Einmalzahlung is 0. Taxed as other pay and insured as one-off pay, the
             // same kinds SummeSonderzahlungen() sums.
-            hrg.AddBruttoBezug(sonderzahlung, Finanzplaner.eBezugsart.S, Finanzplaner.eBezugsart.E, this.hrf.P);
+            hrg.AddBruttoBezug(sonderzahlung, Finanzplaner.eBezugsart.S, Finanzplaner.eBezugsart.E, this.hrf.Einmalzahlung);
 
             // geldwerter Vorteil
-            if (this.hrf.L != 0)
+            if (this.hrf.GeldwerterVorteil != 0)
             {
-                hrg.AddBruttoBezug("Geldwerter Vorteil", Finanzplaner.eBezugsart.L, Finanzplaner.eBezugsart.L, this.hrf.L);
+                hrg.AddBruttoBezug("Geldwerter Vorteil", Finanzplaner.eBezugsart.L, Finanzplaner.eBezugsart.L, this.hrf.GeldwerterVorteil);
                 // The benefit raises taxable gross but is not paid out, so the same amount is
                 // taken off net.
-                hrg.AddNettoBezug("Geldwerter Vorteil", -this.hrf.L);
+                hrg.AddNettoBezug("Geldwerter Vorteil", -this.hrf.GeldwerterVorteil);
             }
 
             // Zeitwertkonto
-            if (this.hrf.N != 0)
+            if (this.hrf.ZeitwertkontoAN != 0)
             {
-                hrg.AddBruttoBezug("Beitrag Zeitwertkonto", Finanzplaner.eBezugsart.L, Finanzplaner.eBezugsart.L, Finanzplaner.eBezugsart.kein, -this.hrf.N);
-                hrg.AddNettoBezug("Beitrag Zeitwertkonto", -this.hrf.N);
-                hrg.BeitragArbeitszeitwertkonto = this.hrf.N;
+                hrg.AddBruttoBezug("Beitrag Zeitwertkonto", Finanzplaner.eBezugsart.L, Finanzplaner.eBezugsart.L, Finanzplaner.eBezugsart.kein, -this.hrf.ZeitwertkontoAN);
+                hrg.AddNettoBezug("Beitrag Zeitwertkonto", -this.hrf.ZeitwertkontoAN);
+                hrg.BeitragArbeitszeitwertkonto = this.hrf.ZeitwertkontoAN;
             }
-            if (this.hrf.O != 0)
+            if (this.hrf.ZeitwertkontoAG != 0)
             {
-                hrg.AddBruttoBezug("AG-Beitrag Zeitwertkonto", eBezugsart.F, eBezugsart.F, Finanzplaner.eBezugsart.kein, this.hrf.O);
-                hrg.BeitragAGArbeitszeitwertkonto = this.hrf.O;
+                hrg.AddBruttoBezug("AG-Beitrag Zeitwertkonto", eBezugsart.F, eBezugsart.F, Finanzplaner.eBezugsart.kein, this.hrf.ZeitwertkontoAG);
+                hrg.BeitragAGArbeitszeitwertkonto = this.hrf.ZeitwertkontoAG;
             }
 
             // AG Anteil und Eigenbeitrag Vermögensbildung
-            if (this.hrf.K > 0 || this.hrf.hsn > 0)
+            if (this.hrf.VWLArbeitgeber > 0 || this.hrf.VWLArbeitnehmer > 0)
             {
-                if (this.hrf.K > 0)
+                if (this.hrf.VWLArbeitgeber > 0)
                 {
-                    hrg.AddBruttoBezug("AG-Anteil VWL", eBezugsart.L, eBezugsart.L, this.hrf.K);
+                    hrg.AddBruttoBezug("AG-Anteil VWL", eBezugsart.L, eBezugsart.L, this.hrf.VWLArbeitgeber);
                 }
-                hrg.AddNettoBezug("Vermögensbildung", -this.hrf.K - this.hrf.hsn);
+                hrg.AddNettoBezug("Vermögensbildung", -this.hrf.VWLArbeitgeber - this.hrf.VWLArbeitnehmer);
             }
 
-            hrg.VWL_AG = this.hrf.K;
-            hrg.VWL_AN = this.hrf.hsn;
+            hrg.VWL_AG = this.hrf.VWLArbeitgeber;
+            hrg.VWL_AN = this.hrf.VWLArbeitnehmer;
 
             // Korrekturen des steuer- und sv-pflichtigen Bruttos
-            if (this.hrf.D != 0 && this.hrf.E != 0 && this.hrf.D == this.hrf.E)
+            if (this.hrf.KorrekturStBrutto != 0 && this.hrf.KorrekturSVBrutto != 0 && this.hrf.KorrekturStBrutto == this.hrf.KorrekturSVBrutto)
             {
-                hrg.AddBruttoBezug("Korrektur steuer- / svpfl. Bruttogehalt", eBezugsart.L, eBezugsart.L, eBezugsart.kein, this.hrf.E);
+                hrg.AddBruttoBezug("Korrektur steuer- / svpfl. Bruttogehalt", eBezugsart.L, eBezugsart.L, eBezugsart.kein, this.hrf.KorrekturSVBrutto);
             }
             else
             {
-                if (this.hrf.D != 0)
+                if (this.hrf.KorrekturStBrutto != 0)
                 {
-                    hrg.AddBruttoBezug("Korrektur steuerpflichtiges Bruttogehalt", eBezugsart.L, eBezugsart.F, eBezugsart.kein, this.hrf.D);
+                    hrg.AddBruttoBezug("Korrektur steuerpflichtiges Bruttogehalt", eBezugsart.L, eBezugsart.F, eBezugsart.kein, this.hrf.KorrekturStBrutto);
                 }
-                if (this.hrf.E != 0)
+                if (this.hrf.KorrekturSVBrutto != 0)
                 {
-                    hrg.AddBruttoBezug("Korrektur sozialversicherungspflichtig Bruttogehalt", eBezugsart.F, eBezugsart.L, eBezugsart.kein, this.hrf.E);
+                    hrg.AddBruttoBezug("Korrektur sozialversicherungspflichtig Bruttogehalt", eBezugsart.F, eBezugsart.L, eBezugsart.kein, this.hrf.KorrekturSVBrutto);
                 }
             }
 
@@ -1328,7 +1328,7 @@ namespace A
             }
 
             this.pauschalsteuerOptimierung = 0;
-            foreach (Finanzplaner.Rechner.LohnOptimierung item in this.hrf.hry)
+            foreach (Finanzplaner.Rechner.LohnOptimierung item in this.hrf.Lohnoptimierungen)
             {
                 Finanzplaner.Rechner.LohnOptimierung tmpLoptim = item;
                 if (tmpLoptim.Aktiv)
@@ -1360,9 +1360,9 @@ namespace A
                                 // The flat tax is raised by 5.5 % soli and, with church tax, by
                                 // its rate in percent. A rate of 7 gives 1 + 0.055 + 0.07 = 1.125.
                                 double plusKiStundSOLI = 1.055;
-                                if (hrf.hsx)
+                                if (hrf.Kirchensteuerpflichtig)
                                 {
-                                    plusKiStundSOLI = 1 + (0.055 + Rechengroessen.B(true, this.hrf.hse) * 0.01);
+                                    plusKiStundSOLI = 1 + (0.055 + Rechengroessen.B(true, this.hrf.BundeslandKirchensteuer) * 0.01);
                                 }
                                 this.pauschalsteuerOptimierung += tmpLoptim.PauschalSteuerAG() * plusKiStundSOLI;
                             }
@@ -1394,17 +1394,17 @@ namespace A
             double dwZVKUmlageZusatzAN = 0;
             double dwZVKUmlageKapitalDeckungAG = 0;
             double dwZVKUmlageKapitalDeckungAN = 0;
-            // Replaced from hrf.hrz when a ZVK is set; only the ZVK branch uses it.
+            // Replaced from hrf.Zusatzversorgungskasse when a ZVK is set; only the ZVK branch uses it.
             double dwZVKuneingeschraenztPauschalVersteuert = 92.03;
 
-            if (hrf.hrz.Zusatzversorgung != eZusatzversorgung.keine)
+            if (hrf.Zusatzversorgungskasse.Zusatzversorgung != eZusatzversorgung.keine)
             {
                 // Ermittlung der Zusatzversorgung
-                dwZVKUmlageZusatzAG = hrf.hrz.UmlageAG;
-                dwZVKUmlageZusatzAN = hrf.hrz.UmlageAN;
-                dwZVKUmlageKapitalDeckungAG = hrf.hrz.BeitragKapitaldeckungAG;
-                dwZVKUmlageKapitalDeckungAN = hrf.hrz.BeitragKapitaldeckungAN;
-                dwZVKuneingeschraenztPauschalVersteuert = hrf.hrz.MaxPauschalversteuert;
+                dwZVKUmlageZusatzAG = hrf.Zusatzversorgungskasse.UmlageAG;
+                dwZVKUmlageZusatzAN = hrf.Zusatzversorgungskasse.UmlageAN;
+                dwZVKUmlageKapitalDeckungAG = hrf.Zusatzversorgungskasse.BeitragKapitaldeckungAG;
+                dwZVKUmlageKapitalDeckungAN = hrf.Zusatzversorgungskasse.BeitragKapitaldeckungAN;
+                dwZVKuneingeschraenztPauschalVersteuert = hrf.Zusatzversorgungskasse.MaxPauschalversteuert;
 
                 // mtl. Entgelt für  Zusatzversorgung ermitteln
                 double dwZVKpflichtigesEntgelt = 0;
@@ -1414,7 +1414,7 @@ namespace A
                 {
                     Finanzplaner.Rechner.BruttoBezugIntern ZVKBezug = item;
                     // The ZVK base is the sum of the entries so far with GB J, so bAV and ZVK
-                    // entries added later are not part of it. hrf.B overrides it.
+                    // entries added later are not part of it. hrf.ZVKEntgelt overrides it.
                     if (ZVKBezug.GB == Finanzplaner.eBezugsart.J)
                     {
                         dwZVKpflichtigesEntgelt += ZVKBezug.Betrag;
@@ -1422,9 +1422,9 @@ namespace A
                 }
                 // Laufendes mtl. Entgelt für die ZVK frei berechenbar
 
-                if (this.hrf.B != 0)
+                if (this.hrf.ZVKEntgelt != 0)
                 {
-                    dwZVKpflichtigesEntgelt = this.hrf.B;
+                    dwZVKpflichtigesEntgelt = this.hrf.ZVKEntgelt;
                 }
 
                 hrg.ZVK.ZVK_pflichtiges_Entgelt = dwZVKpflichtigesEntgelt;
@@ -1509,19 +1509,19 @@ namespace A
 
             // jetzt kommt die ZVK-Sonderbehandlung nach dem BMF-Schreiben vom 11.11.2004 dazu
 
-            if (this.hrf.hrz.Zusatzversorgung != eZusatzversorgung.keine)
+            if (this.hrf.Zusatzversorgungskasse.Zusatzversorgung != eZusatzversorgung.keine)
             {
-                // The ZVK taxable base is GesamtBrutto unless hrf.B is set.
+                // The ZVK taxable base is GesamtBrutto unless hrf.ZVKEntgelt is set.
                 var dwZVKsteuerpflichtiges = this.hrg.GesamtBrutto;
 
-                if (this.hrf.B != 0)
+                if (this.hrf.ZVKEntgelt != 0)
                 {
-                    dwZVKsteuerpflichtiges = this.hrf.B;
+                    dwZVKsteuerpflichtiges = this.hrf.ZVKEntgelt;
                 }
 
                 var dwZVKpflichtigesEntgelt = 0.0;
 
-                foreach (var durchfW in this.hrf.hrx)
+                foreach (var durchfW in this.hrf.Durchfuehrungswege)
                 {
                     if (durchfW.Aktiv)
                     {
@@ -1577,7 +1577,7 @@ namespace A
                 var dwZVKFreibetrag = Math.Round((Rechengroessen.BBG_zur_SV(hrf.hsb.Year, eBundesland.West, 0, 12) / 12) * Rechengroessen.I(hrf.hsb.Year) * 0.01, 2);
 
                 // vereinfachtes Schema im Aufzehr-Modell
-                if (hrf.hrz.ZVKModell == eZVKModell.Aufzehrmodell)
+                if (hrf.Zusatzversorgungskasse.ZVKModell == eZVKModell.Aufzehrmodell)
                 {
                     double aufzehr100 = Math.Round(Rechengroessen.BBG_zur_SV(hrf.hsb.Year, eBundesland.West, 0, 12) * Rechengroessen.I(hrf.hsb.Year) * 0.01, 2);
                     // In the Aufzehr model the annual amount is reduced by the monthly ZVK
@@ -1767,16 +1767,16 @@ namespace A
 
             if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.hsm.Versicherungstyp) && hrf.hsm.SteuerfreierArbeitgeberAnteil)
             {
-                if (BerufsgruppeConverter.isAN(hrf.hsf) || hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf || hrf.hsf == eBerufsgruppe.Auszubildender)
+                if (BerufsgruppeConverter.isAN(hrf.Berufsgruppe) || hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || hrf.Berufsgruppe == eBerufsgruppe.Auszubildender)
                 {
-                    double KV_PV_Zuschuss_AN = (hrf.hsm.PKV_BeitragBasisleistungen + hrf.hsm.PKV_BeitragKomfortleistungen + hrf.F + hrf.G) * 0.5;
+                    double KV_PV_Zuschuss_AN = (hrf.hsm.PKV_BeitragBasisleistungen + hrf.hsm.PKV_BeitragKomfortleistungen + hrf.WeiterePKVBeitraege + hrf.G) * 0.5;
                     // Reads hrg.KV_Brutto_Summe before the BBG caps below are applied.
                     double KV_Zuschuss_AN = Rechengroessen.A(hrf.hsb.Year, true, 0, hrg.KV_Brutto_Summe * 12, 0);
 
                     // AG-Beitragszuschuss bis zur Höhe des vom Arbeitgeber für eine entsprechende Beschäftigung im Inland zu zahlenden Arbeitgeberanteils
                     double KV_Zuschuss_AN_Satz = Math.Min(KV_PV_Zuschuss_AN, KV_Zuschuss_AN);
 
-                    double PV_Zuschuss_AN = (Math.Min((hrf.hsm.PKV_BeitragPflege * 0.5), Rechengroessen.A(hrf.hsb.Year, hrf.hsd, 0, hrg.PV_Brutto_Summe * 12)));
+                    double PV_Zuschuss_AN = (Math.Min((hrf.hsm.PKV_BeitragPflege * 0.5), Rechengroessen.A(hrf.hsb.Year, hrf.Bundesland, 0, hrg.PV_Brutto_Summe * 12)));
 
                     hrg.AddNettoBezug("AG-Zuschuss zur privaten KV", KV_Zuschuss_AN_Satz);
                     hrg.AddNettoBezug("AG-Zuschuss zur privaten PV", PV_Zuschuss_AN);
@@ -1791,8 +1791,8 @@ namespace A
             //   bei unterjähriger Beschäftigung anteilig zu verrechnen
 
             double hasMonateVorher = this.hrf.hsb.Month - 1;
-            // The monthly BBG for hrf.hsd, which also caps the current RV and AV bases below.
-            double dwBBG = Finanzplaner.Rechengroessen.BBG_zur_SV(this.hrf.hsb.Year, this.hrf.hsd, 0, 12) / 12;
+            // The monthly BBG for hrf.Bundesland, which also caps the current RV and AV bases below.
+            double dwBBG = Finanzplaner.Rechengroessen.BBG_zur_SV(this.hrf.hsb.Year, this.hrf.Bundesland, 0, 12) / 12;
             double Belastungssatz = 0;
             double dafür = 0;
 
@@ -1803,9 +1803,9 @@ namespace A
             }
 
             // Room left from earlier months is the BBG to date minus current pay to date minus
-            // hrf.Q. For example, month 7, BBG 7,550, pay 6,000 and Q 2,000 give 45,300 − 38,000 =
+            // hrf.BereitsAbgerechneteEinmalbezuege. For example, month 7, BBG 7,550, pay 6,000 and BereitsAbgerechneteEinmalbezuege 2,000 give 45,300 − 38,000 =
             // 7,300. Adding this month's 1,550 caps one-off pay at 8,850.
-            Belastungssatz = hasMonateVorher * dwBBG - (hasMonateVorher * this.hrg.ErgebnisseL.RV_Brutto + this.hrf.Q);
+            Belastungssatz = hasMonateVorher * dwBBG - (hasMonateVorher * this.hrg.ErgebnisseL.RV_Brutto + this.hrf.BereitsAbgerechneteEinmalbezuege);
             if (Belastungssatz < 0)
             {
                 Belastungssatz = 0;
@@ -1839,7 +1839,7 @@ namespace A
                     hrg.ErgebnisseL.AV_Brutto = dwBBG;
                 }
 
-                Belastungssatz = hasMonateVorher * dwBBG - (hasMonateVorher * hrg.ErgebnisseL.AV_Brutto + this.hrf.Q);
+                Belastungssatz = hasMonateVorher * dwBBG - (hasMonateVorher * hrg.ErgebnisseL.AV_Brutto + this.hrf.BereitsAbgerechneteEinmalbezuege);
                 if (Belastungssatz < 0)
                 {
                     Belastungssatz = 0;
@@ -1894,7 +1894,7 @@ namespace A
 
                 hasMonateVorher = hrf.hsb.Month - 1;
 
-                Belastungssatz = hasMonateVorher * dwKVBBG - (hasMonateVorher * hrg.ErgebnisseL.KV_Brutto + hrf.Q);
+                Belastungssatz = hasMonateVorher * dwKVBBG - (hasMonateVorher * hrg.ErgebnisseL.KV_Brutto + hrf.BereitsAbgerechneteEinmalbezuege);
                 if (Belastungssatz < 0)
                 {
                     Belastungssatz = 0;
@@ -1925,7 +1925,7 @@ namespace A
             }
 
             // These groups have no SV base, whatever was computed above.
-            switch (hrf.hsf)
+            switch (hrf.Berufsgruppe)
             {
                 case eBerufsgruppe.Beamter:
                 case eBerufsgruppe.Selbstaendiger:
@@ -2004,7 +2004,7 @@ namespace A
                 else
                 {
                     // Mindestvorsorgepauschale
-                    if (this.hrf.hsp == 3)
+                    if (this.hrf.Steuerklasse == 3)
                     {
                         if (jahresBrutto * 0.12 < 3000)
                         {
@@ -2027,25 +2027,25 @@ namespace A
                     if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp))
                     {
                         if (this.hrf.hsm.SteuerfreierArbeitgeberAnteil
-                            && (BerufsgruppeConverter.isAN(this.hrf.hsf) || BerufsgruppeConverter.isBeamter(this.hrf.hsf) || this.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf || this.hrf.hsf == eBerufsgruppe.Auszubildender))
+                            && (BerufsgruppeConverter.isAN(this.hrf.Berufsgruppe) || BerufsgruppeConverter.isBeamter(this.hrf.Berufsgruppe) || this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || this.hrf.Berufsgruppe == eBerufsgruppe.Auszubildender))
                         {
                             // An estimate of the monthly AG subsidy. The first term is the capped
                             // monthly gross times 0.067, the second the capped annual gross times
                             // the total PV rate / 1200, so pkvEigenanteil is monthly and is
                             // compared ×12.
                             double agZuschuss = Math.Min(jahresBrutto, Rechengroessen.BBG_zur_KV(jahr, 0)) / 12 * 0.067
-                                + Math.Min(jahresBrutto, Rechengroessen.BBG_zur_KV(jahr, 0)) * this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.Gesamt) / 1200;
-                            double pkvEigenanteil = this.hrf.hsm.PKV_BeitragBasisleistungen + this.hrf.hsm.PKV_BeitragPflege - agZuschuss + this.hrf.F;
+                                + Math.Min(jahresBrutto, Rechengroessen.BBG_zur_KV(jahr, 0)) * this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, false, eBeitragsanteil.Gesamt) / 1200;
+                            double pkvEigenanteil = this.hrf.hsm.PKV_BeitragBasisleistungen + this.hrf.hsm.PKV_BeitragPflege - agZuschuss + this.hrf.WeiterePKVBeitraege;
 
                             if (12 * pkvEigenanteil > kvPvVorsorge)
                             {
                                 kvPvVorsorge = 12 * pkvEigenanteil;
                             }
                         }
-                        else if ((!BerufsgruppeConverter.isGGF(this.hrf.hsf) || this.hrf.hsm.GGF_KV_In_Gehaltsabrechnung)
-                            && 12 * (this.hrf.hsm.PKV_BeitragBasisleistungen + this.hrf.hsm.PKV_BeitragPflege + this.hrf.F) > kvPvVorsorge)
+                        else if ((!BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe) || this.hrf.hsm.GGF_KV_In_Gehaltsabrechnung)
+                            && 12 * (this.hrf.hsm.PKV_BeitragBasisleistungen + this.hrf.hsm.PKV_BeitragPflege + this.hrf.WeiterePKVBeitraege) > kvPvVorsorge)
                         {
-                            kvPvVorsorge = 12 * (this.hrf.hsm.PKV_BeitragBasisleistungen + this.hrf.hsm.PKV_BeitragPflege + this.hrf.F);
+                            kvPvVorsorge = 12 * (this.hrf.hsm.PKV_BeitragBasisleistungen + this.hrf.hsm.PKV_BeitragPflege + this.hrf.WeiterePKVBeitraege);
                         }
                     }
                     else if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
@@ -2071,11 +2071,11 @@ namespace A
                 }
                 else
                 {
-                    double rvBemessung = Math.Min(Rechengroessen.BBG_zur_SV(jahr, this.hrf.hsd, 0, 12), jahresBrutto);
+                    double rvBemessung = Math.Min(Rechengroessen.BBG_zur_SV(jahr, this.hrf.Bundesland, 0, 12), jahresBrutto);
                     double rvSatz = Rechengroessen.RV_Satz(jahr);
-                    if (this.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf && this.hrf.I != 0)
+                    if (this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf && this.hrf.RVSatz != 0)
                     {
-                        rvSatz = this.hrf.I;
+                        rvSatz = this.hrf.RVSatz;
                     }
 
                     // 20 % in 2005 plus 4 points a year, so 40 % in 2010 and 88 % in 2022; from
@@ -2086,10 +2086,10 @@ namespace A
                         anrechnungsanteil = 1;
                     }
 
-                    if (this.hrf.hsf == eBerufsgruppe.Freiberufler_RVPflichtig || this.hrf.hsf == eBerufsgruppe.Selbstaendiger_RVPflichtig)
+                    if (this.hrf.Berufsgruppe == eBerufsgruppe.Freiberufler_RVPflichtig || this.hrf.Berufsgruppe == eBerufsgruppe.Selbstaendiger_RVPflichtig)
                     {
                         rvVorsorge = 0;
-                        if (this.hrf.hsg == eRVAnteilSelbstaendiger.Einkommensabhaengig)
+                        if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.Einkommensabhaengig)
                         {
                             if (this.hrf.hsh)
                             {
@@ -2100,26 +2100,26 @@ namespace A
                                 rvVorsorge = rvBemessung * (anrechnungsanteil * rvSatz) * 0.01;
                             }
                         }
-                        else if (this.hrf.hsg == eRVAnteilSelbstaendiger.vollerRegelsatz)
+                        else if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.vollerRegelsatz)
                         {
                             if (this.hrf.hsh)
                             {
-                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.hsd, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01 * 0.5;
+                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01 * 0.5;
                             }
                             else
                             {
-                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.hsd, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
+                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
                             }
                         }
-                        else if (this.hrf.hsg == eRVAnteilSelbstaendiger.halberRegelsatz)
+                        else if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.halberRegelsatz)
                         {
                             if (this.hrf.hsh)
                             {
-                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.hsd, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.5 * 0.01 * 0.5;
+                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.5 * 0.01 * 0.5;
                             }
                             else
                             {
-                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.hsd, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.5 * 0.01;
+                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.5 * 0.01;
                             }
                         }
                     }
@@ -2230,7 +2230,7 @@ namespace A
                 pauschbetraege[6] = 0;
             }
 
-            double pauschbetrag = pauschbetraege[this.hrf.hsp];
+            double pauschbetrag = pauschbetraege[this.hrf.Steuerklasse];
             double kinderfreibetrag = 0;
 
             // Changes only the year used for child allowances; the Pauschbeträge above already
@@ -2240,7 +2240,7 @@ namespace A
                 jahr = 2014;
             }
 
-            if (this.hrf.hsp < 4)
+            if (this.hrf.Steuerklasse < 4)
             {
                 if (jahr == 2022)
                 {
@@ -2251,9 +2251,9 @@ namespace A
                     kinderfreibetrag = Steuern.Kinderfreibetraege(jahr, anzahlKinder);
                 }
             }
-            else if (this.hrf.hsp == 4)
+            else if (this.hrf.Steuerklasse == 4)
             {
-                // hsp 4 gets half the child allowance; values above 4 get none.
+                // Steuerklasse 4 gets half the child allowance; values above 4 get none.
                 kinderfreibetrag = Steuern.Kinderfreibetraege(jahr, anzahlKinder) * 0.5;
             }
 
@@ -2273,14 +2273,14 @@ namespace A
             double kvSatzAN = 0;
             // Both bases are capped at the annual BBG for the whole year.
             double kvBrutto = Math.Min(Rechengroessen.BBG_zur_KV(jahr, 0), svBruttoJahr);
-            double rvBrutto = Math.Min(Rechengroessen.BBG_zur_SV(jahr, this.hrf.hsd, 0, 12), svBruttoJahr);
+            double rvBrutto = Math.Min(Rechengroessen.BBG_zur_SV(jahr, this.hrf.Bundesland, 0, 12), svBruttoJahr);
             double rvSatz = Rechengroessen.RV_Satz(jahr) * 0.01;
             double avSatz = Rechengroessen.ALV_Satz(jahr) * 0.01;
 
             bool kinderlos = KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp) && this.hrf.hsm.GKV_KinderlosAb23 && hrg.Alter.Jahre > 22;
-            double pvSatzAN = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, kinderlos, eBeitragsanteil.AN) * 0.01;
-            double pvSatzANOhneZuschlag = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AN) * 0.01;
-            double pvSatzAG = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AG) * 0.01;
+            double pvSatzAN = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, kinderlos, eBeitragsanteil.AN) * 0.01;
+            double pvSatzANOhneZuschlag = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, false, eBeitragsanteil.AN) * 0.01;
+            double pvSatzAG = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, false, eBeitragsanteil.AG) * 0.01;
 
             // Without a tax-free AG share the employee carries the full PV rate and the AG share
             // is 0.
@@ -2324,8 +2324,8 @@ namespace A
             // The transition zone covers annual SV pay strictly between 12 × the minijob and 12 ×
             // the Midijob limit, or below the minijob limit when the Gleitzone rule is chosen.
             bool imUebergangsbereich = (svBruttoJahr > Rechengroessen.MinijobGrenze(this.hrf.hsb) * 12 && svBruttoJahr < Rechengroessen.MidijobGrenze(this.hrf.hsb) * 12)
-                || (svBruttoJahr < Rechengroessen.MinijobGrenze(this.hrf.hsb) * 12 && this.hrf.hsi == eRegelungUnter400.Gleitzone);
-            bool uebergangMoeglich = BerufsgruppeConverter.isAN(this.hrf.hsf) || this.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf || BerufsgruppeConverter.isMinijobber(this.hrf.hsf);
+                || (svBruttoJahr < Rechengroessen.MinijobGrenze(this.hrf.hsb) * 12 && this.hrf.RegelungUnter400 == eRegelungUnter400.Gleitzone);
+            bool uebergangMoeglich = BerufsgruppeConverter.isAN(this.hrf.Berufsgruppe) || this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || BerufsgruppeConverter.isMinijobber(this.hrf.Berufsgruppe);
 
             // hsu, hsr, hss and hst each switch the transition rule on for AV, RV, KV and PV; the
             // other branches use the normal base.
@@ -2333,9 +2333,9 @@ namespace A
             {
                 // Gleitzone / Übergangsbereich
                 double monatsentgelt = svBruttoJahr / 12;
-                double beitragspflichtigeEinnahme = Rechengroessen.A(this.hrf.hsb, monatsentgelt, this.hrf.hsj);
+                double beitragspflichtigeEinnahme = Rechengroessen.A(this.hrf.hsb, monatsentgelt, this.hrf.UebergangsregelungGleitzone);
                 hrg.Arbeitsentgelt = monatsentgelt;
-                double beitragspflichtigeEinnahmeAN = Rechengroessen.B(this.hrf.hsb, monatsentgelt, this.hrf.hsj);
+                double beitragspflichtigeEinnahmeAN = Rechengroessen.B(this.hrf.hsb, monatsentgelt, this.hrf.UebergangsregelungGleitzone);
                 // From 2022-10-01 the AN share is half the rate on the reduced AN base. Before, it
                 // is the full rate on the transition base minus half the rate on actual pay.
                 bool neueRegelung = this.hrf.hsb >= new DateTime(2022, 10, 1);
@@ -2431,7 +2431,7 @@ namespace A
                     // One-off pay is allowed only into the BBG left to date. With 7,550 a month in
                     // month 6 and 7,000 current pay, 3,300 remains, so 5,000 one-off counts as
                     // 3,300 and the base is 84,000 + 3,300.
-                    double restBBG = Rechengroessen.BBG_zur_SV(this.hrf.hsb.Year, this.hrf.hsd, 0, 12) / 12 * this.hrf.hsb.Month;
+                    double restBBG = Rechengroessen.BBG_zur_SV(this.hrf.hsb.Year, this.hrf.Bundesland, 0, 12) / 12 * this.hrf.hsb.Month;
                     double laufendBisher = (svBruttoJahr - einmalbezug) / 12 * this.hrf.hsb.Month;
                     double einmalAnteil = einmalbezug;
                     if (laufendBisher > restBBG)
@@ -2450,9 +2450,9 @@ namespace A
                     rvBemessung = laufendBisher / this.hrf.hsb.Month * 12 + einmalAnteil;
                 }
 
-                if (this.hrf.hsf == eBerufsgruppe.Freiberufler_RVPflichtig || this.hrf.hsf == eBerufsgruppe.Selbstaendiger_RVPflichtig)
+                if (this.hrf.Berufsgruppe == eBerufsgruppe.Freiberufler_RVPflichtig || this.hrf.Berufsgruppe == eBerufsgruppe.Selbstaendiger_RVPflichtig)
                 {
-                    if (this.hrf.hsg == eRVAnteilSelbstaendiger.Einkommensabhaengig)
+                    if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.Einkommensabhaengig)
                     {
                         if (this.hrf.hsh)
                         {
@@ -2463,9 +2463,9 @@ namespace A
                             svBeitraegeAN[0] = rvBemessung * rvSatz;
                         }
                     }
-                    else if (this.hrf.hsg == eRVAnteilSelbstaendiger.vollerRegelsatz)
+                    else if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.vollerRegelsatz)
                     {
-                        double regelbeitrag = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.hsd, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
+                        double regelbeitrag = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
                         if (this.hrf.hsh)
                         {
                             svBeitraegeAN[0] = regelbeitrag * 0.5;
@@ -2475,9 +2475,9 @@ namespace A
                             svBeitraegeAN[0] = regelbeitrag;
                         }
                     }
-                    else if (this.hrf.hsg == eRVAnteilSelbstaendiger.halberRegelsatz)
+                    else if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.halberRegelsatz)
                     {
-                        double halberRegelbeitrag = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.hsd, 0) * 0.5 * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
+                        double halberRegelbeitrag = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.Bundesland, 0) * 0.5 * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
                         if (this.hrf.hsh)
                         {
                             svBeitraegeAN[0] = halberRegelbeitrag * 0.5;
@@ -2524,7 +2524,7 @@ namespace A
                 // Mindestbemessung für freiwillig versicherte Selbständige
                 if (this.hrf.hsm.Versicherungstyp == eKrankenversicherung.Freiwillig)
                 {
-                    if (BerufsgruppeConverter.isFreiberuflerSelbstaendiger(this.hrf.hsf))
+                    if (BerufsgruppeConverter.isFreiberuflerSelbstaendiger(this.hrf.Berufsgruppe))
                     {
                         // Voluntarily insured self-employed pay on at least the base from
                         // Rechengroessen.A for Grenze75.
@@ -2540,19 +2540,19 @@ namespace A
 
                 // Only one child or none is passed to the PV rate for the Vorsorge amount.
                 int mitKind = 0;
-                if (this.hrf.S >= 1)
+                if (this.hrf.Kinderfreibetrag >= 1)
                 {
                     mitKind = 1;
                 }
 
-                double pvSatzVorsorge = Rechengroessen.PV_Satz(this.hrf.hsb, this.hrf.hsd, kinderlos, eBeitragsanteil.AN, mitKind) * 0.01;
+                double pvSatzVorsorge = Rechengroessen.PV_Satz(this.hrf.hsb, this.hrf.Bundesland, kinderlos, eBeitragsanteil.AN, mitKind) * 0.01;
 
-                if (this.hrf.hsf == eBerufsgruppe.Freiberufler || this.hrf.hsf == eBerufsgruppe.Selbstaendiger)
+                if (this.hrf.Berufsgruppe == eBerufsgruppe.Freiberufler || this.hrf.Berufsgruppe == eBerufsgruppe.Selbstaendiger)
                 {
                     kvVorsorgeBeitrag = kvVorsorgeBemessung * Rechengroessen.A(jahr, false);
                     pvVorsorgeBeitrag = kvVorsorgeBemessung * (pvSatzVorsorge + pvSatzAG);
                 }
-                else if (BerufsgruppeConverter.isGGF(this.hrf.hsf))
+                else if (BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe))
                 {
                     if (this.hrf.hsm.GGF_KV_In_Gehaltsabrechnung)
                     {
@@ -2590,7 +2590,7 @@ namespace A
             }
 
             // Auszubildende unter der Geringverdienergrenze: AG trägt alles
-            if (this.hrf.hsf == eBerufsgruppe.Auszubildender
+            if (this.hrf.Berufsgruppe == eBerufsgruppe.Auszubildender
                 && hrg.ErgebnisseL.Steuer_Brutto * 12 + hrg.ErgebnisseS.Steuer_Brutto <= 3900)
             {
                 svBeitraegeAN[0] = 0;
@@ -2599,7 +2599,7 @@ namespace A
                 svBeitraegeAN[2] = 0;
                 svBeitraegeAG[0] = rvBemessung * rvSatz;
                 svBeitraegeAG[1] = kvBemessung * (kvBeitragssatz + Rechengroessen.KV_AN_Zusatzbeitrag(jahr, kvZusatzbeitrag, false, 0)) * 0.01;
-                svBeitraegeAG[2] = kvBemessung * this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.Gesamt) * 0.01;
+                svBeitraegeAG[2] = kvBemessung * this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, false, eBeitragsanteil.Gesamt) * 0.01;
                 svBeitraegeAG[3] = rvBemessung * avSatz;
             }
             else
@@ -2607,7 +2607,7 @@ namespace A
                 double monatsentgelt = svBruttoJahr / 12;
                 // In the transition zone the AG share is the total on the transition base minus
                 // the AN share.
-                double beitragspflichtigeEinnahmeJahr = 12 * Rechengroessen.A(this.hrf.hsb, monatsentgelt, this.hrf.hsj);
+                double beitragspflichtigeEinnahmeJahr = 12 * Rechengroessen.A(this.hrf.hsb, monatsentgelt, this.hrf.UebergangsregelungGleitzone);
 
                 if (rvUebergang)
                 {
@@ -2629,11 +2629,11 @@ namespace A
 
                 if (pvUebergang)
                 {
-                    svBeitraegeAG[2] = beitragspflichtigeEinnahmeJahr * this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.Gesamt) * 0.01 - svBeitraegeAN[2];
+                    svBeitraegeAG[2] = beitragspflichtigeEinnahmeJahr * this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, false, eBeitragsanteil.Gesamt) * 0.01 - svBeitraegeAN[2];
                 }
                 else
                 {
-                    svBeitraegeAG[2] = kvBemessung * this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AG) * 0.01;
+                    svBeitraegeAG[2] = kvBemessung * this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, false, eBeitragsanteil.AG) * 0.01;
                 }
 
                 if (avUebergang)
@@ -2675,7 +2675,7 @@ namespace A
             // Wage tax uses deductions without child allowances; soli and church tax use those
             // with them.
             double abzuegeOhneKinder = BerechneAbzugsbetraege(jahresBrutto, splittingFaktor, besondereTabelle, 0);
-            double abzuegeMitKindern = BerechneAbzugsbetraege(jahresBrutto, splittingFaktor, besondereTabelle, this.hrf.S);
+            double abzuegeMitKindern = BerechneAbzugsbetraege(jahresBrutto, splittingFaktor, besondereTabelle, this.hrf.Kinderfreibetrag);
 
             freibetrag = fpMath.Truncate(freibetrag * 100) * 0.01;
 
@@ -2690,12 +2690,12 @@ namespace A
             {
                 if (this.hrf.hsb.Month < 12)
                 {
-                    einkommensteuer = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.hsp, 0);
+                    einkommensteuer = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.Steuerklasse, 0);
                 }
                 else
                 {
-                    einkommensteuerVorjahr = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.hsp, 0);
-                    einkommensteuerAktuell = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2015, this.hrf.hsp, 0);
+                    einkommensteuerVorjahr = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.Steuerklasse, 0);
+                    einkommensteuerAktuell = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2015, this.hrf.Steuerklasse, 0);
                     // December 2015 catches up the year in one month. With 5,000 under 2014 and
                     // 4,900 under 2015, the annual figure becomes 4,900 − 11 × 100 = 3,800.
                     einkommensteuer = einkommensteuerAktuell - 11 * (einkommensteuerVorjahr - einkommensteuerAktuell);
@@ -2703,7 +2703,7 @@ namespace A
             }
             else
             {
-                einkommensteuer = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, jahr, this.hrf.hsp, 0);
+                einkommensteuer = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, jahr, this.hrf.Steuerklasse, 0);
             }
 
             // The tariff result per half is doubled back and cut to cents; steuern[0] stays
@@ -2711,9 +2711,9 @@ namespace A
             double lohnsteuer = fpMath.Truncate(einkommensteuer * 100 * splittingFaktor) * 0.01;
 
             // Faktorverfahren
-            if (this.hrf.hsp == 4 && this.hrf.R > 0 && this.hrf.R <= 1)
+            if (this.hrf.Steuerklasse == 4 && this.hrf.Faktor > 0 && this.hrf.Faktor <= 1)
             {
-                steuern[0] = lohnsteuer * this.hrf.R;
+                steuern[0] = lohnsteuer * this.hrf.Faktor;
             }
             else
             {
@@ -2727,52 +2727,52 @@ namespace A
             {
                 if (this.hrf.hsb.Month < 12)
                 {
-                    einkommensteuer = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.hsp, 0);
+                    einkommensteuer = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.Steuerklasse, 0);
                 }
                 else
                 {
                     double kinderfreibetragVorjahr = 0;
-                    if (this.hrf.hsp < 4)
+                    if (this.hrf.Steuerklasse < 4)
                     {
-                        kinderfreibetragVorjahr = Steuern.Kinderfreibetraege(2014, this.hrf.S);
+                        kinderfreibetragVorjahr = Steuern.Kinderfreibetraege(2014, this.hrf.Kinderfreibetrag);
                     }
-                    else if (this.hrf.hsp == 4)
+                    else if (this.hrf.Steuerklasse == 4)
                     {
-                        kinderfreibetragVorjahr = Steuern.Kinderfreibetraege(2014, this.hrf.S) * 0.5;
+                        kinderfreibetragVorjahr = Steuern.Kinderfreibetraege(2014, this.hrf.Kinderfreibetrag) * 0.5;
                     }
 
                     zuVersteuern = fpMath.Truncate((jahresBrutto - abzuegeOhneKinder - kinderfreibetragVorjahr - freibetrag) / splittingFaktor);
-                    einkommensteuerVorjahr = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.hsp, 0);
+                    einkommensteuerVorjahr = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.Steuerklasse, 0);
 
                     double kinderfreibetragAktuell = 0;
-                    if (this.hrf.hsp < 4)
+                    if (this.hrf.Steuerklasse < 4)
                     {
-                        kinderfreibetragAktuell = Steuern.Kinderfreibetraege(2015, this.hrf.S);
+                        kinderfreibetragAktuell = Steuern.Kinderfreibetraege(2015, this.hrf.Kinderfreibetrag);
                     }
-                    else if (this.hrf.hsp == 4)
+                    else if (this.hrf.Steuerklasse == 4)
                     {
-                        kinderfreibetragAktuell = Steuern.Kinderfreibetraege(2015, this.hrf.S) * 0.5;
+                        kinderfreibetragAktuell = Steuern.Kinderfreibetraege(2015, this.hrf.Kinderfreibetrag) * 0.5;
                     }
 
                     zuVersteuern = fpMath.Truncate((jahresBrutto - abzuegeOhneKinder - kinderfreibetragAktuell - freibetrag) / splittingFaktor);
-                    einkommensteuerAktuell = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2015, this.hrf.hsp, 0);
+                    einkommensteuerAktuell = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2015, this.hrf.Steuerklasse, 0);
 
                     einkommensteuer = Math.Max(einkommensteuerAktuell - 11 * (einkommensteuerVorjahr - einkommensteuerAktuell), 0);
                 }
             }
             else
             {
-                einkommensteuer = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, jahr, this.hrf.hsp, 0);
+                einkommensteuer = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, jahr, this.hrf.Steuerklasse, 0);
             }
 
             // Soli and church tax base, cut to whole euros.
             double bemessungsgrundlage = fpMath.Truncate(einkommensteuer) * splittingFaktor;
 
-            if (this.hrf.hsp == 4 && this.hrf.R > 0 && this.hrf.R <= 1)
+            if (this.hrf.Steuerklasse == 4 && this.hrf.Faktor > 0 && this.hrf.Faktor <= 1)
             {
-                bemessungsgrundlage *= this.hrf.R;
-                einkommensteuerVorjahr *= this.hrf.R;
-                einkommensteuerAktuell *= this.hrf.R;
+                bemessungsgrundlage *= this.hrf.Faktor;
+                einkommensteuerVorjahr *= this.hrf.Faktor;
+                einkommensteuerAktuell *= this.hrf.Faktor;
             }
 
             // Solidaritätszuschlag
@@ -2793,14 +2793,14 @@ namespace A
             // Kirchensteuer
             if (this.hrf.hsb.Year == 2015 && this.hrf.hsb.Month == 12)
             {
-                double kirchensteuerVorjahr = einkommensteuerVorjahr * Rechengroessen.A(this.hrf.hsx, this.hrf.hse) * 0.01;
-                double kirchensteuerAktuell = einkommensteuerAktuell * Rechengroessen.A(this.hrf.hsx, this.hrf.hse) * 0.01;
+                double kirchensteuerVorjahr = einkommensteuerVorjahr * Rechengroessen.A(this.hrf.Kirchensteuerpflichtig, this.hrf.BundeslandKirchensteuer) * 0.01;
+                double kirchensteuerAktuell = einkommensteuerAktuell * Rechengroessen.A(this.hrf.Kirchensteuerpflichtig, this.hrf.BundeslandKirchensteuer) * 0.01;
                 steuern[2] = Math.Max(kirchensteuerAktuell - 11 * (kirchensteuerVorjahr - kirchensteuerAktuell), 0) / 12;
                 return;
             }
 
             // /1200 turns the percent rate into a monthly amount. A base of 12,000 at 9 gives 90.
-            steuern[2] = bemessungsgrundlage * Rechengroessen.A(this.hrf.hsx, this.hrf.hse) / 1200;
+            steuern[2] = bemessungsgrundlage * Rechengroessen.A(this.hrf.Kirchensteuerpflichtig, this.hrf.BundeslandKirchensteuer) / 1200;
         }
 
         /// <summary>
@@ -2812,7 +2812,7 @@ namespace A
             {
                 hrg.HinweisText = "Minijobber";
 
-                if (this.hrf.htb || this.hrf.hsf == eBerufsgruppe.MinijobberRVpflichtig)
+                if (this.hrf.htb || this.hrf.Berufsgruppe == eBerufsgruppe.MinijobberRVpflichtig)
                 {
                     if (this.hrf.hta)
                     {
@@ -2881,35 +2881,35 @@ namespace A
             if (zvkPauschalversteuert > 0)
             {
                 double zvkFaktor = 1.055;
-                if (this.hrf.hsx)
+                if (this.hrf.Kirchensteuerpflichtig)
                 {
-                    zvkFaktor = 1 + (0.055 + Rechengroessen.B(true, this.hrf.hse) * 0.01);
+                    zvkFaktor = 1 + (0.055 + Rechengroessen.B(true, this.hrf.BundeslandKirchensteuer) * 0.01);
                 }
                 hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(zvkPauschalversteuert * 0.2 * zvkFaktor, 2);
             }
 
             // Pauschalsteuer plus SolZ und evtl. KiSt
             double pauschalFaktor = 1.055;
-            if (this.hrf.hsx)
+            if (this.hrf.Kirchensteuerpflichtig)
             {
-                pauschalFaktor = 1 + (0.055 + Rechengroessen.B(true, this.hrf.hse) * 0.01);
+                pauschalFaktor = 1 + (0.055 + Rechengroessen.B(true, this.hrf.BundeslandKirchensteuer) * 0.01);
             }
 
             // Each flat-taxed amount gets its rate times the soli and church factor, rounded per
             // amount. For example, 200 at 15 % without church tax gives 200 × 0.15 × 1.055 =
             // 31.65.
-            if (this.hrf.W > 0)
+            if (this.hrf.Pauschal15 > 0)
             {
-                hrg.ErgebnisseAG.PauschalsteuerAG15 = Math.Round(this.hrf.W * 0.15 * pauschalFaktor, 2);
+                hrg.ErgebnisseAG.PauschalsteuerAG15 = Math.Round(this.hrf.Pauschal15 * 0.15 * pauschalFaktor, 2);
                 hrg.ErgebnisseAG.Pauschalsteuer += hrg.ErgebnisseAG.PauschalsteuerAG15;
             }
-            if (this.hrf.X > 0)
+            if (this.hrf.Pauschal30 > 0)
             {
-                hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.X * 0.3 * pauschalFaktor, 2);
+                hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.Pauschal30 * 0.3 * pauschalFaktor, 2);
             }
-            if (this.hrf.Y > 0)
+            if (this.hrf.Pauschal25 > 0)
             {
-                hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.Y * 0.25 * pauschalFaktor, 2);
+                hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.Pauschal25 * 0.25 * pauschalFaktor, 2);
             }
             if (this.hrf.Z > 0)
             {
@@ -2948,7 +2948,7 @@ namespace A
             // freiwillig gesetzlich Versicherte
             if (this.hrf.hsm.Versicherungstyp == eKrankenversicherung.Freiwillig)
             {
-                if ((BerufsgruppeConverter.isAN(this.hrf.hsf) || this.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
+                if ((BerufsgruppeConverter.isAN(this.hrf.Berufsgruppe) || this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
                     && this.hrf.hsm.FGKVAuweisenIn != eFGKVAusweisBeitraege.keineAngabe && this.hrf.hsm.FGKVAuweisenIn != eFGKVAusweisBeitraege.NichtAusweisen)
                 {
                     if (this.hrf.hsm.FGKVAuweisenIn == eFGKVAusweisBeitraege.NettoBeAbzeuge)
@@ -2997,7 +2997,7 @@ namespace A
                         hrg.ErgebnisseAG.PV_Beitrag = 0;
                     }
                 }
-                else if (BerufsgruppeConverter.isGGF(this.hrf.hsf))
+                else if (BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe))
                 {
                     if (this.hrf.hsm.GGF_KV_In_Gehaltsabrechnung && this.hrf.hsm.FGKVAuweisenIn != eFGKVAusweisBeitraege.NichtAusweisen)
                     {
@@ -3029,7 +3029,7 @@ namespace A
             }
 
             // For this group the RV bases are 0, so Umlagen use the SV base.
-            if (this.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
+            if (this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
             {
                 double umlageBrutto = hrg.ErgebnisseL.SV_Brutto + hrg.ErgebnisseE.SV_Brutto;
                 hrg.ErgebnisseAG.UmlageU1 = Math.Round(umlageBrutto * this.hrf.hsm.UmlageSatz1 * 0.01, 2);
@@ -3044,28 +3044,28 @@ namespace A
                 hrg.ErgebnisseAG.UmlageU3 = Math.Round(umlageBrutto * umlageSatzU3 * 0.01, 2);
             }
 
-            if (this.hrf.T != 0)
+            if (this.hrf.BerufsgenossenschaftSatz != 0)
             {
-                // The rate hrf.T is in percent of current SV base.
-                hrg.ErgebnisseAG.Berufsgenossenschaftsbeitrag = hrg.ErgebnisseL.SV_Brutto * this.hrf.T * 0.01;
+                // The rate hrf.BerufsgenossenschaftSatz is in percent of current SV base.
+                hrg.ErgebnisseAG.Berufsgenossenschaftsbeitrag = hrg.ErgebnisseL.SV_Brutto * this.hrf.BerufsgenossenschaftSatz * 0.01;
             }
             else
             {
                 hrg.ErgebnisseAG.Berufsgenossenschaftsbeitrag = 0;
             }
 
-            if (this.hrf.U != 0)
+            if (this.hrf.SokaBauGewerblich != 0)
             {
-                hrg.ErgebnisseAG.SOKA_BAU_Gewerbliche_AN = hrg.ErgebnisseL.Steuer_Brutto * this.hrf.U * 0.01;
+                hrg.ErgebnisseAG.SOKA_BAU_Gewerbliche_AN = hrg.ErgebnisseL.Steuer_Brutto * this.hrf.SokaBauGewerblich * 0.01;
             }
             else
             {
                 hrg.ErgebnisseAG.SOKA_BAU_Gewerbliche_AN = 0;
             }
 
-            if (this.hrf.V != 0)
+            if (this.hrf.SokaBauBuero != 0)
             {
-                hrg.ErgebnisseAG.SOKA_BAU_Buero = this.hrf.V;
+                hrg.ErgebnisseAG.SOKA_BAU_Buero = this.hrf.SokaBauBuero;
             }
             else
             {
@@ -3092,7 +3092,7 @@ namespace A
             }
 
             hrg.ZeigeHinweisEBV = eVisibility.Collapsed;
-            hrg.Sachbezuege = this.hrf.M;
+            hrg.Sachbezuege = this.hrf.Sachbezuege;
 
             hrg.SVBelastung_AG_BRSG = hrg.ErgebnisseAG.RV_Beitrag + hrg.ErgebnisseAG.AV_Beitrag + hrg.ErgebnisseAG.PV_Beitrag + hrg.ErgebnisseAG.KV_Beitrag;
             hrg.SVBelastung_AG = hrg.ErgebnisseAG.RV_Beitrag + hrg.ErgebnisseAG.AV_Beitrag + hrg.ErgebnisseAG.PV_Beitrag + hrg.ErgebnisseAG.KV_Beitrag
@@ -3100,8 +3100,8 @@ namespace A
                 + hrg.ErgebnisseAG.SOKA_BAU_Gewerbliche_AN + hrg.ErgebnisseAG.SOKA_BAU_Buero + hrg.ErgebnisseAG.PKVZuschussAG + hrg.ErgebnisseAG.ZVKBeitragAG;
             hrg.SVBelastung_AG_inkl_PauschalSteuer = hrg.SVBelastung_AG + hrg.ErgebnisseAG.Pauschalsteuer;
 
-            hrg.VertraglicheEntgeltoptimierung = this.hrf.BB;
-            hrg.LohnkonzeptOnTop = this.hrf.CB;
+            hrg.VertraglicheEntgeltoptimierung = this.hrf.VertraglicheEntgeltoptimierung;
+            hrg.LohnkonzeptOnTop = this.hrf.LohnkonzeptOnTop;
 
             hrg.GesamtkostenAG = hrg.GesamtBruttoN - hrg.LohnkonzeptOnTop - hrg.VertraglicheEntgeltoptimierung + hrg.ErgebnisseAG.NettoZuschussAG + hrg.ErgebnisseAG.Pauschalsteuer + hrg.SVBelastung_AG;
 
@@ -3110,9 +3110,9 @@ namespace A
             {
                 double bruttogrenze = Rechengroessen.Paragraph100Bruttogrenze(this.hrf.hsb);
                 double maxBeitrag = Rechengroessen.Paragraph100Maxbeitrag(this.hrf.hsb);
-                double zusaetzlicherAGBeitrag = hrg.bAVBeitragAG - this.hrf.A;
+                double zusaetzlicherAGBeitrag = hrg.bAVBeitragAG - this.hrf.BisherigerBavAGBeitrag;
 
-                // The additional AG amount beyond hrf.A must be at least 20 a month. 30 % of its
+                // The additional AG amount beyond hrf.BisherigerBavAGBeitrag must be at least 20 a month. 30 % of its
                 // annual value is granted up to 30 % of the maximum. For example, 50 a month gives
                 // 600 × 0.3 = 180, or 15 a month.
                 if (hrg.GesamtBrutto <= bruttogrenze && zusaetzlicherAGBeitrag >= 20)
@@ -3131,7 +3131,7 @@ namespace A
                 hrg.ZuschussAGP100EStG = 0;
             }
 
-            hrg.ErgebnisseAG.GeltwerterVorteilAG = this.hrf.L;
+            hrg.ErgebnisseAG.GeltwerterVorteilAG = this.hrf.GeldwerterVorteil;
             // The benefit in kind was part of gross pay but costs the employer no cash, so it is
             // taken off.
             hrg.GesamtkostenAG -= hrg.ErgebnisseAG.GeltwerterVorteilAG;
@@ -3152,13 +3152,13 @@ namespace A
             // The same bounds as in BerechneSVBeitraege, but monthly and on
             // hrg.SVPflichtigesBruttogehalt.
             bool inGleitzone = (hrg.SVPflichtigesBruttogehalt > Rechengroessen.MinijobGrenze(this.hrf.hsb) && hrg.SVPflichtigesBruttogehalt < Rechengroessen.MidijobGrenze(this.hrf.hsb))
-                || (hrg.SVPflichtigesBruttogehalt < Rechengroessen.MinijobGrenze(this.hrf.hsb) && this.hrf.hsi == eRegelungUnter400.Gleitzone);
+                || (hrg.SVPflichtigesBruttogehalt < Rechengroessen.MinijobGrenze(this.hrf.hsb) && this.hrf.RegelungUnter400 == eRegelungUnter400.Gleitzone);
 
             if (inGleitzone && (this.hrf.hsu || this.hrf.hss || this.hrf.hst || this.hrf.hsr))
             {
                 double gleitzonenfaktor = Rechengroessen.Gleitzonenfaktor(this.hrf.hsb);
                 double arbeitsentgelt = hrg.SVPflichtigesBruttogehalt;
-                double gleitzonenentgelt = Rechengroessen.A(this.hrf.hsb, arbeitsentgelt, this.hrf.hsj);
+                double gleitzonenentgelt = Rechengroessen.A(this.hrf.hsb, arbeitsentgelt, this.hrf.UebergangsregelungGleitzone);
                 // The transition base from Rechengroessen.A is clamped at 0.
                 if (gleitzonenentgelt < 0)
                 {
@@ -3168,7 +3168,7 @@ namespace A
                 hrg.ZeigeHinweisGleitzone = eVisibility.Visible;
                 hrg.HinweisText = "Gleitzone berücksichtigt";
 
-                // The explanation text differs by year. Up to 2014 with hsj set, the 2013 limits
+                // The explanation text differs by year. Up to 2014 with UebergangsregelungGleitzone set, the 2013 limits
                 // are shown.
                 if (this.hrf.hsb.Year < 2013)
                 {
@@ -3176,7 +3176,7 @@ namespace A
                         + Rechengroessen.MinijobGrenze(this.hrf.hsb).ToString("0") + " + (2 - F) * (AEG - " + Rechengroessen.MinijobGrenze(this.hrf.hsb).ToString("0") + ") = " + gleitzonenentgelt.toEuroString(eStringFormatZero.value, false)
                         + Environment.NewLine + Environment.NewLine + "F (Gleitzonenfaktor) = " + gleitzonenfaktor.ToString() + "; AEG (Arbeitsentgelt) = " + arbeitsentgelt.toEuroString(eStringFormatZero.value, false);
                 }
-                else if (this.hrf.hsb.Year <= 2014 && this.hrf.hsj)
+                else if (this.hrf.hsb.Year <= 2014 && this.hrf.UebergangsregelungGleitzone)
                 {
                     DateTime stichtag2013 = new DateTime(2013, 1, 1);
                     hrg.Gleitzonen_Text = "Es wird die Gleitzonenregelung für Einkommen zwischen " + (Rechengroessen.MinijobGrenze(stichtag2013) + 0.01).ToString("0.00") + " EUR und " + Rechengroessen.MidijobGrenze(stichtag2013).ToString("0.00") + " EUR mtl. berücksichtigt.\r\nDas zu berücksichtigende Gleitzonenentgelt ergibt sich nach der Formel:\r\n\r\nF * "
@@ -3194,7 +3194,7 @@ namespace A
 
                     if (this.hrf.hsb >= new DateTime(2022, 10, 1))
                     {
-                        double beitragspflichtigeEinnahmeAN = Rechengroessen.B(this.hrf.hsb, arbeitsentgelt, this.hrf.hsj);
+                        double beitragspflichtigeEinnahmeAN = Rechengroessen.B(this.hrf.hsb, arbeitsentgelt, this.hrf.UebergangsregelungGleitzone);
                         string zusatzText = Environment.NewLine + "beitragspflichtigen Einnahme des vom Arbeitnehmer zu tragenden Anteils am Sozialversicherungsbeitrag" + Environment.NewLine + "(§ 20 Absatz 2a Satz 6 SGB IV)" + Environment.NewLine
                             + "(" + midijobGrenze + " / (" + midijobGrenze + " - " + minijobGrenze + ")) * (" + arbeitsentgelt.ToString() + " - " + minijobGrenze + ") = " + beitragspflichtigeEinnahmeAN.ToString("#,##0.00");
                         hrg.Gleitzonen_Text += zusatzText;

@@ -16,21 +16,21 @@ namespace A
         {
             hrv = new List<BruttoBezugIntern>();
             hrw = new List<NettoBezug>();
-            hrx = new List<Durchfuehrungsweg>();
-            hry = new List<LohnOptimierung>();
-            hrz = new ZVK();
+            Durchfuehrungswege = new List<Durchfuehrungsweg>();
+            Lohnoptimierungen = new List<LohnOptimierung>();
+            Zusatzversorgungskasse = new ZVK();
             hsm = new KVIntern();
             hsb = new DateTime(2011, 4, 1);
-            hsc = new DateTime(1971, 1, 1);
-            hsf = eBerufsgruppe.Angestellter;
-            hsd = eBundesland.NordrheinWestfalen;
-            hse = eBundesland.NordrheinWestfalen;
-            hsp = 1;
-            R = 1.0;
-            hsx = true;
-            hsy = true;
-            hsz = true;
-            hso = string.Empty;
+            Geburtsdatum = new DateTime(1971, 1, 1);
+            Berufsgruppe = eBerufsgruppe.Angestellter;
+            Bundesland = eBundesland.NordrheinWestfalen;
+            BundeslandKirchensteuer = eBundesland.NordrheinWestfalen;
+            Steuerklasse = 1;
+            Faktor = 1.0;
+            Kirchensteuerpflichtig = true;
+            Arbeitslosenversicherungspflichtig = true;
+            RentenKrankenversicherungspflichtig = true;
+            Bezeichnung = string.Empty;
         }
 
         /// <summary>Weitere Bruttobezüge</summary>
@@ -38,100 +38,100 @@ namespace A
         /// <summary>Netto-Bezüge und -Abzüge</summary>
         public List<NettoBezug> hrw;
         /// <summary>Durchführungswege der bAV</summary>
-        public List<Durchfuehrungsweg> hrx;
+        public List<Durchfuehrungsweg> Durchfuehrungswege;
         /// <summary>Lohnoptimierungen</summary>
-        public List<LohnOptimierung> hry;
+        public List<LohnOptimierung> Lohnoptimierungen;
         /// <summary>Zusatzversorgungskasse</summary>
-        public ZVK hrz;
+        public ZVK Zusatzversorgungskasse;
         /// <summary>Krankenversicherung</summary>
         public KVIntern hsm;
 
         /// <summary>Abrechnungsdatum (Prognosedatum)</summary>
         public DateTime hsb;
         /// <summary>Geburtsdatum</summary>
-        public DateTime hsc;
+        public DateTime Geburtsdatum;
         /// <summary>Bundesland des Beschäftigungsorts (PV-Satz, Arbeitskammer)</summary>
-        public eBundesland hsd;
+        public eBundesland Bundesland;
         /// <summary>Bundesland für die Kirchensteuer</summary>
-        public eBundesland hse;
-        public eBerufsgruppe hsf;
-        public eRVAnteilSelbstaendiger hsg;
-        public eRegelungUnter400 hsi;
+        public eBundesland BundeslandKirchensteuer;
+        public eBerufsgruppe Berufsgruppe;
+        public eRVAnteilSelbstaendiger RVAnteilSelbstaendiger;
+        public eRegelungUnter400 RegelungUnter400;
         /// <summary>Steuerklasse</summary>
-        public int hsp;
+        public int Steuerklasse;
         /// <summary>Anzahl der Kinder</summary>
-        public int htf;
+        public int AnzahlKinder;
         /// <summary>Bezeichnung; nie null, da GehaltsrechnungIntern sie trimmt</summary>
-        public string hso;
+        public string Bezeichnung;
 
         /// <summary>Bruttogehalt</summary>
-        public double C;
+        public double Bruttogehalt;
         /// <summary>Faktor im Faktorverfahren (Steuerklasse IV)</summary>
-        public double R;
+        public double Faktor;
         /// <summary>Kinderfreibetrag (Zähler)</summary>
-        public double S;
+        public double Kinderfreibetrag;
         /// <summary>Einmalzahlung (Sonderzahlung)</summary>
-        public double P;
+        public double Einmalzahlung;
         /// <summary>Im Jahr bereits abgerechnete Einmalbezüge</summary>
-        public double Q;
+        public double BereitsAbgerechneteEinmalbezuege;
         /// <summary>Geldwerter Vorteil</summary>
-        public double L;
+        public double GeldwerterVorteil;
         /// <summary>Sachbezüge</summary>
-        public double M;
+        public double Sachbezuege;
         /// <summary>Beitrag Zeitwertkonto Arbeitnehmer</summary>
-        public double N;
+        public double ZeitwertkontoAN;
         /// <summary>Beitrag Zeitwertkonto Arbeitgeber</summary>
-        public double O;
+        public double ZeitwertkontoAG;
         /// <summary>VWL-Anteil des Arbeitgebers</summary>
-        public double K;
+        public double VWLArbeitgeber;
         /// <summary>VWL-Anteil des Arbeitnehmers</summary>
-        public double hsn;
+        public double VWLArbeitnehmer;
         /// <summary>Korrektur steuerpflichtiges Bruttogehalt</summary>
-        public double D;
+        public double KorrekturStBrutto;
         /// <summary>Korrektur sozialversicherungspflichtiges Bruttogehalt</summary>
-        public double E;
+        public double KorrekturSVBrutto;
         /// <summary>Weitere Beiträge zur privaten Kranken- und Pflegeversicherung</summary>
-        public double F;
+        public double WeiterePKVBeitraege;
         public double G;
         /// <summary>Freibetrag</summary>
-        public double H;
+        public double Freibetrag;
         /// <summary>RV-Satz in Prozent; 0 bedeutet den gesetzlichen Satz</summary>
-        public double I;
+        public double RVSatz;
         /// <summary>ZVK-pflichtiges Entgelt; 0 bedeutet die Summe der Bezüge mit GB J</summary>
-        public double B;
+        public double ZVKEntgelt;
         /// <summary>Bisheriger bAV-Beitrag des Arbeitgebers</summary>
-        public double A;
+        public double BisherigerBavAGBeitrag;
         /// <summary>Satz in Prozent der laufenden SV-Basis</summary>
-        public double T;
+        public double BerufsgenossenschaftSatz;
         /// <summary>SOKA-BAU gewerbliche Arbeitnehmer in Prozent</summary>
-        public double U;
+        public double SokaBauGewerblich;
         /// <summary>SOKA-BAU Büro</summary>
-        public double V;
+        public double SokaBauBuero;
         /// <summary>Pauschal mit 15 % versteuerte Beträge</summary>
-        public double W;
+        public double Pauschal15;
         /// <summary>Pauschal mit 30 % versteuerte Beträge</summary>
-        public double X;
+        public double Pauschal30;
         /// <summary>Pauschal mit 25 % versteuerte Beträge</summary>
-        public double Y;
+        public double Pauschal25;
         public double Z;
         public double AB;
         /// <summary>Vertragliche Entgeltoptimierung</summary>
-        public double BB;
+        public double VertraglicheEntgeltoptimierung;
         /// <summary>Lohnkonzept on top</summary>
-        public double CB;
+        public double LohnkonzeptOnTop;
         /// <summary>Festbeitrag Versorgungswerk Arbeitnehmer</summary>
-        public double DB;
+        public double FestbeitragVersorgungswerkAN;
         /// <summary>Festzuschuss Versorgungswerk Arbeitgeber</summary>
-        public double EB;
+        public double FestzuschussVersorgungswerkAG;
 
         /// <summary>Kirchensteuerpflichtig</summary>
-        public bool hsx;
+        public bool Kirchensteuerpflichtig;
         /// <summary>Arbeitslosenversicherungspflichtig</summary>
-        public bool hsy;
+        public bool Arbeitslosenversicherungspflichtig;
         /// <summary>Renten- und Krankenversicherungspflichtig</summary>
-        public bool hsz;
+        public bool RentenKrankenversicherungspflichtig;
         /// <summary>Übergangsregelung Gleitzone</summary>
-        public bool hsj;
+        public bool UebergangsregelungGleitzone;
         public bool hsa;
         public bool hsh;
         public bool hsk;
@@ -142,11 +142,11 @@ namespace A
         public bool hsu;
         public bool hsv;
         /// <summary>Werkstudentenregelung</summary>
-        public bool hsw;
+        public bool Werkstudent;
         public bool hta;
         public bool htb;
-        /// <summary>Feste Beträge DB und EB für das Versorgungswerk verwenden</summary>
-        public bool hte;
+        /// <summary>Feste Beträge FestbeitragVersorgungswerkAN und FestzuschussVersorgungswerkAG für das Versorgungswerk verwenden</summary>
+        public bool VersorgungswerkFesteBetraege;
 
         /// <summary>
         /// Kopie mit eigenen Listen und eigener ZVK- und KV-Angabe; die Listeneinträge werden
@@ -157,9 +157,9 @@ namespace A
             GehaltsrechnungEingabenIntern kopie = (GehaltsrechnungEingabenIntern)MemberwiseClone();
             kopie.hrv = hrv.ConvertAll(x => x.DeepCopy());
             kopie.hrw = hrw.ConvertAll(x => x.DeepCopy());
-            kopie.hrx = hrx.ConvertAll(x => x.DeepCopy());
-            kopie.hry = hry.ConvertAll(x => x.DeepCopy());
-            kopie.hrz = hrz.DeepCopy();
+            kopie.Durchfuehrungswege = Durchfuehrungswege.ConvertAll(x => x.DeepCopy());
+            kopie.Lohnoptimierungen = Lohnoptimierungen.ConvertAll(x => x.DeepCopy());
+            kopie.Zusatzversorgungskasse = Zusatzversorgungskasse.DeepCopy();
             kopie.hsm = hsm.DeepCopy();
             return kopie;
         }

@@ -46,9 +46,9 @@ namespace Finanzplaner.Rechner
 			A.GehaltsrechnungIntern lohnsteuerRechner = new A.GehaltsrechnungIntern();
 			lohnsteuerRechner.hrf.hsb = Eingaben.PrognoseDatum;
 			// Daily pay scaled back to a month, about 3083.25 in the example.
-			lohnsteuerRechner.hrf.C = (Ergebnisse.Bemessungsentgelt * 365d / 12d);
-			lohnsteuerRechner.hrf.hsp = Eingaben.Steuerklasse;
-			lohnsteuerRechner.hrf.R = Eingaben.SteuerklasseFaktor;
+			lohnsteuerRechner.hrf.Bruttogehalt = (Ergebnisse.Bemessungsentgelt * 365d / 12d);
+			lohnsteuerRechner.hrf.Steuerklasse = Eingaben.Steuerklasse;
+			lohnsteuerRechner.hrf.Faktor = Eingaben.SteuerklasseFaktor;
 			lohnsteuerRechner.Berechnen();
 			
 			// The factor 12/365 turns these results into daily amounts.

@@ -306,48 +306,48 @@ namespace Finanzplaner.Rechner
                 }
             }
             // One calculator instance serves every wage-tax run below. The input helper sets the
-            // person data but neither hsp nor R, so both keep whatever the previous step left
+            // person data but neither Steuerklasse nor Faktor, so both keep whatever the previous step left
             // there. The order of the assignments is therefore part of the result.
             A.GehaltsrechnungIntern kjb_1 = new A.GehaltsrechnungIntern();
             EingabenKalenderjahrbezogeneErstellungUebergeben(kjb_1, aktuellerFall.Kunde);
-            // hsp holds the tax class. This first run uses the class the customer actually has and
+            // Steuerklasse holds the tax class. This first run uses the class the customer actually has and
             // gives the current net pay.
-            kjb_1.hrf.hsp = aktuellerFall.Kunde.Gehaltsangaben.Steuerklasse;
+            kjb_1.hrf.Steuerklasse = aktuellerFall.Kunde.Gehaltsangaben.Steuerklasse;
             kjb_1.Berechnen();
             Ergebnis.Kunde.Netto_aktuell = kjb_1.hrg.Auszahlungsbetrag;
-            kjb_1.hrf.hsp = 3;
+            kjb_1.hrf.Steuerklasse = 3;
             kjb_1.Berechnen();
             // Each run yields monthly wage tax, and times 12 gives the year, e.g. 250 a month
             // makes 3,000. Only the class IV amounts are rounded to whole euros; the class III and
             // V amounts keep their cents.
             Ergebnis.Kunde.Steuern_Stkl3 = kjb_1.hrg.Lohnsteuer * 12;
             Ergebnis.Kunde.Netto_Stkl3 = kjb_1.hrg.Auszahlungsbetrag;
-            kjb_1.hrf.hsp = 4;
-            // R = 1 means class IV without factor. The value stays 1 for the class V run and for
+            kjb_1.hrf.Steuerklasse = 4;
+            // Faktor = 1 means class IV without factor. The value stays 1 for the class V run and for
             // all partner runs until the factor is set further down.
-            kjb_1.hrf.R = 1;
+            kjb_1.hrf.Faktor = 1;
             kjb_1.Berechnen();
             Ergebnis.Kunde.Steuern_Stkl4_ohne_Faktor = Math.Round(kjb_1.hrg.Lohnsteuer * 12, 0);
             Ergebnis.Kunde.Netto_Stkl4_ohne_Faktor = kjb_1.hrg.Auszahlungsbetrag;
-            kjb_1.hrf.hsp = 5;
+            kjb_1.hrf.Steuerklasse = 5;
             kjb_1.Berechnen();
             Ergebnis.Kunde.Steuern_Stkl5 = kjb_1.hrg.Lohnsteuer * 12;
             Ergebnis.Kunde.Netto_Stkl5 = kjb_1.hrg.Auszahlungsbetrag;
-            // The partner goes through the same sequence. hsp is overwritten on each run, while R
+            // The partner goes through the same sequence. Steuerklasse is overwritten on each run, while Faktor
             // is still 1 from the customer's class IV run.
             EingabenKalenderjahrbezogeneErstellungUebergeben(kjb_1, aktuellerFall.Partner);
-            kjb_1.hrf.hsp = aktuellerFall.Partner.Gehaltsangaben.Steuerklasse;
+            kjb_1.hrf.Steuerklasse = aktuellerFall.Partner.Gehaltsangaben.Steuerklasse;
             kjb_1.Berechnen();
             Ergebnis.Partner.Netto_aktuell = kjb_1.hrg.Auszahlungsbetrag;
-            kjb_1.hrf.hsp = 3;
+            kjb_1.hrf.Steuerklasse = 3;
             kjb_1.Berechnen();
             Ergebnis.Partner.Steuern_Stkl3 = kjb_1.hrg.Lohnsteuer * 12;
             Ergebnis.Partner.Netto_Stkl3 = kjb_1.hrg.Auszahlungsbetrag;
-            kjb_1.hrf.hsp = 4;
+            kjb_1.hrf.Steuerklasse = 4;
             kjb_1.Berechnen();
             Ergebnis.Partner.Steuern_Stkl4_ohne_Faktor = Math.Round(kjb_1.hrg.Lohnsteuer * 12, 0);
             Ergebnis.Partner.Netto_Stkl4_ohne_Faktor = kjb_1.hrg.Auszahlungsbetrag;
-            kjb_1.hrf.hsp = 5;
+            kjb_1.hrf.Steuerklasse = 5;
             kjb_1.Berechnen();
             Ergebnis.Partner.Steuern_Stkl5 = kjb_1.hrg.Lohnsteuer * 12;
             Ergebnis.Partner.Netto_Stkl5 = kjb_1.hrg.Auszahlungsbetrag;
@@ -407,16 +407,16 @@ namespace Finanzplaner.Rechner
                 Ergebnis.FazitFaktor = "Durch das Faktorverfahren ergibt sich in Ihrem Fall kein Vorteil. Der Faktor kann maximal 1,000 betragen.";
             }
             // The customer data must be loaded again because the partner's data is still in the
-            // calculator. hsp must be set to 4 again because the last partner run left class V.
+            // calculator. Steuerklasse must be set to 4 again because the last partner run left class V.
             EingabenKalenderjahrbezogeneErstellungUebergeben(kjb_1, aktuellerFall.Kunde);
-            kjb_1.hrf.hsp = 4;
-            // From here on R carries the factor. The partner run after this relies on hsp and R
+            kjb_1.hrf.Steuerklasse = 4;
+            // From here on Faktor carries the factor. The partner run after this relies on Steuerklasse and Faktor
             // staying unchanged.
-            kjb_1.hrf.R = Ergebnis.Faktor;
+            kjb_1.hrf.Faktor = Ergebnis.Faktor;
             kjb_1.Berechnen();
             Ergebnis.Kunde.Steuern_Stkl4_mit_Faktor = Math.Round(kjb_1.hrg.Lohnsteuer * 12, 0);
             Ergebnis.Kunde.Netto_Stkl4_mit_Faktor = kjb_1.hrg.Auszahlungsbetrag;
-            // There is no hsp or R assignment here, so the partner is calculated with class IV and
+            // There is no Steuerklasse or Faktor assignment here, so the partner is calculated with class IV and
             // the factor set for the customer.
             EingabenKalenderjahrbezogeneErstellungUebergeben(kjb_1, aktuellerFall.Partner);
             kjb_1.Berechnen();
@@ -506,18 +506,18 @@ namespace Finanzplaner.Rechner
         /// <param name="Erwachsener">Erwachsener</param>
         private void EingabenKalenderjahrbezogeneErstellungUebergeben(A.GehaltsrechnungIntern kjb, Erwachsener Erwachsener)
         {
-            // This copies one adult's data into the calculator. Tax class hsp and factor R are
+            // This copies one adult's data into the calculator. Tax class Steuerklasse and factor Faktor are
             // left untouched, so callers set them after this call.
             kjb.hrf.hsb = aktuellerFall.Prognosedatum;
-            kjb.hrf.hsc = Erwachsener.Geburtsdatum;
-            kjb.hrf.hsd = Erwachsener.Bundesland;
-            kjb.hrf.hsf = Erwachsener.Berufsgruppe;
-            kjb.hrf.hsx = Erwachsener.Kirchensteuerpflichtig;
-            kjb.hrf.C = Erwachsener.Gehaltsangaben.Bruttogehalt;
-            kjb.hrf.hsn = Erwachsener.Gehaltsangaben.VWL_AN;
-            kjb.hrf.K = Erwachsener.Gehaltsangaben.VWL_AG;
-            kjb.hrf.L = Erwachsener.Gehaltsangaben.GeltwerterVorteil;
-            kjb.hrf.H = Erwachsener.Gehaltsangaben.FreiHinzurechnungBetrag;
+            kjb.hrf.Geburtsdatum = Erwachsener.Geburtsdatum;
+            kjb.hrf.Bundesland = Erwachsener.Bundesland;
+            kjb.hrf.Berufsgruppe = Erwachsener.Berufsgruppe;
+            kjb.hrf.Kirchensteuerpflichtig = Erwachsener.Kirchensteuerpflichtig;
+            kjb.hrf.Bruttogehalt = Erwachsener.Gehaltsangaben.Bruttogehalt;
+            kjb.hrf.VWLArbeitnehmer = Erwachsener.Gehaltsangaben.VWL_AN;
+            kjb.hrf.VWLArbeitgeber = Erwachsener.Gehaltsangaben.VWL_AG;
+            kjb.hrf.GeldwerterVorteil = Erwachsener.Gehaltsangaben.GeltwerterVorteil;
+            kjb.hrf.Freibetrag = Erwachsener.Gehaltsangaben.FreiHinzurechnungBetrag;
             kjb.hrf.hsm = Erwachsener.Krankenversicherung.ToKVIntern();
         }
         #endregion

@@ -42,11 +42,11 @@ namespace Finanzplaner.Rechner {
 
 		/// <summary>
 		/// Korrekturen, um die das steuer- und das sozialversicherungspflichtige Bruttogehalt von
-		/// den aus den Bezügen errechneten Werten abweichen (hrf.D, hrf.E).
+		/// den aus den Bezügen errechneten Werten abweichen (hrf.KorrekturStBrutto, hrf.KorrekturSVBrutto).
 		/// </summary>
 		private void SetzeAbweichendeBruttogehaelter(double korrekturSteuerBrutto, double korrekturSVBrutto) {
-			this.rechner.hrf.D = korrekturSteuerBrutto;
-			this.rechner.hrf.E = korrekturSVBrutto;
+			this.rechner.hrf.KorrekturStBrutto = korrekturSteuerBrutto;
+			this.rechner.hrf.KorrekturSVBrutto = korrekturSVBrutto;
 		}
 
 		/// <summary>

@@ -10,7 +10,7 @@ namespace Finanzplaner.Rechner {
 		/// (rechner.hrf), wie LohnsteuerEingabe.AusFallUebernehmen es für die Lohnsteuer tut. Die
 		/// Listen der Bezüge und Durchführungswege werden neu gefüllt, so dass nichts von einem
 		/// früheren Lauf (Optimierungen, neue bAV, Gehaltserhöhung) stehen bleibt. Die Korrekturen
-		/// der Bruttogehälter (hrf.D, hrf.E) und das Abrechnungsdatum hsb bleiben, wie Berechnen()
+		/// der Bruttogehälter (hrf.KorrekturStBrutto, hrf.KorrekturSVBrutto) und das Abrechnungsdatum hsb bleiben, wie Berechnen()
 		/// sie gesetzt hat.
 		/// </summary>
 		private void CalcHRBerechnung() {
@@ -18,67 +18,67 @@ namespace Finanzplaner.Rechner {
 			Erwachsener p = this.person;
 			Gehaltsangaben g = p.Gehaltsangaben;
 			// An unset birth date falls back to today, as in LohnsteuerEingabe.
-			hrf.hsc = p.Geburtsdatum < new DateTime(1900, 1, 1) ? DateTime.Today : p.Geburtsdatum;
-			hrf.hsf = p.Berufsgruppe;
-			hrf.hsd = p.Bundesland;
-			hrf.hse = p.BundeslandFuerKirchensteuer;
-			hrf.hsx = p.Kirchensteuerpflichtig;
-			hrf.hsg = g.RVAnteilSelbstaendiger;
+			hrf.Geburtsdatum = p.Geburtsdatum < new DateTime(1900, 1, 1) ? DateTime.Today : p.Geburtsdatum;
+			hrf.Berufsgruppe = p.Berufsgruppe;
+			hrf.Bundesland = p.Bundesland;
+			hrf.BundeslandKirchensteuer = p.BundeslandFuerKirchensteuer;
+			hrf.Kirchensteuerpflichtig = p.Kirchensteuerpflichtig;
+			hrf.RVAnteilSelbstaendiger = g.RVAnteilSelbstaendiger;
 			hrf.hsh = g.RVZuschussSelbstaendiger;
-			hrf.hsi = eRegelungUnter400.Minijobregelung;
+			hrf.RegelungUnter400 = eRegelungUnter400.Minijobregelung;
 			// A second job is always taxed with class 6.
-			hrf.hsp = g.ZweitJob ? 6 : g.Steuerklasse;
-			hrf.R = g.Steuerklasse_IV_Faktor == 0 ? 1.0 : g.Steuerklasse_IV_Faktor;
-			hrf.S = g.Ergebnisse.Kinderfreibetrag;
+			hrf.Steuerklasse = g.ZweitJob ? 6 : g.Steuerklasse;
+			hrf.Faktor = g.Steuerklasse_IV_Faktor == 0 ? 1.0 : g.Steuerklasse_IV_Faktor;
+			hrf.Kinderfreibetrag = g.Ergebnisse.Kinderfreibetrag;
 			// The care discount counts the person's own children under 25 (§ 55 Abs. 3 SGB XI).
-			hrf.htf = this.fall.Kinder.Liste.Count(k => (p.Zuordnung == eZuordnung.Partner ? k.KindschaftsverhaeltnisPartner : k.KindschaftsverhaeltnisKunde) != eKindschaftsverhaeltnis.keins && k.Geburtsdatum.AddYears(25) > this.fall.Prognosedatum);
+			hrf.AnzahlKinder = this.fall.Kinder.Liste.Count(k => (p.Zuordnung == eZuordnung.Partner ? k.KindschaftsverhaeltnisPartner : k.KindschaftsverhaeltnisKunde) != eKindschaftsverhaeltnis.keins && k.Geburtsdatum.AddYears(25) > this.fall.Prognosedatum);
 			// Self-employed income is entered per year; the payroll works with months.
-			hrf.C = BerufsgruppeConverter.isFreiberuflerSelbstaendiger(p.Berufsgruppe) ? g.Einkuenfte / 12.0 : g.Bruttogehalt;
-			hrf.hsz = p.Berufsgruppe != eBerufsgruppe.Vorstand || g.RentenversicherungsPflichtig;
-			hrf.hsy = p.Berufsgruppe != eBerufsgruppe.Vorstand || g.ArbeitslosenversicherungsPflichtig;
-			hrf.hsw = g.WerksstudentenregelungAnwenden;
+			hrf.Bruttogehalt = BerufsgruppeConverter.isFreiberuflerSelbstaendiger(p.Berufsgruppe) ? g.Einkuenfte / 12.0 : g.Bruttogehalt;
+			hrf.RentenKrankenversicherungspflichtig = p.Berufsgruppe != eBerufsgruppe.Vorstand || g.RentenversicherungsPflichtig;
+			hrf.Arbeitslosenversicherungspflichtig = p.Berufsgruppe != eBerufsgruppe.Vorstand || g.ArbeitslosenversicherungsPflichtig;
+			hrf.Werkstudent = g.WerksstudentenregelungAnwenden;
 			// The insolvency levy U3 (GehaltsrechnungIntern charges it only with hsk) is not owed by a private
 			// household (§ 358 SGB III); the public employers that section also exempts are not
 			// told apart in the inputs.
 			hrf.hsk = !g.Minijob_Beschaeftigung_Privathaushalt;
-			hrf.hsj = g.UebergangsregelungGleitzone;
+			hrf.UebergangsregelungGleitzone = g.UebergangsregelungGleitzone;
 			hrf.hsu = g.GleitzonenregelungAV;
 			hrf.hsr = g.GleitzonenregelungRV;
 			hrf.hss = g.GleitzonenregelungKV;
 			hrf.hst = g.GleitzonenregelungPV;
-			hrf.K = g.VWL_AG;
-			hrf.hsn = g.VWL_AN;
-			hrf.L = g.GeltwerterVorteil;
-			hrf.H = g.FreiHinzurechnungBetrag;
-			hrf.M = 0;
-			hrf.N = 0;
-			hrf.O = 0;
-			hrf.BB = 0;
-			hrf.CB = 0;
+			hrf.VWLArbeitgeber = g.VWL_AG;
+			hrf.VWLArbeitnehmer = g.VWL_AN;
+			hrf.GeldwerterVorteil = g.GeltwerterVorteil;
+			hrf.Freibetrag = g.FreiHinzurechnungBetrag;
+			hrf.Sachbezuege = 0;
+			hrf.ZeitwertkontoAN = 0;
+			hrf.ZeitwertkontoAG = 0;
+			hrf.VertraglicheEntgeltoptimierung = 0;
+			hrf.LohnkonzeptOnTop = 0;
 			hrf.hsm = p.Krankenversicherung.ToKVIntern();
-			hrf.hrz.Zusatzversorgung = g.Zusatzversorgung;
-			hrf.hrz.UmlageAG = g.ZVKArbeitgeberumlage;
-			hrf.hrz.UmlageAN = g.ZVKArbeitnehmerumlage;
-			hrf.hrz.BeitragKapitaldeckungAG = g.ZVKAGBeitragKapitaldeckung;
-			hrf.hrz.BeitragKapitaldeckungAN = g.ZVKANBeitragKapitaldeckung;
-			hrf.hrz.MaxPauschalversteuert = g.ZVKMaxPauschalversteuert;
-			hrf.hrz.ZVKModell = g.ZVKModell;
-			hrf.B = g.ZVKPflichtigesBrutto;
+			hrf.Zusatzversorgungskasse.Zusatzversorgung = g.Zusatzversorgung;
+			hrf.Zusatzversorgungskasse.UmlageAG = g.ZVKArbeitgeberumlage;
+			hrf.Zusatzversorgungskasse.UmlageAN = g.ZVKArbeitnehmerumlage;
+			hrf.Zusatzversorgungskasse.BeitragKapitaldeckungAG = g.ZVKAGBeitragKapitaldeckung;
+			hrf.Zusatzversorgungskasse.BeitragKapitaldeckungAN = g.ZVKANBeitragKapitaldeckung;
+			hrf.Zusatzversorgungskasse.MaxPauschalversteuert = g.ZVKMaxPauschalversteuert;
+			hrf.Zusatzversorgungskasse.ZVKModell = g.ZVKModell;
+			hrf.ZVKEntgelt = g.ZVKPflichtigesBrutto;
 
-			// One-off payments: those due in the month of the slip are paid now (P), those due
-			// earlier in the year are already settled (Q), as are the one-off payments entered as
+			// One-off payments: those due in the month of the slip are paid now (Einmalzahlung), those due
+			// earlier in the year are already settled (BereitsAbgerechneteEinmalbezuege), as are the one-off payments entered as
 			// settled in earlier payrolls (Einmalbezuege).
-			hrf.P = 0;
-			hrf.Q = g.Einmalbezuege;
+			hrf.Einmalzahlung = 0;
+			hrf.BereitsAbgerechneteEinmalbezuege = g.Einmalbezuege;
 			foreach (Sonderzahlung sz in new[] { g.Sonderzahlung1, g.Sonderzahlung2, g.Sonderzahlung3 }) {
 				if (sz == null || sz.IsEmpty() || sz.SonderzahlungMonat == eMonat.Keine) {
 					continue;
 				}
 				int monat = MonatConverter.ToInt(sz.SonderzahlungMonat);
 				if (monat == this.fall.Prognosedatum.Month) {
-					hrf.P += sz.Betrag;
+					hrf.Einmalzahlung += sz.Betrag;
 				} else if (monat < this.fall.Prognosedatum.Month) {
-					hrf.Q += sz.Betrag;
+					hrf.BereitsAbgerechneteEinmalbezuege += sz.Betrag;
 				}
 			}
 
@@ -94,9 +94,9 @@ namespace Finanzplaner.Rechner {
 					hrf.hrw.Add(bezug.DeepCopy());
 				}
 			}
-			hrf.hry.Clear();
+			hrf.Lohnoptimierungen.Clear();
 			// The person's running monthly company pensions that are paid at the date of the slip.
-			hrf.hrx.Clear();
+			hrf.Durchfuehrungswege.Clear();
 			foreach (Vorsorge v in this.fall.Vorsorgen.Liste) {
 				if (!v.Aktiv || v.Zuordnung != this.Zuordnung || v.ZahlungsstromEinzahlungsphase.Betrag == 0 || v.ZahlungsstromEinzahlungsphase.Zahlungsweise != eZahlungsweise.Monat) {
 					continue;
@@ -106,7 +106,7 @@ namespace Finanzplaner.Rechner {
 				}
 				eDurchfuehrungsweg_bAV weg = DurchführungswegConverter.ConvertFromVorsorgeart(v.Vorsorgeart);
 				if (weg != eDurchfuehrungsweg_bAV.keiner) {
-					hrf.hrx.Add(new Durchfuehrungsweg(weg, eZahlungsweise.Monat, v.ZahlungsstromEinzahlungsphase.Betrag, v.ZahlungsstromEinzahlungsphase.BetragAG));
+					hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(weg, eZahlungsweise.Monat, v.ZahlungsstromEinzahlungsphase.Betrag, v.ZahlungsstromEinzahlungsphase.BetragAG));
 				}
 			}
 		}

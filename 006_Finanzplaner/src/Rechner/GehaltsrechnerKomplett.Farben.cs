@@ -125,11 +125,11 @@ namespace Finanzplaner.Rechner {
 		private void CalcHRBerechnungLaeuft() {
 			CalcHRBerechnung();
 			// The optimisation amounts are cleared as for the current slip in Berechnen().
-			this.rechner.hrf.W = 0;
-			this.rechner.hrf.Y = 0;
+			this.rechner.hrf.Pauschal15 = 0;
+			this.rechner.hrf.Pauschal25 = 0;
 			this.rechner.hrf.Z = 0;
 			this.rechner.hrf.AB = 0;
-			this.rechner.hrf.X = 0;
+			this.rechner.hrf.Pauschal30 = 0;
 			this.rechner.Berechnen();
 		}
 	}

@@ -5,7 +5,7 @@ namespace Finanzplaner.Rechner {
 	public sealed partial class GehaltsrechnerKomplett {
 		/// <summary>
 		/// Rechnet eine Variante der Staffel (neuebAV1A, 1B, 1C) auf dem Stand vor der neuen bAV:
-		/// prozentualer AG-Zuschuss, der Weg in hrf.hrx, BRSG-Zuschuss, Abrechnung nach ziel und
+		/// prozentualer AG-Zuschuss, der Weg in hrf.Durchfuehrungswege, BRSG-Zuschuss, Abrechnung nach ziel und
 		/// Umwandlungsbetrag in ergebnis. Der Weg wird danach wieder entfernt, so dass die
 		/// folgenden Stufen die Staffel nicht sehen. VWL werden in der Staffel nicht umgeschichtet.
 		/// </summary>
@@ -26,7 +26,7 @@ namespace Finanzplaner.Rechner {
 			}
 			double bavAN = 0;
 			double bavAG = 0;
-			foreach (var weg in this.rechner.hrf.hrx) {
+			foreach (var weg in this.rechner.hrf.Durchfuehrungswege) {
 				if (weg.Aktiv) {
 					bavAN += weg.BeitragAN;
 					bavAG += weg.BeitragAG;
@@ -38,7 +38,7 @@ namespace Finanzplaner.Rechner {
 			var bavRechner = new BRSGZuschussRechner(this.rechner);
 			var vorher = bavRechner.ErmittleAusgangslage(vorgaben, 0, 0, Ergebnisse.vor_neuer_bAV.SVBelastung_AG_BRSG);
 			var neuerWeg = new Durchfuehrungsweg(vorgaben.Durchfuehrungsweg, eZahlungsweise.Monat, vorgaben.bAV_ANAnteil, vorgaben.bAV_AGAnteil + zuschuss.Zuschuss, vorgaben.AusSonderzahlung);
-			this.rechner.hrf.hrx.Add(neuerWeg);
+			this.rechner.hrf.Durchfuehrungswege.Add(neuerWeg);
 			this.rechner.Berechnen();
 			bavRechner.BerechneZuschuss(vorgaben, ergebnis, 0, 0, vorher);
 			this.rechner.hrg.CopyValues(ziel);
@@ -46,7 +46,7 @@ namespace Finanzplaner.Rechner {
 			ergebnis.HinweisMaximalMoeglicheBeitraege = this.rechner.hrg.HinweisMaximalMoeglicheBeitraege ?? string.Empty;
 			ergebnis.ZeigeAGZuschussProzentual = (vorgaben.AGZuschussProzentAuswahl != eAGZuschussProzent.Keiner).SetzeVisibility();
 			ergebnis.ZeigeWarnungMaxBeitragNeuebAV = (Math.Abs(ergebnis.UmwandlungsbetragGesamt - (vorgaben.bAV_ANAnteil + vorgaben.bAV_AGAnteil + ergebnis.AGZuschussProzentual + ergebnis.AGZuschussBRSG)) > 0.001).SetzeVisibility();
-			this.rechner.hrf.hrx.Remove(neuerWeg);
+			this.rechner.hrf.Durchfuehrungswege.Remove(neuerWeg);
 		}
 
 		/// <summary>

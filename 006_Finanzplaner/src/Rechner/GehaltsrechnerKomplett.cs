@@ -76,13 +76,13 @@ namespace Finanzplaner.Rechner {
 			// the offsets and the prior-year slip below as well.
 			CalcHRBerechnung();
 
-			// W, Y, Z, AB and X are set below only when their optimisation applies. AB and X are
+			// Pauschal15, Pauschal25, Z, AB and Pauschal30 are set below only when their optimisation applies. AB and Pauschal30 are
 			// added to with +=, so without this reset each call would build on the last one.
-			this.rechner.hrf.W = 0;
-			this.rechner.hrf.Y = 0;
+			this.rechner.hrf.Pauschal15 = 0;
+			this.rechner.hrf.Pauschal25 = 0;
 			this.rechner.hrf.Z = 0;
 			this.rechner.hrf.AB = 0;
-			this.rechner.hrf.X = 0;
+			this.rechner.hrf.Pauschal30 = 0;
 			// Offsets are cleared first. They stay 0 when the option is off or both targets are 0.
 			this.SetzeAbweichendeBruttogehaelter(0, 0);
 			if (this.person.Gehaltsangaben.AbweichendeBruttoGehaelterVorgeben) {
@@ -114,11 +114,11 @@ namespace Finanzplaner.Rechner {
 
 			Ergebnisse.ZeigeHinweisNeueVWL = this.person.bAVAngaben.Neue_VWL_AG + this.person.bAVAngaben.Neue_VWL_AN > 40 ? eVisibility.Visible : eVisibility.Collapsed;
 
-			Ergebnisse.Einmalzahlung = this.rechner.hrf.P;
-			Ergebnisse.EinmalzahlungBereitsabgerechnet = this.rechner.hrf.Q;
-			Ergebnisse.ZeigeEinmalzahlung = (this.rechner.hrf.P != 0).SetzeVisibility();
+			Ergebnisse.Einmalzahlung = this.rechner.hrf.Einmalzahlung;
+			Ergebnisse.EinmalzahlungBereitsabgerechnet = this.rechner.hrf.BereitsAbgerechneteEinmalbezuege;
+			Ergebnisse.ZeigeEinmalzahlung = (this.rechner.hrf.Einmalzahlung != 0).SetzeVisibility();
 			// Already-settled one-off payments are shown only alongside a current one.
-			Ergebnisse.ZeigeBereitsAbgerechnteEinmalbezuege = (this.rechner.hrf.Q != 0 && this.rechner.hrf.P != 0).SetzeVisibility();
+			Ergebnisse.ZeigeBereitsAbgerechnteEinmalbezuege = (this.rechner.hrf.BereitsAbgerechneteEinmalbezuege != 0 && this.rechner.hrf.Einmalzahlung != 0).SetzeVisibility();
 
 			if (this.person.bAVAngaben.Krankenkassenwechsel) {
 				Ergebnisse.ZeigeKVWechselEingaben = eVisibility.Visible;
@@ -143,11 +143,11 @@ namespace Finanzplaner.Rechner {
 			// slip without company pension), and all others (BerechungMoeglich collapsed). In the
 			// last two cases both new plans are reset in person.bAVAngaben itself, so earlier
 			// entries are lost, not just hidden.
-			if (BerufsgruppeConverter.isAN(this.rechner.hrf.hsf) || this.rechner.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf || this.rechner.hrf.hsf == eBerufsgruppe.Auszubildender || this.rechner.hrf.hsf == eBerufsgruppe.Vorstand || BerufsgruppeConverter.isMinijobber(this.rechner.hrf.hsf) || BerufsgruppeConverter.isGGF(this.rechner.hrf.hsf) || this.rechner.hrf.hsf == eBerufsgruppe.Beirat || this.rechner.hrf.hsf == eBerufsgruppe.Aufsichtsrat || this.rechner.hrf.hsf == eBerufsgruppe.Student || this.rechner.hrf.hsf == eBerufsgruppe.Fremdgeschaeftsfuehrer) {
+			if (BerufsgruppeConverter.isAN(this.rechner.hrf.Berufsgruppe) || this.rechner.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || this.rechner.hrf.Berufsgruppe == eBerufsgruppe.Auszubildender || this.rechner.hrf.Berufsgruppe == eBerufsgruppe.Vorstand || BerufsgruppeConverter.isMinijobber(this.rechner.hrf.Berufsgruppe) || BerufsgruppeConverter.isGGF(this.rechner.hrf.Berufsgruppe) || this.rechner.hrf.Berufsgruppe == eBerufsgruppe.Beirat || this.rechner.hrf.Berufsgruppe == eBerufsgruppe.Aufsichtsrat || this.rechner.hrf.Berufsgruppe == eBerufsgruppe.Student || this.rechner.hrf.Berufsgruppe == eBerufsgruppe.Fremdgeschaeftsfuehrer) {
 				Ergebnisse.ZeigeHinweisBerufsgruppe = eVisibility.Collapsed;
 				Ergebnisse.BerechungMoeglich = eVisibility.Visible;
 				Ergebnisse.ZeigeTab1Durchfuehrungsweg = eVisibility.Visible;
-			} else if (BerufsgruppeConverter.isBeamter(this.rechner.hrf.hsf)) {
+			} else if (BerufsgruppeConverter.isBeamter(this.rechner.hrf.Berufsgruppe)) {
 				Ergebnisse.ZeigeHinweisBerufsgruppe = eVisibility.Collapsed;
 				Ergebnisse.BerechungMoeglich = eVisibility.Visible;
 				// Overrides the ZeigebAV set above from the person's group.
@@ -256,7 +256,7 @@ namespace Finanzplaner.Rechner {
 			// church exit and all optimisations. The gross-raise search works on this state. The
 			// waiver search takes a new copy later on.
 			var vergleichsRechner = new GehaltsrechnungIntern() { hrf = this.rechner.hrf.DeepCopy() };
-			this.rechner.hrf.hry.Clear();
+			this.rechner.hrf.Lohnoptimierungen.Clear();
 			Ergebnisse.MaxVerpflegungszuschussProTag = Rechengroessen.F(this.fall.Prognosedatum.Year);
 			Ergebnisse.MaxSachbezugP37b = 10000;
 			Ergebnisse.MaxGesundheitsfuersorge = Math.Round(Rechengroessen.D(this.fall.Prognosedatum.Year) / 12, 2);
@@ -277,11 +277,11 @@ namespace Finanzplaner.Rechner {
 				this.rechner.hrf.hsm = this.person.bAVAngaben.Krankenversicherung.ToKVIntern();
 			}
 			if (this.person.bAVAngaben.Kirchenaustritt) {
-				this.rechner.hrf.hsx = false;
+				this.rechner.hrf.Kirchensteuerpflichtig = false;
 			}
-			// The salary increase goes into hrf.C. The hourly-wage change below subtracts it
+			// The salary increase goes into hrf.Bruttogehalt. The hourly-wage change below subtracts it
 			// again, so only the conversion lowers the hourly rate.
-			this.rechner.hrf.C += this.person.bAVAngaben.Gehaltserhoehung;
+			this.rechner.hrf.Bruttogehalt += this.person.bAVAngaben.Gehaltserhoehung;
 			if (this.person.bAVAngaben.Sonderzahlung != 0) {
 				this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Sonderzahlung (Optimierung)", eBezugsart.S, eBezugsart.E, this.person.bAVAngaben.Sonderzahlung));
 			}
@@ -310,12 +310,12 @@ namespace Finanzplaner.Rechner {
 			this.person.LohnOptimierungen.WarenUndBezingutschein.AusBrutto = false;
 			// The benefits below share one pattern, gated by LohnopKorrektur. Each adds a gross
 			// entry and a flagged net entry with the amount in the last argument. With Geldkarte
-			// it also adds a negative net entry of the same amount and adds the amount to M.
+			// it also adds a negative net entry of the same amount and adds the amount to Sachbezuege.
 			if (this.person.LohnOptimierungen.WarenUndBezingutschein.IsAusgewaehlt) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.WarenUndBezingutschein, ref brmo)) {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Sachbezug (Waren-/Benzingutschein / Karte)", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.WarenUndBezingutschein, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
-					this.rechner.hrf.M += this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag;
+					this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag;
 					this.rechner.hrf.hrw.Add(new NettoBezug("Sachbezug (Waren-/Benzingutschein / Karte)", -this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
 					this.rechner.hrf.hrw.Add(new NettoBezug("Sachbezug (Waren-/Benzingutschein / Karte)", 0, true, this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.WarenUndBezingutschein, "Kosten Sachbezug (Waren-/Benzingutscheine / Karte)", false);
@@ -327,7 +327,7 @@ namespace Finanzplaner.Rechner {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Fehlgeldentschädigung", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
 					if (this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Geldkarte) {
 						this.rechner.hrf.hrw.Add(new NettoBezug("Fehlgeldentschädigung", -this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
-						this.rechner.hrf.M += this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag;
+						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag;
 					}
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Fehlgeldentschaedigungen, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
 					this.rechner.hrf.hrw.Add(new NettoBezug("Fehlgeldentschädigung", 0, true, this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
@@ -342,7 +342,7 @@ namespace Finanzplaner.Rechner {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Telefon- / Handykostenzuschuss", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
 					if (this.person.LohnOptimierungen.Handykostenzuschuss.Geldkarte) {
 						this.rechner.hrf.hrw.Add(new NettoBezug("Telefon- / Handykostenzuschuss", -this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
-						this.rechner.hrf.M += this.person.LohnOptimierungen.Handykostenzuschuss.Betrag;
+						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Handykostenzuschuss.Betrag;
 					}
 					this.rechner.hrf.hrw.Add(new NettoBezug("Telefon- / Handykostenzuschuss", 0, true, this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Handykostenzuschuss, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
@@ -355,7 +355,7 @@ namespace Finanzplaner.Rechner {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Garagengeld", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.GaragenGeld.Betrag));
 					if (this.person.LohnOptimierungen.GaragenGeld.Geldkarte) {
 						this.rechner.hrf.hrw.Add(new NettoBezug("Garagengeld", -this.person.LohnOptimierungen.GaragenGeld.Betrag));
-						this.rechner.hrf.M += this.person.LohnOptimierungen.GaragenGeld.Betrag;
+						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.GaragenGeld.Betrag;
 					}
 					this.rechner.hrf.hrw.Add(new NettoBezug("Garagengeld", 0, true, this.person.LohnOptimierungen.GaragenGeld.Betrag));
 					this.rechner.hrf.hrw.Add(new NettoBezug("Kosten Garagengeld", 0, true, (this.person.LohnOptimierungen.GaragenGeld.Betrag * (this.person.LohnOptimierungen.GaragenGeld.Kosten / 100)) + this.person.LohnOptimierungen.GaragenGeld.KostenEuro));
@@ -369,7 +369,7 @@ namespace Finanzplaner.Rechner {
 					this.rechner.hrf.hrw.Add(new NettoBezug("Arbeitskleidung", 0, true, this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
 					if (this.person.LohnOptimierungen.Arbeitskleidung.Geldkarte) {
 						this.rechner.hrf.hrw.Add(new NettoBezug("Arbeitskleidung", -this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
-						this.rechner.hrf.M += this.person.LohnOptimierungen.Arbeitskleidung.Betrag;
+						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Arbeitskleidung.Betrag;
 					}
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Arbeitskleidung, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
 				}
@@ -384,7 +384,7 @@ namespace Finanzplaner.Rechner {
 					this.rechner.hrf.hrw.Add(new NettoBezug(beschriftung, 0, true, betrag));
 					if (this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Geldkarte) {
 						this.rechner.hrf.hrw.Add(new NettoBezug(beschriftung, -betrag));
-						this.rechner.hrf.M += betrag;
+						this.rechner.hrf.Sachbezuege += betrag;
 					}
 					// The split is decided here: AusBrutto counts only when AusBruttoMoeglich is
 					// also set; otherwise the amount goes on top.
@@ -405,7 +405,7 @@ namespace Finanzplaner.Rechner {
 					this.rechner.hrf.hrw.Add(new NettoBezug(beschriftung, 0, true, betrag));
 					if (this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Geldkarte) {
 						this.rechner.hrf.hrw.Add(new NettoBezug(beschriftung, -betrag));
-						this.rechner.hrf.M += betrag;
+						this.rechner.hrf.Sachbezuege += betrag;
 					}
 					if (this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.AusBrutto && this.person.LohnOptimierungen.AusBruttoMoeglich) {
 						brmo.A += betrag;
@@ -423,7 +423,7 @@ namespace Finanzplaner.Rechner {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Werkzeuggeld", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
 					if (this.person.LohnOptimierungen.Werkzeuggeld.Geldkarte) {
 						this.rechner.hrf.hrw.Add(new NettoBezug("Werkzeuggeld", -this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
-						this.rechner.hrf.M += this.person.LohnOptimierungen.Werkzeuggeld.Betrag;
+						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Werkzeuggeld.Betrag;
 					}
 					this.rechner.hrf.hrw.Add(new NettoBezug("Werkzeuggeld", 0, true, this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Werkzeuggeld, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
@@ -440,7 +440,7 @@ namespace Finanzplaner.Rechner {
 						this.rechner.hrf.AB += this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag;
 						if (this.person.LohnOptimierungen.Erholungsbeihilfe.Geldkarte) {
 							this.rechner.hrf.hrw.Add(new NettoBezug("Erholungsbeihilfe", -this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
-							this.rechner.hrf.M += this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag;
+							this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag;
 						}
 						this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Erholungsbeihilfe, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
 						this.rechner.hrf.hrw.Add(new NettoBezug("Kosten Erholungsbeihilfe", 0, true, (this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag * (this.person.LohnOptimierungen.Erholungsbeihilfe.Kosten / 100)) + this.person.LohnOptimierungen.Erholungsbeihilfe.KostenEuro));
@@ -454,7 +454,7 @@ namespace Finanzplaner.Rechner {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gesundheitsfürsorge", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
 					if (this.person.LohnOptimierungen.Gesundheitsfuersorge.Geldkarte) {
 						this.rechner.hrf.hrw.Add(new NettoBezug("Gesundheitsfürsorge", -this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
-						this.rechner.hrf.M += this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag;
+						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag;
 					}
 					this.rechner.hrf.hrw.Add(new NettoBezug("Gesundheitsfürsorge", 0, true, this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
 					brmo.B += this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag;
@@ -466,7 +466,7 @@ namespace Finanzplaner.Rechner {
 			if (this.person.LohnOptimierungen.Werbeflaechenmietvertrag.IsAusgewaehlt) {
 				// Gets no gross entry, only a net one. Taken from gross, it counts into brmo.A and
 				// farbe22_28, which keeps it out of BB. On top, it goes to werbeflaecheOnTop
-				// instead of brmo.B, so it reaches the shown totals but not hrf.CB.
+				// instead of brmo.B, so it reaches the shown totals but not hrf.LohnkonzeptOnTop.
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Werbeflaechenmietvertrag, ref brmo)) {
 					this.rechner.hrf.hrw.Add(new NettoBezug("Werbeflächenmietvertrag", 0, true, this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag));
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Werbeflaechenmietvertrag, "Kosten Sachbezug (Werbeflächenmietvertrag)", false);
@@ -478,15 +478,15 @@ namespace Finanzplaner.Rechner {
 					} else {
 						werbeflaecheOnTop = werbeflaecheOnTop + this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag;
 					}
-					this.rechner.hrf.M += this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag;
+					this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag;
 				}
 			}
 
 			if (this.person.LohnOptimierungen.Internetpauschale.IsAusgewaehlt) {
 				// Internetpauschale
 				if (this.person.LohnOptimierungen.onTopAktiv) {
-					// Passed as a LohnOptimierung in hry with AGPauschStr25, not as gross and net
-					// entries. M grows only with Geldkarte.
+					// Passed as a LohnOptimierung in Lohnoptimierungen with AGPauschStr25, not as gross and net
+					// entries. Sachbezuege grows only with Geldkarte.
 					brmo.B += this.person.LohnOptimierungen.Internetpauschale.Betrag;
 					var newLopt = new LohnOptimierung() {
 						Aktiv = true,
@@ -497,9 +497,9 @@ namespace Finanzplaner.Rechner {
 						Sachbezug = this.person.LohnOptimierungen.Internetpauschale.Geldkarte,
 						Geldkarte = this.person.LohnOptimierungen.Internetpauschale.Geldkarte
 					};
-					this.rechner.hrf.hry.Add(newLopt);
+					this.rechner.hrf.Lohnoptimierungen.Add(newLopt);
 					if (this.person.LohnOptimierungen.Internetpauschale.Geldkarte) {
-						this.rechner.hrf.M += this.person.LohnOptimierungen.Internetpauschale.Betrag;
+						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Internetpauschale.Betrag;
 					}
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Internetpauschale, "Kosten Sachbezug (Internetpauschale)", false);
 				}
@@ -511,7 +511,7 @@ namespace Finanzplaner.Rechner {
 				this.rechner.hrf.hrw.Add(new NettoBezug("Kinderbetreuungszuschuss", 0, true, this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag));
 				if (this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Geldkarte) {
 					this.rechner.hrf.hrw.Add(new NettoBezug("Kinderbetreuungszuschuss", -this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag));
-					this.rechner.hrf.M += this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag;
+					this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag;
 				}
 				brmo.B += this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag;
 				this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Kinderbetreuungszuschuss, "Kosten Sachbezug (Kinderbetreuungszuschuss)", false);
@@ -519,17 +519,17 @@ namespace Finanzplaner.Rechner {
 
 			// Fahrtkostenzuschuss
 			if (this.person.LohnOptimierungen.Fahrtkostenzuschuss.FahrtkostenBeruecksichtigen() && this.person.LohnOptimierungen.onTopAktiv) {
-				// Value and label are both taken for the forecast date. The else branch clears W
+				// Value and label are both taken for the forecast date. The else branch clears Pauschal15
 				// and the shown sum so nothing stale remains.
 				var wbe = this.person.LohnOptimierungen.GetEntfernungspauschaleWert(this.fall.Prognosedatum);
 				this.person.LohnOptimierungen.Fahrtkostenzuschuss.Ergebnisse.Summe = wbe;
 				string wbez = this.person.LohnOptimierungen.GetEntfernungspauschaleBeschriftung(this.rechner.hrf.hsb);
 				this.rechner.hrf.hrv.Add(new BruttoBezugIntern(wbez, eBezugsart.P, eBezugsart.F, wbe));
 				this.rechner.hrf.hrw.Add(new NettoBezug(wbez, 0, true, wbe));
-				this.rechner.hrf.W = wbe;
+				this.rechner.hrf.Pauschal15 = wbe;
 				brmo.B += wbe;
 			} else {
-				this.rechner.hrf.W = 0;
+				this.rechner.hrf.Pauschal15 = 0;
 				this.person.LohnOptimierungen.Fahrtkostenzuschuss.Ergebnisse.Summe = 0;
 			}
 
@@ -541,11 +541,11 @@ namespace Finanzplaner.Rechner {
 					this.rechner.Berechnen();
 					double av_knbst = 7.3;
 					double av_kvzst = Rechengroessen.KV_AN_Zusatzbeitrag(this.rechner.hrf.hsb.Year, this.rechner.hrf.hsm.GKV_ZusatzbeitragProzent, true, 0);
-					double av_pvbst = Rechengroessen.PV_Satz(this.rechner.hrf.hsb, this.rechner.hrf.hsd, this.rechner.hrf.hsm.GKV_KinderlosAb23, eBeitragsanteil.AN, 0);
+					double av_pvbst = Rechengroessen.PV_Satz(this.rechner.hrf.hsb, this.rechner.hrf.Bundesland, this.rechner.hrf.hsm.GKV_KinderlosAb23, eBeitragsanteil.AN, 0);
 					double av_rvbst = Rechengroessen.RV_Satz(this.rechner.hrf.hsb.Year) / 2;
 					double av_albst = Rechengroessen.ALV_Satz(this.rechner.hrf.hsb.Year) / 2;
 					double av_kvzgt = Rechengroessen.KV_AG_Zusatzbeitrag(this.rechner.hrf.hsb.Year, this.rechner.hrf.hsm.GKV_ZusatzbeitragProzent, 0);
-					double av_pvzst = Rechengroessen.PV_Satz(this.rechner.hrf.hsb, this.rechner.hrf.hsd, false, eBeitragsanteil.AG, 0);
+					double av_pvzst = Rechengroessen.PV_Satz(this.rechner.hrf.hsb, this.rechner.hrf.Bundesland, false, eBeitragsanteil.AG, 0);
 					// Pension and unemployment shares always count. Health, care and the
 					// additional rate are added only when hsm is not private. The employee and
 					// employer sums differ only in the additional rate and the care rate, each
@@ -596,24 +596,24 @@ namespace Finanzplaner.Rechner {
 					// The §37b amount gets its own flagged net entry here, after the two moved
 					// entries.
 					this.rechner.hrf.hrw.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", 0, true, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
-					this.rechner.hrf.X += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
+					this.rechner.hrf.Pauschal30 += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 					brmo.B += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Sachzuwendung37b, "Kosten: Sachzuwendungen pauschal besteuert § 37b", false);
 					this.rechner.hrf.hrw.Add(new NettoBezug("Arbeitgeberanteil zur Sozialversicherung", 0, true, av_arvzhist_gesamt));
 				} else {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Sachzuwendungen pauschal besteuert § 37b", eBezugsart.P, eBezugsart.E, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
 					this.rechner.hrf.hrw.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", 0, true, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
-					this.rechner.hrf.X += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
+					this.rechner.hrf.Pauschal30 += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 					brmo.B += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Sachzuwendung37b, "Sachzuwendungen pauschal besteuert § 37b", false);
 				}
 				if (this.person.LohnOptimierungen.Sachzuwendung37b.Geldkarte) {
 					this.rechner.hrf.hrw.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", -this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
-					this.rechner.hrf.M += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
+					this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 				}
 			} else {
 				// Cleared whenever the item is not booked this month.
-				this.rechner.hrf.X = 0;
+				this.rechner.hrf.Pauschal30 = 0;
 			}
 
 			if (this.person.LohnOptimierungen.Essensgutscheine.Menge > 0 && this.person.LohnOptimierungen.Essensgutscheine.IsAusgewaehlt && (this.person.LohnOptimierungen.onTopAktiv || this.person.LohnOptimierungen.ausBruttoAktiv)) {
@@ -630,13 +630,13 @@ namespace Finanzplaner.Rechner {
 				}
 				double stfrei = betrag - pauschal;
 				// An AusBrutto voucher adds nothing unless ausBruttoAktiv is set; it does not fall
-				// back to the on-top branch. M grows by the full amount whether or not Geldkarte
+				// back to the on-top branch. Sachbezuege grows by the full amount whether or not Geldkarte
 				// is set.
 				if (this.person.LohnOptimierungen.Essensgutscheine.AusBrutto && this.person.LohnOptimierungen.AusBruttoMoeglich) {
 					if (this.person.LohnOptimierungen.ausBruttoAktiv && this.person.LohnOptimierungen.AusBruttoMoeglich) {
 						brmo.A += betrag;
-						this.rechner.hrf.M = this.rechner.hrf.M + betrag;
-						this.rechner.hrf.Y = pauschal;
+						this.rechner.hrf.Sachbezuege = this.rechner.hrf.Sachbezuege + betrag;
+						this.rechner.hrf.Pauschal25 = pauschal;
 						this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Essensgutscheine (pauschalsteuer)", eBezugsart.P, eBezugsart.F, pauschal));
 						if (stfrei > 0) {
 							this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Essensgutscheine (steuerfrei)", eBezugsart.F, eBezugsart.F, stfrei));
@@ -647,8 +647,8 @@ namespace Finanzplaner.Rechner {
 					}
 				} else if (this.person.LohnOptimierungen.onTopAktiv) {
 					brmo.B += betrag;
-					this.rechner.hrf.M = this.rechner.hrf.M + betrag;
-					this.rechner.hrf.Y = pauschal;
+					this.rechner.hrf.Sachbezuege = this.rechner.hrf.Sachbezuege + betrag;
+					this.rechner.hrf.Pauschal25 = pauschal;
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Essensgutscheine (pauschalsteuer)", eBezugsart.P, eBezugsart.F, pauschal));
 					if (stfrei > 0) {
 						this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Essensgutscheine (steuerfrei)", eBezugsart.F, eBezugsart.F, stfrei));
@@ -659,31 +659,31 @@ namespace Finanzplaner.Rechner {
 				}
 			} else {
 				this.person.LohnOptimierungen.Essensgutscheine.Ergebnisse.Summe = 0;
-				this.rechner.hrf.Y = 0;
+				this.rechner.hrf.Pauschal25 = 0;
 			}
 
 			if (Ergebnisse.ZeigeNeueVWL == eVisibility.Visible) {
-				// If existing VWL were dropped, both new values replace K and hsn, zeros included.
+				// If existing VWL were dropped, both new values replace VWLArbeitgeber and VWLArbeitnehmer, zeros included.
 				// Otherwise only non-zero entries overwrite.
 				if (this.person.bAVAngaben.bestehendeVWLEntfaellt) {
-					this.rechner.hrf.K = this.person.bAVAngaben.Neue_VWL_AG;
-					this.rechner.hrf.hsn = this.person.bAVAngaben.Neue_VWL_AN;
+					this.rechner.hrf.VWLArbeitgeber = this.person.bAVAngaben.Neue_VWL_AG;
+					this.rechner.hrf.VWLArbeitnehmer = this.person.bAVAngaben.Neue_VWL_AN;
 				} else {
 					if (this.person.bAVAngaben.Neue_VWL_AG != 0) {
-						this.rechner.hrf.K = this.person.bAVAngaben.Neue_VWL_AG;
+						this.rechner.hrf.VWLArbeitgeber = this.person.bAVAngaben.Neue_VWL_AG;
 					}
 					if (this.person.bAVAngaben.Neue_VWL_AN != 0) {
-						this.rechner.hrf.hsn = this.person.bAVAngaben.Neue_VWL_AN;
+						this.rechner.hrf.VWLArbeitnehmer = this.person.bAVAngaben.Neue_VWL_AN;
 					}
 				}
 			}
-			// Despite the names, summeANAnteilumlagepflichtigAG holds hrf.K, which takes
-			// Neue_VWL_AG above. summeAGAnteilumlagepflichtigAG holds hrf.hsn, which takes
+			// Despite the names, summeANAnteilumlagepflichtigAG holds hrf.VWLArbeitgeber, which takes
+			// Neue_VWL_AG above. summeAGAnteilumlagepflichtigAG holds hrf.VWLArbeitnehmer, which takes
 			// Neue_VWL_AN. The VWL redistribution and the texts below use them in that sense:
 			// BeitragVWLUmschichtungAG takes the first, and the combined plan text calls the
 			// second the AN share.
-			summeANAnteilumlagepflichtigAG = this.rechner.hrf.K;
-			summeAGAnteilumlagepflichtigAG = this.rechner.hrf.hsn;
+			summeANAnteilumlagepflichtigAG = this.rechner.hrf.VWLArbeitgeber;
+			summeAGAnteilumlagepflichtigAG = this.rechner.hrf.VWLArbeitnehmer;
 			if (this.person.LohnOptimierungen.HonorarKostenAG != 0) {
 				// The fee counts only when some optimisation mode is active.
 				if (this.person.LohnOptimierungen.onTopAktiv || this.person.LohnOptimierungen.ausBruttoAktiv) {
@@ -697,29 +697,29 @@ namespace Finanzplaner.Rechner {
 						// The from-gross path needs AusBruttoMoeglich, ausBruttoAktiv and the
 						// item's own AusBrutto flag all set.
 						if (this.person.LohnOptimierungen.AusBruttoMoeglich && this.person.LohnOptimierungen.ausBruttoAktiv && item.AusBrutto) {
-							this.rechner.hrf.hry.Add(item.DeepCopy());
+							this.rechner.hrf.Lohnoptimierungen.Add(item.DeepCopy());
 							Ergebnisse.SummeWeitereGehaltsoptimierungen += item.Betrag;
 							if (this.person.LohnOptimierungen.ausBruttoAktiv && this.person.LohnOptimierungen.AusBruttoMoeglich) {
 								brmo.A += item.Betrag;
 								if (item.Sachbezug) {
-									this.rechner.hrf.M += item.Betrag;
+									this.rechner.hrf.Sachbezuege += item.Betrag;
 								}
 								if (item.Steuervorschrift == eOptimierungSteuervorschrift.geldwerterVorteil) {
-									this.rechner.hrf.L += item.Betrag;
+									this.rechner.hrf.GeldwerterVorteil += item.Betrag;
 								} else if (item.Steuervorschrift == eOptimierungSteuervorschrift.Nettolohnversteuerung) {
 									this.LohnopNettoVersteuerung(item, true);
 								}
 							}
 						} else if (!this.person.LohnOptimierungen.AusBruttoMoeglich || (this.person.LohnOptimierungen.onTopAktiv && !item.AusBrutto)) {
-							this.rechner.hrf.hry.Add(item.DeepCopy());
+							this.rechner.hrf.Lohnoptimierungen.Add(item.DeepCopy());
 							Ergebnisse.SummeWeitereGehaltsoptimierungen += item.Betrag;
 							if (this.person.LohnOptimierungen.onTopAktiv) {
 								brmo.B += item.Betrag;
 								if (item.Sachbezug) {
-									this.rechner.hrf.M += item.Betrag;
+									this.rechner.hrf.Sachbezuege += item.Betrag;
 								}
 								if (item.Steuervorschrift == eOptimierungSteuervorschrift.geldwerterVorteil) {
-									this.rechner.hrf.L += item.Betrag;
+									this.rechner.hrf.GeldwerterVorteil += item.Betrag;
 									this.rechner.hrf.hrw.Add(new NettoBezug(item.Beschreibung, 0, true, item.Betrag));
 								} else if (item.Steuervorschrift == eOptimierungSteuervorschrift.Nettolohnversteuerung) {
 									// On top, the amount returned by LohnopNettoVersteuerung is
@@ -733,7 +733,7 @@ namespace Finanzplaner.Rechner {
 				}
 			}
 
-			this.rechner.hrf.BB = 0;
+			this.rechner.hrf.VertraglicheEntgeltoptimierung = 0;
 			if (brmo.A != 0) {
 				if (this.person.LohnOptimierungen.VertraglicheEntgeltoptimierungAusweisen) {
 					// The deduction is inserted at bis, the count taken before the first
@@ -746,7 +746,7 @@ namespace Finanzplaner.Rechner {
 					// salary entries, last first. An entry no larger than what is left is removed;
 					// a larger one is reduced. For example, brmo.A = 300 € against entries of 100
 					// € and then 500 € from the end: the 100 € entry goes and the 500 € entry
-					// drops to 300 €. Whatever cannot be covered this way is taken off hrf.C. The
+					// drops to 300 €. Whatever cannot be covered this way is taken off hrf.Bruttogehalt. The
 					// loop runs backwards so that RemoveAt never shifts an entry not yet visited.
 					for (int ind = this.rechner.hrf.hrv.Count - 1; ind > -1; ind--) {
 						var bruttobezug2 = this.rechner.hrf.hrv[ind];
@@ -760,11 +760,11 @@ namespace Finanzplaner.Rechner {
 							}
 						}
 					}
-					this.rechner.hrf.C = this.rechner.hrf.C - bezug;
+					this.rechner.hrf.Bruttogehalt = this.rechner.hrf.Bruttogehalt - bezug;
 				}
-				// BB excludes the advertising-space rent taken from gross, which was collected
+				// VertraglicheEntgeltoptimierung excludes the advertising-space rent taken from gross, which was collected
 				// separately in farbe22_28.
-				this.rechner.hrf.BB = brmo.A - farbe22_28;
+				this.rechner.hrf.VertraglicheEntgeltoptimierung = brmo.A - farbe22_28;
 			}
 
 			if (brmo.A + brmo.B > 0) {
@@ -791,9 +791,9 @@ namespace Finanzplaner.Rechner {
 				}
 			}
 
-			// CB holds only brmo.B. The on-top advertising rent is added to the shown totals but
+			// LohnkonzeptOnTop holds only brmo.B. The on-top advertising rent is added to the shown totals but
 			// not here.
-			this.rechner.hrf.CB = brmo.B;
+			this.rechner.hrf.LohnkonzeptOnTop = brmo.B;
 			Ergebnisse.SummeOptimierungen = brmo.A + brmo.B + werbeflaecheOnTop;
 			Ergebnisse.SummeOptimierungenAusUmwandlung = brmo.A;
 			Ergebnisse.SummeOptimierungenOnTop = brmo.B + werbeflaecheOnTop;
@@ -989,9 +989,9 @@ namespace Finanzplaner.Rechner {
 			}
 			bavAgBelastungAN2 = 0;
 			bavAgBelastungAG2 = 0;
-			// Sums of the active plans already in hrx, before the new plan is added. The second
+			// Sums of the active plans already in Durchfuehrungswege, before the new plan is added. The second
 			// plan recomputes them, so they then include the first.
-			foreach (var item in this.rechner.hrf.hrx) {
+			foreach (var item in this.rechner.hrf.Durchfuehrungswege) {
 				if (item.Aktiv) {
 					bavAgBelastungAN2 = bavAgBelastungAN2 + item.BeitragAN;
 					bavAgBelastungAG2 = bavAgBelastungAG2 + item.BeitragAG;
@@ -1013,60 +1013,60 @@ namespace Finanzplaner.Rechner {
 			// the AN share. Example for JA_Komplett without the flag, with AG VWL 26 € and AN VWL
 			// 14 €: gross rises by 26 € and the AN share grows by 40 €.
 			if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten == eVWLUmschichtung.JA_Komplett) {
-				this.rechner.hrf.hsn = 0;
-				this.rechner.hrf.K = 0;
+				this.rechner.hrf.VWLArbeitnehmer = 0;
+				this.rechner.hrf.VWLArbeitgeber = 0;
 				if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten_AGZuschuss) {
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeAGAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeAGAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				} else {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeAGAnteilumlagepflichtigAG + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeAGAnteilumlagepflichtigAG + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				}
 
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAG = summeANAnteilumlagepflichtigAG;
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAN = summeAGAnteilumlagepflichtigAG;
 			} else if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten == eVWLUmschichtung.JA_AG_Uebernimmt_Alles) {
-				this.rechner.hrf.hsn = 0;
-				this.rechner.hrf.K = 0;
+				this.rechner.hrf.VWLArbeitnehmer = 0;
+				this.rechner.hrf.VWLArbeitgeber = 0;
 				if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten_AGZuschuss) {
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeAGAnteilumlagepflichtigAG + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeAGAnteilumlagepflichtigAG + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				} else {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeAGAnteilumlagepflichtigAG + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeAGAnteilumlagepflichtigAG + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				}
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAG = summeANAnteilumlagepflichtigAG + summeAGAnteilumlagepflichtigAG;
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAN = 0;
 			} else if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten == eVWLUmschichtung.JA_ANfaelltWeg) {
-				this.rechner.hrf.K = 0;
-				this.rechner.hrf.hsn = 0;
+				this.rechner.hrf.VWLArbeitgeber = 0;
+				this.rechner.hrf.VWLArbeitnehmer = 0;
 				if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten_AGZuschuss) {
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				} else {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				}
 
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAG = summeANAnteilumlagepflichtigAG;
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAN = 0;
 			} else if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten == eVWLUmschichtung.JA_ANAnteilBesteht) {
-				this.rechner.hrf.K = 0;
+				this.rechner.hrf.VWLArbeitgeber = 0;
 				if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten_AGZuschuss) {
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				} else {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				}
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAG = summeANAnteilumlagepflichtigAG;
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAN = 0;
 			} else if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten == eVWLUmschichtung.JA_ANStockAuf) {
-				// hsn takes over K before K is cleared, so the AN VWL rises by the former AG
+				// VWLArbeitnehmer takes over VWLArbeitgeber before it is cleared, so the AN VWL rises by the former AG
 				// amount.
-				this.rechner.hrf.hsn = this.rechner.hrf.hsn + this.rechner.hrf.K;
-				this.rechner.hrf.K = 0;
+				this.rechner.hrf.VWLArbeitnehmer = this.rechner.hrf.VWLArbeitnehmer + this.rechner.hrf.VWLArbeitgeber;
+				this.rechner.hrf.VWLArbeitgeber = 0;
 				if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten_AGZuschuss) {
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				} else {
 					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				}
 
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAG = summeANAnteilumlagepflichtigAG;
@@ -1074,7 +1074,7 @@ namespace Finanzplaner.Rechner {
 			} else {
 				// Default case: no VWL moves. This is the only branch that passes
 				// AusSonderzahlung.
-				this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual, this.person.bAVAngaben.neuebAV1.AusSonderzahlung));
+				this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual, this.person.bAVAngaben.neuebAV1.AusSonderzahlung));
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAG = 0;
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAN = 0;
 			}
@@ -1093,10 +1093,10 @@ namespace Finanzplaner.Rechner {
 			} else {
 				Ergebnisse.BeschriftungAbrechnung_NachNeuerbAV = "optimiert mit\r\nneuer bAV";
 			}
-			// Reads the hrx entry appended in the VWL branches above. Every branch appends exactly
-			// one, and nothing else may be appended to hrx before this line.
-			Ergebnisse.neue_Bav.UmwandlungsbetragGesamt = this.rechner.hrf.hrx[this.rechner.hrf.hrx.Count - 1].Ergebnis.Gesamtbeitrag;
-			// Shown when the plan total in hrx differs by more than 0.001 from the sum of the
+			// Reads the Durchfuehrungswege entry appended in the VWL branches above. Every branch appends exactly
+			// one, and nothing else may be appended to Durchfuehrungswege before this line.
+			Ergebnisse.neue_Bav.UmwandlungsbetragGesamt = this.rechner.hrf.Durchfuehrungswege[this.rechner.hrf.Durchfuehrungswege.Count - 1].Ergebnis.Gesamtbeitrag;
+			// Shown when the plan total in Durchfuehrungswege differs by more than 0.001 from the sum of the
 			// requested parts, i.e. the plan did not go through at the requested amount.
 			Ergebnisse.neue_Bav.ZeigeWarnungMaxBeitragNeuebAV = (Math.Abs(Ergebnisse.neue_Bav.UmwandlungsbetragGesamt - (this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussBRSG + Ergebnisse.neue_Bav.AGZuschussProzentual + Ergebnisse.neue_Bav.BeitragVWLUmschichtung)) > 0.001).SetzeVisibility();
 			if (this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg == eDurchfuehrungsweg_bAV.keiner || this.person.bAVAngaben.neuebAV1.AGZuschussProzentAuswahl == eAGZuschussProzent.Keiner) {
@@ -1269,7 +1269,7 @@ namespace Finanzplaner.Rechner {
 				Ergebnisse.SVFreierBetrag_bAV2 = ErmittleSVFreienBetrag(this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg);
 				bavAgBelastungAN2 = 0;
 				bavAgBelastungAG2 = 0;
-				foreach (var item in this.rechner.hrf.hrx) {
+				foreach (var item in this.rechner.hrf.Durchfuehrungswege) {
 					if (item.Aktiv) {
 						bavAgBelastungAN2 = bavAgBelastungAN2 + item.BeitragAN;
 						bavAgBelastungAG2 = bavAgBelastungAG2 + item.BeitragAG;
@@ -1281,11 +1281,11 @@ namespace Finanzplaner.Rechner {
 				Ergebnisse.AGZuschussProzentual2Text = zuschuss2.Erklaerung;
 	
 				if (this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner) {
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV2.bAV_ANAnteil, this.person.bAVAngaben.neuebAV2.bAV_AGAnteil + Ergebnisse.AGZuschussProzentual2));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV2.bAV_ANAnteil, this.person.bAVAngaben.neuebAV2.bAV_AGAnteil + Ergebnisse.AGZuschussProzentual2));
 					this.rechner.Berechnen();
 					bavRechner.BerechneZuschuss(this.person.bAVAngaben.neuebAV2, Ergebnisse.neue_Bav_2, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, bavErgebnis2);
 					this.rechner.hrg.CopyValues(Ergebnisse.nach_neuer_bAV_2);
-					Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt = this.rechner.hrf.hrx[this.rechner.hrf.hrx.Count - 1].Ergebnis.Gesamtbeitrag;
+					Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt = this.rechner.hrf.Durchfuehrungswege[this.rechner.hrf.Durchfuehrungswege.Count - 1].Ergebnis.Gesamtbeitrag;
 				} else {
 					Ergebnisse.nach_neuer_bAV.CopyValues(Ergebnisse.nach_neuer_bAV_2);
 					Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt = 0;
@@ -1411,10 +1411,10 @@ namespace Finanzplaner.Rechner {
 			var sonderzahlungZwk = this.person.bAVAngaben.BeitragZeitwertkontoSonderzahlung;
 			double bZk = this.person.bAVAngaben.BeitragZeitwertkonto;
 			double zuschussAGZwk = this.person.bAVAngaben.ZuschussAGZeitwertkonto;
-			// N and O are assigned even when both are 0, so values from an earlier run are
+			// ZeitwertkontoAN and ZeitwertkontoAG are assigned even when both are 0, so values from an earlier run are
 			// overwritten.
-			this.rechner.hrf.N = bZk;
-			this.rechner.hrf.O = zuschussAGZwk;
+			this.rechner.hrf.ZeitwertkontoAN = bZk;
+			this.rechner.hrf.ZeitwertkontoAG = zuschussAGZwk;
 			this.rechner.Berechnen();
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_Zeitwertkonto);
 			// The label is taken from the first earlier slip that compares equal. An unchanged
@@ -1442,7 +1442,7 @@ namespace Finanzplaner.Rechner {
 				// ZeitwertkontoEntnahme is a percentage: 75 becomes 0.75.
 				double entnahmeAnteil = this.person.bAVAngaben.ZeitwertkontoEntnahme / 100;
 				double verzinsung = this.person.bAVAngaben.ZeitwertkontoVerzinsung;
-				double gehalt = this.rechner.hrf.C;
+				double gehalt = this.rechner.hrf.Bruttogehalt;
 				double guthaben = 0;
 				double summeBeitrag = 0;
 				double entnahme = 0;
@@ -1513,14 +1513,14 @@ namespace Finanzplaner.Rechner {
 				Ergebnisse.ZeitwertkontoSaldo = 0;
 				Ergebnisse.ZeitwertkontoSummeBeitrag = 0;
 			}
-			// One entry is taken off the end of hrx for each plan whose Durchfuehrungsweg is not
+			// One entry is taken off the end of Durchfuehrungswege for each plan whose Durchfuehrungsweg is not
 			// keiner. Both removals take the last entry, so the order of these two blocks does not
 			// matter.
 			if (this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner) {
-				this.rechner.hrf.hrx.RemoveAt(this.rechner.hrf.hrx.Count - 1);
+				this.rechner.hrf.Durchfuehrungswege.RemoveAt(this.rechner.hrf.Durchfuehrungswege.Count - 1);
 			}
 			if (this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner) {
-				this.rechner.hrf.hrx.RemoveAt(this.rechner.hrf.hrx.Count - 1);
+				this.rechner.hrf.Durchfuehrungswege.RemoveAt(this.rechner.hrf.Durchfuehrungswege.Count - 1);
 			}
 			// Compares the optimised slip with the slip after the first plan.
 			Ergebnisse.HinweisVersicherungspflichtgrenze = HinweisBerechnung(Ergebnisse.nach_Aenderung, Ergebnisse.nach_neuer_bAV);

@@ -64,18 +64,18 @@ namespace Finanzplaner.Rechner
             // additional contribution, tax-free employer share) match those in
             // FalleinstellungenAnpassen. If one side changes without the other, the gross salary
             // found here no longer fits the case it is used in.
-            brutto.hrf.hsf = eBerufsgruppe.Arbeiter;
+            brutto.hrf.Berufsgruppe = eBerufsgruppe.Arbeiter;
             brutto.hrf.hsb = eingaben.Prognosedatum;
-            brutto.hrf.hsc = eingaben.Geburtsdatum;
-            brutto.hrf.hsd = eingaben.Bundesland;
-            brutto.hrf.hsp = PrognosezeitpunktAuswahl.SrSechsSechs;
+            brutto.hrf.Geburtsdatum = eingaben.Geburtsdatum;
+            brutto.hrf.Bundesland = eingaben.Bundesland;
+            brutto.hrf.Steuerklasse = PrognosezeitpunktAuswahl.SrSechsSechs;
             brutto.hrf.hsm.Versicherungstyp = eingaben.Krankenversicherung;
             brutto.hrf.hsm.SteuerfreierArbeitgeberAnteil = true;
             brutto.hrf.hsm.GKV_Beitragssatz = 14.0;
             brutto.hrf.hsm.GKV_ZusatzbeitragProzent = 1.3;
             brutto.BruttoZuNettoZiel(eingaben.Nettoeinkommen);
 
-            return brutto.hrf.C;
+            return brutto.hrf.Bruttogehalt;
         }
 
         /// <summary>
