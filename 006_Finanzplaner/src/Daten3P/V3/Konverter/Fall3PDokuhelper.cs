@@ -11,7 +11,7 @@ namespace Finanzplaner.Daten3P.V3.Konverter
         /// </summary>
         public static void WriteToTemp()
         {
-            string txt = GetDoraHtmlString();
+            string txt = GetDokuHtmlString();
             // Overwrites any existing file. Throws if C:\temp does not exist, since
             // File.WriteAllText does not create directories.
             File.WriteAllText(@"C:\temp\fall3P_V3.html", txt);
@@ -23,7 +23,7 @@ namespace Finanzplaner.Daten3P.V3.Konverter
         /// <summary>
         /// Gibt den HTML-Text für die Dokumentation des 3P-Standard raus.
         /// </summary>
-        internal static string GetDoraHtmlString()
+        internal static string GetDokuHtmlString()
         {
             // Built by string concatenation; the local function Replace below captures dokuTxt and
             // rewrites it.
@@ -47,31 +47,31 @@ namespace Finanzplaner.Daten3P.V3.Konverter
             // The order of these calls is the order of the tables in the page. Each type needs a
             // parameterless constructor, because an instance is created only so its type can be
             // read.
-            dokuTxt += (GetDoraTable(new Fall3P_V3()));
-            dokuTxt += (GetDoraTable(new Erwachsener3P_V3()));
-            dokuTxt += (GetDoraTable(new Gehaltsangaben3P_V3()));
-            dokuTxt += (GetDoraTable(new Sonderzahlung3P_V3()));
-            dokuTxt += (GetDoraTable(new Zusatzangaben3P_V3()));
-            dokuTxt += (GetDoraTable(new Kontaktdaten3P_V3()));
-            dokuTxt += (GetDoraTable(new Anschrift3P_V3()));
-            dokuTxt += (GetDoraTable(new HaftungsrisikoAusTaetigkeitUndEhrenamt3P_V3()));
-            dokuTxt += (GetDoraTable(new NettoeinnahmenVerbindlichkeitenDIN3P_V3()));
-            dokuTxt += (GetDoraTable(new Arbeitgeberangaben3P_V3()));
-            dokuTxt += (GetDoraTable(new Kind3P_V3()));
-            dokuTxt += (GetDoraTable(new Altersvorsorge3P_V3()));
-            dokuTxt += (GetDoraTable(new Sachversicherung3P_V3()));
-            dokuTxt += (GetDoraTable(new LeistungenHaftpflicht3P_V3()));
-            dokuTxt += (GetDoraTable(new LeistungenRechtsschutz3P_V3()));
-            dokuTxt += (GetDoraTable(new Personenversicherung3P_V3()));
-            dokuTxt += (GetDoraTable(new LeistungenEUBU3P_V3()));
-            dokuTxt += (GetDoraTable(new LeistungenGrundfaehigkeit3P_V3()));
-            dokuTxt += (GetDoraTable(new LeistungenPflege3P_V3()));
-            dokuTxt += (GetDoraTable(new LeistungenPflegeDetails3P_V3()));
-            dokuTxt += (GetDoraTable(new Geldanlage3P_V3()));
-            dokuTxt += (GetDoraTable(new Beteiligung3P_V3()));
-            dokuTxt += (GetDoraTable(new Immobilie3P_V3()));
-            dokuTxt += (GetDoraTable(new Darlehen3P_V3()));
-            dokuTxt += (GetDoraTable(new Fahrzeug3P_V3()));
+            dokuTxt += (GetDokuTable(new Fall3P_V3()));
+            dokuTxt += (GetDokuTable(new Erwachsener3P_V3()));
+            dokuTxt += (GetDokuTable(new Gehaltsangaben3P_V3()));
+            dokuTxt += (GetDokuTable(new Sonderzahlung3P_V3()));
+            dokuTxt += (GetDokuTable(new Zusatzangaben3P_V3()));
+            dokuTxt += (GetDokuTable(new Kontaktdaten3P_V3()));
+            dokuTxt += (GetDokuTable(new Anschrift3P_V3()));
+            dokuTxt += (GetDokuTable(new HaftungsrisikoAusTaetigkeitUndEhrenamt3P_V3()));
+            dokuTxt += (GetDokuTable(new NettoeinnahmenVerbindlichkeitenDIN3P_V3()));
+            dokuTxt += (GetDokuTable(new Arbeitgeberangaben3P_V3()));
+            dokuTxt += (GetDokuTable(new Kind3P_V3()));
+            dokuTxt += (GetDokuTable(new Altersvorsorge3P_V3()));
+            dokuTxt += (GetDokuTable(new Sachversicherung3P_V3()));
+            dokuTxt += (GetDokuTable(new LeistungenHaftpflicht3P_V3()));
+            dokuTxt += (GetDokuTable(new LeistungenRechtsschutz3P_V3()));
+            dokuTxt += (GetDokuTable(new Personenversicherung3P_V3()));
+            dokuTxt += (GetDokuTable(new LeistungenEUBU3P_V3()));
+            dokuTxt += (GetDokuTable(new LeistungenGrundfaehigkeit3P_V3()));
+            dokuTxt += (GetDokuTable(new LeistungenPflege3P_V3()));
+            dokuTxt += (GetDokuTable(new LeistungenPflegeDetails3P_V3()));
+            dokuTxt += (GetDokuTable(new Geldanlage3P_V3()));
+            dokuTxt += (GetDokuTable(new Beteiligung3P_V3()));
+            dokuTxt += (GetDokuTable(new Immobilie3P_V3()));
+            dokuTxt += (GetDokuTable(new Darlehen3P_V3()));
+            dokuTxt += (GetDokuTable(new Fahrzeug3P_V3()));
 
 
             dokuTxt += "\r\n</body>\r\n";
@@ -172,7 +172,7 @@ namespace Finanzplaner.Daten3P.V3.Konverter
         /// Renders one table for the runtime type of obj. The object itself is only used for
         /// GetType(), so any instance of the type will do.
         /// </summary>
-        internal static string GetDoraTable(object obj)
+        internal static string GetDokuTable(object obj)
         {
             var property = obj.GetType().ToString();
             // Type.ToString gives the namespace-qualified name, so each heading includes the
