@@ -66,10 +66,10 @@ namespace Finanzplaner.Daten3P.V3.Enums
             /// </summary>
             public static eZuordnung ToZuordnung(ePersonFlags flags, eZuordnung istWert)
             {
-                // 512 is Kind8 (1 << 9), so this branch covers None through Kind8 and the other
+                // Kind8 is 1 << 9, so this branch covers None through Kind8 and the other
                 // branch covers Kind9 up to Sonstige. A new bit must go into the switch on the
                 // matching side of this split.
-                if ((int)flags <= 512)
+                if (flags <= ePersonFlags.Kind8)
                 {
                     switch (flags)
                     {
@@ -277,7 +277,7 @@ namespace Finanzplaner.Daten3P.V3.Enums
         {
             // Accepts underlying values 2 to 16 only and subtracts 2, so value 2 gives index 0 and
             // value 16 gives 14. Anything outside that range throws.
-            if ((int)kind < 2 || (int)kind > 16)
+            if (kind < ePerson3P_V3.Kind1 || kind > ePerson3P_V3.Kind15)
                 throw new ArgumentOutOfRangeException("person", kind,
                     "Das angegebene Argument liegt außerhalb des zulässigen Wertebereichs.");
 
