@@ -67,89 +67,89 @@ namespace Finanzplaner.Daten3P.VI.Konverter
         #region SetGet
 
         /// <summary>
-        /// Convention for all SetGet overloads: b1 is the 3P value and b2 the kern value. ToKern
-        /// copies b1 into the kern only when b1 is set, so a null 3P value leaves the kern value
-        /// untouched. The other direction always writes b2 into the 3P side.
+        /// Convention for all SetGet overloads: wert3P is the 3P value and wertKern the kern value. ToKern
+        /// copies wert3P into the kern only when wert3P is set, so a null 3P value leaves the kern value
+        /// untouched. The other direction always writes wertKern into the 3P side.
         /// </summary>
-        public static void SetGet(string b1, string b2, Action<string> Setb1, Action<string> Setb2, eDirection direction = eDirection.toKern)
+        public static void SetGet(string wert3P, string wertKern, Action<string> setze3P, Action<string> setzeKern, eDirection direction = eDirection.toKern)
         {
             if (direction == eDirection.toKern)
             {
-                if (b1 == null)
+                if (wert3P == null)
                 {
                     return;
                 }
-                Setb2(b1);
+                setzeKern(wert3P);
             }
             else
             {
-                Setb1(b2);
+                setze3P(wertKern);
             }
         }
 
-        public void SetGet(double? b1, double b2, Action<double?> Setb1, Action<double> Setb2, eDirection direction = eDirection.toKern)
+        public void SetGet(double? wert3P, double wertKern, Action<double?> setze3P, Action<double> setzeKern, eDirection direction = eDirection.toKern)
         {
             if (direction == eDirection.toKern)
             {
                 // With dontImportZero, a 3P amount of exactly 0 is treated like a missing one and
                 // the kern keeps its current value.
-                if (!b1.HasValue || (dontImportZero && b1 == 0))
+                if (!wert3P.HasValue || (dontImportZero && wert3P == 0))
                 {
                     return;
                 }
-                Setb2((double)b1);
+                setzeKern((double)wert3P);
             }
             else
             {
-                Setb1(b2);
+                setze3P(wertKern);
             }
         }
 
-        public static void SetGet(bool? b1, bool b2, Action<bool> Setb1, Action<bool> Setb2, eDirection direction = eDirection.toKern)
+        public static void SetGet(bool? wert3P, bool wertKern, Action<bool> setze3P, Action<bool> setzeKern, eDirection direction = eDirection.toKern)
         {
             if (direction == eDirection.toKern)
             {
-                if (!b1.HasValue)
+                if (!wert3P.HasValue)
                 {
                     return;
                 }
-                Setb2((bool)b1);
+                setzeKern((bool)wert3P);
             }
             else
             {
-                Setb1(b2);
+                setze3P(wertKern);
             }
         }
 
-        public static void SetGet(int? b1, int b2, Action<int> Setb1, Action<int> Setb2, eDirection direction = eDirection.toKern)
+        public static void SetGet(int? wert3P, int wertKern, Action<int> setze3P, Action<int> setzeKern, eDirection direction = eDirection.toKern)
         {
             if (direction == eDirection.toKern)
             {
-                if (!b1.HasValue)
+                if (!wert3P.HasValue)
                 {
                     return;
                 }
-                Setb2((int)b1);
+                setzeKern((int)wert3P);
             }
             else
             {
-                Setb1(b2);
+                setze3P(wertKern);
             }
         }
 
-        public static void SetGet(DateTime? b1, DateTime b2, Action<DateTime?> Setb1, Action<DateTime> Setb2, eDirection direction = eDirection.toKern)
+        public static void SetGet(DateTime? wert3P, DateTime wertKern, Action<DateTime?> setze3P, Action<DateTime> setzeKern, eDirection direction = eDirection.toKern)
         {
             if (direction == eDirection.toKern)
             {
-                if (!b1.HasValue)
+                if (!wert3P.HasValue)
                 {
                     return;
                 }
-                Setb2((DateTime)b1);
+                setzeKern((DateTime)wert3P);
             }
             else
             {
-                Setb1(b2);
+                setze3P(wertKern);
             }
         }
 
@@ -157,19 +157,19 @@ namespace Finanzplaner.Daten3P.VI.Konverter
         /// For kern amounts that may be empty (null): like the double overload, a null or, with
         /// dontImportZero, a zero 3P amount leaves the kern value untouched.
         /// </summary>
-        public void SetGet(double? b1, double? b2, Action<double?> Setb1, Action<double?> Setb2, eDirection direction = eDirection.toKern)
+        public void SetGet(double? wert3P, double? wertKern, Action<double?> setze3P, Action<double?> setzeKern, eDirection direction = eDirection.toKern)
         {
             if (direction == eDirection.toKern)
             {
-                if (!b1.HasValue || (dontImportZero && b1 == 0))
+                if (!wert3P.HasValue || (dontImportZero && wert3P == 0))
                 {
                     return;
                 }
-                Setb2(b1);
+                setzeKern(wert3P);
             }
             else
             {
-                Setb1(b2);
+                setze3P(wertKern);
             }
         }
 
@@ -177,35 +177,35 @@ namespace Finanzplaner.Daten3P.VI.Konverter
         /// For kern amounts held as text: toKern writes the number as text, fromKern reads the text
         /// as a number (current culture); a text that is no number gives null.
         /// </summary>
-        public void SetGet(double? b1, string b2, Action<double?> Setb1, Action<string> Setb2, eDirection direction = eDirection.toKern)
+        public void SetGet(double? wert3P, string wertKern, Action<double?> setze3P, Action<string> setzeKern, eDirection direction = eDirection.toKern)
         {
             if (direction == eDirection.toKern)
             {
-                if (!b1.HasValue || (dontImportZero && b1 == 0))
+                if (!wert3P.HasValue || (dontImportZero && wert3P == 0))
                 {
                     return;
                 }
-                Setb2(b1.Value.ToString(System.Globalization.CultureInfo.CurrentCulture));
+                setzeKern(wert3P.Value.ToString(System.Globalization.CultureInfo.CurrentCulture));
             }
             else
             {
-                Setb1(double.TryParse(b2, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out double d) ? d : (double?)null);
+                setze3P(double.TryParse(wertKern, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out double d) ? d : (double?)null);
             }
         }
 
-        public static void SetGet(bool? b1, bool? b2, Action<bool?> Setb1, Action<bool?> Setb2, eDirection direction = eDirection.toKern)
+        public static void SetGet(bool? wert3P, bool? wertKern, Action<bool?> setze3P, Action<bool?> setzeKern, eDirection direction = eDirection.toKern)
         {
             if (direction == eDirection.toKern)
             {
-                if (!b1.HasValue)
+                if (!wert3P.HasValue)
                 {
                     return;
                 }
-                Setb2(b1);
+                setzeKern(wert3P);
             }
             else
             {
-                Setb1(b2);
+                setze3P(wertKern);
             }
         }
 
@@ -217,44 +217,44 @@ namespace Finanzplaner.Daten3P.VI.Konverter
         /// One-way counterparts of the ToKern branch of SetGet, with the same skipping of null and,
         /// for double, of zero.
         /// </summary>
-        public static void ConvertToKern(string b1, Action<string> Setb2)
+        public static void ConvertToKern(string wert3P, Action<string> setzeKern)
         {
-            if (b1 != null)
+            if (wert3P != null)
             {
-                Setb2((string)b1);
+                setzeKern(wert3P);
             }
 
         }
 
-        public void ConvertToKern(double? b1, Action<double> Setb2)
+        public void ConvertToKern(double? wert3P, Action<double> setzeKern)
         {
-            if (b1.HasValue && (!dontImportZero || b1 != 0))
+            if (wert3P.HasValue && (!dontImportZero || wert3P != 0))
             {
-                Setb2((double)b1);
+                setzeKern((double)wert3P);
             }
         }
 
-        public static void ConvertToKern(bool? b1, Action<bool> Setb2)
+        public static void ConvertToKern(bool? wert3P, Action<bool> setzeKern)
         {
-            if (b1.HasValue)
+            if (wert3P.HasValue)
             {
-                Setb2((bool)b1);
+                setzeKern((bool)wert3P);
             }
         }
 
-        public static void ConvertToKern(int? b1, Action<int> Setb2)
+        public static void ConvertToKern(int? wert3P, Action<int> setzeKern)
         {
-            if (b1.HasValue)
+            if (wert3P.HasValue)
             {
-                Setb2((int)b1);
+                setzeKern((int)wert3P);
             }
         }
 
-        public static void ConvertToKern(DateTime? b1, Action<DateTime> Setb2)
+        public static void ConvertToKern(DateTime? wert3P, Action<DateTime> setzeKern)
         {
-            if (b1.HasValue)
+            if (wert3P.HasValue)
             {
-                Setb2((DateTime)b1);
+                setzeKern((DateTime)wert3P);
             }
         }
 
@@ -263,13 +263,13 @@ namespace Finanzplaner.Daten3P.VI.Konverter
         /// Übergibt eine fremde ID (z.B. von Evtatia) unverändert an den Kern;
         /// Fehler beim Setzen werden protokolliert.
         /// </summary>
-        public static void ConvertEvtatiaIDToKern(string b1, Action<string> Setb2)
+        public static void ConvertEvtatiaIDToKern(string wert3P, Action<string> setzeKern)
         {
-            if (b1 != null)
+            if (wert3P != null)
             {
                 try
                 {
-                    Setb2(b1);
+                    setzeKern(wert3P);
                 }
                 catch (Exception ex)
                 {
