@@ -90,8 +90,7 @@ namespace A
         {
             // The child count comes from hrf.AnzahlKinder, while the kinderlos flag is decided by the
             // caller; both go into the rate.
-            int anzahlKinder = this.hrf.AnzahlKinder;
-            return Finanzplaner.Rechengroessen.PV_Satz(evalDate, einZustand, kinderlosenZuschlag, PVAnteil, anzahlKinder);
+            return Finanzplaner.Rechengroessen.PV_Satz(evalDate, einZustand, kinderlosenZuschlag, PVAnteil, this.hrf.AnzahlKinder);
         }
         /// <summary>
         /// Bereinigen der Ergebnisse

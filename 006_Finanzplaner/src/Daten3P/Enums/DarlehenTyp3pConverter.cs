@@ -36,7 +36,7 @@ namespace Finanzplaner.Daten3P.Enums
         {
             if (wert3p == null)
                 return string.Empty;
-            return (string)Allgemein.StringValueEnumConverter.GetStringValueOfEnumItem(wert3p.Value);
+            return Allgemein.StringValueEnumConverter.GetStringValueOfEnumItem(wert3p.Value);
         }
     }
 }

@@ -183,7 +183,7 @@ namespace Finanzplaner.Daten3P.VI
 
                     if (paar.Quelle.Kaufpreis != null)
                     {
-                        ziel.Kaufpreis = (double)paar.Quelle.Kaufpreis.Value;
+                        ziel.Kaufpreis = paar.Quelle.Kaufpreis.Value;
                     }
                     if (paar.Quelle.Rang != null)
                     {
