@@ -247,21 +247,21 @@ namespace A
                 case eBerufsgruppe.Auszubildender:
                     rvKvPflichtig = true;
                     avPflichtig = true;
-                    // Clearing hsu, hsr, hss and hst switches off the transition-zone branches in
+                    // Clearing GleitzonenregelungAV, -RV, -KV and -PV switches off the transition-zone branches in
                     // BerechneSVBeitraege and BerechneGleitzone for this group. The change
                     // persists in hrf.
-                    this.hrf.hsu = false;
-                    this.hrf.hsr = false;
-                    this.hrf.hss = false;
-                    this.hrf.hst = false;
+                    this.hrf.GleitzonenregelungAV = false;
+                    this.hrf.GleitzonenregelungRV = false;
+                    this.hrf.GleitzonenregelungKV = false;
+                    this.hrf.GleitzonenregelungPV = false;
                     break;
                 case eBerufsgruppe.Vorstand:
                     rvKvPflichtig = this.hrf.RentenKrankenversicherungspflichtig;
                     avPflichtig = this.hrf.Arbeitslosenversicherungspflichtig;
-                    this.hrf.hsu = false;
-                    this.hrf.hsr = false;
-                    this.hrf.hss = false;
-                    this.hrf.hst = false;
+                    this.hrf.GleitzonenregelungAV = false;
+                    this.hrf.GleitzonenregelungRV = false;
+                    this.hrf.GleitzonenregelungKV = false;
+                    this.hrf.GleitzonenregelungPV = false;
                     break;
                 default:
                     rvKvPflichtig = this.hrf.RentenKrankenversicherungspflichtig;
@@ -690,12 +690,12 @@ namespace A
                     double beitragAN = beitragGesamt * 0.5;
                     double zuschussAG = beitragGesamt * 0.5;
 
-                    // Below the Midijob limit, from 2022-10-01 and with hsr set, the AN share
+                    // Below the Midijob limit, from 2022-10-01 and with GleitzonenregelungRV set, the AN share
                     // comes from the reduced AN base and the AG pays the rest of the total.
                     if (hrg.ErgebnisseL.SV_Brutto < Rechengroessen.MidijobGrenze(this.hrf.hsb))
                     {
                         double beitragspflichtigeEinnahmeAN = Rechengroessen.B(this.hrf.hsb, hrg.Arbeitsentgelt, this.hrf.UebergangsregelungGleitzone);
-                        if (this.hrf.hsr && this.hrf.hsb >= new DateTime(2022, 10, 1))
+                        if (this.hrf.GleitzonenregelungRV && this.hrf.hsb >= new DateTime(2022, 10, 1))
                         {
                             beitragAN = beitragspflichtigeEinnahmeAN * versorgungswerkSatz * 0.5;
                             zuschussAG = beitragGesamt - beitragAN;
@@ -2090,7 +2090,7 @@ namespace A
                         rvVorsorge = 0;
                         if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.Einkommensabhaengig)
                         {
-                            if (this.hrf.hsh)
+                            if (this.hrf.RVZuschussSelbstaendiger)
                             {
                                 rvVorsorge = rvBemessung * (anrechnungsanteil * rvSatz) * 0.01 * 0.5;
                             }
@@ -2101,7 +2101,7 @@ namespace A
                         }
                         else if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.vollerRegelsatz)
                         {
-                            if (this.hrf.hsh)
+                            if (this.hrf.RVZuschussSelbstaendiger)
                             {
                                 rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01 * 0.5;
                             }
@@ -2112,7 +2112,7 @@ namespace A
                         }
                         else if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.halberRegelsatz)
                         {
-                            if (this.hrf.hsh)
+                            if (this.hrf.RVZuschussSelbstaendiger)
                             {
                                 rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.5 * 0.01 * 0.5;
                             }
@@ -2326,9 +2326,9 @@ namespace A
                 || (svBruttoJahr < Rechengroessen.MinijobGrenze(this.hrf.hsb) * 12 && this.hrf.RegelungUnter400 == eRegelungUnter400.Gleitzone);
             bool uebergangMoeglich = BerufsgruppeConverter.isAN(this.hrf.Berufsgruppe) || this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || BerufsgruppeConverter.isMinijobber(this.hrf.Berufsgruppe);
 
-            // hsu, hsr, hss and hst each switch the transition rule on for AV, RV, KV and PV; the
+            // GleitzonenregelungAV, -RV, -KV and -PV each switch the transition rule on for AV, RV, KV and PV; the
             // other branches use the normal base.
-            if (imUebergangsbereich && uebergangMoeglich && (this.hrf.hsu || this.hrf.hss || this.hrf.hst || this.hrf.hsr))
+            if (imUebergangsbereich && uebergangMoeglich && (this.hrf.GleitzonenregelungAV || this.hrf.GleitzonenregelungKV || this.hrf.GleitzonenregelungPV || this.hrf.GleitzonenregelungRV))
             {
                 // Gleitzone / Übergangsbereich
                 double monatsentgelt = svBruttoJahr / 12;
@@ -2339,7 +2339,7 @@ namespace A
                 // is the full rate on the transition base minus half the rate on actual pay.
                 bool neueRegelung = this.hrf.hsb >= new DateTime(2022, 10, 1);
 
-                if (this.hrf.hsu)
+                if (this.hrf.GleitzonenregelungAV)
                 {
                     avUebergang = true;
                     if (neueRegelung)
@@ -2356,7 +2356,7 @@ namespace A
                     svBeitraegeAN[3] = rvBrutto * avSatz * 0.5;
                 }
 
-                if (this.hrf.hsr)
+                if (this.hrf.GleitzonenregelungRV)
                 {
                     rvUebergang = true;
                     if (neueRegelung)
@@ -2373,7 +2373,7 @@ namespace A
                     svBeitraegeAN[0] = rvBrutto * rvSatz * 0.5;
                 }
 
-                if (this.hrf.hss)
+                if (this.hrf.GleitzonenregelungKV)
                 {
                     kvUebergang = true;
                     if (neueRegelung)
@@ -2394,7 +2394,7 @@ namespace A
                     svBeitraegeAN[1] = kvBrutto * kvSatzAN;
                 }
 
-                if (this.hrf.hst)
+                if (this.hrf.GleitzonenregelungPV)
                 {
                     pvUebergang = true;
                     if (neueRegelung)
@@ -2453,7 +2453,7 @@ namespace A
                 {
                     if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.Einkommensabhaengig)
                     {
-                        if (this.hrf.hsh)
+                        if (this.hrf.RVZuschussSelbstaendiger)
                         {
                             svBeitraegeAN[0] = rvBemessung * rvSatz * 0.5;
                         }
@@ -2465,7 +2465,7 @@ namespace A
                     else if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.vollerRegelsatz)
                     {
                         double regelbeitrag = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
-                        if (this.hrf.hsh)
+                        if (this.hrf.RVZuschussSelbstaendiger)
                         {
                             svBeitraegeAN[0] = regelbeitrag * 0.5;
                         }
@@ -2477,7 +2477,7 @@ namespace A
                     else if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.halberRegelsatz)
                     {
                         double halberRegelbeitrag = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.Bundesland, 0) * 0.5 * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
-                        if (this.hrf.hsh)
+                        if (this.hrf.RVZuschussSelbstaendiger)
                         {
                             svBeitraegeAN[0] = halberRegelbeitrag * 0.5;
                         }
@@ -2910,13 +2910,13 @@ namespace A
             {
                 hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.Pauschal25 * 0.25 * pauschalFaktor, 2);
             }
-            if (this.hrf.Z > 0)
+            if (this.hrf.Verpflegungsmehraufwand > 0)
             {
-                hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.Z * 0.25 * pauschalFaktor, 2);
+                hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.Verpflegungsmehraufwand * 0.25 * pauschalFaktor, 2);
             }
-            if (this.hrf.AB > 0)
+            if (this.hrf.Erholungsbeihilfe > 0)
             {
-                hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.AB * 0.25 * pauschalFaktor, 2);
+                hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.Erholungsbeihilfe * 0.25 * pauschalFaktor, 2);
             }
 
             foreach (Finanzplaner.Rechner.BruttoBezugIntern bezug in hrg.Bruttobezuege)
@@ -3022,7 +3022,7 @@ namespace A
 
             // Umlagen
             double umlageSatzU3 = Rechengroessen.UmlageSatzU3(this.hrf.hsb.Year);
-            if (!this.hrf.hsk)
+            if (!this.hrf.InsolvenzgeldumlagePflichtig)
             {
                 umlageSatzU3 = 0;
             }
@@ -3153,7 +3153,7 @@ namespace A
             bool inGleitzone = (hrg.SVPflichtigesBruttogehalt > Rechengroessen.MinijobGrenze(this.hrf.hsb) && hrg.SVPflichtigesBruttogehalt < Rechengroessen.MidijobGrenze(this.hrf.hsb))
                 || (hrg.SVPflichtigesBruttogehalt < Rechengroessen.MinijobGrenze(this.hrf.hsb) && this.hrf.RegelungUnter400 == eRegelungUnter400.Gleitzone);
 
-            if (inGleitzone && (this.hrf.hsu || this.hrf.hss || this.hrf.hst || this.hrf.hsr))
+            if (inGleitzone && (this.hrf.GleitzonenregelungAV || this.hrf.GleitzonenregelungKV || this.hrf.GleitzonenregelungPV || this.hrf.GleitzonenregelungRV))
             {
                 double gleitzonenfaktor = Rechengroessen.Gleitzonenfaktor(this.hrf.hsb);
                 double arbeitsentgelt = hrg.SVPflichtigesBruttogehalt;
@@ -3202,19 +3202,19 @@ namespace A
 
                 // Only the branches switched on by the flags get the transition base, while
                 // SV_Brutto always gets it.
-                if (this.hrf.hsr)
+                if (this.hrf.GleitzonenregelungRV)
                 {
                     hrg.ErgebnisseL.RV_Brutto = gleitzonenentgelt;
                 }
-                if (this.hrf.hsu)
+                if (this.hrf.GleitzonenregelungAV)
                 {
                     hrg.ErgebnisseL.AV_Brutto = gleitzonenentgelt;
                 }
-                if (this.hrf.hst)
+                if (this.hrf.GleitzonenregelungPV)
                 {
                     hrg.ErgebnisseL.PV_Brutto = gleitzonenentgelt;
                 }
-                if (this.hrf.hss)
+                if (this.hrf.GleitzonenregelungKV)
                 {
                     hrg.ErgebnisseL.KV_Brutto = gleitzonenentgelt;
                 }

@@ -113,8 +113,8 @@ namespace A
         public double Pauschal30;
         /// <summary>Pauschal mit 25 % versteuerte Beträge</summary>
         public double Pauschal25;
-        public double Z;
-        public double AB;
+        public double Verpflegungsmehraufwand;
+        public double Erholungsbeihilfe;
         /// <summary>Vertragliche Entgeltoptimierung</summary>
         public double VertraglicheEntgeltoptimierung;
         /// <summary>Lohnkonzept on top</summary>
@@ -133,13 +133,13 @@ namespace A
         /// <summary>Übergangsregelung Gleitzone</summary>
         public bool UebergangsregelungGleitzone;
         public bool hsa;
-        public bool hsh;
-        public bool hsk;
+        public bool RVZuschussSelbstaendiger;
+        public bool InsolvenzgeldumlagePflichtig;
         public bool hsl;
-        public bool hsr;
-        public bool hss;
-        public bool hst;
-        public bool hsu;
+        public bool GleitzonenregelungRV;
+        public bool GleitzonenregelungKV;
+        public bool GleitzonenregelungPV;
+        public bool GleitzonenregelungAV;
         public bool hsv;
         /// <summary>Werkstudentenregelung</summary>
         public bool Werkstudent;

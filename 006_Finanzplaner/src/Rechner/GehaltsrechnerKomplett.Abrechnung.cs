@@ -24,7 +24,7 @@ namespace Finanzplaner.Rechner {
 			hrf.BundeslandKirchensteuer = p.BundeslandFuerKirchensteuer;
 			hrf.Kirchensteuerpflichtig = p.Kirchensteuerpflichtig;
 			hrf.RVAnteilSelbstaendiger = g.RVAnteilSelbstaendiger;
-			hrf.hsh = g.RVZuschussSelbstaendiger;
+			hrf.RVZuschussSelbstaendiger = g.RVZuschussSelbstaendiger;
 			hrf.RegelungUnter400 = eRegelungUnter400.Minijobregelung;
 			// A second job is always taxed with class 6.
 			hrf.Steuerklasse = g.ZweitJob ? 6 : g.Steuerklasse;
@@ -37,15 +37,15 @@ namespace Finanzplaner.Rechner {
 			hrf.RentenKrankenversicherungspflichtig = p.Berufsgruppe != eBerufsgruppe.Vorstand || g.RentenversicherungsPflichtig;
 			hrf.Arbeitslosenversicherungspflichtig = p.Berufsgruppe != eBerufsgruppe.Vorstand || g.ArbeitslosenversicherungsPflichtig;
 			hrf.Werkstudent = g.WerksstudentenregelungAnwenden;
-			// The insolvency levy U3 (GehaltsrechnungIntern charges it only with hsk) is not owed by a private
+			// The insolvency levy U3 (GehaltsrechnungIntern charges it only with InsolvenzgeldumlagePflichtig) is not owed by a private
 			// household (§ 358 SGB III); the public employers that section also exempts are not
 			// told apart in the inputs.
-			hrf.hsk = !g.Minijob_Beschaeftigung_Privathaushalt;
+			hrf.InsolvenzgeldumlagePflichtig = !g.Minijob_Beschaeftigung_Privathaushalt;
 			hrf.UebergangsregelungGleitzone = g.UebergangsregelungGleitzone;
-			hrf.hsu = g.GleitzonenregelungAV;
-			hrf.hsr = g.GleitzonenregelungRV;
-			hrf.hss = g.GleitzonenregelungKV;
-			hrf.hst = g.GleitzonenregelungPV;
+			hrf.GleitzonenregelungAV = g.GleitzonenregelungAV;
+			hrf.GleitzonenregelungRV = g.GleitzonenregelungRV;
+			hrf.GleitzonenregelungKV = g.GleitzonenregelungKV;
+			hrf.GleitzonenregelungPV = g.GleitzonenregelungPV;
 			hrf.VWLArbeitgeber = g.VWL_AG;
 			hrf.VWLArbeitnehmer = g.VWL_AN;
 			hrf.GeldwerterVorteil = g.GeltwerterVorteil;

@@ -127,8 +127,8 @@ namespace Finanzplaner.Rechner {
 			// The optimisation amounts are cleared as for the current slip in Berechnen().
 			this.rechner.hrf.Pauschal15 = 0;
 			this.rechner.hrf.Pauschal25 = 0;
-			this.rechner.hrf.Z = 0;
-			this.rechner.hrf.AB = 0;
+			this.rechner.hrf.Verpflegungsmehraufwand = 0;
+			this.rechner.hrf.Erholungsbeihilfe = 0;
 			this.rechner.hrf.Pauschal30 = 0;
 			this.rechner.Berechnen();
 		}

@@ -76,12 +76,12 @@ namespace Finanzplaner.Rechner {
 			// the offsets and the prior-year slip below as well.
 			CalcHRBerechnung();
 
-			// Pauschal15, Pauschal25, Z, AB and Pauschal30 are set below only when their optimisation applies. AB and Pauschal30 are
+			// Pauschal15, Pauschal25, Verpflegungsmehraufwand, Erholungsbeihilfe and Pauschal30 are set below only when their optimisation applies. Erholungsbeihilfe and Pauschal30 are
 			// added to with +=, so without this reset each call would build on the last one.
 			this.rechner.hrf.Pauschal15 = 0;
 			this.rechner.hrf.Pauschal25 = 0;
-			this.rechner.hrf.Z = 0;
-			this.rechner.hrf.AB = 0;
+			this.rechner.hrf.Verpflegungsmehraufwand = 0;
+			this.rechner.hrf.Erholungsbeihilfe = 0;
 			this.rechner.hrf.Pauschal30 = 0;
 			// Offsets are cleared first. They stay 0 when the option is off or both targets are 0.
 			this.SetzeAbweichendeBruttogehaelter(0, 0);
@@ -412,8 +412,8 @@ namespace Finanzplaner.Rechner {
 					} else {
 						brmo.B += betrag;
 					}
-					// Z is assigned, not added to, so it holds this one amount.
-					this.rechner.hrf.Z = betrag;
+					// Verpflegungsmehraufwand is assigned, not added to, so it holds this one amount.
+					this.rechner.hrf.Verpflegungsmehraufwand = betrag;
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer, "Kosten Verpflegungsmehraufwand", true);
 				}
 			}
@@ -436,8 +436,8 @@ namespace Finanzplaner.Rechner {
 					if (this.LohnopKorrektur(this.person.LohnOptimierungen.Erholungsbeihilfe, ref brmo)) {
 						this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Erholungsbeihilfe", eBezugsart.P, eBezugsart.F, this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
 						this.rechner.hrf.hrw.Add(new NettoBezug("Erholungsbeihilfe", 0, true, this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
-						// AB is added to, which is why it is reset at the start.
-						this.rechner.hrf.AB += this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag;
+						// Erholungsbeihilfe is added to, which is why it is reset at the start.
+						this.rechner.hrf.Erholungsbeihilfe += this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag;
 						if (this.person.LohnOptimierungen.Erholungsbeihilfe.Geldkarte) {
 							this.rechner.hrf.hrw.Add(new NettoBezug("Erholungsbeihilfe", -this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
 							this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag;
