@@ -20,15 +20,15 @@ namespace Finanzplaner.Tests
         private static GehaltsrechnerKomplettErgebnisbAV NeuebAV(eDurchfuehrungsweg_bAV weg, double beitragAN, double beitragAG, bool agAnteilVerrechnen, out Durchfuehrungsweg wegNachher)
         {
             var kjb = new GehaltsrechnungIntern();
-            kjb.hrf.hsb = new DateTime(2024, 6, 1);
+            kjb.hrf.Abrechnungsdatum = new DateTime(2024, 6, 1);
             kjb.hrf.Geburtsdatum = new DateTime(1980, 5, 1);
             kjb.hrf.Berufsgruppe = eBerufsgruppe.Angestellter;
             kjb.hrf.Kirchensteuerpflichtig = false;
             kjb.hrf.Bruttogehalt = 4000;
-            kjb.hrf.hsm.Versicherungstyp = eKrankenversicherung.Pflicht;
-            kjb.hrf.hsm.GKV_Beitragssatz = 14.6;
-            kjb.hrf.hsm.GKV_ZusatzbeitragProzent = 1.7;
-            kjb.hrf.hsm.SteuerfreierArbeitgeberAnteil = true;
+            kjb.hrf.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
+            kjb.hrf.Krankenversicherung.GKV_Beitragssatz = 14.6;
+            kjb.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent = 1.7;
+            kjb.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil = true;
             kjb.Berechnen();
             var vorgaben = new baVVorgaben { Durchfuehrungsweg = weg, bAV_ANAnteil = beitragAN, bAV_AGAnteil = beitragAG, BRSGAnwenden = true, BRSGZuschussFuerAGVerrechnen = agAnteilVerrechnen };
             var ehb = new BRSGZuschussRechner(kjb);

@@ -13,7 +13,7 @@ namespace Finanzplaner.Tests
         private static GehaltsrechnungIntern Abrechnung(double brutto, DateTime datum, bool kinderlos, int steuerklasse = 1, eBerufsgruppe gruppe = eBerufsgruppe.Angestellter, double einmalzahlung = 0, double bereitsAbgerechnet = 0)
         {
             var kjb = new GehaltsrechnungIntern();
-            kjb.hrf.hsb = datum;
+            kjb.hrf.Abrechnungsdatum = datum;
             kjb.hrf.Geburtsdatum = new DateTime(1980, 5, 1);
             kjb.hrf.Bundesland = eBundesland.NordrheinWestfalen;
             kjb.hrf.BundeslandKirchensteuer = eBundesland.NordrheinWestfalen;
@@ -23,11 +23,11 @@ namespace Finanzplaner.Tests
             kjb.hrf.Bruttogehalt = brutto;
             kjb.hrf.Einmalzahlung = einmalzahlung;
             kjb.hrf.BereitsAbgerechneteEinmalbezuege = bereitsAbgerechnet;
-            kjb.hrf.hsm.Versicherungstyp = eKrankenversicherung.Pflicht;
-            kjb.hrf.hsm.GKV_Beitragssatz = 14.6;
-            kjb.hrf.hsm.GKV_ZusatzbeitragProzent = 1.7;
-            kjb.hrf.hsm.GKV_KinderlosAb23 = kinderlos;
-            kjb.hrf.hsm.SteuerfreierArbeitgeberAnteil = true;
+            kjb.hrf.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
+            kjb.hrf.Krankenversicherung.GKV_Beitragssatz = 14.6;
+            kjb.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent = 1.7;
+            kjb.hrf.Krankenversicherung.GKV_KinderlosAb23 = kinderlos;
+            kjb.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil = true;
             kjb.Berechnen();
             return kjb;
         }

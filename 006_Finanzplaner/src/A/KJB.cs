@@ -97,11 +97,11 @@ namespace A
         /// </summary>
         public void Bereinigen()
         {
-            // Clears the result and also the input lists hrv, hrw and Lohnoptimierungen, so bezüge entered
+            // Clears the result and also the input lists BruttoBezuege, NettoBezuege and Lohnoptimierungen, so bezüge entered
             // earlier are lost too.
             this.hrg.Clear();
-            this.hrf.hrv.Clear(); //Bruttobezuege.Clear( );
-            this.hrf.hrw.Clear(); //Nettobezuege.Clear( );
+            this.hrf.BruttoBezuege.Clear(); //Bruttobezuege.Clear( );
+            this.hrf.NettoBezuege.Clear(); //Nettobezuege.Clear( );
             this.hrf.Lohnoptimierungen.Clear();
         }
 
@@ -174,13 +174,13 @@ namespace A
         public void Berechnen()
         {
             // For this case the input KV data is overwritten to private with zero premiums, so no
-            // KV/PV contributions arise. The change stays in hrf.hsm after the call.
+            // KV/PV contributions arise. The change stays in hrf.Krankenversicherung after the call.
             if (this.hrf.Berufsgruppe == eBerufsgruppe.Student & this.hrf.Werkstudent)
             {
-                this.hrf.hsm.Versicherungstyp = eKrankenversicherung.Privat;
-                this.hrf.hsm.PKV_BeitragBasisleistungen = 0;
-                this.hrf.hsm.PKV_BeitragKomfortleistungen = 0;
-                this.hrf.hsm.PKV_BeitragPflege = 0;
+                this.hrf.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Privat;
+                this.hrf.Krankenversicherung.PKV_BeitragBasisleistungen = 0;
+                this.hrf.Krankenversicherung.PKV_BeitragKomfortleistungen = 0;
+                this.hrf.Krankenversicherung.PKV_BeitragPflege = 0;
             }
 
             // These groups get an empty result. The return comes before any flag or field is
@@ -195,7 +195,7 @@ namespace A
             }
 
             // ab 01.07.2013 wird der AG-Beitrag zur bAV zusätzlich gezahlt
-            if (this.hrf.hsb >= new DateTime(2013, 7, 1))
+            if (this.hrf.Abrechnungsdatum >= new DateTime(2013, 7, 1))
             {
                 bavAGBeitragZusaetzlich = true;
                 bavBezugsart = eBezugsart.kein;
@@ -287,7 +287,7 @@ namespace A
 
             // Set after FuelleBrutto, whose hrg.Clear() runs first, and before the SV runs, which
             // read hrg.Alter.Jahre for the childless surcharge.
-            hrg.Alter = AlterErgebnis.Erstelle(this.hrf.Geburtsdatum, this.hrf.hsb, true);
+            hrg.Alter = AlterErgebnis.Erstelle(this.hrf.Geburtsdatum, this.hrf.Abrechnungsdatum, true);
 
             // allgemeine oder besondere Lohnsteuertabelle
             switch (this.hrf.Berufsgruppe)
@@ -325,7 +325,7 @@ namespace A
                 default:
                     // Before 2010 a Gesellschafter uses the special table only when hrf.Durchfuehrungswege has
                     // entries.
-                    if (this.hrf.Berufsgruppe == eBerufsgruppe.Gesellschafter && this.hrf.hsb.Year < 2010)
+                    if (this.hrf.Berufsgruppe == eBerufsgruppe.Gesellschafter && this.hrf.Abrechnungsdatum.Year < 2010)
                     {
                         if (this.hrf.Durchfuehrungswege.Count > 0)
                         {
@@ -356,10 +356,10 @@ namespace A
 
             // For non-statutory types both rates stay 0. BerechneSVBeitraege then skips the KV
             // rate block, and the AN KV rate stays 0.
-            if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+            if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp))
             {
-                kvBeitragssatz = this.hrf.hsm.GKV_Beitragssatz;
-                kvZusatzbeitrag = this.hrf.hsm.GKV_ZusatzbeitragProzent;
+                kvBeitragssatz = this.hrf.Krankenversicherung.GKV_Beitragssatz;
+                kvZusatzbeitrag = this.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent;
             }
 
             freibetrag = this.hrf.Freibetrag;
@@ -376,7 +376,7 @@ namespace A
                 splittingFaktor = 1;
             }
 
-            double minijobGrenze = Rechengroessen.MinijobGrenze(this.hrf.hsb);
+            double minijobGrenze = Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum);
 
             istMinijob = false;
             // A minijob needs a minijob or AN group, the minijob rule selected, and SV gross not
@@ -453,9 +453,9 @@ namespace A
 
                 // From 2021 soli on other pay is due only when the annual wage tax, current times
                 // 12 plus other, exceeds the exemption times the splitting factor.
-                if (this.hrf.hsb.Year >= 2021)
+                if (this.hrf.Abrechnungsdatum.Year >= 2021)
                 {
-                    double soliFreibetrag = Solidaritaetszuschlag.SoliZuschlagFreibetrag(this.hrf.hsb.Year) * splittingFaktor;
+                    double soliFreibetrag = Solidaritaetszuschlag.SoliZuschlagFreibetrag(this.hrf.Abrechnungsdatum.Year) * splittingFaktor;
                     if (hrg.ErgebnisseL.Lohnsteuer * 12 + hrg.ErgebnisseS.Lohnsteuer > soliFreibetrag)
                     {
                         hrg.ErgebnisseS.Solidaritaetszuschlag = Math.Floor(hrg.ErgebnisseS.Lohnsteuer * 0.055 * 100) * 0.01;
@@ -510,7 +510,7 @@ namespace A
                 hrg.ErgebnisseAG.RV_Brutto = 0;
             }
 
-            if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+            if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp))
             {
                 hrg.ErgebnisseL.KV_Beitrag = Math.Round(svBeitraegeAN[1] / 12, 2);
                 hrg.ErgebnisseAG.KV_Beitrag = Math.Round(svBeitraegeAG[1] / 12, 2);
@@ -576,30 +576,30 @@ namespace A
                     hrg.ErgebnisseE.RV_Brutto = 0;
                 }
 
-                if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+                if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp))
                 {
                     // With hrf.BereitsAbgerechneteEinmalbezuege present, one-off KV/PV is the capped one-off base times the rate,
                     // instead of a difference of annual amounts.
                     if (this.hrf.BereitsAbgerechneteEinmalbezuege != 0)
                     {
                         double kvSatzEinmalbezug = 0;
-                        if (this.hrf.hsm.SteuerfreierArbeitgeberAnteil)
+                        if (this.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil)
                         {
-                            kvSatzEinmalbezug = (kvBeitragssatz * 0.5 + Rechengroessen.KV_AN_Zusatzbeitrag(this.hrf.hsb.Year, this.hrf.hsm.GKV_ZusatzbeitragProzent, true, 0)) * 0.01;
+                            kvSatzEinmalbezug = (kvBeitragssatz * 0.5 + Rechengroessen.KV_AN_Zusatzbeitrag(this.hrf.Abrechnungsdatum.Year, this.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent, true, 0)) * 0.01;
                         }
                         else
                         {
-                            kvSatzEinmalbezug = (kvBeitragssatz + Rechengroessen.KV_AN_Zusatzbeitrag(this.hrf.hsb.Year, this.hrf.hsm.GKV_ZusatzbeitragProzent, false, 0)) * 0.01;
+                            kvSatzEinmalbezug = (kvBeitragssatz + Rechengroessen.KV_AN_Zusatzbeitrag(this.hrf.Abrechnungsdatum.Year, this.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent, false, 0)) * 0.01;
                         }
 
                         hrg.ErgebnisseE.KV_Beitrag = hrg.ErgebnisseE.KV_Brutto * kvSatzEinmalbezug;
-                        hrg.ErgebnisseAG.KV_Beitrag += hrg.ErgebnisseE.KV_Brutto * (kvBeitragssatz * 0.5 + Rechengroessen.KV_AG_Zusatzbeitrag(this.hrf.hsb.Year, this.hrf.hsm.GKV_ZusatzbeitragProzent, 0)) * 0.01;
+                        hrg.ErgebnisseAG.KV_Beitrag += hrg.ErgebnisseE.KV_Brutto * (kvBeitragssatz * 0.5 + Rechengroessen.KV_AG_Zusatzbeitrag(this.hrf.Abrechnungsdatum.Year, this.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent, 0)) * 0.01;
 
                         // Same childless rule as in BerechneSVBeitraege: statutory type, flag set,
                         // and age above 22.
-                        bool kinderlos = KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp) && this.hrf.hsm.GKV_KinderlosAb23 && hrg.Alter.Jahre > 22;
-                        double pvSatzAN = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, kinderlos, eBeitragsanteil.AN) * 0.01;
-                        double pvSatzAG = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, false, eBeitragsanteil.AG) * 0.01;
+                        bool kinderlos = KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp) && this.hrf.Krankenversicherung.GKV_KinderlosAb23 && hrg.Alter.Jahre > 22;
+                        double pvSatzAN = this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, kinderlos, eBeitragsanteil.AN) * 0.01;
+                        double pvSatzAG = this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, false, eBeitragsanteil.AG) * 0.01;
 
                         hrg.ErgebnisseE.PV_Beitrag = hrg.ErgebnisseE.PV_Brutto * pvSatzAN;
                         hrg.ErgebnisseAG.PV_Beitrag += hrg.ErgebnisseE.PV_Brutto * pvSatzAG;
@@ -679,7 +679,7 @@ namespace A
                 {
                     // The default is the statutory RV rate; a nonzero hrf.RVSatz in percent replaces
                     // it.
-                    double versorgungswerkSatz = Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
+                    double versorgungswerkSatz = Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) * 0.01;
                     if (this.hrf.RVSatz != 0)
                     {
                         versorgungswerkSatz = this.hrf.RVSatz * 0.01;
@@ -692,10 +692,10 @@ namespace A
 
                     // Below the Midijob limit, from 2022-10-01 and with GleitzonenregelungRV set, the AN share
                     // comes from the reduced AN base and the AG pays the rest of the total.
-                    if (hrg.ErgebnisseL.SV_Brutto < Rechengroessen.MidijobGrenze(this.hrf.hsb))
+                    if (hrg.ErgebnisseL.SV_Brutto < Rechengroessen.MidijobGrenze(this.hrf.Abrechnungsdatum))
                     {
-                        double beitragspflichtigeEinnahmeAN = Rechengroessen.B(this.hrf.hsb, hrg.Arbeitsentgelt, this.hrf.UebergangsregelungGleitzone);
-                        if (this.hrf.GleitzonenregelungRV && this.hrf.hsb >= new DateTime(2022, 10, 1))
+                        double beitragspflichtigeEinnahmeAN = Rechengroessen.B(this.hrf.Abrechnungsdatum, hrg.Arbeitsentgelt, this.hrf.UebergangsregelungGleitzone);
+                        if (this.hrf.GleitzonenregelungRV && this.hrf.Abrechnungsdatum >= new DateTime(2022, 10, 1))
                         {
                             beitragAN = beitragspflichtigeEinnahmeAN * versorgungswerkSatz * 0.5;
                             zuschussAG = beitragGesamt - beitragAN;
@@ -718,12 +718,12 @@ namespace A
                 }
             }
 
-            hrg.KVBeschreibung = this.hrf.hsm.Beschreibung;
-            hrg.Versicherungstyp = this.hrf.hsm.Versicherungstyp;
-            hrg.GKV_KinderlosAb23 = this.hrf.hsm.GKV_KinderlosAb23;
-            hrg.PKV_BeitragBasisleistungen = this.hrf.hsm.PKV_BeitragBasisleistungen;
-            hrg.PKV_BeitragKomfortleistungen = this.hrf.hsm.PKV_BeitragKomfortleistungen;
-            hrg.PKV_BeitragPflege = this.hrf.hsm.PKV_BeitragPflege;
+            hrg.KVBeschreibung = this.hrf.Krankenversicherung.Beschreibung;
+            hrg.Versicherungstyp = this.hrf.Krankenversicherung.Versicherungstyp;
+            hrg.GKV_KinderlosAb23 = this.hrf.Krankenversicherung.GKV_KinderlosAb23;
+            hrg.PKV_BeitragBasisleistungen = this.hrf.Krankenversicherung.PKV_BeitragBasisleistungen;
+            hrg.PKV_BeitragKomfortleistungen = this.hrf.Krankenversicherung.PKV_BeitragKomfortleistungen;
+            hrg.PKV_BeitragPflege = this.hrf.Krankenversicherung.PKV_BeitragPflege;
 
             hrg.Auszahlungsbetrag = hrg.Nettoverdienst;
 
@@ -731,7 +731,7 @@ namespace A
             if (BerufsgruppeConverter.isAN(this.hrf.Berufsgruppe) || this.hrf.Berufsgruppe == eBerufsgruppe.Fremdgeschaeftsfuehrer || this.hrf.Berufsgruppe == eBerufsgruppe.Auszubildender || BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe))
             {
                 // Based on current RV gross, so it is 0 when the RV bases were zeroed above.
-                double arbeitskammerBeitrag = Math.Round(hrg.ErgebnisseL.RV_Brutto * Rechengroessen.BeitragArbeitskammer(this.hrf.hsb.Year, this.hrf.Bundesland) * 0.01, 2);
+                double arbeitskammerBeitrag = Math.Round(hrg.ErgebnisseL.RV_Brutto * Rechengroessen.BeitragArbeitskammer(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland) * 0.01, 2);
                 if (arbeitskammerBeitrag != 0)
                 {
                     hrg.ArbeitskammerBeitrag = arbeitskammerBeitrag;
@@ -756,16 +756,16 @@ namespace A
                 hrg.Auszahlungsbetrag += hrg.Nettobezuege[index].Betrag;
             }
 
-            if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp))
+            if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.Krankenversicherung.Versicherungstyp))
             {
                 // A GGF whose KV is outside the payroll has no PKV premium deducted here.
-                if (BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe) && !this.hrf.hsm.GGF_KV_In_Gehaltsabrechnung)
+                if (BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe) && !this.hrf.Krankenversicherung.GGF_KV_In_Gehaltsabrechnung)
                 {
                     hrg.SummePKV = 0;
                 }
                 else
                 {
-                    hrg.SummePKV = this.hrf.hsm.PKV_GesamtBeitrag + this.hrf.WeiterePKVBeitraege + this.hrf.G;
+                    hrg.SummePKV = this.hrf.Krankenversicherung.PKV_GesamtBeitrag + this.hrf.WeiterePKVBeitraege + this.hrf.G;
                 }
             }
             else
@@ -790,7 +790,7 @@ namespace A
         private double AltersEinkuenfteAbzug(double einkommen)
         {
             // The Altersentlastungsbetrag is computed from the same income it is taken from.
-            return einkommen - Finanzplaner.Rechengroessen.AltersEntlastungsbetrag(einkommen, this.hrf.hsb.Year, this.hrf.Geburtsdatum);
+            return einkommen - Finanzplaner.Rechengroessen.AltersEntlastungsbetrag(einkommen, this.hrf.Abrechnungsdatum.Year, this.hrf.Geburtsdatum);
         }
         /// <summary>
         /// Berücksichtigung der Beitragsbemessungsgrenze zur SV
@@ -799,16 +799,16 @@ namespace A
         {
             // The base room is 4 % of the annual West BBG. If BBG_zur_SV returned 90,600, that is
             // 3,624, plus 1,800 gives 5,424 before 2018.
-            double sumOfMidiJobGrenze = Rechengroessen.BBG_zur_SV(hrf.hsb.Year, eBundesland.West, 0, 12) * 0.04; // 4%
+            double sumOfMidiJobGrenze = Rechengroessen.BBG_zur_SV(hrf.Abrechnungsdatum.Year, eBundesland.West, 0, 12) * 0.04; // 4%
             double sumOfMidiJobGrenzePoso = sumOfMidiJobGrenze + 1800; // 4% BBG + 1800EUR
             double sumOfMidiJobGrenzeKV = sumOfMidiJobGrenze;
             double sumOfMidiJobGrenzeSV = sumOfMidiJobGrenze;
 
-            if (hrf.hsb.Year >= 2018)
+            if (hrf.Abrechnungsdatum.Year >= 2018)
             {
                 // From 2018 the tax-free room is 8 % of the BBG and the 1,800 no longer applies.
                 // With the same BBG that is 7,248.
-                sumOfMidiJobGrenzePoso = Rechengroessen.BBG_zur_SV(hrf.hsb.Year, eBundesland.West, 0, 12) * 8 / 100; // seit 2018 8% der BBG
+                sumOfMidiJobGrenzePoso = Rechengroessen.BBG_zur_SV(hrf.Abrechnungsdatum.Year, eBundesland.West, 0, 12) * 8 / 100; // seit 2018 8% der BBG
             }
 
             // Annual caps for the 40b ways. The first is applied to the AN amount, the second to
@@ -824,7 +824,7 @@ namespace A
             // With private KV or Beihilfe, GGF and Beamte get no SV-free room.
             if (BerufsgruppeConverter.isGGF(hrf.Berufsgruppe) || BerufsgruppeConverter.isBeamter(hrf.Berufsgruppe))
             {
-                if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.hsm.Versicherungstyp))
+                if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.Krankenversicherung.Versicherungstyp))
                 {
                     // keine sozialversicherungsfreie Umwandlung möglich
                     sumOfMidiJobGrenzeKV = 0;
@@ -833,7 +833,7 @@ namespace A
             }
 
             // Before 2018 one active or inactive 40b way in hrf.Durchfuehrungswege is enough to drop the 1,800.
-            if (hrf.hsb.Year < 2018)
+            if (hrf.Abrechnungsdatum.Year < 2018)
             {
                 foreach (Finanzplaner.Rechner.Durchfuehrungsweg item in hrf.Durchfuehrungswege)
                 {
@@ -1198,7 +1198,7 @@ namespace A
             // shortened.
             if (BerufsgruppeConverter.isGGF(hrf.Berufsgruppe) || BerufsgruppeConverter.isBeamter(hrf.Berufsgruppe))
             {
-                if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.hsm.Versicherungstyp))
+                if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.Krankenversicherung.Versicherungstyp))
                 {
                     foreach (var item in hrg.Bruttobezuege)
                     {
@@ -1299,10 +1299,10 @@ namespace A
 
             double dwZusatzMonatsbezugJahr = 0;
 
-            foreach (Finanzplaner.Rechner.BruttoBezugIntern Enummerator in hrf.hrv)
+            foreach (Finanzplaner.Rechner.BruttoBezugIntern Enummerator in hrf.BruttoBezuege)
             {
                 Finanzplaner.Rechner.BruttoBezugIntern item = Enummerator;
-                // Only active, nonzero input entries are copied, and they are shared with hrf.hrv,
+                // Only active, nonzero input entries are copied, and they are shared with hrf.BruttoBezuege,
                 // not cloned.
                 if (item.Aktiv && item.Betrag != 0)
                 {
@@ -1314,7 +1314,7 @@ namespace A
                 }
             }
 
-            foreach (Finanzplaner.Rechner.NettoBezug item in hrf.hrw)
+            foreach (Finanzplaner.Rechner.NettoBezug item in hrf.NettoBezuege)
             {
                 Finanzplaner.Rechner.NettoBezug tmpNB = item;
                 if (tmpNB.Aktiv)
@@ -1495,9 +1495,9 @@ namespace A
                 this.hrg.ErgebnisseS.Steuer_Brutto = 0;
             }
 
-            // Only hrf.hrv input entries with GB kein go into GesamtBruttoN, not entries added by
+            // Only hrf.BruttoBezuege input entries with GB kein go into GesamtBruttoN, not entries added by
             // this class.
-            foreach (Finanzplaner.Rechner.BruttoBezugIntern item in this.hrf.hrv)
+            foreach (Finanzplaner.Rechner.BruttoBezugIntern item in this.hrf.BruttoBezuege)
             {
                 Finanzplaner.Rechner.BruttoBezugIntern arr = item;
                 if (arr.GB == Finanzplaner.eBezugsart.kein)
@@ -1558,7 +1558,7 @@ namespace A
                 }
 
                 // Monthly 4 % of the West BBG. With 90,600 a year that is 7,550 a month and 302.
-                var mndliBBG = Rechengroessen.BBG_zur_SV(hrf.hsb.Year, eBundesland.West, 0, 12) / 12;
+                var mndliBBG = Rechengroessen.BBG_zur_SV(hrf.Abrechnungsdatum.Year, eBundesland.West, 0, 12) / 12;
                 var mndlPoso2018Pj = (mndliBBG * 0.04);
                 // The amount by which capital cover and §3 Nr. 63 contributions exceed that
                 // monthly 4 % becomes SV-liable.
@@ -1573,16 +1573,16 @@ namespace A
 
                 // The monthly free amount is the monthly BBG times the percentage from
                 // Rechengroessen.I.
-                var dwZVKFreibetrag = Math.Round((Rechengroessen.BBG_zur_SV(hrf.hsb.Year, eBundesland.West, 0, 12) / 12) * Rechengroessen.I(hrf.hsb.Year) * 0.01, 2);
+                var dwZVKFreibetrag = Math.Round((Rechengroessen.BBG_zur_SV(hrf.Abrechnungsdatum.Year, eBundesland.West, 0, 12) / 12) * Rechengroessen.I(hrf.Abrechnungsdatum.Year) * 0.01, 2);
 
                 // vereinfachtes Schema im Aufzehr-Modell
                 if (hrf.Zusatzversorgungskasse.ZVKModell == eZVKModell.Aufzehrmodell)
                 {
-                    double aufzehr100 = Math.Round(Rechengroessen.BBG_zur_SV(hrf.hsb.Year, eBundesland.West, 0, 12) * Rechengroessen.I(hrf.hsb.Year) * 0.01, 2);
+                    double aufzehr100 = Math.Round(Rechengroessen.BBG_zur_SV(hrf.Abrechnungsdatum.Year, eBundesland.West, 0, 12) * Rechengroessen.I(hrf.Abrechnungsdatum.Year) * 0.01, 2);
                     // In the Aufzehr model the annual amount is reduced by the monthly ZVK
                     // contributions of the months before this one. Month 4 with 250 a month
                     // subtracts 750.
-                    int verbleibendeMonateImJahr = hrf.hsb.Month - 1;
+                    int verbleibendeMonateImJahr = hrf.Abrechnungsdatum.Month - 1;
                     double ansparsicherMonatlichLohntreu = hrg.ZVK.ZVK_AN_Beitrag + hrg.ZVK.ZVK_AG_Beitrag;
 
                     dwZVKFreibetrag = aufzehr100 - (verbleibendeMonateImJahr * ansparsicherMonatlichLohntreu);
@@ -1764,18 +1764,18 @@ namespace A
 
             zvkPauschalversteuert = hrg.ZVK.ZVK_pauschalversteuert;
 
-            if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.hsm.Versicherungstyp) && hrf.hsm.SteuerfreierArbeitgeberAnteil)
+            if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.Krankenversicherung.Versicherungstyp) && hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil)
             {
                 if (BerufsgruppeConverter.isAN(hrf.Berufsgruppe) || hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || hrf.Berufsgruppe == eBerufsgruppe.Auszubildender)
                 {
-                    double KV_PV_Zuschuss_AN = (hrf.hsm.PKV_BeitragBasisleistungen + hrf.hsm.PKV_BeitragKomfortleistungen + hrf.WeiterePKVBeitraege + hrf.G) * 0.5;
+                    double KV_PV_Zuschuss_AN = (hrf.Krankenversicherung.PKV_BeitragBasisleistungen + hrf.Krankenversicherung.PKV_BeitragKomfortleistungen + hrf.WeiterePKVBeitraege + hrf.G) * 0.5;
                     // Reads hrg.KV_Brutto_Summe before the BBG caps below are applied.
-                    double KV_Zuschuss_AN = Rechengroessen.A(hrf.hsb.Year, true, 0, hrg.KV_Brutto_Summe * 12, 0);
+                    double KV_Zuschuss_AN = Rechengroessen.A(hrf.Abrechnungsdatum.Year, true, 0, hrg.KV_Brutto_Summe * 12, 0);
 
                     // AG-Beitragszuschuss bis zur Höhe des vom Arbeitgeber für eine entsprechende Beschäftigung im Inland zu zahlenden Arbeitgeberanteils
                     double KV_Zuschuss_AN_Satz = Math.Min(KV_PV_Zuschuss_AN, KV_Zuschuss_AN);
 
-                    double PV_Zuschuss_AN = (Math.Min((hrf.hsm.PKV_BeitragPflege * 0.5), Rechengroessen.A(hrf.hsb.Year, hrf.Bundesland, 0, hrg.PV_Brutto_Summe * 12)));
+                    double PV_Zuschuss_AN = (Math.Min((hrf.Krankenversicherung.PKV_BeitragPflege * 0.5), Rechengroessen.A(hrf.Abrechnungsdatum.Year, hrf.Bundesland, 0, hrg.PV_Brutto_Summe * 12)));
 
                     hrg.AddNettoBezug("AG-Zuschuss zur privaten KV", KV_Zuschuss_AN_Satz);
                     hrg.AddNettoBezug("AG-Zuschuss zur privaten PV", PV_Zuschuss_AN);
@@ -1789,9 +1789,9 @@ namespace A
             //   die Beitragsbemessungsgrenze für Rentenversicherung und für Arbeitslosenversicherung sind
             //   bei unterjähriger Beschäftigung anteilig zu verrechnen
 
-            double hasMonateVorher = this.hrf.hsb.Month - 1;
+            double hasMonateVorher = this.hrf.Abrechnungsdatum.Month - 1;
             // The monthly BBG for hrf.Bundesland, which also caps the current RV and AV bases below.
-            double dwBBG = Finanzplaner.Rechengroessen.BBG_zur_SV(this.hrf.hsb.Year, this.hrf.Bundesland, 0, 12) / 12;
+            double dwBBG = Finanzplaner.Rechengroessen.BBG_zur_SV(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland, 0, 12) / 12;
             double Belastungssatz = 0;
             double dafür = 0;
 
@@ -1865,7 +1865,7 @@ namespace A
             hrg.ErgebnisseE.SV_Brutto = Math.Max(this.hrg.ErgebnisseE.RV_Brutto, this.hrg.ErgebnisseE.AV_Brutto);
 
             // private Kv und Pv haben keine BBG
-            if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp) || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.FamilienMitversicherung || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.keineKrankenversicherung || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.keineAngabe)
+            if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.Krankenversicherung.Versicherungstyp) || this.hrf.Krankenversicherung.Versicherungstyp == eKrankenversicherung.FamilienMitversicherung || this.hrf.Krankenversicherung.Versicherungstyp == eKrankenversicherung.keineKrankenversicherung || this.hrf.Krankenversicherung.Versicherungstyp == eKrankenversicherung.keineAngabe)
             {
                 hrg.ErgebnisseL.KV_Brutto = 0;
                 hrg.ErgebnisseE.KV_Brutto = 0;
@@ -1880,7 +1880,7 @@ namespace A
             {
                 //  KV-BBG-------------------------------------------------------------
 
-                double dwKVBBG = Finanzplaner.Rechengroessen.BBG_zur_KV(hrf.hsb.Year, 0) / 12;
+                double dwKVBBG = Finanzplaner.Rechengroessen.BBG_zur_KV(hrf.Abrechnungsdatum.Year, 0) / 12;
                 if (hrg.ErgebnisseL.KV_Brutto > dwKVBBG)
                 {
                     hrg.ErgebnisseL.KV_Brutto = dwKVBBG;
@@ -1891,7 +1891,7 @@ namespace A
                     hrg.ErgebnisseL.PV_Brutto = dwKVBBG;
                 }
 
-                hasMonateVorher = hrf.hsb.Month - 1;
+                hasMonateVorher = hrf.Abrechnungsdatum.Month - 1;
 
                 Belastungssatz = hasMonateVorher * dwKVBBG - (hasMonateVorher * hrg.ErgebnisseL.KV_Brutto + hrf.BereitsAbgerechneteEinmalbezuege);
                 if (Belastungssatz < 0)
@@ -1954,8 +1954,8 @@ namespace A
         /// <returns>Summe der Abzugsbeträge</returns>
         private double BerechneAbzugsbetraege(double jahresBrutto, int splittingFaktor, double besondereTabelle, double anzahlKinder)
         {
-            int jahr = this.hrf.hsb.Year;
-            int monat = this.hrf.hsb.Month;
+            int jahr = this.hrf.Abrechnungsdatum.Year;
+            int monat = this.hrf.Abrechnungsdatum.Month;
             double rvVorsorge;
 
             int[] hoechstbetraege = new int[4];
@@ -2023,9 +2023,9 @@ namespace A
                         kvPvVorsorge = 1900;
                     }
 
-                    if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp))
+                    if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.Krankenversicherung.Versicherungstyp))
                     {
-                        if (this.hrf.hsm.SteuerfreierArbeitgeberAnteil
+                        if (this.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil
                             && (BerufsgruppeConverter.isAN(this.hrf.Berufsgruppe) || BerufsgruppeConverter.isBeamter(this.hrf.Berufsgruppe) || this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || this.hrf.Berufsgruppe == eBerufsgruppe.Auszubildender))
                         {
                             // An estimate of the monthly AG subsidy. The first term is the capped
@@ -2033,21 +2033,21 @@ namespace A
                             // the total PV rate / 1200, so pkvEigenanteil is monthly and is
                             // compared ×12.
                             double agZuschuss = Math.Min(jahresBrutto, Rechengroessen.BBG_zur_KV(jahr, 0)) / 12 * 0.067
-                                + Math.Min(jahresBrutto, Rechengroessen.BBG_zur_KV(jahr, 0)) * this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, false, eBeitragsanteil.Gesamt) / 1200;
-                            double pkvEigenanteil = this.hrf.hsm.PKV_BeitragBasisleistungen + this.hrf.hsm.PKV_BeitragPflege - agZuschuss + this.hrf.WeiterePKVBeitraege;
+                                + Math.Min(jahresBrutto, Rechengroessen.BBG_zur_KV(jahr, 0)) * this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, false, eBeitragsanteil.Gesamt) / 1200;
+                            double pkvEigenanteil = this.hrf.Krankenversicherung.PKV_BeitragBasisleistungen + this.hrf.Krankenversicherung.PKV_BeitragPflege - agZuschuss + this.hrf.WeiterePKVBeitraege;
 
                             if (12 * pkvEigenanteil > kvPvVorsorge)
                             {
                                 kvPvVorsorge = 12 * pkvEigenanteil;
                             }
                         }
-                        else if ((!BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe) || this.hrf.hsm.GGF_KV_In_Gehaltsabrechnung)
-                            && 12 * (this.hrf.hsm.PKV_BeitragBasisleistungen + this.hrf.hsm.PKV_BeitragPflege + this.hrf.WeiterePKVBeitraege) > kvPvVorsorge)
+                        else if ((!BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe) || this.hrf.Krankenversicherung.GGF_KV_In_Gehaltsabrechnung)
+                            && 12 * (this.hrf.Krankenversicherung.PKV_BeitragBasisleistungen + this.hrf.Krankenversicherung.PKV_BeitragPflege + this.hrf.WeiterePKVBeitraege) > kvPvVorsorge)
                         {
-                            kvPvVorsorge = 12 * (this.hrf.hsm.PKV_BeitragBasisleistungen + this.hrf.hsm.PKV_BeitragPflege + this.hrf.WeiterePKVBeitraege);
+                            kvPvVorsorge = 12 * (this.hrf.Krankenversicherung.PKV_BeitragBasisleistungen + this.hrf.Krankenversicherung.PKV_BeitragPflege + this.hrf.WeiterePKVBeitraege);
                         }
                     }
-                    else if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+                    else if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp))
                     {
                         // Uses the values left by the BerechneSVBeitraege call that
                         // BerechneLohnsteuer makes first.
@@ -2080,7 +2080,7 @@ namespace A
                     // 20 % in 2005 plus 4 points a year, so 40 % in 2010 and 88 % in 2022; from
                     // 2023 it is 100 %.
                     double anrechnungsanteil = (20 + (jahr - 2005) * 4) * 0.01;
-                    if (this.hrf.hsb.Year >= 2023)
+                    if (this.hrf.Abrechnungsdatum.Year >= 2023)
                     {
                         anrechnungsanteil = 1;
                     }
@@ -2103,22 +2103,22 @@ namespace A
                         {
                             if (this.hrf.RVZuschussSelbstaendiger)
                             {
-                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01 * 0.5;
+                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) * 0.01 * 0.5;
                             }
                             else
                             {
-                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
+                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) * 0.01;
                             }
                         }
                         else if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.halberRegelsatz)
                         {
                             if (this.hrf.RVZuschussSelbstaendiger)
                             {
-                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.5 * 0.01 * 0.5;
+                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) * 0.5 * 0.01 * 0.5;
                             }
                             else
                             {
-                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.5 * 0.01;
+                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) * 0.5 * 0.01;
                             }
                         }
                     }
@@ -2157,11 +2157,11 @@ namespace A
             int[] pauschbetraege = new int[7];
             if (jahr >= 2015)
             {
-                int werbungskostenPauschale = (int)Rechengroessen.ljt(this.hrf.hsb.Year);
+                int werbungskostenPauschale = (int)Rechengroessen.ljt(this.hrf.Abrechnungsdatum.Year);
                 if (jahr == 2023)
                 {
                     // In 2023 the earlier amount applies before April.
-                    if (this.hrf.hsb.Month < 4)
+                    if (this.hrf.Abrechnungsdatum.Month < 4)
                     {
                         werbungskostenPauschale = (int)Rechengroessen.ljt(2022);
                     }
@@ -2234,7 +2234,7 @@ namespace A
 
             // Changes only the year used for child allowances; the Pauschbeträge above already
             // used the real year.
-            if (jahr == 2015 && this.hrf.hsb.Month < 12)
+            if (jahr == 2015 && this.hrf.Abrechnungsdatum.Month < 12)
             {
                 jahr = 2014;
             }
@@ -2268,7 +2268,7 @@ namespace A
         /// <param name="einmalbezug">Einmalbezug</param>
         private void BerechneSVBeitraege(double svBruttoJahr, double kvBeitragssatz, double kvZusatzbeitrag, double einmalbezug)
         {
-            int jahr = this.hrf.hsb.Year;
+            int jahr = this.hrf.Abrechnungsdatum.Year;
             double kvSatzAN = 0;
             // Both bases are capped at the annual BBG for the whole year.
             double kvBrutto = Math.Min(Rechengroessen.BBG_zur_KV(jahr, 0), svBruttoJahr);
@@ -2276,14 +2276,14 @@ namespace A
             double rvSatz = Rechengroessen.RV_Satz(jahr) * 0.01;
             double avSatz = Rechengroessen.ALV_Satz(jahr) * 0.01;
 
-            bool kinderlos = KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp) && this.hrf.hsm.GKV_KinderlosAb23 && hrg.Alter.Jahre > 22;
-            double pvSatzAN = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, kinderlos, eBeitragsanteil.AN) * 0.01;
-            double pvSatzANOhneZuschlag = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, false, eBeitragsanteil.AN) * 0.01;
-            double pvSatzAG = this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, false, eBeitragsanteil.AG) * 0.01;
+            bool kinderlos = KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp) && this.hrf.Krankenversicherung.GKV_KinderlosAb23 && hrg.Alter.Jahre > 22;
+            double pvSatzAN = this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, kinderlos, eBeitragsanteil.AN) * 0.01;
+            double pvSatzANOhneZuschlag = this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, false, eBeitragsanteil.AN) * 0.01;
+            double pvSatzAG = this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, false, eBeitragsanteil.AG) * 0.01;
 
             // Without a tax-free AG share the employee carries the full PV rate and the AG share
             // is 0.
-            if (!this.hrf.hsm.SteuerfreierArbeitgeberAnteil)
+            if (!this.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil)
             {
                 pvSatzAN += pvSatzAG;
                 pvSatzAG = 0;
@@ -2291,7 +2291,7 @@ namespace A
 
             if (kvBeitragssatz > 0)
             {
-                if (this.hrf.hsm.SteuerfreierArbeitgeberAnteil)
+                if (this.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil)
                 {
                     kvSatzAN = (kvBeitragssatz * 0.5 + Rechengroessen.KV_AN_Zusatzbeitrag(jahr, kvZusatzbeitrag, true, 0)) * 0.01;
                 }
@@ -2310,9 +2310,9 @@ namespace A
             double rvBemessung = rvBrutto;
             double kvBemessung = kvBrutto;
             double kvVorsorgeBemessung = kvBrutto;
-            if (kvVorsorgeBemessung > Rechengroessen.BBG_zur_KV(this.hrf.hsb.Year, 0))
+            if (kvVorsorgeBemessung > Rechengroessen.BBG_zur_KV(this.hrf.Abrechnungsdatum.Year, 0))
             {
-                kvVorsorgeBemessung = Rechengroessen.BBG_zur_KV(this.hrf.hsb.Year, 0);
+                kvVorsorgeBemessung = Rechengroessen.BBG_zur_KV(this.hrf.Abrechnungsdatum.Year, 0);
             }
 
             bool rvUebergang = false;
@@ -2322,8 +2322,8 @@ namespace A
 
             // The transition zone covers annual SV pay strictly between 12 × the minijob and 12 ×
             // the Midijob limit, or below the minijob limit when the Gleitzone rule is chosen.
-            bool imUebergangsbereich = (svBruttoJahr > Rechengroessen.MinijobGrenze(this.hrf.hsb) * 12 && svBruttoJahr < Rechengroessen.MidijobGrenze(this.hrf.hsb) * 12)
-                || (svBruttoJahr < Rechengroessen.MinijobGrenze(this.hrf.hsb) * 12 && this.hrf.RegelungUnter400 == eRegelungUnter400.Gleitzone);
+            bool imUebergangsbereich = (svBruttoJahr > Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum) * 12 && svBruttoJahr < Rechengroessen.MidijobGrenze(this.hrf.Abrechnungsdatum) * 12)
+                || (svBruttoJahr < Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum) * 12 && this.hrf.RegelungUnter400 == eRegelungUnter400.Gleitzone);
             bool uebergangMoeglich = BerufsgruppeConverter.isAN(this.hrf.Berufsgruppe) || this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || BerufsgruppeConverter.isMinijobber(this.hrf.Berufsgruppe);
 
             // GleitzonenregelungAV, -RV, -KV and -PV each switch the transition rule on for AV, RV, KV and PV; the
@@ -2332,12 +2332,12 @@ namespace A
             {
                 // Gleitzone / Übergangsbereich
                 double monatsentgelt = svBruttoJahr / 12;
-                double beitragspflichtigeEinnahme = Rechengroessen.A(this.hrf.hsb, monatsentgelt, this.hrf.UebergangsregelungGleitzone);
+                double beitragspflichtigeEinnahme = Rechengroessen.A(this.hrf.Abrechnungsdatum, monatsentgelt, this.hrf.UebergangsregelungGleitzone);
                 hrg.Arbeitsentgelt = monatsentgelt;
-                double beitragspflichtigeEinnahmeAN = Rechengroessen.B(this.hrf.hsb, monatsentgelt, this.hrf.UebergangsregelungGleitzone);
+                double beitragspflichtigeEinnahmeAN = Rechengroessen.B(this.hrf.Abrechnungsdatum, monatsentgelt, this.hrf.UebergangsregelungGleitzone);
                 // From 2022-10-01 the AN share is half the rate on the reduced AN base. Before, it
                 // is the full rate on the transition base minus half the rate on actual pay.
-                bool neueRegelung = this.hrf.hsb >= new DateTime(2022, 10, 1);
+                bool neueRegelung = this.hrf.Abrechnungsdatum >= new DateTime(2022, 10, 1);
 
                 if (this.hrf.GleitzonenregelungAV)
                 {
@@ -2400,11 +2400,11 @@ namespace A
                     if (neueRegelung)
                     {
                         svBeitraegeAN[2] = 12 * beitragspflichtigeEinnahmeAN * pvSatzANOhneZuschlag;
-                        if (this.hrf.hsm.GKV_KinderlosAb23)
+                        if (this.hrf.Krankenversicherung.GKV_KinderlosAb23)
                         {
                             // The childless surcharge is taken on the full transition base, not on
                             // the AN base.
-                            double kinderlosenZuschlag = 12 * beitragspflichtigeEinnahme * Rechengroessen.PV_Satz_Zuschlag(this.hrf.hsb) * 0.01;
+                            double kinderlosenZuschlag = 12 * beitragspflichtigeEinnahme * Rechengroessen.PV_Satz_Zuschlag(this.hrf.Abrechnungsdatum) * 0.01;
                             svBeitraegeAN[2] += kinderlosenZuschlag;
                         }
                     }
@@ -2430,8 +2430,8 @@ namespace A
                     // One-off pay is allowed only into the BBG left to date. With 7,550 a month in
                     // month 6 and 7,000 current pay, 3,300 remains, so 5,000 one-off counts as
                     // 3,300 and the base is 84,000 + 3,300.
-                    double restBBG = Rechengroessen.BBG_zur_SV(this.hrf.hsb.Year, this.hrf.Bundesland, 0, 12) / 12 * this.hrf.hsb.Month;
-                    double laufendBisher = (svBruttoJahr - einmalbezug) / 12 * this.hrf.hsb.Month;
+                    double restBBG = Rechengroessen.BBG_zur_SV(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland, 0, 12) / 12 * this.hrf.Abrechnungsdatum.Month;
+                    double laufendBisher = (svBruttoJahr - einmalbezug) / 12 * this.hrf.Abrechnungsdatum.Month;
                     double einmalAnteil = einmalbezug;
                     if (laufendBisher > restBBG)
                     {
@@ -2446,7 +2446,7 @@ namespace A
                     {
                         einmalAnteil = restBBG;
                     }
-                    rvBemessung = laufendBisher / this.hrf.hsb.Month * 12 + einmalAnteil;
+                    rvBemessung = laufendBisher / this.hrf.Abrechnungsdatum.Month * 12 + einmalAnteil;
                 }
 
                 if (this.hrf.Berufsgruppe == eBerufsgruppe.Freiberufler_RVPflichtig || this.hrf.Berufsgruppe == eBerufsgruppe.Selbstaendiger_RVPflichtig)
@@ -2464,7 +2464,7 @@ namespace A
                     }
                     else if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.vollerRegelsatz)
                     {
-                        double regelbeitrag = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
+                        double regelbeitrag = Rechengroessen.Bezugsgroesse(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) * 0.01;
                         if (this.hrf.RVZuschussSelbstaendiger)
                         {
                             svBeitraegeAN[0] = regelbeitrag * 0.5;
@@ -2476,7 +2476,7 @@ namespace A
                     }
                     else if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.halberRegelsatz)
                     {
-                        double halberRegelbeitrag = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.Bundesland, 0) * 0.5 * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
+                        double halberRegelbeitrag = Rechengroessen.Bezugsgroesse(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland, 0) * 0.5 * Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) * 0.01;
                         if (this.hrf.RVZuschussSelbstaendiger)
                         {
                             svBeitraegeAN[0] = halberRegelbeitrag * 0.5;
@@ -2501,8 +2501,8 @@ namespace A
                 if (einmalbezug != 0)
                 {
                     // Same capping against the KV BBG.
-                    double restBBG = Rechengroessen.BBG_zur_KV(this.hrf.hsb.Year, 0) / 12 * this.hrf.hsb.Month;
-                    double laufendBisher = (svBruttoJahr - einmalbezug) / 12 * this.hrf.hsb.Month;
+                    double restBBG = Rechengroessen.BBG_zur_KV(this.hrf.Abrechnungsdatum.Year, 0) / 12 * this.hrf.Abrechnungsdatum.Month;
+                    double laufendBisher = (svBruttoJahr - einmalbezug) / 12 * this.hrf.Abrechnungsdatum.Month;
                     double einmalAnteil = einmalbezug;
                     if (laufendBisher > restBBG)
                     {
@@ -2517,11 +2517,11 @@ namespace A
                     {
                         einmalAnteil = restBBG;
                     }
-                    kvBemessung = laufendBisher / this.hrf.hsb.Month * 12 + einmalAnteil;
+                    kvBemessung = laufendBisher / this.hrf.Abrechnungsdatum.Month * 12 + einmalAnteil;
                 }
 
                 // Mindestbemessung für freiwillig versicherte Selbständige
-                if (this.hrf.hsm.Versicherungstyp == eKrankenversicherung.Freiwillig)
+                if (this.hrf.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig)
                 {
                     if (BerufsgruppeConverter.isFreiberuflerSelbstaendiger(this.hrf.Berufsgruppe))
                     {
@@ -2544,7 +2544,7 @@ namespace A
                     mitKind = 1;
                 }
 
-                double pvSatzVorsorge = Rechengroessen.PV_Satz(this.hrf.hsb, this.hrf.Bundesland, kinderlos, eBeitragsanteil.AN, mitKind) * 0.01;
+                double pvSatzVorsorge = Rechengroessen.PV_Satz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, kinderlos, eBeitragsanteil.AN, mitKind) * 0.01;
 
                 if (this.hrf.Berufsgruppe == eBerufsgruppe.Freiberufler || this.hrf.Berufsgruppe == eBerufsgruppe.Selbstaendiger)
                 {
@@ -2553,9 +2553,9 @@ namespace A
                 }
                 else if (BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe))
                 {
-                    if (this.hrf.hsm.GGF_KV_In_Gehaltsabrechnung)
+                    if (this.hrf.Krankenversicherung.GGF_KV_In_Gehaltsabrechnung)
                     {
-                        if (this.hrf.hsm.SteuerfreierArbeitgeberAnteil)
+                        if (this.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil)
                         {
                             kvVorsorgeBeitrag = kvVorsorgeBemessung * (Rechengroessen.A(jahr, false) * 0.5 + Rechengroessen.KV_AN_Zusatzbeitrag(jahr, kvZusatzbeitrag, true, 0) * 0.01);
                             pvVorsorgeBeitrag = kvVorsorgeBemessung * pvSatzVorsorge;
@@ -2574,7 +2574,7 @@ namespace A
                 }
                 else
                 {
-                    if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+                    if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp))
                     {
                         svBeitraegeAN[2] = kvBemessung * pvSatzAN;
                     }
@@ -2598,7 +2598,7 @@ namespace A
                 svBeitraegeAN[2] = 0;
                 svBeitraegeAG[0] = rvBemessung * rvSatz;
                 svBeitraegeAG[1] = kvBemessung * (kvBeitragssatz + Rechengroessen.KV_AN_Zusatzbeitrag(jahr, kvZusatzbeitrag, false, 0)) * 0.01;
-                svBeitraegeAG[2] = kvBemessung * this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, false, eBeitragsanteil.Gesamt) * 0.01;
+                svBeitraegeAG[2] = kvBemessung * this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, false, eBeitragsanteil.Gesamt) * 0.01;
                 svBeitraegeAG[3] = rvBemessung * avSatz;
             }
             else
@@ -2606,7 +2606,7 @@ namespace A
                 double monatsentgelt = svBruttoJahr / 12;
                 // In the transition zone the AG share is the total on the transition base minus
                 // the AN share.
-                double beitragspflichtigeEinnahmeJahr = 12 * Rechengroessen.A(this.hrf.hsb, monatsentgelt, this.hrf.UebergangsregelungGleitzone);
+                double beitragspflichtigeEinnahmeJahr = 12 * Rechengroessen.A(this.hrf.Abrechnungsdatum, monatsentgelt, this.hrf.UebergangsregelungGleitzone);
 
                 if (rvUebergang)
                 {
@@ -2628,11 +2628,11 @@ namespace A
 
                 if (pvUebergang)
                 {
-                    svBeitraegeAG[2] = beitragspflichtigeEinnahmeJahr * this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, false, eBeitragsanteil.Gesamt) * 0.01 - svBeitraegeAN[2];
+                    svBeitraegeAG[2] = beitragspflichtigeEinnahmeJahr * this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, false, eBeitragsanteil.Gesamt) * 0.01 - svBeitraegeAN[2];
                 }
                 else
                 {
-                    svBeitraegeAG[2] = kvBemessung * this.PflegeversicherungSatz(this.hrf.hsb, this.hrf.Bundesland, false, eBeitragsanteil.AG) * 0.01;
+                    svBeitraegeAG[2] = kvBemessung * this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, false, eBeitragsanteil.AG) * 0.01;
                 }
 
                 if (avUebergang)
@@ -2665,7 +2665,7 @@ namespace A
         /// <param name="einmalbezug">Einmalbezug</param>
         private void BerechneLohnsteuer(double jahresBrutto, int splittingFaktor, double besondereTabelle, double svBruttoJahr, double kvBeitragssatz, double kvZusatzbeitrag, double freibetrag, double einmalbezug)
         {
-            int jahr = this.hrf.hsb.Year;
+            int jahr = this.hrf.Abrechnungsdatum.Year;
 
             // The SV run must come first, because the deduction runs below read kvVorsorgeBeitrag
             // and pvVorsorgeBeitrag.
@@ -2687,7 +2687,7 @@ namespace A
 
             if (jahr == 2015)
             {
-                if (this.hrf.hsb.Month < 12)
+                if (this.hrf.Abrechnungsdatum.Month < 12)
                 {
                     einkommensteuer = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.Steuerklasse, 0);
                 }
@@ -2724,7 +2724,7 @@ namespace A
 
             if (jahr == 2015)
             {
-                if (this.hrf.hsb.Month < 12)
+                if (this.hrf.Abrechnungsdatum.Month < 12)
                 {
                     einkommensteuer = Steuern.ESB(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.Steuerklasse, 0);
                 }
@@ -2775,7 +2775,7 @@ namespace A
             }
 
             // Solidaritätszuschlag
-            if (this.hrf.hsb.Year == 2015 && this.hrf.hsb.Month == 12)
+            if (this.hrf.Abrechnungsdatum.Year == 2015 && this.hrf.Abrechnungsdatum.Month == 12)
             {
                 // The old soli rule: 5.5 %, but at most 20 % of the excess over 972 times the
                 // splitting factor, and not below 0.
@@ -2786,11 +2786,11 @@ namespace A
             else
             {
                 // Divided by 12, so steuern[1] is monthly.
-                steuern[1] = Solidaritaetszuschlag.SoliZuschlag(this.hrf.hsb.Year, bemessungsgrundlage, splittingFaktor) / 12;
+                steuern[1] = Solidaritaetszuschlag.SoliZuschlag(this.hrf.Abrechnungsdatum.Year, bemessungsgrundlage, splittingFaktor) / 12;
             }
 
             // Kirchensteuer
-            if (this.hrf.hsb.Year == 2015 && this.hrf.hsb.Month == 12)
+            if (this.hrf.Abrechnungsdatum.Year == 2015 && this.hrf.Abrechnungsdatum.Month == 12)
             {
                 double kirchensteuerVorjahr = einkommensteuerVorjahr * Rechengroessen.A(this.hrf.Kirchensteuerpflichtig, this.hrf.BundeslandKirchensteuer) * 0.01;
                 double kirchensteuerAktuell = einkommensteuerAktuell * Rechengroessen.A(this.hrf.Kirchensteuerpflichtig, this.hrf.BundeslandKirchensteuer) * 0.01;
@@ -2817,7 +2817,7 @@ namespace A
                     {
                         // With hta set the employee pays the RV rate less 5 points and the AG pays
                         // 5 %.
-                        hrg.ErgebnisseL.RV_Beitrag = hrg.ErgebnisseL.RV_Brutto * (Rechengroessen.RV_Satz(this.hrf.hsb.Year) - 5) * 0.01;
+                        hrg.ErgebnisseL.RV_Beitrag = hrg.ErgebnisseL.RV_Brutto * (Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) - 5) * 0.01;
                         hrg.ErgebnisseAG.RV_Beitrag = hrg.ErgebnisseL.RV_Brutto * 0.05;
                     }
                     else
@@ -2825,13 +2825,13 @@ namespace A
                         // Below the base from Rechengroessen.J the employee pays the full rate on
                         // that base minus the AG's 15 % of actual pay. With 175, rate 18.6 and pay
                         // 100, that is 32.55 − 15 = 17.55.
-                        if (hrg.ErgebnisseL.RV_Brutto != 0 && hrg.ErgebnisseL.RV_Brutto < Rechengroessen.J(this.hrf.hsb.Year))
+                        if (hrg.ErgebnisseL.RV_Brutto != 0 && hrg.ErgebnisseL.RV_Brutto < Rechengroessen.J(this.hrf.Abrechnungsdatum.Year))
                         {
-                            hrg.ErgebnisseL.RV_Beitrag = Rechengroessen.J(this.hrf.hsb.Year) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01 - hrg.ErgebnisseL.RV_Brutto * 0.15;
+                            hrg.ErgebnisseL.RV_Beitrag = Rechengroessen.J(this.hrf.Abrechnungsdatum.Year) * Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) * 0.01 - hrg.ErgebnisseL.RV_Brutto * 0.15;
                         }
                         else
                         {
-                            hrg.ErgebnisseL.RV_Beitrag = hrg.ErgebnisseL.RV_Brutto * (Rechengroessen.RV_Satz(this.hrf.hsb.Year) - 15) * 0.01;
+                            hrg.ErgebnisseL.RV_Beitrag = hrg.ErgebnisseL.RV_Brutto * (Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) - 15) * 0.01;
                         }
                         hrg.ErgebnisseAG.RV_Beitrag = hrg.ErgebnisseL.RV_Brutto * 0.15;
                     }
@@ -2853,7 +2853,7 @@ namespace A
                 hrg.ErgebnisseL.KV_Beitrag = 0;
                 hrg.ErgebnisseL.PV_Beitrag = 0;
 
-                if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+                if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp))
                 {
                     if (this.hrf.hta)
                     {
@@ -2945,16 +2945,16 @@ namespace A
             BerechneGleitzone();
 
             // freiwillig gesetzlich Versicherte
-            if (this.hrf.hsm.Versicherungstyp == eKrankenversicherung.Freiwillig)
+            if (this.hrf.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig)
             {
                 if ((BerufsgruppeConverter.isAN(this.hrf.Berufsgruppe) || this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
-                    && this.hrf.hsm.FGKVAuweisenIn != eFGKVAusweisBeitraege.keineAngabe && this.hrf.hsm.FGKVAuweisenIn != eFGKVAusweisBeitraege.NichtAusweisen)
+                    && this.hrf.Krankenversicherung.FGKVAuweisenIn != eFGKVAusweisBeitraege.keineAngabe && this.hrf.Krankenversicherung.FGKVAuweisenIn != eFGKVAusweisBeitraege.NichtAusweisen)
                 {
-                    if (this.hrf.hsm.FGKVAuweisenIn == eFGKVAusweisBeitraege.NettoBeAbzeuge)
+                    if (this.hrf.Krankenversicherung.FGKVAuweisenIn == eFGKVAusweisBeitraege.NettoBeAbzeuge)
                     {
                         // Without a tax-free share the AG part is dropped before the employee's
                         // line is summed.
-                        if (!this.hrf.hsm.SteuerfreierArbeitgeberAnteil)
+                        if (!this.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil)
                         {
                             hrg.ErgebnisseAG.KV_Beitrag = 0;
                             hrg.ErgebnisseAG.PV_Beitrag = 0;
@@ -2967,7 +2967,7 @@ namespace A
                         hrg.FreiwilligerKVBeitrag += hrg.ErgebnisseL.PV_Beitrag + hrg.ErgebnisseE.PV_Beitrag + hrg.ErgebnisseAG.PV_Beitrag;
                     }
 
-                    if (this.hrf.hsm.SteuerfreierArbeitgeberAnteil)
+                    if (this.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil)
                     {
                         if (hrg.ErgebnisseAG.KV_Beitrag != 0)
                         {
@@ -2990,7 +2990,7 @@ namespace A
                     hrg.ErgebnisseE.PV_Brutto = 0;
                     hrg.ErgebnisseE.PV_Beitrag = 0;
 
-                    if (!this.hrf.hsm.SteuerfreierArbeitgeberAnteil)
+                    if (!this.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil)
                     {
                         hrg.ErgebnisseAG.KV_Beitrag = 0;
                         hrg.ErgebnisseAG.PV_Beitrag = 0;
@@ -2998,7 +2998,7 @@ namespace A
                 }
                 else if (BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe))
                 {
-                    if (this.hrf.hsm.GGF_KV_In_Gehaltsabrechnung && this.hrf.hsm.FGKVAuweisenIn != eFGKVAusweisBeitraege.NichtAusweisen)
+                    if (this.hrf.Krankenversicherung.GGF_KV_In_Gehaltsabrechnung && this.hrf.Krankenversicherung.FGKVAuweisenIn != eFGKVAusweisBeitraege.NichtAusweisen)
                     {
                         hrg.Nettobezuege.Add(new Finanzplaner.Rechner.NettoBezugIntern("Beitrag freiw. KV", -(hrg.ErgebnisseL.KV_Beitrag + hrg.ErgebnisseE.KV_Beitrag)));
                         hrg.Nettobezuege.Add(new Finanzplaner.Rechner.NettoBezugIntern("Beitrag freiw. Pflege", -(hrg.ErgebnisseL.PV_Beitrag + hrg.ErgebnisseE.PV_Beitrag)));
@@ -3021,7 +3021,7 @@ namespace A
             }
 
             // Umlagen
-            double umlageSatzU3 = Rechengroessen.UmlageSatzU3(this.hrf.hsb.Year);
+            double umlageSatzU3 = Rechengroessen.UmlageSatzU3(this.hrf.Abrechnungsdatum.Year);
             if (!this.hrf.InsolvenzgeldumlagePflichtig)
             {
                 umlageSatzU3 = 0;
@@ -3031,15 +3031,15 @@ namespace A
             if (this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
             {
                 double umlageBrutto = hrg.ErgebnisseL.SV_Brutto + hrg.ErgebnisseE.SV_Brutto;
-                hrg.ErgebnisseAG.UmlageU1 = Math.Round(umlageBrutto * this.hrf.hsm.UmlageSatz1 * 0.01, 2);
-                hrg.ErgebnisseAG.UmlageU2 = Math.Round(umlageBrutto * this.hrf.hsm.UmlageSatz2 * 0.01, 2);
+                hrg.ErgebnisseAG.UmlageU1 = Math.Round(umlageBrutto * this.hrf.Krankenversicherung.UmlageSatz1 * 0.01, 2);
+                hrg.ErgebnisseAG.UmlageU2 = Math.Round(umlageBrutto * this.hrf.Krankenversicherung.UmlageSatz2 * 0.01, 2);
                 hrg.ErgebnisseAG.UmlageU3 = Math.Round(umlageBrutto * umlageSatzU3 * 0.01, 2);
             }
             else
             {
                 double umlageBrutto = hrg.ErgebnisseL.RV_Brutto + hrg.ErgebnisseE.RV_Brutto;
-                hrg.ErgebnisseAG.UmlageU1 = Math.Round(umlageBrutto * this.hrf.hsm.UmlageSatz1 * 0.01, 2);
-                hrg.ErgebnisseAG.UmlageU2 = Math.Round(umlageBrutto * this.hrf.hsm.UmlageSatz2 * 0.01, 2);
+                hrg.ErgebnisseAG.UmlageU1 = Math.Round(umlageBrutto * this.hrf.Krankenversicherung.UmlageSatz1 * 0.01, 2);
+                hrg.ErgebnisseAG.UmlageU2 = Math.Round(umlageBrutto * this.hrf.Krankenversicherung.UmlageSatz2 * 0.01, 2);
                 hrg.ErgebnisseAG.UmlageU3 = Math.Round(umlageBrutto * umlageSatzU3 * 0.01, 2);
             }
 
@@ -3107,8 +3107,8 @@ namespace A
             // Förderbetrag nach § 100 EStG
             if (this.hrf.hsl)
             {
-                double bruttogrenze = Rechengroessen.Paragraph100Bruttogrenze(this.hrf.hsb);
-                double maxBeitrag = Rechengroessen.Paragraph100Maxbeitrag(this.hrf.hsb);
+                double bruttogrenze = Rechengroessen.Paragraph100Bruttogrenze(this.hrf.Abrechnungsdatum);
+                double maxBeitrag = Rechengroessen.Paragraph100Maxbeitrag(this.hrf.Abrechnungsdatum);
                 double zusaetzlicherAGBeitrag = hrg.bAVBeitragAG - this.hrf.BisherigerBavAGBeitrag;
 
                 // The additional AG amount beyond hrf.BisherigerBavAGBeitrag must be at least 20 a month. 30 % of its
@@ -3150,14 +3150,14 @@ namespace A
         {
             // The same bounds as in BerechneSVBeitraege, but monthly and on
             // hrg.SVPflichtigesBruttogehalt.
-            bool inGleitzone = (hrg.SVPflichtigesBruttogehalt > Rechengroessen.MinijobGrenze(this.hrf.hsb) && hrg.SVPflichtigesBruttogehalt < Rechengroessen.MidijobGrenze(this.hrf.hsb))
-                || (hrg.SVPflichtigesBruttogehalt < Rechengroessen.MinijobGrenze(this.hrf.hsb) && this.hrf.RegelungUnter400 == eRegelungUnter400.Gleitzone);
+            bool inGleitzone = (hrg.SVPflichtigesBruttogehalt > Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum) && hrg.SVPflichtigesBruttogehalt < Rechengroessen.MidijobGrenze(this.hrf.Abrechnungsdatum))
+                || (hrg.SVPflichtigesBruttogehalt < Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum) && this.hrf.RegelungUnter400 == eRegelungUnter400.Gleitzone);
 
             if (inGleitzone && (this.hrf.GleitzonenregelungAV || this.hrf.GleitzonenregelungKV || this.hrf.GleitzonenregelungPV || this.hrf.GleitzonenregelungRV))
             {
-                double gleitzonenfaktor = Rechengroessen.Gleitzonenfaktor(this.hrf.hsb);
+                double gleitzonenfaktor = Rechengroessen.Gleitzonenfaktor(this.hrf.Abrechnungsdatum);
                 double arbeitsentgelt = hrg.SVPflichtigesBruttogehalt;
-                double gleitzonenentgelt = Rechengroessen.A(this.hrf.hsb, arbeitsentgelt, this.hrf.UebergangsregelungGleitzone);
+                double gleitzonenentgelt = Rechengroessen.A(this.hrf.Abrechnungsdatum, arbeitsentgelt, this.hrf.UebergangsregelungGleitzone);
                 // The transition base from Rechengroessen.A is clamped at 0.
                 if (gleitzonenentgelt < 0)
                 {
@@ -3169,13 +3169,13 @@ namespace A
 
                 // The explanation text differs by year. Up to 2014 with UebergangsregelungGleitzone set, the 2013 limits
                 // are shown.
-                if (this.hrf.hsb.Year < 2013)
+                if (this.hrf.Abrechnungsdatum.Year < 2013)
                 {
-                    hrg.Gleitzonen_Text = "Es wird die Gleitzonenregelung für Einkommen zwischen " + (Rechengroessen.MinijobGrenze(this.hrf.hsb) + 0.01).ToString("0.00") + " EUR und " + Rechengroessen.MidijobGrenze(this.hrf.hsb).ToString("0.00") + " EUR mtl. berücksichtigt.\r\nDas zu berücksichtigende Gleitzonenentgelt ergibt sich nach der Formel:\r\n\r\nF * "
-                        + Rechengroessen.MinijobGrenze(this.hrf.hsb).ToString("0") + " + (2 - F) * (AEG - " + Rechengroessen.MinijobGrenze(this.hrf.hsb).ToString("0") + ") = " + gleitzonenentgelt.toEuroString(eStringFormatZero.value, false)
+                    hrg.Gleitzonen_Text = "Es wird die Gleitzonenregelung für Einkommen zwischen " + (Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum) + 0.01).ToString("0.00") + " EUR und " + Rechengroessen.MidijobGrenze(this.hrf.Abrechnungsdatum).ToString("0.00") + " EUR mtl. berücksichtigt.\r\nDas zu berücksichtigende Gleitzonenentgelt ergibt sich nach der Formel:\r\n\r\nF * "
+                        + Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum).ToString("0") + " + (2 - F) * (AEG - " + Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum).ToString("0") + ") = " + gleitzonenentgelt.toEuroString(eStringFormatZero.value, false)
                         + Environment.NewLine + Environment.NewLine + "F (Gleitzonenfaktor) = " + gleitzonenfaktor.ToString() + "; AEG (Arbeitsentgelt) = " + arbeitsentgelt.toEuroString(eStringFormatZero.value, false);
                 }
-                else if (this.hrf.hsb.Year <= 2014 && this.hrf.UebergangsregelungGleitzone)
+                else if (this.hrf.Abrechnungsdatum.Year <= 2014 && this.hrf.UebergangsregelungGleitzone)
                 {
                     DateTime stichtag2013 = new DateTime(2013, 1, 1);
                     hrg.Gleitzonen_Text = "Es wird die Gleitzonenregelung für Einkommen zwischen " + (Rechengroessen.MinijobGrenze(stichtag2013) + 0.01).ToString("0.00") + " EUR und " + Rechengroessen.MidijobGrenze(stichtag2013).ToString("0.00") + " EUR mtl. berücksichtigt.\r\nDas zu berücksichtigende Gleitzonenentgelt ergibt sich nach der Formel:\r\n\r\nF * "
@@ -3184,16 +3184,16 @@ namespace A
                 }
                 else
                 {
-                    string minijobGrenze = Rechengroessen.MinijobGrenze(this.hrf.hsb).ToString("0");
-                    string midijobGrenze = Rechengroessen.MidijobGrenze(this.hrf.hsb).ToString("0");
+                    string minijobGrenze = Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum).ToString("0");
+                    string midijobGrenze = Rechengroessen.MidijobGrenze(this.hrf.Abrechnungsdatum).ToString("0");
 
-                    hrg.Gleitzonen_Text = "Es wird die Gleitzonenregelung für Einkommen zwischen " + (Rechengroessen.MinijobGrenze(this.hrf.hsb) + 0.01).ToString("0.00") + " EUR und " + Rechengroessen.MidijobGrenze(this.hrf.hsb).ToString("#,##0.00") + " EUR mtl. berücksichtigt.\r\nDas zu berücksichtigende Gleitzonenentgelt ergibt sich nach der Formel:\r\n\r\nF x "
+                    hrg.Gleitzonen_Text = "Es wird die Gleitzonenregelung für Einkommen zwischen " + (Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum) + 0.01).ToString("0.00") + " EUR und " + Rechengroessen.MidijobGrenze(this.hrf.Abrechnungsdatum).ToString("#,##0.00") + " EUR mtl. berücksichtigt.\r\nDas zu berücksichtigende Gleitzonenentgelt ergibt sich nach der Formel:\r\n\r\nF x "
                         + minijobGrenze + " + ([" + midijobGrenze + " / (" + midijobGrenze + " - " + minijobGrenze + ")] - [450 / (" + midijobGrenze + " - " + minijobGrenze + ")] x F) x (AE - " + minijobGrenze + ") = " + gleitzonenentgelt.toEuroString(eStringFormatZero.value, false)
                         + Environment.NewLine + Environment.NewLine + "F (Gleitzonenfaktor) = " + gleitzonenfaktor.ToString() + "; AE (Arbeitsentgelt) = " + arbeitsentgelt.toEuroString(eStringFormatZero.value, false);
 
-                    if (this.hrf.hsb >= new DateTime(2022, 10, 1))
+                    if (this.hrf.Abrechnungsdatum >= new DateTime(2022, 10, 1))
                     {
-                        double beitragspflichtigeEinnahmeAN = Rechengroessen.B(this.hrf.hsb, arbeitsentgelt, this.hrf.UebergangsregelungGleitzone);
+                        double beitragspflichtigeEinnahmeAN = Rechengroessen.B(this.hrf.Abrechnungsdatum, arbeitsentgelt, this.hrf.UebergangsregelungGleitzone);
                         string zusatzText = Environment.NewLine + "beitragspflichtigen Einnahme des vom Arbeitnehmer zu tragenden Anteils am Sozialversicherungsbeitrag" + Environment.NewLine + "(§ 20 Absatz 2a Satz 6 SGB IV)" + Environment.NewLine
                             + "(" + midijobGrenze + " / (" + midijobGrenze + " - " + minijobGrenze + ")) * (" + arbeitsentgelt.ToString() + " - " + minijobGrenze + ") = " + beitragspflichtigeEinnahmeAN.ToString("#,##0.00");
                         hrg.Gleitzonen_Text += zusatzText;

@@ -14,13 +14,13 @@ namespace A
     {
         public GehaltsrechnungEingabenIntern()
         {
-            hrv = new List<BruttoBezugIntern>();
-            hrw = new List<NettoBezug>();
+            BruttoBezuege = new List<BruttoBezugIntern>();
+            NettoBezuege = new List<NettoBezug>();
             Durchfuehrungswege = new List<Durchfuehrungsweg>();
             Lohnoptimierungen = new List<LohnOptimierung>();
             Zusatzversorgungskasse = new ZVK();
-            hsm = new KVIntern();
-            hsb = new DateTime(2011, 4, 1);
+            Krankenversicherung = new KVIntern();
+            Abrechnungsdatum = new DateTime(2011, 4, 1);
             Geburtsdatum = new DateTime(1971, 1, 1);
             Berufsgruppe = eBerufsgruppe.Angestellter;
             Bundesland = eBundesland.NordrheinWestfalen;
@@ -34,9 +34,9 @@ namespace A
         }
 
         /// <summary>Weitere Bruttobezüge</summary>
-        public List<BruttoBezugIntern> hrv;
+        public List<BruttoBezugIntern> BruttoBezuege;
         /// <summary>Netto-Bezüge und -Abzüge</summary>
-        public List<NettoBezug> hrw;
+        public List<NettoBezug> NettoBezuege;
         /// <summary>Durchführungswege der bAV</summary>
         public List<Durchfuehrungsweg> Durchfuehrungswege;
         /// <summary>Lohnoptimierungen</summary>
@@ -44,10 +44,10 @@ namespace A
         /// <summary>Zusatzversorgungskasse</summary>
         public ZVK Zusatzversorgungskasse;
         /// <summary>Krankenversicherung</summary>
-        public KVIntern hsm;
+        public KVIntern Krankenversicherung;
 
         /// <summary>Abrechnungsdatum (Prognosedatum)</summary>
-        public DateTime hsb;
+        public DateTime Abrechnungsdatum;
         /// <summary>Geburtsdatum</summary>
         public DateTime Geburtsdatum;
         /// <summary>Bundesland des Beschäftigungsorts (PV-Satz, Arbeitskammer)</summary>
@@ -155,12 +155,12 @@ namespace A
         public GehaltsrechnungEingabenIntern DeepCopy()
         {
             GehaltsrechnungEingabenIntern kopie = (GehaltsrechnungEingabenIntern)MemberwiseClone();
-            kopie.hrv = hrv.ConvertAll(x => x.DeepCopy());
-            kopie.hrw = hrw.ConvertAll(x => x.DeepCopy());
+            kopie.BruttoBezuege = BruttoBezuege.ConvertAll(x => x.DeepCopy());
+            kopie.NettoBezuege = NettoBezuege.ConvertAll(x => x.DeepCopy());
             kopie.Durchfuehrungswege = Durchfuehrungswege.ConvertAll(x => x.DeepCopy());
             kopie.Lohnoptimierungen = Lohnoptimierungen.ConvertAll(x => x.DeepCopy());
             kopie.Zusatzversorgungskasse = Zusatzversorgungskasse.DeepCopy();
-            kopie.hsm = hsm.DeepCopy();
+            kopie.Krankenversicherung = Krankenversicherung.DeepCopy();
             return kopie;
         }
     }

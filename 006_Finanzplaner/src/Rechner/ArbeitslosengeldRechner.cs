@@ -44,7 +44,7 @@ namespace Finanzplaner.Rechner
 			Ergebnisse.SozialversicherungsPauschale = Math.Round(Ergebnisse.Bemessungsentgelt * 0.21, 2);
 
 			A.GehaltsrechnungIntern lohnsteuerRechner = new A.GehaltsrechnungIntern();
-			lohnsteuerRechner.hrf.hsb = Eingaben.PrognoseDatum;
+			lohnsteuerRechner.hrf.Abrechnungsdatum = Eingaben.PrognoseDatum;
 			// Daily pay scaled back to a month, about 3083.25 in the example.
 			lohnsteuerRechner.hrf.Bruttogehalt = (Ergebnisse.Bemessungsentgelt * 365d / 12d);
 			lohnsteuerRechner.hrf.Steuerklasse = Eingaben.Steuerklasse;

@@ -508,7 +508,7 @@ namespace Finanzplaner.Rechner
         {
             // This copies one adult's data into the calculator. Tax class Steuerklasse and factor Faktor are
             // left untouched, so callers set them after this call.
-            kjb.hrf.hsb = aktuellerFall.Prognosedatum;
+            kjb.hrf.Abrechnungsdatum = aktuellerFall.Prognosedatum;
             kjb.hrf.Geburtsdatum = Erwachsener.Geburtsdatum;
             kjb.hrf.Bundesland = Erwachsener.Bundesland;
             kjb.hrf.Berufsgruppe = Erwachsener.Berufsgruppe;
@@ -518,7 +518,7 @@ namespace Finanzplaner.Rechner
             kjb.hrf.VWLArbeitgeber = Erwachsener.Gehaltsangaben.VWL_AG;
             kjb.hrf.GeldwerterVorteil = Erwachsener.Gehaltsangaben.GeltwerterVorteil;
             kjb.hrf.Freibetrag = Erwachsener.Gehaltsangaben.FreiHinzurechnungBetrag;
-            kjb.hrf.hsm = Erwachsener.Krankenversicherung.ToKVIntern();
+            kjb.hrf.Krankenversicherung = Erwachsener.Krankenversicherung.ToKVIntern();
         }
         #endregion
     }

@@ -123,7 +123,7 @@ namespace Finanzplaner.Rechner {
 			double betrag = jeTag ? optimierung.Menge * optimierung.Betrag : optimierung.Betrag;
 			double kosten = betrag * optimierung.Kosten / 100 + optimierung.KostenEuro;
 			if (kosten != 0) {
-				this.rechner.hrf.hrw.Add(new NettoBezug(bezeichnung, 0, true, kosten));
+				this.rechner.hrf.NettoBezuege.Add(new NettoBezug(bezeichnung, 0, true, kosten));
 			}
 		}
 	}

@@ -10,7 +10,7 @@ namespace Finanzplaner.Rechner {
 		/// (rechner.hrf), wie LohnsteuerEingabe.AusFallUebernehmen es für die Lohnsteuer tut. Die
 		/// Listen der Bezüge und Durchführungswege werden neu gefüllt, so dass nichts von einem
 		/// früheren Lauf (Optimierungen, neue bAV, Gehaltserhöhung) stehen bleibt. Die Korrekturen
-		/// der Bruttogehälter (hrf.KorrekturStBrutto, hrf.KorrekturSVBrutto) und das Abrechnungsdatum hsb bleiben, wie Berechnen()
+		/// der Bruttogehälter (hrf.KorrekturStBrutto, hrf.KorrekturSVBrutto) und das Abrechnungsdatum bleiben, wie Berechnen()
 		/// sie gesetzt hat.
 		/// </summary>
 		private void CalcHRBerechnung() {
@@ -55,7 +55,7 @@ namespace Finanzplaner.Rechner {
 			hrf.ZeitwertkontoAG = 0;
 			hrf.VertraglicheEntgeltoptimierung = 0;
 			hrf.LohnkonzeptOnTop = 0;
-			hrf.hsm = p.Krankenversicherung.ToKVIntern();
+			hrf.Krankenversicherung = p.Krankenversicherung.ToKVIntern();
 			hrf.Zusatzversorgungskasse.Zusatzversorgung = g.Zusatzversorgung;
 			hrf.Zusatzversorgungskasse.UmlageAG = g.ZVKArbeitgeberumlage;
 			hrf.Zusatzversorgungskasse.UmlageAN = g.ZVKArbeitnehmerumlage;
@@ -82,16 +82,16 @@ namespace Finanzplaner.Rechner {
 				}
 			}
 
-			hrf.hrv.Clear();
+			hrf.BruttoBezuege.Clear();
 			foreach (BruttoBezug bezug in g.Bruttobezuege) {
 				if (bezug.Aktiv && bezug.Betrag != 0) {
-					hrf.hrv.Add(new BruttoBezugIntern(bezug));
+					hrf.BruttoBezuege.Add(new BruttoBezugIntern(bezug));
 				}
 			}
-			hrf.hrw.Clear();
+			hrf.NettoBezuege.Clear();
 			foreach (NettoBezug bezug in g.Nettobezuege) {
 				if (bezug.Aktiv && bezug.Betrag != 0) {
-					hrf.hrw.Add(bezug.DeepCopy());
+					hrf.NettoBezuege.Add(bezug.DeepCopy());
 				}
 			}
 			hrf.Lohnoptimierungen.Clear();
@@ -115,7 +115,7 @@ namespace Finanzplaner.Rechner {
 		/// Nettolohnversteuerung eines Bausteins: der Arbeitgeber zahlt den Betrag netto und trägt
 		/// Lohnsteuer (und mit svPflichtig die SV-Beiträge des Arbeitnehmers) darauf. Der Betrag
 		/// wird dazu auf ein Brutto hochgerechnet, das den Nettoverdienst genau um den Betrag hebt;
-		/// dieses Brutto kommt als Bezug ans Ende von hrf.hrv. Ans Ende von hrf.hrw kommt ein
+		/// dieses Brutto kommt als Bezug ans Ende von hrf.BruttoBezuege. Ans Ende von hrf.NettoBezuege kommt ein
 		/// Netto-Eintrag: bei einem Sachbezug der Abzug des Betrags (er wird nicht ausgezahlt),
 		/// sonst ein Eintrag ohne Betrag. Rückgabe: der Teil des Bruttos über dem Betrag, also die
 		/// vom Arbeitgeber übernommenen Abgaben.
@@ -124,7 +124,7 @@ namespace Finanzplaner.Rechner {
 			this.rechner.Berechnen();
 			double nettoVorher = this.rechner.hrg.Nettoverdienst;
 			var bezug = new BruttoBezugIntern(optimierung.Beschreibung + " (Nettolohnversteuerung)", eBezugsart.L, svPflichtig ? eBezugsart.L : eBezugsart.F, optimierung.Betrag);
-			this.rechner.hrf.hrv.Add(bezug);
+			this.rechner.hrf.BruttoBezuege.Add(bezug);
 			// Fixed-point search: raise the gross by what the net still falls short. Taxes grow
 			// with the gross, so the steps shrink; 30 steps reach the cent.
 			for (int i = 0; i < 30; i++) {
@@ -136,7 +136,7 @@ namespace Finanzplaner.Rechner {
 				bezug.Betrag += fehlt;
 			}
 			bezug.Betrag = Math.Round(bezug.Betrag, 2);
-			this.rechner.hrf.hrw.Add(new NettoBezug(optimierung.Beschreibung, optimierung.Sachbezug ? -optimierung.Betrag : 0));
+			this.rechner.hrf.NettoBezuege.Add(new NettoBezug(optimierung.Beschreibung, optimierung.Sachbezug ? -optimierung.Betrag : 0));
 			return bezug.Betrag - optimierung.Betrag;
 		}
 	}

@@ -203,18 +203,18 @@ namespace Finanzplaner.Rechner {
 
 			sw.Start("Berechnen");
 
-			double alterBeitrag = this.rechner.hrf.hsm.GKV_Beitragssatz;
+			double alterBeitrag = this.rechner.hrf.Krankenversicherung.GKV_Beitragssatz;
 			// The prior-year slip is computed for 1 December of the comparison year with that
-			// year's GKV rate. The person's rate is put back right after the rA() run, and hsb
+			// year's GKV rate. The person's rate is put back right after the rA() run, and Abrechnungsdatum
 			// returns to the forecast date, so only this slip sees the change.
-			this.rechner.hrf.hsb = new DateTime(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), 12, 1);
-			this.rechner.hrf.hsm.GKV_Beitragssatz = Rechengroessen.A(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), true) * 100;
+			this.rechner.hrf.Abrechnungsdatum = new DateTime(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), 12, 1);
+			this.rechner.hrf.Krankenversicherung.GKV_Beitragssatz = Rechengroessen.A(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), true) * 100;
 			this.rechner.Berechnen();
-			this.rechner.hrf.hsm.GKV_Beitragssatz = alterBeitrag;
+			this.rechner.hrf.Krankenversicherung.GKV_Beitragssatz = alterBeitrag;
 			this.rechner.hrg.CopyValues(Ergebnisse.Abrechnung_Vorjahr);
 			Ergebnisse.Abrechnung_Vorjahr.Beschreibung = "Abrechnung aus " + JahrConverter.Convert(Eingabe.JahrVergleichsBerechnung);
 
-			this.rechner.hrf.hsb = this.fall.Prognosedatum;
+			this.rechner.hrf.Abrechnungsdatum = this.fall.Prognosedatum;
 
 			// The current slip is the reference for every later stage. It is taken before any
 			// optimisation, salary increase or plan is applied to hrf.
@@ -272,9 +272,9 @@ namespace Finanzplaner.Rechner {
 			} else {
 				Ergebnisse.ZeigeNeueVWL = eVisibility.Visible;
 			}
-			this.rechner.hrf.hsb = this.fall.Prognosedatum;
+			this.rechner.hrf.Abrechnungsdatum = this.fall.Prognosedatum;
 			if (this.person.bAVAngaben.Krankenkassenwechsel) {
-				this.rechner.hrf.hsm = this.person.bAVAngaben.Krankenversicherung.ToKVIntern();
+				this.rechner.hrf.Krankenversicherung = this.person.bAVAngaben.Krankenversicherung.ToKVIntern();
 			}
 			if (this.person.bAVAngaben.Kirchenaustritt) {
 				this.rechner.hrf.Kirchensteuerpflichtig = false;
@@ -283,7 +283,7 @@ namespace Finanzplaner.Rechner {
 			// again, so only the conversion lowers the hourly rate.
 			this.rechner.hrf.Bruttogehalt += this.person.bAVAngaben.Gehaltserhoehung;
 			if (this.person.bAVAngaben.Sonderzahlung != 0) {
-				this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Sonderzahlung (Optimierung)", eBezugsart.S, eBezugsart.E, this.person.bAVAngaben.Sonderzahlung));
+				this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Sonderzahlung (Optimierung)", eBezugsart.S, eBezugsart.E, this.person.bAVAngaben.Sonderzahlung));
 			}
 
 			// Company-car benefit: 1 % of the list price plus 0.03 % per km of distance, minus the
@@ -292,19 +292,19 @@ namespace Finanzplaner.Rechner {
 			// stay in step with it.
 			double dwvorteil = this.person.bAVAngaben.DienstwagenNeupreis * (0.01 + (0.0003 * this.person.bAVAngaben.DienstwagenEntfernungZurArbeitsstaette)) - this.person.bAVAngaben.DienstwagenPrivateKostenbeteidigung;
 			if (dwvorteil > 0) {
-				this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Dienstwagen", eBezugsart.L, eBezugsart.L, dwvorteil));
-				this.rechner.hrf.hrw.Add(new NettoBezug("Dienstwagen", -dwvorteil, true, 0));
+				this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Dienstwagen", eBezugsart.L, eBezugsart.L, dwvorteil));
+				this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Dienstwagen", -dwvorteil, true, 0));
 			}
 			// The private contribution is deducted even when it exceeds the benefit and no benefit
 			// entry was made.
 			if (this.person.bAVAngaben.DienstwagenPrivateKostenbeteidigung > 0) {
-				this.rechner.hrf.hrw.Add(new NettoBezug("Eigenanteil Dienstwagen", -this.person.bAVAngaben.DienstwagenPrivateKostenbeteidigung));
+				this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Eigenanteil Dienstwagen", -this.person.bAVAngaben.DienstwagenPrivateKostenbeteidigung));
 			}
 
-			// bis marks where optimisation entries begin in hrv. Entries added before it, such as
+			// bis marks where optimisation entries begin in BruttoBezuege. Entries added before it, such as
 			// the special payment and the company car, stay in front of any deduction line
 			// inserted later.
-			int bis = this.rechner.hrf.hrv.Count;
+			int bis = this.rechner.hrf.BruttoBezuege.Count;
 			// Forced off on every run, so a stored true value never reaches the voucher's gross
 			// handling.
 			this.person.LohnOptimierungen.WarenUndBezingutschein.AusBrutto = false;
@@ -313,38 +313,38 @@ namespace Finanzplaner.Rechner {
 			// it also adds a negative net entry of the same amount and adds the amount to Sachbezuege.
 			if (this.person.LohnOptimierungen.WarenUndBezingutschein.IsAusgewaehlt) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.WarenUndBezingutschein, ref brmo)) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Sachbezug (Waren-/Benzingutschein / Karte)", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Sachbezug (Waren-/Benzingutschein / Karte)", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.WarenUndBezingutschein, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
 					this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag;
-					this.rechner.hrf.hrw.Add(new NettoBezug("Sachbezug (Waren-/Benzingutschein / Karte)", -this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
-					this.rechner.hrf.hrw.Add(new NettoBezug("Sachbezug (Waren-/Benzingutschein / Karte)", 0, true, this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Sachbezug (Waren-/Benzingutschein / Karte)", -this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Sachbezug (Waren-/Benzingutschein / Karte)", 0, true, this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.WarenUndBezingutschein, "Kosten Sachbezug (Waren-/Benzingutscheine / Karte)", false);
 				}
 			}
 
 			if (this.person.LohnOptimierungen.Fehlgeldentschaedigungen.IsAusgewaehlt) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Fehlgeldentschaedigungen, ref brmo)) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Fehlgeldentschädigung", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Fehlgeldentschädigung", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
 					if (this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Geldkarte) {
-						this.rechner.hrf.hrw.Add(new NettoBezug("Fehlgeldentschädigung", -this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Fehlgeldentschädigung", -this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
 						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag;
 					}
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Fehlgeldentschaedigungen, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
-					this.rechner.hrf.hrw.Add(new NettoBezug("Fehlgeldentschädigung", 0, true, this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Fehlgeldentschädigung", 0, true, this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
 					// Cost is a percentage of the amount plus a fixed sum. Example: 30 € at 5 %
 					// plus 1 € gives 1,50 + 1 = 2,50 €.
-					this.rechner.hrf.hrw.Add(new NettoBezug("Kosten Fehlgeldentschädigung", 0, true, (this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag * (this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Kosten / 100)) + this.person.LohnOptimierungen.Fehlgeldentschaedigungen.KostenEuro));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Kosten Fehlgeldentschädigung", 0, true, (this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag * (this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Kosten / 100)) + this.person.LohnOptimierungen.Fehlgeldentschaedigungen.KostenEuro));
 				}
 			}
 
 			if (this.person.LohnOptimierungen.Handykostenzuschuss.IsAusgewaehlt) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Handykostenzuschuss, ref brmo)) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Telefon- / Handykostenzuschuss", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Telefon- / Handykostenzuschuss", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
 					if (this.person.LohnOptimierungen.Handykostenzuschuss.Geldkarte) {
-						this.rechner.hrf.hrw.Add(new NettoBezug("Telefon- / Handykostenzuschuss", -this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Telefon- / Handykostenzuschuss", -this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
 						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Handykostenzuschuss.Betrag;
 					}
-					this.rechner.hrf.hrw.Add(new NettoBezug("Telefon- / Handykostenzuschuss", 0, true, this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Telefon- / Handykostenzuschuss", 0, true, this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Handykostenzuschuss, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Handykostenzuschuss, "Kosten Sachbezug (Telefon- / Handykostenzuschuss)", false);
 				}
@@ -352,23 +352,23 @@ namespace Finanzplaner.Rechner {
 
 			if (this.person.LohnOptimierungen.GaragenGeld.IsAusgewaehlt) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.GaragenGeld, ref brmo)) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Garagengeld", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.GaragenGeld.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Garagengeld", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.GaragenGeld.Betrag));
 					if (this.person.LohnOptimierungen.GaragenGeld.Geldkarte) {
-						this.rechner.hrf.hrw.Add(new NettoBezug("Garagengeld", -this.person.LohnOptimierungen.GaragenGeld.Betrag));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Garagengeld", -this.person.LohnOptimierungen.GaragenGeld.Betrag));
 						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.GaragenGeld.Betrag;
 					}
-					this.rechner.hrf.hrw.Add(new NettoBezug("Garagengeld", 0, true, this.person.LohnOptimierungen.GaragenGeld.Betrag));
-					this.rechner.hrf.hrw.Add(new NettoBezug("Kosten Garagengeld", 0, true, (this.person.LohnOptimierungen.GaragenGeld.Betrag * (this.person.LohnOptimierungen.GaragenGeld.Kosten / 100)) + this.person.LohnOptimierungen.GaragenGeld.KostenEuro));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Garagengeld", 0, true, this.person.LohnOptimierungen.GaragenGeld.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Kosten Garagengeld", 0, true, (this.person.LohnOptimierungen.GaragenGeld.Betrag * (this.person.LohnOptimierungen.GaragenGeld.Kosten / 100)) + this.person.LohnOptimierungen.GaragenGeld.KostenEuro));
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.GaragenGeld, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
 				}
 			}
 
 			if (this.person.LohnOptimierungen.Arbeitskleidung.IsAusgewaehlt) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Arbeitskleidung, ref brmo)) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Arbeitskleidung", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
-					this.rechner.hrf.hrw.Add(new NettoBezug("Arbeitskleidung", 0, true, this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Arbeitskleidung", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Arbeitskleidung", 0, true, this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
 					if (this.person.LohnOptimierungen.Arbeitskleidung.Geldkarte) {
-						this.rechner.hrf.hrw.Add(new NettoBezug("Arbeitskleidung", -this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Arbeitskleidung", -this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
 						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Arbeitskleidung.Betrag;
 					}
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Arbeitskleidung, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
@@ -380,10 +380,10 @@ namespace Finanzplaner.Rechner {
 			string beschriftung = "Verpflegungsmehraufwand (st-/sv-frei) " + this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Menge.ToString() + "AT x " + this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Betrag.toEuroString();
 			if (betrag > 0 && this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Aktiv) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei, ref brmo)) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern(beschriftung, eBezugsart.F, eBezugsart.F, betrag));
-					this.rechner.hrf.hrw.Add(new NettoBezug(beschriftung, 0, true, betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern(beschriftung, eBezugsart.F, eBezugsart.F, betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug(beschriftung, 0, true, betrag));
 					if (this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Geldkarte) {
-						this.rechner.hrf.hrw.Add(new NettoBezug(beschriftung, -betrag));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug(beschriftung, -betrag));
 						this.rechner.hrf.Sachbezuege += betrag;
 					}
 					// The split is decided here: AusBrutto counts only when AusBruttoMoeglich is
@@ -401,10 +401,10 @@ namespace Finanzplaner.Rechner {
 			beschriftung = "Verpflegungsmehraufwand (PSt./sv-frei) " + this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Menge.ToString() + "AT x " + this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Betrag.toEuroString();
 			if (betrag > 0 && this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Aktiv) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer, ref brmo)) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern(beschriftung, eBezugsart.P, eBezugsart.F, betrag));
-					this.rechner.hrf.hrw.Add(new NettoBezug(beschriftung, 0, true, betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern(beschriftung, eBezugsart.P, eBezugsart.F, betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug(beschriftung, 0, true, betrag));
 					if (this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Geldkarte) {
-						this.rechner.hrf.hrw.Add(new NettoBezug(beschriftung, -betrag));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug(beschriftung, -betrag));
 						this.rechner.hrf.Sachbezuege += betrag;
 					}
 					if (this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.AusBrutto && this.person.LohnOptimierungen.AusBruttoMoeglich) {
@@ -420,30 +420,30 @@ namespace Finanzplaner.Rechner {
 
 			if (this.person.LohnOptimierungen.Werkzeuggeld.IsAusgewaehlt) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Werkzeuggeld, ref brmo)) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Werkzeuggeld", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Werkzeuggeld", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
 					if (this.person.LohnOptimierungen.Werkzeuggeld.Geldkarte) {
-						this.rechner.hrf.hrw.Add(new NettoBezug("Werkzeuggeld", -this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Werkzeuggeld", -this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
 						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Werkzeuggeld.Betrag;
 					}
-					this.rechner.hrf.hrw.Add(new NettoBezug("Werkzeuggeld", 0, true, this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Werkzeuggeld", 0, true, this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Werkzeuggeld, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
 				}
 			}
 
 			if (this.person.LohnOptimierungen.Erholungsbeihilfe.IsAusgewaehlt) {
 				// nur im angegebenen Monat
-				if (MonatConverter.ToInt(this.person.LohnOptimierungen.Erholungsbeihilfe.Monat) == this.rechner.hrf.hsb.Month) {
+				if (MonatConverter.ToInt(this.person.LohnOptimierungen.Erholungsbeihilfe.Monat) == this.rechner.hrf.Abrechnungsdatum.Month) {
 					if (this.LohnopKorrektur(this.person.LohnOptimierungen.Erholungsbeihilfe, ref brmo)) {
-						this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Erholungsbeihilfe", eBezugsart.P, eBezugsart.F, this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
-						this.rechner.hrf.hrw.Add(new NettoBezug("Erholungsbeihilfe", 0, true, this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
+						this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Erholungsbeihilfe", eBezugsart.P, eBezugsart.F, this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Erholungsbeihilfe", 0, true, this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
 						// Erholungsbeihilfe is added to, which is why it is reset at the start.
 						this.rechner.hrf.Erholungsbeihilfe += this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag;
 						if (this.person.LohnOptimierungen.Erholungsbeihilfe.Geldkarte) {
-							this.rechner.hrf.hrw.Add(new NettoBezug("Erholungsbeihilfe", -this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
+							this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Erholungsbeihilfe", -this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
 							this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag;
 						}
 						this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Erholungsbeihilfe, this.person.LohnOptimierungen.AusBruttoMoeglich, ref brmo);
-						this.rechner.hrf.hrw.Add(new NettoBezug("Kosten Erholungsbeihilfe", 0, true, (this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag * (this.person.LohnOptimierungen.Erholungsbeihilfe.Kosten / 100)) + this.person.LohnOptimierungen.Erholungsbeihilfe.KostenEuro));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Kosten Erholungsbeihilfe", 0, true, (this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag * (this.person.LohnOptimierungen.Erholungsbeihilfe.Kosten / 100)) + this.person.LohnOptimierungen.Erholungsbeihilfe.KostenEuro));
 					}
 				}
 			}
@@ -451,12 +451,12 @@ namespace Finanzplaner.Rechner {
 			if (this.person.LohnOptimierungen.Gesundheitsfuersorge.IsAusgewaehlt) {
 				// Only on top and without a LohnopKorrektur check; counted in brmo.B.
 				if (this.person.LohnOptimierungen.onTopAktiv) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gesundheitsfürsorge", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Gesundheitsfürsorge", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
 					if (this.person.LohnOptimierungen.Gesundheitsfuersorge.Geldkarte) {
-						this.rechner.hrf.hrw.Add(new NettoBezug("Gesundheitsfürsorge", -this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Gesundheitsfürsorge", -this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
 						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag;
 					}
-					this.rechner.hrf.hrw.Add(new NettoBezug("Gesundheitsfürsorge", 0, true, this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Gesundheitsfürsorge", 0, true, this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
 					brmo.B += this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag;
 				}
 			}
@@ -468,7 +468,7 @@ namespace Finanzplaner.Rechner {
 				// farbe22_28, which keeps it out of BB. On top, it goes to werbeflaecheOnTop
 				// instead of brmo.B, so it reaches the shown totals but not hrf.LohnkonzeptOnTop.
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Werbeflaechenmietvertrag, ref brmo)) {
-					this.rechner.hrf.hrw.Add(new NettoBezug("Werbeflächenmietvertrag", 0, true, this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Werbeflächenmietvertrag", 0, true, this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag));
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Werbeflaechenmietvertrag, "Kosten Sachbezug (Werbeflächenmietvertrag)", false);
 					if (this.person.LohnOptimierungen.Werbeflaechenmietvertrag.AusBrutto && this.person.LohnOptimierungen.AusBruttoMoeglich) {
 						brmo.A += this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag;
@@ -507,10 +507,10 @@ namespace Finanzplaner.Rechner {
 
 			// Kinderbetreuungszuschuss
 			if (this.person.LohnOptimierungen.Kinderbetreuungszuschuss.IsAusgewaehlt && this.person.LohnOptimierungen.onTopAktiv) {
-				this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Kinderbetreuungszuschuss", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag));
-				this.rechner.hrf.hrw.Add(new NettoBezug("Kinderbetreuungszuschuss", 0, true, this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag));
+				this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Kinderbetreuungszuschuss", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag));
+				this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Kinderbetreuungszuschuss", 0, true, this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag));
 				if (this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Geldkarte) {
-					this.rechner.hrf.hrw.Add(new NettoBezug("Kinderbetreuungszuschuss", -this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Kinderbetreuungszuschuss", -this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag));
 					this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag;
 				}
 				brmo.B += this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag;
@@ -523,9 +523,9 @@ namespace Finanzplaner.Rechner {
 				// and the shown sum so nothing stale remains.
 				var wbe = this.person.LohnOptimierungen.GetEntfernungspauschaleWert(this.fall.Prognosedatum);
 				this.person.LohnOptimierungen.Fahrtkostenzuschuss.Ergebnisse.Summe = wbe;
-				string wbez = this.person.LohnOptimierungen.GetEntfernungspauschaleBeschriftung(this.rechner.hrf.hsb);
-				this.rechner.hrf.hrv.Add(new BruttoBezugIntern(wbez, eBezugsart.P, eBezugsart.F, wbe));
-				this.rechner.hrf.hrw.Add(new NettoBezug(wbez, 0, true, wbe));
+				string wbez = this.person.LohnOptimierungen.GetEntfernungspauschaleBeschriftung(this.rechner.hrf.Abrechnungsdatum);
+				this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern(wbez, eBezugsart.P, eBezugsart.F, wbe));
+				this.rechner.hrf.NettoBezuege.Add(new NettoBezug(wbez, 0, true, wbe));
 				this.rechner.hrf.Pauschal15 = wbe;
 				brmo.B += wbe;
 			} else {
@@ -540,19 +540,19 @@ namespace Finanzplaner.Rechner {
 					// must run before the temporary entry is added.
 					this.rechner.Berechnen();
 					double av_knbst = 7.3;
-					double av_kvzst = Rechengroessen.KV_AN_Zusatzbeitrag(this.rechner.hrf.hsb.Year, this.rechner.hrf.hsm.GKV_ZusatzbeitragProzent, true, 0);
-					double av_pvbst = Rechengroessen.PV_Satz(this.rechner.hrf.hsb, this.rechner.hrf.Bundesland, this.rechner.hrf.hsm.GKV_KinderlosAb23, eBeitragsanteil.AN, 0);
-					double av_rvbst = Rechengroessen.RV_Satz(this.rechner.hrf.hsb.Year) / 2;
-					double av_albst = Rechengroessen.ALV_Satz(this.rechner.hrf.hsb.Year) / 2;
-					double av_kvzgt = Rechengroessen.KV_AG_Zusatzbeitrag(this.rechner.hrf.hsb.Year, this.rechner.hrf.hsm.GKV_ZusatzbeitragProzent, 0);
-					double av_pvzst = Rechengroessen.PV_Satz(this.rechner.hrf.hsb, this.rechner.hrf.Bundesland, false, eBeitragsanteil.AG, 0);
+					double av_kvzst = Rechengroessen.KV_AN_Zusatzbeitrag(this.rechner.hrf.Abrechnungsdatum.Year, this.rechner.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent, true, 0);
+					double av_pvbst = Rechengroessen.PV_Satz(this.rechner.hrf.Abrechnungsdatum, this.rechner.hrf.Bundesland, this.rechner.hrf.Krankenversicherung.GKV_KinderlosAb23, eBeitragsanteil.AN, 0);
+					double av_rvbst = Rechengroessen.RV_Satz(this.rechner.hrf.Abrechnungsdatum.Year) / 2;
+					double av_albst = Rechengroessen.ALV_Satz(this.rechner.hrf.Abrechnungsdatum.Year) / 2;
+					double av_kvzgt = Rechengroessen.KV_AG_Zusatzbeitrag(this.rechner.hrf.Abrechnungsdatum.Year, this.rechner.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent, 0);
+					double av_pvzst = Rechengroessen.PV_Satz(this.rechner.hrf.Abrechnungsdatum, this.rechner.hrf.Bundesland, false, eBeitragsanteil.AG, 0);
 					// Pension and unemployment shares always count. Health, care and the
-					// additional rate are added only when hsm is not private. The employee and
+					// additional rate are added only when Krankenversicherung is not private. The employee and
 					// employer sums differ only in the additional rate and the care rate, each
 					// taken for its own side.
 					double av_gesamtan = av_rvbst + av_albst;
 					double av_gesamtag = av_rvbst + av_albst;
-					if (this.rechner.hrf.hsm.Versicherungstyp != eKrankenversicherung.Privat) {
+					if (this.rechner.hrf.Krankenversicherung.Versicherungstyp != eKrankenversicherung.Privat) {
 						av_gesamtan += av_knbst + av_kvzst + av_pvbst;
 						av_gesamtag += av_knbst + av_kvzgt + av_pvzst;
 					}
@@ -567,48 +567,48 @@ namespace Finanzplaner.Rechner {
 					// is read before and after one rA() run, and the entry is removed right after.
 					// av_bemso_nachher therefore ends up as the increase in
 					// SVPflichtigesBruttogehalt, not as a total.
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("", eBezugsart.P, eBezugsart.L, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("", eBezugsart.P, eBezugsart.L, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
 					this.rechner.Berechnen();
-					this.rechner.hrf.hrv.RemoveAt(this.rechner.hrf.hrv.Count - 1);
+					this.rechner.hrf.BruttoBezuege.RemoveAt(this.rechner.hrf.BruttoBezuege.Count - 1);
 					av_bemso_nachher = this.rechner.hrg.SVPflichtigesBruttogehalt - av_bemso_nachher;
 					double av_arvzhist = av_bemso_nachher * av_fak / 100;
 					// Employer contributions on the grossed-up base. With a base increase of 100
 					// €, av_fak 25 and an employer rate of 20 %, (100 + 25) · 20 / 100 = 25 €.
 					double av_arvzhist_gesamt = (av_bemso_nachher + av_arvzhist) * av_gesamtag / 100;
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Sachzuwendungen pauschal besteuert § 37b", eBezugsart.P, eBezugsart.F, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Sachzuwendungen pauschal besteuert § 37b", eBezugsart.P, eBezugsart.F, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
 					var steuerberechnung_fuer_bav_betrag = new LohnOptimierung() {
 						Beschreibung = "SV Anteil AN",
 						Steuervorschrift = eOptimierungSteuervorschrift.Nettolohnversteuerung,
 						Betrag = av_arvzhist
 					};
 					// From this call to the last RemoveAt below, the code works on list ends. The
-					// last hrw entry is dropped. Then the last two hrv entries are turned one by
-					// one into flagged net entries and removed from hrv. Nothing may be appended
-					// to hrv or hrw between these steps, or other entries would be moved instead.
+					// last NettoBezuege entry is dropped. Then the last two BruttoBezuege entries are turned one by
+					// one into flagged net entries and removed from BruttoBezuege. Nothing may be appended
+					// to BruttoBezuege or NettoBezuege between these steps, or other entries would be moved instead.
 					double av_steuerenach_neu_Betrag = this.LohnopNettoVersteuerung(steuerberechnung_fuer_bav_betrag, false);
-					this.rechner.hrf.hrw.RemoveAt(this.rechner.hrf.hrw.Count - 1);
-					var bezug = this.rechner.hrf.hrv[this.rechner.hrf.hrv.Count - 1];
-					this.rechner.hrf.hrw.Add(new NettoBezug(bezug.Bezeichnung, 0, true, bezug.Betrag));
-					this.rechner.hrf.hrv.RemoveAt(this.rechner.hrf.hrv.Count - 1);
-					bezug = this.rechner.hrf.hrv[this.rechner.hrf.hrv.Count - 1];
-					this.rechner.hrf.hrw.Add(new NettoBezug(bezug.Bezeichnung, 0, true, bezug.Betrag));
-					this.rechner.hrf.hrv.RemoveAt(this.rechner.hrf.hrv.Count - 1);
+					this.rechner.hrf.NettoBezuege.RemoveAt(this.rechner.hrf.NettoBezuege.Count - 1);
+					var bezug = this.rechner.hrf.BruttoBezuege[this.rechner.hrf.BruttoBezuege.Count - 1];
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug(bezug.Bezeichnung, 0, true, bezug.Betrag));
+					this.rechner.hrf.BruttoBezuege.RemoveAt(this.rechner.hrf.BruttoBezuege.Count - 1);
+					bezug = this.rechner.hrf.BruttoBezuege[this.rechner.hrf.BruttoBezuege.Count - 1];
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug(bezug.Bezeichnung, 0, true, bezug.Betrag));
+					this.rechner.hrf.BruttoBezuege.RemoveAt(this.rechner.hrf.BruttoBezuege.Count - 1);
 					// The §37b amount gets its own flagged net entry here, after the two moved
 					// entries.
-					this.rechner.hrf.hrw.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", 0, true, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", 0, true, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
 					this.rechner.hrf.Pauschal30 += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 					brmo.B += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Sachzuwendung37b, "Kosten: Sachzuwendungen pauschal besteuert § 37b", false);
-					this.rechner.hrf.hrw.Add(new NettoBezug("Arbeitgeberanteil zur Sozialversicherung", 0, true, av_arvzhist_gesamt));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Arbeitgeberanteil zur Sozialversicherung", 0, true, av_arvzhist_gesamt));
 				} else {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Sachzuwendungen pauschal besteuert § 37b", eBezugsart.P, eBezugsart.E, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
-					this.rechner.hrf.hrw.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", 0, true, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Sachzuwendungen pauschal besteuert § 37b", eBezugsart.P, eBezugsart.E, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", 0, true, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
 					this.rechner.hrf.Pauschal30 += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 					brmo.B += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Sachzuwendung37b, "Sachzuwendungen pauschal besteuert § 37b", false);
 				}
 				if (this.person.LohnOptimierungen.Sachzuwendung37b.Geldkarte) {
-					this.rechner.hrf.hrw.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", -this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", -this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
 					this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 				}
 			} else {
@@ -637,25 +637,25 @@ namespace Finanzplaner.Rechner {
 						brmo.A += betrag;
 						this.rechner.hrf.Sachbezuege = this.rechner.hrf.Sachbezuege + betrag;
 						this.rechner.hrf.Pauschal25 = pauschal;
-						this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Essensgutscheine (pauschalsteuer)", eBezugsart.P, eBezugsart.F, pauschal));
+						this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Essensgutscheine (pauschalsteuer)", eBezugsart.P, eBezugsart.F, pauschal));
 						if (stfrei > 0) {
-							this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Essensgutscheine (steuerfrei)", eBezugsart.F, eBezugsart.F, stfrei));
+							this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Essensgutscheine (steuerfrei)", eBezugsart.F, eBezugsart.F, stfrei));
 						}
-						this.rechner.hrf.hrw.Add(new NettoBezug("Essensgutscheine", -betrag));
-						this.rechner.hrf.hrw.Add(new NettoBezug("Essensgutscheine", 0, true, betrag));
-						this.rechner.hrf.hrw.Add(new NettoBezug("Kosten Essensgutscheine", 0, true, (betrag * (this.person.LohnOptimierungen.Essensgutscheine.Kosten / 100)) + this.person.LohnOptimierungen.Essensgutscheine.KostenEuro));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Essensgutscheine", -betrag));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Essensgutscheine", 0, true, betrag));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Kosten Essensgutscheine", 0, true, (betrag * (this.person.LohnOptimierungen.Essensgutscheine.Kosten / 100)) + this.person.LohnOptimierungen.Essensgutscheine.KostenEuro));
 					}
 				} else if (this.person.LohnOptimierungen.onTopAktiv) {
 					brmo.B += betrag;
 					this.rechner.hrf.Sachbezuege = this.rechner.hrf.Sachbezuege + betrag;
 					this.rechner.hrf.Pauschal25 = pauschal;
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Essensgutscheine (pauschalsteuer)", eBezugsart.P, eBezugsart.F, pauschal));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Essensgutscheine (pauschalsteuer)", eBezugsart.P, eBezugsart.F, pauschal));
 					if (stfrei > 0) {
-						this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Essensgutscheine (steuerfrei)", eBezugsart.F, eBezugsart.F, stfrei));
+						this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Essensgutscheine (steuerfrei)", eBezugsart.F, eBezugsart.F, stfrei));
 					}
-					this.rechner.hrf.hrw.Add(new NettoBezug("Essensgutscheine", -betrag));
-					this.rechner.hrf.hrw.Add(new NettoBezug("Essensgutscheine", 0, true, betrag));
-					this.rechner.hrf.hrw.Add(new NettoBezug("Kosten Essensgutscheine", 0, true, (betrag * (this.person.LohnOptimierungen.Essensgutscheine.Kosten / 100)) + this.person.LohnOptimierungen.Essensgutscheine.KostenEuro));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Essensgutscheine", -betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Essensgutscheine", 0, true, betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Kosten Essensgutscheine", 0, true, (betrag * (this.person.LohnOptimierungen.Essensgutscheine.Kosten / 100)) + this.person.LohnOptimierungen.Essensgutscheine.KostenEuro));
 				}
 			} else {
 				this.person.LohnOptimierungen.Essensgutscheine.Ergebnisse.Summe = 0;
@@ -687,7 +687,7 @@ namespace Finanzplaner.Rechner {
 			if (this.person.LohnOptimierungen.HonorarKostenAG != 0) {
 				// The fee counts only when some optimisation mode is active.
 				if (this.person.LohnOptimierungen.onTopAktiv || this.person.LohnOptimierungen.ausBruttoAktiv) {
-					this.rechner.hrf.hrw.Add(new NettoBezug("Honorar", 0, true, this.person.LohnOptimierungen.HonorarKostenAG));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Honorar", 0, true, this.person.LohnOptimierungen.HonorarKostenAG));
 				}
 			}
 
@@ -720,7 +720,7 @@ namespace Finanzplaner.Rechner {
 								}
 								if (item.Steuervorschrift == eOptimierungSteuervorschrift.geldwerterVorteil) {
 									this.rechner.hrf.GeldwerterVorteil += item.Betrag;
-									this.rechner.hrf.hrw.Add(new NettoBezug(item.Beschreibung, 0, true, item.Betrag));
+									this.rechner.hrf.NettoBezuege.Add(new NettoBezug(item.Beschreibung, 0, true, item.Betrag));
 								} else if (item.Steuervorschrift == eOptimierungSteuervorschrift.Nettolohnversteuerung) {
 									// On top, the amount returned by LohnopNettoVersteuerung is
 									// added to brmo.B in addition to Betrag. The from-gross path
@@ -739,7 +739,7 @@ namespace Finanzplaner.Rechner {
 					// The deduction is inserted at bis, the count taken before the first
 					// optimisation entry. It therefore sits between the base salary entries and
 					// the optimisation entries.
-					this.rechner.hrf.hrv.Insert(bis, new BruttoBezugIntern("Vertragliche Entgeltoptimierung", eBezugsart.L, eBezugsart.L, -brmo.A));
+					this.rechner.hrf.BruttoBezuege.Insert(bis, new BruttoBezugIntern("Vertragliche Entgeltoptimierung", eBezugsart.L, eBezugsart.L, -brmo.A));
 				} else {
 					double bezug = brmo.A;
 					// Without a separate deduction line, the conversion is taken from convertible
@@ -748,12 +748,12 @@ namespace Finanzplaner.Rechner {
 					// € and then 500 € from the end: the 100 € entry goes and the 500 € entry
 					// drops to 300 €. Whatever cannot be covered this way is taken off hrf.Bruttogehalt. The
 					// loop runs backwards so that RemoveAt never shifts an entry not yet visited.
-					for (int ind = this.rechner.hrf.hrv.Count - 1; ind > -1; ind--) {
-						var bruttobezug2 = this.rechner.hrf.hrv[ind];
+					for (int ind = this.rechner.hrf.BruttoBezuege.Count - 1; ind > -1; ind--) {
+						var bruttobezug2 = this.rechner.hrf.BruttoBezuege[ind];
 						if (bruttobezug2.Umschichtbar && bruttobezug2.SV == eBezugsart.L && bruttobezug2.St == eBezugsart.L && bruttobezug2.GB == eBezugsart.J) {
 							if (bruttobezug2.Betrag <= bezug) {
 								bezug = bezug - bruttobezug2.Betrag;
-								this.rechner.hrf.hrv.RemoveAt(ind);
+								this.rechner.hrf.BruttoBezuege.RemoveAt(ind);
 							} else {
 								bruttobezug2.Betrag = bruttobezug2.Betrag - bezug;
 								bezug = 0;
@@ -771,21 +771,21 @@ namespace Finanzplaner.Rechner {
 				// Entries flagged AenderungDurchOptimierung take their post-optimisation amount
 				// and drop out at zero. Both loops run backwards for the same reason as the
 				// reduction loop above.
-				for (int ind = this.rechner.hrf.hrv.Count - 1; ind > -1; ind--) {
-					var bruttobezug2 = this.rechner.hrf.hrv[ind];
+				for (int ind = this.rechner.hrf.BruttoBezuege.Count - 1; ind > -1; ind--) {
+					var bruttobezug2 = this.rechner.hrf.BruttoBezuege[ind];
 					if (bruttobezug2.AenderungDurchOptimierung) {
 						bruttobezug2.Betrag = bruttobezug2.BetragNachOptierung;
 						if (bruttobezug2.Betrag == 0) {
-							this.rechner.hrf.hrv.RemoveAt(ind);
+							this.rechner.hrf.BruttoBezuege.RemoveAt(ind);
 						}
 					}
 				}
-				for (int ind = this.rechner.hrf.hrw.Count - 1; ind > -1; ind--) {
-					var bruttobezug2 = this.rechner.hrf.hrw[ind];
+				for (int ind = this.rechner.hrf.NettoBezuege.Count - 1; ind > -1; ind--) {
+					var bruttobezug2 = this.rechner.hrf.NettoBezuege[ind];
 					if (bruttobezug2.AenderungDurchOptimierung) {
 						bruttobezug2.Betrag = bruttobezug2.BetragNachOptimierung;
 						if (bruttobezug2.Betrag == 0) {
-							this.rechner.hrf.hrw.RemoveAt(ind);
+							this.rechner.hrf.NettoBezuege.RemoveAt(ind);
 						}
 					}
 				}
@@ -839,7 +839,7 @@ namespace Finanzplaner.Rechner {
 				var obereGrenze = nettoDifferenz * 5;
 				var erhoehung = 0d;
 				var bruttobezug = new BruttoBezugIntern("Gehaltserhöhung", eBezugsart.L, eBezugsart.L, 0);
-				vergleichsRechner.hrf.hrv.Add(bruttobezug);
+				vergleichsRechner.hrf.BruttoBezuege.Add(bruttobezug);
 				vergleichsRechner.Berechnen();
 				// Bisection for the gross raise that gives the same NettoNachPKV as
 				// nach_Aenderung. It runs on the copy taken before any optimisation. The bracket
@@ -876,7 +876,7 @@ namespace Finanzplaner.Rechner {
 				obereGrenze = nettoDifferenz * 5;
 				vergleichsRechner.hrf = this.rechner.hrf.DeepCopy();
 				bruttobezug = new BruttoBezugIntern("Gehaltsverzicht", eBezugsart.L, eBezugsart.L, 0);
-				vergleichsRechner.hrf.hrv.Add(bruttobezug);
+				vergleichsRechner.hrf.BruttoBezuege.Add(bruttobezug);
 				vergleichsRechner.Berechnen();
 				var verzicht = 0d;
 				for (int i = 0; i < 30; i++) {
@@ -1018,7 +1018,7 @@ namespace Finanzplaner.Rechner {
 				if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten_AGZuschuss) {
 					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeAGAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				} else {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
 					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeAGAnteilumlagepflichtigAG + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				}
 
@@ -1030,7 +1030,7 @@ namespace Finanzplaner.Rechner {
 				if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten_AGZuschuss) {
 					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeAGAnteilumlagepflichtigAG + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				} else {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
 					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeAGAnteilumlagepflichtigAG + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				}
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAG = summeANAnteilumlagepflichtigAG + summeAGAnteilumlagepflichtigAG;
@@ -1041,7 +1041,7 @@ namespace Finanzplaner.Rechner {
 				if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten_AGZuschuss) {
 					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				} else {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
 					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				}
 
@@ -1052,7 +1052,7 @@ namespace Finanzplaner.Rechner {
 				if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten_AGZuschuss) {
 					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				} else {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
 					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				}
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAG = summeANAnteilumlagepflichtigAG;
@@ -1065,7 +1065,7 @@ namespace Finanzplaner.Rechner {
 				if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten_AGZuschuss) {
 					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				} else {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
 					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				}
 
@@ -1903,7 +1903,7 @@ namespace Finanzplaner.Rechner {
 
 			// Fahrtkostenzuschuss
 			if (this.person.LohnOptimierungen.Fahrtkostenzuschuss.FahrtkostenBeruecksichtigen()) {
-				ber2.Gehaltsangaben.Nettobezuege.Add(new NettoBezug("Fahrtkostenzuschuss", this.person.LohnOptimierungen.GetEntfernungspauschaleWert(this.rechner.hrf.hsb) * summe_fk1));
+				ber2.Gehaltsangaben.Nettobezuege.Add(new NettoBezug("Fahrtkostenzuschuss", this.person.LohnOptimierungen.GetEntfernungspauschaleWert(this.rechner.hrf.Abrechnungsdatum) * summe_fk1));
 			}
 
 			if (this.person.LohnOptimierungen.WeitereOptimierungen.Count > 0) {

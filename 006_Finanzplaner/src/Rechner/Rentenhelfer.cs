@@ -65,14 +65,14 @@ namespace Finanzplaner.Rechner
             // FalleinstellungenAnpassen. If one side changes without the other, the gross salary
             // found here no longer fits the case it is used in.
             brutto.hrf.Berufsgruppe = eBerufsgruppe.Arbeiter;
-            brutto.hrf.hsb = eingaben.Prognosedatum;
+            brutto.hrf.Abrechnungsdatum = eingaben.Prognosedatum;
             brutto.hrf.Geburtsdatum = eingaben.Geburtsdatum;
             brutto.hrf.Bundesland = eingaben.Bundesland;
             brutto.hrf.Steuerklasse = PrognosezeitpunktAuswahl.SrSechsSechs;
-            brutto.hrf.hsm.Versicherungstyp = eingaben.Krankenversicherung;
-            brutto.hrf.hsm.SteuerfreierArbeitgeberAnteil = true;
-            brutto.hrf.hsm.GKV_Beitragssatz = 14.0;
-            brutto.hrf.hsm.GKV_ZusatzbeitragProzent = 1.3;
+            brutto.hrf.Krankenversicherung.Versicherungstyp = eingaben.Krankenversicherung;
+            brutto.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil = true;
+            brutto.hrf.Krankenversicherung.GKV_Beitragssatz = 14.0;
+            brutto.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent = 1.3;
             brutto.BruttoZuNettoZiel(eingaben.Nettoeinkommen);
 
             return brutto.hrf.Bruttogehalt;
