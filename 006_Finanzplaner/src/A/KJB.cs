@@ -2811,7 +2811,7 @@ namespace A
             {
                 hrg.HinweisText = "Minijobber";
 
-                if (this.hrf.htb || this.hrf.Berufsgruppe == eBerufsgruppe.MinijobberRVpflichtig)
+                if (this.hrf.MinijobRVPflichtig || this.hrf.Berufsgruppe == eBerufsgruppe.MinijobberRVpflichtig)
                 {
                     if (this.hrf.hta)
                     {
@@ -3105,7 +3105,7 @@ namespace A
             hrg.GesamtkostenAG = hrg.GesamtBruttoN - hrg.LohnkonzeptOnTop - hrg.VertraglicheEntgeltoptimierung + hrg.ErgebnisseAG.NettoZuschussAG + hrg.ErgebnisseAG.Pauschalsteuer + hrg.SVBelastung_AG;
 
             // Förderbetrag nach § 100 EStG
-            if (this.hrf.hsl)
+            if (this.hrf.Foerderbetrag100EStG)
             {
                 double bruttogrenze = Rechengroessen.Paragraph100Bruttogrenze(this.hrf.Abrechnungsdatum);
                 double maxBeitrag = Rechengroessen.Paragraph100Maxbeitrag(this.hrf.Abrechnungsdatum);

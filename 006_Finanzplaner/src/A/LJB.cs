@@ -135,7 +135,7 @@ namespace A
         public bool hsa;
         public bool RVZuschussSelbstaendiger;
         public bool InsolvenzgeldumlagePflichtig;
-        public bool hsl;
+        public bool Foerderbetrag100EStG;
         public bool GleitzonenregelungRV;
         public bool GleitzonenregelungKV;
         public bool GleitzonenregelungPV;
@@ -144,7 +144,7 @@ namespace A
         /// <summary>Werkstudentenregelung</summary>
         public bool Werkstudent;
         public bool hta;
-        public bool htb;
+        public bool MinijobRVPflichtig;
         /// <summary>Feste Beträge FestbeitragVersorgungswerkAN und FestzuschussVersorgungswerkAG für das Versorgungswerk verwenden</summary>
         public bool VersorgungswerkFesteBetraege;
 
