@@ -177,9 +177,9 @@ namespace Finanzplaner.Daten3P.Comparer
             Console.WriteLine(s);
         }
 
-        private void Indent(int ti)
+        private void Indent(int einrueckung)
         {
-            while (ti-- != 0)
+            while (einrueckung-- != 0)
             {
                 Console.Write("\t");
             }
@@ -187,7 +187,7 @@ namespace Finanzplaner.Daten3P.Comparer
 
 
 
-        private bool CollectProperties(object O, int ti, eComparisionIterationType compareIterationType, System.Collections.Generic.Stack<string> keyString)
+        private bool CollectProperties(object objekt, int einrueckung, eComparisionIterationType compareIterationType, System.Collections.Generic.Stack<string> keyString)
         {
             // Realisiert eine rekursive Durchquerugn des Graphs (Baums)
             // Wird beim ersten Aufruf (von Compare()) zunächst für das Source-3P Objekt verwendet um rekursiv alle Properties im Source-3P Baum
@@ -206,7 +206,7 @@ namespace Finanzplaner.Daten3P.Comparer
             // It is set only in the DeleteNonDifferent pass, where the caller uses it to decide
             // whether to null this object.
             bool needToDelete = false;
-            PropertyInfo[] propertyInfos = O.GetType().GetProperties();
+            PropertyInfo[] propertyInfos = objekt.GetType().GetProperties();
             foreach (PropertyInfo prop in propertyInfos)
             {
                 System.Type type_attr = typeof(Fall3PPropAttribute);
@@ -235,7 +235,7 @@ namespace Finanzplaner.Daten3P.Comparer
                 // Each Push here is matched by the Pop at the end of the loop body, so the keys of
                 // sibling properties never mix.
                 keyPath.keyString.Push(prop_entry.Value);
-                object value = prop.GetValue(O, null);
+                object value = prop.GetValue(objekt, null);
 
                 System.Type typ = null;
                 if (value != null)
@@ -261,7 +261,7 @@ namespace Finanzplaner.Daten3P.Comparer
                         _Differences.Add(new KeyValueEntry() { Key = keyPath.GetKey(), UserInterfaceType = eValueType.List, UserInterfaceName = key_display_gui });
                     }
 
-                    Indent(ti);
+                    Indent(einrueckung);
                     WriteLine(prop_entry.Value + " (Liste) -->");
 
                     PropertyInfo countProp = typ.GetProperty("Count");
@@ -269,7 +269,7 @@ namespace Finanzplaner.Daten3P.Comparer
                     // Count is read through reflection, and the list is then indexed 0 to count-1
                     // through Item.
                     int count = Convert.ToInt32(countProp.GetValue(value, null));
-                    ti++; // einrücken
+                    einrueckung++; // einrücken
                     bool listItemKept = false;
                     for (int i = 0; i < count; i++)
                     {
@@ -337,7 +337,7 @@ namespace Finanzplaner.Daten3P.Comparer
                             // the index is used, and a reordered list shows up as changed items.
                             // Two items with the same FP24ID get the same key.
                             keyPath.keyString.Push(key_fp24id == null ? i.ToString() : key_fp24id);
-                            bool die = CollectProperties(obj_in_liste, ti, compareIterationType, keyPath.keyString);
+                            bool die = CollectProperties(obj_in_liste, einrueckung, compareIterationType, keyPath.keyString);
                             if (compareIterationType == eComparisionIterationType.DeleteNonDifferent)
                             {
                                 if (die)
@@ -347,7 +347,7 @@ namespace Finanzplaner.Daten3P.Comparer
                                 }
                                 if (!die && i == count - 1 && !listItemKept)
                                 {
-                                    prop.SetValue(O, null, null);
+                                    prop.SetValue(objekt, null, null);
                                 }
 
                             }
@@ -355,7 +355,7 @@ namespace Finanzplaner.Daten3P.Comparer
                             string k = keyPath.keyString.Pop();
                         }
                     }
-                    ti--;
+                    einrueckung--;
                 }
                 else if (value.ToString().Contains("Daten3P"))
                 {
@@ -368,11 +368,11 @@ namespace Finanzplaner.Daten3P.Comparer
                         _Differences.Add(new KeyValueEntry() { Key = keyPath.GetKey(), UserInterfaceType = eValueType.Object, UserInterfaceName = key_display_gui });
                     }
 
-                    Indent(ti);
+                    Indent(einrueckung);
                     WriteLine(prop_entry.Value + " (Object) -->");
-                    ti++;
-                    bool die = CollectProperties(value, ti, compareIterationType, keyPath.keyString);
-                    ti--;
+                    einrueckung++;
+                    bool die = CollectProperties(value, einrueckung, compareIterationType, keyPath.keyString);
+                    einrueckung--;
                     if (compareIterationType == eComparisionIterationType.DeleteNonDifferent)
                     {
                         if (die)
@@ -381,7 +381,7 @@ namespace Finanzplaner.Daten3P.Comparer
                         }
                         if (!die)
                         {
-                            prop.SetValue(O, null, null);
+                            prop.SetValue(objekt, null, null);
                         }
                     }
                 }
@@ -599,7 +599,7 @@ namespace Finanzplaner.Daten3P.Comparer
                     }
 
 
-                    Indent(ti);
+                    Indent(einrueckung);
                     WriteLine(string.Format("{0}\t{1}", prop_entry.Value, value));
                     WriteLine(string.Format("{0}/\t{1}", keyPath.GetKey(), value));
 
@@ -613,7 +613,7 @@ namespace Finanzplaner.Daten3P.Comparer
                         }
                         else
                         {
-                            prop.SetValue(O, null);
+                            prop.SetValue(objekt, null);
                         }
                     }
 
