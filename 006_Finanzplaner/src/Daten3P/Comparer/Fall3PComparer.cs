@@ -424,7 +424,6 @@ namespace Finanzplaner.Daten3P.Comparer
                     }
 
 
-                    string tn = prop.PropertyType.ToString();
 
 
                     bool is_string = prop.PropertyType.ToString().Contains("System.String");
@@ -647,7 +646,7 @@ namespace Finanzplaner.Daten3P.Comparer
                                 // dropped, and only when KeepIdentical is false.
                                 if (kvp.TargetValue.ToString() == kvp.SourceValue.ToString())
                                 {
-                                    bool r = _Differences.Remove(kvp);
+                                    _Differences.Remove(kvp);
                                 }
                             }
                         }

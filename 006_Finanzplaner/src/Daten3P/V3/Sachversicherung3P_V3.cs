@@ -659,7 +659,7 @@ namespace Finanzplaner.Daten3P.V3
                 if (sv.Leistungen.Wohngebaeude != null && (sv.Versicherungssparte == eVersicherungssparte.Wohngebaeudeversicherung))
                 {
                     this.LeistungenWohngebaeude = new LeistungenWohngebaeude3P_V3();
-                    var a = this.LeistungenWohngebaeude.ConvertFromKern(sv.Leistungen.Wohngebaeude, helper);
+                    this.LeistungenWohngebaeude.ConvertFromKern(sv.Leistungen.Wohngebaeude, helper);
                 }
 
                 // For MultiRiskPolice the accident benefits are created even when
@@ -667,13 +667,13 @@ namespace Finanzplaner.Daten3P.V3
                 if ((sv.Leistungen.Unfall != null && sv.Versicherungssparte == eVersicherungssparte.Unfallversicherung) || (sv.Versicherungssparte == eVersicherungssparte.MultiRiskPolice))
                 {
                     this.LeistungenUnfall = new LeistungenUnfall3P_V3();
-                    var a = this.LeistungenUnfall.ConvertFromKern(sv.Leistungen.Unfall, helper);
+                    this.LeistungenUnfall.ConvertFromKern(sv.Leistungen.Unfall, helper);
                 }
 
                 if (sv.Leistungen.Rechtsschutz != null && (sv.Versicherungssparte == eVersicherungssparte.Rechtsschutzversicherung))
                 {
                     this.LeistungenRechtsschutz = new LeistungenRechtsschutz3P_V3();
-                    var a = this.LeistungenRechtsschutz.ConvertFromKern(sv.Leistungen.Rechtsschutz, helper);
+                    this.LeistungenRechtsschutz.ConvertFromKern(sv.Leistungen.Rechtsschutz, helper);
                 }
 
                 // The risk list is only replaced when Kern has risks. Otherwise the existing list,
