@@ -19,25 +19,25 @@ namespace Finanzplaner.Tests
 
         private static GehaltsrechnerKomplettErgebnisbAV NeuebAV(eDurchfuehrungsweg_bAV weg, double beitragAN, double beitragAG, bool agAnteilVerrechnen, out Durchfuehrungsweg wegNachher)
         {
-            var kjb = new GehaltsrechnungIntern();
-            kjb.hrf.Abrechnungsdatum = new DateTime(2024, 6, 1);
-            kjb.hrf.Geburtsdatum = new DateTime(1980, 5, 1);
-            kjb.hrf.Berufsgruppe = eBerufsgruppe.Angestellter;
-            kjb.hrf.Kirchensteuerpflichtig = false;
-            kjb.hrf.Bruttogehalt = 4000;
-            kjb.hrf.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
-            kjb.hrf.Krankenversicherung.GKV_Beitragssatz = 14.6;
-            kjb.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent = 1.7;
-            kjb.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil = true;
-            kjb.Berechnen();
+            var rechner = new GehaltsrechnungIntern();
+            rechner.hrf.Abrechnungsdatum = new DateTime(2024, 6, 1);
+            rechner.hrf.Geburtsdatum = new DateTime(1980, 5, 1);
+            rechner.hrf.Berufsgruppe = eBerufsgruppe.Angestellter;
+            rechner.hrf.Kirchensteuerpflichtig = false;
+            rechner.hrf.Bruttogehalt = 4000;
+            rechner.hrf.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
+            rechner.hrf.Krankenversicherung.GKV_Beitragssatz = 14.6;
+            rechner.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent = 1.7;
+            rechner.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil = true;
+            rechner.Berechnen();
             var vorgaben = new baVVorgaben { Durchfuehrungsweg = weg, bAV_ANAnteil = beitragAN, bAV_AGAnteil = beitragAG, BRSGAnwenden = true, BRSGZuschussFuerAGVerrechnen = agAnteilVerrechnen };
-            var ehb = new BRSGZuschussRechner(kjb);
-            var vorher = ehb.ErmittleAusgangslage(vorgaben, 0, 0, kjb.hrg.SVBelastung_AG_BRSG);
-            kjb.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(weg, eZahlungsweise.Monat, beitragAN, beitragAG));
-            kjb.Berechnen();
+            var zuschussRechner = new BRSGZuschussRechner(rechner);
+            var vorher = zuschussRechner.ErmittleAusgangslage(vorgaben, 0, 0, rechner.hrg.SVBelastung_AG_BRSG);
+            rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(weg, eZahlungsweise.Monat, beitragAN, beitragAG));
+            rechner.Berechnen();
             var ergebnis = new GehaltsrechnerKomplettErgebnisbAV();
-            ehb.BerechneZuschuss(vorgaben, ergebnis, 0, 0, vorher);
-            wegNachher = kjb.hrf.Durchfuehrungswege[0];
+            zuschussRechner.BerechneZuschuss(vorgaben, ergebnis, 0, 0, vorher);
+            wegNachher = rechner.hrf.Durchfuehrungswege[0];
             return ergebnis;
         }
 
