@@ -2813,9 +2813,9 @@ namespace A
 
                 if (this.hrf.MinijobRVPflichtig || this.hrf.Berufsgruppe == eBerufsgruppe.MinijobberRVpflichtig)
                 {
-                    if (this.hrf.hta)
+                    if (this.hrf.MinijobPrivathaushalt)
                     {
-                        // With hta set the employee pays the RV rate less 5 points and the AG pays
+                        // With MinijobPrivathaushalt set the employee pays the RV rate less 5 points and the AG pays
                         // 5 %.
                         hrg.ErgebnisseL.RV_Beitrag = hrg.ErgebnisseL.RV_Brutto * (Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) - 5) * 0.01;
                         hrg.ErgebnisseAG.RV_Beitrag = hrg.ErgebnisseL.RV_Brutto * 0.05;
@@ -2839,7 +2839,7 @@ namespace A
                 else
                 {
                     hrg.ErgebnisseL.RV_Beitrag = 0;
-                    if (this.hrf.hta)
+                    if (this.hrf.MinijobPrivathaushalt)
                     {
                         hrg.ErgebnisseAG.RV_Beitrag = 0;
                     }
@@ -2855,7 +2855,7 @@ namespace A
 
                 if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp))
                 {
-                    if (this.hrf.hta)
+                    if (this.hrf.MinijobPrivathaushalt)
                     {
                         hrg.ErgebnisseAG.KV_Beitrag = hrg.ErgebnisseL.RV_Brutto * 0.05;
                     }

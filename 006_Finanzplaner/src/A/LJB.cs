@@ -143,7 +143,7 @@ namespace A
         public bool hsv;
         /// <summary>Werkstudentenregelung</summary>
         public bool Werkstudent;
-        public bool hta;
+        public bool MinijobPrivathaushalt;
         public bool MinijobRVPflichtig;
         /// <summary>Feste Beträge FestbeitragVersorgungswerkAN und FestzuschussVersorgungswerkAG für das Versorgungswerk verwenden</summary>
         public bool VersorgungswerkFesteBetraege;
