@@ -9,11 +9,11 @@ namespace A
     /// Entgelts, soweit der Arbeitgeber dadurch Sozialversicherungsbeiträge spart, für
     /// Direktversicherung, Pensionskasse und Pensionsfonds.
     /// </summary>
-    internal sealed class EHB
+    internal sealed class BRSGZuschussRechner
     {
-        private readonly KJB rechner;
+        private readonly GehaltsrechnungIntern rechner;
 
-        public EHB(KJB rechner)
+        public BRSGZuschussRechner(GehaltsrechnungIntern rechner)
         {
             this.rechner = rechner;
         }
@@ -25,7 +25,7 @@ namespace A
         /// Arbeitnehmers bei JA_Komplett, die des Arbeitgebers, wenn sie erst als Gehaltserhöhung
         /// gezahlt werden (ohne bAV_VWL_Umschichten_AGZuschuss).
         /// </summary>
-        public EHBErgebnis A(baVVorgaben vorgaben, double vwlArbeitgeber, double vwlArbeitnehmer, double svBelastungAGVorher)
+        public BRSGZuschussAusgangslage ErmittleAusgangslage(baVVorgaben vorgaben, double vwlArbeitgeber, double vwlArbeitnehmer, double svBelastungAGVorher)
         {
             double umwandlung = vorgaben.bAV_ANAnteil;
             if (vorgaben.bAV_VWL_Umschichten != eVWLUmschichtung.Nein)
@@ -39,19 +39,19 @@ namespace A
                     umwandlung += vwlArbeitgeber;
                 }
             }
-            return new EHBErgebnis { Umwandlungsbetrag = umwandlung, SVBelastungAGVorher = svBelastungAGVorher };
+            return new BRSGZuschussAusgangslage { Umwandlungsbetrag = umwandlung, SVBelastungAGVorher = svBelastungAGVorher };
         }
 
         /// <summary>
-        /// Nach dem Lauf mit der neuen bAV (deren Weg der letzte in hrf.hrx ist): ermittelt den
+        /// Nach dem Lauf mit der neuen bAV (deren Weg der letzte in hrf.Durchfuehrungswege ist): ermittelt den
         /// BRSG-Zuschuss, legt ihn in ergebnis.AGZuschussBRSG ab, schlägt ihn dem AG-Beitrag des
         /// Wegs zu und rechnet die Abrechnung neu. Mit BRSGZuschussFuerAGVerrechnen zählt der
         /// vereinbarte AG-Anteil auf den Zuschuss an.
         /// </summary>
-        public void A(baVVorgaben vorgaben, GehaltsrechnerKomplettErgebnisbAV ergebnis, double vwlArbeitgeber, double vwlArbeitnehmer, EHBErgebnis vorher)
+        public void BerechneZuschuss(baVVorgaben vorgaben, GehaltsrechnerKomplettErgebnisbAV ergebnis, double vwlArbeitgeber, double vwlArbeitnehmer, BRSGZuschussAusgangslage vorher)
         {
             ergebnis.AGZuschussBRSG = 0;
-            if (!vorgaben.BRSGAnwenden || !IstBRSGWeg(vorgaben.Durchfuehrungsweg) || this.rechner.hrf.hrx.Count == 0)
+            if (!vorgaben.BRSGAnwenden || !IstBRSGWeg(vorgaben.Durchfuehrungsweg) || this.rechner.hrf.Durchfuehrungswege.Count == 0)
             {
                 return;
             }
@@ -69,8 +69,8 @@ namespace A
                 return;
             }
             ergebnis.AGZuschussBRSG = zuschuss;
-            this.rechner.hrf.hrx[this.rechner.hrf.hrx.Count - 1].BeitragAG += zuschuss;
-            this.rechner.D();
+            this.rechner.hrf.Durchfuehrungswege[this.rechner.hrf.Durchfuehrungswege.Count - 1].BeitragAG += zuschuss;
+            this.rechner.Berechnen();
         }
 
         /// <summary>Die Wege, für die das BRSG den Zuschuss vorschreibt.</summary>

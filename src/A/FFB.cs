@@ -9,7 +9,7 @@ namespace A
     /// steuerpflichtigen Einkünften jeder Person den nicht steuerpflichtigen Teil ihrer
     /// Rentenzahlungen aus Vorsorgen und bildet den Gesamtbetrag der Einkünfte.
     /// </summary>
-    internal sealed class FFB
+    internal sealed class GuenstigerpruefungEinkuenfte
     {
         /// <summary>
         /// Gesetzliche Renten, Alterskassen, Versorgungswerke und Basisrenten sind mit dem
@@ -19,7 +19,7 @@ namespace A
         /// die Summe der Einkünfte abzüglich Altersentlastungsbetrag und Entlastungsbetrag für
         /// Alleinerziehende.
         /// </summary>
-        public void A(GuenstigerpruefungErgebnisse ergebnisse, Vorsorgen vorsorgen, Fall fall, GuenstigerpruefungEingaben eingaben)
+        public void BerechneGesamtbetragDerEinkuenfte(GuenstigerpruefungErgebnisse ergebnisse, Vorsorgen vorsorgen, Fall fall, GuenstigerpruefungEingaben eingaben)
         {
             foreach (Vorsorge vorsorge in vorsorgen.Liste)
             {

@@ -8,7 +8,7 @@ namespace A
     /// <summary>
     /// Interne Gehaltsrechnung
     /// </summary>
-    internal sealed class KJB
+    internal sealed class GehaltsrechnungIntern
     {
         #region Private Felder
 
@@ -23,7 +23,7 @@ namespace A
         private double pvVorsorgeBeitrag;
         /// <summary>
         /// After BerechneLohnsteuer, index 0 holds the annual wage tax while indexes 1 and 2 hold
-        /// monthly soli and church tax; D() divides only index 0 by 12.
+        /// monthly soli and church tax; Berechnen() divides only index 0 by 12.
         /// </summary>
         private readonly double[] steuern = new double[3]; // Steuern (LSt, SolZ, KiSt)
         /// <summary>
@@ -38,7 +38,7 @@ namespace A
         private readonly double[] svBeitraegeAN = new double[4]; // Versicherungen AN (RV, KV, PV, AV)
         private readonly double[] svBeitraegeAG = new double[4]; // Versicherungen AG (RV, KV, PV, AV)
         /// <summary>
-        /// Set by date in D() and passed to every bAV gross entry added in BerechneBBGZurSV.
+        /// Set by date in Berechnen() and passed to every bAV gross entry added in BerechneBBGZurSV.
         /// </summary>
         private Finanzplaner.eBezugsart bavBezugsart = Finanzplaner.eBezugsart.J;
         private bool istMinijob;
@@ -57,7 +57,7 @@ namespace A
         /// taxes it at 20 % plus soli and church tax.
         /// </summary>
         private double zvkPauschalversteuert;
-        public LJB hrf;
+        public GehaltsrechnungEingabenIntern hrf;
         public Finanzplaner.Rechner.GehaltsrechnerErgebnis hrg;
 
         #endregion Private Felder
@@ -65,12 +65,12 @@ namespace A
         #region Internal Konstruktoren und Destruktoren
 
         /// <summary>
-        /// Creates fresh input and result objects. D() reads hrf and rebuilds hrg on every call,
+        /// Creates fresh input and result objects. Berechnen() reads hrf and rebuilds hrg on every call,
         /// and the private fields above carry intermediate values between its steps.
         /// </summary>
-        public KJB()
+        public GehaltsrechnungIntern()
         {
-            hrf = new LJB();
+            hrf = new GehaltsrechnungEingabenIntern();
             hrg = new Finanzplaner.Rechner.GehaltsrechnerErgebnis();
         }
 
@@ -86,33 +86,32 @@ namespace A
         /// <param name="kinderlosenZuschlag">Kinderlosenzuschlag anwenden</param>
         /// <param name="PVAnteil">beitragsanteil</param>
         /// <returns>Pflegeversicherungsbeitragssatz in Prozent</returns>
-        public double A(System.DateTime evalDate, Finanzplaner.eBundesland einZustand, bool kinderlosenZuschlag, Finanzplaner.eBeitragsanteil PVAnteil)
+        public double PflegeversicherungSatz(System.DateTime evalDate, Finanzplaner.eBundesland einZustand, bool kinderlosenZuschlag, Finanzplaner.eBeitragsanteil PVAnteil)
         {
-            // The child count comes from hrf.htf, while the kinderlos flag is decided by the
+            // The child count comes from hrf.AnzahlKinder, while the kinderlos flag is decided by the
             // caller; both go into the rate.
-            int anzahlKinder = this.hrf.htf;
-            return Finanzplaner.Rechengroessen.PV_Satz(evalDate, einZustand, kinderlosenZuschlag, PVAnteil, anzahlKinder);
+            return Finanzplaner.Rechengroessen.PV_Satz(evalDate, einZustand, kinderlosenZuschlag, PVAnteil, this.hrf.AnzahlKinder);
         }
         /// <summary>
         /// Bereinigen der Ergebnisse
         /// </summary>
-        public void A()
+        public void Bereinigen()
         {
-            // Clears the result and also the input lists hrv, hrw and hry, so bezüge entered
+            // Clears the result and also the input lists BruttoBezuege, NettoBezuege and Lohnoptimierungen, so bezüge entered
             // earlier are lost too.
             this.hrg.Clear();
-            this.hrf.hrv.Clear(); //Bruttobezuege.Clear( );
-            this.hrf.hrw.Clear(); //Nettobezuege.Clear( );
-            this.hrf.hry.Clear();
+            this.hrf.BruttoBezuege.Clear(); //Bruttobezuege.Clear( );
+            this.hrf.NettoBezuege.Clear(); //Nettobezuege.Clear( );
+            this.hrf.Lohnoptimierungen.Clear();
         }
 
         /// <summary>
         /// Ermittelt das Bruttogehalt zu einem gewünschten Nettoverdienst
         /// </summary>
         /// <param name="nettoZiel">gewünschter Nettoverdienst</param>
-        public void lmb(double nettoZiel)
+        public void BruttoZuNettoZiel(double nettoZiel)
         {
-            // Bisection on the gross pay in hrf.C. It assumes net pay rises with gross and that
+            // Bisection on the gross pay in hrf.Bruttogehalt. It assumes net pay rises with gross and that
             // the answer lies between 0 and three times the target; otherwise it ends near one of
             // the bounds.
             double untereGrenze = 0;
@@ -122,10 +121,10 @@ namespace A
             // after 23 halvings it is about 0.0007 wide, so the break fires well before 50 steps.
             for (int schritt = 0; schritt < 50; schritt++)
             {
-                // D() reads hrf.C, so the midpoint must be written before the call. hrf.C and hrg
+                // Berechnen() reads hrf.Bruttogehalt, so the midpoint must be written before the call. hrf.Bruttogehalt and hrg
                 // keep the values of the last midpoint tried, not of either bound.
-                this.hrf.C = (untereGrenze + obereGrenze) * 0.5;
-                D();
+                this.hrf.Bruttogehalt = (untereGrenze + obereGrenze) * 0.5;
+                Berechnen();
 
                 // Net above target means gross is too high, so the upper bound moves down to the
                 // midpoint.
@@ -151,11 +150,11 @@ namespace A
         /// Summe der aktiven Sonderzahlungen
         /// </summary>
         /// <returns>Summe der Sonderzahlungen</returns>
-        public double lma()
+        public double SummeSonderzahlungen()
         {
             double summe = 0;
             // Counts only active entries taxed as S and insured as E, the same kinds FuelleBrutto
-            // uses for the Sonderzahlung. It reads hrg, so it reflects the last D() run.
+            // uses for the Sonderzahlung. It reads hrg, so it reflects the last Berechnen() run.
             foreach (Finanzplaner.Rechner.BruttoBezugIntern bezug in this.hrg.Bruttobezuege)
             {
                 if (bezug.Aktiv)
@@ -172,22 +171,22 @@ namespace A
         /// <summary>
         /// Durchführung der Gehaltsrechnung
         /// </summary>
-        public void D()
+        public void Berechnen()
         {
             // For this case the input KV data is overwritten to private with zero premiums, so no
-            // KV/PV contributions arise. The change stays in hrf.hsm after the call.
-            if (this.hrf.hsf == eBerufsgruppe.Student & this.hrf.hsw)
+            // KV/PV contributions arise. The change stays in hrf.Krankenversicherung after the call.
+            if (this.hrf.Berufsgruppe == eBerufsgruppe.Student & this.hrf.Werkstudent)
             {
-                this.hrf.hsm.Versicherungstyp = eKrankenversicherung.Privat;
-                this.hrf.hsm.PKV_BeitragBasisleistungen = 0;
-                this.hrf.hsm.PKV_BeitragKomfortleistungen = 0;
-                this.hrf.hsm.PKV_BeitragPflege = 0;
+                this.hrf.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Privat;
+                this.hrf.Krankenversicherung.PKV_BeitragBasisleistungen = 0;
+                this.hrf.Krankenversicherung.PKV_BeitragKomfortleistungen = 0;
+                this.hrf.Krankenversicherung.PKV_BeitragPflege = 0;
             }
 
             // These groups get an empty result. The return comes before any flag or field is
             // updated, so those keep the values of the previous run.
-            if (this.hrf.hsf == eBerufsgruppe.Keine || this.hrf.hsf == eBerufsgruppe.keineAngabe
-                || this.hrf.hsf == eBerufsgruppe.Arbeitslos || this.hrf.hsf == eBerufsgruppe.HausfrauHausmann || this.hrf.hsf == eBerufsgruppe.Schueler)
+            if (this.hrf.Berufsgruppe == eBerufsgruppe.Keine || this.hrf.Berufsgruppe == eBerufsgruppe.keineAngabe
+                || this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitslos || this.hrf.Berufsgruppe == eBerufsgruppe.HausfrauHausmann || this.hrf.Berufsgruppe == eBerufsgruppe.Schueler)
             {
                 hrg.Clear();
                 hrg.Bruttobezuege.Clear();
@@ -196,7 +195,7 @@ namespace A
             }
 
             // ab 01.07.2013 wird der AG-Beitrag zur bAV zusätzlich gezahlt
-            if (this.hrf.hsb >= new DateTime(2013, 7, 1))
+            if (this.hrf.Abrechnungsdatum >= new DateTime(2013, 7, 1))
             {
                 bavAGBeitragZusaetzlich = true;
                 bavBezugsart = eBezugsart.kein;
@@ -209,7 +208,7 @@ namespace A
 
             // The flags must be set before FuelleBrutto, because its BBG part zeroes the AV bases
             // when avPflichtig is false.
-            switch (this.hrf.hsf)
+            switch (this.hrf.Berufsgruppe)
             {
                 case eBerufsgruppe.Beirat:
                 case eBerufsgruppe.Beamter:
@@ -227,13 +226,13 @@ namespace A
                     break;
                 case eBerufsgruppe.Student:
                     rvKvPflichtig = true;
-                    if (this.hrf.hsw)
+                    if (this.hrf.Werkstudent)
                     {
                         avPflichtig = false;
                     }
                     else
                     {
-                        avPflichtig = this.hrf.hsy;
+                        avPflichtig = this.hrf.Arbeitslosenversicherungspflichtig;
                     }
                     break;
                 case eBerufsgruppe.Selbstaendiger_RVPflichtig:
@@ -243,30 +242,30 @@ namespace A
                     break;
                 case eBerufsgruppe.Arbeitnehmer_Kammerberuf:
                     rvKvPflichtig = true;
-                    avPflichtig = this.hrf.hsy;
+                    avPflichtig = this.hrf.Arbeitslosenversicherungspflichtig;
                     break;
                 case eBerufsgruppe.Auszubildender:
                     rvKvPflichtig = true;
                     avPflichtig = true;
-                    // Clearing hsu, hsr, hss and hst switches off the transition-zone branches in
+                    // Clearing GleitzonenregelungAV, -RV, -KV and -PV switches off the transition-zone branches in
                     // BerechneSVBeitraege and BerechneGleitzone for this group. The change
                     // persists in hrf.
-                    this.hrf.hsu = false;
-                    this.hrf.hsr = false;
-                    this.hrf.hss = false;
-                    this.hrf.hst = false;
+                    this.hrf.GleitzonenregelungAV = false;
+                    this.hrf.GleitzonenregelungRV = false;
+                    this.hrf.GleitzonenregelungKV = false;
+                    this.hrf.GleitzonenregelungPV = false;
                     break;
                 case eBerufsgruppe.Vorstand:
-                    rvKvPflichtig = this.hrf.hsz;
-                    avPflichtig = this.hrf.hsy;
-                    this.hrf.hsu = false;
-                    this.hrf.hsr = false;
-                    this.hrf.hss = false;
-                    this.hrf.hst = false;
+                    rvKvPflichtig = this.hrf.RentenKrankenversicherungspflichtig;
+                    avPflichtig = this.hrf.Arbeitslosenversicherungspflichtig;
+                    this.hrf.GleitzonenregelungAV = false;
+                    this.hrf.GleitzonenregelungRV = false;
+                    this.hrf.GleitzonenregelungKV = false;
+                    this.hrf.GleitzonenregelungPV = false;
                     break;
                 default:
-                    rvKvPflichtig = this.hrf.hsz;
-                    avPflichtig = this.hrf.hsy;
+                    rvKvPflichtig = this.hrf.RentenKrankenversicherungspflichtig;
+                    avPflichtig = this.hrf.Arbeitslosenversicherungspflichtig;
                     break;
             }
 
@@ -288,10 +287,10 @@ namespace A
 
             // Set after FuelleBrutto, whose hrg.Clear() runs first, and before the SV runs, which
             // read hrg.Alter.Jahre for the childless surcharge.
-            hrg.Alter = AlterErgebnis.Erstelle(this.hrf.hsc, this.hrf.hsb, true);
+            hrg.Alter = AlterErgebnis.Erstelle(this.hrf.Geburtsdatum, this.hrf.Abrechnungsdatum, true);
 
             // allgemeine oder besondere Lohnsteuertabelle
-            switch (this.hrf.hsf)
+            switch (this.hrf.Berufsgruppe)
             {
                 case eBerufsgruppe.AngestellterOeffentlichenDienst:
                 case eBerufsgruppe.Angestellter:
@@ -324,11 +323,11 @@ namespace A
                     besondereTabelle = 0;
                     break;
                 default:
-                    // Before 2010 a Gesellschafter uses the special table only when hrf.hrx has
+                    // Before 2010 a Gesellschafter uses the special table only when hrf.Durchfuehrungswege has
                     // entries.
-                    if (this.hrf.hsf == eBerufsgruppe.Gesellschafter && this.hrf.hsb.Year < 2010)
+                    if (this.hrf.Berufsgruppe == eBerufsgruppe.Gesellschafter && this.hrf.Abrechnungsdatum.Year < 2010)
                     {
-                        if (this.hrf.hrx.Count > 0)
+                        if (this.hrf.Durchfuehrungswege.Count > 0)
                         {
                             besondereTabelle = 1;
                         }
@@ -357,16 +356,16 @@ namespace A
 
             // For non-statutory types both rates stay 0. BerechneSVBeitraege then skips the KV
             // rate block, and the AN KV rate stays 0.
-            if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+            if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp))
             {
-                kvBeitragssatz = this.hrf.hsm.GKV_Beitragssatz;
-                kvZusatzbeitrag = this.hrf.hsm.GKV_ZusatzbeitragProzent;
+                kvBeitragssatz = this.hrf.Krankenversicherung.GKV_Beitragssatz;
+                kvZusatzbeitrag = this.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent;
             }
 
-            freibetrag = this.hrf.H;
+            freibetrag = this.hrf.Freibetrag;
 
             // Splittingverfahren bei Steuerklasse 3
-            if (this.hrf.hsp == 3)
+            if (this.hrf.Steuerklasse == 3)
             {
                 // The income is halved before the tariff and the tax is doubled afterwards. The
                 // factor also doubles several caps in BerechneAbzugsbetraege.
@@ -377,14 +376,14 @@ namespace A
                 splittingFaktor = 1;
             }
 
-            double minijobGrenze = Rechengroessen.MinijobGrenze(this.hrf.hsb);
+            double minijobGrenze = Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum);
 
             istMinijob = false;
             // A minijob needs a minijob or AN group, the minijob rule selected, and SV gross not
             // above the limit; a gross exactly at the limit still counts.
-            if (BerufsgruppeConverter.isMinijobber(this.hrf.hsf) || BerufsgruppeConverter.isAN(this.hrf.hsf))
+            if (BerufsgruppeConverter.isMinijobber(this.hrf.Berufsgruppe) || BerufsgruppeConverter.isAN(this.hrf.Berufsgruppe))
             {
-                if (this.hrf.hsi == eRegelungUnter400.Minijobregelung && hrg.SVPflichtigesBruttogehalt <= minijobGrenze)
+                if (this.hrf.RegelungUnter400 == eRegelungUnter400.Minijobregelung && hrg.SVPflichtigesBruttogehalt <= minijobGrenze)
                 {
                     istMinijob = true;
                 }
@@ -423,23 +422,23 @@ namespace A
             // sonstige Bezüge
             if (hrg.ErgebnisseS.Steuer_Brutto > 0)
             {
-                // The annual figure includes this month's other pay plus hrf.Q.
-                jahresBrutto = hrg.ErgebnisseL.Steuer_Brutto * 12 + hrg.ErgebnisseS.Steuer_Brutto + this.hrf.Q;
-                svBruttoJahr = hrg.ErgebnisseL.RV_Brutto * 12 + hrg.ErgebnisseE.RV_Brutto + this.hrf.Q;
+                // The annual figure includes this month's other pay plus hrf.BereitsAbgerechneteEinmalbezuege.
+                jahresBrutto = hrg.ErgebnisseL.Steuer_Brutto * 12 + hrg.ErgebnisseS.Steuer_Brutto + this.hrf.BereitsAbgerechneteEinmalbezuege;
+                svBruttoJahr = hrg.ErgebnisseL.RV_Brutto * 12 + hrg.ErgebnisseE.RV_Brutto + this.hrf.BereitsAbgerechneteEinmalbezuege;
 
                 // The last argument is the one-off amount for the SV part of this run.
-                BerechneLohnsteuer(AltersEinkuenfteAbzug(jahresBrutto), splittingFaktor, besondereTabelle, svBruttoJahr, kvBeitragssatz, kvZusatzbeitrag, freibetrag, hrg.ErgebnisseS.Steuer_Brutto + this.hrf.Q);
+                BerechneLohnsteuer(AltersEinkuenfteAbzug(jahresBrutto), splittingFaktor, besondereTabelle, svBruttoJahr, kvBeitragssatz, kvZusatzbeitrag, freibetrag, hrg.ErgebnisseS.Steuer_Brutto + this.hrf.BereitsAbgerechneteEinmalbezuege);
 
-                // With hrf.Q present, the tax on other pay is the tax with S and Q minus the tax
-                // with Q alone, so Q itself is not charged this month.
-                if (this.hrf.Q > 0)
+                // With hrf.BereitsAbgerechneteEinmalbezuege present, the tax on other pay is the tax with S and BereitsAbgerechneteEinmalbezuege minus the tax
+                // with BereitsAbgerechneteEinmalbezuege alone, so that amount itself is not charged this month.
+                if (this.hrf.BereitsAbgerechneteEinmalbezuege > 0)
                 {
                     double lohnsteuerGesamt = steuern[0];
 
-                    jahresBrutto = hrg.ErgebnisseL.Steuer_Brutto * 12 + this.hrf.Q;
-                    svBruttoJahr = hrg.ErgebnisseL.RV_Brutto * 12 + this.hrf.Q;
+                    jahresBrutto = hrg.ErgebnisseL.Steuer_Brutto * 12 + this.hrf.BereitsAbgerechneteEinmalbezuege;
+                    svBruttoJahr = hrg.ErgebnisseL.RV_Brutto * 12 + this.hrf.BereitsAbgerechneteEinmalbezuege;
 
-                    BerechneLohnsteuer(AltersEinkuenfteAbzug(jahresBrutto), splittingFaktor, besondereTabelle, svBruttoJahr, kvBeitragssatz, kvZusatzbeitrag, freibetrag, this.hrf.Q);
+                    BerechneLohnsteuer(AltersEinkuenfteAbzug(jahresBrutto), splittingFaktor, besondereTabelle, svBruttoJahr, kvBeitragssatz, kvZusatzbeitrag, freibetrag, this.hrf.BereitsAbgerechneteEinmalbezuege);
 
                     // Both values are annual, so their difference is the tax on this month's other
                     // pay, cut to cents. For example, 9200.40 − 8700.10 gives 500.30.
@@ -447,16 +446,16 @@ namespace A
                 }
                 else
                 {
-                    // Without hrf.Q, the tax on other pay is the annual tax with it minus the
+                    // Without hrf.BereitsAbgerechneteEinmalbezuege, the tax on other pay is the annual tax with it minus the
                     // annual tax on current pay alone.
                     hrg.ErgebnisseS.Lohnsteuer = Math.Floor((steuern[0] - steuernLaufend[0]) * 100) * 0.01;
                 }
 
                 // From 2021 soli on other pay is due only when the annual wage tax, current times
                 // 12 plus other, exceeds the exemption times the splitting factor.
-                if (this.hrf.hsb.Year >= 2021)
+                if (this.hrf.Abrechnungsdatum.Year >= 2021)
                 {
-                    double soliFreibetrag = Solidaritaetszuschlag.SoliZuschlagFreibetrag(this.hrf.hsb.Year) * splittingFaktor;
+                    double soliFreibetrag = Solidaritaetszuschlag.SoliZuschlagFreibetrag(this.hrf.Abrechnungsdatum.Year) * splittingFaktor;
                     if (hrg.ErgebnisseL.Lohnsteuer * 12 + hrg.ErgebnisseS.Lohnsteuer > soliFreibetrag)
                     {
                         hrg.ErgebnisseS.Solidaritaetszuschlag = Math.Floor(hrg.ErgebnisseS.Lohnsteuer * 0.055 * 100) * 0.01;
@@ -473,7 +472,7 @@ namespace A
 
                 // The church tax rate is in percent. Flooring wage tax times rate gives cents, so
                 // wage tax 1000 at rate 9 gives floor(9000) × 0.01 = 90.00.
-                hrg.ErgebnisseS.Kirchensteuer = Math.Floor(hrg.ErgebnisseS.Lohnsteuer * Rechengroessen.KirchensteuerSatz(this.hrf.hsx, this.hrf.hse)) * 0.01;
+                hrg.ErgebnisseS.Kirchensteuer = Math.Floor(hrg.ErgebnisseS.Lohnsteuer * Rechengroessen.KirchensteuerSatz(this.hrf.Kirchensteuerpflichtig, this.hrf.BundeslandKirchensteuer)) * 0.01;
 
                 // The differences above can come out negative, so all three are clamped to 0.
                 if (hrg.ErgebnisseS.Lohnsteuer < 0)
@@ -495,7 +494,7 @@ namespace A
 
             // && binds tighter than ||, so a minijob always gets RV values whatever rvKvPflichtig
             // is.
-            if (rvKvPflichtig && this.hrf.hsf != eBerufsgruppe.Arbeitnehmer_Kammerberuf || istMinijob)
+            if (rvKvPflichtig && this.hrf.Berufsgruppe != eBerufsgruppe.Arbeitnehmer_Kammerberuf || istMinijob)
             {
                 hrg.ErgebnisseL.RV_Beitrag = Math.Round(svBeitraegeAN[0] / 12, 2);
                 hrg.ErgebnisseAG.RV_Beitrag = Math.Round(svBeitraegeAG[0] / 12, 2);
@@ -511,7 +510,7 @@ namespace A
                 hrg.ErgebnisseAG.RV_Brutto = 0;
             }
 
-            if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+            if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp))
             {
                 hrg.ErgebnisseL.KV_Beitrag = Math.Round(svBeitraegeAN[1] / 12, 2);
                 hrg.ErgebnisseAG.KV_Beitrag = Math.Round(svBeitraegeAG[1] / 12, 2);
@@ -541,7 +540,7 @@ namespace A
             if (hrg.ErgebnisseE.RV_Brutto > 0 || hrg.ErgebnisseE.KV_Brutto > 0 || hrg.ErgebnisseE.AV_Brutto > 0)
             {
                 // For this group the RV bases are 0 (see above), so the AV bases carry the run.
-                if (this.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
+                if (this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
                 {
                     BerechneSVBeitraege(hrg.ErgebnisseL.AV_Brutto * 12 + hrg.ErgebnisseE.AV_Brutto, kvBeitragssatz, kvZusatzbeitrag, hrg.ErgebnisseE.AV_Brutto);
                 }
@@ -564,7 +563,7 @@ namespace A
                     BerechneSVBeitraege(laufendesSVBrutto * 12 + einmaligesSVBrutto, kvBeitragssatz, kvZusatzbeitrag, einmaligesSVBrutto);
                 }
 
-                if (rvKvPflichtig && this.hrf.hsf != eBerufsgruppe.Arbeitnehmer_Kammerberuf)
+                if (rvKvPflichtig && this.hrf.Berufsgruppe != eBerufsgruppe.Arbeitnehmer_Kammerberuf)
                 {
                     // The one-off share is the annual amount with one-off pay minus 12 times the
                     // already rounded monthly share. For example, 7440 − 12 × 558.00 = 744.00.
@@ -577,30 +576,30 @@ namespace A
                     hrg.ErgebnisseE.RV_Brutto = 0;
                 }
 
-                if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+                if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp))
                 {
-                    // With hrf.Q present, one-off KV/PV is the capped one-off base times the rate,
+                    // With hrf.BereitsAbgerechneteEinmalbezuege present, one-off KV/PV is the capped one-off base times the rate,
                     // instead of a difference of annual amounts.
-                    if (this.hrf.Q != 0)
+                    if (this.hrf.BereitsAbgerechneteEinmalbezuege != 0)
                     {
                         double kvSatzEinmalbezug = 0;
-                        if (this.hrf.hsm.SteuerfreierArbeitgeberAnteil)
+                        if (this.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil)
                         {
-                            kvSatzEinmalbezug = (kvBeitragssatz * 0.5 + Rechengroessen.KV_AN_Zusatzbeitrag(this.hrf.hsb.Year, this.hrf.hsm.GKV_ZusatzbeitragProzent, true, 0)) * 0.01;
+                            kvSatzEinmalbezug = (kvBeitragssatz * 0.5 + Rechengroessen.KV_AN_Zusatzbeitrag(this.hrf.Abrechnungsdatum.Year, this.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent, true, 0)) * 0.01;
                         }
                         else
                         {
-                            kvSatzEinmalbezug = (kvBeitragssatz + Rechengroessen.KV_AN_Zusatzbeitrag(this.hrf.hsb.Year, this.hrf.hsm.GKV_ZusatzbeitragProzent, false, 0)) * 0.01;
+                            kvSatzEinmalbezug = (kvBeitragssatz + Rechengroessen.KV_AN_Zusatzbeitrag(this.hrf.Abrechnungsdatum.Year, this.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent, false, 0)) * 0.01;
                         }
 
                         hrg.ErgebnisseE.KV_Beitrag = hrg.ErgebnisseE.KV_Brutto * kvSatzEinmalbezug;
-                        hrg.ErgebnisseAG.KV_Beitrag += hrg.ErgebnisseE.KV_Brutto * (kvBeitragssatz * 0.5 + Rechengroessen.KV_AG_Zusatzbeitrag(this.hrf.hsb.Year, this.hrf.hsm.GKV_ZusatzbeitragProzent, 0)) * 0.01;
+                        hrg.ErgebnisseAG.KV_Beitrag += hrg.ErgebnisseE.KV_Brutto * (kvBeitragssatz * 0.5 + Rechengroessen.KV_AG_Zusatzbeitrag(this.hrf.Abrechnungsdatum.Year, this.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent, 0)) * 0.01;
 
                         // Same childless rule as in BerechneSVBeitraege: statutory type, flag set,
                         // and age above 22.
-                        bool kinderlos = KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp) && this.hrf.hsm.GKV_KinderlosAb23 && hrg.Alter.Jahre > 22;
-                        double pvSatzAN = this.A(this.hrf.hsb, this.hrf.hsd, kinderlos, eBeitragsanteil.AN) * 0.01;
-                        double pvSatzAG = this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AG) * 0.01;
+                        bool kinderlos = KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp) && this.hrf.Krankenversicherung.GKV_KinderlosAb23 && hrg.Alter.Jahre > 22;
+                        double pvSatzAN = this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, kinderlos, eBeitragsanteil.AN) * 0.01;
+                        double pvSatzAG = this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, false, eBeitragsanteil.AG) * 0.01;
 
                         hrg.ErgebnisseE.PV_Beitrag = hrg.ErgebnisseE.PV_Brutto * pvSatzAN;
                         hrg.ErgebnisseAG.PV_Beitrag += hrg.ErgebnisseE.PV_Brutto * pvSatzAG;
@@ -652,14 +651,14 @@ namespace A
             hrg.Nettoverdienst = hrg.GesamtBrutto - hrg.steuerrechtliche_Abzuege - hrg.SV_rechtliche_Abzuege;
 
             // Versorgungswerk bei Kammerberufen
-            if (this.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
+            if (this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
             {
-                // With hte set, the fixed amounts hrf.DB and hrf.EB are used. Otherwise the
+                // With hrf.VersorgungswerkFesteBetraege set, the fixed amounts hrf.FestbeitragVersorgungswerkAN and hrf.FestzuschussVersorgungswerkAG are used. Otherwise the
                 // contribution is computed from the SV base.
-                if (this.hrf.hte)
+                if (this.hrf.VersorgungswerkFesteBetraege)
                 {
-                    double beitragAN = this.hrf.DB;
-                    double zuschussAG = this.hrf.EB;
+                    double beitragAN = this.hrf.FestbeitragVersorgungswerkAN;
+                    double zuschussAG = this.hrf.FestzuschussVersorgungswerkAG;
 
                     if (zuschussAG > 0)
                     {
@@ -678,12 +677,12 @@ namespace A
                 }
                 else
                 {
-                    // The default is the statutory RV rate; a nonzero hrf.I in percent replaces
+                    // The default is the statutory RV rate; a nonzero hrf.RVSatz in percent replaces
                     // it.
-                    double versorgungswerkSatz = Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
-                    if (this.hrf.I != 0)
+                    double versorgungswerkSatz = Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) * 0.01;
+                    if (this.hrf.RVSatz != 0)
                     {
-                        versorgungswerkSatz = this.hrf.I * 0.01;
+                        versorgungswerkSatz = this.hrf.RVSatz * 0.01;
                     }
 
                     // The rate applies to current plus one-off SV base, split half and half.
@@ -691,12 +690,12 @@ namespace A
                     double beitragAN = beitragGesamt * 0.5;
                     double zuschussAG = beitragGesamt * 0.5;
 
-                    // Below the Midijob limit, from 2022-10-01 and with hsr set, the AN share
+                    // Below the Midijob limit, from 2022-10-01 and with GleitzonenregelungRV set, the AN share
                     // comes from the reduced AN base and the AG pays the rest of the total.
-                    if (hrg.ErgebnisseL.SV_Brutto < Rechengroessen.MidijobGrenze(this.hrf.hsb))
+                    if (hrg.ErgebnisseL.SV_Brutto < Rechengroessen.MidijobGrenze(this.hrf.Abrechnungsdatum))
                     {
-                        double beitragspflichtigeEinnahmeAN = Rechengroessen.GleitzoneBemessungsentgeltAN(this.hrf.hsb, hrg.Arbeitsentgelt, this.hrf.hsj);
-                        if (this.hrf.hsr && this.hrf.hsb >= new DateTime(2022, 10, 1))
+                        double beitragspflichtigeEinnahmeAN = Rechengroessen.GleitzoneBemessungsentgeltAN(this.hrf.Abrechnungsdatum, hrg.Arbeitsentgelt, this.hrf.UebergangsregelungGleitzone);
+                        if (this.hrf.GleitzonenregelungRV && this.hrf.Abrechnungsdatum >= new DateTime(2022, 10, 1))
                         {
                             beitragAN = beitragspflichtigeEinnahmeAN * versorgungswerkSatz * 0.5;
                             zuschussAG = beitragGesamt - beitragAN;
@@ -719,20 +718,20 @@ namespace A
                 }
             }
 
-            hrg.KVBeschreibung = this.hrf.hsm.Beschreibung;
-            hrg.Versicherungstyp = this.hrf.hsm.Versicherungstyp;
-            hrg.GKV_KinderlosAb23 = this.hrf.hsm.GKV_KinderlosAb23;
-            hrg.PKV_BeitragBasisleistungen = this.hrf.hsm.PKV_BeitragBasisleistungen;
-            hrg.PKV_BeitragKomfortleistungen = this.hrf.hsm.PKV_BeitragKomfortleistungen;
-            hrg.PKV_BeitragPflege = this.hrf.hsm.PKV_BeitragPflege;
+            hrg.KVBeschreibung = this.hrf.Krankenversicherung.Beschreibung;
+            hrg.Versicherungstyp = this.hrf.Krankenversicherung.Versicherungstyp;
+            hrg.GKV_KinderlosAb23 = this.hrf.Krankenversicherung.GKV_KinderlosAb23;
+            hrg.PKV_BeitragBasisleistungen = this.hrf.Krankenversicherung.PKV_BeitragBasisleistungen;
+            hrg.PKV_BeitragKomfortleistungen = this.hrf.Krankenversicherung.PKV_BeitragKomfortleistungen;
+            hrg.PKV_BeitragPflege = this.hrf.Krankenversicherung.PKV_BeitragPflege;
 
             hrg.Auszahlungsbetrag = hrg.Nettoverdienst;
 
             // Arbeitskammerbeitrag
-            if (BerufsgruppeConverter.isAN(this.hrf.hsf) || this.hrf.hsf == eBerufsgruppe.Fremdgeschaeftsfuehrer || this.hrf.hsf == eBerufsgruppe.Auszubildender || BerufsgruppeConverter.isGGF(this.hrf.hsf))
+            if (BerufsgruppeConverter.isAN(this.hrf.Berufsgruppe) || this.hrf.Berufsgruppe == eBerufsgruppe.Fremdgeschaeftsfuehrer || this.hrf.Berufsgruppe == eBerufsgruppe.Auszubildender || BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe))
             {
                 // Based on current RV gross, so it is 0 when the RV bases were zeroed above.
-                double arbeitskammerBeitrag = Math.Round(hrg.ErgebnisseL.RV_Brutto * Rechengroessen.BeitragArbeitskammer(this.hrf.hsb.Year, this.hrf.hsd) * 0.01, 2);
+                double arbeitskammerBeitrag = Math.Round(hrg.ErgebnisseL.RV_Brutto * Rechengroessen.BeitragArbeitskammer(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland) * 0.01, 2);
                 if (arbeitskammerBeitrag != 0)
                 {
                     hrg.ArbeitskammerBeitrag = arbeitskammerBeitrag;
@@ -757,16 +756,16 @@ namespace A
                 hrg.Auszahlungsbetrag += hrg.Nettobezuege[index].Betrag;
             }
 
-            if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp))
+            if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.Krankenversicherung.Versicherungstyp))
             {
                 // A GGF whose KV is outside the payroll has no PKV premium deducted here.
-                if (BerufsgruppeConverter.isGGF(this.hrf.hsf) && !this.hrf.hsm.GGF_KV_In_Gehaltsabrechnung)
+                if (BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe) && !this.hrf.Krankenversicherung.GGF_KV_In_Gehaltsabrechnung)
                 {
                     hrg.SummePKV = 0;
                 }
                 else
                 {
-                    hrg.SummePKV = this.hrf.hsm.PKV_GesamtBeitrag + this.hrf.F + this.hrf.G;
+                    hrg.SummePKV = this.hrf.Krankenversicherung.PKV_GesamtBeitrag + this.hrf.WeiterePKVBeitraege + this.hrf.G;
                 }
             }
             else
@@ -776,7 +775,7 @@ namespace A
 
             // Sachbezuege are added back after the PKV premium is taken off.
             hrg.NettoNachPKV = hrg.Auszahlungsbetrag - hrg.SummePKV + hrg.Sachbezuege;
-            hrg.KirchensteuerSatz = Rechengroessen.KirchensteuerSatz(this.hrf.hsx, this.hrf.hse);
+            hrg.KirchensteuerSatz = Rechengroessen.KirchensteuerSatz(this.hrf.Kirchensteuerpflichtig, this.hrf.BundeslandKirchensteuer);
         }
 
         #endregion Internal Methoden
@@ -791,7 +790,7 @@ namespace A
         private double AltersEinkuenfteAbzug(double einkommen)
         {
             // The Altersentlastungsbetrag is computed from the same income it is taken from.
-            return einkommen - Finanzplaner.Rechengroessen.AltersEntlastungsbetrag(einkommen, this.hrf.hsb.Year, this.hrf.hsc);
+            return einkommen - Finanzplaner.Rechengroessen.AltersEntlastungsbetrag(einkommen, this.hrf.Abrechnungsdatum.Year, this.hrf.Geburtsdatum);
         }
         /// <summary>
         /// Berücksichtigung der Beitragsbemessungsgrenze zur SV
@@ -800,16 +799,16 @@ namespace A
         {
             // The base room is 4 % of the annual West BBG. If BBG_zur_SV returned 90,600, that is
             // 3,624, plus 1,800 gives 5,424 before 2018.
-            double sumOfMidiJobGrenze = Rechengroessen.BBG_zur_SV(hrf.hsb.Year, eBundesland.West, 0, 12) * 0.04; // 4%
+            double sumOfMidiJobGrenze = Rechengroessen.BBG_zur_SV(hrf.Abrechnungsdatum.Year, eBundesland.West, 0, 12) * 0.04; // 4%
             double sumOfMidiJobGrenzePoso = sumOfMidiJobGrenze + 1800; // 4% BBG + 1800EUR
             double sumOfMidiJobGrenzeKV = sumOfMidiJobGrenze;
             double sumOfMidiJobGrenzeSV = sumOfMidiJobGrenze;
 
-            if (hrf.hsb.Year >= 2018)
+            if (hrf.Abrechnungsdatum.Year >= 2018)
             {
                 // From 2018 the tax-free room is 8 % of the BBG and the 1,800 no longer applies.
                 // With the same BBG that is 7,248.
-                sumOfMidiJobGrenzePoso = Rechengroessen.BBG_zur_SV(hrf.hsb.Year, eBundesland.West, 0, 12) * 8 / 100; // seit 2018 8% der BBG
+                sumOfMidiJobGrenzePoso = Rechengroessen.BBG_zur_SV(hrf.Abrechnungsdatum.Year, eBundesland.West, 0, 12) * 8 / 100; // seit 2018 8% der BBG
             }
 
             // Annual caps for the 40b ways. The first is applied to the AN amount, the second to
@@ -823,9 +822,9 @@ namespace A
             double basisForKGV_GGF_ZVK = 0;
 
             // With private KV or Beihilfe, GGF and Beamte get no SV-free room.
-            if (BerufsgruppeConverter.isGGF(hrf.hsf) || BerufsgruppeConverter.isBeamter(hrf.hsf))
+            if (BerufsgruppeConverter.isGGF(hrf.Berufsgruppe) || BerufsgruppeConverter.isBeamter(hrf.Berufsgruppe))
             {
-                if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.hsm.Versicherungstyp))
+                if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.Krankenversicherung.Versicherungstyp))
                 {
                     // keine sozialversicherungsfreie Umwandlung möglich
                     sumOfMidiJobGrenzeKV = 0;
@@ -833,10 +832,10 @@ namespace A
                 }
             }
 
-            // Before 2018 one active or inactive 40b way in hrf.hrx is enough to drop the 1,800.
-            if (hrf.hsb.Year < 2018)
+            // Before 2018 one active or inactive 40b way in hrf.Durchfuehrungswege is enough to drop the 1,800.
+            if (hrf.Abrechnungsdatum.Year < 2018)
             {
-                foreach (Finanzplaner.Rechner.Durchfuehrungsweg item in hrf.hrx)
+                foreach (Finanzplaner.Rechner.Durchfuehrungsweg item in hrf.Durchfuehrungswege)
                 {
                     Finanzplaner.Rechner.Durchfuehrungsweg tmpDurchfuehrungsweg = item;
 
@@ -866,7 +865,7 @@ namespace A
             hrg.bavVorhaden_mit_Zahlweise_Ungleich_Mtl = false;
 
             // Durchführungswege aufaddieren
-            foreach (Finanzplaner.Rechner.Durchfuehrungsweg drw in this.hrf.hrx)
+            foreach (Finanzplaner.Rechner.Durchfuehrungsweg drw in this.hrf.Durchfuehrungswege)
             {
                 // Inactive ways also set this flag.
                 if (drw.Zahlweise != eZahlungsweise.Monat)
@@ -935,9 +934,9 @@ namespace A
                         hrg.AddBruttoBezug("LSt. pauschal Arbeitnehmer", eBezugsart.kein, eBezugsart.kein, -(dwBeitragAN + dwBeitragAG) * 0.2);
 
                         // Kirchensteuer ?
-                        if (hrf.hsx)
+                        if (hrf.Kirchensteuerpflichtig)
                         {
-                            hrg.AddBruttoBezug("KiSt. pauschal Arbeitnehmer", eBezugsart.kein, eBezugsart.kein, -(dwBeitragAN + dwBeitragAG) * 0.2 * Finanzplaner.Rechengroessen.KirchensteuerSatz(true, this.hrf.hse) * 0.01);
+                            hrg.AddBruttoBezug("KiSt. pauschal Arbeitnehmer", eBezugsart.kein, eBezugsart.kein, -(dwBeitragAN + dwBeitragAG) * 0.2 * Finanzplaner.Rechengroessen.KirchensteuerSatz(true, this.hrf.BundeslandKirchensteuer) * 0.01);
                         }
 
                         hrg.AddBruttoBezug("SolZ. pauschal Arbeitnehmer", eBezugsart.kein, eBezugsart.kein, -(dwBeitragAN + dwBeitragAG) * 0.2 * 0.055);
@@ -1001,10 +1000,10 @@ namespace A
                         // Pauschalsteuer inkl. SC und KiSt wg. AG
                         pauschalsteuerBav = (dwBeitragAG + dwBeitragAN) * 0.2;
 
-                        if (this.hrf.hsx)
+                        if (this.hrf.Kirchensteuerpflichtig)
                         {
                             // plus KiSt
-                            pauschalsteuerBav += (dwBeitragAG + dwBeitragAN) * 0.2 * Finanzplaner.Rechengroessen.KirchensteuerSatzPauschaleLohnsteuer(true, this.hrf.hse) * 0.01;
+                            pauschalsteuerBav += (dwBeitragAG + dwBeitragAN) * 0.2 * Finanzplaner.Rechengroessen.KirchensteuerSatzPauschaleLohnsteuer(true, this.hrf.BundeslandKirchensteuer) * 0.01;
                         }
                         // plus SC
                         pauschalsteuerBav += (dwBeitragAG + dwBeitragAN) * 0.2 * 0.055;
@@ -1197,9 +1196,9 @@ namespace A
 
             // Without SV room these entries are not SV-liable, so only the label text is
             // shortened.
-            if (BerufsgruppeConverter.isGGF(hrf.hsf) || BerufsgruppeConverter.isBeamter(hrf.hsf))
+            if (BerufsgruppeConverter.isGGF(hrf.Berufsgruppe) || BerufsgruppeConverter.isBeamter(hrf.Berufsgruppe))
             {
-                if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.hsm.Versicherungstyp))
+                if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.Krankenversicherung.Versicherungstyp))
                 {
                     foreach (var item in hrg.Bruttobezuege)
                     {
@@ -1224,7 +1223,7 @@ namespace A
         /// </summary>
         private void FuelleBrutto()
         {
-            // Called on every D() run, so all result lists and totals are rebuilt from hrf each
+            // Called on every Berechnen() run, so all result lists and totals are rebuilt from hrf each
             // time.
             hrg.Clear();
             hrg.Bruttobezuege.Clear();
@@ -1232,78 +1231,78 @@ namespace A
             hrg.AGKosten.Clear();
 
             // Standard Brutto-Entgelt im Monat
-            hrg.AddBruttoBezug("Gehalt", Finanzplaner.eBezugsart.L, Finanzplaner.eBezugsart.L, this.hrf.C);
+            hrg.AddBruttoBezug("Gehalt", Finanzplaner.eBezugsart.L, Finanzplaner.eBezugsart.L, this.hrf.Bruttogehalt);
 
             // Sonderzahlung
             string sonderzahlung = "Sonderzahlung";
-            // hrf.hso must not be null, since Trim() is called on it.
-            if (hrf.hso.Trim().Length > 0)
+            // hrf.Bezeichnung must not be null, since Trim() is called on it.
+            if (hrf.Bezeichnung.Trim().Length > 0)
             {
-                sonderzahlung = $"{sonderzahlung} ({this.hrf.hso.Trim()})";
+                sonderzahlung = $"{sonderzahlung} ({this.hrf.Bezeichnung.Trim()})";
             }
 
-            // Entered even when hrf.P is 0. Taxed as other pay and insured as one-off pay, the
-            // same kinds lma() sums.
-            hrg.AddBruttoBezug(sonderzahlung, Finanzplaner.eBezugsart.S, Finanzplaner.eBezugsart.E, this.hrf.P);
+            // Entered even when hrf.Einmalzahlung is 0. Taxed as other pay and insured as one-off pay, the
+            // same kinds SummeSonderzahlungen() sums.
+            hrg.AddBruttoBezug(sonderzahlung, Finanzplaner.eBezugsart.S, Finanzplaner.eBezugsart.E, this.hrf.Einmalzahlung);
 
             // geldwerter Vorteil
-            if (this.hrf.L != 0)
+            if (this.hrf.GeldwerterVorteil != 0)
             {
-                hrg.AddBruttoBezug("Geldwerter Vorteil", Finanzplaner.eBezugsart.L, Finanzplaner.eBezugsart.L, this.hrf.L);
+                hrg.AddBruttoBezug("Geldwerter Vorteil", Finanzplaner.eBezugsart.L, Finanzplaner.eBezugsart.L, this.hrf.GeldwerterVorteil);
                 // The benefit raises taxable gross but is not paid out, so the same amount is
                 // taken off net.
-                hrg.AddNettoBezug("Geldwerter Vorteil", -this.hrf.L);
+                hrg.AddNettoBezug("Geldwerter Vorteil", -this.hrf.GeldwerterVorteil);
             }
 
             // Zeitwertkonto
-            if (this.hrf.N != 0)
+            if (this.hrf.ZeitwertkontoAN != 0)
             {
-                hrg.AddBruttoBezug("Beitrag Zeitwertkonto", Finanzplaner.eBezugsart.L, Finanzplaner.eBezugsart.L, Finanzplaner.eBezugsart.kein, -this.hrf.N);
-                hrg.AddNettoBezug("Beitrag Zeitwertkonto", -this.hrf.N);
-                hrg.BeitragArbeitszeitwertkonto = this.hrf.N;
+                hrg.AddBruttoBezug("Beitrag Zeitwertkonto", Finanzplaner.eBezugsart.L, Finanzplaner.eBezugsart.L, Finanzplaner.eBezugsart.kein, -this.hrf.ZeitwertkontoAN);
+                hrg.AddNettoBezug("Beitrag Zeitwertkonto", -this.hrf.ZeitwertkontoAN);
+                hrg.BeitragArbeitszeitwertkonto = this.hrf.ZeitwertkontoAN;
             }
-            if (this.hrf.O != 0)
+            if (this.hrf.ZeitwertkontoAG != 0)
             {
-                hrg.AddBruttoBezug("AG-Beitrag Zeitwertkonto", eBezugsart.F, eBezugsart.F, Finanzplaner.eBezugsart.kein, this.hrf.O);
-                hrg.BeitragAGArbeitszeitwertkonto = this.hrf.O;
+                hrg.AddBruttoBezug("AG-Beitrag Zeitwertkonto", eBezugsart.F, eBezugsart.F, Finanzplaner.eBezugsart.kein, this.hrf.ZeitwertkontoAG);
+                hrg.BeitragAGArbeitszeitwertkonto = this.hrf.ZeitwertkontoAG;
             }
 
             // AG Anteil und Eigenbeitrag Vermögensbildung
-            if (this.hrf.K > 0 || this.hrf.hsn > 0)
+            if (this.hrf.VWLArbeitgeber > 0 || this.hrf.VWLArbeitnehmer > 0)
             {
-                if (this.hrf.K > 0)
+                if (this.hrf.VWLArbeitgeber > 0)
                 {
-                    hrg.AddBruttoBezug("AG-Anteil VWL", eBezugsart.L, eBezugsart.L, this.hrf.K);
+                    hrg.AddBruttoBezug("AG-Anteil VWL", eBezugsart.L, eBezugsart.L, this.hrf.VWLArbeitgeber);
                 }
-                hrg.AddNettoBezug("Vermögensbildung", -this.hrf.K - this.hrf.hsn);
+                hrg.AddNettoBezug("Vermögensbildung", -this.hrf.VWLArbeitgeber - this.hrf.VWLArbeitnehmer);
             }
 
-            hrg.VWL_AG = this.hrf.K;
-            hrg.VWL_AN = this.hrf.hsn;
+            hrg.VWL_AG = this.hrf.VWLArbeitgeber;
+            hrg.VWL_AN = this.hrf.VWLArbeitnehmer;
 
             // Korrekturen des steuer- und sv-pflichtigen Bruttos
-            if (this.hrf.D != 0 && this.hrf.E != 0 && this.hrf.D == this.hrf.E)
+            if (this.hrf.KorrekturStBrutto != 0 && this.hrf.KorrekturSVBrutto != 0 && this.hrf.KorrekturStBrutto == this.hrf.KorrekturSVBrutto)
             {
-                hrg.AddBruttoBezug("Korrektur steuer- / svpfl. Bruttogehalt", eBezugsart.L, eBezugsart.L, eBezugsart.kein, this.hrf.E);
+                hrg.AddBruttoBezug("Korrektur steuer- / svpfl. Bruttogehalt", eBezugsart.L, eBezugsart.L, eBezugsart.kein, this.hrf.KorrekturSVBrutto);
             }
             else
             {
-                if (this.hrf.D != 0)
+                if (this.hrf.KorrekturStBrutto != 0)
                 {
-                    hrg.AddBruttoBezug("Korrektur steuerpflichtiges Bruttogehalt", eBezugsart.L, eBezugsart.F, eBezugsart.kein, this.hrf.D);
+                    hrg.AddBruttoBezug("Korrektur steuerpflichtiges Bruttogehalt", eBezugsart.L, eBezugsart.F, eBezugsart.kein, this.hrf.KorrekturStBrutto);
                 }
-                if (this.hrf.E != 0)
+                if (this.hrf.KorrekturSVBrutto != 0)
                 {
-                    hrg.AddBruttoBezug("Korrektur sozialversicherungspflichtig Bruttogehalt", eBezugsart.F, eBezugsart.L, eBezugsart.kein, this.hrf.E);
+                    hrg.AddBruttoBezug("Korrektur sozialversicherungspflichtig Bruttogehalt", eBezugsart.F, eBezugsart.L, eBezugsart.kein, this.hrf.KorrekturSVBrutto);
                 }
             }
 
             double dwZusatzMonatsbezugJahr = 0;
 
-            foreach (Finanzplaner.Rechner.BruttoBezugIntern Enummerator in hrf.hrv)
+            foreach (Finanzplaner.Rechner.BruttoBezugIntern Enummerator in hrf.BruttoBezuege)
             {
                 Finanzplaner.Rechner.BruttoBezugIntern item = Enummerator;
-                // Only active, nonzero input entries are copied, and they are shared with hrf.hrv,
+                // Only active, nonzero input entries are copied, and they are shared with hrf.BruttoBezuege,
                 // not cloned.
                 if (item.Aktiv && item.Betrag != 0)
                 {
@@ -1315,7 +1314,7 @@ namespace A
                 }
             }
 
-            foreach (Finanzplaner.Rechner.NettoBezug item in hrf.hrw)
+            foreach (Finanzplaner.Rechner.NettoBezug item in hrf.NettoBezuege)
             {
                 Finanzplaner.Rechner.NettoBezug tmpNB = item;
                 if (tmpNB.Aktiv)
@@ -1328,7 +1327,7 @@ namespace A
             }
 
             this.pauschalsteuerOptimierung = 0;
-            foreach (Finanzplaner.Rechner.LohnOptimierung item in this.hrf.hry)
+            foreach (Finanzplaner.Rechner.LohnOptimierung item in this.hrf.Lohnoptimierungen)
             {
                 Finanzplaner.Rechner.LohnOptimierung tmpLoptim = item;
                 if (tmpLoptim.Aktiv)
@@ -1360,9 +1359,9 @@ namespace A
                                 // The flat tax is raised by 5.5 % soli and, with church tax, by
                                 // its rate in percent. A rate of 7 gives 1 + 0.055 + 0.07 = 1.125.
                                 double plusKiStundSOLI = 1.055;
-                                if (hrf.hsx)
+                                if (hrf.Kirchensteuerpflichtig)
                                 {
-                                    plusKiStundSOLI = 1 + (0.055 + Rechengroessen.KirchensteuerSatzPauschaleLohnsteuer(true, this.hrf.hse) * 0.01);
+                                    plusKiStundSOLI = 1 + (0.055 + Rechengroessen.KirchensteuerSatzPauschaleLohnsteuer(true, this.hrf.BundeslandKirchensteuer) * 0.01);
                                 }
                                 this.pauschalsteuerOptimierung += tmpLoptim.PauschalSteuerAG() * plusKiStundSOLI;
                             }
@@ -1394,17 +1393,17 @@ namespace A
             double dwZVKUmlageZusatzAN = 0;
             double dwZVKUmlageKapitalDeckungAG = 0;
             double dwZVKUmlageKapitalDeckungAN = 0;
-            // Replaced from hrf.hrz when a ZVK is set; only the ZVK branch uses it.
+            // Replaced from hrf.Zusatzversorgungskasse when a ZVK is set; only the ZVK branch uses it.
             double dwZVKuneingeschraenztPauschalVersteuert = 92.03;
 
-            if (hrf.hrz.Zusatzversorgung != eZusatzversorgung.keine)
+            if (hrf.Zusatzversorgungskasse.Zusatzversorgung != eZusatzversorgung.keine)
             {
                 // Ermittlung der Zusatzversorgung
-                dwZVKUmlageZusatzAG = hrf.hrz.UmlageAG;
-                dwZVKUmlageZusatzAN = hrf.hrz.UmlageAN;
-                dwZVKUmlageKapitalDeckungAG = hrf.hrz.BeitragKapitaldeckungAG;
-                dwZVKUmlageKapitalDeckungAN = hrf.hrz.BeitragKapitaldeckungAN;
-                dwZVKuneingeschraenztPauschalVersteuert = hrf.hrz.MaxPauschalversteuert;
+                dwZVKUmlageZusatzAG = hrf.Zusatzversorgungskasse.UmlageAG;
+                dwZVKUmlageZusatzAN = hrf.Zusatzversorgungskasse.UmlageAN;
+                dwZVKUmlageKapitalDeckungAG = hrf.Zusatzversorgungskasse.BeitragKapitaldeckungAG;
+                dwZVKUmlageKapitalDeckungAN = hrf.Zusatzversorgungskasse.BeitragKapitaldeckungAN;
+                dwZVKuneingeschraenztPauschalVersteuert = hrf.Zusatzversorgungskasse.MaxPauschalversteuert;
 
                 // mtl. Entgelt für  Zusatzversorgung ermitteln
                 double dwZVKpflichtigesEntgelt = 0;
@@ -1414,7 +1413,7 @@ namespace A
                 {
                     Finanzplaner.Rechner.BruttoBezugIntern ZVKBezug = item;
                     // The ZVK base is the sum of the entries so far with GB J, so bAV and ZVK
-                    // entries added later are not part of it. hrf.B overrides it.
+                    // entries added later are not part of it. hrf.ZVKEntgelt overrides it.
                     if (ZVKBezug.GB == Finanzplaner.eBezugsart.J)
                     {
                         dwZVKpflichtigesEntgelt += ZVKBezug.Betrag;
@@ -1422,9 +1421,9 @@ namespace A
                 }
                 // Laufendes mtl. Entgelt für die ZVK frei berechenbar
 
-                if (this.hrf.B != 0)
+                if (this.hrf.ZVKEntgelt != 0)
                 {
-                    dwZVKpflichtigesEntgelt = this.hrf.B;
+                    dwZVKpflichtigesEntgelt = this.hrf.ZVKEntgelt;
                 }
 
                 hrg.ZVK.ZVK_pflichtiges_Entgelt = dwZVKpflichtigesEntgelt;
@@ -1496,9 +1495,9 @@ namespace A
                 this.hrg.ErgebnisseS.Steuer_Brutto = 0;
             }
 
-            // Only hrf.hrv input entries with GB kein go into GesamtBruttoN, not entries added by
+            // Only hrf.BruttoBezuege input entries with GB kein go into GesamtBruttoN, not entries added by
             // this class.
-            foreach (Finanzplaner.Rechner.BruttoBezugIntern item in this.hrf.hrv)
+            foreach (Finanzplaner.Rechner.BruttoBezugIntern item in this.hrf.BruttoBezuege)
             {
                 Finanzplaner.Rechner.BruttoBezugIntern arr = item;
                 if (arr.GB == Finanzplaner.eBezugsart.kein)
@@ -1509,19 +1508,19 @@ namespace A
 
             // jetzt kommt die ZVK-Sonderbehandlung nach dem BMF-Schreiben vom 11.11.2004 dazu
 
-            if (this.hrf.hrz.Zusatzversorgung != eZusatzversorgung.keine)
+            if (this.hrf.Zusatzversorgungskasse.Zusatzversorgung != eZusatzversorgung.keine)
             {
-                // The ZVK taxable base is GesamtBrutto unless hrf.B is set.
+                // The ZVK taxable base is GesamtBrutto unless hrf.ZVKEntgelt is set.
                 var dwZVKsteuerpflichtiges = this.hrg.GesamtBrutto;
 
-                if (this.hrf.B != 0)
+                if (this.hrf.ZVKEntgelt != 0)
                 {
-                    dwZVKsteuerpflichtiges = this.hrf.B;
+                    dwZVKsteuerpflichtiges = this.hrf.ZVKEntgelt;
                 }
 
                 var dwZVKpflichtigesEntgelt = 0.0;
 
-                foreach (var durchfW in this.hrf.hrx)
+                foreach (var durchfW in this.hrf.Durchfuehrungswege)
                 {
                     if (durchfW.Aktiv)
                     {
@@ -1559,7 +1558,7 @@ namespace A
                 }
 
                 // Monthly 4 % of the West BBG. With 90,600 a year that is 7,550 a month and 302.
-                var mndliBBG = Rechengroessen.BBG_zur_SV(hrf.hsb.Year, eBundesland.West, 0, 12) / 12;
+                var mndliBBG = Rechengroessen.BBG_zur_SV(hrf.Abrechnungsdatum.Year, eBundesland.West, 0, 12) / 12;
                 var mndlPoso2018Pj = (mndliBBG * 0.04);
                 // The amount by which capital cover and §3 Nr. 63 contributions exceed that
                 // monthly 4 % becomes SV-liable.
@@ -1574,16 +1573,16 @@ namespace A
 
                 // The monthly free amount is the monthly BBG times the percentage from
                 // Rechengroessen.Paragraph3Nr56Prozent.
-                var dwZVKFreibetrag = Math.Round((Rechengroessen.BBG_zur_SV(hrf.hsb.Year, eBundesland.West, 0, 12) / 12) * Rechengroessen.Paragraph3Nr56Prozent(hrf.hsb.Year) * 0.01, 2);
+                var dwZVKFreibetrag = Math.Round((Rechengroessen.BBG_zur_SV(hrf.Abrechnungsdatum.Year, eBundesland.West, 0, 12) / 12) * Rechengroessen.Paragraph3Nr56Prozent(hrf.Abrechnungsdatum.Year) * 0.01, 2);
 
                 // vereinfachtes Schema im Aufzehr-Modell
-                if (hrf.hrz.ZVKModell == eZVKModell.Aufzehrmodell)
+                if (hrf.Zusatzversorgungskasse.ZVKModell == eZVKModell.Aufzehrmodell)
                 {
-                    double aufzehr100 = Math.Round(Rechengroessen.BBG_zur_SV(hrf.hsb.Year, eBundesland.West, 0, 12) * Rechengroessen.Paragraph3Nr56Prozent(hrf.hsb.Year) * 0.01, 2);
+                    double aufzehr100 = Math.Round(Rechengroessen.BBG_zur_SV(hrf.Abrechnungsdatum.Year, eBundesland.West, 0, 12) * Rechengroessen.Paragraph3Nr56Prozent(hrf.Abrechnungsdatum.Year) * 0.01, 2);
                     // In the Aufzehr model the annual amount is reduced by the monthly ZVK
                     // contributions of the months before this one. Month 4 with 250 a month
                     // subtracts 750.
-                    int verbleibendeMonateImJahr = hrf.hsb.Month - 1;
+                    int verbleibendeMonateImJahr = hrf.Abrechnungsdatum.Month - 1;
                     double ansparsicherMonatlichLohntreu = hrg.ZVK.ZVK_AN_Beitrag + hrg.ZVK.ZVK_AG_Beitrag;
 
                     dwZVKFreibetrag = aufzehr100 - (verbleibendeMonateImJahr * ansparsicherMonatlichLohntreu);
@@ -1765,18 +1764,18 @@ namespace A
 
             zvkPauschalversteuert = hrg.ZVK.ZVK_pauschalversteuert;
 
-            if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.hsm.Versicherungstyp) && hrf.hsm.SteuerfreierArbeitgeberAnteil)
+            if (KrankenversicherungHelper.ISPKVOrBeihilfe(hrf.Krankenversicherung.Versicherungstyp) && hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil)
             {
-                if (BerufsgruppeConverter.isAN(hrf.hsf) || hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf || hrf.hsf == eBerufsgruppe.Auszubildender)
+                if (BerufsgruppeConverter.isAN(hrf.Berufsgruppe) || hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || hrf.Berufsgruppe == eBerufsgruppe.Auszubildender)
                 {
-                    double KV_PV_Zuschuss_AN = (hrf.hsm.PKV_BeitragBasisleistungen + hrf.hsm.PKV_BeitragKomfortleistungen + hrf.F + hrf.G) * 0.5;
+                    double KV_PV_Zuschuss_AN = (hrf.Krankenversicherung.PKV_BeitragBasisleistungen + hrf.Krankenversicherung.PKV_BeitragKomfortleistungen + hrf.WeiterePKVBeitraege + hrf.G) * 0.5;
                     // Reads hrg.KV_Brutto_Summe before the BBG caps below are applied.
-                    double KV_Zuschuss_AN = Rechengroessen.MaxAGZuschussPKV(hrf.hsb.Year, true, 0, hrg.KV_Brutto_Summe * 12, 0);
+                    double KV_Zuschuss_AN = Rechengroessen.MaxAGZuschussPKV(hrf.Abrechnungsdatum.Year, true, 0, hrg.KV_Brutto_Summe * 12, 0);
 
                     // AG-Beitragszuschuss bis zur Höhe des vom Arbeitgeber für eine entsprechende Beschäftigung im Inland zu zahlenden Arbeitgeberanteils
                     double KV_Zuschuss_AN_Satz = Math.Min(KV_PV_Zuschuss_AN, KV_Zuschuss_AN);
 
-                    double PV_Zuschuss_AN = (Math.Min((hrf.hsm.PKV_BeitragPflege * 0.5), Rechengroessen.MaxAGZuschussPPV(hrf.hsb.Year, hrf.hsd, 0, hrg.PV_Brutto_Summe * 12)));
+                    double PV_Zuschuss_AN = (Math.Min((hrf.Krankenversicherung.PKV_BeitragPflege * 0.5), Rechengroessen.MaxAGZuschussPPV(hrf.Abrechnungsdatum.Year, hrf.Bundesland, 0, hrg.PV_Brutto_Summe * 12)));
 
                     hrg.AddNettoBezug("AG-Zuschuss zur privaten KV", KV_Zuschuss_AN_Satz);
                     hrg.AddNettoBezug("AG-Zuschuss zur privaten PV", PV_Zuschuss_AN);
@@ -1790,9 +1789,9 @@ namespace A
             //   die Beitragsbemessungsgrenze für Rentenversicherung und für Arbeitslosenversicherung sind
             //   bei unterjähriger Beschäftigung anteilig zu verrechnen
 
-            double hasMonateVorher = this.hrf.hsb.Month - 1;
-            // The monthly BBG for hrf.hsd, which also caps the current RV and AV bases below.
-            double dwBBG = Finanzplaner.Rechengroessen.BBG_zur_SV(this.hrf.hsb.Year, this.hrf.hsd, 0, 12) / 12;
+            double hasMonateVorher = this.hrf.Abrechnungsdatum.Month - 1;
+            // The monthly BBG for hrf.Bundesland, which also caps the current RV and AV bases below.
+            double dwBBG = Finanzplaner.Rechengroessen.BBG_zur_SV(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland, 0, 12) / 12;
             double Belastungssatz = 0;
             double dafür = 0;
 
@@ -1803,9 +1802,9 @@ namespace A
             }
 
             // Room left from earlier months is the BBG to date minus current pay to date minus
-            // hrf.Q. For example, month 7, BBG 7,550, pay 6,000 and Q 2,000 give 45,300 − 38,000 =
+            // hrf.BereitsAbgerechneteEinmalbezuege. For example, month 7, BBG 7,550, pay 6,000 and BereitsAbgerechneteEinmalbezuege 2,000 give 45,300 − 38,000 =
             // 7,300. Adding this month's 1,550 caps one-off pay at 8,850.
-            Belastungssatz = hasMonateVorher * dwBBG - (hasMonateVorher * this.hrg.ErgebnisseL.RV_Brutto + this.hrf.Q);
+            Belastungssatz = hasMonateVorher * dwBBG - (hasMonateVorher * this.hrg.ErgebnisseL.RV_Brutto + this.hrf.BereitsAbgerechneteEinmalbezuege);
             if (Belastungssatz < 0)
             {
                 Belastungssatz = 0;
@@ -1839,7 +1838,7 @@ namespace A
                     hrg.ErgebnisseL.AV_Brutto = dwBBG;
                 }
 
-                Belastungssatz = hasMonateVorher * dwBBG - (hasMonateVorher * hrg.ErgebnisseL.AV_Brutto + this.hrf.Q);
+                Belastungssatz = hasMonateVorher * dwBBG - (hasMonateVorher * hrg.ErgebnisseL.AV_Brutto + this.hrf.BereitsAbgerechneteEinmalbezuege);
                 if (Belastungssatz < 0)
                 {
                     Belastungssatz = 0;
@@ -1866,7 +1865,7 @@ namespace A
             hrg.ErgebnisseE.SV_Brutto = Math.Max(this.hrg.ErgebnisseE.RV_Brutto, this.hrg.ErgebnisseE.AV_Brutto);
 
             // private Kv und Pv haben keine BBG
-            if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp) || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.FamilienMitversicherung || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.keineKrankenversicherung || this.hrf.hsm.Versicherungstyp == eKrankenversicherung.keineAngabe)
+            if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.Krankenversicherung.Versicherungstyp) || this.hrf.Krankenversicherung.Versicherungstyp == eKrankenversicherung.FamilienMitversicherung || this.hrf.Krankenversicherung.Versicherungstyp == eKrankenversicherung.keineKrankenversicherung || this.hrf.Krankenversicherung.Versicherungstyp == eKrankenversicherung.keineAngabe)
             {
                 hrg.ErgebnisseL.KV_Brutto = 0;
                 hrg.ErgebnisseE.KV_Brutto = 0;
@@ -1881,7 +1880,7 @@ namespace A
             {
                 //  KV-BBG-------------------------------------------------------------
 
-                double dwKVBBG = Finanzplaner.Rechengroessen.BBG_zur_KV(hrf.hsb.Year, 0) / 12;
+                double dwKVBBG = Finanzplaner.Rechengroessen.BBG_zur_KV(hrf.Abrechnungsdatum.Year, 0) / 12;
                 if (hrg.ErgebnisseL.KV_Brutto > dwKVBBG)
                 {
                     hrg.ErgebnisseL.KV_Brutto = dwKVBBG;
@@ -1892,9 +1891,9 @@ namespace A
                     hrg.ErgebnisseL.PV_Brutto = dwKVBBG;
                 }
 
-                hasMonateVorher = hrf.hsb.Month - 1;
+                hasMonateVorher = hrf.Abrechnungsdatum.Month - 1;
 
-                Belastungssatz = hasMonateVorher * dwKVBBG - (hasMonateVorher * hrg.ErgebnisseL.KV_Brutto + hrf.Q);
+                Belastungssatz = hasMonateVorher * dwKVBBG - (hasMonateVorher * hrg.ErgebnisseL.KV_Brutto + hrf.BereitsAbgerechneteEinmalbezuege);
                 if (Belastungssatz < 0)
                 {
                     Belastungssatz = 0;
@@ -1925,7 +1924,7 @@ namespace A
             }
 
             // These groups have no SV base, whatever was computed above.
-            switch (hrf.hsf)
+            switch (hrf.Berufsgruppe)
             {
                 case eBerufsgruppe.Beamter:
                 case eBerufsgruppe.Selbstaendiger:
@@ -1955,8 +1954,8 @@ namespace A
         /// <returns>Summe der Abzugsbeträge</returns>
         private double BerechneAbzugsbetraege(double jahresBrutto, int splittingFaktor, double besondereTabelle, double anzahlKinder)
         {
-            int jahr = this.hrf.hsb.Year;
-            int monat = this.hrf.hsb.Month;
+            int jahr = this.hrf.Abrechnungsdatum.Year;
+            int monat = this.hrf.Abrechnungsdatum.Month;
             double rvVorsorge;
 
             int[] hoechstbetraege = new int[4];
@@ -2004,7 +2003,7 @@ namespace A
                 else
                 {
                     // Mindestvorsorgepauschale
-                    if (this.hrf.hsp == 3)
+                    if (this.hrf.Steuerklasse == 3)
                     {
                         if (jahresBrutto * 0.12 < 3000)
                         {
@@ -2024,31 +2023,31 @@ namespace A
                         kvPvVorsorge = 1900;
                     }
 
-                    if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.hsm.Versicherungstyp))
+                    if (KrankenversicherungHelper.ISPKVOrBeihilfe(this.hrf.Krankenversicherung.Versicherungstyp))
                     {
-                        if (this.hrf.hsm.SteuerfreierArbeitgeberAnteil
-                            && (BerufsgruppeConverter.isAN(this.hrf.hsf) || BerufsgruppeConverter.isBeamter(this.hrf.hsf) || this.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf || this.hrf.hsf == eBerufsgruppe.Auszubildender))
+                        if (this.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil
+                            && (BerufsgruppeConverter.isAN(this.hrf.Berufsgruppe) || BerufsgruppeConverter.isBeamter(this.hrf.Berufsgruppe) || this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || this.hrf.Berufsgruppe == eBerufsgruppe.Auszubildender))
                         {
                             // An estimate of the monthly AG subsidy. The first term is the capped
                             // monthly gross times 0.067, the second the capped annual gross times
                             // the total PV rate / 1200, so pkvEigenanteil is monthly and is
                             // compared ×12.
                             double agZuschuss = Math.Min(jahresBrutto, Rechengroessen.BBG_zur_KV(jahr, 0)) / 12 * 0.067
-                                + Math.Min(jahresBrutto, Rechengroessen.BBG_zur_KV(jahr, 0)) * this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.Gesamt) / 1200;
-                            double pkvEigenanteil = this.hrf.hsm.PKV_BeitragBasisleistungen + this.hrf.hsm.PKV_BeitragPflege - agZuschuss + this.hrf.F;
+                                + Math.Min(jahresBrutto, Rechengroessen.BBG_zur_KV(jahr, 0)) * this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, false, eBeitragsanteil.Gesamt) / 1200;
+                            double pkvEigenanteil = this.hrf.Krankenversicherung.PKV_BeitragBasisleistungen + this.hrf.Krankenversicherung.PKV_BeitragPflege - agZuschuss + this.hrf.WeiterePKVBeitraege;
 
                             if (12 * pkvEigenanteil > kvPvVorsorge)
                             {
                                 kvPvVorsorge = 12 * pkvEigenanteil;
                             }
                         }
-                        else if ((!BerufsgruppeConverter.isGGF(this.hrf.hsf) || this.hrf.hsm.GGF_KV_In_Gehaltsabrechnung)
-                            && 12 * (this.hrf.hsm.PKV_BeitragBasisleistungen + this.hrf.hsm.PKV_BeitragPflege + this.hrf.F) > kvPvVorsorge)
+                        else if ((!BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe) || this.hrf.Krankenversicherung.GGF_KV_In_Gehaltsabrechnung)
+                            && 12 * (this.hrf.Krankenversicherung.PKV_BeitragBasisleistungen + this.hrf.Krankenversicherung.PKV_BeitragPflege + this.hrf.WeiterePKVBeitraege) > kvPvVorsorge)
                         {
-                            kvPvVorsorge = 12 * (this.hrf.hsm.PKV_BeitragBasisleistungen + this.hrf.hsm.PKV_BeitragPflege + this.hrf.F);
+                            kvPvVorsorge = 12 * (this.hrf.Krankenversicherung.PKV_BeitragBasisleistungen + this.hrf.Krankenversicherung.PKV_BeitragPflege + this.hrf.WeiterePKVBeitraege);
                         }
                     }
-                    else if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+                    else if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp))
                     {
                         // Uses the values left by the BerechneSVBeitraege call that
                         // BerechneLohnsteuer makes first.
@@ -2071,27 +2070,27 @@ namespace A
                 }
                 else
                 {
-                    double rvBemessung = Math.Min(Rechengroessen.BBG_zur_SV(jahr, this.hrf.hsd, 0, 12), jahresBrutto);
+                    double rvBemessung = Math.Min(Rechengroessen.BBG_zur_SV(jahr, this.hrf.Bundesland, 0, 12), jahresBrutto);
                     double rvSatz = Rechengroessen.RV_Satz(jahr);
-                    if (this.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf && this.hrf.I != 0)
+                    if (this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf && this.hrf.RVSatz != 0)
                     {
-                        rvSatz = this.hrf.I;
+                        rvSatz = this.hrf.RVSatz;
                     }
 
                     // 20 % in 2005 plus 4 points a year, so 40 % in 2010 and 88 % in 2022; from
                     // 2023 it is 100 %.
                     double anrechnungsanteil = (20 + (jahr - 2005) * 4) * 0.01;
-                    if (this.hrf.hsb.Year >= 2023)
+                    if (this.hrf.Abrechnungsdatum.Year >= 2023)
                     {
                         anrechnungsanteil = 1;
                     }
 
-                    if (this.hrf.hsf == eBerufsgruppe.Freiberufler_RVPflichtig || this.hrf.hsf == eBerufsgruppe.Selbstaendiger_RVPflichtig)
+                    if (this.hrf.Berufsgruppe == eBerufsgruppe.Freiberufler_RVPflichtig || this.hrf.Berufsgruppe == eBerufsgruppe.Selbstaendiger_RVPflichtig)
                     {
                         rvVorsorge = 0;
-                        if (this.hrf.hsg == eRVAnteilSelbstaendiger.Einkommensabhaengig)
+                        if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.Einkommensabhaengig)
                         {
-                            if (this.hrf.hsh)
+                            if (this.hrf.RVZuschussSelbstaendiger)
                             {
                                 rvVorsorge = rvBemessung * (anrechnungsanteil * rvSatz) * 0.01 * 0.5;
                             }
@@ -2100,26 +2099,26 @@ namespace A
                                 rvVorsorge = rvBemessung * (anrechnungsanteil * rvSatz) * 0.01;
                             }
                         }
-                        else if (this.hrf.hsg == eRVAnteilSelbstaendiger.vollerRegelsatz)
+                        else if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.vollerRegelsatz)
                         {
-                            if (this.hrf.hsh)
+                            if (this.hrf.RVZuschussSelbstaendiger)
                             {
-                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.hsd, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01 * 0.5;
+                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) * 0.01 * 0.5;
                             }
                             else
                             {
-                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.hsd, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
+                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) * 0.01;
                             }
                         }
-                        else if (this.hrf.hsg == eRVAnteilSelbstaendiger.halberRegelsatz)
+                        else if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.halberRegelsatz)
                         {
-                            if (this.hrf.hsh)
+                            if (this.hrf.RVZuschussSelbstaendiger)
                             {
-                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.hsd, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.5 * 0.01 * 0.5;
+                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) * 0.5 * 0.01 * 0.5;
                             }
                             else
                             {
-                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.hsd, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.5 * 0.01;
+                                rvVorsorge = Rechengroessen.Bezugsgroesse(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) * 0.5 * 0.01;
                             }
                         }
                     }
@@ -2158,11 +2157,11 @@ namespace A
             int[] pauschbetraege = new int[7];
             if (jahr >= 2015)
             {
-                int werbungskostenPauschale = (int)Rechengroessen.ArbeitnehmerPauschbetrag(this.hrf.hsb.Year);
+                int werbungskostenPauschale = (int)Rechengroessen.ArbeitnehmerPauschbetrag(this.hrf.Abrechnungsdatum.Year);
                 if (jahr == 2023)
                 {
                     // In 2023 the earlier amount applies before April.
-                    if (this.hrf.hsb.Month < 4)
+                    if (this.hrf.Abrechnungsdatum.Month < 4)
                     {
                         werbungskostenPauschale = (int)Rechengroessen.ArbeitnehmerPauschbetrag(2022);
                     }
@@ -2230,17 +2229,17 @@ namespace A
                 pauschbetraege[6] = 0;
             }
 
-            double pauschbetrag = pauschbetraege[this.hrf.hsp];
+            double pauschbetrag = pauschbetraege[this.hrf.Steuerklasse];
             double kinderfreibetrag = 0;
 
             // Changes only the year used for child allowances; the Pauschbeträge above already
             // used the real year.
-            if (jahr == 2015 && this.hrf.hsb.Month < 12)
+            if (jahr == 2015 && this.hrf.Abrechnungsdatum.Month < 12)
             {
                 jahr = 2014;
             }
 
-            if (this.hrf.hsp < 4)
+            if (this.hrf.Steuerklasse < 4)
             {
                 if (jahr == 2022)
                 {
@@ -2251,9 +2250,9 @@ namespace A
                     kinderfreibetrag = Steuern.Kinderfreibetraege(jahr, anzahlKinder);
                 }
             }
-            else if (this.hrf.hsp == 4)
+            else if (this.hrf.Steuerklasse == 4)
             {
-                // hsp 4 gets half the child allowance; values above 4 get none.
+                // Steuerklasse 4 gets half the child allowance; values above 4 get none.
                 kinderfreibetrag = Steuern.Kinderfreibetraege(jahr, anzahlKinder) * 0.5;
             }
 
@@ -2269,22 +2268,22 @@ namespace A
         /// <param name="einmalbezug">Einmalbezug</param>
         private void BerechneSVBeitraege(double svBruttoJahr, double kvBeitragssatz, double kvZusatzbeitrag, double einmalbezug)
         {
-            int jahr = this.hrf.hsb.Year;
+            int jahr = this.hrf.Abrechnungsdatum.Year;
             double kvSatzAN = 0;
             // Both bases are capped at the annual BBG for the whole year.
             double kvBrutto = Math.Min(Rechengroessen.BBG_zur_KV(jahr, 0), svBruttoJahr);
-            double rvBrutto = Math.Min(Rechengroessen.BBG_zur_SV(jahr, this.hrf.hsd, 0, 12), svBruttoJahr);
+            double rvBrutto = Math.Min(Rechengroessen.BBG_zur_SV(jahr, this.hrf.Bundesland, 0, 12), svBruttoJahr);
             double rvSatz = Rechengroessen.RV_Satz(jahr) * 0.01;
             double avSatz = Rechengroessen.ALV_Satz(jahr) * 0.01;
 
-            bool kinderlos = KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp) && this.hrf.hsm.GKV_KinderlosAb23 && hrg.Alter.Jahre > 22;
-            double pvSatzAN = this.A(this.hrf.hsb, this.hrf.hsd, kinderlos, eBeitragsanteil.AN) * 0.01;
-            double pvSatzANOhneZuschlag = this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AN) * 0.01;
-            double pvSatzAG = this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AG) * 0.01;
+            bool kinderlos = KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp) && this.hrf.Krankenversicherung.GKV_KinderlosAb23 && hrg.Alter.Jahre > 22;
+            double pvSatzAN = this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, kinderlos, eBeitragsanteil.AN) * 0.01;
+            double pvSatzANOhneZuschlag = this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, false, eBeitragsanteil.AN) * 0.01;
+            double pvSatzAG = this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, false, eBeitragsanteil.AG) * 0.01;
 
             // Without a tax-free AG share the employee carries the full PV rate and the AG share
             // is 0.
-            if (!this.hrf.hsm.SteuerfreierArbeitgeberAnteil)
+            if (!this.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil)
             {
                 pvSatzAN += pvSatzAG;
                 pvSatzAG = 0;
@@ -2292,7 +2291,7 @@ namespace A
 
             if (kvBeitragssatz > 0)
             {
-                if (this.hrf.hsm.SteuerfreierArbeitgeberAnteil)
+                if (this.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil)
                 {
                     kvSatzAN = (kvBeitragssatz * 0.5 + Rechengroessen.KV_AN_Zusatzbeitrag(jahr, kvZusatzbeitrag, true, 0)) * 0.01;
                 }
@@ -2311,9 +2310,9 @@ namespace A
             double rvBemessung = rvBrutto;
             double kvBemessung = kvBrutto;
             double kvVorsorgeBemessung = kvBrutto;
-            if (kvVorsorgeBemessung > Rechengroessen.BBG_zur_KV(this.hrf.hsb.Year, 0))
+            if (kvVorsorgeBemessung > Rechengroessen.BBG_zur_KV(this.hrf.Abrechnungsdatum.Year, 0))
             {
-                kvVorsorgeBemessung = Rechengroessen.BBG_zur_KV(this.hrf.hsb.Year, 0);
+                kvVorsorgeBemessung = Rechengroessen.BBG_zur_KV(this.hrf.Abrechnungsdatum.Year, 0);
             }
 
             bool rvUebergang = false;
@@ -2323,24 +2322,24 @@ namespace A
 
             // The transition zone covers annual SV pay strictly between 12 × the minijob and 12 ×
             // the Midijob limit, or below the minijob limit when the Gleitzone rule is chosen.
-            bool imUebergangsbereich = (svBruttoJahr > Rechengroessen.MinijobGrenze(this.hrf.hsb) * 12 && svBruttoJahr < Rechengroessen.MidijobGrenze(this.hrf.hsb) * 12)
-                || (svBruttoJahr < Rechengroessen.MinijobGrenze(this.hrf.hsb) * 12 && this.hrf.hsi == eRegelungUnter400.Gleitzone);
-            bool uebergangMoeglich = BerufsgruppeConverter.isAN(this.hrf.hsf) || this.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf || BerufsgruppeConverter.isMinijobber(this.hrf.hsf);
+            bool imUebergangsbereich = (svBruttoJahr > Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum) * 12 && svBruttoJahr < Rechengroessen.MidijobGrenze(this.hrf.Abrechnungsdatum) * 12)
+                || (svBruttoJahr < Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum) * 12 && this.hrf.RegelungUnter400 == eRegelungUnter400.Gleitzone);
+            bool uebergangMoeglich = BerufsgruppeConverter.isAN(this.hrf.Berufsgruppe) || this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || BerufsgruppeConverter.isMinijobber(this.hrf.Berufsgruppe);
 
-            // hsu, hsr, hss and hst each switch the transition rule on for AV, RV, KV and PV; the
+            // GleitzonenregelungAV, -RV, -KV and -PV each switch the transition rule on for AV, RV, KV and PV; the
             // other branches use the normal base.
-            if (imUebergangsbereich && uebergangMoeglich && (this.hrf.hsu || this.hrf.hss || this.hrf.hst || this.hrf.hsr))
+            if (imUebergangsbereich && uebergangMoeglich && (this.hrf.GleitzonenregelungAV || this.hrf.GleitzonenregelungKV || this.hrf.GleitzonenregelungPV || this.hrf.GleitzonenregelungRV))
             {
                 // Gleitzone / Übergangsbereich
                 double monatsentgelt = svBruttoJahr / 12;
-                double beitragspflichtigeEinnahme = Rechengroessen.GleitzoneBemessungsentgelt(this.hrf.hsb, monatsentgelt, this.hrf.hsj);
+                double beitragspflichtigeEinnahme = Rechengroessen.GleitzoneBemessungsentgelt(this.hrf.Abrechnungsdatum, monatsentgelt, this.hrf.UebergangsregelungGleitzone);
                 hrg.Arbeitsentgelt = monatsentgelt;
-                double beitragspflichtigeEinnahmeAN = Rechengroessen.GleitzoneBemessungsentgeltAN(this.hrf.hsb, monatsentgelt, this.hrf.hsj);
+                double beitragspflichtigeEinnahmeAN = Rechengroessen.GleitzoneBemessungsentgeltAN(this.hrf.Abrechnungsdatum, monatsentgelt, this.hrf.UebergangsregelungGleitzone);
                 // From 2022-10-01 the AN share is half the rate on the reduced AN base. Before, it
                 // is the full rate on the transition base minus half the rate on actual pay.
-                bool neueRegelung = this.hrf.hsb >= new DateTime(2022, 10, 1);
+                bool neueRegelung = this.hrf.Abrechnungsdatum >= new DateTime(2022, 10, 1);
 
-                if (this.hrf.hsu)
+                if (this.hrf.GleitzonenregelungAV)
                 {
                     avUebergang = true;
                     if (neueRegelung)
@@ -2357,7 +2356,7 @@ namespace A
                     svBeitraegeAN[3] = rvBrutto * avSatz * 0.5;
                 }
 
-                if (this.hrf.hsr)
+                if (this.hrf.GleitzonenregelungRV)
                 {
                     rvUebergang = true;
                     if (neueRegelung)
@@ -2374,7 +2373,7 @@ namespace A
                     svBeitraegeAN[0] = rvBrutto * rvSatz * 0.5;
                 }
 
-                if (this.hrf.hss)
+                if (this.hrf.GleitzonenregelungKV)
                 {
                     kvUebergang = true;
                     if (neueRegelung)
@@ -2395,17 +2394,17 @@ namespace A
                     svBeitraegeAN[1] = kvBrutto * kvSatzAN;
                 }
 
-                if (this.hrf.hst)
+                if (this.hrf.GleitzonenregelungPV)
                 {
                     pvUebergang = true;
                     if (neueRegelung)
                     {
                         svBeitraegeAN[2] = 12 * beitragspflichtigeEinnahmeAN * pvSatzANOhneZuschlag;
-                        if (this.hrf.hsm.GKV_KinderlosAb23)
+                        if (this.hrf.Krankenversicherung.GKV_KinderlosAb23)
                         {
                             // The childless surcharge is taken on the full transition base, not on
                             // the AN base.
-                            double kinderlosenZuschlag = 12 * beitragspflichtigeEinnahme * Rechengroessen.PV_Satz_Zuschlag(this.hrf.hsb) * 0.01;
+                            double kinderlosenZuschlag = 12 * beitragspflichtigeEinnahme * Rechengroessen.PV_Satz_Zuschlag(this.hrf.Abrechnungsdatum) * 0.01;
                             svBeitraegeAN[2] += kinderlosenZuschlag;
                         }
                     }
@@ -2431,8 +2430,8 @@ namespace A
                     // One-off pay is allowed only into the BBG left to date. With 7,550 a month in
                     // month 6 and 7,000 current pay, 3,300 remains, so 5,000 one-off counts as
                     // 3,300 and the base is 84,000 + 3,300.
-                    double restBBG = Rechengroessen.BBG_zur_SV(this.hrf.hsb.Year, this.hrf.hsd, 0, 12) / 12 * this.hrf.hsb.Month;
-                    double laufendBisher = (svBruttoJahr - einmalbezug) / 12 * this.hrf.hsb.Month;
+                    double restBBG = Rechengroessen.BBG_zur_SV(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland, 0, 12) / 12 * this.hrf.Abrechnungsdatum.Month;
+                    double laufendBisher = (svBruttoJahr - einmalbezug) / 12 * this.hrf.Abrechnungsdatum.Month;
                     double einmalAnteil = einmalbezug;
                     if (laufendBisher > restBBG)
                     {
@@ -2447,14 +2446,14 @@ namespace A
                     {
                         einmalAnteil = restBBG;
                     }
-                    rvBemessung = laufendBisher / this.hrf.hsb.Month * 12 + einmalAnteil;
+                    rvBemessung = laufendBisher / this.hrf.Abrechnungsdatum.Month * 12 + einmalAnteil;
                 }
 
-                if (this.hrf.hsf == eBerufsgruppe.Freiberufler_RVPflichtig || this.hrf.hsf == eBerufsgruppe.Selbstaendiger_RVPflichtig)
+                if (this.hrf.Berufsgruppe == eBerufsgruppe.Freiberufler_RVPflichtig || this.hrf.Berufsgruppe == eBerufsgruppe.Selbstaendiger_RVPflichtig)
                 {
-                    if (this.hrf.hsg == eRVAnteilSelbstaendiger.Einkommensabhaengig)
+                    if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.Einkommensabhaengig)
                     {
-                        if (this.hrf.hsh)
+                        if (this.hrf.RVZuschussSelbstaendiger)
                         {
                             svBeitraegeAN[0] = rvBemessung * rvSatz * 0.5;
                         }
@@ -2463,10 +2462,10 @@ namespace A
                             svBeitraegeAN[0] = rvBemessung * rvSatz;
                         }
                     }
-                    else if (this.hrf.hsg == eRVAnteilSelbstaendiger.vollerRegelsatz)
+                    else if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.vollerRegelsatz)
                     {
-                        double regelbeitrag = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.hsd, 0) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
-                        if (this.hrf.hsh)
+                        double regelbeitrag = Rechengroessen.Bezugsgroesse(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland, 0) * Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) * 0.01;
+                        if (this.hrf.RVZuschussSelbstaendiger)
                         {
                             svBeitraegeAN[0] = regelbeitrag * 0.5;
                         }
@@ -2475,10 +2474,10 @@ namespace A
                             svBeitraegeAN[0] = regelbeitrag;
                         }
                     }
-                    else if (this.hrf.hsg == eRVAnteilSelbstaendiger.halberRegelsatz)
+                    else if (this.hrf.RVAnteilSelbstaendiger == eRVAnteilSelbstaendiger.halberRegelsatz)
                     {
-                        double halberRegelbeitrag = Rechengroessen.Bezugsgroesse(this.hrf.hsb.Year, this.hrf.hsd, 0) * 0.5 * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01;
-                        if (this.hrf.hsh)
+                        double halberRegelbeitrag = Rechengroessen.Bezugsgroesse(this.hrf.Abrechnungsdatum.Year, this.hrf.Bundesland, 0) * 0.5 * Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) * 0.01;
+                        if (this.hrf.RVZuschussSelbstaendiger)
                         {
                             svBeitraegeAN[0] = halberRegelbeitrag * 0.5;
                         }
@@ -2502,8 +2501,8 @@ namespace A
                 if (einmalbezug != 0)
                 {
                     // Same capping against the KV BBG.
-                    double restBBG = Rechengroessen.BBG_zur_KV(this.hrf.hsb.Year, 0) / 12 * this.hrf.hsb.Month;
-                    double laufendBisher = (svBruttoJahr - einmalbezug) / 12 * this.hrf.hsb.Month;
+                    double restBBG = Rechengroessen.BBG_zur_KV(this.hrf.Abrechnungsdatum.Year, 0) / 12 * this.hrf.Abrechnungsdatum.Month;
+                    double laufendBisher = (svBruttoJahr - einmalbezug) / 12 * this.hrf.Abrechnungsdatum.Month;
                     double einmalAnteil = einmalbezug;
                     if (laufendBisher > restBBG)
                     {
@@ -2518,13 +2517,13 @@ namespace A
                     {
                         einmalAnteil = restBBG;
                     }
-                    kvBemessung = laufendBisher / this.hrf.hsb.Month * 12 + einmalAnteil;
+                    kvBemessung = laufendBisher / this.hrf.Abrechnungsdatum.Month * 12 + einmalAnteil;
                 }
 
                 // Mindestbemessung für freiwillig versicherte Selbständige
-                if (this.hrf.hsm.Versicherungstyp == eKrankenversicherung.Freiwillig)
+                if (this.hrf.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig)
                 {
-                    if (BerufsgruppeConverter.isFreiberuflerSelbstaendiger(this.hrf.hsf))
+                    if (BerufsgruppeConverter.isFreiberuflerSelbstaendiger(this.hrf.Berufsgruppe))
                     {
                         // Voluntarily insured self-employed pay on at least the base from
                         // Rechengroessen.KV_MindestbemessungFreiwillige for Grenze75.
@@ -2540,23 +2539,23 @@ namespace A
 
                 // Only one child or none is passed to the PV rate for the Vorsorge amount.
                 int mitKind = 0;
-                if (this.hrf.S >= 1)
+                if (this.hrf.Kinderfreibetrag >= 1)
                 {
                     mitKind = 1;
                 }
 
-                double pvSatzVorsorge = Rechengroessen.PV_Satz(this.hrf.hsb, this.hrf.hsd, kinderlos, eBeitragsanteil.AN, mitKind) * 0.01;
+                double pvSatzVorsorge = Rechengroessen.PV_Satz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, kinderlos, eBeitragsanteil.AN, mitKind) * 0.01;
 
-                if (this.hrf.hsf == eBerufsgruppe.Freiberufler || this.hrf.hsf == eBerufsgruppe.Selbstaendiger)
+                if (this.hrf.Berufsgruppe == eBerufsgruppe.Freiberufler || this.hrf.Berufsgruppe == eBerufsgruppe.Selbstaendiger)
                 {
                     kvVorsorgeBeitrag = kvVorsorgeBemessung * Rechengroessen.KV_Satz(jahr, false);
                     pvVorsorgeBeitrag = kvVorsorgeBemessung * (pvSatzVorsorge + pvSatzAG);
                 }
-                else if (BerufsgruppeConverter.isGGF(this.hrf.hsf))
+                else if (BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe))
                 {
-                    if (this.hrf.hsm.GGF_KV_In_Gehaltsabrechnung)
+                    if (this.hrf.Krankenversicherung.GGF_KV_In_Gehaltsabrechnung)
                     {
-                        if (this.hrf.hsm.SteuerfreierArbeitgeberAnteil)
+                        if (this.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil)
                         {
                             kvVorsorgeBeitrag = kvVorsorgeBemessung * (Rechengroessen.KV_Satz(jahr, false) * 0.5 + Rechengroessen.KV_AN_Zusatzbeitrag(jahr, kvZusatzbeitrag, true, 0) * 0.01);
                             pvVorsorgeBeitrag = kvVorsorgeBemessung * pvSatzVorsorge;
@@ -2575,7 +2574,7 @@ namespace A
                 }
                 else
                 {
-                    if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+                    if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp))
                     {
                         svBeitraegeAN[2] = kvBemessung * pvSatzAN;
                     }
@@ -2590,7 +2589,7 @@ namespace A
             }
 
             // Auszubildende unter der Geringverdienergrenze: AG trägt alles
-            if (this.hrf.hsf == eBerufsgruppe.Auszubildender
+            if (this.hrf.Berufsgruppe == eBerufsgruppe.Auszubildender
                 && hrg.ErgebnisseL.Steuer_Brutto * 12 + hrg.ErgebnisseS.Steuer_Brutto <= 3900)
             {
                 svBeitraegeAN[0] = 0;
@@ -2599,7 +2598,7 @@ namespace A
                 svBeitraegeAN[2] = 0;
                 svBeitraegeAG[0] = rvBemessung * rvSatz;
                 svBeitraegeAG[1] = kvBemessung * (kvBeitragssatz + Rechengroessen.KV_AN_Zusatzbeitrag(jahr, kvZusatzbeitrag, false, 0)) * 0.01;
-                svBeitraegeAG[2] = kvBemessung * this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.Gesamt) * 0.01;
+                svBeitraegeAG[2] = kvBemessung * this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, false, eBeitragsanteil.Gesamt) * 0.01;
                 svBeitraegeAG[3] = rvBemessung * avSatz;
             }
             else
@@ -2607,7 +2606,7 @@ namespace A
                 double monatsentgelt = svBruttoJahr / 12;
                 // In the transition zone the AG share is the total on the transition base minus
                 // the AN share.
-                double beitragspflichtigeEinnahmeJahr = 12 * Rechengroessen.GleitzoneBemessungsentgelt(this.hrf.hsb, monatsentgelt, this.hrf.hsj);
+                double beitragspflichtigeEinnahmeJahr = 12 * Rechengroessen.GleitzoneBemessungsentgelt(this.hrf.Abrechnungsdatum, monatsentgelt, this.hrf.UebergangsregelungGleitzone);
 
                 if (rvUebergang)
                 {
@@ -2629,11 +2628,11 @@ namespace A
 
                 if (pvUebergang)
                 {
-                    svBeitraegeAG[2] = beitragspflichtigeEinnahmeJahr * this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.Gesamt) * 0.01 - svBeitraegeAN[2];
+                    svBeitraegeAG[2] = beitragspflichtigeEinnahmeJahr * this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, false, eBeitragsanteil.Gesamt) * 0.01 - svBeitraegeAN[2];
                 }
                 else
                 {
-                    svBeitraegeAG[2] = kvBemessung * this.A(this.hrf.hsb, this.hrf.hsd, false, eBeitragsanteil.AG) * 0.01;
+                    svBeitraegeAG[2] = kvBemessung * this.PflegeversicherungSatz(this.hrf.Abrechnungsdatum, this.hrf.Bundesland, false, eBeitragsanteil.AG) * 0.01;
                 }
 
                 if (avUebergang)
@@ -2666,7 +2665,7 @@ namespace A
         /// <param name="einmalbezug">Einmalbezug</param>
         private void BerechneLohnsteuer(double jahresBrutto, int splittingFaktor, double besondereTabelle, double svBruttoJahr, double kvBeitragssatz, double kvZusatzbeitrag, double freibetrag, double einmalbezug)
         {
-            int jahr = this.hrf.hsb.Year;
+            int jahr = this.hrf.Abrechnungsdatum.Year;
 
             // The SV run must come first, because the deduction runs below read kvVorsorgeBeitrag
             // and pvVorsorgeBeitrag.
@@ -2675,7 +2674,7 @@ namespace A
             // Wage tax uses deductions without child allowances; soli and church tax use those
             // with them.
             double abzuegeOhneKinder = BerechneAbzugsbetraege(jahresBrutto, splittingFaktor, besondereTabelle, 0);
-            double abzuegeMitKindern = BerechneAbzugsbetraege(jahresBrutto, splittingFaktor, besondereTabelle, this.hrf.S);
+            double abzuegeMitKindern = BerechneAbzugsbetraege(jahresBrutto, splittingFaktor, besondereTabelle, this.hrf.Kinderfreibetrag);
 
             freibetrag = fpMath.Truncate(freibetrag * 100) * 0.01;
 
@@ -2688,14 +2687,14 @@ namespace A
 
             if (jahr == 2015)
             {
-                if (this.hrf.hsb.Month < 12)
+                if (this.hrf.Abrechnungsdatum.Month < 12)
                 {
-                    einkommensteuer = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.hsp, 0);
+                    einkommensteuer = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.Steuerklasse, 0);
                 }
                 else
                 {
-                    einkommensteuerVorjahr = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.hsp, 0);
-                    einkommensteuerAktuell = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2015, this.hrf.hsp, 0);
+                    einkommensteuerVorjahr = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.Steuerklasse, 0);
+                    einkommensteuerAktuell = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2015, this.hrf.Steuerklasse, 0);
                     // December 2015 catches up the year in one month. With 5,000 under 2014 and
                     // 4,900 under 2015, the annual figure becomes 4,900 − 11 × 100 = 3,800.
                     einkommensteuer = einkommensteuerAktuell - 11 * (einkommensteuerVorjahr - einkommensteuerAktuell);
@@ -2703,7 +2702,7 @@ namespace A
             }
             else
             {
-                einkommensteuer = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, jahr, this.hrf.hsp, 0);
+                einkommensteuer = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, jahr, this.hrf.Steuerklasse, 0);
             }
 
             // The tariff result per half is doubled back and cut to cents; steuern[0] stays
@@ -2711,9 +2710,9 @@ namespace A
             double lohnsteuer = fpMath.Truncate(einkommensteuer * 100 * splittingFaktor) * 0.01;
 
             // Faktorverfahren
-            if (this.hrf.hsp == 4 && this.hrf.R > 0 && this.hrf.R <= 1)
+            if (this.hrf.Steuerklasse == 4 && this.hrf.Faktor > 0 && this.hrf.Faktor <= 1)
             {
-                steuern[0] = lohnsteuer * this.hrf.R;
+                steuern[0] = lohnsteuer * this.hrf.Faktor;
             }
             else
             {
@@ -2725,58 +2724,58 @@ namespace A
 
             if (jahr == 2015)
             {
-                if (this.hrf.hsb.Month < 12)
+                if (this.hrf.Abrechnungsdatum.Month < 12)
                 {
-                    einkommensteuer = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.hsp, 0);
+                    einkommensteuer = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.Steuerklasse, 0);
                 }
                 else
                 {
                     double kinderfreibetragVorjahr = 0;
-                    if (this.hrf.hsp < 4)
+                    if (this.hrf.Steuerklasse < 4)
                     {
-                        kinderfreibetragVorjahr = Steuern.Kinderfreibetraege(2014, this.hrf.S);
+                        kinderfreibetragVorjahr = Steuern.Kinderfreibetraege(2014, this.hrf.Kinderfreibetrag);
                     }
-                    else if (this.hrf.hsp == 4)
+                    else if (this.hrf.Steuerklasse == 4)
                     {
-                        kinderfreibetragVorjahr = Steuern.Kinderfreibetraege(2014, this.hrf.S) * 0.5;
+                        kinderfreibetragVorjahr = Steuern.Kinderfreibetraege(2014, this.hrf.Kinderfreibetrag) * 0.5;
                     }
 
                     zuVersteuern = fpMath.Truncate((jahresBrutto - abzuegeOhneKinder - kinderfreibetragVorjahr - freibetrag) / splittingFaktor);
-                    einkommensteuerVorjahr = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.hsp, 0);
+                    einkommensteuerVorjahr = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2014, this.hrf.Steuerklasse, 0);
 
                     double kinderfreibetragAktuell = 0;
-                    if (this.hrf.hsp < 4)
+                    if (this.hrf.Steuerklasse < 4)
                     {
-                        kinderfreibetragAktuell = Steuern.Kinderfreibetraege(2015, this.hrf.S);
+                        kinderfreibetragAktuell = Steuern.Kinderfreibetraege(2015, this.hrf.Kinderfreibetrag);
                     }
-                    else if (this.hrf.hsp == 4)
+                    else if (this.hrf.Steuerklasse == 4)
                     {
-                        kinderfreibetragAktuell = Steuern.Kinderfreibetraege(2015, this.hrf.S) * 0.5;
+                        kinderfreibetragAktuell = Steuern.Kinderfreibetraege(2015, this.hrf.Kinderfreibetrag) * 0.5;
                     }
 
                     zuVersteuern = fpMath.Truncate((jahresBrutto - abzuegeOhneKinder - kinderfreibetragAktuell - freibetrag) / splittingFaktor);
-                    einkommensteuerAktuell = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2015, this.hrf.hsp, 0);
+                    einkommensteuerAktuell = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, 2015, this.hrf.Steuerklasse, 0);
 
                     einkommensteuer = Math.Max(einkommensteuerAktuell - 11 * (einkommensteuerVorjahr - einkommensteuerAktuell), 0);
                 }
             }
             else
             {
-                einkommensteuer = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, jahr, this.hrf.hsp, 0);
+                einkommensteuer = Steuern.Einkommensteuer(zuVersteuern, eSteuerTabelle.Grundtabelle, jahr, this.hrf.Steuerklasse, 0);
             }
 
             // Soli and church tax base, cut to whole euros.
             double bemessungsgrundlage = fpMath.Truncate(einkommensteuer) * splittingFaktor;
 
-            if (this.hrf.hsp == 4 && this.hrf.R > 0 && this.hrf.R <= 1)
+            if (this.hrf.Steuerklasse == 4 && this.hrf.Faktor > 0 && this.hrf.Faktor <= 1)
             {
-                bemessungsgrundlage *= this.hrf.R;
-                einkommensteuerVorjahr *= this.hrf.R;
-                einkommensteuerAktuell *= this.hrf.R;
+                bemessungsgrundlage *= this.hrf.Faktor;
+                einkommensteuerVorjahr *= this.hrf.Faktor;
+                einkommensteuerAktuell *= this.hrf.Faktor;
             }
 
             // Solidaritätszuschlag
-            if (this.hrf.hsb.Year == 2015 && this.hrf.hsb.Month == 12)
+            if (this.hrf.Abrechnungsdatum.Year == 2015 && this.hrf.Abrechnungsdatum.Month == 12)
             {
                 // The old soli rule: 5.5 %, but at most 20 % of the excess over 972 times the
                 // splitting factor, and not below 0.
@@ -2787,20 +2786,20 @@ namespace A
             else
             {
                 // Divided by 12, so steuern[1] is monthly.
-                steuern[1] = Solidaritaetszuschlag.SoliZuschlag(this.hrf.hsb.Year, bemessungsgrundlage, splittingFaktor) / 12;
+                steuern[1] = Solidaritaetszuschlag.SoliZuschlag(this.hrf.Abrechnungsdatum.Year, bemessungsgrundlage, splittingFaktor) / 12;
             }
 
             // Kirchensteuer
-            if (this.hrf.hsb.Year == 2015 && this.hrf.hsb.Month == 12)
+            if (this.hrf.Abrechnungsdatum.Year == 2015 && this.hrf.Abrechnungsdatum.Month == 12)
             {
-                double kirchensteuerVorjahr = einkommensteuerVorjahr * Rechengroessen.KirchensteuerSatz(this.hrf.hsx, this.hrf.hse) * 0.01;
-                double kirchensteuerAktuell = einkommensteuerAktuell * Rechengroessen.KirchensteuerSatz(this.hrf.hsx, this.hrf.hse) * 0.01;
+                double kirchensteuerVorjahr = einkommensteuerVorjahr * Rechengroessen.KirchensteuerSatz(this.hrf.Kirchensteuerpflichtig, this.hrf.BundeslandKirchensteuer) * 0.01;
+                double kirchensteuerAktuell = einkommensteuerAktuell * Rechengroessen.KirchensteuerSatz(this.hrf.Kirchensteuerpflichtig, this.hrf.BundeslandKirchensteuer) * 0.01;
                 steuern[2] = Math.Max(kirchensteuerAktuell - 11 * (kirchensteuerVorjahr - kirchensteuerAktuell), 0) / 12;
                 return;
             }
 
             // /1200 turns the percent rate into a monthly amount. A base of 12,000 at 9 gives 90.
-            steuern[2] = bemessungsgrundlage * Rechengroessen.KirchensteuerSatz(this.hrf.hsx, this.hrf.hse) / 1200;
+            steuern[2] = bemessungsgrundlage * Rechengroessen.KirchensteuerSatz(this.hrf.Kirchensteuerpflichtig, this.hrf.BundeslandKirchensteuer) / 1200;
         }
 
         /// <summary>
@@ -2812,13 +2811,13 @@ namespace A
             {
                 hrg.HinweisText = "Minijobber";
 
-                if (this.hrf.htb || this.hrf.hsf == eBerufsgruppe.MinijobberRVpflichtig)
+                if (this.hrf.MinijobRVPflichtig || this.hrf.Berufsgruppe == eBerufsgruppe.MinijobberRVpflichtig)
                 {
-                    if (this.hrf.hta)
+                    if (this.hrf.MinijobPrivathaushalt)
                     {
-                        // With hta set the employee pays the RV rate less 5 points and the AG pays
+                        // With MinijobPrivathaushalt set the employee pays the RV rate less 5 points and the AG pays
                         // 5 %.
-                        hrg.ErgebnisseL.RV_Beitrag = hrg.ErgebnisseL.RV_Brutto * (Rechengroessen.RV_Satz(this.hrf.hsb.Year) - 5) * 0.01;
+                        hrg.ErgebnisseL.RV_Beitrag = hrg.ErgebnisseL.RV_Brutto * (Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) - 5) * 0.01;
                         hrg.ErgebnisseAG.RV_Beitrag = hrg.ErgebnisseL.RV_Brutto * 0.05;
                     }
                     else
@@ -2826,13 +2825,13 @@ namespace A
                         // Below the base from Rechengroessen.RV_MindestbemessungMinijob the employee pays the full rate on
                         // that base minus the AG's 15 % of actual pay. With 175, rate 18.6 and pay
                         // 100, that is 32.55 − 15 = 17.55.
-                        if (hrg.ErgebnisseL.RV_Brutto != 0 && hrg.ErgebnisseL.RV_Brutto < Rechengroessen.RV_MindestbemessungMinijob(this.hrf.hsb.Year))
+                        if (hrg.ErgebnisseL.RV_Brutto != 0 && hrg.ErgebnisseL.RV_Brutto < Rechengroessen.RV_MindestbemessungMinijob(this.hrf.Abrechnungsdatum.Year))
                         {
-                            hrg.ErgebnisseL.RV_Beitrag = Rechengroessen.RV_MindestbemessungMinijob(this.hrf.hsb.Year) * Rechengroessen.RV_Satz(this.hrf.hsb.Year) * 0.01 - hrg.ErgebnisseL.RV_Brutto * 0.15;
+                            hrg.ErgebnisseL.RV_Beitrag = Rechengroessen.RV_MindestbemessungMinijob(this.hrf.Abrechnungsdatum.Year) * Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) * 0.01 - hrg.ErgebnisseL.RV_Brutto * 0.15;
                         }
                         else
                         {
-                            hrg.ErgebnisseL.RV_Beitrag = hrg.ErgebnisseL.RV_Brutto * (Rechengroessen.RV_Satz(this.hrf.hsb.Year) - 15) * 0.01;
+                            hrg.ErgebnisseL.RV_Beitrag = hrg.ErgebnisseL.RV_Brutto * (Rechengroessen.RV_Satz(this.hrf.Abrechnungsdatum.Year) - 15) * 0.01;
                         }
                         hrg.ErgebnisseAG.RV_Beitrag = hrg.ErgebnisseL.RV_Brutto * 0.15;
                     }
@@ -2840,7 +2839,7 @@ namespace A
                 else
                 {
                     hrg.ErgebnisseL.RV_Beitrag = 0;
-                    if (this.hrf.hta)
+                    if (this.hrf.MinijobPrivathaushalt)
                     {
                         hrg.ErgebnisseAG.RV_Beitrag = 0;
                     }
@@ -2854,9 +2853,9 @@ namespace A
                 hrg.ErgebnisseL.KV_Beitrag = 0;
                 hrg.ErgebnisseL.PV_Beitrag = 0;
 
-                if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.hsm.Versicherungstyp))
+                if (KrankenversicherungHelper.ISGKVOrFGKV(this.hrf.Krankenversicherung.Versicherungstyp))
                 {
-                    if (this.hrf.hta)
+                    if (this.hrf.MinijobPrivathaushalt)
                     {
                         hrg.ErgebnisseAG.KV_Beitrag = hrg.ErgebnisseL.RV_Brutto * 0.05;
                     }
@@ -2881,43 +2880,43 @@ namespace A
             if (zvkPauschalversteuert > 0)
             {
                 double zvkFaktor = 1.055;
-                if (this.hrf.hsx)
+                if (this.hrf.Kirchensteuerpflichtig)
                 {
-                    zvkFaktor = 1 + (0.055 + Rechengroessen.KirchensteuerSatzPauschaleLohnsteuer(true, this.hrf.hse) * 0.01);
+                    zvkFaktor = 1 + (0.055 + Rechengroessen.KirchensteuerSatzPauschaleLohnsteuer(true, this.hrf.BundeslandKirchensteuer) * 0.01);
                 }
                 hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(zvkPauschalversteuert * 0.2 * zvkFaktor, 2);
             }
 
             // Pauschalsteuer plus SolZ und evtl. KiSt
             double pauschalFaktor = 1.055;
-            if (this.hrf.hsx)
+            if (this.hrf.Kirchensteuerpflichtig)
             {
-                pauschalFaktor = 1 + (0.055 + Rechengroessen.KirchensteuerSatzPauschaleLohnsteuer(true, this.hrf.hse) * 0.01);
+                pauschalFaktor = 1 + (0.055 + Rechengroessen.KirchensteuerSatzPauschaleLohnsteuer(true, this.hrf.BundeslandKirchensteuer) * 0.01);
             }
 
             // Each flat-taxed amount gets its rate times the soli and church factor, rounded per
             // amount. For example, 200 at 15 % without church tax gives 200 × 0.15 × 1.055 =
             // 31.65.
-            if (this.hrf.W > 0)
+            if (this.hrf.Pauschal15 > 0)
             {
-                hrg.ErgebnisseAG.PauschalsteuerAG15 = Math.Round(this.hrf.W * 0.15 * pauschalFaktor, 2);
+                hrg.ErgebnisseAG.PauschalsteuerAG15 = Math.Round(this.hrf.Pauschal15 * 0.15 * pauschalFaktor, 2);
                 hrg.ErgebnisseAG.Pauschalsteuer += hrg.ErgebnisseAG.PauschalsteuerAG15;
             }
-            if (this.hrf.X > 0)
+            if (this.hrf.Pauschal30 > 0)
             {
-                hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.X * 0.3 * pauschalFaktor, 2);
+                hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.Pauschal30 * 0.3 * pauschalFaktor, 2);
             }
-            if (this.hrf.Y > 0)
+            if (this.hrf.Pauschal25 > 0)
             {
-                hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.Y * 0.25 * pauschalFaktor, 2);
+                hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.Pauschal25 * 0.25 * pauschalFaktor, 2);
             }
-            if (this.hrf.Z > 0)
+            if (this.hrf.Verpflegungsmehraufwand > 0)
             {
-                hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.Z * 0.25 * pauschalFaktor, 2);
+                hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.Verpflegungsmehraufwand * 0.25 * pauschalFaktor, 2);
             }
-            if (this.hrf.AB > 0)
+            if (this.hrf.Erholungsbeihilfe > 0)
             {
-                hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.AB * 0.25 * pauschalFaktor, 2);
+                hrg.ErgebnisseAG.Pauschalsteuer += Math.Round(this.hrf.Erholungsbeihilfe * 0.25 * pauschalFaktor, 2);
             }
 
             foreach (Finanzplaner.Rechner.BruttoBezugIntern bezug in hrg.Bruttobezuege)
@@ -2946,16 +2945,16 @@ namespace A
             BerechneGleitzone();
 
             // freiwillig gesetzlich Versicherte
-            if (this.hrf.hsm.Versicherungstyp == eKrankenversicherung.Freiwillig)
+            if (this.hrf.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig)
             {
-                if ((BerufsgruppeConverter.isAN(this.hrf.hsf) || this.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
-                    && this.hrf.hsm.FGKVAuweisenIn != eFGKVAusweisBeitraege.keineAngabe && this.hrf.hsm.FGKVAuweisenIn != eFGKVAusweisBeitraege.NichtAusweisen)
+                if ((BerufsgruppeConverter.isAN(this.hrf.Berufsgruppe) || this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
+                    && this.hrf.Krankenversicherung.FGKVAuweisenIn != eFGKVAusweisBeitraege.keineAngabe && this.hrf.Krankenversicherung.FGKVAuweisenIn != eFGKVAusweisBeitraege.NichtAusweisen)
                 {
-                    if (this.hrf.hsm.FGKVAuweisenIn == eFGKVAusweisBeitraege.NettoBeAbzeuge)
+                    if (this.hrf.Krankenversicherung.FGKVAuweisenIn == eFGKVAusweisBeitraege.NettoBeAbzeuge)
                     {
                         // Without a tax-free share the AG part is dropped before the employee's
                         // line is summed.
-                        if (!this.hrf.hsm.SteuerfreierArbeitgeberAnteil)
+                        if (!this.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil)
                         {
                             hrg.ErgebnisseAG.KV_Beitrag = 0;
                             hrg.ErgebnisseAG.PV_Beitrag = 0;
@@ -2968,7 +2967,7 @@ namespace A
                         hrg.FreiwilligerKVBeitrag += hrg.ErgebnisseL.PV_Beitrag + hrg.ErgebnisseE.PV_Beitrag + hrg.ErgebnisseAG.PV_Beitrag;
                     }
 
-                    if (this.hrf.hsm.SteuerfreierArbeitgeberAnteil)
+                    if (this.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil)
                     {
                         if (hrg.ErgebnisseAG.KV_Beitrag != 0)
                         {
@@ -2991,15 +2990,15 @@ namespace A
                     hrg.ErgebnisseE.PV_Brutto = 0;
                     hrg.ErgebnisseE.PV_Beitrag = 0;
 
-                    if (!this.hrf.hsm.SteuerfreierArbeitgeberAnteil)
+                    if (!this.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil)
                     {
                         hrg.ErgebnisseAG.KV_Beitrag = 0;
                         hrg.ErgebnisseAG.PV_Beitrag = 0;
                     }
                 }
-                else if (BerufsgruppeConverter.isGGF(this.hrf.hsf))
+                else if (BerufsgruppeConverter.isGGF(this.hrf.Berufsgruppe))
                 {
-                    if (this.hrf.hsm.GGF_KV_In_Gehaltsabrechnung && this.hrf.hsm.FGKVAuweisenIn != eFGKVAusweisBeitraege.NichtAusweisen)
+                    if (this.hrf.Krankenversicherung.GGF_KV_In_Gehaltsabrechnung && this.hrf.Krankenversicherung.FGKVAuweisenIn != eFGKVAusweisBeitraege.NichtAusweisen)
                     {
                         hrg.Nettobezuege.Add(new Finanzplaner.Rechner.NettoBezugIntern("Beitrag freiw. KV", -(hrg.ErgebnisseL.KV_Beitrag + hrg.ErgebnisseE.KV_Beitrag)));
                         hrg.Nettobezuege.Add(new Finanzplaner.Rechner.NettoBezugIntern("Beitrag freiw. Pflege", -(hrg.ErgebnisseL.PV_Beitrag + hrg.ErgebnisseE.PV_Beitrag)));
@@ -3022,50 +3021,50 @@ namespace A
             }
 
             // Umlagen
-            double umlageSatzU3 = Rechengroessen.UmlageSatzU3(this.hrf.hsb.Year);
-            if (!this.hrf.hsk)
+            double umlageSatzU3 = Rechengroessen.UmlageSatzU3(this.hrf.Abrechnungsdatum.Year);
+            if (!this.hrf.InsolvenzgeldumlagePflichtig)
             {
                 umlageSatzU3 = 0;
             }
 
             // For this group the RV bases are 0, so Umlagen use the SV base.
-            if (this.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
+            if (this.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf)
             {
                 double umlageBrutto = hrg.ErgebnisseL.SV_Brutto + hrg.ErgebnisseE.SV_Brutto;
-                hrg.ErgebnisseAG.UmlageU1 = Math.Round(umlageBrutto * this.hrf.hsm.UmlageSatz1 * 0.01, 2);
-                hrg.ErgebnisseAG.UmlageU2 = Math.Round(umlageBrutto * this.hrf.hsm.UmlageSatz2 * 0.01, 2);
+                hrg.ErgebnisseAG.UmlageU1 = Math.Round(umlageBrutto * this.hrf.Krankenversicherung.UmlageSatz1 * 0.01, 2);
+                hrg.ErgebnisseAG.UmlageU2 = Math.Round(umlageBrutto * this.hrf.Krankenversicherung.UmlageSatz2 * 0.01, 2);
                 hrg.ErgebnisseAG.UmlageU3 = Math.Round(umlageBrutto * umlageSatzU3 * 0.01, 2);
             }
             else
             {
                 double umlageBrutto = hrg.ErgebnisseL.RV_Brutto + hrg.ErgebnisseE.RV_Brutto;
-                hrg.ErgebnisseAG.UmlageU1 = Math.Round(umlageBrutto * this.hrf.hsm.UmlageSatz1 * 0.01, 2);
-                hrg.ErgebnisseAG.UmlageU2 = Math.Round(umlageBrutto * this.hrf.hsm.UmlageSatz2 * 0.01, 2);
+                hrg.ErgebnisseAG.UmlageU1 = Math.Round(umlageBrutto * this.hrf.Krankenversicherung.UmlageSatz1 * 0.01, 2);
+                hrg.ErgebnisseAG.UmlageU2 = Math.Round(umlageBrutto * this.hrf.Krankenversicherung.UmlageSatz2 * 0.01, 2);
                 hrg.ErgebnisseAG.UmlageU3 = Math.Round(umlageBrutto * umlageSatzU3 * 0.01, 2);
             }
 
-            if (this.hrf.T != 0)
+            if (this.hrf.BerufsgenossenschaftSatz != 0)
             {
-                // The rate hrf.T is in percent of current SV base.
-                hrg.ErgebnisseAG.Berufsgenossenschaftsbeitrag = hrg.ErgebnisseL.SV_Brutto * this.hrf.T * 0.01;
+                // The rate hrf.BerufsgenossenschaftSatz is in percent of current SV base.
+                hrg.ErgebnisseAG.Berufsgenossenschaftsbeitrag = hrg.ErgebnisseL.SV_Brutto * this.hrf.BerufsgenossenschaftSatz * 0.01;
             }
             else
             {
                 hrg.ErgebnisseAG.Berufsgenossenschaftsbeitrag = 0;
             }
 
-            if (this.hrf.U != 0)
+            if (this.hrf.SokaBauGewerblich != 0)
             {
-                hrg.ErgebnisseAG.SOKA_BAU_Gewerbliche_AN = hrg.ErgebnisseL.Steuer_Brutto * this.hrf.U * 0.01;
+                hrg.ErgebnisseAG.SOKA_BAU_Gewerbliche_AN = hrg.ErgebnisseL.Steuer_Brutto * this.hrf.SokaBauGewerblich * 0.01;
             }
             else
             {
                 hrg.ErgebnisseAG.SOKA_BAU_Gewerbliche_AN = 0;
             }
 
-            if (this.hrf.V != 0)
+            if (this.hrf.SokaBauBuero != 0)
             {
-                hrg.ErgebnisseAG.SOKA_BAU_Buero = this.hrf.V;
+                hrg.ErgebnisseAG.SOKA_BAU_Buero = this.hrf.SokaBauBuero;
             }
             else
             {
@@ -3092,7 +3091,7 @@ namespace A
             }
 
             hrg.ZeigeHinweisEBV = eVisibility.Collapsed;
-            hrg.Sachbezuege = this.hrf.M;
+            hrg.Sachbezuege = this.hrf.Sachbezuege;
 
             hrg.SVBelastung_AG_BRSG = hrg.ErgebnisseAG.RV_Beitrag + hrg.ErgebnisseAG.AV_Beitrag + hrg.ErgebnisseAG.PV_Beitrag + hrg.ErgebnisseAG.KV_Beitrag;
             hrg.SVBelastung_AG = hrg.ErgebnisseAG.RV_Beitrag + hrg.ErgebnisseAG.AV_Beitrag + hrg.ErgebnisseAG.PV_Beitrag + hrg.ErgebnisseAG.KV_Beitrag
@@ -3100,19 +3099,19 @@ namespace A
                 + hrg.ErgebnisseAG.SOKA_BAU_Gewerbliche_AN + hrg.ErgebnisseAG.SOKA_BAU_Buero + hrg.ErgebnisseAG.PKVZuschussAG + hrg.ErgebnisseAG.ZVKBeitragAG;
             hrg.SVBelastung_AG_inkl_PauschalSteuer = hrg.SVBelastung_AG + hrg.ErgebnisseAG.Pauschalsteuer;
 
-            hrg.VertraglicheEntgeltoptimierung = this.hrf.BB;
-            hrg.LohnkonzeptOnTop = this.hrf.CB;
+            hrg.VertraglicheEntgeltoptimierung = this.hrf.VertraglicheEntgeltoptimierung;
+            hrg.LohnkonzeptOnTop = this.hrf.LohnkonzeptOnTop;
 
             hrg.GesamtkostenAG = hrg.GesamtBruttoN - hrg.LohnkonzeptOnTop - hrg.VertraglicheEntgeltoptimierung + hrg.ErgebnisseAG.NettoZuschussAG + hrg.ErgebnisseAG.Pauschalsteuer + hrg.SVBelastung_AG;
 
             // Förderbetrag nach § 100 EStG
-            if (this.hrf.hsl)
+            if (this.hrf.Foerderbetrag100EStG)
             {
-                double bruttogrenze = Rechengroessen.Paragraph100Bruttogrenze(this.hrf.hsb);
-                double maxBeitrag = Rechengroessen.Paragraph100Maxbeitrag(this.hrf.hsb);
-                double zusaetzlicherAGBeitrag = hrg.bAVBeitragAG - this.hrf.A;
+                double bruttogrenze = Rechengroessen.Paragraph100Bruttogrenze(this.hrf.Abrechnungsdatum);
+                double maxBeitrag = Rechengroessen.Paragraph100Maxbeitrag(this.hrf.Abrechnungsdatum);
+                double zusaetzlicherAGBeitrag = hrg.bAVBeitragAG - this.hrf.BisherigerBavAGBeitrag;
 
-                // The additional AG amount beyond hrf.A must be at least 20 a month. 30 % of its
+                // The additional AG amount beyond hrf.BisherigerBavAGBeitrag must be at least 20 a month. 30 % of its
                 // annual value is granted up to 30 % of the maximum. For example, 50 a month gives
                 // 600 × 0.3 = 180, or 15 a month.
                 if (hrg.GesamtBrutto <= bruttogrenze && zusaetzlicherAGBeitrag >= 20)
@@ -3131,7 +3130,7 @@ namespace A
                 hrg.ZuschussAGP100EStG = 0;
             }
 
-            hrg.ErgebnisseAG.GeltwerterVorteilAG = this.hrf.L;
+            hrg.ErgebnisseAG.GeltwerterVorteilAG = this.hrf.GeldwerterVorteil;
             // The benefit in kind was part of gross pay but costs the employer no cash, so it is
             // taken off.
             hrg.GesamtkostenAG -= hrg.ErgebnisseAG.GeltwerterVorteilAG;
@@ -3151,14 +3150,14 @@ namespace A
         {
             // The same bounds as in BerechneSVBeitraege, but monthly and on
             // hrg.SVPflichtigesBruttogehalt.
-            bool inGleitzone = (hrg.SVPflichtigesBruttogehalt > Rechengroessen.MinijobGrenze(this.hrf.hsb) && hrg.SVPflichtigesBruttogehalt < Rechengroessen.MidijobGrenze(this.hrf.hsb))
-                || (hrg.SVPflichtigesBruttogehalt < Rechengroessen.MinijobGrenze(this.hrf.hsb) && this.hrf.hsi == eRegelungUnter400.Gleitzone);
+            bool inGleitzone = (hrg.SVPflichtigesBruttogehalt > Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum) && hrg.SVPflichtigesBruttogehalt < Rechengroessen.MidijobGrenze(this.hrf.Abrechnungsdatum))
+                || (hrg.SVPflichtigesBruttogehalt < Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum) && this.hrf.RegelungUnter400 == eRegelungUnter400.Gleitzone);
 
-            if (inGleitzone && (this.hrf.hsu || this.hrf.hss || this.hrf.hst || this.hrf.hsr))
+            if (inGleitzone && (this.hrf.GleitzonenregelungAV || this.hrf.GleitzonenregelungKV || this.hrf.GleitzonenregelungPV || this.hrf.GleitzonenregelungRV))
             {
-                double gleitzonenfaktor = Rechengroessen.Gleitzonenfaktor(this.hrf.hsb);
+                double gleitzonenfaktor = Rechengroessen.Gleitzonenfaktor(this.hrf.Abrechnungsdatum);
                 double arbeitsentgelt = hrg.SVPflichtigesBruttogehalt;
-                double gleitzonenentgelt = Rechengroessen.GleitzoneBemessungsentgelt(this.hrf.hsb, arbeitsentgelt, this.hrf.hsj);
+                double gleitzonenentgelt = Rechengroessen.GleitzoneBemessungsentgelt(this.hrf.Abrechnungsdatum, arbeitsentgelt, this.hrf.UebergangsregelungGleitzone);
                 // The transition base from Rechengroessen.GleitzoneBemessungsentgelt is clamped at 0.
                 if (gleitzonenentgelt < 0)
                 {
@@ -3168,15 +3167,15 @@ namespace A
                 hrg.ZeigeHinweisGleitzone = eVisibility.Visible;
                 hrg.HinweisText = "Gleitzone berücksichtigt";
 
-                // The explanation text differs by year. Up to 2014 with hsj set, the 2013 limits
+                // The explanation text differs by year. Up to 2014 with UebergangsregelungGleitzone set, the 2013 limits
                 // are shown.
-                if (this.hrf.hsb.Year < 2013)
+                if (this.hrf.Abrechnungsdatum.Year < 2013)
                 {
-                    hrg.Gleitzonen_Text = "Es wird die Gleitzonenregelung für Einkommen zwischen " + (Rechengroessen.MinijobGrenze(this.hrf.hsb) + 0.01).ToString("0.00") + " EUR und " + Rechengroessen.MidijobGrenze(this.hrf.hsb).ToString("0.00") + " EUR mtl. berücksichtigt.\r\nDas zu berücksichtigende Gleitzonenentgelt ergibt sich nach der Formel:\r\n\r\nF * "
-                        + Rechengroessen.MinijobGrenze(this.hrf.hsb).ToString("0") + " + (2 - F) * (AEG - " + Rechengroessen.MinijobGrenze(this.hrf.hsb).ToString("0") + ") = " + gleitzonenentgelt.toEuroString(eStringFormatZero.value, false)
+                    hrg.Gleitzonen_Text = "Es wird die Gleitzonenregelung für Einkommen zwischen " + (Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum) + 0.01).ToString("0.00") + " EUR und " + Rechengroessen.MidijobGrenze(this.hrf.Abrechnungsdatum).ToString("0.00") + " EUR mtl. berücksichtigt.\r\nDas zu berücksichtigende Gleitzonenentgelt ergibt sich nach der Formel:\r\n\r\nF * "
+                        + Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum).ToString("0") + " + (2 - F) * (AEG - " + Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum).ToString("0") + ") = " + gleitzonenentgelt.toEuroString(eStringFormatZero.value, false)
                         + Environment.NewLine + Environment.NewLine + "F (Gleitzonenfaktor) = " + gleitzonenfaktor.ToString() + "; AEG (Arbeitsentgelt) = " + arbeitsentgelt.toEuroString(eStringFormatZero.value, false);
                 }
-                else if (this.hrf.hsb.Year <= 2014 && this.hrf.hsj)
+                else if (this.hrf.Abrechnungsdatum.Year <= 2014 && this.hrf.UebergangsregelungGleitzone)
                 {
                     DateTime stichtag2013 = new DateTime(2013, 1, 1);
                     hrg.Gleitzonen_Text = "Es wird die Gleitzonenregelung für Einkommen zwischen " + (Rechengroessen.MinijobGrenze(stichtag2013) + 0.01).ToString("0.00") + " EUR und " + Rechengroessen.MidijobGrenze(stichtag2013).ToString("0.00") + " EUR mtl. berücksichtigt.\r\nDas zu berücksichtigende Gleitzonenentgelt ergibt sich nach der Formel:\r\n\r\nF * "
@@ -3185,16 +3184,16 @@ namespace A
                 }
                 else
                 {
-                    string minijobGrenze = Rechengroessen.MinijobGrenze(this.hrf.hsb).ToString("0");
-                    string midijobGrenze = Rechengroessen.MidijobGrenze(this.hrf.hsb).ToString("0");
+                    string minijobGrenze = Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum).ToString("0");
+                    string midijobGrenze = Rechengroessen.MidijobGrenze(this.hrf.Abrechnungsdatum).ToString("0");
 
-                    hrg.Gleitzonen_Text = "Es wird die Gleitzonenregelung für Einkommen zwischen " + (Rechengroessen.MinijobGrenze(this.hrf.hsb) + 0.01).ToString("0.00") + " EUR und " + Rechengroessen.MidijobGrenze(this.hrf.hsb).ToString("#,##0.00") + " EUR mtl. berücksichtigt.\r\nDas zu berücksichtigende Gleitzonenentgelt ergibt sich nach der Formel:\r\n\r\nF x "
+                    hrg.Gleitzonen_Text = "Es wird die Gleitzonenregelung für Einkommen zwischen " + (Rechengroessen.MinijobGrenze(this.hrf.Abrechnungsdatum) + 0.01).ToString("0.00") + " EUR und " + Rechengroessen.MidijobGrenze(this.hrf.Abrechnungsdatum).ToString("#,##0.00") + " EUR mtl. berücksichtigt.\r\nDas zu berücksichtigende Gleitzonenentgelt ergibt sich nach der Formel:\r\n\r\nF x "
                         + minijobGrenze + " + ([" + midijobGrenze + " / (" + midijobGrenze + " - " + minijobGrenze + ")] - [450 / (" + midijobGrenze + " - " + minijobGrenze + ")] x F) x (AE - " + minijobGrenze + ") = " + gleitzonenentgelt.toEuroString(eStringFormatZero.value, false)
                         + Environment.NewLine + Environment.NewLine + "F (Gleitzonenfaktor) = " + gleitzonenfaktor.ToString() + "; AE (Arbeitsentgelt) = " + arbeitsentgelt.toEuroString(eStringFormatZero.value, false);
 
-                    if (this.hrf.hsb >= new DateTime(2022, 10, 1))
+                    if (this.hrf.Abrechnungsdatum >= new DateTime(2022, 10, 1))
                     {
-                        double beitragspflichtigeEinnahmeAN = Rechengroessen.GleitzoneBemessungsentgeltAN(this.hrf.hsb, arbeitsentgelt, this.hrf.hsj);
+                        double beitragspflichtigeEinnahmeAN = Rechengroessen.GleitzoneBemessungsentgeltAN(this.hrf.Abrechnungsdatum, arbeitsentgelt, this.hrf.UebergangsregelungGleitzone);
                         string zusatzText = Environment.NewLine + "beitragspflichtigen Einnahme des vom Arbeitnehmer zu tragenden Anteils am Sozialversicherungsbeitrag" + Environment.NewLine + "(§ 20 Absatz 2a Satz 6 SGB IV)" + Environment.NewLine
                             + "(" + midijobGrenze + " / (" + midijobGrenze + " - " + minijobGrenze + ")) * (" + arbeitsentgelt.ToString() + " - " + minijobGrenze + ") = " + beitragspflichtigeEinnahmeAN.ToString("#,##0.00");
                         hrg.Gleitzonen_Text += zusatzText;
@@ -3203,19 +3202,19 @@ namespace A
 
                 // Only the branches switched on by the flags get the transition base, while
                 // SV_Brutto always gets it.
-                if (this.hrf.hsr)
+                if (this.hrf.GleitzonenregelungRV)
                 {
                     hrg.ErgebnisseL.RV_Brutto = gleitzonenentgelt;
                 }
-                if (this.hrf.hsu)
+                if (this.hrf.GleitzonenregelungAV)
                 {
                     hrg.ErgebnisseL.AV_Brutto = gleitzonenentgelt;
                 }
-                if (this.hrf.hst)
+                if (this.hrf.GleitzonenregelungPV)
                 {
                     hrg.ErgebnisseL.PV_Brutto = gleitzonenentgelt;
                 }
-                if (this.hrf.hss)
+                if (this.hrf.GleitzonenregelungKV)
                 {
                     hrg.ErgebnisseL.KV_Brutto = gleitzonenentgelt;
                 }

@@ -3,7 +3,7 @@ using A;
 namespace Finanzplaner.Barwertrechnung
 {
     /// <summary>
-    /// Present value of a payment stream, by the conventions of A.QN: monthly payments at the
+    /// Present value of a payment stream, by the conventions of A.Kapitalberechnung: monthly payments at the
     /// start of each month, discounted with the conformal monthly rate of the yearly rate.
     /// </summary>
     public static class BarwertRechner
@@ -13,19 +13,19 @@ namespace Finanzplaner.Barwertrechnung
         /// </summary>
         public static double Berechnung(BarwertzahlungsstromRente zahlungsstrom)
         {
-            var parameter = new JN
+            var parameter = new KapitalberechnungEingaben
             {
-                I = zahlungsstrom.Rentenbetrag,
-                E = zahlungsstrom.Diskontsatz,
-                ahm = zahlungsstrom.Zahlungsdauer_in_Monaten,
-                ahj = zahlungsstrom.Laufzeit_in_Monaten,
-                ahn = eZahlungsweise.Monat
+                Beitrag = zahlungsstrom.Rentenbetrag,
+                Rendite = zahlungsstrom.Diskontsatz,
+                Zahlmonate = zahlungsstrom.Zahlungsdauer_in_Monaten,
+                Laufzeit = zahlungsstrom.Laufzeit_in_Monaten,
+                Zahlungsweise = eZahlungsweise.Monat
             };
-            if (parameter.ahm <= 0)
+            if (parameter.Zahlmonate <= 0)
             {
                 return 0.0;
             }
-            return QN.A(parameter);
+            return Kapitalberechnung.Kapitalbedarf(parameter);
         }
     }
 }

@@ -520,8 +520,8 @@ namespace Finanzplaner.InvestitionsRechner
             }
 
             // Runs after all shares were removed and before negative taxable incomes are clamped.
-            A.FFB hilfsrechnung = new A.FFB();
-            hilfsrechnung.A(ergebnisse, Vorsorgen, Fall, Eingaben);
+            A.GuenstigerpruefungEinkuenfte hilfsrechnung = new A.GuenstigerpruefungEinkuenfte();
+            hilfsrechnung.BerechneGesamtbetragDerEinkuenfte(ergebnisse, Vorsorgen, Fall, Eingaben);
 
             // Clamped per person, so a negative value cannot lower the household sum below.
             if (ergebnisse.Kunde.ErgebnisJahr.SteuerplichtigeEinkuenfte < 0d)

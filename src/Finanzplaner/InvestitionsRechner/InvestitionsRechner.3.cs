@@ -571,7 +571,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                     ks.Clear();
                     UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernAuszahlungsphase, ks);
-                    A.QGB entnahmeErgebnis = Eg.kkMoeglicheEntnahmeDauer.Berechnen(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
+                    A.KapitalkontoErgebnis entnahmeErgebnis = Eg.kkMoeglicheEntnahmeDauer.Berechnen(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, ks);
                     for (int i = 0; i < Eg.kkMoeglicheEntnahmeDauer._zahlungen.Count; i++)
                     {
                         // The first month after m_ruhestandsbeginn in which capital plus interest turns negative
@@ -677,17 +677,17 @@ namespace Finanzplaner.InvestitionsRechner
                 if (m_fall.EingabenRuhestandsplanung.FaktorRenteAktiv)
                 {
                     Eg.FazitFaktorRente.Sichtbar = eVisibility.Visible;
-                    A.JN rentenParameter = new A.JN();
-                    rentenParameter.ahf = Eg.Wunschsparrate_ErreichtesVerrentungskapital;
-                    rentenParameter.E = m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase;
-                    rentenParameter.J = m_fall.EingabenRuhestandsplanung.EntnahmeDynamik;
-                    rentenParameter.K = 1;
-                    rentenParameter.ahn = eZahlungsweise.Monat;
+                    A.KapitalberechnungEingaben rentenParameter = new A.KapitalberechnungEingaben();
+                    rentenParameter.Anfangskapital = Eg.Wunschsparrate_ErreichtesVerrentungskapital;
+                    rentenParameter.Rendite = m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase;
+                    rentenParameter.Dynamik = m_fall.EingabenRuhestandsplanung.EntnahmeDynamik;
+                    rentenParameter.DynamikIntervall = 1;
+                    rentenParameter.Zahlungsweise = eZahlungsweise.Monat;
                     // The annuity runs over the whole withdrawal phase in months, with monthly
                     // payments and the payout return and withdrawal increase taken from the
                     // inputs.
-                    rentenParameter.A(Ergebnis.DauerEntnahmephase.MonateGesamt);
-                    double res = global::A.QN.B(rentenParameter, true);
+                    rentenParameter.SetzeMonate(Ergebnis.DauerEntnahmephase.MonateGesamt);
+                    double res = global::A.Kapitalberechnung.MoeglicheEntnahme(rentenParameter, true);
                     Eg.FazitFaktorRente.Text1Short = "Ihre Rente/Entnahme kann beginnen mit";
                     Eg.FazitFaktorRente.Text2Short = Extensions.toEuroString(res, eStringFormatZero.value, false);
                     Eg.FazitFaktorRente.Text1 = "Ihre Rente /Entnahme kann mit";

@@ -43,13 +43,13 @@ namespace Finanzplaner.Rechner
 			// 21 percent of the already rounded daily pay, so 101.37 gives 21.29.
 			Ergebnisse.SozialversicherungsPauschale = Math.Round(Ergebnisse.Bemessungsentgelt * 0.21, 2);
 
-			A.KJB lohnsteuerRechner = new A.KJB();
-			lohnsteuerRechner.hrf.hsb = Eingaben.PrognoseDatum;
+			A.GehaltsrechnungIntern lohnsteuerRechner = new A.GehaltsrechnungIntern();
+			lohnsteuerRechner.hrf.Abrechnungsdatum = Eingaben.PrognoseDatum;
 			// Daily pay scaled back to a month, about 3083.25 in the example.
-			lohnsteuerRechner.hrf.C = (Ergebnisse.Bemessungsentgelt * 365d / 12d);
-			lohnsteuerRechner.hrf.hsp = Eingaben.Steuerklasse;
-			lohnsteuerRechner.hrf.R = Eingaben.SteuerklasseFaktor;
-			lohnsteuerRechner.D();
+			lohnsteuerRechner.hrf.Bruttogehalt = (Ergebnisse.Bemessungsentgelt * 365d / 12d);
+			lohnsteuerRechner.hrf.Steuerklasse = Eingaben.Steuerklasse;
+			lohnsteuerRechner.hrf.Faktor = Eingaben.SteuerklasseFaktor;
+			lohnsteuerRechner.Berechnen();
 			
 			// The factor 12/365 turns these results into daily amounts.
 			Ergebnisse.Lohnsteuer = Math.Round(lohnsteuerRechner.hrg.Lohnsteuer*12d/365d, 2);

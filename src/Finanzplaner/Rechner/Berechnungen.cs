@@ -17,13 +17,13 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public static double DoRechnung(Eingabeparameter p, bool mitJahren)
         {
-            JN berechnung = p.Berechnung;
-            berechnung.ahm = berechnung.ahj;
-            p.Sparrate = QN.C(berechnung);
+            KapitalberechnungEingaben berechnung = p.Berechnung;
+            berechnung.Zahlmonate = berechnung.Laufzeit;
+            p.Sparrate = Kapitalberechnung.BenoetigteRate(berechnung);
             if (!mitJahren)
             {
                 berechnung.Jahre.Clear();
-                berechnung.aho.Clear();
+                berechnung.KapitalMonatsende.Clear();
             }
             return p.Sparrate;
         }
@@ -34,7 +34,7 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public static double ergebnis_discount(Eingabeparameter p)
         {
-            return QN.C(p.Berechnung);
+            return Kapitalberechnung.BenoetigteRate(p.Berechnung);
         }
 
         /// <summary>

@@ -5,20 +5,20 @@ using System.Linq;
 namespace Finanzplaner.Rechner {
 	/// <summary>
 	/// Gehaltsrechner mit bAV, Lohnoptimierungen und Zeitwertkonto für eine Person eines Falls.
-	/// Die Gehaltsabrechnung selbst rechnet KJB (rechner); Berechnen() stellt die Abrechnungen
+	/// Die Gehaltsabrechnung selbst rechnet GehaltsrechnungIntern (rechner); Berechnen() stellt die Abrechnungen
 	/// und Vergleiche in Ergebnisse zusammen.
 	/// </summary>
 	public sealed partial class GehaltsrechnerKomplett {
 		private readonly Fall fall;
 		private Erwachsener person;
-		internal KJB rechner;
+		internal GehaltsrechnungIntern rechner;
 		private ArbeitslosengeldRechner arbeitslosengeldRechner;
 		private eZuordnung _zuordnung = eZuordnung.Kunde;
 
 		public GehaltsrechnerKomplett(Fall fall) {
 			this.fall = fall;
 			this.person = fall.Kunde;
-			this.rechner = new KJB();
+			this.rechner = new GehaltsrechnungIntern();
 			this.Ergebnisse = new GehaltsrechnerKomplettErgebnis();
 			this.Eingabe = new GehaltsrechnerKomplettEingaben();
 		}
@@ -42,11 +42,11 @@ namespace Finanzplaner.Rechner {
 
 		/// <summary>
 		/// Korrekturen, um die das steuer- und das sozialversicherungspflichtige Bruttogehalt von
-		/// den aus den Bezügen errechneten Werten abweichen (hrf.D, hrf.E).
+		/// den aus den Bezügen errechneten Werten abweichen (hrf.KorrekturStBrutto, hrf.KorrekturSVBrutto).
 		/// </summary>
 		private void SetzeAbweichendeBruttogehaelter(double korrekturSteuerBrutto, double korrekturSVBrutto) {
-			this.rechner.hrf.D = korrekturSteuerBrutto;
-			this.rechner.hrf.E = korrekturSVBrutto;
+			this.rechner.hrf.KorrekturStBrutto = korrekturSteuerBrutto;
+			this.rechner.hrf.KorrekturSVBrutto = korrekturSVBrutto;
 		}
 
 		/// <summary>
@@ -123,7 +123,7 @@ namespace Finanzplaner.Rechner {
 			double betrag = jeTag ? optimierung.Menge * optimierung.Betrag : optimierung.Betrag;
 			double kosten = betrag * optimierung.Kosten / 100 + optimierung.KostenEuro;
 			if (kosten != 0) {
-				this.rechner.hrf.hrw.Add(new NettoBezug(bezeichnung, 0, true, kosten));
+				this.rechner.hrf.NettoBezuege.Add(new NettoBezug(bezeichnung, 0, true, kosten));
 			}
 		}
 	}

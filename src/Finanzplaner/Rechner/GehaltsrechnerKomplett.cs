@@ -76,18 +76,18 @@ namespace Finanzplaner.Rechner {
 			// the offsets and the prior-year slip below as well.
 			CalcHRBerechnung();
 
-			// W, Y, Z, AB and X are set below only when their optimisation applies. AB and X are
+			// Pauschal15, Pauschal25, Verpflegungsmehraufwand, Erholungsbeihilfe and Pauschal30 are set below only when their optimisation applies. Erholungsbeihilfe and Pauschal30 are
 			// added to with +=, so without this reset each call would build on the last one.
-			this.rechner.hrf.W = 0;
-			this.rechner.hrf.Y = 0;
-			this.rechner.hrf.Z = 0;
-			this.rechner.hrf.AB = 0;
-			this.rechner.hrf.X = 0;
+			this.rechner.hrf.Pauschal15 = 0;
+			this.rechner.hrf.Pauschal25 = 0;
+			this.rechner.hrf.Verpflegungsmehraufwand = 0;
+			this.rechner.hrf.Erholungsbeihilfe = 0;
+			this.rechner.hrf.Pauschal30 = 0;
 			// Offsets are cleared first. They stay 0 when the option is off or both targets are 0.
 			this.SetzeAbweichendeBruttogehaelter(0, 0);
 			if (this.person.Gehaltsangaben.AbweichendeBruttoGehaelterVorgeben) {
 				if (this.person.Gehaltsangaben.SteuerpflichtigesBruttogehalt != 0 || this.person.Gehaltsangaben.SozialversicherungspflichtigesBruttogehalt != 0) {
-					this.rechner.D();
+					this.rechner.Berechnen();
 					if (this.person.Gehaltsangaben.SteuerpflichtigesBruttogehalt != 0) {
 						if (this.person.Gehaltsangaben.SozialversicherungspflichtigesBruttogehalt != 0) {
 							// Each offset is the target minus the value in hrg. A target taxable
@@ -114,11 +114,11 @@ namespace Finanzplaner.Rechner {
 
 			Ergebnisse.ZeigeHinweisNeueVWL = this.person.bAVAngaben.Neue_VWL_AG + this.person.bAVAngaben.Neue_VWL_AN > 40 ? eVisibility.Visible : eVisibility.Collapsed;
 
-			Ergebnisse.Einmalzahlung = this.rechner.hrf.P;
-			Ergebnisse.EinmalzahlungBereitsabgerechnet = this.rechner.hrf.Q;
-			Ergebnisse.ZeigeEinmalzahlung = (this.rechner.hrf.P != 0).SetzeVisibility();
+			Ergebnisse.Einmalzahlung = this.rechner.hrf.Einmalzahlung;
+			Ergebnisse.EinmalzahlungBereitsabgerechnet = this.rechner.hrf.BereitsAbgerechneteEinmalbezuege;
+			Ergebnisse.ZeigeEinmalzahlung = (this.rechner.hrf.Einmalzahlung != 0).SetzeVisibility();
 			// Already-settled one-off payments are shown only alongside a current one.
-			Ergebnisse.ZeigeBereitsAbgerechnteEinmalbezuege = (this.rechner.hrf.Q != 0 && this.rechner.hrf.P != 0).SetzeVisibility();
+			Ergebnisse.ZeigeBereitsAbgerechnteEinmalbezuege = (this.rechner.hrf.BereitsAbgerechneteEinmalbezuege != 0 && this.rechner.hrf.Einmalzahlung != 0).SetzeVisibility();
 
 			if (this.person.bAVAngaben.Krankenkassenwechsel) {
 				Ergebnisse.ZeigeKVWechselEingaben = eVisibility.Visible;
@@ -143,11 +143,11 @@ namespace Finanzplaner.Rechner {
 			// slip without company pension), and all others (BerechungMoeglich collapsed). In the
 			// last two cases both new plans are reset in person.bAVAngaben itself, so earlier
 			// entries are lost, not just hidden.
-			if (BerufsgruppeConverter.isAN(this.rechner.hrf.hsf) || this.rechner.hrf.hsf == eBerufsgruppe.Arbeitnehmer_Kammerberuf || this.rechner.hrf.hsf == eBerufsgruppe.Auszubildender || this.rechner.hrf.hsf == eBerufsgruppe.Vorstand || BerufsgruppeConverter.isMinijobber(this.rechner.hrf.hsf) || BerufsgruppeConverter.isGGF(this.rechner.hrf.hsf) || this.rechner.hrf.hsf == eBerufsgruppe.Beirat || this.rechner.hrf.hsf == eBerufsgruppe.Aufsichtsrat || this.rechner.hrf.hsf == eBerufsgruppe.Student || this.rechner.hrf.hsf == eBerufsgruppe.Fremdgeschaeftsfuehrer) {
+			if (BerufsgruppeConverter.isAN(this.rechner.hrf.Berufsgruppe) || this.rechner.hrf.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || this.rechner.hrf.Berufsgruppe == eBerufsgruppe.Auszubildender || this.rechner.hrf.Berufsgruppe == eBerufsgruppe.Vorstand || BerufsgruppeConverter.isMinijobber(this.rechner.hrf.Berufsgruppe) || BerufsgruppeConverter.isGGF(this.rechner.hrf.Berufsgruppe) || this.rechner.hrf.Berufsgruppe == eBerufsgruppe.Beirat || this.rechner.hrf.Berufsgruppe == eBerufsgruppe.Aufsichtsrat || this.rechner.hrf.Berufsgruppe == eBerufsgruppe.Student || this.rechner.hrf.Berufsgruppe == eBerufsgruppe.Fremdgeschaeftsfuehrer) {
 				Ergebnisse.ZeigeHinweisBerufsgruppe = eVisibility.Collapsed;
 				Ergebnisse.BerechungMoeglich = eVisibility.Visible;
 				Ergebnisse.ZeigeTab1Durchfuehrungsweg = eVisibility.Visible;
-			} else if (BerufsgruppeConverter.isBeamter(this.rechner.hrf.hsf)) {
+			} else if (BerufsgruppeConverter.isBeamter(this.rechner.hrf.Berufsgruppe)) {
 				Ergebnisse.ZeigeHinweisBerufsgruppe = eVisibility.Collapsed;
 				Ergebnisse.BerechungMoeglich = eVisibility.Visible;
 				// Overrides the ZeigebAV set above from the person's group.
@@ -203,23 +203,23 @@ namespace Finanzplaner.Rechner {
 
 			sw.Start("Berechnen");
 
-			double alterBeitrag = this.rechner.hrf.hsm.GKV_Beitragssatz;
+			double alterBeitrag = this.rechner.hrf.Krankenversicherung.GKV_Beitragssatz;
 			// The prior-year slip is computed for 1 December of the comparison year with that
-			// year's GKV rate. The person's rate is put back right after the rA() run, and hsb
+			// year's GKV rate. The person's rate is put back right after the rA() run, and Abrechnungsdatum
 			// returns to the forecast date, so only this slip sees the change.
-			this.rechner.hrf.hsb = new DateTime(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), 12, 1);
-			this.rechner.hrf.hsm.GKV_Beitragssatz = Rechengroessen.KV_Satz(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), true) * 100;
-			this.rechner.D();
-			this.rechner.hrf.hsm.GKV_Beitragssatz = alterBeitrag;
+			this.rechner.hrf.Abrechnungsdatum = new DateTime(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), 12, 1);
+			this.rechner.hrf.Krankenversicherung.GKV_Beitragssatz = Rechengroessen.KV_Satz(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), true) * 100;
+			this.rechner.Berechnen();
+			this.rechner.hrf.Krankenversicherung.GKV_Beitragssatz = alterBeitrag;
 			this.rechner.hrg.CopyValues(Ergebnisse.Abrechnung_Vorjahr);
 			Ergebnisse.Abrechnung_Vorjahr.Beschreibung = "Abrechnung aus " + JahrConverter.Convert(Eingabe.JahrVergleichsBerechnung);
 
-			this.rechner.hrf.hsb = this.fall.Prognosedatum;
+			this.rechner.hrf.Abrechnungsdatum = this.fall.Prognosedatum;
 
 			// The current slip is the reference for every later stage. It is taken before any
 			// optimisation, salary increase or plan is applied to hrf.
 			CalcHRBerechnung();
-			this.rechner.D();
+			this.rechner.Berechnen();
 			this.rechner.hrg.CopyValues(Ergebnisse.aktuelle_Abrechnung);
 			Ergebnisse.aktuelle_Abrechnung.Beschreibung = "aktuelle\r\nAbrechnung";
 			Ergebnisse.DurchfuehrungswegeHinweisAnzeigen = (!this.rechner.hrg.durchfuehrungswegeValide).SetzeVisibility();	
@@ -255,8 +255,8 @@ namespace Finanzplaner.Rechner {
 			// is applied to hrf: salary increase, special payment, company car, insurance change,
 			// church exit and all optimisations. The gross-raise search works on this state. The
 			// waiver search takes a new copy later on.
-			var vergleichsRechner = new KJB() { hrf = this.rechner.hrf.DeepCopy() };
-			this.rechner.hrf.hry.Clear();
+			var vergleichsRechner = new GehaltsrechnungIntern() { hrf = this.rechner.hrf.DeepCopy() };
+			this.rechner.hrf.Lohnoptimierungen.Clear();
 			Ergebnisse.MaxVerpflegungszuschussProTag = Rechengroessen.MaxVerpflegungszuschussProTag(this.fall.Prognosedatum.Year);
 			Ergebnisse.MaxSachbezugP37b = 10000;
 			Ergebnisse.MaxGesundheitsfuersorge = Math.Round(Rechengroessen.MaxGesundheitsfuersorge(this.fall.Prognosedatum.Year) / 12, 2);
@@ -272,18 +272,18 @@ namespace Finanzplaner.Rechner {
 			} else {
 				Ergebnisse.ZeigeNeueVWL = eVisibility.Visible;
 			}
-			this.rechner.hrf.hsb = this.fall.Prognosedatum;
+			this.rechner.hrf.Abrechnungsdatum = this.fall.Prognosedatum;
 			if (this.person.bAVAngaben.Krankenkassenwechsel) {
-				this.rechner.hrf.hsm = this.person.bAVAngaben.Krankenversicherung.ToKVIntern();
+				this.rechner.hrf.Krankenversicherung = this.person.bAVAngaben.Krankenversicherung.ToKVIntern();
 			}
 			if (this.person.bAVAngaben.Kirchenaustritt) {
-				this.rechner.hrf.hsx = false;
+				this.rechner.hrf.Kirchensteuerpflichtig = false;
 			}
-			// The salary increase goes into hrf.C. The hourly-wage change below subtracts it
+			// The salary increase goes into hrf.Bruttogehalt. The hourly-wage change below subtracts it
 			// again, so only the conversion lowers the hourly rate.
-			this.rechner.hrf.C += this.person.bAVAngaben.Gehaltserhoehung;
+			this.rechner.hrf.Bruttogehalt += this.person.bAVAngaben.Gehaltserhoehung;
 			if (this.person.bAVAngaben.Sonderzahlung != 0) {
-				this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Sonderzahlung (Optimierung)", eBezugsart.S, eBezugsart.E, this.person.bAVAngaben.Sonderzahlung));
+				this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Sonderzahlung (Optimierung)", eBezugsart.S, eBezugsart.E, this.person.bAVAngaben.Sonderzahlung));
 			}
 
 			// Company-car benefit: 1 % of the list price plus 0.03 % per km of distance, minus the
@@ -292,59 +292,59 @@ namespace Finanzplaner.Rechner {
 			// stay in step with it.
 			double dwvorteil = this.person.bAVAngaben.DienstwagenNeupreis * (0.01 + (0.0003 * this.person.bAVAngaben.DienstwagenEntfernungZurArbeitsstaette)) - this.person.bAVAngaben.DienstwagenPrivateKostenbeteidigung;
 			if (dwvorteil > 0) {
-				this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Dienstwagen", eBezugsart.L, eBezugsart.L, dwvorteil));
-				this.rechner.hrf.hrw.Add(new NettoBezug("Dienstwagen", -dwvorteil, true, 0));
+				this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Dienstwagen", eBezugsart.L, eBezugsart.L, dwvorteil));
+				this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Dienstwagen", -dwvorteil, true, 0));
 			}
 			// The private contribution is deducted even when it exceeds the benefit and no benefit
 			// entry was made.
 			if (this.person.bAVAngaben.DienstwagenPrivateKostenbeteidigung > 0) {
-				this.rechner.hrf.hrw.Add(new NettoBezug("Eigenanteil Dienstwagen", -this.person.bAVAngaben.DienstwagenPrivateKostenbeteidigung));
+				this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Eigenanteil Dienstwagen", -this.person.bAVAngaben.DienstwagenPrivateKostenbeteidigung));
 			}
 
-			// bis marks where optimisation entries begin in hrv. Entries added before it, such as
+			// bis marks where optimisation entries begin in BruttoBezuege. Entries added before it, such as
 			// the special payment and the company car, stay in front of any deduction line
 			// inserted later.
-			int bis = this.rechner.hrf.hrv.Count;
+			int bis = this.rechner.hrf.BruttoBezuege.Count;
 			// Forced off on every run, so a stored true value never reaches the voucher's gross
 			// handling.
 			this.person.LohnOptimierungen.WarenUndBezingutschein.AusBrutto = false;
 			// The benefits below share one pattern, gated by LohnopKorrektur. Each adds a gross
 			// entry and a flagged net entry with the amount in the last argument. With Geldkarte
-			// it also adds a negative net entry of the same amount and adds the amount to M.
+			// it also adds a negative net entry of the same amount and adds the amount to Sachbezuege.
 			if (this.person.LohnOptimierungen.WarenUndBezingutschein.IsAusgewaehlt) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.WarenUndBezingutschein, ref summen)) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Sachbezug (Waren-/Benzingutschein / Karte)", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Sachbezug (Waren-/Benzingutschein / Karte)", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.WarenUndBezingutschein, this.person.LohnOptimierungen.AusBruttoMoeglich, ref summen);
-					this.rechner.hrf.M += this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag;
-					this.rechner.hrf.hrw.Add(new NettoBezug("Sachbezug (Waren-/Benzingutschein / Karte)", -this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
-					this.rechner.hrf.hrw.Add(new NettoBezug("Sachbezug (Waren-/Benzingutschein / Karte)", 0, true, this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
+					this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag;
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Sachbezug (Waren-/Benzingutschein / Karte)", -this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Sachbezug (Waren-/Benzingutschein / Karte)", 0, true, this.person.LohnOptimierungen.WarenUndBezingutschein.Betrag));
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.WarenUndBezingutschein, "Kosten Sachbezug (Waren-/Benzingutscheine / Karte)", false);
 				}
 			}
 
 			if (this.person.LohnOptimierungen.Fehlgeldentschaedigungen.IsAusgewaehlt) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Fehlgeldentschaedigungen, ref summen)) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Fehlgeldentschädigung", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Fehlgeldentschädigung", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
 					if (this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Geldkarte) {
-						this.rechner.hrf.hrw.Add(new NettoBezug("Fehlgeldentschädigung", -this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
-						this.rechner.hrf.M += this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag;
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Fehlgeldentschädigung", -this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
+						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag;
 					}
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Fehlgeldentschaedigungen, this.person.LohnOptimierungen.AusBruttoMoeglich, ref summen);
-					this.rechner.hrf.hrw.Add(new NettoBezug("Fehlgeldentschädigung", 0, true, this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Fehlgeldentschädigung", 0, true, this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag));
 					// Cost is a percentage of the amount plus a fixed sum. Example: 30 € at 5 %
 					// plus 1 € gives 1,50 + 1 = 2,50 €.
-					this.rechner.hrf.hrw.Add(new NettoBezug("Kosten Fehlgeldentschädigung", 0, true, (this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag * (this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Kosten / 100)) + this.person.LohnOptimierungen.Fehlgeldentschaedigungen.KostenEuro));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Kosten Fehlgeldentschädigung", 0, true, (this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Betrag * (this.person.LohnOptimierungen.Fehlgeldentschaedigungen.Kosten / 100)) + this.person.LohnOptimierungen.Fehlgeldentschaedigungen.KostenEuro));
 				}
 			}
 
 			if (this.person.LohnOptimierungen.Handykostenzuschuss.IsAusgewaehlt) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Handykostenzuschuss, ref summen)) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Telefon- / Handykostenzuschuss", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Telefon- / Handykostenzuschuss", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
 					if (this.person.LohnOptimierungen.Handykostenzuschuss.Geldkarte) {
-						this.rechner.hrf.hrw.Add(new NettoBezug("Telefon- / Handykostenzuschuss", -this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
-						this.rechner.hrf.M += this.person.LohnOptimierungen.Handykostenzuschuss.Betrag;
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Telefon- / Handykostenzuschuss", -this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
+						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Handykostenzuschuss.Betrag;
 					}
-					this.rechner.hrf.hrw.Add(new NettoBezug("Telefon- / Handykostenzuschuss", 0, true, this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Telefon- / Handykostenzuschuss", 0, true, this.person.LohnOptimierungen.Handykostenzuschuss.Betrag));
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Handykostenzuschuss, this.person.LohnOptimierungen.AusBruttoMoeglich, ref summen);
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Handykostenzuschuss, "Kosten Sachbezug (Telefon- / Handykostenzuschuss)", false);
 				}
@@ -352,24 +352,24 @@ namespace Finanzplaner.Rechner {
 
 			if (this.person.LohnOptimierungen.GaragenGeld.IsAusgewaehlt) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.GaragenGeld, ref summen)) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Garagengeld", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.GaragenGeld.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Garagengeld", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.GaragenGeld.Betrag));
 					if (this.person.LohnOptimierungen.GaragenGeld.Geldkarte) {
-						this.rechner.hrf.hrw.Add(new NettoBezug("Garagengeld", -this.person.LohnOptimierungen.GaragenGeld.Betrag));
-						this.rechner.hrf.M += this.person.LohnOptimierungen.GaragenGeld.Betrag;
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Garagengeld", -this.person.LohnOptimierungen.GaragenGeld.Betrag));
+						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.GaragenGeld.Betrag;
 					}
-					this.rechner.hrf.hrw.Add(new NettoBezug("Garagengeld", 0, true, this.person.LohnOptimierungen.GaragenGeld.Betrag));
-					this.rechner.hrf.hrw.Add(new NettoBezug("Kosten Garagengeld", 0, true, (this.person.LohnOptimierungen.GaragenGeld.Betrag * (this.person.LohnOptimierungen.GaragenGeld.Kosten / 100)) + this.person.LohnOptimierungen.GaragenGeld.KostenEuro));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Garagengeld", 0, true, this.person.LohnOptimierungen.GaragenGeld.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Kosten Garagengeld", 0, true, (this.person.LohnOptimierungen.GaragenGeld.Betrag * (this.person.LohnOptimierungen.GaragenGeld.Kosten / 100)) + this.person.LohnOptimierungen.GaragenGeld.KostenEuro));
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.GaragenGeld, this.person.LohnOptimierungen.AusBruttoMoeglich, ref summen);
 				}
 			}
 
 			if (this.person.LohnOptimierungen.Arbeitskleidung.IsAusgewaehlt) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Arbeitskleidung, ref summen)) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Arbeitskleidung", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
-					this.rechner.hrf.hrw.Add(new NettoBezug("Arbeitskleidung", 0, true, this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Arbeitskleidung", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Arbeitskleidung", 0, true, this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
 					if (this.person.LohnOptimierungen.Arbeitskleidung.Geldkarte) {
-						this.rechner.hrf.hrw.Add(new NettoBezug("Arbeitskleidung", -this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
-						this.rechner.hrf.M += this.person.LohnOptimierungen.Arbeitskleidung.Betrag;
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Arbeitskleidung", -this.person.LohnOptimierungen.Arbeitskleidung.Betrag));
+						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Arbeitskleidung.Betrag;
 					}
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Arbeitskleidung, this.person.LohnOptimierungen.AusBruttoMoeglich, ref summen);
 				}
@@ -380,11 +380,11 @@ namespace Finanzplaner.Rechner {
 			string beschriftung = "Verpflegungsmehraufwand (st-/sv-frei) " + this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Menge.ToString() + "AT x " + this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Betrag.toEuroString();
 			if (betrag > 0 && this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Aktiv) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei, ref summen)) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern(beschriftung, eBezugsart.F, eBezugsart.F, betrag));
-					this.rechner.hrf.hrw.Add(new NettoBezug(beschriftung, 0, true, betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern(beschriftung, eBezugsart.F, eBezugsart.F, betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug(beschriftung, 0, true, betrag));
 					if (this.person.LohnOptimierungen.VerpflegungsmehraufwandSteuerfrei.Geldkarte) {
-						this.rechner.hrf.hrw.Add(new NettoBezug(beschriftung, -betrag));
-						this.rechner.hrf.M += betrag;
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug(beschriftung, -betrag));
+						this.rechner.hrf.Sachbezuege += betrag;
 					}
 					// The split is decided here: AusBrutto counts only when AusBruttoMoeglich is
 					// also set; otherwise the amount goes on top.
@@ -401,49 +401,49 @@ namespace Finanzplaner.Rechner {
 			beschriftung = "Verpflegungsmehraufwand (PSt./sv-frei) " + this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Menge.ToString() + "AT x " + this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Betrag.toEuroString();
 			if (betrag > 0 && this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Aktiv) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer, ref summen)) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern(beschriftung, eBezugsart.P, eBezugsart.F, betrag));
-					this.rechner.hrf.hrw.Add(new NettoBezug(beschriftung, 0, true, betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern(beschriftung, eBezugsart.P, eBezugsart.F, betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug(beschriftung, 0, true, betrag));
 					if (this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.Geldkarte) {
-						this.rechner.hrf.hrw.Add(new NettoBezug(beschriftung, -betrag));
-						this.rechner.hrf.M += betrag;
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug(beschriftung, -betrag));
+						this.rechner.hrf.Sachbezuege += betrag;
 					}
 					if (this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer.AusBrutto && this.person.LohnOptimierungen.AusBruttoMoeglich) {
 						summen.AusUmwandlung += betrag;
 					} else {
 						summen.OnTop += betrag;
 					}
-					// Z is assigned, not added to, so it holds this one amount.
-					this.rechner.hrf.Z = betrag;
+					// Verpflegungsmehraufwand is assigned, not added to, so it holds this one amount.
+					this.rechner.hrf.Verpflegungsmehraufwand = betrag;
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.VerpflegungsmehraufwandPauschalSteuer, "Kosten Verpflegungsmehraufwand", true);
 				}
 			}
 
 			if (this.person.LohnOptimierungen.Werkzeuggeld.IsAusgewaehlt) {
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Werkzeuggeld, ref summen)) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Werkzeuggeld", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Werkzeuggeld", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
 					if (this.person.LohnOptimierungen.Werkzeuggeld.Geldkarte) {
-						this.rechner.hrf.hrw.Add(new NettoBezug("Werkzeuggeld", -this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
-						this.rechner.hrf.M += this.person.LohnOptimierungen.Werkzeuggeld.Betrag;
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Werkzeuggeld", -this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
+						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Werkzeuggeld.Betrag;
 					}
-					this.rechner.hrf.hrw.Add(new NettoBezug("Werkzeuggeld", 0, true, this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Werkzeuggeld", 0, true, this.person.LohnOptimierungen.Werkzeuggeld.Betrag));
 					this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Werkzeuggeld, this.person.LohnOptimierungen.AusBruttoMoeglich, ref summen);
 				}
 			}
 
 			if (this.person.LohnOptimierungen.Erholungsbeihilfe.IsAusgewaehlt) {
 				// nur im angegebenen Monat
-				if (MonatConverter.ToInt(this.person.LohnOptimierungen.Erholungsbeihilfe.Monat) == this.rechner.hrf.hsb.Month) {
+				if (MonatConverter.ToInt(this.person.LohnOptimierungen.Erholungsbeihilfe.Monat) == this.rechner.hrf.Abrechnungsdatum.Month) {
 					if (this.LohnopKorrektur(this.person.LohnOptimierungen.Erholungsbeihilfe, ref summen)) {
-						this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Erholungsbeihilfe", eBezugsart.P, eBezugsart.F, this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
-						this.rechner.hrf.hrw.Add(new NettoBezug("Erholungsbeihilfe", 0, true, this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
-						// AB is added to, which is why it is reset at the start.
-						this.rechner.hrf.AB += this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag;
+						this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Erholungsbeihilfe", eBezugsart.P, eBezugsart.F, this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Erholungsbeihilfe", 0, true, this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
+						// Erholungsbeihilfe is added to, which is why it is reset at the start.
+						this.rechner.hrf.Erholungsbeihilfe += this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag;
 						if (this.person.LohnOptimierungen.Erholungsbeihilfe.Geldkarte) {
-							this.rechner.hrf.hrw.Add(new NettoBezug("Erholungsbeihilfe", -this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
-							this.rechner.hrf.M += this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag;
+							this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Erholungsbeihilfe", -this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag));
+							this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag;
 						}
 						this.LohnopUmrechnungBrutto(this.person.LohnOptimierungen.Erholungsbeihilfe, this.person.LohnOptimierungen.AusBruttoMoeglich, ref summen);
-						this.rechner.hrf.hrw.Add(new NettoBezug("Kosten Erholungsbeihilfe", 0, true, (this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag * (this.person.LohnOptimierungen.Erholungsbeihilfe.Kosten / 100)) + this.person.LohnOptimierungen.Erholungsbeihilfe.KostenEuro));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Kosten Erholungsbeihilfe", 0, true, (this.person.LohnOptimierungen.Erholungsbeihilfe.Betrag * (this.person.LohnOptimierungen.Erholungsbeihilfe.Kosten / 100)) + this.person.LohnOptimierungen.Erholungsbeihilfe.KostenEuro));
 					}
 				}
 			}
@@ -451,12 +451,12 @@ namespace Finanzplaner.Rechner {
 			if (this.person.LohnOptimierungen.Gesundheitsfuersorge.IsAusgewaehlt) {
 				// Only on top and without a LohnopKorrektur check; counted in summen.OnTop.
 				if (this.person.LohnOptimierungen.onTopAktiv) {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gesundheitsfürsorge", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Gesundheitsfürsorge", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
 					if (this.person.LohnOptimierungen.Gesundheitsfuersorge.Geldkarte) {
-						this.rechner.hrf.hrw.Add(new NettoBezug("Gesundheitsfürsorge", -this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
-						this.rechner.hrf.M += this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag;
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Gesundheitsfürsorge", -this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
+						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag;
 					}
-					this.rechner.hrf.hrw.Add(new NettoBezug("Gesundheitsfürsorge", 0, true, this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Gesundheitsfürsorge", 0, true, this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag));
 					summen.OnTop += this.person.LohnOptimierungen.Gesundheitsfuersorge.Betrag;
 				}
 			}
@@ -466,9 +466,9 @@ namespace Finanzplaner.Rechner {
 			if (this.person.LohnOptimierungen.Werbeflaechenmietvertrag.IsAusgewaehlt) {
 				// Gets no gross entry, only a net one. Taken from gross, it counts into summen.AusUmwandlung and
 				// farbe22_28, which keeps it out of BB. On top, it goes to werbeflaecheOnTop
-				// instead of summen.OnTop, so it reaches the shown totals but not hrf.CB.
+				// instead of summen.OnTop, so it reaches the shown totals but not hrf.LohnkonzeptOnTop.
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Werbeflaechenmietvertrag, ref summen)) {
-					this.rechner.hrf.hrw.Add(new NettoBezug("Werbeflächenmietvertrag", 0, true, this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Werbeflächenmietvertrag", 0, true, this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag));
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Werbeflaechenmietvertrag, "Kosten Sachbezug (Werbeflächenmietvertrag)", false);
 					if (this.person.LohnOptimierungen.Werbeflaechenmietvertrag.AusBrutto && this.person.LohnOptimierungen.AusBruttoMoeglich) {
 						summen.AusUmwandlung += this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag;
@@ -478,15 +478,15 @@ namespace Finanzplaner.Rechner {
 					} else {
 						werbeflaecheOnTop = werbeflaecheOnTop + this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag;
 					}
-					this.rechner.hrf.M += this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag;
+					this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag;
 				}
 			}
 
 			if (this.person.LohnOptimierungen.Internetpauschale.IsAusgewaehlt) {
 				// Internetpauschale
 				if (this.person.LohnOptimierungen.onTopAktiv) {
-					// Passed as a LohnOptimierung in hry with AGPauschStr25, not as gross and net
-					// entries. M grows only with Geldkarte.
+					// Passed as a LohnOptimierung in Lohnoptimierungen with AGPauschStr25, not as gross and net
+					// entries. Sachbezuege grows only with Geldkarte.
 					summen.OnTop += this.person.LohnOptimierungen.Internetpauschale.Betrag;
 					var newLopt = new LohnOptimierung() {
 						Aktiv = true,
@@ -497,9 +497,9 @@ namespace Finanzplaner.Rechner {
 						Sachbezug = this.person.LohnOptimierungen.Internetpauschale.Geldkarte,
 						Geldkarte = this.person.LohnOptimierungen.Internetpauschale.Geldkarte
 					};
-					this.rechner.hrf.hry.Add(newLopt);
+					this.rechner.hrf.Lohnoptimierungen.Add(newLopt);
 					if (this.person.LohnOptimierungen.Internetpauschale.Geldkarte) {
-						this.rechner.hrf.M += this.person.LohnOptimierungen.Internetpauschale.Betrag;
+						this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Internetpauschale.Betrag;
 					}
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Internetpauschale, "Kosten Sachbezug (Internetpauschale)", false);
 				}
@@ -507,11 +507,11 @@ namespace Finanzplaner.Rechner {
 
 			// Kinderbetreuungszuschuss
 			if (this.person.LohnOptimierungen.Kinderbetreuungszuschuss.IsAusgewaehlt && this.person.LohnOptimierungen.onTopAktiv) {
-				this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Kinderbetreuungszuschuss", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag));
-				this.rechner.hrf.hrw.Add(new NettoBezug("Kinderbetreuungszuschuss", 0, true, this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag));
+				this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Kinderbetreuungszuschuss", eBezugsart.F, eBezugsart.F, this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag));
+				this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Kinderbetreuungszuschuss", 0, true, this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag));
 				if (this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Geldkarte) {
-					this.rechner.hrf.hrw.Add(new NettoBezug("Kinderbetreuungszuschuss", -this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag));
-					this.rechner.hrf.M += this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag;
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Kinderbetreuungszuschuss", -this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag));
+					this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag;
 				}
 				summen.OnTop += this.person.LohnOptimierungen.Kinderbetreuungszuschuss.Betrag;
 				this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Kinderbetreuungszuschuss, "Kosten Sachbezug (Kinderbetreuungszuschuss)", false);
@@ -519,17 +519,17 @@ namespace Finanzplaner.Rechner {
 
 			// Fahrtkostenzuschuss
 			if (this.person.LohnOptimierungen.Fahrtkostenzuschuss.FahrtkostenBeruecksichtigen() && this.person.LohnOptimierungen.onTopAktiv) {
-				// Value and label are both taken for the forecast date. The else branch clears W
+				// Value and label are both taken for the forecast date. The else branch clears Pauschal15
 				// and the shown sum so nothing stale remains.
 				var fahrtkostenWert = this.person.LohnOptimierungen.GetEntfernungspauschaleWert(this.fall.Prognosedatum);
 				this.person.LohnOptimierungen.Fahrtkostenzuschuss.Ergebnisse.Summe = fahrtkostenWert;
-				string fahrtkostenBeschriftung = this.person.LohnOptimierungen.GetEntfernungspauschaleBeschriftung(this.rechner.hrf.hsb);
-				this.rechner.hrf.hrv.Add(new BruttoBezugIntern(fahrtkostenBeschriftung, eBezugsart.P, eBezugsart.F, fahrtkostenWert));
-				this.rechner.hrf.hrw.Add(new NettoBezug(fahrtkostenBeschriftung, 0, true, fahrtkostenWert));
-				this.rechner.hrf.W = fahrtkostenWert;
+				string fahrtkostenBeschriftung = this.person.LohnOptimierungen.GetEntfernungspauschaleBeschriftung(this.rechner.hrf.Abrechnungsdatum);
+				this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern(fahrtkostenBeschriftung, eBezugsart.P, eBezugsart.F, fahrtkostenWert));
+				this.rechner.hrf.NettoBezuege.Add(new NettoBezug(fahrtkostenBeschriftung, 0, true, fahrtkostenWert));
+				this.rechner.hrf.Pauschal15 = fahrtkostenWert;
 				summen.OnTop += fahrtkostenWert;
 			} else {
-				this.rechner.hrf.W = 0;
+				this.rechner.hrf.Pauschal15 = 0;
 				this.person.LohnOptimierungen.Fahrtkostenzuschuss.Ergebnisse.Summe = 0;
 			}
 
@@ -538,21 +538,21 @@ namespace Finanzplaner.Rechner {
 				if (this.person.LohnOptimierungen.Sachzuwendung37b.AGUebernimmtSV) {
 					// This rA() sets the baseline that av_bemso_nachher is measured from, so it
 					// must run before the temporary entry is added.
-					this.rechner.D();
+					this.rechner.Berechnen();
 					double av_knbst = 7.3;
-					double av_kvzst = Rechengroessen.KV_AN_Zusatzbeitrag(this.rechner.hrf.hsb.Year, this.rechner.hrf.hsm.GKV_ZusatzbeitragProzent, true, 0);
-					double av_pvbst = Rechengroessen.PV_Satz(this.rechner.hrf.hsb, this.rechner.hrf.hsd, this.rechner.hrf.hsm.GKV_KinderlosAb23, eBeitragsanteil.AN, 0);
-					double av_rvbst = Rechengroessen.RV_Satz(this.rechner.hrf.hsb.Year) / 2;
-					double av_albst = Rechengroessen.ALV_Satz(this.rechner.hrf.hsb.Year) / 2;
-					double av_kvzgt = Rechengroessen.KV_AG_Zusatzbeitrag(this.rechner.hrf.hsb.Year, this.rechner.hrf.hsm.GKV_ZusatzbeitragProzent, 0);
-					double av_pvzst = Rechengroessen.PV_Satz(this.rechner.hrf.hsb, this.rechner.hrf.hsd, false, eBeitragsanteil.AG, 0);
+					double av_kvzst = Rechengroessen.KV_AN_Zusatzbeitrag(this.rechner.hrf.Abrechnungsdatum.Year, this.rechner.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent, true, 0);
+					double av_pvbst = Rechengroessen.PV_Satz(this.rechner.hrf.Abrechnungsdatum, this.rechner.hrf.Bundesland, this.rechner.hrf.Krankenversicherung.GKV_KinderlosAb23, eBeitragsanteil.AN, 0);
+					double av_rvbst = Rechengroessen.RV_Satz(this.rechner.hrf.Abrechnungsdatum.Year) / 2;
+					double av_albst = Rechengroessen.ALV_Satz(this.rechner.hrf.Abrechnungsdatum.Year) / 2;
+					double av_kvzgt = Rechengroessen.KV_AG_Zusatzbeitrag(this.rechner.hrf.Abrechnungsdatum.Year, this.rechner.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent, 0);
+					double av_pvzst = Rechengroessen.PV_Satz(this.rechner.hrf.Abrechnungsdatum, this.rechner.hrf.Bundesland, false, eBeitragsanteil.AG, 0);
 					// Pension and unemployment shares always count. Health, care and the
-					// additional rate are added only when hsm is not private. The employee and
+					// additional rate are added only when Krankenversicherung is not private. The employee and
 					// employer sums differ only in the additional rate and the care rate, each
 					// taken for its own side.
 					double av_gesamtan = av_rvbst + av_albst;
 					double av_gesamtag = av_rvbst + av_albst;
-					if (this.rechner.hrf.hsm.Versicherungstyp != eKrankenversicherung.Privat) {
+					if (this.rechner.hrf.Krankenversicherung.Versicherungstyp != eKrankenversicherung.Privat) {
 						av_gesamtan += av_knbst + av_kvzst + av_pvbst;
 						av_gesamtag += av_knbst + av_kvzgt + av_pvzst;
 					}
@@ -567,53 +567,53 @@ namespace Finanzplaner.Rechner {
 					// is read before and after one rA() run, and the entry is removed right after.
 					// av_bemso_nachher therefore ends up as the increase in
 					// SVPflichtigesBruttogehalt, not as a total.
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("", eBezugsart.P, eBezugsart.L, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
-					this.rechner.D();
-					this.rechner.hrf.hrv.RemoveAt(this.rechner.hrf.hrv.Count - 1);
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("", eBezugsart.P, eBezugsart.L, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
+					this.rechner.Berechnen();
+					this.rechner.hrf.BruttoBezuege.RemoveAt(this.rechner.hrf.BruttoBezuege.Count - 1);
 					av_bemso_nachher = this.rechner.hrg.SVPflichtigesBruttogehalt - av_bemso_nachher;
 					double av_arvzhist = av_bemso_nachher * av_fak / 100;
 					// Employer contributions on the grossed-up base. With a base increase of 100
 					// €, av_fak 25 and an employer rate of 20 %, (100 + 25) · 20 / 100 = 25 €.
 					double av_arvzhist_gesamt = (av_bemso_nachher + av_arvzhist) * av_gesamtag / 100;
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Sachzuwendungen pauschal besteuert § 37b", eBezugsart.P, eBezugsart.F, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Sachzuwendungen pauschal besteuert § 37b", eBezugsart.P, eBezugsart.F, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
 					var steuerberechnung_fuer_bav_betrag = new LohnOptimierung() {
 						Beschreibung = "SV Anteil AN",
 						Steuervorschrift = eOptimierungSteuervorschrift.Nettolohnversteuerung,
 						Betrag = av_arvzhist
 					};
 					// From this call to the last RemoveAt below, the code works on list ends. The
-					// last hrw entry is dropped. Then the last two hrv entries are turned one by
-					// one into flagged net entries and removed from hrv. Nothing may be appended
-					// to hrv or hrw between these steps, or other entries would be moved instead.
+					// last NettoBezuege entry is dropped. Then the last two BruttoBezuege entries are turned one by
+					// one into flagged net entries and removed from BruttoBezuege. Nothing may be appended
+					// to BruttoBezuege or NettoBezuege between these steps, or other entries would be moved instead.
 					double av_steuerenach_neu_Betrag = this.LohnopNettoVersteuerung(steuerberechnung_fuer_bav_betrag, false);
-					this.rechner.hrf.hrw.RemoveAt(this.rechner.hrf.hrw.Count - 1);
-					var bezug = this.rechner.hrf.hrv[this.rechner.hrf.hrv.Count - 1];
-					this.rechner.hrf.hrw.Add(new NettoBezug(bezug.Bezeichnung, 0, true, bezug.Betrag));
-					this.rechner.hrf.hrv.RemoveAt(this.rechner.hrf.hrv.Count - 1);
-					bezug = this.rechner.hrf.hrv[this.rechner.hrf.hrv.Count - 1];
-					this.rechner.hrf.hrw.Add(new NettoBezug(bezug.Bezeichnung, 0, true, bezug.Betrag));
-					this.rechner.hrf.hrv.RemoveAt(this.rechner.hrf.hrv.Count - 1);
+					this.rechner.hrf.NettoBezuege.RemoveAt(this.rechner.hrf.NettoBezuege.Count - 1);
+					var bezug = this.rechner.hrf.BruttoBezuege[this.rechner.hrf.BruttoBezuege.Count - 1];
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug(bezug.Bezeichnung, 0, true, bezug.Betrag));
+					this.rechner.hrf.BruttoBezuege.RemoveAt(this.rechner.hrf.BruttoBezuege.Count - 1);
+					bezug = this.rechner.hrf.BruttoBezuege[this.rechner.hrf.BruttoBezuege.Count - 1];
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug(bezug.Bezeichnung, 0, true, bezug.Betrag));
+					this.rechner.hrf.BruttoBezuege.RemoveAt(this.rechner.hrf.BruttoBezuege.Count - 1);
 					// The §37b amount gets its own flagged net entry here, after the two moved
 					// entries.
-					this.rechner.hrf.hrw.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", 0, true, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
-					this.rechner.hrf.X += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", 0, true, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
+					this.rechner.hrf.Pauschal30 += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 					summen.OnTop += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Sachzuwendung37b, "Kosten: Sachzuwendungen pauschal besteuert § 37b", false);
-					this.rechner.hrf.hrw.Add(new NettoBezug("Arbeitgeberanteil zur Sozialversicherung", 0, true, av_arvzhist_gesamt));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Arbeitgeberanteil zur Sozialversicherung", 0, true, av_arvzhist_gesamt));
 				} else {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Sachzuwendungen pauschal besteuert § 37b", eBezugsart.P, eBezugsart.E, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
-					this.rechner.hrf.hrw.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", 0, true, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
-					this.rechner.hrf.X += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Sachzuwendungen pauschal besteuert § 37b", eBezugsart.P, eBezugsart.E, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", 0, true, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
+					this.rechner.hrf.Pauschal30 += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 					summen.OnTop += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 					this.LohnopUmrechnungNetto(this.person.LohnOptimierungen.Sachzuwendung37b, "Sachzuwendungen pauschal besteuert § 37b", false);
 				}
 				if (this.person.LohnOptimierungen.Sachzuwendung37b.Geldkarte) {
-					this.rechner.hrf.hrw.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", -this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
-					this.rechner.hrf.M += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Sachzuwendungen pauschal besteuert § 37b", -this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
+					this.rechner.hrf.Sachbezuege += this.person.LohnOptimierungen.Sachzuwendung37b.Betrag;
 				}
 			} else {
 				// Cleared whenever the item is not booked this month.
-				this.rechner.hrf.X = 0;
+				this.rechner.hrf.Pauschal30 = 0;
 			}
 
 			if (this.person.LohnOptimierungen.Essensgutscheine.Menge > 0 && this.person.LohnOptimierungen.Essensgutscheine.IsAusgewaehlt && (this.person.LohnOptimierungen.onTopAktiv || this.person.LohnOptimierungen.ausBruttoAktiv)) {
@@ -630,64 +630,64 @@ namespace Finanzplaner.Rechner {
 				}
 				double stfrei = betrag - pauschal;
 				// An AusBrutto voucher adds nothing unless ausBruttoAktiv is set; it does not fall
-				// back to the on-top branch. M grows by the full amount whether or not Geldkarte
+				// back to the on-top branch. Sachbezuege grows by the full amount whether or not Geldkarte
 				// is set.
 				if (this.person.LohnOptimierungen.Essensgutscheine.AusBrutto && this.person.LohnOptimierungen.AusBruttoMoeglich) {
 					if (this.person.LohnOptimierungen.ausBruttoAktiv && this.person.LohnOptimierungen.AusBruttoMoeglich) {
 						summen.AusUmwandlung += betrag;
-						this.rechner.hrf.M = this.rechner.hrf.M + betrag;
-						this.rechner.hrf.Y = pauschal;
-						this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Essensgutscheine (pauschalsteuer)", eBezugsart.P, eBezugsart.F, pauschal));
+						this.rechner.hrf.Sachbezuege = this.rechner.hrf.Sachbezuege + betrag;
+						this.rechner.hrf.Pauschal25 = pauschal;
+						this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Essensgutscheine (pauschalsteuer)", eBezugsart.P, eBezugsart.F, pauschal));
 						if (stfrei > 0) {
-							this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Essensgutscheine (steuerfrei)", eBezugsart.F, eBezugsart.F, stfrei));
+							this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Essensgutscheine (steuerfrei)", eBezugsart.F, eBezugsart.F, stfrei));
 						}
-						this.rechner.hrf.hrw.Add(new NettoBezug("Essensgutscheine", -betrag));
-						this.rechner.hrf.hrw.Add(new NettoBezug("Essensgutscheine", 0, true, betrag));
-						this.rechner.hrf.hrw.Add(new NettoBezug("Kosten Essensgutscheine", 0, true, (betrag * (this.person.LohnOptimierungen.Essensgutscheine.Kosten / 100)) + this.person.LohnOptimierungen.Essensgutscheine.KostenEuro));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Essensgutscheine", -betrag));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Essensgutscheine", 0, true, betrag));
+						this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Kosten Essensgutscheine", 0, true, (betrag * (this.person.LohnOptimierungen.Essensgutscheine.Kosten / 100)) + this.person.LohnOptimierungen.Essensgutscheine.KostenEuro));
 					}
 				} else if (this.person.LohnOptimierungen.onTopAktiv) {
 					summen.OnTop += betrag;
-					this.rechner.hrf.M = this.rechner.hrf.M + betrag;
-					this.rechner.hrf.Y = pauschal;
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Essensgutscheine (pauschalsteuer)", eBezugsart.P, eBezugsart.F, pauschal));
+					this.rechner.hrf.Sachbezuege = this.rechner.hrf.Sachbezuege + betrag;
+					this.rechner.hrf.Pauschal25 = pauschal;
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Essensgutscheine (pauschalsteuer)", eBezugsart.P, eBezugsart.F, pauschal));
 					if (stfrei > 0) {
-						this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Essensgutscheine (steuerfrei)", eBezugsart.F, eBezugsart.F, stfrei));
+						this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Essensgutscheine (steuerfrei)", eBezugsart.F, eBezugsart.F, stfrei));
 					}
-					this.rechner.hrf.hrw.Add(new NettoBezug("Essensgutscheine", -betrag));
-					this.rechner.hrf.hrw.Add(new NettoBezug("Essensgutscheine", 0, true, betrag));
-					this.rechner.hrf.hrw.Add(new NettoBezug("Kosten Essensgutscheine", 0, true, (betrag * (this.person.LohnOptimierungen.Essensgutscheine.Kosten / 100)) + this.person.LohnOptimierungen.Essensgutscheine.KostenEuro));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Essensgutscheine", -betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Essensgutscheine", 0, true, betrag));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Kosten Essensgutscheine", 0, true, (betrag * (this.person.LohnOptimierungen.Essensgutscheine.Kosten / 100)) + this.person.LohnOptimierungen.Essensgutscheine.KostenEuro));
 				}
 			} else {
 				this.person.LohnOptimierungen.Essensgutscheine.Ergebnisse.Summe = 0;
-				this.rechner.hrf.Y = 0;
+				this.rechner.hrf.Pauschal25 = 0;
 			}
 
 			if (Ergebnisse.ZeigeNeueVWL == eVisibility.Visible) {
-				// If existing VWL were dropped, both new values replace K and hsn, zeros included.
+				// If existing VWL were dropped, both new values replace VWLArbeitgeber and VWLArbeitnehmer, zeros included.
 				// Otherwise only non-zero entries overwrite.
 				if (this.person.bAVAngaben.bestehendeVWLEntfaellt) {
-					this.rechner.hrf.K = this.person.bAVAngaben.Neue_VWL_AG;
-					this.rechner.hrf.hsn = this.person.bAVAngaben.Neue_VWL_AN;
+					this.rechner.hrf.VWLArbeitgeber = this.person.bAVAngaben.Neue_VWL_AG;
+					this.rechner.hrf.VWLArbeitnehmer = this.person.bAVAngaben.Neue_VWL_AN;
 				} else {
 					if (this.person.bAVAngaben.Neue_VWL_AG != 0) {
-						this.rechner.hrf.K = this.person.bAVAngaben.Neue_VWL_AG;
+						this.rechner.hrf.VWLArbeitgeber = this.person.bAVAngaben.Neue_VWL_AG;
 					}
 					if (this.person.bAVAngaben.Neue_VWL_AN != 0) {
-						this.rechner.hrf.hsn = this.person.bAVAngaben.Neue_VWL_AN;
+						this.rechner.hrf.VWLArbeitnehmer = this.person.bAVAngaben.Neue_VWL_AN;
 					}
 				}
 			}
-			// Despite the names, summeANAnteilumlagepflichtigAG holds hrf.K, which takes
-			// Neue_VWL_AG above. summeAGAnteilumlagepflichtigAG holds hrf.hsn, which takes
+			// Despite the names, summeANAnteilumlagepflichtigAG holds hrf.VWLArbeitgeber, which takes
+			// Neue_VWL_AG above. summeAGAnteilumlagepflichtigAG holds hrf.VWLArbeitnehmer, which takes
 			// Neue_VWL_AN. The VWL redistribution and the texts below use them in that sense:
 			// BeitragVWLUmschichtungAG takes the first, and the combined plan text calls the
 			// second the AN share.
-			summeANAnteilumlagepflichtigAG = this.rechner.hrf.K;
-			summeAGAnteilumlagepflichtigAG = this.rechner.hrf.hsn;
+			summeANAnteilumlagepflichtigAG = this.rechner.hrf.VWLArbeitgeber;
+			summeAGAnteilumlagepflichtigAG = this.rechner.hrf.VWLArbeitnehmer;
 			if (this.person.LohnOptimierungen.HonorarKostenAG != 0) {
 				// The fee counts only when some optimisation mode is active.
 				if (this.person.LohnOptimierungen.onTopAktiv || this.person.LohnOptimierungen.ausBruttoAktiv) {
-					this.rechner.hrf.hrw.Add(new NettoBezug("Honorar", 0, true, this.person.LohnOptimierungen.HonorarKostenAG));
+					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Honorar", 0, true, this.person.LohnOptimierungen.HonorarKostenAG));
 				}
 			}
 
@@ -697,30 +697,30 @@ namespace Finanzplaner.Rechner {
 						// The from-gross path needs AusBruttoMoeglich, ausBruttoAktiv and the
 						// item's own AusBrutto flag all set.
 						if (this.person.LohnOptimierungen.AusBruttoMoeglich && this.person.LohnOptimierungen.ausBruttoAktiv && item.AusBrutto) {
-							this.rechner.hrf.hry.Add(item.DeepCopy());
+							this.rechner.hrf.Lohnoptimierungen.Add(item.DeepCopy());
 							Ergebnisse.SummeWeitereGehaltsoptimierungen += item.Betrag;
 							if (this.person.LohnOptimierungen.ausBruttoAktiv && this.person.LohnOptimierungen.AusBruttoMoeglich) {
 								summen.AusUmwandlung += item.Betrag;
 								if (item.Sachbezug) {
-									this.rechner.hrf.M += item.Betrag;
+									this.rechner.hrf.Sachbezuege += item.Betrag;
 								}
 								if (item.Steuervorschrift == eOptimierungSteuervorschrift.geldwerterVorteil) {
-									this.rechner.hrf.L += item.Betrag;
+									this.rechner.hrf.GeldwerterVorteil += item.Betrag;
 								} else if (item.Steuervorschrift == eOptimierungSteuervorschrift.Nettolohnversteuerung) {
 									this.LohnopNettoVersteuerung(item, true);
 								}
 							}
 						} else if (!this.person.LohnOptimierungen.AusBruttoMoeglich || (this.person.LohnOptimierungen.onTopAktiv && !item.AusBrutto)) {
-							this.rechner.hrf.hry.Add(item.DeepCopy());
+							this.rechner.hrf.Lohnoptimierungen.Add(item.DeepCopy());
 							Ergebnisse.SummeWeitereGehaltsoptimierungen += item.Betrag;
 							if (this.person.LohnOptimierungen.onTopAktiv) {
 								summen.OnTop += item.Betrag;
 								if (item.Sachbezug) {
-									this.rechner.hrf.M += item.Betrag;
+									this.rechner.hrf.Sachbezuege += item.Betrag;
 								}
 								if (item.Steuervorschrift == eOptimierungSteuervorschrift.geldwerterVorteil) {
-									this.rechner.hrf.L += item.Betrag;
-									this.rechner.hrf.hrw.Add(new NettoBezug(item.Beschreibung, 0, true, item.Betrag));
+									this.rechner.hrf.GeldwerterVorteil += item.Betrag;
+									this.rechner.hrf.NettoBezuege.Add(new NettoBezug(item.Beschreibung, 0, true, item.Betrag));
 								} else if (item.Steuervorschrift == eOptimierungSteuervorschrift.Nettolohnversteuerung) {
 									// On top, the amount returned by LohnopNettoVersteuerung is
 									// added to summen.OnTop in addition to Betrag. The from-gross path
@@ -733,72 +733,72 @@ namespace Finanzplaner.Rechner {
 				}
 			}
 
-			this.rechner.hrf.BB = 0;
+			this.rechner.hrf.VertraglicheEntgeltoptimierung = 0;
 			if (summen.AusUmwandlung != 0) {
 				if (this.person.LohnOptimierungen.VertraglicheEntgeltoptimierungAusweisen) {
 					// The deduction is inserted at bis, the count taken before the first
 					// optimisation entry. It therefore sits between the base salary entries and
 					// the optimisation entries.
-					this.rechner.hrf.hrv.Insert(bis, new BruttoBezugIntern("Vertragliche Entgeltoptimierung", eBezugsart.L, eBezugsart.L, -summen.AusUmwandlung));
+					this.rechner.hrf.BruttoBezuege.Insert(bis, new BruttoBezugIntern("Vertragliche Entgeltoptimierung", eBezugsart.L, eBezugsart.L, -summen.AusUmwandlung));
 				} else {
 					double bezug = summen.AusUmwandlung;
 					// Without a separate deduction line, the conversion is taken from convertible
 					// salary entries, last first. An entry no larger than what is left is removed;
 					// a larger one is reduced. For example, summen.AusUmwandlung = 300 € against entries of 100
 					// € and then 500 € from the end: the 100 € entry goes and the 500 € entry
-					// drops to 300 €. Whatever cannot be covered this way is taken off hrf.C. The
+					// drops to 300 €. Whatever cannot be covered this way is taken off hrf.Bruttogehalt. The
 					// loop runs backwards so that RemoveAt never shifts an entry not yet visited.
-					for (int ind = this.rechner.hrf.hrv.Count - 1; ind > -1; ind--) {
-						var bruttobezug2 = this.rechner.hrf.hrv[ind];
+					for (int ind = this.rechner.hrf.BruttoBezuege.Count - 1; ind > -1; ind--) {
+						var bruttobezug2 = this.rechner.hrf.BruttoBezuege[ind];
 						if (bruttobezug2.Umschichtbar && bruttobezug2.SV == eBezugsart.L && bruttobezug2.St == eBezugsart.L && bruttobezug2.GB == eBezugsart.J) {
 							if (bruttobezug2.Betrag <= bezug) {
 								bezug = bezug - bruttobezug2.Betrag;
-								this.rechner.hrf.hrv.RemoveAt(ind);
+								this.rechner.hrf.BruttoBezuege.RemoveAt(ind);
 							} else {
 								bruttobezug2.Betrag = bruttobezug2.Betrag - bezug;
 								bezug = 0;
 							}
 						}
 					}
-					this.rechner.hrf.C = this.rechner.hrf.C - bezug;
+					this.rechner.hrf.Bruttogehalt = this.rechner.hrf.Bruttogehalt - bezug;
 				}
-				// BB excludes the advertising-space rent taken from gross, which was collected
+				// VertraglicheEntgeltoptimierung excludes the advertising-space rent taken from gross, which was collected
 				// separately in farbe22_28.
-				this.rechner.hrf.BB = summen.AusUmwandlung - farbe22_28;
+				this.rechner.hrf.VertraglicheEntgeltoptimierung = summen.AusUmwandlung - farbe22_28;
 			}
 
 			if (summen.AusUmwandlung + summen.OnTop > 0) {
 				// Entries flagged AenderungDurchOptimierung take their post-optimisation amount
 				// and drop out at zero. Both loops run backwards for the same reason as the
 				// reduction loop above.
-				for (int ind = this.rechner.hrf.hrv.Count - 1; ind > -1; ind--) {
-					var bruttobezug2 = this.rechner.hrf.hrv[ind];
+				for (int ind = this.rechner.hrf.BruttoBezuege.Count - 1; ind > -1; ind--) {
+					var bruttobezug2 = this.rechner.hrf.BruttoBezuege[ind];
 					if (bruttobezug2.AenderungDurchOptimierung) {
 						bruttobezug2.Betrag = bruttobezug2.BetragNachOptierung;
 						if (bruttobezug2.Betrag == 0) {
-							this.rechner.hrf.hrv.RemoveAt(ind);
+							this.rechner.hrf.BruttoBezuege.RemoveAt(ind);
 						}
 					}
 				}
-				for (int ind = this.rechner.hrf.hrw.Count - 1; ind > -1; ind--) {
-					var bruttobezug2 = this.rechner.hrf.hrw[ind];
+				for (int ind = this.rechner.hrf.NettoBezuege.Count - 1; ind > -1; ind--) {
+					var bruttobezug2 = this.rechner.hrf.NettoBezuege[ind];
 					if (bruttobezug2.AenderungDurchOptimierung) {
 						bruttobezug2.Betrag = bruttobezug2.BetragNachOptimierung;
 						if (bruttobezug2.Betrag == 0) {
-							this.rechner.hrf.hrw.RemoveAt(ind);
+							this.rechner.hrf.NettoBezuege.RemoveAt(ind);
 						}
 					}
 				}
 			}
 
-			// CB holds only summen.OnTop. The on-top advertising rent is added to the shown totals but
+			// LohnkonzeptOnTop holds only summen.OnTop. The on-top advertising rent is added to the shown totals but
 			// not here.
-			this.rechner.hrf.CB = summen.OnTop;
+			this.rechner.hrf.LohnkonzeptOnTop = summen.OnTop;
 			Ergebnisse.SummeOptimierungen = summen.AusUmwandlung + summen.OnTop + werbeflaecheOnTop;
 			Ergebnisse.SummeOptimierungenAusUmwandlung = summen.AusUmwandlung;
 			Ergebnisse.SummeOptimierungenOnTop = summen.OnTop + werbeflaecheOnTop;
 
-			this.rechner.D();
+			this.rechner.Berechnen();
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_Aenderung);
 			Ergebnisse.Differenz_Aktuell_nach_Aenderung = GehaltsrechnerErgebnis.Diff(Ergebnisse.nach_Aenderung, Ergebnisse.aktuelle_Abrechnung);
 
@@ -839,8 +839,8 @@ namespace Finanzplaner.Rechner {
 				var obereGrenze = nettoDifferenz * 5;
 				var erhoehung = 0d;
 				var bruttobezug = new BruttoBezugIntern("Gehaltserhöhung", eBezugsart.L, eBezugsart.L, 0);
-				vergleichsRechner.hrf.hrv.Add(bruttobezug);
-				vergleichsRechner.D();
+				vergleichsRechner.hrf.BruttoBezuege.Add(bruttobezug);
+				vergleichsRechner.Berechnen();
 				// Bisection for the gross raise that gives the same NettoNachPKV as
 				// nach_Aenderung. It runs on the copy taken before any optimisation. The bracket
 				// starts at −nettoDifferenz to five times nettoDifferenz. Each step rounds the
@@ -851,7 +851,7 @@ namespace Finanzplaner.Rechner {
 				for (int i = 0; i < 30; i++) {
 					erhoehung = Math.Round((untereGrenze + obereGrenze) * 0.5, 2);
 					bruttobezug.Betrag = erhoehung;
-					vergleichsRechner.D();
+					vergleichsRechner.Berechnen();
 					if (vergleichsRechner.hrg.NettoNachPKV > Ergebnisse.nach_Aenderung.NettoNachPKV) {
 						obereGrenze = (untereGrenze + obereGrenze) * 0.5;
 					} else {
@@ -876,13 +876,13 @@ namespace Finanzplaner.Rechner {
 				obereGrenze = nettoDifferenz * 5;
 				vergleichsRechner.hrf = this.rechner.hrf.DeepCopy();
 				bruttobezug = new BruttoBezugIntern("Gehaltsverzicht", eBezugsart.L, eBezugsart.L, 0);
-				vergleichsRechner.hrf.hrv.Add(bruttobezug);
-				vergleichsRechner.D();
+				vergleichsRechner.hrf.BruttoBezuege.Add(bruttobezug);
+				vergleichsRechner.Berechnen();
 				var verzicht = 0d;
 				for (int i = 0; i < 30; i++) {
 					verzicht = Math.Round((untereGrenze + obereGrenze) * 0.5, 2);
 					bruttobezug.Betrag = verzicht;
-					vergleichsRechner.D();
+					vergleichsRechner.Berechnen();
 					if (vergleichsRechner.hrg.NettoNachPKV > Ergebnisse.aktuelle_Abrechnung.NettoNachPKV) {
 						obereGrenze = (untereGrenze + obereGrenze) * 0.5;
 					} else {
@@ -970,7 +970,7 @@ namespace Finanzplaner.Rechner {
 			// True when at least one variant has a non-zero total.
 			Ergebnisse.StaffelIsEmpty = Ergebnisse.neue_Bav_A.UmwandlungsbetragGesamt != 0 || Ergebnisse.neue_Bav_B.UmwandlungsbetragGesamt != 0 || Ergebnisse.neue_Bav_C.UmwandlungsbetragGesamt != 0;
 			sw.Start("Berechnung mit neuer bAV");
-			if (this.rechner.lma() != 0) {
+			if (this.rechner.SummeSonderzahlungen() != 0) {
 				Ergebnisse.ZeigeUmschichtungSonderzahlung = eVisibility.Visible;
 			} else {
 				Ergebnisse.ZeigeUmschichtungSonderzahlung = eVisibility.Collapsed;
@@ -989,19 +989,19 @@ namespace Finanzplaner.Rechner {
 			}
 			bavAgBelastungAN2 = 0;
 			bavAgBelastungAG2 = 0;
-			// Sums of the active plans already in hrx, before the new plan is added. The second
+			// Sums of the active plans already in Durchfuehrungswege, before the new plan is added. The second
 			// plan recomputes them, so they then include the first.
-			foreach (var item in this.rechner.hrf.hrx) {
+			foreach (var item in this.rechner.hrf.Durchfuehrungswege) {
 				if (item.Aktiv) {
 					bavAgBelastungAN2 = bavAgBelastungAN2 + item.BeitragAN;
 					bavAgBelastungAG2 = bavAgBelastungAG2 + item.BeitragAG;
 				}
 			}
-			var bavRechner = new EHB(this.rechner);
+			var bavRechner = new BRSGZuschussRechner(this.rechner);
 			// The first plan is measured against the optimised slip and gets both VWL sums. The
 			// second plan is measured against nach_neuer_bAV and passes 0 for both VWL sums to
 			// BerechneAGZuschussProzentual.
-			var bavErgebnis1 = bavRechner.A(this.person.bAVAngaben.neuebAV1, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, Ergebnisse.nach_Aenderung.SVBelastung_AG_BRSG);
+			var bavErgebnis1 = bavRechner.ErmittleAusgangslage(this.person.bAVAngaben.neuebAV1, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, Ergebnisse.nach_Aenderung.SVBelastung_AG_BRSG);
 			var zuschuss1 = BerechneAGZuschussProzentual(this.person.bAVAngaben.neuebAV1, summeAGAnteilumlagepflichtigAG, summeANAnteilumlagepflichtigAG, Ergebnisse.nach_Aenderung.SVBelastung_AG_inkl_PauschalSteuer, bavAgBelastungAN2, bavAgBelastungAG2, Ergebnisse.vor_neuer_bAV.SVPflichtigesBruttogehalt);
 			Ergebnisse.neue_Bav.AGZuschussProzentual = zuschuss1.Zuschuss;
 			Ergebnisse.neue_Bav.AGZuschussProzentualText = zuschuss1.Erklaerung;
@@ -1013,60 +1013,60 @@ namespace Finanzplaner.Rechner {
 			// the AN share. Example for JA_Komplett without the flag, with AG VWL 26 € and AN VWL
 			// 14 €: gross rises by 26 € and the AN share grows by 40 €.
 			if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten == eVWLUmschichtung.JA_Komplett) {
-				this.rechner.hrf.hsn = 0;
-				this.rechner.hrf.K = 0;
+				this.rechner.hrf.VWLArbeitnehmer = 0;
+				this.rechner.hrf.VWLArbeitgeber = 0;
 				if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten_AGZuschuss) {
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeAGAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeAGAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				} else {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeAGAnteilumlagepflichtigAG + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeAGAnteilumlagepflichtigAG + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				}
 
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAG = summeANAnteilumlagepflichtigAG;
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAN = summeAGAnteilumlagepflichtigAG;
 			} else if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten == eVWLUmschichtung.JA_AG_Uebernimmt_Alles) {
-				this.rechner.hrf.hsn = 0;
-				this.rechner.hrf.K = 0;
+				this.rechner.hrf.VWLArbeitnehmer = 0;
+				this.rechner.hrf.VWLArbeitgeber = 0;
 				if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten_AGZuschuss) {
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeAGAnteilumlagepflichtigAG + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeAGAnteilumlagepflichtigAG + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				} else {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeAGAnteilumlagepflichtigAG + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeAGAnteilumlagepflichtigAG + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				}
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAG = summeANAnteilumlagepflichtigAG + summeAGAnteilumlagepflichtigAG;
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAN = 0;
 			} else if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten == eVWLUmschichtung.JA_ANfaelltWeg) {
-				this.rechner.hrf.K = 0;
-				this.rechner.hrf.hsn = 0;
+				this.rechner.hrf.VWLArbeitgeber = 0;
+				this.rechner.hrf.VWLArbeitnehmer = 0;
 				if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten_AGZuschuss) {
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				} else {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				}
 
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAG = summeANAnteilumlagepflichtigAG;
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAN = 0;
 			} else if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten == eVWLUmschichtung.JA_ANAnteilBesteht) {
-				this.rechner.hrf.K = 0;
+				this.rechner.hrf.VWLArbeitgeber = 0;
 				if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten_AGZuschuss) {
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				} else {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				}
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAG = summeANAnteilumlagepflichtigAG;
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAN = 0;
 			} else if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten == eVWLUmschichtung.JA_ANStockAuf) {
-				// hsn takes over K before K is cleared, so the AN VWL rises by the former AG
+				// VWLArbeitnehmer takes over VWLArbeitgeber before it is cleared, so the AN VWL rises by the former AG
 				// amount.
-				this.rechner.hrf.hsn = this.rechner.hrf.hsn + this.rechner.hrf.K;
-				this.rechner.hrf.K = 0;
+				this.rechner.hrf.VWLArbeitnehmer = this.rechner.hrf.VWLArbeitnehmer + this.rechner.hrf.VWLArbeitgeber;
+				this.rechner.hrf.VWLArbeitgeber = 0;
 				if (this.person.bAVAngaben.neuebAV1.bAV_VWL_Umschichten_AGZuschuss) {
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + summeANAnteilumlagepflichtigAG + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				} else {
-					this.rechner.hrf.hrv.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
+					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("Gehaltserhöhung aus VWL-Verzicht", eBezugsart.L, eBezugsart.L, summeANAnteilumlagepflichtigAG));
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + summeANAnteilumlagepflichtigAG, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual));
 				}
 
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAG = summeANAnteilumlagepflichtigAG;
@@ -1074,13 +1074,13 @@ namespace Finanzplaner.Rechner {
 			} else {
 				// Default case: no VWL moves. This is the only branch that passes
 				// AusSonderzahlung.
-				this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual, this.person.bAVAngaben.neuebAV1.AusSonderzahlung));
+				this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV1.bAV_ANAnteil, this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussProzentual, this.person.bAVAngaben.neuebAV1.AusSonderzahlung));
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAG = 0;
 				Ergebnisse.neue_Bav.BeitragVWLUmschichtungAN = 0;
 			}
 			Ergebnisse.neue_Bav.HinweisMaximalMoeglicheBeitraege = this.rechner.hrg.HinweisMaximalMoeglicheBeitraege;
-			this.rechner.D();
-			bavRechner.A(this.person.bAVAngaben.neuebAV1, Ergebnisse.neue_Bav, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, bavErgebnis1);
+			this.rechner.Berechnen();
+			bavRechner.BerechneZuschuss(this.person.bAVAngaben.neuebAV1, Ergebnisse.neue_Bav, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, bavErgebnis1);
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_neuer_bAV);
 			// An unchanged slip keeps the current label. Without optimisation the plan alone names
 			// it. A plan adding nothing over the optimised slip is labelled as that slip.
@@ -1093,10 +1093,10 @@ namespace Finanzplaner.Rechner {
 			} else {
 				Ergebnisse.BeschriftungAbrechnung_NachNeuerbAV = "optimiert mit\r\nneuer bAV";
 			}
-			// Reads the hrx entry appended in the VWL branches above. Every branch appends exactly
-			// one, and nothing else may be appended to hrx before this line.
-			Ergebnisse.neue_Bav.UmwandlungsbetragGesamt = this.rechner.hrf.hrx[this.rechner.hrf.hrx.Count - 1].Ergebnis.Gesamtbeitrag;
-			// Shown when the plan total in hrx differs by more than 0.001 from the sum of the
+			// Reads the Durchfuehrungswege entry appended in the VWL branches above. Every branch appends exactly
+			// one, and nothing else may be appended to Durchfuehrungswege before this line.
+			Ergebnisse.neue_Bav.UmwandlungsbetragGesamt = this.rechner.hrf.Durchfuehrungswege[this.rechner.hrf.Durchfuehrungswege.Count - 1].Ergebnis.Gesamtbeitrag;
+			// Shown when the plan total in Durchfuehrungswege differs by more than 0.001 from the sum of the
 			// requested parts, i.e. the plan did not go through at the requested amount.
 			Ergebnisse.neue_Bav.ZeigeWarnungMaxBeitragNeuebAV = (Math.Abs(Ergebnisse.neue_Bav.UmwandlungsbetragGesamt - (this.person.bAVAngaben.neuebAV1.bAV_ANAnteil + this.person.bAVAngaben.neuebAV1.bAV_AGAnteil + Ergebnisse.neue_Bav.AGZuschussBRSG + Ergebnisse.neue_Bav.AGZuschussProzentual + Ergebnisse.neue_Bav.BeitragVWLUmschichtung)) > 0.001).SetzeVisibility();
 			if (this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg == eDurchfuehrungsweg_bAV.keiner || this.person.bAVAngaben.neuebAV1.AGZuschussProzentAuswahl == eAGZuschussProzent.Keiner) {
@@ -1269,23 +1269,23 @@ namespace Finanzplaner.Rechner {
 				Ergebnisse.SVFreierBetrag_bAV2 = ErmittleSVFreienBetrag(this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg);
 				bavAgBelastungAN2 = 0;
 				bavAgBelastungAG2 = 0;
-				foreach (var item in this.rechner.hrf.hrx) {
+				foreach (var item in this.rechner.hrf.Durchfuehrungswege) {
 					if (item.Aktiv) {
 						bavAgBelastungAN2 = bavAgBelastungAN2 + item.BeitragAN;
 						bavAgBelastungAG2 = bavAgBelastungAG2 + item.BeitragAG;
 					}
 				}
-				var bavErgebnis2 = bavRechner.A(this.person.bAVAngaben.neuebAV2, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, Ergebnisse.nach_neuer_bAV.SVBelastung_AG_BRSG);
+				var bavErgebnis2 = bavRechner.ErmittleAusgangslage(this.person.bAVAngaben.neuebAV2, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, Ergebnisse.nach_neuer_bAV.SVBelastung_AG_BRSG);
 				var zuschuss2 = BerechneAGZuschussProzentual(this.person.bAVAngaben.neuebAV2, 0, 0, Ergebnisse.nach_neuer_bAV.SVBelastung_AG_inkl_PauschalSteuer, bavAgBelastungAN2, bavAgBelastungAG2, Ergebnisse.nach_neuer_bAV.SVPflichtigesBruttogehalt);
 				Ergebnisse.AGZuschussProzentual2 = zuschuss2.Zuschuss;
 				Ergebnisse.AGZuschussProzentual2Text = zuschuss2.Erklaerung;
 	
 				if (this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner) {
-					this.rechner.hrf.hrx.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV2.bAV_ANAnteil, this.person.bAVAngaben.neuebAV2.bAV_AGAnteil + Ergebnisse.AGZuschussProzentual2));
-					this.rechner.D();
-					bavRechner.A(this.person.bAVAngaben.neuebAV2, Ergebnisse.neue_Bav_2, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, bavErgebnis2);
+					this.rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg, eZahlungsweise.Monat, this.person.bAVAngaben.neuebAV2.bAV_ANAnteil, this.person.bAVAngaben.neuebAV2.bAV_AGAnteil + Ergebnisse.AGZuschussProzentual2));
+					this.rechner.Berechnen();
+					bavRechner.BerechneZuschuss(this.person.bAVAngaben.neuebAV2, Ergebnisse.neue_Bav_2, summeANAnteilumlagepflichtigAG, summeAGAnteilumlagepflichtigAG, bavErgebnis2);
 					this.rechner.hrg.CopyValues(Ergebnisse.nach_neuer_bAV_2);
-					Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt = this.rechner.hrf.hrx[this.rechner.hrf.hrx.Count - 1].Ergebnis.Gesamtbeitrag;
+					Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt = this.rechner.hrf.Durchfuehrungswege[this.rechner.hrf.Durchfuehrungswege.Count - 1].Ergebnis.Gesamtbeitrag;
 				} else {
 					Ergebnisse.nach_neuer_bAV.CopyValues(Ergebnisse.nach_neuer_bAV_2);
 					Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt = 0;
@@ -1411,11 +1411,11 @@ namespace Finanzplaner.Rechner {
 			var sonderzahlungZwk = this.person.bAVAngaben.BeitragZeitwertkontoSonderzahlung;
 			double bZk = this.person.bAVAngaben.BeitragZeitwertkonto;
 			double zuschussAGZwk = this.person.bAVAngaben.ZuschussAGZeitwertkonto;
-			// N and O are assigned even when both are 0, so values from an earlier run are
+			// ZeitwertkontoAN and ZeitwertkontoAG are assigned even when both are 0, so values from an earlier run are
 			// overwritten.
-			this.rechner.hrf.N = bZk;
-			this.rechner.hrf.O = zuschussAGZwk;
-			this.rechner.D();
+			this.rechner.hrf.ZeitwertkontoAN = bZk;
+			this.rechner.hrf.ZeitwertkontoAG = zuschussAGZwk;
+			this.rechner.Berechnen();
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_Zeitwertkonto);
 			// The label is taken from the first earlier slip that compares equal. An unchanged
 			// slip is therefore shown under the name of the stage it matches.
@@ -1442,7 +1442,7 @@ namespace Finanzplaner.Rechner {
 				// ZeitwertkontoEntnahme is a percentage: 75 becomes 0.75.
 				double entnahmeAnteil = this.person.bAVAngaben.ZeitwertkontoEntnahme / 100;
 				double verzinsung = this.person.bAVAngaben.ZeitwertkontoVerzinsung;
-				double gehalt = this.rechner.hrf.C;
+				double gehalt = this.rechner.hrf.Bruttogehalt;
 				double guthaben = 0;
 				double summeBeitrag = 0;
 				double entnahme = 0;
@@ -1513,14 +1513,14 @@ namespace Finanzplaner.Rechner {
 				Ergebnisse.ZeitwertkontoSaldo = 0;
 				Ergebnisse.ZeitwertkontoSummeBeitrag = 0;
 			}
-			// One entry is taken off the end of hrx for each plan whose Durchfuehrungsweg is not
+			// One entry is taken off the end of Durchfuehrungswege for each plan whose Durchfuehrungsweg is not
 			// keiner. Both removals take the last entry, so the order of these two blocks does not
 			// matter.
 			if (this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner) {
-				this.rechner.hrf.hrx.RemoveAt(this.rechner.hrf.hrx.Count - 1);
+				this.rechner.hrf.Durchfuehrungswege.RemoveAt(this.rechner.hrf.Durchfuehrungswege.Count - 1);
 			}
 			if (this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg != eDurchfuehrungsweg_bAV.keiner) {
-				this.rechner.hrf.hrx.RemoveAt(this.rechner.hrf.hrx.Count - 1);
+				this.rechner.hrf.Durchfuehrungswege.RemoveAt(this.rechner.hrf.Durchfuehrungswege.Count - 1);
 			}
 			// Compares the optimised slip with the slip after the first plan.
 			Ergebnisse.HinweisVersicherungspflichtgrenze = HinweisBerechnung(Ergebnisse.nach_Aenderung, Ergebnisse.nach_neuer_bAV);
@@ -1903,7 +1903,7 @@ namespace Finanzplaner.Rechner {
 
 			// Fahrtkostenzuschuss
 			if (this.person.LohnOptimierungen.Fahrtkostenzuschuss.FahrtkostenBeruecksichtigen()) {
-				ber2.Gehaltsangaben.Nettobezuege.Add(new NettoBezug("Fahrtkostenzuschuss", this.person.LohnOptimierungen.GetEntfernungspauschaleWert(this.rechner.hrf.hsb) * summe_fk1));
+				ber2.Gehaltsangaben.Nettobezuege.Add(new NettoBezug("Fahrtkostenzuschuss", this.person.LohnOptimierungen.GetEntfernungspauschaleWert(this.rechner.hrf.Abrechnungsdatum) * summe_fk1));
 			}
 
 			if (this.person.LohnOptimierungen.WeitereOptimierungen.Count > 0) {
@@ -2010,50 +2010,50 @@ namespace Finanzplaner.Rechner {
 				Ergebnisse.Hochrechnung2.SummeNettoBeitraege = monate_jn * (Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag);
 				Ergebnisse.Hochrechnung2.SummeNettoBeitraegeTTT = "<p>" + this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.ToString() + " = " + monate_jn.ToString() + " Monate x  Nettoaufwand " + (Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag).toEuroString() + " = " + Ergebnisse.Hochrechnung2.SummeNettoBeitraege.toEuroString() + ".</p>";
 
-				var jn = new JN();
-				jn.A(monate_jn);
+				var jn = new KapitalberechnungEingaben();
+				jn.SetzeMonate(monate_jn);
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = this.person.bAVAngaben.HochrechnungRente1.Ablaufleistung;
 					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = this.person.bAVAngaben.HochrechnungRente1.GarantieAblaufleistung;
 				} else {
-					// jn is shared by all the calls below and changed between them. Each QN call
+					// jn is shared by all the calls below and changed between them. Each Kapitalberechnung call
 					// sees only the assignments made before it, so moving a line changes the
 					// inputs of the calls after it.
-					jn.B(Ergebnisse.neue_Bav.UmwandlungsbetragGesamt, 0, 1);
-					jn.E = this.person.bAVAngaben.RenditeAnsparphase;
-					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = QN.A(jn, false);
-					jn.E = this.person.bAVAngaben.GarantieRendite;
-					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = QN.A(jn, false);
+					jn.SetzeBeitrag(Ergebnisse.neue_Bav.UmwandlungsbetragGesamt, 0, 1);
+					jn.Rendite = this.person.bAVAngaben.RenditeAnsparphase;
+					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
+					jn.Rendite = this.person.bAVAngaben.GarantieRendite;
+					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
 					Ergebnisse.Hochrechnung.AnteilEinmalauszahlungGarantiert = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig / 100;
 				}
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung = this.person.bAVAngaben.HochrechnungRente2.Ablaufleistung;
 					Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung = this.person.bAVAngaben.HochrechnungRente2.GarantieAblaufleistung;
 				} else {
-					jn.B(Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt, 0, 1);
-					jn.E = this.person.bAVAngaben.RenditeAnsparphase2;
-					Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung = QN.A(jn, false);
-					jn.E = this.person.bAVAngaben.GarantieRendite2;
-					Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung = QN.A(jn, false);
+					jn.SetzeBeitrag(Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt, 0, 1);
+					jn.Rendite = this.person.bAVAngaben.RenditeAnsparphase2;
+					Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
+					jn.Rendite = this.person.bAVAngaben.GarantieRendite2;
+					Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
 					Ergebnisse.Hochrechnung2.AnteilEinmalauszahlungGarantiert = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig2 / 100;
 				}
-				jn.ljp();
-				jn.A(this.person.Rentenangaben.Ergebnisse.DauerBisLebenserwartungUnisex.MonateGesamt);
+				jn.Zuruecksetzen();
+				jn.SetzeMonate(this.person.Rentenangaben.Ergebnisse.DauerBisLebenserwartungUnisex.MonateGesamt);
 				// Only the part not paid as a lump sum is turned into a pension. Example: 100.000
 				// € with 30 % one-off leaves 70.000 € for the pension and 30.000 € as
 				// AnteilEinmalauszahlung.
-				jn.ahf = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
-				jn.E = this.person.bAVAngaben.RenditeAuszahlungsphase;
+				jn.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
+				jn.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase;
 				Ergebnisse.Hochrechnung.AnteilEinmalauszahlung = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig /100;
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteRente = this.person.bAVAngaben.HochrechnungRente1.GeschaetzteRente;
 				} else {
-					Ergebnisse.Hochrechnung.GeschaetzteRente = QN.B(jn, false);
+					Ergebnisse.Hochrechnung.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
 				}
-				jn.ahf = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
-				jn.E = this.person.bAVAngaben.RenditeAuszahlungsphase2;
+				jn.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
+				jn.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase2;
 				Ergebnisse.Hochrechnung2.AnteilEinmalauszahlung = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig2 / 100;
-				Ergebnisse.Hochrechnung2.GeschaetzteRente = QN.B(jn, false);
+				Ergebnisse.Hochrechnung2.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
 
 				int monate_eRenBeg_ZweitBav = 0;
 				var geburtsdatum_ZweitBav = this.person.Geburtsdatum;
@@ -2067,32 +2067,32 @@ namespace Finanzplaner.Rechner {
 					monate_eRenBeg_ZweitBav = Rechengroessen.ErmittleLebenserwartungUnisex(geburtsdatum_ZweitBav, this.person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt).MonateGesamt - this.person.Rentenangaben.GewuenschterRentenbeginn.MonateGesamt;
 				}
 
-				jn.A(monate_eRenBeg_ZweitBav);
+				jn.SetzeMonate(monate_eRenBeg_ZweitBav);
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteRenteUnisex = this.person.bAVAngaben.HochrechnungRente1.GeschaetzteRente;
 				} else {
-					jn.ahf = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
-					jn.E = this.person.bAVAngaben.RenditeAuszahlungsphase;
-					Ergebnisse.Hochrechnung.GeschaetzteRenteUnisex = QN.B(jn, false);
+					jn.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
+					jn.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase;
+					Ergebnisse.Hochrechnung.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(jn, false);
 				}
-				jn.ahf = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
-				jn.E = this.person.bAVAngaben.GarantieRendite;
+				jn.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
+				jn.Rendite = this.person.bAVAngaben.GarantieRendite;
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteGarantieRente = this.person.bAVAngaben.HochrechnungRente1.Garantierente;
 				} else {
-					Ergebnisse.Hochrechnung.GeschaetzteGarantieRente = QN.B(jn, false);
+					Ergebnisse.Hochrechnung.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
 				}
 
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = this.person.bAVAngaben.HochrechnungRente2.GeschaetzteRente;
 					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = this.person.bAVAngaben.HochrechnungRente2.Garantierente;
 				} else {
-					jn.ahf = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
-					jn.E = this.person.bAVAngaben.RenditeAuszahlungsphase2;
-					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = QN.B(jn, false);
-					jn.ahf = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
-					jn.E = this.person.bAVAngaben.GarantieRendite2;
-					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = QN.B(jn, false);
+					jn.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
+					jn.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase2;
+					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(jn, false);
+					jn.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
+					jn.Rendite = this.person.bAVAngaben.GarantieRendite2;
+					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
 				}
 
 				// Appended to whatever HinweisRente holds at this point, including '-' or the SV

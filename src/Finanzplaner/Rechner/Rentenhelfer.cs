@@ -58,24 +58,24 @@ namespace Finanzplaner.Rechner
         /// <returns>Brutto-Monatsgehalt</returns>
         internal double BruttogehaltAusNetto(RentenschaetzerEingaben eingaben)
         {
-            A.KJB brutto = new A.KJB();
+            A.GehaltsrechnungIntern brutto = new A.GehaltsrechnungIntern();
 
             // The occupational group and the health insurance values (14,0 % rate, 1,3 %
             // additional contribution, tax-free employer share) match those in
             // FalleinstellungenAnpassen. If one side changes without the other, the gross salary
             // found here no longer fits the case it is used in.
-            brutto.hrf.hsf = eBerufsgruppe.Arbeiter;
-            brutto.hrf.hsb = eingaben.Prognosedatum;
-            brutto.hrf.hsc = eingaben.Geburtsdatum;
-            brutto.hrf.hsd = eingaben.Bundesland;
-            brutto.hrf.hsp = PrognosezeitpunktAuswahl.SrSechsSechs;
-            brutto.hrf.hsm.Versicherungstyp = eingaben.Krankenversicherung;
-            brutto.hrf.hsm.SteuerfreierArbeitgeberAnteil = true;
-            brutto.hrf.hsm.GKV_Beitragssatz = 14.0;
-            brutto.hrf.hsm.GKV_ZusatzbeitragProzent = 1.3;
-            brutto.lmb(eingaben.Nettoeinkommen);
+            brutto.hrf.Berufsgruppe = eBerufsgruppe.Arbeiter;
+            brutto.hrf.Abrechnungsdatum = eingaben.Prognosedatum;
+            brutto.hrf.Geburtsdatum = eingaben.Geburtsdatum;
+            brutto.hrf.Bundesland = eingaben.Bundesland;
+            brutto.hrf.Steuerklasse = PrognosezeitpunktAuswahl.SrSechsSechs;
+            brutto.hrf.Krankenversicherung.Versicherungstyp = eingaben.Krankenversicherung;
+            brutto.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil = true;
+            brutto.hrf.Krankenversicherung.GKV_Beitragssatz = 14.0;
+            brutto.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent = 1.3;
+            brutto.BruttoZuNettoZiel(eingaben.Nettoeinkommen);
 
-            return brutto.hrf.C;
+            return brutto.hrf.Bruttogehalt;
         }
 
         /// <summary>

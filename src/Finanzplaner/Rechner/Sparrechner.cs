@@ -4,7 +4,7 @@ namespace Finanzplaner.Rechner
 {
     /// <summary>
     /// Savings plan on Berechnungsdaten: its final value and the start capital needed to reach the
-    /// savings goal. The calculation itself is done by A.QN.
+    /// savings goal. The calculation itself is done by A.Kapitalberechnung.
     /// </summary>
     public static class Sparrechner
     {
@@ -14,8 +14,8 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public static double Berechnen(Berechnungsdaten daten, bool mitJahren)
         {
-            JN berechnung = Parameter(daten);
-            daten.Endkapital = QN.A(berechnung, mitJahren);
+            KapitalberechnungEingaben berechnung = Parameter(daten);
+            daten.Endkapital = Kapitalberechnung.Endkapital(berechnung, mitJahren);
             if (mitJahren)
             {
                 daten.Jahre = berechnung.Jahre;
@@ -29,46 +29,46 @@ namespace Finanzplaner.Rechner
         /// </summary>
         public static double Anfangskapital(Berechnungsdaten daten)
         {
-            JN berechnung = Parameter(daten);
-            return QN.D(berechnung);
+            KapitalberechnungEingaben berechnung = Parameter(daten);
+            return Kapitalberechnung.BenoetigtesAnfangskapital(berechnung);
         }
 
-        private static JN Parameter(Berechnungsdaten daten)
+        private static KapitalberechnungEingaben Parameter(Berechnungsdaten daten)
         {
-            var berechnung = new JN(daten.Anfangskapital, daten.Sparrate)
+            var berechnung = new KapitalberechnungEingaben(daten.Anfangskapital, daten.Sparrate)
             {
-                ahg = daten.Sparziel,
-                J = daten.Dynamik,
-                K = daten.DynamikIntervall,
-                ahn = daten.Zahlungsweise,
-                E = daten.Rendite,
-                ahp = daten.Steuerart,
-                L = daten.Steuersatz,
-                M = daten.SteuerpflichtigerAnteil,
-                N = daten.Freibetrag,
-                F = daten.Basiszins,
-                G = daten.Teilfreistellung,
-                Q = daten.AbschlussKosten,
-                ahq = daten.AbschlussKostenMonate / 12,
-                O = daten.EinmalKosten,
-                P = daten.EinmalKostenBasis,
-                T = daten.LaufendeKostenProzent,
-                U = daten.LaufendeKostenFix,
-                X = daten.RatenKostenProzent,
-                W = daten.KostenAnfangskapital,
-                R = daten.VerwaltungsKosten,
-                Y = daten.FondsKosten,
-                Z = daten.DepotKosten + daten.SonstigeKosten
+                Zielkapital = daten.Sparziel,
+                Dynamik = daten.Dynamik,
+                DynamikIntervall = daten.DynamikIntervall,
+                Zahlungsweise = daten.Zahlungsweise,
+                Rendite = daten.Rendite,
+                Steuerart = daten.Steuerart,
+                Steuersatz = daten.Steuersatz,
+                Steueranteil = daten.SteuerpflichtigerAnteil,
+                Sparerpauschbetrag = daten.Freibetrag,
+                Basiszins = daten.Basiszins,
+                Teilfreistellung = daten.Teilfreistellung,
+                AbschlusskostenProzent = daten.AbschlussKosten,
+                AbschlusskostenJahre = daten.AbschlussKostenMonate / 12,
+                AbschlusskostenEuro = daten.EinmalKosten,
+                AbschlusskostenEuroJahre = daten.EinmalKostenBasis,
+                Kapitalkosten = daten.LaufendeKostenProzent,
+                Fixkosten = daten.LaufendeKostenFix,
+                AgioBeitrag = daten.RatenKostenProzent,
+                AgioAnfangskapital = daten.KostenAnfangskapital,
+                VerwaltungskostenBeitrag = daten.VerwaltungsKosten,
+                Gesamtkostenquote = daten.FondsKosten,
+                SonstigeKosten = daten.DepotKosten + daten.SonstigeKosten
             };
             // A fixed amount per rate is charged as the same share of every rate.
             if (daten.Sparrate != 0.0)
             {
-                berechnung.X += daten.RatenKostenFix / daten.Sparrate * 100.0;
+                berechnung.AgioBeitrag += daten.RatenKostenFix / daten.Sparrate * 100.0;
             }
-            berechnung.A(daten.LaufzeitMonate);
+            berechnung.SetzeMonate(daten.LaufzeitMonate);
             if (daten.SparLaufzeitMonate > 0)
             {
-                berechnung.ahm = daten.SparLaufzeitMonate;
+                berechnung.Zahlmonate = daten.SparLaufzeitMonate;
             }
             return berechnung;
         }

@@ -33,15 +33,15 @@ namespace Finanzplaner.Rechner.TabellenRechner
        /// fields are overwritten here, so start capital, residual capital, withdrawal increase and
        /// payment mode stay as Berechnen set them.
        /// </summary>
-       void rechneSpalte(A.JN berechnung, TabellenRechnerEingabenDetails srcSpalte, TabellenRechnerErgebnisseDetails ergSpalte)
+       void rechneSpalte(A.KapitalberechnungEingaben berechnung, TabellenRechnerEingabenDetails srcSpalte, TabellenRechnerErgebnisseDetails ergSpalte)
        {
-           berechnung.E = srcSpalte.Rendite;
+           berechnung.Rendite = srcSpalte.Rendite;
            srcSpalte.Kosten.KostenUebernehmen(berechnung);
            // The cost text is stored per variant so that FazitBilden can describe whichever column
            // is selected.
            ergSpalte.KostenText = srcSpalte.Kosten.GesamtKostenText;
-           A.EKB.A(berechnung, srcSpalte, ergSpalte);
-           A.EKB.A(berechnung, ergSpalte);
+           A.TabellenRechnerSteuernKosten.UebernehmeSteuern(berechnung, srcSpalte, ergSpalte);
+           A.TabellenRechnerSteuernKosten.VermerkeKosten(berechnung, ergSpalte);
        }
        /// <summary>
        /// Only an empty string falls back to the default name; any other label, null included, is
@@ -95,13 +95,13 @@ namespace Finanzplaner.Rechner.TabellenRechner
         /// </summary>
         public void Berechnen()
         {
-            A.JN berechnung = new A.JN(); // Eingaben für die Berechnung der Tabelle
-            berechnung.ahf = Eingaben.Anfangkapital;
-            berechnung.D = Eingaben.Restkapital;
+            A.KapitalberechnungEingaben berechnung = new A.KapitalberechnungEingaben(); // Eingaben für die Berechnung der Tabelle
+            berechnung.Anfangskapital = Eingaben.Anfangkapital;
+            berechnung.Restkapital = Eingaben.Restkapital;
            
-            berechnung.J = Eingaben.Entnahmeerhoehung;
-            berechnung.K = 1.0;
-            berechnung.ahn =  eZahlungsweise.Monat;
+            berechnung.Dynamik = Eingaben.Entnahmeerhoehung;
+            berechnung.DynamikIntervall = 1.0;
+            berechnung.Zahlungsweise =  eZahlungsweise.Monat;
             int maxSpalten = Eingaben.MaxJahre;
             // Existing year rows are kept when the count already matches, so their values are
             // overwritten in place. Otherwise the list is rebuilt starting at year 1.
@@ -118,8 +118,8 @@ namespace Finanzplaner.Rechner.TabellenRechner
             {
                 // Durations are in months: index i stands for year i + 1, e.g. i = 9 gives 120
                 // months.
-                berechnung.ahj = (i + 1) * 12;
-                double test = A.QN.B(berechnung, true);
+                berechnung.Laufzeit = (i + 1) * 12;
+                double test = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, true);
                 if (newEntry)
                 {
                     Ergebnisse.Jahre.Add(new TabellenRechnerErgebnisseJahr(i + 1));
@@ -133,9 +133,9 @@ namespace Finanzplaner.Rechner.TabellenRechner
 
             for (int i = 0; i < maxSpalten; i++)
             {
-                berechnung.ahj = (i + 1) * 12;
-                berechnung.ahm = berechnung.ahj;
-                Ergebnisse.Jahre[i].Ergebnis1 = A.QN.B(berechnung, false);
+                berechnung.Laufzeit = (i + 1) * 12;
+                berechnung.Zahlmonate = berechnung.Laufzeit;
+                Ergebnisse.Jahre[i].Ergebnis1 = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
             }
 
             rechneSpalte(berechnung, Eingaben.Details2, Ergebnisse.Details2);
@@ -144,34 +144,34 @@ namespace Finanzplaner.Rechner.TabellenRechner
             
             for (int i = 0; i < maxSpalten; i++)
             {
-                berechnung.ahj = (i + 1) * 12;
-                berechnung.ahm = berechnung.ahj;
-                Ergebnisse.Jahre[i].Ergebnis2 = A.QN.B(berechnung, false);
+                berechnung.Laufzeit = (i + 1) * 12;
+                berechnung.Zahlmonate = berechnung.Laufzeit;
+                Ergebnisse.Jahre[i].Ergebnis2 = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
             }
             rechneSpalte(berechnung, Eingaben.Details3, Ergebnisse.Details3);
             badcheckupdateEingabe(Eingaben.Details3, Ergebnisse.Details3, "Anlage 3");
             for (int i = 0; i < maxSpalten; i++)
             {
-                berechnung.ahj = (i + 1) * 12;
-                berechnung.ahm = berechnung.ahj;
-                Ergebnisse.Jahre[i].Ergebnis3 = A.QN.B(berechnung, false);
+                berechnung.Laufzeit = (i + 1) * 12;
+                berechnung.Zahlmonate = berechnung.Laufzeit;
+                Ergebnisse.Jahre[i].Ergebnis3 = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
             }
             rechneSpalte(berechnung, Eingaben.Details4, Ergebnisse.Details4);
             badcheckupdateEingabe(Eingaben.Details4, Ergebnisse.Details4, "Anlage 4");
             for (int i = 0; i < maxSpalten; i++)
             {
-                berechnung.ahj = (i + 1) * 12;
-                berechnung.ahm = berechnung.ahj;
-                Ergebnisse.Jahre[i].Ergebnis4 = A.QN.B(berechnung, false);
+                berechnung.Laufzeit = (i + 1) * 12;
+                berechnung.Zahlmonate = berechnung.Laufzeit;
+                Ergebnisse.Jahre[i].Ergebnis4 = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
             }
             rechneSpalte(berechnung, Eingaben.Details5, Ergebnisse.Details5);
             // The fifth column is the user's own variant, hence its default label.
             badcheckupdateEingabe(Eingaben.Details5, Ergebnisse.Details5, "Ihr Wert");
             for (int i = 0; i < maxSpalten; i++)
             {
-                berechnung.ahj = (i + 1) * 12;
-                berechnung.ahm = berechnung.ahj;
-                Ergebnisse.Jahre[i].Ergebnis5 = A.QN.B(berechnung, false); 
+                berechnung.Laufzeit = (i + 1) * 12;
+                berechnung.Zahlmonate = berechnung.Laufzeit;
+                Ergebnisse.Jahre[i].Ergebnis5 = A.Kapitalberechnung.MoeglicheEntnahme(berechnung, false); 
                 
             }
 

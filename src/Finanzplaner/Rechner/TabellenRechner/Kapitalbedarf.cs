@@ -37,12 +37,12 @@ namespace Finanzplaner.Rechner.TabellenRechner
         /// </summary>
         public void Berechnen()
         {
-            A.JN berechnung = new A.JN();
-            berechnung.I = Eingaben.Entnahme;
-            berechnung.D = Eingaben.Restkapital;
-            berechnung.J = Eingaben.Entnahmeerhoehung;
-            berechnung.K = 1.0;
-            berechnung.ahn = eZahlungsweise.Monat;
+            A.KapitalberechnungEingaben berechnung = new A.KapitalberechnungEingaben();
+            berechnung.Beitrag = Eingaben.Entnahme;
+            berechnung.Restkapital = Eingaben.Restkapital;
+            berechnung.Dynamik = Eingaben.Entnahmeerhoehung;
+            berechnung.DynamikIntervall = 1.0;
+            berechnung.Zahlungsweise = eZahlungsweise.Monat;
             if (Ergebnisse.Jahre.Count != Eingaben.MaxJahre)
             {
                 Ergebnisse.Jahre.Clear();
@@ -56,16 +56,16 @@ namespace Finanzplaner.Rechner.TabellenRechner
             string[] standardBezeichnungen = { "Anlage 1", "Anlage 2", "Anlage 3", "Anlage 4", "Ihr Wert" };
             for (int spalte = 0; spalte < 5; spalte++)
             {
-                berechnung.E = eingaben[spalte].Rendite;
+                berechnung.Rendite = eingaben[spalte].Rendite;
                 eingaben[spalte].Kosten.KostenUebernehmen(berechnung);
                 ergebnisse[spalte].KostenText = eingaben[spalte].Kosten.GesamtKostenText;
-                A.EKB.A(berechnung, eingaben[spalte], ergebnisse[spalte]);
-                A.EKB.A(berechnung, ergebnisse[spalte]);
+                A.TabellenRechnerSteuernKosten.UebernehmeSteuern(berechnung, eingaben[spalte], ergebnisse[spalte]);
+                A.TabellenRechnerSteuernKosten.VermerkeKosten(berechnung, ergebnisse[spalte]);
                 ergebnisse[spalte].Bezeichnung = eingaben[spalte].Bezeichnung == "" ? standardBezeichnungen[spalte] : eingaben[spalte].Bezeichnung;
                 for (int i = 0; i < Eingaben.MaxJahre; i++)
                 {
-                    berechnung.A((i + 1) * 12);
-                    SetzeErgebnis(Ergebnisse.Jahre[i], spalte + 1, A.QN.A(berechnung));
+                    berechnung.SetzeMonate((i + 1) * 12);
+                    SetzeErgebnis(Ergebnisse.Jahre[i], spalte + 1, A.Kapitalberechnung.Kapitalbedarf(berechnung));
                 }
             }
             FazitBilden(Eingaben.AuswahlSpalte, Eingaben.AuswahlZeile);
