@@ -332,7 +332,7 @@ namespace Finanzplaner.WPF
                 new VVM_object("Garantiesimulation", "Garantiesimulation", eRechner.Garantiesimulation, typeof(GarantieSimulationView)),
                 new VVM_object("Steuerentlastungsrechner", "Steuerentlastungsrechner", eRechner.Steuerentlastungsrechner, typeof(SteuerentlastungsRechnerView)),
                 new VVM_object("Elterngeldrechner", "Elterngeldrechner", eRechner.Elterngeld, typeof(ElterngeldRechnerView)),
-                // The screens the Basis-Rente calculator opens under these names (#16): the AEG notice, the additional
+                // The screens the Basis-Rente calculator opens under these names: the AEG notice, the additional
                 // contributions, the note on other provision expenses, the capital account and the income tax calculator
                 // it has just filled (Eingaben.Einkommensteuerrechner).
                 new VVM_object("Rürup-Rechner - Berücksichtigung des generellen Steuervorteils gem. AltEinkG / BEG", eRechner.HinweisAEG, typeof(childHinweisAEG)),
@@ -454,7 +454,7 @@ namespace Finanzplaner.WPF
                 new VVM_object("LV-/RV-Analyse - Beiträge", eRechner.Zahlungsstrom_ZahlungenBisRuhestand, typeof(LVCheckBeitragUebersicht)),
                 new VVM_object("Bauspar-Rechner Ansparphase", eRechner.Bausparrechner_Anspar, typeof(BausparrechnerDetailView)),
                 new VVM_object("Bauspar-Rechner Tilgungsphase", eRechner.Bausparrechner_Tilgung, typeof(BausparrechnerTilungJahreView)),
-                // Screens that the customer screen's input pages open by these names (#10): the contract type
+                // Screens that the customer screen's input pages open by these names: the contract type
                 // picker and the detail page of an insurance (Versicherungen), the loan taxes (Darlehen), the
                 // children, salary and income-tax overview dialogs of the income page (Einkommen).
                 new VVM_object("Versicherungen Erfassen", eRechner.VersicherungsModell, typeof(VersicherungAnlegen)),
@@ -464,7 +464,7 @@ namespace Finanzplaner.WPF
                 new VVM_object("Kinder", eRechner.Kinder_SubWindow, typeof(rKinderView)),
                 new VVM_object("Gehaltsangaben", eRechner.GehaltsangabenAuswahl, typeof(GehaltsangabenView)),
                 new VVM_object("Ermittlung zu versteuerndes Einkommen / Netto-Jahreseinkommen", eRechner.AuwRuhest, typeof(AuswertungRuhestandShortView)),
-                // Child screens that #16's calculators open under these names: the Basis-Rente's health insurance
+                // Child screens that the calculators open under these names: the Basis-Rente's health insurance
                 // notice of one person (its view model hands in KVPerson), the Förderanalyse's occupation-group
                 // details (a childZusatzBGViewModel), and the Netto-Renten-Rechner's options, which are the
                 // calculation parameters the Basis-Rente's "Optionen" opens too.

@@ -54,13 +54,11 @@ namespace Finanzplaner.WPF.Rechner
 
             this.ShowZuordnung = true;
 
-            // #38665
             _rechner = new Finanzplaner.Rechner.BasisRente.BasisRenteRechner(_fall);
 
             // The view model follows changes on the basic pension inputs and on the case itself,
             // plus the listed collections, so edits elsewhere in the case trigger Calculate.
             this.AddEventHandler(_fall.BasisRenteneingaben);
-            // #6436
             this.AddEventHandler(_fall);
 
             this.ObserveCollection<Vorsorge>(_fall.Vorsorgen.Liste);
@@ -81,7 +79,7 @@ namespace Finanzplaner.WPF.Rechner
             ShowSteuervorteile = new DelegateCommand(ShowSteuervorteileAction);
             ShowMaxBeitrag = new DelegateCommand(ShowMaxBeitragAction);
             OpenGP = new DelegateCommand(OpenGPAction);
-            ShowBeratungsDokumentationExport = true; // #36608
+            ShowBeratungsDokumentationExport = true;
             WordExport = BeratungsdokumentationExport;
             Excel = new DelegateCommand(ExcelAction);
             HinweisVorsorge = new DelegateCommand(HinweisVorsorgeAction);
@@ -93,8 +91,8 @@ namespace Finanzplaner.WPF.Rechner
             GrenzsteuersatzLeibRente = new DelegateCommand(GrenzsteuersatzLeibRenteAction);
             AddZahlungen = new DelegateCommand(AddZahlungenAction);
             ZahlungenVorbelegen = new DelegateCommand(ZahlungenVorbelegenAction);
-            AddZahlung = new DelegateCommand(AddZahlungAction); //#33962
-            CopyRenteCommand = new DelegateCommand(CopyRenteCommandAction); //#34432
+            AddZahlung = new DelegateCommand(AddZahlungAction);
+            CopyRenteCommand = new DelegateCommand(CopyRenteCommandAction);
             NettoVorgabeErstesJahr = new DelegateCommand(NettoVorgabeErstesJahrAction);
             NettoVorgabeJahr = new DelegateCommand(NettoVorgabeJahrAction);
             DeleteAll = new DelegateCommand(DeleteAllAction);
@@ -226,7 +224,7 @@ namespace Finanzplaner.WPF.Rechner
             // The parameter is a calendar year; subtracting the first input year turns it into an
             // index into ErgebnisGP_mit_BR, e.g. year 2027 with von = 2024 gives index 3. A year
             // outside the computed range throws an index error.
-            int index = Convert.ToInt32(parameter) - _fall.BasisRenteneingaben.von; // #6236
+            int index = Convert.ToInt32(parameter) - _fall.BasisRenteneingaben.von;
             var ergebnis = _rechner.Ergebnisse.ErgebnisGP_mit_BR[index];
             _fall.BasisRenteneingaben.JahrGP = ergebnis.Jahr;
 
