@@ -28,7 +28,7 @@ namespace Finanzplaner.Schnittstellen.EvreNex
         {
         }
 
-        private static void wl(string s)
+        private static void SchreibeZeile(string s)
         {
             Console.WriteLine(s);
         }
@@ -42,13 +42,13 @@ namespace Finanzplaner.Schnittstellen.EvreNex
 
             do
             {
-                wl("Um welche " + typeof(T) + " handelt es sich bei: " + row.Tarif);
+                SchreibeZeile("Um welche " + typeof(T) + " handelt es sich bei: " + row.Tarif);
                 int i = 0;
                 while (true)
                 {
                     try
                     {
-                        wl(i + ")\t" + enumToString(i));
+                        SchreibeZeile(i + ")\t" + enumToString(i));
                     }
                     catch
                     {
@@ -56,7 +56,7 @@ namespace Finanzplaner.Schnittstellen.EvreNex
                     }
                     i++;
                 }
-                wl("-1)\tÜberspringen");
+                SchreibeZeile("-1)\tÜberspringen");
 
                 correct = int.TryParse(Console.ReadLine(), out antwort);
 
@@ -80,15 +80,15 @@ namespace Finanzplaner.Schnittstellen.EvreNex
 
             } while (!correct);
 
-            char a;
+            char taste;
 
             do
             {
-                wl("");
-                a = Console.ReadKey().KeyChar;
-            } while (a != 'j' && a != 'n');
+                SchreibeZeile("");
+                taste = Console.ReadKey().KeyChar;
+            } while (taste != 'j' && taste != 'n');
 
-            switch (a)
+            switch (taste)
             {
                 case 'j': returnValue.Merken = true; break;
                 case 'n': returnValue.Merken = false; break;
@@ -121,7 +121,7 @@ namespace Finanzplaner.Schnittstellen.EvreNex
         public void UpdateStatus(int gesamt, int vorsorgen, int huks, int darlehen, int uebersprungen, bool fertig, string error)
         {
             if (error != null)
-                wl("Es ist ein Fehler aufgetreten: " + error);
+                SchreibeZeile("Es ist ein Fehler aufgetreten: " + error);
         }
     }
 }

@@ -12,17 +12,17 @@ namespace Finanzplaner.WPF.Controls
 		/// <summary>
 		/// Keeps the case that was current at construction; Fall returns this stored reference.
 		/// </summary>
-		Kundenverwaltung.Fall _f;
+		Kundenverwaltung.Fall _fall;
 		#endregion
 		#region Kostruktor
 		public DisplayViewModel()
 		{
-			_f = XmlDataWPF.Instance.Eingaben.Fall;
+			_fall = XmlDataWPF.Instance.Eingaben.Fall;
 			this.CloseText = "Übernehmen";
 		}
 		#endregion
 		#region Eigenschaften
-		public Kundenverwaltung.Fall Fall { get { return _f; } }
+		public Kundenverwaltung.Fall Fall { get { return _fall; } }
 		/// <summary>
 		/// Read on each access, so it follows whichever case is current at that moment.
 		/// </summary>

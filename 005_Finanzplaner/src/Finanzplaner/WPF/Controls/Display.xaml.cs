@@ -23,7 +23,7 @@ namespace Finanzplaner.WPF.Controls
 
             // Visibilities are computed only after loading, because before that the text boxes may
             // not yet hold their formatted values.
-            Loaded += (asd, asdasd) =>
+            Loaded += (sender, e) =>
             {
                 KundeGeburtsdatum.Focus();
                 SetzteVisibilities();
@@ -60,10 +60,10 @@ namespace Finanzplaner.WPF.Controls
                 return;
             }
 
-            eFamilienstand e = btnFamilienstand.ValueFamilienstand;
+            eFamilienstand familienstand = btnFamilienstand.ValueFamilienstand;
 
             int AnzahlPersonen = 1;
-            if (FamilienstandConverter.is2Personen(e))
+            if (FamilienstandConverter.is2Personen(familienstand))
             {
                 AnzahlPersonen = 2;
             }

@@ -53,37 +53,37 @@ namespace Finanzplaner.WPF.Rechner
                 // the child window is created and binds to them.
                 this.AnsparJahre = this._rechner.Berechnung1.AnsparJahre;
                 FooterAnsparJahre = SetFooterAnsparJahre(this._rechner.Berechnung1);
-                this.ChildWindowContent = new ChildWindow((eRechner)191, this, this);
+                this.ChildWindowContent = new ChildWindow(eRechner.Bausparrechner_Anspar, this, this);
             });
             this.ShowTable2Command = new DelegateCommand((a) =>
             {
                 this.AnsparJahre = this._rechner.Berechnung2.AnsparJahre;
                 FooterAnsparJahre = SetFooterAnsparJahre(this._rechner.Berechnung2);
-                this.ChildWindowContent = new ChildWindow((eRechner)191, this, this);
+                this.ChildWindowContent = new ChildWindow(eRechner.Bausparrechner_Anspar, this, this);
             });
             this.ShowTable3Command = new DelegateCommand((a) =>
             {
                 this.AnsparJahre = this._rechner.Berechnung3.AnsparJahre;
                 FooterAnsparJahre = SetFooterAnsparJahre(this._rechner.Berechnung3);
-                this.ChildWindowContent = new ChildWindow((eRechner)191, this, this);
+                this.ChildWindowContent = new ChildWindow(eRechner.Bausparrechner_Anspar, this, this);
             });
             this.ShowTilgungJahre1Command = new DelegateCommand((a) =>
             {
                 this.TilgungsJahre = this._rechner.Berechnung1.TilgungsJahre;
                 FooterTilgungsJahre = SetFooterTilgungsJahre(this._rechner.Berechnung1);
-                this.ChildWindowContent = new ChildWindow((eRechner)192, this, this);
+                this.ChildWindowContent = new ChildWindow(eRechner.Bausparrechner_Tilgung, this, this);
             });
             this.ShowTilgungJahre2Command = new DelegateCommand((a) =>
             {
                 this.TilgungsJahre = this._rechner.Berechnung2.TilgungsJahre;
                 FooterTilgungsJahre = SetFooterTilgungsJahre(this._rechner.Berechnung2);
-                this.ChildWindowContent = new ChildWindow((eRechner)192, this, this);
+                this.ChildWindowContent = new ChildWindow(eRechner.Bausparrechner_Tilgung, this, this);
             });
             this.ShowTilgungJahre3Command = new DelegateCommand((a) =>
             {
                 this.TilgungsJahre = this._rechner.Berechnung3.TilgungsJahre;
                 FooterTilgungsJahre = SetFooterTilgungsJahre(this._rechner.Berechnung3);
-                this.ChildWindowContent = new ChildWindow((eRechner)192, this, this);
+                this.ChildWindowContent = new ChildWindow(eRechner.Bausparrechner_Tilgung, this, this);
             });
 
             this.Reset = new DelegateCommand(ResetAction);

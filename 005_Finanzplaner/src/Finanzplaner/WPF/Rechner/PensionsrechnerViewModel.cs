@@ -78,7 +78,7 @@ namespace Finanzplaner.WPF.Rechner
                 }
                 // Each ZVE dialog gets the gpErgebnisse of one scenario: retirement here,
                 // disability and service accident in the two commands below.
-                ChildWindowContent = new ChildWindow((eRechner)122, new AuswertungRuhestandShortViewModel(this.Ergebnisse.PensionRuhestand.gpErgebnisse, true), this);
+                ChildWindowContent = new ChildWindow(eRechner.Ermittlung_zu_versteuerndes_Einkommen, new AuswertungRuhestandShortViewModel(this.Ergebnisse.PensionRuhestand.gpErgebnisse, true), this);
             });
             ShowZVEDienstunfaehigkeit = new DelegateCommand(x =>
             {
@@ -87,7 +87,7 @@ namespace Finanzplaner.WPF.Rechner
                     MessageBoxHelper.Error("Achtung, die Berechung kann nur für Beamte durchgeführt werden");
                     return;
                 }
-                ChildWindowContent = new ChildWindow((eRechner)122, new AuswertungRuhestandShortViewModel(this.Ergebnisse.PensionDienstunfaehigkeit.gpErgebnisse, true), this);
+                ChildWindowContent = new ChildWindow(eRechner.Ermittlung_zu_versteuerndes_Einkommen, new AuswertungRuhestandShortViewModel(this.Ergebnisse.PensionDienstunfaehigkeit.gpErgebnisse, true), this);
             });
             ShowZVEPensionDienstunfall = new DelegateCommand(x =>
             {
@@ -96,12 +96,12 @@ namespace Finanzplaner.WPF.Rechner
                     MessageBoxHelper.Error("Achtung, die Berechung kann nur für Beamte durchgeführt werden");
                     return;
                 }
-                ChildWindowContent = new ChildWindow((eRechner)122, new AuswertungRuhestandShortViewModel(this.Ergebnisse.PensionDienstunfall.gpErgebnisse, true), this);
+                ChildWindowContent = new ChildWindow(eRechner.Ermittlung_zu_versteuerndes_Einkommen, new AuswertungRuhestandShortViewModel(this.Ergebnisse.PensionDienstunfall.gpErgebnisse, true), this);
             });
 
             this.ShowGehaltsangabenKundeCommand = new DelegateCommand((x) =>
             {
-                ChildWindow childWindow = new ChildWindow((eRechner)70, new GehaltsangabenViewModel(this.Fall), this);
+                ChildWindow childWindow = new ChildWindow(eRechner.Gehaltsangaben, new GehaltsangabenViewModel(this.Fall), this);
                 this.ChildWindowContent = childWindow;
             });
 
@@ -153,7 +153,7 @@ namespace Finanzplaner.WPF.Rechner
             childZusatzBGViewModel childZusatzBG = new childZusatzBGViewModel(this.Person);
             childZusatzBG.ChildWindowViewModel = this;
 
-            this.ChildWindowContent = new ChildWindow((eRechner)124, childZusatzBG, this);
+            this.ChildWindowContent = new ChildWindow(eRechner.BerufsgruppenZusatz, childZusatzBG, this);
         }
 
         #endregion ShowPersonBGZusatz
@@ -167,7 +167,7 @@ namespace Finanzplaner.WPF.Rechner
 
         public void ShowPersonKVAction(object parameter)
         {
-            this.ChildWindowContent = new ChildWindow((eRechner)71, new KrankenversicherungDialogModel(this.Person, this, false, false, true, false, false), this);
+            this.ChildWindowContent = new ChildWindow(eRechner.Krankenversicherung, new KrankenversicherungDialogModel(this.Person, this, false, false, true, false, false), this);
         }
 
         #endregion ShowPersonKV
@@ -182,7 +182,7 @@ namespace Finanzplaner.WPF.Rechner
             {
                 ChildWindowViewModel = this
             };
-            this.ChildWindowContent = new ChildWindow((eRechner)70, rebSchaden, this);
+            this.ChildWindowContent = new ChildWindow(eRechner.Gehaltsangaben, rebSchaden, this);
         }
 
         #endregion ShowPersonGehaltsangaben
@@ -277,7 +277,7 @@ namespace Finanzplaner.WPF.Rechner
             {
                 page = 2;
             }
-            new SubWindow((eRechner)167, SubWindowState.Normal, page);
+            new SubWindow(eRechner.Besoldungstabelle, SubWindowState.Normal, page);
         }
 
         #endregion Besoldungstabellen
@@ -291,7 +291,7 @@ namespace Finanzplaner.WPF.Rechner
             // The pension data are written into the shared inputs of the inflation calculator
             // before it opens, so that window starts with the current values.
             XmlDataWPF.Instance.Eingaben.Inflationsrechner = this._rechner.SetzeUebergabePensionNachInflationsrechner();
-            new SubWindow((eRechner)83, SubWindowState.Normal);
+            new SubWindow(eRechner.Inflationsrechner, SubWindowState.Normal);
         }
 
         #endregion Inflation
