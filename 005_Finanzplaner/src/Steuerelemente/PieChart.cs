@@ -472,7 +472,7 @@ namespace Steuerelemente
             ThicknessAnimation backAnimation = new ThicknessAnimation();
             backAnimation.To = new Thickness((this.Width) / 2 - (PieSize) / 2, 0, 0, 0);
             backAnimation.Duration = new Duration(new TimeSpan(0, 00, 0, 0, 200));
-            backAnimation.Completed += (asd, fj) =>
+            backAnimation.Completed += (sender, e) =>
             {
                 runAnimation = true;
             };
@@ -482,7 +482,7 @@ namespace Steuerelemente
             MouseOverAnimation.Duration = new Duration(new TimeSpan(0, 00, 0, 0, 400));
             // If the mouse left while the push-out ran, the leave handler skipped the return, so
             // it is started here once the animation ends.
-            MouseOverAnimation.Completed += (asd, fj) =>
+            MouseOverAnimation.Completed += (sender, e) =>
             {
                 endAnimation = true;
                 if (source.IsMouseOver == false)

@@ -421,7 +421,7 @@ namespace Steuerelemente
                 // Items collection to it.
                 if (OverviewCommand != null)
                 {
-                    TabOverview.Click += (sbasd, asdgfag) =>
+                    TabOverview.Click += (sender, e) =>
                     {
                         if (OverviewCommand != null)
                             OverviewCommand.Execute(Items);

@@ -60,7 +60,7 @@ namespace Steuerelemente
             // sliders, and the view then returns left. That offset is normally the right end
             // reached by ScrollToRightEnd below. Content that fits keeps 0, so this runs again on
             // every scroll change.
-            svMaster.ScrollChanged += (asd, val) =>
+            svMaster.ScrollChanged += (sender, val) =>
             {
                 if (scroll.Maximum == 0)
                 {
@@ -71,7 +71,7 @@ namespace Steuerelemente
                     svMaster.ScrollToLeftEnd();
                 }
             };
-            scroll.ValueChanged += (asd, val) =>
+            scroll.ValueChanged += (sender, val) =>
             {
                 helpSlider1.Value = val.NewValue;
                 helpSlider2.Value = val.NewValue;

@@ -72,7 +72,7 @@ namespace Finanzplaner.WPF.Common
             // Page entry takes effect when the box loses focus. Numbers outside 1..page_count are
             // clamped, for example 99 of 12 goes to page 12. Text that is not a number restores
             // the current page.
-            txtseite.LostFocus += (asd, ggw) =>
+            txtseite.LostFocus += (sender, e) =>
             {
                 int seite = 0;
                 if (int.TryParse(txtseite.Text, out seite))
@@ -549,14 +549,14 @@ namespace Finanzplaner.WPF.Common
         private void AddEvents()
         {
             // Resizing refits only after Loaded, so early layout passes do not draw.
-            SizeChanged += delegate(object rgjr, SizeChangedEventArgs asdf)
+            SizeChanged += delegate(object sender, SizeChangedEventArgs e)
             {
                 if (is_ready)
                 {
                     auto_scale();
                 }
             };
-            StateChanged += delegate(object asd, EventArgs fgg)
+            StateChanged += delegate(object sender, EventArgs e)
             {
                 if (is_ready)
                 {

@@ -17,7 +17,7 @@ namespace Finanzplaner.WPF.Controls
             // Runs on Loaded because bound values are usually not applied yet in the constructor.
             // Loaded can fire again when the control is re-added to the tree, and each time it
             // rebuilds.
-            this.Loaded += new RoutedEventHandler((asd, gff) => { GetViewModel(); });
+            this.Loaded += new RoutedEventHandler((sender, e) => { GetViewModel(); });
         }
 
         //Properties
