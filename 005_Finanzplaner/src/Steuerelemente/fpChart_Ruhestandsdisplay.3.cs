@@ -166,7 +166,7 @@ namespace Steuerelemente
                 var info = "Darstellung nicht möglich,\r\nbitte überprüfen Sie Ihre Eingaben!";
 
                 // Formen
-                var gradient = (LinearGradientBrush)ColorHelp.getLinearGradientBrush(Colors.Gray, Colors.White, false, false);
+                var gradient = ColorHelp.getLinearGradientBrush(Colors.Gray, Colors.White, false, false);
                 var pen = new FiPoPen(gradient, Colors.Black, 0.5);
                 var points = new PointCollection();
 
@@ -437,7 +437,7 @@ namespace Steuerelemente
 
             this.ZeichenbereichExtra.Children.Add(ZeichenbereichToolTip);
             ZeichenbereichToolTip.Children.Add(ZeichenbereichToolTipStrich);
-            int bov = ZeichenbereichToolTip.Children.Add(ZeichenbereichToolTipAnzeige);
+            ZeichenbereichToolTip.Children.Add(ZeichenbereichToolTipAnzeige);
 
             ToolTipCanvas = new Canvas();
             if (ToolTips != null)
@@ -550,8 +550,8 @@ namespace Steuerelemente
             // this call.
             this.pixel_pro_jahr = (GesamtesPfeilWidth / A_zu_C);
 
-            new FiPoPen((LinearGradientBrush)ColorHelp.getLinearGradientBrush(System.Windows.Media.Colors.White, System.Windows.Media.Colors.Red, true, false), System.Windows.Media.Colors.Black, 0.5);
-            new FiPoPen((LinearGradientBrush)ColorHelp.getLinearGradientBrush(System.Windows.Media.Colors.White, System.Windows.Media.Colors.Green, true, false), System.Windows.Media.Colors.Black, 0.5);
+            new FiPoPen(ColorHelp.getLinearGradientBrush(System.Windows.Media.Colors.White, System.Windows.Media.Colors.Red, true, false), System.Windows.Media.Colors.Black, 0.5);
+            new FiPoPen(ColorHelp.getLinearGradientBrush(System.Windows.Media.Colors.White, System.Windows.Media.Colors.Green, true, false), System.Windows.Media.Colors.Black, 0.5);
 
             // Largest usable bar height: half the control height less half the arrowhead and a 30
             // px margin.

@@ -202,7 +202,7 @@ namespace Steuerelemente
                 {
                     TriggerFileChanged();
                 });
-                int y_dummy = ZeichenbereichChart.Children.Add(popp);
+                ZeichenbereichChart.Children.Add(popp);
 
                 var da = DrawStringPositionH.Right;
                 var ta = TextAlignment.Center;
@@ -268,7 +268,7 @@ namespace Steuerelemente
                 {
                     tb.TextAlignment = ta;
 
-                    int z_dummy = ZeichenbereichChart.Children.Add(tb);
+                    ZeichenbereichChart.Children.Add(tb);
                 }
             }
         }
@@ -675,7 +675,7 @@ namespace Steuerelemente
             // This recorded position is what later icons in the same column count when stacking.
             // The drawing order therefore decides which icon sits lowest.
             kv.Add(new RuhestandVertraegeObject { x = x, y = y });
-            int budumm = ZeichenbereichExtraVertrag.Children.Add(image_button);
+            ZeichenbereichExtraVertrag.Children.Add(image_button);
         }
 
         /// <summary>
@@ -977,7 +977,7 @@ namespace Steuerelemente
             // blocks.
             VersorgungssituationTexte.Children.Clear();
 
-            int godrawUpdate = VersorgungssituationTexte.Children.Add(DrawVersorgungssituationTexte());
+            VersorgungssituationTexte.Children.Add(DrawVersorgungssituationTexte());
         }
 
         #endregion

@@ -337,8 +337,8 @@ namespace Steuerelemente
             fpb.Height = h2;
             fpb.Background = new SolidColorBrush(Colors.Transparent);
 
-            int i1 = ZeichenbereichChart.Children.Add(rect);
-            int i2 = ZeichenbereichChart.Children.Add(fpb);
+            ZeichenbereichChart.Children.Add(rect);
+            ZeichenbereichChart.Children.Add(fpb);
             // The title line is added only above 18 px and the value only above 8 px, so text is
             // not cramped into short bars.
             if (h2 > 18)
@@ -381,10 +381,10 @@ namespace Steuerelemente
             Canvas.SetTop(path, 8);
             fpCanvas.Height = height;
             fpCanvas.Width = width;
-            int i = fpCanvas.Children.Add(path);
-            int i2 = fpCanvas.Children.Add(path2);
+            fpCanvas.Children.Add(path);
+            fpCanvas.Children.Add(path2);
             fpLabel l1 = DrawLabel(text, new FiPoFont("Arial", 8, fpColors.White, FontWeights.Bold), 0, 10, width, height, DrawStringPositionH.Center, DrawStringPositionV.Center);
-            int i3 = fpCanvas.Children.Add(l1);
+            fpCanvas.Children.Add(l1);
             if (showEuro)
             {
                 var l2 = DrawLabel("€", new FiPoFont("Arial", 12, fpColors.DarkGray, FontWeights.Bold), 0, 10, width, height, DrawStringPositionH.Center, DrawStringPositionV.Center);
@@ -621,7 +621,7 @@ namespace Steuerelemente
         {
             if (tip != "")
                 s.ToolTipText = tip;
-            int i = ZeichenbereichChart.Children.Add(s);
+            ZeichenbereichChart.Children.Add(s);
         }
 
         void ZeichenbereichChart_MouseLeave(object s, MouseEventArgs e)
