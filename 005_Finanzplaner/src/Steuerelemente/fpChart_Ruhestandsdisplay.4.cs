@@ -34,9 +34,9 @@ namespace Steuerelemente
             ZeichenbereichExtra.Children.Add(ZeichenbereichExtraVertragToolTip);
 
 
-            // Each contract gets one row of height ofs, split from the space below the arrow minus
+            // Each contract gets one row of height zeilenHoehe, split from the space below the arrow minus
             // 60 px; for example, an ArrowSurface of 660 with 6 contracts gives rows of 100 px.
-            var ofs = (((ArrowSurface - 60) / RuhestandsdisplayModel.rdChart.Vertraege.Count));
+            var zeilenHoehe = (((ArrowSurface - 60) / RuhestandsdisplayModel.rdChart.Vertraege.Count));
 
             double x_offset = 20;
             double y_offset = 20;
@@ -69,17 +69,17 @@ namespace Steuerelemente
             {
                 var item = RuhestandsdisplayModel.rdChart.Vertraege[i];
                 DateTime Beginn = item.VertragsBeginn;
-                AlterErgebnis d = item.Dauer;
-                if (d == null)
+                AlterErgebnis dauer = item.Dauer;
+                if (dauer == null)
                     continue;
 
                 FiPoFont font = new FiPoFont("Arial", 10, Colors.White);
                 // A contract with a zero-year duration is widened to one year so its bar stays
                 // visible. The change is written into item.Dauer itself, so it persists on the
                 // model item. The label switches to black for this case.
-                if (d != null && d.Jahre == 0)
+                if (dauer != null && dauer.Jahre == 0)
                 {
-                    d.Jahre = 1;
+                    dauer.Jahre = 1;
                     font = new FiPoFont("Arial", 10, Colors.Black);
                 }
 
@@ -95,16 +95,16 @@ namespace Steuerelemente
                 // The years already elapsed before StartJahr are subtracted, so a clamped bar
                 // still ends in its true year. For example, Beginn 2015, StartJahr 2020 and a
                 // 10-year duration leave 10 - 5 = 5 years of width.
-                double width = baloffset * ((double)(d.Jahre -
+                double width = baloffset * ((double)(dauer.Jahre -
                     (Beginn < new DateTime(StartJahr, 1, 1) ? AlterErgebnis.Erstelle(Beginn, new DateTime(StartJahr, 1, 1), setMindestensEinJahr: true).Jahre : 0)));
 
-                // x is passed to DrawRectangle as the bar height and equals 10 - ofs, so it scales
+                // balkenHoehe is passed to DrawRectangle as the bar height and equals 10 - zeilenHoehe, so it scales
                 // with the row spacing.
-                double x = -ofs + 10;
+                double balkenHoehe = -zeilenHoehe + 10;
                 double x_o = ArrowX + (endeDate.Year - StartJahr) * baloffset;
 
-                // Rows stack upward from ArrowSurface, with row i placed i * ofs above the first.
-                double y = ArrowSurface - ofs * i - 5;
+                // Rows stack upward from ArrowSurface, with row i placed i * zeilenHoehe above the first.
+                double y = ArrowSurface - zeilenHoehe * i - 5;
                 FiPoPen pen = BlackPen;
 
                 if (item.Schicht == eSchicht.keine)
@@ -126,27 +126,27 @@ namespace Steuerelemente
                     }
                 }
 
-                Path popp = Graphics.DrawRectangle(pen, x_o, y, width, x);
-                popp.Effect = SetVertragsSchatten();
+                Path vertragsBalken = Graphics.DrawRectangle(pen, x_o, y, width, balkenHoehe);
+                vertragsBalken.Effect = SetVertragsSchatten();
 
-                string s = item.Beschriftung;
+                string beschriftung = item.Beschriftung;
 
                 if (!string.IsNullOrEmpty(item.VorsorgeFP24ID))
                 {
                     // The tag has the form "<kind> <id>;<row index>". Contracts with neither id
                     // keep no tag.
-                    popp.Tag = "Vorsorge " + item.VorsorgeFP24ID + ";" + i.ToString();
+                    vertragsBalken.Tag = "Vorsorge " + item.VorsorgeFP24ID + ";" + i.ToString();
                 }
                 else
                 if (!string.IsNullOrEmpty(item.DarlehenFP24ID))
-                    popp.Tag = "Darlehen " + item.DarlehenFP24ID + ";" + i.ToString();
+                    vertragsBalken.Tag = "Darlehen " + item.DarlehenFP24ID + ";" + i.ToString();
 
-                popp.MouseUp += (ref_object, ev) =>
+                vertragsBalken.MouseUp += (ref_object, ev) =>
                 {
                     TriggerFileChanged();
 
                     // The tag is emptied as soon as the bar is clicked, before the dialog opens.
-                    popp.Tag = "";
+                    vertragsBalken.Tag = "";
                     Object[] call_parm1 = new Object[2]; //die Parameterliste
                     WPFDialogAusrufenParameter DYP = new WPFDialogAusrufenParameter();
                     WPFHilfsklasse WP = new WPFHilfsklasse();
@@ -193,19 +193,19 @@ namespace Steuerelemente
                     TriggerRuhestandsdisplay();
                 };
 
-                popp.MouseLeave += ((ref_object, ev) =>
+                vertragsBalken.MouseLeave += ((ref_object, ev) =>
                 {
                     ZeichenbereichExtraVertragToolTip.Children.Clear();
                 });
                 
-                popp.PreviewMouseMove += ((ref_object, ev) =>
+                vertragsBalken.PreviewMouseMove += ((ref_object, ev) =>
                 {
                     TriggerFileChanged();
                 });
-                ZeichenbereichChart.Children.Add(popp);
+                ZeichenbereichChart.Children.Add(vertragsBalken);
 
-                var da = DrawStringPositionH.Right;
-                var ta = TextAlignment.Center;
+                var positionH = DrawStringPositionH.Right;
+                var ausrichtung = TextAlignment.Center;
 
                 var outside = false;
                 var draw_after = false;
@@ -229,13 +229,13 @@ namespace Steuerelemente
 
                     if ((this.Width - px) > 200)
                     {
-                        ta = TextAlignment.Left;
+                        ausrichtung = TextAlignment.Left;
                     }
                     else
                     {
                         // Otherwise the label runs from the left edge up to 10 px before the bar
                         // and is right-aligned against it.
-                        ta = TextAlignment.Right;
+                        ausrichtung = TextAlignment.Right;
                         px = 0;
                         w1 = x_o - 10;
                     }
@@ -246,7 +246,7 @@ namespace Steuerelemente
                     x_o = px;
                 }
 
-                tb = Graphics.DrawString(s, font, x_o, y + (x) * 0.5 - 2, width, da, DrawStringPositionV.Center);
+                tb = Graphics.DrawString(beschriftung, font, x_o, y + (balkenHoehe) * 0.5 - 2, width, positionH, DrawStringPositionV.Center);
 
                 // Black text is used outside a bar and on the light-green Schicht 3 colour. White
                 // text is used on the darker bar colours.
@@ -266,7 +266,7 @@ namespace Steuerelemente
 
                 if (draw_after)
                 {
-                    tb.TextAlignment = ta;
+                    tb.TextAlignment = ausrichtung;
 
                     ZeichenbereichChart.Children.Add(tb);
                 }
@@ -308,9 +308,9 @@ namespace Steuerelemente
             // Icons already placed in the same one-year column are counted. This icon is then
             // lifted above them; for example, with 20 px per year and two icons already there, it
             // moves up by 2 * 22 = 44 px.
-            foreach (var vo in kv)
+            foreach (var symbol in platzierteVertragssymbole)
             {
-                if ((vo.x >= x) && (vo.x <= x + (pixel_pro_jahr) - 1))
+                if ((symbol.x >= x) && (symbol.x <= x + (pixel_pro_jahr) - 1))
                     anzbilder += 1;
             }
             y -= (pixel_pro_jahr + 2) * anzbilder;
@@ -674,7 +674,7 @@ namespace Steuerelemente
 
             // This recorded position is what later icons in the same column count when stacking.
             // The drawing order therefore decides which icon sits lowest.
-            kv.Add(new RuhestandVertraegeObject { x = x, y = y });
+            platzierteVertragssymbole.Add(new RuhestandVertraegeObject { x = x, y = y });
             ZeichenbereichExtraVertrag.Children.Add(image_button);
         }
 
@@ -731,7 +731,7 @@ namespace Steuerelemente
         {
             // The stacking list and both canvases are recreated on every redraw, so icons from
             // earlier passes are not counted.
-            kv = new List<RuhestandVertraegeObject>();
+            platzierteVertragssymbole = new List<RuhestandVertraegeObject>();
             ZeichenbereichExtraVertrag = new Canvas();
             ZeichenbereichExtraVertragToolTip = new Canvas();
             ZeichenbereichExtra.Children.Add(ZeichenbereichExtraVertrag);

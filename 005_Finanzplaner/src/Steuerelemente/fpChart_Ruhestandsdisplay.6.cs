@@ -17,16 +17,16 @@ namespace Steuerelemente {
 
         #region Private Methoden
         #region Pfeil Klassisch
-        private void DrawKlassischPfeil(double x, double y, bool t = false) {
+        private void DrawKlassischPfeil(double x, double y, bool endjahrVerschieben = false) {
             // w is the saving-phase width and ww the payout-phase width, both in pixels from the
             // year counts.
             double w = pixel_pro_jahr * A_zu_B;
             double ww = pixel_pro_jahr * A_zu_C;
             double tx = x + w + BalkenWidth * 0.5 - 4;
             double ty = y - ArrowheadHeight * 0.5;
-            double testW = x + ArrowValueWidth;
-            // When t is set the end-year label moves 35 px left, e.g. under a narrower arrowhead.
-            if (t) { testW -= 35; }
+            double endjahrX = x + ArrowValueWidth;
+            // When endjahrVerschieben is set the end-year label moves 35 px left, e.g. under a narrower arrowhead.
+            if (endjahrVerschieben) { endjahrX -= 35; }
             var pp = new PointCollection();
             pp.Add(new Point(x - 20, y - ArrowheadUnitHeight));
             pp.Add(new Point(x + ArrowValueWidth + 20, y - ArrowheadUnitHeight));
@@ -46,7 +46,7 @@ namespace Steuerelemente {
             }
             DrawObject(Graphics.DrawString(StartJahr.ToString(), ArialWhite, x + 8 * pixel_pro_jahr, ty, DrawStringPositionH.Right, DrawStringPositionV.Center));
             DrawObject(Graphics.DrawString(RentenbeginnMin.ToString(), ArialWhite, tx, ty, DrawStringPositionH.Center, DrawStringPositionV.Center));
-            DrawObject(Graphics.DrawString(VerrentungsendeMax.ToString(), ArialWhite, testW, ty, DrawStringPositionH.Center, DrawStringPositionV.Center));
+            DrawObject(Graphics.DrawString(VerrentungsendeMax.ToString(), ArialWhite, endjahrX, ty, DrawStringPositionH.Center, DrawStringPositionV.Center));
             double w2 = x + (w * 0.5) + (5 * pixel_pro_jahr);
             double w3 = x + w - (10 * pixel_pro_jahr) + (ww * 0.5) + 40;
             var asparphase = "Ansparphase: " + RuhestandsdisplayModel.DauerAnsparphase.ToShortString(false);
@@ -379,7 +379,7 @@ namespace Steuerelemente {
             pp.Add(new Point(x - w, y - ArrowheadUnitHeight));
             DrawObject(Graphics.DrawObject(pen, pp, x - w, y - ArrowheadUnitHeight));
         }
-        private void DrawEinAusgabenPfeile(double x, double y, bool v) {
+        private void DrawEinAusgabenPfeile(double x, double y, bool mitPartner) {
             // In this view the whole arrow covers only the payout years, B_zu_C + 1 of them.
             pixel_pro_jahr = ArrowValueWidth / (B_zu_C + 1);
             double my = y + 20;
@@ -437,7 +437,7 @@ namespace Steuerelemente {
 
             DrawObject(Graphics.DrawString(NameKunde + " (Kunde)", ArialWhite, x, ArrowheadHeight_u_05, DrawStringPositionH.Right, DrawStringPositionV.Center));
             DrawObject(Graphics.DrawString(Verrentungsende.ToString(), ArialWhite, diffWidth, ArrowheadHeight_u_05, DrawStringPositionH.Center, DrawStringPositionV.Center));
-            if (v) {
+            if (mitPartner) {
                 DrawPfeilObject(x, y2, false, PennArrow_Partner, diff2);
                 DrawObject(Graphics.DrawString(NamePartner + " (Partner)", ArialWhite, x, ArrowheadHeight_u_05_1, DrawStringPositionH.Right, DrawStringPositionV.Center));
                 DrawObject(Graphics.DrawString(VerrentungsendePartner.ToString(), ArialWhite, diffWidth2, ArrowheadHeight_u_05_1, DrawStringPositionH.Center, DrawStringPositionV.Center));

@@ -18,7 +18,7 @@ namespace Steuerelemente
 {
     internal sealed partial class fpChart_Ruhestandsdisplay : Control
     {
-        void DrawEinAusgabenPfeileKomplett(double x, double y, bool v)
+        void DrawEinAusgabenPfeileKomplett(double x, double y, bool mitPartner)
         {
             // One slot per year from StartJahr through the last year inclusive, so A_zu_C + 1
             // slots share the arrow width; e.g. 600 px over 29 years gives 20 px per year.
@@ -28,8 +28,6 @@ namespace Steuerelemente
             var LabelY2 = y2 - ArrowheadHeight * 0.5;
             var labely3 = y3 - ArrowheadHeight * 0.5;
 
-            int jahr = A_zu_C;
-            double pixelprojahr = pixel_pro_jahr - 0;
             double EntnahmeMarkerKunde = 0;
             double EntnahmeMarkerPartner = 0;
             double x_Länge_Kunde = 0, x_Länge_Partner = 0;
@@ -90,19 +88,19 @@ namespace Steuerelemente
 
             // Left edge of the retirement-start year, pulled 2 px left so the right-aligned label
             // ends just before it.
-            var Letztesjahrröx = x + pixel_pro_jahr * (Rentenbeginn - StartJahr) - 2;
-            var Letztesjahrry = x + pixel_pro_jahr * (RentenbeginnPartner - StartJahr) - 2;
+            var rentenbeginnKundeX = x + pixel_pro_jahr * (Rentenbeginn - StartJahr) - 2;
+            var rentenbeginnPartnerX = x + pixel_pro_jahr * (RentenbeginnPartner - StartJahr) - 2;
             DrawObject(Graphics.DrawString(NameKunde + " (Kunde)", ArialWhite, x, LabelY2, DrawStringPositionH.Right, DrawStringPositionV.Center), false);
-            DrawObject(Graphics.DrawString((Rentenbeginn).ToString(), ArialWhite, Letztesjahrröx, LabelY2, DrawStringPositionH.Right, DrawStringPositionV.Center), false);
+            DrawObject(Graphics.DrawString((Rentenbeginn).ToString(), ArialWhite, rentenbeginnKundeX, LabelY2, DrawStringPositionH.Right, DrawStringPositionV.Center), false);
             DrawObject(Graphics.DrawString((Verrentungsende).ToString(), ArialWhite, x_Länge_Kunde, LabelY2, DrawStringPositionH.Center, DrawStringPositionV.Center), false);
 
-            // The partner arrow and labels are drawn only when v is set; the partner's marker
+            // The partner arrow and labels are drawn only when mitPartner is set; the partner's marker
             // offset above depends on ZeigePartner instead.
-            if (v)
+            if (mitPartner)
             {
                 DrawPfeilObject(x, y3, false, PennArrow_Partner, EntnahmeMarkerPartner);
                 DrawObject(Graphics.DrawString(NamePartner + " (Partner)", ArialWhite, x, labely3, DrawStringPositionH.Right, DrawStringPositionV.Center), false);
-                DrawObject(Graphics.DrawString((RentenbeginnPartner).ToString(), ArialWhite, Letztesjahrry, labely3, DrawStringPositionH.Right, DrawStringPositionV.Center), false);
+                DrawObject(Graphics.DrawString((RentenbeginnPartner).ToString(), ArialWhite, rentenbeginnPartnerX, labely3, DrawStringPositionH.Right, DrawStringPositionV.Center), false);
                 DrawObject(Graphics.DrawString((VerrentungsendePartner).ToString(), ArialWhite, x_Länge_Partner, labely3, DrawStringPositionH.Center, DrawStringPositionV.Center), false);
             }
         }
@@ -116,7 +114,6 @@ namespace Steuerelemente
             // Divides by A_zu_C, not A_zu_C + 1 as the arrow axis does, so bars here use a
             // slightly wider year than the year labels; A_zu_C of 0 makes the width infinite.
             pixel_pro_jahr = _ArrowWidth / A_zu_C;
-            var pixelprojahr = pixel_pro_jahr - 0;
 
             var Einnahmen2Color = new FiPoPen(ColorHelp.getLinearGradientBrush(Colors.White, Colors.Green, true, false), Colors.Black, 0.5);
             var AusgabenColor = new FiPoPen(ColorHelp.getLinearGradientBrush(Colors.White, Colors.Red, true, false), Colors.Black, 0.5);

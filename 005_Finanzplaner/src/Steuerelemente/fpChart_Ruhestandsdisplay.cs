@@ -80,7 +80,7 @@ namespace Steuerelemente
         private List<FiPoRuhestandsdisplayItem> Ausgaben = new List<FiPoRuhestandsdisplayItem>();
         private List<FipoRuhestandsdisplayTooltip> ToolTips = new List<FipoRuhestandsdisplayTooltip>();
         private bool ZeigeVertraege = true;
-        private List<RuhestandVertraegeObject> kv;
+        private List<RuhestandVertraegeObject> platzierteVertragssymbole;
         private FiPoPen HoverPen = new FiPoPen(Color.FromArgb(150, 200, 200, 200), Colors.Gray, 1);
         private Point SavedToolTipPosition = new Point(0, 0);
         private Canvas VersorgungssituationTexte = new Canvas();
@@ -565,7 +565,7 @@ namespace Steuerelemente
 
         private void BuildToolTipHover(int jahr)
         {
-            var almalarc = ArrowX;
+            var hoverX = ArrowX;
 
             // The hover canvas is created again when it is missing or was removed from
             // ZeichenbereichToolTipStrich, for example by a redraw clearing that layer. Otherwise
@@ -611,12 +611,12 @@ namespace Steuerelemente
                 // so the highlight moves with it.
                 if (jahr + this.StartJahr >= this.RentenbeginnMin)
                 {
-                    almalarc += this.BalkenWidth;
+                    hoverX += this.BalkenWidth;
                 }
 
                 PointCollection pc = new PointCollection();
 
-                pc.Add(new Point(almalarc + jahr * this.pixel_pro_jahr, this.ArrowSurface));
+                pc.Add(new Point(hoverX + jahr * this.pixel_pro_jahr, this.ArrowSurface));
                 // Both series must hold an entry at index jahr, and at jahr + 1 when jahr <
                 // A_zu_C.
                 FiPoRuhestandsdisplayItem itemKapForj = this.KapitalKontoAnsparphase[jahr];
@@ -626,18 +626,18 @@ namespace Steuerelemente
                 // This keeps the hover area under both curves.
                 if (itemVersForj.Y < itemKapForj.Y)
                 {
-                    pc.Add(new Point(almalarc + itemKapForj.X * this.pixel_pro_jahr, this.ArrowSurface - itemKapForj.Y));
+                    pc.Add(new Point(hoverX + itemKapForj.X * this.pixel_pro_jahr, this.ArrowSurface - itemKapForj.Y));
                 }
                 else
                 {
-                    pc.Add(new Point(almalarc + itemKapForj.X * this.pixel_pro_jahr, this.ArrowSurface - itemVersForj.Y));
+                    pc.Add(new Point(hoverX + itemKapForj.X * this.pixel_pro_jahr, this.ArrowSurface - itemVersForj.Y));
                 }
 
                 if (jahr < this.A_zu_C)
                 {
                     if (this.Versorgungsluecke[jahr + 1].Y < this.KapitalKontoAnsparphase[jahr + 1].Y)
                     {
-                        pc.Add(new Point(almalarc + this.KapitalKontoAnsparphase[jahr + 1].X * this.pixel_pro_jahr, this.ArrowSurface - this.KapitalKontoAnsparphase[jahr + 1].Y));
+                        pc.Add(new Point(hoverX + this.KapitalKontoAnsparphase[jahr + 1].X * this.pixel_pro_jahr, this.ArrowSurface - this.KapitalKontoAnsparphase[jahr + 1].Y));
                     }
                     else
                     {
@@ -648,23 +648,23 @@ namespace Steuerelemente
                         {
                             if (this.KapitalKontoAnsparphase[jahr].Y > 0)
                             {
-                                pc.Add(new Point(almalarc + this.KapitalKontoAnsparphase[jahr + 1].X * this.pixel_pro_jahr, this.ArrowSurface - this.KapitalKontoAnsparphase[jahr + 1].Y));
+                                pc.Add(new Point(hoverX + this.KapitalKontoAnsparphase[jahr + 1].X * this.pixel_pro_jahr, this.ArrowSurface - this.KapitalKontoAnsparphase[jahr + 1].Y));
                             }
                         }
                         else
                         {
-                            pc.Add(new Point(almalarc + this.KapitalKontoAnsparphase[jahr + 1].X * this.pixel_pro_jahr, this.ArrowSurface - this.Versorgungsluecke[jahr + 1].Y));
+                            pc.Add(new Point(hoverX + this.KapitalKontoAnsparphase[jahr + 1].X * this.pixel_pro_jahr, this.ArrowSurface - this.Versorgungsluecke[jahr + 1].Y));
                         }
                     }
                 }
 
                 // The polygon closes back on the baseline one year further, so it covers exactly
                 // one year's width.
-                pc.Add(new Point(almalarc + (jahr + 1) * this.pixel_pro_jahr, this.ArrowSurface));
+                pc.Add(new Point(hoverX + (jahr + 1) * this.pixel_pro_jahr, this.ArrowSurface));
 
                 if (pc.Count > 1)
                 {
-                    this.TTCanvas.Children.Add(this.Graphics.DrawObject(HoverPen, pc, almalarc + jahr * this.pixel_pro_jahr, this.ArrowSurface, null));
+                    this.TTCanvas.Children.Add(this.Graphics.DrawObject(HoverPen, pc, hoverX + jahr * this.pixel_pro_jahr, this.ArrowSurface, null));
                 }
 
                 return;
@@ -676,15 +676,15 @@ namespace Steuerelemente
                 // years.
                 var xAchse = this.pixel_pro_jahr - 6d;
                 PointCollection pc = new PointCollection();
-                almalarc += jahr * this.pixel_pro_jahr;
-                pc.Add(new Point(almalarc, this.ArrowSurface));
-                pc.Add(new Point(almalarc, this.ArrowSurface - this.BiggestValue));
-                pc.Add(new Point(almalarc + xAchse, this.ArrowSurface - this.BiggestValue));
+                hoverX += jahr * this.pixel_pro_jahr;
+                pc.Add(new Point(hoverX, this.ArrowSurface));
+                pc.Add(new Point(hoverX, this.ArrowSurface - this.BiggestValue));
+                pc.Add(new Point(hoverX + xAchse, this.ArrowSurface - this.BiggestValue));
                 // The highlight reaches from BiggestValue above the baseline down to BiggestValue
                 // + ArrowHeight below it, covering both the upper and the lower part of the chart.
-                pc.Add(new Point(almalarc + xAchse, this.ArrowSurface + this.BiggestValue + this.ArrowHeight));
-                pc.Add(new Point(almalarc, this.ArrowSurface + this.BiggestValue + this.ArrowHeight));
-                this.TTCanvas.Children.Add(this.Graphics.DrawObject(HoverPen, pc, almalarc, this.ArrowSurface + this.BiggestValue + this.ArrowHeight, null));
+                pc.Add(new Point(hoverX + xAchse, this.ArrowSurface + this.BiggestValue + this.ArrowHeight));
+                pc.Add(new Point(hoverX, this.ArrowSurface + this.BiggestValue + this.ArrowHeight));
+                this.TTCanvas.Children.Add(this.Graphics.DrawObject(HoverPen, pc, hoverX, this.ArrowSurface + this.BiggestValue + this.ArrowHeight, null));
                 return;
             }
 
@@ -695,7 +695,7 @@ namespace Steuerelemente
 
             var tickWidth = this.pixel_pro_jahr;
             PointCollection pctreck = new PointCollection();
-            almalarc += jahr * this.pixel_pro_jahr;
+            hoverX += jahr * this.pixel_pro_jahr;
 
             // In Schutzbrief, jahr counts from RentenbeginnMin, so it is moved into the Ergebnisse
             // index. Negative amounts are clamped to zero so the shape never drops below the
@@ -734,11 +734,11 @@ namespace Steuerelemente
             double faktor = this.BiggestValue / BiggestValue;
             double higthKaufkraftmonat = Kaufkraftmonat * faktor;
             double higthKaufkraftmonatPluseins = KaufkraftmonatPluseins * faktor;
-            pctreck.Add(new Point(almalarc, this.ArrowSurface));
-            pctreck.Add(new Point(almalarc + tickWidth, this.ArrowSurface));
-            pctreck.Add(new Point(almalarc + tickWidth, this.ArrowSurface - higthKaufkraftmonatPluseins));
-            pctreck.Add(new Point(almalarc, this.ArrowSurface - higthKaufkraftmonat));
-            pctreck.Add(new Point(almalarc, this.ArrowSurface));
+            pctreck.Add(new Point(hoverX, this.ArrowSurface));
+            pctreck.Add(new Point(hoverX + tickWidth, this.ArrowSurface));
+            pctreck.Add(new Point(hoverX + tickWidth, this.ArrowSurface - higthKaufkraftmonatPluseins));
+            pctreck.Add(new Point(hoverX, this.ArrowSurface - higthKaufkraftmonat));
+            pctreck.Add(new Point(hoverX, this.ArrowSurface));
 
             this.TTCanvas.Children.Add(this.Graphics.DrawObject(HoverPen, pctreck, null));
         }
