@@ -152,8 +152,7 @@ namespace Finanzplaner
                             sender.AddText("\n\n");
                             sender.AddText(po.ToString());
                             sender.AddText("\n\n");
-                            List<string> js = sl(po.PrintArgsList);
-                            sender.AddText(String.Join(", ", js));
+                            sender.AddText(String.Join(", ", AusgewaehlteBeschreibungen(po.PrintArgsList)));
                             sender.AddText("\n\n");
                         }
                         sender.AddText(stracktrace);
@@ -178,7 +177,7 @@ namespace Finanzplaner
             }
         }
 
-        static private List<string> sl(
+        static private List<string> AusgewaehlteBeschreibungen(
             List<print_args_entry> entries)
         {
             List<string> ret = new List<string>();
@@ -188,7 +187,7 @@ namespace Finanzplaner
                 {
                     if (entry.b)
                     {
-                        return sl(entry.args);
+                        return AusgewaehlteBeschreibungen(entry.args);
                     }
                 }
                 if(entry.b)

@@ -55,7 +55,7 @@ namespace Finanzplaner.WPF
         /// </summary>
         private GridLength actualWidth;
         private ViewModelBaseGUI _KundenverwaltungVM;
-        private Matrix m;
+        private Matrix transformToDevice;
         /// <summary>
         /// Set by BackSidebarCommand so the next View_Loaded does not maximize.
         /// </summary>
@@ -2444,10 +2444,10 @@ namespace Finanzplaner.WPF
         private void SetViewBox(double help_width = -1)
         {
             if (View == null) return;
-            // m is the device transform captured in View_Loaded. Before that it is the default WPF
+            // transformToDevice is the device transform captured in View_Loaded. Before that it is the default WPF
             // Matrix, which is identity, so both factors are 1.
-            var scalex = m.M11;
-            var scaley = m.M22;
+            var scalex = transformToDevice.M11;
+            var scaley = transformToDevice.M22;
             double margin = 18;
             // ActualWidth minus (ActualWidth minus scrollViewer.ActualWidth) leaves
             // scrollViewer.ActualWidth. So this is the scroll area less an 18 px margin, in device
@@ -2573,9 +2573,9 @@ namespace Finanzplaner.WPF
             var source = PresentationSource.FromVisual(this);
             // A presentation source exists only once the window is shown, so the DPI transform is
             // read here rather than in the constructor.
-            m = source.CompositionTarget.TransformToDevice;
-            double scalex = m.M11;
-            double scaley = m.M22;
+            transformToDevice = source.CompositionTarget.TransformToDevice;
+            double scalex = transformToDevice.M11;
+            double scaley = transformToDevice.M22;
 
             // The window takes 60 % of the working-area width and 80 % of its height, in DIP. For
             // 1920 x 1040 at 125 %: 921.6 x 665.6.
@@ -2589,7 +2589,7 @@ namespace Finanzplaner.WPF
 
             SetViewBox();
             // Set only after the first fit, so SizeChanged and StateChanged cannot fit the view
-            // before m holds the real device transform.
+            // before transformToDevice holds the real device transform.
             trigger = true;
 
             // Putting View back into box in BackSidebarCommand raises Loaded again, because WPF

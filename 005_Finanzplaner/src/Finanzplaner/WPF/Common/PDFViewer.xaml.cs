@@ -27,7 +27,7 @@ namespace Finanzplaner.WPF.Common
         private const double din4_height_in_cm = 29.7;
 		private DWrapper dw;
 		private XmlData _xmldata;
-        private Fall _f;
+        private Fall _fall;
         private Einstellungen _einstellungen;
         public int _page;
         private bool is_ready = false;
@@ -46,7 +46,7 @@ namespace Finanzplaner.WPF.Common
             InitializeComponent();
             _xmldata = XmlDataWPF.Instance.XmlData;
 
-            _f = XmlDataWPF.Instance.Eingaben.Fall;
+            _fall = XmlDataWPF.Instance.Eingaben.Fall;
             _einstellungen = XmlDataWPF.Instance.Einstellungen;
             dw = new DWrapper(PrintHelpers.getResourcesAssembly());
 

@@ -15,7 +15,7 @@ namespace Finanzplaner.WPF.Controls
     /// </summary>
     internal sealed partial class BU : UserControl
     {
-        private FiPoGraphics g;
+        private FiPoGraphics graphics;
         private double top = 5;
 
         private double left = 20;
@@ -131,10 +131,10 @@ namespace Finanzplaner.WPF.Controls
         {
             // A new FiPoGraphics is created on every redraw. Clear runs before the empty check, so
             // a model without bar sequences leaves the chart blank.
-            g = new FiPoGraphics(area);
+            graphics = new FiPoGraphics(area);
 
 
-            g.Clear(Colors.Transparent);
+            graphics.Clear(Colors.Transparent);
 
             if (BuModel.BarSequences == null || BuModel.BarSequences.Count == 0)
             {
@@ -302,16 +302,16 @@ namespace Finanzplaner.WPF.Controls
 
                 // Draws a bracket from the middle of the first gap to the end of the second bar
                 // slot, with its top at y = 38 and an opening left for the caption.
-                int px = area.Children.Add(g.DrawLine(fiPoPen, left + (AbstandZwischenBalken * 0.5), 38, left + (AbstandZwischenBalken * 0.5), Height - 30));
+                int px = area.Children.Add(graphics.DrawLine(fiPoPen, left + (AbstandZwischenBalken * 0.5), 38, left + (AbstandZwischenBalken * 0.5), Height - 30));
 
-                area.Children.Add(g.DrawLine(fiPoPen, left + (AbstandZwischenBalken * 0.5), 38, left + achseanfang, 38));
-                int py = area.Children.Add(g.DrawLine(fiPoPen, left + achseanfang + 200, 38, left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), 38));
-                area.Children.Add(g.DrawLine(fiPoPen, left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), 38, left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - 30));
+                area.Children.Add(graphics.DrawLine(fiPoPen, left + (AbstandZwischenBalken * 0.5), 38, left + achseanfang, 38));
+                int py = area.Children.Add(graphics.DrawLine(fiPoPen, left + achseanfang + 200, 38, left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), 38));
+                area.Children.Add(graphics.DrawLine(fiPoPen, left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), 38, left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - 30));
 
                 // Short thick ticks below the axis. They mark the bracket end and the start, where
                 // the year labels are drawn.
-                int pe = area.Children.Add(g.DrawLine(new FiPoPen(Colors.Black, 2), left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper, left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper + 10));
-                int pp = area.Children.Add(g.DrawLine(new FiPoPen(Colors.Black, 2), left, Height - upper, left, Height - upper + 10));
+                int pe = area.Children.Add(graphics.DrawLine(new FiPoPen(Colors.Black, 2), left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper, left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper + 10));
+                int pp = area.Children.Add(graphics.DrawLine(new FiPoPen(Colors.Black, 2), left, Height - upper, left, Height - upper + 10));
 
 
                 DrawText(Colors.Black, testdata1.xAchseBeschriftung, x + AbstandZwischenBalken + BalkenWidth, Height - upper);
@@ -374,13 +374,13 @@ namespace Finanzplaner.WPF.Controls
                 DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 3), y, BalkenWidth, p1height, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata3.WertGruen) ?? "");
 
                 // Same bracket as in the three-bar layout, but it spans three slots.
-                area.Children.Add(g.DrawLine(fiPoPen, left + (AbstandZwischenBalken * 0.5), 38, left + (AbstandZwischenBalken * 0.5), Height - 30));
-                area.Children.Add(g.DrawLine(fiPoPen, left + (AbstandZwischenBalken * 0.5), 38, left + achseanfang, 38));
-                area.Children.Add(g.DrawLine(fiPoPen, left + achseanfang + 200, 38, left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), 38));
-                int ps = area.Children.Add(g.DrawLine(fiPoPen, left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), 38, left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - 30));
+                area.Children.Add(graphics.DrawLine(fiPoPen, left + (AbstandZwischenBalken * 0.5), 38, left + (AbstandZwischenBalken * 0.5), Height - 30));
+                area.Children.Add(graphics.DrawLine(fiPoPen, left + (AbstandZwischenBalken * 0.5), 38, left + achseanfang, 38));
+                area.Children.Add(graphics.DrawLine(fiPoPen, left + achseanfang + 200, 38, left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), 38));
+                int ps = area.Children.Add(graphics.DrawLine(fiPoPen, left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), 38, left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - 30));
 
-                int pe = area.Children.Add(g.DrawLine(new FiPoPen(Colors.Black, 2), left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper, left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper + 10));
-                int pp = area.Children.Add(g.DrawLine(new FiPoPen(Colors.Black, 2), left, Height - upper, left, Height - upper + 10));
+                int pe = area.Children.Add(graphics.DrawLine(new FiPoPen(Colors.Black, 2), left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper, left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper + 10));
+                int pp = area.Children.Add(graphics.DrawLine(new FiPoPen(Colors.Black, 2), left, Height - upper, left, Height - upper + 10));
 
                 DrawText(Colors.Black, testdata.xAchseBeschriftung, x, Height - upper);
                 DrawText(Colors.Black, testdata1.xAchseBeschriftung, x + AbstandZwischenBalken + BalkenWidth, Height - upper);
@@ -536,16 +536,16 @@ namespace Finanzplaner.WPF.Controls
             // slope at the end.
             if (isKurve)
             {
-                area.Children.Add(g.DrawLine(fiPoPen, new System.Windows.Point(x - 8, ChartHeight - y - 4), new System.Windows.Point(x, ChartHeight - y)));
-                area.Children.Add(g.DrawLine(fiPoPen, new System.Windows.Point(x - 4, ChartHeight - y + 8), new System.Windows.Point(x, ChartHeight - y)));
+                area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(x - 8, ChartHeight - y - 4), new System.Windows.Point(x, ChartHeight - y)));
+                area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(x - 4, ChartHeight - y + 8), new System.Windows.Point(x, ChartHeight - y)));
             }
             else
             {
-                area.Children.Add(g.DrawLine(fiPoPen, new System.Windows.Point(x - 5, ChartHeight - y - 6), new System.Windows.Point(x + 2, ChartHeight - y)));
-                int lenge = area.Children.Add(g.DrawLine(fiPoPen, new System.Windows.Point(x - 5, ChartHeight - y + 6), new System.Windows.Point(x + 2, ChartHeight - y)));
+                area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(x - 5, ChartHeight - y - 6), new System.Windows.Point(x + 2, ChartHeight - y)));
+                int lenge = area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(x - 5, ChartHeight - y + 6), new System.Windows.Point(x + 2, ChartHeight - y)));
             }
 
-            Path p = g.DrawObject(fiPoPen, pc, null);
+            Path p = graphics.DrawObject(fiPoPen, pc, null);
             p.StrokeLineJoin = PenLineJoin.Round;
             area.Children.Add(p);
         }
@@ -558,15 +558,15 @@ namespace Finanzplaner.WPF.Controls
             FiPoPen fiPoPen = new FiPoPen(Colors.Black, 2);
 
 
-            area.Children.Add(g.DrawLine(fiPoPen, new System.Windows.Point(left, top), new System.Windows.Point(left, Height - upper)));
+            area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(left, top), new System.Windows.Point(left, Height - upper)));
 
-            area.Children.Add(g.DrawLine(fiPoPen, new System.Windows.Point(left, Height - upper), new System.Windows.Point(Width - left, Height - upper)));
+            area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(left, Height - upper), new System.Windows.Point(Width - left, Height - upper)));
 
-            area.Children.Add(g.DrawLine(fiPoPen, new System.Windows.Point(left - 6, top + 5), new System.Windows.Point(left, top)));
-            area.Children.Add(g.DrawLine(fiPoPen, new System.Windows.Point(left + 6, top + 5), new System.Windows.Point(left, top)));
+            area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(left - 6, top + 5), new System.Windows.Point(left, top)));
+            area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(left + 6, top + 5), new System.Windows.Point(left, top)));
 
-            int x = area.Children.Add(g.DrawLine(fiPoPen, new System.Windows.Point(Width - left - 5, Height - upper - 6), new System.Windows.Point(Width - left + 2, Height - upper)));
-            int y = area.Children.Add(g.DrawLine(fiPoPen, new System.Windows.Point(Width - left - 5, Height - upper + 6), new System.Windows.Point(Width - left + 2, Height - upper)));
+            int x = area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(Width - left - 5, Height - upper - 6), new System.Windows.Point(Width - left + 2, Height - upper)));
+            int y = area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(Width - left - 5, Height - upper + 6), new System.Windows.Point(Width - left + 2, Height - upper)));
         }
 
         /// <summary>
@@ -655,7 +655,7 @@ namespace Finanzplaner.WPF.Controls
             pc.Add(new System.Windows.Point(x, Height - BalkenHeight - upper - vabstand));
             pc.Add(new System.Windows.Point(x, ChartHeight + 10 - z - vabstand));
 
-            Path p = g.DrawObject(fiPoPen, pc, null);
+            Path p = graphics.DrawObject(fiPoPen, pc, null);
             p.StrokeLineJoin = PenLineJoin.Round;
             int index = area.Children.Add(p);
         }

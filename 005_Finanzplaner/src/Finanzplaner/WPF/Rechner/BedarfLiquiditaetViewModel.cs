@@ -26,7 +26,7 @@ namespace Finanzplaner.WPF.Rechner
 			// Name is set before InitSidebarAndFaq, which may read it.
 			Name = "Bedarf & Liquidität";
 			ShowSOS = true;
-			ShowZVE2 = new DelegateCommand(aeh);
+			ShowZVE2 = new DelegateCommand(ShowZVE2Action);
 			InitSidebarAndFaq();
 			Sidebar.Einkommen.Anzeigen = true;
 			// The case is taken from the shared input data, so edits here change the same case
@@ -276,10 +276,10 @@ namespace Finanzplaner.WPF.Rechner
 		#endregion
 
 		#region Methods
-		private void aeh(object x)
+		private void ShowZVE2Action(object parameter)
 		{
-			var v = new AuswertungRuhestandShortViewModel() { ChildWindowViewModel = this };
-			ChildWindow AuswertungRuhestandShortWindow = new ChildWindow(eRechner.Ruhestandsauswertung, v, this);
+			var viewModel = new AuswertungRuhestandShortViewModel() { ChildWindowViewModel = this };
+			ChildWindow AuswertungRuhestandShortWindow = new ChildWindow(eRechner.Ruhestandsauswertung, viewModel, this);
 
 			// Married cases open on tab 3, others on tab 2.
 			if (_fall.Familienstand == eFamilienstand.verheiratet) AuswertungRuhestandShortWindow.SetTabIndex(3);

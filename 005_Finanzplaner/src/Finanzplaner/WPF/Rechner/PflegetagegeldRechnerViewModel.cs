@@ -107,7 +107,7 @@ namespace Finanzplaner.WPF.Rechner
         }
 
         //Daten ********************
-        private Kundenverwaltung.Fall _f = XmlDataWPF.Instance.Eingaben.Fall;
+        private Kundenverwaltung.Fall _fall = XmlDataWPF.Instance.Eingaben.Fall;
 
         //Konstruktor *****************
         internal PflegetagegeldRechnerViewModel()
@@ -132,14 +132,14 @@ namespace Finanzplaner.WPF.Rechner
 
             ShowOpenVersicherung = true;
 
-            _rechner = new Finanzplaner.Rechner.Pflegegeldrechner(_f);
+            _rechner = new Finanzplaner.Rechner.Pflegegeldrechner(_fall);
 
             //Events
-            AddEventHandler(_f);
+            AddEventHandler(_fall);
             // Adding or removing income entries or other insurances must trigger a recalculation,
             // so both collections are watched, not just the properties of the case.
-            this.ObserveCollection(_f.Einnahmen.Liste);
-            this.ObserveCollection(_f.SonstigeVersicherungen.Liste);
+            this.ObserveCollection(_fall.Einnahmen.Liste);
+            this.ObserveCollection(_fall.SonstigeVersicherungen.Liste);
 
             //FAQ
             FAQ = new DelegateCommand(x => Allgemein.FAQHelper.OpenLink("fragen-zum-pflegetagegeld-rechner"));
@@ -180,7 +180,7 @@ namespace Finanzplaner.WPF.Rechner
 
             // The calculator's assignment has to be synced from the case before the first
             // Calculate, or the initial result is computed for the wrong person.
-            _rechner.Zuordnung = _f.Zuordnungen.EinzelrechnerZuordnung;
+            _rechner.Zuordnung = _fall.Zuordnungen.EinzelrechnerZuordnung;
 
 
             Calculate();
@@ -197,7 +197,7 @@ namespace Finanzplaner.WPF.Rechner
                 return;
             RechnungLaeuft = true;
 
-            Sidebar.CheckFall(_f);
+            Sidebar.CheckFall(_fall);
             OnPropertyChanged(nameof(Sidebar));
 
 
@@ -268,7 +268,7 @@ namespace Finanzplaner.WPF.Rechner
         Finanzplaner.Rechner.Pflegegeldrechner _rechner;
         public Kundenverwaltung.Fall Fall
         {
-            get { return _f; }
+            get { return _fall; }
 
         }
 

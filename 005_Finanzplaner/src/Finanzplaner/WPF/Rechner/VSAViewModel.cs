@@ -23,7 +23,7 @@ namespace Finanzplaner.WPF.Rechner
     {
         #region private fields
 
-        private VorsorgeartConverter _c = new VorsorgeartConverter();
+        private VorsorgeartConverter _vorsorgeartConverter = new VorsorgeartConverter();
 
         private eVorsorgeart _vorsorgeArtLastSelectedItem;
         private bool _vorsorgeMitVermoegensart;
@@ -448,17 +448,17 @@ namespace Finanzplaner.WPF.Rechner
                     // One provision can fall into several categories and then appears in each
                     // matching view list. The three checks are independent on purpose and must not
                     // be turned into else-if.
-                    if (_c.VorsorgeartenVersicherung.Contains(v.Vorsorgeart))
+                    if (_vorsorgeartConverter.VorsorgeartenVersicherung.Contains(v.Vorsorgeart))
                     {
                         Versicherungen.Add(v);
                     }
 
-                    if (_c.VorsorgeartenVermögen.Contains(v.Vorsorgeart))
+                    if (_vorsorgeartConverter.VorsorgeartenVermögen.Contains(v.Vorsorgeart))
                     {
                         Vermögen.Add(v);
                     }
 
-                    if (_c.VorsorgeartenRenten.Contains(v.Vorsorgeart))
+                    if (_vorsorgeartConverter.VorsorgeartenRenten.Contains(v.Vorsorgeart))
                     {
                         Renten.Add(v);
                     }
@@ -526,17 +526,17 @@ namespace Finanzplaner.WPF.Rechner
                 eIgnore = false;
                 foreach (var item in e.NewItems)
                 {
-                    if (_c.VorsorgeartenVersicherung.Contains((item as Vorsorge).Vorsorgeart))
+                    if (_vorsorgeartConverter.VorsorgeartenVersicherung.Contains((item as Vorsorge).Vorsorgeart))
                     {
                         Versicherungen.Add(item as Vorsorge);
                     }
 
-                    if (_c.VorsorgeartenVermögen.Contains((item as Vorsorge).Vorsorgeart))
+                    if (_vorsorgeartConverter.VorsorgeartenVermögen.Contains((item as Vorsorge).Vorsorgeart))
                     {
                         Vermögen.Add(item as Vorsorge);
                     }
 
-                    if (_c.VorsorgeartenRenten.Contains((item as Vorsorge).Vorsorgeart))
+                    if (_vorsorgeartConverter.VorsorgeartenRenten.Contains((item as Vorsorge).Vorsorgeart))
                     {
                         Renten.Add(item as Vorsorge);
                     }

@@ -129,11 +129,11 @@ namespace Finanzplaner.WPF.Rechner
     sealed class SortUmlagesaetze : IComparer<KVErstattung>
     {
         private bool Sort;
-        private int I;
-        public SortUmlagesaetze(bool sort, int i)
+        private int Spalte;
+        public SortUmlagesaetze(bool sort, int spalte)
         {
             this.Sort = sort;
-            this.I = i;
+            this.Spalte = spalte;
         }
         /// <summary>
         /// The flag works in opposite directions for the two kinds of column. With Sort false, text
@@ -148,13 +148,13 @@ namespace Finanzplaner.WPF.Rechner
             // instead of ignoring them. A name like "BKK-Nord" therefore has a stable place in the
             // order.
             var opts = System.Globalization.CompareOptions.StringSort;
-            if (this.I == 0)
+            if (this.Spalte == 0)
             {
                 result = String.Compare(x.Art, y.Art, ci, opts);
                 if (Sort) { result *= -1; }
 
             }
-            else if (this.I == 1)
+            else if (this.Spalte == 1)
             {
                 // Smaller values return 1, which gives the descending default. For example, rates
                 // 2.5 and 3.0 sort as 3.0, then 2.5, while Sort is false.
@@ -163,7 +163,7 @@ namespace Finanzplaner.WPF.Rechner
                 else { result = 0; }
                 if (Sort) { result *= -1; }
             }
-            else if (this.I == 2)
+            else if (this.Spalte == 2)
             {
                 if (x.Beitragssatz < y.Beitragssatz) { result = 1; }
                 else if (x.Beitragssatz > y.Beitragssatz) { result = -1; }
@@ -172,7 +172,7 @@ namespace Finanzplaner.WPF.Rechner
             }
             // This test is separate from the chain above. Because index 3 matches none of the
             // earlier branches, the result is still right.
-            if (this.I == 3)
+            if (this.Spalte == 3)
             {
                 result = String.Compare(x.Krankenkasse, y.Krankenkasse, ci, opts);
                 if (Sort) { result *= -1; }
