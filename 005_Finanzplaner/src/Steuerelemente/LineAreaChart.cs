@@ -548,19 +548,19 @@ namespace Steuerelemente
                             stackPanel.Width = 50.0;
                         }
                         TextBlock textBlock = new TextBlock();
-                        textBlock.Text = stringStringDoubleDouble.S1;
+                        textBlock.Text = stringStringDoubleDouble.Text;
                         textBlock.FontSize = 13.0;
                         textBlock.TextWrapping = TextWrapping.Wrap;
                         textBlock.Foreground = new SolidColorBrush(color);
                         TextBlock textBlock2 = new TextBlock();
-                        textBlock2.Text = stringStringDoubleDouble.S2;
+                        textBlock2.Text = stringStringDoubleDouble.Wert;
                         textBlock2.FontWeight = FontWeights.Bold;
                         textBlock2.FontSize = 12.0;
                         textBlock2.Foreground = textBlock.Foreground;
                         stackPanel.Children.Add(textBlock);
                         stackPanel.Children.Add(textBlock2);
                         stackPanel.Background = new SolidColorBrush(ColorHelp.ConvertStringToColor("#66ffffff"));
-                        stackPanel.Margin = new Thickness(num2 + stringStringDoubleDouble.D1, num3 - stringStringDoubleDouble.D2, 0.0, 0.0);
+                        stackPanel.Margin = new Thickness(num2 + stringStringDoubleDouble.VersatzX, num3 - stringStringDoubleDouble.VersatzY, 0.0, 0.0);
                         // Arranging with an empty rect makes WPF compute ActualWidth, so the next
                         // line can centre the label horizontally on its anchor point.
                         stackPanel.Arrange(default(Rect));

@@ -101,17 +101,17 @@ namespace Steuerelemente
     /// </summary>
     public sealed class StringStringDoubleDouble
     {
-        public string S1;
-        public string S2;
-        public double D1;
-        public double D2;
+        public string Text;
+        public string Wert;
+        public double VersatzX;
+        public double VersatzY;
         public bool Hori;
-        public StringStringDoubleDouble(string s1,string s2,double d1,double d2,bool hori = false)
+        public StringStringDoubleDouble(string text,string wert,double versatzX,double versatzY,bool hori = false)
         {
-            S1 = s1;
-            S2 = s2;
-            D1 = d1;
-            D2 = d2;
+            Text = text;
+            Wert = wert;
+            VersatzX = versatzX;
+            VersatzY = versatzY;
             Hori = hori;
         }
     }
