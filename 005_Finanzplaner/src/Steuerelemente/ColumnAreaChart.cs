@@ -133,7 +133,7 @@ namespace Steuerelemente
                         // shown and nothing else is drawn.
                         if (max == 0 && min == 0)
                         {
-                            WriteMessage("Das Diagramm enthält keine gültigen Daten!\n Überprüfen Sie Ihre Eingaben.");
+                            WriteMessage(ErrorKeineGueltigenDaten);
                             return;
                         }
 

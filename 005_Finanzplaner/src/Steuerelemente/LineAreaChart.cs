@@ -306,7 +306,7 @@ namespace Steuerelemente
             }
 
             // This transparent canvas covers the plot so mouse movement anywhere inside it drives
-            // the combined tooltip in ph, not only movement over a line.
+            // the combined tooltip in UmlaufToolTip_MouseMove, not only movement over a line.
             if (LineChartModel != null && LineChartModel.ZusatzUmlauf)
             {
                 Canvas canvas = new Canvas();
@@ -327,7 +327,7 @@ namespace Steuerelemente
                     ChartToolTip.Visibility = Visibility.Collapsed;
                     ToolTipEllipse.Visibility = Visibility.Collapsed;
                 };
-                canvas.MouseMove += ph;
+                canvas.MouseMove += UmlaufToolTip_MouseMove;
             }
         }
 
@@ -675,7 +675,7 @@ namespace Steuerelemente
             // OffsetFactor would be infinite.
             if (NewFormatedMax == 0.0 && NewFormatedMin == 0.0)
             {
-                WriteMessage("Das Diagramm enthält keine gültigen Daten!\n Überprüfen Sie Ihre Eingaben.");
+                WriteMessage(ErrorKeineGueltigenDaten);
                 return;
             }
             if (!base.TransparentBackground)
@@ -804,7 +804,7 @@ namespace Steuerelemente
             if (this.LineChartModel.VerwendeToolTipListe)
             {
                 // A transparent canvas over the plot makes the chart target take mouse hits
-                // everywhere, so the pw tooltip can follow the pointer between lines.
+                // everywhere, so the VergleichToolTip_MouseMove tooltip can follow the pointer between lines.
                 var canvastest = new Canvas
                 {
                     Margin = new Thickness(base.ChartLeft, base.ChartTop, 0.0, 0.0),
@@ -2487,12 +2487,12 @@ namespace Steuerelemente
             ChartTarget.MouseLeave += delegate
             {
                 ChartToolTip.Visibility = Visibility.Collapsed;
-                // Extras holds the vertical connector from pw. It is removed when the pointer
+                // Extras holds the vertical connector from VergleichToolTip_MouseMove. It is removed when the pointer
                 // leaves the chart.
                 this.Extras.Children.Clear();
             };
 
-            ChartTarget.MouseMove += pw;
+            ChartTarget.MouseMove += VergleichToolTip_MouseMove;
         }
 
         /// <summary>
@@ -2720,30 +2720,30 @@ namespace Steuerelemente
         /// Tooltip for the whole-plot overlay. The pointer becomes a month index counted from the
         /// first data month of series 0, and the tooltip lists every series at that month.
         /// </summary>
-        private void ph(object ss, MouseEventArgs e)
+        private void UmlaufToolTip_MouseMove(object sender, MouseEventArgs e)
         {
             if (LineChartModel.LineList.Count == 0)
             {
                 return;
             }
-            double num = e.GetPosition(Target).X;
-            double num2 = e.GetPosition(Target).Y;
-            if (!(num < 0.0))
+            double mausX = e.GetPosition(Target).X;
+            double mausY = e.GetPosition(Target).Y;
+            if (!(mausX < 0.0))
             {
-                double num3 = (num - ChartLeft) / Pixel_Pro_X;
+                double tageAbErstemDatum = (mausX - ChartLeft) / Pixel_Pro_X;
                 int month = LineChartModel.LineList[0].DataList[0].X.Month;
                 int year = LineChartModel.LineList[0].DataList[0].X.Year;
-                DateTime dateTime = FirstDate.AddDays(num3);
-                int num4 = dateTime.Month - month;
+                DateTime dateTime = FirstDate.AddDays(tageAbErstemDatum);
+                int monatsDifferenz = dateTime.Month - month;
                 // Months between the first data point and the pointed date. For example, first
                 // point Mar 2000 and pointer Jan 2001 gives 12 - 2 = 10.
-                int monthIndex = (dateTime.Year - year) * 12 + num4;
+                int monthIndex = (dateTime.Year - year) * 12 + monatsDifferenz;
                 if (monthIndex >= LineChartModel.LineList[0].DataList.Count)
                 {
                     return;
                 }
 
-                ToolTipEllipse.Margin = new Thickness(ChartLeft + num3 * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - LineChartModel.LineList[0].DataList[monthIndex].Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                ToolTipEllipse.Margin = new Thickness(ChartLeft + tageAbErstemDatum * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - LineChartModel.LineList[0].DataList[monthIndex].Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
                 // The last month gets only the hover dot, no tooltip.
                 if (monthIndex >= LineChartModel.LineList[0].DataList.Count - 1)
                 {
@@ -2854,8 +2854,8 @@ namespace Steuerelemente
                         }
                         if (monthIndex >= 0)
                         {
-                            double num5 = LineChartModel.LineList[j].DataList[monthIndex].Value;
-                            if (!(num5 == 0.0 && LineChartModel.LineList[j].IgnorNull))
+                            double wert = LineChartModel.LineList[j].DataList[monthIndex].Value;
+                            if (!(wert == 0.0 && LineChartModel.LineList[j].IgnorNull))
                             {
                                 StackPanel stackPanel2 = new StackPanel();
                                 stackPanel2.HorizontalAlignment = HorizontalAlignment.Right;
@@ -2881,7 +2881,7 @@ namespace Steuerelemente
                                 fpLabel2.TextAlignment = TextAlignment.Left;
                                 Brush foreground2 = Brushes.DarkBlue;
                                 fpLabel fpLabel3 = new fpLabel();
-                                fpLabel3.Text = string.Format(LineChartModel.TooltipFormat, num5);
+                                fpLabel3.Text = string.Format(LineChartModel.TooltipFormat, wert);
                                 fpLabel3.FontWeight = FontWeights.Bold;
                                 fpLabel3.Foreground = foreground2;
                                 fpLabel3.Width = 50.0;
@@ -2897,25 +2897,25 @@ namespace Steuerelemente
                 }
 
                 ChartToolTip.setToolTip(stackPanel, new SolidColorBrush(Colors.White), "");
-                double num7 = 0.0;
-                double num8 = 0.0;
-                if (num < ChartWidth + ChartLeft - ChartToolTip.ActualWidth)
+                double toolTipX = 0.0;
+                double toolTipY = 0.0;
+                if (mausX < ChartWidth + ChartLeft - ChartToolTip.ActualWidth)
                 {
-                    num7 = num + 10.0;
-                    num8 = num2 + 10.0;
+                    toolTipX = mausX + 10.0;
+                    toolTipY = mausY + 10.0;
                 }
                 else
                 {
-                    num7 = num - ChartToolTip.ActualWidth - 2.0;
-                    num8 = num2 + 10.0;
+                    toolTipX = mausX - ChartToolTip.ActualWidth - 2.0;
+                    toolTipY = mausY + 10.0;
                 }
                 // Near the bottom of the plot the tooltip is shifted up 80 px so it stays inside
                 // the chart.
-                if (num2 > ChartHeight - 80.0)
+                if (mausY > ChartHeight - 80.0)
                 {
-                    num8 -= 80.0;
+                    toolTipY -= 80.0;
                 }
-                ChartToolTip.Margin = new Thickness(num7, num8, 0.0, 0.0);
+                ChartToolTip.Margin = new Thickness(toolTipX, toolTipY, 0.0, 0.0);
             }
         }
 
@@ -2923,29 +2923,29 @@ namespace Steuerelemente
         /// Tooltip for the two-series comparison. It draws a vertical gradient connector between
         /// series 0 and series 1 at the nearest index. Both series must have a SolidColorBrush pen.
         /// </summary>
-        private void pw(object s, MouseEventArgs e)
+        private void VergleichToolTip_MouseMove(object sender, MouseEventArgs e)
         {
             ToolTipEllipse.Visibility = Visibility.Collapsed;
             ChartToolTip.Visibility = Visibility.Visible;
-            double num = e.GetPosition(Target).X;
-            double num2 = e.GetPosition(Target).Y;
-            double num3 = (num - ChartLeft) / Pixel_Pro_X;
-            int num4 = Convert.ToInt32(num3);
-            if (num4 < 0 || num4 >= LineChartModel.LineList[0].DataList.Count || num4 >= LineChartModel.LineList[1].DataList.Count)
+            double mausX = e.GetPosition(Target).X;
+            double mausY = e.GetPosition(Target).Y;
+            double position = (mausX - ChartLeft) / Pixel_Pro_X;
+            int index = Convert.ToInt32(position);
+            if (index < 0 || index >= LineChartModel.LineList[0].DataList.Count || index >= LineChartModel.LineList[1].DataList.Count)
             {
                 return;
             }
-            double num5 = ChartLeft + Convert.ToInt32(num3) * Pixel_Pro_X;
-            double num6 = LineChartModel.LineList[0].DataList[num4].Value - Minimum;
-            double num7 = LineChartModel.LineList[1].DataList[num4].Value - Minimum;
-            double num8 = ChartBottom - num6 * OffsetFactor;
-            double num9 = ChartBottom - num7 * OffsetFactor;
+            double linieX = ChartLeft + Convert.ToInt32(position) * Pixel_Pro_X;
+            double wertErste = LineChartModel.LineList[0].DataList[index].Value - Minimum;
+            double wertZweite = LineChartModel.LineList[1].DataList[index].Value - Minimum;
+            double yErste = ChartBottom - wertErste * OffsetFactor;
+            double yZweite = ChartBottom - wertZweite * OffsetFactor;
             Color color = (LineChartModel.LineList[0].LinePen.PenBrush as SolidColorBrush).Color;
             Color color2 = (LineChartModel.LineList[1].LinePen.PenBrush as SolidColorBrush).Color;
             FiPoPen pen;
             // The gradient always runs from the higher line's colour at its start to the lower
             // line's colour.
-            if (num6 > num7)
+            if (wertErste > wertZweite)
             {
                 pen = new FiPoPen(ColorHelp.getLinearGradientBrush(color, color2, false, false), 2.0);
             }
@@ -2954,38 +2954,38 @@ namespace Steuerelemente
                 pen = new FiPoPen(ColorHelp.getLinearGradientBrush(color2, color, false, false), 2.0);
             }
             Extras.Children.Clear();
-            Path path = Graphics.DrawLine(pen, new Point(num5, num8), new Point(num5, num9));
+            Path path = Graphics.DrawLine(pen, new Point(linieX, yErste), new Point(linieX, yZweite));
             path.IsHitTestVisible = false;
             Extras.Children.Add(path);
             // With a ToolTipListe, the text comes from the entry at the pointed index, so the list
             // must have an entry for every data index.
             if (LineChartModel.ToolTipListe != null)
             {
-                string text = LineChartModel.ToolTipListe[num4];
+                string text = LineChartModel.ToolTipListe[index];
                 ChartToolTip.setToolTip(text, new SolidColorBrush(Colors.LightBlue), "");
             }
             else
             {
-                if (num - ChartLeft < 1.0 || num > ChartLeft + ChartWidth + 5.0)
+                if (mausX - ChartLeft < 1.0 || mausX > ChartLeft + ChartWidth + 5.0)
                 {
                     return;
                 }
 
                 // Without a list, the year is shown as 1958 plus the index.
-                double num12 = 1958 + num4;
-                string text = "Jahr : " + num12.ToString() + "\n";
-                string text2 = "Beitragszahler : " + num6.ToString("#,##0") + "\n";
+                double jahr = 1958 + index;
+                string text = "Jahr : " + jahr.ToString() + "\n";
+                string text2 = "Beitragszahler : " + wertErste.ToString("#,##0") + "\n";
 
                 ChartToolTip.setToolTip(text + text2, new SolidColorBrush(Colors.LightBlue), "");
             }
 
-            if (num < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
+            if (mausX < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
             {
-                ChartToolTip.Margin = new Thickness(num + 15.0, num2 + 5.0, 0.0, 0.0);
+                ChartToolTip.Margin = new Thickness(mausX + 15.0, mausY + 5.0, 0.0, 0.0);
             }
             else
             {
-                ChartToolTip.Margin = new Thickness(num - ChartToolTip.ActualWidth - 15.0, num2 + 5.0, 0.0, 0.0);
+                ChartToolTip.Margin = new Thickness(mausX - ChartToolTip.ActualWidth - 15.0, mausY + 5.0, 0.0, 0.0);
             }
         }
         #endregion "MouseMove Graphs ToolTip"
