@@ -17,7 +17,7 @@ internal sealed class ColumnChart3D : Chart
 {
     public ColumnChart3D()
     {
-        this.DefaultStyleKey = (object) typeof (ColumnChart3D);
+        this.DefaultStyleKey = typeof (ColumnChart3D);
     }
 
     private ColumnChart3DModel ColumnChartModel => this.ChartModel as ColumnChart3DModel;
@@ -99,19 +99,19 @@ internal sealed class ColumnChart3D : Chart
                 fpBorder.Width = columnWidth + columnWidth / 2.0;
                 fpBorder.Height = columnHeight;
                 fpBorder.Margin = new Thickness(left, bottom - columnHeight, 0.0, 0.0);
-                fpBorder.Background = (Brush) new SolidColorBrush(Colors.Transparent);
+                fpBorder.Background = new SolidColorBrush(Colors.Transparent);
                 fpBorder.ToolTipText = item.ToolTip;
-                FrameworkElement front = this.Graphics.DrawObject(new Steuerelemente.Graphics.FiPoPen((Brush) ColorHelp.getLinearGradientBrush(ColorHelp.ColorDarkenLighten(farbe, 40.0), ColorHelp.ColorDarkenLighten(farbe, 80.0), true, false), ColorHelp.ColorDarkenLighten(farbe, -50.0), 1.0), frontPoints, (object) null);
-                FrameworkElement top = this.Graphics.DrawObject(new Steuerelemente.Graphics.FiPoPen(ColorHelp.ColorDarkenLighten(farbe, 40.0), ColorHelp.ColorDarkenLighten(farbe, -50.0), 1.0), topPoints, (object) null);
-                FrameworkElement side = this.Graphics.DrawObject(new Steuerelemente.Graphics.FiPoPen(ColorHelp.ColorDarkenLighten(farbe, -20.0), ColorHelp.ColorDarkenLighten(farbe, -50.0), 1.0), sidePoints, (object) null);
+                FrameworkElement front = this.Graphics.DrawObject(new Steuerelemente.Graphics.FiPoPen(ColorHelp.getLinearGradientBrush(ColorHelp.ColorDarkenLighten(farbe, 40.0), ColorHelp.ColorDarkenLighten(farbe, 80.0), true, false), ColorHelp.ColorDarkenLighten(farbe, -50.0), 1.0), frontPoints, null);
+                FrameworkElement top = this.Graphics.DrawObject(new Steuerelemente.Graphics.FiPoPen(ColorHelp.ColorDarkenLighten(farbe, 40.0), ColorHelp.ColorDarkenLighten(farbe, -50.0), 1.0), topPoints, null);
+                FrameworkElement side = this.Graphics.DrawObject(new Steuerelemente.Graphics.FiPoPen(ColorHelp.ColorDarkenLighten(farbe, -20.0), ColorHelp.ColorDarkenLighten(farbe, -50.0), 1.0), sidePoints, null);
                 // The label anchor is the vertical centre of the segment, shifted up by the depth
                 // offset to line up with the slanted side.
                 labelPositions[index] = bottom - columnHeight / 2.0 - depth;
                 lineStarts[index] = bottom - columnHeight / 2.0 - depth;
-                ChartTarget.Children.Add((UIElement) front);
-                ChartTarget.Children.Add((UIElement) top);
-                ChartTarget.Children.Add((UIElement) side);
-                ChartTarget.Children.Add((UIElement) fpBorder);
+                ChartTarget.Children.Add(front);
+                ChartTarget.Children.Add(top);
+                ChartTarget.Children.Add(side);
+                ChartTarget.Children.Add(fpBorder);
             }
         }
         double maxPosition = chartAreaHeight;
@@ -171,10 +171,10 @@ internal sealed class ColumnChart3D : Chart
                 // The percentage is taken against the positive total. For a value of 300 out of
                 // 1200 it is 25.
                 double percent = 100.0 / total * item.Value;
-                TextBlock textBlock = this.Graphics.DrawString(item.Text + " = " + string.Format(FormatHelper.GetFormat(FinanzplanerWPF.Common.Hilfsklassen.eStringFormat.Int), (object) item.Value) + " (" + string.Format(FormatHelper.GetFormat(FinanzplanerWPF.Common.Hilfsklassen.eStringFormat.Prozent_0Komma0_MitSymbol), (object) percent) + ")", item.TextFont, ChartLeft + columnWidth + depth + 20.0, labelY, ChartWidth - 2.0 * columnWidth - 15.0, Steuerelemente.Graphics.DrawStringPositionH.Right, Steuerelemente.Graphics.DrawStringPositionV.Center);
+                TextBlock textBlock = this.Graphics.DrawString(item.Text + " = " + string.Format(FormatHelper.GetFormat(FinanzplanerWPF.Common.Hilfsklassen.eStringFormat.Int), item.Value) + " (" + string.Format(FormatHelper.GetFormat(FinanzplanerWPF.Common.Hilfsklassen.eStringFormat.Prozent_0Komma0_MitSymbol), percent) + ")", item.TextFont, ChartLeft + columnWidth + depth + 20.0, labelY, ChartWidth - 2.0 * columnWidth - 15.0, Steuerelemente.Graphics.DrawStringPositionH.Right, Steuerelemente.Graphics.DrawStringPositionV.Center);
                 textBlock.TextAlignment = TextAlignment.Left;
-                ChartTarget.Children.Add((UIElement) line);
-                ChartTarget.Children.Add((UIElement) textBlock);
+                ChartTarget.Children.Add(line);
+                ChartTarget.Children.Add(textBlock);
             }
         }
     }

@@ -172,7 +172,7 @@ namespace Steuerelemente
             rec.IsHitTestVisible = false;
             rec.Width = PieSize;
             rec.Height = PieSize;
-            male(rec);
+            ZeichneElement(rec);
 
 
             x_neu = PieSize / 2;
@@ -430,7 +430,7 @@ namespace Steuerelemente
                 #endregion
 
 
-                male(c1);
+                ZeichneElement(c1);
 
             }
 
@@ -606,9 +606,9 @@ namespace Steuerelemente
 
             return bb;
         }
-        private void male(FrameworkElement de)
+        private void ZeichneElement(FrameworkElement element)
         {
-            int i = Draw.Children.Add(de);
+            Draw.Children.Add(element);
 
         }
         /// <summary>

@@ -64,7 +64,7 @@ namespace Steuerelemente
         }
         public object CommandParameter
         {
-            get => (object)GetValue(CommandParameterProperty);
+            get => GetValue(CommandParameterProperty);
             set => SetValue(CommandParameterProperty, value);
         }
         /// <summary>
@@ -88,7 +88,7 @@ namespace Steuerelemente
         }
         public object BindingHelperProperty
         {
-            get => (object)GetValue(BindingHelperPropertyProperty);
+            get => GetValue(BindingHelperPropertyProperty);
             set => SetValue(BindingHelperPropertyProperty, value);
         }
         /// <summary>

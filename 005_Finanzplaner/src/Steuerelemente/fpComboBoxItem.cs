@@ -47,7 +47,7 @@ namespace Steuerelemente
                 // A transparent background keeps the outer border hit-testable across its whole
                 // area, not only where content is drawn.
                 _border.Background = new SolidColorBrush(Colors.Transparent);
-                _border.PreviewMouseLeftButtonUp += soso;
+                _border.PreviewMouseLeftButtonUp += Border_PreviewMouseLeftButtonUp;
             }
         }
 
@@ -62,7 +62,7 @@ namespace Steuerelemente
             return "";
         }
 
-        private void soso(object s, MouseButtonEventArgs e)
+        private void Border_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             var mycombobox = ItemsControl.ItemsControlFromItemContainer(this) as fpCombobox;
 

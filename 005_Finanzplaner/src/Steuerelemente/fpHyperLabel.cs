@@ -39,7 +39,7 @@ namespace Steuerelemente
                 MyTextBlock.TextDecorations = null;
             };
 
-            MouseLeftButtonDown += lala;
+            MouseLeftButtonDown += fpHyperLabel_MouseLeftButtonDown;
         }
 
         public static readonly DependencyProperty CommandProperty = DependencyProperty.Register("Command", typeof(ICommand), typeof(fpHyperLabel), new PropertyMetadata(null));
@@ -92,7 +92,7 @@ namespace Steuerelemente
             }
         }
 
-        private void lala(object s, MouseButtonEventArgs e)
+        private void fpHyperLabel_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // A bound Command wins over Link and Text; it is executed with a null parameter and
             // CanExecute is not consulted.

@@ -384,12 +384,12 @@ namespace Finanzplaner.WPF.Rechner
 
 						List<int> nochDa = new List<int>();
 
-						Action<int> lala = null;
+						Action<int> besucheNachbarn = null;
 
 						// Recursive depth-first walk over relationships in both directions; an ID
 						// is added to nochDa before recursing, so cycles in the tree stop instead
 						// of looping.
-						lala = (id) =>
+						besucheNachbarn = (id) =>
 						{
 							StammbaumPerson p = Eingaben.getPersonByID(id);
 
@@ -411,7 +411,7 @@ namespace Finanzplaner.WPF.Rechner
 								if (!nochDa.Contains(i))
 								{
 									nochDa.Add(i);
-									lala(i);
+									besucheNachbarn(i);
 								}
 							}
 						};
@@ -419,7 +419,7 @@ namespace Finanzplaner.WPF.Rechner
 						// The walk starts at person 1 and marks only neighbours reached through a
 						// relationship, so person 1 itself counts as reachable only if some path
 						// leads back to it; the collected IDs decide which relationships survive.
-						lala(1);
+						besucheNachbarn(1);
 
 
 						//Sammle alle Personen, die nicht mehr vorkommen

@@ -1552,7 +1552,7 @@ namespace Finanzplaner.WPF.Rechner
         /// </summary>
         private ColumnAreaChartModel SetzeChartModel(GehaltsrechnerKomplettErgebnisErklaerung erg)
         {
-            var penYellow = new FiPoPen((Brush)FiPoGraphics.getLinearGradientBrush(ColorHelp.DarkBlue, Colors.Blue, false), Colors.Black, 0.5);
+            var penYellow = new FiPoPen(FiPoGraphics.getLinearGradientBrush(ColorHelp.DarkBlue, Colors.Blue, false), Colors.Black, 0.5);
             FiPoFont f = new FiPoFont("Arial", 10);
             var legends = new List<ColumnAreaChartLegend>();
             var items = new List<ColumnAreaChartItem>();
@@ -1568,12 +1568,12 @@ namespace Finanzplaner.WPF.Rechner
                 }
                 if (erg.VL_AG_Anteil > 0)
                 {
-                    var temp = new FiPoPen((Brush)FiPoGraphics.getLinearGradientBrush(Color.FromArgb(255, 12, 126, 182).ColorDarkenLighten(-20), Color.FromArgb(255, 12, 126, 182), false), Colors.Black, 0.5);
+                    var temp = new FiPoPen(FiPoGraphics.getLinearGradientBrush(Color.FromArgb(255, 12, 126, 182).ColorDarkenLighten(-20), Color.FromArgb(255, 12, 126, 182), false), Colors.Black, 0.5);
                     item.Add(new ColumnAreaChartData(temp, Constants.fArial18BoldWhite, erg.VL_AG_Anteil, "VWL AG-Anteil: " + erg.VL_AG_Anteil.toEuroString(eStringFormatZero.WithNull_NoNegative)));
                 }
                 if (erg.VL_AN_Anteil > 0)
                 {
-                    var temp = new FiPoPen((Brush)FiPoGraphics.getLinearGradientBrush(Color.FromArgb(255, 78, 78, 185).ColorDarkenLighten(-20), Color.FromArgb(255, 78, 78, 185), false), Colors.Black, 0.5);
+                    var temp = new FiPoPen(FiPoGraphics.getLinearGradientBrush(Color.FromArgb(255, 78, 78, 185).ColorDarkenLighten(-20), Color.FromArgb(255, 78, 78, 185), false), Colors.Black, 0.5);
                     item.Add(new ColumnAreaChartData(temp, Constants.fArial18BoldWhite, erg.VL_AN_Anteil, "VWL AN-Anteil: " + erg.VL_AN_Anteil.toEuroString(eStringFormatZero.WithNull_NoNegative)));
                 }
                 if (erg.AG_Zuschuss > 0)
@@ -1585,17 +1585,17 @@ namespace Finanzplaner.WPF.Rechner
                     {
                         text += "\r\nDavon BRSG-Zuschuss: " + erg.AG_Zuschuss_BRGS.toEuroString(eStringFormatZero.WithNull_NoNegative);
                     }
-                    var temp = new FiPoPen((Brush)FiPoGraphics.getLinearGradientBrush(Colors.Orange.ColorDarkenLighten(-20), Colors.Orange, false), Colors.Black, 0.5);
+                    var temp = new FiPoPen(FiPoGraphics.getLinearGradientBrush(Colors.Orange.ColorDarkenLighten(-20), Colors.Orange, false), Colors.Black, 0.5);
                     item.Add(new ColumnAreaChartData(temp, Constants.fArial18BoldBlack, erg.AG_Zuschuss, text));
                 }
                 if (erg.GesamtErsparnis > 0)
                 {
-                    var temp = new FiPoPen((Brush)FiPoGraphics.getLinearGradientBrush(Color.FromArgb(255, 54, 212, 72).ColorDarkenLighten(-20), Color.FromArgb(255, 54, 212, 72), false), Colors.Black, 0.5);
+                    var temp = new FiPoPen(FiPoGraphics.getLinearGradientBrush(Color.FromArgb(255, 54, 212, 72).ColorDarkenLighten(-20), Color.FromArgb(255, 54, 212, 72), false), Colors.Black, 0.5);
                     item.Add(new ColumnAreaChartData(temp, Constants.fArial18BoldBlack, erg.GesamtErsparnis, erg.GesamtErsparnisText));
                 }
                 if (erg.BeitragAusOptierung > 0)
                 {
-                    var temp = new FiPoPen((Brush)FiPoGraphics.getLinearGradientBrush(Color.FromArgb(255, 103, 205, 69).ColorDarkenLighten(-20), Color.FromArgb(255, 103, 205, 69), false), Colors.Black, 0.5);
+                    var temp = new FiPoPen(FiPoGraphics.getLinearGradientBrush(Color.FromArgb(255, 103, 205, 69).ColorDarkenLighten(-20), Color.FromArgb(255, 103, 205, 69), false), Colors.Black, 0.5);
                     item.Add(new ColumnAreaChartData(temp, Constants.fArial18BoldBlack, erg.BeitragAusOptierung, "Aus Optimierung: " + erg.BeitragAusOptierung.toEuroString(eStringFormatZero.WithNull_NoNegative)));
                 }
                 items.Add(item);

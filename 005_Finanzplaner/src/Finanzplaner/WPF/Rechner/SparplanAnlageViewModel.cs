@@ -154,7 +154,7 @@ namespace Finanzplaner.WPF.Rechner
         public void OpenKostenAction(object parameter)
         {
             //see DataTemplate
-            ChildWindowContent = new ChildWindow(eRechner.TRec_Kosten, (ViewModelBase)this, this, eChildWindowTyp.DragableClose, eChildWindowButtonsVisibility.Empty, "Kosten", 0);
+            ChildWindowContent = new ChildWindow(eRechner.TRec_Kosten, this, this, eChildWindowTyp.DragableClose, eChildWindowButtonsVisibility.Empty, "Kosten", 0);
         }
 
         public ICommand OpenSteuern1 { get; set; }

@@ -98,7 +98,7 @@ namespace Finanzplaner.WPF.Rechner
         public void OpenKostenAction(object parameter)
         {
             //see DataTemplate
-            ChildWindowContent = new ChildWindow(eRechner.TRec_Kosten, (ViewModelBase)this, this, eChildWindowTyp.DragableClose, eChildWindowButtonsVisibility.Empty, "Kosten", 0);
+            ChildWindowContent = new ChildWindow(eRechner.TRec_Kosten, this, this, eChildWindowTyp.DragableClose, eChildWindowButtonsVisibility.Empty, "Kosten", 0);
         }
 
         /// <summary>
