@@ -713,38 +713,38 @@ namespace Steuerelemente
                 double val = GraphY - (LineChartModel.LineList[LineChartModel.LineList.Count - 1].DataList[LineChartModel.LineList[LineChartModel.LineList.Count - 1].DataList.Count - 1].Value - LineChartModel.Minimum) * OffsetFactor;
                 DrawToScreen(image2, 2.0 + base.ChartLeft + base.ChartWidth - image.Width / 2.0, val - image2.Height / 2.0);
             }
-            double num = base.ChartLeft - 8.0;
-            double num2 = (double)minSegCount * segLen;
+            double linkeAchseX = base.ChartLeft - 8.0;
+            double negativHoehe = minSegCount * segLen;
             // Moves the baseline up by the height of the negative segments. In the 50 px example
             // with 2 negative segments, the zero line sits 100 px above the plot bottom.
-            GraphY -= num2;
-            double num3 = base.ChartWidth + base.ChartLeft + 65.0;
+            GraphY -= negativHoehe;
+            double rechteAchseX = base.ChartWidth + base.ChartLeft + 65.0;
 
             // No negative segments: the labels count down from the top, and the bottom label shows
             // Minimum.
-            if (num2 == 0.0)
+            if (negativHoehe == 0.0)
             {
                 for (int i = 0; i < maxSegCount; i++)
                 {
-                    double arg = base.ChartTop + segLen * (double)i;
+                    double arg = base.ChartTop + segLen * i;
                     // A label's value is its distance above the baseline divided by OffsetFactor,
                     // plus Minimum. For example, 3 segments of 50 px at 0.3 px per unit gives 500.
-                    double num4 = segLen * (double)(maxSegCount - i) / OffsetFactor + LineChartModel.Minimum;
-                    DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", num4), fiPoFont, num - 5.0, arg, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                    double wert = segLen * (maxSegCount - i) / OffsetFactor + LineChartModel.Minimum;
+                    DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", wert), fiPoFont, linkeAchseX - 5.0, arg, DrawStringPositionH.Left, DrawStringPositionV.Center));
                 }
-                DrawToScreen(Graphics.DrawString(LineChartModel.Minimum.ToString(), fiPoFont, num - 5.0, GraphY, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                DrawToScreen(Graphics.DrawString(LineChartModel.Minimum.ToString(), fiPoFont, linkeAchseX - 5.0, GraphY, DrawStringPositionH.Left, DrawStringPositionV.Center));
                 if (LineChartModel.RightXAchse)
                 {
                     for (int j = 0; j < maxSegCount; j++)
                     {
-                        double arg2 = base.ChartTop + segLen * (double)j;
-                        double value = segLen * (double)(maxSegCount - j) / OffsetFactor;
-                        DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont, num3, arg2, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                        double arg2 = base.ChartTop + segLen * j;
+                        double value = segLen * (maxSegCount - j) / OffsetFactor;
+                        DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont, rechteAchseX, arg2, DrawStringPositionH.Left, DrawStringPositionV.Center));
                     }
-                    DrawToScreen(Graphics.DrawString(LineChartModel.Minimum.ToString(), fiPoFont, num3, GraphY, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                    DrawToScreen(Graphics.DrawString(LineChartModel.Minimum.ToString(), fiPoFont, rechteAchseX, GraphY, DrawStringPositionH.Left, DrawStringPositionV.Center));
                     for (int k = 0; k <= maxSegCount + minSegCount; k++)
                     {
-                        DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), num3 - 70.0, base.ChartTop + segLen * (double)k, num3 - 60.0, base.ChartTop + segLen * (double)k));
+                        DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), rechteAchseX - 70.0, base.ChartTop + segLen * k, rechteAchseX - 60.0, base.ChartTop + segLen * k));
                     }
                 }
             }
@@ -752,39 +752,39 @@ namespace Steuerelemente
             {
                 for (int i = 0; i < maxSegCount; i++)
                 {
-                    double arg2 = base.ChartTop + segLen * (double)i;
-                    double value = segLen * (double)(maxSegCount - i) / OffsetFactor;
-                    DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont, num - 5.0, arg2, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                    double arg2 = base.ChartTop + segLen * i;
+                    double value = segLen * (maxSegCount - i) / OffsetFactor;
+                    DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont, linkeAchseX - 5.0, arg2, DrawStringPositionH.Left, DrawStringPositionV.Center));
                 }
                 // Negative labels are drawn in red below the zero line and count downward from it.
                 for (int j = 1; j <= minSegCount; j++)
                 {
-                    double arg3 = base.ChartTop + segLen * (double)maxSegCount + segLen * (double)j;
-                    double value = segLen * (double)j / OffsetFactor * -1.0;
-                    DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont2, num - 5.0, arg3, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                    double arg3 = base.ChartTop + segLen * maxSegCount + segLen * j;
+                    double value = segLen * j / OffsetFactor * -1.0;
+                    DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont2, linkeAchseX - 5.0, arg3, DrawStringPositionH.Left, DrawStringPositionV.Center));
                 }
                 // With negative values the baseline is always labelled "0", not Minimum.
-                DrawToScreen(Graphics.DrawString("0", fiPoFont, num - 5.0, GraphY, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                DrawToScreen(Graphics.DrawString("0", fiPoFont, linkeAchseX - 5.0, GraphY, DrawStringPositionH.Left, DrawStringPositionV.Center));
 
                 if (LineChartModel.RightXAchse)
                 {
                     for (int k = 0; k < maxSegCount; k++)
                     {
-                        double arg5 = base.ChartTop + segLen * (double)k;
-                        double value = segLen * (double)(maxSegCount - k) / OffsetFactor;
-                        DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont, num3, arg5, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                        double arg5 = base.ChartTop + segLen * k;
+                        double value = segLen * (maxSegCount - k) / OffsetFactor;
+                        DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont, rechteAchseX, arg5, DrawStringPositionH.Left, DrawStringPositionV.Center));
                     }
-                    DrawToScreen(Graphics.DrawString(LineChartModel.Minimum.ToString(), fiPoFont, num3, GraphY, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                    DrawToScreen(Graphics.DrawString(LineChartModel.Minimum.ToString(), fiPoFont, rechteAchseX, GraphY, DrawStringPositionH.Left, DrawStringPositionV.Center));
 
                     for (int l = 1; l <= minSegCount; l++)
                     {
-                        double arg7 = base.ChartTop + segLen * (double)maxSegCount + segLen * (double)l;
-                        double value = segLen * (double)l / OffsetFactor * -1.0;
-                        DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont2, num3, arg7, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                        double arg7 = base.ChartTop + segLen * maxSegCount + segLen * l;
+                        double value = segLen * l / OffsetFactor * -1.0;
+                        DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont2, rechteAchseX, arg7, DrawStringPositionH.Left, DrawStringPositionV.Center));
                     }
                     for (int m = 0; m <= maxSegCount + minSegCount; m++)
                     {
-                        DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), num3 - 70.0, base.ChartTop + segLen * (double)m, num3 - 60.0, base.ChartTop + segLen * (double)m));
+                        DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), rechteAchseX - 70.0, base.ChartTop + segLen * m, rechteAchseX - 60.0, base.ChartTop + segLen * m));
                     }
                 }
             }
@@ -795,10 +795,10 @@ namespace Steuerelemente
             DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), ChartLeft - 5.0, GraphY, ChartLeft + ChartWidth, GraphY), 0.0, 0.0);
             DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), ChartLeft, ChartBottom, ChartLeft, ChartTop), 0.0, 0.0);
 
-            for (int num7 = 0; num7 < segCount; num7++)
+            for (int segment = 0; segment < segCount; segment++)
             {
-                DrawToScreen(Graphics.DrawLine(GrayPen, ChartLeft, ChartTop + segLen * num7, ChartLeft + ChartWidth, ChartTop + segLen * num7));
-                DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), base.ChartLeft - 5.0, base.ChartTop + segLen * (double)num7, base.ChartLeft + 5.0, base.ChartTop + segLen * (double)num7));
+                DrawToScreen(Graphics.DrawLine(GrayPen, ChartLeft, ChartTop + segLen * segment, ChartLeft + ChartWidth, ChartTop + segLen * segment));
+                DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), base.ChartLeft - 5.0, base.ChartTop + segLen * segment, base.ChartLeft + 5.0, base.ChartTop + segLen * segment));
             }
 
             if (this.LineChartModel.VerwendeToolTipListe)
@@ -1205,13 +1205,13 @@ namespace Steuerelemente
             }
             if (DaxPointHit)
             {
-                double num = (x - ChartLeft) / Pixel_Pro_X;
-                for (int num3 = 0; num3 < LineChartModel.LineList[0].DataList.Count; num3++)
+                double tageAbErstemDatum = (x - ChartLeft) / Pixel_Pro_X;
+                for (int datenIndex = 0; datenIndex < LineChartModel.LineList[0].DataList.Count; datenIndex++)
                 {
-                    LineAreaChartData lineAreaChartData = LineChartModel.LineList[0].DataList[num3];
+                    LineAreaChartData lineAreaChartData = LineChartModel.LineList[0].DataList[datenIndex];
                     DateTime dateTime = lineAreaChartData.X.AddDays(-10.0);
                     DateTime dateTime2 = lineAreaChartData.X.AddDays(10.0);
-                    DateTime dateTime3 = FirstDate.AddDays(num);
+                    DateTime dateTime3 = FirstDate.AddDays(tageAbErstemDatum);
                     if (dateTime3 > dateTime && dateTime3 < dateTime2)
                     {
                         DateTime exactDateTimeFromDateTime = GetExactDateTimeFromDateTime(dateTime3);
@@ -1224,23 +1224,23 @@ namespace Steuerelemente
                         double valueFromDateTime = GetValueFromDateTime(dateTime3);
                         // The day offset is rounded to a whole day before converting it back to
                         // pixels, so the marker lines up with the drawn points.
-                        double left = ChartLeft + Convert.ToInt32(num) * Pixel_Pro_X - HalfDaxPointWidth;
+                        double left = ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - HalfDaxPointWidth;
                         double top = ChartBottom - valueFromDateTime * OffsetFactor - HalfDaxPointWidth;
                         source.Margin = new Thickness(left, top, 0.0, 0.0);
-                        double num4 = Point1.Margin.Left;
-                        double num5 = Point1.Margin.Top;
-                        double num6 = Point2.Margin.Left;
-                        double num7 = Point2.Margin.Top;
+                        double linksX = Point1.Margin.Left;
+                        double linksY = Point1.Margin.Top;
+                        double rechtsX = Point2.Margin.Left;
+                        double rechtsY = Point2.Margin.Top;
                         // The line is always drawn from the left marker to the right one,
                         // whichever of the two is being dragged.
-                        if (num4 > num6)
+                        if (linksX > rechtsX)
                         {
-                            num4 = Point2.Margin.Left;
-                            num5 = Point2.Margin.Top;
-                            num6 = Point1.Margin.Left;
-                            num7 = Point1.Margin.Top;
+                            linksX = Point2.Margin.Left;
+                            linksY = Point2.Margin.Top;
+                            rechtsX = Point1.Margin.Left;
+                            rechtsY = Point1.Margin.Top;
                         }
-                        ChangeDaxLinePosition(num4 + HalfDaxPointWidth, num5 + HalfDaxPointWidth, num6 + HalfDaxPointWidth, num7 + HalfDaxPointWidth);
+                        ChangeDaxLinePosition(linksX + HalfDaxPointWidth, linksY + HalfDaxPointWidth, rechtsX + HalfDaxPointWidth, rechtsY + HalfDaxPointWidth);
 
                         if (LineChartModel.DaxBindingString == "Gold")
                         {
@@ -2418,8 +2418,8 @@ namespace Steuerelemente
             ChartTarget.Children.Add(path);
             path.MouseLeftButtonUp += delegate (object s, MouseButtonEventArgs p)
             {
-                double num = p.GetPosition(Target).X;
-                double num2 = p.GetPosition(Target).Y;
+                double mausX = p.GetPosition(Target).X;
+                double mausY = p.GetPosition(Target).Y;
             };
             path.MouseEnter += delegate (object s, MouseEventArgs e)
             {
@@ -2438,39 +2438,39 @@ namespace Steuerelemente
             {
                 if (ChartToolTip.Visibility == Visibility.Visible)
                 {
-                    double num = e.GetPosition(Target).X;
-                    double num2 = e.GetPosition(Target).Y;
-                    if (!(num - ChartLeft < 1.0) && !(num > ChartLeft + ChartWidth))
+                    double mausX = e.GetPosition(Target).X;
+                    double mausY = e.GetPosition(Target).Y;
+                    if (!(mausX - ChartLeft < 1.0) && !(mausX > ChartLeft + ChartWidth))
                     {
                         string str = "";
-                        double val = (num - ChartLeft) / Pixel_Pro_X;
-                        // The pointer snaps to the nearest index, and num3 is that index plus
+                        double val = (mausX - ChartLeft) / Pixel_Pro_X;
+                        // The pointer snaps to the nearest index, and anzeigeJahr is that index plus
                         // StartJahr. For example, StartJahr 2020 at index 3 gives year 2023.
                         double xx = ChartLeft + Convert.ToInt32(val) * Pixel_Pro_X;
-                        double num3 = StartJahr + Convert.ToInt32((xx - ChartLeft) / Pixel_Pro_X);
-                        double num4 = 0.0;
-                        int num5 = Convert.ToInt32(num3) - StartJahr;
-                        num4 = LineChartModel.LineList[LineIndex].DataList[num5].Value;
-                        str = "Jahr: " + num3.ToString() + " Wert: " + string.Format(LineChartModel.TooltipFormat, num4);
+                        double anzeigeJahr = StartJahr + Convert.ToInt32((xx - ChartLeft) / Pixel_Pro_X);
+                        double wert = 0.0;
+                        int index = Convert.ToInt32(anzeigeJahr) - StartJahr;
+                        wert = LineChartModel.LineList[LineIndex].DataList[index].Value;
+                        str = "Jahr: " + anzeigeJahr.ToString() + " Wert: " + string.Format(LineChartModel.TooltipFormat, wert);
                         if (!jahr)
                         {
-                            str = "Wert: " + string.Format(LineChartModel.TooltipFormat, num4);
+                            str = "Wert: " + string.Format(LineChartModel.TooltipFormat, wert);
                         }
-                        if (list != null && num5 < list.Count && list[num5].ToolTip != null)
+                        if (list != null && index < list.Count && list[index].ToolTip != null)
                         {
-                            str = list[num5].ToolTip;
+                            str = list[index].ToolTip;
                         }
                         ChartToolTip.setToolTip(str, brush, "");
-                        double val1 = ChartLeft + num5 * Pixel_Pro_X - ToolTipEllipse.Width / 2.0;
-                        double val2 = ChartBottom - num4 * OffsetFactor - ToolTipEllipse.Height / 2.0;
+                        double val1 = ChartLeft + index * Pixel_Pro_X - ToolTipEllipse.Width / 2.0;
+                        double val2 = ChartBottom - wert * OffsetFactor - ToolTipEllipse.Height / 2.0;
                         ToolTipEllipse.Margin = new Thickness(val1, val2 - diffMinusY, 0.0, 0.0);
-                        if (num < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
+                        if (mausX < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
                         {
-                            ChartToolTip.Margin = new Thickness(num + 15.0, num2 + 5.0, 0.0, 0.0);
+                            ChartToolTip.Margin = new Thickness(mausX + 15.0, mausY + 5.0, 0.0, 0.0);
                         }
                         else
                         {
-                            ChartToolTip.Margin = new Thickness(num - ChartToolTip.ActualWidth - 15.0, num2 + 5.0, 0.0, 0.0);
+                            ChartToolTip.Margin = new Thickness(mausX - ChartToolTip.ActualWidth - 15.0, mausY + 5.0, 0.0, 0.0);
                         }
                     }
                 }
@@ -2503,8 +2503,8 @@ namespace Steuerelemente
         {
             path.MouseLeftButtonUp += delegate (object s, MouseButtonEventArgs e)
             {
-                double num = e.GetPosition(Target).X;
-                double num2 = e.GetPosition(Target).Y;
+                double mausX = e.GetPosition(Target).X;
+                double mausY = e.GetPosition(Target).Y;
             };
             path.MouseEnter += delegate (object s, MouseEventArgs e)
             {
@@ -2520,18 +2520,18 @@ namespace Steuerelemente
             {
                 if (ChartToolTip.Visibility == Visibility.Visible)
                 {
-                    double num = e.GetPosition(Target).X;
-                    double num2 = e.GetPosition(Target).Y;
-                    if (!(num - ChartLeft < 1.0) && !(num > ChartLeft + ChartWidth + 5.0))
+                    double mausX = e.GetPosition(Target).X;
+                    double mausY = e.GetPosition(Target).Y;
+                    if (!(mausX - ChartLeft < 1.0) && !(mausX > ChartLeft + ChartWidth + 5.0))
                     {
-                        double num3 = (num - ChartLeft) / Pixel_Pro_X;
-                        double num4 = (GraphY - num2) / OffsetFactor + LineChartModel.Minimum;
-                        int num5 = 0;
+                        double tageAbErstemDatum = (mausX - ChartLeft) / Pixel_Pro_X;
+                        double wertAmZeiger = (GraphY - mausY) / OffsetFactor + LineChartModel.Minimum;
+                        int reihenIndex = 0;
                         // The path's Tag, if set, selects the series for the lookup. Otherwise
                         // series 0 is used.
                         if (path.Tag != null)
                         {
-                            num5 = (int)path.Tag;
+                            reihenIndex = (int)path.Tag;
                         }
 
                         switch (ChartType)
@@ -2542,10 +2542,10 @@ namespace Steuerelemente
                                     {
                                         DateTime val3 = FirstDate;
 
-                                        val3 = val3.AddDays(num3);
+                                        val3 = val3.AddDays(tageAbErstemDatum);
                                         int year = val3.Year;
                                         val3 = FirstDate;
-                                        val3 = val3.AddDays(num3);
+                                        val3 = val3.AddDays(tageAbErstemDatum);
                                         DateTime st = new DateTime(year, val3.Month, 1);
                                         DateTime exactDateTimeFromDateTime = GetExactDateTimeFromDateTime(st);
                                         double valueFromDateTime = GetValueFromDateTime(exactDateTimeFromDateTime);
@@ -2553,7 +2553,7 @@ namespace Steuerelemente
                                         if (exactDateTimeFromDateTime != DateTime.MinValue)
                                         {
                                             ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + exactDateTimeFromDateTime.ToString("MM.yyyy"), "Wert: " + string.Format(LineChartModel.TooltipFormat, valueFromDateTime)), brush, "");
-                                            ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(num3) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - valueFromDateTime * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                                            ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - valueFromDateTime * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
                                         }
                                     }
                                     else
@@ -2562,18 +2562,18 @@ namespace Steuerelemente
                                         if (item.LineHeaderTooltip != "")
                                             hdrTip = item.LineHeaderTooltip;
 
-                                        DateTime Value = FirstDate.AddDays(num3);
+                                        DateTime Value = FirstDate.AddDays(tageAbErstemDatum);
                                         int year = Value.Year;
-                                        Value = FirstDate.AddDays(num3);
+                                        Value = FirstDate.AddDays(tageAbErstemDatum);
                                         DateTime st = new DateTime(year, Value.Month, 1);
-                                        Value = FirstDate.AddDays(num3);
+                                        Value = FirstDate.AddDays(tageAbErstemDatum);
                                         if (Value.Day > 15)
                                         {
                                             st = st.AddMonths(1);
                                         }
-                                        DateTime exactDateTimeFromDateTime2 = GetExactDateTimeFromDateTime(st, num5);
+                                        DateTime exactDateTimeFromDateTime2 = GetExactDateTimeFromDateTime(st, reihenIndex);
                                         TimeSpan val = exactDateTimeFromDateTime2 - FirstDate;
-                                        double valueFromDateTime = GetValueFromDateTime(exactDateTimeFromDateTime2, num5);
+                                        double valueFromDateTime = GetValueFromDateTime(exactDateTimeFromDateTime2, reihenIndex);
                                         double top = GraphY - valueFromDateTime * OffsetFactor - ToolTipEllipse.Height / 2.0;
                                         ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + exactDateTimeFromDateTime2.ToShortDateString(), "Wert: " + string.Format(LineChartModel.TooltipFormat, valueFromDateTime)), brush, hdrTip);
                                         ToolTipEllipse.Margin = new Thickness(ChartLeft + val.TotalDays * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, top, 0.0, 0.0);
@@ -2583,19 +2583,19 @@ namespace Steuerelemente
                                 }
                             case "double":
                                 {
-                                    double top2 = ChartBottom - num4 * OffsetFactor - ToolTipEllipse.Height / 2.0;
-                                    ChartToolTip.setToolTip("Wert: " + string.Format(LineChartModel.TooltipFormat, num4 + LineChartModel.Minimum), brush, "");
-                                    ToolTipEllipse.Margin = new Thickness(num, top2, 0.0, 0.0);
+                                    double top2 = ChartBottom - wertAmZeiger * OffsetFactor - ToolTipEllipse.Height / 2.0;
+                                    ChartToolTip.setToolTip("Wert: " + string.Format(LineChartModel.TooltipFormat, wertAmZeiger + LineChartModel.Minimum), brush, "");
+                                    ToolTipEllipse.Margin = new Thickness(mausX, top2, 0.0, 0.0);
                                     break;
                                 }
                         }
-                        if (num < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
+                        if (mausX < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
                         {
-                            ChartToolTip.Margin = new Thickness(num + 15.0, num2 + 5.0, 0.0, 0.0);
+                            ChartToolTip.Margin = new Thickness(mausX + 15.0, mausY + 5.0, 0.0, 0.0);
                         }
                         else
                         {
-                            ChartToolTip.Margin = new Thickness(num - ChartToolTip.ActualWidth - 15.0, num2 + 5.0, 0.0, 0.0);
+                            ChartToolTip.Margin = new Thickness(mausX - ChartToolTip.ActualWidth - 15.0, mausY + 5.0, 0.0, 0.0);
                         }
                     }
                 }
