@@ -1414,17 +1414,17 @@ namespace Steuerelemente
             DateTime st = LineChartModel.LineList[0].DataList[0].X;
             DateTime exactDateTimeFromDateTime = GetExactDateTimeFromDateTime(st.AddDays(beginDay));
             DateTime exactDateTimeFromDateTime2 = GetExactDateTimeFromDateTime(st.AddDays(endDay));
-            // num is the later snapped day offset and num2 the earlier one.
-            double num = (!(exactDateTimeFromDateTime2 > exactDateTimeFromDateTime)) ? (exactDateTimeFromDateTime - st).Days : (exactDateTimeFromDateTime2 - st).Days;
-            double num2 = (!(exactDateTimeFromDateTime2 > exactDateTimeFromDateTime)) ? (exactDateTimeFromDateTime2 - st).Days : (exactDateTimeFromDateTime - st).Days;
+            // endeTage is the later snapped day offset and beginnTage the earlier one.
+            double endeTage = (!(exactDateTimeFromDateTime2 > exactDateTimeFromDateTime)) ? (exactDateTimeFromDateTime - st).Days : (exactDateTimeFromDateTime2 - st).Days;
+            double beginnTage = (!(exactDateTimeFromDateTime2 > exactDateTimeFromDateTime)) ? (exactDateTimeFromDateTime2 - st).Days : (exactDateTimeFromDateTime - st).Days;
             double val = 0.0;
             PointCollection pointCollection = new PointCollection();
-            int num3 = 0;
-            while (num3 < LineChartModel.LineList[0].DataList.Count)
+            int datenIndex = 0;
+            while (datenIndex < LineChartModel.LineList[0].DataList.Count)
             {
-                LineAreaChartData lineAreaChartData = LineChartModel.LineList[0].DataList[num3];
+                LineAreaChartData lineAreaChartData = LineChartModel.LineList[0].DataList[datenIndex];
                 double days = (lineAreaChartData.X - st).Days;
-                if (!(days < num2) && !(days > num))
+                if (!(days < beginnTage) && !(days > endeTage))
                 {
                     val = ChartLeft + days * Pixel_Pro_X;
                     if (pointCollection.Count == 0)
@@ -1433,7 +1433,7 @@ namespace Steuerelemente
                     }
                     pointCollection.Add(new Point(val, GraphY - (lineAreaChartData.Value - LineChartModel.Minimum) * OffsetFactor));
                 }
-                num3++;
+                datenIndex++;
             }
             pointCollection.Add(new Point(val, GraphY));
             Path path = Graphics.DrawObject(new FiPoPen(DaxSelectedColor, Colors.Black, 0.0), pointCollection, null);
@@ -1820,9 +1820,9 @@ namespace Steuerelemente
             {
                 Image image = new Image();
                 image.Source = new BitmapImage(new Uri("/Bilder/pro_colored/ausrufezeichen.png", UriKind.Relative));
-                double num = (daxToolTip.xDate - FirstDate).TotalDays * Pixel_Pro_X + ChartLeft - (double)daxToolTip.Xdiff;
-                double num2 = ChartBottom - GetValueFromDateTime(daxToolTip.xDate) * OffsetFactor - (double)daxToolTip.Ydiff;
-                image.Margin = new Thickness(num, num2, 0.0, 0.0);
+                double symbolX = (daxToolTip.xDate - FirstDate).TotalDays * Pixel_Pro_X + ChartLeft - (double)daxToolTip.Xdiff;
+                double symbolY = ChartBottom - GetValueFromDateTime(daxToolTip.xDate) * OffsetFactor - (double)daxToolTip.Ydiff;
+                image.Margin = new Thickness(symbolX, symbolY, 0.0, 0.0);
                 image.Width = 20.0;
                 image.Height = 20.0;
                 StackPanel panel = new StackPanel();
@@ -1844,17 +1844,17 @@ namespace Steuerelemente
                 image.MouseEnter += delegate (object s, MouseEventArgs e)
                 {
                     tooltip.Child = panel;
-                    double num3 = e.GetPosition(Target).X;
-                    double num4 = e.GetPosition(Target).Y;
+                    double mausX = e.GetPosition(Target).X;
+                    double mausY = e.GetPosition(Target).Y;
                     // The tooltip opens to the left of the pointer when its fixed 420 px width
                     // would run past the right edge.
-                    if (num3 < ChartWidth + ChartLeft + 15.0 - tooltip.Width)
+                    if (mausX < ChartWidth + ChartLeft + 15.0 - tooltip.Width)
                     {
-                        tooltip.Margin = new Thickness(num3, num4, 0.0, 0.0);
+                        tooltip.Margin = new Thickness(mausX, mausY, 0.0, 0.0);
                     }
                     else
                     {
-                        tooltip.Margin = new Thickness(num3 - tooltip.Width, num4, 0.0, 0.0);
+                        tooltip.Margin = new Thickness(mausX - tooltip.Width, mausY, 0.0, 0.0);
                     }
                     tooltip.Visibility = Visibility.Visible;
                 };
@@ -1878,14 +1878,14 @@ namespace Steuerelemente
             double val = (dateBox1.Value - FirstDate).Days;
             double valueFromDateTime2 = GetValueFromDateTime(dateBox2.Value);
             double val2 = (dateBox2.Value - FirstDate).Days;
-            double num = ChartLeft + Convert.ToInt32(val) * Pixel_Pro_X - HalfDaxPointWidth;
-            double num2 = ChartBottom - valueFromDateTime * OffsetFactor - HalfDaxPointWidth;
-            double num3 = ChartLeft + Convert.ToInt32(val2) * Pixel_Pro_X - HalfDaxPointWidth;
-            double num4 = ChartBottom - valueFromDateTime2 * OffsetFactor - HalfDaxPointWidth;
-            ChangeDaxPointPosition(num, num2, num3, num4);
+            double punkt1X = ChartLeft + Convert.ToInt32(val) * Pixel_Pro_X - HalfDaxPointWidth;
+            double punkt1Y = ChartBottom - valueFromDateTime * OffsetFactor - HalfDaxPointWidth;
+            double punkt2X = ChartLeft + Convert.ToInt32(val2) * Pixel_Pro_X - HalfDaxPointWidth;
+            double punkt2Y = ChartBottom - valueFromDateTime2 * OffsetFactor - HalfDaxPointWidth;
+            ChangeDaxPointPosition(punkt1X, punkt1Y, punkt2X, punkt2Y);
             // The line ends are offset by a fixed 15 px from the marker margins, here not by
             // HalfDaxPointWidth.
-            ChangeDaxLinePosition(num + 15.0, num2 + 15.0, num3 + 15.0, num4 + 15.0);
+            ChangeDaxLinePosition(punkt1X + 15.0, punkt1Y + 15.0, punkt2X + 15.0, punkt2Y + 15.0);
             BuildDaxArea(val, val2);
             RefreshViewModel();
         }
@@ -1900,22 +1900,22 @@ namespace Steuerelemente
             {
                 return;
             }
-            double num = Point1.Margin.Left + HalfDaxPointWidth;
-            double num2 = Point1.Margin.Top + HalfDaxPointWidth;
-            double num3 = Point2.Margin.Left + HalfDaxPointWidth;
-            double num4 = Point2.Margin.Top + HalfDaxPointWidth;
-            double num5 = (num - ChartLeft) / Pixel_Pro_X;
-            double num6 = (num3 - ChartLeft) / Pixel_Pro_X;
+            double punkt1X = Point1.Margin.Left + HalfDaxPointWidth;
+            double punkt1Y = Point1.Margin.Top + HalfDaxPointWidth;
+            double punkt2X = Point2.Margin.Left + HalfDaxPointWidth;
+            double punkt2Y = Point2.Margin.Top + HalfDaxPointWidth;
+            double tage1 = (punkt1X - ChartLeft) / Pixel_Pro_X;
+            double tage2 = (punkt2X - ChartLeft) / Pixel_Pro_X;
             DateTime x = LineChartModel.LineList[0].DataList[0].X;
-            DateTime exactDateTimeFromDateTime = GetExactDateTimeFromDateTime(x.AddDays(num5));
-            DateTime exactDateTimeFromDateTime2 = GetExactDateTimeFromDateTime(x.AddDays(num6));
+            DateTime exactDateTimeFromDateTime = GetExactDateTimeFromDateTime(x.AddDays(tage1));
+            DateTime exactDateTimeFromDateTime2 = GetExactDateTimeFromDateTime(x.AddDays(tage2));
             DateTime minValue = GetExactDateTimeFromDateTime(exactDateTimeFromDateTime);
             DateTime maxValue = GetExactDateTimeFromDateTime(exactDateTimeFromDateTime2);
 
             // A value is the distance above the plot bottom divided by OffsetFactor, with no
             // Minimum added.
-            double valueY3 = (ChartHeight + ChartTop - num2) / OffsetFactor;
-            double valueY4 = (ChartHeight + ChartTop - num4) / OffsetFactor;
+            double valueY3 = (ChartHeight + ChartTop - punkt1Y) / OffsetFactor;
+            double valueY4 = (ChartHeight + ChartTop - punkt2Y) / OffsetFactor;
 
             bool visible = false;
             if (DaxPoints.Visibility == Visibility.Visible)
@@ -2056,8 +2056,8 @@ namespace Steuerelemente
             base.ChartTarget.Children.Add(path);
             path.MouseLeftButtonUp += delegate (object s, MouseButtonEventArgs p)
             {
-                double num = p.GetPosition(base.Target).X;
-                double num2 = p.GetPosition(base.Target).Y;
+                double mausX = p.GetPosition(base.Target).X;
+                double mausY = p.GetPosition(base.Target).Y;
             };
             path.MouseEnter += delegate (object s, MouseEventArgs p)
             {
@@ -2073,50 +2073,50 @@ namespace Steuerelemente
             {
                 if (ChartToolTip.Visibility == Visibility.Visible)
                 {
-                    double num = p.GetPosition(base.Target).X;
-                    double num2 = p.GetPosition(base.Target).Y;
+                    double mausX = p.GetPosition(base.Target).X;
+                    double mausY = p.GetPosition(base.Target).Y;
                     // No tooltip within 1 px of the left axis or beyond the right edge of the
                     // chart.
-                    if (num - ChartLeft < 1.0 || num > ChartLeft + ChartWidth)
+                    if (mausX - ChartLeft < 1.0 || mausX > ChartLeft + ChartWidth)
                     {
                         return;
                     }
-                    double num3 = (num - base.ChartLeft) / Pixel_Pro_X;
-                    double num4 = (base.ChartHeight + base.ChartTop - num2) / OffsetFactor;
+                    double tageAbErstemDatum = (mausX - base.ChartLeft) / Pixel_Pro_X;
+                    double wertAmZeiger = (base.ChartHeight + base.ChartTop - mausY) / OffsetFactor;
                     if (ChartType == "date")
                     {
                         if (LineChartModel.ZusatzDax)
                         {
                             // In range-marker mode the pointer snaps to the first day of the
                             // month, so the tooltip shows a real data point.
-                            DateTime st = new DateTime(FirstDate.AddDays(num3).Year, FirstDate.AddDays(num3).Month, 1);
+                            DateTime st = new DateTime(FirstDate.AddDays(tageAbErstemDatum).Year, FirstDate.AddDays(tageAbErstemDatum).Month, 1);
                             double valueFromDateTime = GetValueFromDateTime(st);
                             DateTime exactDateTimeFromDateTime = GetExactDateTimeFromDateTime(st);
                             if (exactDateTimeFromDateTime != DateTime.MinValue)
                             {
                                 ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + exactDateTimeFromDateTime.ToString("MM.yyyy"), "Betrag: " + string.Format(LineChartModel.TooltipFormat, valueFromDateTime)), brush, "");
-                                ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(num3) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - valueFromDateTime * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                                ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - valueFromDateTime * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
                             }
                         }
                         else
                         {
-                            ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + FirstDate.AddDays(num3).ToShortDateString(), "Betrag: " + string.Format(LineChartModel.TooltipFormat, num4 + LineChartModel.Minimum)), brush, "");
-                            ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(num3) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - num4 * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                            ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + FirstDate.AddDays(tageAbErstemDatum).ToShortDateString(), "Betrag: " + string.Format(LineChartModel.TooltipFormat, wertAmZeiger + LineChartModel.Minimum)), brush, "");
+                            ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - wertAmZeiger * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
                         }
                     }
                     else if (ChartType == "double")
                     {
-                        double top2 = ChartBottom - num4 * OffsetFactor - ToolTipEllipse.Height / 2.0;
-                        ChartToolTip.setToolTip(new KeyValuePair<string, string>("Betrag: " + string.Format(LineChartModel.TooltipFormat, num4 + LineChartModel.Minimum), ""), brush, "");
-                        ToolTipEllipse.Margin = new Thickness(num, top2, 0.0, 0.0);
+                        double top2 = ChartBottom - wertAmZeiger * OffsetFactor - ToolTipEllipse.Height / 2.0;
+                        ChartToolTip.setToolTip(new KeyValuePair<string, string>("Betrag: " + string.Format(LineChartModel.TooltipFormat, wertAmZeiger + LineChartModel.Minimum), ""), brush, "");
+                        ToolTipEllipse.Margin = new Thickness(mausX, top2, 0.0, 0.0);
                     }
-                    if (num < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
+                    if (mausX < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
                     {
-                        ChartToolTip.Margin = new Thickness(num + 15.0, num2 + 5.0, 0.0, 0.0);
+                        ChartToolTip.Margin = new Thickness(mausX + 15.0, mausY + 5.0, 0.0, 0.0);
                     }
                     else
                     {
-                        ChartToolTip.Margin = new Thickness(num - ChartToolTip.ActualWidth - 15.0, num2 + 5.0, 0.0, 0.0);
+                        ChartToolTip.Margin = new Thickness(mausX - ChartToolTip.ActualWidth - 15.0, mausY + 5.0, 0.0, 0.0);
                     }
                 }
             };
@@ -2176,29 +2176,29 @@ namespace Steuerelemente
             }
             if (IsMouseCaptured)
             {
-                double num = YPos;
-                if (num < ChartTop)
+                double y = YPos;
+                if (y < ChartTop)
                 {
-                    num = ChartTop;
+                    y = ChartTop;
                 }
-                double num2 = (GraphY - num) / OffsetFactor;
+                double wert = (GraphY - y) / OffsetFactor;
                 double val = 0.0;
-                if (num2 < 25.0)
+                if (wert < 25.0)
                 {
                     val = 25.0;
-                    num = GraphY - 25.0 * OffsetFactor;
+                    y = GraphY - 25.0 * OffsetFactor;
                 }
                 else
                 {
-                    val = num2;
+                    val = wert;
                 }
                 // The Tag holds the point's index in CostAPoints, set in GetCostAPoint. The point
                 // is replaced in place, so the line keeps its order.
                 int index = (int)source.Tag;
                 Point item = CostAPoints[index];
                 CostAPoints.RemoveAt(index);
-                CostAPoints.Insert(index, new Point(item.X, num));
-                source.Margin = new Thickness(item.X - source.Width / 2.0, num - source.Height / 2.0, 0.0, 0.0);
+                CostAPoints.Insert(index, new Point(item.X, y));
+                source.Margin = new Thickness(item.X - source.Width / 2.0, y - source.Height / 2.0, 0.0, 0.0);
                 // The chart is cleared and only the cost line is redrawn, so the line follows the
                 // drag without a full Draw.
                 ClearChart();
@@ -2294,12 +2294,12 @@ namespace Steuerelemente
             {
                 if (ChartToolTip.Visibility == Visibility.Visible)
                 {
-                    double num = p.GetPosition(Target).X;
-                    double num2 = p.GetPosition(Target).Y;
-                    double num3 = (num - ChartLeft) / Pixel_Pro_X;
+                    double mausX = p.GetPosition(Target).X;
+                    double mausY = p.GetPosition(Target).Y;
+                    double tageAbErstemDatum = (mausX - ChartLeft) / Pixel_Pro_X;
                     if (ChartType == "date")
                     {
-                        double num4 = 0.0;
+                        double extremwert = 0.0;
                         for (int i = 0; i < LineChartModel.LineList.Count; i++)
                         {
                             LineAreaChartItem lineAreaChartItem = LineChartModel.LineList[i];
@@ -2312,25 +2312,25 @@ namespace Steuerelemente
                                 LineAreaChartData lineAreaChartData = lineAreaChartItem.DataList[j];
                                 DateTime t = lineAreaChartData.X.AddDays(-10.0);
                                 DateTime t2 = lineAreaChartData.X.AddDays(10.0);
-                                DateTime dateTime = FirstDate.AddDays(num3);
+                                DateTime dateTime = FirstDate.AddDays(tageAbErstemDatum);
                                 // Negative values are compared downward and positive values
                                 // upward, so the tooltip shows the most extreme value within 10
                                 // days of the pointer across all area series.
                                 if (lineAreaChartData.Value < 0.0)
                                 {
-                                    if (dateTime > t && dateTime < t2 && lineAreaChartData.Value <= num4)
+                                    if (dateTime > t && dateTime < t2 && lineAreaChartData.Value <= extremwert)
                                     {
-                                        num4 = lineAreaChartData.Value;
-                                        ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(num3) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - lineAreaChartData.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
-                                        ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + FirstDate.AddDays(num3).ToShortDateString(), "Wert: " + string.Format(LineChartModel.TooltipFormat, lineAreaChartData.Value)), brush, "");
+                                        extremwert = lineAreaChartData.Value;
+                                        ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - lineAreaChartData.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                                        ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + FirstDate.AddDays(tageAbErstemDatum).ToShortDateString(), "Wert: " + string.Format(LineChartModel.TooltipFormat, lineAreaChartData.Value)), brush, "");
                                         break;
                                     }
                                 }
-                                else if (dateTime > t && dateTime < t2 && lineAreaChartData.Value >= num4)
+                                else if (dateTime > t && dateTime < t2 && lineAreaChartData.Value >= extremwert)
                                 {
-                                    num4 = lineAreaChartData.Value;
-                                    ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(num3) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - lineAreaChartData.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
-                                    ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + FirstDate.AddDays(num3).ToShortDateString(), "Wert: " + string.Format(LineChartModel.TooltipFormat, lineAreaChartData.Value)), brush, "");
+                                    extremwert = lineAreaChartData.Value;
+                                    ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - lineAreaChartData.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                                    ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + FirstDate.AddDays(tageAbErstemDatum).ToShortDateString(), "Wert: " + string.Format(LineChartModel.TooltipFormat, lineAreaChartData.Value)), brush, "");
                                     break;
                                 }
                             }
@@ -2350,9 +2350,9 @@ namespace Steuerelemente
                                 LineAreaChartData lineAreaChartData2 = lineAreaChartItem2.DataList[l];
                                 // In index mode the pointer is rounded to the nearest data index,
                                 // for example x 3.6 steps becomes index 4.
-                                if (l == Convert.ToInt32(num3))
+                                if (l == Convert.ToInt32(tageAbErstemDatum))
                                 {
-                                    ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(num3) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - lineAreaChartData2.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                                    ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - lineAreaChartData2.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
                                     if (lineAreaChartData2.ToolTip != null)
                                     {
                                         ChartToolTip.setToolTip(new KeyValuePair<string, string>(lineAreaChartData2.ToolTip, "Wert: " + string.Format(LineChartModel.TooltipFormat, lineAreaChartData2.Value)), brush, "");
@@ -2364,13 +2364,13 @@ namespace Steuerelemente
                             }
                         }
                     }
-                    if (num < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
+                    if (mausX < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
                     {
-                        ChartToolTip.Margin = new Thickness(num + 15.0, num2 + 5.0, 0.0, 0.0);
+                        ChartToolTip.Margin = new Thickness(mausX + 15.0, mausY + 5.0, 0.0, 0.0);
                     }
                     else
                     {
-                        ChartToolTip.Margin = new Thickness(num - ChartToolTip.ActualWidth - 15.0, num2 + 5.0, 0.0, 0.0);
+                        ChartToolTip.Margin = new Thickness(mausX - ChartToolTip.ActualWidth - 15.0, mausY + 5.0, 0.0, 0.0);
                     }
                 }
             };
