@@ -396,17 +396,17 @@ namespace Steuerelemente
                 {
                     continue;
                 }
-                for (int num2 = 0; num2 < lineAreaChartItem.DataList.Count; num2++)
+                for (int datenIndex = 0; datenIndex < lineAreaChartItem.DataList.Count; datenIndex++)
                 {
-                    LineAreaChartData lineAreaChartData = lineAreaChartItem.DataList[num2];
-                    double num3 = ChartLeft + (double)num2 * Pixel_Pro_X;
-                    double num5 = GraphY - (lineAreaChartData.Value - LineChartModel.Minimum) * OffsetFactor;
-                    pointCollection.Add(new Point(num3, num5));
+                    LineAreaChartData lineAreaChartData = lineAreaChartItem.DataList[datenIndex];
+                    double punktX = ChartLeft + datenIndex * Pixel_Pro_X;
+                    double punktY = GraphY - (lineAreaChartData.Value - LineChartModel.Minimum) * OffsetFactor;
+                    pointCollection.Add(new Point(punktX, punktY));
                     // Points left of x = 70 get no drag handle. With ChartLeft at 60 this leaves
                     // out only the first point.
-                    if (lineAreaChartItem.ZusatzCostA && num3 > 70.0)
+                    if (lineAreaChartItem.ZusatzCostA && punktX > 70.0)
                     {
-                        DaxPoints.Children.Add(GetCostAPoint(num3, GraphY - (lineAreaChartData.Value - LineChartModel.Minimum) * OffsetFactor, num2));
+                        DaxPoints.Children.Add(GetCostAPoint(punktX, GraphY - (lineAreaChartData.Value - LineChartModel.Minimum) * OffsetFactor, datenIndex));
                     }
                 }
                 // TestColl keeps a separate copy of the points, so later edits to pointCollection
@@ -476,9 +476,9 @@ namespace Steuerelemente
             // gives 16 px.
             if (!(LineChartModel.SelectedJahr - StartJahr < 0))
             {
-                double num6 = ChartLeft + (double)(LineChartModel.SelectedJahr - StartJahr) * Pixel_Pro_X;
-                double num7 = Math.Min(Pixel_Pro_X / 100.0 * 80.0, 30.0);
-                var path = Graphics.DrawRectangle(new FiPoPen(new SolidColorBrush(ColorHelp.ConvertStringToColor("#a0cfcf00")), Colors.Transparent, 0.0), num6 - num7 / 2.0, base.ChartTop, num7, GraphY - base.ChartTop);
+                double jahrX = ChartLeft + (LineChartModel.SelectedJahr - StartJahr) * Pixel_Pro_X;
+                double balkenBreite = Math.Min(Pixel_Pro_X / 100.0 * 80.0, 30.0);
+                var path = Graphics.DrawRectangle(new FiPoPen(new SolidColorBrush(ColorHelp.ConvertStringToColor("#a0cfcf00")), Colors.Transparent, 0.0), jahrX - balkenBreite / 2.0, base.ChartTop, balkenBreite, GraphY - base.ChartTop);
                 // The highlight must not take mouse hits, or it would block the tooltips of the
                 // lines beneath it.
                 path.IsHitTestVisible = false;
@@ -503,19 +503,19 @@ namespace Steuerelemente
             this.FirstDate = this.LineChartModel.LineList[0].DataList[0].X;
             this.DrawGraph();
 
-            int num = 0;
+            int reihenIndex = 0;
             foreach (LineAreaChartItem current2 in this.LineChartModel.LineList)
             {
                 PointCollection pointCollection;
                 if (current2.ZusatzUmlaufrendite)
                 {
-                    double num2 = 0.0;
-                    double num3 = this.ChartBottom;
+                    double ursprungX = 0.0;
+                    double ursprungY = this.ChartBottom;
                     Color color = ColorHelp.ConvertStringToColor("#314D80");
 
                     // Each entry holds a label, a rate, and fixed pixel offsets from the chart
                     // origin. The offsets do not scale with the chart size.
-                    StringStringDoubleDouble[] array2 = new StringStringDoubleDouble[]
+                    StringStringDoubleDouble[] zinsBeschriftungen = new StringStringDoubleDouble[]
                     {
                     new StringStringDoubleDouble("vor Juli 1986 ", "3,00 %", 275.0, 158.0, true),
                     new StringStringDoubleDouble("ab Juli 1986 ", "3,50 %", 400.0, 180.0, true),
@@ -534,10 +534,9 @@ namespace Steuerelemente
                     // line animation.
                     doubleAnimation.BeginTime = new TimeSpan?(new TimeSpan(0, 0, 0, 1));
                     doubleAnimation.Duration = new Duration(new TimeSpan(0, 0, 0, 0, 600));
-                    StringStringDoubleDouble[] array3 = array2;
-                    for (int i = 0; i < array3.Length; i++)
+                    for (int i = 0; i < zinsBeschriftungen.Length; i++)
                     {
-                        StringStringDoubleDouble stringStringDoubleDouble = array3[i];
+                        StringStringDoubleDouble stringStringDoubleDouble = zinsBeschriftungen[i];
                         StackPanel stackPanel = new StackPanel();
                         if (stringStringDoubleDouble.Hori)
                         {
@@ -560,7 +559,7 @@ namespace Steuerelemente
                         stackPanel.Children.Add(textBlock);
                         stackPanel.Children.Add(textBlock2);
                         stackPanel.Background = new SolidColorBrush(ColorHelp.ConvertStringToColor("#66ffffff"));
-                        stackPanel.Margin = new Thickness(num2 + stringStringDoubleDouble.VersatzX, num3 - stringStringDoubleDouble.VersatzY, 0.0, 0.0);
+                        stackPanel.Margin = new Thickness(ursprungX + stringStringDoubleDouble.VersatzX, ursprungY - stringStringDoubleDouble.VersatzY, 0.0, 0.0);
                         // Arranging with an empty rect makes WPF compute ActualWidth, so the next
                         // line can centre the label horizontally on its anchor point.
                         stackPanel.Arrange(default(Rect));
@@ -570,7 +569,7 @@ namespace Steuerelemente
                         stackPanel.BeginAnimation(UIElement.OpacityProperty, doubleAnimation);
                         this.ChartTarget.Children.Add(stackPanel);
                     }
-                    TextBlock textBlock3 = this.Graphics.DrawString("Entwicklung des Höchstrechnungszinses in Deutschland", new FiPoFont("verdana", 12.0, color, FontWeights.Bold), num2 + 70.0, num3 - 130.0, DrawStringPositionH.Right, DrawStringPositionV.Center);
+                    TextBlock textBlock3 = this.Graphics.DrawString("Entwicklung des Höchstrechnungszinses in Deutschland", new FiPoFont("verdana", 12.0, color, FontWeights.Bold), ursprungX + 70.0, ursprungY - 130.0, DrawStringPositionH.Right, DrawStringPositionV.Center);
                     textBlock3.Background = new SolidColorBrush(ColorHelp.ConvertStringToColor("#66ffffff"));
                     textBlock3.IsHitTestVisible = false;
                     textBlock3.Opacity = 0.0;
@@ -588,15 +587,15 @@ namespace Steuerelemente
                         this.FirstDate = x;
                     }
                     double offset = (x - FirstDate).TotalDays;
-                    double num2 = this.ChartLeft + offset * this.Pixel_Pro_X;
+                    double punktX = this.ChartLeft + offset * this.Pixel_Pro_X;
                     // Computed as a negative offset and negated when the point is added, which
                     // gives GraphY - (value - Minimum) * OffsetFactor.
-                    double num3 = (current3.Value - this.LineChartModel.Minimum) * this.OffsetFactor - this.GraphY;
+                    double negiertesY = (current3.Value - this.LineChartModel.Minimum) * this.OffsetFactor - this.GraphY;
                     // With IgnorNull, zero values are dropped, so the line joins the neighbouring
                     // non-zero points instead of dipping to zero.
                     if (current3.Value != 0.0 || !current2.IgnorNull)
                     {
-                        pointCollection.Add(new Point(num2, -num3));
+                        pointCollection.Add(new Point(punktX, -negiertesY));
                     }
                 }
                 if (current2.Area)
@@ -613,14 +612,14 @@ namespace Steuerelemente
                     pointCollection2.Insert(0, new Point(this.ChartLeft, this.GraphY));
                     pointCollection2.Add(new Point(this.ChartLeft + this.ChartWidth, this.GraphY));
                     pointCollection2.Add(pointCollection2[0]);
-                    // num is the series index, passed on to DrawObject.
-                    this.DrawArea(this.Graphics.DrawObject(new FiPoPen(current2.LinePen.PenBackBrush, current2.LinePen.PenBrush, current2.LinePen.PenThickness), pointCollection2, num), current2.LinePen.PenBrush);
+                    // reihenIndex is the series index, passed on to DrawObject.
+                    this.DrawArea(this.Graphics.DrawObject(new FiPoPen(current2.LinePen.PenBackBrush, current2.LinePen.PenBrush, current2.LinePen.PenThickness), pointCollection2, reihenIndex), current2.LinePen.PenBrush);
                 }
                 else
                 {
-                    this.DrawAnimatedLine(this.Graphics.DrawObject(new FiPoPen(null, current2.LinePen.PenBrush, current2.LinePen.PenThickness), pointCollection, num), current2.LinePen.PenBrush, current2);
+                    this.DrawAnimatedLine(this.Graphics.DrawObject(new FiPoPen(null, current2.LinePen.PenBrush, current2.LinePen.PenThickness), pointCollection, reihenIndex), current2.LinePen.PenBrush, current2);
                 }
-                num++;
+                reihenIndex++;
             }
         }
 
@@ -1000,11 +999,11 @@ namespace Steuerelemente
             // it.
             LineAreaChartItem lineAreaChartItem = new LineAreaChartItem(GrayPen, "");
             double val = 0.0;
-            double num = ChartTop;
+            double bandY = ChartTop;
             double val2 = 0.0;
-            double num2 = GraphY - ChartTop;
-            double num3 = GraphY + 10.0;
-            int num4 = 0;
+            double bandHoehe = GraphY - ChartTop;
+            double beschriftungY = GraphY + 10.0;
+            int beschriftungZaehler = 0;
             for (int i = 0; i < LineChartModel.LineList.Count; i++)
             {
                 if (lineAreaChartItem.DataList.Count < LineChartModel.LineList[i].DataList.Count)
@@ -1016,7 +1015,7 @@ namespace Steuerelemente
             bool flag = false;
             for (int j = 0; j < lineAreaChartItem.DataList.Count; j++)
             {
-                val = ChartLeft + (double)j * Pixel_Pro_X;
+                val = ChartLeft + j * Pixel_Pro_X;
                 // Points with an empty X2 label get no tick.
                 if (!(lineAreaChartItem.DataList[j].X2 != ""))
                 {
@@ -1026,50 +1025,50 @@ namespace Steuerelemente
                 {
                     // Labels alternate between two heights, with ticks of 8 px and 15 px, so
                     // neighbouring labels do not overlap.
-                    if (num4 % 2 == 0)
+                    if (beschriftungZaehler % 2 == 0)
                     {
                         DrawToScreen(Graphics.DrawLine(new FiPoPen(new SolidColorBrush(Colors.Gray), 1.0), val, GraphY, val, GraphY + 8.0), 0.0, 0.0);
-                        DrawToScreen(Graphics.DrawString(lineAreaChartItem.DataList[j].X2, fiPoFont, val, num3, DrawStringPositionH.Center, DrawStringPositionV.Button));
+                        DrawToScreen(Graphics.DrawString(lineAreaChartItem.DataList[j].X2, fiPoFont, val, beschriftungY, DrawStringPositionH.Center, DrawStringPositionV.Button));
                     }
                     else
                     {
                         DrawToScreen(Graphics.DrawLine(new FiPoPen(new SolidColorBrush(Colors.Gray), 1.0), val, GraphY, val, GraphY + 15.0));
-                        DrawToScreen(Graphics.DrawString(lineAreaChartItem.DataList[j].X2, fiPoFont, val, num3 + 10.0, DrawStringPositionH.Center, DrawStringPositionV.Button));
+                        DrawToScreen(Graphics.DrawString(lineAreaChartItem.DataList[j].X2, fiPoFont, val, beschriftungY + 10.0, DrawStringPositionH.Center, DrawStringPositionV.Button));
                     }
-                    num4++;
+                    beschriftungZaehler++;
                     // The tick x positions are kept so the band loop below can size each band to
                     // the distance between ticks.
                     list.Add(val);
                 }
             }
-            int num5 = 0;
-            int num6 = 0;
+            int tickZaehler = 0;
+            int tickIndex = 0;
             for (int k = 0; k < lineAreaChartItem.DataList.Count; k++)
             {
-                val = ChartLeft + (double)k * Pixel_Pro_X;
+                val = ChartLeft + k * Pixel_Pro_X;
                 if (!(lineAreaChartItem.DataList[k].X2 != "") || k % AlternateXCount != 0)
                 {
                     continue;
                 }
-                if (num5 % 2 == 0)
+                if (tickZaehler % 2 == 0)
                 {
                     flag = true;
                 }
-                num5++;
+                tickZaehler++;
                 // Bands start only on even indices and never on the last point. The last band is
                 // cut at the right edge of the chart.
                 if (flag && k % 2 == 0 && k != lineAreaChartItem.DataList.Count - 1)
                 {
-                    if (list.Count > num6 + 1)
+                    if (list.Count > tickIndex + 1)
                     {
-                        val2 = list[num6 + 1] - list[num6];
+                        val2 = list[tickIndex + 1] - list[tickIndex];
                     }
                     if (val + val2 > ChartLeft + ChartWidth)
                     {
                         val2 = ChartLeft + ChartWidth - val;
                     }
-                    DrawToScreen(Graphics.DrawRectangle(new FiPoPen(new SolidColorBrush(color), Colors.Transparent, 0.0), val, num, val2, num2));
-                    num6++;
+                    DrawToScreen(Graphics.DrawRectangle(new FiPoPen(new SolidColorBrush(color), Colors.Transparent, 0.0), val, bandY, val2, bandHoehe));
+                    tickIndex++;
                     flag = false;
                 }
             }
