@@ -826,8 +826,8 @@ namespace Steuerelemente
         /// </summary>
         private void DrawGraph_Date()
         {
-            int num = 0;
-            int num2 = 0;
+            int vorherigeTage = 0;
+            int tageAbErstemDatum = 0;
             Color color = Color.FromRgb(230, 230, 230);
 
             if (base.TransparentBackground)
@@ -836,20 +836,20 @@ namespace Steuerelemente
             }
             FiPoFont fiPoFont = new FiPoFont("Verdana", 10.0, new SolidColorBrush(Colors.Black));
 
-            double num3 = GraphY + 15.0;
-            int num4 = 0;
-            bool flag = false;
-            double num5 = 0.0;
-            double num6 = GraphY - ChartTop + 1.0;
-            double num7 = 0.0;
-            double num8 = ChartTop - 1.0;
-            double num9 = ChartLeft;
-            int num10 = 91;
-            double num11 = 0.0;
+            double beschriftungY = GraphY + 15.0;
+            int jahresZaehler = 0;
+            bool bandOffen = false;
+            double bandBreite = 0.0;
+            double bandHoehe = GraphY - ChartTop + 1.0;
+            double bandX = 0.0;
+            double bandY = ChartTop - 1.0;
+            double vorherigesTickX = ChartLeft;
+            int periodenTage = 91;
+            double bandEndeX = 0.0;
             // Start values that any real date replaces: the earliest start and the latest end over
             // all series are collected here.
-            DateTime dateTime = new DateTime(9999, 1, 1);
-            DateTime dateTime2 = new DateTime(1, 1, 1);
+            DateTime fruehestesDatum = new DateTime(9999, 1, 1);
+            DateTime spaetestesDatum = new DateTime(1, 1, 1);
             for (int i = 0; i < LineChartModel.LineList.Count; i++)
             {
                 LineAreaChartItem lineAreaChartItem = LineChartModel.LineList[i];
@@ -857,128 +857,127 @@ namespace Steuerelemente
                 {
                     continue;
                 }
-                if (lineAreaChartItem.DataList[0].X < dateTime)
+                if (lineAreaChartItem.DataList[0].X < fruehestesDatum)
                 {
-                    dateTime = lineAreaChartItem.DataList[0].X;
+                    fruehestesDatum = lineAreaChartItem.DataList[0].X;
                 }
-                if (lineAreaChartItem.DataList[lineAreaChartItem.DataList.Count - 1].X > dateTime2)
+                if (lineAreaChartItem.DataList[lineAreaChartItem.DataList.Count - 1].X > spaetestesDatum)
                 {
-                    dateTime2 = lineAreaChartItem.DataList[lineAreaChartItem.DataList.Count - 1].X;
+                    spaetestesDatum = lineAreaChartItem.DataList[lineAreaChartItem.DataList.Count - 1].X;
                 }
             }
-            string text = dateTime.ToShortDateString();
+            string text = fruehestesDatum.ToShortDateString();
             if (LineChartModel.HideDayInDate)
             {
-                text = dateTime.ToString("MM.yyyy");
+                text = fruehestesDatum.ToString("MM.yyyy");
             }
             // Days from FirstDate to the earliest date. This is zero when the first series also
             // starts earliest.
-            num2 = (int)(dateTime - FirstDate).TotalDays;
+            tageAbErstemDatum = (int)(fruehestesDatum - FirstDate).TotalDays;
 
-            double num12 = ChartLeft + (double)num2 * Pixel_Pro_X;
+            double tickX = ChartLeft + tageAbErstemDatum * Pixel_Pro_X;
             // A zero day span makes Pixel_Pro_X NaN or infinite, so the label is skipped.
-            if (!double.IsNaN(num12))
+            if (!double.IsNaN(tickX))
             {
-                DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), num12, GraphY, num12, GraphY + 5.0));
-                TextBlock textBlock = Graphics.DrawString(text, fiPoFont, num12 - 3.0, num3, DrawStringPositionH.Center, DrawStringPositionV.Top);
+                DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), tickX, GraphY, tickX, GraphY + 5.0));
+                TextBlock textBlock = Graphics.DrawString(text, fiPoFont, tickX - 3.0, beschriftungY, DrawStringPositionH.Center, DrawStringPositionV.Top);
                 if (!ForceTextStraight)
                 {
                     DrawRotatedString(textBlock);
                 }
             }
-            DateTime dateTime3 = new DateTime(dateTime.Year, 1, 1);
-            // num10 is the number of days in the visible part of the first year, counted to the
+            DateTime jahresanfang = new DateTime(fruehestesDatum.Year, 1, 1);
+            // periodenTage is the number of days in the visible part of the first year, counted to the
             // next 1 January.
-            num10 = (int)(dateTime3.AddYears(1) - FirstDate).TotalDays;
+            periodenTage = (int)(jahresanfang.AddYears(1) - FirstDate).TotalDays;
             bool moreYears;
             do
             {
-                // After the first year, num10 is a whole year, or only the part up to the last
+                // After the first year, periodenTage is a whole year, or only the part up to the last
                 // data date in the final year.
-                if (FirstDate.Year != dateTime3.Year)
+                if (FirstDate.Year != jahresanfang.Year)
                 {
-                    if (dateTime3 < dateTime2)
+                    if (jahresanfang < spaetestesDatum)
                     {
-                        num10 = (int)(dateTime3.AddYears(1) - dateTime3).TotalDays;
+                        periodenTage = (int)(jahresanfang.AddYears(1) - jahresanfang).TotalDays;
                     }
                     else
                     {
-                        num10 = (int)(dateTime2 - dateTime3).TotalDays;
+                        periodenTage = (int)(spaetestesDatum - jahresanfang).TotalDays;
                     }
                 }
-                dateTime3 = dateTime3.AddYears(1);
-                text = dateTime3.ToShortDateString();
+                jahresanfang = jahresanfang.AddYears(1);
+                text = jahresanfang.ToShortDateString();
                 if (LineChartModel.HideDayInDate)
                 {
-                    text = dateTime3.ToString("MM.yyyy");
+                    text = jahresanfang.ToString("MM.yyyy");
                 }
-                num2 = (int)(dateTime3 - FirstDate).TotalDays;
-                num12 = ChartLeft + (double)num2 * Pixel_Pro_X;
+                tageAbErstemDatum = (int)(jahresanfang - FirstDate).TotalDays;
+                tickX = ChartLeft + tageAbErstemDatum * Pixel_Pro_X;
 
                 // AlternateXCount thins the ticks. For example, with 2 only every second year gets
                 // a tick.
-                if (dateTime3 < dateTime2 && num4 % AlternateXCount == 0)
+                if (jahresanfang < spaetestesDatum && jahresZaehler % AlternateXCount == 0)
                 {
-                    DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), num12, GraphY, num12, GraphY + 5.0));
+                    DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), tickX, GraphY, tickX, GraphY + 5.0));
                     // Labels are dropped when the previous period was 90 days or shorter, so they
                     // do not crowd next to the start label.
-                    if (num10 > 90)
+                    if (periodenTage > 90)
                     {
-                        DrawRotatedString(Graphics.DrawString(text, fiPoFont, num12 - 3.0, num3, DrawStringPositionH.Center, DrawStringPositionV.Top));
+                        DrawRotatedString(Graphics.DrawString(text, fiPoFont, tickX - 3.0, beschriftungY, DrawStringPositionH.Center, DrawStringPositionV.Top));
                     }
                 }
-                num7 = num9;
-                num5 = num12 - num9;
-                // Every second year gets a shaded band from the previous tick to this one. num11
+                bandX = vorherigesTickX;
+                bandBreite = tickX - vorherigesTickX;
+                // Every second year gets a shaded band from the previous tick to this one. bandEndeX
                 // stops a band from starting inside the previous one. The band for the year after
                 // the last data year is skipped.
-                if (num4 % 2 == 0)
+                if (jahresZaehler % 2 == 0)
                 {
-                    flag = true;
-                    if (num11 < num7 && dateTime3.Year - 1 != dateTime2.Year)
+                    bandOffen = true;
+                    if (bandEndeX < bandX && jahresanfang.Year - 1 != spaetestesDatum.Year)
                     {
-                        DrawToScreen(Graphics.DrawRectangle(new FiPoPen(new SolidColorBrush(color), Colors.Transparent, 0.0), num7, num8, num5, num6));
-                        flag = false;
+                        DrawToScreen(Graphics.DrawRectangle(new FiPoPen(new SolidColorBrush(color), Colors.Transparent, 0.0), bandX, bandY, bandBreite, bandHoehe));
+                        bandOffen = false;
                     }
-                    num11 = num7 + num5;
+                    bandEndeX = bandX + bandBreite;
                 }
-                num4++;
-                num10 = num2 - num;
-                num9 = num12;
-                num = num2;
-                moreYears = dateTime3 <= dateTime2;
+                jahresZaehler++;
+                periodenTage = tageAbErstemDatum - vorherigeTage;
+                vorherigesTickX = tickX;
+                vorherigeTage = tageAbErstemDatum;
+                moreYears = jahresanfang <= spaetestesDatum;
             }
             while (moreYears);
             // A band left open by the loop is drawn after it, trimmed by the days the last tick
             // runs past the end date.
-            if (flag)
+            if (bandOffen)
             {
-                double value = (int)(dateTime3 - dateTime2).TotalDays * Pixel_Pro_X;
-                num5 -= value;
-                DrawToScreen(Graphics.DrawRectangle(new FiPoPen(new SolidColorBrush(color), Colors.Transparent, 0.0), num7, num8, num5, num6));
+                double value = (int)(jahresanfang - spaetestesDatum).TotalDays * Pixel_Pro_X;
+                bandBreite -= value;
+                DrawToScreen(Graphics.DrawRectangle(new FiPoPen(new SolidColorBrush(color), Colors.Transparent, 0.0), bandX, bandY, bandBreite, bandHoehe));
             }
 
-            DateTime dateTime5 = dateTime2;
-            text = dateTime5.ToShortDateString();
+            text = spaetestesDatum.ToShortDateString();
             if (LineChartModel.HideDayInDate)
             {
-                text = dateTime5.ToString("MM.yyyy");
+                text = spaetestesDatum.ToString("MM.yyyy");
             }
 
-            num2 = (int)(dateTime2 - FirstDate).TotalDays;
-            num12 = ChartLeft + (double)num2 * Pixel_Pro_X;
-            if (double.IsNaN(num12))
+            tageAbErstemDatum = (int)(spaetestesDatum - FirstDate).TotalDays;
+            tickX = ChartLeft + tageAbErstemDatum * Pixel_Pro_X;
+            if (double.IsNaN(tickX))
             {
                 return;
             }
             // The end date gets its own tick and label only for September to December, presumably
             // because an earlier month would put the label too close to the last year tick.
-            if (dateTime2.Month > 8)
+            if (spaetestesDatum.Month > 8)
             {
-                DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), num12, GraphY, num12, GraphY + 5.0));
+                DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), tickX, GraphY, tickX, GraphY + 5.0));
                 if (!ForceTextStraight)
                 {
-                    DrawRotatedString(Graphics.DrawString(text, fiPoFont, num12 - 3.0, num3, DrawStringPositionH.Center, DrawStringPositionV.Top));
+                    DrawRotatedString(Graphics.DrawString(text, fiPoFont, tickX - 3.0, beschriftungY, DrawStringPositionH.Center, DrawStringPositionV.Top));
                 }
             }
         }
