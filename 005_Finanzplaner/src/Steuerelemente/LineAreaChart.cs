@@ -122,7 +122,7 @@ namespace Steuerelemente
         protected override void Draw()
         {
             base.Draw();
-            double num = 0.0;
+            double zweiteLegendenzeile = 0.0;
             if (base.Minimum > 0.0 && LineChartModel != null)
             {
                 LineChartModel.Minimum = base.Minimum;
@@ -165,12 +165,12 @@ namespace Steuerelemente
                             firstBottomSpace = 60.0;
 
                         // More than eight legend entries need a second legend row. The extra 25 px
-                        // is also kept in num so the legend's y position below can subtract it
+                        // is also kept in zweiteLegendenzeile so the legend's y position below can subtract it
                         // again.
                         if (base.ChartModel.Legends.Count > 8)
                         {
-                            num = 25.0;
-                            firstBottomSpace += num;
+                            zweiteLegendenzeile = 25.0;
+                            firstBottomSpace += zweiteLegendenzeile;
                         }
 
                         if (base.ChartModel.Legends.Count == 0)
@@ -250,7 +250,7 @@ namespace Steuerelemente
                     else
                     {
                         xpos = 0.0;
-                        ypos = ChartHeight + firstBottomSpace - ChartTop - 18.0 - num;
+                        ypos = ChartHeight + firstBottomSpace - ChartTop - 18.0 - zweiteLegendenzeile;
                     }
                     DrawLegende(xpos, ypos);
                     if (LineChartModel.LineList[0].DataList[0].X > new DateTime(3, 1, 1))
@@ -1482,10 +1482,10 @@ namespace Steuerelemente
             foreach (LineAreaChartItem item in LineChartModel.LineList)
             {
                 PointCollection pointCollection = new PointCollection();
-                int num = 0;
+                int datenIndex = 0;
                 foreach (LineAreaChartData data in item.DataList)
                 {
-                    if (num % DaxAlternation == 0)
+                    if (datenIndex % DaxAlternation == 0)
                     {
                         DateTime x = data.X;
                         if (!flag)
@@ -1497,7 +1497,7 @@ namespace Steuerelemente
                         double val2 = ChartLeft + val * Pixel_Pro_X;
                         pointCollection.Add(new Point(val2, GraphY - (data.Value - LineChartModel.Minimum) * OffsetFactor));
                     }
-                    num++;
+                    datenIndex++;
                 }
                 Path path = Graphics.DrawObject(new FiPoPen(null, Colors.Green, 2.0), pointCollection, null);
                 path.IsHitTestVisible = false;
@@ -1569,10 +1569,10 @@ namespace Steuerelemente
                 {
                     if (!(Point2 == null))
                     {
-                        double num = Point1.Margin.Top + HalfDaxPointWidth;
-                        double num2 = Point2.Margin.Top + HalfDaxPointWidth;
-                        double valueY = (ChartHeight + ChartTop - num) / OffsetFactor;
-                        double valueY2 = (ChartHeight + ChartTop - num2) / OffsetFactor;
+                        double punkt1Y = Point1.Margin.Top + HalfDaxPointWidth;
+                        double punkt2Y = Point2.Margin.Top + HalfDaxPointWidth;
+                        double valueY = (ChartHeight + ChartTop - punkt1Y) / OffsetFactor;
+                        double valueY2 = (ChartHeight + ChartTop - punkt2Y) / OffsetFactor;
                         // Passes the inverted flag along with the current dates and values, so the
                         // model gets the new visibility together with the range.
                         LineChartModel.SetDaxValue(dateBox1.Value, dateBox2.Value, valueY, valueY2, !e,
