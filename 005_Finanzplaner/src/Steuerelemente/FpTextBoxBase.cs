@@ -137,7 +137,7 @@ namespace Steuerelemente
             // This fallback pushes GetBindingName as help text on focus, but only when no
             // ToolTipText handler has been added yet.
             if (!tooltip_generated)
-                GotFocus += (ss, dd) => { SetFaqHilfeText = GetBindingName(); };
+                GotFocus += (sender, e) => { SetFaqHilfeText = GetBindingName(); };
         }
 
         public bool tooltip_generated = false;
@@ -652,7 +652,7 @@ namespace Steuerelemente
         private void GenerateTooltip()
         {
             if (ToolTipText != null)
-                GotFocus += (ss, dd) => { SetFaqHilfeText = ToolTipText; };
+                GotFocus += (sender, e) => { SetFaqHilfeText = ToolTipText; };
 
             tooltip_generated = true;
         }

@@ -357,11 +357,11 @@ namespace Steuerelemente
             if (this.ToolTipText == null)
             {
                 // A handler is added on each Loaded, and Loaded can fire more than once.
-                this.GotFocus += (ss, dd) => { this.SetFaqHilfeText = this.GetBindingName(); };
+                this.GotFocus += (sender, e) => { this.SetFaqHilfeText = this.GetBindingName(); };
             }
             else
             {
-                this.GotFocus += (ss, dd) => { this.SetFaqHilfeText = this.ToolTipText; };
+                this.GotFocus += (sender, e) => { this.SetFaqHilfeText = this.ToolTipText; };
             }
         }
         /// <summary>

@@ -373,7 +373,7 @@ namespace Finanzplaner.WPF
                             Storyboard.SetTarget(_scrollMenuInStoryboardH, TopGrid);
                             // The hidden state flips only in Completed, after the animation has
                             // finished.
-                            _scrollMenuInStoryboardM.Completed += (aa, bb) => { _change = false; _isScrollMenuHided = false; };
+                            _scrollMenuInStoryboardM.Completed += (sender, e) => { _change = false; _isScrollMenuHided = false; };
                             _scrollMenuInStoryboardM.Begin();
                             _scrollMenuInStoryboardH.Begin();
                         }
@@ -393,7 +393,7 @@ namespace Finanzplaner.WPF
                                 _change = true;
                                 Storyboard.SetTarget(_scrollMenuOutStoryboardM, viewbox);
                                 Storyboard.SetTarget(_scrollMenuOutStoryboardH, TopGrid);
-                                _scrollMenuOutStoryboardM.Completed += (aa, bb) => { _change = false; _isScrollMenuHided = true; };
+                                _scrollMenuOutStoryboardM.Completed += (sender, e) => { _change = false; _isScrollMenuHided = true; };
                                 _scrollMenuOutStoryboardM.Begin();
                                 _scrollMenuOutStoryboardH.Begin();
                             }
@@ -403,7 +403,7 @@ namespace Finanzplaner.WPF
 
             InitDokumentenverwaltung();
 
-            submenu1.Click += (sd, af) =>
+            submenu1.Click += (sender, e) =>
             {
                 InitDokumentenverwaltung();
                 submenu1.BuildMenu();
@@ -2593,7 +2593,7 @@ namespace Finanzplaner.WPF
             {
                 Storyboard.SetTarget(_scrollMenuInStoryboardM, viewbox);
                 Storyboard.SetTarget(_scrollMenuInStoryboardH, TopGrid);
-                _scrollMenuInStoryboardM.Completed += (aa, bb) => { _isScrollMenuHided = false; };
+                _scrollMenuInStoryboardM.Completed += (sender, e) => { _isScrollMenuHided = false; };
                 _scrollMenuInStoryboardM.Begin();
                 _scrollMenuInStoryboardH.Begin();
             }
@@ -2711,7 +2711,7 @@ namespace Finanzplaner.WPF
                 return;
 
             SubWindow sw = new SubWindow(eRechner.Kundenverwaltung, UIHelper.SubWinState);
-            sw.Closed += (a, b) => { RefreshCustomerButton(false); };
+            sw.Closed += (sender, e) => { RefreshCustomerButton(false); };
         }
 
         /// <summary>

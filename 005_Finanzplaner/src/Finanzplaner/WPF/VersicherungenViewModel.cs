@@ -258,7 +258,7 @@ namespace Finanzplaner.WPF
             VersicherungArtEintrag a = new VersicherungArtEintrag();
             // Both a calculation signal from the picker and its inner save store the picked type
             // and close the picker; the outer save then acts on that stored type.
-            model.CalculationNeeded += (sda, ff) =>
+            model.CalculationNeeded += (sender, e) =>
             {
                 a = model.SelectedVertragsart;
                 cw.OutAnimation(true);

@@ -16,7 +16,7 @@ namespace Finanzplaner.WPF.Controls
 			// Each Loaded sets the control itself as the panel's context and replaces any view
 			// model set before it. Bindings then read the control's own properties until the flag
 			// changes again.
-			Stack.Loaded += (sd, d) =>
+			Stack.Loaded += (sender, e) =>
 			{
 				Stack.DataContext = this;
 			};

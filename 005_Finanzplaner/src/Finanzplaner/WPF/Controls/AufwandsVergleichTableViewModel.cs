@@ -50,7 +50,7 @@ namespace Finanzplaner.WPF.Controls
 
             this.Erg = erg;
             // Every recalculation of the retirement display re-selects and rebuilds this table.
-            _RuhestandModel.CalculationNeeded += (e, r) => Calculate();
+            _RuhestandModel.CalculationNeeded += (sender, e) => Calculate();
 
             // Runs once at once so all bound properties are filled before the view first reads
             // them.

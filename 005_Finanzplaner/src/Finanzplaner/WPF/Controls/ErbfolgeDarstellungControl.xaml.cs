@@ -62,12 +62,12 @@ namespace Finanzplaner.WPF.Controls
 			var i_FadeRightIndex = area.Children.Add(FadeRight);
 			var i_leftIndex = area.Children.Add(cLeft);
 			var i_drawIndex = area.Children.Add(cDraw);
-			cRight.MouseWheel += (s, d) =>
+			cRight.MouseWheel += (sender, e) =>
 			{
 				// Each wheel notch moves the view 25 px. A positive delta scrolls right.
-				if (d.Delta > 0)
+				if (e.Delta > 0)
 					scroller.ScrollToHorizontalOffset(scroller.HorizontalOffset + 25);
-				else if (d.Delta < 0)
+				else if (e.Delta < 0)
 					scroller.ScrollToHorizontalOffset(scroller.HorizontalOffset - 25);
 			};
 
@@ -563,7 +563,7 @@ namespace Finanzplaner.WPF.Controls
 			l.ContextMenu = new ContextMenu();
 			MenuItem mItem = new MenuItem();
 			mItem.Header = "Beziehung entfernen";
-			mItem.Click += (sd, ff) => { this.ChartModel.DeleteBeziehnungAction(id1, id2); };
+			mItem.Click += (sender, e) => { this.ChartModel.DeleteBeziehnungAction(id1, id2); };
 			// On hover, the line gets 1 px thicker and its colour is shifted by 30. MouseLeave
 			// restores the stored stroke.
 			l.MouseEnter += (s, a) => {
@@ -576,7 +576,7 @@ namespace Finanzplaner.WPF.Controls
 				l.StrokeThickness = thick;
 				l.Stroke = _stroke;
 			};
-			l.MouseLeftButtonUp += (aa,ff) => {
+			l.MouseLeftButtonUp += (sender, e) => {
 				l.ContextMenu.IsOpen = true;
 			};
 			var index1 = l.ContextMenu.Items.Add(mItem);
@@ -605,7 +605,7 @@ namespace Finanzplaner.WPF.Controls
 			pl.ContextMenu = new ContextMenu();
 			MenuItem mItem = new MenuItem();
 			mItem.Header = "Beziehung entfernen";
-			mItem.Click += (sd, ff) => { this.ChartModel.DeleteBeziehnungAction(id1, id2); };
+			mItem.Click += (sender, e) => { this.ChartModel.DeleteBeziehnungAction(id1, id2); };
 			pl.MouseEnter += (s, a) => {
 				pl.StrokeThickness = thick + 1;
 
@@ -617,7 +617,7 @@ namespace Finanzplaner.WPF.Controls
 				pl.StrokeThickness = thick;
 				pl.Stroke = _stroke;
 			};
-			pl.MouseLeftButtonUp += (aa, ff) => {
+			pl.MouseLeftButtonUp += (sender, e) => {
 				pl.ContextMenu.IsOpen = true;
 			};
 			var index1 = pl.ContextMenu.Items.Add(mItem);
@@ -644,7 +644,7 @@ namespace Finanzplaner.WPF.Controls
 			var index = cLeft.Children.Add(tb);
 			// The height is only known after layout. The negative top margin then centres the text
 			// vertically on y.
-			tb.Loaded += (s, d) =>
+			tb.Loaded += (sender, e) =>
 			{
 
 				tb.Margin = new Thickness(0, -tb.ActualHeight*0.5, 0, 0);

@@ -460,7 +460,7 @@ namespace Finanzplaner.WPF.Rechner
                 if (c != null)
                     c.Focus();
             };
-            outerBorder.Loaded += (sb, ee) =>
+            outerBorder.Loaded += (sender, e) =>
             {
                 // Centers the inner border inside the outer one. For example, outer 1000×800 and
                 // inner 400×300 gives a margin of (300, 250).
@@ -674,7 +674,7 @@ namespace Finanzplaner.WPF.Rechner
             // Clearing the content first makes the new content load again, so its Loaded handler
             // fires and recenters the panel for its new size.
             ChildContent = null;
-            uc.Loaded += (ste, ee) =>
+            uc.Loaded += (sender, e) =>
               {
                   innerBorder.Margin = new Thickness(outerBorder.ActualWidth / 2 - innerBorder.ActualWidth / 2,
                      outerBorder.ActualHeight / 2 - innerBorder.ActualHeight / 2, 0, 0);
@@ -726,7 +726,7 @@ namespace Finanzplaner.WPF.Rechner
             var obj = ChildContent as UserControl;
             if (_isModal)
                 SetToEnable(false);
-            obj.Loaded += (sd, fd) =>
+            obj.Loaded += (sender, args) =>
             {
                 ((Content as Border).Child as Border).RenderTransform = new ScaleTransform(0, 0,
                     obj.ActualWidth / 2, obj.ActualHeight / 2);

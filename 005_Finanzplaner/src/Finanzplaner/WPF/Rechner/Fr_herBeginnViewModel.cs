@@ -21,8 +21,8 @@ namespace Finanzplaner.WPF.Rechner
 
             // Both the case and its retirement inputs raise PropertyChanged, so any input change
             // recalculates the whole plan and redraws the chart.
-            Fall.PropertyChanged += (a,b) => { Calculate(); };
-            Fall.EingabenRuhestandsplanung.PropertyChanged += (a, b) => { Calculate(); };
+            Fall.PropertyChanged += (sender, e) => { Calculate(); };
+            Fall.EingabenRuhestandsplanung.PropertyChanged += (sender, e) => { Calculate(); };
 
             // Runs once here so ErgebnisRuhestandsplanung is set before the chart getter reads it.
             Calculate();
