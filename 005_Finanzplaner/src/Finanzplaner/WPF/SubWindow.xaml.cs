@@ -2559,7 +2559,7 @@ namespace Finanzplaner.WPF
         /// <summary>
         /// Fenster auf dem Bildschirm mit dem Mauszeiger mittig platzieren
         /// </summary>
-        private void View_Loaded(object ss, RoutedEventArgs ee)
+        private void View_Loaded(object sender, RoutedEventArgs e)
         {
             // Uses the screen under the mouse cursor. Windows Forms reports its working area in
             // device pixels, hence the divisions by scalex and scaley below.

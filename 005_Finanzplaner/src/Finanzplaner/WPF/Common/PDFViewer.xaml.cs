@@ -650,11 +650,11 @@ namespace Finanzplaner.WPF.Common
                 }
             };
 
-            comboScale.SelectionChanged += delegate(object salde, SelectionChangedEventArgs ak)
+            comboScale.SelectionChanged += delegate(object sender, SelectionChangedEventArgs e)
             {
                 // Assumes at least one added item and that the item is a ComboBoxItem. Content is
                 // parsed with the current culture.
-                ComboBoxItem cbitem = ak.AddedItems[0] as ComboBoxItem;
+                ComboBoxItem cbitem = e.AddedItems[0] as ComboBoxItem;
                 double t = 0;
                 if (cbitem.Content is string)
                 {
