@@ -30,8 +30,7 @@ namespace Steuerelemente
                 {
                     // IndexFromContainer gives -1 for an unknown container, which never equals
                     // Count - 1 unless the parent is empty.
-                    bool result = (itemsControl.ItemContainerGenerator.IndexFromContainer(item) == itemsControl.Items.Count - 1);
-                    return result;
+                    return (itemsControl.ItemContainerGenerator.IndexFromContainer(item) == itemsControl.Items.Count - 1);
                 }
                 catch (Exception)
                 {

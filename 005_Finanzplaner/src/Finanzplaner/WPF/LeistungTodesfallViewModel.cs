@@ -109,8 +109,7 @@ namespace Finanzplaner.WPF
                     BarFontSize = 13,
                     XAchseFontSize = 10
                 };
-                var model = WPF.Common.Chart2GUIHelper.GetColumnAreaChartModel(LeistungenTodesfall.Diagramm, options);
-                return model;
+                return WPF.Common.Chart2GUIHelper.GetColumnAreaChartModel(LeistungenTodesfall.Diagramm, options);
             }
         }
 

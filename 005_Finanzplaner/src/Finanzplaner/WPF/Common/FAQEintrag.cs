@@ -86,8 +86,7 @@ namespace Finanzplaner.WPF.Common
         private int Matches(string input, string pattern, bool IgnoreCase)
         {
             // Spaces are removed from both input and pattern before matching, so "a b" finds "ab".
-            int res = Regex.Matches(input.Replace(" ", ""), pattern.Replace(" ", ""), IgnoreCase ? RegexOptions.IgnoreCase : RegexOptions.None).Count;
-            return res;
+            return Regex.Matches(input.Replace(" ", ""), pattern.Replace(" ", ""), IgnoreCase ? RegexOptions.IgnoreCase : RegexOptions.None).Count;
         }
 
         /// <summary>

@@ -339,8 +339,7 @@ namespace Finanzplaner.WPF.Common
 
         private static FiPoPen GetFiPoPenFromLineEntry(LineEntry lineEntry)
         {
-            FiPoPen pen = new FiPoPen(lineEntry.ForegroundColor, 2.5);
-            return pen;
+            return new FiPoPen(lineEntry.ForegroundColor, 2.5);
         }
 
         private static FiPoPen GetFiPoPenFromBarSequence(BarSequence barSequence)
@@ -356,8 +355,7 @@ namespace Finanzplaner.WPF.Common
 
         private static FiPoPen GetFiPoPenFromLineSequence(LineSequence lineSequence)
         {
-            FiPoPen pen = new FiPoPen(lineSequence.DefaultForegroundColor, 2.5);
-            return pen;
+            return new FiPoPen(lineSequence.DefaultForegroundColor, 2.5);
         }
 
         #endregion

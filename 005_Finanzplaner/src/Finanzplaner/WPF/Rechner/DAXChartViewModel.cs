@@ -330,8 +330,7 @@ namespace Finanzplaner.WPF.Rechner
         /// </summary>
         private int GetIntFromDate(DateTime dt)
         {
-            var value = ((dt.Year * 12) + (dt.Month - 1));
-            return value;
+            return ((dt.Year * 12) + (dt.Month - 1));
         }
 
         private DateTime _AnlageVonSliderDateValue = new DateTime(1, 1, 1);

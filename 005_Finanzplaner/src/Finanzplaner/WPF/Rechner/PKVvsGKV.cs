@@ -396,8 +396,7 @@ namespace Finanzplaner.WPF.Rechner
                 var options = new Chart2GUIHelperOptions();
                 options.BarFontSize = 13;
                 options.XAchseFontSize = 10;
-                var model = Chart2GUIHelper.GetColumnAreaChartModel(Ergebnisse.ChartAufteilung, options);
-                return model;
+                return Chart2GUIHelper.GetColumnAreaChartModel(Ergebnisse.ChartAufteilung, options);
             }
         }
     }

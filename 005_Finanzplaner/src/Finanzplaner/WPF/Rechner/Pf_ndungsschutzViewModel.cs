@@ -71,8 +71,7 @@ namespace Finanzplaner.WPF.Rechner
             get
             {
                 var options = new Common.Chart2GUIHelperOptions { BarFontSize = 13, XAchseFontSize = 10 };
-                var model = Common.Chart2GUIHelper.GetColumnAreaChartModel(Rechner.Diagrammdaten,options);
-                return model;
+                return Common.Chart2GUIHelper.GetColumnAreaChartModel(Rechner.Diagrammdaten,options);
             }
         }
     }

@@ -246,8 +246,7 @@ namespace Finanzplaner.WPF.Rechner
             get
             {
                 var options = new Common.Chart2GUIHelperOptions { BarFontSize = 13, XAchseFontSize = 10 };
-                var model = Common.Chart2GUIHelper.GetColumnAreaChartModel(Rechner.Ergebnis.DiagrammDatenStationaer, options);
-                return model;
+                return Common.Chart2GUIHelper.GetColumnAreaChartModel(Rechner.Ergebnis.DiagrammDatenStationaer, options);
             }
         }
         public ColumnAreaChartModel VergleichModelAmbulant
@@ -255,8 +254,7 @@ namespace Finanzplaner.WPF.Rechner
             get
             {
                 var options = new Common.Chart2GUIHelperOptions { BarFontSize = 13, XAchseFontSize = 10 };
-                var model = Common.Chart2GUIHelper.GetColumnAreaChartModel(Rechner.Ergebnis.DiagrammDatenAmbulant, options);
-                return model;
+                return Common.Chart2GUIHelper.GetColumnAreaChartModel(Rechner.Ergebnis.DiagrammDatenAmbulant, options);
             }
         }
 
@@ -319,40 +317,35 @@ namespace Finanzplaner.WPF.Rechner
         {
             get
             {
-                var model = Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartPflegebeduerftigeNachPS);
-                return model;
+                return Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartPflegebeduerftigeNachPS);
             }
         }
         public ColumnAreaChart3DModel ChartModelDemenzerkrankungen
         {
             get
             {
-                var model = Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartDemezerkrankungen);
-                return model;
+                return Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartDemezerkrankungen);
             }
         }
         public ColumnAreaChart3DModel ChartModeVerweildauer
         {
             get
             {
-                var model = Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartVerweildauer);
-                return model;
+                return Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartVerweildauer);
             }
         }
         public ColumnAreaChart3DModel ChartModel
         {
             get
             {
-                var model = Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartPflegebeduerftige);
-                return model;
+                return Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartPflegebeduerftige);
             }
         }
         public ColumnAreaChart3DModel ChartModel2
         {
             get
             {
-                var model = Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartPflegeQuoten);
-                return model;
+                return Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartPflegeQuoten);
             }
         }
         //Eingaben

@@ -781,8 +781,7 @@ namespace Finanzplaner.WPF.Rechner
                 {
                     XAchseFontSize = 11.0
                 };
-                var model1 = Chart2GUIHelper.GetColumnAreaChartModel(this._rechner.Ergebnisse.ChartVerlauf, options);
-                return model1;
+                return Chart2GUIHelper.GetColumnAreaChartModel(this._rechner.Ergebnisse.ChartVerlauf, options);
             }
         }
 
@@ -794,8 +793,7 @@ namespace Finanzplaner.WPF.Rechner
                 {
                     XAchseFontSize = 11.0
                 };
-                var model1 = Chart2GUIHelper.GetColumnAreaChartModel(this._rechner.Ergebnisse.ChartRestschuld, options);
-                return model1;
+                return Chart2GUIHelper.GetColumnAreaChartModel(this._rechner.Ergebnisse.ChartRestschuld, options);
             }
         }
 
