@@ -160,10 +160,10 @@ namespace Steuerelemente
             // Maps the mouse X to a year: half a year's width is added before rounding, so the
             // year switches at the middle between two bar positions. Example: pixel_pro_jahr 20,
             // StartJahr 1, position 30 gives Round(1 + 40/20 - 1) = 2.
-            Double test = Math.Round(StartJahr + (position_click_in_pixel + (pixel_pro_jahr * 0.5)) / pixel_pro_jahr - 1);
+            Double gerundetesJahr = Math.Round(StartJahr + (position_click_in_pixel + (pixel_pro_jahr * 0.5)) / pixel_pro_jahr - 1);
             // The rounded double is formatted without decimals and parsed back, so the result is a
             // whole int.
-            int ToolTipJahr = int.Parse(test.ToString("0"));
+            int ToolTipJahr = int.Parse(gerundetesJahr.ToString("0"));
 
             // pixelToStart is the X where the capital bar at retirement begins, A_zu_B years to
             // the right of the axis origin.
@@ -177,8 +177,8 @@ namespace Steuerelemente
                     // To the right of the retirement bar every year is shifted by BalkenWidth, so
                     // its width is taken off before the year is worked out; otherwise the hover
                     // would land one bar too far.
-                    test = Math.Round(StartJahr + (position_click_in_pixel - BalkenWidth + (pixel_pro_jahr * 0.5)) / pixel_pro_jahr - 1);
-                    ToolTipJahr = int.Parse(test.ToString("0"));
+                    gerundetesJahr = Math.Round(StartJahr + (position_click_in_pixel - BalkenWidth + (pixel_pro_jahr * 0.5)) / pixel_pro_jahr - 1);
+                    ToolTipJahr = int.Parse(gerundetesJahr.ToString("0"));
                 }
 
                 //Wenn der erste Balken selektiert wird
@@ -213,8 +213,8 @@ namespace Steuerelemente
             // Kaufkraftdarstellung Bereich
             if (DisplayDarstellung == eDarstellungRuhestandsdisplay.Kaufkraft)
             {
-                test = Math.Round(StartJahr + (position_click_in_pixel + (pixel_pro_jahr * 0.5)) / pixel_pro_jahr - 1);
-                ToolTipJahr = int.Parse(test.ToString("0"));
+                gerundetesJahr = Math.Round(StartJahr + (position_click_in_pixel + (pixel_pro_jahr * 0.5)) / pixel_pro_jahr - 1);
+                ToolTipJahr = int.Parse(gerundetesJahr.ToString("0"));
 
                 ActualToolTipJahr = ToolTipJahr;
                 // In the purchasing-power view the X axis starts at retirement, so the year is

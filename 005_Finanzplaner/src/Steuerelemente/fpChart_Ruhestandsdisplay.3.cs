@@ -211,10 +211,10 @@ namespace Steuerelemente
             int RentenbeginnPartner_minus_StartJahr = VerrentungsendePartner - Rentenbeginn;
             int RentenbeginnKunde_minus_StartJahr = Verrentungsende - Rentenbeginn;
 
-            double Test_KundePartner = 0;
-            double Test_PartnerKunde = 0;
-            double Test_Rente_KundePartner = 0;
-            double Test_Rente_PartnerKunde = 0;
+            double Verkuerzung_Kunde = 0;
+            double Verkuerzung_Partner = 0;
+            double Verkuerzung_Rente_Kunde = 0;
+            double Verkuerzung_Rente_Partner = 0;
 
             double shift_ArrowY_Partner = 0;
             double shift_ArrowY_Kunde = 0;
@@ -225,25 +225,25 @@ namespace Steuerelemente
                 // scaling the full value width by the ratio of their end years counted from
                 // StartJahr. If the divisor is zero the result becomes infinite, which is reset to
                 // 0 below.
-                Test_KundePartner = ArrowValueWidth - ((ArrowValueWidth / VersorgungsendePartner) * VersorgungsendeKunde);
-                Test_Rente_KundePartner = ArrowValueWidth - ((ArrowValueWidth / RentenbeginnPartner_minus_StartJahr) * RentenbeginnKunde_minus_StartJahr);
+                Verkuerzung_Kunde = ArrowValueWidth - ((ArrowValueWidth / VersorgungsendePartner) * VersorgungsendeKunde);
+                Verkuerzung_Rente_Kunde = ArrowValueWidth - ((ArrowValueWidth / RentenbeginnPartner_minus_StartJahr) * RentenbeginnKunde_minus_StartJahr);
             }
             else
             {
-                Test_PartnerKunde = ArrowValueWidth - ((ArrowValueWidth / VersorgungsendeKunde) * VersorgungsendePartner);
-                Test_Rente_PartnerKunde = ArrowValueWidth - ((ArrowValueWidth / RentenbeginnKunde_minus_StartJahr) * RentenbeginnPartner_minus_StartJahr);
+                Verkuerzung_Partner = ArrowValueWidth - ((ArrowValueWidth / VersorgungsendeKunde) * VersorgungsendePartner);
+                Verkuerzung_Rente_Partner = ArrowValueWidth - ((ArrowValueWidth / RentenbeginnKunde_minus_StartJahr) * RentenbeginnPartner_minus_StartJahr);
             }
 
             // Division by a zero year count gives infinity; 0 then means the arrow is not
             // shortened.
-            if (Double.IsInfinity(Test_KundePartner))
-                Test_KundePartner = 0;
-            if (Double.IsInfinity(Test_PartnerKunde))
-                Test_PartnerKunde = 0;
-            if (Double.IsInfinity(Test_Rente_KundePartner))
-                Test_Rente_KundePartner = 0;
-            if (Double.IsInfinity(Test_Rente_PartnerKunde))
-                Test_Rente_PartnerKunde = 0;
+            if (Double.IsInfinity(Verkuerzung_Kunde))
+                Verkuerzung_Kunde = 0;
+            if (Double.IsInfinity(Verkuerzung_Partner))
+                Verkuerzung_Partner = 0;
+            if (Double.IsInfinity(Verkuerzung_Rente_Kunde))
+                Verkuerzung_Rente_Kunde = 0;
+            if (Double.IsInfinity(Verkuerzung_Rente_Partner))
+                Verkuerzung_Rente_Partner = 0;
 
             // The person with the later start of retirement has their arrow shifted by half the
             // bar width, so the two payout starts do not sit on top of each other.
@@ -342,8 +342,8 @@ namespace Steuerelemente
                         OffsetFactor(Height - 90);
                       if (isValid) DrawRuhestandArea();
                         DrawPfeilNeu(Standarttext, ArrowX, ArrowY - 0.5, 0, PennArrow_Beide, PfeilType.Beide);
-                        DrawPfeilNeu(Kundentext_standard, ArrowX, ArrowY + 20, Test_KundePartner, PennArrow_Kunde, PfeilType.Kunde, shift_ArrowY_Kunde);
-                        DrawPfeilNeu(Partnertext_standard, ArrowX, ArrowY + 40, Test_PartnerKunde, PennArrow_Partner, PfeilType.Partner, shift_ArrowY_Partner);
+                        DrawPfeilNeu(Kundentext_standard, ArrowX, ArrowY + 20, Verkuerzung_Kunde, PennArrow_Kunde, PfeilType.Kunde, shift_ArrowY_Kunde);
+                        DrawPfeilNeu(Partnertext_standard, ArrowX, ArrowY + 40, Verkuerzung_Partner, PennArrow_Partner, PfeilType.Partner, shift_ArrowY_Partner);
                     }
                     else
                     {
@@ -398,8 +398,8 @@ namespace Steuerelemente
                         BalkenWidth = 0;
                         OffsetFactor(Height - 90);
                         DrawPfeilNeu(Standarttext, ArrowX, ArrowY - 0.5, 0, PennArrow_Beide, PfeilType.Beide);
-                        DrawPfeilNeu(Kundentext_standard, ArrowX, ArrowY + 20, Test_KundePartner, PennArrow_Kunde, PfeilType.Kunde, shift_ArrowY_Kunde);
-                        DrawPfeilNeu(Partnertext_standard, ArrowX, ArrowY + 40, Test_PartnerKunde, PennArrow_Partner, PfeilType.Partner, shift_ArrowY_Partner);
+                        DrawPfeilNeu(Kundentext_standard, ArrowX, ArrowY + 20, Verkuerzung_Kunde, PennArrow_Kunde, PfeilType.Kunde, shift_ArrowY_Kunde);
+                        DrawPfeilNeu(Partnertext_standard, ArrowX, ArrowY + 40, Verkuerzung_Partner, PennArrow_Partner, PfeilType.Partner, shift_ArrowY_Partner);
                         DrawEinAusgabenKomplett(ArrowY - 0.5);
                     }
                     else
