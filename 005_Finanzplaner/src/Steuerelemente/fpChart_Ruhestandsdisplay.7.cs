@@ -411,31 +411,31 @@ namespace Steuerelemente
             return fpCanvas;
         }
 
-        fpLabel DrawLable(string s, FiPoFont ftn, double x, double y)
+        fpLabel DrawLable(string text, FiPoFont font, double x, double y)
         {
             return new fpLabel()
             {
-                Text = s,
+                Text = text,
                 TextAlignment = TextAlignment.Center,
-                FontSize = ftn.FoSize,
-                FontFamily = new FontFamily(ftn.FoName),
-                FontWeight = ftn.FoWeight,
-                FontStyle = ftn.FoStyle,
-                Foreground = ftn.FoForeground,
+                FontSize = font.FoSize,
+                FontFamily = new FontFamily(font.FoName),
+                FontWeight = font.FoWeight,
+                FontStyle = font.FoStyle,
+                Foreground = font.FoForeground,
                 Margin = new Thickness(x, y, 0, 0)
             };
         }
 
-        fpLabel DrawLabel(string s, FiPoFont ftn, double x, double y, double width, double height, DrawStringPositionH hPosi, DrawStringPositionV vPosi)
+        fpLabel DrawLabel(string text, FiPoFont font, double x, double y, double width, double height, DrawStringPositionH hPosi, DrawStringPositionV vPosi)
         {
             fpLabel c = new fpLabel();
-            c.Text = s;
+            c.Text = text;
             c.TextAlignment = TextAlignment.Center;
-            c.FontSize = ftn.FoSize;
-            c.FontFamily = new FontFamily(ftn.FoName);
-            c.FontWeight = ftn.FoWeight;
-            c.FontStyle = ftn.FoStyle;
-            c.Foreground = ftn.FoForeground;
+            c.FontSize = font.FoSize;
+            c.FontFamily = new FontFamily(font.FoName);
+            c.FontWeight = font.FoWeight;
+            c.FontStyle = font.FoStyle;
+            c.Foreground = font.FoForeground;
             c.Width = width;
             c.Height = height;
             c.Margin = new Thickness(x, y, 0, 0);
