@@ -791,11 +791,11 @@ namespace Steuerelemente
             string Name = "";
             string Name1 = "";
             string Name2 = "";
-            string sphAnzahl = "";
-            string aphAnzahl = "";
+            string ansparphaseText = "";
+            string auszahlphaseText = "";
 
-            AlterErgebnis a = new AlterErgebnis();
-            AlterErgebnis s = new AlterErgebnis();
+            AlterErgebnis dauerAnsparphase = new AlterErgebnis();
+            AlterErgebnis dauerAuszahlphase = new AlterErgebnis();
 
             if (type == PfeilType.Beide)
             {
@@ -805,11 +805,11 @@ namespace Steuerelemente
                 // The middle label sits on the retirement year plus half the retirement bar, plus
                 // width2.
                 xMitte = x + ((pixel_pro_jahr) * (RentenbeginnMin - StartJahr)) + BalkenWidth * 0.5 + width2;
-                sphAnzahl = "Ansparphase: ";
-                aphAnzahl = "Auszahlungsphase: ";
+                ansparphaseText = "Ansparphase: ";
+                auszahlphaseText = "Auszahlungsphase: ";
 
-                a = RuhestandsdisplayModel.DauerAnsparphase;
-                s = RuhestandsdisplayModel.DauerEntnahmephase;
+                dauerAnsparphase = RuhestandsdisplayModel.DauerAnsparphase;
+                dauerAuszahlphase = RuhestandsdisplayModel.DauerEntnahmephase;
             }
             else if (type == PfeilType.Kunde)
             {
@@ -820,8 +820,8 @@ namespace Steuerelemente
                 // A "K" marker is placed in front of the customer arrow. Partner arrows get a "P"
                 // marker instead.
                 DrawObject(Graphics.DrawString("K", ArialBlack, 12, yArrow, DrawStringPositionH.Right, DrawStringPositionV.Button), false);
-                a = RuhestandsdisplayModel.DauerBisRentenbeginn_K;
-                s = RuhestandsdisplayModel.DauerRente_K;
+                dauerAnsparphase = RuhestandsdisplayModel.DauerBisRentenbeginn_K;
+                dauerAuszahlphase = RuhestandsdisplayModel.DauerRente_K;
             }
             else if (type == PfeilType.Partner)
             {
@@ -830,8 +830,8 @@ namespace Steuerelemente
                 Name2 = VerrentungsendePartner.ToString();
                 xMitte = x + (pixel_pro_jahr * (RentenbeginnPartner - StartJahr)) + (BalkenWidth * 0.5) + width2;
                 DrawObject(Graphics.DrawString("P", ArialBlack, 12, yArrow, DrawStringPositionH.Right, DrawStringPositionV.Button), false);
-                a = RuhestandsdisplayModel.DauerBisRentenbeginn_E;
-                s = RuhestandsdisplayModel.DauerRente_P;
+                dauerAnsparphase = RuhestandsdisplayModel.DauerBisRentenbeginn_E;
+                dauerAuszahlphase = RuhestandsdisplayModel.DauerRente_P;
             }
 
 
@@ -866,91 +866,91 @@ namespace Steuerelemente
 
             // The label sizes are measured with the same font that draws them, so the centring
             // below matches the rendered text.
-            Size lvb1 = FiPoGraphics.MeasureTextSize(Name1, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
-            Size rvb1 = FiPoGraphics.MeasureTextSize(beschriftung2, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
-            Size rvb2 = FiPoGraphics.MeasureTextSize(Name2, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
-            sphAnzahl = sphAnzahl + a.ToString();
-            aphAnzahl = aphAnzahl + s.ToString();
-            Size lvb11 = FiPoGraphics.MeasureTextSize(sphAnzahl, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
-            Size lvb12 = FiPoGraphics.MeasureTextSize("Ansparphase", new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
-            Size lvb13 = FiPoGraphics.MeasureTextSize(a.ToShortString(false), new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            Size groesseStart = FiPoGraphics.MeasureTextSize(Name1, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            Size groesseMitte = FiPoGraphics.MeasureTextSize(beschriftung2, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            Size groesseEnde = FiPoGraphics.MeasureTextSize(Name2, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            ansparphaseText = ansparphaseText + dauerAnsparphase.ToString();
+            auszahlphaseText = auszahlphaseText + dauerAuszahlphase.ToString();
+            Size groesseAnsparText = FiPoGraphics.MeasureTextSize(ansparphaseText, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            Size groesseAnsparName = FiPoGraphics.MeasureTextSize("Ansparphase", new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            Size groesseAnsparDauer = FiPoGraphics.MeasureTextSize(dauerAnsparphase.ToShortString(false), new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
 
-            Size rvb11 = FiPoGraphics.MeasureTextSize(aphAnzahl, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
-            Size rvb12 = FiPoGraphics.MeasureTextSize("Auszahlungsphase", new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
-            Size rvb13 = FiPoGraphics.MeasureTextSize(s.ToShortString(false), new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            Size groesseAuszahlText = FiPoGraphics.MeasureTextSize(auszahlphaseText, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            Size groesseAuszahlName = FiPoGraphics.MeasureTextSize("Auszahlungsphase", new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            Size groesseAuszahlDauer = FiPoGraphics.MeasureTextSize(dauerAuszahlphase.ToShortString(false), new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
 
-            // lm and mr are the free gap between the start label and the middle label. The
+            // lueckeLinksStart and lueckeLinksEnde are the free gap between the start label and the middle label. The
             // saving-phase text is centred in that gap.
-            double lm = xBeginning + lvb1.Width;
-            double mr = xMitte - (rvb1.Width * 0.5);
-            double lml2 = lm + (((mr - lm) * 0.5)) - (lvb11.Width * 0.5);
-            double lml1 = lm + (((mr - lm) * 0.5)) - (lvb12.Width * 0.5);
-            double lml3 = lm + (((mr - lm) * 0.5)) - (lvb13.Width * 0.5);
+            double lueckeLinksStart = xBeginning + groesseStart.Width;
+            double lueckeLinksEnde = xMitte - (groesseMitte.Width * 0.5);
+            double ansparTextX = lueckeLinksStart + (((lueckeLinksEnde - lueckeLinksStart) * 0.5)) - (groesseAnsparText.Width * 0.5);
+            double ansparNameX = lueckeLinksStart + (((lueckeLinksEnde - lueckeLinksStart) * 0.5)) - (groesseAnsparName.Width * 0.5);
+            double ansparDauerX = lueckeLinksStart + (((lueckeLinksEnde - lueckeLinksStart) * 0.5)) - (groesseAnsparDauer.Width * 0.5);
 
 
-            // mrm and rel are the gap between the middle label and the end label. The payout-phase
+            // lueckeRechtsStart and lueckeRechtsEnde are the gap between the middle label and the end label. The payout-phase
             // text is centred there.
-            double mrm = xMitte + (rvb1.Width * 0.5);
-            double rel = xEnd - (rvb2.Width * 0.5);
-            double mrm2 = mrm + (((rel - mrm) * 0.5)) - (rvb11.Width * 0.5);
-            double mrm1 = mrm + (((rel - mrm) * 0.5)) - (rvb12.Width * 0.5);
-            double mrm3 = mrm + (((rel - mrm) * 0.5)) - (rvb13.Width * 0.5);
+            double lueckeRechtsStart = xMitte + (groesseMitte.Width * 0.5);
+            double lueckeRechtsEnde = xEnd - (groesseEnde.Width * 0.5);
+            double auszahlTextX = lueckeRechtsStart + (((lueckeRechtsEnde - lueckeRechtsStart) * 0.5)) - (groesseAuszahlText.Width * 0.5);
+            double auszahlNameX = lueckeRechtsStart + (((lueckeRechtsEnde - lueckeRechtsStart) * 0.5)) - (groesseAuszahlName.Width * 0.5);
+            double auszahlDauerX = lueckeRechtsStart + (((lueckeRechtsEnde - lueckeRechtsStart) * 0.5)) - (groesseAuszahlDauer.Width * 0.5);
 
             // If the full text "phase: duration" starts before the gap, the overall arrow falls
             // back to the bare phase name. If even that does not fit, the text is dropped.
             if (type == PfeilType.Beide)
             {
-                if (lm > lml2)
+                if (lueckeLinksStart > ansparTextX)
                 {
-                    sphAnzahl = "Ansparphase";
-                    lml2 = lml1;
+                    ansparphaseText = "Ansparphase";
+                    ansparTextX = ansparNameX;
                 }
 
-                if (mrm > mrm2)
+                if (lueckeRechtsStart > auszahlTextX)
                 {
-                    aphAnzahl = "Auszahlungsphase";
-                    mrm2 = mrm1;
+                    auszahlphaseText = "Auszahlungsphase";
+                    auszahlTextX = auszahlNameX;
                 }
 
-                if (lm > lml1)
+                if (lueckeLinksStart > ansparNameX)
                 {
-                    sphAnzahl = "";
+                    ansparphaseText = "";
                 }
 
-                if (mrm > mrm1)
+                if (lueckeRechtsStart > auszahlNameX)
                 {
-                    aphAnzahl = "";
+                    auszahlphaseText = "";
                 }
             }
             else
             {
                 // Person arrows fall back to the short duration text instead of the phase name,
                 // and then to nothing.
-                if (lm > lml2)
+                if (lueckeLinksStart > ansparTextX)
                 {
-                    lml2 = lml3;
-                    sphAnzahl = a.ToShortString(false);
+                    ansparTextX = ansparDauerX;
+                    ansparphaseText = dauerAnsparphase.ToShortString(false);
                 }
 
-                if (mrm > mrm2)
+                if (lueckeRechtsStart > auszahlTextX)
                 {
-                    mrm2 = mrm3;
-                    aphAnzahl = s.ToShortString(false);
+                    auszahlTextX = auszahlDauerX;
+                    auszahlphaseText = dauerAuszahlphase.ToShortString(false);
                 }
 
-                if (lm > lml1)
+                if (lueckeLinksStart > ansparNameX)
                 {
-                    sphAnzahl = "";
+                    ansparphaseText = "";
                 }
 
-                if (mrm > mrm1)
+                if (lueckeRechtsStart > auszahlNameX)
                 {
-                    aphAnzahl = "";
+                    auszahlphaseText = "";
                 }
             }
 
-            DrawObject(Graphics.DrawString(sphAnzahl, ArialWhite, lml2, yArrow, DrawStringPositionH.Right, DrawStringPositionV.Button), false);
-            DrawObject(Graphics.DrawString(aphAnzahl, ArialWhite, mrm2, yArrow, DrawStringPositionH.Right, DrawStringPositionV.Button), false);
+            DrawObject(Graphics.DrawString(ansparphaseText, ArialWhite, ansparTextX, yArrow, DrawStringPositionH.Right, DrawStringPositionV.Button), false);
+            DrawObject(Graphics.DrawString(auszahlphaseText, ArialWhite, auszahlTextX, yArrow, DrawStringPositionH.Right, DrawStringPositionV.Button), false);
         }
 
         private void DrawVersorgungssituationUpdate()
