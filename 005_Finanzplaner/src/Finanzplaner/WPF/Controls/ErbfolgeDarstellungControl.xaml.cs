@@ -513,7 +513,7 @@ namespace Finanzplaner.WPF.Controls
 
 			Canvas.SetTop(spc, top);
 			Canvas.SetLeft(spc, left);
-			var index = cRight.Children.Add(spc);
+			cRight.Children.Add(spc);
 		}
 
 		private void Spc_MouseLeftButtonUp(StammbaumPersonControl control)
@@ -579,8 +579,8 @@ namespace Finanzplaner.WPF.Controls
 			l.MouseLeftButtonUp += (sender, e) => {
 				l.ContextMenu.IsOpen = true;
 			};
-			var index1 = l.ContextMenu.Items.Add(mItem);
-			var index = cRight.Children.Add(l);
+			l.ContextMenu.Items.Add(mItem);
+			cRight.Children.Add(l);
 		}
 
 		private void DrawPolyLine(int id1, int id2, double x1, double y1, double x2, double y2, fpColor color, bool beideErbberechtigtOderErblasser)
@@ -620,7 +620,7 @@ namespace Finanzplaner.WPF.Controls
 			pl.MouseLeftButtonUp += (sender, e) => {
 				pl.ContextMenu.IsOpen = true;
 			};
-			var index1 = pl.ContextMenu.Items.Add(mItem);
+			pl.ContextMenu.Items.Add(mItem);
 			cRight.Children.Add(pl);
 		}
 
@@ -633,7 +633,7 @@ namespace Finanzplaner.WPF.Controls
 			copy.Add(2);
 			l.StrokeDashArray = copy;
 
-			var index = cBackground.Children.Add(l);
+			cBackground.Children.Add(l);
 		}
 
 		private void DrawText(string txt, double x, double y)
@@ -641,7 +641,7 @@ namespace Finanzplaner.WPF.Controls
 			var tb = new TextBlock() { Text = txt, FontSize = 14 };
 			Canvas.SetLeft(tb, x);
 			Canvas.SetTop(tb, y);
-			var index = cLeft.Children.Add(tb);
+			cLeft.Children.Add(tb);
 			// The height is only known after layout. The negative top margin then centres the text
 			// vertically on y.
 			tb.Loaded += (sender, e) =>

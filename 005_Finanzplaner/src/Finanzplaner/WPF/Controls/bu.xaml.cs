@@ -302,16 +302,16 @@ namespace Finanzplaner.WPF.Controls
 
                 // Draws a bracket from the middle of the first gap to the end of the second bar
                 // slot, with its top at y = 38 and an opening left for the caption.
-                int px = area.Children.Add(graphics.DrawLine(fiPoPen, left + (AbstandZwischenBalken * 0.5), 38, left + (AbstandZwischenBalken * 0.5), Height - 30));
+                area.Children.Add(graphics.DrawLine(fiPoPen, left + (AbstandZwischenBalken * 0.5), 38, left + (AbstandZwischenBalken * 0.5), Height - 30));
 
                 area.Children.Add(graphics.DrawLine(fiPoPen, left + (AbstandZwischenBalken * 0.5), 38, left + achseanfang, 38));
-                int py = area.Children.Add(graphics.DrawLine(fiPoPen, left + achseanfang + 200, 38, left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), 38));
+                area.Children.Add(graphics.DrawLine(fiPoPen, left + achseanfang + 200, 38, left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), 38));
                 area.Children.Add(graphics.DrawLine(fiPoPen, left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), 38, left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - 30));
 
                 // Short thick ticks below the axis. They mark the bracket end and the start, where
                 // the year labels are drawn.
-                int pe = area.Children.Add(graphics.DrawLine(new FiPoPen(Colors.Black, 2), left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper, left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper + 10));
-                int pp = area.Children.Add(graphics.DrawLine(new FiPoPen(Colors.Black, 2), left, Height - upper, left, Height - upper + 10));
+                area.Children.Add(graphics.DrawLine(new FiPoPen(Colors.Black, 2), left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper, left + (2 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper + 10));
+                area.Children.Add(graphics.DrawLine(new FiPoPen(Colors.Black, 2), left, Height - upper, left, Height - upper + 10));
 
 
                 DrawText(Colors.Black, testdata1.xAchseBeschriftung, x + AbstandZwischenBalken + BalkenWidth, Height - upper);
@@ -377,10 +377,10 @@ namespace Finanzplaner.WPF.Controls
                 area.Children.Add(graphics.DrawLine(fiPoPen, left + (AbstandZwischenBalken * 0.5), 38, left + (AbstandZwischenBalken * 0.5), Height - 30));
                 area.Children.Add(graphics.DrawLine(fiPoPen, left + (AbstandZwischenBalken * 0.5), 38, left + achseanfang, 38));
                 area.Children.Add(graphics.DrawLine(fiPoPen, left + achseanfang + 200, 38, left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), 38));
-                int ps = area.Children.Add(graphics.DrawLine(fiPoPen, left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), 38, left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - 30));
+                area.Children.Add(graphics.DrawLine(fiPoPen, left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), 38, left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - 30));
 
-                int pe = area.Children.Add(graphics.DrawLine(new FiPoPen(Colors.Black, 2), left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper, left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper + 10));
-                int pp = area.Children.Add(graphics.DrawLine(new FiPoPen(Colors.Black, 2), left, Height - upper, left, Height - upper + 10));
+                area.Children.Add(graphics.DrawLine(new FiPoPen(Colors.Black, 2), left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper, left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper + 10));
+                area.Children.Add(graphics.DrawLine(new FiPoPen(Colors.Black, 2), left, Height - upper, left, Height - upper + 10));
 
                 DrawText(Colors.Black, testdata.xAchseBeschriftung, x, Height - upper);
                 DrawText(Colors.Black, testdata1.xAchseBeschriftung, x + AbstandZwischenBalken + BalkenWidth, Height - upper);
@@ -542,7 +542,7 @@ namespace Finanzplaner.WPF.Controls
             else
             {
                 area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(x - 5, ChartHeight - y - 6), new System.Windows.Point(x + 2, ChartHeight - y)));
-                int lenge = area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(x - 5, ChartHeight - y + 6), new System.Windows.Point(x + 2, ChartHeight - y)));
+                area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(x - 5, ChartHeight - y + 6), new System.Windows.Point(x + 2, ChartHeight - y)));
             }
 
             Path p = graphics.DrawObject(fiPoPen, pc, null);
@@ -565,8 +565,8 @@ namespace Finanzplaner.WPF.Controls
             area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(left - 6, top + 5), new System.Windows.Point(left, top)));
             area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(left + 6, top + 5), new System.Windows.Point(left, top)));
 
-            int x = area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(Width - left - 5, Height - upper - 6), new System.Windows.Point(Width - left + 2, Height - upper)));
-            int y = area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(Width - left - 5, Height - upper + 6), new System.Windows.Point(Width - left + 2, Height - upper)));
+            area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(Width - left - 5, Height - upper - 6), new System.Windows.Point(Width - left + 2, Height - upper)));
+            area.Children.Add(graphics.DrawLine(fiPoPen, new System.Windows.Point(Width - left - 5, Height - upper + 6), new System.Windows.Point(Width - left + 2, Height - upper)));
         }
 
         /// <summary>
