@@ -280,7 +280,7 @@ namespace Steuerelemente
                             if (p_collection.Count > 0 && Pen_TT != null)
                             {
 
-                                int add_index = Extras.Children.Add(this.Graphics.DrawObject(Pen_TT, p_collection, null));
+                                Extras.Children.Add(this.Graphics.DrawObject(Pen_TT, p_collection, null));
                             }
 
 
@@ -295,7 +295,7 @@ namespace Steuerelemente
                                     , new Point(ChartLeft, ChartBottom - (double)ColumnChartModel.ColumnAreaChartItems[0].DataItems[0].Value * OffsetFactor - 1)
                                     , new Point(ChartLeft + ChartWidth, ChartBottom - (double)ColumnChartModel.ColumnAreaChartItems[0].DataItems[0].Value * OffsetFactor - 1));
 
-                                    int newIndex = ChartTarget.Children.Add(NeuWertLine);
+                                    ChartTarget.Children.Add(NeuWertLine);
 
                                     DoubleAnimation widthAnimation12 = new DoubleAnimation();
                                     widthAnimation12.To = 1;

@@ -255,18 +255,18 @@ namespace Steuerelemente
         {
             DateDayColumnsText.Visibility = Visibility.Hidden;
             test.Children.Clear();
-            var firstCol = test.Children.Add(GetMonth("Jan", 1));
-            var secCol = test.Children.Add(GetMonth("Feb", 2));
-            var thirdCol = test.Children.Add(GetMonth("Mär", 3));
-            var fourCol = test.Children.Add(GetMonth("Apr", 4));
-            var fifth = test.Children.Add(GetMonth("Mai", 5));
+            test.Children.Add(GetMonth("Jan", 1));
+            test.Children.Add(GetMonth("Feb", 2));
+            test.Children.Add(GetMonth("Mär", 3));
+            test.Children.Add(GetMonth("Apr", 4));
+            test.Children.Add(GetMonth("Mai", 5));
             var six = test.Children.Add(GetMonth("Jun", 6));
-            var seven = test.Children.Add(GetMonth("Jul", 7));
-            var eight = test.Children.Add(GetMonth("Aug", 8));
-            var nine = test.Children.Add(GetMonth("Sep", 9));
-            var oct = test.Children.Add(GetMonth("Oct", 10));
-            var nov = test.Children.Add(GetMonth("Nov", 11));
-            var dez = test.Children.Add(GetMonth("Dez", 12));
+            test.Children.Add(GetMonth("Jul", 7));
+            test.Children.Add(GetMonth("Aug", 8));
+            test.Children.Add(GetMonth("Sep", 9));
+            test.Children.Add(GetMonth("Oct", 10));
+            test.Children.Add(GetMonth("Nov", 11));
+            test.Children.Add(GetMonth("Dez", 12));
             SetMonth();
         }
 
@@ -316,18 +316,18 @@ namespace Steuerelemente
         {
             DateDayColumnsText.Visibility = Visibility.Hidden;
             test.Children.Clear();
-            var firstCol = test.Children.Add(GetYear((ActualDate.Year - 5).ToString()));
-            var secCol = test.Children.Add(GetYear((ActualDate.Year - 4).ToString()));
-            var thirdCol = test.Children.Add(GetYear((ActualDate.Year - 3).ToString()));
-            var fourCol = test.Children.Add(GetYear((ActualDate.Year - 2).ToString()));
-            var fifth = test.Children.Add(GetYear((ActualDate.Year - 1).ToString()));
+            test.Children.Add(GetYear((ActualDate.Year - 5).ToString()));
+            test.Children.Add(GetYear((ActualDate.Year - 4).ToString()));
+            test.Children.Add(GetYear((ActualDate.Year - 3).ToString()));
+            test.Children.Add(GetYear((ActualDate.Year - 2).ToString()));
+            test.Children.Add(GetYear((ActualDate.Year - 1).ToString()));
             var six = test.Children.Add(GetYear((ActualDate.Year).ToString()));
-            var seven = test.Children.Add(GetYear((ActualDate.Year + 1).ToString()));
-            var eight = test.Children.Add(GetYear((ActualDate.Year + 2).ToString()));
-            var nine = test.Children.Add(GetYear((ActualDate.Year + 3).ToString()));
-            var oct = test.Children.Add(GetYear((ActualDate.Year + 4).ToString()));
-            var nov = test.Children.Add(GetYear((ActualDate.Year + 5).ToString()));
-            var dez = test.Children.Add(GetYear((ActualDate.Year + 6).ToString()));
+            test.Children.Add(GetYear((ActualDate.Year + 1).ToString()));
+            test.Children.Add(GetYear((ActualDate.Year + 2).ToString()));
+            test.Children.Add(GetYear((ActualDate.Year + 3).ToString()));
+            test.Children.Add(GetYear((ActualDate.Year + 4).ToString()));
+            test.Children.Add(GetYear((ActualDate.Year + 5).ToString()));
+            test.Children.Add(GetYear((ActualDate.Year + 6).ToString()));
             SetYear();
         }
 

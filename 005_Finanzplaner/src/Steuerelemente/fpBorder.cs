@@ -121,7 +121,7 @@ namespace Steuerelemente
                 listview.BorderThickness = new Thickness(0);
                 listview.SetBinding(ListView.ItemsSourceProperty, new Binding("FehlerListe"));
                 listview.ItemTemplate = e.NewValue as DataTemplate;
-                var i = stackpanel.Children.Add(listview);
+                stackpanel.Children.Add(listview);
                 fp.SetToolTipChanged(stackpanel);
             }
             else

@@ -489,11 +489,11 @@ namespace Finanzplaner.WPF.Common
                 t.ImageSource = new BitmapImage(new Uri("/Resources/Bilder/Explorer/lesezeichen_32.png", UriKind.RelativeOrAbsolute));
                 if (tvi == null)
                 {
-                    int ia = treeoutLines.Items.Add(t);
+                    treeoutLines.Items.Add(t);
                 }
                 else
                 {
-                    int ib = tvi.Items.Add(t);
+                    tvi.Items.Add(t);
                 }
                 // Items with children get the group icon and are filled recursively.
                 if (tr.outlines.Count > 0)

@@ -300,7 +300,7 @@ namespace Finanzplaner.WPF.Common
                         var treeView = root as fpTreeViewItem;
                         if (filter_options(list[i]))
                         {
-                            var t = treeView.Items.Add(item);
+                            treeView.Items.Add(item);
                         }
                         else
                         {

@@ -81,10 +81,10 @@ internal sealed partial class BevölkerungspyramideControl : UserControl
 		stackZahlen.HorizontalAlignment = HorizontalAlignment.Right;
 		var stackJahre = new StackPanel();
 		stackJahre.HorizontalAlignment = HorizontalAlignment.Right;
-		var i0 = stackMain.Children.Add(stackZahlen);
-		var i1 = stackMain.Children.Add(stackJahre);
+		stackMain.Children.Add(stackZahlen);
+		stackMain.Children.Add(stackJahre);
 
-		var i3 = area.Children.Add(ToolTipCanvas);
+		area.Children.Add(ToolTipCanvas);
 		area.MouseMove += new MouseEventHandler(Zeichenbereich_MouseMove);
 		area.MouseLeave += new System.Windows.Input.MouseEventHandler(Zeichenbereich_MouseLeave);
 		area.MouseEnter += new System.Windows.Input.MouseEventHandler(Zeichenbereich_MouseEnter);
@@ -177,7 +177,7 @@ internal sealed partial class BevölkerungspyramideControl : UserControl
 		proph = Math.Pow(proph, 3);
 		var xs = x - x2v * propw;
 		var ys = y - y2v * proph;
-		var iii = TTCanvas.Children.Add(Graphics.DrawRectangle(pen2, xs, ys, ww, hh));
+		TTCanvas.Children.Add(Graphics.DrawRectangle(pen2, xs, ys, ww, hh));
 
 		// The birth year is taken as the chart year minus the age.
 		string s = h.ToString() + " jährige" + "\r\ngeboren " + (ChartModel.Jahr - h).ToString("");
@@ -303,7 +303,7 @@ internal sealed partial class BevölkerungspyramideControl : UserControl
 		points.Add(new Point(toRealWidth(x1), toRealHeight(100)));
 		pen = new Steuerelemente.Graphics.FiPoPen(new SolidColorBrush(ChartModel.Jahr > 2014 ? Color.FromArgb(darkness, 102, 140, 179) : Color.FromArgb(darkness, 102, 102, 140)), new SolidColorBrush(Color.FromArgb(darkness, 0, 0, 255)), 0);
 		p1 = Graphics.DrawObject(pen, points, toRealWidth(x1), toRealHeight(0));
-		var i0 = area.Children.Add(p1);
+		area.Children.Add(p1);
 
 
 		// The thin white lines separate the single-year rows and cover the full 800-unit half
@@ -322,7 +322,7 @@ internal sealed partial class BevölkerungspyramideControl : UserControl
 				if (ii == ChartModel.AltersGrenzlinieA || ii == ChartModel.AltersGrenzlinieB)
 				{
 					area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.Yellow, strichdicke * 2), new Point(toRealWidth(x1 - 800), toRealHeight(ii)), new Point(toRealWidth(x1), toRealHeight(ii))));
-					var i36 = area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.Yellow, strichdicke * 2), new Point(toRealWidth(x2), toRealHeight(ii)), new Point(toRealWidth(x2 + 800), toRealHeight(ii))));
+					area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.Yellow, strichdicke * 2), new Point(toRealWidth(x2), toRealHeight(ii)), new Point(toRealWidth(x2 + 800), toRealHeight(ii))));
 				}
 			}
 
@@ -356,7 +356,7 @@ internal sealed partial class BevölkerungspyramideControl : UserControl
 			points.Add(new Point(toRealWidth(x1), toRealHeight(100)));
 			pen = new Steuerelemente.Graphics.FiPoPen(new SolidColorBrush(Color.FromArgb(dark, 255, 255, 255)), new SolidColorBrush(Color.FromArgb(dark, 255, 255, 255)), 0);
 			p1 = Graphics.DrawObject(pen, points, toRealWidth(x1), toRealHeight(0));
-			var i1 = area.Children.Add(p1);
+			area.Children.Add(p1);
 		}
 
 
@@ -382,13 +382,13 @@ internal sealed partial class BevölkerungspyramideControl : UserControl
 		var scriptshift = 3.3;
 		foreach (var wwert in wwerte)
 		{
-			var ii3 = area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.LightGray, strich_dicke / 2), new Point(toRealWidth(x1 - wwert), toRealHeight(0)), new Point(toRealWidth(x1 - wwert), toRealHeight(100))));
-			var i33 = area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.LightGray, strich_dicke / 2), new Point(toRealWidth(x2 + wwert), toRealHeight(0)), new Point(toRealWidth(x2 + wwert), toRealHeight(100))));
+			area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.LightGray, strich_dicke / 2), new Point(toRealWidth(x1 - wwert), toRealHeight(0)), new Point(toRealWidth(x1 - wwert), toRealHeight(100))));
+			area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.LightGray, strich_dicke / 2), new Point(toRealWidth(x2 + wwert), toRealHeight(0)), new Point(toRealWidth(x2 + wwert), toRealHeight(100))));
 
 			var i = area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.Black, strich_dicke), new Point(toRealWidth(x1 - wwert), toRealHeight(0)), new Point(toRealWidth(x1 - wwert), toRealHeight(s * -1))));
-			var j = area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.Black, strich_dicke), new Point(toRealWidth(x2 + wwert), toRealHeight(0)), new Point(toRealWidth(x2 + wwert), toRealHeight(s * -1))));
-			var k = area.Children.Add(Graphics.DrawString(wwert.ToString(), new Steuerelemente.Graphics.FiPoFont("Arial", 10), toRealWidth(x1 - wwert), toRealHeight((s + scriptshift) * -1), Steuerelemente.Graphics.DrawStringPositionH.Center, Steuerelemente.Graphics.DrawStringPositionV.Center));
-			var l = area.Children.Add(Graphics.DrawString(wwert.ToString(), new Steuerelemente.Graphics.FiPoFont("Arial", 10), toRealWidth(x2 + wwert), toRealHeight((s + scriptshift) * -1), Steuerelemente.Graphics.DrawStringPositionH.Center, Steuerelemente.Graphics.DrawStringPositionV.Center));
+			area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.Black, strich_dicke), new Point(toRealWidth(x2 + wwert), toRealHeight(0)), new Point(toRealWidth(x2 + wwert), toRealHeight(s * -1))));
+			area.Children.Add(Graphics.DrawString(wwert.ToString(), new Steuerelemente.Graphics.FiPoFont("Arial", 10), toRealWidth(x1 - wwert), toRealHeight((s + scriptshift) * -1), Steuerelemente.Graphics.DrawStringPositionH.Center, Steuerelemente.Graphics.DrawStringPositionV.Center));
+			area.Children.Add(Graphics.DrawString(wwert.ToString(), new Steuerelemente.Graphics.FiPoFont("Arial", 10), toRealWidth(x2 + wwert), toRealHeight((s + scriptshift) * -1), Steuerelemente.Graphics.DrawStringPositionH.Center, Steuerelemente.Graphics.DrawStringPositionV.Center));
 		}
 
 		//Grenzwerte für Fixierte Werte
@@ -404,7 +404,7 @@ internal sealed partial class BevölkerungspyramideControl : UserControl
 			}
 			pen = new Steuerelemente.Graphics.FiPoPen(Color.FromArgb(255, 88, 221, 69), strich_dicke * 1.5);
 			p1 = Graphics.DrawObject(pen, points, toRealWidth(x1 - ChartModel.WerteMännerFixiert[0]), toRealHeight(0));
-			var i5 = area.Children.Add(p1);
+			area.Children.Add(p1);
 
 			points = new PointCollection();
 			for (int i = 0; i < 99; i++)
@@ -420,8 +420,8 @@ internal sealed partial class BevölkerungspyramideControl : UserControl
 
 		//Legenden
 		scriptshift = 6;
-		var i2 = area.Children.Add(Graphics.DrawString("Männer (in Tausend)", new Steuerelemente.Graphics.FiPoFont("Arial", 10), toRealWidth(x1 - 450), toRealHeight((s + scriptshift) * -1), Steuerelemente.Graphics.DrawStringPositionH.Center, Steuerelemente.Graphics.DrawStringPositionV.Center));
-		var i3 = area.Children.Add(Graphics.DrawString("Frauen (in Tausend)", new Steuerelemente.Graphics.FiPoFont("Arial", 10), toRealWidth(x2 + 450), toRealHeight((s + scriptshift) * -1), Steuerelemente.Graphics.DrawStringPositionH.Center, Steuerelemente.Graphics.DrawStringPositionV.Center));
+		area.Children.Add(Graphics.DrawString("Männer (in Tausend)", new Steuerelemente.Graphics.FiPoFont("Arial", 10), toRealWidth(x1 - 450), toRealHeight((s + scriptshift) * -1), Steuerelemente.Graphics.DrawStringPositionH.Center, Steuerelemente.Graphics.DrawStringPositionV.Center));
+		area.Children.Add(Graphics.DrawString("Frauen (in Tausend)", new Steuerelemente.Graphics.FiPoFont("Arial", 10), toRealWidth(x2 + 450), toRealHeight((s + scriptshift) * -1), Steuerelemente.Graphics.DrawStringPositionH.Center, Steuerelemente.Graphics.DrawStringPositionV.Center));
 
 	}
 	/// <summary>

@@ -56,12 +56,12 @@ namespace Finanzplaner.WPF.Controls
 			// Children are added in z-order. The background lines are at the back. The fades lie
 			// over the scrolled content. cDraw is last so the edit window covers everything.
 			area.Children.Clear();
-			var i_backgroundIndex = area.Children.Add(cBackground);
-			var i_scrollerIndex = area.Children.Add(scroller);
-			var i_FadeLeftIndex = area.Children.Add(FadeLeft);
-			var i_FadeRightIndex = area.Children.Add(FadeRight);
-			var i_leftIndex = area.Children.Add(cLeft);
-			var i_drawIndex = area.Children.Add(cDraw);
+			area.Children.Add(cBackground);
+			area.Children.Add(scroller);
+			area.Children.Add(FadeLeft);
+			area.Children.Add(FadeRight);
+			area.Children.Add(cLeft);
+			area.Children.Add(cDraw);
 			cRight.MouseWheel += (sender, e) =>
 			{
 				// Each wheel notch moves the view 25 px. A positive delta scrolls right.
@@ -311,17 +311,17 @@ namespace Finanzplaner.WPF.Controls
 					if (item.Gueterstand == eGueterstand.Guetertrennung)
 					{
 						var z = cm.Items.Add(mItemZugewinngemeinschaft);
-						var q = cm.Items.Add(mItemGuetergemeinschaft);
+						cm.Items.Add(mItemGuetergemeinschaft);
 					}
 					else if (item.Gueterstand == eGueterstand.Zugewinngemeinschaft)
 					{
 						var a = cm.Items.Add(mItemGuetertrennung);
-						var b1 = cm.Items.Add(mItemGuetergemeinschaft);
+						cm.Items.Add(mItemGuetergemeinschaft);
 					}
 					else if (item.Gueterstand == eGueterstand.Guetergemeinschaft)
 					{
-						var cd = cm.Items.Add(mItemGuetertrennung);
-						var cc = cm.Items.Add(mItemZugewinngemeinschaft);
+						cm.Items.Add(mItemGuetertrennung);
+						cm.Items.Add(mItemZugewinngemeinschaft);
 					}
 
 					b.ContextMenu = cm;
@@ -333,7 +333,7 @@ namespace Finanzplaner.WPF.Controls
 					
 					Canvas.SetTop(b, y1 - i1.Height);
 					Canvas.SetLeft(b, middleBeziehung - (i1.Width * 0.5));
-					var c = cRight.Children.Add(b);
+					cRight.Children.Add(b);
 				}
 			}
 

@@ -473,7 +473,7 @@ namespace Finanzplaner.WPF.Controls
                 TextWrapping = TextWrapping.Wrap
             };
 
-            int index = area.Children.Add(tb1);
+            area.Children.Add(tb1);
         }
 
         /// <summary>
@@ -657,7 +657,7 @@ namespace Finanzplaner.WPF.Controls
 
             Path p = graphics.DrawObject(fiPoPen, pc, null);
             p.StrokeLineJoin = PenLineJoin.Round;
-            int index = area.Children.Add(p);
+            area.Children.Add(p);
         }
     }
 }
