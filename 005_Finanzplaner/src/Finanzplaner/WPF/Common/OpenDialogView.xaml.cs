@@ -113,28 +113,28 @@ namespace Finanzplaner.WPF.Common
 		/// selection that could not be read as a case file, and BtnBrowserOK_Click then loads
 		/// nothing.
 		/// </summary>
-		string ftl;
+		string ausgewaehlteDatei;
 
 		void BtnBrowserOKGF_Click(object sender, RoutedEventArgs e)
 		{
-			ftl = (this.DataContext as OpenDialogViewModel).SelItemGF.Dateipfad;
-			(this.DataContext as OpenDialogViewModel).LoadFall_BackgroundWorker(ftl, true);
+			ausgewaehlteDatei = (this.DataContext as OpenDialogViewModel).SelItemGF.Dateipfad;
+			(this.DataContext as OpenDialogViewModel).LoadFall_BackgroundWorker(ausgewaehlteDatei, true);
 		}
 		void BtnListOK_Click(object sender, RoutedEventArgs e)
 		{
-			ftl = (this.DataContext as OpenDialogViewModel).SelItem.Datei;
-			 (this.DataContext as OpenDialogViewModel).LoadFall_BackgroundWorker(ftl, true);
+			ausgewaehlteDatei = (this.DataContext as OpenDialogViewModel).SelItem.Datei;
+			 (this.DataContext as OpenDialogViewModel).LoadFall_BackgroundWorker(ausgewaehlteDatei, true);
 		}
 		void BtnListDelete(object sender, RoutedEventArgs e)
 		{
-			ftl = (this.DataContext as OpenDialogViewModel).SelItem.Datei;
-			(this.DataContext as OpenDialogViewModel).DeleteFall_BackgroundWorker(ftl, true);
+			ausgewaehlteDatei = (this.DataContext as OpenDialogViewModel).SelItem.Datei;
+			(this.DataContext as OpenDialogViewModel).DeleteFall_BackgroundWorker(ausgewaehlteDatei, true);
 		}
 		void BtnBrowserOK_Click(object sender, RoutedEventArgs e)
 		{
-			if (ftl != "def")
+			if (ausgewaehlteDatei != "def")
 			{
-				(this.DataContext as OpenDialogViewModel).LoadFall_BackgroundWorker(ftl, true);
+				(this.DataContext as OpenDialogViewModel).LoadFall_BackgroundWorker(ausgewaehlteDatei, true);
 			}
 		}
 		public void ActivateGF()
@@ -205,38 +205,38 @@ namespace Finanzplaner.WPF.Common
 		/// </summary>
 		private string Browser_onItemSelected(string value)
 		{
-			string f_str = "";
-			ftl = value;
+			string vorschau = "";
+			ausgewaehlteDatei = value;
 			// The OK button is shown even for a selection that ends up as "def". The click handler
 			// guards against loading it.
 			btnBrowserOK.Visibility = Visibility.Visible;
 			try
 			{
-				XmlData obJ = new XmlData();
+				XmlData daten = new XmlData();
 				// Binary and XML case files need different read paths, but both feed the same
 				// ReadFppxFileFromString so the preview fields come out alike.
 				if (Finanzplaner.Rechner.Data.Verwaltung.BinaryFppxWriterReader.IsBinaryFppx(value))
 				{
 					var bytes = File.ReadAllBytes(value);
-					obJ.ReadFppxFileFromString(null, null, bytes, false);
+					daten.ReadFppxFileFromString(null, null, bytes, false);
 				}
 				else
 				{
 					var content = MyXmlReader.file_to_string(value);
-					obJ.ReadFppxFileFromString(null, null, content, false);
+					daten.ReadFppxFileFromString(null, null, content, false);
 				}
-				var f_svn = obJ.Eingaben.Fall.Kunde.Vorname;
-				var f_snn = obJ.Eingaben.Fall.Kunde.Nachname;
-				var f_dob = obJ.Eingaben.Fall.Kunde.Geburtsdatum.ToString("dd.MM.yyyy");
-				var f_des = obJ.Eingaben.Fall.Beschreibung;
+				var vorname = daten.Eingaben.Fall.Kunde.Vorname;
+				var nachname = daten.Eingaben.Fall.Kunde.Nachname;
+				var geburtsdatum = daten.Eingaben.Fall.Kunde.Geburtsdatum.ToString("dd.MM.yyyy");
+				var beschreibung = daten.Eingaben.Fall.Beschreibung;
 
-				f_str += f_svn != "" ? f_svn : "Keine Angaben";
-				f_str += "~";
-				f_str += f_snn != "" ? f_snn : "Keine Angaben";
-				f_str += "~";
-				f_str += f_dob != "" ? f_dob : "Keine Angaben";
-				f_str += "~";
-				f_str += f_des != "" ? f_des : "Keine Angaben";
+				vorschau += vorname != "" ? vorname : "Keine Angaben";
+				vorschau += "~";
+				vorschau += nachname != "" ? nachname : "Keine Angaben";
+				vorschau += "~";
+				vorschau += geburtsdatum != "" ? geburtsdatum : "Keine Angaben";
+				vorschau += "~";
+				vorschau += beschreibung != "" ? beschreibung : "Keine Angaben";
 			}
 			catch
 			{
@@ -245,27 +245,27 @@ namespace Finanzplaner.WPF.Common
 				// catch then gives "def".
 				try
 				{
-					string[] strr = System.IO.File.ReadAllLines(ftl);
-					if (strr[0] == "[Main]" || strr[0] == "[General]")
+					string[] zeilen = System.IO.File.ReadAllLines(ausgewaehlteDatei);
+					if (zeilen[0] == "[Main]" || zeilen[0] == "[General]")
 					{
-						ftl = value;
-						f_str = "fpk";
+						ausgewaehlteDatei = value;
+						vorschau = "fpk";
 					}
 					else
 					{
-						ftl = "def";
-						f_str = "def";
+						ausgewaehlteDatei = "def";
+						vorschau = "def";
 					}
 				}
 				catch
 				{
-					ftl = "def";
-					f_str = "def";
+					ausgewaehlteDatei = "def";
+					vorschau = "def";
 				}
 			}
 			// The image path is reset after every selection, whether the preview succeeded or not.
 			browser.SelectedImagePath = (this.DataContext as OpenDialogViewModel).Standardverzeichnis;
-			return f_str;
+			return vorschau;
 		}
 		private void fpTextBox_KeyUp(object sender, System.Windows.Input.KeyEventArgs e)
 		{
