@@ -138,7 +138,7 @@ namespace Finanzplaner.Allgemein
             // The IBAN is rebuilt on every change, even while fields are incomplete.
             Ergebnisse.IBAN = IBAN.FormatViererBlock(_StartPZ + _BLZ + _Kontonummer);
 
-            bool bls = false;
+            bool bankGefunden = false;
             if (_BLZ.Length == 8)
             {
                 // An exact eight-digit code takes the first matching list entry.
@@ -148,7 +148,7 @@ namespace Finanzplaner.Allgemein
                     {
                         Ergebnisse.BIC = BLZListe.Liste[i].BIC;
                         Ergebnisse.Institutname = BLZListe.Liste[i].Kurzbezeichnung; ;
-                        bls = true;
+                        bankGefunden = true;
                         break;
                     }
                 }
@@ -172,7 +172,7 @@ namespace Finanzplaner.Allgemein
 
                     if (count == 1)
                     {
-                        bls = true;
+                        bankGefunden = true;
                         // Goes through the setter, which recalculates once more with the full code
                         // and raises the change notification.
                         BLZ = BLZListe.Liste[found].Bankleitzahl;
@@ -182,7 +182,7 @@ namespace Finanzplaner.Allgemein
                 }
             }
 
-            if (!bls)
+            if (!bankGefunden)
             {
                 // This text is shown as the BIC, so consumers must not treat a non-empty BIC as
                 // found.

@@ -513,14 +513,14 @@ namespace Finanzplaner.WPF
             get
             {
                 System.Collections.Generic.List<fpFooterCell> list = new System.Collections.Generic.List<fpFooterCell>();
-                var xs = new fpFooterCell("");
-                var xs1 = new fpFooterCell(string.Format(FormatHelper.GetFormat(eStringFormat.money), this.SelectedItem.Ergebnisse.MonateRKWSumme.Beitrag));
-                var xs2 = new fpFooterCell(string.Format(FormatHelper.GetFormat(eStringFormat.money), this.SelectedItem.Ergebnisse.MonateRKWSumme.Zinsen));
-                var xs3 = new fpFooterCell("");
-                list.Add(xs);
-                list.Add(xs1);
-                list.Add(xs2);
-                list.Add(xs3);
+                var zelleLeerLinks = new fpFooterCell("");
+                var zelleBeitrag = new fpFooterCell(string.Format(FormatHelper.GetFormat(eStringFormat.money), this.SelectedItem.Ergebnisse.MonateRKWSumme.Beitrag));
+                var zelleZinsen = new fpFooterCell(string.Format(FormatHelper.GetFormat(eStringFormat.money), this.SelectedItem.Ergebnisse.MonateRKWSumme.Zinsen));
+                var zelleLeerRechts = new fpFooterCell("");
+                list.Add(zelleLeerLinks);
+                list.Add(zelleBeitrag);
+                list.Add(zelleZinsen);
+                list.Add(zelleLeerRechts);
                 return list;
             }
         }

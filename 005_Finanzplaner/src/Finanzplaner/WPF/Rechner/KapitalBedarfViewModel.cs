@@ -182,32 +182,27 @@ namespace Finanzplaner.WPF.Rechner
         {
             // Each tax dialog edits the tax settings of one of the five detail blocks, from
             // Details1 to Details5.
-            var vm1 = new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details1.Steuern);
-            ChildWindowContent = new ChildWindow(eRechner.KapiSteuererfassung, vm1, this, null, "Steuern, Berechnung 1");
+            ChildWindowContent = new ChildWindow(eRechner.KapiSteuererfassung, new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details1.Steuern), this, null, "Steuern, Berechnung 1");
         }
 
         private void OpenSteuern2Action(object a)
         {
-            var vm1 = new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details2.Steuern);
-            ChildWindowContent = new ChildWindow(eRechner.KapiSteuererfassung, vm1, this, null, "Steuern, Berechnung 2");
+            ChildWindowContent = new ChildWindow(eRechner.KapiSteuererfassung, new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details2.Steuern), this, null, "Steuern, Berechnung 2");
         }
 
         private void OpenSteuern3Action(object a)
         {
-            var vm1 = new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details3.Steuern);
-            ChildWindowContent = new ChildWindow(eRechner.KapiSteuererfassung, vm1, this, null, "Steuern, Berechnung 3");
+            ChildWindowContent = new ChildWindow(eRechner.KapiSteuererfassung, new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details3.Steuern), this, null, "Steuern, Berechnung 3");
         }
 
         private void OpenSteuern4Action(object a)
         {
-            var vm1 = new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details4.Steuern);
-            ChildWindowContent = new ChildWindow(eRechner.KapiSteuererfassung, vm1, this, null, "Steuern, Berechnung 4");
+            ChildWindowContent = new ChildWindow(eRechner.KapiSteuererfassung, new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details4.Steuern), this, null, "Steuern, Berechnung 4");
         }
 
         private void OpenSteuern5Action(object a)
         {
-            var vm1 = new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details5.Steuern);
-            ChildWindowContent = new ChildWindow(eRechner.KapiSteuererfassung, vm1, this, null, "Steuern, Berechnung 5");
+            ChildWindowContent = new ChildWindow(eRechner.KapiSteuererfassung, new TabellenRechnerSteuererfassungModel(_rechner.Eingaben.Details5.Steuern), this, null, "Steuern, Berechnung 5");
         }
 
         #endregion  
