@@ -122,7 +122,7 @@ namespace Steuerelemente
         protected override void Draw()
         {
             base.Draw();
-            double num = 0.0;
+            double zweiteLegendenzeile = 0.0;
             if (base.Minimum > 0.0 && LineChartModel != null)
             {
                 LineChartModel.Minimum = base.Minimum;
@@ -165,12 +165,12 @@ namespace Steuerelemente
                             firstBottomSpace = 60.0;
 
                         // More than eight legend entries need a second legend row. The extra 25 px
-                        // is also kept in num so the legend's y position below can subtract it
+                        // is also kept in zweiteLegendenzeile so the legend's y position below can subtract it
                         // again.
                         if (base.ChartModel.Legends.Count > 8)
                         {
-                            num = 25.0;
-                            firstBottomSpace += num;
+                            zweiteLegendenzeile = 25.0;
+                            firstBottomSpace += zweiteLegendenzeile;
                         }
 
                         if (base.ChartModel.Legends.Count == 0)
@@ -250,7 +250,7 @@ namespace Steuerelemente
                     else
                     {
                         xpos = 0.0;
-                        ypos = ChartHeight + firstBottomSpace - ChartTop - 18.0 - num;
+                        ypos = ChartHeight + firstBottomSpace - ChartTop - 18.0 - zweiteLegendenzeile;
                     }
                     DrawLegende(xpos, ypos);
                     if (LineChartModel.LineList[0].DataList[0].X > new DateTime(3, 1, 1))
@@ -306,7 +306,7 @@ namespace Steuerelemente
             }
 
             // This transparent canvas covers the plot so mouse movement anywhere inside it drives
-            // the combined tooltip in ph, not only movement over a line.
+            // the combined tooltip in UmlaufToolTip_MouseMove, not only movement over a line.
             if (LineChartModel != null && LineChartModel.ZusatzUmlauf)
             {
                 Canvas canvas = new Canvas();
@@ -327,7 +327,7 @@ namespace Steuerelemente
                     ChartToolTip.Visibility = Visibility.Collapsed;
                     ToolTipEllipse.Visibility = Visibility.Collapsed;
                 };
-                canvas.MouseMove += ph;
+                canvas.MouseMove += UmlaufToolTip_MouseMove;
             }
         }
 
@@ -396,17 +396,17 @@ namespace Steuerelemente
                 {
                     continue;
                 }
-                for (int num2 = 0; num2 < lineAreaChartItem.DataList.Count; num2++)
+                for (int datenIndex = 0; datenIndex < lineAreaChartItem.DataList.Count; datenIndex++)
                 {
-                    LineAreaChartData lineAreaChartData = lineAreaChartItem.DataList[num2];
-                    double num3 = ChartLeft + (double)num2 * Pixel_Pro_X;
-                    double num5 = GraphY - (lineAreaChartData.Value - LineChartModel.Minimum) * OffsetFactor;
-                    pointCollection.Add(new Point(num3, num5));
+                    LineAreaChartData lineAreaChartData = lineAreaChartItem.DataList[datenIndex];
+                    double punktX = ChartLeft + datenIndex * Pixel_Pro_X;
+                    double punktY = GraphY - (lineAreaChartData.Value - LineChartModel.Minimum) * OffsetFactor;
+                    pointCollection.Add(new Point(punktX, punktY));
                     // Points left of x = 70 get no drag handle. With ChartLeft at 60 this leaves
                     // out only the first point.
-                    if (lineAreaChartItem.ZusatzCostA && num3 > 70.0)
+                    if (lineAreaChartItem.ZusatzCostA && punktX > 70.0)
                     {
-                        DaxPoints.Children.Add(GetCostAPoint(num3, GraphY - (lineAreaChartData.Value - LineChartModel.Minimum) * OffsetFactor, num2));
+                        DaxPoints.Children.Add(GetCostAPoint(punktX, GraphY - (lineAreaChartData.Value - LineChartModel.Minimum) * OffsetFactor, datenIndex));
                     }
                 }
                 // TestColl keeps a separate copy of the points, so later edits to pointCollection
@@ -476,9 +476,9 @@ namespace Steuerelemente
             // gives 16 px.
             if (!(LineChartModel.SelectedJahr - StartJahr < 0))
             {
-                double num6 = ChartLeft + (double)(LineChartModel.SelectedJahr - StartJahr) * Pixel_Pro_X;
-                double num7 = Math.Min(Pixel_Pro_X / 100.0 * 80.0, 30.0);
-                var path = Graphics.DrawRectangle(new FiPoPen(new SolidColorBrush(ColorHelp.ConvertStringToColor("#a0cfcf00")), Colors.Transparent, 0.0), num6 - num7 / 2.0, base.ChartTop, num7, GraphY - base.ChartTop);
+                double jahrX = ChartLeft + (LineChartModel.SelectedJahr - StartJahr) * Pixel_Pro_X;
+                double balkenBreite = Math.Min(Pixel_Pro_X / 100.0 * 80.0, 30.0);
+                var path = Graphics.DrawRectangle(new FiPoPen(new SolidColorBrush(ColorHelp.ConvertStringToColor("#a0cfcf00")), Colors.Transparent, 0.0), jahrX - balkenBreite / 2.0, base.ChartTop, balkenBreite, GraphY - base.ChartTop);
                 // The highlight must not take mouse hits, or it would block the tooltips of the
                 // lines beneath it.
                 path.IsHitTestVisible = false;
@@ -503,19 +503,19 @@ namespace Steuerelemente
             this.FirstDate = this.LineChartModel.LineList[0].DataList[0].X;
             this.DrawGraph();
 
-            int num = 0;
+            int reihenIndex = 0;
             foreach (LineAreaChartItem current2 in this.LineChartModel.LineList)
             {
                 PointCollection pointCollection;
                 if (current2.ZusatzUmlaufrendite)
                 {
-                    double num2 = 0.0;
-                    double num3 = this.ChartBottom;
+                    double ursprungX = 0.0;
+                    double ursprungY = this.ChartBottom;
                     Color color = ColorHelp.ConvertStringToColor("#314D80");
 
                     // Each entry holds a label, a rate, and fixed pixel offsets from the chart
                     // origin. The offsets do not scale with the chart size.
-                    StringStringDoubleDouble[] array2 = new StringStringDoubleDouble[]
+                    StringStringDoubleDouble[] zinsBeschriftungen = new StringStringDoubleDouble[]
                     {
                     new StringStringDoubleDouble("vor Juli 1986 ", "3,00 %", 275.0, 158.0, true),
                     new StringStringDoubleDouble("ab Juli 1986 ", "3,50 %", 400.0, 180.0, true),
@@ -534,10 +534,9 @@ namespace Steuerelemente
                     // line animation.
                     doubleAnimation.BeginTime = new TimeSpan?(new TimeSpan(0, 0, 0, 1));
                     doubleAnimation.Duration = new Duration(new TimeSpan(0, 0, 0, 0, 600));
-                    StringStringDoubleDouble[] array3 = array2;
-                    for (int i = 0; i < array3.Length; i++)
+                    for (int i = 0; i < zinsBeschriftungen.Length; i++)
                     {
-                        StringStringDoubleDouble stringStringDoubleDouble = array3[i];
+                        StringStringDoubleDouble stringStringDoubleDouble = zinsBeschriftungen[i];
                         StackPanel stackPanel = new StackPanel();
                         if (stringStringDoubleDouble.Hori)
                         {
@@ -548,19 +547,19 @@ namespace Steuerelemente
                             stackPanel.Width = 50.0;
                         }
                         TextBlock textBlock = new TextBlock();
-                        textBlock.Text = stringStringDoubleDouble.S1;
+                        textBlock.Text = stringStringDoubleDouble.Text;
                         textBlock.FontSize = 13.0;
                         textBlock.TextWrapping = TextWrapping.Wrap;
                         textBlock.Foreground = new SolidColorBrush(color);
                         TextBlock textBlock2 = new TextBlock();
-                        textBlock2.Text = stringStringDoubleDouble.S2;
+                        textBlock2.Text = stringStringDoubleDouble.Wert;
                         textBlock2.FontWeight = FontWeights.Bold;
                         textBlock2.FontSize = 12.0;
                         textBlock2.Foreground = textBlock.Foreground;
                         stackPanel.Children.Add(textBlock);
                         stackPanel.Children.Add(textBlock2);
                         stackPanel.Background = new SolidColorBrush(ColorHelp.ConvertStringToColor("#66ffffff"));
-                        stackPanel.Margin = new Thickness(num2 + stringStringDoubleDouble.D1, num3 - stringStringDoubleDouble.D2, 0.0, 0.0);
+                        stackPanel.Margin = new Thickness(ursprungX + stringStringDoubleDouble.VersatzX, ursprungY - stringStringDoubleDouble.VersatzY, 0.0, 0.0);
                         // Arranging with an empty rect makes WPF compute ActualWidth, so the next
                         // line can centre the label horizontally on its anchor point.
                         stackPanel.Arrange(default(Rect));
@@ -570,7 +569,7 @@ namespace Steuerelemente
                         stackPanel.BeginAnimation(UIElement.OpacityProperty, doubleAnimation);
                         this.ChartTarget.Children.Add(stackPanel);
                     }
-                    TextBlock textBlock3 = this.Graphics.DrawString("Entwicklung des Höchstrechnungszinses in Deutschland", new FiPoFont("verdana", 12.0, color, FontWeights.Bold), num2 + 70.0, num3 - 130.0, DrawStringPositionH.Right, DrawStringPositionV.Center);
+                    TextBlock textBlock3 = this.Graphics.DrawString("Entwicklung des Höchstrechnungszinses in Deutschland", new FiPoFont("verdana", 12.0, color, FontWeights.Bold), ursprungX + 70.0, ursprungY - 130.0, DrawStringPositionH.Right, DrawStringPositionV.Center);
                     textBlock3.Background = new SolidColorBrush(ColorHelp.ConvertStringToColor("#66ffffff"));
                     textBlock3.IsHitTestVisible = false;
                     textBlock3.Opacity = 0.0;
@@ -588,15 +587,15 @@ namespace Steuerelemente
                         this.FirstDate = x;
                     }
                     double offset = (x - FirstDate).TotalDays;
-                    double num2 = this.ChartLeft + offset * this.Pixel_Pro_X;
+                    double punktX = this.ChartLeft + offset * this.Pixel_Pro_X;
                     // Computed as a negative offset and negated when the point is added, which
                     // gives GraphY - (value - Minimum) * OffsetFactor.
-                    double num3 = (current3.Value - this.LineChartModel.Minimum) * this.OffsetFactor - this.GraphY;
+                    double negiertesY = (current3.Value - this.LineChartModel.Minimum) * this.OffsetFactor - this.GraphY;
                     // With IgnorNull, zero values are dropped, so the line joins the neighbouring
                     // non-zero points instead of dipping to zero.
                     if (current3.Value != 0.0 || !current2.IgnorNull)
                     {
-                        pointCollection.Add(new Point(num2, -num3));
+                        pointCollection.Add(new Point(punktX, -negiertesY));
                     }
                 }
                 if (current2.Area)
@@ -613,14 +612,14 @@ namespace Steuerelemente
                     pointCollection2.Insert(0, new Point(this.ChartLeft, this.GraphY));
                     pointCollection2.Add(new Point(this.ChartLeft + this.ChartWidth, this.GraphY));
                     pointCollection2.Add(pointCollection2[0]);
-                    // num is the series index, passed on to DrawObject.
-                    this.DrawArea(this.Graphics.DrawObject(new FiPoPen(current2.LinePen.PenBackBrush, current2.LinePen.PenBrush, current2.LinePen.PenThickness), pointCollection2, num), current2.LinePen.PenBrush);
+                    // reihenIndex is the series index, passed on to DrawObject.
+                    this.DrawArea(this.Graphics.DrawObject(new FiPoPen(current2.LinePen.PenBackBrush, current2.LinePen.PenBrush, current2.LinePen.PenThickness), pointCollection2, reihenIndex), current2.LinePen.PenBrush);
                 }
                 else
                 {
-                    this.DrawAnimatedLine(this.Graphics.DrawObject(new FiPoPen(null, current2.LinePen.PenBrush, current2.LinePen.PenThickness), pointCollection, num), current2.LinePen.PenBrush, current2);
+                    this.DrawAnimatedLine(this.Graphics.DrawObject(new FiPoPen(null, current2.LinePen.PenBrush, current2.LinePen.PenThickness), pointCollection, reihenIndex), current2.LinePen.PenBrush, current2);
                 }
-                num++;
+                reihenIndex++;
             }
         }
 
@@ -675,7 +674,7 @@ namespace Steuerelemente
             // OffsetFactor would be infinite.
             if (NewFormatedMax == 0.0 && NewFormatedMin == 0.0)
             {
-                WriteMessage("Das Diagramm enthält keine gültigen Daten!\n Überprüfen Sie Ihre Eingaben.");
+                WriteMessage(ErrorKeineGueltigenDaten);
                 return;
             }
             if (!base.TransparentBackground)
@@ -713,38 +712,38 @@ namespace Steuerelemente
                 double val = GraphY - (LineChartModel.LineList[LineChartModel.LineList.Count - 1].DataList[LineChartModel.LineList[LineChartModel.LineList.Count - 1].DataList.Count - 1].Value - LineChartModel.Minimum) * OffsetFactor;
                 DrawToScreen(image2, 2.0 + base.ChartLeft + base.ChartWidth - image.Width / 2.0, val - image2.Height / 2.0);
             }
-            double num = base.ChartLeft - 8.0;
-            double num2 = (double)minSegCount * segLen;
+            double linkeAchseX = base.ChartLeft - 8.0;
+            double negativHoehe = minSegCount * segLen;
             // Moves the baseline up by the height of the negative segments. In the 50 px example
             // with 2 negative segments, the zero line sits 100 px above the plot bottom.
-            GraphY -= num2;
-            double num3 = base.ChartWidth + base.ChartLeft + 65.0;
+            GraphY -= negativHoehe;
+            double rechteAchseX = base.ChartWidth + base.ChartLeft + 65.0;
 
             // No negative segments: the labels count down from the top, and the bottom label shows
             // Minimum.
-            if (num2 == 0.0)
+            if (negativHoehe == 0.0)
             {
                 for (int i = 0; i < maxSegCount; i++)
                 {
-                    double arg = base.ChartTop + segLen * (double)i;
+                    double arg = base.ChartTop + segLen * i;
                     // A label's value is its distance above the baseline divided by OffsetFactor,
                     // plus Minimum. For example, 3 segments of 50 px at 0.3 px per unit gives 500.
-                    double num4 = segLen * (double)(maxSegCount - i) / OffsetFactor + LineChartModel.Minimum;
-                    DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", num4), fiPoFont, num - 5.0, arg, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                    double wert = segLen * (maxSegCount - i) / OffsetFactor + LineChartModel.Minimum;
+                    DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", wert), fiPoFont, linkeAchseX - 5.0, arg, DrawStringPositionH.Left, DrawStringPositionV.Center));
                 }
-                DrawToScreen(Graphics.DrawString(LineChartModel.Minimum.ToString(), fiPoFont, num - 5.0, GraphY, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                DrawToScreen(Graphics.DrawString(LineChartModel.Minimum.ToString(), fiPoFont, linkeAchseX - 5.0, GraphY, DrawStringPositionH.Left, DrawStringPositionV.Center));
                 if (LineChartModel.RightXAchse)
                 {
                     for (int j = 0; j < maxSegCount; j++)
                     {
-                        double arg2 = base.ChartTop + segLen * (double)j;
-                        double value = segLen * (double)(maxSegCount - j) / OffsetFactor;
-                        DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont, num3, arg2, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                        double arg2 = base.ChartTop + segLen * j;
+                        double value = segLen * (maxSegCount - j) / OffsetFactor;
+                        DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont, rechteAchseX, arg2, DrawStringPositionH.Left, DrawStringPositionV.Center));
                     }
-                    DrawToScreen(Graphics.DrawString(LineChartModel.Minimum.ToString(), fiPoFont, num3, GraphY, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                    DrawToScreen(Graphics.DrawString(LineChartModel.Minimum.ToString(), fiPoFont, rechteAchseX, GraphY, DrawStringPositionH.Left, DrawStringPositionV.Center));
                     for (int k = 0; k <= maxSegCount + minSegCount; k++)
                     {
-                        DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), num3 - 70.0, base.ChartTop + segLen * (double)k, num3 - 60.0, base.ChartTop + segLen * (double)k));
+                        DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), rechteAchseX - 70.0, base.ChartTop + segLen * k, rechteAchseX - 60.0, base.ChartTop + segLen * k));
                     }
                 }
             }
@@ -752,39 +751,39 @@ namespace Steuerelemente
             {
                 for (int i = 0; i < maxSegCount; i++)
                 {
-                    double arg2 = base.ChartTop + segLen * (double)i;
-                    double value = segLen * (double)(maxSegCount - i) / OffsetFactor;
-                    DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont, num - 5.0, arg2, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                    double arg2 = base.ChartTop + segLen * i;
+                    double value = segLen * (maxSegCount - i) / OffsetFactor;
+                    DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont, linkeAchseX - 5.0, arg2, DrawStringPositionH.Left, DrawStringPositionV.Center));
                 }
                 // Negative labels are drawn in red below the zero line and count downward from it.
                 for (int j = 1; j <= minSegCount; j++)
                 {
-                    double arg3 = base.ChartTop + segLen * (double)maxSegCount + segLen * (double)j;
-                    double value = segLen * (double)j / OffsetFactor * -1.0;
-                    DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont2, num - 5.0, arg3, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                    double arg3 = base.ChartTop + segLen * maxSegCount + segLen * j;
+                    double value = segLen * j / OffsetFactor * -1.0;
+                    DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont2, linkeAchseX - 5.0, arg3, DrawStringPositionH.Left, DrawStringPositionV.Center));
                 }
                 // With negative values the baseline is always labelled "0", not Minimum.
-                DrawToScreen(Graphics.DrawString("0", fiPoFont, num - 5.0, GraphY, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                DrawToScreen(Graphics.DrawString("0", fiPoFont, linkeAchseX - 5.0, GraphY, DrawStringPositionH.Left, DrawStringPositionV.Center));
 
                 if (LineChartModel.RightXAchse)
                 {
                     for (int k = 0; k < maxSegCount; k++)
                     {
-                        double arg5 = base.ChartTop + segLen * (double)k;
-                        double value = segLen * (double)(maxSegCount - k) / OffsetFactor;
-                        DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont, num3, arg5, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                        double arg5 = base.ChartTop + segLen * k;
+                        double value = segLen * (maxSegCount - k) / OffsetFactor;
+                        DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont, rechteAchseX, arg5, DrawStringPositionH.Left, DrawStringPositionV.Center));
                     }
-                    DrawToScreen(Graphics.DrawString(LineChartModel.Minimum.ToString(), fiPoFont, num3, GraphY, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                    DrawToScreen(Graphics.DrawString(LineChartModel.Minimum.ToString(), fiPoFont, rechteAchseX, GraphY, DrawStringPositionH.Left, DrawStringPositionV.Center));
 
                     for (int l = 1; l <= minSegCount; l++)
                     {
-                        double arg7 = base.ChartTop + segLen * (double)maxSegCount + segLen * (double)l;
-                        double value = segLen * (double)l / OffsetFactor * -1.0;
-                        DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont2, num3, arg7, DrawStringPositionH.Left, DrawStringPositionV.Center));
+                        double arg7 = base.ChartTop + segLen * maxSegCount + segLen * l;
+                        double value = segLen * l / OffsetFactor * -1.0;
+                        DrawToScreen(Graphics.DrawString(string.Format("{0:#,#}", value), fiPoFont2, rechteAchseX, arg7, DrawStringPositionH.Left, DrawStringPositionV.Center));
                     }
                     for (int m = 0; m <= maxSegCount + minSegCount; m++)
                     {
-                        DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), num3 - 70.0, base.ChartTop + segLen * (double)m, num3 - 60.0, base.ChartTop + segLen * (double)m));
+                        DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), rechteAchseX - 70.0, base.ChartTop + segLen * m, rechteAchseX - 60.0, base.ChartTop + segLen * m));
                     }
                 }
             }
@@ -795,16 +794,16 @@ namespace Steuerelemente
             DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), ChartLeft - 5.0, GraphY, ChartLeft + ChartWidth, GraphY), 0.0, 0.0);
             DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), ChartLeft, ChartBottom, ChartLeft, ChartTop), 0.0, 0.0);
 
-            for (int num7 = 0; num7 < segCount; num7++)
+            for (int segment = 0; segment < segCount; segment++)
             {
-                DrawToScreen(Graphics.DrawLine(GrayPen, ChartLeft, ChartTop + segLen * num7, ChartLeft + ChartWidth, ChartTop + segLen * num7));
-                DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), base.ChartLeft - 5.0, base.ChartTop + segLen * (double)num7, base.ChartLeft + 5.0, base.ChartTop + segLen * (double)num7));
+                DrawToScreen(Graphics.DrawLine(GrayPen, ChartLeft, ChartTop + segLen * segment, ChartLeft + ChartWidth, ChartTop + segLen * segment));
+                DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), base.ChartLeft - 5.0, base.ChartTop + segLen * segment, base.ChartLeft + 5.0, base.ChartTop + segLen * segment));
             }
 
             if (this.LineChartModel.VerwendeToolTipListe)
             {
                 // A transparent canvas over the plot makes the chart target take mouse hits
-                // everywhere, so the pw tooltip can follow the pointer between lines.
+                // everywhere, so the VergleichToolTip_MouseMove tooltip can follow the pointer between lines.
                 var canvastest = new Canvas
                 {
                     Margin = new Thickness(base.ChartLeft, base.ChartTop, 0.0, 0.0),
@@ -827,8 +826,8 @@ namespace Steuerelemente
         /// </summary>
         private void DrawGraph_Date()
         {
-            int num = 0;
-            int num2 = 0;
+            int vorherigeTage = 0;
+            int tageAbErstemDatum = 0;
             Color color = Color.FromRgb(230, 230, 230);
 
             if (base.TransparentBackground)
@@ -837,20 +836,20 @@ namespace Steuerelemente
             }
             FiPoFont fiPoFont = new FiPoFont("Verdana", 10.0, new SolidColorBrush(Colors.Black));
 
-            double num3 = GraphY + 15.0;
-            int num4 = 0;
-            bool flag = false;
-            double num5 = 0.0;
-            double num6 = GraphY - ChartTop + 1.0;
-            double num7 = 0.0;
-            double num8 = ChartTop - 1.0;
-            double num9 = ChartLeft;
-            int num10 = 91;
-            double num11 = 0.0;
+            double beschriftungY = GraphY + 15.0;
+            int jahresZaehler = 0;
+            bool bandOffen = false;
+            double bandBreite = 0.0;
+            double bandHoehe = GraphY - ChartTop + 1.0;
+            double bandX = 0.0;
+            double bandY = ChartTop - 1.0;
+            double vorherigesTickX = ChartLeft;
+            int periodenTage = 91;
+            double bandEndeX = 0.0;
             // Start values that any real date replaces: the earliest start and the latest end over
             // all series are collected here.
-            DateTime dateTime = new DateTime(9999, 1, 1);
-            DateTime dateTime2 = new DateTime(1, 1, 1);
+            DateTime fruehestesDatum = new DateTime(9999, 1, 1);
+            DateTime spaetestesDatum = new DateTime(1, 1, 1);
             for (int i = 0; i < LineChartModel.LineList.Count; i++)
             {
                 LineAreaChartItem lineAreaChartItem = LineChartModel.LineList[i];
@@ -858,128 +857,127 @@ namespace Steuerelemente
                 {
                     continue;
                 }
-                if (lineAreaChartItem.DataList[0].X < dateTime)
+                if (lineAreaChartItem.DataList[0].X < fruehestesDatum)
                 {
-                    dateTime = lineAreaChartItem.DataList[0].X;
+                    fruehestesDatum = lineAreaChartItem.DataList[0].X;
                 }
-                if (lineAreaChartItem.DataList[lineAreaChartItem.DataList.Count - 1].X > dateTime2)
+                if (lineAreaChartItem.DataList[lineAreaChartItem.DataList.Count - 1].X > spaetestesDatum)
                 {
-                    dateTime2 = lineAreaChartItem.DataList[lineAreaChartItem.DataList.Count - 1].X;
+                    spaetestesDatum = lineAreaChartItem.DataList[lineAreaChartItem.DataList.Count - 1].X;
                 }
             }
-            string text = dateTime.ToShortDateString();
+            string text = fruehestesDatum.ToShortDateString();
             if (LineChartModel.HideDayInDate)
             {
-                text = dateTime.ToString("MM.yyyy");
+                text = fruehestesDatum.ToString("MM.yyyy");
             }
             // Days from FirstDate to the earliest date. This is zero when the first series also
             // starts earliest.
-            num2 = (int)(dateTime - FirstDate).TotalDays;
+            tageAbErstemDatum = (int)(fruehestesDatum - FirstDate).TotalDays;
 
-            double num12 = ChartLeft + (double)num2 * Pixel_Pro_X;
+            double tickX = ChartLeft + tageAbErstemDatum * Pixel_Pro_X;
             // A zero day span makes Pixel_Pro_X NaN or infinite, so the label is skipped.
-            if (!double.IsNaN(num12))
+            if (!double.IsNaN(tickX))
             {
-                DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), num12, GraphY, num12, GraphY + 5.0));
-                TextBlock textBlock = Graphics.DrawString(text, fiPoFont, num12 - 3.0, num3, DrawStringPositionH.Center, DrawStringPositionV.Top);
+                DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), tickX, GraphY, tickX, GraphY + 5.0));
+                TextBlock textBlock = Graphics.DrawString(text, fiPoFont, tickX - 3.0, beschriftungY, DrawStringPositionH.Center, DrawStringPositionV.Top);
                 if (!ForceTextStraight)
                 {
                     DrawRotatedString(textBlock);
                 }
             }
-            DateTime dateTime3 = new DateTime(dateTime.Year, 1, 1);
-            // num10 is the number of days in the visible part of the first year, counted to the
+            DateTime jahresanfang = new DateTime(fruehestesDatum.Year, 1, 1);
+            // periodenTage is the number of days in the visible part of the first year, counted to the
             // next 1 January.
-            num10 = (int)(dateTime3.AddYears(1) - FirstDate).TotalDays;
+            periodenTage = (int)(jahresanfang.AddYears(1) - FirstDate).TotalDays;
             bool moreYears;
             do
             {
-                // After the first year, num10 is a whole year, or only the part up to the last
+                // After the first year, periodenTage is a whole year, or only the part up to the last
                 // data date in the final year.
-                if (FirstDate.Year != dateTime3.Year)
+                if (FirstDate.Year != jahresanfang.Year)
                 {
-                    if (dateTime3 < dateTime2)
+                    if (jahresanfang < spaetestesDatum)
                     {
-                        num10 = (int)(dateTime3.AddYears(1) - dateTime3).TotalDays;
+                        periodenTage = (int)(jahresanfang.AddYears(1) - jahresanfang).TotalDays;
                     }
                     else
                     {
-                        num10 = (int)(dateTime2 - dateTime3).TotalDays;
+                        periodenTage = (int)(spaetestesDatum - jahresanfang).TotalDays;
                     }
                 }
-                dateTime3 = dateTime3.AddYears(1);
-                text = dateTime3.ToShortDateString();
+                jahresanfang = jahresanfang.AddYears(1);
+                text = jahresanfang.ToShortDateString();
                 if (LineChartModel.HideDayInDate)
                 {
-                    text = dateTime3.ToString("MM.yyyy");
+                    text = jahresanfang.ToString("MM.yyyy");
                 }
-                num2 = (int)(dateTime3 - FirstDate).TotalDays;
-                num12 = ChartLeft + (double)num2 * Pixel_Pro_X;
+                tageAbErstemDatum = (int)(jahresanfang - FirstDate).TotalDays;
+                tickX = ChartLeft + tageAbErstemDatum * Pixel_Pro_X;
 
                 // AlternateXCount thins the ticks. For example, with 2 only every second year gets
                 // a tick.
-                if (dateTime3 < dateTime2 && num4 % AlternateXCount == 0)
+                if (jahresanfang < spaetestesDatum && jahresZaehler % AlternateXCount == 0)
                 {
-                    DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), num12, GraphY, num12, GraphY + 5.0));
+                    DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), tickX, GraphY, tickX, GraphY + 5.0));
                     // Labels are dropped when the previous period was 90 days or shorter, so they
                     // do not crowd next to the start label.
-                    if (num10 > 90)
+                    if (periodenTage > 90)
                     {
-                        DrawRotatedString(Graphics.DrawString(text, fiPoFont, num12 - 3.0, num3, DrawStringPositionH.Center, DrawStringPositionV.Top));
+                        DrawRotatedString(Graphics.DrawString(text, fiPoFont, tickX - 3.0, beschriftungY, DrawStringPositionH.Center, DrawStringPositionV.Top));
                     }
                 }
-                num7 = num9;
-                num5 = num12 - num9;
-                // Every second year gets a shaded band from the previous tick to this one. num11
+                bandX = vorherigesTickX;
+                bandBreite = tickX - vorherigesTickX;
+                // Every second year gets a shaded band from the previous tick to this one. bandEndeX
                 // stops a band from starting inside the previous one. The band for the year after
                 // the last data year is skipped.
-                if (num4 % 2 == 0)
+                if (jahresZaehler % 2 == 0)
                 {
-                    flag = true;
-                    if (num11 < num7 && dateTime3.Year - 1 != dateTime2.Year)
+                    bandOffen = true;
+                    if (bandEndeX < bandX && jahresanfang.Year - 1 != spaetestesDatum.Year)
                     {
-                        DrawToScreen(Graphics.DrawRectangle(new FiPoPen(new SolidColorBrush(color), Colors.Transparent, 0.0), num7, num8, num5, num6));
-                        flag = false;
+                        DrawToScreen(Graphics.DrawRectangle(new FiPoPen(new SolidColorBrush(color), Colors.Transparent, 0.0), bandX, bandY, bandBreite, bandHoehe));
+                        bandOffen = false;
                     }
-                    num11 = num7 + num5;
+                    bandEndeX = bandX + bandBreite;
                 }
-                num4++;
-                num10 = num2 - num;
-                num9 = num12;
-                num = num2;
-                moreYears = dateTime3 <= dateTime2;
+                jahresZaehler++;
+                periodenTage = tageAbErstemDatum - vorherigeTage;
+                vorherigesTickX = tickX;
+                vorherigeTage = tageAbErstemDatum;
+                moreYears = jahresanfang <= spaetestesDatum;
             }
             while (moreYears);
             // A band left open by the loop is drawn after it, trimmed by the days the last tick
             // runs past the end date.
-            if (flag)
+            if (bandOffen)
             {
-                double value = (int)(dateTime3 - dateTime2).TotalDays * Pixel_Pro_X;
-                num5 -= value;
-                DrawToScreen(Graphics.DrawRectangle(new FiPoPen(new SolidColorBrush(color), Colors.Transparent, 0.0), num7, num8, num5, num6));
+                double value = (int)(jahresanfang - spaetestesDatum).TotalDays * Pixel_Pro_X;
+                bandBreite -= value;
+                DrawToScreen(Graphics.DrawRectangle(new FiPoPen(new SolidColorBrush(color), Colors.Transparent, 0.0), bandX, bandY, bandBreite, bandHoehe));
             }
 
-            DateTime dateTime5 = dateTime2;
-            text = dateTime5.ToShortDateString();
+            text = spaetestesDatum.ToShortDateString();
             if (LineChartModel.HideDayInDate)
             {
-                text = dateTime5.ToString("MM.yyyy");
+                text = spaetestesDatum.ToString("MM.yyyy");
             }
 
-            num2 = (int)(dateTime2 - FirstDate).TotalDays;
-            num12 = ChartLeft + (double)num2 * Pixel_Pro_X;
-            if (double.IsNaN(num12))
+            tageAbErstemDatum = (int)(spaetestesDatum - FirstDate).TotalDays;
+            tickX = ChartLeft + tageAbErstemDatum * Pixel_Pro_X;
+            if (double.IsNaN(tickX))
             {
                 return;
             }
             // The end date gets its own tick and label only for September to December, presumably
             // because an earlier month would put the label too close to the last year tick.
-            if (dateTime2.Month > 8)
+            if (spaetestesDatum.Month > 8)
             {
-                DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), num12, GraphY, num12, GraphY + 5.0));
+                DrawToScreen(Graphics.DrawLine(new FiPoPen(Colors.Gray, 1.0), tickX, GraphY, tickX, GraphY + 5.0));
                 if (!ForceTextStraight)
                 {
-                    DrawRotatedString(Graphics.DrawString(text, fiPoFont, num12 - 3.0, num3, DrawStringPositionH.Center, DrawStringPositionV.Top));
+                    DrawRotatedString(Graphics.DrawString(text, fiPoFont, tickX - 3.0, beschriftungY, DrawStringPositionH.Center, DrawStringPositionV.Top));
                 }
             }
         }
@@ -1000,11 +998,11 @@ namespace Steuerelemente
             // it.
             LineAreaChartItem lineAreaChartItem = new LineAreaChartItem(GrayPen, "");
             double val = 0.0;
-            double num = ChartTop;
+            double bandY = ChartTop;
             double val2 = 0.0;
-            double num2 = GraphY - ChartTop;
-            double num3 = GraphY + 10.0;
-            int num4 = 0;
+            double bandHoehe = GraphY - ChartTop;
+            double beschriftungY = GraphY + 10.0;
+            int beschriftungZaehler = 0;
             for (int i = 0; i < LineChartModel.LineList.Count; i++)
             {
                 if (lineAreaChartItem.DataList.Count < LineChartModel.LineList[i].DataList.Count)
@@ -1016,7 +1014,7 @@ namespace Steuerelemente
             bool flag = false;
             for (int j = 0; j < lineAreaChartItem.DataList.Count; j++)
             {
-                val = ChartLeft + (double)j * Pixel_Pro_X;
+                val = ChartLeft + j * Pixel_Pro_X;
                 // Points with an empty X2 label get no tick.
                 if (!(lineAreaChartItem.DataList[j].X2 != ""))
                 {
@@ -1026,50 +1024,50 @@ namespace Steuerelemente
                 {
                     // Labels alternate between two heights, with ticks of 8 px and 15 px, so
                     // neighbouring labels do not overlap.
-                    if (num4 % 2 == 0)
+                    if (beschriftungZaehler % 2 == 0)
                     {
                         DrawToScreen(Graphics.DrawLine(new FiPoPen(new SolidColorBrush(Colors.Gray), 1.0), val, GraphY, val, GraphY + 8.0), 0.0, 0.0);
-                        DrawToScreen(Graphics.DrawString(lineAreaChartItem.DataList[j].X2, fiPoFont, val, num3, DrawStringPositionH.Center, DrawStringPositionV.Button));
+                        DrawToScreen(Graphics.DrawString(lineAreaChartItem.DataList[j].X2, fiPoFont, val, beschriftungY, DrawStringPositionH.Center, DrawStringPositionV.Button));
                     }
                     else
                     {
                         DrawToScreen(Graphics.DrawLine(new FiPoPen(new SolidColorBrush(Colors.Gray), 1.0), val, GraphY, val, GraphY + 15.0));
-                        DrawToScreen(Graphics.DrawString(lineAreaChartItem.DataList[j].X2, fiPoFont, val, num3 + 10.0, DrawStringPositionH.Center, DrawStringPositionV.Button));
+                        DrawToScreen(Graphics.DrawString(lineAreaChartItem.DataList[j].X2, fiPoFont, val, beschriftungY + 10.0, DrawStringPositionH.Center, DrawStringPositionV.Button));
                     }
-                    num4++;
+                    beschriftungZaehler++;
                     // The tick x positions are kept so the band loop below can size each band to
                     // the distance between ticks.
                     list.Add(val);
                 }
             }
-            int num5 = 0;
-            int num6 = 0;
+            int tickZaehler = 0;
+            int tickIndex = 0;
             for (int k = 0; k < lineAreaChartItem.DataList.Count; k++)
             {
-                val = ChartLeft + (double)k * Pixel_Pro_X;
+                val = ChartLeft + k * Pixel_Pro_X;
                 if (!(lineAreaChartItem.DataList[k].X2 != "") || k % AlternateXCount != 0)
                 {
                     continue;
                 }
-                if (num5 % 2 == 0)
+                if (tickZaehler % 2 == 0)
                 {
                     flag = true;
                 }
-                num5++;
+                tickZaehler++;
                 // Bands start only on even indices and never on the last point. The last band is
                 // cut at the right edge of the chart.
                 if (flag && k % 2 == 0 && k != lineAreaChartItem.DataList.Count - 1)
                 {
-                    if (list.Count > num6 + 1)
+                    if (list.Count > tickIndex + 1)
                     {
-                        val2 = list[num6 + 1] - list[num6];
+                        val2 = list[tickIndex + 1] - list[tickIndex];
                     }
                     if (val + val2 > ChartLeft + ChartWidth)
                     {
                         val2 = ChartLeft + ChartWidth - val;
                     }
-                    DrawToScreen(Graphics.DrawRectangle(new FiPoPen(new SolidColorBrush(color), Colors.Transparent, 0.0), val, num, val2, num2));
-                    num6++;
+                    DrawToScreen(Graphics.DrawRectangle(new FiPoPen(new SolidColorBrush(color), Colors.Transparent, 0.0), val, bandY, val2, bandHoehe));
+                    tickIndex++;
                     flag = false;
                 }
             }
@@ -1205,13 +1203,13 @@ namespace Steuerelemente
             }
             if (DaxPointHit)
             {
-                double num = (x - ChartLeft) / Pixel_Pro_X;
-                for (int num3 = 0; num3 < LineChartModel.LineList[0].DataList.Count; num3++)
+                double tageAbErstemDatum = (x - ChartLeft) / Pixel_Pro_X;
+                for (int datenIndex = 0; datenIndex < LineChartModel.LineList[0].DataList.Count; datenIndex++)
                 {
-                    LineAreaChartData lineAreaChartData = LineChartModel.LineList[0].DataList[num3];
+                    LineAreaChartData lineAreaChartData = LineChartModel.LineList[0].DataList[datenIndex];
                     DateTime dateTime = lineAreaChartData.X.AddDays(-10.0);
                     DateTime dateTime2 = lineAreaChartData.X.AddDays(10.0);
-                    DateTime dateTime3 = FirstDate.AddDays(num);
+                    DateTime dateTime3 = FirstDate.AddDays(tageAbErstemDatum);
                     if (dateTime3 > dateTime && dateTime3 < dateTime2)
                     {
                         DateTime exactDateTimeFromDateTime = GetExactDateTimeFromDateTime(dateTime3);
@@ -1224,23 +1222,23 @@ namespace Steuerelemente
                         double valueFromDateTime = GetValueFromDateTime(dateTime3);
                         // The day offset is rounded to a whole day before converting it back to
                         // pixels, so the marker lines up with the drawn points.
-                        double left = ChartLeft + Convert.ToInt32(num) * Pixel_Pro_X - HalfDaxPointWidth;
+                        double left = ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - HalfDaxPointWidth;
                         double top = ChartBottom - valueFromDateTime * OffsetFactor - HalfDaxPointWidth;
                         source.Margin = new Thickness(left, top, 0.0, 0.0);
-                        double num4 = Point1.Margin.Left;
-                        double num5 = Point1.Margin.Top;
-                        double num6 = Point2.Margin.Left;
-                        double num7 = Point2.Margin.Top;
+                        double linksX = Point1.Margin.Left;
+                        double linksY = Point1.Margin.Top;
+                        double rechtsX = Point2.Margin.Left;
+                        double rechtsY = Point2.Margin.Top;
                         // The line is always drawn from the left marker to the right one,
                         // whichever of the two is being dragged.
-                        if (num4 > num6)
+                        if (linksX > rechtsX)
                         {
-                            num4 = Point2.Margin.Left;
-                            num5 = Point2.Margin.Top;
-                            num6 = Point1.Margin.Left;
-                            num7 = Point1.Margin.Top;
+                            linksX = Point2.Margin.Left;
+                            linksY = Point2.Margin.Top;
+                            rechtsX = Point1.Margin.Left;
+                            rechtsY = Point1.Margin.Top;
                         }
-                        ChangeDaxLinePosition(num4 + HalfDaxPointWidth, num5 + HalfDaxPointWidth, num6 + HalfDaxPointWidth, num7 + HalfDaxPointWidth);
+                        ChangeDaxLinePosition(linksX + HalfDaxPointWidth, linksY + HalfDaxPointWidth, rechtsX + HalfDaxPointWidth, rechtsY + HalfDaxPointWidth);
 
                         if (LineChartModel.DaxBindingString == "Gold")
                         {
@@ -1414,17 +1412,17 @@ namespace Steuerelemente
             DateTime st = LineChartModel.LineList[0].DataList[0].X;
             DateTime exactDateTimeFromDateTime = GetExactDateTimeFromDateTime(st.AddDays(beginDay));
             DateTime exactDateTimeFromDateTime2 = GetExactDateTimeFromDateTime(st.AddDays(endDay));
-            // num is the later snapped day offset and num2 the earlier one.
-            double num = (!(exactDateTimeFromDateTime2 > exactDateTimeFromDateTime)) ? (exactDateTimeFromDateTime - st).Days : (exactDateTimeFromDateTime2 - st).Days;
-            double num2 = (!(exactDateTimeFromDateTime2 > exactDateTimeFromDateTime)) ? (exactDateTimeFromDateTime2 - st).Days : (exactDateTimeFromDateTime - st).Days;
+            // endeTage is the later snapped day offset and beginnTage the earlier one.
+            double endeTage = (!(exactDateTimeFromDateTime2 > exactDateTimeFromDateTime)) ? (exactDateTimeFromDateTime - st).Days : (exactDateTimeFromDateTime2 - st).Days;
+            double beginnTage = (!(exactDateTimeFromDateTime2 > exactDateTimeFromDateTime)) ? (exactDateTimeFromDateTime2 - st).Days : (exactDateTimeFromDateTime - st).Days;
             double val = 0.0;
             PointCollection pointCollection = new PointCollection();
-            int num3 = 0;
-            while (num3 < LineChartModel.LineList[0].DataList.Count)
+            int datenIndex = 0;
+            while (datenIndex < LineChartModel.LineList[0].DataList.Count)
             {
-                LineAreaChartData lineAreaChartData = LineChartModel.LineList[0].DataList[num3];
+                LineAreaChartData lineAreaChartData = LineChartModel.LineList[0].DataList[datenIndex];
                 double days = (lineAreaChartData.X - st).Days;
-                if (!(days < num2) && !(days > num))
+                if (!(days < beginnTage) && !(days > endeTage))
                 {
                     val = ChartLeft + days * Pixel_Pro_X;
                     if (pointCollection.Count == 0)
@@ -1433,7 +1431,7 @@ namespace Steuerelemente
                     }
                     pointCollection.Add(new Point(val, GraphY - (lineAreaChartData.Value - LineChartModel.Minimum) * OffsetFactor));
                 }
-                num3++;
+                datenIndex++;
             }
             pointCollection.Add(new Point(val, GraphY));
             Path path = Graphics.DrawObject(new FiPoPen(DaxSelectedColor, Colors.Black, 0.0), pointCollection, null);
@@ -1484,10 +1482,10 @@ namespace Steuerelemente
             foreach (LineAreaChartItem item in LineChartModel.LineList)
             {
                 PointCollection pointCollection = new PointCollection();
-                int num = 0;
+                int datenIndex = 0;
                 foreach (LineAreaChartData data in item.DataList)
                 {
-                    if (num % DaxAlternation == 0)
+                    if (datenIndex % DaxAlternation == 0)
                     {
                         DateTime x = data.X;
                         if (!flag)
@@ -1499,7 +1497,7 @@ namespace Steuerelemente
                         double val2 = ChartLeft + val * Pixel_Pro_X;
                         pointCollection.Add(new Point(val2, GraphY - (data.Value - LineChartModel.Minimum) * OffsetFactor));
                     }
-                    num++;
+                    datenIndex++;
                 }
                 Path path = Graphics.DrawObject(new FiPoPen(null, Colors.Green, 2.0), pointCollection, null);
                 path.IsHitTestVisible = false;
@@ -1571,10 +1569,10 @@ namespace Steuerelemente
                 {
                     if (!(Point2 == null))
                     {
-                        double num = Point1.Margin.Top + HalfDaxPointWidth;
-                        double num2 = Point2.Margin.Top + HalfDaxPointWidth;
-                        double valueY = (ChartHeight + ChartTop - num) / OffsetFactor;
-                        double valueY2 = (ChartHeight + ChartTop - num2) / OffsetFactor;
+                        double punkt1Y = Point1.Margin.Top + HalfDaxPointWidth;
+                        double punkt2Y = Point2.Margin.Top + HalfDaxPointWidth;
+                        double valueY = (ChartHeight + ChartTop - punkt1Y) / OffsetFactor;
+                        double valueY2 = (ChartHeight + ChartTop - punkt2Y) / OffsetFactor;
                         // Passes the inverted flag along with the current dates and values, so the
                         // model gets the new visibility together with the range.
                         LineChartModel.SetDaxValue(dateBox1.Value, dateBox2.Value, valueY, valueY2, !e,
@@ -1820,9 +1818,9 @@ namespace Steuerelemente
             {
                 Image image = new Image();
                 image.Source = new BitmapImage(new Uri("/Bilder/pro_colored/ausrufezeichen.png", UriKind.Relative));
-                double num = (daxToolTip.xDate - FirstDate).TotalDays * Pixel_Pro_X + ChartLeft - (double)daxToolTip.Xdiff;
-                double num2 = ChartBottom - GetValueFromDateTime(daxToolTip.xDate) * OffsetFactor - (double)daxToolTip.Ydiff;
-                image.Margin = new Thickness(num, num2, 0.0, 0.0);
+                double symbolX = (daxToolTip.xDate - FirstDate).TotalDays * Pixel_Pro_X + ChartLeft - (double)daxToolTip.Xdiff;
+                double symbolY = ChartBottom - GetValueFromDateTime(daxToolTip.xDate) * OffsetFactor - (double)daxToolTip.Ydiff;
+                image.Margin = new Thickness(symbolX, symbolY, 0.0, 0.0);
                 image.Width = 20.0;
                 image.Height = 20.0;
                 StackPanel panel = new StackPanel();
@@ -1844,17 +1842,17 @@ namespace Steuerelemente
                 image.MouseEnter += delegate (object s, MouseEventArgs e)
                 {
                     tooltip.Child = panel;
-                    double num3 = e.GetPosition(Target).X;
-                    double num4 = e.GetPosition(Target).Y;
+                    double mausX = e.GetPosition(Target).X;
+                    double mausY = e.GetPosition(Target).Y;
                     // The tooltip opens to the left of the pointer when its fixed 420 px width
                     // would run past the right edge.
-                    if (num3 < ChartWidth + ChartLeft + 15.0 - tooltip.Width)
+                    if (mausX < ChartWidth + ChartLeft + 15.0 - tooltip.Width)
                     {
-                        tooltip.Margin = new Thickness(num3, num4, 0.0, 0.0);
+                        tooltip.Margin = new Thickness(mausX, mausY, 0.0, 0.0);
                     }
                     else
                     {
-                        tooltip.Margin = new Thickness(num3 - tooltip.Width, num4, 0.0, 0.0);
+                        tooltip.Margin = new Thickness(mausX - tooltip.Width, mausY, 0.0, 0.0);
                     }
                     tooltip.Visibility = Visibility.Visible;
                 };
@@ -1878,14 +1876,14 @@ namespace Steuerelemente
             double val = (dateBox1.Value - FirstDate).Days;
             double valueFromDateTime2 = GetValueFromDateTime(dateBox2.Value);
             double val2 = (dateBox2.Value - FirstDate).Days;
-            double num = ChartLeft + Convert.ToInt32(val) * Pixel_Pro_X - HalfDaxPointWidth;
-            double num2 = ChartBottom - valueFromDateTime * OffsetFactor - HalfDaxPointWidth;
-            double num3 = ChartLeft + Convert.ToInt32(val2) * Pixel_Pro_X - HalfDaxPointWidth;
-            double num4 = ChartBottom - valueFromDateTime2 * OffsetFactor - HalfDaxPointWidth;
-            ChangeDaxPointPosition(num, num2, num3, num4);
+            double punkt1X = ChartLeft + Convert.ToInt32(val) * Pixel_Pro_X - HalfDaxPointWidth;
+            double punkt1Y = ChartBottom - valueFromDateTime * OffsetFactor - HalfDaxPointWidth;
+            double punkt2X = ChartLeft + Convert.ToInt32(val2) * Pixel_Pro_X - HalfDaxPointWidth;
+            double punkt2Y = ChartBottom - valueFromDateTime2 * OffsetFactor - HalfDaxPointWidth;
+            ChangeDaxPointPosition(punkt1X, punkt1Y, punkt2X, punkt2Y);
             // The line ends are offset by a fixed 15 px from the marker margins, here not by
             // HalfDaxPointWidth.
-            ChangeDaxLinePosition(num + 15.0, num2 + 15.0, num3 + 15.0, num4 + 15.0);
+            ChangeDaxLinePosition(punkt1X + 15.0, punkt1Y + 15.0, punkt2X + 15.0, punkt2Y + 15.0);
             BuildDaxArea(val, val2);
             RefreshViewModel();
         }
@@ -1900,22 +1898,22 @@ namespace Steuerelemente
             {
                 return;
             }
-            double num = Point1.Margin.Left + HalfDaxPointWidth;
-            double num2 = Point1.Margin.Top + HalfDaxPointWidth;
-            double num3 = Point2.Margin.Left + HalfDaxPointWidth;
-            double num4 = Point2.Margin.Top + HalfDaxPointWidth;
-            double num5 = (num - ChartLeft) / Pixel_Pro_X;
-            double num6 = (num3 - ChartLeft) / Pixel_Pro_X;
+            double punkt1X = Point1.Margin.Left + HalfDaxPointWidth;
+            double punkt1Y = Point1.Margin.Top + HalfDaxPointWidth;
+            double punkt2X = Point2.Margin.Left + HalfDaxPointWidth;
+            double punkt2Y = Point2.Margin.Top + HalfDaxPointWidth;
+            double tage1 = (punkt1X - ChartLeft) / Pixel_Pro_X;
+            double tage2 = (punkt2X - ChartLeft) / Pixel_Pro_X;
             DateTime x = LineChartModel.LineList[0].DataList[0].X;
-            DateTime exactDateTimeFromDateTime = GetExactDateTimeFromDateTime(x.AddDays(num5));
-            DateTime exactDateTimeFromDateTime2 = GetExactDateTimeFromDateTime(x.AddDays(num6));
+            DateTime exactDateTimeFromDateTime = GetExactDateTimeFromDateTime(x.AddDays(tage1));
+            DateTime exactDateTimeFromDateTime2 = GetExactDateTimeFromDateTime(x.AddDays(tage2));
             DateTime minValue = GetExactDateTimeFromDateTime(exactDateTimeFromDateTime);
             DateTime maxValue = GetExactDateTimeFromDateTime(exactDateTimeFromDateTime2);
 
             // A value is the distance above the plot bottom divided by OffsetFactor, with no
             // Minimum added.
-            double valueY3 = (ChartHeight + ChartTop - num2) / OffsetFactor;
-            double valueY4 = (ChartHeight + ChartTop - num4) / OffsetFactor;
+            double valueY3 = (ChartHeight + ChartTop - punkt1Y) / OffsetFactor;
+            double valueY4 = (ChartHeight + ChartTop - punkt2Y) / OffsetFactor;
 
             bool visible = false;
             if (DaxPoints.Visibility == Visibility.Visible)
@@ -2056,8 +2054,8 @@ namespace Steuerelemente
             base.ChartTarget.Children.Add(path);
             path.MouseLeftButtonUp += delegate (object s, MouseButtonEventArgs p)
             {
-                double num = p.GetPosition(base.Target).X;
-                double num2 = p.GetPosition(base.Target).Y;
+                double mausX = p.GetPosition(base.Target).X;
+                double mausY = p.GetPosition(base.Target).Y;
             };
             path.MouseEnter += delegate (object s, MouseEventArgs p)
             {
@@ -2073,50 +2071,50 @@ namespace Steuerelemente
             {
                 if (ChartToolTip.Visibility == Visibility.Visible)
                 {
-                    double num = p.GetPosition(base.Target).X;
-                    double num2 = p.GetPosition(base.Target).Y;
+                    double mausX = p.GetPosition(base.Target).X;
+                    double mausY = p.GetPosition(base.Target).Y;
                     // No tooltip within 1 px of the left axis or beyond the right edge of the
                     // chart.
-                    if (num - ChartLeft < 1.0 || num > ChartLeft + ChartWidth)
+                    if (mausX - ChartLeft < 1.0 || mausX > ChartLeft + ChartWidth)
                     {
                         return;
                     }
-                    double num3 = (num - base.ChartLeft) / Pixel_Pro_X;
-                    double num4 = (base.ChartHeight + base.ChartTop - num2) / OffsetFactor;
+                    double tageAbErstemDatum = (mausX - base.ChartLeft) / Pixel_Pro_X;
+                    double wertAmZeiger = (base.ChartHeight + base.ChartTop - mausY) / OffsetFactor;
                     if (ChartType == "date")
                     {
                         if (LineChartModel.ZusatzDax)
                         {
                             // In range-marker mode the pointer snaps to the first day of the
                             // month, so the tooltip shows a real data point.
-                            DateTime st = new DateTime(FirstDate.AddDays(num3).Year, FirstDate.AddDays(num3).Month, 1);
+                            DateTime st = new DateTime(FirstDate.AddDays(tageAbErstemDatum).Year, FirstDate.AddDays(tageAbErstemDatum).Month, 1);
                             double valueFromDateTime = GetValueFromDateTime(st);
                             DateTime exactDateTimeFromDateTime = GetExactDateTimeFromDateTime(st);
                             if (exactDateTimeFromDateTime != DateTime.MinValue)
                             {
                                 ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + exactDateTimeFromDateTime.ToString("MM.yyyy"), "Betrag: " + string.Format(LineChartModel.TooltipFormat, valueFromDateTime)), brush, "");
-                                ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(num3) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - valueFromDateTime * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                                ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - valueFromDateTime * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
                             }
                         }
                         else
                         {
-                            ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + FirstDate.AddDays(num3).ToShortDateString(), "Betrag: " + string.Format(LineChartModel.TooltipFormat, num4 + LineChartModel.Minimum)), brush, "");
-                            ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(num3) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - num4 * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                            ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + FirstDate.AddDays(tageAbErstemDatum).ToShortDateString(), "Betrag: " + string.Format(LineChartModel.TooltipFormat, wertAmZeiger + LineChartModel.Minimum)), brush, "");
+                            ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - wertAmZeiger * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
                         }
                     }
                     else if (ChartType == "double")
                     {
-                        double top2 = ChartBottom - num4 * OffsetFactor - ToolTipEllipse.Height / 2.0;
-                        ChartToolTip.setToolTip(new KeyValuePair<string, string>("Betrag: " + string.Format(LineChartModel.TooltipFormat, num4 + LineChartModel.Minimum), ""), brush, "");
-                        ToolTipEllipse.Margin = new Thickness(num, top2, 0.0, 0.0);
+                        double top2 = ChartBottom - wertAmZeiger * OffsetFactor - ToolTipEllipse.Height / 2.0;
+                        ChartToolTip.setToolTip(new KeyValuePair<string, string>("Betrag: " + string.Format(LineChartModel.TooltipFormat, wertAmZeiger + LineChartModel.Minimum), ""), brush, "");
+                        ToolTipEllipse.Margin = new Thickness(mausX, top2, 0.0, 0.0);
                     }
-                    if (num < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
+                    if (mausX < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
                     {
-                        ChartToolTip.Margin = new Thickness(num + 15.0, num2 + 5.0, 0.0, 0.0);
+                        ChartToolTip.Margin = new Thickness(mausX + 15.0, mausY + 5.0, 0.0, 0.0);
                     }
                     else
                     {
-                        ChartToolTip.Margin = new Thickness(num - ChartToolTip.ActualWidth - 15.0, num2 + 5.0, 0.0, 0.0);
+                        ChartToolTip.Margin = new Thickness(mausX - ChartToolTip.ActualWidth - 15.0, mausY + 5.0, 0.0, 0.0);
                     }
                 }
             };
@@ -2176,29 +2174,29 @@ namespace Steuerelemente
             }
             if (IsMouseCaptured)
             {
-                double num = YPos;
-                if (num < ChartTop)
+                double y = YPos;
+                if (y < ChartTop)
                 {
-                    num = ChartTop;
+                    y = ChartTop;
                 }
-                double num2 = (GraphY - num) / OffsetFactor;
+                double wert = (GraphY - y) / OffsetFactor;
                 double val = 0.0;
-                if (num2 < 25.0)
+                if (wert < 25.0)
                 {
                     val = 25.0;
-                    num = GraphY - 25.0 * OffsetFactor;
+                    y = GraphY - 25.0 * OffsetFactor;
                 }
                 else
                 {
-                    val = num2;
+                    val = wert;
                 }
                 // The Tag holds the point's index in CostAPoints, set in GetCostAPoint. The point
                 // is replaced in place, so the line keeps its order.
                 int index = (int)source.Tag;
                 Point item = CostAPoints[index];
                 CostAPoints.RemoveAt(index);
-                CostAPoints.Insert(index, new Point(item.X, num));
-                source.Margin = new Thickness(item.X - source.Width / 2.0, num - source.Height / 2.0, 0.0, 0.0);
+                CostAPoints.Insert(index, new Point(item.X, y));
+                source.Margin = new Thickness(item.X - source.Width / 2.0, y - source.Height / 2.0, 0.0, 0.0);
                 // The chart is cleared and only the cost line is redrawn, so the line follows the
                 // drag without a full Draw.
                 ClearChart();
@@ -2294,12 +2292,12 @@ namespace Steuerelemente
             {
                 if (ChartToolTip.Visibility == Visibility.Visible)
                 {
-                    double num = p.GetPosition(Target).X;
-                    double num2 = p.GetPosition(Target).Y;
-                    double num3 = (num - ChartLeft) / Pixel_Pro_X;
+                    double mausX = p.GetPosition(Target).X;
+                    double mausY = p.GetPosition(Target).Y;
+                    double tageAbErstemDatum = (mausX - ChartLeft) / Pixel_Pro_X;
                     if (ChartType == "date")
                     {
-                        double num4 = 0.0;
+                        double extremwert = 0.0;
                         for (int i = 0; i < LineChartModel.LineList.Count; i++)
                         {
                             LineAreaChartItem lineAreaChartItem = LineChartModel.LineList[i];
@@ -2312,25 +2310,25 @@ namespace Steuerelemente
                                 LineAreaChartData lineAreaChartData = lineAreaChartItem.DataList[j];
                                 DateTime t = lineAreaChartData.X.AddDays(-10.0);
                                 DateTime t2 = lineAreaChartData.X.AddDays(10.0);
-                                DateTime dateTime = FirstDate.AddDays(num3);
+                                DateTime dateTime = FirstDate.AddDays(tageAbErstemDatum);
                                 // Negative values are compared downward and positive values
                                 // upward, so the tooltip shows the most extreme value within 10
                                 // days of the pointer across all area series.
                                 if (lineAreaChartData.Value < 0.0)
                                 {
-                                    if (dateTime > t && dateTime < t2 && lineAreaChartData.Value <= num4)
+                                    if (dateTime > t && dateTime < t2 && lineAreaChartData.Value <= extremwert)
                                     {
-                                        num4 = lineAreaChartData.Value;
-                                        ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(num3) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - lineAreaChartData.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
-                                        ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + FirstDate.AddDays(num3).ToShortDateString(), "Wert: " + string.Format(LineChartModel.TooltipFormat, lineAreaChartData.Value)), brush, "");
+                                        extremwert = lineAreaChartData.Value;
+                                        ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - lineAreaChartData.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                                        ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + FirstDate.AddDays(tageAbErstemDatum).ToShortDateString(), "Wert: " + string.Format(LineChartModel.TooltipFormat, lineAreaChartData.Value)), brush, "");
                                         break;
                                     }
                                 }
-                                else if (dateTime > t && dateTime < t2 && lineAreaChartData.Value >= num4)
+                                else if (dateTime > t && dateTime < t2 && lineAreaChartData.Value >= extremwert)
                                 {
-                                    num4 = lineAreaChartData.Value;
-                                    ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(num3) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - lineAreaChartData.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
-                                    ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + FirstDate.AddDays(num3).ToShortDateString(), "Wert: " + string.Format(LineChartModel.TooltipFormat, lineAreaChartData.Value)), brush, "");
+                                    extremwert = lineAreaChartData.Value;
+                                    ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - lineAreaChartData.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                                    ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + FirstDate.AddDays(tageAbErstemDatum).ToShortDateString(), "Wert: " + string.Format(LineChartModel.TooltipFormat, lineAreaChartData.Value)), brush, "");
                                     break;
                                 }
                             }
@@ -2350,9 +2348,9 @@ namespace Steuerelemente
                                 LineAreaChartData lineAreaChartData2 = lineAreaChartItem2.DataList[l];
                                 // In index mode the pointer is rounded to the nearest data index,
                                 // for example x 3.6 steps becomes index 4.
-                                if (l == Convert.ToInt32(num3))
+                                if (l == Convert.ToInt32(tageAbErstemDatum))
                                 {
-                                    ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(num3) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - lineAreaChartData2.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                                    ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - lineAreaChartData2.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
                                     if (lineAreaChartData2.ToolTip != null)
                                     {
                                         ChartToolTip.setToolTip(new KeyValuePair<string, string>(lineAreaChartData2.ToolTip, "Wert: " + string.Format(LineChartModel.TooltipFormat, lineAreaChartData2.Value)), brush, "");
@@ -2364,13 +2362,13 @@ namespace Steuerelemente
                             }
                         }
                     }
-                    if (num < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
+                    if (mausX < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
                     {
-                        ChartToolTip.Margin = new Thickness(num + 15.0, num2 + 5.0, 0.0, 0.0);
+                        ChartToolTip.Margin = new Thickness(mausX + 15.0, mausY + 5.0, 0.0, 0.0);
                     }
                     else
                     {
-                        ChartToolTip.Margin = new Thickness(num - ChartToolTip.ActualWidth - 15.0, num2 + 5.0, 0.0, 0.0);
+                        ChartToolTip.Margin = new Thickness(mausX - ChartToolTip.ActualWidth - 15.0, mausY + 5.0, 0.0, 0.0);
                     }
                 }
             };
@@ -2418,8 +2416,8 @@ namespace Steuerelemente
             ChartTarget.Children.Add(path);
             path.MouseLeftButtonUp += delegate (object s, MouseButtonEventArgs p)
             {
-                double num = p.GetPosition(Target).X;
-                double num2 = p.GetPosition(Target).Y;
+                double mausX = p.GetPosition(Target).X;
+                double mausY = p.GetPosition(Target).Y;
             };
             path.MouseEnter += delegate (object s, MouseEventArgs e)
             {
@@ -2438,39 +2436,39 @@ namespace Steuerelemente
             {
                 if (ChartToolTip.Visibility == Visibility.Visible)
                 {
-                    double num = e.GetPosition(Target).X;
-                    double num2 = e.GetPosition(Target).Y;
-                    if (!(num - ChartLeft < 1.0) && !(num > ChartLeft + ChartWidth))
+                    double mausX = e.GetPosition(Target).X;
+                    double mausY = e.GetPosition(Target).Y;
+                    if (!(mausX - ChartLeft < 1.0) && !(mausX > ChartLeft + ChartWidth))
                     {
                         string str = "";
-                        double val = (num - ChartLeft) / Pixel_Pro_X;
-                        // The pointer snaps to the nearest index, and num3 is that index plus
+                        double val = (mausX - ChartLeft) / Pixel_Pro_X;
+                        // The pointer snaps to the nearest index, and anzeigeJahr is that index plus
                         // StartJahr. For example, StartJahr 2020 at index 3 gives year 2023.
                         double xx = ChartLeft + Convert.ToInt32(val) * Pixel_Pro_X;
-                        double num3 = StartJahr + Convert.ToInt32((xx - ChartLeft) / Pixel_Pro_X);
-                        double num4 = 0.0;
-                        int num5 = Convert.ToInt32(num3) - StartJahr;
-                        num4 = LineChartModel.LineList[LineIndex].DataList[num5].Value;
-                        str = "Jahr: " + num3.ToString() + " Wert: " + string.Format(LineChartModel.TooltipFormat, num4);
+                        double anzeigeJahr = StartJahr + Convert.ToInt32((xx - ChartLeft) / Pixel_Pro_X);
+                        double wert = 0.0;
+                        int index = Convert.ToInt32(anzeigeJahr) - StartJahr;
+                        wert = LineChartModel.LineList[LineIndex].DataList[index].Value;
+                        str = "Jahr: " + anzeigeJahr.ToString() + " Wert: " + string.Format(LineChartModel.TooltipFormat, wert);
                         if (!jahr)
                         {
-                            str = "Wert: " + string.Format(LineChartModel.TooltipFormat, num4);
+                            str = "Wert: " + string.Format(LineChartModel.TooltipFormat, wert);
                         }
-                        if (list != null && num5 < list.Count && list[num5].ToolTip != null)
+                        if (list != null && index < list.Count && list[index].ToolTip != null)
                         {
-                            str = list[num5].ToolTip;
+                            str = list[index].ToolTip;
                         }
                         ChartToolTip.setToolTip(str, brush, "");
-                        double val1 = ChartLeft + num5 * Pixel_Pro_X - ToolTipEllipse.Width / 2.0;
-                        double val2 = ChartBottom - num4 * OffsetFactor - ToolTipEllipse.Height / 2.0;
+                        double val1 = ChartLeft + index * Pixel_Pro_X - ToolTipEllipse.Width / 2.0;
+                        double val2 = ChartBottom - wert * OffsetFactor - ToolTipEllipse.Height / 2.0;
                         ToolTipEllipse.Margin = new Thickness(val1, val2 - diffMinusY, 0.0, 0.0);
-                        if (num < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
+                        if (mausX < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
                         {
-                            ChartToolTip.Margin = new Thickness(num + 15.0, num2 + 5.0, 0.0, 0.0);
+                            ChartToolTip.Margin = new Thickness(mausX + 15.0, mausY + 5.0, 0.0, 0.0);
                         }
                         else
                         {
-                            ChartToolTip.Margin = new Thickness(num - ChartToolTip.ActualWidth - 15.0, num2 + 5.0, 0.0, 0.0);
+                            ChartToolTip.Margin = new Thickness(mausX - ChartToolTip.ActualWidth - 15.0, mausY + 5.0, 0.0, 0.0);
                         }
                     }
                 }
@@ -2487,12 +2485,12 @@ namespace Steuerelemente
             ChartTarget.MouseLeave += delegate
             {
                 ChartToolTip.Visibility = Visibility.Collapsed;
-                // Extras holds the vertical connector from pw. It is removed when the pointer
+                // Extras holds the vertical connector from VergleichToolTip_MouseMove. It is removed when the pointer
                 // leaves the chart.
                 this.Extras.Children.Clear();
             };
 
-            ChartTarget.MouseMove += pw;
+            ChartTarget.MouseMove += VergleichToolTip_MouseMove;
         }
 
         /// <summary>
@@ -2503,8 +2501,8 @@ namespace Steuerelemente
         {
             path.MouseLeftButtonUp += delegate (object s, MouseButtonEventArgs e)
             {
-                double num = e.GetPosition(Target).X;
-                double num2 = e.GetPosition(Target).Y;
+                double mausX = e.GetPosition(Target).X;
+                double mausY = e.GetPosition(Target).Y;
             };
             path.MouseEnter += delegate (object s, MouseEventArgs e)
             {
@@ -2520,18 +2518,18 @@ namespace Steuerelemente
             {
                 if (ChartToolTip.Visibility == Visibility.Visible)
                 {
-                    double num = e.GetPosition(Target).X;
-                    double num2 = e.GetPosition(Target).Y;
-                    if (!(num - ChartLeft < 1.0) && !(num > ChartLeft + ChartWidth + 5.0))
+                    double mausX = e.GetPosition(Target).X;
+                    double mausY = e.GetPosition(Target).Y;
+                    if (!(mausX - ChartLeft < 1.0) && !(mausX > ChartLeft + ChartWidth + 5.0))
                     {
-                        double num3 = (num - ChartLeft) / Pixel_Pro_X;
-                        double num4 = (GraphY - num2) / OffsetFactor + LineChartModel.Minimum;
-                        int num5 = 0;
+                        double tageAbErstemDatum = (mausX - ChartLeft) / Pixel_Pro_X;
+                        double wertAmZeiger = (GraphY - mausY) / OffsetFactor + LineChartModel.Minimum;
+                        int reihenIndex = 0;
                         // The path's Tag, if set, selects the series for the lookup. Otherwise
                         // series 0 is used.
                         if (path.Tag != null)
                         {
-                            num5 = (int)path.Tag;
+                            reihenIndex = (int)path.Tag;
                         }
 
                         switch (ChartType)
@@ -2542,10 +2540,10 @@ namespace Steuerelemente
                                     {
                                         DateTime val3 = FirstDate;
 
-                                        val3 = val3.AddDays(num3);
+                                        val3 = val3.AddDays(tageAbErstemDatum);
                                         int year = val3.Year;
                                         val3 = FirstDate;
-                                        val3 = val3.AddDays(num3);
+                                        val3 = val3.AddDays(tageAbErstemDatum);
                                         DateTime st = new DateTime(year, val3.Month, 1);
                                         DateTime exactDateTimeFromDateTime = GetExactDateTimeFromDateTime(st);
                                         double valueFromDateTime = GetValueFromDateTime(exactDateTimeFromDateTime);
@@ -2553,7 +2551,7 @@ namespace Steuerelemente
                                         if (exactDateTimeFromDateTime != DateTime.MinValue)
                                         {
                                             ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + exactDateTimeFromDateTime.ToString("MM.yyyy"), "Wert: " + string.Format(LineChartModel.TooltipFormat, valueFromDateTime)), brush, "");
-                                            ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(num3) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - valueFromDateTime * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                                            ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - valueFromDateTime * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
                                         }
                                     }
                                     else
@@ -2562,18 +2560,18 @@ namespace Steuerelemente
                                         if (item.LineHeaderTooltip != "")
                                             hdrTip = item.LineHeaderTooltip;
 
-                                        DateTime Value = FirstDate.AddDays(num3);
+                                        DateTime Value = FirstDate.AddDays(tageAbErstemDatum);
                                         int year = Value.Year;
-                                        Value = FirstDate.AddDays(num3);
+                                        Value = FirstDate.AddDays(tageAbErstemDatum);
                                         DateTime st = new DateTime(year, Value.Month, 1);
-                                        Value = FirstDate.AddDays(num3);
+                                        Value = FirstDate.AddDays(tageAbErstemDatum);
                                         if (Value.Day > 15)
                                         {
                                             st = st.AddMonths(1);
                                         }
-                                        DateTime exactDateTimeFromDateTime2 = GetExactDateTimeFromDateTime(st, num5);
+                                        DateTime exactDateTimeFromDateTime2 = GetExactDateTimeFromDateTime(st, reihenIndex);
                                         TimeSpan val = exactDateTimeFromDateTime2 - FirstDate;
-                                        double valueFromDateTime = GetValueFromDateTime(exactDateTimeFromDateTime2, num5);
+                                        double valueFromDateTime = GetValueFromDateTime(exactDateTimeFromDateTime2, reihenIndex);
                                         double top = GraphY - valueFromDateTime * OffsetFactor - ToolTipEllipse.Height / 2.0;
                                         ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + exactDateTimeFromDateTime2.ToShortDateString(), "Wert: " + string.Format(LineChartModel.TooltipFormat, valueFromDateTime)), brush, hdrTip);
                                         ToolTipEllipse.Margin = new Thickness(ChartLeft + val.TotalDays * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, top, 0.0, 0.0);
@@ -2583,19 +2581,19 @@ namespace Steuerelemente
                                 }
                             case "double":
                                 {
-                                    double top2 = ChartBottom - num4 * OffsetFactor - ToolTipEllipse.Height / 2.0;
-                                    ChartToolTip.setToolTip("Wert: " + string.Format(LineChartModel.TooltipFormat, num4 + LineChartModel.Minimum), brush, "");
-                                    ToolTipEllipse.Margin = new Thickness(num, top2, 0.0, 0.0);
+                                    double top2 = ChartBottom - wertAmZeiger * OffsetFactor - ToolTipEllipse.Height / 2.0;
+                                    ChartToolTip.setToolTip("Wert: " + string.Format(LineChartModel.TooltipFormat, wertAmZeiger + LineChartModel.Minimum), brush, "");
+                                    ToolTipEllipse.Margin = new Thickness(mausX, top2, 0.0, 0.0);
                                     break;
                                 }
                         }
-                        if (num < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
+                        if (mausX < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
                         {
-                            ChartToolTip.Margin = new Thickness(num + 15.0, num2 + 5.0, 0.0, 0.0);
+                            ChartToolTip.Margin = new Thickness(mausX + 15.0, mausY + 5.0, 0.0, 0.0);
                         }
                         else
                         {
-                            ChartToolTip.Margin = new Thickness(num - ChartToolTip.ActualWidth - 15.0, num2 + 5.0, 0.0, 0.0);
+                            ChartToolTip.Margin = new Thickness(mausX - ChartToolTip.ActualWidth - 15.0, mausY + 5.0, 0.0, 0.0);
                         }
                     }
                 }
@@ -2720,30 +2718,30 @@ namespace Steuerelemente
         /// Tooltip for the whole-plot overlay. The pointer becomes a month index counted from the
         /// first data month of series 0, and the tooltip lists every series at that month.
         /// </summary>
-        private void ph(object ss, MouseEventArgs e)
+        private void UmlaufToolTip_MouseMove(object sender, MouseEventArgs e)
         {
             if (LineChartModel.LineList.Count == 0)
             {
                 return;
             }
-            double num = e.GetPosition(Target).X;
-            double num2 = e.GetPosition(Target).Y;
-            if (!(num < 0.0))
+            double mausX = e.GetPosition(Target).X;
+            double mausY = e.GetPosition(Target).Y;
+            if (!(mausX < 0.0))
             {
-                double num3 = (num - ChartLeft) / Pixel_Pro_X;
+                double tageAbErstemDatum = (mausX - ChartLeft) / Pixel_Pro_X;
                 int month = LineChartModel.LineList[0].DataList[0].X.Month;
                 int year = LineChartModel.LineList[0].DataList[0].X.Year;
-                DateTime dateTime = FirstDate.AddDays(num3);
-                int num4 = dateTime.Month - month;
+                DateTime dateTime = FirstDate.AddDays(tageAbErstemDatum);
+                int monatsDifferenz = dateTime.Month - month;
                 // Months between the first data point and the pointed date. For example, first
                 // point Mar 2000 and pointer Jan 2001 gives 12 - 2 = 10.
-                int monthIndex = (dateTime.Year - year) * 12 + num4;
+                int monthIndex = (dateTime.Year - year) * 12 + monatsDifferenz;
                 if (monthIndex >= LineChartModel.LineList[0].DataList.Count)
                 {
                     return;
                 }
 
-                ToolTipEllipse.Margin = new Thickness(ChartLeft + num3 * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - LineChartModel.LineList[0].DataList[monthIndex].Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                ToolTipEllipse.Margin = new Thickness(ChartLeft + tageAbErstemDatum * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - LineChartModel.LineList[0].DataList[monthIndex].Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
                 // The last month gets only the hover dot, no tooltip.
                 if (monthIndex >= LineChartModel.LineList[0].DataList.Count - 1)
                 {
@@ -2854,8 +2852,8 @@ namespace Steuerelemente
                         }
                         if (monthIndex >= 0)
                         {
-                            double num5 = LineChartModel.LineList[j].DataList[monthIndex].Value;
-                            if (!(num5 == 0.0 && LineChartModel.LineList[j].IgnorNull))
+                            double wert = LineChartModel.LineList[j].DataList[monthIndex].Value;
+                            if (!(wert == 0.0 && LineChartModel.LineList[j].IgnorNull))
                             {
                                 StackPanel stackPanel2 = new StackPanel();
                                 stackPanel2.HorizontalAlignment = HorizontalAlignment.Right;
@@ -2881,7 +2879,7 @@ namespace Steuerelemente
                                 fpLabel2.TextAlignment = TextAlignment.Left;
                                 Brush foreground2 = Brushes.DarkBlue;
                                 fpLabel fpLabel3 = new fpLabel();
-                                fpLabel3.Text = string.Format(LineChartModel.TooltipFormat, num5);
+                                fpLabel3.Text = string.Format(LineChartModel.TooltipFormat, wert);
                                 fpLabel3.FontWeight = FontWeights.Bold;
                                 fpLabel3.Foreground = foreground2;
                                 fpLabel3.Width = 50.0;
@@ -2897,25 +2895,25 @@ namespace Steuerelemente
                 }
 
                 ChartToolTip.setToolTip(stackPanel, new SolidColorBrush(Colors.White), "");
-                double num7 = 0.0;
-                double num8 = 0.0;
-                if (num < ChartWidth + ChartLeft - ChartToolTip.ActualWidth)
+                double toolTipX = 0.0;
+                double toolTipY = 0.0;
+                if (mausX < ChartWidth + ChartLeft - ChartToolTip.ActualWidth)
                 {
-                    num7 = num + 10.0;
-                    num8 = num2 + 10.0;
+                    toolTipX = mausX + 10.0;
+                    toolTipY = mausY + 10.0;
                 }
                 else
                 {
-                    num7 = num - ChartToolTip.ActualWidth - 2.0;
-                    num8 = num2 + 10.0;
+                    toolTipX = mausX - ChartToolTip.ActualWidth - 2.0;
+                    toolTipY = mausY + 10.0;
                 }
                 // Near the bottom of the plot the tooltip is shifted up 80 px so it stays inside
                 // the chart.
-                if (num2 > ChartHeight - 80.0)
+                if (mausY > ChartHeight - 80.0)
                 {
-                    num8 -= 80.0;
+                    toolTipY -= 80.0;
                 }
-                ChartToolTip.Margin = new Thickness(num7, num8, 0.0, 0.0);
+                ChartToolTip.Margin = new Thickness(toolTipX, toolTipY, 0.0, 0.0);
             }
         }
 
@@ -2923,29 +2921,29 @@ namespace Steuerelemente
         /// Tooltip for the two-series comparison. It draws a vertical gradient connector between
         /// series 0 and series 1 at the nearest index. Both series must have a SolidColorBrush pen.
         /// </summary>
-        private void pw(object s, MouseEventArgs e)
+        private void VergleichToolTip_MouseMove(object sender, MouseEventArgs e)
         {
             ToolTipEllipse.Visibility = Visibility.Collapsed;
             ChartToolTip.Visibility = Visibility.Visible;
-            double num = e.GetPosition(Target).X;
-            double num2 = e.GetPosition(Target).Y;
-            double num3 = (num - ChartLeft) / Pixel_Pro_X;
-            int num4 = Convert.ToInt32(num3);
-            if (num4 < 0 || num4 >= LineChartModel.LineList[0].DataList.Count || num4 >= LineChartModel.LineList[1].DataList.Count)
+            double mausX = e.GetPosition(Target).X;
+            double mausY = e.GetPosition(Target).Y;
+            double position = (mausX - ChartLeft) / Pixel_Pro_X;
+            int index = Convert.ToInt32(position);
+            if (index < 0 || index >= LineChartModel.LineList[0].DataList.Count || index >= LineChartModel.LineList[1].DataList.Count)
             {
                 return;
             }
-            double num5 = ChartLeft + Convert.ToInt32(num3) * Pixel_Pro_X;
-            double num6 = LineChartModel.LineList[0].DataList[num4].Value - Minimum;
-            double num7 = LineChartModel.LineList[1].DataList[num4].Value - Minimum;
-            double num8 = ChartBottom - num6 * OffsetFactor;
-            double num9 = ChartBottom - num7 * OffsetFactor;
+            double linieX = ChartLeft + Convert.ToInt32(position) * Pixel_Pro_X;
+            double wertErste = LineChartModel.LineList[0].DataList[index].Value - Minimum;
+            double wertZweite = LineChartModel.LineList[1].DataList[index].Value - Minimum;
+            double yErste = ChartBottom - wertErste * OffsetFactor;
+            double yZweite = ChartBottom - wertZweite * OffsetFactor;
             Color color = (LineChartModel.LineList[0].LinePen.PenBrush as SolidColorBrush).Color;
             Color color2 = (LineChartModel.LineList[1].LinePen.PenBrush as SolidColorBrush).Color;
             FiPoPen pen;
             // The gradient always runs from the higher line's colour at its start to the lower
             // line's colour.
-            if (num6 > num7)
+            if (wertErste > wertZweite)
             {
                 pen = new FiPoPen(ColorHelp.getLinearGradientBrush(color, color2, false, false), 2.0);
             }
@@ -2954,38 +2952,38 @@ namespace Steuerelemente
                 pen = new FiPoPen(ColorHelp.getLinearGradientBrush(color2, color, false, false), 2.0);
             }
             Extras.Children.Clear();
-            Path path = Graphics.DrawLine(pen, new Point(num5, num8), new Point(num5, num9));
+            Path path = Graphics.DrawLine(pen, new Point(linieX, yErste), new Point(linieX, yZweite));
             path.IsHitTestVisible = false;
             Extras.Children.Add(path);
             // With a ToolTipListe, the text comes from the entry at the pointed index, so the list
             // must have an entry for every data index.
             if (LineChartModel.ToolTipListe != null)
             {
-                string text = LineChartModel.ToolTipListe[num4];
+                string text = LineChartModel.ToolTipListe[index];
                 ChartToolTip.setToolTip(text, new SolidColorBrush(Colors.LightBlue), "");
             }
             else
             {
-                if (num - ChartLeft < 1.0 || num > ChartLeft + ChartWidth + 5.0)
+                if (mausX - ChartLeft < 1.0 || mausX > ChartLeft + ChartWidth + 5.0)
                 {
                     return;
                 }
 
                 // Without a list, the year is shown as 1958 plus the index.
-                double num12 = 1958 + num4;
-                string text = "Jahr : " + num12.ToString() + "\n";
-                string text2 = "Beitragszahler : " + num6.ToString("#,##0") + "\n";
+                double jahr = 1958 + index;
+                string text = "Jahr : " + jahr.ToString() + "\n";
+                string text2 = "Beitragszahler : " + wertErste.ToString("#,##0") + "\n";
 
                 ChartToolTip.setToolTip(text + text2, new SolidColorBrush(Colors.LightBlue), "");
             }
 
-            if (num < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
+            if (mausX < ChartWidth + ChartLeft + 15.0 - ChartToolTip.ActualWidth)
             {
-                ChartToolTip.Margin = new Thickness(num + 15.0, num2 + 5.0, 0.0, 0.0);
+                ChartToolTip.Margin = new Thickness(mausX + 15.0, mausY + 5.0, 0.0, 0.0);
             }
             else
             {
-                ChartToolTip.Margin = new Thickness(num - ChartToolTip.ActualWidth - 15.0, num2 + 5.0, 0.0, 0.0);
+                ChartToolTip.Margin = new Thickness(mausX - ChartToolTip.ActualWidth - 15.0, mausY + 5.0, 0.0, 0.0);
             }
         }
         #endregion "MouseMove Graphs ToolTip"

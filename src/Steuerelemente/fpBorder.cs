@@ -64,7 +64,7 @@ namespace Steuerelemente
         }
         public object CommandParameter
         {
-            get => (object)GetValue(CommandParameterProperty);
+            get => GetValue(CommandParameterProperty);
             set => SetValue(CommandParameterProperty, value);
         }
         /// <summary>
@@ -88,7 +88,7 @@ namespace Steuerelemente
         }
         public object BindingHelperProperty
         {
-            get => (object)GetValue(BindingHelperPropertyProperty);
+            get => GetValue(BindingHelperPropertyProperty);
             set => SetValue(BindingHelperPropertyProperty, value);
         }
         /// <summary>
@@ -121,7 +121,7 @@ namespace Steuerelemente
                 listview.BorderThickness = new Thickness(0);
                 listview.SetBinding(ListView.ItemsSourceProperty, new Binding("FehlerListe"));
                 listview.ItemTemplate = e.NewValue as DataTemplate;
-                var i = stackpanel.Children.Add(listview);
+                stackpanel.Children.Add(listview);
                 fp.SetToolTipChanged(stackpanel);
             }
             else

@@ -34,9 +34,9 @@ namespace Steuerelemente
             ZeichenbereichExtra.Children.Add(ZeichenbereichExtraVertragToolTip);
 
 
-            // Each contract gets one row of height ofs, split from the space below the arrow minus
+            // Each contract gets one row of height zeilenHoehe, split from the space below the arrow minus
             // 60 px; for example, an ArrowSurface of 660 with 6 contracts gives rows of 100 px.
-            var ofs = (((ArrowSurface - 60) / RuhestandsdisplayModel.rdChart.Vertraege.Count));
+            var zeilenHoehe = (((ArrowSurface - 60) / RuhestandsdisplayModel.rdChart.Vertraege.Count));
 
             double x_offset = 20;
             double y_offset = 20;
@@ -69,17 +69,17 @@ namespace Steuerelemente
             {
                 var item = RuhestandsdisplayModel.rdChart.Vertraege[i];
                 DateTime Beginn = item.VertragsBeginn;
-                AlterErgebnis d = item.Dauer;
-                if (d == null)
+                AlterErgebnis dauer = item.Dauer;
+                if (dauer == null)
                     continue;
 
                 FiPoFont font = new FiPoFont("Arial", 10, Colors.White);
                 // A contract with a zero-year duration is widened to one year so its bar stays
                 // visible. The change is written into item.Dauer itself, so it persists on the
                 // model item. The label switches to black for this case.
-                if (d != null && d.Jahre == 0)
+                if (dauer != null && dauer.Jahre == 0)
                 {
-                    d.Jahre = 1;
+                    dauer.Jahre = 1;
                     font = new FiPoFont("Arial", 10, Colors.Black);
                 }
 
@@ -95,16 +95,16 @@ namespace Steuerelemente
                 // The years already elapsed before StartJahr are subtracted, so a clamped bar
                 // still ends in its true year. For example, Beginn 2015, StartJahr 2020 and a
                 // 10-year duration leave 10 - 5 = 5 years of width.
-                double width = baloffset * ((double)(d.Jahre -
+                double width = baloffset * ((double)(dauer.Jahre -
                     (Beginn < new DateTime(StartJahr, 1, 1) ? AlterErgebnis.Erstelle(Beginn, new DateTime(StartJahr, 1, 1), setMindestensEinJahr: true).Jahre : 0)));
 
-                // x is passed to DrawRectangle as the bar height and equals 10 - ofs, so it scales
+                // balkenHoehe is passed to DrawRectangle as the bar height and equals 10 - zeilenHoehe, so it scales
                 // with the row spacing.
-                double x = -ofs + 10;
+                double balkenHoehe = -zeilenHoehe + 10;
                 double x_o = ArrowX + (endeDate.Year - StartJahr) * baloffset;
 
-                // Rows stack upward from ArrowSurface, with row i placed i * ofs above the first.
-                double y = ArrowSurface - ofs * i - 5;
+                // Rows stack upward from ArrowSurface, with row i placed i * zeilenHoehe above the first.
+                double y = ArrowSurface - zeilenHoehe * i - 5;
                 FiPoPen pen = BlackPen;
 
                 if (item.Schicht == eSchicht.keine)
@@ -126,27 +126,27 @@ namespace Steuerelemente
                     }
                 }
 
-                Path popp = Graphics.DrawRectangle(pen, x_o, y, width, x);
-                popp.Effect = SetVertragsSchatten();
+                Path vertragsBalken = Graphics.DrawRectangle(pen, x_o, y, width, balkenHoehe);
+                vertragsBalken.Effect = SetVertragsSchatten();
 
-                string s = item.Beschriftung;
+                string beschriftung = item.Beschriftung;
 
                 if (!string.IsNullOrEmpty(item.VorsorgeFP24ID))
                 {
                     // The tag has the form "<kind> <id>;<row index>". Contracts with neither id
                     // keep no tag.
-                    popp.Tag = "Vorsorge " + item.VorsorgeFP24ID + ";" + i.ToString();
+                    vertragsBalken.Tag = "Vorsorge " + item.VorsorgeFP24ID + ";" + i.ToString();
                 }
                 else
                 if (!string.IsNullOrEmpty(item.DarlehenFP24ID))
-                    popp.Tag = "Darlehen " + item.DarlehenFP24ID + ";" + i.ToString();
+                    vertragsBalken.Tag = "Darlehen " + item.DarlehenFP24ID + ";" + i.ToString();
 
-                popp.MouseUp += (ref_object, ev) =>
+                vertragsBalken.MouseUp += (ref_object, ev) =>
                 {
                     TriggerFileChanged();
 
                     // The tag is emptied as soon as the bar is clicked, before the dialog opens.
-                    popp.Tag = "";
+                    vertragsBalken.Tag = "";
                     Object[] call_parm1 = new Object[2]; //die Parameterliste
                     WPFDialogAusrufenParameter DYP = new WPFDialogAusrufenParameter();
                     WPFHilfsklasse WP = new WPFHilfsklasse();
@@ -193,19 +193,19 @@ namespace Steuerelemente
                     TriggerRuhestandsdisplay();
                 };
 
-                popp.MouseLeave += ((ref_object, ev) =>
+                vertragsBalken.MouseLeave += ((ref_object, ev) =>
                 {
                     ZeichenbereichExtraVertragToolTip.Children.Clear();
                 });
                 
-                popp.PreviewMouseMove += ((ref_object, ev) =>
+                vertragsBalken.PreviewMouseMove += ((ref_object, ev) =>
                 {
                     TriggerFileChanged();
                 });
-                int y_dummy = ZeichenbereichChart.Children.Add(popp);
+                ZeichenbereichChart.Children.Add(vertragsBalken);
 
-                var da = DrawStringPositionH.Right;
-                var ta = TextAlignment.Center;
+                var positionH = DrawStringPositionH.Right;
+                var ausrichtung = TextAlignment.Center;
 
                 var outside = false;
                 var draw_after = false;
@@ -229,13 +229,13 @@ namespace Steuerelemente
 
                     if ((this.Width - px) > 200)
                     {
-                        ta = TextAlignment.Left;
+                        ausrichtung = TextAlignment.Left;
                     }
                     else
                     {
                         // Otherwise the label runs from the left edge up to 10 px before the bar
                         // and is right-aligned against it.
-                        ta = TextAlignment.Right;
+                        ausrichtung = TextAlignment.Right;
                         px = 0;
                         w1 = x_o - 10;
                     }
@@ -246,7 +246,7 @@ namespace Steuerelemente
                     x_o = px;
                 }
 
-                tb = Graphics.DrawString(s, font, x_o, y + (x) * 0.5 - 2, width, da, DrawStringPositionV.Center);
+                tb = Graphics.DrawString(beschriftung, font, x_o, y + (balkenHoehe) * 0.5 - 2, width, positionH, DrawStringPositionV.Center);
 
                 // Black text is used outside a bar and on the light-green Schicht 3 colour. White
                 // text is used on the darker bar colours.
@@ -266,9 +266,9 @@ namespace Steuerelemente
 
                 if (draw_after)
                 {
-                    tb.TextAlignment = ta;
+                    tb.TextAlignment = ausrichtung;
 
-                    int z_dummy = ZeichenbereichChart.Children.Add(tb);
+                    ZeichenbereichChart.Children.Add(tb);
                 }
             }
         }
@@ -308,9 +308,9 @@ namespace Steuerelemente
             // Icons already placed in the same one-year column are counted. This icon is then
             // lifted above them; for example, with 20 px per year and two icons already there, it
             // moves up by 2 * 22 = 44 px.
-            foreach (var vo in kv)
+            foreach (var symbol in platzierteVertragssymbole)
             {
-                if ((vo.x >= x) && (vo.x <= x + (pixel_pro_jahr) - 1))
+                if ((symbol.x >= x) && (symbol.x <= x + (pixel_pro_jahr) - 1))
                     anzbilder += 1;
             }
             y -= (pixel_pro_jahr + 2) * anzbilder;
@@ -674,8 +674,8 @@ namespace Steuerelemente
 
             // This recorded position is what later icons in the same column count when stacking.
             // The drawing order therefore decides which icon sits lowest.
-            kv.Add(new RuhestandVertraegeObject { x = x, y = y });
-            int budumm = ZeichenbereichExtraVertrag.Children.Add(image_button);
+            platzierteVertragssymbole.Add(new RuhestandVertraegeObject { x = x, y = y });
+            ZeichenbereichExtraVertrag.Children.Add(image_button);
         }
 
         /// <summary>
@@ -731,7 +731,7 @@ namespace Steuerelemente
         {
             // The stacking list and both canvases are recreated on every redraw, so icons from
             // earlier passes are not counted.
-            kv = new List<RuhestandVertraegeObject>();
+            platzierteVertragssymbole = new List<RuhestandVertraegeObject>();
             ZeichenbereichExtraVertrag = new Canvas();
             ZeichenbereichExtraVertragToolTip = new Canvas();
             ZeichenbereichExtra.Children.Add(ZeichenbereichExtraVertrag);
@@ -791,11 +791,11 @@ namespace Steuerelemente
             string Name = "";
             string Name1 = "";
             string Name2 = "";
-            string sphAnzahl = "";
-            string aphAnzahl = "";
+            string ansparphaseText = "";
+            string auszahlphaseText = "";
 
-            AlterErgebnis a = new AlterErgebnis();
-            AlterErgebnis s = new AlterErgebnis();
+            AlterErgebnis dauerAnsparphase = new AlterErgebnis();
+            AlterErgebnis dauerAuszahlphase = new AlterErgebnis();
 
             if (type == PfeilType.Beide)
             {
@@ -805,11 +805,11 @@ namespace Steuerelemente
                 // The middle label sits on the retirement year plus half the retirement bar, plus
                 // width2.
                 xMitte = x + ((pixel_pro_jahr) * (RentenbeginnMin - StartJahr)) + BalkenWidth * 0.5 + width2;
-                sphAnzahl = "Ansparphase: ";
-                aphAnzahl = "Auszahlungsphase: ";
+                ansparphaseText = "Ansparphase: ";
+                auszahlphaseText = "Auszahlungsphase: ";
 
-                a = RuhestandsdisplayModel.DauerAnsparphase;
-                s = RuhestandsdisplayModel.DauerEntnahmephase;
+                dauerAnsparphase = RuhestandsdisplayModel.DauerAnsparphase;
+                dauerAuszahlphase = RuhestandsdisplayModel.DauerEntnahmephase;
             }
             else if (type == PfeilType.Kunde)
             {
@@ -820,8 +820,8 @@ namespace Steuerelemente
                 // A "K" marker is placed in front of the customer arrow. Partner arrows get a "P"
                 // marker instead.
                 DrawObject(Graphics.DrawString("K", ArialBlack, 12, yArrow, DrawStringPositionH.Right, DrawStringPositionV.Button), false);
-                a = RuhestandsdisplayModel.DauerBisRentenbeginn_K;
-                s = RuhestandsdisplayModel.DauerRente_K;
+                dauerAnsparphase = RuhestandsdisplayModel.DauerBisRentenbeginn_K;
+                dauerAuszahlphase = RuhestandsdisplayModel.DauerRente_K;
             }
             else if (type == PfeilType.Partner)
             {
@@ -830,8 +830,8 @@ namespace Steuerelemente
                 Name2 = VerrentungsendePartner.ToString();
                 xMitte = x + (pixel_pro_jahr * (RentenbeginnPartner - StartJahr)) + (BalkenWidth * 0.5) + width2;
                 DrawObject(Graphics.DrawString("P", ArialBlack, 12, yArrow, DrawStringPositionH.Right, DrawStringPositionV.Button), false);
-                a = RuhestandsdisplayModel.DauerBisRentenbeginn_E;
-                s = RuhestandsdisplayModel.DauerRente_P;
+                dauerAnsparphase = RuhestandsdisplayModel.DauerBisRentenbeginn_E;
+                dauerAuszahlphase = RuhestandsdisplayModel.DauerRente_P;
             }
 
 
@@ -866,91 +866,91 @@ namespace Steuerelemente
 
             // The label sizes are measured with the same font that draws them, so the centring
             // below matches the rendered text.
-            Size lvb1 = FiPoGraphics.MeasureTextSize(Name1, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
-            Size rvb1 = FiPoGraphics.MeasureTextSize(beschriftung2, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
-            Size rvb2 = FiPoGraphics.MeasureTextSize(Name2, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
-            sphAnzahl = sphAnzahl + a.ToString();
-            aphAnzahl = aphAnzahl + s.ToString();
-            Size lvb11 = FiPoGraphics.MeasureTextSize(sphAnzahl, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
-            Size lvb12 = FiPoGraphics.MeasureTextSize("Ansparphase", new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
-            Size lvb13 = FiPoGraphics.MeasureTextSize(a.ToShortString(false), new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            Size groesseStart = FiPoGraphics.MeasureTextSize(Name1, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            Size groesseMitte = FiPoGraphics.MeasureTextSize(beschriftung2, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            Size groesseEnde = FiPoGraphics.MeasureTextSize(Name2, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            ansparphaseText = ansparphaseText + dauerAnsparphase.ToString();
+            auszahlphaseText = auszahlphaseText + dauerAuszahlphase.ToString();
+            Size groesseAnsparText = FiPoGraphics.MeasureTextSize(ansparphaseText, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            Size groesseAnsparName = FiPoGraphics.MeasureTextSize("Ansparphase", new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            Size groesseAnsparDauer = FiPoGraphics.MeasureTextSize(dauerAnsparphase.ToShortString(false), new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
 
-            Size rvb11 = FiPoGraphics.MeasureTextSize(aphAnzahl, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
-            Size rvb12 = FiPoGraphics.MeasureTextSize("Auszahlungsphase", new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
-            Size rvb13 = FiPoGraphics.MeasureTextSize(s.ToShortString(false), new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            Size groesseAuszahlText = FiPoGraphics.MeasureTextSize(auszahlphaseText, new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            Size groesseAuszahlName = FiPoGraphics.MeasureTextSize("Auszahlungsphase", new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
+            Size groesseAuszahlDauer = FiPoGraphics.MeasureTextSize(dauerAuszahlphase.ToShortString(false), new System.Windows.Media.FontFamily(ArialWhite.FoName), ArialWhite.FoStyle, ArialWhite.FoWeight, System.Windows.FontStretches.Normal, ArialWhite.FoSize);
 
-            // lm and mr are the free gap between the start label and the middle label. The
+            // lueckeLinksStart and lueckeLinksEnde are the free gap between the start label and the middle label. The
             // saving-phase text is centred in that gap.
-            double lm = xBeginning + lvb1.Width;
-            double mr = xMitte - (rvb1.Width * 0.5);
-            double lml2 = lm + (((mr - lm) * 0.5)) - (lvb11.Width * 0.5);
-            double lml1 = lm + (((mr - lm) * 0.5)) - (lvb12.Width * 0.5);
-            double lml3 = lm + (((mr - lm) * 0.5)) - (lvb13.Width * 0.5);
+            double lueckeLinksStart = xBeginning + groesseStart.Width;
+            double lueckeLinksEnde = xMitte - (groesseMitte.Width * 0.5);
+            double ansparTextX = lueckeLinksStart + (((lueckeLinksEnde - lueckeLinksStart) * 0.5)) - (groesseAnsparText.Width * 0.5);
+            double ansparNameX = lueckeLinksStart + (((lueckeLinksEnde - lueckeLinksStart) * 0.5)) - (groesseAnsparName.Width * 0.5);
+            double ansparDauerX = lueckeLinksStart + (((lueckeLinksEnde - lueckeLinksStart) * 0.5)) - (groesseAnsparDauer.Width * 0.5);
 
 
-            // mrm and rel are the gap between the middle label and the end label. The payout-phase
+            // lueckeRechtsStart and lueckeRechtsEnde are the gap between the middle label and the end label. The payout-phase
             // text is centred there.
-            double mrm = xMitte + (rvb1.Width * 0.5);
-            double rel = xEnd - (rvb2.Width * 0.5);
-            double mrm2 = mrm + (((rel - mrm) * 0.5)) - (rvb11.Width * 0.5);
-            double mrm1 = mrm + (((rel - mrm) * 0.5)) - (rvb12.Width * 0.5);
-            double mrm3 = mrm + (((rel - mrm) * 0.5)) - (rvb13.Width * 0.5);
+            double lueckeRechtsStart = xMitte + (groesseMitte.Width * 0.5);
+            double lueckeRechtsEnde = xEnd - (groesseEnde.Width * 0.5);
+            double auszahlTextX = lueckeRechtsStart + (((lueckeRechtsEnde - lueckeRechtsStart) * 0.5)) - (groesseAuszahlText.Width * 0.5);
+            double auszahlNameX = lueckeRechtsStart + (((lueckeRechtsEnde - lueckeRechtsStart) * 0.5)) - (groesseAuszahlName.Width * 0.5);
+            double auszahlDauerX = lueckeRechtsStart + (((lueckeRechtsEnde - lueckeRechtsStart) * 0.5)) - (groesseAuszahlDauer.Width * 0.5);
 
             // If the full text "phase: duration" starts before the gap, the overall arrow falls
             // back to the bare phase name. If even that does not fit, the text is dropped.
             if (type == PfeilType.Beide)
             {
-                if (lm > lml2)
+                if (lueckeLinksStart > ansparTextX)
                 {
-                    sphAnzahl = "Ansparphase";
-                    lml2 = lml1;
+                    ansparphaseText = "Ansparphase";
+                    ansparTextX = ansparNameX;
                 }
 
-                if (mrm > mrm2)
+                if (lueckeRechtsStart > auszahlTextX)
                 {
-                    aphAnzahl = "Auszahlungsphase";
-                    mrm2 = mrm1;
+                    auszahlphaseText = "Auszahlungsphase";
+                    auszahlTextX = auszahlNameX;
                 }
 
-                if (lm > lml1)
+                if (lueckeLinksStart > ansparNameX)
                 {
-                    sphAnzahl = "";
+                    ansparphaseText = "";
                 }
 
-                if (mrm > mrm1)
+                if (lueckeRechtsStart > auszahlNameX)
                 {
-                    aphAnzahl = "";
+                    auszahlphaseText = "";
                 }
             }
             else
             {
                 // Person arrows fall back to the short duration text instead of the phase name,
                 // and then to nothing.
-                if (lm > lml2)
+                if (lueckeLinksStart > ansparTextX)
                 {
-                    lml2 = lml3;
-                    sphAnzahl = a.ToShortString(false);
+                    ansparTextX = ansparDauerX;
+                    ansparphaseText = dauerAnsparphase.ToShortString(false);
                 }
 
-                if (mrm > mrm2)
+                if (lueckeRechtsStart > auszahlTextX)
                 {
-                    mrm2 = mrm3;
-                    aphAnzahl = s.ToShortString(false);
+                    auszahlTextX = auszahlDauerX;
+                    auszahlphaseText = dauerAuszahlphase.ToShortString(false);
                 }
 
-                if (lm > lml1)
+                if (lueckeLinksStart > ansparNameX)
                 {
-                    sphAnzahl = "";
+                    ansparphaseText = "";
                 }
 
-                if (mrm > mrm1)
+                if (lueckeRechtsStart > auszahlNameX)
                 {
-                    aphAnzahl = "";
+                    auszahlphaseText = "";
                 }
             }
 
-            DrawObject(Graphics.DrawString(sphAnzahl, ArialWhite, lml2, yArrow, DrawStringPositionH.Right, DrawStringPositionV.Button), false);
-            DrawObject(Graphics.DrawString(aphAnzahl, ArialWhite, mrm2, yArrow, DrawStringPositionH.Right, DrawStringPositionV.Button), false);
+            DrawObject(Graphics.DrawString(ansparphaseText, ArialWhite, ansparTextX, yArrow, DrawStringPositionH.Right, DrawStringPositionV.Button), false);
+            DrawObject(Graphics.DrawString(auszahlphaseText, ArialWhite, auszahlTextX, yArrow, DrawStringPositionH.Right, DrawStringPositionV.Button), false);
         }
 
         private void DrawVersorgungssituationUpdate()
@@ -977,7 +977,7 @@ namespace Steuerelemente
             // blocks.
             VersorgungssituationTexte.Children.Clear();
 
-            int godrawUpdate = VersorgungssituationTexte.Children.Add(DrawVersorgungssituationTexte());
+            VersorgungssituationTexte.Children.Add(DrawVersorgungssituationTexte());
         }
 
         #endregion

@@ -27,7 +27,7 @@ namespace Finanzplaner.WPF.Common
         private const double din4_height_in_cm = 29.7;
 		private DWrapper dw;
 		private XmlData _xmldata;
-        private Fall _f;
+        private Fall _fall;
         private Einstellungen _einstellungen;
         public int _page;
         private bool is_ready = false;
@@ -46,7 +46,7 @@ namespace Finanzplaner.WPF.Common
             InitializeComponent();
             _xmldata = XmlDataWPF.Instance.XmlData;
 
-            _f = XmlDataWPF.Instance.Eingaben.Fall;
+            _fall = XmlDataWPF.Instance.Eingaben.Fall;
             _einstellungen = XmlDataWPF.Instance.Einstellungen;
             dw = new DWrapper(PrintHelpers.getResourcesAssembly());
 
@@ -72,7 +72,7 @@ namespace Finanzplaner.WPF.Common
             // Page entry takes effect when the box loses focus. Numbers outside 1..page_count are
             // clamped, for example 99 of 12 goes to page 12. Text that is not a number restores
             // the current page.
-            txtseite.LostFocus += (asd, ggw) =>
+            txtseite.LostFocus += (sender, e) =>
             {
                 int seite = 0;
                 if (int.TryParse(txtseite.Text, out seite))
@@ -489,11 +489,11 @@ namespace Finanzplaner.WPF.Common
                 t.ImageSource = new BitmapImage(new Uri("/Resources/Bilder/Explorer/lesezeichen_32.png", UriKind.RelativeOrAbsolute));
                 if (tvi == null)
                 {
-                    int ia = treeoutLines.Items.Add(t);
+                    treeoutLines.Items.Add(t);
                 }
                 else
                 {
-                    int ib = tvi.Items.Add(t);
+                    tvi.Items.Add(t);
                 }
                 // Items with children get the group icon and are filled recursively.
                 if (tr.outlines.Count > 0)
@@ -549,14 +549,14 @@ namespace Finanzplaner.WPF.Common
         private void AddEvents()
         {
             // Resizing refits only after Loaded, so early layout passes do not draw.
-            SizeChanged += delegate(object rgjr, SizeChangedEventArgs asdf)
+            SizeChanged += delegate(object sender, SizeChangedEventArgs e)
             {
                 if (is_ready)
                 {
                     auto_scale();
                 }
             };
-            StateChanged += delegate(object asd, EventArgs fgg)
+            StateChanged += delegate(object sender, EventArgs e)
             {
                 if (is_ready)
                 {
@@ -650,11 +650,11 @@ namespace Finanzplaner.WPF.Common
                 }
             };
 
-            comboScale.SelectionChanged += delegate(object salde, SelectionChangedEventArgs ak)
+            comboScale.SelectionChanged += delegate(object sender, SelectionChangedEventArgs e)
             {
                 // Assumes at least one added item and that the item is a ComboBoxItem. Content is
                 // parsed with the current culture.
-                ComboBoxItem cbitem = ak.AddedItems[0] as ComboBoxItem;
+                ComboBoxItem cbitem = e.AddedItems[0] as ComboBoxItem;
                 double t = 0;
                 if (cbitem.Content is string)
                 {

@@ -56,18 +56,18 @@ namespace Finanzplaner.WPF.Controls
 			// Children are added in z-order. The background lines are at the back. The fades lie
 			// over the scrolled content. cDraw is last so the edit window covers everything.
 			area.Children.Clear();
-			var i_backgroundIndex = area.Children.Add(cBackground);
-			var i_scrollerIndex = area.Children.Add(scroller);
-			var i_FadeLeftIndex = area.Children.Add(FadeLeft);
-			var i_FadeRightIndex = area.Children.Add(FadeRight);
-			var i_leftIndex = area.Children.Add(cLeft);
-			var i_drawIndex = area.Children.Add(cDraw);
-			cRight.MouseWheel += (s, d) =>
+			area.Children.Add(cBackground);
+			area.Children.Add(scroller);
+			area.Children.Add(FadeLeft);
+			area.Children.Add(FadeRight);
+			area.Children.Add(cLeft);
+			area.Children.Add(cDraw);
+			cRight.MouseWheel += (sender, e) =>
 			{
 				// Each wheel notch moves the view 25 px. A positive delta scrolls right.
-				if (d.Delta > 0)
+				if (e.Delta > 0)
 					scroller.ScrollToHorizontalOffset(scroller.HorizontalOffset + 25);
-				else if (d.Delta < 0)
+				else if (e.Delta < 0)
 					scroller.ScrollToHorizontalOffset(scroller.HorizontalOffset - 25);
 			};
 
@@ -311,17 +311,17 @@ namespace Finanzplaner.WPF.Controls
 					if (item.Gueterstand == eGueterstand.Guetertrennung)
 					{
 						var z = cm.Items.Add(mItemZugewinngemeinschaft);
-						var q = cm.Items.Add(mItemGuetergemeinschaft);
+						cm.Items.Add(mItemGuetergemeinschaft);
 					}
 					else if (item.Gueterstand == eGueterstand.Zugewinngemeinschaft)
 					{
 						var a = cm.Items.Add(mItemGuetertrennung);
-						var b1 = cm.Items.Add(mItemGuetergemeinschaft);
+						cm.Items.Add(mItemGuetergemeinschaft);
 					}
 					else if (item.Gueterstand == eGueterstand.Guetergemeinschaft)
 					{
-						var cd = cm.Items.Add(mItemGuetertrennung);
-						var cc = cm.Items.Add(mItemZugewinngemeinschaft);
+						cm.Items.Add(mItemGuetertrennung);
+						cm.Items.Add(mItemZugewinngemeinschaft);
 					}
 
 					b.ContextMenu = cm;
@@ -333,7 +333,7 @@ namespace Finanzplaner.WPF.Controls
 					
 					Canvas.SetTop(b, y1 - i1.Height);
 					Canvas.SetLeft(b, middleBeziehung - (i1.Width * 0.5));
-					var c = cRight.Children.Add(b);
+					cRight.Children.Add(b);
 				}
 			}
 
@@ -513,7 +513,7 @@ namespace Finanzplaner.WPF.Controls
 
 			Canvas.SetTop(spc, top);
 			Canvas.SetLeft(spc, left);
-			var index = cRight.Children.Add(spc);
+			cRight.Children.Add(spc);
 		}
 
 		private void Spc_MouseLeftButtonUp(StammbaumPersonControl control)
@@ -563,7 +563,7 @@ namespace Finanzplaner.WPF.Controls
 			l.ContextMenu = new ContextMenu();
 			MenuItem mItem = new MenuItem();
 			mItem.Header = "Beziehung entfernen";
-			mItem.Click += (sd, ff) => { this.ChartModel.DeleteBeziehnungAction(id1, id2); };
+			mItem.Click += (sender, e) => { this.ChartModel.DeleteBeziehnungAction(id1, id2); };
 			// On hover, the line gets 1 px thicker and its colour is shifted by 30. MouseLeave
 			// restores the stored stroke.
 			l.MouseEnter += (s, a) => {
@@ -576,11 +576,11 @@ namespace Finanzplaner.WPF.Controls
 				l.StrokeThickness = thick;
 				l.Stroke = _stroke;
 			};
-			l.MouseLeftButtonUp += (aa,ff) => {
+			l.MouseLeftButtonUp += (sender, e) => {
 				l.ContextMenu.IsOpen = true;
 			};
-			var index1 = l.ContextMenu.Items.Add(mItem);
-			var index = cRight.Children.Add(l);
+			l.ContextMenu.Items.Add(mItem);
+			cRight.Children.Add(l);
 		}
 
 		private void DrawPolyLine(int id1, int id2, double x1, double y1, double x2, double y2, fpColor color, bool beideErbberechtigtOderErblasser)
@@ -605,7 +605,7 @@ namespace Finanzplaner.WPF.Controls
 			pl.ContextMenu = new ContextMenu();
 			MenuItem mItem = new MenuItem();
 			mItem.Header = "Beziehung entfernen";
-			mItem.Click += (sd, ff) => { this.ChartModel.DeleteBeziehnungAction(id1, id2); };
+			mItem.Click += (sender, e) => { this.ChartModel.DeleteBeziehnungAction(id1, id2); };
 			pl.MouseEnter += (s, a) => {
 				pl.StrokeThickness = thick + 1;
 
@@ -617,10 +617,10 @@ namespace Finanzplaner.WPF.Controls
 				pl.StrokeThickness = thick;
 				pl.Stroke = _stroke;
 			};
-			pl.MouseLeftButtonUp += (aa, ff) => {
+			pl.MouseLeftButtonUp += (sender, e) => {
 				pl.ContextMenu.IsOpen = true;
 			};
-			var index1 = pl.ContextMenu.Items.Add(mItem);
+			pl.ContextMenu.Items.Add(mItem);
 			cRight.Children.Add(pl);
 		}
 
@@ -633,7 +633,7 @@ namespace Finanzplaner.WPF.Controls
 			copy.Add(2);
 			l.StrokeDashArray = copy;
 
-			var index = cBackground.Children.Add(l);
+			cBackground.Children.Add(l);
 		}
 
 		private void DrawText(string txt, double x, double y)
@@ -641,10 +641,10 @@ namespace Finanzplaner.WPF.Controls
 			var tb = new TextBlock() { Text = txt, FontSize = 14 };
 			Canvas.SetLeft(tb, x);
 			Canvas.SetTop(tb, y);
-			var index = cLeft.Children.Add(tb);
+			cLeft.Children.Add(tb);
 			// The height is only known after layout. The negative top margin then centres the text
 			// vertically on y.
-			tb.Loaded += (s, d) =>
+			tb.Loaded += (sender, e) =>
 			{
 
 				tb.Margin = new Thickness(0, -tb.ActualHeight*0.5, 0, 0);

@@ -276,10 +276,10 @@ namespace Finanzplaner.WPF.Rechner
 		#endregion
 
 		#region Methods
-		private void ShowZVE2Action(object x)
+		private void ShowZVE2Action(object parameter)
 		{
-			var v = new AuswertungRuhestandShortViewModel() { ChildWindowViewModel = this };
-			ChildWindow AuswertungRuhestandShortWindow = new ChildWindow(eRechner.Ruhestandsauswertung, v, this);
+			var viewModel = new AuswertungRuhestandShortViewModel() { ChildWindowViewModel = this };
+			ChildWindow AuswertungRuhestandShortWindow = new ChildWindow(eRechner.Ruhestandsauswertung, viewModel, this);
 
 			// Married cases open on tab 3, others on tab 2.
 			if (_fall.Familienstand == eFamilienstand.verheiratet) AuswertungRuhestandShortWindow.SetTabIndex(3);

@@ -107,7 +107,7 @@ namespace Finanzplaner.WPF.Rechner
         }
 
         //Daten ********************
-        private Kundenverwaltung.Fall _f = XmlDataWPF.Instance.Eingaben.Fall;
+        private Kundenverwaltung.Fall _fall = XmlDataWPF.Instance.Eingaben.Fall;
 
         //Konstruktor *****************
         internal PflegetagegeldRechnerViewModel()
@@ -132,14 +132,14 @@ namespace Finanzplaner.WPF.Rechner
 
             ShowOpenVersicherung = true;
 
-            _rechner = new Finanzplaner.Rechner.Pflegegeldrechner(_f);
+            _rechner = new Finanzplaner.Rechner.Pflegegeldrechner(_fall);
 
             //Events
-            AddEventHandler(_f);
+            AddEventHandler(_fall);
             // Adding or removing income entries or other insurances must trigger a recalculation,
             // so both collections are watched, not just the properties of the case.
-            this.ObserveCollection(_f.Einnahmen.Liste);
-            this.ObserveCollection(_f.SonstigeVersicherungen.Liste);
+            this.ObserveCollection(_fall.Einnahmen.Liste);
+            this.ObserveCollection(_fall.SonstigeVersicherungen.Liste);
 
             //FAQ
             FAQ = new DelegateCommand(x => Allgemein.FAQHelper.OpenLink("fragen-zum-pflegetagegeld-rechner"));
@@ -180,7 +180,7 @@ namespace Finanzplaner.WPF.Rechner
 
             // The calculator's assignment has to be synced from the case before the first
             // Calculate, or the initial result is computed for the wrong person.
-            _rechner.Zuordnung = _f.Zuordnungen.EinzelrechnerZuordnung;
+            _rechner.Zuordnung = _fall.Zuordnungen.EinzelrechnerZuordnung;
 
 
             Calculate();
@@ -197,7 +197,7 @@ namespace Finanzplaner.WPF.Rechner
                 return;
             RechnungLaeuft = true;
 
-            Sidebar.CheckFall(_f);
+            Sidebar.CheckFall(_fall);
             OnPropertyChanged(nameof(Sidebar));
 
 
@@ -246,8 +246,7 @@ namespace Finanzplaner.WPF.Rechner
             get
             {
                 var options = new Common.Chart2GUIHelperOptions { BarFontSize = 13, XAchseFontSize = 10 };
-                var model = Common.Chart2GUIHelper.GetColumnAreaChartModel(Rechner.Ergebnis.DiagrammDatenStationaer, options);
-                return model;
+                return Common.Chart2GUIHelper.GetColumnAreaChartModel(Rechner.Ergebnis.DiagrammDatenStationaer, options);
             }
         }
         public ColumnAreaChartModel VergleichModelAmbulant
@@ -255,8 +254,7 @@ namespace Finanzplaner.WPF.Rechner
             get
             {
                 var options = new Common.Chart2GUIHelperOptions { BarFontSize = 13, XAchseFontSize = 10 };
-                var model = Common.Chart2GUIHelper.GetColumnAreaChartModel(Rechner.Ergebnis.DiagrammDatenAmbulant, options);
-                return model;
+                return Common.Chart2GUIHelper.GetColumnAreaChartModel(Rechner.Ergebnis.DiagrammDatenAmbulant, options);
             }
         }
 
@@ -268,7 +266,7 @@ namespace Finanzplaner.WPF.Rechner
         Finanzplaner.Rechner.Pflegegeldrechner _rechner;
         public Kundenverwaltung.Fall Fall
         {
-            get { return _f; }
+            get { return _fall; }
 
         }
 
@@ -319,40 +317,35 @@ namespace Finanzplaner.WPF.Rechner
         {
             get
             {
-                var model = Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartPflegebeduerftigeNachPS);
-                return model;
+                return Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartPflegebeduerftigeNachPS);
             }
         }
         public ColumnAreaChart3DModel ChartModelDemenzerkrankungen
         {
             get
             {
-                var model = Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartDemezerkrankungen);
-                return model;
+                return Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartDemezerkrankungen);
             }
         }
         public ColumnAreaChart3DModel ChartModeVerweildauer
         {
             get
             {
-                var model = Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartVerweildauer);
-                return model;
+                return Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartVerweildauer);
             }
         }
         public ColumnAreaChart3DModel ChartModel
         {
             get
             {
-                var model = Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartPflegebeduerftige);
-                return model;
+                return Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartPflegebeduerftige);
             }
         }
         public ColumnAreaChart3DModel ChartModel2
         {
             get
             {
-                var model = Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartPflegeQuoten);
-                return model;
+                return Common.Chart2GUIHelper.GetColumnAreaChart3DModel(_rechner.Ergebnis.ChartPflegeQuoten);
             }
         }
         //Eingaben
