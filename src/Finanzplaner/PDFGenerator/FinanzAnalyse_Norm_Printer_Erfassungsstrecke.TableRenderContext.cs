@@ -8,7 +8,7 @@ namespace Finanzplaner.PDFGenerator
     {
         /// <summary>
         /// Zeichnet ein Finanzthema der Kurzanalyse mit seinen Detailzeilen in eine Tabelle.
-        /// Dieser Teil hält, was RenderDetailRow (FinanzAnalyse_Norm_Printer_Erfassungsstrecke.9.cs)
+        /// Dieser Teil hält, was RenderDetailRow (FinanzAnalyse_Norm_Printer_Erfassungsstrecke.Renderer.cs)
         /// liest: die Tabelle, das Thema, seine Details, den Drucker (Farben) und die Schalter für
         /// Kopfzeile, Summen, Zwischensummen und Hinweise.
         /// </summary>

@@ -9,7 +9,7 @@ namespace Finanzplaner.Rechner
     /// bewertet die 42 Finanzthemen für Kunde, Partner, Kinder und Haushalt, hält die Einträge
     /// in den Eingaben des Falls (analyseEingaben.Liste) und die Auswertung in Ergebnisse.
     /// Dieser Teil hält die Daten des Rechners und die Schritte, die alle Themen teilen;
-    /// Berechnen steht in FinanzAnalyseNorm.2.cs.
+    /// Berechnen steht in FinanzAnalyseNorm.Berechnen.cs.
     /// </summary>
     public sealed partial class FinanzAnalyseNorm
     {
