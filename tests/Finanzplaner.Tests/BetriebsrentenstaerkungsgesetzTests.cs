@@ -7,7 +7,7 @@ namespace Finanzplaner.Tests
 {
     /// <summary>
     /// The employer's BRSG subsidy to a new company pension (§ 1a Abs. 1a BetrAVG) as the salary
-    /// calculator computes it: the slip before (KJB), the plan added, EHB on the slip after.
+    /// calculator computes it: the slip before (GehaltsrechnungIntern), the plan added, BRSGZuschussRechner on the slip after.
     /// 4,000 € gross in June 2024, West, GKV 14.6 % + 1.7 %.
     /// </summary>
     public class BetriebsrentenstaerkungsgesetzTests
@@ -19,25 +19,25 @@ namespace Finanzplaner.Tests
 
         private static GehaltsrechnerKomplettErgebnisbAV NeuebAV(eDurchfuehrungsweg_bAV weg, double beitragAN, double beitragAG, bool agAnteilVerrechnen, out Durchfuehrungsweg wegNachher)
         {
-            var kjb = new KJB();
-            kjb.hrf.hsb = new DateTime(2024, 6, 1);
-            kjb.hrf.hsc = new DateTime(1980, 5, 1);
-            kjb.hrf.hsf = eBerufsgruppe.Angestellter;
-            kjb.hrf.hsx = false;
-            kjb.hrf.C = 4000;
-            kjb.hrf.hsm.Versicherungstyp = eKrankenversicherung.Pflicht;
-            kjb.hrf.hsm.GKV_Beitragssatz = 14.6;
-            kjb.hrf.hsm.GKV_ZusatzbeitragProzent = 1.7;
-            kjb.hrf.hsm.SteuerfreierArbeitgeberAnteil = true;
-            kjb.D();
+            var rechner = new GehaltsrechnungIntern();
+            rechner.hrf.Abrechnungsdatum = new DateTime(2024, 6, 1);
+            rechner.hrf.Geburtsdatum = new DateTime(1980, 5, 1);
+            rechner.hrf.Berufsgruppe = eBerufsgruppe.Angestellter;
+            rechner.hrf.Kirchensteuerpflichtig = false;
+            rechner.hrf.Bruttogehalt = 4000;
+            rechner.hrf.Krankenversicherung.Versicherungstyp = eKrankenversicherung.Pflicht;
+            rechner.hrf.Krankenversicherung.GKV_Beitragssatz = 14.6;
+            rechner.hrf.Krankenversicherung.GKV_ZusatzbeitragProzent = 1.7;
+            rechner.hrf.Krankenversicherung.SteuerfreierArbeitgeberAnteil = true;
+            rechner.Berechnen();
             var vorgaben = new baVVorgaben { Durchfuehrungsweg = weg, bAV_ANAnteil = beitragAN, bAV_AGAnteil = beitragAG, BRSGAnwenden = true, BRSGZuschussFuerAGVerrechnen = agAnteilVerrechnen };
-            var ehb = new EHB(kjb);
-            var vorher = ehb.A(vorgaben, 0, 0, kjb.hrg.SVBelastung_AG_BRSG);
-            kjb.hrf.hrx.Add(new Durchfuehrungsweg(weg, eZahlungsweise.Monat, beitragAN, beitragAG));
-            kjb.D();
+            var zuschussRechner = new BRSGZuschussRechner(rechner);
+            var vorher = zuschussRechner.ErmittleAusgangslage(vorgaben, 0, 0, rechner.hrg.SVBelastung_AG_BRSG);
+            rechner.hrf.Durchfuehrungswege.Add(new Durchfuehrungsweg(weg, eZahlungsweise.Monat, beitragAN, beitragAG));
+            rechner.Berechnen();
             var ergebnis = new GehaltsrechnerKomplettErgebnisbAV();
-            ehb.A(vorgaben, ergebnis, 0, 0, vorher);
-            wegNachher = kjb.hrf.hrx[0];
+            zuschussRechner.BerechneZuschuss(vorgaben, ergebnis, 0, 0, vorher);
+            wegNachher = rechner.hrf.Durchfuehrungswege[0];
             return ergebnis;
         }
 
