@@ -260,7 +260,7 @@ namespace Steuerelemente
             test.Children.Add(GetMonth("Mär", 3));
             test.Children.Add(GetMonth("Apr", 4));
             test.Children.Add(GetMonth("Mai", 5));
-            var six = test.Children.Add(GetMonth("Jun", 6));
+            test.Children.Add(GetMonth("Jun", 6));
             test.Children.Add(GetMonth("Jul", 7));
             test.Children.Add(GetMonth("Aug", 8));
             test.Children.Add(GetMonth("Sep", 9));
@@ -321,7 +321,7 @@ namespace Steuerelemente
             test.Children.Add(GetYear((ActualDate.Year - 3).ToString()));
             test.Children.Add(GetYear((ActualDate.Year - 2).ToString()));
             test.Children.Add(GetYear((ActualDate.Year - 1).ToString()));
-            var six = test.Children.Add(GetYear((ActualDate.Year).ToString()));
+            test.Children.Add(GetYear((ActualDate.Year).ToString()));
             test.Children.Add(GetYear((ActualDate.Year + 1).ToString()));
             test.Children.Add(GetYear((ActualDate.Year + 2).ToString()));
             test.Children.Add(GetYear((ActualDate.Year + 3).ToString()));

@@ -184,7 +184,7 @@ internal sealed partial class BevölkerungspyramideControl : UserControl
 		s += "\r\n\r\nMänner: " + ChartModel.WerteMänner[h].ToString("") + " Tausend";
 		s += "\r\nFrauen: " + ChartModel.WerteFrauen[h].ToString("") + " Tausend";
 		s += "\r\nVerhältnis F/M: " + (ChartModel.WerteFrauen[h] / ChartModel.WerteMänner[h]).ToString("0.00");
-		var ii = TTCanvas.Children.Add(Graphics.DrawString(s, new Steuerelemente.Graphics.FiPoFont("Arial", 11), xs + 5, ys + hh / 2, Steuerelemente.Graphics.DrawStringPositionH.Right, Steuerelemente.Graphics.DrawStringPositionV.Center));
+		TTCanvas.Children.Add(Graphics.DrawString(s, new Steuerelemente.Graphics.FiPoFont("Arial", 11), xs + 5, ys + hh / 2, Steuerelemente.Graphics.DrawStringPositionH.Right, Steuerelemente.Graphics.DrawStringPositionV.Center));
 	}
 	#region Properties
 	public Rechner.BevoelkerungsPyramideChartModel ChartModel
@@ -385,7 +385,7 @@ internal sealed partial class BevölkerungspyramideControl : UserControl
 			area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.LightGray, strich_dicke / 2), new Point(toRealWidth(x1 - wwert), toRealHeight(0)), new Point(toRealWidth(x1 - wwert), toRealHeight(100))));
 			area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.LightGray, strich_dicke / 2), new Point(toRealWidth(x2 + wwert), toRealHeight(0)), new Point(toRealWidth(x2 + wwert), toRealHeight(100))));
 
-			var i = area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.Black, strich_dicke), new Point(toRealWidth(x1 - wwert), toRealHeight(0)), new Point(toRealWidth(x1 - wwert), toRealHeight(s * -1))));
+			area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.Black, strich_dicke), new Point(toRealWidth(x1 - wwert), toRealHeight(0)), new Point(toRealWidth(x1 - wwert), toRealHeight(s * -1))));
 			area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.Black, strich_dicke), new Point(toRealWidth(x2 + wwert), toRealHeight(0)), new Point(toRealWidth(x2 + wwert), toRealHeight(s * -1))));
 			area.Children.Add(Graphics.DrawString(wwert.ToString(), new Steuerelemente.Graphics.FiPoFont("Arial", 10), toRealWidth(x1 - wwert), toRealHeight((s + scriptshift) * -1), Steuerelemente.Graphics.DrawStringPositionH.Center, Steuerelemente.Graphics.DrawStringPositionV.Center));
 			area.Children.Add(Graphics.DrawString(wwert.ToString(), new Steuerelemente.Graphics.FiPoFont("Arial", 10), toRealWidth(x2 + wwert), toRealHeight((s + scriptshift) * -1), Steuerelemente.Graphics.DrawStringPositionH.Center, Steuerelemente.Graphics.DrawStringPositionV.Center));

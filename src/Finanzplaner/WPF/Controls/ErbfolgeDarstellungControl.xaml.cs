@@ -310,12 +310,12 @@ namespace Finanzplaner.WPF.Controls
 					// The menu offers only the two regimes other than the current one.
 					if (item.Gueterstand == eGueterstand.Guetertrennung)
 					{
-						var z = cm.Items.Add(mItemZugewinngemeinschaft);
+						cm.Items.Add(mItemZugewinngemeinschaft);
 						cm.Items.Add(mItemGuetergemeinschaft);
 					}
 					else if (item.Gueterstand == eGueterstand.Zugewinngemeinschaft)
 					{
-						var a = cm.Items.Add(mItemGuetertrennung);
+						cm.Items.Add(mItemGuetertrennung);
 						cm.Items.Add(mItemGuetergemeinschaft);
 					}
 					else if (item.Gueterstand == eGueterstand.Guetergemeinschaft)
@@ -533,7 +533,7 @@ namespace Finanzplaner.WPF.Controls
 			cw.Height = area.ActualHeight;
 			Canvas.SetTop(cw, 0);
 			Canvas.SetLeft(cw, 0);
-			var a = cDraw.Children.Add(cw);
+			cDraw.Children.Add(cw);
 		}
 
 		private void Spc_MouseRightButtonUp(object sender, MouseButtonEventArgs e)
