@@ -2294,7 +2294,7 @@ namespace Steuerelemente
                 {
                     double mausX = p.GetPosition(Target).X;
                     double mausY = p.GetPosition(Target).Y;
-                    double tageAbErstemDatum = (mausX - ChartLeft) / Pixel_Pro_X;
+                    double position = (mausX - ChartLeft) / Pixel_Pro_X;
                     if (ChartType == "date")
                     {
                         double extremwert = 0.0;
@@ -2310,7 +2310,7 @@ namespace Steuerelemente
                                 LineAreaChartData lineAreaChartData = lineAreaChartItem.DataList[j];
                                 DateTime t = lineAreaChartData.X.AddDays(-10.0);
                                 DateTime t2 = lineAreaChartData.X.AddDays(10.0);
-                                DateTime dateTime = FirstDate.AddDays(tageAbErstemDatum);
+                                DateTime dateTime = FirstDate.AddDays(position);
                                 // Negative values are compared downward and positive values
                                 // upward, so the tooltip shows the most extreme value within 10
                                 // days of the pointer across all area series.
@@ -2319,16 +2319,16 @@ namespace Steuerelemente
                                     if (dateTime > t && dateTime < t2 && lineAreaChartData.Value <= extremwert)
                                     {
                                         extremwert = lineAreaChartData.Value;
-                                        ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - lineAreaChartData.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
-                                        ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + FirstDate.AddDays(tageAbErstemDatum).ToShortDateString(), "Wert: " + string.Format(LineChartModel.TooltipFormat, lineAreaChartData.Value)), brush, "");
+                                        ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(position) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - lineAreaChartData.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                                        ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + FirstDate.AddDays(position).ToShortDateString(), "Wert: " + string.Format(LineChartModel.TooltipFormat, lineAreaChartData.Value)), brush, "");
                                         break;
                                     }
                                 }
                                 else if (dateTime > t && dateTime < t2 && lineAreaChartData.Value >= extremwert)
                                 {
                                     extremwert = lineAreaChartData.Value;
-                                    ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - lineAreaChartData.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
-                                    ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + FirstDate.AddDays(tageAbErstemDatum).ToShortDateString(), "Wert: " + string.Format(LineChartModel.TooltipFormat, lineAreaChartData.Value)), brush, "");
+                                    ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(position) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, GraphY - lineAreaChartData.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                                    ChartToolTip.setToolTip(new KeyValuePair<string, string>("Datum: " + FirstDate.AddDays(position).ToShortDateString(), "Wert: " + string.Format(LineChartModel.TooltipFormat, lineAreaChartData.Value)), brush, "");
                                     break;
                                 }
                             }
@@ -2348,9 +2348,9 @@ namespace Steuerelemente
                                 LineAreaChartData lineAreaChartData2 = lineAreaChartItem2.DataList[l];
                                 // In index mode the pointer is rounded to the nearest data index,
                                 // for example x 3.6 steps becomes index 4.
-                                if (l == Convert.ToInt32(tageAbErstemDatum))
+                                if (l == Convert.ToInt32(position))
                                 {
-                                    ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(tageAbErstemDatum) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - lineAreaChartData2.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
+                                    ToolTipEllipse.Margin = new Thickness(ChartLeft + Convert.ToInt32(position) * Pixel_Pro_X - ToolTipEllipse.Width / 2.0, ChartBottom - lineAreaChartData2.Value * OffsetFactor - ToolTipEllipse.Height / 2.0, 0.0, 0.0);
                                     if (lineAreaChartData2.ToolTip != null)
                                     {
                                         ChartToolTip.setToolTip(new KeyValuePair<string, string>(lineAreaChartData2.ToolTip, "Wert: " + string.Format(LineChartModel.TooltipFormat, lineAreaChartData2.Value)), brush, "");
