@@ -150,7 +150,7 @@ namespace Finanzplaner.Allgemein
                 reader.base_path = basePath;
                 string key = bo.description.Replace(",", "XXXX").Replace(" ", "_").ToUpper();
 
-                // A missing or unreadable element leaves bo.b at its previous value and does not
+                // A missing or unreadable element leaves bo.selected at its previous value and does not
                 // stop the remaining entries.
                 try
                 {
