@@ -316,8 +316,8 @@ namespace Finanzplaner.PDFGenerator
 
 
         /// <summary>
-        /// Only active customer goals are passed on; inactive ones are left out of the table and of
-        /// the returned sum.
+        /// Only active customer goals are passed on; inactive ones are left out of the table. Returns
+        /// the y position where the table ends.
         /// </summary>
         private double BuildActiveGoalsReport()
         {
