@@ -109,11 +109,11 @@ namespace Finanzplaner
             var p = fall.GetPersonFromZuordnung(zuord);
             if (BerufsgruppeConverter.isFreiberuflerSelbstaendiger(p.Berufsgruppe))
             {
-                return "jährliche Bruttoeinkünfte: " + p.Gehaltsangaben.Einkuenfte.toEuroString((eStringFormatZero)0, false);
+                return "jährliche Bruttoeinkünfte: " + p.Gehaltsangaben.Einkuenfte.toEuroString(eStringFormatZero.value, false);
             }
             else
             {
-                return "jährliche Bruttoeinkünfte: " + p.Gehaltsangaben.Ergebnisse.JahresBruttoGehalt.toEuroString((eStringFormatZero)0, false);
+                return "jährliche Bruttoeinkünfte: " + p.Gehaltsangaben.Ergebnisse.JahresBruttoGehalt.toEuroString(eStringFormatZero.value, false);
             }
         }
 
@@ -133,7 +133,7 @@ namespace Finanzplaner
         private string MonatlichesNettoOhneSonderzahlungen(Assignment zuord)
         {
             var p = fall.GetPersonFromZuordnung(zuord);
-            return "monatliches Nettogehalt (ohne Sonderzahlungen): " + p.Gehaltsangaben.Ergebnisse.NettoGehalt_ohne_Sonderzahlungen.toEuroString((eStringFormatZero)0, false);
+            return "monatliches Nettogehalt (ohne Sonderzahlungen): " + p.Gehaltsangaben.Ergebnisse.NettoGehalt_ohne_Sonderzahlungen.toEuroString(eStringFormatZero.value, false);
         }
 
         public void PrintMonalichesNettoOhneSonderzahlungen()

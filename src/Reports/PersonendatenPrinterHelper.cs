@@ -124,8 +124,8 @@ namespace Reports
         private static string MonatlichesBrutto(Erwachsener p)
         {
             if (BerufsgruppeConverter.isFreiberuflerSelbstaendiger(p.Berufsgruppe))
-                return "jährliche Bruttoeinkünfte: " + p.Gehaltsangaben.Einkuenfte.toEuroString((eStringFormatZero)0, false);
-            return "monatliches Bruttogehalt: " + p.Gehaltsangaben.Bruttogehalt.toEuroString((eStringFormatZero)0, false);
+                return "jährliche Bruttoeinkünfte: " + p.Gehaltsangaben.Einkuenfte.toEuroString(eStringFormatZero.value, false);
+            return "monatliches Bruttogehalt: " + p.Gehaltsangaben.Bruttogehalt.toEuroString(eStringFormatZero.value, false);
         }
 
         internal void PrintAngabenBerufFinanzenNettoeinkommenOhneSonderzahlungen()

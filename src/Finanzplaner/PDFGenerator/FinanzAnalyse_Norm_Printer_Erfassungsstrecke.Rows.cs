@@ -53,7 +53,7 @@ namespace Finanzplaner.PDFGenerator
             {
                 if (betrag != 0.0)
                 {
-                    rows.Add((bezeichnung, betrag.toEuroString((eStringFormatZero)0, false) + " mtl."));
+                    rows.Add((bezeichnung, betrag.toEuroString(eStringFormatZero.value, false) + " mtl."));
                 }
             }
             return rows;
