@@ -38,7 +38,7 @@ namespace Finanzplaner.PDFGenerator
         if (really_print)
           outline.Add(t_kaufkraft_nettoeinnahmen.headline, pdfWrapper.CurrPageNumber);
         t_kaufkraft_nettoeinnahmen.add_row();
-        var cell1 = t_kaufkraft_nettoeinnahmen.get_cell(1).Text(customerResult.ErgebnisRuhestandsplanung.ErklaerungVersorgungsLuecke).Width(17.1);
+        var cell1 = t_kaufkraft_nettoeinnahmen.get_cell(1).Text(customerResult.ErgebnisRuhestandsplanung.ErklaerungVersorgungsLuecke).Width(PdfConstants.table_width);
         // The chart is placed below the table, so its height must be known before the chart
         // rectangle is built. It stays 0 in the Word variant, where the chart starts at currentY.
         nettieinnahmen_table_height += t_kaufkraft_nettoeinnahmen.GetHeight();
@@ -117,7 +117,7 @@ namespace Finanzplaner.PDFGenerator
 
       if (!isChartForWord)
       {
-        var t_versorgungsluecke = new TableNeu_NEU(Finanzplaner.FromInterop.Pdf.Common.cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), new List<double>() { 17.1 }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "3. Versorgungslücke", false);
+        var t_versorgungsluecke = new TableNeu_NEU(Finanzplaner.FromInterop.Pdf.Common.cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), new List<double>() { PdfConstants.table_width }, new XPoint(PdfConstants.distance_border_left, currentY), pdfWrapper.GetGFXLast(), PdfConstants.table_width, "3. Versorgungslücke", false);
         if (really_print)
           outline.Add(t_versorgungsluecke.headline, pdfWrapper.CurrPageNumber);
         t_versorgungsluecke.add_row();
@@ -245,7 +245,7 @@ namespace Finanzplaner.PDFGenerator
       t_renten_kap.add_row();
       // The explanation row is set to the full 17.1 width so that its text runs across both
       // columns.
-      var cell1 = t_renten_kap.get_cell(1).Text(customerResult.ErgebnisRuhestandsplanung.ErklaerungBedarf).Width(17.1);
+      var cell1 = t_renten_kap.get_cell(1).Text(customerResult.ErgebnisRuhestandsplanung.ErklaerungBedarf).Width(PdfConstants.table_width);
       t_renten_kap.get_column(1).HAlign(HAlignment.left);
       t_renten_kap.get_column(2).HAlign(HAlignment.right);
 
@@ -264,7 +264,7 @@ namespace Finanzplaner.PDFGenerator
       if (really_print)
         outline.Add(t_vorh_kapital.headline, pdfWrapper.CurrPageNumber);
       t_vorh_kapital.add_row();
-      var cell1 = t_vorh_kapital.get_cell(1).Text(customerResult.ErgebnisRuhestandsplanung.ErklaerungVorhandenesKapital).Width(17.1);
+      var cell1 = t_vorh_kapital.get_cell(1).Text(customerResult.ErgebnisRuhestandsplanung.ErklaerungVorhandenesKapital).Width(PdfConstants.table_width);
       t_vorh_kapital.get_column(1).HAlign(HAlignment.left);
       t_vorh_kapital.get_column(2).HAlign(HAlignment.right);
 
@@ -291,7 +291,7 @@ namespace Finanzplaner.PDFGenerator
       t_einmalanlage.add_row();
       // This explanation is read from the investment calculator's result, while the other values
       // in the section come from customerResult.
-      var cell1 = t_einmalanlage.get_cell(1).Text(investmentCalculator.Ergebnis.ErgebnisRuhestandsplanung.ErklaerungErforderlicheEinmalanlage).Width(17.1);
+      var cell1 = t_einmalanlage.get_cell(1).Text(investmentCalculator.Ergebnis.ErgebnisRuhestandsplanung.ErklaerungErforderlicheEinmalanlage).Width(PdfConstants.table_width);
       t_einmalanlage.get_column(1).HAlign(HAlignment.left);
       t_einmalanlage.get_column(2).HAlign(HAlignment.right);
 
@@ -320,7 +320,7 @@ namespace Finanzplaner.PDFGenerator
         t_einmalanlage_heute.get_cell(2).text = currentCase.EingabenRuhestandsplanung.RenditeEinmalanlage.toProzentString(true);
       }
       t_einmalanlage_heute.add_row();
-      var cell1 = t_einmalanlage_heute.get_cell(1).Text(customerResult.ErgebnisRuhestandsplanung.ErklaerungVorhandeneEinmalanlage).Width(17.1);
+      var cell1 = t_einmalanlage_heute.get_cell(1).Text(customerResult.ErgebnisRuhestandsplanung.ErklaerungVorhandeneEinmalanlage).Width(PdfConstants.table_width);
       t_einmalanlage_heute.get_column(1).HAlign(HAlignment.left);
       t_einmalanlage_heute.get_column(2).HAlign(HAlignment.right);
 
@@ -360,7 +360,7 @@ namespace Finanzplaner.PDFGenerator
       t_sparrate.get_cell(2).text = customerResult.ErgebnisRuhestandsplanung.ErforderlicheZielsparrate.toEuroString();
       t_sparrate.row.Font(PdfConstants.bold_font);
       t_sparrate.add_row();
-      var cell1 = t_sparrate.get_cell(1).Text(customerResult.ErgebnisRuhestandsplanung.ErklaerungZielsparrate).Width(17.1);
+      var cell1 = t_sparrate.get_cell(1).Text(customerResult.ErgebnisRuhestandsplanung.ErklaerungZielsparrate).Width(PdfConstants.table_width);
       t_sparrate.get_column(1).HAlign(HAlignment.left);
       t_sparrate.get_column(2).HAlign(HAlignment.right);
 
@@ -389,7 +389,7 @@ namespace Finanzplaner.PDFGenerator
       t_zeitwert.get_cell(2).text = customerResult.ErgebnisRuhestandsplanung.VerlustDurchAufschubTaeglich.toEuroString();
       t_zeitwert.row.Font(PdfConstants.bold_font);
       t_zeitwert.add_row();
-      var cell1 = t_zeitwert.get_cell(1).Text(customerResult.ErgebnisRuhestandsplanung.TextFaktorZeit).Width(17.1);
+      var cell1 = t_zeitwert.get_cell(1).Text(customerResult.ErgebnisRuhestandsplanung.TextFaktorZeit).Width(PdfConstants.table_width);
       t_zeitwert.get_column(1).HAlign(HAlignment.left);
       t_zeitwert.get_column(2).HAlign(HAlignment.right);
 
