@@ -61,7 +61,7 @@ namespace Steuerelemente
                                 {
                                     // Das hier für die Legende ist ein workaround, damit die Transaprenz oder die
                                     // Lingradiant-Verläufe nicht beschnitten werden, wenn man Legendes ist auf der rechten Seite hat.
-                                    ColumnAreaChartLegend ObärsLegend = Legend as ColumnAreaChartLegend;
+                                    ColumnAreaChartLegend ObärsLegend = Legend;
                                     ColumnChartModel.Legends.Add(new ChartLegend()
                                     {
                                         Text = ObärsLegend.Beschriftung,
@@ -1075,7 +1075,7 @@ namespace Steuerelemente
                 double temp_value = 0;
                 foreach (var data in Item.DataItems)
                 {
-                    ColumnAreaChartData data1 = data as ColumnAreaChartData;
+                    ColumnAreaChartData data1 = data;
                     if (data1.Value > 0)
                     {
                         // Line-series values are not stacked. They only count through the

@@ -100,7 +100,7 @@ namespace Steuerelemente
             rectSampleMonitor.MouseMove += new MouseEventHandler(rectSampleMonitor_MouseMove);
 
             // Starts the sample point at the right edge, full saturation, with y 0 as full value.
-            m_sampleX = (int)System.Convert.ToInt32(this.rectSampleMonitor.Width);
+            m_sampleX = System.Convert.ToInt32(this.rectSampleMonitor.Width);
             m_sampleY = 0;
             // Each slider rebuilds the colour from all three slider values, cast to byte.
             this.sliderR.ValueChanged += delegate (double e)
@@ -205,8 +205,8 @@ namespace Steuerelemente
             this.m_sampleY = (int)(this.rectSample.Height * (hsv.V / 100));
             // y is flipped because full value is at the top, e.g. V 75 gives 135, then y 45.
             this.m_sampleY = (int)this.rectSample.Height - this.m_sampleY;
-            this.SampleSelector.SetValue(Canvas.LeftProperty, (double)(this.m_sampleX - (this.SampleSelector.Height / 2)));
-            this.SampleSelector.SetValue(Canvas.TopProperty, (double)(this.m_sampleY - (this.SampleSelector.Height / 2)));
+            this.SampleSelector.SetValue(Canvas.LeftProperty, this.m_sampleX - (this.SampleSelector.Height / 2));
+            this.SampleSelector.SetValue(Canvas.TopProperty, this.m_sampleY - (this.SampleSelector.Height / 2));
 
             // Hue 0 to 360 mapped to a bar pixel, e.g. hue 120 on a height of 180 gives 60.
             m_selectedHue = (int)(this.rectHueMonitor.Height / 360 * hsv.H);
@@ -219,7 +219,7 @@ namespace Steuerelemente
             int gh = 6;
             Color colour = ColorHelp.GetColorFromPosition(rgb * gh);
             this.rectSample.Fill = new SolidColorBrush(colour);
-            this.HueSelector.SetValue(Canvas.TopProperty, (double)(m_selectedHue - (this.HueSelector.Height / 2)));
+            this.HueSelector.SetValue(Canvas.TopProperty, m_selectedHue - (this.HueSelector.Height / 2));
             // m_selectedHue goes back from pixels to degrees, the unit UpdateSample expects; the
             // earlier int cast loses fractions.
             m_selectedHue = (float)(m_selectedHue / rectHueMonitor.Height) * 360;
@@ -227,8 +227,8 @@ namespace Steuerelemente
         // Update the colour of the sample area.
         private void UpdateSample(double xPos, double yPos)
         {
-            this.SampleSelector.SetValue(Canvas.LeftProperty, (double)(xPos - (this.SampleSelector.Height / 2)));
-            this.SampleSelector.SetValue(Canvas.TopProperty, (double)(yPos - (this.SampleSelector.Height / 2)));
+            this.SampleSelector.SetValue(Canvas.LeftProperty, xPos - (this.SampleSelector.Height / 2));
+            this.SampleSelector.SetValue(Canvas.TopProperty, yPos - (this.SampleSelector.Height / 2));
             // Value runs from 1 at the top to 0 at the bottom; saturation from 0 at the left to 1
             // at the right.
             float value = (1F - (float)(yPos / this.rectSample.Height));
@@ -245,7 +245,7 @@ namespace Steuerelemente
             Color colour = ColorHelp.GetColorFromPosition(rgb * gh);
             rectSample.Fill = new SolidColorBrush(colour);
 
-            this.HueSelector.SetValue(Canvas.TopProperty, (double)(yPos - (this.HueSelector.Height / 2)));
+            this.HueSelector.SetValue(Canvas.TopProperty, yPos - (this.HueSelector.Height / 2));
             m_selectedHue = (float)(yPos / this.rectHueMonitor.Height) * 360;
             // Reapplies the stored sample point so the colour follows the new hue.
             UpdateSample(m_sampleX, m_sampleY);

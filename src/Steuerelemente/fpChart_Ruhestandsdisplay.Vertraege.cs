@@ -615,13 +615,13 @@ namespace Steuerelemente
                             if (Zeitpunkt >= temp_last_date)
                             {
                                 temp_min_date = temp_last_date;
-                                temp_min_item = (int)temp_last_item;
+                                temp_min_item = temp_last_item;
                                 anzTage = anzTageJahr;
                             }
                             else
                             {
                                 temp_min_date = temp_last_date;
-                                temp_min_item = (int)temp_last_item;
+                                temp_min_item = temp_last_item;
                                 anzTage = anzTageJahr;
                             }
                         }

@@ -101,7 +101,7 @@ namespace Steuerelemente
         /// </summary>
         static void fpToolTipPropertyChanged(DependencyObject o, DependencyPropertyChangedEventArgs e)
         {
-            fpCombobox fp = (fpCombobox)o as fpCombobox;
+            fpCombobox fp = (fpCombobox)o;
             object accessor = e.NewValue;
             fpToolTip tt;
 

@@ -231,7 +231,7 @@ namespace Steuerelemente
 			{
 				if (i <= Columns.Count - 1)
 				{
-					Binding b = (Binding)BindingOperations.GetBinding(Columns[i], fpDataGridColumn.ShowColumnProperty);
+					Binding b = BindingOperations.GetBinding(Columns[i], fpDataGridColumn.ShowColumnProperty);
 					Border fpb = new Border();
 					// The -1 top margin overlaps the row above so the two borders don't double up.
 					fpb.Margin = new Thickness(0, -1, 0, 0);
@@ -310,7 +310,7 @@ namespace Steuerelemente
 			headerLabel.HorizontalAlignment = HorizontalAlignment.Center;
 			// A bound header is re-bound on the label so text changes follow; otherwise the
 			// current value is copied once.
-			Binding _x = (Binding)BindingOperations.GetBinding(item , fpDataGridColumn.HeaderProperty);
+			Binding _x = BindingOperations.GetBinding(item , fpDataGridColumn.HeaderProperty);
 			if (_x != null)
 				headerLabel.SetBinding(fpLabel.TextProperty, _x);
 			else
@@ -325,7 +325,7 @@ namespace Steuerelemente
 
 			// Only a binding on ShowColumn is mirrored: its path is bound again against this
 			// control's DataContext, so the column's own source is not used.
-			Binding _b = (Binding)BindingOperations.GetBinding(item, fpDataGridColumn.ShowColumnProperty);
+			Binding _b = BindingOperations.GetBinding(item, fpDataGridColumn.ShowColumnProperty);
 			if (_b != null)
 			{
 				item.CollapsedBindingHelper = new BindingHelper();

@@ -27,10 +27,10 @@ namespace Steuerelemente
         #region DependencyProperties
 
         public static readonly DependencyProperty RowHeightProperty =
-            DependencyProperty.Register("RowHeight", typeof(GridLength), typeof(fpTable), new PropertyMetadata((GridLength)new GridLength(25)));
+            DependencyProperty.Register("RowHeight", typeof(GridLength), typeof(fpTable), new PropertyMetadata(new GridLength(25)));
 
         public static readonly DependencyProperty HeaderHeightProperty =
-            DependencyProperty.Register("HeaderHeight", typeof(GridLength), typeof(fpTable), new PropertyMetadata((GridLength)new GridLength(20)));
+            DependencyProperty.Register("HeaderHeight", typeof(GridLength), typeof(fpTable), new PropertyMetadata(new GridLength(20)));
 
         public static readonly DependencyProperty ModelProperty =
         DependencyProperty.Register("Model",
