@@ -194,7 +194,7 @@ namespace Finanzplaner.WPF
         /// </summary>
         public void ZeigeAdresseAction(object parameter)
         {
-            ((Immobilie)SelectedImmobilie).Anschrift.ShowInGoogleMaps();
+            SelectedImmobilie.Anschrift.ShowInGoogleMaps();
         }
 
         /// <summary>
@@ -357,7 +357,7 @@ namespace Finanzplaner.WPF
                     // keeps the last valid selection.
                     return;
                 }
-                Fall.Immobilien.SelectedImmobilie = (Immobilie)value;
+                Fall.Immobilien.SelectedImmobilie = value;
                 // A selected property asks for confirmation before it is deleted.
                 value.AskDelete = true;
                 OnPropertyChanged("SelectedImmobilie");

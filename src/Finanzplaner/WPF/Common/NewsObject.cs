@@ -211,8 +211,8 @@ public sealed class NewsComparer : IComparer<NewsEintrag>
     /// </summary>
     public int Compare(NewsEintrag x, NewsEintrag y)
     {
-        NewsEintrag ne1 = (NewsEintrag)x;
-        NewsEintrag ne2 = (NewsEintrag)y;
+        NewsEintrag ne1 = x;
+        NewsEintrag ne2 = y;
         return DateTime.Compare(ne2.Datum, ne1.Datum);
     }
 

@@ -9,7 +9,7 @@ namespace Finanzplaner.WPF.Common
         {
             InitializeComponent();
             ReleaseNotesViewModel vm = this.DataContext as ReleaseNotesViewModel;
-            vm.Box = (fpRichTextViewer)rtb;
+            vm.Box = rtb;
             // The document is built only once Box is set: show the newest version.
             if (vm.ReleaseNotes.Count > 0)
                 vm.SelectedReleaseNote = vm.ReleaseNotes[0];

@@ -260,7 +260,7 @@ namespace Finanzplaner.WPF.Rechner
 
                 var list = new List<KapitalKontoZahlung>();
                 for (int i = 0; i < Rechner.Ergebnis.Zahlungen.Count; ++i)
-                    list.Add(Rechner.Ergebnis.Zahlungen[i].Clone() as KapitalKontoZahlung);
+                    list.Add(Rechner.Ergebnis.Zahlungen[i].Clone());
 
                 return new ObservableCollection<KapitalKontoZahlung>(list); 
             }

@@ -429,7 +429,7 @@ namespace Finanzplaner.WPF.Rechner
                                                     System.Reflection.BindingFlags.InvokeMethod,
                                                     null,
                                                     bookmarks,
-                                                    new object[] { (int)i });
+                                                    new object[] { i });
 
                             string name = (string)item.GetType().InvokeMember(
                                 "Name",

@@ -167,7 +167,7 @@ namespace FinanzplanerWPF.Common.Hilfsklassen
             string s = null;
             // Opaque colours are written as #RRGGBB and others as #AARRGGBB, matching the two
             // forms ConvertStringToColor accepts.
-            if (colorValue.A == (byte)ColorHelp.Opaque)
+            if (colorValue.A == ColorHelp.Opaque)
             {
                 s = string.Format("#{0:x02}{1:x02}{2:x02}", colorValue.R, colorValue.G, colorValue.B);
             }
