@@ -41,7 +41,7 @@ namespace Finanzplaner {
         public static string Convert( eBesoldungsgruppenShort value) {
             // The enum value is used directly as a list index, so values must run 0, 1, 2… without
             // gaps; any other value throws ArgumentOutOfRangeException.
-            return _TotalEnum[(int)(int)value];
+            return _TotalEnum[(int)value];
         }
 
     }

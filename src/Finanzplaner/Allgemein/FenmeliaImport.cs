@@ -56,7 +56,7 @@ namespace Finanzplaner.Allgemein
                     // Setting one file name can fill in the other two through guess_file_names,
                     // which calls these setters again. The inequality check and the empty test
                     // there stop that from repeating without end.
-                    guess_file_names((string)value);
+                    guess_file_names(value);
                 }
             }
         }
@@ -71,7 +71,7 @@ namespace Finanzplaner.Allgemein
                     _fn_eigenvertragsdaten = value;
                     base.OnPropertyChanged("fn_eigenvertragsdaten");
                     base.OnPropertyChanged("files_valid");
-                    guess_file_names((string)value);
+                    guess_file_names(value);
                 }
             }
         }
@@ -86,7 +86,7 @@ namespace Finanzplaner.Allgemein
                     _fn_fremdvertragsdaten = value;
                     base.OnPropertyChanged("fn_fremdvertragsdaten");
                     base.OnPropertyChanged("files_valid");
-                    guess_file_names((string)value);
+                    guess_file_names(value);
                 }
             }
         }

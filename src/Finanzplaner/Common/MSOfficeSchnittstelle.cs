@@ -619,7 +619,7 @@ namespace Finanzplaner.Common
 				    {
 					    // The value is passed as a string. Excel then interprets it by its own
 					    // input rules, so numeric-looking text may become a number.
-					    arguments = new Object[] { (string)fzFeldZuordnen.Wert };
+					    arguments = new Object[] { fzFeldZuordnen.Wert };
 					    // Setting RefersToRange through SetProperty assigns the value to the
 					    // range's default property, which fills every cell of the named range with
 					    // the same value.

@@ -25,7 +25,7 @@ namespace Finanzplaner.Daten3P
             return Enum.GetValues(typeof(T))
                        .Cast<T>()
                        .OrderBy(e => Convert.ToInt64(e))
-                       .Select(e => (string)Allgemein.StringValueEnumConverter.GetStringValueOfEnumItem(e))
+                       .Select(e => Allgemein.StringValueEnumConverter.GetStringValueOfEnumItem(e))
                        .ToList();
         }
     }

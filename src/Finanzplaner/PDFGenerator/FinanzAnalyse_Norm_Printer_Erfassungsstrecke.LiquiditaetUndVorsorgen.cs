@@ -342,7 +342,7 @@ namespace Finanzplaner.PDFGenerator
             var vermoegenserfassungsstrecken = new List<ValueTuple<string, List<ValueTuple<string, string>>, double>>();
             foreach (var item in Case3P.GesetzlicheAltersvorsorgen)
             {
-                var item2 = item as GesetzlicheAltersvorsorge3P_VI;
+                var item2 = item;
 
                 if (item2 != null)
                 {

@@ -80,7 +80,7 @@ namespace Finanzplaner.PdfSharp
             // center_y_pos shifts generation values to positive row indices: generation y2 becomes
             // row 1, so generation y4 occupies the band from center_y_pos + y4 - 1 to center_y_pos
             // + y4.
-            int center_y_pos = (int)(y2 * -1 + 1);
+            int center_y_pos = y2 * -1 + 1;
             const double rand_X = 0.12;
             const double rand_X_oben = 0.2;
             var xbreite = this._area.real_x_distance_to_virtual_x_distance(m_sidelegend_width);

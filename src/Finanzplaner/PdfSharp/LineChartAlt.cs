@@ -31,7 +31,7 @@ namespace Finanzplaner.PdfSharp
             // Saves the pen thickness so it can be restored after the lines are drawn, because the
             // drawer is shared.
             double thickness_bevor = _area.GetDrawer().PenThickness;
-            this._area.GetDrawer().PenThickness = (double)this._chart_data.pen_thickness;
+            this._area.GetDrawer().PenThickness = this._chart_data.pen_thickness;
             this._area.SetVirtualSize((double)this._x_segment_count, this._axises.GetMaxHeight() * this._min_max_factor);
             // With negatives allowed, values are placed relative to the zero offset and use
             // _negativ_factor instead of _min_max_factor and _min_max_offset.
