@@ -399,17 +399,17 @@ namespace FinanzplanerWPF.Common.Hilfsklassen
             switch (position / (int)ColorHelp.MAX)
             {
                 case 0:
-                    return Color.FromArgb(alpha, (byte)255, posByte, 0);
+                    return Color.FromArgb(alpha, ColorHelp.MAX, posByte, 0);
                 case 1:
-                    return Color.FromArgb(alpha, negByte, (byte)255, 0);
+                    return Color.FromArgb(alpha, negByte, ColorHelp.MAX, 0);
                 case 2:
-                    return Color.FromArgb(alpha, 0, (byte)255, posByte);
+                    return Color.FromArgb(alpha, 0, ColorHelp.MAX, posByte);
                 case 3:
-                    return Color.FromArgb(alpha, 0, negByte, (byte)255);
+                    return Color.FromArgb(alpha, 0, negByte, ColorHelp.MAX);
                 case 4:
-                    return Color.FromArgb(alpha, posByte, 0, (byte)255);
+                    return Color.FromArgb(alpha, posByte, 0, ColorHelp.MAX);
                 case 5:
-                    return Color.FromArgb(alpha, (byte)255, 0, negByte);
+                    return Color.FromArgb(alpha, ColorHelp.MAX, 0, negByte);
             }
             return Colors.Black;
         }
