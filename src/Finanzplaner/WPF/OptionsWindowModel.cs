@@ -125,16 +125,16 @@ namespace Finanzplaner.WPF
 
         public bool Zoom
         {
-            // The cast requires a stored value; the property exposes it as a plain bool for the
+            // The property exposes the stored option as a plain bool for the
             // checkbox binding.
-            get { return (bool)XmlDataWPF.Instance.Einstellungen.Optionen.Zoom; }
+            get { return XmlDataWPF.Instance.Einstellungen.Optionen.Zoom; }
             set { (XmlDataWPF.Instance).Einstellungen.Optionen.Zoom = value; }
 
         }
 
         public bool ZoomSubwindow
         {
-            get { return (bool)XmlDataWPF.Instance.Einstellungen.Optionen.ZoomSubwindow; }
+            get { return XmlDataWPF.Instance.Einstellungen.Optionen.ZoomSubwindow; }
             set { (XmlDataWPF.Instance).Einstellungen.Optionen.ZoomSubwindow = value; }
 
         }
