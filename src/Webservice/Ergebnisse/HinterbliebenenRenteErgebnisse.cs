@@ -136,10 +136,7 @@ namespace Webservice.Ergebnisse
 
             this.Details.fromFinanzplanerKern(f.Details);
 
-            // The enum cast goes by underlying numeric value, not by name. eVisibility must keep
-            // the same numbers as the core enum. A value with no matching member is passed through
-            // without an exception.
-            this.ZeigeWarnungSterbeAlter = (eVisibility)f.ZeigeWarnungSterbeAlter;
+            this.ZeigeWarnungSterbeAlter = f.ZeigeWarnungSterbeAlter;
             this.WarnungSterbeAlter = f.WarnungSterbeAlter;
             this.AusgabeTM = f.AusgabeTM;
             this.ErstesJahr = f.ErstesJahr;
@@ -177,7 +174,7 @@ namespace Webservice.Ergebnisse
             this.HinterbliebenenRenteTyp = f.HinterbliebenenRenteTyp;
             this.HalbWaisenRenten = f.HalbWaisenRenten;
             this.Einkommennsanrechnung = f.Einkommennsanrechnung;
-            this.ZeigeEinkommennsanrechnung = (eVisibility)f.ZeigeEinkommennsanrechnung;
+            this.ZeigeEinkommennsanrechnung = f.ZeigeEinkommennsanrechnung;
             this.KVdR = f.KVdR;
             this.Steuern = f.Steuern;
             this.RenteNachSteuernKVdR = f.RenteNachSteuernKVdR;
@@ -188,12 +185,12 @@ namespace Webservice.Ergebnisse
             this.RentenausTodesfallleistungenTTT = f.RentenausTodesfallleistungenTTT;
 
             this.BeschriftungBerechnung = f.BeschriftungBerechnung;
-            this.ZeigeMonatswerte = (eVisibility)f.ZeigeMonatswerte;
-            this.ZeigeJahreswerte = (eVisibility)f.ZeigeJahreswerte;
-            this.ZeigeHalbWaisenRente = (eVisibility)f.ZeigeHalbWaisenRente;
-            this.ZeigeBerechnung = (eVisibility)f.ZeigeBerechnung;
-            this.ZeigeHinweis = (eVisibility)f.ZeigeHinweis;
-            this.ZeigeHinweisEhedauer = (eVisibility)f.ZeigeHinweisEhedauer;
+            this.ZeigeMonatswerte = f.ZeigeMonatswerte;
+            this.ZeigeJahreswerte = f.ZeigeJahreswerte;
+            this.ZeigeHalbWaisenRente = f.ZeigeHalbWaisenRente;
+            this.ZeigeBerechnung = f.ZeigeBerechnung;
+            this.ZeigeHinweis = f.ZeigeHinweis;
+            this.ZeigeHinweisEhedauer = f.ZeigeHinweisEhedauer;
 
             // JahreSumme is refilled in place like Details, rather than replaced.
             if (this.JahreSumme == null)
@@ -242,7 +239,7 @@ namespace Webservice.Ergebnisse
                 this.Jahreswerte.Add(einErgebnis);
             }
 
-            this.ZeigeHinterbliebenenRenteErgebnisEingabe = (eVisibility)f.ZeigeHinterbliebenenRenteErgebnisEingabe;
+            this.ZeigeHinterbliebenenRenteErgebnisEingabe = f.ZeigeHinterbliebenenRenteErgebnisEingabe;
             this.BeschriftungAlterBeiTod = f.BeschriftungAlterBeiTod;
             this.BeschriftungAlterBeiTodPartner = f.BeschriftungAlterBeiTodPartner;
             this.HinweisRente = f.HinweisRente;
@@ -406,8 +403,8 @@ namespace Webservice.Ergebnisse
             }
             // These casts map by numeric value, so eVisibility has to stay aligned with the core
             // enum.
-            this.ZeigeWeitereEinnahmen = (eVisibility)f.ZeigeWeitereEinnahmen;
-            this.ZeigePrivateAnsprueche = (eVisibility)f.ZeigePrivateAnsprueche;
+            this.ZeigeWeitereEinnahmen = f.ZeigeWeitereEinnahmen;
+            this.ZeigePrivateAnsprueche = f.ZeigePrivateAnsprueche;
             this.GesetzlicheAnspruecheTTT = f.GesetzlicheAnspruecheTTT;
             this.WeitereEinnahmenTTT = f.WeitereEinnahmenTTT;
             this.VorhandenePrivateVertraegeTTT = f.VorhandenePrivateVertraegeTTT;
@@ -479,9 +476,7 @@ namespace Webservice.Ergebnisse
             this.RentenWert = f.RentenWert;
             this.AnzahlAktiveKinder = f.AnzahlAktiveKinder;
             this.AnrechnungsgrenzeTTT = f.AnrechnungsgrenzeTTT;
-            // Numeric enum cast. eHinterbliebenenRenteArt must use the same underlying values as
-            // the core enum, or rows receive a different Art.
-            this.RentenArt = (eHinterbliebenenRenteArt)f.RentenArt;
+            this.RentenArt = f.RentenArt;
             this.Anrechnungsgrenze = f.Anrechnungsgrenze;
             this.AnrechenbaresEinkommen = f.AnrechenbaresEinkommen;
             this.DiffAnrechnenbaresEinkommen = f.DiffAnrechnenbaresEinkommen;
