@@ -299,13 +299,11 @@ namespace Finanzplaner.Daten3P.VI
                 x => leistungenRechtsschutz.Deckungssumme = (double)x,
                 eDirection.fromKern);
 
-            // In this direction every kern-side flag setter casts to bool. A null value reaching
-            // one of them would throw InvalidOperationException.
             Fall_3PHelper.SetGet(
                 UnbegrenzteDeckung, 
                 leistungenRechtsschutz.UnbegrenzteDeckung, 
                 x => UnbegrenzteDeckung = x, 
-                x => leistungenRechtsschutz.UnbegrenzteDeckung = (bool)x,
+                x => leistungenRechtsschutz.UnbegrenzteDeckung = x,
                 eDirection.fromKern
             );
 
@@ -313,7 +311,7 @@ namespace Finanzplaner.Daten3P.VI
                 PrivatRechtsschutz, 
                 leistungenRechtsschutz.PrivatRechtsschutz, 
                 x => PrivatRechtsschutz = x, 
-                x => leistungenRechtsschutz.PrivatRechtsschutz = (bool)x,
+                x => leistungenRechtsschutz.PrivatRechtsschutz = x,
                 eDirection.fromKern
             );
 
@@ -321,7 +319,7 @@ namespace Finanzplaner.Daten3P.VI
                 VerkehrsRechtsschutz, 
                 leistungenRechtsschutz.VerkehrsRechtsschutz, 
                 x => VerkehrsRechtsschutz = x, 
-                x => leistungenRechtsschutz.VerkehrsRechtsschutz = (bool)x,
+                x => leistungenRechtsschutz.VerkehrsRechtsschutz = x,
                 eDirection.fromKern
             );
 
@@ -329,7 +327,7 @@ namespace Finanzplaner.Daten3P.VI
                 ArbeitsRechtsschutz, 
                 leistungenRechtsschutz.ArbeitsRechtsschutz, 
                 x => ArbeitsRechtsschutz = x, 
-                x => leistungenRechtsschutz.ArbeitsRechtsschutz = (bool)x,
+                x => leistungenRechtsschutz.ArbeitsRechtsschutz = x,
                 eDirection.fromKern
             );
 
@@ -337,7 +335,7 @@ namespace Finanzplaner.Daten3P.VI
                 WohnungGrundstueckRechtsschutz, 
                 leistungenRechtsschutz.WohnungGrundstueckRechtsschutz, 
                 x => WohnungGrundstueckRechtsschutz = x, 
-                x => leistungenRechtsschutz.WohnungGrundstueckRechtsschutz = (bool)x,
+                x => leistungenRechtsschutz.WohnungGrundstueckRechtsschutz = x,
                 eDirection.fromKern
             );
 
@@ -345,7 +343,7 @@ namespace Finanzplaner.Daten3P.VI
                 MieterRechtsschutz, 
                 leistungenRechtsschutz.MieterRechtsschutz, 
                 x => MieterRechtsschutz = x, 
-                x => leistungenRechtsschutz.MieterRechtsschutz = (bool)x,
+                x => leistungenRechtsschutz.MieterRechtsschutz = x,
                 eDirection.fromKern
             );
 
@@ -353,7 +351,7 @@ namespace Finanzplaner.Daten3P.VI
                 VermieterRechtsschutz, 
                 leistungenRechtsschutz.VermieterRechtsschutz, 
                 x => VermieterRechtsschutz = x, 
-                x => leistungenRechtsschutz.VermieterRechtsschutz = (bool)x,
+                x => leistungenRechtsschutz.VermieterRechtsschutz = x,
                 eDirection.fromKern
             );
 
@@ -361,7 +359,7 @@ namespace Finanzplaner.Daten3P.VI
                 FamilienRechtsschutz, 
                 leistungenRechtsschutz.FamilienRechtsschutz, 
                 x => FamilienRechtsschutz = x, 
-                x => leistungenRechtsschutz.FamilienRechtsschutz = (bool)x,
+                x => leistungenRechtsschutz.FamilienRechtsschutz = x,
                 eDirection.fromKern
             );
 
