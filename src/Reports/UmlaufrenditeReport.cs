@@ -70,9 +70,8 @@ namespace Reports
    
             hoeruf_zeigen = umlaufrenditeeingaben.EntwicklungHoechstrechnungszins;
             inflationsrate_zeigen = umlaufrenditeeingaben.InflationsrateZeigen;
-            // Any GarantieNiveau whose underlying integer is non-zero counts as a guarantee level
-            // to draw.
-            garantie_zeigen = (int)umlaufrenditeeingaben.GarantieNiveau != 0;
+            // Any GarantieNiveau other than keins counts as a guarantee level to draw.
+            garantie_zeigen = umlaufrenditeeingaben.GarantieNiveau != eGarantieNiveau.keins;
             // y_pos starts at the top margin. AddUmlaufrendite places the chart table relative to
             // it.
             y_pos = PdfConstants.distance_border_top;
