@@ -991,7 +991,7 @@ namespace Finanzplaner
     /// <summary>
     /// Runs on the finalizer thread at a time the garbage collector picks, not when the result is
     /// dropped, so nothing may count on these calls having happened at any given moment. An
-    /// exception escaping any M call here ends the process, so M must not throw when called from
+    /// exception escaping any Leeren call here ends the process, so Leeren must not throw when called from
     /// this place.
     /// </summary>
     ~ErgebnisRuhestandsplanung() {

@@ -65,7 +65,7 @@ namespace Finanzplaner.Rechner
             double a2015 = Rechengroessen.KV_Zusatzbeitrag(2015, 0.0);
             double a2023 = Rechengroessen.KV_Zusatzbeitrag(2023, 0.0);
             double durchschnitt = global::A.Kapitalberechnung.DurchschnittlicheJahresrendite(a2015, a2023, 8);
-            // The 8 passed to C equals 2023 − 2015, and the label prints the same 8. If either
+            // The 8 passed to DurchschnittlicheJahresrendite equals 2023 − 2015, and the label prints the same 8. If either
             // year changes, update the span and the label text with it.
             this.BeschriftungSteigerungGKVZusatzbeitrag = durchschnitt.ToString("0.00") + " % p. a. in den letzten " + 8.ToString("0") + " Jahren";
         }

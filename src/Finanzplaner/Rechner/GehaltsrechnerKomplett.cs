@@ -242,8 +242,8 @@ namespace Finanzplaner.Rechner {
 			// Collapsed only when both single notes are collapsed.
 			Ergebnisse.ZeigeFWGesamt = Ergebnisse.ZeigeFWAgZuschussEntfaellt == eVisibility.Collapsed && Ergebnisse.ZeigeFWVWLEntfaellt == eVisibility.Collapsed ? eVisibility.Collapsed : eVisibility.Visible;
 
-			// A collects amounts paid out of existing gross (AusBrutto together with
-			// AusBruttoMoeglich). B collects amounts paid on top. Together they decide the gross
+			// AusUmwandlung collects amounts paid out of existing gross (AusBrutto together with
+			// AusBruttoMoeglich). OnTop collects amounts paid on top. Together they decide the gross
 			// reduction and the totals below.
 			Memento summen = default;
 			summen.Besitzer = this;
@@ -465,7 +465,7 @@ namespace Finanzplaner.Rechner {
 			Ergebnisse.ZeigeWarnungWerbeflaechenmietvertrag = eVisibility.Collapsed;
 			if (this.person.LohnOptimierungen.Werbeflaechenmietvertrag.IsAusgewaehlt) {
 				// Gets no gross entry, only a net one. Taken from gross, it counts into summen.AusUmwandlung and
-				// farbe22_28, which keeps it out of BB. On top, it goes to werbeflaecheOnTop
+				// farbe22_28, which keeps it out of VertraglicheEntgeltoptimierung. On top, it goes to werbeflaecheOnTop
 				// instead of summen.OnTop, so it reaches the shown totals but not hrf.LohnkonzeptOnTop.
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Werbeflaechenmietvertrag, ref summen)) {
 					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Werbeflächenmietvertrag", 0, true, this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag));
@@ -619,8 +619,8 @@ namespace Finanzplaner.Rechner {
 			if (this.person.LohnOptimierungen.Essensgutscheine.Menge > 0 && this.person.LohnOptimierungen.Essensgutscheine.IsAusgewaehlt && (this.person.LohnOptimierungen.onTopAktiv || this.person.LohnOptimierungen.ausBruttoAktiv)) {
 				double menge = this.person.LohnOptimierungen.Essensgutscheine.Menge;
 				double betrag2 = this.person.LohnOptimierungen.Essensgutscheine.Betrag;
-				// Each voucher is capped at F for the year, and the flat-taxed part at G per
-				// voucher; the rest counts as tax-free. Example with Menge 15, Betrag 6, F 7 and G
+				// Each voucher is capped at MaxVerpflegungszuschussProTag for the year, and the flat-taxed part at Sachbezugswert per
+				// voucher; the rest counts as tax-free. Example with Menge 15, Betrag 6, MaxVerpflegungszuschussProTag 7 and Sachbezugswert
 				// 4: betrag = 90, pauschal = 60, stfrei = 30.
 				betrag = menge * Math.Min(betrag2, Rechengroessen.MaxVerpflegungszuschussProTag(this.fall.Prognosedatum.Year));
 				this.person.LohnOptimierungen.Essensgutscheine.Ergebnisse.Summe = betrag;

@@ -33,7 +33,7 @@ namespace Finanzplaner.Rechner
                     objZeile.Spalte1 = "ab 2058";
                 else
                     objZeile.Spalte1 = intJahr.ToString();
-                // Spalte2 holds the taxable share (O) and Spalte3 the deductible share (A × 100).
+                // Spalte2 holds the taxable share (Besteuerungsanteil) and Spalte3 the deductible share (AnteilSonderausgabenBasisversorgung × 100).
                 // The columns are in the opposite order to Wert1 and Wert2 below.
                 objZeile.Spalte2 = Rechengroessen.Besteuerungsanteil(intJahr).ToString("0.0") + "%";
                 objZeile.Spalte3 = (Berechnungen.AnteilSonderausgabenBasisversorgung(intJahr) * 100.0).ToString("0") + "%";
@@ -62,7 +62,7 @@ namespace Finanzplaner.Rechner
                 else
                     objXAxis.Add("");
 
-                // Reuses the row built above instead of calling A and O again, so the bars,
+                // Reuses the row built above instead of calling AnteilSonderausgabenBasisversorgung and Besteuerungsanteil again, so the bars,
                 // tooltips and table always show the same numbers.
                 RentenbesteuerungZeile objZeile = Besteurungsanteil[intJahr - 2005];
                 string strText = "In " + intJahr.ToString() + " sind " + objZeile.Wert1.ToString("0") + "% der Beiträge steuerlich absetzbar.\r\n" + objZeile.Wert2.ToString() + "% der Rentenbezüge sind steuerpflichtig.";
@@ -87,8 +87,8 @@ namespace Finanzplaner.Rechner
             {
                 RentenbesteuerungZeile objZeile = new RentenbesteuerungZeile();
                 if (intJahr == 97) objZeile.Spalte1 = "ab 97"; else objZeile.Spalte1 = intJahr.ToString();
-                // Spalte2 is the rate charted as "bis 2004" (ljw) and Spalte3 the rate charted as
-                // "ab 2005" (ljx), matching the "statt … nun" tooltip.
+                // Spalte2 is the rate charted as "bis 2004" (ErtragsanteilBis2004) and Spalte3 the rate charted as
+                // "ab 2005" (ErtragsanteilAb2005), matching the "statt … nun" tooltip.
                 objZeile.Spalte2 = Rechengroessen.ErtragsanteilBis2004(intJahr).ToString("0") + "%";
                 objZeile.Spalte3 = Rechengroessen.ErtragsanteilAb2005(intJahr).ToString("0") + "%";
                 Ertragsanteilbesteuerung.Add(objZeile);
@@ -115,7 +115,7 @@ namespace Finanzplaner.Rechner
                 RentenbesteuerungZeile objZeile = Ertragsanteilbesteuerung[intJahr];
                 string strText = "Bei einem Rentenbeginn mit Alter " + intJahr.ToString() + " Jahre unterliegen\r\nstatt " + objZeile.Spalte2 + " der Einnahmen seit 2005 nun " + objZeile.Spalte3 + " der Ertragsanteilbesteuerung.";
                 // Bar heights are parsed back from the formatted strings, so they equal the
-                // whole-number percentages shown in the table rather than the raw ljw and ljx
+                // whole-number percentages shown in the table rather than the raw ErtragsanteilBis2004 and ErtragsanteilAb2005
                 // values.
                 objBarsequenz4.Add(objZeile.Spalte2.toBetrag(), "", strText, false);
                 objBarsequenz3.Add(objZeile.Spalte3.toBetrag(), "", strText, false);
@@ -146,7 +146,7 @@ namespace Finanzplaner.Rechner
                 if (intJahr > 2)
                 {
                     objZeile.Spalte3 = Rechengroessen.AbgekuerzteLeibrenteGrenzalter(intJahr).ToString();
-                    // Passes ljv's result to ljx, the same lookup that fills the "ab 2005" column
+                    // Passes AbgekuerzteLeibrenteGrenzalter's result to ErtragsanteilAb2005, the same lookup that fills the "ab 2005" column
                     // of the Ertragsanteil table.
                     objZeile.Spalte4 = Rechengroessen.ErtragsanteilAb2005(Rechengroessen.AbgekuerzteLeibrenteGrenzalter(intJahr)).ToString("0") + "%";
                 }

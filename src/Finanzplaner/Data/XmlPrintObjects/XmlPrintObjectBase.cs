@@ -116,7 +116,7 @@ namespace Finanzplaner.Data.XmlPrintObjects
 
         /// <summary>
         /// A group (args not null) is read from a sub-path named after its escaped description, and
-        /// its b is true when any child is true. Returns true when at least one entry is true.
+        /// its selected is true when any child is true. Returns true when at least one entry is true.
         /// </summary>
         private bool ProcessPrintArgList(List<print_args_entry> PrintArgsList, string BasePath, MyXmlReader reader)
         {
@@ -151,7 +151,7 @@ namespace Finanzplaner.Data.XmlPrintObjects
                 catch //wir ignorieren alles
                 {
                 }
-                // An entry whose read threw keeps the b of the freshly created object.
+                // An entry whose read threw keeps the selected of the freshly created object.
                 if (e.selected)
                 {
                     AtLeastOne = true;
@@ -168,7 +168,7 @@ namespace Finanzplaner.Data.XmlPrintObjects
 
         /// <summary>
         /// Groups write no element of their own. Only leaves are stored, as "True" or "False", and
-        /// a group's b is rebuilt from them when reading.
+        /// a group's selected is rebuilt from them when reading.
         /// </summary>
         private void ProcessPrintArgList(List<print_args_entry> PrintArgsList, string BasePath, MyXmlWriter writer)
         {

@@ -84,7 +84,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
         /// </summary>
         public double _Fixkosten;
         /// <summary>
-        /// Backed by _Betakosten. J passes that field as AgioAnfangskapital, and GesamtKostenText reports it as
+        /// Backed by _Betakosten. KostenUebernehmen passes that field as AgioAnfangskapital, and GesamtKostenText reports it as
         /// "Ausgabekosten auf Anfangskapital".
         /// </summary>
         [XMLParser(0, 1, "", WriteIfDefaultValue = false)]
