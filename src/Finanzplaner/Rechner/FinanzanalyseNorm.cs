@@ -65,11 +65,11 @@ public sealed partial class FinanzAnalyseNorm
 
 					// Each child is checked on its own against the contract's insured persons, so
 					// one contract can cover several children.
-					foreach (Kind sTeKind in fall.Kinder.Liste)
+					foreach (Kind kind in fall.Kinder.Liste)
 					{
-						if (vertrag.Leistungen.VersichertePersonen.IsVersichert(sTeKind))
+						if (vertrag.Leistungen.VersichertePersonen.IsVersichert(kind))
 						{
-							sTeKind.KVLeistungen.SetztzeLeistungenAusvertrag(vertrag.Leistungen.KV);
+							kind.KVLeistungen.SetztzeLeistungenAusvertrag(vertrag.Leistungen.KV);
 						}
 					}
 				}
@@ -89,11 +89,11 @@ public sealed partial class FinanzAnalyseNorm
 						}
 					}
 
-					foreach (Kind sTeKind in fall.Kinder.Liste)
+					foreach (Kind kind in fall.Kinder.Liste)
 					{
-						if (vertrag.Leistungen.VersichertePersonen.IsVersichert(sTeKind))
+						if (vertrag.Leistungen.VersichertePersonen.IsVersichert(kind))
 						{
-							sTeKind.KVLeistungen.AuslandskrankenversicherungVorhanden = eJaNeinUnbekannt.Ja;
+							kind.KVLeistungen.AuslandskrankenversicherungVorhanden = eJaNeinUnbekannt.Ja;
 						}
 					}
 				}
@@ -160,11 +160,11 @@ public sealed partial class FinanzAnalyseNorm
 			}
 		}
 
-		foreach (Kind sTeKind in fall.Kinder.Liste)
+		foreach (Kind kind in fall.Kinder.Liste)
 		{
-			if (sTeKind.Aktiv)
+			if (kind.Aktiv)
 			{
-				if (sTeKind.JagdAusuebung == eJaNeinUnbekannt.Ja)
+				if (kind.JagdAusuebung == eJaNeinUnbekannt.Ja)
 				{
 					sJagdAusuebung = true;
 				}
@@ -197,11 +197,11 @@ public sealed partial class FinanzAnalyseNorm
 					sHaftungsrisikoTaetigkeit = true;
 				}
 
-		foreach (Kind sTeKind in fall.Kinder.Liste)
+		foreach (Kind kind in fall.Kinder.Liste)
 		{
-			if (sTeKind.Aktiv)
+			if (kind.Aktiv)
 			{
-				if (sTeKind.HaftungsrisikoAusTaetigkeitUndEhrenamt.isDetailJa())
+				if (kind.HaftungsrisikoAusTaetigkeitUndEhrenamt.isDetailJa())
 				{
 					sHaftungsrisikoTaetigkeit = true;
 				}
