@@ -20,9 +20,9 @@ namespace Finanzplaner.Rechner
             var helpers = new List<FinanzAnalyseTableHelper>();
             var person = this.fall.GetPersonFromZuordnung(zuordnung);
 
-            // K is taken once from the year of the forecast date and passed to every ErmittleRente
+            // The inflation forecast is taken once from the year of the forecast date and passed to every ErmittleRente
             // call, so all sources share it.
-            var k = Rechengroessen.InflationPrognose(fall.Prognosedatum.Year);
+            var inflation = Rechengroessen.InflationPrognose(fall.Prognosedatum.Year);
 
             foreach (Vorsorge vo in fall.Vorsorgen.Liste)
             {
@@ -100,9 +100,9 @@ namespace Finanzplaner.Rechner
                             // 90th birthday. For example, a start at 67 leaves 23 years, or 276
                             // months. A start at or after 90 gives zero or a negative count.
                             int periode = person.Geburtsdatum.AddYears(90).MonateGesamt() - person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.MonateGesamt();
-                            double renteWaehrendAusbildung = FinanzAnalyseNormHorechnungHelper.ErmittleRente(kapitalwert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), k);
-                            double renteWaehrendAusbildung1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(kapitalwert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), k);
-                            double renteWaehrendAusbildung2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(kapitalwert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), k);
+                            double renteWaehrendAusbildung = FinanzAnalyseNormHorechnungHelper.ErmittleRente(kapitalwert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), inflation);
+                            double renteWaehrendAusbildung1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(kapitalwert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), inflation);
+                            double renteWaehrendAusbildung2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(kapitalwert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), inflation);
 
 
                             string bezeichnung = VorsorgeartConverter.Convert(vo.Vorsorgeart);
@@ -223,9 +223,9 @@ namespace Finanzplaner.Rechner
                             // Projected capital is spread as a monthly pension from the desired
                             // start up to the 90th birthday.
                             int periode = person.Geburtsdatum.AddYears(90).MonateGesamt() - person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.MonateGesamt();
-                            double rente = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), k);
-                            double rente1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), k);
-                            double rente2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), k);
+                            double rente = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), inflation);
+                            double rente1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), inflation);
+                            double rente2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), inflation);
 
                             // A row is added only for a positive pension. A zero or negative
                             // projection leaves this contract out of the table entirely.
@@ -311,10 +311,10 @@ namespace Finanzplaner.Rechner
                         // the same capital elsewhere.
                         int periode = person.Geburtsdatum.AddYears(90).MonateGesamt() - person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.MonateGesamt() + 1;
 
-                        double rente = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), k);
+                        double rente = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), inflation);
 
-                        double rente1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), k);
-                        double rente2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), k);
+                        double rente1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), inflation);
+                        double rente2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), inflation);
 
                         if (rente > 0)
                         {
@@ -386,10 +386,10 @@ namespace Finanzplaner.Rechner
 
 
                         int periode = person.Geburtsdatum.AddYears(90).MonateGesamt() - person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.MonateGesamt();
-                        double rente = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), k);
+                        double rente = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), inflation);
 
-                        double rente1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), k);
-                        double rente2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), k);
+                        double rente1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), inflation);
+                        double rente2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), inflation);
 
                         // For monthly payouts the direct amount is zeroed here. Only the annuity
                         // from the compounded amount then enters Wert. For other modes, the direct
@@ -417,9 +417,9 @@ namespace Finanzplaner.Rechner
                         double rentenwert2 = vo.HochrechnungAlternative2;
                         FinanzAnalyseNormHochrechungHelper.GetWerteSpannbreiteAltersvorsorge(ref rentenwert, ref rentenwert1, ref rentenwert2);
                         int periode = person.Geburtsdatum.AddYears(90).MonateGesamt() - vo.ZahlungsstromAuszahlungsphase.Ergebnis.BeginnZeitpunktErrechnet.MonateGesamt();
-                        double rente = FinanzAnalyseNormHorechnungHelper.ErmittleRente(rentenwert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), k);
-                        double rente1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(rentenwert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), k);
-                        double rente2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(rentenwert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), k);
+                        double rente = FinanzAnalyseNormHorechnungHelper.ErmittleRente(rentenwert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), inflation);
+                        double rente1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(rentenwert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), inflation);
+                        double rente2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(rentenwert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), inflation);
 
                         helpers.Add(new FinanzAnalyseTableHelper
                         {
@@ -515,9 +515,9 @@ namespace Finanzplaner.Rechner
                             zahlungen[0] = ablaufleistung2Voraussichtlich;
                             ablaufleistung2Voraussichtlich = FinanzAnalyseNormHorechnungHelper.ErmittleAblaufleistung(zahlungen, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite));
                         }
-                        double rente = FinanzAnalyseNormHorechnungHelper.ErmittleRente(ablaufleistungVoraussichtlich, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), k);
-                        double rente1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(ablaufleistung1Voraussichtlich, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), k);
-                        double rente2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(ablaufleistung2Voraussichtlich, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), k);
+                        double rente = FinanzAnalyseNormHorechnungHelper.ErmittleRente(ablaufleistungVoraussichtlich, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), inflation);
+                        double rente1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(ablaufleistung1Voraussichtlich, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), inflation);
+                        double rente2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(ablaufleistung2Voraussichtlich, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), inflation);
 
                         helpers.Add(new FinanzAnalyseTableHelper
                         {
@@ -557,9 +557,9 @@ namespace Finanzplaner.Rechner
                         double wert2 = KapitalwertRechner.CalculateKapitalwert(kapitalwertStruct, true);
 
                         int periode = person.Geburtsdatum.AddYears(90).MonateGesamt() - person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.MonateGesamt();
-                        double rente = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), k);
-                        double rente1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), k);
-                        double rente2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), k);
+                        double rente = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), inflation);
+                        double rente1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), inflation);
+                        double rente2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), inflation);
 
                         if (vo.ZahlungsstromAuszahlungsphase.Zahlungsweise == eZahlungsweise.Monat)
                         {
@@ -591,9 +591,9 @@ namespace Finanzplaner.Rechner
                         FinanzAnalyseNormHochrechungHelper.GetWerteSpannbreiteAltersvorsorge(ref rentenwert, ref rentenwert1, ref rentenwert2);
 
                         int periode = person.Geburtsdatum.AddYears(90).MonateGesamt() - vo.ZahlungsstromAuszahlungsphase.Ergebnis.BeginnZeitpunktErrechnet.MonateGesamt();
-                        double rente = FinanzAnalyseNormHorechnungHelper.ErmittleRente(rentenwert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), k);
-                        double rente1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(rentenwert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), k);
-                        double rente2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(rentenwert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), k);
+                        double rente = FinanzAnalyseNormHorechnungHelper.ErmittleRente(rentenwert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), inflation);
+                        double rente1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(rentenwert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), inflation);
+                        double rente2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(rentenwert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), inflation);
 
                         helpers.Add(new FinanzAnalyseTableHelper
                         {
@@ -714,9 +714,9 @@ namespace Finanzplaner.Rechner
 
 
                         int periode = person.Geburtsdatum.AddYears(90).MonateGesamt() - person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt.MonateGesamt();
-                        double rente = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), k);
-                        double rente1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), k);
-                        double rente2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), k);
+                        double rente = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), inflation);
+                        double rente1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), inflation);
+                        double rente2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), inflation);
 
                         if (rente > 0)
                         {
@@ -773,9 +773,9 @@ namespace Finanzplaner.Rechner
                             // amounts and are not turned into a monthly pension.
                             if (periode > 0)
                             {
-                                wert = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), k);
-                                wert1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), k);
-                                wert2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), k);
+                                wert = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.normal), inflation);
+                                wert1 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert1, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.untereSpannbreite), inflation);
+                                wert2 = FinanzAnalyseNormHorechnungHelper.ErmittleRente(wert2, periode, FinanzAnalyseNormHochrechungHelper.RenditeFromRenditeklasse(eFinanzAnalyseRenditeKlasse.RenditeKlasse1, eRenditeSpannbreite.obereSpannbreite), inflation);
                             }
 
                             // Only the normal value decides whether a row is added. The row is
