@@ -205,7 +205,7 @@ namespace Finanzplaner.Rechner {
 
 			double alterBeitrag = this.rechner.hrf.Krankenversicherung.GKV_Beitragssatz;
 			// The prior-year slip is computed for 1 December of the comparison year with that
-			// year's GKV rate. The person's rate is put back right after the rA() run, and Abrechnungsdatum
+			// year's GKV rate. The person's rate is put back right after the Berechnen() run, and Abrechnungsdatum
 			// returns to the forecast date, so only this slip sees the change.
 			this.rechner.hrf.Abrechnungsdatum = new DateTime(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), 12, 1);
 			this.rechner.hrf.Krankenversicherung.GKV_Beitragssatz = Rechengroessen.KV_Satz(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), true) * 100;
@@ -536,7 +536,7 @@ namespace Finanzplaner.Rechner {
 			// Sachzuwendung 37B
 			if (this.person.LohnOptimierungen.Sachzuwendung37b.IsAusgewaehlt && MonatConverter.ToInt(this.person.LohnOptimierungen.Sachzuwendung37b.Monat) == this.fall.Prognosedatum.Month && this.person.LohnOptimierungen.onTopAktiv) {
 				if (this.person.LohnOptimierungen.Sachzuwendung37b.AGUebernimmtSV) {
-					// This rA() sets the baseline that av_bemso_nachher is measured from, so it
+					// This Berechnen() sets the baseline that av_bemso_nachher is measured from, so it
 					// must run before the temporary entry is added.
 					this.rechner.Berechnen();
 					double av_knbst = 7.3;
@@ -564,7 +564,7 @@ namespace Finanzplaner.Rechner {
 					double av_bemso_nachher = this.rechner.hrg.SVPflichtigesBruttogehalt;
 					double av_steuerenach_neu = this.rechner.hrg.steuerrechtliche_Abzuege;
 					// This entry exists only to measure its effect. hrg.SVPflichtigesBruttogehalt
-					// is read before and after one rA() run, and the entry is removed right after.
+					// is read before and after one Berechnen() run, and the entry is removed right after.
 					// av_bemso_nachher therefore ends up as the increase in
 					// SVPflichtigesBruttogehalt, not as a total.
 					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("", eBezugsart.P, eBezugsart.L, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
