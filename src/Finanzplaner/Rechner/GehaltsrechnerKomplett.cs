@@ -205,7 +205,7 @@ namespace Finanzplaner.Rechner {
 
 			double alterBeitrag = this.rechner.hrf.Krankenversicherung.GKV_Beitragssatz;
 			// The prior-year slip is computed for 1 December of the comparison year with that
-			// year's GKV rate. The person's rate is put back right after the rA() run, and Abrechnungsdatum
+			// year's GKV rate. The person's rate is put back right after the Berechnen() run, and Abrechnungsdatum
 			// returns to the forecast date, so only this slip sees the change.
 			this.rechner.hrf.Abrechnungsdatum = new DateTime(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), 12, 1);
 			this.rechner.hrf.Krankenversicherung.GKV_Beitragssatz = Rechengroessen.KV_Satz(JahrConverter.toInt(Eingabe.JahrVergleichsBerechnung), true) * 100;
@@ -242,8 +242,8 @@ namespace Finanzplaner.Rechner {
 			// Collapsed only when both single notes are collapsed.
 			Ergebnisse.ZeigeFWGesamt = Ergebnisse.ZeigeFWAgZuschussEntfaellt == eVisibility.Collapsed && Ergebnisse.ZeigeFWVWLEntfaellt == eVisibility.Collapsed ? eVisibility.Collapsed : eVisibility.Visible;
 
-			// A collects amounts paid out of existing gross (AusBrutto together with
-			// AusBruttoMoeglich). B collects amounts paid on top. Together they decide the gross
+			// AusUmwandlung collects amounts paid out of existing gross (AusBrutto together with
+			// AusBruttoMoeglich). OnTop collects amounts paid on top. Together they decide the gross
 			// reduction and the totals below.
 			Memento summen = default;
 			summen.Besitzer = this;
@@ -465,7 +465,7 @@ namespace Finanzplaner.Rechner {
 			Ergebnisse.ZeigeWarnungWerbeflaechenmietvertrag = eVisibility.Collapsed;
 			if (this.person.LohnOptimierungen.Werbeflaechenmietvertrag.IsAusgewaehlt) {
 				// Gets no gross entry, only a net one. Taken from gross, it counts into summen.AusUmwandlung and
-				// farbe22_28, which keeps it out of BB. On top, it goes to werbeflaecheOnTop
+				// farbe22_28, which keeps it out of VertraglicheEntgeltoptimierung. On top, it goes to werbeflaecheOnTop
 				// instead of summen.OnTop, so it reaches the shown totals but not hrf.LohnkonzeptOnTop.
 				if (this.LohnopKorrektur(this.person.LohnOptimierungen.Werbeflaechenmietvertrag, ref summen)) {
 					this.rechner.hrf.NettoBezuege.Add(new NettoBezug("Werbeflächenmietvertrag", 0, true, this.person.LohnOptimierungen.Werbeflaechenmietvertrag.Betrag));
@@ -536,7 +536,7 @@ namespace Finanzplaner.Rechner {
 			// Sachzuwendung 37B
 			if (this.person.LohnOptimierungen.Sachzuwendung37b.IsAusgewaehlt && MonatConverter.ToInt(this.person.LohnOptimierungen.Sachzuwendung37b.Monat) == this.fall.Prognosedatum.Month && this.person.LohnOptimierungen.onTopAktiv) {
 				if (this.person.LohnOptimierungen.Sachzuwendung37b.AGUebernimmtSV) {
-					// This rA() sets the baseline that av_bemso_nachher is measured from, so it
+					// This Berechnen() sets the baseline that av_bemso_nachher is measured from, so it
 					// must run before the temporary entry is added.
 					this.rechner.Berechnen();
 					double av_knbst = 7.3;
@@ -564,7 +564,7 @@ namespace Finanzplaner.Rechner {
 					double av_bemso_nachher = this.rechner.hrg.SVPflichtigesBruttogehalt;
 					double av_steuerenach_neu = this.rechner.hrg.steuerrechtliche_Abzuege;
 					// This entry exists only to measure its effect. hrg.SVPflichtigesBruttogehalt
-					// is read before and after one rA() run, and the entry is removed right after.
+					// is read before and after one Berechnen() run, and the entry is removed right after.
 					// av_bemso_nachher therefore ends up as the increase in
 					// SVPflichtigesBruttogehalt, not as a total.
 					this.rechner.hrf.BruttoBezuege.Add(new BruttoBezugIntern("", eBezugsart.P, eBezugsart.L, this.person.LohnOptimierungen.Sachzuwendung37b.Betrag));
@@ -619,8 +619,8 @@ namespace Finanzplaner.Rechner {
 			if (this.person.LohnOptimierungen.Essensgutscheine.Menge > 0 && this.person.LohnOptimierungen.Essensgutscheine.IsAusgewaehlt && (this.person.LohnOptimierungen.onTopAktiv || this.person.LohnOptimierungen.ausBruttoAktiv)) {
 				double menge = this.person.LohnOptimierungen.Essensgutscheine.Menge;
 				double betrag2 = this.person.LohnOptimierungen.Essensgutscheine.Betrag;
-				// Each voucher is capped at F for the year, and the flat-taxed part at G per
-				// voucher; the rest counts as tax-free. Example with Menge 15, Betrag 6, F 7 and G
+				// Each voucher is capped at MaxVerpflegungszuschussProTag for the year, and the flat-taxed part at Sachbezugswert per
+				// voucher; the rest counts as tax-free. Example with Menge 15, Betrag 6, MaxVerpflegungszuschussProTag 7 and Sachbezugswert
 				// 4: betrag = 90, pauschal = 60, stfrei = 30.
 				betrag = menge * Math.Min(betrag2, Rechengroessen.MaxVerpflegungszuschussProTag(this.fall.Prognosedatum.Year));
 				this.person.LohnOptimierungen.Essensgutscheine.Ergebnisse.Summe = betrag;
@@ -1957,11 +1957,11 @@ namespace Finanzplaner.Rechner {
 
 			sw.Start("bAV Rente schätzen");
 			if (Hochrechnung_eliQa) { // hochrechnung
-				int monate_jn = this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.MonateGesamt;
+				int monateBisRentenbeginn = this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.MonateGesamt;
 				// Leistungswert at 1.25 % for the AG part and 2.25 % for the AN part, the rates
 				// named in the text below.
-				double leistungAG = Berechnungen.Leistungswert(Ergebnisse.nach_neuer_bAV.bAVBeitragAG - Ergebnisse.aktuelle_Abrechnung.bAVBeitragAG, 1.25, monate_jn);
-				double leistungAN = Berechnungen.Leistungswert(Ergebnisse.nach_neuer_bAV.bAVBeitragAN - Ergebnisse.aktuelle_Abrechnung.bAVBeitragAN, 2.25, monate_jn);
+				double leistungAG = Berechnungen.Leistungswert(Ergebnisse.nach_neuer_bAV.bAVBeitragAG - Ergebnisse.aktuelle_Abrechnung.bAVBeitragAG, 1.25, monateBisRentenbeginn);
+				double leistungAN = Berechnungen.Leistungswert(Ergebnisse.nach_neuer_bAV.bAVBeitragAN - Ergebnisse.aktuelle_Abrechnung.bAVBeitragAN, 2.25, monateBisRentenbeginn);
 				if (leistungAN + leistungAG > 0) {
 					Ergebnisse.HochRechnung_belviVia = "Bei einer Laufzeit von " + this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.ToShortString(false) + " ergibt sich eine Ablaufleistung von (" + leistungAN.toEuroString() + " + " + leistungAG.toEuroString() + " = " + (leistungAN + leistungAG).toEuroString() + ". (Annahme: Rendite AN-Anteil: 2,25% p. a., Rendite AG-Anteil: 1,25%)";
 					int monateEinzahlung = 13 - this.fall.Prognosedatum.Month;
@@ -1969,10 +1969,10 @@ namespace Finanzplaner.Rechner {
 					// Contributions of the first calendar year build up over monateEinzahlung
 					// months. The sum then compounds monthly at 2.25 / 12 / 100 = 0.1875 % for the
 					// months left until retirement.
-					Kapitalbaustein1 = Kapitalbaustein1 * Math.Pow(1 + 2.25 / 12 / 100, monate_jn - monateEinzahlung);
+					Kapitalbaustein1 = Kapitalbaustein1 * Math.Pow(1 + 2.25 / 12 / 100, monateBisRentenbeginn - monateEinzahlung);
 					double kapitalbausteinAG = Berechnungen.Leistungswert(Ergebnisse.nach_neuer_bAV.bAVBeitragAG - Ergebnisse.aktuelle_Abrechnung.bAVBeitragAG, 1.25, monateEinzahlung);
 					// Same for the AG part, at 1.25 / 12 / 100 per month.
-					kapitalbausteinAG *= Math.Pow(1 + 1.25 / 12 / 100, monate_jn - monateEinzahlung); 
+					kapitalbausteinAG *= Math.Pow(1 + 1.25 / 12 / 100, monateBisRentenbeginn - monateEinzahlung); 
 					Ergebnisse.HochRechnung_belviVia += "\r\n\r\nDer erste Kapitalbaustein beträgt " + ((Kapitalbaustein1) + (kapitalbausteinAG)).toEuroString() + ".";
 				} else {
 					Ergebnisse.HochRechnung_belviVia = "";
@@ -1994,66 +1994,66 @@ namespace Finanzplaner.Rechner {
 			}
 
 			if (Registrierung.FPVersionStatic == eFPVersion.PROfessional) {
-				int monate_jn = this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.MonateGesamt;
+				int monateBisRentenbeginn = this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.MonateGesamt;
 				Ergebnisse.Hochrechnung.Durchfuehrungsweg = this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg;
 				Ergebnisse.Hochrechnung.Beschriftung = DurchführungswegConverter.Convert(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg);
 
 				// Totals over the whole time to retirement, months · monthly amount. The first
 				// plan's net cost is taken against nach_Aenderung, the second plan's against
 				// nach_neuer_bAV.
-				Ergebnisse.Hochrechnung.SummeBeitraege = monate_jn * Ergebnisse.neue_Bav.UmwandlungsbetragGesamt;
-				Ergebnisse.Hochrechnung.SummeNettoBeitraege = monate_jn * (Ergebnisse.nach_Aenderung.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag);
-				Ergebnisse.Hochrechnung.SummeNettoBeitraegeTTT = "<p>" + this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.ToString() + " = " + monate_jn.ToString() + " Monate x  Nettoaufwand " + (Ergebnisse.nach_Aenderung.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag).toEuroString() + " = " + Ergebnisse.Hochrechnung.SummeNettoBeitraege.toEuroString() + ".</p>";
+				Ergebnisse.Hochrechnung.SummeBeitraege = monateBisRentenbeginn * Ergebnisse.neue_Bav.UmwandlungsbetragGesamt;
+				Ergebnisse.Hochrechnung.SummeNettoBeitraege = monateBisRentenbeginn * (Ergebnisse.nach_Aenderung.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag);
+				Ergebnisse.Hochrechnung.SummeNettoBeitraegeTTT = "<p>" + this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.ToString() + " = " + monateBisRentenbeginn.ToString() + " Monate x  Nettoaufwand " + (Ergebnisse.nach_Aenderung.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag).toEuroString() + " = " + Ergebnisse.Hochrechnung.SummeNettoBeitraege.toEuroString() + ".</p>";
 				Ergebnisse.Hochrechnung2.Beschriftung = DurchführungswegConverter.Convert(this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg);
 				Ergebnisse.Hochrechnung2.Durchfuehrungsweg = this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg;
-                Ergebnisse.Hochrechnung2.SummeBeitraege = monate_jn * Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt;
-				Ergebnisse.Hochrechnung2.SummeNettoBeitraege = monate_jn * (Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag);
-				Ergebnisse.Hochrechnung2.SummeNettoBeitraegeTTT = "<p>" + this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.ToString() + " = " + monate_jn.ToString() + " Monate x  Nettoaufwand " + (Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag).toEuroString() + " = " + Ergebnisse.Hochrechnung2.SummeNettoBeitraege.toEuroString() + ".</p>";
+                Ergebnisse.Hochrechnung2.SummeBeitraege = monateBisRentenbeginn * Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt;
+				Ergebnisse.Hochrechnung2.SummeNettoBeitraege = monateBisRentenbeginn * (Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag);
+				Ergebnisse.Hochrechnung2.SummeNettoBeitraegeTTT = "<p>" + this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.ToString() + " = " + monateBisRentenbeginn.ToString() + " Monate x  Nettoaufwand " + (Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag).toEuroString() + " = " + Ergebnisse.Hochrechnung2.SummeNettoBeitraege.toEuroString() + ".</p>";
 
-				var jn = new KapitalberechnungEingaben();
-				jn.SetzeMonate(monate_jn);
+				var berechnung = new KapitalberechnungEingaben();
+				berechnung.SetzeMonate(monateBisRentenbeginn);
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = this.person.bAVAngaben.HochrechnungRente1.Ablaufleistung;
 					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = this.person.bAVAngaben.HochrechnungRente1.GarantieAblaufleistung;
 				} else {
-					// jn is shared by all the calls below and changed between them. Each Kapitalberechnung call
+					// berechnung is shared by all the calls below and changed between them. Each Kapitalberechnung call
 					// sees only the assignments made before it, so moving a line changes the
 					// inputs of the calls after it.
-					jn.SetzeBeitrag(Ergebnisse.neue_Bav.UmwandlungsbetragGesamt, 0, 1);
-					jn.Rendite = this.person.bAVAngaben.RenditeAnsparphase;
-					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
-					jn.Rendite = this.person.bAVAngaben.GarantieRendite;
-					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
+					berechnung.SetzeBeitrag(Ergebnisse.neue_Bav.UmwandlungsbetragGesamt, 0, 1);
+					berechnung.Rendite = this.person.bAVAngaben.RenditeAnsparphase;
+					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(berechnung, false);
+					berechnung.Rendite = this.person.bAVAngaben.GarantieRendite;
+					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(berechnung, false);
 					Ergebnisse.Hochrechnung.AnteilEinmalauszahlungGarantiert = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig / 100;
 				}
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung = this.person.bAVAngaben.HochrechnungRente2.Ablaufleistung;
 					Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung = this.person.bAVAngaben.HochrechnungRente2.GarantieAblaufleistung;
 				} else {
-					jn.SetzeBeitrag(Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt, 0, 1);
-					jn.Rendite = this.person.bAVAngaben.RenditeAnsparphase2;
-					Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
-					jn.Rendite = this.person.bAVAngaben.GarantieRendite2;
-					Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
+					berechnung.SetzeBeitrag(Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt, 0, 1);
+					berechnung.Rendite = this.person.bAVAngaben.RenditeAnsparphase2;
+					Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(berechnung, false);
+					berechnung.Rendite = this.person.bAVAngaben.GarantieRendite2;
+					Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(berechnung, false);
 					Ergebnisse.Hochrechnung2.AnteilEinmalauszahlungGarantiert = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig2 / 100;
 				}
-				jn.Zuruecksetzen();
-				jn.SetzeMonate(this.person.Rentenangaben.Ergebnisse.DauerBisLebenserwartungUnisex.MonateGesamt);
+				berechnung.Zuruecksetzen();
+				berechnung.SetzeMonate(this.person.Rentenangaben.Ergebnisse.DauerBisLebenserwartungUnisex.MonateGesamt);
 				// Only the part not paid as a lump sum is turned into a pension. Example: 100.000
 				// € with 30 % one-off leaves 70.000 € for the pension and 30.000 € as
 				// AnteilEinmalauszahlung.
-				jn.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
-				jn.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase;
+				berechnung.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
+				berechnung.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase;
 				Ergebnisse.Hochrechnung.AnteilEinmalauszahlung = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig /100;
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteRente = this.person.bAVAngaben.HochrechnungRente1.GeschaetzteRente;
 				} else {
-					Ergebnisse.Hochrechnung.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
+					Ergebnisse.Hochrechnung.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
 				}
-				jn.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
-				jn.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase2;
+				berechnung.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
+				berechnung.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase2;
 				Ergebnisse.Hochrechnung2.AnteilEinmalauszahlung = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig2 / 100;
-				Ergebnisse.Hochrechnung2.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
+				Ergebnisse.Hochrechnung2.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
 
 				int monate_eRenBeg_ZweitBav = 0;
 				var geburtsdatum_ZweitBav = this.person.Geburtsdatum;
@@ -2067,32 +2067,32 @@ namespace Finanzplaner.Rechner {
 					monate_eRenBeg_ZweitBav = Rechengroessen.ErmittleLebenserwartungUnisex(geburtsdatum_ZweitBav, this.person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt).MonateGesamt - this.person.Rentenangaben.GewuenschterRentenbeginn.MonateGesamt;
 				}
 
-				jn.SetzeMonate(monate_eRenBeg_ZweitBav);
+				berechnung.SetzeMonate(monate_eRenBeg_ZweitBav);
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteRenteUnisex = this.person.bAVAngaben.HochrechnungRente1.GeschaetzteRente;
 				} else {
-					jn.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
-					jn.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase;
-					Ergebnisse.Hochrechnung.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(jn, false);
+					berechnung.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
+					berechnung.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase;
+					Ergebnisse.Hochrechnung.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
 				}
-				jn.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
-				jn.Rendite = this.person.bAVAngaben.GarantieRendite;
+				berechnung.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
+				berechnung.Rendite = this.person.bAVAngaben.GarantieRendite;
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteGarantieRente = this.person.bAVAngaben.HochrechnungRente1.Garantierente;
 				} else {
-					Ergebnisse.Hochrechnung.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
+					Ergebnisse.Hochrechnung.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
 				}
 
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = this.person.bAVAngaben.HochrechnungRente2.GeschaetzteRente;
 					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = this.person.bAVAngaben.HochrechnungRente2.Garantierente;
 				} else {
-					jn.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
-					jn.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase2;
-					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(jn, false);
-					jn.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
-					jn.Rendite = this.person.bAVAngaben.GarantieRendite2;
-					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
+					berechnung.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
+					berechnung.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase2;
+					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
+					berechnung.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
+					berechnung.Rendite = this.person.bAVAngaben.GarantieRendite2;
+					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
 				}
 
 				// Appended to whatever HinweisRente holds at this point, including '-' or the SV
