@@ -383,7 +383,7 @@ namespace Finanzplaner.InvestitionsRechner
                     double avAnteilPVMitVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && AZ > 22, eBeitragsanteil.AN) * 0.01;
                     double avAnteilPVgesamtVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && AZ > 22, eBeitragsanteil.Gesamt) * 0.01;
 
-                    // Income from Einnahmen and Vorsorgen, minus NB and minus the earned part, leaves the
+                    // Income from Einnahmen and Vorsorgen, minus the Nettoeinkuenfte and minus the earned part, leaves the
                     // other income that voluntary members also pay on.
                     double eTNR_minusnichtArbeitsentgelteOhneRentenOhnebAV_KV = Einnahmen.GetKundenPartnerHKB(zuordnung).Zeitmonate + Vorsorgen.JahresSumme(zuordnung);
                     double summeANWX = Einnahmen.GetKundenPartnerHKB(zuordnung).Nettoeinkuenfte;
