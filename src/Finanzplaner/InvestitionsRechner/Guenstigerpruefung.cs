@@ -884,7 +884,7 @@ namespace Finanzplaner.InvestitionsRechner
         }
 
         /// <summary>
-        /// Die Jahresberechnung ruft unter diesem Namen die Abgaben einer Person: erst ihre
+        /// Berechnet für die Jahresberechnung die Abgaben einer Person: erst ihre
         /// beitragspflichtigen Einnahmen, dann die Kranken- und Pflegeversicherung.
         /// </summary>
         private void BerechneAbgabenPerson(GuenstigerpruefungEingaben eingaben, GuenstigerpruefungErgebnisse ergebnis, GuenstigerpruefungEingabenPerson eingabenPerson, GuenstigerpruefungErgebnisPerson ausgabenPerson, eZuordnung zuordnung)
