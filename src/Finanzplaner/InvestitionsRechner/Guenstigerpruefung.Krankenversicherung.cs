@@ -603,7 +603,7 @@ namespace Finanzplaner.InvestitionsRechner
                         ausgabenPerson.PKV_Zuschuss_Pflege = Math.Min(eingabenPerson.Krankenversicherung.PKV_BeitragPflege * 0.5, Grenze_Zuschuss_Pflege) * 12;
                     }
 
-                    // Employees and pensioners with no pension and with C and D both zero lose any
+                    // Employees and pensioners with no pension and with BruttogehaltAN and BruttoGehalt_An_Kammerberuf both zero lose any
                     // subsidy set above. This runs after the subsidy branches on purpose so that
                     // it overrides them.
                     if (BerufsgruppeConverter.isAN(eingabenPerson.Berufsgruppe) || eingabenPerson.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || eingabenPerson.Berufsgruppe == eBerufsgruppe.Rentner)
@@ -623,7 +623,7 @@ namespace Finanzplaner.InvestitionsRechner
                     ausgabenPerson.ErgebnisJahr.PKV_Zuschuss = ausgabenPerson.PKV_Zuschuss;
 
                     // The employee outlay is the whole PKV premium minus the subsidy, plus the
-                    // employee half of unemployment insurance on C, capped at Basis_SV.
+                    // employee half of unemployment insurance on BruttogehaltAN, capped at Basis_SV.
                     ausgabenPerson.AN_Anteil = eingabenPerson.Krankenversicherung.Ergebnisse.PKV_GesamtBeitrag * 12 - ausgabenPerson.PKV_Zuschuss + Math.Min(this.Einnahmen.GetKundenPartnerHKB(zuordnung).BruttogehaltAN, Basis_SV) * av * 0.5;
 
                     ausgabenPerson.Summe_KV_BasisLeistungen = eingabenPerson.Krankenversicherung.PKV_BeitragBasisleistungen * 12;

@@ -131,7 +131,7 @@ namespace Finanzplaner.InvestitionsRechner
 
 
         /// <summary>
-        /// This property reads and writes H, the amount to be considered under § 10 (4) EStG.
+        /// This property reads and writes _summe_Basisabsicherung, the amount to be considered under § 10 (4) EStG.
         /// </summary>
         public double Summe_Basisabsicherung
         {

@@ -408,7 +408,7 @@ namespace Finanzplaner.InvestitionsRechner
             Eg.kkSparrate.Leeren();
             // The rate schedule runs monthly from m_beginnPrognose up to the month before m_ruhestandsbeginn, with a nominal
             // amount of 0.01. A closing entry sits at m_ruhestandsbeginn. ErforderlicheZielsparrate takes the
-            // value K returns for the target capital.
+            // value BestimmeRate returns for the target capital.
             Eg.kkSparrate.AddZahlungen(m_beginnPrognose, m_ruhestandsbeginn.AddMonths(-1), 0.01, 0, 1, eZahlungsweise.Monat, "Rate");
             Eg.kkSparrate.AddZahlung(m_ruhestandsbeginn, 0.01, "Rentenbeginn");
             Eg.kkSparrate.Sortieren();
