@@ -571,10 +571,10 @@ namespace Finanzplaner.InvestitionsRechner
         /// </summary>
         private void BerechneSozialversicherung(GuenstigerpruefungErgebnisse ergebnisse)
         {
-            double summe = BerechneRentenversicherungPerson(ergebnisse, ergebnisse.Kunde, eZuordnung.Kunde, ergebnisse.BBG_SV_Kunde);
+            double summe = BerechneSozialversicherungPerson(ergebnisse, ergebnisse.Kunde, eZuordnung.Kunde, ergebnisse.BBG_SV_Kunde);
             if (Eingaben.AnzahlPersonen == 2)
             {
-                summe += BerechneRentenversicherungPerson(ergebnisse, ergebnisse.Partner, eZuordnung.Partner, ergebnisse.BBG_SV_Partner);
+                summe += BerechneSozialversicherungPerson(ergebnisse, ergebnisse.Partner, eZuordnung.Partner, ergebnisse.BBG_SV_Partner);
             }
             ergebnisse.Sozialversicherungsabgaben = summe;
             ergebnisse.ErgebnisJahr.Sozialversicherungsabgaben = summe;
@@ -582,7 +582,7 @@ namespace Finanzplaner.InvestitionsRechner
             Guenstigerpruefung_Basisrente_und_Co(ergebnisse);
         }
 
-        private double BerechneRentenversicherungPerson(GuenstigerpruefungErgebnisse ergebnisse, GuenstigerpruefungErgebnisPerson person, eZuordnung zuordnung, double bbg)
+        private double BerechneSozialversicherungPerson(GuenstigerpruefungErgebnisse ergebnisse, GuenstigerpruefungErgebnisPerson person, eZuordnung zuordnung, double bbg)
         {
             var hkb = Einnahmen.GetKundenPartnerHKB(zuordnung);
             GuenstigerpruefungEingabenPerson eingabenPerson = zuordnung == eZuordnung.Kunde ? Eingaben.Kunde : Eingaben.Partner;
