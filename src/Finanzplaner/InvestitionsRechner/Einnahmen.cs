@@ -12,7 +12,7 @@ using Finanzplaner.Common.Interfaces;
 namespace Finanzplaner.InvestitionsRechner
 {
     /// <summary>
-    /// Holds the further incomes of a case. Each year it books them into one HKB for the client and
+    /// Holds the further incomes of a case. Each year it books them into one Jahreseinkuenfte for the client and
     /// one for the partner, and it provides totals, captions and the shared active state.
     /// </summary>
     public sealed class Einnahmen : ViewModelBase, IDeepCopy<Einnahmen>, IListObject<Einnahme>
@@ -20,8 +20,8 @@ namespace Finanzplaner.InvestitionsRechner
         //*********************** private properties ***********************
 
         private EinnahmenErgebnisse mErgebnisse = null;
-        internal HKB mHKBKunden = null;
-        internal HKB mHKBPartner = null;
+        internal Jahreseinkuenfte mHKBKunden = null;
+        internal Jahreseinkuenfte mHKBPartner = null;
 
         private Fall mFall = null;
         private Einnahme mCurrentEinnahme = null;
@@ -38,8 +38,8 @@ namespace Finanzplaner.InvestitionsRechner
             // This constructor sets no Fall and does not watch Liste. Entries added afterwards
             // through AddItem keep their Fall unset.
             this.mErgebnisse = new EinnahmenErgebnisse();
-            this.mHKBKunden = new HKB();
-            this.mHKBPartner = new HKB();
+            this.mHKBKunden = new Jahreseinkuenfte();
+            this.mHKBPartner = new Jahreseinkuenfte();
         }
 
         public Einnahmen(Fall f)
@@ -399,12 +399,12 @@ namespace Finanzplaner.InvestitionsRechner
         #region Einnahmen hinzufügen/aktualisieren
 
         /// <summary>
-        /// Ermittelt die Einkünfte je HKB
+        /// Ermittelt die Jahreseinkünfte von Kunde und Partner
         /// </summary>
         /// <param name="jahr">Steuerjahr</param>
         public void SetJahreswerte(int jahr)
         {
-            // Both HKBs are cleared first, so a call for another year does not add onto the
+            // Both Jahreseinkuenfte objects are cleared first, so a call for another year does not add onto the
             // previous year's figures. Only active entries are booked and get a new aktuellerWert.
             // Inactive entries keep the value from an earlier call.
             this.mHKBKunden.ClearWerte();
@@ -417,8 +417,8 @@ namespace Finanzplaner.InvestitionsRechner
                     double ZStrom = item.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(jahr);
                     item.Zahlungsstrom.Ergebnis.aktuellerWert = ZStrom;
 
-                    HKB hkb;
-                    // Every entry whose Zuordnung is not Kunde is booked to the partner's HKB.
+                    Jahreseinkuenfte hkb;
+                    // Every entry whose Zuordnung is not Kunde is booked to the partner's Jahreseinkuenfte.
                     if (item.Zuordnung == eZuordnung.Kunde)
                     {
                         hkb = this.mHKBKunden;
@@ -644,10 +644,10 @@ namespace Finanzplaner.InvestitionsRechner
 
 
         /// <summary>
-        /// Any Zuordnung other than Kunde returns the partner's HKB, the same split SetJahreswerte
+        /// Any Zuordnung other than Kunde returns the partner's Jahreseinkuenfte, the same split SetJahreswerte
         /// uses.
         /// </summary>
-        internal HKB GetKundenPartnerHKB(eZuordnung zuo)
+        internal Jahreseinkuenfte GetKundenPartnerHKB(eZuordnung zuo)
         {
             if (zuo == eZuordnung.Kunde)
             {

@@ -4,7 +4,7 @@ namespace Finanzplaner.Kalkulation
     /// One person's incomes of one year, booked by kind (Einnahmen.SetJahreswerte). Each field is
     /// a yearly amount in euros; Zeitmonate collects the amounts that count as time in work.
     /// </summary>
-    public sealed class HKB
+    public sealed class Jahreseinkuenfte
     {
         public double AbfindungAusserordentlichEinkuenfte;
         public double Zeitmonate;
@@ -100,9 +100,9 @@ namespace Finanzplaner.Kalkulation
             halberRentenAnteil = 0;
         }
 
-        public HKB Copy()
+        public Jahreseinkuenfte Copy()
         {
-            return (HKB)this.MemberwiseClone();
+            return (Jahreseinkuenfte)this.MemberwiseClone();
         }
 
         // Summen einzelner Einkunftsarten, die die Günstigerprüfung liest.
