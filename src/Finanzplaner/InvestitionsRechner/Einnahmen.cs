@@ -20,8 +20,8 @@ namespace Finanzplaner.InvestitionsRechner
         //*********************** private properties ***********************
 
         private EinnahmenErgebnisse mErgebnisse = null;
-        internal Jahreseinkuenfte mHKBKunden = null;
-        internal Jahreseinkuenfte mHKBPartner = null;
+        internal Jahreseinkuenfte mJahreseinkuenfteKunde = null;
+        internal Jahreseinkuenfte mJahreseinkuenftePartner = null;
 
         private Fall mFall = null;
         private Einnahme mCurrentEinnahme = null;
@@ -38,8 +38,8 @@ namespace Finanzplaner.InvestitionsRechner
             // This constructor sets no Fall and does not watch Liste. Entries added afterwards
             // through AddItem keep their Fall unset.
             this.mErgebnisse = new EinnahmenErgebnisse();
-            this.mHKBKunden = new Jahreseinkuenfte();
-            this.mHKBPartner = new Jahreseinkuenfte();
+            this.mJahreseinkuenfteKunde = new Jahreseinkuenfte();
+            this.mJahreseinkuenftePartner = new Jahreseinkuenfte();
         }
 
         public Einnahmen(Fall f)
@@ -407,8 +407,8 @@ namespace Finanzplaner.InvestitionsRechner
             // Both Jahreseinkuenfte objects are cleared first, so a call for another year does not add onto the
             // previous year's figures. Only active entries are booked and get a new aktuellerWert.
             // Inactive entries keep the value from an earlier call.
-            this.mHKBKunden.ClearWerte();
-            this.mHKBPartner.ClearWerte();
+            this.mJahreseinkuenfteKunde.ClearWerte();
+            this.mJahreseinkuenftePartner.ClearWerte();
             foreach (Einnahme item in this.Liste)
             {
                 if (item.Aktiv)
@@ -417,133 +417,133 @@ namespace Finanzplaner.InvestitionsRechner
                     double ZStrom = item.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(jahr);
                     item.Zahlungsstrom.Ergebnis.aktuellerWert = ZStrom;
 
-                    Jahreseinkuenfte hkb;
+                    Jahreseinkuenfte jahreseinkuenfte;
                     // Every entry whose Zuordnung is not Kunde is booked to the partner's Jahreseinkuenfte.
                     if (item.Zuordnung == eZuordnung.Kunde)
                     {
-                        hkb = this.mHKBKunden;
+                        jahreseinkuenfte = this.mJahreseinkuenfteKunde;
                     }
                     else
                     {
-                        hkb = this.mHKBPartner;
+                        jahreseinkuenfte = this.mJahreseinkuenftePartner;
                     }
                     // AusserordentlicheEinkuenfte shares this branch, but its amount is added back
                     // to Zeitmonate below. Only Abfindung lowers Zeitmonate overall.
                     if (ea == eEinnahmeart.Abfindung || ea == eEinnahmeart.AusserordentlicheEinkuenfte)
                     {
-                        hkb.AbfindungAusserordentlichEinkuenfte += ZStrom;
-                        hkb.Zeitmonate -= ZStrom;
+                        jahreseinkuenfte.AbfindungAusserordentlichEinkuenfte += ZStrom;
+                        jahreseinkuenfte.Zeitmonate -= ZStrom;
                     }
                     else if (ea == eEinnahmeart.JahresbruttogehaltAN)
                     {
-                        hkb.BruttogehaltAN += ZStrom;
+                        jahreseinkuenfte.BruttogehaltAN += ZStrom;
                     }
                     else if (ea == eEinnahmeart.BruttoGehaltAN_Kammerberuf)
                     {
-                        hkb.BruttoGehalt_An_Kammerberuf += ZStrom;
+                        jahreseinkuenfte.BruttoGehalt_An_Kammerberuf += ZStrom;
                     }
                     else if (ea == eEinnahmeart.Beamtenbezuege)
                     {
-                        hkb.Beamtenbezuege += ZStrom;
+                        jahreseinkuenfte.Beamtenbezuege += ZStrom;
                     }
                     else if (ea == eEinnahmeart.Wehrsold)
                     {
-                        hkb.Wehrsold += ZStrom;
+                        jahreseinkuenfte.Wehrsold += ZStrom;
                     }
                     else if (ea == eEinnahmeart.BerufssoldatenGehalt)
                     {
-                        hkb.BerufssoldatenGehalt += ZStrom;
+                        jahreseinkuenfte.BerufssoldatenGehalt += ZStrom;
                     }
                     else if (ea == eEinnahmeart.Richtersold)
                     {
-                        hkb.Richtersold += ZStrom;
+                        jahreseinkuenfte.Richtersold += ZStrom;
                     }
                     else if (ea == eEinnahmeart.Einkuenfte_aus_selbststaendiger_Taetigkeit)
                     {
-                        hkb.EinkuenfteSelbststaendig += ZStrom;
+                        jahreseinkuenfte.EinkuenfteSelbststaendig += ZStrom;
                     }
                     else if (ea == eEinnahmeart.BruttoFLJ)
                     {
-                        hkb.Freiwilliges_letztes_Beschäftigungsjahr += ZStrom;
+                        jahreseinkuenfte.Freiwilliges_letztes_Beschäftigungsjahr += ZStrom;
                     }
                     else if (ea == eEinnahmeart.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP)
                     {
-                        hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp += ZStrom;
+                        jahreseinkuenfte.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp += ZStrom;
                     }
                     else if (ea == eEinnahmeart.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_halberRegelBeitrag)
                     {
-                        hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_halberRegelBeitrag += ZStrom;
+                        jahreseinkuenfte.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_halberRegelBeitrag += ZStrom;
                     }
                     else if (ea == eEinnahmeart.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_vollerRegelBeitrag)
                     {
-                        hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_vollerRegelBeitrag += ZStrom;
+                        jahreseinkuenfte.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_vollerRegelBeitrag += ZStrom;
                     }
                     else if (ea == eEinnahmeart.Minijobgehalt)
                     {
-                        hkb.Minijobgehalt += ZStrom;
-                        hkb.Zeitmonate -= ZStrom;
+                        jahreseinkuenfte.Minijobgehalt += ZStrom;
+                        jahreseinkuenfte.Zeitmonate -= ZStrom;
                     }
                     else if (ea == eEinnahmeart.Minijobgehalt_RV_Pflichtig)
                     {
-                        hkb.Minijobgehalt_RV_Pflichtig += ZStrom;
-                        hkb.Zeitmonate -= ZStrom;
+                        jahreseinkuenfte.Minijobgehalt_RV_Pflichtig += ZStrom;
+                        jahreseinkuenfte.Zeitmonate -= ZStrom;
                     }
                     else if (ea == eEinnahmeart.Miet_und_Pachteinkuenfte)
                     {
-                        hkb.Mieteinnahmen += ZStrom;
+                        jahreseinkuenfte.Mieteinnahmen += ZStrom;
                     }
                     else if (ea == eEinnahmeart.Einkuenfte_aus_Kapitalvermoegen)
                     {
-                        hkb.Kapitalvermoegen += ZStrom;
+                        jahreseinkuenfte.Kapitalvermoegen += ZStrom;
                     }
                     else if (ea == eEinnahmeart.Einkuenfte_aus_Land_und_Forstwirtschaft)
                     {
-                        hkb.Land_und_Forstwirtschaft += ZStrom;
+                        jahreseinkuenfte.Land_und_Forstwirtschaft += ZStrom;
                     }
                     else if (ea == eEinnahmeart.JahrsbruttogehaltGGF)
                     {
-                        hkb.JahrsbruttogehaltGGF += ZStrom;
+                        jahreseinkuenfte.JahrsbruttogehaltGGF += ZStrom;
                     }
                     else if (ea == eEinnahmeart.FremdgeschaeftsfuehrerGehalt)
                     {
-                        hkb.Fremdgeschaeftsfuehrergehalt += ZStrom;
+                        jahreseinkuenfte.Fremdgeschaeftsfuehrergehalt += ZStrom;
                     }
                     else if (ea == eEinnahmeart.Aufsichtsratgehalt)
                     {
-                        hkb.Aufsichtsratgehalt += ZStrom;
+                        jahreseinkuenfte.Aufsichtsratgehalt += ZStrom;
                     }
                     else if (ea == eEinnahmeart.Beiratgehalt)
                     {
-                        hkb.Beiratgehalt += ZStrom;
+                        jahreseinkuenfte.Beiratgehalt += ZStrom;
                     }
                     else if (ea == eEinnahmeart.JahrsbruttogehaltGGFmitbAV)
                     {
-                        hkb.JahrsbruttogehaltGGFmitbAV += ZStrom;
+                        jahreseinkuenfte.JahrsbruttogehaltGGFmitbAV += ZStrom;
                     }
                     else if (ea == eEinnahmeart.Ausbildungsgehalt)
                     {
-                        hkb.BruttogehaltAusbildung += ZStrom;
+                        jahreseinkuenfte.BruttogehaltAusbildung += ZStrom;
                     }
                     else if (ea == eEinnahmeart.BruttogehaltVorstandSVPflichtig)
                     {
-                        hkb.BruttogehaltVorstandSVPflichtig += ZStrom;
+                        jahreseinkuenfte.BruttogehaltVorstandSVPflichtig += ZStrom;
                     }
                     else if (ea == eEinnahmeart.BruttogehaltVorstandSVFrei)
                     {
-                        hkb.BruttogehaltVorstandSVFrei += ZStrom;
+                        jahreseinkuenfte.BruttogehaltVorstandSVFrei += ZStrom;
                     }
                     else if (ea == eEinnahmeart.BruttogehaltVorstandRVpflichtig)
                     {
-                        hkb.BruttogehaltVorstandRVpflichtig += ZStrom;
+                        jahreseinkuenfte.BruttogehaltVorstandRVpflichtig += ZStrom;
                     }
                     else if (ea == eEinnahmeart.BruttogehaltVorstandAVpflichtig)
                     {
-                        hkb.BruttogehaltVorstandAVpflichtig += ZStrom;
+                        jahreseinkuenfte.BruttogehaltVorstandAVpflichtig += ZStrom;
                     }
                     else if (ea == eEinnahmeart.Einkommensersatzleistungen)
                     {
-                        hkb.Einkommensersatzleistungen_ALG += ZStrom;
-                        hkb.Zeitmonate -= ZStrom;
+                        jahreseinkuenfte.Einkommensersatzleistungen_ALG += ZStrom;
+                        jahreseinkuenfte.Zeitmonate -= ZStrom;
                     }
                     else if (ea == eEinnahmeart.Werbungskosten)
                     {
@@ -551,84 +551,84 @@ namespace Finanzplaner.InvestitionsRechner
                         // adds 500 to Werbungskosten either way. The Zeitmonate lines use the
                         // signed value, and the subtraction here and the addition below cancel
                         // out.
-                        hkb.Werbungskosten += System.Math.Abs(ZStrom);
-                        hkb.Zeitmonate -= ZStrom;
+                        jahreseinkuenfte.Werbungskosten += System.Math.Abs(ZStrom);
+                        jahreseinkuenfte.Zeitmonate -= ZStrom;
                     }
                     else if (ea == eEinnahmeart.NichtUmlagefaehigeNebenkosten)
                     {
-                        hkb.Nichtumlagefaehige_Vermieterkosten += System.Math.Abs(ZStrom);
-                        hkb.Zeitmonate -= ZStrom;
+                        jahreseinkuenfte.Nichtumlagefaehige_Vermieterkosten += System.Math.Abs(ZStrom);
+                        jahreseinkuenfte.Zeitmonate -= ZStrom;
                     }
                     else if (ea == eEinnahmeart.AussergewoehnlicheBelastung)
                     {
-                        hkb.Sonderausgabe += System.Math.Abs(ZStrom);
-                        hkb.Zeitmonate -= ZStrom;
+                        jahreseinkuenfte.Sonderausgabe += System.Math.Abs(ZStrom);
+                        jahreseinkuenfte.Zeitmonate -= ZStrom;
                     }
                     else if (ea == eEinnahmeart.Abschreibung)
                     {
-                        hkb.Abschreibung += System.Math.Abs(ZStrom);
-                        hkb.Zeitmonate -= ZStrom;
+                        jahreseinkuenfte.Abschreibung += System.Math.Abs(ZStrom);
+                        jahreseinkuenfte.Zeitmonate -= ZStrom;
                     }
                     else if (ea == eEinnahmeart.Steuerpflichtig)
                     {
-                        hkb.steuerpflichtig += ZStrom;
-                        hkb.Zeitmonate -= ZStrom;
+                        jahreseinkuenfte.steuerpflichtig += ZStrom;
+                        jahreseinkuenfte.Zeitmonate -= ZStrom;
                     }
                     else if (ea == eEinnahmeart.SVpflichtig)
                     {
-                        hkb.SVpflichtig += ZStrom;
-                        hkb.Zeitmonate -= ZStrom;
+                        jahreseinkuenfte.SVpflichtig += ZStrom;
+                        jahreseinkuenfte.Zeitmonate -= ZStrom;
                     }
                     else if (ea == eEinnahmeart.BruttoErhoehung)
                     {
-                        hkb.BruttoErhoehung += ZStrom;
-                        hkb.Zeitmonate -= ZStrom;
+                        jahreseinkuenfte.BruttoErhoehung += ZStrom;
+                        jahreseinkuenfte.Zeitmonate -= ZStrom;
                     }
                     else if (ea == eEinnahmeart.Pauschalversteuert20Prozent)
                     {
-                        hkb.Pauschalversteuert_20_Prozent += ZStrom;
-                        hkb.Zeitmonate -= ZStrom;
+                        jahreseinkuenfte.Pauschalversteuert_20_Prozent += ZStrom;
+                        jahreseinkuenfte.Zeitmonate -= ZStrom;
                     }
                     else if (ea == eEinnahmeart.Pauschalversteuer20Prozent_SVfrei)
                     {
-                        hkb.Pauschalversteuer20Prozent_SVfrei += ZStrom;
+                        jahreseinkuenfte.Pauschalversteuer20Prozent_SVfrei += ZStrom;
                     }
                     else if (ea == eEinnahmeart.Pauschalversteuer20Prozent_SVpflichtig)
                     {
-                        hkb.Pauschalversteuer20Prozent_SVpflichtig += ZStrom;
+                        jahreseinkuenfte.Pauschalversteuer20Prozent_SVpflichtig += ZStrom;
                     }
                     else if (ea == eEinnahmeart.ZVKSteuerUndSVpflichtig)
                     {
-                        hkb.ZVKSteuerUndSVpflichtig += ZStrom;
-                        hkb.Zeitmonate -= ZStrom;
+                        jahreseinkuenfte.ZVKSteuerUndSVpflichtig += ZStrom;
+                        jahreseinkuenfte.Zeitmonate -= ZStrom;
                     }
                     else if (ea == eEinnahmeart.ZVKSVpflichtig)
                     {
-                        hkb.ZVKSVpflichtig += ZStrom;
-                        hkb.Zeitmonate -= ZStrom;
+                        jahreseinkuenfte.ZVKSVpflichtig += ZStrom;
+                        jahreseinkuenfte.Zeitmonate -= ZStrom;
                     }
                     else if (ea == eEinnahmeart.Nettoeinkuenfte)
                     {
                         // Nettoeinkuenfte, PrivateHinterbliebnenRente and
                         // GesetzlicheHalbwaisenrente all go into the same Nettoeinkuenfte total.
-                        hkb.Nettoeinkuenfte += ZStrom;
+                        jahreseinkuenfte.Nettoeinkuenfte += ZStrom;
                     }
                     else if (ea == eEinnahmeart.PrivateHinterbliebnenRente)
                     {
-                        hkb.Nettoeinkuenfte += ZStrom;
+                        jahreseinkuenfte.Nettoeinkuenfte += ZStrom;
                     }
                     else if (ea == eEinnahmeart.GesetzlicheHalbwaisenrente)
                     {
-                        hkb.Nettoeinkuenfte += ZStrom;
+                        jahreseinkuenfte.Nettoeinkuenfte += ZStrom;
                     }
                     else if (ea == eEinnahmeart.Ausgleichszahlung_P187_SGV_VI)
                     {
                         // A payment of 10,000 adds 10,000 to halberRentenAnteil and 5,000 to
                         // AbfindungAusserordentlichEinkuenfte. Zeitmonate ends up unchanged,
                         // because the subtraction here is added back below.
-                        hkb.halberRentenAnteil += ZStrom;
-                        hkb.AbfindungAusserordentlichEinkuenfte += ZStrom * 0.5;
-                        hkb.Zeitmonate -= ZStrom;
+                        jahreseinkuenfte.halberRentenAnteil += ZStrom;
+                        jahreseinkuenfte.AbfindungAusserordentlichEinkuenfte += ZStrom * 0.5;
+                        jahreseinkuenfte.Zeitmonate -= ZStrom;
                     }
 
                     //Alle Einnahmen sind korrekt zu buchen.
@@ -636,7 +636,7 @@ namespace Finanzplaner.InvestitionsRechner
                     //Würde nur nur subtrahieren wären die Zeitmonate ist sonst null oder kleiner was zu Berechnungsfehlern führt
                     if (ea != eEinnahmeart.Abfindung)
                     {
-                        hkb.Zeitmonate += ZStrom;
+                        jahreseinkuenfte.Zeitmonate += ZStrom;
                     }
                 }
             }
@@ -647,15 +647,15 @@ namespace Finanzplaner.InvestitionsRechner
         /// Any Zuordnung other than Kunde returns the partner's Jahreseinkuenfte, the same split SetJahreswerte
         /// uses.
         /// </summary>
-        internal Jahreseinkuenfte GetKundenPartnerHKB(eZuordnung zuo)
+        internal Jahreseinkuenfte GetJahreseinkuenfte(eZuordnung zuo)
         {
             if (zuo == eZuordnung.Kunde)
             {
-                return this.mHKBKunden;
+                return this.mJahreseinkuenfteKunde;
             }
             else
             {
-                return this.mHKBPartner;
+                return this.mJahreseinkuenftePartner;
             }
         }
 
@@ -720,8 +720,8 @@ namespace Finanzplaner.InvestitionsRechner
             Einnahmen output = (Einnahmen)this.MemberwiseClone();
             output.ClearEventHandlers();
             output.mListe = this.mListe.DeepCopy();
-            output.mHKBKunden = this.mHKBKunden.Copy();
-            output.mHKBPartner = this.mHKBPartner.Copy();
+            output.mJahreseinkuenfteKunde = this.mJahreseinkuenfteKunde.Copy();
+            output.mJahreseinkuenftePartner = this.mJahreseinkuenftePartner.Copy();
             output.mFall = null;
             output.mErgebnisse = this.mErgebnisse.DeepCopy();
             output.mCurrentEinnahme = null;

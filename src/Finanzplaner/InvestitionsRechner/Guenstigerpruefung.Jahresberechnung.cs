@@ -293,10 +293,10 @@ namespace Finanzplaner.InvestitionsRechner
 
             // Income replacement benefits and extraordinary income are taken per person and summed
             // for the household.
-            ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen = Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).Einkommensersatzleistungen_ALG;
-            ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte = Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).AbfindungAusserordentlichEinkuenfte;
-            ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen = Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).Einkommensersatzleistungen_ALG;
-            ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte = Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).AbfindungAusserordentlichEinkuenfte;
+            ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen = Einnahmen.GetJahreseinkuenfte(eZuordnung.Kunde).Einkommensersatzleistungen_ALG;
+            ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte = Einnahmen.GetJahreseinkuenfte(eZuordnung.Kunde).AbfindungAusserordentlichEinkuenfte;
+            ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen = Einnahmen.GetJahreseinkuenfte(eZuordnung.Partner).Einkommensersatzleistungen_ALG;
+            ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte = Einnahmen.GetJahreseinkuenfte(eZuordnung.Partner).AbfindungAusserordentlichEinkuenfte;
             ergebnisse.ErgebnisJahr.Einkommensersatzleistungen = ergebnisse.Kunde.ErgebnisJahr.Einkommensersatzleistungen + ergebnisse.Partner.ErgebnisJahr.Einkommensersatzleistungen;
             ergebnisse.ErgebnisJahr.AusserordentlicheEinkuenfte = ergebnisse.Kunde.ErgebnisJahr.AusserordentlicheEinkuenfte + ergebnisse.Partner.ErgebnisJahr.AusserordentlicheEinkuenfte;
 
@@ -319,10 +319,10 @@ namespace Finanzplaner.InvestitionsRechner
             BerechneSozialversicherung(ergebnisse);
 
             // Summe aus allen Einkunftsarten
-            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = Einnahmen.mHKBKunden.Zeitmonate + Einnahmen.mHKBKunden.WeitereSteuerpflichtigeZufluesse;
+            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = Einnahmen.mJahreseinkuenfteKunde.Zeitmonate + Einnahmen.mJahreseinkuenfteKunde.WeitereSteuerpflichtigeZufluesse;
             if (Eingaben.AnzahlPersonen == 2)
             {
-                ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = Einnahmen.mHKBPartner.Zeitmonate + Einnahmen.mHKBPartner.WeitereSteuerpflichtigeZufluesse;
+                ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = Einnahmen.mJahreseinkuenftePartner.Zeitmonate + Einnahmen.mJahreseinkuenftePartner.WeitereSteuerpflichtigeZufluesse;
             }
 
             foreach (Vorsorge vorsorge in Vorsorgen.Liste)
@@ -342,8 +342,8 @@ namespace Finanzplaner.InvestitionsRechner
 
             // This is taken before the clamp below, so it can be negative while
             // Summe_aus_allen_Einkunftsarten stops at zero.
-            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - Einnahmen.mHKBKunden.Nettoeinkuenfte;
-            ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - Einnahmen.mHKBPartner.Nettoeinkuenfte;
+            ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - Einnahmen.mJahreseinkuenfteKunde.Nettoeinkuenfte;
+            ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten_ohne_Nettoeinkuenfte = ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten - Einnahmen.mJahreseinkuenftePartner.Nettoeinkuenfte;
             // Negative sums are set to zero per person before they are added, so a loss of one
             // person does not lower the other's income in the household sum.
             if (ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten < 0d)
@@ -357,10 +357,10 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.ErgebnisJahr.Summe_aus_allen_Einkunftsarten = ergebnisse.Kunde.ErgebnisJahr.Summe_aus_allen_Einkunftsarten + ergebnisse.Partner.ErgebnisJahr.Summe_aus_allen_Einkunftsarten;
 
             // Altersentlastungsbetrag
-            ergebnisse.Kunde.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(Einnahmen.mHKBKunden.BruttogehaltAN + Einnahmen.mHKBKunden.UebrigerArbeitslohn + Einnahmen.mHKBKunden.EinkuenfteSelbststaendigGesamt + Einnahmen.mHKBKunden.MietKapitalLandForstEinkuenfte, Eingaben.Jahr, Eingaben.Kunde.Geburtsdatum);
+            ergebnisse.Kunde.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(Einnahmen.mJahreseinkuenfteKunde.BruttogehaltAN + Einnahmen.mJahreseinkuenfteKunde.UebrigerArbeitslohn + Einnahmen.mJahreseinkuenfteKunde.EinkuenfteSelbststaendigGesamt + Einnahmen.mJahreseinkuenfteKunde.MietKapitalLandForstEinkuenfte, Eingaben.Jahr, Eingaben.Kunde.Geburtsdatum);
             if (Eingaben.AnzahlPersonen == 2)
             {
-                ergebnisse.Partner.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(Einnahmen.mHKBPartner.BruttogehaltAN + Einnahmen.mHKBPartner.UebrigerArbeitslohn + Einnahmen.mHKBPartner.EinkuenfteSelbststaendigGesamt + Einnahmen.mHKBPartner.MietKapitalLandForstEinkuenfte, Eingaben.Jahr, Eingaben.Partner.Geburtsdatum);
+                ergebnisse.Partner.ErgebnisJahr.AltersEntlastungsbetrag = Rechengroessen.AltersEntlastungsbetrag(Einnahmen.mJahreseinkuenftePartner.BruttogehaltAN + Einnahmen.mJahreseinkuenftePartner.UebrigerArbeitslohn + Einnahmen.mJahreseinkuenftePartner.EinkuenfteSelbststaendigGesamt + Einnahmen.mJahreseinkuenftePartner.MietKapitalLandForstEinkuenfte, Eingaben.Jahr, Eingaben.Partner.Geburtsdatum);
             }
             ergebnisse.ErgebnisJahr.AltersEntlastungsbetrag = ergebnisse.Kunde.ErgebnisJahr.AltersEntlastungsbetrag + ergebnisse.Partner.ErgebnisJahr.AltersEntlastungsbetrag;
 
@@ -574,8 +574,8 @@ namespace Finanzplaner.InvestitionsRechner
             ergebnisse.ErgebnisJahr.SteuerplichtigeEinkuenfte = ergebnisse.Kunde.ErgebnisJahr.SteuerplichtigeEinkuenfte + ergebnisse.Partner.ErgebnisJahr.SteuerplichtigeEinkuenfte;
 
             // Außergewöhnliche Belastungen
-            double belastungKunde = Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).Sonderausgabe;
-            double belastungPartner = Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).Sonderausgabe;
+            double belastungKunde = Einnahmen.GetJahreseinkuenfte(eZuordnung.Kunde).Sonderausgabe;
+            double belastungPartner = Einnahmen.GetJahreseinkuenfte(eZuordnung.Partner).Sonderausgabe;
             if (belastungKunde > 0d)
             {
                 // The reasonable burden is a percentage of the person's own total income. At 5 %
@@ -1343,7 +1343,7 @@ namespace Finanzplaner.InvestitionsRechner
             }
 
             // Pauschal mit 20 % versteuerte Einkünfte
-            ergebnisse.Pauschal_Steuerpflichtig_20Prozent = Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).PauschalversteuertSVfrei + Einnahmen.GetKundenPartnerHKB(eZuordnung.Kunde).Pauschalversteuer20Prozent_SVpflichtig + Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).PauschalversteuertSVfrei + Einnahmen.GetKundenPartnerHKB(eZuordnung.Partner).Pauschalversteuer20Prozent_SVpflichtig;
+            ergebnisse.Pauschal_Steuerpflichtig_20Prozent = Einnahmen.GetJahreseinkuenfte(eZuordnung.Kunde).PauschalversteuertSVfrei + Einnahmen.GetJahreseinkuenfte(eZuordnung.Kunde).Pauschalversteuer20Prozent_SVpflichtig + Einnahmen.GetJahreseinkuenfte(eZuordnung.Partner).PauschalversteuertSVfrei + Einnahmen.GetJahreseinkuenfte(eZuordnung.Partner).Pauschalversteuer20Prozent_SVpflichtig;
             // A flat 20 % tax on these incomes is added on top of the assessed tax, with Soli and
             // church tax as percentages of it. Example: 1,000 gives 200 tax, and a Soli rate of
             // 5.5 adds 11.
@@ -1362,7 +1362,7 @@ namespace Finanzplaner.InvestitionsRechner
 
             // Minijob pay is collected here and added to the net income further down, not to the
             // taxable sums.
-            ergebnisse.MinijobberGehalt = Einnahmen.mHKBKunden.Minijobgehalt + Einnahmen.mHKBKunden.Minijobgehalt_RV_Pflichtig + Einnahmen.mHKBPartner.Minijobgehalt + Einnahmen.mHKBPartner.Minijobgehalt_RV_Pflichtig;
+            ergebnisse.MinijobberGehalt = Einnahmen.mJahreseinkuenfteKunde.Minijobgehalt + Einnahmen.mJahreseinkuenfteKunde.Minijobgehalt_RV_Pflichtig + Einnahmen.mJahreseinkuenftePartner.Minijobgehalt + Einnahmen.mJahreseinkuenftePartner.Minijobgehalt_RV_Pflichtig;
             BerechneMonatsrechnung(ergebnisse);
 
             ergebnisse.ZinsenAusLiquidesVermoegen = 0d;

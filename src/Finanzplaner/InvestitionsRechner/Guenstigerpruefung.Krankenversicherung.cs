@@ -81,14 +81,14 @@ namespace Finanzplaner.InvestitionsRechner
             double av_Anteil_KV_ZUSATZBEITRAG_AG = Rechengroessen.KV_AG_Zusatzbeitrag(Eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
             double av_Anteil_KV_ZUSATZBEITRAG_RENTNER = Rechengroessen.KV_AN_Zusatzbeitrag(Eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
 
-            double summeSV_Pflichtig = this.Einnahmen.GetKundenPartnerHKB(zuordnung).BruttogehaltAN + this.Einnahmen.GetKundenPartnerHKB(zuordnung).BruttoGehalt_An_Kammerberuf + this.Einnahmen.GetKundenPartnerHKB(zuordnung).WeitereSVpflichtigeEntgelte + this.Einnahmen.GetKundenPartnerHKB(zuordnung).WeitereSVpflichtigeGehaelter + this.Einnahmen.GetKundenPartnerHKB(zuordnung).SVpflichtigeSonderzahlungen + ausgabenPerson.ZVKSVPflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung - ausgabenPerson.bAV_Anteil_SV_Anrechnungsfähig - ausgabenPerson.summeHalbwaisenrente;
+            double summeSV_Pflichtig = this.Einnahmen.GetJahreseinkuenfte(zuordnung).BruttogehaltAN + this.Einnahmen.GetJahreseinkuenfte(zuordnung).BruttoGehalt_An_Kammerberuf + this.Einnahmen.GetJahreseinkuenfte(zuordnung).WeitereSVpflichtigeEntgelte + this.Einnahmen.GetJahreseinkuenfte(zuordnung).WeitereSVpflichtigeGehaelter + this.Einnahmen.GetJahreseinkuenfte(zuordnung).SVpflichtigeSonderzahlungen + ausgabenPerson.ZVKSVPflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung - ausgabenPerson.bAV_Anteil_SV_Anrechnungsfähig - ausgabenPerson.summeHalbwaisenrente;
 
 
             if (steuerfreierArbeitgeberAnteil)
             {
                 if (eingabenPerson.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Pflicht || eingabenPerson.Krankenversicherung.Versicherungstyp == eKrankenversicherung.Freiwillig)
                 {
-                    summeSV_Pflichtig += (this.Einnahmen.GetKundenPartnerHKB(zuordnung).JahrsbruttogehaltGGF + this.Einnahmen.GetKundenPartnerHKB(zuordnung).JahrsbruttogehaltGGFmitbAV + this.Einnahmen.GetKundenPartnerHKB(zuordnung).BruttogehaltVorstandNichtVollSVpflichtig);
+                    summeSV_Pflichtig += (this.Einnahmen.GetJahreseinkuenfte(zuordnung).JahrsbruttogehaltGGF + this.Einnahmen.GetJahreseinkuenfte(zuordnung).JahrsbruttogehaltGGFmitbAV + this.Einnahmen.GetJahreseinkuenfte(zuordnung).BruttogehaltVorstandNichtVollSVpflichtig);
                 }
             }
 
@@ -109,11 +109,11 @@ namespace Finanzplaner.InvestitionsRechner
                 }
             }
 
-            double eTNR = this.Einnahmen.GetKundenPartnerHKB(zuordnung).Zeitmonate + this.Vorsorgen.JahresSumme(zuordnung);
+            double eTNR = this.Einnahmen.GetJahreseinkuenfte(zuordnung).Zeitmonate + this.Vorsorgen.JahresSumme(zuordnung);
 
             double nichtArbeitsentgelteOhneRentenOhnebAV_KV = 0;
             double nichtArbeitsentgelte = 0;
-            double basisinsolvenzgeldkranken = this.Einnahmen.GetKundenPartnerHKB(zuordnung).ArbeitsentgeltAusBeschaeftigung();
+            double basisinsolvenzgeldkranken = this.Einnahmen.GetJahreseinkuenfte(zuordnung).ArbeitsentgeltAusBeschaeftigung();
 
             foreach (Einnahme ein in this.Einnahmen.Liste)
             {
@@ -175,7 +175,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                     // beitragspflichteinnahmen bei voller Sozialversicherungspflicht
                     // Fal 1 (§ 240 SGB V)
-                    ausgabenPerson.KV_Pflichtiges_Einkommen = this.Einnahmen.GetKundenPartnerHKB(zuordnung).BruttogehaltAN + this.Einnahmen.GetKundenPartnerHKB(zuordnung).BruttoGehalt_An_Kammerberuf + this.Einnahmen.GetKundenPartnerHKB(zuordnung).WeitereSVpflichtigeEntgelte + this.Einnahmen.GetKundenPartnerHKB(zuordnung).WeitereSVpflichtigeGehaelter + this.Einnahmen.GetKundenPartnerHKB(zuordnung).SVpflichtigeSonderzahlungen + Einnahmen.GetKundenPartnerHKB(zuordnung).JahrsbruttogehaltGGF + Einnahmen.GetKundenPartnerHKB(zuordnung).JahrsbruttogehaltGGFmitbAV + Einnahmen.GetKundenPartnerHKB(zuordnung).BruttogehaltVorstandNichtVollSVpflichtig + ausgabenPerson.ZVKSVPflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung + ausgabenPerson.BerufsstaendigeVersorgung - ausgabenPerson.summeHalbwaisenrente;
+                    ausgabenPerson.KV_Pflichtiges_Einkommen = this.Einnahmen.GetJahreseinkuenfte(zuordnung).BruttogehaltAN + this.Einnahmen.GetJahreseinkuenfte(zuordnung).BruttoGehalt_An_Kammerberuf + this.Einnahmen.GetJahreseinkuenfte(zuordnung).WeitereSVpflichtigeEntgelte + this.Einnahmen.GetJahreseinkuenfte(zuordnung).WeitereSVpflichtigeGehaelter + this.Einnahmen.GetJahreseinkuenfte(zuordnung).SVpflichtigeSonderzahlungen + Einnahmen.GetJahreseinkuenfte(zuordnung).JahrsbruttogehaltGGF + Einnahmen.GetJahreseinkuenfte(zuordnung).JahrsbruttogehaltGGFmitbAV + Einnahmen.GetJahreseinkuenfte(zuordnung).BruttogehaltVorstandNichtVollSVpflichtig + ausgabenPerson.ZVKSVPflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung + ausgabenPerson.BerufsstaendigeVersorgung - ausgabenPerson.summeHalbwaisenrente;
 
                     // beitragspflichteinnahmen bei voller Sozialversicherungspflicht
                     // Fall 2 Kein Entgelt für Krankengeld beitragsfrei (beitragsfrei wegen bAV im Entgelt)
@@ -293,7 +293,7 @@ namespace Finanzplaner.InvestitionsRechner
                     double kvDurchschnittsSatz = ergebnis.KV_DurchschnittsSatz;
                     ausgabenPerson.kvDurchschnittsSatz = kvDurchschnittsSatz;
                     ausgabenPerson.kvZusatzbeitrag = Rechengroessen.KV_AN_Zusatzbeitrag(eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag);
-                    ausgabenPerson.KV_Pflichtiges_Einkommen = this.Einnahmen.GetKundenPartnerHKB(zuordnung).BruttogehaltAN + this.Einnahmen.GetKundenPartnerHKB(zuordnung).BruttoGehalt_An_Kammerberuf + this.Einnahmen.GetKundenPartnerHKB(zuordnung).WeitereSVpflichtigeEntgelte + this.Einnahmen.GetKundenPartnerHKB(zuordnung).WeitereSVpflichtigeGehaelter
+                    ausgabenPerson.KV_Pflichtiges_Einkommen = this.Einnahmen.GetJahreseinkuenfte(zuordnung).BruttogehaltAN + this.Einnahmen.GetJahreseinkuenfte(zuordnung).BruttoGehalt_An_Kammerberuf + this.Einnahmen.GetJahreseinkuenfte(zuordnung).WeitereSVpflichtigeEntgelte + this.Einnahmen.GetJahreseinkuenfte(zuordnung).WeitereSVpflichtigeGehaelter
                         + ausgabenPerson.ZVKSVPflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung - ausgabenPerson.summeHalbwaisenrente + ausgabenPerson.BerufsstaendigeVersorgung +
                         Vorsorgen.SummebAVOhneEinmalauszahlung(zuordnung) + ausgabenPerson.beitrag120telRegelung ;
 
@@ -385,15 +385,15 @@ namespace Finanzplaner.InvestitionsRechner
 
                     // Income from Einnahmen and Vorsorgen, minus NB and minus the earned part, leaves the
                     // other income that voluntary members also pay on.
-                    double eTNR_minusnichtArbeitsentgelteOhneRentenOhnebAV_KV = Einnahmen.GetKundenPartnerHKB(zuordnung).Zeitmonate + Vorsorgen.JahresSumme(zuordnung);
-                    double summeANWX = Einnahmen.GetKundenPartnerHKB(zuordnung).Nettoeinkuenfte;
+                    double eTNR_minusnichtArbeitsentgelteOhneRentenOhnebAV_KV = Einnahmen.GetJahreseinkuenfte(zuordnung).Zeitmonate + Vorsorgen.JahresSumme(zuordnung);
+                    double summeANWX = Einnahmen.GetJahreseinkuenfte(zuordnung).Nettoeinkuenfte;
 
                     if (summeANWX != 0)
                     {
                         eTNR_minusnichtArbeitsentgelteOhneRentenOhnebAV_KV -= summeANWX;
                     }
 
-                    double summeSV_PflichtigFreiwillig = this.Einnahmen.GetKundenPartnerHKB(zuordnung).BruttogehaltAN + this.Einnahmen.GetKundenPartnerHKB(zuordnung).BruttoGehalt_An_Kammerberuf + this.Einnahmen.GetKundenPartnerHKB(zuordnung).WeitereSVpflichtigeEntgelte + this.Einnahmen.GetKundenPartnerHKB(zuordnung).WeitereSVpflichtigeGehaelter + this.Einnahmen.GetKundenPartnerHKB(zuordnung).SVpflichtigeSonderzahlungen + Einnahmen.GetKundenPartnerHKB(zuordnung).JahrsbruttogehaltGGF + Einnahmen.GetKundenPartnerHKB(zuordnung).JahrsbruttogehaltGGFmitbAV + Einnahmen.GetKundenPartnerHKB(zuordnung).BruttogehaltVorstandNichtVollSVpflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung - ausgabenPerson.summeHalbwaisenrente;
+                    double summeSV_PflichtigFreiwillig = this.Einnahmen.GetJahreseinkuenfte(zuordnung).BruttogehaltAN + this.Einnahmen.GetJahreseinkuenfte(zuordnung).BruttoGehalt_An_Kammerberuf + this.Einnahmen.GetJahreseinkuenfte(zuordnung).WeitereSVpflichtigeEntgelte + this.Einnahmen.GetJahreseinkuenfte(zuordnung).WeitereSVpflichtigeGehaelter + this.Einnahmen.GetJahreseinkuenfte(zuordnung).SVpflichtigeSonderzahlungen + Einnahmen.GetJahreseinkuenfte(zuordnung).JahrsbruttogehaltGGF + Einnahmen.GetJahreseinkuenfte(zuordnung).JahrsbruttogehaltGGFmitbAV + Einnahmen.GetJahreseinkuenfte(zuordnung).BruttogehaltVorstandNichtVollSVpflichtig + ausbildungsgehalt + ausgabenPerson.summeRentenAuszahlung - ausgabenPerson.summeHalbwaisenrente;
 
                     double eTNR_minusbAVohneEinmalauszahlung = eTNR_minusnichtArbeitsentgelteOhneRentenOhnebAV_KV - summeSV_PflichtigFreiwillig;
 
@@ -494,8 +494,8 @@ namespace Finanzplaner.InvestitionsRechner
 
                     double Basisleistungen_in_Bezug_anzahl_Monate_KV = Rechengroessen.KV_Satz(eingaben.Jahr, false) + Rechengroessen.KV_AN_Zusatzbeitrag(Eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
 
-                    ausgabenPerson.KV_Pflichtiges_Einkommen = Einnahmen.GetKundenPartnerHKB(zuordnung).Zeitmonate + Vorsorgen.JahresSumme(zuordnung) + ausgabenPerson.beitrag120telRegelung;
-                    double summeANWX = Einnahmen.GetKundenPartnerHKB(zuordnung).Nettoeinkuenfte;
+                    ausgabenPerson.KV_Pflichtiges_Einkommen = Einnahmen.GetJahreseinkuenfte(zuordnung).Zeitmonate + Vorsorgen.JahresSumme(zuordnung) + ausgabenPerson.beitrag120telRegelung;
+                    double summeANWX = Einnahmen.GetJahreseinkuenfte(zuordnung).Nettoeinkuenfte;
 
                     if (summeANWX != 0)
                     {
@@ -608,9 +608,9 @@ namespace Finanzplaner.InvestitionsRechner
                     // it overrides them.
                     if (BerufsgruppeConverter.isAN(eingabenPerson.Berufsgruppe) || eingabenPerson.Berufsgruppe == eBerufsgruppe.Arbeitnehmer_Kammerberuf || eingabenPerson.Berufsgruppe == eBerufsgruppe.Rentner)
                     {
-                        if (ausgabenPerson.summeRentenAuszahlung == 0 && this.Einnahmen.GetKundenPartnerHKB(zuordnung).BruttogehaltAN == 0)
+                        if (ausgabenPerson.summeRentenAuszahlung == 0 && this.Einnahmen.GetJahreseinkuenfte(zuordnung).BruttogehaltAN == 0)
                         {
-                            if (this.Einnahmen.GetKundenPartnerHKB(zuordnung).BruttoGehalt_An_Kammerberuf == 0)
+                            if (this.Einnahmen.GetJahreseinkuenfte(zuordnung).BruttoGehalt_An_Kammerberuf == 0)
                             {
                                 ausgabenPerson.PKV_Zuschuss_KV = 0;
                                 ausgabenPerson.PKV_Zuschuss_Pflege = 0;
@@ -624,7 +624,7 @@ namespace Finanzplaner.InvestitionsRechner
 
                     // The employee outlay is the whole PKV premium minus the subsidy, plus the
                     // employee half of unemployment insurance on C, capped at Basis_SV.
-                    ausgabenPerson.AN_Anteil = eingabenPerson.Krankenversicherung.Ergebnisse.PKV_GesamtBeitrag * 12 - ausgabenPerson.PKV_Zuschuss + Math.Min(this.Einnahmen.GetKundenPartnerHKB(zuordnung).BruttogehaltAN, Basis_SV) * av * 0.5;
+                    ausgabenPerson.AN_Anteil = eingabenPerson.Krankenversicherung.Ergebnisse.PKV_GesamtBeitrag * 12 - ausgabenPerson.PKV_Zuschuss + Math.Min(this.Einnahmen.GetJahreseinkuenfte(zuordnung).BruttogehaltAN, Basis_SV) * av * 0.5;
 
                     ausgabenPerson.Summe_KV_BasisLeistungen = eingabenPerson.Krankenversicherung.PKV_BeitragBasisleistungen * 12;
                     ausgabenPerson.Summe_KV_BasisPflege = eingabenPerson.Krankenversicherung.PKV_BeitragPflege * 12;

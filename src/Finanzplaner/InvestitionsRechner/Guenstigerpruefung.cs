@@ -467,20 +467,20 @@ namespace Finanzplaner.InvestitionsRechner
         {
             GuenstigerpruefungErgebnisPerson person = zuordnung == eZuordnung.Kunde ? results.Kunde : results.Partner;
             GuenstigerpruefungEingabenPerson eingabenPerson = zuordnung == eZuordnung.Kunde ? Eingaben.Kunde : Eingaben.Partner;
-            var hkb = Einnahmen.GetKundenPartnerHKB(zuordnung);
+            var jahreseinkuenfte = Einnahmen.GetJahreseinkuenfte(zuordnung);
             double rvSatz = Rechengroessen.RV_Satz(Eingaben.Jahr);
             double bezugsgroesse = Rechengroessen.Bezugsgroesse(Eingaben.Jahr, eingabenPerson.Bundesland, Fall.BezugsgroesseSteigerung);
             System.Collections.Generic.List<string> teile = new System.Collections.Generic.List<string>();
-            if (hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp != 0d)
+            if (jahreseinkuenfte.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp != 0d)
             {
-                double monatseinkommen = Math.Min(hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp / 12d, bbgSvWestMonat);
+                double monatseinkommen = Math.Min(jahreseinkuenfte.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp / 12d, bbgSvWestMonat);
                 teile.Add("einkommensgerecht " + monatseinkommen.toEuroString(eStringFormatZero.value, false) + " mtl. * " + rvSatz.toProzentString(true) + " (höchstens bis zur Beitragsbemessungsgrenze von " + bbgSvWestMonat.toEuroString(eStringFormatZero.value, false) + " mtl.)");
             }
-            if (hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_halberRegelBeitrag != 0d)
+            if (jahreseinkuenfte.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_halberRegelBeitrag != 0d)
             {
                 teile.Add("halber Regelbeitrag " + (bezugsgroesse * 0.5).toEuroString(eStringFormatZero.value, false) + " mtl. * " + rvSatz.toProzentString(true));
             }
-            if (hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_vollerRegelBeitrag != 0d)
+            if (jahreseinkuenfte.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_vollerRegelBeitrag != 0d)
             {
                 teile.Add("Regelbeitrag " + bezugsgroesse.toEuroString(eStringFormatZero.value, false) + " mtl. * " + rvSatz.toProzentString(true));
             }
@@ -505,19 +505,19 @@ namespace Finanzplaner.InvestitionsRechner
 
         private void SetzePersonenwerte(GuenstigerpruefungErgebnisPerson person, Erwachsener erwachsener, eZuordnung zuordnung)
         {
-            var hkb = Einnahmen.GetKundenPartnerHKB(zuordnung);
+            var jahreseinkuenfte = Einnahmen.GetJahreseinkuenfte(zuordnung);
             if (erwachsener != null)
             {
                 person.RentenbeginnZeitpunkt = Rentenangaben.RentenbeginnZeitpunktFuerBerechnung(erwachsener.Rentenangaben);
                 person.RentenbeginnJahr = person.RentenbeginnZeitpunkt.Year;
             }
-            double arbeitslohn = hkb.BruttogehaltAN + hkb.UebrigerArbeitslohn;
-            person.ErgebnisJahr.Werbungskosten = hkb.Werbungskosten;
-            person.ErgebnisJahr.Arbeitnehmer_Pauschbetrag = arbeitslohn > 0d && hkb.Werbungskosten < ArbeitnehmerPauschbetrag(Eingaben.Jahr) ? Math.Min(ArbeitnehmerPauschbetrag(Eingaben.Jahr), arbeitslohn) : 0d;
-            person.ErgebnisJahr.Abschreibungen = hkb.Abschreibung;
-            person.ErgebnisJahr.NichtUmlagefaehigeNebenkosten = hkb.Nichtumlagefaehige_Vermieterkosten;
+            double arbeitslohn = jahreseinkuenfte.BruttogehaltAN + jahreseinkuenfte.UebrigerArbeitslohn;
+            person.ErgebnisJahr.Werbungskosten = jahreseinkuenfte.Werbungskosten;
+            person.ErgebnisJahr.Arbeitnehmer_Pauschbetrag = arbeitslohn > 0d && jahreseinkuenfte.Werbungskosten < ArbeitnehmerPauschbetrag(Eingaben.Jahr) ? Math.Min(ArbeitnehmerPauschbetrag(Eingaben.Jahr), arbeitslohn) : 0d;
+            person.ErgebnisJahr.Abschreibungen = jahreseinkuenfte.Abschreibung;
+            person.ErgebnisJahr.NichtUmlagefaehigeNebenkosten = jahreseinkuenfte.Nichtumlagefaehige_Vermieterkosten;
             person.ErgebnisJahr.Sonderausgaben_Pauschbetrag = 36d;
-            person.ZVKSVPflichtig = hkb.ZVKSVpflichtig;
+            person.ZVKSVPflichtig = jahreseinkuenfte.ZVKSVpflichtig;
         }
 
         /// <summary>
@@ -553,12 +553,12 @@ namespace Finanzplaner.InvestitionsRechner
         /// </summary>
         private void SetzeSVPflichtigeEinkommen(GuenstigerpruefungErgebnisse ergebnis, GuenstigerpruefungErgebnisPerson ausgabenPerson, eZuordnung zuordnung)
         {
-            var hkb = Einnahmen.GetKundenPartnerHKB(zuordnung);
+            var jahreseinkuenfte = Einnahmen.GetJahreseinkuenfte(zuordnung);
             double bbg = zuordnung == eZuordnung.Kunde ? ergebnis.BBG_SV_Kunde : ergebnis.BBG_SV_Partner;
-            double entgelt = hkb.BruttogehaltAN + hkb.WeitereSVpflichtigeEntgelte + hkb.WeitereSVpflichtigeGehaelter + hkb.SVpflichtigeSonderzahlungen + GetSvpflichtigesAusbildungsgehalt(zuordnung) + ausgabenPerson.ZVKSVPflichtig - ausgabenPerson.bAV_Anteil_SV_Anrechnungsfähig;
-            ausgabenPerson.RV_pflichtiges_Einkommen = Math.Max(0d, Math.Min(entgelt + hkb.BruttogehaltVorstandRVpflichtig, bbg));
-            ausgabenPerson.SV_Pflichtiges_Einkommen = Math.Max(0d, Math.Min(entgelt + hkb.BruttoGehalt_An_Kammerberuf + hkb.BruttogehaltVorstandAVpflichtig, bbg));
-            ausgabenPerson.Einkommen_Arbeitnehmer = hkb.BruttogehaltAN + hkb.UebrigerArbeitslohn;
+            double entgelt = jahreseinkuenfte.BruttogehaltAN + jahreseinkuenfte.WeitereSVpflichtigeEntgelte + jahreseinkuenfte.WeitereSVpflichtigeGehaelter + jahreseinkuenfte.SVpflichtigeSonderzahlungen + GetSvpflichtigesAusbildungsgehalt(zuordnung) + ausgabenPerson.ZVKSVPflichtig - ausgabenPerson.bAV_Anteil_SV_Anrechnungsfähig;
+            ausgabenPerson.RV_pflichtiges_Einkommen = Math.Max(0d, Math.Min(entgelt + jahreseinkuenfte.BruttogehaltVorstandRVpflichtig, bbg));
+            ausgabenPerson.SV_Pflichtiges_Einkommen = Math.Max(0d, Math.Min(entgelt + jahreseinkuenfte.BruttoGehalt_An_Kammerberuf + jahreseinkuenfte.BruttogehaltVorstandAVpflichtig, bbg));
+            ausgabenPerson.Einkommen_Arbeitnehmer = jahreseinkuenfte.BruttogehaltAN + jahreseinkuenfte.UebrigerArbeitslohn;
         }
 
         /// <summary>
@@ -584,13 +584,13 @@ namespace Finanzplaner.InvestitionsRechner
 
         private double BerechneRentenversicherungPerson(GuenstigerpruefungErgebnisse ergebnisse, GuenstigerpruefungErgebnisPerson person, eZuordnung zuordnung, double bbg)
         {
-            var hkb = Einnahmen.GetKundenPartnerHKB(zuordnung);
+            var jahreseinkuenfte = Einnahmen.GetJahreseinkuenfte(zuordnung);
             GuenstigerpruefungEingabenPerson eingabenPerson = zuordnung == eZuordnung.Kunde ? Eingaben.Kunde : Eingaben.Partner;
             double rvSatz = ergebnisse.RV_Satz * 0.01;
             double bezugsgroesseJahr = Rechengroessen.Bezugsgroesse(Eingaben.Jahr, eingabenPerson.Bundesland, Fall.BezugsgroesseSteigerung) * 12d;
-            double selbststaendig = Math.Min(hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp, bbg)
-                + (hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_halberRegelBeitrag != 0d ? bezugsgroesseJahr * 0.5 : 0d)
-                + (hkb.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_vollerRegelBeitrag != 0d ? bezugsgroesseJahr : 0d);
+            double selbststaendig = Math.Min(jahreseinkuenfte.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVp, bbg)
+                + (jahreseinkuenfte.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_halberRegelBeitrag != 0d ? bezugsgroesseJahr * 0.5 : 0d)
+                + (jahreseinkuenfte.Einkuenfte_aus_selbststaendiger_Taetigkeit_RVP_vollerRegelBeitrag != 0d ? bezugsgroesseJahr : 0d);
 
             person.RentenversicherungAG = person.RV_pflichtiges_Einkommen * rvSatz * 0.5;
             person.Rentenversicherung = person.RV_pflichtiges_Einkommen * rvSatz * 0.5 + selbststaendig * rvSatz;
@@ -603,7 +603,7 @@ namespace Finanzplaner.InvestitionsRechner
             // Arbeitslohn ohne eigene Rentenversicherungsbeiträge (Beamte, Soldaten, Richter,
             // Gesellschafter-Geschäftsführer, Vorstände) kürzt den Höchstbetrag um den Beitrag,
             // der auf ihn zu zahlen wäre.
-            double ohneRV = hkb.Beamtenbezuege + hkb.Wehrsold + hkb.BerufssoldatenGehalt + hkb.Richtersold + hkb.JahrsbruttogehaltGGF + hkb.JahrsbruttogehaltGGFmitbAV + hkb.BruttogehaltVorstandSVFrei + hkb.BruttogehaltVorstandAVpflichtig;
+            double ohneRV = jahreseinkuenfte.Beamtenbezuege + jahreseinkuenfte.Wehrsold + jahreseinkuenfte.BerufssoldatenGehalt + jahreseinkuenfte.Richtersold + jahreseinkuenfte.JahrsbruttogehaltGGF + jahreseinkuenfte.JahrsbruttogehaltGGFmitbAV + jahreseinkuenfte.BruttogehaltVorstandSVFrei + jahreseinkuenfte.BruttogehaltVorstandAVpflichtig;
             person.fiktiver_RV_Beitrag = Math.Min(ohneRV, bbg) * rvSatz;
 
             double abgaben = person.Rentenversicherung + person.AN_Anteil;
@@ -880,7 +880,7 @@ namespace Finanzplaner.InvestitionsRechner
         /// </summary>
         private double GetSvpflichtigesAusbildungsgehalt(eZuordnung zuordnung)
         {
-            return Einnahmen.GetKundenPartnerHKB(zuordnung).BruttogehaltAusbildung;
+            return Einnahmen.GetJahreseinkuenfte(zuordnung).BruttogehaltAusbildung;
         }
 
         /// <summary>
