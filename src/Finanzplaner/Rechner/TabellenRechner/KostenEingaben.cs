@@ -5,7 +5,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
 {
     /// <summary>
     /// Holds the cost inputs of one variant. Properties raise PropertyChanged for binding and carry
-    /// XMLParser attributes for storage; J copies the values into the calculation object.
+    /// XMLParser attributes for storage; KostenUebernehmen copies the values into the calculation object.
     /// </summary>
     public sealed class KostenEingaben : ViewModelBase
     {
@@ -84,7 +84,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
         /// </summary>
         public double _Fixkosten;
         /// <summary>
-        /// Backed by _Betakosten. J passes that field as AgioAnfangskapital, and GesamtKostenText reports it as
+        /// Backed by _Betakosten. KostenUebernehmen passes that field as AgioAnfangskapital, and GesamtKostenText reports it as
         /// "Ausgabekosten auf Anfangskapital".
         /// </summary>
         [XMLParser(0, 1, "", WriteIfDefaultValue = false)]
@@ -353,7 +353,7 @@ namespace Finanzplaner.Rechner.TabellenRechner
         }
        
         /// <summary>
-        /// Lists each nonzero cost followed by ", ". The same duration rule as in J applies to
+        /// Lists each nonzero cost followed by ", ". The same duration rule as in KostenUebernehmen applies to
         /// closing costs. An empty result means no costs are set.
         /// </summary>
         public string GesamtKostenText
