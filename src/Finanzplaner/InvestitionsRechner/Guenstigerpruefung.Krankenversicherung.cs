@@ -510,7 +510,7 @@ namespace Finanzplaner.InvestitionsRechner
                     }
 
                     // The floor is applied after the ceiling, so a floor above the ceiling would
-                    // win. Self-employed people before their pension start use A(...) × 12 as the
+                    // win. Self-employed people before their pension start use KV_MindestbemessungFreiwillige × 12 as the
                     // floor, and everyone else uses a third of the Bezugsgroesse. With a
                     // Bezugsgroesse of 45,000, the floor is 15,000.
                     if (BerufsgruppeConverter.isFreiberuflerSelbstaendiger(eingabenPerson.Berufsgruppe) && ausgabenPerson.RentenbeginnJahr > Eingaben.Jahr)
