@@ -1957,11 +1957,11 @@ namespace Finanzplaner.Rechner {
 
 			sw.Start("bAV Rente schätzen");
 			if (Hochrechnung_eliQa) { // hochrechnung
-				int monate_jn = this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.MonateGesamt;
+				int monateBisRentenbeginn = this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.MonateGesamt;
 				// Leistungswert at 1.25 % for the AG part and 2.25 % for the AN part, the rates
 				// named in the text below.
-				double leistungAG = Berechnungen.Leistungswert(Ergebnisse.nach_neuer_bAV.bAVBeitragAG - Ergebnisse.aktuelle_Abrechnung.bAVBeitragAG, 1.25, monate_jn);
-				double leistungAN = Berechnungen.Leistungswert(Ergebnisse.nach_neuer_bAV.bAVBeitragAN - Ergebnisse.aktuelle_Abrechnung.bAVBeitragAN, 2.25, monate_jn);
+				double leistungAG = Berechnungen.Leistungswert(Ergebnisse.nach_neuer_bAV.bAVBeitragAG - Ergebnisse.aktuelle_Abrechnung.bAVBeitragAG, 1.25, monateBisRentenbeginn);
+				double leistungAN = Berechnungen.Leistungswert(Ergebnisse.nach_neuer_bAV.bAVBeitragAN - Ergebnisse.aktuelle_Abrechnung.bAVBeitragAN, 2.25, monateBisRentenbeginn);
 				if (leistungAN + leistungAG > 0) {
 					Ergebnisse.HochRechnung_belviVia = "Bei einer Laufzeit von " + this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.ToShortString(false) + " ergibt sich eine Ablaufleistung von (" + leistungAN.toEuroString() + " + " + leistungAG.toEuroString() + " = " + (leistungAN + leistungAG).toEuroString() + ". (Annahme: Rendite AN-Anteil: 2,25% p. a., Rendite AG-Anteil: 1,25%)";
 					int monateEinzahlung = 13 - this.fall.Prognosedatum.Month;
@@ -1969,10 +1969,10 @@ namespace Finanzplaner.Rechner {
 					// Contributions of the first calendar year build up over monateEinzahlung
 					// months. The sum then compounds monthly at 2.25 / 12 / 100 = 0.1875 % for the
 					// months left until retirement.
-					Kapitalbaustein1 = Kapitalbaustein1 * Math.Pow(1 + 2.25 / 12 / 100, monate_jn - monateEinzahlung);
+					Kapitalbaustein1 = Kapitalbaustein1 * Math.Pow(1 + 2.25 / 12 / 100, monateBisRentenbeginn - monateEinzahlung);
 					double kapitalbausteinAG = Berechnungen.Leistungswert(Ergebnisse.nach_neuer_bAV.bAVBeitragAG - Ergebnisse.aktuelle_Abrechnung.bAVBeitragAG, 1.25, monateEinzahlung);
 					// Same for the AG part, at 1.25 / 12 / 100 per month.
-					kapitalbausteinAG *= Math.Pow(1 + 1.25 / 12 / 100, monate_jn - monateEinzahlung); 
+					kapitalbausteinAG *= Math.Pow(1 + 1.25 / 12 / 100, monateBisRentenbeginn - monateEinzahlung); 
 					Ergebnisse.HochRechnung_belviVia += "\r\n\r\nDer erste Kapitalbaustein beträgt " + ((Kapitalbaustein1) + (kapitalbausteinAG)).toEuroString() + ".";
 				} else {
 					Ergebnisse.HochRechnung_belviVia = "";
@@ -1994,66 +1994,66 @@ namespace Finanzplaner.Rechner {
 			}
 
 			if (Registrierung.FPVersionStatic == eFPVersion.PROfessional) {
-				int monate_jn = this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.MonateGesamt;
+				int monateBisRentenbeginn = this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.MonateGesamt;
 				Ergebnisse.Hochrechnung.Durchfuehrungsweg = this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg;
 				Ergebnisse.Hochrechnung.Beschriftung = DurchführungswegConverter.Convert(this.person.bAVAngaben.neuebAV1.Durchfuehrungsweg);
 
 				// Totals over the whole time to retirement, months · monthly amount. The first
 				// plan's net cost is taken against nach_Aenderung, the second plan's against
 				// nach_neuer_bAV.
-				Ergebnisse.Hochrechnung.SummeBeitraege = monate_jn * Ergebnisse.neue_Bav.UmwandlungsbetragGesamt;
-				Ergebnisse.Hochrechnung.SummeNettoBeitraege = monate_jn * (Ergebnisse.nach_Aenderung.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag);
-				Ergebnisse.Hochrechnung.SummeNettoBeitraegeTTT = "<p>" + this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.ToString() + " = " + monate_jn.ToString() + " Monate x  Nettoaufwand " + (Ergebnisse.nach_Aenderung.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag).toEuroString() + " = " + Ergebnisse.Hochrechnung.SummeNettoBeitraege.toEuroString() + ".</p>";
+				Ergebnisse.Hochrechnung.SummeBeitraege = monateBisRentenbeginn * Ergebnisse.neue_Bav.UmwandlungsbetragGesamt;
+				Ergebnisse.Hochrechnung.SummeNettoBeitraege = monateBisRentenbeginn * (Ergebnisse.nach_Aenderung.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag);
+				Ergebnisse.Hochrechnung.SummeNettoBeitraegeTTT = "<p>" + this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.ToString() + " = " + monateBisRentenbeginn.ToString() + " Monate x  Nettoaufwand " + (Ergebnisse.nach_Aenderung.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag).toEuroString() + " = " + Ergebnisse.Hochrechnung.SummeNettoBeitraege.toEuroString() + ".</p>";
 				Ergebnisse.Hochrechnung2.Beschriftung = DurchführungswegConverter.Convert(this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg);
 				Ergebnisse.Hochrechnung2.Durchfuehrungsweg = this.person.bAVAngaben.neuebAV2.Durchfuehrungsweg;
-                Ergebnisse.Hochrechnung2.SummeBeitraege = monate_jn * Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt;
-				Ergebnisse.Hochrechnung2.SummeNettoBeitraege = monate_jn * (Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag);
-				Ergebnisse.Hochrechnung2.SummeNettoBeitraegeTTT = "<p>" + this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.ToString() + " = " + monate_jn.ToString() + " Monate x  Nettoaufwand " + (Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag).toEuroString() + " = " + Ergebnisse.Hochrechnung2.SummeNettoBeitraege.toEuroString() + ".</p>";
+                Ergebnisse.Hochrechnung2.SummeBeitraege = monateBisRentenbeginn * Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt;
+				Ergebnisse.Hochrechnung2.SummeNettoBeitraege = monateBisRentenbeginn * (Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag);
+				Ergebnisse.Hochrechnung2.SummeNettoBeitraegeTTT = "<p>" + this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.ToString() + " = " + monateBisRentenbeginn.ToString() + " Monate x  Nettoaufwand " + (Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag).toEuroString() + " = " + Ergebnisse.Hochrechnung2.SummeNettoBeitraege.toEuroString() + ".</p>";
 
-				var jn = new KapitalberechnungEingaben();
-				jn.SetzeMonate(monate_jn);
+				var kapitalEingaben = new KapitalberechnungEingaben();
+				kapitalEingaben.SetzeMonate(monateBisRentenbeginn);
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = this.person.bAVAngaben.HochrechnungRente1.Ablaufleistung;
 					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = this.person.bAVAngaben.HochrechnungRente1.GarantieAblaufleistung;
 				} else {
-					// jn is shared by all the calls below and changed between them. Each Kapitalberechnung call
+					// kapitalEingaben is shared by all the calls below and changed between them. Each Kapitalberechnung call
 					// sees only the assignments made before it, so moving a line changes the
 					// inputs of the calls after it.
-					jn.SetzeBeitrag(Ergebnisse.neue_Bav.UmwandlungsbetragGesamt, 0, 1);
-					jn.Rendite = this.person.bAVAngaben.RenditeAnsparphase;
-					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
-					jn.Rendite = this.person.bAVAngaben.GarantieRendite;
-					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
+					kapitalEingaben.SetzeBeitrag(Ergebnisse.neue_Bav.UmwandlungsbetragGesamt, 0, 1);
+					kapitalEingaben.Rendite = this.person.bAVAngaben.RenditeAnsparphase;
+					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(kapitalEingaben, false);
+					kapitalEingaben.Rendite = this.person.bAVAngaben.GarantieRendite;
+					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(kapitalEingaben, false);
 					Ergebnisse.Hochrechnung.AnteilEinmalauszahlungGarantiert = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig / 100;
 				}
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung = this.person.bAVAngaben.HochrechnungRente2.Ablaufleistung;
 					Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung = this.person.bAVAngaben.HochrechnungRente2.GarantieAblaufleistung;
 				} else {
-					jn.SetzeBeitrag(Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt, 0, 1);
-					jn.Rendite = this.person.bAVAngaben.RenditeAnsparphase2;
-					Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
-					jn.Rendite = this.person.bAVAngaben.GarantieRendite2;
-					Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(jn, false);
+					kapitalEingaben.SetzeBeitrag(Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt, 0, 1);
+					kapitalEingaben.Rendite = this.person.bAVAngaben.RenditeAnsparphase2;
+					Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(kapitalEingaben, false);
+					kapitalEingaben.Rendite = this.person.bAVAngaben.GarantieRendite2;
+					Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(kapitalEingaben, false);
 					Ergebnisse.Hochrechnung2.AnteilEinmalauszahlungGarantiert = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig2 / 100;
 				}
-				jn.Zuruecksetzen();
-				jn.SetzeMonate(this.person.Rentenangaben.Ergebnisse.DauerBisLebenserwartungUnisex.MonateGesamt);
+				kapitalEingaben.Zuruecksetzen();
+				kapitalEingaben.SetzeMonate(this.person.Rentenangaben.Ergebnisse.DauerBisLebenserwartungUnisex.MonateGesamt);
 				// Only the part not paid as a lump sum is turned into a pension. Example: 100.000
 				// € with 30 % one-off leaves 70.000 € for the pension and 30.000 € as
 				// AnteilEinmalauszahlung.
-				jn.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
-				jn.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase;
+				kapitalEingaben.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
+				kapitalEingaben.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase;
 				Ergebnisse.Hochrechnung.AnteilEinmalauszahlung = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig /100;
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteRente = this.person.bAVAngaben.HochrechnungRente1.GeschaetzteRente;
 				} else {
-					Ergebnisse.Hochrechnung.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
+					Ergebnisse.Hochrechnung.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(kapitalEingaben, false);
 				}
-				jn.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
-				jn.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase2;
+				kapitalEingaben.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
+				kapitalEingaben.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase2;
 				Ergebnisse.Hochrechnung2.AnteilEinmalauszahlung = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig2 / 100;
-				Ergebnisse.Hochrechnung2.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
+				Ergebnisse.Hochrechnung2.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(kapitalEingaben, false);
 
 				int monate_eRenBeg_ZweitBav = 0;
 				var geburtsdatum_ZweitBav = this.person.Geburtsdatum;
@@ -2067,32 +2067,32 @@ namespace Finanzplaner.Rechner {
 					monate_eRenBeg_ZweitBav = Rechengroessen.ErmittleLebenserwartungUnisex(geburtsdatum_ZweitBav, this.person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt).MonateGesamt - this.person.Rentenangaben.GewuenschterRentenbeginn.MonateGesamt;
 				}
 
-				jn.SetzeMonate(monate_eRenBeg_ZweitBav);
+				kapitalEingaben.SetzeMonate(monate_eRenBeg_ZweitBav);
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteRenteUnisex = this.person.bAVAngaben.HochrechnungRente1.GeschaetzteRente;
 				} else {
-					jn.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
-					jn.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase;
-					Ergebnisse.Hochrechnung.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(jn, false);
+					kapitalEingaben.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
+					kapitalEingaben.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase;
+					Ergebnisse.Hochrechnung.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(kapitalEingaben, false);
 				}
-				jn.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
-				jn.Rendite = this.person.bAVAngaben.GarantieRendite;
+				kapitalEingaben.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
+				kapitalEingaben.Rendite = this.person.bAVAngaben.GarantieRendite;
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteGarantieRente = this.person.bAVAngaben.HochrechnungRente1.Garantierente;
 				} else {
-					Ergebnisse.Hochrechnung.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
+					Ergebnisse.Hochrechnung.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(kapitalEingaben, false);
 				}
 
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = this.person.bAVAngaben.HochrechnungRente2.GeschaetzteRente;
 					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = this.person.bAVAngaben.HochrechnungRente2.Garantierente;
 				} else {
-					jn.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
-					jn.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase2;
-					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(jn, false);
-					jn.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
-					jn.Rendite = this.person.bAVAngaben.GarantieRendite2;
-					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(jn, false);
+					kapitalEingaben.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
+					kapitalEingaben.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase2;
+					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(kapitalEingaben, false);
+					kapitalEingaben.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
+					kapitalEingaben.Rendite = this.person.bAVAngaben.GarantieRendite2;
+					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(kapitalEingaben, false);
 				}
 
 				// Appended to whatever HinweisRente holds at this point, including '-' or the SV
