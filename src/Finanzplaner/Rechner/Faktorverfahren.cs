@@ -308,49 +308,49 @@ namespace Finanzplaner.Rechner
             // One calculator instance serves every wage-tax run below. The input helper sets the
             // person data but neither Steuerklasse nor Faktor, so both keep whatever the previous step left
             // there. The order of the assignments is therefore part of the result.
-            A.GehaltsrechnungIntern kjb_1 = new A.GehaltsrechnungIntern();
-            EingabenKalenderjahrbezogeneErstellungUebergeben(kjb_1, aktuellerFall.Kunde);
+            A.GehaltsrechnungIntern gehaltsrechnung = new A.GehaltsrechnungIntern();
+            EingabenKalenderjahrbezogeneErstellungUebergeben(gehaltsrechnung, aktuellerFall.Kunde);
             // Steuerklasse holds the tax class. This first run uses the class the customer actually has and
             // gives the current net pay.
-            kjb_1.hrf.Steuerklasse = aktuellerFall.Kunde.Gehaltsangaben.Steuerklasse;
-            kjb_1.Berechnen();
-            Ergebnis.Kunde.Netto_aktuell = kjb_1.hrg.Auszahlungsbetrag;
-            kjb_1.hrf.Steuerklasse = 3;
-            kjb_1.Berechnen();
+            gehaltsrechnung.hrf.Steuerklasse = aktuellerFall.Kunde.Gehaltsangaben.Steuerklasse;
+            gehaltsrechnung.Berechnen();
+            Ergebnis.Kunde.Netto_aktuell = gehaltsrechnung.hrg.Auszahlungsbetrag;
+            gehaltsrechnung.hrf.Steuerklasse = 3;
+            gehaltsrechnung.Berechnen();
             // Each run yields monthly wage tax, and times 12 gives the year, e.g. 250 a month
             // makes 3,000. Only the class IV amounts are rounded to whole euros; the class III and
             // V amounts keep their cents.
-            Ergebnis.Kunde.Steuern_Stkl3 = kjb_1.hrg.Lohnsteuer * 12;
-            Ergebnis.Kunde.Netto_Stkl3 = kjb_1.hrg.Auszahlungsbetrag;
-            kjb_1.hrf.Steuerklasse = 4;
+            Ergebnis.Kunde.Steuern_Stkl3 = gehaltsrechnung.hrg.Lohnsteuer * 12;
+            Ergebnis.Kunde.Netto_Stkl3 = gehaltsrechnung.hrg.Auszahlungsbetrag;
+            gehaltsrechnung.hrf.Steuerklasse = 4;
             // Faktor = 1 means class IV without factor. The value stays 1 for the class V run and for
             // all partner runs until the factor is set further down.
-            kjb_1.hrf.Faktor = 1;
-            kjb_1.Berechnen();
-            Ergebnis.Kunde.Steuern_Stkl4_ohne_Faktor = Math.Round(kjb_1.hrg.Lohnsteuer * 12, 0);
-            Ergebnis.Kunde.Netto_Stkl4_ohne_Faktor = kjb_1.hrg.Auszahlungsbetrag;
-            kjb_1.hrf.Steuerklasse = 5;
-            kjb_1.Berechnen();
-            Ergebnis.Kunde.Steuern_Stkl5 = kjb_1.hrg.Lohnsteuer * 12;
-            Ergebnis.Kunde.Netto_Stkl5 = kjb_1.hrg.Auszahlungsbetrag;
+            gehaltsrechnung.hrf.Faktor = 1;
+            gehaltsrechnung.Berechnen();
+            Ergebnis.Kunde.Steuern_Stkl4_ohne_Faktor = Math.Round(gehaltsrechnung.hrg.Lohnsteuer * 12, 0);
+            Ergebnis.Kunde.Netto_Stkl4_ohne_Faktor = gehaltsrechnung.hrg.Auszahlungsbetrag;
+            gehaltsrechnung.hrf.Steuerklasse = 5;
+            gehaltsrechnung.Berechnen();
+            Ergebnis.Kunde.Steuern_Stkl5 = gehaltsrechnung.hrg.Lohnsteuer * 12;
+            Ergebnis.Kunde.Netto_Stkl5 = gehaltsrechnung.hrg.Auszahlungsbetrag;
             // The partner goes through the same sequence. Steuerklasse is overwritten on each run, while Faktor
             // is still 1 from the customer's class IV run.
-            EingabenKalenderjahrbezogeneErstellungUebergeben(kjb_1, aktuellerFall.Partner);
-            kjb_1.hrf.Steuerklasse = aktuellerFall.Partner.Gehaltsangaben.Steuerklasse;
-            kjb_1.Berechnen();
-            Ergebnis.Partner.Netto_aktuell = kjb_1.hrg.Auszahlungsbetrag;
-            kjb_1.hrf.Steuerklasse = 3;
-            kjb_1.Berechnen();
-            Ergebnis.Partner.Steuern_Stkl3 = kjb_1.hrg.Lohnsteuer * 12;
-            Ergebnis.Partner.Netto_Stkl3 = kjb_1.hrg.Auszahlungsbetrag;
-            kjb_1.hrf.Steuerklasse = 4;
-            kjb_1.Berechnen();
-            Ergebnis.Partner.Steuern_Stkl4_ohne_Faktor = Math.Round(kjb_1.hrg.Lohnsteuer * 12, 0);
-            Ergebnis.Partner.Netto_Stkl4_ohne_Faktor = kjb_1.hrg.Auszahlungsbetrag;
-            kjb_1.hrf.Steuerklasse = 5;
-            kjb_1.Berechnen();
-            Ergebnis.Partner.Steuern_Stkl5 = kjb_1.hrg.Lohnsteuer * 12;
-            Ergebnis.Partner.Netto_Stkl5 = kjb_1.hrg.Auszahlungsbetrag;
+            EingabenKalenderjahrbezogeneErstellungUebergeben(gehaltsrechnung, aktuellerFall.Partner);
+            gehaltsrechnung.hrf.Steuerklasse = aktuellerFall.Partner.Gehaltsangaben.Steuerklasse;
+            gehaltsrechnung.Berechnen();
+            Ergebnis.Partner.Netto_aktuell = gehaltsrechnung.hrg.Auszahlungsbetrag;
+            gehaltsrechnung.hrf.Steuerklasse = 3;
+            gehaltsrechnung.Berechnen();
+            Ergebnis.Partner.Steuern_Stkl3 = gehaltsrechnung.hrg.Lohnsteuer * 12;
+            Ergebnis.Partner.Netto_Stkl3 = gehaltsrechnung.hrg.Auszahlungsbetrag;
+            gehaltsrechnung.hrf.Steuerklasse = 4;
+            gehaltsrechnung.Berechnen();
+            Ergebnis.Partner.Steuern_Stkl4_ohne_Faktor = Math.Round(gehaltsrechnung.hrg.Lohnsteuer * 12, 0);
+            Ergebnis.Partner.Netto_Stkl4_ohne_Faktor = gehaltsrechnung.hrg.Auszahlungsbetrag;
+            gehaltsrechnung.hrf.Steuerklasse = 5;
+            gehaltsrechnung.Berechnen();
+            Ergebnis.Partner.Steuern_Stkl5 = gehaltsrechnung.hrg.Lohnsteuer * 12;
+            Ergebnis.Partner.Netto_Stkl5 = gehaltsrechnung.hrg.Auszahlungsbetrag;
             Ergebnis.Summe.Netto_aktuell = Ergebnis.Kunde.Netto_aktuell + Ergebnis.Partner.Netto_aktuell;
             // The III/V row pairs the customer in class III with the partner in class V.
             Ergebnis.Summe.Steuern_Stkl3 = Ergebnis.Kunde.Steuern_Stkl3 + Ergebnis.Partner.Steuern_Stkl5;
@@ -408,20 +408,20 @@ namespace Finanzplaner.Rechner
             }
             // The customer data must be loaded again because the partner's data is still in the
             // calculator. Steuerklasse must be set to 4 again because the last partner run left class V.
-            EingabenKalenderjahrbezogeneErstellungUebergeben(kjb_1, aktuellerFall.Kunde);
-            kjb_1.hrf.Steuerklasse = 4;
+            EingabenKalenderjahrbezogeneErstellungUebergeben(gehaltsrechnung, aktuellerFall.Kunde);
+            gehaltsrechnung.hrf.Steuerklasse = 4;
             // From here on Faktor carries the factor. The partner run after this relies on Steuerklasse and Faktor
             // staying unchanged.
-            kjb_1.hrf.Faktor = Ergebnis.Faktor;
-            kjb_1.Berechnen();
-            Ergebnis.Kunde.Steuern_Stkl4_mit_Faktor = Math.Round(kjb_1.hrg.Lohnsteuer * 12, 0);
-            Ergebnis.Kunde.Netto_Stkl4_mit_Faktor = kjb_1.hrg.Auszahlungsbetrag;
+            gehaltsrechnung.hrf.Faktor = Ergebnis.Faktor;
+            gehaltsrechnung.Berechnen();
+            Ergebnis.Kunde.Steuern_Stkl4_mit_Faktor = Math.Round(gehaltsrechnung.hrg.Lohnsteuer * 12, 0);
+            Ergebnis.Kunde.Netto_Stkl4_mit_Faktor = gehaltsrechnung.hrg.Auszahlungsbetrag;
             // There is no Steuerklasse or Faktor assignment here, so the partner is calculated with class IV and
             // the factor set for the customer.
-            EingabenKalenderjahrbezogeneErstellungUebergeben(kjb_1, aktuellerFall.Partner);
-            kjb_1.Berechnen();
-            Ergebnis.Partner.Steuern_Stkl4_mit_Faktor = Math.Round(kjb_1.hrg.Lohnsteuer * 12, 0);
-            Ergebnis.Partner.Netto_Stkl4_mit_Faktor = kjb_1.hrg.Auszahlungsbetrag;
+            EingabenKalenderjahrbezogeneErstellungUebergeben(gehaltsrechnung, aktuellerFall.Partner);
+            gehaltsrechnung.Berechnen();
+            Ergebnis.Partner.Steuern_Stkl4_mit_Faktor = Math.Round(gehaltsrechnung.hrg.Lohnsteuer * 12, 0);
+            Ergebnis.Partner.Netto_Stkl4_mit_Faktor = gehaltsrechnung.hrg.Auszahlungsbetrag;
             Ergebnis.Summe.Steuern_Stkl4_mit_Faktor = Ergebnis.Kunde.Steuern_Stkl4_mit_Faktor + Ergebnis.Partner.Steuern_Stkl4_mit_Faktor;
             Ergebnis.Summe.Netto_Stkl4_mit_Faktor = Ergebnis.Kunde.Netto_Stkl4_mit_Faktor + Ergebnis.Partner.Netto_Stkl4_mit_Faktor;
             // This is the monthly net gain of IV/IV with factor over the classes the couple
@@ -502,23 +502,23 @@ namespace Finanzplaner.Rechner
         /// <summary>
         /// Eingaben für die Kalenderjahr-Berechnung in der Sicht des Faktorverfahrens.
         /// </summary>
-        /// <param name="kjb">Kalenderjahr-Berechnung</param>
+        /// <param name="gehaltsrechnung">Kalenderjahr-Berechnung</param>
         /// <param name="Erwachsener">Erwachsener</param>
-        private void EingabenKalenderjahrbezogeneErstellungUebergeben(A.GehaltsrechnungIntern kjb, Erwachsener Erwachsener)
+        private void EingabenKalenderjahrbezogeneErstellungUebergeben(A.GehaltsrechnungIntern gehaltsrechnung, Erwachsener Erwachsener)
         {
             // This copies one adult's data into the calculator. Tax class Steuerklasse and factor Faktor are
             // left untouched, so callers set them after this call.
-            kjb.hrf.Abrechnungsdatum = aktuellerFall.Prognosedatum;
-            kjb.hrf.Geburtsdatum = Erwachsener.Geburtsdatum;
-            kjb.hrf.Bundesland = Erwachsener.Bundesland;
-            kjb.hrf.Berufsgruppe = Erwachsener.Berufsgruppe;
-            kjb.hrf.Kirchensteuerpflichtig = Erwachsener.Kirchensteuerpflichtig;
-            kjb.hrf.Bruttogehalt = Erwachsener.Gehaltsangaben.Bruttogehalt;
-            kjb.hrf.VWLArbeitnehmer = Erwachsener.Gehaltsangaben.VWL_AN;
-            kjb.hrf.VWLArbeitgeber = Erwachsener.Gehaltsangaben.VWL_AG;
-            kjb.hrf.GeldwerterVorteil = Erwachsener.Gehaltsangaben.GeltwerterVorteil;
-            kjb.hrf.Freibetrag = Erwachsener.Gehaltsangaben.FreiHinzurechnungBetrag;
-            kjb.hrf.Krankenversicherung = Erwachsener.Krankenversicherung.ToKVIntern();
+            gehaltsrechnung.hrf.Abrechnungsdatum = aktuellerFall.Prognosedatum;
+            gehaltsrechnung.hrf.Geburtsdatum = Erwachsener.Geburtsdatum;
+            gehaltsrechnung.hrf.Bundesland = Erwachsener.Bundesland;
+            gehaltsrechnung.hrf.Berufsgruppe = Erwachsener.Berufsgruppe;
+            gehaltsrechnung.hrf.Kirchensteuerpflichtig = Erwachsener.Kirchensteuerpflichtig;
+            gehaltsrechnung.hrf.Bruttogehalt = Erwachsener.Gehaltsangaben.Bruttogehalt;
+            gehaltsrechnung.hrf.VWLArbeitnehmer = Erwachsener.Gehaltsangaben.VWL_AN;
+            gehaltsrechnung.hrf.VWLArbeitgeber = Erwachsener.Gehaltsangaben.VWL_AG;
+            gehaltsrechnung.hrf.GeldwerterVorteil = Erwachsener.Gehaltsangaben.GeltwerterVorteil;
+            gehaltsrechnung.hrf.Freibetrag = Erwachsener.Gehaltsangaben.FreiHinzurechnungBetrag;
+            gehaltsrechnung.hrf.Krankenversicherung = Erwachsener.Krankenversicherung.ToKVIntern();
         }
         #endregion
     }
