@@ -132,7 +132,8 @@ namespace A
         public bool RentenKrankenversicherungspflichtig;
         /// <summary>Übergangsregelung Gleitzone</summary>
         public bool UebergangsregelungGleitzone;
-        public bool hsa;
+        /// <summary>Kammerberuf: der ganze errechnete Beitrag zum Versorgungswerk wird vom Netto abgezogen</summary>
+        public bool VersorgungswerkBeitragVomNetto;
         public bool RVZuschussSelbstaendiger;
         public bool InsolvenzgeldumlagePflichtig;
         public bool Foerderbetrag100EStG;
@@ -140,7 +141,8 @@ namespace A
         public bool GleitzonenregelungKV;
         public bool GleitzonenregelungPV;
         public bool GleitzonenregelungAV;
-        public bool hsv;
+        /// <summary>2015 mit dem erhöhten Entlastungsbetrag für Alleinerziehende rechnen statt mit dem von 2014</summary>
+        public bool ErhoehterEntlastungsbetrag2015;
         /// <summary>Werkstudentenregelung</summary>
         public bool Werkstudent;
         public bool MinijobPrivathaushalt;

@@ -704,8 +704,8 @@ namespace A
 
                     // Added even when it is 0; zero entries are removed further down.
                     hrg.AddNettoBezug("AG-Zuschuss Versorgungswerk", zuschussAG);
-                    // The gross contribution appears as a net deduction only when hsa is set.
-                    if (this.hrf.hsa)
+                    // The gross contribution appears as a net deduction only when VersorgungswerkBeitragVomNetto is set.
+                    if (this.hrf.VersorgungswerkBeitragVomNetto)
                     {
                         hrg.AddNettoBezug("Beitrag Versorgungswerk (Satz " + (versorgungswerkSatz * 100).toProzentString(true) + ")", -beitragGesamt);
                     }
@@ -2169,9 +2169,9 @@ namespace A
 
                 pauschbetraege[0] = 0;
                 pauschbetraege[1] = werbungskostenPauschale + 36;
-                // Index 2 also adds Rechengroessen.EntlastungsbetragAlleinerziehende for a year, with 2015 without hsv using 2014
+                // Index 2 also adds Rechengroessen.EntlastungsbetragAlleinerziehende for a year, with 2015 without ErhoehterEntlastungsbetrag2015 using 2014
                 // and 2020/2021 using 2019.
-                if (jahr == 2015 && !this.hrf.hsv)
+                if (jahr == 2015 && !this.hrf.ErhoehterEntlastungsbetrag2015)
                 {
                     pauschbetraege[2] = werbungskostenPauschale + 36 + (int)Rechengroessen.EntlastungsbetragAlleinerziehende(2014, 1);
                 }
