@@ -1499,10 +1499,9 @@ namespace A
             // this class.
             foreach (Finanzplaner.Rechner.BruttoBezugIntern item in this.hrf.BruttoBezuege)
             {
-                Finanzplaner.Rechner.BruttoBezugIntern arr = item;
-                if (arr.GB == Finanzplaner.eBezugsart.kein)
+                if (item.GB == Finanzplaner.eBezugsart.kein)
                 {
-                    this.hrg.GesamtBruttoN += arr.Betrag;
+                    this.hrg.GesamtBruttoN += item.Betrag;
                 }
             }
 
