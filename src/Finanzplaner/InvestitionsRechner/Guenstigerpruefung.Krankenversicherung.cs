@@ -24,7 +24,7 @@ namespace Finanzplaner.InvestitionsRechner
 
        
             //Ausbildungsgehalt
-            int AZ = eingaben.Jahr - eingabenPerson.Geburtsdatum.Year;
+            int alterImJahr = eingaben.Jahr - eingabenPerson.Geburtsdatum.Year;
             double ausbildungsgehalt = GetSvpflichtigesAusbildungsgehalt(zuordnung);
 
             // All rates are kept as percentages and turned into fractions by × 0.01. A rate of 2.6
@@ -165,9 +165,9 @@ namespace Finanzplaner.InvestitionsRechner
                     double avKVMitvolleRunden = eingabenPerson.Krankenversicherung.GKV_Beitragssatz * 0.01 * 0.5 + av_Anteil_KV_ZUSATZBEITRAGAN; 
                     double avKVAGvolleRunden = eingabenPerson.Krankenversicherung.GKV_Beitragssatz * 0.01 * 0.5 + av_Anteil_KV_ZUSATZBEITRAG_AG;
                     double avKVgesamtVolleRunden = eingabenPerson.Krankenversicherung.GKV_Beitragssatz * 0.01 + av_Anteil_KV_ZUSATZBEITRAG_RENTNER;
-                    // The childless surcharge applies only when the flag is set and AZ > 22.
-                    double avAnteilPVMitVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && AZ > 22, eBeitragsanteil.AN) * 0.01;
-                    double avAnteilPVgesamtVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && AZ > 22, eBeitragsanteil.Gesamt) * 0.01;
+                    // The childless surcharge applies only when the flag is set and alterImJahr > 22.
+                    double avAnteilPVMitVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && alterImJahr > 22, eBeitragsanteil.AN) * 0.01;
+                    double avAnteilPVgesamtVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && alterImJahr > 22, eBeitragsanteil.Gesamt) * 0.01;
 
                     double kvDurchschnittsSatz = ergebnis.KV_DurchschnittsSatz;
                     ausgabenPerson.kvDurchschnittsSatz = kvDurchschnittsSatz;
@@ -286,7 +286,7 @@ namespace Finanzplaner.InvestitionsRechner
                     // shares, and the employer subsidies stay 0.
                     double avKVMitvolleRunden = eingabenPerson.Krankenversicherung.GKV_Beitragssatz * 0.01 + av_Anteil_KV_ZUSATZBEITRAGAN + av_Anteil_KV_ZUSATZBEITRAG_AG;
 
-                    double avAnteilPVMitVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && AZ > 22, eBeitragsanteil.Gesamt) * 0.01;
+                    double avAnteilPVMitVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && alterImJahr > 22, eBeitragsanteil.Gesamt) * 0.01;
 
                     double Basisleistungen_in_Bezug_anzahl_Monate_KV = Rechengroessen.KV_Satz(eingaben.Jahr, false) + av_Anteil_KV_ZUSATZBEITRAGAN + av_Anteil_KV_ZUSATZBEITRAG_AG; // KV_Satz_Krankengeldberechtigt
 
@@ -380,8 +380,8 @@ namespace Finanzplaner.InvestitionsRechner
                     double averkKVmitVolleRunden = eingabenPerson.Krankenversicherung.GKV_Beitragssatz * 0.01 * 0.5 + av_Anteil_KV_ZUSATZBEITRAGAN;
                     double avagKVmitVolleRunden = eingabenPerson.Krankenversicherung.GKV_Beitragssatz * 0.01 + av_Anteil_KV_ZUSATZBEITRAGAN + av_Anteil_KV_ZUSATZBEITRAG_AG;
                     double avKVgesamtVolleRunden = eingabenPerson.Krankenversicherung.GKV_Beitragssatz * 0.01 * 0.5 + av_Anteil_KV_ZUSATZBEITRAG_AG;
-                    double avAnteilPVMitVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && AZ > 22, eBeitragsanteil.AN) * 0.01;
-                    double avAnteilPVgesamtVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && AZ > 22, eBeitragsanteil.Gesamt) * 0.01;
+                    double avAnteilPVMitVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && alterImJahr > 22, eBeitragsanteil.AN) * 0.01;
+                    double avAnteilPVgesamtVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && alterImJahr > 22, eBeitragsanteil.Gesamt) * 0.01;
 
                     // Income from Einnahmen and Vorsorgen, minus NB and minus the earned part, leaves the
                     // other income that voluntary members also pay on.
@@ -489,7 +489,7 @@ namespace Finanzplaner.InvestitionsRechner
                 {
 
                     double avKVMitvolleRunden = eingabenPerson.Krankenversicherung.GKV_Beitragssatz * 0.01 + Rechengroessen.KV_AN_Zusatzbeitrag(Eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
-                    double avAnteilPVMitVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && AZ > 22, eBeitragsanteil.Gesamt) * 0.01;
+                    double avAnteilPVMitVolleRunden = Rechengroessen.PV_Satz(new DateTime(eingaben.Jahr, 1, 1), eingabenPerson.Bundesland, eingabenPerson.Krankenversicherung.GKV_KinderlosAb23 && alterImJahr > 22, eBeitragsanteil.Gesamt) * 0.01;
 
 
                     double Basisleistungen_in_Bezug_anzahl_Monate_KV = Rechengroessen.KV_Satz(eingaben.Jahr, false) + Rechengroessen.KV_AN_Zusatzbeitrag(Eingaben.Jahr, eingabenPerson.Krankenversicherung.GKV_ZusatzbeitragProzent, false, Fall.GKVSteigerungDurchschnittlicherZusatzbeitrag) * 0.01;
