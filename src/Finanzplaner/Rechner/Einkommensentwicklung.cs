@@ -34,22 +34,22 @@ namespace Finanzplaner.Rechner
 
             for (int jahr = Ergebnis.Grundfreibetrag.ErstesJahr; jahr <= Ergebnis.Grundfreibetrag.LetztesJahr; jahr++)
             {
-                SVrechengroessenErgebnisVerlaufJahr dj = new SVrechengroessenErgebnisVerlaufJahr
+                SVrechengroessenErgebnisVerlaufJahr verlaufJahr = new SVrechengroessenErgebnisVerlaufJahr
                 {
                     Jahr = jahr,
                     Wert1 = Rechengroessen.Grundfreibetrag(jahr)
                 };
 
-                dj.ToolTipText1 = "Jahr: " + jahr.ToString() + ", Grundfreibetrag " + dj.Wert1.toEuroString();
+                verlaufJahr.ToolTipText1 = "Jahr: " + jahr.ToString() + ", Grundfreibetrag " + verlaufJahr.Wert1.toEuroString();
 
                 if (jahr < 2002)
                 {
                     // Before 2002 the tooltip also shows the DM amount at the fixed conversion
                     // rate. For example, 1,000 € is shown as 1,955.83 DM.
-                    dj.ToolTipText1 += " (" + (dj.Wert1 * 1.95583).ToString("#,###.00 DM") + ")";
+                    verlaufJahr.ToolTipText1 += " (" + (verlaufJahr.Wert1 * 1.95583).ToString("#,###.00 DM") + ")";
                 }
 
-                Ergebnis.Grundfreibetrag.Jahre.Add(dj);
+                Ergebnis.Grundfreibetrag.Jahre.Add(verlaufJahr);
             }
 
             Ergebnis.Grundfreibetrag.BerechneSteigerungen();
@@ -201,21 +201,21 @@ namespace Finanzplaner.Rechner
             // the same order, so index i refers to the same year in each.
             for (int i = 0, b = Steuerjahre.Count; i < b; i++)
             {
-                string bz;
-                EinkommensentwicklungErgebnisseJahr cc = Steuerjahre[i];
+                string beschriftung;
+                EinkommensentwicklungErgebnisseJahr steuerjahr = Steuerjahre[i];
                 // Labels every fifth year plus the first and the last, for example 1958, 1960,
                 // 1965 … 2020, 2024. Other years get an empty text so the axis positions still
                 // match the bars.
-                if (cc.Jahr % 5 == 0 || i == 0 || i == Steuerjahre.Count - 1)
-                    bz = cc.Jahr.ToString();
+                if (steuerjahr.Jahr % 5 == 0 || i == 0 || i == Steuerjahre.Count - 1)
+                    beschriftung = steuerjahr.Jahr.ToString();
                 else
-                    bz = String.Empty;
+                    beschriftung = String.Empty;
                 int aktjahr = Steuerjahre[i].Jahr;   //aktuelles Jahr
-                string tt = "Jahr: " + aktjahr + "\r\nEingangssteuersatz: " + Rechengroessen.EingangssteuerSatz(aktjahr) + "%\r\nSpitzensteuersatz: " + Rechengroessen.SpitzenSteuerSatz(aktjahr, false) + "%\r\nX-faches Durchschnittseinkommen für Spitzensteuersatz: " + (Rechengroessen.Progressionszone(aktjahr, false) / Rechengroessen.Durchschnittseinkommen(aktjahr, eBundesland.West, 0.0)).ToString("0.00");
-                ChartSteuersaetze.tooltips.Add(tt);
-                b1.Add(Rechengroessen.EingangssteuerSatz(aktjahr), "", tt);
-                b2.Add(Rechengroessen.SpitzenSteuerSatz(aktjahr, false), "", tt);
-                x.Add(bz);
+                string tooltip = "Jahr: " + aktjahr + "\r\nEingangssteuersatz: " + Rechengroessen.EingangssteuerSatz(aktjahr) + "%\r\nSpitzensteuersatz: " + Rechengroessen.SpitzenSteuerSatz(aktjahr, false) + "%\r\nX-faches Durchschnittseinkommen für Spitzensteuersatz: " + (Rechengroessen.Progressionszone(aktjahr, false) / Rechengroessen.Durchschnittseinkommen(aktjahr, eBundesland.West, 0.0)).ToString("0.00");
+                ChartSteuersaetze.tooltips.Add(tooltip);
+                b1.Add(Rechengroessen.EingangssteuerSatz(aktjahr), "", tooltip);
+                b2.Add(Rechengroessen.SpitzenSteuerSatz(aktjahr, false), "", tooltip);
+                x.Add(beschriftung);
             }
 
             ChartSteuersaetze.Add(b1);
@@ -235,21 +235,21 @@ namespace Finanzplaner.Rechner
 
             for (int i = 0, b = Steuerjahre.Count; i < b; i++)
             {
-                string bz;
-                EinkommensentwicklungErgebnisseJahr cc = Steuerjahre[i];
-                if (cc.Jahr % 5 == 0 || i == 0 || i == Steuerjahre.Count - 1)
-                    bz = cc.Jahr.ToString();
+                string beschriftung;
+                EinkommensentwicklungErgebnisseJahr steuerjahr = Steuerjahre[i];
+                if (steuerjahr.Jahr % 5 == 0 || i == 0 || i == Steuerjahre.Count - 1)
+                    beschriftung = steuerjahr.Jahr.ToString();
                 else
-                    bz = String.Empty;
+                    beschriftung = String.Empty;
                 int aktjahr = Steuerjahre[i].Jahr; // aktuelles Jahr
-                Dictionary<string, string> tts = new Dictionary<string, string>();
-                tts.Add("Jahr", aktjahr.ToString());
-                tts.Add("Durchschnittseinkommen", (Rechengroessen.Durchschnittseinkommen(aktjahr, eBundesland.West, 0.0)).toEuroString());
-                tts.Add("Progressionszone für Spitzensteuersatz", (Rechengroessen.Progressionszone(aktjahr, false)).toEuroString());
-                tts.Add("X-faches Durchschnittseinkommen für Spitzensteuersatz", (Rechengroessen.Progressionszone(aktjahr, false) / Rechengroessen.Durchschnittseinkommen(aktjahr, eBundesland.West, 0.0)).ToString("0.00"));
-                b1.Add(Rechengroessen.Durchschnittseinkommen(aktjahr, eBundesland.West, 0.0), "", tts);
-                b2.Add(Rechengroessen.Progressionszone(aktjahr, false), "", tts);
-                x.Add(bz);
+                Dictionary<string, string> tooltipWerte = new Dictionary<string, string>();
+                tooltipWerte.Add("Jahr", aktjahr.ToString());
+                tooltipWerte.Add("Durchschnittseinkommen", (Rechengroessen.Durchschnittseinkommen(aktjahr, eBundesland.West, 0.0)).toEuroString());
+                tooltipWerte.Add("Progressionszone für Spitzensteuersatz", (Rechengroessen.Progressionszone(aktjahr, false)).toEuroString());
+                tooltipWerte.Add("X-faches Durchschnittseinkommen für Spitzensteuersatz", (Rechengroessen.Progressionszone(aktjahr, false) / Rechengroessen.Durchschnittseinkommen(aktjahr, eBundesland.West, 0.0)).ToString("0.00"));
+                b1.Add(Rechengroessen.Durchschnittseinkommen(aktjahr, eBundesland.West, 0.0), "", tooltipWerte);
+                b2.Add(Rechengroessen.Progressionszone(aktjahr, false), "", tooltipWerte);
+                x.Add(beschriftung);
             }
 
             ChartEinkommen.Add(b1);
