@@ -101,10 +101,10 @@ namespace Finanzplaner.Rechner
             // True only when exactly one parent is shared and that parent is female. Half siblings
             // through the father match none of the sibling passes and are placed by the catch-all
             // pass further down.
-            Func<StammbaumPerson, StammbaumPerson, bool> hatNurGemeinsameMutter = ( A, B ) => { List<StammbaumPerson> J = gemeinsameEltern(A, B);
-                                                                                                if ( J.Count == 1 ) { return J[0].Geschlecht == eGeschlecht.Weiblich; } return false; };
-            Func<StammbaumPerson, StammbaumPerson, bool> hatNurGemeinsameMutter2 = ( A, B ) => { List<StammbaumPerson> J = gemeinsameEltern(A, B);
-                                                                                                if ( J.Count == 1 ) { return J[0].Geschlecht == eGeschlecht.Weiblich; } return false; };
+            Func<StammbaumPerson, StammbaumPerson, bool> hatNurGemeinsameMutter = ( A, B ) => { List<StammbaumPerson> gemeinsameElternteile = gemeinsameEltern(A, B);
+                                                                                                if ( gemeinsameElternteile.Count == 1 ) { return gemeinsameElternteile[0].Geschlecht == eGeschlecht.Weiblich; } return false; };
+            Func<StammbaumPerson, StammbaumPerson, bool> hatNurGemeinsameMutter2 = ( A, B ) => { List<StammbaumPerson> gemeinsameElternteile = gemeinsameEltern(A, B);
+                                                                                                if ( gemeinsameElternteile.Count == 1 ) { return gemeinsameElternteile[0].Geschlecht == eGeschlecht.Weiblich; } return false; };
             Func<bool> kundeHatPartner = (  ) => kunde.Ehepartner.Count != 0 || kunde.EingetrageneLebenspartner.Count != 0 || kunde.NichtEingetrageneLebenspartner.Count != 0;
             Func<bool> kundeHatEhepartner = (  ) => kunde.Ehepartner.Count != 0;
             Action<StammbaumPerson, double> setzeX = ( A, B ) => A.Ergebnis.X = B;
@@ -1485,12 +1485,12 @@ namespace Finanzplaner.Rechner
 
             //  kunde
             this.Eingaben.Personen.Add(new StammbaumPerson( ) { Vorname = "Kunde", ID = 1 });
-            StammbaumPerson A = this.Eingaben.Personen[0];
+            StammbaumPerson kunde = this.Eingaben.Personen[0];
 
             //  vater + mutter = eltern des kunden
-            StammbaumPerson B = this.Eingaben.AddElternteil(A, new StammbaumPerson( ) { Geschlecht = eGeschlecht.Maennlich}, true); this.Eingaben.Beziehungen.Add(new StammbaumPersonBeziehung(A.ID, B.ID, eStammbaumHelper.Elternteil));
-            StammbaumPerson C = this.Eingaben.AddElternteil(A, new StammbaumPerson( ) { Geschlecht = eGeschlecht.Weiblich}, true); this.Eingaben.Beziehungen.Add(new StammbaumPersonBeziehung(A.ID, C.ID, eStammbaumHelper.Elternteil));
-            this.Eingaben.Beziehungen.Add(new StammbaumPersonBeziehung(B.ID, C.ID, eStammbaumHelper.Ehepartner));
+            StammbaumPerson vater = this.Eingaben.AddElternteil(kunde, new StammbaumPerson( ) { Geschlecht = eGeschlecht.Maennlich}, true); this.Eingaben.Beziehungen.Add(new StammbaumPersonBeziehung(kunde.ID, vater.ID, eStammbaumHelper.Elternteil));
+            StammbaumPerson mutter = this.Eingaben.AddElternteil(kunde, new StammbaumPerson( ) { Geschlecht = eGeschlecht.Weiblich}, true); this.Eingaben.Beziehungen.Add(new StammbaumPersonBeziehung(kunde.ID, mutter.ID, eStammbaumHelper.Elternteil));
+            this.Eingaben.Beziehungen.Add(new StammbaumPersonBeziehung(vater.ID, mutter.ID, eStammbaumHelper.Ehepartner));
         }
 
         /// <summary>
@@ -2259,10 +2259,10 @@ namespace Finanzplaner.Rechner
                     {
                         foreach ( int elternID in person.Eltern )
                         {
-                            var J = Eingaben.getPersonByID(elternID);
-                            if ( J.Ergebnis.VerwandschaftsverhaeltnisDetail == eVerwandschaftsverhaeltnisDetail.Sohn || J.Ergebnis.VerwandschaftsverhaeltnisDetail == eVerwandschaftsverhaeltnisDetail.Tochter )
+                            var elternteil = Eingaben.getPersonByID(elternID);
+                            if ( elternteil.Ergebnis.VerwandschaftsverhaeltnisDetail == eVerwandschaftsverhaeltnisDetail.Sohn || elternteil.Ergebnis.VerwandschaftsverhaeltnisDetail == eVerwandschaftsverhaeltnisDetail.Tochter )
                             {
-                                if ( J.Verstorben )
+                                if ( elternteil.Verstorben )
                                     rechnerErbschaftssteuer.Eingaben.Verwandschaftsverhaeltnis = eVerwandschaftsverhaeltnis.EnkelElternVerstorben;
                             }
                         }
