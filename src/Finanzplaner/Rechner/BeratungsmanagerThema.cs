@@ -203,20 +203,20 @@ namespace Finanzplaner.Rechner
         /// </summary>
         int IComparable.CompareTo(object obj)
         {
-            BeratungsmanagerThema T = (BeratungsmanagerThema)obj;
-            if (T.Prio < Prio)
+            BeratungsmanagerThema anderes = (BeratungsmanagerThema)obj;
+            if (anderes.Prio < Prio)
             {
                 return 1;
             }
-            if (T.Prio > Prio)
+            if (anderes.Prio > Prio)
             {
                 return -1;
             }
-            if (T.SortID < SortID)
+            if (anderes.SortID < SortID)
             {
                 return 1;
             }
-            if (T.SortID > SortID)
+            if (anderes.SortID > SortID)
             {
                 return -1;
             }
@@ -293,22 +293,20 @@ namespace Finanzplaner.Rechner
                 }
             }
             MaxID++;
-            BeratungsmanagerAufgabe A = new BeratungsmanagerAufgabe()
+            ThemaAufgaben.Add(new BeratungsmanagerAufgabe()
             {
                 ID = MaxID,
                 Beschreibung = Beschreibung
-            };
-            ThemaAufgaben.Add(A);
+            });
         }
         public void AddRechner(string rechner)
         {
-            BeratungsManagerRechner R = new BeratungsManagerRechner()
+            ThemaRechner.Add(new BeratungsManagerRechner()
             {
                 EigenerRechner = true,
                 Rechner = rechner,
                 Link = string.Empty
-            };
-            ThemaRechner.Add(R);
+            });
         }
         [XMLParser]
         public FpList<BeratungsManagerRechner> ThemaRechner { get; set; }
