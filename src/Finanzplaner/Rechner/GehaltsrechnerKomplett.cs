@@ -781,10 +781,10 @@ namespace Finanzplaner.Rechner {
 					}
 				}
 				for (int ind = this.rechner.hrf.NettoBezuege.Count - 1; ind > -1; ind--) {
-					var bruttobezug2 = this.rechner.hrf.NettoBezuege[ind];
-					if (bruttobezug2.AenderungDurchOptimierung) {
-						bruttobezug2.Betrag = bruttobezug2.BetragNachOptimierung;
-						if (bruttobezug2.Betrag == 0) {
+					var nettobezug = this.rechner.hrf.NettoBezuege[ind];
+					if (nettobezug.AenderungDurchOptimierung) {
+						nettobezug.Betrag = nettobezug.BetragNachOptimierung;
+						if (nettobezug.Betrag == 0) {
 							this.rechner.hrf.NettoBezuege.RemoveAt(ind);
 						}
 					}
@@ -1409,11 +1409,11 @@ namespace Finanzplaner.Rechner {
 			Ergebnisse.ZeitwertkontoSaldo = 0;
 			Ergebnisse.ZeitwertkontoSummeBeitrag = 0;
 			var sonderzahlungZwk = this.person.bAVAngaben.BeitragZeitwertkontoSonderzahlung;
-			double bZk = this.person.bAVAngaben.BeitragZeitwertkonto;
+			double beitragZwk = this.person.bAVAngaben.BeitragZeitwertkonto;
 			double zuschussAGZwk = this.person.bAVAngaben.ZuschussAGZeitwertkonto;
 			// ZeitwertkontoAN and ZeitwertkontoAG are assigned even when both are 0, so values from an earlier run are
 			// overwritten.
-			this.rechner.hrf.ZeitwertkontoAN = bZk;
+			this.rechner.hrf.ZeitwertkontoAN = beitragZwk;
 			this.rechner.hrf.ZeitwertkontoAG = zuschussAGZwk;
 			this.rechner.Berechnen();
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_Zeitwertkonto);
@@ -1432,10 +1432,10 @@ namespace Finanzplaner.Rechner {
 			}
 
 			// The AG saving is measured against nach_neuer_bAV_2, the slip with both plans.
-			if (bZk != 0 || zuschussAGZwk != 0) {
+			if (beitragZwk != 0 || zuschussAGZwk != 0) {
 				double ersparnisZwk = Ergebnisse.nach_neuer_bAV_2.GesamtkostenAG - Ergebnisse.nach_Zeitwertkonto.GesamtkostenAG;
 				if (ersparnisZwk > 0) {
-					Ergebnisse.FazitArbeitgeberZeitwertkonto = "Die AG-Ersparnis beträgt " + ersparnisZwk.toEuroString() + " und resultiert aus einem Bruttolohnverzicht von " + bZk.toEuroString() + ".";
+					Ergebnisse.FazitArbeitgeberZeitwertkonto = "Die AG-Ersparnis beträgt " + ersparnisZwk.toEuroString() + " und resultiert aus einem Bruttolohnverzicht von " + beitragZwk.toEuroString() + ".";
 				} else {
 					Ergebnisse.FazitArbeitgeberZeitwertkonto = "";
 				}
@@ -1456,11 +1456,11 @@ namespace Finanzplaner.Rechner {
 				// retirement date. Each month adds the employee contribution and the AG subsidy to
 				// the credit, and books salary minus contribution to the current year row.
 				while (start < ende) {
-					summeBeitrag += bZk;
-					guthaben += bZk + zuschussAGZwk;
+					summeBeitrag += beitragZwk;
+					guthaben += beitragZwk + zuschussAGZwk;
 					Ergebnisse.ZeitwertKontoJahre[Ergebnisse.ZeitwertKontoJahre.Count - 1].Jahr = start.Year;
-					Ergebnisse.ZeitwertKontoJahre[Ergebnisse.ZeitwertKontoJahre.Count - 1].BruttoGehalt += gehalt - bZk;
-					Ergebnisse.ZeitwertKontoJahre[Ergebnisse.ZeitwertKontoJahre.Count - 1].Beitrag += bZk;
+					Ergebnisse.ZeitwertKontoJahre[Ergebnisse.ZeitwertKontoJahre.Count - 1].BruttoGehalt += gehalt - beitragZwk;
+					Ergebnisse.ZeitwertKontoJahre[Ergebnisse.ZeitwertKontoJahre.Count - 1].Beitrag += beitragZwk;
 					start = start.AddMonths(1);
 					// Once a year, when the month rolls over to January: the special contribution
 					// is credited and charged to the closing year, and a new row opens. Interest
@@ -1487,13 +1487,13 @@ namespace Finanzplaner.Rechner {
 							Ergebnisse.ZeitwertkontoSummeBeitrag = summeBeitrag;
 							// The month count is shown as years and months: 27 becomes 2 years 3
 							// months.
-							Ergebnisse.ZeitwertkontoHinweis = "Der Verzicht von " + bZk.toEuroString() + " kostet netto " + (Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag - Ergebnisse.nach_Zeitwertkonto.Auszahlungsbetrag).toEuroString() + ". Der Ruhestand kann statt " + this.person.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt.ToShortDateString() + " " + new Alter((int)monateEntnahme / 12, (int)monateEntnahme % 12).ToString(AlterFormate.JahreundMonate) + " früher beginnen. Das Gehalt beträgt dann " + (gehalt * entnahmeAnteil).toEuroString() + " (" + this.person.bAVAngaben.ZeitwertkontoEntnahme.toProzentString() + " von " + gehalt.toEuroString() + ").";
+							Ergebnisse.ZeitwertkontoHinweis = "Der Verzicht von " + beitragZwk.toEuroString() + " kostet netto " + (Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag - Ergebnisse.nach_Zeitwertkonto.Auszahlungsbetrag).toEuroString() + ". Der Ruhestand kann statt " + this.person.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt.ToShortDateString() + " " + new Alter((int)monateEntnahme / 12, (int)monateEntnahme % 12).ToString(AlterFormate.JahreundMonate) + " früher beginnen. Das Gehalt beträgt dann " + (gehalt * entnahmeAnteil).toEuroString() + " (" + this.person.bAVAngaben.ZeitwertkontoEntnahme.toProzentString() + " von " + gehalt.toEuroString() + ").";
 							// From here on the account pays out. Salary, contribution and special
 							// contribution drop to 0. Because gehalt is then 0, this check cannot
 							// fire again. entnahme is booked as Rente in every remaining month.
 							entnahme = gehalt * entnahmeAnteil;
 							gehalt = 0; 
-							bZk = 0;
+							beitragZwk = 0;
 							sonderzahlungZwk = 0;
 						}
 					}
