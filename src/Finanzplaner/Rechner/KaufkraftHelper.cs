@@ -18,63 +18,63 @@ namespace Finanzplaner.Rechner
             }
             // Deklaration
             JahresWerte kaufkraftKapitalBedarf = new JahresWerte();
-            Allgemein.Date vsm = Allgemein.Date.DateWithoutDay(fall.Prognosedatum);
+            Allgemein.Date prognosemonat = Allgemein.Date.DateWithoutDay(fall.Prognosedatum);
 
             // Deklaration Rentenbeginn Kunde
-            Allgemein.Date rbm1 = Allgemein.Date.DateWithoutDay(fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt);
+            Allgemein.Date rentenbeginnKunde = Allgemein.Date.DateWithoutDay(fall.Kunde.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt);
 
             // Deklaration Berechnung bis Kunde
-            Allgemein.Date bbm1 = Allgemein.Date.DateWithoutDay(fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt);
+            Allgemein.Date berechnungBisErster = Allgemein.Date.DateWithoutDay(fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt);
 
             // Deklaration Berechnung bis allgemein
-            Allgemein.Date bbm = Allgemein.Date.DateWithoutDay(fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt);
+            Allgemein.Date berechnungBis = Allgemein.Date.DateWithoutDay(fall.Kunde.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt);
 
             // Deklaration Rentenbeginn allgemein
-            Allgemein.Date rbm;
+            Allgemein.Date rentenbeginn;
 
-            // For two persons, bbm ends as the later horizon and bbm1 as the earlier one. At bbm1
+            // For two persons, berechnungBis ends as the later horizon and berechnungBisErster as the earlier one. At berechnungBisErster
             // the amount drops to the survivor's share.
             if (fall.AnzahlPersonen == 2)
             {
                 // Wenn Partner laenger lebt
-                if (Allgemein.Date.DateWithoutDay(fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt) > bbm)
+                if (Allgemein.Date.DateWithoutDay(fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt) > berechnungBis)
                 {
-                    bbm = Allgemein.Date.DateWithoutDay(fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt);
+                    berechnungBis = Allgemein.Date.DateWithoutDay(fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt);
                 }
 
                 // Wenn Kunde laenger lebt
-                if (Allgemein.Date.DateWithoutDay((fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt)) < bbm)
+                if (Allgemein.Date.DateWithoutDay((fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt)) < berechnungBis)
                 {
-                    bbm1 = Allgemein.Date.DateWithoutDay(fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt);
+                    berechnungBisErster = Allgemein.Date.DateWithoutDay(fall.Partner.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt);
                 }
 
-                Allgemein.Date rbm2 = Allgemein.Date.DateWithoutDay(fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt);
+                Allgemein.Date rentenbeginnPartner = Allgemein.Date.DateWithoutDay(fall.Partner.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt);
 
                 // Wenn kunde in der vergangenheit in Rente gehen sollte
-                if (rbm1 < vsm)
+                if (rentenbeginnKunde < prognosemonat)
                 {
-                    rbm = rbm2;
+                    rentenbeginn = rentenbeginnPartner;
                 }
 
                 // Wenn partner in der vergangenheit in Rente gehen sollte
-                else if (rbm2 < vsm)
+                else if (rentenbeginnPartner < prognosemonat)
                 {
-                    rbm = rbm1;
+                    rentenbeginn = rentenbeginnKunde;
                 }
 
                 // Wenn der partner eher in Rente geht
-                else if (rbm2 < rbm1)
+                else if (rentenbeginnPartner < rentenbeginnKunde)
                 {
-                    rbm = rbm2;
+                    rentenbeginn = rentenbeginnPartner;
                 }
                 else
                 {
-                    rbm = rbm1;
+                    rentenbeginn = rentenbeginnKunde;
                 }
             }
             else
             {
-                rbm = rbm1.DeepCopy();
+                rentenbeginn = rentenbeginnKunde.DeepCopy();
             }
 
 
@@ -83,10 +83,10 @@ namespace Finanzplaner.Rechner
             double gewKaufkraft = Math.Round(fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand*System.Math.Pow((1.0+fall.Inflationsrate*0.01), fall.Ergebnisse.DauerAnsparphase.Jahre), 2);
 
             // Dynamik
-            double s_ss = fall.EingabenRuhestandsplanung.EntnahmeDynamik * 0.01;
+            double dynamik = fall.EingabenRuhestandsplanung.EntnahmeDynamik * 0.01;
 
             
-            Allgemein.Date monat = rbm.Clone();
+            Allgemein.Date monat = rentenbeginn.Clone();
 
             
             // Counting from the forecast date, today's value first grows with inflation and
@@ -95,18 +95,18 @@ namespace Finanzplaner.Rechner
             {
                 monat = Allgemein.Date.DateWithoutDay(fall.Prognosedatum);
                 gewKaufkraft = fall.EingabenRuhestandsplanung.Gewuenschte_Kaufkraft_im_Ruhestand;
-                s_ss = fall.Inflationsrate*0.01;
+                dynamik = fall.Inflationsrate*0.01;
             }
 
-            while (monat < bbm)
+            while (monat < berechnungBis)
             {
                 // Wenn Kapitalkonto ab stichtag
                 if (fall.EingabenRuhestandsplanung.KapitalkontoAbStichtag)
                 {
                     // ist der Monat gleich dem Rentenbeginn
-                    if (new Allgemein.Date(monat.Year, monat.Month, 1) == rbm)
+                    if (new Allgemein.Date(monat.Year, monat.Month, 1) == rentenbeginn)
                     {
-                        s_ss = fall.EingabenRuhestandsplanung.EntnahmeDynamik*0.01;
+                        dynamik = fall.EingabenRuhestandsplanung.EntnahmeDynamik*0.01;
                     }
                 }
 
@@ -118,7 +118,7 @@ namespace Finanzplaner.Rechner
                 // The year total gets this month's amount before the survivor cut below.
                 kaufkraftKapitalBedarf.SetzeJahreswert(monat.Year,
                     (kaufkraftKapitalBedarf.GetJahresWert(monat.Year) + gewKaufkraft), false);
-                if (monat == bbm1)
+                if (monat == berechnungBisErster)
                 {
                     gewKaufkraft = gewKaufkraft * (fall.EingabenRuhestandsplanung.AnteilgewunschteKaufkraftPartner * 0.01);
                 }
@@ -135,7 +135,7 @@ namespace Finanzplaner.Rechner
                 // rounded to cents.
                 if (monat.Month == 1 )
                 {
-                    gewKaufkraft = gewKaufkraft * (1 + s_ss);
+                    gewKaufkraft = gewKaufkraft * (1 + dynamik);
                 }
                 gewKaufkraft = Math.Round(gewKaufkraft, 2);
             }
