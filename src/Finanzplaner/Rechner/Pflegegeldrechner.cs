@@ -50,20 +50,20 @@ namespace Finanzplaner.Rechner
 
             SVAngaben sv = p.SVAngaben;
             int dauer = (int)Math.Round(sv.PflegeVerweildauer * 12.0);
-            double ek = sv.Verfuegbares_Einkommen_Pflege_m;
-            SVAngabenPflegeVorgaben st = sv.PflegeStationaer;
-            SVAngabenPflegeVorgaben am = sv.PflegeAmbulant;
+            double einkommen = sv.Verfuegbares_Einkommen_Pflege_m;
+            SVAngabenPflegeVorgaben stationaer = sv.PflegeStationaer;
+            SVAngabenPflegeVorgaben ambulant = sv.PflegeAmbulant;
 
-            Grad(Ergebnis.PG1Stationaer, "Pflegegrad 1 stationär", st.PflegeGrad1Kosten, Rechengroessen.PflegeleistungStationaer(datum, ePflegegrad.PflegeGrad1), privat.LeistungStationaerPG1, ek, dauer);
-            Grad(Ergebnis.PG2Stationaer, "Pflegegrad 2 stationär", st.PflegeGrad2Kosten, Rechengroessen.PflegeleistungStationaer(datum, ePflegegrad.PflegeGrad2), privat.LeistungStationaerPG2, ek, dauer);
-            Grad(Ergebnis.PG3Stationaer, "Pflegegrad 3 stationär", st.PflegeGrad3Kosten, Rechengroessen.PflegeleistungStationaer(datum, ePflegegrad.PflegeGrad3), privat.LeistungStationaerPG3, ek, dauer);
-            Grad(Ergebnis.PG4Stationaer, "Pflegegrad 4 stationär", st.PflegeGrad4Kosten, Rechengroessen.PflegeleistungStationaer(datum, ePflegegrad.PflegeGrad4), privat.LeistungStationaerPG4, ek, dauer);
-            Grad(Ergebnis.PG5Stationaer, "Pflegegrad 5 stationär", st.PflegeGrad5Kosten, Rechengroessen.PflegeleistungStationaer(datum, ePflegegrad.PflegeGrad5), privat.LeistungStationaerPG5, ek, dauer);
-            Grad(Ergebnis.PG1Ambulant, "Pflegegrad 1 ambulant", am.PflegeGrad1Kosten, Rechengroessen.Pflegesachleistung(datum, ePflegegrad.PflegeGrad1), privat.LeistungAmbulantPG1, ek, dauer);
-            Grad(Ergebnis.PG2Ambulant, "Pflegegrad 2 ambulant", am.PflegeGrad2Kosten, Rechengroessen.Pflegesachleistung(datum, ePflegegrad.PflegeGrad2), privat.LeistungAmbulantPG2, ek, dauer);
-            Grad(Ergebnis.PG3Ambulant, "Pflegegrad 3 ambulant", am.PflegeGrad3Kosten, Rechengroessen.Pflegesachleistung(datum, ePflegegrad.PflegeGrad3), privat.LeistungAmbulantPG3, ek, dauer);
-            Grad(Ergebnis.PG4Ambulant, "Pflegegrad 4 ambulant", am.PflegeGrad4Kosten, Rechengroessen.Pflegesachleistung(datum, ePflegegrad.PflegeGrad4), privat.LeistungAmbulantPG4, ek, dauer);
-            Grad(Ergebnis.PG5Ambulant, "Pflegegrad 5 ambulant", am.PflegeGrad5Kosten, Rechengroessen.Pflegesachleistung(datum, ePflegegrad.PflegeGrad5), privat.LeistungAmbulantPG5, ek, dauer);
+            Grad(Ergebnis.PG1Stationaer, "Pflegegrad 1 stationär", stationaer.PflegeGrad1Kosten, Rechengroessen.PflegeleistungStationaer(datum, ePflegegrad.PflegeGrad1), privat.LeistungStationaerPG1, einkommen, dauer);
+            Grad(Ergebnis.PG2Stationaer, "Pflegegrad 2 stationär", stationaer.PflegeGrad2Kosten, Rechengroessen.PflegeleistungStationaer(datum, ePflegegrad.PflegeGrad2), privat.LeistungStationaerPG2, einkommen, dauer);
+            Grad(Ergebnis.PG3Stationaer, "Pflegegrad 3 stationär", stationaer.PflegeGrad3Kosten, Rechengroessen.PflegeleistungStationaer(datum, ePflegegrad.PflegeGrad3), privat.LeistungStationaerPG3, einkommen, dauer);
+            Grad(Ergebnis.PG4Stationaer, "Pflegegrad 4 stationär", stationaer.PflegeGrad4Kosten, Rechengroessen.PflegeleistungStationaer(datum, ePflegegrad.PflegeGrad4), privat.LeistungStationaerPG4, einkommen, dauer);
+            Grad(Ergebnis.PG5Stationaer, "Pflegegrad 5 stationär", stationaer.PflegeGrad5Kosten, Rechengroessen.PflegeleistungStationaer(datum, ePflegegrad.PflegeGrad5), privat.LeistungStationaerPG5, einkommen, dauer);
+            Grad(Ergebnis.PG1Ambulant, "Pflegegrad 1 ambulant", ambulant.PflegeGrad1Kosten, Rechengroessen.Pflegesachleistung(datum, ePflegegrad.PflegeGrad1), privat.LeistungAmbulantPG1, einkommen, dauer);
+            Grad(Ergebnis.PG2Ambulant, "Pflegegrad 2 ambulant", ambulant.PflegeGrad2Kosten, Rechengroessen.Pflegesachleistung(datum, ePflegegrad.PflegeGrad2), privat.LeistungAmbulantPG2, einkommen, dauer);
+            Grad(Ergebnis.PG3Ambulant, "Pflegegrad 3 ambulant", ambulant.PflegeGrad3Kosten, Rechengroessen.Pflegesachleistung(datum, ePflegegrad.PflegeGrad3), privat.LeistungAmbulantPG3, einkommen, dauer);
+            Grad(Ergebnis.PG4Ambulant, "Pflegegrad 4 ambulant", ambulant.PflegeGrad4Kosten, Rechengroessen.Pflegesachleistung(datum, ePflegegrad.PflegeGrad4), privat.LeistungAmbulantPG4, einkommen, dauer);
+            Grad(Ergebnis.PG5Ambulant, "Pflegegrad 5 ambulant", ambulant.PflegeGrad5Kosten, Rechengroessen.Pflegesachleistung(datum, ePflegegrad.PflegeGrad5), privat.LeistungAmbulantPG5, einkommen, dauer);
 
             Ergebnis.DiagrammDatenStationaer = Diagramm(Ergebnis.PG1Stationaer, Ergebnis.PG2Stationaer, Ergebnis.PG3Stationaer, Ergebnis.PG4Stationaer, Ergebnis.PG5Stationaer);
             Ergebnis.DiagrammDatenAmbulant = Diagramm(Ergebnis.PG1Ambulant, Ergebnis.PG2Ambulant, Ergebnis.PG3Ambulant, Ergebnis.PG4Ambulant, Ergebnis.PG5Ambulant);
