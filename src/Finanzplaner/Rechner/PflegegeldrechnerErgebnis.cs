@@ -168,12 +168,12 @@ namespace Finanzplaner.Rechner {
             for (int i = 1999; i <= 2015; i = i + 2) {
                 // One tooltip string is built per year and attached to all three bars of that
                 // year.
-                string TT = "Anzahl der Pflegebedürftigen im Jahr " + i + ":\r\n\r\nPflegestufe 1: " + PflegeStatistik.Anzahl(i, ePflegeStufe.Pflegestufe1).ToString("#,##0") + "\r\nPflegestufe 2: " + PflegeStatistik.Anzahl(i, ePflegeStufe.Pflegestufe2).ToString("#,##0") + "\r\nPflegestufe 3: " + PflegeStatistik.Anzahl(i, ePflegeStufe.Pflegestufe3).ToString("#,##0");
+                string tooltip = "Anzahl der Pflegebedürftigen im Jahr " + i + ":\r\n\r\nPflegestufe 1: " + PflegeStatistik.Anzahl(i, ePflegeStufe.Pflegestufe1).ToString("#,##0") + "\r\nPflegestufe 2: " + PflegeStatistik.Anzahl(i, ePflegeStufe.Pflegestufe2).ToString("#,##0") + "\r\nPflegestufe 3: " + PflegeStatistik.Anzahl(i, ePflegeStufe.Pflegestufe3).ToString("#,##0");
 
                 xAchse.Add(i.ToString());
-                odnungsgruppe1.Add(PflegeStatistik.Anzahl(i, ePflegeStufe.Pflegestufe1), "", TT, true);
-                odnungsgruppe2.Add(PflegeStatistik.Anzahl(i, ePflegeStufe.Pflegestufe2), "", TT, true);
-                odnungsgruppe3.Add(PflegeStatistik.Anzahl(i, ePflegeStufe.Pflegestufe3), "", TT, true);
+                odnungsgruppe1.Add(PflegeStatistik.Anzahl(i, ePflegeStufe.Pflegestufe1), "", tooltip, true);
+                odnungsgruppe2.Add(PflegeStatistik.Anzahl(i, ePflegeStufe.Pflegestufe2), "", tooltip, true);
+                odnungsgruppe3.Add(PflegeStatistik.Anzahl(i, ePflegeStufe.Pflegestufe3), "", tooltip, true);
             }
 
             // The year 2016 is never visited: the first loop ends at 2015 and this one starts at
@@ -182,16 +182,16 @@ namespace Finanzplaner.Rechner {
             for (int i = 2017; i <= 2021; i = i + 2) {
                 // Lists all five grades separately, even though the bars merge them into three
                 // groups.
-                string TT = "Anzahl der Pflegebedürftigen im Jahr " + i + ":\r\n\r\nPflegegrad 1: " + PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad1).ToString("#,##0") + "\r\nPflegegrad 2: " + PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad2).ToString("#,##0") + "\r\nPflegegrad 3: " + PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad3).ToString("#,##0") + "\r\nPflegegrad 4: " + PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad4).ToString("#,##0") + "\r\nPflegegrad 5: " + PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad5).ToString("#,##0");
+                string tooltip = "Anzahl der Pflegebedürftigen im Jahr " + i + ":\r\n\r\nPflegegrad 1: " + PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad1).ToString("#,##0") + "\r\nPflegegrad 2: " + PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad2).ToString("#,##0") + "\r\nPflegegrad 3: " + PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad3).ToString("#,##0") + "\r\nPflegegrad 4: " + PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad4).ToString("#,##0") + "\r\nPflegegrad 5: " + PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad5).ToString("#,##0");
 
                 xAchse.Add(i.ToString());
                 // From 2017 the counts are by care grade rather than care stage. Grades 1+2, grade
                 // 3 and grades 4+5 are summed into the same three series as stages 1, 2 and 3, so
                 // each bar series runs across both periods. The series labels at the top of this
                 // region describe this mapping; change them together.
-                odnungsgruppe1.Add(PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad1) + PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad2), "", TT, true);
-                odnungsgruppe2.Add(PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad3), "", TT, true);
-                odnungsgruppe3.Add(PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad4) + PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad5), "", TT, true);
+                odnungsgruppe1.Add(PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad1) + PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad2), "", tooltip, true);
+                odnungsgruppe2.Add(PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad3), "", tooltip, true);
+                odnungsgruppe3.Add(PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad4) + PflegeStatistik.Anzahl(i, ePflegegrad.PflegeGrad5), "", tooltip, true);
             }
 
             ChartPflegebeduerftigeNachPS.Add(xAchse);
@@ -227,10 +227,10 @@ namespace Finanzplaner.Rechner {
                 double y = PflegeStatistik.Pflegequote(jahr, PflegeStatistik.Altersgruppe(i), eGeschlecht.Weiblich);
                 // The rates are formatted as they are and then followed by "%", so they are
                 // percent figures: 8.3 shows as "8.3%".
-                string TT = "Pflegebedürftigkeit in der Altersgruppe " + PflegeStatistik.AltersgruppeText(i) + "\r\n\r\nMänner " + x.ToString("0.0") + "%" + "\r\nFrauen " + y.ToString("0.0") + "%";
+                string tooltip = "Pflegebedürftigkeit in der Altersgruppe " + PflegeStatistik.AltersgruppeText(i) + "\r\n\r\nMänner " + x.ToString("0.0") + "%" + "\r\nFrauen " + y.ToString("0.0") + "%";
 
-                m.Add(x, "", TT, true);
-                w.Add(y, "", TT, true);
+                m.Add(x, "", tooltip, true);
+                w.Add(y, "", tooltip, true);
             }
 
             ChartPflegeQuoten.Add(xAchse);
@@ -266,10 +266,10 @@ namespace Finanzplaner.Rechner {
                 double y = PflegeStatistik.Demenzquote(PflegeStatistik.DemenzAltersgruppe(i), eGeschlecht.Weiblich);
                 // Formatted to two decimals with a literal "%": 12.5 shows as "12.50%". Prozent2
                 // on the chart applies to the axis and labels, not to this tooltip.
-                string TT = "In der Altergruppe " + PflegeStatistik.DemenzAltersgruppeText(i) + "\r\n\r\nMänner: " + x.ToString("#,##0.00") + "%" + "\r\nFrauen: " + y.ToString("#,##0.00") + "%";
+                string tooltip = "In der Altergruppe " + PflegeStatistik.DemenzAltersgruppeText(i) + "\r\n\r\nMänner: " + x.ToString("#,##0.00") + "%" + "\r\nFrauen: " + y.ToString("#,##0.00") + "%";
 
-                m.Add(x, "", TT, true);
-                w.Add(y, "", TT, true);
+                m.Add(x, "", tooltip, true);
+                w.Add(y, "", tooltip, true);
             }
 
             ChartDemezerkrankungen.Add(xAchse);
