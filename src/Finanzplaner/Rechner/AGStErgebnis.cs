@@ -117,7 +117,7 @@ public sealed class AGStErgebnis
     // the final capital.
     date = new Date(jahr + this.Zahlungen[this.Zahlungen.Count - 1].Jahr, this.Zahlungen[this.Zahlungen.Count - 1].Monat, 1).AddMonths(1).AddDays(-1);
     zahlungsPlan.Add(new eintrag(date, this.Zahlungen[this.Zahlungen.Count - 1].Kapital, eZahlungstyp.Auszahlung, "Auszahlung"));
-    foreach (eintrag eintrag in zahlungsPlan.d_)
+    foreach (eintrag eintrag in zahlungsPlan.Eintraege)
       copyToKapitalkonto.Zahlungspositionen.Add(eintrag.GetKapitalKontoRechnerZahlungsposition());
     return copyToKapitalkonto;
   }

@@ -234,7 +234,7 @@ namespace Finanzplaner.Rechner
                     }
                 }
 
-                foreach (var item in zahlungsplan.d_)
+                foreach (var item in zahlungsplan.Eintraege)
                 {
                     ret.Zahlungspositionen.Add(item.GetKapitalKontoRechnerZahlungsposition());
                 }
