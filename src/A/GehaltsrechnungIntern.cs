@@ -1316,12 +1316,11 @@ namespace A
 
             foreach (Finanzplaner.Rechner.NettoBezug item in hrf.NettoBezuege)
             {
-                Finanzplaner.Rechner.NettoBezug tmpNB = item;
-                if (tmpNB.Aktiv)
+                if (item.Aktiv)
                 {
-                    if (tmpNB.Betrag != 0 || tmpNB.ZusatzKostenAG != 0)
+                    if (item.Betrag != 0 || item.ZusatzKostenAG != 0)
                     {
-                        hrg.Nettobezuege.Add(new Finanzplaner.Rechner.NettoBezugIntern(tmpNB));
+                        hrg.Nettobezuege.Add(new Finanzplaner.Rechner.NettoBezugIntern(item));
                     }
                 }
             }
