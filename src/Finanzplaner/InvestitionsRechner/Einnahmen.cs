@@ -665,27 +665,27 @@ namespace Finanzplaner.InvestitionsRechner
         /// <param name="item">Von aussen eingegeben Einnahme</param>
         public Einnahme AddItem(Einnahme item = null)
         {
-            Einnahme i = item;
-            if (i == null)
+            Einnahme einnahme = item;
+            if (einnahme == null)
             {
-                i = new Einnahme();
+                einnahme = new Einnahme();
             }
 
             // Every added entry gets a new FP24ID, including a passed-in entry that already had
             // one.
-            i.FP24ID = Guid.NewGuid().ToString();    // Guid nur im Wpf
+            einnahme.FP24ID = Guid.NewGuid().ToString();    // Guid nur im Wpf
 
             if (this.mFall != null)
             {
                 // The case is attached without triggering a calculation. The error list is built
                 // before the Add, so it already exists when CollectionChanged handlers run.
-                i.SetFallOhneBerechnen(this.mFall);
-                i.Anonymous = this.mFall.Anonymous;
+                einnahme.SetFallOhneBerechnen(this.mFall);
+                einnahme.Anonymous = this.mFall.Anonymous;
             }
-            i.Ergebnisse.FehlerListe = i.CheckEinnahmen();
-            this.mListe.Add(i);
+            einnahme.Ergebnisse.FehlerListe = einnahme.CheckEinnahmen();
+            this.mListe.Add(einnahme);
 
-            return i;
+            return einnahme;
         }
 
         /// <summary> Entfernt eine Einnahme anhand deren ID </summary>
