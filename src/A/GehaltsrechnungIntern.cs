@@ -82,15 +82,15 @@ namespace A
         /// Berechnung des Pflegeversicherungsbeitragssatzes
         /// </summary>
         /// <param name="evalDate">Evaluationsdatum</param>
-        /// <param name="einZustand">Bundesland</param>
+        /// <param name="bundesland">Bundesland</param>
         /// <param name="kinderlosenZuschlag">Kinderlosenzuschlag anwenden</param>
         /// <param name="PVAnteil">beitragsanteil</param>
         /// <returns>Pflegeversicherungsbeitragssatz in Prozent</returns>
-        public double PflegeversicherungSatz(System.DateTime evalDate, Finanzplaner.eBundesland einZustand, bool kinderlosenZuschlag, Finanzplaner.eBeitragsanteil PVAnteil)
+        public double PflegeversicherungSatz(System.DateTime evalDate, Finanzplaner.eBundesland bundesland, bool kinderlosenZuschlag, Finanzplaner.eBeitragsanteil PVAnteil)
         {
             // The child count comes from hrf.AnzahlKinder, while the kinderlos flag is decided by the
             // caller; both go into the rate.
-            return Finanzplaner.Rechengroessen.PV_Satz(evalDate, einZustand, kinderlosenZuschlag, PVAnteil, this.hrf.AnzahlKinder);
+            return Finanzplaner.Rechengroessen.PV_Satz(evalDate, bundesland, kinderlosenZuschlag, PVAnteil, this.hrf.AnzahlKinder);
         }
         /// <summary>
         /// Bereinigen der Ergebnisse
