@@ -213,12 +213,12 @@ namespace Finanzplaner.Rechner
             // and before the calculator is created from it.
             _rechner = new InvestitionsRechner.InvestitionsRechner(kopie);
 
-            // person belongs to the copy and is overwritten for every run. einkuenfte is the
+            // person belongs to the copy and is overwritten for every run. originalPerson is the
             // original person and is only read for inputs.
             Erwachsener person = (_fall.Zuordnungen.EinzelrechnerZuordnung == eZuordnung.Kunde) ? _rechner.Fall.Kunde : _rechner.Fall.Partner;
-            Erwachsener einkuenfte = _fall.GetPersonFromZuordnung();
+            Erwachsener originalPerson = _fall.GetPersonFromZuordnung();
 
-            if (BerufsgruppeConverter.isAN(einkuenfte.Berufsgruppe) || BerufsgruppeConverter.isGGF(einkuenfte.Berufsgruppe))
+            if (BerufsgruppeConverter.isAN(originalPerson.Berufsgruppe) || BerufsgruppeConverter.isGGF(originalPerson.Berufsgruppe))
             {
                 krankenversicherung = eKrankenversicherung.Freiwillig;
             }
@@ -237,14 +237,14 @@ namespace Finanzplaner.Rechner
             person.Krankenversicherung.PKV_BeitragBasisleistungen = 0;
             person.Krankenversicherung.PKV_BeitragKomfortleistungen = 0;
             person.Krankenversicherung.PKV_BeitragPflege = 0;
-            person.Krankenversicherung.SteuerfreierArbeitgeberAnteil = einkuenfte.Krankenversicherung.SteuerfreierArbeitgeberAnteil;
+            person.Krankenversicherung.SteuerfreierArbeitgeberAnteil = originalPerson.Krankenversicherung.SteuerfreierArbeitgeberAnteil;
 
             _rechner.Fall.PKV_SteigerungImRuhestand = 0;
             person.KrankenversicherungImRuhestand.Versicherungstyp = eKrankenversicherung.Privat;
             person.KrankenversicherungImRuhestand.PKV_BeitragBasisleistungen = 0;
             person.KrankenversicherungImRuhestand.PKV_BeitragKomfortleistungen = 0;
             person.KrankenversicherungImRuhestand.PKV_BeitragPflege = 0;
-            person.KrankenversicherungImRuhestand.SteuerfreierArbeitgeberAnteil = einkuenfte.KrankenversicherungImRuhestand.SteuerfreierArbeitgeberAnteil;
+            person.KrankenversicherungImRuhestand.SteuerfreierArbeitgeberAnteil = originalPerson.KrankenversicherungImRuhestand.SteuerfreierArbeitgeberAnteil;
 
             _rechner.Berechnen();
 
@@ -307,7 +307,7 @@ namespace Finanzplaner.Rechner
                 Ergebnisse.Jahre.Add(pkvvsGKVVerlgleich);
             }
 
-            BerechnenSzenario(einkuenfte.PKVvsGKVEingaben.Szenario1, Ergebnisse.Szenario1, kopie, person, krankenversicherung, 1);
+            BerechnenSzenario(originalPerson.PKVvsGKVEingaben.Szenario1, Ergebnisse.Szenario1, kopie, person, krankenversicherung, 1);
 
             // BerechnenSzenarioPauschal uses index j in both Ergebnisse.Jahre and
             // _rechner.Ergebnis.Jahre, so the loop bound is the shorter list. Both lists start
@@ -321,7 +321,7 @@ namespace Finanzplaner.Rechner
 
             BerechnenSzenarioPauschal(anzahlJahrePKV, 1);
 
-            BerechnenSzenario(einkuenfte.PKVvsGKVEingaben.Szenario2, Ergebnisse.Szenario2, kopie, person, krankenversicherung, 2);
+            BerechnenSzenario(originalPerson.PKVvsGKVEingaben.Szenario2, Ergebnisse.Szenario2, kopie, person, krankenversicherung, 2);
             BerechnenSzenarioPauschal(anzahlJahrePKV, 2);
 
             foreach (PKVvsGKVVergleichJahr pkvvsGKVVerlgleich in Ergebnisse.Jahre)
@@ -533,17 +533,17 @@ namespace Finanzplaner.Rechner
         public void ErstelleChartDaten()
         {
             int relativeOffsetJahr = 0;
-            PKVvsGKVEingaben einkuenfte = _fall.Kunde.PKVvsGKVEingaben;
+            PKVvsGKVEingaben pkvGkvEingaben = _fall.Kunde.PKVvsGKVEingaben;
             if (Zuordnung == eZuordnung.Partner)
             {
-                einkuenfte = _fall.Partner.PKVvsGKVEingaben;
+                pkvGkvEingaben = _fall.Partner.PKVvsGKVEingaben;
             }
 
             // Index of the selected year in Ergebnisse.Jahre, clamped to the list. If
             // AusgewaehltesJahr is ErstesJahr + 6 the index is 6, but with only five years it
             // becomes 4. A year before ErstesJahr gives 0. This assumes Ergebnisse.Jahre[0] is the
             // year ErstesJahr.
-            relativeOffsetJahr = einkuenfte.AusgewaehltesJahr - Ergebnisse.ErstesJahr;
+            relativeOffsetJahr = pkvGkvEingaben.AusgewaehltesJahr - Ergebnisse.ErstesJahr;
 
             if (relativeOffsetJahr < 0)
             {
@@ -590,14 +590,14 @@ namespace Finanzplaner.Rechner
             XAxisTextSequence xAxis = new XAxisTextSequence();
 
             xAxis.Add(Ergebnisse.Szenario1.Beschriftung);
-            Beitragsanteil.Add(Ergebnisse.Jahr.Szenario1.NettoaufwandMonatlich, Ergebnisse.Jahr.Szenario1.NettoaufwandMonatlich.toEuroString(), "Eigenanteil zur " + Ergebnisse.Szenario1.BeschriftungKurz + " in " + einkuenfte.AusgewaehltesJahr.ToString() + ": " + Ergebnisse.Jahr.Szenario1.NettoaufwandMonatlich.toEuroString(), false);
-            Steuervorteil.Add(Ergebnisse.Jahr.Szenario1.SteuerVorteilMonatlich, Ergebnisse.Jahr.Szenario1.SteuerVorteilMonatlich.toEuroString(), "Steuervorteil aus " + Ergebnisse.Szenario1.BeschriftungKurz + "  in " + einkuenfte.AusgewaehltesJahr.ToString() + ": " + Ergebnisse.Jahr.Szenario1.SteuerVorteilMonatlich.toEuroString(), false);
-            Beitragszuschuss.Add(Ergebnisse.Jahr.Szenario1.AGZuschussMonatlich, Ergebnisse.Jahr.Szenario1.AGZuschussMonatlich.toEuroString(), "Zuschuss zur " + Ergebnisse.Szenario1.BeschriftungKurz + "  in " + einkuenfte.AusgewaehltesJahr.ToString() + ": " + Ergebnisse.Jahr.Szenario1.AGZuschussMonatlich.toEuroString(), false);
+            Beitragsanteil.Add(Ergebnisse.Jahr.Szenario1.NettoaufwandMonatlich, Ergebnisse.Jahr.Szenario1.NettoaufwandMonatlich.toEuroString(), "Eigenanteil zur " + Ergebnisse.Szenario1.BeschriftungKurz + " in " + pkvGkvEingaben.AusgewaehltesJahr.ToString() + ": " + Ergebnisse.Jahr.Szenario1.NettoaufwandMonatlich.toEuroString(), false);
+            Steuervorteil.Add(Ergebnisse.Jahr.Szenario1.SteuerVorteilMonatlich, Ergebnisse.Jahr.Szenario1.SteuerVorteilMonatlich.toEuroString(), "Steuervorteil aus " + Ergebnisse.Szenario1.BeschriftungKurz + "  in " + pkvGkvEingaben.AusgewaehltesJahr.ToString() + ": " + Ergebnisse.Jahr.Szenario1.SteuerVorteilMonatlich.toEuroString(), false);
+            Beitragszuschuss.Add(Ergebnisse.Jahr.Szenario1.AGZuschussMonatlich, Ergebnisse.Jahr.Szenario1.AGZuschussMonatlich.toEuroString(), "Zuschuss zur " + Ergebnisse.Szenario1.BeschriftungKurz + "  in " + pkvGkvEingaben.AusgewaehltesJahr.ToString() + ": " + Ergebnisse.Jahr.Szenario1.AGZuschussMonatlich.toEuroString(), false);
 
             xAxis.Add(Ergebnisse.Szenario2.Beschriftung);
-            Beitragsanteil.Add(Ergebnisse.Jahr.Szenario2.NettoaufwandMonatlich, Ergebnisse.Jahr.Szenario2.NettoaufwandMonatlich.toEuroString(), "Eigenanteil zur " + Ergebnisse.Szenario2.BeschriftungKurz + " in " + einkuenfte.AusgewaehltesJahr.ToString() + ": " + Ergebnisse.Jahr.Szenario2.NettoaufwandMonatlich.toEuroString(), false);
-            Steuervorteil.Add(Ergebnisse.Jahr.Szenario2.SteuerVorteilMonatlich, Ergebnisse.Jahr.Szenario2.SteuerVorteilMonatlich.toEuroString(), "Steuervorteil aus " + Ergebnisse.Szenario2.BeschriftungKurz + "  in " + einkuenfte.AusgewaehltesJahr.ToString() + ": " + Ergebnisse.Jahr.Szenario2.SteuerVorteilMonatlich.toEuroString(), false);
-            Beitragszuschuss.Add(Ergebnisse.Jahr.Szenario2.AGZuschussMonatlich, Ergebnisse.Jahr.Szenario2.AGZuschussMonatlich.toEuroString(), "Zuschuss zur " + Ergebnisse.Szenario2.BeschriftungKurz + "  in " + einkuenfte.AusgewaehltesJahr.ToString() + ": " + Ergebnisse.Jahr.Szenario2.AGZuschussMonatlich.toEuroString(), false);
+            Beitragsanteil.Add(Ergebnisse.Jahr.Szenario2.NettoaufwandMonatlich, Ergebnisse.Jahr.Szenario2.NettoaufwandMonatlich.toEuroString(), "Eigenanteil zur " + Ergebnisse.Szenario2.BeschriftungKurz + " in " + pkvGkvEingaben.AusgewaehltesJahr.ToString() + ": " + Ergebnisse.Jahr.Szenario2.NettoaufwandMonatlich.toEuroString(), false);
+            Steuervorteil.Add(Ergebnisse.Jahr.Szenario2.SteuerVorteilMonatlich, Ergebnisse.Jahr.Szenario2.SteuerVorteilMonatlich.toEuroString(), "Steuervorteil aus " + Ergebnisse.Szenario2.BeschriftungKurz + "  in " + pkvGkvEingaben.AusgewaehltesJahr.ToString() + ": " + Ergebnisse.Jahr.Szenario2.SteuerVorteilMonatlich.toEuroString(), false);
+            Beitragszuschuss.Add(Ergebnisse.Jahr.Szenario2.AGZuschussMonatlich, Ergebnisse.Jahr.Szenario2.AGZuschussMonatlich.toEuroString(), "Zuschuss zur " + Ergebnisse.Szenario2.BeschriftungKurz + "  in " + pkvGkvEingaben.AusgewaehltesJahr.ToString() + ": " + Ergebnisse.Jahr.Szenario2.AGZuschussMonatlich.toEuroString(), false);
 
             BarChartDescription einzelDarstellung = new BarChartDescription();
             einzelDarstellung.Add(Beitragsanteil);
@@ -616,7 +616,7 @@ namespace Finanzplaner.Rechner
 
             // DarstellungGrafik chooses contributions (employee plus employer) over net income for
             // the timeline chart.
-            if (einkuenfte.DarstellungGrafik)
+            if (pkvGkvEingaben.DarstellungGrafik)
             {
                 BarSequence sequenceSzenario1 = new BarSequence("Beitrag Szenario 1 (AN + AG)", BarSequence.eBarSequenceOnlineColor.blue);
                 BarSequence sequenceSzenario2 = new BarSequence("Beitrag Szenario 2 (AN + AG)", BarSequence.eBarSequenceOnlineColor.red);
