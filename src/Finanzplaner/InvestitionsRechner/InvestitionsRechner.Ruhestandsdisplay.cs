@@ -358,7 +358,7 @@ namespace Finanzplaner.InvestitionsRechner
             // without crediting any income after retirement start.
             Eg.VerrentungskapitalGesamt = Eg.kkDeckungslueckeTotal.BestimmeAnfangskapital(m_fall.EingabenRuhestandsplanung.RenditeAuszahlungsphase, eps, ks);
             Eg.kkDeckungsluecke.Leeren();
-            double dbl3 = 0;
+            double kapitalVorRuhestand = 0;
             // This fetches the capital-account value of the month before m_ruhestandsbeginn. For January it is
             // December (index 11) of the previous year. The checks use > 0, so when that month
             // lies in the first year of gre_lst the opening value stays 0.
@@ -366,17 +366,17 @@ namespace Finanzplaner.InvestitionsRechner
             {
                 if (m_ruhestandsbeginn.Year - Ergebnis.ErstesJahr - 1 > 0)
                 {
-                    dbl3 = gre_lst[m_ruhestandsbeginn.Year - Ergebnis.ErstesJahr - 1].MonatsKapitalKonto[11];
+                    kapitalVorRuhestand = gre_lst[m_ruhestandsbeginn.Year - Ergebnis.ErstesJahr - 1].MonatsKapitalKonto[11];
                 }
             }
             else
             {
                 if (m_ruhestandsbeginn.Year - Ergebnis.ErstesJahr > 0)
                 {
-                    dbl3 = gre_lst[m_ruhestandsbeginn.Year - Ergebnis.ErstesJahr].MonatsKapitalKonto[m_ruhestandsbeginn.Month - 2];
+                    kapitalVorRuhestand = gre_lst[m_ruhestandsbeginn.Year - Ergebnis.ErstesJahr].MonatsKapitalKonto[m_ruhestandsbeginn.Month - 2];
                 }
             }
-            Eg.kkDeckungsluecke._zahlungen.Add(new Finanzplaner.Rechner.KapitalKontoZahlung(m_ruhestandsbeginn, dbl3));
+            Eg.kkDeckungsluecke._zahlungen.Add(new Finanzplaner.Rechner.KapitalKontoZahlung(m_ruhestandsbeginn, kapitalVorRuhestand));
 
             // Unlike the total gap, this account keeps income after m_ruhestandsbeginn and leaves out loan
             // annuities. ErforderlichesVerrentungskapital is therefore the net remaining need.
@@ -727,34 +727,34 @@ namespace Finanzplaner.InvestitionsRechner
                         ks.Clear();
                         UebernehmeSteuernUndKosten(m_fall.EingabenRuhestandsplanung.SteuernZielsparrate, ks);
                         Eg.kkWunschsparrateDauer.Berechnen(m_fall.EingabenRuhestandsplanung.RenditeSparrate, ks);
-                        Finanzplaner.Allgemein.Date dtmp1 = new Finanzplaner.Allgemein.Date(m_fall.Prognosedatum.Year, m_fall.Prognosedatum.Month);
+                        Finanzplaner.Allgemein.Date zielmonat = new Finanzplaner.Allgemein.Date(m_fall.Prognosedatum.Year, m_fall.Prognosedatum.Month);
                         int count = 0;
                         for (int i = 0; i < Eg.kkWunschsparrateDauer._zahlungen.Count; ++i)
                         {
-                            // dtmp1 ends at the first month in which capital plus interest reaches
+                            // zielmonat ends at the first month in which capital plus interest reaches
                             // the target. If the target is never reached, it ends at the last
                             // month and count equals the number of entries.
                             if (Eg.kkWunschsparrateDauer._zahlungen[i].Kapital + Eg.kkWunschsparrateDauer._zahlungen[i].SummeZinsen >= Eg.ErforderlichesVerrentungskapital)
                             {
-                                dtmp1 = Eg.kkWunschsparrateDauer._zahlungen[i].Datum.Clone();
+                                zielmonat = Eg.kkWunschsparrateDauer._zahlungen[i].Datum.Clone();
                                 break;
                             }
                             else
                             {
-                                dtmp1 = Eg.kkWunschsparrateDauer._zahlungen[i].Datum.Clone();
+                                zielmonat = Eg.kkWunschsparrateDauer._zahlungen[i].Datum.Clone();
                                 ++count;
                             }
                         }
                         // months is the saving duration from the forecast date. Adding the
                         // client's current age in months gives the age when the target is reached.
-                        int months = dtmp1.Year * 12 + dtmp1.Month - m_fall.Prognosedatum.Year * 12 - m_fall.Prognosedatum.Month;
-                        int mon = months;
+                        int months = zielmonat.Year * 12 + zielmonat.Month - m_fall.Prognosedatum.Year * 12 - m_fall.Prognosedatum.Month;
+                        int spardauerMonate = months;
                         months += m_fall.Kunde.Ergebnisse.Alter.MonateGesamt;
                         Alter a = new Alter(months / 12, months % 12);
-                        DateTime dtmp2 = m_fall.Prognosedatum.AddMonths(mon);
+                        DateTime zieldatum = m_fall.Prognosedatum.AddMonths(spardauerMonate);
                         // A result on the forecast date itself, or 1200 months without reaching
                         // the target, is reported as not reachable within 100 years.
-                        if (dtmp2 == m_fall.Prognosedatum || count == 1200)
+                        if (zieldatum == m_fall.Prognosedatum || count == 1200)
                         {
                             Eg.FazitFaktorZeit.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + m_fall.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % kann das genannte Zielsparkapital in den nächsten 100 Jahren";
                             Eg.FazitFaktorZeit.Text2 = "nicht";
@@ -762,11 +762,11 @@ namespace Finanzplaner.InvestitionsRechner
                             Eg.FazitFaktorZeit.Text1Short = "Die Anspardauer beträgt mehr als 100 Jahre!";
                             Eg.FazitFaktorZeit.Text2Short = "";
                         }
-                        else if (dtmp2 < m_fall.Ergebnisse.Rentenbeginnzeitpunkt)
+                        else if (zieldatum < m_fall.Ergebnisse.Rentenbeginnzeitpunkt)
                         {
                             Eg.FazitFaktorZeit.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + m_fall.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % ist das genannte Zielsparkapital mit";
                             Eg.FazitFaktorZeit.Text2 = "Alter " + a.ToShortString();
-                            Eg.FazitFaktorZeit.Text3 = "des Kunden (in " + dtmp2.ToString("MM.yyyy") + ") erreicht.";
+                            Eg.FazitFaktorZeit.Text3 = "des Kunden (in " + zieldatum.ToString("MM.yyyy") + ") erreicht.";
                             Eg.FazitFaktorZeit.Text1Short = "Ihr Zielsparkapital ist bereits erreicht mit";
                             Eg.FazitFaktorZeit.Text2Short = a.ToShortString();
                         }
@@ -774,7 +774,7 @@ namespace Finanzplaner.InvestitionsRechner
                         {
                             Eg.FazitFaktorZeit.Text1 = "Mit Ihrer Wunschsparrate und der Ansparrendite von " + m_fall.EingabenRuhestandsplanung.RenditeSparrate.ToString("0.00") + " % ist das genannte Zielsparkapital mit";
                             Eg.FazitFaktorZeit.Text2 = "Alter " + a.ToShortString();
-                            Eg.FazitFaktorZeit.Text3 = "des Kunden (in " + dtmp2.ToString("MM.yyyy") + ") erreicht.";
+                            Eg.FazitFaktorZeit.Text3 = "des Kunden (in " + zieldatum.ToString("MM.yyyy") + ") erreicht.";
                             Eg.FazitFaktorZeit.Text1Short = "Ihr Zielsparkapital ist erst erreicht mit Alter";
                             Eg.FazitFaktorZeit.Text2Short = a.ToShortString();
                         }
