@@ -221,8 +221,8 @@ namespace Finanzplaner.InvestitionsRechner
             Eg.Nettoluecke = Eg.GewuenschteKaufkraft - Eg.AnpruecheGRV_etc;
             if (m_fall.EingabenRuhestandsplanung.SteuernBeruecksichtigen)
             {
-                double dbl = Rechengroessen.AbgeltungSteuerSatz(m_fall.Kunde.Bundesland, m_fall.Kunde.Kirchensteuerpflichtig, true) *100;
-                Eg.HinweisSteuern = @"Es wird Abgeltungssteuer mit " + Extensions.toProzentString(dbl,true) + @" und 100 % steuerpflichtigen Anteil am Ertrag
+                double abgeltungsteuerSatz = Rechengroessen.AbgeltungSteuerSatz(m_fall.Kunde.Bundesland, m_fall.Kunde.Kirchensteuerpflichtig, true) *100;
+                Eg.HinweisSteuern = @"Es wird Abgeltungssteuer mit " + Extensions.toProzentString(abgeltungsteuerSatz,true) + @" und 100 % steuerpflichtigen Anteil am Ertrag
 über die Gesamtlaufzeit unterstellt. Der Sparerfreibetrag bleibt unberücksichtigt.";
             }
             else
