@@ -91,21 +91,21 @@ namespace Finanzplaner.Rechner
 
             holeAltersRenten();
 
-            // The same lhb instance is passed by ref through the Ehrenamt step and every
+            // The same laufzustand instance is passed by ref through the Ehrenamt step and every
             // setzeThemenclusterInGlobal / ThemenclusterAnhaken pair. It therefore carries state
             // across all topics in order.
-            var lhb = new FinanzAnalyseNormLaufzustand() { BesondereTaetigkeitOderEhrenamt = false };
-            // Only Ja triggers the Ehrenamt coverage. Nein and Unbekannt leave lhb untouched.
+            var laufzustand = new FinanzAnalyseNormLaufzustand() { BesondereTaetigkeitOderEhrenamt = false };
+            // Only Ja triggers the Ehrenamt coverage. Nein and Unbekannt leave laufzustand untouched.
             switch (analyseEingaben.BesondereTaetigkeitenVorhanden)
             {
                 case eJaNeinUnbekannt.Ja:
-                    setztBesondereTaetigkeitEhrenamtAufgabendeckung(fall.Kunde.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt, ref lhb);
+                    setztBesondereTaetigkeitEhrenamtAufgabendeckung(fall.Kunde.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt, ref laufzustand);
                     // This reads the visibility directly because this.mitPartner is not assigned
                     // until further down.
                     switch (Ergebnisse.ZeigePartnerEingaben)
                     {
                         case eVisibility.Visible:
-                            setztBesondereTaetigkeitEhrenamtAufgabendeckung(fall.Partner.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt, ref lhb);
+                            setztBesondereTaetigkeitEhrenamtAufgabendeckung(fall.Partner.Zusatzangaben.HaftungsrisikoAusTaetigkeitUndEhrenamt, ref laufzustand);
                             break;
 
                     }
@@ -148,7 +148,7 @@ namespace Finanzplaner.Rechner
                 $"{Ergebnisse.Mindestbedarfsgroesse.toEuroStringOhneCents()}</p>";
 
             swReal.Start("Finanzthemen #1 Kostenrisiko Krankheit");
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF01_KostenrisikoKrankheitGrundschutz, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF01_KostenrisikoKrankheitGrundschutz, ref laufzustand))
             {
                 var neuEintrag = SetzeRF01_KrankheitGrundschutz(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, true);
@@ -165,10 +165,10 @@ namespace Finanzplaner.Rechner
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitPartner);
 
                 setzeErgebnisKrankheitGrundschutz();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF01_KostenrisikoKrankheitGrundschutz, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF01_KostenrisikoKrankheitGrundschutz, ref laufzustand);
             }
             swReal.Start("Finanzthemen #2. Allgemeines Haftungsrisiko");
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF02_AllgemeinesHaftungsrisiko, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF02_AllgemeinesHaftungsrisiko, ref laufzustand))
             {
                 var neuEintrag = SetzeRF02_PrivatHaftpflicht(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, true);
@@ -182,10 +182,10 @@ namespace Finanzplaner.Rechner
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitPartner);
 
                 setzeAllgemeinesHaftungsRisiko();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF02_AllgemeinesHaftungsrisiko, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF02_AllgemeinesHaftungsrisiko, ref laufzustand);
             }
             swReal.Start("Erwerbsunfähigkeit (Grundschutz)");
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF03_ArbeitskraftverlustErwerbsunfaehigkeitGrundschutz, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF03_ArbeitskraftverlustErwerbsunfaehigkeitGrundschutz, ref laufzustand))
             {
                 // The client entry applies only if imBerufstätig holds for the client's
                 // Berufsgruppe. The partner entry additionally requires a partner.
@@ -202,10 +202,10 @@ namespace Finanzplaner.Rechner
                     isBoeglichberufstätig = false;
                 neuEintrag = SetzeRF03_Erwerbsunfaehigkeit(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, isBoeglichberufstätig);
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF03_ArbeitskraftverlustErwerbsunfaehigkeitGrundschutz, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF03_ArbeitskraftverlustErwerbsunfaehigkeitGrundschutz, ref laufzustand);
             }
             swReal.Start("BU (Grundschutz)");
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF04_ArbeitskraftverlustBerufsDienstunfaehigkeitGrundschutz, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF04_ArbeitskraftverlustBerufsDienstunfaehigkeitGrundschutz, ref laufzustand))
             {
                 var isBoeglichberufstätig = imBerufstätig(fall.Kunde.Berufsgruppe);
                 var neuEintrag = SetzeRF04_BerufsUndDienstunfaehigkeit(eZuordnung.Kunde);
@@ -220,10 +220,10 @@ namespace Finanzplaner.Rechner
                     isBoeglichberufstätig = false;
                 neuEintrag = SetzeRF04_BerufsUndDienstunfaehigkeit(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, isBoeglichberufstätig);
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF04_ArbeitskraftverlustBerufsDienstunfaehigkeitGrundschutz, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF04_ArbeitskraftverlustBerufsDienstunfaehigkeitGrundschutz, ref laufzustand);
             }
             swReal.Start("KTG");
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF05_ArbeitskraftverlustArbeitsunfaehigkeitGrundschutz, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF05_ArbeitskraftverlustArbeitsunfaehigkeitGrundschutz, ref laufzustand))
             {
                 // Sick-pay topics use imBerufstätigKTGu18, not imBerufstätig, to decide whether
                 // the entry applies.
@@ -239,10 +239,10 @@ namespace Finanzplaner.Rechner
                     isBoeglichberufstätig = false;
                 neuEintrag = SetzeRF05_Arbeitsunfaehigkeit(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, isBoeglichberufstätig);
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF05_ArbeitskraftverlustArbeitsunfaehigkeitGrundschutz, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF05_ArbeitskraftverlustArbeitsunfaehigkeitGrundschutz, ref laufzustand);
             }
             swReal.Start("Kostenrisiko Pflegebedürftigkeit (Grundschutz)");
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF06_KostenrisikoPflegebeduerftigkeitGrundschutz, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF06_KostenrisikoPflegebeduerftigkeitGrundschutz, ref laufzustand))
             {
                 // Recipients of a care pension get no care-cost entry. The same rule applies to
                 // the partner below.
@@ -266,10 +266,10 @@ namespace Finanzplaner.Rechner
                 neuEintrag = SetzeRF06_Pflegebeduerftigkeit(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
                 SetzeRF06_PflegebeduerftigkeitKindkInGlobal();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF06_KostenrisikoPflegebeduerftigkeitGrundschutz, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF06_KostenrisikoPflegebeduerftigkeitGrundschutz, ref laufzustand);
             }
             swReal.Start("7. Todesfallbedingte finanzielle Einbußen (Grundschutz)");
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF07_TodesfallbedingteFinanzielleEinbussenGrundschutz, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF07_TodesfallbedingteFinanzielleEinbussenGrundschutz, ref laufzustand))
             {
                 // The client's death-related entry applies only if someone depends on the client,
                 // meaning a partner or at least one child. The partner entry requires a partner.
@@ -288,40 +288,40 @@ namespace Finanzplaner.Rechner
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
                 // The child step is shared with RF26, which passes 26 instead of 7.
                 SetzeRF07_TodesfallbedingteEinbussenKinderGrundschutzInGlobal(7);
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF07_TodesfallbedingteFinanzielleEinbussenGrundschutz, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF07_TodesfallbedingteFinanzielleEinbussenGrundschutz, ref laufzustand);
             }
             swReal.Start("8. Haftungsrisiko Kraftfahrzeuge");
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF08_HaftungsrisikoKraftfahrzeuge, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF08_HaftungsrisikoKraftfahrzeuge, ref laufzustand))
             {
                 setzeRF08_HaftungsrisikoKraftfahrzeuge();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF08_HaftungsrisikoKraftfahrzeuge, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF08_HaftungsrisikoKraftfahrzeuge, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF09_HaftungsrisikoPrivateTierhaltung, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF09_HaftungsrisikoPrivateTierhaltung, ref laufzustand))
             {
                 setzeRF09_HaftungsrisikoPrivateTierhaltung();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF09_HaftungsrisikoPrivateTierhaltung, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF09_HaftungsrisikoPrivateTierhaltung, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF10_HaftungsrisikoHausUndGrundbesitz, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF10_HaftungsrisikoHausUndGrundbesitz, ref laufzustand))
             {
                 setzeRF10_HaftungsrisikoHausUndGrundbesitz();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF10_HaftungsrisikoHausUndGrundbesitz, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF10_HaftungsrisikoHausUndGrundbesitz, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF11_HaftungsrisikoBauUndSanierung, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF11_HaftungsrisikoBauUndSanierung, ref laufzustand))
             {
                 setzeRF11_HaftungsrisikoBauUndSanierung();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF11_HaftungsrisikoBauUndSanierung, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF11_HaftungsrisikoBauUndSanierung, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF12_HaftungsrisikoGewaesserschaeden, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF12_HaftungsrisikoGewaesserschaeden, ref laufzustand))
             {
                 setzeRF12_HaftungsrisikoGewaesserschaeden();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF12_HaftungsrisikoGewaesserschaeden, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF12_HaftungsrisikoGewaesserschaeden, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF13_HaftungsrisikoPhotovoltaikanlage, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF13_HaftungsrisikoPhotovoltaikanlage, ref laufzustand))
             {
                 setzeRF13_HaftungsrisikoPhotovoltaikanlage();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF13_HaftungsrisikoPhotovoltaikanlage, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF13_HaftungsrisikoPhotovoltaikanlage, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF14_HaftungsrisikoJagd, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF14_HaftungsrisikoJagd, ref laufzustand))
             {
                 // Hunting applies to a person only when the household answer is Ja and that
                 // person's own answer is also Ja.
@@ -340,25 +340,25 @@ namespace Finanzplaner.Rechner
                 neuEintrag = SetzeRF14_Jagdausuebung(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
                 SetzeRF14_JagdausuebungInGlobal();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF14_HaftungsrisikoJagd, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF14_HaftungsrisikoJagd, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF15_HaftungsrisikoLuftfahrzeuge, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF15_HaftungsrisikoLuftfahrzeuge, ref laufzustand))
             {
                 setzeRF15_HaftungsrisikoLuftfahrzeuge();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF15_HaftungsrisikoLuftfahrzeuge, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF15_HaftungsrisikoLuftfahrzeuge, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF16_HaftungsrisikoAusBesondereTaetigkeitUndEhrenamt, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF16_HaftungsrisikoAusBesondereTaetigkeitUndEhrenamt, ref laufzustand))
             {
                 setzeBesondereTaetigkeitEhrenamt(eZuordnung.Kunde);
                 setzeBesondereTaetigkeitEhrenamt(eZuordnung.Partner);
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF16_HaftungsrisikoAusBesondereTaetigkeitUndEhrenamt, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF16_HaftungsrisikoAusBesondereTaetigkeitUndEhrenamt, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF17_HaftungsrisikoWasserfahrzeuge, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF17_HaftungsrisikoWasserfahrzeuge, ref laufzustand))
             {
                 setzeRF17_HaftungsrisikoWasserfahrzeuge();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF17_HaftungsrisikoWasserfahrzeuge, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF17_HaftungsrisikoWasserfahrzeuge, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF18_KurzfristigerLiquiditaetsengpass, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF18_KurzfristigerLiquiditaetsengpass, ref laufzustand))
             {
                 var neuEintrag = SetzeRF18_Liquiditaetsreserve(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, true);
@@ -370,9 +370,9 @@ namespace Finanzplaner.Rechner
                     mitEintrag = true;
                 }
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF18_KurzfristigerLiquiditaetsengpass, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF18_KurzfristigerLiquiditaetsengpass, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF19_SchuldenrisikoAusDispositionsUndKonsumentenkrediten, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF19_SchuldenrisikoAusDispositionsUndKonsumentenkrediten, ref laufzustand))
             {
                 // An entry applies only when Istwert is strictly greater than Schwellenwert, so
                 // equal values do not count. The threshold is taken from
@@ -394,10 +394,10 @@ namespace Finanzplaner.Rechner
                 }
                 neuEintrag = SetzeRF19_SchuldenrisikoAusDispositionsUndKonsumentenkrediten(Schuldenschwelle, eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF19_SchuldenrisikoAusDispositionsUndKonsumentenkrediten, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF19_SchuldenrisikoAusDispositionsUndKonsumentenkrediten, ref laufzustand);
             }
             swReal.Start("Altersvorsoge #1");
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF20_AltersvorsorgeGrundschutz, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF20_AltersvorsorgeGrundschutz, ref laufzustand))
             {
                 var mitEintrag = true;
                 if (!imBecherufstätigAltersvorsorge(fall.Kunde.Berufsgruppe))
@@ -414,15 +414,15 @@ namespace Finanzplaner.Rechner
                     mitEintrag = false;
                 neuEintrag = SetzeRF20_Altersvorsorge(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF20_AltersvorsorgeGrundschutz, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF20_AltersvorsorgeGrundschutz, ref laufzustand);
             }
             swReal.Start("Risiken aus Verlust/Beschädigung einer Immobilie");
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF21_RisikenAusVerlustBeschaedigungEinerImmobilie, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF21_RisikenAusVerlustBeschaedigungEinerImmobilie, ref laufzustand))
             {
                 setzeRF21_RisikenAusVerlustBeschaedigungEinerImmobilie();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF21_RisikenAusVerlustBeschaedigungEinerImmobilie, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF21_RisikenAusVerlustBeschaedigungEinerImmobilie, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF22_KostenrisikoKrankheitAusland, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF22_KostenrisikoKrankheitAusland, ref laufzustand))
             {
                 bool mitEintrag = true;
                 // Excluded when a stay abroad has been ruled out with Ja. Unknown still counts as
@@ -442,10 +442,10 @@ namespace Finanzplaner.Rechner
                 neuEintrag = SetzeRF22_Krankenversicherungausland(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
                 setzeKostenrisikoKrankheitAusland();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF22_KostenrisikoKrankheitAusland, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF22_KostenrisikoKrankheitAusland, ref laufzustand);
             }
             swReal.Start("Finanzthemen Stufe #2");
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF23_ArbeitskraftverlustErwerbsunfaehigkeit, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF23_ArbeitskraftverlustErwerbsunfaehigkeit, ref laufzustand))
             {
                 var isBoeglichberufstätig = imBerufstätig(fall.Kunde.Berufsgruppe);
                 var neuEintrag = SetzeRF23_Erwerbsunfaehigkeit(eZuordnung.Kunde);
@@ -460,9 +460,9 @@ namespace Finanzplaner.Rechner
                     isBoeglichberufstätig = false;
                 neuEintrag = SetzeRF23_Erwerbsunfaehigkeit(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, isBoeglichberufstätig);
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF23_ArbeitskraftverlustErwerbsunfaehigkeit, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF23_ArbeitskraftverlustErwerbsunfaehigkeit, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF24_ArbeitskraftverlustBerufsDienstunfaehigkeit, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF24_ArbeitskraftverlustBerufsDienstunfaehigkeit, ref laufzustand))
             {
                 var isBoeglichberufstätig = imBerufstätig(fall.Kunde.Berufsgruppe);
                 var neuEintrag = SetzeRF24_BerufsUndDienstunfaehigkeit(eZuordnung.Kunde);
@@ -477,9 +477,9 @@ namespace Finanzplaner.Rechner
                     isBoeglichberufstätig = false;
                 neuEintrag = SetzeRF24_BerufsUndDienstunfaehigkeit(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, isBoeglichberufstätig);
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF24_ArbeitskraftverlustBerufsDienstunfaehigkeit, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF24_ArbeitskraftverlustBerufsDienstunfaehigkeit, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF25_ArbeitskraftverlustArbeitsunfaehigkeit, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF25_ArbeitskraftverlustArbeitsunfaehigkeit, ref laufzustand))
             {
                 var isBoeglichberufstätig = imBerufstätigKTGu18(fall.Kunde.Berufsgruppe);
                 var neuEintrag = SetzeRF25_Arbeitsunfaehigkeit(eZuordnung.Kunde);
@@ -493,9 +493,9 @@ namespace Finanzplaner.Rechner
                     isBoeglichberufstätig = false;
                 neuEintrag = SetzeRF25_Arbeitsunfaehigkeit(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, isBoeglichberufstätig);
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF25_ArbeitskraftverlustArbeitsunfaehigkeit, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF25_ArbeitskraftverlustArbeitsunfaehigkeit, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF26_TodesfallbedingteFinanzielleEinbussen, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF26_TodesfallbedingteFinanzielleEinbussen, ref laufzustand))
             {
                 bool mitEintrag = false;
                 if (mitPartner || fall.AnzahlKinder > 0)
@@ -511,9 +511,9 @@ namespace Finanzplaner.Rechner
                 neuEintrag = SetzeRF26_TodesfallbedingteEinbussen(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
                 SetzeRF07_TodesfallbedingteEinbussenKinderGrundschutzInGlobal(26);
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF26_TodesfallbedingteFinanzielleEinbussen, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF26_TodesfallbedingteFinanzielleEinbussen, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF27_AufbauLiquiditaetsreserve, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF27_AufbauLiquiditaetsreserve, ref laufzustand))
             {
                 var neuEintrag = SetzeRF27_Liquiditaetsplanung(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, true);
@@ -523,14 +523,14 @@ namespace Finanzplaner.Rechner
                     mitEintrag = true;
                 neuEintrag = SetzeRF27_Liquiditaetsplanung(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF27_AufbauLiquiditaetsreserve, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF27_AufbauLiquiditaetsreserve, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF28_InvaliditaetKinder, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF28_InvaliditaetKinder, ref laufzustand))
             {
                 setzeRF28_InvaliditaetKinder();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF28_InvaliditaetKinder, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF28_InvaliditaetKinder, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF29_Altersvorsorge, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF29_Altersvorsorge, ref laufzustand))
             {
                 // Here true means the person is neither Rentner nor Pensionaer, so the
                 // retirement-planning entry applies.
@@ -547,15 +547,15 @@ namespace Finanzplaner.Rechner
                     isRentner = false;
                 neuEintrag = SetzeRF29_Altersvorsorge(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, isRentner);
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF29_Altersvorsorge, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF29_Altersvorsorge, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF30_ZinsaenderungsrisikoBeiImmobilienfinanzierunge, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF30_ZinsaenderungsrisikoBeiImmobilienfinanzierunge, ref laufzustand))
             {
                 setzeRF30_Zinsaenderungsrisiko(eZuordnung.Kunde);
                 setzeRF30_Zinsaenderungsrisiko(eZuordnung.Partner);
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF30_ZinsaenderungsrisikoBeiImmobilienfinanzierunge, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF30_ZinsaenderungsrisikoBeiImmobilienfinanzierunge, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF31_KostenrisikoPflegebeduerftigkeit, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF31_KostenrisikoPflegebeduerftigkeit, ref laufzustand))
             {
                 bool mitEintrag = true;
                 if (fall.Kunde.Berufsgruppe == eBerufsgruppe.BezieherEinerPflegerenten)
@@ -575,19 +575,19 @@ namespace Finanzplaner.Rechner
                 neuEintrag = SetzeRF31_KostenrisikoPflegebeduerftigkeit(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
                 SetzeRF31_KostenrisikoPflegebeduerftigkeitInGlobal();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF31_KostenrisikoPflegebeduerftigkeit, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF31_KostenrisikoPflegebeduerftigkeit, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF32_RisikoAusVerlustBeschaedigungHausrat, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF32_RisikoAusVerlustBeschaedigungHausrat, ref laufzustand))
             {
                 setzeRF32_RisikoAusVerlustBeschaedigungHausrat();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF32_RisikoAusVerlustBeschaedigungHausrat, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF32_RisikoAusVerlustBeschaedigungHausrat, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF33_InstandhaltungImmobilien, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF33_InstandhaltungImmobilien, ref laufzustand))
             {
                 setzeRF33_InstandhaltungImmobilien();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF33_InstandhaltungImmobilien, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF33_InstandhaltungImmobilien, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF34_KostenrisikoKrankheitStationaerenZusatzleistungen, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF34_KostenrisikoKrankheitStationaerenZusatzleistungen, ref laufzustand))
             {
                 var neuEintrag = SetzeRF34_StationareBehandlungspflege(eZuordnung.Kunde);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, true);
@@ -598,9 +598,9 @@ namespace Finanzplaner.Rechner
                 neuEintrag = SetzeRF34_StationareBehandlungspflege(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
                 setzeRF34_StationareBehandlungspflegeInGlobal();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF34_KostenrisikoKrankheitStationaerenZusatzleistungen, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF34_KostenrisikoKrankheitStationaerenZusatzleistungen, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF35_NichtGedeckteFolgekostenUnfall, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF35_NichtGedeckteFolgekostenUnfall, ref laufzustand))
             {
                 bool mitEintrag = true;
                 var neuEintrag = SetzeRF35_RisikenAusVerlustEigenUnfall(eZuordnung.Kunde);
@@ -614,9 +614,9 @@ namespace Finanzplaner.Rechner
                 neuEintrag = SetzeRF35_RisikenAusVerlustEigenUnfall(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
                 setzeRF35_RisikenAusVerlustEigenUnfallInGlobal();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF35_NichtGedeckteFolgekostenUnfall, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF35_NichtGedeckteFolgekostenUnfall, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF36_KostenrisikoRechtsdurchsetzung, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF36_KostenrisikoRechtsdurchsetzung, ref laufzustand))
             {
                 var neuEintrag = SetzeRF36_Rechtsdurchsetzung(eZuordnung.Kunde);
                 bool mitEintrag = true;
@@ -630,14 +630,14 @@ namespace Finanzplaner.Rechner
                 neuEintrag = SetzeRF36_Rechtsdurchsetzung(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
                 setzeRF36_RechtsdurchsetzungInGlobal();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF36_KostenrisikoRechtsdurchsetzung, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF36_KostenrisikoRechtsdurchsetzung, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF37_SchaffungStartkapitalAusbildung, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF37_SchaffungStartkapitalAusbildung, ref laufzustand))
             {
                 setzeRF37_SchaffungStartkapital();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF37_SchaffungStartkapitalAusbildung, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF37_SchaffungStartkapitalAusbildung, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF38_WesentlicheErsatzinvestitionen, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF38_WesentlicheErsatzinvestitionen, ref laufzustand))
             {
                 setzeRF38_WesentlicheErsatzinvestition(eZuordnung.Kunde);
                 // The partner is evaluated only when a partner is taken into account. There is no
@@ -645,9 +645,9 @@ namespace Finanzplaner.Rechner
                 if (mitPartner)
                     setzeRF38_WesentlicheErsatzinvestition(eZuordnung.Partner);
 
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF38_WesentlicheErsatzinvestitionen, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF38_WesentlicheErsatzinvestitionen, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF39_KostenrisikoKrankheitAmbulantenZusatzleistungen, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF39_KostenrisikoKrankheitAmbulantenZusatzleistungen, ref laufzustand))
             {
                 var neuEintrag = SetzeRF39_AmbulantenZusatzleistungen(eZuordnung.Kunde);
                 bool mitEintrag = true;
@@ -661,15 +661,15 @@ namespace Finanzplaner.Rechner
                 neuEintrag = SetzeRF39_AmbulantenZusatzleistungen(eZuordnung.Partner);
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, mitEintrag);
                 setzeRF39_AmbulantenZusatzleistungenInGlobal();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF39_KostenrisikoKrankheitAmbulantenZusatzleistungen, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF39_KostenrisikoKrankheitAmbulantenZusatzleistungen, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF40_KostenrisikoVerlustBeschaedigungFahrzeug, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF40_KostenrisikoVerlustBeschaedigungFahrzeug, ref laufzustand))
             {
                 setzeRF40_KostenrisikoVerlustBeschaedigungFahrzeug();
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF40_KostenrisikoVerlustBeschaedigungFahrzeug, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF40_KostenrisikoVerlustBeschaedigungFahrzeug, ref laufzustand);
             }
             swReal.Start("Finanzthemen Stufe #3");
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF41_SchaffungEigenkapitalImmobilie, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF41_SchaffungEigenkapitalImmobilie, ref laufzustand))
             {
                 // Starts true and turns false as soon as one active building is owned and partly
                 // self-used. So true means the household has no self-used property of its own.
@@ -704,9 +704,9 @@ namespace Finanzplaner.Rechner
                 var neuEintrag = SetzeRF41_SchaffungEigenkapitalImmobilie();
                 AddFinanzanalyseNormEintragInGlobal(neuEintrag, isEigentuemer);
 
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF41_SchaffungEigenkapitalImmobilie, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF41_SchaffungEigenkapitalImmobilie, ref laufzustand);
             }
-            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF42_WeitereIndividuelleZiele, ref lhb))
+            if (setzeThemenclusterInGlobal(eFinanzthemaNorm.RF42_WeitereIndividuelleZiele, ref laufzustand))
             {
                 setzeRF42_WeitereIndividuelleZiele(eZuordnung.Kunde);
                 if (mitPartner)
@@ -734,7 +734,7 @@ namespace Finanzplaner.Rechner
                     }
 
                 }
-                ThemenclusterAnhaken(eFinanzthemaNorm.RF42_WeitereIndividuelleZiele, ref lhb);
+                ThemenclusterAnhaken(eFinanzthemaNorm.RF42_WeitereIndividuelleZiele, ref laufzustand);
             }
             swReal.Start("Sortieren und Gruppieren");
             // Walks backwards so RemoveAt does not shift entries that have not been visited yet.

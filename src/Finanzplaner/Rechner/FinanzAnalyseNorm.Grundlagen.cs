@@ -138,7 +138,7 @@ namespace Finanzplaner.Rechner
         /// der Liste und wird nicht berechnet. Die besondere Tätigkeit und das Ehrenamt (RF 16)
         /// sind ohne eine solche Angabe im Haushalt betrachtet, aber nicht relevant.
         /// </summary>
-        private bool setzeThemenclusterInGlobal(eFinanzthemaNorm thema, ref FinanzAnalyseNormLaufzustand lhb)
+        private bool setzeThemenclusterInGlobal(eFinanzthemaNorm thema, ref FinanzAnalyseNormLaufzustand laufzustand)
         {
             if (analyseEingaben.Themencluster.GetMoeglicherweiseRelevanz(thema))
             {
@@ -149,9 +149,9 @@ namespace Finanzplaner.Rechner
                 analyseEingaben.Liste.Add(eintrag);
                 return false;
             }
-            if (thema == eFinanzthemaNorm.RF16_HaftungsrisikoAusBesondereTaetigkeitUndEhrenamt && !lhb.BesondereTaetigkeitOderEhrenamt)
+            if (thema == eFinanzthemaNorm.RF16_HaftungsrisikoAusBesondereTaetigkeitUndEhrenamt && !laufzustand.BesondereTaetigkeitOderEhrenamt)
             {
-                ThemenclusterAnhaken(thema, ref lhb);
+                ThemenclusterAnhaken(thema, ref laufzustand);
                 return false;
             }
             return true;
@@ -161,7 +161,7 @@ namespace Finanzplaner.Rechner
         /// Hakt ein betrachtetes Finanzthema ab. Hat es für keine Person einen Eintrag ergeben,
         /// steht es als "betrachtet, nicht relevant" für den Haushalt in der Liste.
         /// </summary>
-        private void ThemenclusterAnhaken(eFinanzthemaNorm thema, ref FinanzAnalyseNormLaufzustand lhb)
+        private void ThemenclusterAnhaken(eFinanzthemaNorm thema, ref FinanzAnalyseNormLaufzustand laufzustand)
         {
             if (!analyseEingaben.Liste.Any(x => x.FinanzThemaNorm == thema))
             {
@@ -171,16 +171,16 @@ namespace Finanzplaner.Rechner
                 eintrag.Zielerreichung = -1;
                 analyseEingaben.Liste.Add(eintrag);
             }
-            lhb.Angehakt.Add(thema);
+            laufzustand.Angehakt.Add(thema);
         }
 
         /// <summary>
         /// Merkt sich eine besondere Tätigkeit oder ein Ehrenamt mit Haftungsrisiko im Haushalt.
         /// </summary>
-        private static void setztBesondereTaetigkeitEhrenamtAufgabendeckung(HaftungsrisikoAusTaetigkeitUndEhrenamt angaben, ref FinanzAnalyseNormLaufzustand lhb)
+        private static void setztBesondereTaetigkeitEhrenamtAufgabendeckung(HaftungsrisikoAusTaetigkeitUndEhrenamt angaben, ref FinanzAnalyseNormLaufzustand laufzustand)
         {
             if (angaben != null && angaben.isDetailJa())
-                lhb.BesondereTaetigkeitOderEhrenamt = true;
+                laufzustand.BesondereTaetigkeitOderEhrenamt = true;
         }
 
         /// <summary>
