@@ -107,21 +107,21 @@ namespace Finanzplaner.Rechner
       // The payout phase starts one month after the payment phase ends.
       vertrag.ZahlungsstromAuszahlungsphase.BeginnZeitpunkt =
         vertrag.ZahlungsstromEinzahlungsphase.EndZeitpunkt.AddMonths(1);
-      var z1 = new ZahlungsstromDetail
+      var weitereZahlung = new ZahlungsstromDetail
       {
         Zahlungsweise = eZahlungsweise.Einmal,
         Betrag = 1000.00,
         BeginnZeitpunkt = new DateTime(1995, 4, 1)
       };
-      vertrag.ZahlungsstromEinzahlungsphase.WeitereZahlungen.Add(z1);
-      z1 = new ZahlungsstromDetail
+      vertrag.ZahlungsstromEinzahlungsphase.WeitereZahlungen.Add(weitereZahlung);
+      weitereZahlung = new ZahlungsstromDetail
       {
         Zahlungsweise = eZahlungsweise.Quartal,
         Betrag = 500.00,
         BeginnZeitpunkt = new DateTime(2000, 1, 1),
         EndZeitpunkt = new DateTime(2007, 1, 1)
       };
-      vertrag.ZahlungsstromEinzahlungsphase.WeitereZahlungen.Add(z1);
+      vertrag.ZahlungsstromEinzahlungsphase.WeitereZahlungen.Add(weitereZahlung);
       // Runs after every input, including both extra payments, has been set.
       vertrag.Update();
       return vertrag;
@@ -225,12 +225,12 @@ namespace Finanzplaner.Rechner
         {
           if (VorsorgeartConverter.isLVRV(vorsorge.Vorsorgeart))
           {
-            List<SidebarItemFehler> vf = vorsorge.CheckVorsorgeFehler(false);
-            for (int i = 0; i < vf.Count; i++)
+            List<SidebarItemFehler> vorsorgeFehler = vorsorge.CheckVorsorgeFehler(false);
+            for (int i = 0; i < vorsorgeFehler.Count; i++)
             {
               // Tab, SubTab and Rahmen are set on the copy, not on the items the contract
               // returned.
-              SidebarItemFehler fehler = vf[i].DeepCopy();
+              SidebarItemFehler fehler = vorsorgeFehler[i].DeepCopy();
               fehler.Tab = 1;
               fehler.SubTab = 2;
               fehler.Rahmen = "Vorsorgen";
