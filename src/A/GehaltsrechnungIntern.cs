@@ -82,15 +82,15 @@ namespace A
         /// Berechnung des Pflegeversicherungsbeitragssatzes
         /// </summary>
         /// <param name="evalDate">Evaluationsdatum</param>
-        /// <param name="einZustand">Bundesland</param>
+        /// <param name="bundesland">Bundesland</param>
         /// <param name="kinderlosenZuschlag">Kinderlosenzuschlag anwenden</param>
         /// <param name="PVAnteil">beitragsanteil</param>
         /// <returns>Pflegeversicherungsbeitragssatz in Prozent</returns>
-        public double PflegeversicherungSatz(System.DateTime evalDate, Finanzplaner.eBundesland einZustand, bool kinderlosenZuschlag, Finanzplaner.eBeitragsanteil PVAnteil)
+        public double PflegeversicherungSatz(System.DateTime evalDate, Finanzplaner.eBundesland bundesland, bool kinderlosenZuschlag, Finanzplaner.eBeitragsanteil PVAnteil)
         {
             // The child count comes from hrf.AnzahlKinder, while the kinderlos flag is decided by the
             // caller; both go into the rate.
-            return Finanzplaner.Rechengroessen.PV_Satz(evalDate, einZustand, kinderlosenZuschlag, PVAnteil, this.hrf.AnzahlKinder);
+            return Finanzplaner.Rechengroessen.PV_Satz(evalDate, bundesland, kinderlosenZuschlag, PVAnteil, this.hrf.AnzahlKinder);
         }
         /// <summary>
         /// Bereinigen der Ergebnisse
@@ -704,8 +704,8 @@ namespace A
 
                     // Added even when it is 0; zero entries are removed further down.
                     hrg.AddNettoBezug("AG-Zuschuss Versorgungswerk", zuschussAG);
-                    // The gross contribution appears as a net deduction only when hsa is set.
-                    if (this.hrf.hsa)
+                    // The gross contribution appears as a net deduction only when VersorgungswerkBeitragVomNetto is set.
+                    if (this.hrf.VersorgungswerkBeitragVomNetto)
                     {
                         hrg.AddNettoBezug("Beitrag Versorgungswerk (Satz " + (versorgungswerkSatz * 100).toProzentString(true) + ")", -beitragGesamt);
                     }
@@ -1316,12 +1316,11 @@ namespace A
 
             foreach (Finanzplaner.Rechner.NettoBezug item in hrf.NettoBezuege)
             {
-                Finanzplaner.Rechner.NettoBezug tmpNB = item;
-                if (tmpNB.Aktiv)
+                if (item.Aktiv)
                 {
-                    if (tmpNB.Betrag != 0 || tmpNB.ZusatzKostenAG != 0)
+                    if (item.Betrag != 0 || item.ZusatzKostenAG != 0)
                     {
-                        hrg.Nettobezuege.Add(new Finanzplaner.Rechner.NettoBezugIntern(tmpNB));
+                        hrg.Nettobezuege.Add(new Finanzplaner.Rechner.NettoBezugIntern(item));
                     }
                 }
             }
@@ -1499,10 +1498,9 @@ namespace A
             // this class.
             foreach (Finanzplaner.Rechner.BruttoBezugIntern item in this.hrf.BruttoBezuege)
             {
-                Finanzplaner.Rechner.BruttoBezugIntern arr = item;
-                if (arr.GB == Finanzplaner.eBezugsart.kein)
+                if (item.GB == Finanzplaner.eBezugsart.kein)
                 {
-                    this.hrg.GesamtBruttoN += arr.Betrag;
+                    this.hrg.GesamtBruttoN += item.Betrag;
                 }
             }
 
@@ -2169,9 +2167,9 @@ namespace A
 
                 pauschbetraege[0] = 0;
                 pauschbetraege[1] = werbungskostenPauschale + 36;
-                // Index 2 also adds Rechengroessen.EntlastungsbetragAlleinerziehende for a year, with 2015 without hsv using 2014
+                // Index 2 also adds Rechengroessen.EntlastungsbetragAlleinerziehende for a year, with 2015 without ErhoehterEntlastungsbetrag2015 using 2014
                 // and 2020/2021 using 2019.
-                if (jahr == 2015 && !this.hrf.hsv)
+                if (jahr == 2015 && !this.hrf.ErhoehterEntlastungsbetrag2015)
                 {
                     pauschbetraege[2] = werbungskostenPauschale + 36 + (int)Rechengroessen.EntlastungsbetragAlleinerziehende(2014, 1);
                 }

@@ -781,10 +781,10 @@ namespace Finanzplaner.Rechner {
 					}
 				}
 				for (int ind = this.rechner.hrf.NettoBezuege.Count - 1; ind > -1; ind--) {
-					var bruttobezug2 = this.rechner.hrf.NettoBezuege[ind];
-					if (bruttobezug2.AenderungDurchOptimierung) {
-						bruttobezug2.Betrag = bruttobezug2.BetragNachOptimierung;
-						if (bruttobezug2.Betrag == 0) {
+					var nettobezug = this.rechner.hrf.NettoBezuege[ind];
+					if (nettobezug.AenderungDurchOptimierung) {
+						nettobezug.Betrag = nettobezug.BetragNachOptimierung;
+						if (nettobezug.Betrag == 0) {
 							this.rechner.hrf.NettoBezuege.RemoveAt(ind);
 						}
 					}
@@ -1409,11 +1409,11 @@ namespace Finanzplaner.Rechner {
 			Ergebnisse.ZeitwertkontoSaldo = 0;
 			Ergebnisse.ZeitwertkontoSummeBeitrag = 0;
 			var sonderzahlungZwk = this.person.bAVAngaben.BeitragZeitwertkontoSonderzahlung;
-			double bZk = this.person.bAVAngaben.BeitragZeitwertkonto;
+			double beitragZwk = this.person.bAVAngaben.BeitragZeitwertkonto;
 			double zuschussAGZwk = this.person.bAVAngaben.ZuschussAGZeitwertkonto;
 			// ZeitwertkontoAN and ZeitwertkontoAG are assigned even when both are 0, so values from an earlier run are
 			// overwritten.
-			this.rechner.hrf.ZeitwertkontoAN = bZk;
+			this.rechner.hrf.ZeitwertkontoAN = beitragZwk;
 			this.rechner.hrf.ZeitwertkontoAG = zuschussAGZwk;
 			this.rechner.Berechnen();
 			this.rechner.hrg.CopyValues(Ergebnisse.nach_Zeitwertkonto);
@@ -1432,10 +1432,10 @@ namespace Finanzplaner.Rechner {
 			}
 
 			// The AG saving is measured against nach_neuer_bAV_2, the slip with both plans.
-			if (bZk != 0 || zuschussAGZwk != 0) {
+			if (beitragZwk != 0 || zuschussAGZwk != 0) {
 				double ersparnisZwk = Ergebnisse.nach_neuer_bAV_2.GesamtkostenAG - Ergebnisse.nach_Zeitwertkonto.GesamtkostenAG;
 				if (ersparnisZwk > 0) {
-					Ergebnisse.FazitArbeitgeberZeitwertkonto = "Die AG-Ersparnis beträgt " + ersparnisZwk.toEuroString() + " und resultiert aus einem Bruttolohnverzicht von " + bZk.toEuroString() + ".";
+					Ergebnisse.FazitArbeitgeberZeitwertkonto = "Die AG-Ersparnis beträgt " + ersparnisZwk.toEuroString() + " und resultiert aus einem Bruttolohnverzicht von " + beitragZwk.toEuroString() + ".";
 				} else {
 					Ergebnisse.FazitArbeitgeberZeitwertkonto = "";
 				}
@@ -1456,11 +1456,11 @@ namespace Finanzplaner.Rechner {
 				// retirement date. Each month adds the employee contribution and the AG subsidy to
 				// the credit, and books salary minus contribution to the current year row.
 				while (start < ende) {
-					summeBeitrag += bZk;
-					guthaben += bZk + zuschussAGZwk;
+					summeBeitrag += beitragZwk;
+					guthaben += beitragZwk + zuschussAGZwk;
 					Ergebnisse.ZeitwertKontoJahre[Ergebnisse.ZeitwertKontoJahre.Count - 1].Jahr = start.Year;
-					Ergebnisse.ZeitwertKontoJahre[Ergebnisse.ZeitwertKontoJahre.Count - 1].BruttoGehalt += gehalt - bZk;
-					Ergebnisse.ZeitwertKontoJahre[Ergebnisse.ZeitwertKontoJahre.Count - 1].Beitrag += bZk;
+					Ergebnisse.ZeitwertKontoJahre[Ergebnisse.ZeitwertKontoJahre.Count - 1].BruttoGehalt += gehalt - beitragZwk;
+					Ergebnisse.ZeitwertKontoJahre[Ergebnisse.ZeitwertKontoJahre.Count - 1].Beitrag += beitragZwk;
 					start = start.AddMonths(1);
 					// Once a year, when the month rolls over to January: the special contribution
 					// is credited and charged to the closing year, and a new row opens. Interest
@@ -1487,13 +1487,13 @@ namespace Finanzplaner.Rechner {
 							Ergebnisse.ZeitwertkontoSummeBeitrag = summeBeitrag;
 							// The month count is shown as years and months: 27 becomes 2 years 3
 							// months.
-							Ergebnisse.ZeitwertkontoHinweis = "Der Verzicht von " + bZk.toEuroString() + " kostet netto " + (Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag - Ergebnisse.nach_Zeitwertkonto.Auszahlungsbetrag).toEuroString() + ". Der Ruhestand kann statt " + this.person.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt.ToShortDateString() + " " + new Alter((int)monateEntnahme / 12, (int)monateEntnahme % 12).ToString(AlterFormate.JahreundMonate) + " früher beginnen. Das Gehalt beträgt dann " + (gehalt * entnahmeAnteil).toEuroString() + " (" + this.person.bAVAngaben.ZeitwertkontoEntnahme.toProzentString() + " von " + gehalt.toEuroString() + ").";
+							Ergebnisse.ZeitwertkontoHinweis = "Der Verzicht von " + beitragZwk.toEuroString() + " kostet netto " + (Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag - Ergebnisse.nach_Zeitwertkonto.Auszahlungsbetrag).toEuroString() + ". Der Ruhestand kann statt " + this.person.Rentenangaben.Ergebnisse.RegelaltersrentenbeginnZeitpunkt.ToShortDateString() + " " + new Alter((int)monateEntnahme / 12, (int)monateEntnahme % 12).ToString(AlterFormate.JahreundMonate) + " früher beginnen. Das Gehalt beträgt dann " + (gehalt * entnahmeAnteil).toEuroString() + " (" + this.person.bAVAngaben.ZeitwertkontoEntnahme.toProzentString() + " von " + gehalt.toEuroString() + ").";
 							// From here on the account pays out. Salary, contribution and special
 							// contribution drop to 0. Because gehalt is then 0, this check cannot
 							// fire again. entnahme is booked as Rente in every remaining month.
 							entnahme = gehalt * entnahmeAnteil;
 							gehalt = 0; 
-							bZk = 0;
+							beitragZwk = 0;
 							sonderzahlungZwk = 0;
 						}
 					}
@@ -2010,50 +2010,50 @@ namespace Finanzplaner.Rechner {
 				Ergebnisse.Hochrechnung2.SummeNettoBeitraege = monateBisRentenbeginn * (Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag);
 				Ergebnisse.Hochrechnung2.SummeNettoBeitraegeTTT = "<p>" + this.person.Rentenangaben.Ergebnisse.DauerBisRentenbeginn.ToString() + " = " + monateBisRentenbeginn.ToString() + " Monate x  Nettoaufwand " + (Ergebnisse.nach_neuer_bAV.Auszahlungsbetrag - Ergebnisse.nach_neuer_bAV_2.Auszahlungsbetrag).toEuroString() + " = " + Ergebnisse.Hochrechnung2.SummeNettoBeitraege.toEuroString() + ".</p>";
 
-				var berechnung = new KapitalberechnungEingaben();
-				berechnung.SetzeMonate(monateBisRentenbeginn);
+				var kapitalEingaben = new KapitalberechnungEingaben();
+				kapitalEingaben.SetzeMonate(monateBisRentenbeginn);
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = this.person.bAVAngaben.HochrechnungRente1.Ablaufleistung;
 					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = this.person.bAVAngaben.HochrechnungRente1.GarantieAblaufleistung;
 				} else {
-					// berechnung is shared by all the calls below and changed between them. Each Kapitalberechnung call
+					// kapitalEingaben is shared by all the calls below and changed between them. Each Kapitalberechnung call
 					// sees only the assignments made before it, so moving a line changes the
 					// inputs of the calls after it.
-					berechnung.SetzeBeitrag(Ergebnisse.neue_Bav.UmwandlungsbetragGesamt, 0, 1);
-					berechnung.Rendite = this.person.bAVAngaben.RenditeAnsparphase;
-					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(berechnung, false);
-					berechnung.Rendite = this.person.bAVAngaben.GarantieRendite;
-					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(berechnung, false);
+					kapitalEingaben.SetzeBeitrag(Ergebnisse.neue_Bav.UmwandlungsbetragGesamt, 0, 1);
+					kapitalEingaben.Rendite = this.person.bAVAngaben.RenditeAnsparphase;
+					Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(kapitalEingaben, false);
+					kapitalEingaben.Rendite = this.person.bAVAngaben.GarantieRendite;
+					Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(kapitalEingaben, false);
 					Ergebnisse.Hochrechnung.AnteilEinmalauszahlungGarantiert = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig / 100;
 				}
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung = this.person.bAVAngaben.HochrechnungRente2.Ablaufleistung;
 					Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung = this.person.bAVAngaben.HochrechnungRente2.GarantieAblaufleistung;
 				} else {
-					berechnung.SetzeBeitrag(Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt, 0, 1);
-					berechnung.Rendite = this.person.bAVAngaben.RenditeAnsparphase2;
-					Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(berechnung, false);
-					berechnung.Rendite = this.person.bAVAngaben.GarantieRendite2;
-					Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(berechnung, false);
+					kapitalEingaben.SetzeBeitrag(Ergebnisse.neue_Bav_2.UmwandlungsbetragGesamt, 0, 1);
+					kapitalEingaben.Rendite = this.person.bAVAngaben.RenditeAnsparphase2;
+					Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung = Kapitalberechnung.Endkapital(kapitalEingaben, false);
+					kapitalEingaben.Rendite = this.person.bAVAngaben.GarantieRendite2;
+					Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung = Kapitalberechnung.Endkapital(kapitalEingaben, false);
 					Ergebnisse.Hochrechnung2.AnteilEinmalauszahlungGarantiert = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig2 / 100;
 				}
-				berechnung.Zuruecksetzen();
-				berechnung.SetzeMonate(this.person.Rentenangaben.Ergebnisse.DauerBisLebenserwartungUnisex.MonateGesamt);
+				kapitalEingaben.Zuruecksetzen();
+				kapitalEingaben.SetzeMonate(this.person.Rentenangaben.Ergebnisse.DauerBisLebenserwartungUnisex.MonateGesamt);
 				// Only the part not paid as a lump sum is turned into a pension. Example: 100.000
 				// € with 30 % one-off leaves 70.000 € for the pension and 30.000 € as
 				// AnteilEinmalauszahlung.
-				berechnung.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
-				berechnung.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase;
+				kapitalEingaben.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
+				kapitalEingaben.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase;
 				Ergebnisse.Hochrechnung.AnteilEinmalauszahlung = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig /100;
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteRente = this.person.bAVAngaben.HochrechnungRente1.GeschaetzteRente;
 				} else {
-					Ergebnisse.Hochrechnung.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
+					Ergebnisse.Hochrechnung.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(kapitalEingaben, false);
 				}
-				berechnung.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
-				berechnung.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase2;
+				kapitalEingaben.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
+				kapitalEingaben.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase2;
 				Ergebnisse.Hochrechnung2.AnteilEinmalauszahlung = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * this.person.bAVAngaben.AnteilAuszahlungEinmalig2 / 100;
-				Ergebnisse.Hochrechnung2.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
+				Ergebnisse.Hochrechnung2.GeschaetzteRente = Kapitalberechnung.MoeglicheEntnahme(kapitalEingaben, false);
 
 				int monate_eRenBeg_ZweitBav = 0;
 				var geburtsdatum_ZweitBav = this.person.Geburtsdatum;
@@ -2067,32 +2067,32 @@ namespace Finanzplaner.Rechner {
 					monate_eRenBeg_ZweitBav = Rechengroessen.ErmittleLebenserwartungUnisex(geburtsdatum_ZweitBav, this.person.Rentenangaben.Ergebnisse.GewuenschterRentenbeginnZeitpunkt).MonateGesamt - this.person.Rentenangaben.GewuenschterRentenbeginn.MonateGesamt;
 				}
 
-				berechnung.SetzeMonate(monate_eRenBeg_ZweitBav);
+				kapitalEingaben.SetzeMonate(monate_eRenBeg_ZweitBav);
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteRenteUnisex = this.person.bAVAngaben.HochrechnungRente1.GeschaetzteRente;
 				} else {
-					berechnung.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
-					berechnung.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase;
-					Ergebnisse.Hochrechnung.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
+					kapitalEingaben.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
+					kapitalEingaben.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase;
+					Ergebnisse.Hochrechnung.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(kapitalEingaben, false);
 				}
-				berechnung.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
-				berechnung.Rendite = this.person.bAVAngaben.GarantieRendite;
+				kapitalEingaben.Anfangskapital = Ergebnisse.Hochrechnung.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig) / 100;
+				kapitalEingaben.Rendite = this.person.bAVAngaben.GarantieRendite;
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung.GeschaetzteGarantieRente = this.person.bAVAngaben.HochrechnungRente1.Garantierente;
 				} else {
-					Ergebnisse.Hochrechnung.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
+					Ergebnisse.Hochrechnung.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(kapitalEingaben, false);
 				}
 
 				if (this.person.bAVAngaben.RealDatenVorgeben) {
 					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = this.person.bAVAngaben.HochrechnungRente2.GeschaetzteRente;
 					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = this.person.bAVAngaben.HochrechnungRente2.Garantierente;
 				} else {
-					berechnung.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
-					berechnung.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase2;
-					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
-					berechnung.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
-					berechnung.Rendite = this.person.bAVAngaben.GarantieRendite2;
-					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(berechnung, false);
+					kapitalEingaben.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
+					kapitalEingaben.Rendite = this.person.bAVAngaben.RenditeAuszahlungsphase2;
+					Ergebnisse.Hochrechnung2.GeschaetzteRenteUnisex = Kapitalberechnung.MoeglicheEntnahme(kapitalEingaben, false);
+					kapitalEingaben.Anfangskapital = Ergebnisse.Hochrechnung2.GeschaetzteGarantieAblaufleistung * (100 - this.person.bAVAngaben.AnteilAuszahlungEinmalig2) / 100;
+					kapitalEingaben.Rendite = this.person.bAVAngaben.GarantieRendite2;
+					Ergebnisse.Hochrechnung2.GeschaetzteGarantieRente = Kapitalberechnung.MoeglicheEntnahme(kapitalEingaben, false);
 				}
 
 				// Appended to whatever HinweisRente holds at this point, including '-' or the SV
