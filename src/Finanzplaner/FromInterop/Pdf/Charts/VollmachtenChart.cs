@@ -102,10 +102,8 @@ namespace Finanzplaner.FromInterop.Pdf.Charts
                     // With two small boxes the drop lines sit 25 units either side of the column
                     // centre. They meet the small boxes at their centres only when
                     // KaestenUntenPercentX equals half the column box width.
-                    var w4 = r_unten_center - 25;
-                    var w43 = r_unten_center + 25;
-                    linien_unten_centers.Add(w4);
-                    linien_unten_centers.Add(w43);
+                    linien_unten_centers.Add(r_unten_center - 25);
+                    linien_unten_centers.Add(r_unten_center + 25);
                 }
 
                 if (model.Saeulen[i].Kasten.KleinerKaesten.Count == 1)
@@ -170,14 +168,14 @@ namespace Finanzplaner.FromInterop.Pdf.Charts
             this._area.ChangeFillColors(XColors.White);
             foreach (var item in unten_boxes)
             {
-                var e = item.Item1;
+                var kl_kasten = item.Item1;
                 var r = item.Item2;
 
                 // This colour is overwritten: the string overload of DrawTitle sets the text
                 // colour to black on its table.
                 this._area.TextColor = XColors.Pink;
 
-                if (!string.IsNullOrEmpty(e.LinienText))
+                if (!string.IsNullOrEmpty(kl_kasten.LinienText))
                 {
                     var y = (kasten_mitte_end + kasten_unten_start) * 0.5;
                     var x = (r.Left + r.Right) * 0.5;
@@ -187,7 +185,7 @@ namespace Finanzplaner.FromInterop.Pdf.Charts
                     // it does not depend on the column count.
                     var r_cross = new XRect(new XPoint(x - model.KaestenUntenPercentX * 0.5, y - this._area.real_y_distance_to_virtual_y_distance(0.3)), new XPoint(x + model.KaestenUntenPercentX * 0.5, y + this._area.real_y_distance_to_virtual_y_distance(0.3)));
                     DrawFilledRect(r_cross);
-                    DrawTitle(r_cross, e.LinienText);
+                    DrawTitle(r_cross, kl_kasten.LinienText);
                 }
             }
 
@@ -224,47 +222,47 @@ namespace Finanzplaner.FromInterop.Pdf.Charts
         }
         private void DrawTitle(XRect area, KastenMitte kasten)
         {
-            var xpos1 = 0.2;
-            var xpos3 = 0.25;
+            var rand = 0.2;
+            var spiegelstrich_breite = 0.25;
 
             // Table positions are in real units, so virtual rect coordinates are converted and
             // offset by the drawing area origin. The first column (0.25) holds the bullet dash,
             // and the second column takes the rest of the box minus 0.2 inset on each side.
-            var t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>() { xpos3, this._area.virtual_x_distance_to_real_x_distance(area.Width) - 2 * xpos1 - xpos3, }, new XPoint(this._area.GetRect().X + this._area.virtual_x_distance_to_real_x_distance(area.Left) + xpos1, this._area.GetRect().Y + 0.7 + this._area.virtual_y_distance_to_real_y_distance(area.Top)), dwrapper, this._area.virtual_x_distance_to_real_x_distance(area.Width), "", true);
+            var t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>() { spiegelstrich_breite, this._area.virtual_x_distance_to_real_x_distance(area.Width) - 2 * rand - spiegelstrich_breite, }, new XPoint(this._area.GetRect().X + this._area.virtual_x_distance_to_real_x_distance(area.Left) + rand, this._area.GetRect().Y + 0.7 + this._area.virtual_y_distance_to_real_y_distance(area.Top)), dwrapper, this._area.virtual_x_distance_to_real_x_distance(area.Width), "", true);
 
             t.add_row();
 
-            var c11 = t.get_cell(1);
+            var titel_zelle = t.get_cell(1);
             // The headline cell is widened over both columns so the centred headline is not
             // squeezed into the narrow bullet column.
-            c11.Width(this._area.virtual_x_distance_to_real_x_distance(area.Width) - 2 * xpos1);
-            c11.HAlign(HAlignment.Center);
-            var c11_ = c11.Font(PdfConstants.CreateNormalFont(12.1));
-            c11.Text(kasten.Headline);
+            titel_zelle.Width(this._area.virtual_x_distance_to_real_x_distance(area.Width) - 2 * rand);
+            titel_zelle.HAlign(HAlignment.Center);
+            titel_zelle.Font(PdfConstants.CreateNormalFont(12.1));
+            titel_zelle.Text(kasten.Headline);
 
-            c11.allow_combine_words = true;
+            titel_zelle.allow_combine_words = true;
 
-            var c = t.all.FgColor(model.FgColor.ToXColor());
+            t.all.FgColor(model.FgColor.ToXColor());
 
             t.Draw();
 
             // The bullet table starts 2.4 real units below the headline table. A headline that
             // wraps to more lines than fit in that space will overlap the bullets.
-            t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>() { xpos3, this._area.virtual_x_distance_to_real_x_distance(area.Width) - xpos1 - xpos3, }, new XPoint(this._area.GetRect().X + this._area.virtual_x_distance_to_real_x_distance(area.Left) + 0.1, this._area.GetRect().Y + 0.7 + 2.4 + this._area.virtual_y_distance_to_real_y_distance(area.Top)), dwrapper, this._area.virtual_x_distance_to_real_x_distance(area.Width), "", true);
+            t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>() { spiegelstrich_breite, this._area.virtual_x_distance_to_real_x_distance(area.Width) - rand - spiegelstrich_breite, }, new XPoint(this._area.GetRect().X + this._area.virtual_x_distance_to_real_x_distance(area.Left) + 0.1, this._area.GetRect().Y + 0.7 + 2.4 + this._area.virtual_y_distance_to_real_y_distance(area.Top)), dwrapper, this._area.virtual_x_distance_to_real_x_distance(area.Width), "", true);
 
             foreach (var item in kasten.Unterpunkte)
             {
                 t.add_row();
 
-                var cx = t.row;
-                cx.VAlign(VAlignment.Top);
-                var cx_ = cx.Font(PdfConstants.CreateNormalFont(8));
+                var zeile = t.row;
+                zeile.VAlign(VAlignment.Top);
+                zeile.Font(PdfConstants.CreateNormalFont(8));
 
-                var ca = t.get_cell(1).Text("-");
-                var cb = t.get_cell(2).Text(item);
+                t.get_cell(1).Text("-");
+                t.get_cell(2).Text(item);
             }
 
-            var cc = t.all.FgColor(model.FgColor.ToXColor());
+            t.all.FgColor(model.FgColor.ToXColor());
 
             // The row height applies to every bullet row; the value is 0.3.
             t.row_height_for_all = 0.3;
@@ -275,9 +273,9 @@ namespace Finanzplaner.FromInterop.Pdf.Charts
         }
         private void DrawTitle(XRect area, KleinerKasten kasten)
         {
-            var xpos1 = 0.7;
+            var abstand_oben = 0.7;
 
-            var t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>() { 0, this._area.virtual_x_distance_to_real_x_distance(area.Width), }, new XPoint(this._area.GetRect().X + this._area.virtual_x_distance_to_real_x_distance(area.Left), this._area.GetRect().Y + xpos1 + this._area.virtual_y_distance_to_real_y_distance(area.Top)), dwrapper, this._area.virtual_x_distance_to_real_x_distance(area.Width), "", true);
+            var t = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(einstellungen.Optionen), new List<double>() { 0, this._area.virtual_x_distance_to_real_x_distance(area.Width), }, new XPoint(this._area.GetRect().X + this._area.virtual_x_distance_to_real_x_distance(area.Left), this._area.GetRect().Y + abstand_oben + this._area.virtual_y_distance_to_real_y_distance(area.Top)), dwrapper, this._area.virtual_x_distance_to_real_x_distance(area.Width), "", true);
 
 
             t.add_row();
@@ -285,16 +283,15 @@ namespace Finanzplaner.FromInterop.Pdf.Charts
             // The empty-looking first cell holds two lines of text so the row is tall enough for
             // the bottom-aligned caption to sit just above the yes/no line.
             t.get_cell(1).Text("_\n_");
-            var c11 = t.get_cell(2).Text(kasten.Text).HAlign(HAlignment.Center).VAlign(VAlignment.Bottom);
-            var c11_ = c11.Font(PdfConstants.CreateNormalFont(8.5));
-            var c = c11_.FgColor(model.FgColor.ToXColor());
+            var text_zelle = t.get_cell(2).Text(kasten.Text).HAlign(HAlignment.Center).VAlign(VAlignment.Bottom);
+            text_zelle.Font(PdfConstants.CreateNormalFont(8.5)).FgColor(model.FgColor.ToXColor());
 
             t.add_row();
 
             // The flag is shown as "(Ja)" or "(Nein)" in the second row.
-            var d11 = t.get_cell(2).Text("(" + (kasten.jaNein ? "Ja" : "Nein") + ")").HAlign(HAlignment.Center).VAlign(VAlignment.Top);
-            var cc = d11.Font(PdfConstants.CreateNormalFont(10)).FgColor(model.FgColor.ToXColor());
-            d11.Padding(0);
+            var ja_nein_zelle = t.get_cell(2).Text("(" + (kasten.jaNein ? "Ja" : "Nein") + ")").HAlign(HAlignment.Center).VAlign(VAlignment.Top);
+            ja_nein_zelle.Font(PdfConstants.CreateNormalFont(10)).FgColor(model.FgColor.ToXColor());
+            ja_nein_zelle.Padding(0);
 
             t.Draw();
         }
@@ -306,19 +303,18 @@ namespace Finanzplaner.FromInterop.Pdf.Charts
 
             t.add_row();
 
-            var c11 = t.get_cell(1);
-            var c11_ = c11.HAlign(HAlignment.Center);
-            var c11__ = c11.Font(PdfConstants.CreateNormalFont(12));
-            var text = c11.Text(kasten.Headline);
+            var titel_zelle = t.get_cell(1);
+            titel_zelle.HAlign(HAlignment.Center);
+            titel_zelle.Font(PdfConstants.CreateNormalFont(12));
+            titel_zelle.Text(kasten.Headline);
 
             t.add_row();
 
-            var d11 = t.get_cell(1);
-            var d11_ = d11.HAlign(HAlignment.Center);
-            var e11 = d11.Font(PdfConstants.CreateNormalFont(9));
-            e11.Text(kasten.SubHeadline);
+            var untertitel_zelle = t.get_cell(1);
+            untertitel_zelle.HAlign(HAlignment.Center);
+            untertitel_zelle.Font(PdfConstants.CreateNormalFont(9)).Text(kasten.SubHeadline);
 
-            var c = t.all.FgColor(model.FgColor.ToXColor());
+            t.all.FgColor(model.FgColor.ToXColor());
 
             t.Draw();
         }
@@ -328,12 +324,12 @@ namespace Finanzplaner.FromInterop.Pdf.Charts
 
             t.add_row();
 
-            var c11 = t.get_cell(1);
-            c11.HAlign(HAlignment.Center);
-            var c11_ = c11.Font(PdfConstants.CreateNormalFont(6.5));
-            var text = c11.Text(kasten);
+            var zelle = t.get_cell(1);
+            zelle.HAlign(HAlignment.Center);
+            zelle.Font(PdfConstants.CreateNormalFont(6.5));
+            zelle.Text(kasten);
 
-            var c = t.all.FgColor(XColors.Black);
+            t.all.FgColor(XColors.Black);
 
             t.Draw();
         }
