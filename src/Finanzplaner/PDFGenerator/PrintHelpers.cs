@@ -16,9 +16,9 @@ namespace Finanzplaner.PDFGenerator
         /// </summary>
         public static string getHeadlineFuer(string headline, Assignment zuordnung, Kundenverwaltung.Fall fall)
         {
-	    string str = zuordnung == Assignment.Kunde ? fall.Kunde.Ergebnisse.VollerNameMitAnrede : fall.Partner.Ergebnisse.VollerNameMitAnrede;
+	    string name = zuordnung == Assignment.Kunde ? fall.Kunde.Ergebnisse.VollerNameMitAnrede : fall.Partner.Ergebnisse.VollerNameMitAnrede;
             
-	    return headline + " für " + str;
+	    return headline + " für " + name;
         }
 
         /// <summary>

@@ -25,8 +25,8 @@ namespace MiddlewareModel.Stammdaten
             get { StringBuilder sb = new StringBuilder(); sb.Append(this.Strasse.Trim()).Append(' ').Append(this.Hausnummer.Trim()); return sb.ToString().Trim(); }
             set
             {
-                string sh = value?.Trim();
-                if (string.IsNullOrEmpty(sh))
+                string eingabe = value?.Trim();
+                if (string.IsNullOrEmpty(eingabe))
                 {
                     this.Strasse = "";
                     this.Hausnummer = "";
@@ -35,29 +35,29 @@ namespace MiddlewareModel.Stammdaten
 
                 // Search backwards for the last space that is followed by a digit, e.g. "Am Hang 3
                 // a" gives "Am Hang" and "3 a".
-                int i1 = sh.Length - 1;
+                int suchEnde = eingabe.Length - 1;
                 int i;
                 while (true)
                 {
-                    i = sh.Trim().LastIndexOf(' ', i1);
+                    i = eingabe.Trim().LastIndexOf(' ', suchEnde);
                     if (i < 0)
                     {
                         // im gesamten String gibt es kein Leerzeichen!
-                        this.Strasse = sh;
+                        this.Strasse = eingabe;
                         this.Hausnummer = "";
                         return;
                     }
 
-                    // A space at the very end cannot occur here, because sh is already trimmed, so
+                    // A space at the very end cannot occur here, because the input is already trimmed, so
                     // i + 1 always lies inside the string.
-                    if (char.IsDigit(sh, i + 1)) break;
+                    if (char.IsDigit(eingabe, i + 1)) break;
 
                     // das Zeichen nach i ist wohl kein Teil der Hausnummer: dann weitersuchen:
-                    i1 = i - 1;
+                    suchEnde = i - 1;
                 }
 
-                this.Strasse = sh.Substring(0, i);
-                this.Hausnummer = sh.Substring(i + 1);
+                this.Strasse = eingabe.Substring(0, i);
+                this.Hausnummer = eingabe.Substring(i + 1);
             }
         }
     }
