@@ -153,7 +153,7 @@ namespace Finanzplaner.PDFGenerator
                 return 8.0;
             }
 
-            ChartData c = new ChartData();
+            ChartData chartDaten = new ChartData();
 
             BarLine barLine = new BarLine(XColor.FromArgb(29, 29, 149), "");
             
@@ -165,15 +165,15 @@ namespace Finanzplaner.PDFGenerator
                     // One bar per year, coloured by Effektivzins; the x labels follow the same
                     // order, so bars and labels stay aligned.
                     barLine.Add(new Bar(praemienSparenJahr.Effektivzins, null, null));
-                    c.AddXLabel(praemienSparenJahr.Jahr.ToString());
+                    chartDaten.AddXLabel(praemienSparenJahr.Jahr.ToString());
                 }
             }
-            c.AddBarLine(barLine);
+            chartDaten.AddBarLine(barLine);
             // The chart spans x 3.0 to 19.0 and is one unit shorter than the reserved 8.0, leaving
             // a gap before the next section.
             XRect xRect = new XRect(new XPoint(3.0, this.currentY), new XPoint(19.0, this.currentY + 8.0 - 1.0));
-            BarChart_ALT barChart_ALT = new BarChart_ALT(this.settings, this.pdf.GetGFXLast(), xRect, c, "Entwicklung des Effektivzinses über die Laufzeit", false);
-            c.force_drawing_every_label = true;
+            BarChart_ALT barChart_ALT = new BarChart_ALT(this.settings, this.pdf.GetGFXLast(), xRect, chartDaten, "Entwicklung des Effektivzinses über die Laufzeit", false);
+            chartDaten.force_drawing_every_label = true;
             barChart_ALT.Draw();
 
             return 8.0;
@@ -189,7 +189,7 @@ namespace Finanzplaner.PDFGenerator
 
             // Ten widths, one per column; they must stay in step with the ten cells filled in each
             // row.
-            TableNeu_NEU TableNeu_NEU = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), new List<double>
+            TableNeu_NEU tabelle = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), new List<double>
             {
                 1.0,
                 1.25,
@@ -203,83 +203,83 @@ namespace Finanzplaner.PDFGenerator
                 1.8
             }, new XPoint(PdfConstants.distance_border_left, this.currentY), this.pdf.GetGFXLast(), PdfConstants.table_width, "Tabelle", false);
 
-	    pdf.add_outline(TableNeu_NEU.headline);
+	    pdf.add_outline(tabelle.headline);
 
 	    // The four callbacks are header row, body row i, sum row and a final pass; the header
 	    // presumably repeats after a break.
-	    return TableNeu_NEU.draw_with_pagebreak(() =>
+	    return tabelle.draw_with_pagebreak(() =>
 	    {
-                int num = 1;
+                int spalte = 1;
                 // Cell indices start at 1, not 0.
-                TableNeu_NEU.add_row();
-                TableNeu_NEU.get_cell(num++).text = "Jahr";
-                TableNeu_NEU.get_cell(num++).text = "Zins-\r\nsatz";
-                TableNeu_NEU.get_cell(num++).text = "Prämie\r\nauf\r\nSparrate";
-                TableNeu_NEU.get_cell(num++).text = "Kapital zum\r\nJahresbeginn";
-                TableNeu_NEU.get_cell(num++).text = "Summe Sparrate";
-                TableNeu_NEU.get_cell(num++).text = "Zinsen";
-                TableNeu_NEU.get_cell(num++).text = "Prämie";
-                TableNeu_NEU.get_cell(num++).text = "Steuern";
-                TableNeu_NEU.get_cell(num++).text = "Kapital am\r\nJahresende";
-                TableNeu_NEU.get_cell(num++).text = "Effektivzins\r\ngem.\r\n§6 PAngV";
-                TableNeu_NEU.row.Font(boldFont).VAlign(VAlignment.center).Font(PdfConstants.medium_bold_font);
-                TableNeu_NEU.row.HAlign(HAlignment.center).Set_Border_TB();
+                tabelle.add_row();
+                tabelle.get_cell(spalte++).text = "Jahr";
+                tabelle.get_cell(spalte++).text = "Zins-\r\nsatz";
+                tabelle.get_cell(spalte++).text = "Prämie\r\nauf\r\nSparrate";
+                tabelle.get_cell(spalte++).text = "Kapital zum\r\nJahresbeginn";
+                tabelle.get_cell(spalte++).text = "Summe Sparrate";
+                tabelle.get_cell(spalte++).text = "Zinsen";
+                tabelle.get_cell(spalte++).text = "Prämie";
+                tabelle.get_cell(spalte++).text = "Steuern";
+                tabelle.get_cell(spalte++).text = "Kapital am\r\nJahresende";
+                tabelle.get_cell(spalte++).text = "Effektivzins\r\ngem.\r\n§6 PAngV";
+                tabelle.row.Font(boldFont).VAlign(VAlignment.center).Font(PdfConstants.medium_bold_font);
+                tabelle.row.HAlign(HAlignment.center).Set_Border_TB();
 	    },
 	    (i) =>
 	    {
                 // i runs from 0 to Jahre.Count - 1, since Count is passed as the row count below.
                 PraemienSparenJahr praemienSparenJahr = Result.Jahre[i];
 
-                TableNeu_NEU.add_row();
-                int num = 1;
-                TableNeu_NEU.get_cell(num++).text = praemienSparenJahr.Jahr.ToString();
+                tabelle.add_row();
+                int spalte = 1;
+                tabelle.get_cell(spalte++).text = praemienSparenJahr.Jahr.ToString();
                 // eStringFormatZero.LEER is passed for rate, premium, interest and tax, while
                 // capital and effective rate use other formats.
-                TableNeu_NEU.get_cell(num++).text = praemienSparenJahr.Zinssatz.toProzentString(eStringFormatZero.LEER);
-                TableNeu_NEU.get_cell(num++).text = praemienSparenJahr.BonusAufSparrate.toProzentString(eStringFormatZero.LEER);
-                TableNeu_NEU.get_cell(num++).text = praemienSparenJahr.KapitalZumJahresBeginn.toEuroString();
-                TableNeu_NEU.get_cell(num++).text = praemienSparenJahr.SummeSparrate.toEuroString();
-                TableNeu_NEU.get_cell(num++).text = praemienSparenJahr.Zinsen.toEuroString(eStringFormatZero.LEER);
-                TableNeu_NEU.get_cell(num++).text = praemienSparenJahr.Praemie.toEuroString(eStringFormatZero.LEER);
-                TableNeu_NEU.get_cell(num++).text = praemienSparenJahr.Steuern.toEuroString(eStringFormatZero.LEER);
-                TableNeu_NEU.get_cell(num++).text = praemienSparenJahr.KapitalAmJahresende.toEuroString();
-                TableNeu_NEU.get_cell(num++).text = praemienSparenJahr.Effektivzins.toProzentString3(eStringFormatZero.STANDARD);
+                tabelle.get_cell(spalte++).text = praemienSparenJahr.Zinssatz.toProzentString(eStringFormatZero.LEER);
+                tabelle.get_cell(spalte++).text = praemienSparenJahr.BonusAufSparrate.toProzentString(eStringFormatZero.LEER);
+                tabelle.get_cell(spalte++).text = praemienSparenJahr.KapitalZumJahresBeginn.toEuroString();
+                tabelle.get_cell(spalte++).text = praemienSparenJahr.SummeSparrate.toEuroString();
+                tabelle.get_cell(spalte++).text = praemienSparenJahr.Zinsen.toEuroString(eStringFormatZero.LEER);
+                tabelle.get_cell(spalte++).text = praemienSparenJahr.Praemie.toEuroString(eStringFormatZero.LEER);
+                tabelle.get_cell(spalte++).text = praemienSparenJahr.Steuern.toEuroString(eStringFormatZero.LEER);
+                tabelle.get_cell(spalte++).text = praemienSparenJahr.KapitalAmJahresende.toEuroString();
+                tabelle.get_cell(spalte++).text = praemienSparenJahr.Effektivzins.toProzentString3(eStringFormatZero.STANDARD);
                 // Shades every other row, starting with the first, using the colour for the active
                 // theme.
                 if (i % 2 == 0)
                 {
-                    TableNeu_NEU.row.BgColor((!settings.Optionen.UseBlueTheme) ? PdfConstants.oddRowColor : PdfConstants.oddRowColorBlueTheme);
+                    tabelle.row.BgColor((!settings.Optionen.UseBlueTheme) ? PdfConstants.oddRowColor : PdfConstants.oddRowColorBlueTheme);
                 }
-                TableNeu_NEU.row.Font(PdfConstants.not_so_small_font).HAlign(HAlignment.right);
-                TableNeu_NEU.get_cell(1).h_alignment = HAlignment.center;
-                TableNeu_NEU.get_cell(2).h_alignment = HAlignment.center;
-                TableNeu_NEU.get_cell(3).h_alignment = HAlignment.center;
-                TableNeu_NEU.get_cell(10).h_alignment = HAlignment.center;
+                tabelle.row.Font(PdfConstants.not_so_small_font).HAlign(HAlignment.right);
+                tabelle.get_cell(1).h_alignment = HAlignment.center;
+                tabelle.get_cell(2).h_alignment = HAlignment.center;
+                tabelle.get_cell(3).h_alignment = HAlignment.center;
+                tabelle.get_cell(10).h_alignment = HAlignment.center;
 	    },
 	    () =>
 	    {
-                int num = 1;
-                TableNeu_NEU.add_row();
-                TableNeu_NEU.get_cell(num++).text = "∑";
-                TableNeu_NEU.get_cell(num++).text = string.Empty;
-                TableNeu_NEU.get_cell(num++).text = string.Empty;
+                int spalte = 1;
+                tabelle.add_row();
+                tabelle.get_cell(spalte++).text = "∑";
+                tabelle.get_cell(spalte++).text = string.Empty;
+                tabelle.get_cell(spalte++).text = string.Empty;
                 // The sum row puts the one-off deposit under the start-of-year capital column, not
                 // a sum of that column.
-                TableNeu_NEU.get_cell(num++).text = this.inputs.Einmalanlage.toEuroString();
-                TableNeu_NEU.get_cell(num++).text = this.Result.SummeJahre.SummeSparrate.toEuroString();
-                TableNeu_NEU.get_cell(num++).text = this.Result.SummeJahre.Zinsen.toEuroString();
-                TableNeu_NEU.get_cell(num++).text = this.Result.SummeJahre.Praemie.toEuroString();
-                TableNeu_NEU.get_cell(num++).text = this.Result.SummeJahre.Steuern.toEuroString();
-                TableNeu_NEU.get_cell(num++).text = this.Result.SummeJahre.KapitalAmJahresende.toEuroString();
-                TableNeu_NEU.get_cell(num++).text = this.Result.SummeJahre.Effektivzins.toProzentString3(eStringFormatZero.STANDARD);
-                TableNeu_NEU.row.Font(PdfConstants.not_so_small_font_bold).HAlign(HAlignment.right).Set_Border_TB();
-                TableNeu_NEU.get_cell(1).h_alignment = HAlignment.center;
-                TableNeu_NEU.get_cell(10).h_alignment = HAlignment.center;
+                tabelle.get_cell(spalte++).text = this.inputs.Einmalanlage.toEuroString();
+                tabelle.get_cell(spalte++).text = this.Result.SummeJahre.SummeSparrate.toEuroString();
+                tabelle.get_cell(spalte++).text = this.Result.SummeJahre.Zinsen.toEuroString();
+                tabelle.get_cell(spalte++).text = this.Result.SummeJahre.Praemie.toEuroString();
+                tabelle.get_cell(spalte++).text = this.Result.SummeJahre.Steuern.toEuroString();
+                tabelle.get_cell(spalte++).text = this.Result.SummeJahre.KapitalAmJahresende.toEuroString();
+                tabelle.get_cell(spalte++).text = this.Result.SummeJahre.Effektivzins.toProzentString3(eStringFormatZero.STANDARD);
+                tabelle.row.Font(PdfConstants.not_so_small_font_bold).HAlign(HAlignment.right).Set_Border_TB();
+                tabelle.get_cell(1).h_alignment = HAlignment.center;
+                tabelle.get_cell(10).h_alignment = HAlignment.center;
 	    },
 	    () =>
 	    {
                 // Runs after all rows exist, so negative values in every row are coloured.
-                pdf.RedIfNeg(TableNeu_NEU.all);
+                pdf.RedIfNeg(tabelle.all);
 	    }, this.Result.Jahre.Count, pdf, this.currentY, cPDFWrapper_NEU_Derived.GetDWrapperOptions(this.settings.Optionen));
         }
 
@@ -288,7 +288,7 @@ namespace Finanzplaner.PDFGenerator
         /// </summary>
         private double DrawInputs(bool draw = true)
         {
-            TableNeu_NEU TableNeu_NEU = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), new List<double>
+            TableNeu_NEU tabelle = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), new List<double>
             {
                 13.6,
                 3.4
@@ -297,60 +297,60 @@ namespace Finanzplaner.PDFGenerator
             // Rows are left out for zero amounts, so the table height depends on the inputs.
             if (this.inputs.Einmalanlage != 0.0)
             {
-                TableNeu_NEU.add_row();
-                TableNeu_NEU.get_cell(1).text = "Einmalanlage";
-                TableNeu_NEU.get_cell(2).text = this.inputs.Einmalanlage.toEuroString();
+                tabelle.add_row();
+                tabelle.get_cell(1).text = "Einmalanlage";
+                tabelle.get_cell(2).text = this.inputs.Einmalanlage.toEuroString();
             }
             if (this.inputs.Sparrate != 0.0)
             {
-                TableNeu_NEU.add_row();
-                TableNeu_NEU.get_cell(1).text = "Sparrate / Zahlweise";
-                TableNeu_NEU.get_cell(2).text = this.inputs.Sparrate.toEuroString() + " / " + this.inputs.Zahlungsweise.Convert();
+                tabelle.add_row();
+                tabelle.get_cell(1).text = "Sparrate / Zahlweise";
+                tabelle.get_cell(2).text = this.inputs.Sparrate.toEuroString() + " / " + this.inputs.Zahlungsweise.Convert();
                 // The dynamic row needs both a rate and an interval; either one at zero hides it.
                 if (this.inputs.SparrateDynamik != 0.0 && this.inputs.SparrateDynamikIntervall != 0)
                 {
-                    TableNeu_NEU.add_row();
-                    TableNeu_NEU.get_cell(1).text = "Dynamik / Intervall";
-                    TableNeu_NEU.get_cell(2).text = this.inputs.SparrateDynamik.toProzentString() + " / alle " + this.inputs.SparrateDynamikIntervall.ToString() + " Jahre";
+                    tabelle.add_row();
+                    tabelle.get_cell(1).text = "Dynamik / Intervall";
+                    tabelle.get_cell(2).text = this.inputs.SparrateDynamik.toProzentString() + " / alle " + this.inputs.SparrateDynamikIntervall.ToString() + " Jahre";
                 }
             }
-            TableNeu_NEU.add_row();
-            TableNeu_NEU.get_cell(1).text = "Einzahlungs- / Berechnungsdauer";
-            TableNeu_NEU.get_cell(2).text = this.inputs.DauerEinzahlung.ToString() + " / " + this.inputs.DauerBerechnung.ToString();
+            tabelle.add_row();
+            tabelle.get_cell(1).text = "Einzahlungs- / Berechnungsdauer";
+            tabelle.get_cell(2).text = this.inputs.DauerEinzahlung.ToString() + " / " + this.inputs.DauerBerechnung.ToString();
             if (this.inputs.Steuerart != eSteuerart.Keine)
             {
-                TableNeu_NEU.add_row();
-                TableNeu_NEU.get_cell(1).text = "Steuern";
-                TableNeu_NEU.get_cell(2).text = this.inputs.Steuerart.Convert();
-                TableNeu_NEU.add_row();
-                TableNeu_NEU.get_cell(1).text = "Abgeltungssteuersatz";
-                TableNeu_NEU.get_cell(2).text = this.Result.Abgeltungssteuersatz.toProzentString();
+                tabelle.add_row();
+                tabelle.get_cell(1).text = "Steuern";
+                tabelle.get_cell(2).text = this.inputs.Steuerart.Convert();
+                tabelle.add_row();
+                tabelle.get_cell(1).text = "Abgeltungssteuersatz";
+                tabelle.get_cell(2).text = this.Result.Abgeltungssteuersatz.toProzentString();
                 if (this.inputs.Sparerfreibetrag != 0.0)
                 {
-                    TableNeu_NEU.add_row();
-                    TableNeu_NEU.get_cell(1).text = "Sparerfreibetrag";
-                    TableNeu_NEU.get_cell(2).text = this.inputs.Sparerfreibetrag.toEuroString();
+                    tabelle.add_row();
+                    tabelle.get_cell(1).text = "Sparerfreibetrag";
+                    tabelle.get_cell(2).text = this.inputs.Sparerfreibetrag.toEuroString();
                 }
             }
             // Only a positive final premium is shown; zero or negative is left out.
             if (this.inputs.PraemieZumLaufzeitende > 0.0)
             {
-                TableNeu_NEU.add_row();
-                TableNeu_NEU.get_cell(1).text = "Prämie zum Laufzeitende / Schlussbonus";
-                TableNeu_NEU.get_cell(2).text = this.inputs.PraemieZumLaufzeitende.toProzentString();
+                tabelle.add_row();
+                tabelle.get_cell(1).text = "Prämie zum Laufzeitende / Schlussbonus";
+                tabelle.get_cell(2).text = this.inputs.PraemieZumLaufzeitende.toProzentString();
             }
-            TableNeu_NEU.add_row();
-            TableNeu_NEU.get_cell(1).text = "Ablaufleistung";
-            TableNeu_NEU.get_cell(2).text = this.Result.Ablaufleistung.toEuroString();
+            tabelle.add_row();
+            tabelle.get_cell(1).text = "Ablaufleistung";
+            tabelle.get_cell(2).text = this.Result.Ablaufleistung.toEuroString();
             // Only the last row, the maturity value, is bold.
-            TableNeu_NEU.row.Font(PdfConstants.bold_font);
-            TableNeu_NEU.get_column(2).HAlign(HAlignment.right);
+            tabelle.row.Font(PdfConstants.bold_font);
+            tabelle.get_column(2).HAlign(HAlignment.right);
             if (draw)
             {
                 this.pdf.add_outline("Eingaben");
-                TableNeu_NEU.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), true);
+                tabelle.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), true);
             }
-            return TableNeu_NEU.GetHeight(-1);
+            return tabelle.GetHeight(-1);
         }
 
         /// <summary>
@@ -359,15 +359,15 @@ namespace Finanzplaner.PDFGenerator
         /// </summary>
         private double DrawImportantNote(bool draw = true)
         {
-            var TableNeu_NEU = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), new List<double> { PdfConstants.table_width }, new XPoint(PdfConstants.distance_border_left, this.currentY), this.pdf.GetGFXLast(), PdfConstants.table_width, "Wichtiger Hinweis", false);
-            TableNeu_NEU.add_row();
-            TableNeu_NEU.get_cell(1).text = this.calculator.Ergebnis.WichtigerHinweis;
+            var tabelle = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), new List<double> { PdfConstants.table_width }, new XPoint(PdfConstants.distance_border_left, this.currentY), this.pdf.GetGFXLast(), PdfConstants.table_width, "Wichtiger Hinweis", false);
+            tabelle.add_row();
+            tabelle.get_cell(1).text = this.calculator.Ergebnis.WichtigerHinweis;
             if (draw)
             {
-                this.pdf.add_outline(TableNeu_NEU.headline);
-                TableNeu_NEU.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), true);
+                this.pdf.add_outline(tabelle.headline);
+                tabelle.Draw(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen), true);
             }
-            return TableNeu_NEU.GetHeight(-1);
+            return tabelle.GetHeight(-1);
         }
     }
 }
