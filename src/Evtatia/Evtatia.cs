@@ -500,7 +500,7 @@ namespace Evtatia
             Erwachsener p = f.GetPersonFromZuordnung(zuordnung);
             int buerotaet = (int)p.Zusatzangaben.Berufsangaben.AnteilBuerotaetigkeit;
             double kifreibetr = p.Gehaltsangaben.Ergebnisse.Kinderfreibetrag;
-            var z = new UserKundeZusatzdaten()
+            var zusatzdaten = new UserKundeZusatzdaten()
                 {
                     rolle_im_haushalt_id                     = zuordnung == eZuordnung.Partner ? 8 : 0,     // falls Partner -> Ehepartner
                     anteil_buerotaetigkeit                   = buerotaet,
@@ -550,19 +550,19 @@ namespace Evtatia
                 switch (v.Vorsorgeart)
                 {
                     case eVorsorgeart.BerufsstaendigeVersorgung:
-                        z.beitraege_bs_versorgungswerk += (decimal)(v.ZahlungsstromEinzahlungsphase.Betrag * 12);
-                        z.rente_bs_versorgungswerk += (decimal)v.ZahlungsstromAuszahlungsphase.Betrag;
+                        zusatzdaten.beitraege_bs_versorgungswerk += (decimal)(v.ZahlungsstromEinzahlungsphase.Betrag * 12);
+                        zusatzdaten.rente_bs_versorgungswerk += (decimal)v.ZahlungsstromAuszahlungsphase.Betrag;
                         break;
                     case eVorsorgeart.BasisRente:
-                        z.freiwillige_beitraege_ges_rentenversicherung += (decimal)(v.ZahlungsstromEinzahlungsphase.Betrag * 12);
+                        zusatzdaten.freiwillige_beitraege_ges_rentenversicherung += (decimal)(v.ZahlungsstromEinzahlungsphase.Betrag * 12);
                         break;
                     case eVorsorgeart.LandwirtschaftlicheAlterskasse:
-                        z.beitraege_landw_alterskasse += (decimal)(v.ZahlungsstromEinzahlungsphase.Betrag * 12);
-                        z.rente_landw_alterskasse += (decimal)v.ZahlungsstromAuszahlungsphase.Betrag;
+                        zusatzdaten.beitraege_landw_alterskasse += (decimal)(v.ZahlungsstromEinzahlungsphase.Betrag * 12);
+                        zusatzdaten.rente_landw_alterskasse += (decimal)v.ZahlungsstromAuszahlungsphase.Betrag;
                         break;
                 }
             }
-            return z;
+            return zusatzdaten;
         }
 
         public UserKunde GetKundeFromFall(Fall f, eZuordnung zuordnung)

@@ -71,7 +71,7 @@ namespace Finanzplaner.FromInterop.Pdf.Charts
             // rest is air. Example with 3 columns and a ratio of 20: 3*80 + 2*2*20 = 320 units.
             // The loop below advances by 100 + ratio per column, so the right edge only lines up
             // with this width when the ratio is 20. With no columns the width becomes negative.
-            this._area.SetVirtualSize((double)(model.Saeulen.Count * (100 - model.VerhaeltnisKaestenMitteZuLuftMitte) + (model.Saeulen.Count - 1) * 2 * model.VerhaeltnisKaestenMitteZuLuftMitte), 100, false);
+            this._area.SetVirtualSize(model.Saeulen.Count * (100 - model.VerhaeltnisKaestenMitteZuLuftMitte) + (model.Saeulen.Count - 1) * 2 * model.VerhaeltnisKaestenMitteZuLuftMitte, 100, false);
 
             var start_left = 0.0;
 
