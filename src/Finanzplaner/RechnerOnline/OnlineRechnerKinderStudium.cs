@@ -39,12 +39,12 @@ namespace Finanzplaner.RechnerOnline
         /// </summary>
         private static void HoleNullergebnis(ref OnlineRechnerKinderStudium.ErgebnisHalter halter)
         {
-            var localOnlineRechnerBoxErgebnis = new OnlineRechnerBoxErgebnis();
-            localOnlineRechnerBoxErgebnis.Header = "Kindergeld (geschätzt)";
-            localOnlineRechnerBoxErgebnis.Header2 = "";
-            localOnlineRechnerBoxErgebnis.Content = "Aufgrund Ihrer Angaben ist aktuell keine Hochrechnung möglich.";
-            localOnlineRechnerBoxErgebnis.Sichtbar = true;
-            halter.Ergebnisse.Liste.Add(localOnlineRechnerBoxErgebnis);
+            var kindergeldBox = new OnlineRechnerBoxErgebnis();
+            kindergeldBox.Header = "Kindergeld (geschätzt)";
+            kindergeldBox.Header2 = "";
+            kindergeldBox.Content = "Aufgrund Ihrer Angaben ist aktuell keine Hochrechnung möglich.";
+            kindergeldBox.Sichtbar = true;
+            halter.Ergebnisse.Liste.Add(kindergeldBox);
         }
 
         public OnlineRechnerKinderStudiumErgebnisse Berechnen(Fall3P_VI fall)
@@ -74,22 +74,22 @@ namespace Finanzplaner.RechnerOnline
             if (fall.Kinder.Count == 0)
                 return halter.Ergebnisse;
 
-            var GeburtsdatumAeltesteTochter = HoleGeburtsdatum(fall.Kinder[0]);
+            var geburtsdatum = HoleGeburtsdatum(fall.Kinder[0]);
 
             // The loop below moves this to the latest 25th birthday of any child, eligible or not.
             // Example: children born 2010-03-01 and 2015-06-15 give 2040-06-15.
-            var spaetestesEnde = GeburtsdatumAeltesteTochter.AddYears(25);
+            var spaetestesEnde = geburtsdatum.AddYears(25);
             if (fall.Kinder.Count > 1)
             {
                 Int32 i = 1;
                 while (i < fall.Kinder.Count)
                 {
-                    GeburtsdatumAeltesteTochter = OnlineRechnerKinderStudium.HoleGeburtsdatum(fall.Kinder[i]);
-                    var datum = GeburtsdatumAeltesteTochter.AddYears(25);
+                    geburtsdatum = OnlineRechnerKinderStudium.HoleGeburtsdatum(fall.Kinder[i]);
+                    var datum = geburtsdatum.AddYears(25);
                     if (datum > spaetestesEnde)
                     {
-                        GeburtsdatumAeltesteTochter = OnlineRechnerKinderStudium.HoleGeburtsdatum(fall.Kinder[i]);
-                        spaetestesEnde = GeburtsdatumAeltesteTochter.AddYears(25);
+                        geburtsdatum = OnlineRechnerKinderStudium.HoleGeburtsdatum(fall.Kinder[i]);
+                        spaetestesEnde = geburtsdatum.AddYears(25);
                     }
 
                     i++;
@@ -106,9 +106,9 @@ namespace Finanzplaner.RechnerOnline
                 if ((KindIstBerechtigt=(item.Kindergeldempfaenger == ePerson3P_VI.Kunde))
                     || (KindIstBerechtigt = item.Kindergeldempfaenger == ePerson3P_VI.Partner))
                 {
-                    var istNichtZu25 = HoleDatumUndZeit(fall);
-                    GeburtsdatumAeltesteTochter = OnlineRechnerKinderStudium.HoleGeburtsdatum(item);
-                    if (istNichtZu25 <= GeburtsdatumAeltesteTochter.AddYears(25))
+                    var stichtag = HoleDatumUndZeit(fall);
+                    geburtsdatum = OnlineRechnerKinderStudium.HoleGeburtsdatum(item);
+                    if (stichtag <= geburtsdatum.AddYears(25))
                         zaehler++;
                 }
             }
@@ -118,9 +118,9 @@ namespace Finanzplaner.RechnerOnline
             // February and March. AddMonths clamps to the month's end, so a start on the 31st
             // drifts to an earlier day and stays there. If the start is already past the end, the
             // sum stays 0.
-            var d = HoleDatumUndZeit(fall);
+            var monat = HoleDatumUndZeit(fall);
             double summeKindergeld = 0.0;
-            while (d < spaetestesEnde)
+            while (monat < spaetestesEnde)
             {
                 // Recounted every month, so each child drops out from its 25th birthday on.
                 var anzahlBerechtigte = 0.0;
@@ -130,15 +130,14 @@ namespace Finanzplaner.RechnerOnline
                     if ((KindIstBerechtigt = (objKind.Kindergeldempfaenger == ePerson3P_VI.Kunde))
                         || (KindIstBerechtigt = objKind.Kindergeldempfaenger == ePerson3P_VI.Partner))
                     {
-                        var istNichtZu25 = d;
-                        GeburtsdatumAeltesteTochter = OnlineRechnerKinderStudium.HoleGeburtsdatum(objKind);
-                        if (istNichtZu25 < GeburtsdatumAeltesteTochter.AddYears(25))
+                        geburtsdatum = OnlineRechnerKinderStudium.HoleGeburtsdatum(objKind);
+                        if (monat < geburtsdatum.AddYears(25))
                             anzahlBerechtigte += 1.0;
                     }
                 }
 
-                summeKindergeld += Rechengroessen.HoleKindergeldImMonat(d.Year, d.Month, anzahlBerechtigte);
-                d = d.AddMonths(1);
+                summeKindergeld += Rechengroessen.HoleKindergeldImMonat(monat.Year, monat.Month, anzahlBerechtigte);
+                monat = monat.AddMonths(1);
             }
 
             halter.Ergebnisse.SummeKindergeld = summeKindergeld;
@@ -147,45 +146,45 @@ namespace Finanzplaner.RechnerOnline
             // give 120000.
             var kostenProKind = 40000.0;
             var gesamtbedarf = anzahlKinder * kostenProKind;
-            var localOnlineRechnerBoxErgebnis = new OnlineRechnerBoxErgebnis();
-            localOnlineRechnerBoxErgebnis.Header = "Kindergeld (geschätzt)";
-            localOnlineRechnerBoxErgebnis.Header2 = summeKindergeld.toEuroStringOhneCents();
-            localOnlineRechnerBoxErgebnis.Content = "Sie erhalten nach jetzigem Stand voraussichtlich noch ca. " + summeKindergeld.toEuroStringOhneCents() + " Kindergeld.";
-            localOnlineRechnerBoxErgebnis.Sichtbar = true;
-            var localOnlineRechnerBoxErgebnis2 = new OnlineRechnerBoxErgebnis();
-            localOnlineRechnerBoxErgebnis2.Header = "Studienkosten (geschätzt)";
-            localOnlineRechnerBoxErgebnis2.Header2 = gesamtbedarf.toEuroStringOhneCents();
-            localOnlineRechnerBoxErgebnis2.Content = "Die Kosten für das Studium eines Kindes belaufen sich im Schnitt auf etwa " + kostenProKind.toEuroStringOhneCents() + ". Soll ein Studium finanziert werden, so müssen diese Kosten eingeplant werden. ";
-            localOnlineRechnerBoxErgebnis2.Sichtbar = true;
+            var kindergeldBox = new OnlineRechnerBoxErgebnis();
+            kindergeldBox.Header = "Kindergeld (geschätzt)";
+            kindergeldBox.Header2 = summeKindergeld.toEuroStringOhneCents();
+            kindergeldBox.Content = "Sie erhalten nach jetzigem Stand voraussichtlich noch ca. " + summeKindergeld.toEuroStringOhneCents() + " Kindergeld.";
+            kindergeldBox.Sichtbar = true;
+            var studienkostenBox = new OnlineRechnerBoxErgebnis();
+            studienkostenBox.Header = "Studienkosten (geschätzt)";
+            studienkostenBox.Header2 = gesamtbedarf.toEuroStringOhneCents();
+            studienkostenBox.Content = "Die Kosten für das Studium eines Kindes belaufen sich im Schnitt auf etwa " + kostenProKind.toEuroStringOhneCents() + ". Soll ein Studium finanziert werden, so müssen diese Kosten eingeplant werden. ";
+            studienkostenBox.Sichtbar = true;
             // The total sentence is added only for more than one child.
             if (fall.Kinder.Count > 1)
             {
-                localOnlineRechnerBoxErgebnis2.Content += "Bei " + anzahlKinder.ToString("0") + " Kindern ergibt sich ein Gesamtbedarf von " + gesamtbedarf.toEuroStringOhneCents() + ".";
+                studienkostenBox.Content += "Bei " + anzahlKinder.ToString("0") + " Kindern ergibt sich ein Gesamtbedarf von " + gesamtbedarf.toEuroStringOhneCents() + ".";
             }
 
             if (zaehler == 1)
             {
-                localOnlineRechnerBoxErgebnis.Footer = "1 kindergeldberechtigtes Kind";
+                kindergeldBox.Footer = "1 kindergeldberechtigtes Kind";
             }
             else
             {
                 // Zero eligible children also gets the plural form: "0 kindergeldberechtigte
                 // Kinder".
-                localOnlineRechnerBoxErgebnis.Footer = zaehler.ToString("0") + " kindergeldberechtigte Kinder";
+                kindergeldBox.Footer = zaehler.ToString("0") + " kindergeldberechtigte Kinder";
             }
 
             if (fall.Kinder.Count > 1)
             {
-                localOnlineRechnerBoxErgebnis2.Footer = fall.Kinder.Count.ToString() + " Kinder";
+                studienkostenBox.Footer = fall.Kinder.Count.ToString() + " Kinder";
             }
             else
             {
-                localOnlineRechnerBoxErgebnis2.Footer = "1 Kind";
+                studienkostenBox.Footer = "1 Kind";
             }
 
             // The benefit box always comes before the study-cost box.
-            halter.Ergebnisse.Liste.Add(localOnlineRechnerBoxErgebnis);
-            halter.Ergebnisse.Liste.Add(localOnlineRechnerBoxErgebnis2);
+            halter.Ergebnisse.Liste.Add(kindergeldBox);
+            halter.Ergebnisse.Liste.Add(studienkostenBox);
 
 
             return halter.Ergebnisse;
