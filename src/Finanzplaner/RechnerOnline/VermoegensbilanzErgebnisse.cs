@@ -20,7 +20,7 @@ namespace Finanzplaner.RechnerOnline
         private double immobilienVermoegenFremdgenutzt;
         private double immobilienVermoegenEigengenutzt;
         private double sonstigeVermoegenswerte;
-        private double bETEILIGUNGEN;
+        private double beteiligungen;
         private double fahrzeuge;
         private double sonstiges;
         private double nichtBilanzierteRenten;
@@ -51,7 +51,7 @@ namespace Finanzplaner.RechnerOnline
         public double ImmobilienVermoegenFremdgenutzt { get { return immobilienVermoegenFremdgenutzt; } set { immobilienVermoegenFremdgenutzt = value; } }
         public double ImmobilienVermoegenEigengenutzt { get { return immobilienVermoegenEigengenutzt; } set { immobilienVermoegenEigengenutzt = value; } }
         public double SonstigeVermoegenswerte { get { return sonstigeVermoegenswerte; } set { sonstigeVermoegenswerte = value; } }
-        public double Beteiligungen { get { return bETEILIGUNGEN; } set { bETEILIGUNGEN = value; } }
+        public double Beteiligungen { get { return beteiligungen; } set { beteiligungen = value; } }
         public double Fahrzeuge { get { return fahrzeuge; } set { fahrzeuge = value; } }
         public double Sonstige { get { return sonstiges; } set { sonstiges = value; } }
         /// <summary>
