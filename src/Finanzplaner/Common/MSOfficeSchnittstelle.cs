@@ -286,9 +286,9 @@ namespace Finanzplaner.Common
 		    // The references are released from the innermost object to the outermost, with the
 		    // application last. PowerPoint stays open and visible, because Quit is never called.
 		    System.Runtime.InteropServices.Marshal.ReleaseComObject(pptSlidesObject);
-            int result1 =System.Runtime.InteropServices.Marshal.ReleaseComObject(pptOpenObject); 
-            int result2 =System.Runtime.InteropServices.Marshal.ReleaseComObject(pptPresentationsObject);
-            int result3 =System.Runtime.InteropServices.Marshal.ReleaseComObject(pptApplicationObject);
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(pptOpenObject); 
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(pptPresentationsObject);
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(pptApplicationObject);
 		}
 		
 		/// <summary>
@@ -362,7 +362,7 @@ namespace Finanzplaner.Common
 		    // The document and the application references are released. Word stays open and
 		    // visible with the filled document for the user.
 		    System.Runtime.InteropServices.Marshal.ReleaseComObject(documentObject);
-            int result = System.Runtime.InteropServices.Marshal.ReleaseComObject(wordAppObject);
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(wordAppObject);
 		}
 		
 		/// <summary>
@@ -405,7 +405,7 @@ namespace Finanzplaner.Common
                 }
             }
 		    int documentResult = System.Runtime.InteropServices.Marshal.ReleaseComObject(documentObject);
-            int result = System.Runtime.InteropServices.Marshal.ReleaseComObject(wordAppObject);
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(wordAppObject);
 		}
 		
 		/// <summary>
@@ -449,7 +449,7 @@ namespace Finanzplaner.Common
 					    // gives an empty string.
 					    string value = (string)rangeObject.GetType().InvokeMember("Text",System.Reflection.BindingFlags.GetProperty,null,rangeObject,null);
 					    // und Name einander zuordnen
-					    FeldZuordnung f = FeldZuordnungen.Name2Feld(name, value);
+					    FeldZuordnungen.Name2Feld(name, value);
 				    }
                 }
                 catch (Exception e)
@@ -459,7 +459,7 @@ namespace Finanzplaner.Common
 			}
             
             System.Runtime.InteropServices.Marshal.ReleaseComObject(documentObject);
-            int result = System.Runtime.InteropServices.Marshal.ReleaseComObject(wordAppObject);
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(wordAppObject);
 		}
 
 		/// <summary>
@@ -538,7 +538,7 @@ namespace Finanzplaner.Common
 					    // for example "1.234,50 €".
 					    string value = (string)valueObject.GetType().InvokeMember("Text",System.Reflection.BindingFlags.GetProperty,null,valueObject,null);
 					    // und Name einander zuordnen
-					    FeldZuordnung f = FeldZuordnungen.Name2Feld(name, value);
+					    FeldZuordnungen.Name2Feld(name, value);
 				    }
                 }
                 catch (Exception e)
@@ -551,7 +551,7 @@ namespace Finanzplaner.Common
 		    // Only the workbook and the workbook collection references are released. Excel stays
 		    // visible with the file open.
 		    System.Runtime.InteropServices.Marshal.ReleaseComObject(documentObject);
-		    int result = System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooksObject);
+		    System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooksObject);
 		}
 
 		/// <summary>
@@ -638,7 +638,7 @@ namespace Finanzplaner.Common
 			    }
 
 		    System.Runtime.InteropServices.Marshal.ReleaseComObject(documentObject);
-		    int result = System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooksObject);
+		    System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooksObject);
 		}
 	}
 }
