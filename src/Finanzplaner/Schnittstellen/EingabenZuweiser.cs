@@ -6,7 +6,7 @@ namespace Finanzplaner.Schnittstellen
     {
 
         private System.Globalization.CultureInfo
-            awt = new System.Globalization.CultureInfo("de");
+            deutscheKultur = new System.Globalization.CultureInfo("de");
         public EingabenZuweiser() { }
 
         public void getDoubleValue(ref double d, string s)
@@ -15,7 +15,7 @@ namespace Finanzplaner.Schnittstellen
             // German currency parsing, so "1.234,56" gives 1234.56; invalid text leaves d
             // unchanged.
             if (double.TryParse(s, System.Globalization.NumberStyles.Currency,
-                awt, out parsed))
+                deutscheKultur, out parsed))
             {
                 d = parsed;
             }
