@@ -7,7 +7,7 @@ namespace Finanzplaner.Data {
 		public OptionsErgebnisse() {
 		}
 
-		string emz = null;
+		string disclaimerDicker = null;
 
 		/// <summary>
 		/// The hint starts collapsed, and the setter notifies only on a real change, so assigning
@@ -26,11 +26,11 @@ namespace Finanzplaner.Data {
 
 		public string DisclaimerDicker {
 			get {
-				return emz;
+				return disclaimerDicker;
 			}
 			set {
 				
-				emz = value;
+				disclaimerDicker = value;
 			}
 		}
 
