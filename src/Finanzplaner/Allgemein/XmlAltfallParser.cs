@@ -188,7 +188,7 @@ namespace Finanzplaner.Allgemein
             {
                 // default ausgaben
                 var kp = this.m_Daten.Fall;
-                var xxx = kp.Ausgaben;
+                var ausgaben = kp.Ausgaben;
 
                 // The payment start is the desired retirement age. If that age has fewer than 1
                 // month, the statutory retirement age is used instead.
@@ -225,7 +225,7 @@ namespace Finanzplaner.Allgemein
                 a.Zahlungsstrom.Zahlungsweise = eZahlungsweise.Monat;
                 reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/SONSTIGE_EINKUENFTE1", (double el) => a.Zahlungsstrom.Betrag = el);
                 if (a.Zahlungsstrom.Betrag != 0)
-                    xxx.Liste.Add(a);
+                    ausgaben.Liste.Add(a);
                 // A new instance is needed here, because the first entry may already be in the
                 // list and must not be overwritten.
                 a = new Ausgabe(d.Fall);
@@ -235,7 +235,7 @@ namespace Finanzplaner.Allgemein
                 a.Zahlungsstrom.Zahlungsweise = eZahlungsweise.Monat;
                 reader.get_value_Action("UNTERRECHNER/ANDERE_VERSORGUNGSQUELLEN/SONSTIGE_EINKUENFTE2", (double el) => a.Zahlungsstrom.Betrag = el);
                 if (a.Zahlungsstrom.Betrag != 0)
-                    xxx.Liste.Add(a);
+                    ausgaben.Liste.Add(a);
             }
             {
                 // default vermögen
