@@ -145,7 +145,7 @@ namespace Finanzplaner.Allgemein
                     {
 
                         // Excel stores percents as fractions, so 5 % becomes 0.05.
-                        double dtmp = ((double)Extensions.toProzent(tmp)) * 0.01;
+                        double dtmp = Extensions.toProzent(tmp) * 0.01;
 
                         c.Value = stripString(dtmp.ToString());
                         if (validpercenttwodez.IsMatch(tmp))
