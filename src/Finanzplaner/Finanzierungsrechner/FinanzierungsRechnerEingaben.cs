@@ -34,16 +34,16 @@ namespace Finanzplaner.Finanzierungsrechner
         /// Backing fields for Beschreibung, Darlehensnummer, Darlehensgeber, Darlehensnehmer and
         /// Darlehenszweck. reset(), Anonymisieren() and DeepCopy() handle exactly these five.
         /// </summary>
-        private string _da = string.Empty;
+        private string _beschreibung = string.Empty;
         private int _immobileinFinanzierungsRechnerID = -1;
         #region _immobileinFP24ID
         private string _immobileinFP24ID = "";
         #endregion _immobileinFP24ID
 
-        private string _drn = string.Empty;
-        private string _dgr = string.Empty;
-        private string _dgb = string.Empty;
-        private string _dzw = string.Empty;
+        private string _darlehensnummer = string.Empty;
+        private string _darlehensnehmer = string.Empty;
+        private string _darlehensgeber = string.Empty;
+        private string _darlehenszweck = string.Empty;
         /// <summary>
         /// The initial capacity is 10. reset() empties the list, and the constructor observes this
         /// instance. A list assigned later through the Sondertilgungen setter replaces it.
@@ -193,11 +193,11 @@ namespace Finanzplaner.Finanzierungsrechner
         {
             // Overwrites the stored values themselves, so the original texts are gone afterwards.
             // This is unlike the Anonymous flag, which only masks them in the getters.
-            _da = StringHelper.GetAnonymousString(_da);
-            _drn = StringHelper.GetAnonymousString(_drn);
-            _dgb = StringHelper.GetAnonymousString(_dgb);
-            _dzw = StringHelper.GetAnonymousString(_dzw);
-            _dgr = StringHelper.GetAnonymousString(_dgr);
+            _beschreibung = StringHelper.GetAnonymousString(_beschreibung);
+            _darlehensnummer = StringHelper.GetAnonymousString(_darlehensnummer);
+            _darlehensgeber = StringHelper.GetAnonymousString(_darlehensgeber);
+            _darlehenszweck = StringHelper.GetAnonymousString(_darlehenszweck);
+            _darlehensnehmer = StringHelper.GetAnonymousString(_darlehensnehmer);
         }
 
         private bool _Anonymous;
@@ -228,7 +228,7 @@ namespace Finanzplaner.Finanzierungsrechner
                 // While Anonymous is set, the getter returns an anonymised form of the stored
                 // text, and the setter ignores all writes. The same rule applies to
                 // Darlehensnummer, Darlehensgeber, Darlehensnehmer and Darlehenszweck.
-                return _Anonymous ? StringHelper.GetAnonymousString(_da) : _da;
+                return _Anonymous ? StringHelper.GetAnonymousString(_beschreibung) : _beschreibung;
             }
             set
             {
@@ -236,9 +236,9 @@ namespace Finanzplaner.Finanzierungsrechner
                 // stored value stays unchanged.
                 if (_Anonymous) return;
 
-                if ((value != _da))
+                if ((value != _beschreibung))
                 {
-                    _da = value;
+                    _beschreibung = value;
                     OnPropertyChanged("Beschreibung");
                 }
             }
@@ -302,15 +302,15 @@ namespace Finanzplaner.Finanzierungsrechner
         {
             get
             {
-                return _Anonymous ? StringHelper.GetAnonymousString(_drn) : _drn;
+                return _Anonymous ? StringHelper.GetAnonymousString(_darlehensnummer) : _darlehensnummer;
             }
             set
             {
                 if (_Anonymous) return;
 
-                if (_drn != value)
+                if (_darlehensnummer != value)
                 {
-                    _drn = value;
+                    _darlehensnummer = value;
                     OnPropertyChanged("Darlehensnummer");
                 }
             }
@@ -321,15 +321,15 @@ namespace Finanzplaner.Finanzierungsrechner
         {
             get
             {
-                return _Anonymous ? StringHelper.GetAnonymousString(_dgb) : _dgb;
+                return _Anonymous ? StringHelper.GetAnonymousString(_darlehensgeber) : _darlehensgeber;
             }
             set
             {
                 if (_Anonymous) return;
 
-                if ((value != _dgb))
+                if ((value != _darlehensgeber))
                 {
-                    _dgb = value;
+                    _darlehensgeber = value;
                     OnPropertyChanged("Darlehensgeber");
                 }
             }
@@ -341,15 +341,15 @@ namespace Finanzplaner.Finanzierungsrechner
         {
             get
             {
-                return _Anonymous ? StringHelper.GetAnonymousString(_dgr) : _dgr;
+                return _Anonymous ? StringHelper.GetAnonymousString(_darlehensnehmer) : _darlehensnehmer;
             }
             set
             {
                 if (_Anonymous) return;
 
-                if (_dgr != value)
+                if (_darlehensnehmer != value)
                 {
-                    _dgr = value;
+                    _darlehensnehmer = value;
                     OnPropertyChanged("Darlehensnehmer");
                 }
             }
@@ -359,15 +359,15 @@ namespace Finanzplaner.Finanzierungsrechner
         {
             get
             {
-                return _Anonymous ? StringHelper.GetAnonymousString(_dzw) : _dzw;
+                return _Anonymous ? StringHelper.GetAnonymousString(_darlehenszweck) : _darlehenszweck;
             }
             set
             {
                 if (_Anonymous) return;
 
-                if ((value != _dzw))
+                if ((value != _darlehenszweck))
                 {
-                    _dzw = value;
+                    _darlehenszweck = value;
                     OnPropertyChanged("Darlehenszweck");
                 }
             }
@@ -480,11 +480,11 @@ namespace Finanzplaner.Finanzierungsrechner
             // the 1st of January of the current year. DarlehenTyp, Zuordnung, the overdraft
             // values, the guarantee, the savings-plan flags and Notizen are left as they are.
             _Sondertilgungen.Clear();
-            _da = string.Empty;
-            _dgb = string.Empty;
-            _dgr = string.Empty;
-            _dzw = string.Empty;
-            _drn = string.Empty;
+            _beschreibung = string.Empty;
+            _darlehensgeber = string.Empty;
+            _darlehensnehmer = string.Empty;
+            _darlehenszweck = string.Empty;
+            _darlehensnummer = string.Empty;
 
             _Datum_Kapitalauszahlung = new DateTime(DateTime.Today.Year, 1, 1);
             _Darlehen = 0;
@@ -1574,11 +1574,11 @@ namespace Finanzplaner.Finanzierungsrechner
             newFinanzierungsRechnerEingaben._Ende_der_Sollzinsbindungsdauer = _Ende_der_Sollzinsbindungsdauer;
             newFinanzierungsRechnerEingaben._Laufzeit_in_Monaten = _Laufzeit_in_Monaten;
             newFinanzierungsRechnerEingaben._Anonymous = _Anonymous;
-            newFinanzierungsRechnerEingaben._da = _da;
-            newFinanzierungsRechnerEingaben._dgr = _dgr;
-            newFinanzierungsRechnerEingaben._dgb = _dgb;
-            newFinanzierungsRechnerEingaben._drn = _drn;
-            newFinanzierungsRechnerEingaben._dzw = _dzw;
+            newFinanzierungsRechnerEingaben._beschreibung = _beschreibung;
+            newFinanzierungsRechnerEingaben._darlehensnehmer = _darlehensnehmer;
+            newFinanzierungsRechnerEingaben._darlehensgeber = _darlehensgeber;
+            newFinanzierungsRechnerEingaben._darlehensnummer = _darlehensnummer;
+            newFinanzierungsRechnerEingaben._darlehenszweck = _darlehenszweck;
             newFinanzierungsRechnerEingaben._Datum_Kapitalauszahlung = _Datum_Kapitalauszahlung;
             newFinanzierungsRechnerEingaben._Darlehen = _Darlehen;
             newFinanzierungsRechnerEingaben._RestSchuld = _RestSchuld;
