@@ -29,7 +29,7 @@ namespace Finanzplaner
 
             VersicherungArtEintrag auswahl=new VersicherungArtEintrag();
             model.CalculationNeeded += delegate (
-                Object sda, EventArgs ff)
+                Object sender, EventArgs e)
             {
                 auswahl = model.SelectedVertragsart;
                 cw.OutAnimation();
