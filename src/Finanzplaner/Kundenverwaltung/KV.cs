@@ -115,9 +115,9 @@ namespace Finanzplaner.Kundenverwaltung
 			if (_Versicherungstyp == eKrankenversicherung.Freiwillig)
 			{
 				// Unlike the Pflicht branch, this text never includes the description.
-				string text2 = "FGKV (" + GKV_Beitragssatz.ToString("0.0#") + " % + " + GKV_ZusatzbeitragProzent.ToString("0.0#") + " % = " + (GKV_Beitragssatz + GKV_ZusatzbeitragProzent).ToString("0.0#") + " %, kinderlos ab 23 Jahre: ";
-				text2 = ((!GKV_KinderlosAb23) ? (text2 + "Nein") : (text2 + "Ja"));
-				return text2 + ")";
+				string text = "FGKV (" + GKV_Beitragssatz.ToString("0.0#") + " % + " + GKV_ZusatzbeitragProzent.ToString("0.0#") + " % = " + (GKV_Beitragssatz + GKV_ZusatzbeitragProzent).ToString("0.0#") + " %, kinderlos ab 23 Jahre: ";
+				text = ((!GKV_KinderlosAb23) ? (text + "Nein") : (text + "Ja"));
+				return text + ")";
 			}
 			if (_Versicherungstyp == eKrankenversicherung.Privat)
 			{
@@ -125,8 +125,7 @@ namespace Finanzplaner.Kundenverwaltung
 			}
 			if (_Versicherungstyp == eKrankenversicherung.BeihilfeMitPKV)
 			{
-				string text3 = "Behilfe mit PKV ";
-				return text3 + "(Basis: " + PKV_BeitragBasisleistungen.toEuroString() + " + Komfort: " + PKV_BeitragKomfortleistungen.toEuroString() + " = " + (PKV_BeitragBasisleistungen + PKV_BeitragKomfortleistungen).toEuroString() + ", Pflege: " + PKV_BeitragPflege.toEuroString() + ")";
+				return "Behilfe mit PKV (Basis: " + PKV_BeitragBasisleistungen.toEuroString() + " + Komfort: " + PKV_BeitragKomfortleistungen.toEuroString() + " = " + (PKV_BeitragBasisleistungen + PKV_BeitragKomfortleistungen).toEuroString() + ", Pflege: " + PKV_BeitragPflege.toEuroString() + ")";
 			}
 			if (_Versicherungstyp == eKrankenversicherung.keineKrankenversicherung)
 			{
@@ -158,14 +157,14 @@ namespace Finanzplaner.Kundenverwaltung
 			}
 			if (KrankenversicherungConverter.ISPKVOrBeihilfe(_Versicherungstyp))
 			{
-				string text2 = KrankenversicherungConverter.Convert(_Versicherungstyp);
+				string text = KrankenversicherungConverter.Convert(_Versicherungstyp);
 				if (!string.IsNullOrEmpty(_Beschreibung))
 				{
-					text2 = text2 + " (" + _Beschreibung + ")";
+					text = text + " (" + _Beschreibung + ")";
 				}
-				text2 = text2 + ", Beitrag-Basisleistungen: " + PKV_BeitragBasisleistungen.toEuroString();
-				text2 = text2 + ", Beitrag-Komfortleistungen: " + PKV_BeitragKomfortleistungen.toEuroString();
-				return text2 + ", Beitrag-Pflege: " + PKV_BeitragPflege.toEuroString();
+				text = text + ", Beitrag-Basisleistungen: " + PKV_BeitragBasisleistungen.toEuroString();
+				text = text + ", Beitrag-Komfortleistungen: " + PKV_BeitragKomfortleistungen.toEuroString();
+				return text + ", Beitrag-Pflege: " + PKV_BeitragPflege.toEuroString();
 			}
 			if (_Versicherungstyp == eKrankenversicherung.FamilienMitversicherung || _Versicherungstyp == eKrankenversicherung.keineAngabe)
 			{
