@@ -246,9 +246,8 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                 // _1402.
                 var freq = GetListNumbers(skeys);
 
-                foreach (var nums in freq)
+                foreach (var num in freq)
                 {
-                    var num = nums;
                     // Collects every field of one slot. The underscore right before the number
                     // keeps slot 1 from matching _11.
                     var varnames = skeys.Where((x) => Regex.IsMatch(x, $".*_{num}$")).ToList();
@@ -293,12 +292,12 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                     neededcount = 0;
                     var lv = new List<Immobilie>();
                     var list = (val as List<Immobilie>).ToList();
-                    var list1 = list.Where((x) => x.Eigentumsverhaeltnis != eEigentumsverhaeltnis.Miete).ToList();
-                    var list2 = list.Where((x) => x.Eigentumsverhaeltnis == eEigentumsverhaeltnis.Miete).ToList();
-                    lv.AddRange(list1);
+                    var ohneMiete = list.Where((x) => x.Eigentumsverhaeltnis != eEigentumsverhaeltnis.Miete).ToList();
+                    var miete = list.Where((x) => x.Eigentumsverhaeltnis == eEigentumsverhaeltnis.Miete).ToList();
+                    lv.AddRange(ohneMiete);
                     InsertListCount(3, lv, list, ref neededcount);
 
-                    lv.AddRange(list2);
+                    lv.AddRange(miete);
                     InsertListCount(2, lv, list, ref neededcount);
 
                     InsertListCount(lv, listofarrays, values);
@@ -1204,17 +1203,15 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                 // Numeric sort, so slots are processed in ascending order, e.g. 1401, 1402, then
                 // 3101.
                 freq.Sort();
-                foreach (var nums in freq)
+                foreach (var num in freq)
                 {
-                    var num = nums;
-
                     var varnames = skeys.Where((x) => Regex.IsMatch(x.First, $".*_{num}$")).ToList();
                     listofarrays.Add(varnames);
                 }
 
 
                 // Alle Keys holen, die von dem Parent genommen werden
-                foreach (var listo in listofarrays)
+                foreach (var slotFelder in listofarrays)
                 {
                     // Fields under Wohnungen[0] go into this separate Wohnung rather than into the
                     // item. It is attached only when the slot becomes a new item.
@@ -1228,13 +1225,13 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
 
                     var gut = false;
 
-                    var valu = Activator.CreateInstance(genericTypeDefinition.GetGenericArguments()[0]);
+                    var eintrag = Activator.CreateInstance(genericTypeDefinition.GetGenericArguments()[0]);
 
                     // klist records every non-Wohnung field and value, so the same values can be
                     // replayed onto an existing entry if one matches.
                     var klist = new List<(string, string)>();
 
-                    foreach (var keyValue in listo)
+                    foreach (var keyValue in slotFelder)
                     {
                         var name2 = keyValue.First.Split(new[] { "__" }, StringSplitOptions.None)[1];
 
@@ -1275,17 +1272,17 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                         }
 
 
-                        var val2 = keyValue.Second;
+                        var wert = keyValue.Second;
 
 
                         // Empty fields are skipped. A value of 0 is also skipped, except for
                         // AnteilEigennutzung.
-                        if (val2 == "")
+                        if (wert == "")
                         {
                             continue;
                         }
 
-                        if (val2 == "0")//Anteil Eigenentlumsverhältnisse kann 0 sein
+                        if (wert == "0")//Anteil Eigenentlumsverhältnisse kann 0 sein
                         {
                             if (!tmpname.Contains("AnteilEigennutzung"))
                             {
@@ -1302,14 +1299,14 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                                 // Wohnungen[0].Wohnflaeche, for example, becomes Wohnflaeche on
                                 // the Wohnung.
                                 tmpname = tmpname.Replace("Wohnungen[0].", "");
-                                var ret = ReflectionHelper.SetProperty(wohnung, tmpname, val2);
+                                var ret = ReflectionHelper.SetProperty(wohnung, tmpname, wert);
                                 hatwohnung = true;
                             }
                             else
                             {
-                                klist.Add((tmpname, val2));
+                                klist.Add((tmpname, wert));
 
-                                var ret = ReflectionHelper.SetProperty(valu, tmpname, val2);
+                                var ret = ReflectionHelper.SetProperty(eintrag, tmpname, wert);
                             }
 
                             // Quickfix für die Hauptberufstätigkeit und Finanzierungsarten
@@ -1327,10 +1324,10 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                                 // ending in Zahlungsweise never count. Neither does a field whose
                                 // SetProperty threw, because gut is only set after that call
                                 // returns.
-                                if (val2 != "Kunde")
-                                    if (val2 != "keine Angabe" && val2 != "keine" && val2 != "Keine")
-                                        if (val2 != "bitte auswählen" && val2 != "unbekannt" && val2 != "einmalig" && val2 != "keiner" && val2 != "nicht zugeordnet" && val2 != "false" && val2 != "Off" && val2 != "detailliert")
-                                            if (val2 != "männlich" && val2 != "–" && val2 != "-" && val2 != "--" && !tmpname.EndsWith("Zahlungsweise") && !val2.StartsWith("\0") && val2 != "\uFEFF–")
+                                if (wert != "Kunde")
+                                    if (wert != "keine Angabe" && wert != "keine" && wert != "Keine")
+                                        if (wert != "bitte auswählen" && wert != "unbekannt" && wert != "einmalig" && wert != "keiner" && wert != "nicht zugeordnet" && wert != "false" && wert != "Off" && wert != "detailliert")
+                                            if (wert != "männlich" && wert != "–" && wert != "-" && wert != "--" && !tmpname.EndsWith("Zahlungsweise") && !wert.StartsWith("\0") && wert != "\uFEFF–")
                                             {
                                                 gut = true;
                                             }
@@ -1350,7 +1347,7 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
 
                         if (skey == "Kinder.Liste")
                         {
-                            var kinder = valu as Kind;
+                            var kinder = eintrag as Kind;
                             foreach (var kind in fall.Kinder.Liste)
                             {
                                 if (kind.IsUpdate(kinder))
@@ -1368,7 +1365,7 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
 
                         if (skey == "SonstigeVersicherungen.Liste")
                         {
-                            var Vorsorgen = valu as SonstigeVersicherung;
+                            var Vorsorgen = eintrag as SonstigeVersicherung;
                             foreach (var Vorsorge in fall.SonstigeVersicherungen.Liste)
                             {
 
@@ -1388,7 +1385,7 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
 
                         if (skey == "Ziele.Liste")
                         {
-                            var Ziele = valu as Ziel;
+                            var Ziele = eintrag as Ziel;
                             foreach (var Ziel in fall.Ziele.Liste)
                             {
                                 if (Ziel.IsUpdate(Ziele))
@@ -1405,7 +1402,7 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
 
                         if (skey == "Immobilien.Liste")
                         {
-                            var immos = valu as Immobilie;
+                            var immos = eintrag as Immobilie;
                             foreach (var immo in fall.Immobilien.Liste)
                             {
                                 if (immo.IsUpdate(immos))
@@ -1424,7 +1421,7 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
 
                         if (skey == "Vorsorgen.Liste")
                         {
-                            var Vorsorgen = valu as Vorsorge;
+                            var Vorsorgen = eintrag as Vorsorge;
                             foreach (var Vorsorge in fall.Vorsorgen.Liste)
                             {
 
@@ -1444,7 +1441,7 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
 
                         if (skey == "Vermoegenswerte.Liste")
                         {
-                            var immos = valu as VermoegensWert;
+                            var immos = eintrag as VermoegensWert;
                             foreach (var immo in fall.Vermoegenswerte.Liste)
                             {
                                 var immoo = immo;
@@ -1465,7 +1462,7 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                         if (skey == "Darlehen.Liste")
                         {
                             // Suchen des Darlehens in der Liste
-                            var darlehenneu = valu as Finanzierungsrechner.Finanzierungsrechner;
+                            var darlehenneu = eintrag as Finanzierungsrechner.Finanzierungsrechner;
                             foreach (var darlehen in fall.Darlehen.Liste)
                             {
                                 if (darlehen.IsUpdate(darlehenneu))
@@ -1518,10 +1515,10 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                         // afterwards.
                         if (!update)
                         {
-                            var ret = ReflectionHelper.SetProperty(fall, skey, valu); // Setzen der Variablen in dem hierarchischen Objekt Fall
+                            var ret = ReflectionHelper.SetProperty(fall, skey, eintrag); // Setzen der Variablen in dem hierarchischen Objekt Fall
                             if (hatwohnung)
                             {
-                                ReflectionHelper.SetProperty(valu, "Wohnungen", wohnung); // Setzen der Variablen in dem hierarchischen Objekt Fall
+                                ReflectionHelper.SetProperty(eintrag, "Wohnungen", wohnung); // Setzen der Variablen in dem hierarchischen Objekt Fall
                             }
                         }
                     }
