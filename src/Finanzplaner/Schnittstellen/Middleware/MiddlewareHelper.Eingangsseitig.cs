@@ -182,7 +182,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
             var fsv = fall.SonstigeVersicherungen.Liste;
             var fd = fall.Darlehen.Liste;
             var fb = fall.Beteiligungen.Liste;
-            foreach (var mwvv in vertraege)
+            foreach (var mwVertrag in vertraege)
             {
                 // Legt für einen Teil eines Bauvertrags (Bauleistung oder Bauherrenhaftpflicht) eine
                 // eigene Sonstige Versicherung an oder aktualisiert sie. false, wenn der Teil fehlt.
@@ -193,55 +193,55 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     bool istBauherrenHP = details is BauherrenhaftpflichtDetails;
                     string id = (details as BauherrenhaftpflichtDetails)?.Id ?? (details as BauleistungsDetails)?.Id;
                     if (string.IsNullOrEmpty(id))
-                        id = mwvv.Id + (istBauherrenHP ? "/BauherrenHP" : "/Bauleistung");
+                        id = mwVertrag.Id + (istBauherrenHP ? "/BauherrenHP" : "/Bauleistung");
                     var sv = MapVSLvertragsDetails(fall, zuordnung, SetIdSonstigeVersicherung, GetIdSonstigeVersicherung, fsv, id);
                     sv.Versicherungssparte = istBauherrenHP ? eVersicherungssparte.BauherrenHP : eVersicherungssparte.Bauleistungsversicherung;
                     sv.Zuordnung = zuordnung;
-                    sv.Einzahlung.Betrag = mwvv.BruttoBeitrag;
-                    UpdateSonstigeVersicherung(sv, fall, mwvv, interfaceName);
+                    sv.Einzahlung.Betrag = mwVertrag.BruttoBeitrag;
+                    UpdateSonstigeVersicherung(sv, fall, mwVertrag, interfaceName);
                     return true;
                 }
 
                 Vorsorge FPVertragVorsorge;
                 Finanzierungsrechner.Finanzierungsrechner FPVertragDarlehen;
                 Beteiligung FPVertragBeteiligung;
-                switch (GetEntryType(mwvv.Vertragsart))
+                switch (GetEntryType(mwVertrag.Vertragsart))
                 {
                     // VERTRÄGE, die normalerweise als "Versicherung" erkannt werden.
                     case eEntryType.Versicherung:
-                        switch (mwvv.Vertragsart)
+                        switch (mwVertrag.Vertragsart)
                         {
                             case eVertragsart.Bauversicherung:
-                                if (mwvv.BauherrenhaftpflichtDetails != null && mwvv.BauleistungsDetails != null)
-                                    mwvv.BruttoBeitrag /= 2;
-                                var bauleistungsVerhanden = AddUpdateFPSonstigeVersicherung(mwvv.BauleistungsDetails);
-                                var bauherrenhaftpflichtVerhanden = AddUpdateFPSonstigeVersicherung(mwvv.BauherrenhaftpflichtDetails);
+                                if (mwVertrag.BauherrenhaftpflichtDetails != null && mwVertrag.BauleistungsDetails != null)
+                                    mwVertrag.BruttoBeitrag /= 2;
+                                var bauleistungsVerhanden = AddUpdateFPSonstigeVersicherung(mwVertrag.BauleistungsDetails);
+                                var bauherrenhaftpflichtVerhanden = AddUpdateFPSonstigeVersicherung(mwVertrag.BauherrenhaftpflichtDetails);
                                 break;
                             case eVertragsart.Unfall:
                                 UpdateSpecialUnfallVersicherungerifInternalListe(
-                                    fall, mwvv, zuordnung, guid => MapVSLvertragsDetails(fall, zuordnung, SetIdSonstigeVersicherung, GetIdSonstigeVersicherung, fsv, guid), interfaceName);
+                                    fall, mwVertrag, zuordnung, guid => MapVSLvertragsDetails(fall, zuordnung, SetIdSonstigeVersicherung, GetIdSonstigeVersicherung, fsv, guid), interfaceName);
                                 break;
                             case eVertragsart.Krankenzusatz:
-                                if (mwvv.KrankenzusatzDetailsListe == null)
+                                if (mwVertrag.KrankenzusatzDetailsListe == null)
                                 {
-                                    UpdateSonstigeVersicherungByVertrag(fall, mwvv, zuordnung, guid => MapVSLvertragsDetails(fall, zuordnung, SetIdSonstigeVersicherung, GetIdSonstigeVersicherung, fsv, guid), interfaceName);
+                                    UpdateSonstigeVersicherungByVertrag(fall, mwVertrag, zuordnung, guid => MapVSLvertragsDetails(fall, zuordnung, SetIdSonstigeVersicherung, GetIdSonstigeVersicherung, fsv, guid), interfaceName);
                                 }
                                 else
                                 {
-                                    for (int i = 0; i < mwvv.KrankenzusatzDetailsListe.Count; i++)
+                                    for (int i = 0; i < mwVertrag.KrankenzusatzDetailsListe.Count; i++)
                                     {
-                                        eKrankenzusatz pruef = mwvv.KrankenzusatzDetailsListe[i].EP;
+                                        eKrankenzusatz pruef = mwVertrag.KrankenzusatzDetailsListe[i].EP;
                                         if (pruef != eKrankenzusatz.Unbekannt && pruef <= eKrankenzusatz.Allgemein)
-                                            UpdateSonstigeVersicherungByVertrag(fall, mwvv, zuordnung, guid => MapVSLvertragsDetails(fall, zuordnung, SetIdSonstigeVersicherung, GetIdSonstigeVersicherung, fsv, guid), interfaceName, i);
+                                            UpdateSonstigeVersicherungByVertrag(fall, mwVertrag, zuordnung, guid => MapVSLvertragsDetails(fall, zuordnung, SetIdSonstigeVersicherung, GetIdSonstigeVersicherung, fsv, guid), interfaceName, i);
                                         else
                                             CreateProtokollEintrag("Unerwartetes dordetec-Elementarprodukt " +
                                                     $"'{pruef}' für die Sparte 'Krankenzusatz (013)'!",
-                                                    $"Vertrags-Nr.: {mwvv.Versicherungsscheinnummer}");
+                                                    $"Vertrags-Nr.: {mwVertrag.Versicherungsscheinnummer}");
                                     }
                                 }
                                 break;
                             default:
-                                UpdateSonstigeVersicherungByVertrag(fall, mwvv, zuordnung, guid => MapVSLvertragsDetails(fall, zuordnung, SetIdSonstigeVersicherung, GetIdSonstigeVersicherung, fsv, guid), interfaceName);
+                                UpdateSonstigeVersicherungByVertrag(fall, mwVertrag, zuordnung, guid => MapVSLvertragsDetails(fall, zuordnung, SetIdSonstigeVersicherung, GetIdSonstigeVersicherung, fsv, guid), interfaceName);
                                 break;
                         }
                         break;
@@ -249,10 +249,10 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     // VERTRÄGE, die normalerweise als "Vorsorgeart" oder "Sonstige Kapitalanlage" erkannt werden.
                     case eEntryType.Vorsorge:
                     case eEntryType.Geldanlage:
-                        if (fv.Any(v => GetIdVorsorge(v) == mwvv.Id))
+                        if (fv.Any(v => GetIdVorsorge(v) == mwVertrag.Id))
                         {
-                            FPVertragVorsorge = fv.First(v => GetIdVorsorge(v) == mwvv.Id);
-                            var NeueVorsorgeart = GetVorsorgeart(mwvv);
+                            FPVertragVorsorge = fv.First(v => GetIdVorsorge(v) == mwVertrag.Id);
+                            var NeueVorsorgeart = GetVorsorgeart(mwVertrag);
                             if (FPVertragVorsorge.Vorsorgeart != eVorsorgeart.undefiniert && FPVertragVorsorge.Vorsorgeart != eVorsorgeart.Undefiniert)
                             { 
                                 FPVertragVorsorge.Vorsorgeart = NeueVorsorgeart;
@@ -261,43 +261,43 @@ namespace Finanzplaner.Schnittstellen.Middleware
                             {
                                 string pruef =
                                     "Änderung der Vorsorgeart von Vorsorgevertrag vom " +
-                                    $"Typ {mwvv.Vertragsart} (VSN: {mwvv.Versicherungsscheinnummer}, " +
-                                    $"ID: {mwvv.Id}, Zuordnung: {zuordnung}) wurde ignoriert.";
+                                    $"Typ {mwVertrag.Vertragsart} (VSN: {mwVertrag.Versicherungsscheinnummer}, " +
+                                    $"ID: {mwVertrag.Id}, Zuordnung: {zuordnung}) wurde ignoriert.";
                                 CreateProtokollEintrag(pruef);
                                 CreateProtokollEintrag("", pruef);
                             }
                         }
                         else
                         {
-                            FPVertragVorsorge = new Vorsorge(fall, false) { Vorsorgeart = GetVorsorgeart(mwvv) };
+                            FPVertragVorsorge = new Vorsorge(fall, false) { Vorsorgeart = GetVorsorgeart(mwVertrag) };
                             if (FPVertragVorsorge.Vorsorgeart == eVorsorgeart.undefiniert || FPVertragVorsorge.Vorsorgeart == eVorsorgeart.Undefiniert)
                             {
-                                string pruef = $"Vorsorgevertrag vom Typ {mwvv.Vertragsart} " +
-                                    $"(VSN: {mwvv.Versicherungsscheinnummer}) wurde ignoriert.";
+                                string pruef = $"Vorsorgevertrag vom Typ {mwVertrag.Vertragsart} " +
+                                    $"(VSN: {mwVertrag.Versicherungsscheinnummer}) wurde ignoriert.";
                                 CreateProtokollEintrag(pruef);
                                 CreateProtokollEintrag("", pruef);
                                 break;
                             }
-                            SetIdVorsorge(FPVertragVorsorge, mwvv.Id);
+                            SetIdVorsorge(FPVertragVorsorge, mwVertrag.Id);
                             fv.Add(FPVertragVorsorge);
                         }
                         FPVertragVorsorge.Zuordnung = zuordnung;
-                        _UpdateVorsorge(FPVertragVorsorge, fall, mwvv, interfaceName);
+                        _UpdateVorsorge(FPVertragVorsorge, fall, mwVertrag, interfaceName);
                         break;
 
                     // VERTRÄGE, die normalerweise als "Finanzierung" erkannt werden.
                     case eEntryType.Darlehen:
                         if (SetIdDarlehen != null && GetIdDarlehen != null)
                         {
-                            if (fd.Any(v => GetIdDarlehen(v) == mwvv.Id))
-                                FPVertragDarlehen = fd.First(v => GetIdDarlehen(v) == mwvv.Id);
+                            if (fd.Any(v => GetIdDarlehen(v) == mwVertrag.Id))
+                                FPVertragDarlehen = fd.First(v => GetIdDarlehen(v) == mwVertrag.Id);
                             else
                             {
                                 FPVertragDarlehen = new Finanzierungsrechner.Finanzierungsrechner();
-                                SetIdDarlehen(FPVertragDarlehen, mwvv.Id);
+                                SetIdDarlehen(FPVertragDarlehen, mwVertrag.Id);
                                 fd.Add(FPVertragDarlehen);
                             }
-                            UpdateDarlehen(FPVertragDarlehen, mwvv);
+                            UpdateDarlehen(FPVertragDarlehen, mwVertrag);
                         }
                         break;
 
@@ -305,10 +305,10 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     case eEntryType.Beteiligung:
                         if (SetIdBeteiligung != null && GetIdBeteiligung != null)
                         {
-                            if (fb.Any(v => GetIdBeteiligung(v) == mwvv.Id))
+                            if (fb.Any(v => GetIdBeteiligung(v) == mwVertrag.Id))
                             {
-                                FPVertragBeteiligung = fb.First(v => GetIdBeteiligung(v) == mwvv.Id);
-                                eBeteiligungsart NeueBeteiligungsart = GetBeteiligungsart(mwvv);
+                                FPVertragBeteiligung = fb.First(v => GetIdBeteiligung(v) == mwVertrag.Id);
+                                eBeteiligungsart NeueBeteiligungsart = GetBeteiligungsart(mwVertrag);
                                 if (FPVertragBeteiligung.Beteiligungsart != eBeteiligungsart.keineAngabe)
                                 {
                                     FPVertragBeteiligung.Beteiligungsart = NeueBeteiligungsart;
@@ -317,28 +317,28 @@ namespace Finanzplaner.Schnittstellen.Middleware
                                 {
                                     string pruef =
                                         "Änderung der Beteiligungsart von Beteiligungsvertrag vom " +
-                                        $"Typ {mwvv.Vertragsart} (VSN: {mwvv.Versicherungsscheinnummer}, " +
-                                        $"ID: {mwvv.Id}, Zuordnung: {zuordnung}) wurde ignoriert.";
+                                        $"Typ {mwVertrag.Vertragsart} (VSN: {mwVertrag.Versicherungsscheinnummer}, " +
+                                        $"ID: {mwVertrag.Id}, Zuordnung: {zuordnung}) wurde ignoriert.";
                                     CreateProtokollEintrag(pruef);
                                     CreateProtokollEintrag("", pruef);
                                 }
                             }
                             else
                             {
-                                FPVertragBeteiligung = new Beteiligung(fall) { Beteiligungsart = GetBeteiligungsart(mwvv) };
+                                FPVertragBeteiligung = new Beteiligung(fall) { Beteiligungsart = GetBeteiligungsart(mwVertrag) };
                                 if (FPVertragBeteiligung.Beteiligungsart == eBeteiligungsart.keineAngabe)
                                 {
-                                    string pruef = $"Beteiligungsvertrag vom Typ {mwvv.Vertragsart} " +
-                                        $"(VSN: {mwvv.Versicherungsscheinnummer}) wurde ignoriert.";
+                                    string pruef = $"Beteiligungsvertrag vom Typ {mwVertrag.Vertragsart} " +
+                                        $"(VSN: {mwVertrag.Versicherungsscheinnummer}) wurde ignoriert.";
                                     CreateProtokollEintrag(pruef);
                                     CreateProtokollEintrag("", pruef);
                                     break;
                                 }
-                                SetIdBeteiligung(FPVertragBeteiligung, mwvv.Id);
+                                SetIdBeteiligung(FPVertragBeteiligung, mwVertrag.Id);
                                 fb.Add(FPVertragBeteiligung);
                             }
                             FPVertragBeteiligung.Zuordnung = zuordnung;
-                            _UpdateBeteiligung(FPVertragBeteiligung, fall, mwvv);
+                            _UpdateBeteiligung(FPVertragBeteiligung, fall, mwVertrag);
                         }
                         break;
                 }
