@@ -975,15 +975,15 @@ namespace Finanzplaner.Allgemein
             f.Kunde.Kontaktdaten.Anschrift.PLZ=person.PLZ;
             // The district is added as "Ort-Ortsteil", for example "Köln-Porz", unless it is empty
             // or the same as the town.
-            string onr = person.Ort;
+            string ort = person.Ort;
             if (person.Ortsteil.Length > 0)
             {
                 if (person.Ort != person.Ortsteil)
                 {
-                    onr += "-" + person.Ortsteil;
+                    ort += "-" + person.Ortsteil;
                 }
             }
-            f.Kunde.Kontaktdaten.Anschrift.Ort = onr;
+            f.Kunde.Kontaktdaten.Anschrift.Ort = ort;
             try
             {
                 f.Familienstand = FamilienstandConverter.ConvertFromFenmeliaCSV(person.Familienstand);
