@@ -139,8 +139,8 @@ namespace Finanzplaner
 
             for (int i = 0; i < fall.SonstigeVersicherungen.Liste.Count; i++)
             {
-                SonstigeVersicherung gj = fall.SonstigeVersicherungen.Liste[i];
-                gj.Vertragsnummer = VerschluesseleSingleString(gj.Vertragsnummer, art);
+                SonstigeVersicherung versicherung = fall.SonstigeVersicherungen.Liste[i];
+                versicherung.Vertragsnummer = VerschluesseleSingleString(versicherung.Vertragsnummer, art);
             }
 
 
