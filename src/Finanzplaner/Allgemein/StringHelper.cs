@@ -226,12 +226,12 @@ namespace Finanzplaner.Allgemein
         public static string RemoveGalvonexGuids(string eMail)
         {
             string erg = eMail;
-            string[] bla = eMail.Split(new char[] { '_', '@' });
-            for (int i = 0; i < bla.Length; i++)
+            string[] teile = eMail.Split(new char[] { '_', '@' });
+            for (int i = 0; i < teile.Length; i++)
             {
-                if (IsGuid(bla[i]))
+                if (IsGuid(teile[i]))
                 {
-                    erg = erg.Replace("_" + bla[i], "");
+                    erg = erg.Replace("_" + teile[i], "");
                 }
             }
             return erg;
