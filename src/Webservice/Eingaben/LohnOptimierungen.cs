@@ -302,12 +302,12 @@ namespace Webservice.Eingaben
             {
                 for (int i = 0; i < WeitereOptimierungen.Count; i++)
                 {
-                    Finanzplaner.Rechner.LohnOptimierung zz = new Finanzplaner.Rechner.LohnOptimierung();
+                    Finanzplaner.Rechner.LohnOptimierung optimierung = new Finanzplaner.Rechner.LohnOptimierung();
                     // The fresh object is both target and reference, and force is true, so every
                     // value of the entry is written. Entries must be non-null: a null entry throws
                     // with f's list already cleared and only partly refilled.
-                    WeitereOptimierungen[i].toFinanzplanerKern(zz, zz, true);
-                    f.WeitereOptimierungen.Add(zz);
+                    WeitereOptimierungen[i].toFinanzplanerKern(optimierung, optimierung, true);
+                    f.WeitereOptimierungen.Add(optimierung);
                 }
             }
         }
