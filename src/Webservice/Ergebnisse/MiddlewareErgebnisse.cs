@@ -56,9 +56,8 @@ namespace Webservice.Ergebnisse {
             // Each entry becomes a new transfer object, added in source order. The core model's
             // list itself is never stored here.
             foreach (Finanzplaner.HistorischeCharts.HistorischeChartsErgebnis r in f.Liste) {
-                var erg = r;
                 HistorischeChartsErgebnis e = new HistorischeChartsErgebnis();
-                e.fromFinanzplanerKern(erg);
+                e.fromFinanzplanerKern(r);
                 Liste.Add(e);
             }
             if (Monate == null) Monate = new List<HistorischeChartsMonat>();
@@ -66,9 +65,8 @@ namespace Webservice.Ergebnisse {
             // Months keep the source order, so Monate[i] matches f.Monate[i]. Two calls with a
             // twelve-month source leave twelve entries, not twenty-four.
             foreach (Finanzplaner.HistorischeCharts.HistorischeChartsMonat r in f.Monate) {
-                var erg = r;
                 HistorischeChartsMonat d = new HistorischeChartsMonat();
-                d.fromFinanzplanerKern(erg);
+                d.fromFinanzplanerKern(r);
                 Monate.Add(d);
             }
             // Texts are taken as they are. A null or empty disclaimer in the core result stays
@@ -186,9 +184,8 @@ namespace Webservice.Ergebnisse {
             // Payments keep the core order. Nummer is copied as it is and never renumbered, so
             // gaps or duplicates in the source stay visible.
             foreach (Finanzplaner.Rechner.KapitalKontoZahlung r in f.Zahlungen) {
-                var erg = r;
                 KapitalKontoZahlung e = new KapitalKontoZahlung();
-                e.fromFinanzplanerKern(erg);
+                e.fromFinanzplanerKern(r);
                 Zahlungen.Add(e);
             }
             Warnung = f.Warnung;
@@ -301,25 +298,22 @@ namespace Webservice.Ergebnisse {
             // Rows are added in source order. Nothing here sorts the tables or lines them up by
             // Alter or Jahr.
             foreach (Finanzplaner.Rechner.LebenserwartungJahr r in f.JahreDAV2004) {
-                var erg = r;
                 LebenserwartungJahr e = new LebenserwartungJahr();
-                e.fromFinanzplanerKern(erg);
+                e.fromFinanzplanerKern(r);
                 JahreDAV2004.Add(e);
             }
             if (JahreStat == null) JahreStat = new List<LebenserwartungJahr>();
             JahreStat.Clear();
             foreach (Finanzplaner.Rechner.LebenserwartungJahr r in f.JahreStat) {
-                var erg = r;
                 LebenserwartungJahr e = new LebenserwartungJahr();
-                e.fromFinanzplanerKern(erg);
+                e.fromFinanzplanerKern(r);
                 JahreStat.Add(e);
             }
             if (JahreUnisex == null) JahreUnisex = new List<LebenserwartungJahr>();
             JahreUnisex.Clear();
             foreach (Finanzplaner.Rechner.LebenserwartungJahr r in f.JahreUnisex) {
-                var erg = r;
                 LebenserwartungJahr e = new LebenserwartungJahr();
-                e.fromFinanzplanerKern(erg);
+                e.fromFinanzplanerKern(r);
                 JahreUnisex.Add(e);
             }
         }
@@ -462,9 +456,8 @@ namespace Webservice.Ergebnisse {
             if (DAXEreignisseTTT == null) DAXEreignisseTTT = new List<DAXChartErgebnisseToolTip>();
             DAXEreignisseTTT.Clear();
             foreach (Finanzplaner.Rechner.DAXChartErgebnisseToolTip r in f.DAXEreignisseTTT) {
-                var erg = r;
                 DAXChartErgebnisseToolTip e = new DAXChartErgebnisseToolTip();
-                e.fromFinanzplanerKern(erg);
+                e.fromFinanzplanerKern(r);
                 DAXEreignisseTTT.Add(e);
             }
             BeschriftungVergleich = f.BeschriftungVergleich;
@@ -532,9 +525,8 @@ namespace Webservice.Ergebnisse {
             if (Daten == null) Daten = new List<DatenPunktCompact>();
             Daten.Clear();
             foreach (Finanzplaner.DatenPunktCompact r in f.Daten) {
-                var erg = r;
                 DatenPunktCompact e = new DatenPunktCompact();
-                e.fromFinanzplanerKern(erg);
+                e.fromFinanzplanerKern(r);
                 Daten.Add(e);
             }
         }
