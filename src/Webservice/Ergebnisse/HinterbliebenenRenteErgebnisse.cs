@@ -210,10 +210,8 @@ namespace Webservice.Ergebnisse
 
             // Rows keep the source order. Monatswerte and Jahreswerte share the row type
             // HinterbliebenenRenteErgebnisJahr but are filled from separate source lists.
-            foreach (Finanzplaner.Rechner.HinterbliebenenRenteErgebnisJahr l3 in f.Monatswerte)
+            foreach (Finanzplaner.Rechner.HinterbliebenenRenteErgebnisJahr listennode in f.Monatswerte)
             {
-                Finanzplaner.Rechner.HinterbliebenenRenteErgebnisJahr listennode = l3;
-
                 HinterbliebenenRenteErgebnisJahr einErgebnis = new HinterbliebenenRenteErgebnisJahr();
 
                 einErgebnis.fromFinanzplanerKern(listennode);
@@ -228,10 +226,8 @@ namespace Webservice.Ergebnisse
 
             this.Jahreswerte.Clear();
 
-            foreach (Finanzplaner.Rechner.HinterbliebenenRenteErgebnisJahr l3 in f.Jahreswerte)
+            foreach (Finanzplaner.Rechner.HinterbliebenenRenteErgebnisJahr listennode in f.Jahreswerte)
             {
-                Finanzplaner.Rechner.HinterbliebenenRenteErgebnisJahr listennode = l3;
-
                 HinterbliebenenRenteErgebnisJahr einErgebnis = new HinterbliebenenRenteErgebnisJahr();
 
                 einErgebnis.fromFinanzplanerKern(listennode);
@@ -288,10 +284,8 @@ namespace Webservice.Ergebnisse
 
             // Each table row is copied into a new object in source order. An empty source list
             // leaves TabellenDaten empty but not null.
-            foreach (Finanzplaner.Rechner.HinterbliebenenRenteAnhebungData n in f.TabellenDaten)
+            foreach (Finanzplaner.Rechner.HinterbliebenenRenteAnhebungData listennode in f.TabellenDaten)
             {
-                Finanzplaner.Rechner.HinterbliebenenRenteAnhebungData listennode = n;
-
                 HinterbliebenenRenteAnhebungData einErgebnis = new HinterbliebenenRenteAnhebungData();
 
                 einErgebnis.fromFinanzplanerKern(listennode);
@@ -368,9 +362,8 @@ namespace Webservice.Ergebnisse
             this.GesetzlicheAnspruecheListe.Clear();
             // New web-side objects are built per entry in source order. No core list element is
             // referenced afterwards.
-            foreach (Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail l in f.GesetzlicheAnspruecheListe)
+            foreach (Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail listennode in f.GesetzlicheAnspruecheListe)
             {
-                Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail listennode = l;
                 GuenstigerpruefungZDetail einErgebnis = new GuenstigerpruefungZDetail();
                 einErgebnis.fromFinanzplanerKern(listennode);
                 this.GesetzlicheAnspruecheListe.Add(einErgebnis);
@@ -381,9 +374,8 @@ namespace Webservice.Ergebnisse
                 this.WeitereEinnahmenListe = new List<GuenstigerpruefungZDetail>();
             }
             this.WeitereEinnahmenListe.Clear();
-            foreach (Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail l in f.WeitereEinnahmenListe)
+            foreach (Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail listennode in f.WeitereEinnahmenListe)
             {
-                Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail listennode = l;
                 GuenstigerpruefungZDetail einErgebnis = new GuenstigerpruefungZDetail();
                 einErgebnis.fromFinanzplanerKern(listennode);
                 this.WeitereEinnahmenListe.Add(einErgebnis);
@@ -394,9 +386,8 @@ namespace Webservice.Ergebnisse
                 this.VorhandenePrivateVerträgeListe = new List<GuenstigerpruefungZDetail>();
             }
             this.VorhandenePrivateVerträgeListe.Clear();
-            foreach (Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail l in f.VorhandenePrivateVerträgeListe)
+            foreach (Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail listennode in f.VorhandenePrivateVerträgeListe)
             {
-                Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail listennode = l;
                 GuenstigerpruefungZDetail einErgebnis = new GuenstigerpruefungZDetail();
                 einErgebnis.fromFinanzplanerKern(listennode);
                 this.VorhandenePrivateVerträgeListe.Add(einErgebnis);

@@ -60,9 +60,8 @@ namespace Webservice.Ergebnisse
             }
             // Without Clear, a second call would append the new entries behind the old ones.
             WeitereEinnahmenListe.Clear();
-            foreach (Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail l in f.WeitereEinnahmenListe)
+            foreach (Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail listennode in f.WeitereEinnahmenListe)
             {
-                Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail listennode = l;
                 // Each source entry becomes a new web-side object, and the source order is kept.
                 GuenstigerpruefungZDetail einErgebnis = new GuenstigerpruefungZDetail();
                 einErgebnis.fromFinanzplanerKern(listennode);
@@ -73,9 +72,8 @@ namespace Webservice.Ergebnisse
                 this.VorhandenePrivateVertraegeListe = new List<GuenstigerpruefungZDetail>();
             }
             VorhandenePrivateVertraegeListe.Clear();
-            foreach (Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail l in f.VorhandenePrivateVertraegeListe)
+            foreach (Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail listennode in f.VorhandenePrivateVertraegeListe)
             {
-                Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail listennode = l;
                 GuenstigerpruefungZDetail einErgebnis = new GuenstigerpruefungZDetail();
                 einErgebnis.fromFinanzplanerKern(listennode);
                 VorhandenePrivateVertraegeListe.Add(einErgebnis);
@@ -85,9 +83,8 @@ namespace Webservice.Ergebnisse
                 this.VorhandenePrivateVertraegeListeNeu = new List<GuenstigerpruefungZDetail>();
             }
             VorhandenePrivateVertraegeListeNeu.Clear();
-            foreach (Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail l in f.VorhandenePrivateVertraegeListeNeu)
+            foreach (Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail listennode in f.VorhandenePrivateVertraegeListeNeu)
             {
-                Finanzplaner.InvestitionsRechner.GuenstigerpruefungZDetail listennode = l;
                 GuenstigerpruefungZDetail einErgebnis = new GuenstigerpruefungZDetail();
                 einErgebnis.fromFinanzplanerKern(listennode);
                 VorhandenePrivateVertraegeListeNeu.Add(einErgebnis);
