@@ -1444,15 +1444,13 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                             var immos = eintrag as VermoegensWert;
                             foreach (var immo in fall.Vermoegenswerte.Liste)
                             {
-                                var immoo = immo;
-
-                                if (immoo.IsUpdate(immos))
+                                if (immo.IsUpdate(immos))
                                 {
                                     update = true;
                                     foreach (var tuple in klist)
                                     {
 
-                                        var ret = ReflectionHelper.SetProperty(immoo, tuple.Item1, tuple.Item2); // Setzen der Variablen in dem hierarchischen Objekt Fall
+                                        var ret = ReflectionHelper.SetProperty(immo, tuple.Item1, tuple.Item2); // Setzen der Variablen in dem hierarchischen Objekt Fall
                                     }
                                     break;
                                 }
