@@ -335,9 +335,9 @@ namespace Finanzplaner.Schnittstellen.Middleware
                     return eZahlungsweise.Monat;
             }
         }
-        private static eUnfallAbdeckung Convert(MwUnfallAbdeckung zw)
+        private static eUnfallAbdeckung Convert(MwUnfallAbdeckung abdeckung)
         {
-            switch (zw)
+            switch (abdeckung)
             {
                 case MwUnfallAbdeckung.Deckung24Stunden: return eUnfallAbdeckung.Deckung24Stunden;
                 case MwUnfallAbdeckung.BerufsunfallMitWegeunfall: return eUnfallAbdeckung.ArbeitsWegeunfall;
