@@ -365,21 +365,21 @@ public sealed class ZielDetails : ViewModelBase, IComparable, IListElement
     /// </summary>
     public ZielDetails DeepCopy()
     {
-        ZielDetails aD = new ZielDetails();
-        aD._blnAktiv = _blnAktiv;
-        aD._ID = _ID;
+        ZielDetails kopie = new ZielDetails();
+        kopie._blnAktiv = _blnAktiv;
+        kopie._ID = _ID;
         // This replaces the GUID the constructor just generated, so the copy shares the source's
         // FP24ID.
-        aD._FP24ID = _FP24ID;
-        aD._Bemerkungen = _Bemerkungen;
-        aD.Beschriftung = Beschriftung;
-        aD._Rang = _Rang;
-        aD._fEigenkapital = _fEigenkapital;
-        aD.Kategorie = Kategorie;
-        aD.Zeitpunkt = Zeitpunkt;
-        aD.Kaufpreis = Kaufpreis;
-        aD.ZieleWuenscheTyp = ZieleWuenscheTyp;
-        aD.IstAbgeschlossen = IstAbgeschlossen;
-        return aD;
+        kopie._FP24ID = _FP24ID;
+        kopie._Bemerkungen = _Bemerkungen;
+        kopie.Beschriftung = Beschriftung;
+        kopie._Rang = _Rang;
+        kopie._fEigenkapital = _fEigenkapital;
+        kopie.Kategorie = Kategorie;
+        kopie.Zeitpunkt = Zeitpunkt;
+        kopie.Kaufpreis = Kaufpreis;
+        kopie.ZieleWuenscheTyp = ZieleWuenscheTyp;
+        kopie.IstAbgeschlossen = IstAbgeschlossen;
+        return kopie;
     }
 }
