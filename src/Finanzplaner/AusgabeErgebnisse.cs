@@ -15,8 +15,7 @@ public sealed class AusgabeErgebnisse : ViewModelBase {
 		get => this.zuordnungText;
 		set {
 			// Assigning an equal text leaves the field untouched.
-			bool flag = this.zuordnungText != value;
-			if (flag) {
+			if (this.zuordnungText != value) {
 				this.zuordnungText = value;
 			}
 		}
