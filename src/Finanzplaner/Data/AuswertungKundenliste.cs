@@ -22,9 +22,9 @@ namespace Finanzplaner.Data
 
             // The assets, debts and scores further down are read from these results, so Berechnen
             // runs before Ergebnisse is read.
-            var fnn = new FinanzAnalyseNorm(fall, fall.FinanzanalyseNormEingaben);
-            fnn.Berechnen(eBerechnungsmodus.IstStand);
-            var ergebnisse = fnn.Ergebnisse;
+            var finanzAnalyse = new FinanzAnalyseNorm(fall, fall.FinanzanalyseNormEingaben);
+            finanzAnalyse.Berechnen(eBerechnungsmodus.IstStand);
+            var ergebnisse = finanzAnalyse.Ergebnisse;
 
             AuswertungKundenlisteErgebnisse res;
             // Kunde and Partner are both dereferenced here, including their Krankenversicherung. A
@@ -177,8 +177,7 @@ namespace Finanzplaner.Data
         {
             foreach (var item in fall.FinanzanalyseNormEingaben.Liste)
             {
-                var fin = FinanzthemaNormConverter.Convert(finanzthema);
-                if (item.FinanzThema != fin) continue;
+                if (item.FinanzThema != FinanzthemaNormConverter.Convert(finanzthema)) continue;
                 if (item.Zuordnung != zuordnung) continue;
 
                 return item.VorhandeneLeistungen;
