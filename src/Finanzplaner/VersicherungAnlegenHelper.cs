@@ -60,11 +60,11 @@ namespace Finanzplaner
                     vorsorge.Vorsorgeart = auswahl.Vorsorgeart;
                     fall.Vorsorgen.Liste.Add(vorsorge);
 
-                    VorsorgenViewModel svvm = new VorsorgenViewModel(vm, true, true, eVorsorgenViewModelTyp.Alle);
-                    svvm.SelectedVorsorge = vorsorge;
+                    VorsorgenViewModel vvm = new VorsorgenViewModel(vm, true, true, eVorsorgenViewModelTyp.Alle);
+                    vvm.SelectedVorsorge = vorsorge;
 
                     vm.ChildWindowContent = new ChildWindow(eRechner.VorsorgenNewEdit,
-                        svvm,
+                        vvm,
                         vm);
                 }
             });
