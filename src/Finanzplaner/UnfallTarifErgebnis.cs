@@ -131,12 +131,12 @@ namespace Finanzplaner
         }
 
         /// <summary>
-        /// Wert is a percentage of the base sum. For sg 50 and wert 30, the example payout is
+        /// Wert is a percentage of the base sum. For stufe 50 and wert 30, the example payout is
         /// 100000 × 30 × 0.01 = 30000 €. wert.ToString() follows the current culture.
         /// </summary>
-        string _TTTWert(int sg, double wert)
+        string _TTTWert(int stufe, double wert)
         {
-            return "Bei einer Invalidität von " + sg.ToString() + "% wird gem. Tarif eine Leistung von " + wert.ToString() + "% gezahlt.\r\n" +
+            return "Bei einer Invalidität von " + stufe.ToString() + "% wird gem. Tarif eine Leistung von " + wert.ToString() + "% gezahlt.\r\n" +
             "Bei einer Invaliditätsgrundsumme von 100.000 € wären dies dann z .B. " + (100000.0 * wert * .01).toEuroStringOhneCents(false, false)+ ".";
         }
         public string TTTWert1
