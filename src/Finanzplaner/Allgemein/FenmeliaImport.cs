@@ -1079,7 +1079,7 @@ namespace Finanzplaner.Allgemein
                         {
                             if (vor.Vertragsnummer == ver.Vertragsnummer)
                             {
-                                Vorsorge vx = vertrag_to_vorsorge(ver, vor);
+                                vertrag_to_vorsorge(ver, vor);
                                 hinzugefuegt = true;
                                 Console.WriteLine("Vorsorge für " + person.Name + ", " + person.Vorname + " aktualisiert");
                             }
