@@ -996,8 +996,7 @@ public sealed class Kinder : ViewModelbaseObserveCollection, IDeepCopy<Kinder>, 
     {
         // True only if exactly one child was removed. Several children sharing the ID are all
         // removed, and false is returned.
-        int rm = this.RemoveItemsByIDs(new List<string> { fp24Id });
-        return rm == 1;
+        return this.RemoveItemsByIDs(new List<string> { fp24Id }) == 1;
     }
 
     public int RemoveItemsByIDs(List<string> listOfIds)
