@@ -213,8 +213,7 @@ namespace Finanzplaner
         /// </summary>
         internal static string GetBerechnungBisText(Erwachsener p)
         {
-            string a = $"Berechnung bis {(p.Rentenangaben.Berechnung_bis.IsEmpty() ? p.Rentenangaben.Ergebnisse.LebenserwartungGUI.ToShortString(false) : p.Rentenangaben.Berechnung_bis.ToShortString(false))} (in {p.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt:MM.yyyy})";
-            return a;
+            return $"Berechnung bis {(p.Rentenangaben.Berechnung_bis.IsEmpty() ? p.Rentenangaben.Ergebnisse.LebenserwartungGUI.ToShortString(false) : p.Rentenangaben.Berechnung_bis.ToShortString(false))} (in {p.Rentenangaben.Ergebnisse.Berechnung_bis_Zeitpunkt:MM.yyyy})";
         }
 
         public void PrintBerechnungBis()
@@ -235,8 +234,7 @@ namespace Finanzplaner
         /// </summary>
         internal static string GetBerechnungBis90Text(Erwachsener p)
         {
-            string a = $"Berechnung bis 90J (in {p.Geburtsdatum.AddYears(90):MM.yyyy})";
-            return a;
+            return $"Berechnung bis 90J (in {p.Geburtsdatum.AddYears(90):MM.yyyy})";
         }
 
         public void PrintBerechnungBisAlter90()
