@@ -125,37 +125,37 @@ namespace Finanzplaner.Allgemein
 
         private void guess_file_names(string fn)
         {
-            string s1 = Path.GetDirectoryName(fn);
+            string verzeichnis = Path.GetDirectoryName(fn);
             int l = fn.Length;
             // Takes the 13 characters that end 4 characters before the end of the name, i.e. just
             // before ".csv". For "...-Fremdvertragsdaten-2019_0101_1200.csv" that is the part
             // between the last dash and the extension. A name shorter than 17 characters makes
             // Substring throw.
-            string s2 = fn.Substring(l - 17, 13);
-            string p1 = s1 + "\\OnlineSystemDatenexport-StammdatenPersonenakte-" + s2 + ".csv";
-            string p2 = s1 + "\\OnlineSystemDatenexport-Eigenvertragdaten-" + s2 + ".csv";
-            string p3 = s1 + "\\OnlineSystemDatenexport-Fremdvertragsdaten-" + s2 + ".csv";
+            string zeitstempel = fn.Substring(l - 17, 13);
+            string pfadStammdaten = verzeichnis + "\\OnlineSystemDatenexport-StammdatenPersonenakte-" + zeitstempel + ".csv";
+            string pfadEigenvertragsdaten = verzeichnis + "\\OnlineSystemDatenexport-Eigenvertragdaten-" + zeitstempel + ".csv";
+            string pfadFremdvertragsdaten = verzeichnis + "\\OnlineSystemDatenexport-Fremdvertragsdaten-" + zeitstempel + ".csv";
             // Only empty slots are filled, so a file the user chose by hand is never replaced by a
             // guessed one. A guessed name is also only taken if that file exists.
             if ((_fn_stammdaten_personenakte == null) || (_fn_stammdaten_personenakte == String.Empty))
             {
-                if (File.Exists(p1))
+                if (File.Exists(pfadStammdaten))
                 {
-                    this.fn_stammdaten_personenakte = p1;
+                    this.fn_stammdaten_personenakte = pfadStammdaten;
                 }
             }
             if ((_fn_eigenvertragsdaten == null) || (_fn_eigenvertragsdaten == String.Empty))
             {
-                if (File.Exists(p2))
+                if (File.Exists(pfadEigenvertragsdaten))
                 {
-                    this.fn_eigenvertragsdaten = p2;
+                    this.fn_eigenvertragsdaten = pfadEigenvertragsdaten;
                 }
             }
             if ((_fn_fremdvertragsdaten == null) || (_fn_fremdvertragsdaten == String.Empty))
             {
-                if (File.Exists(p3))
+                if (File.Exists(pfadFremdvertragsdaten))
                 {
-                    this.fn_fremdvertragsdaten = p3;
+                    this.fn_fremdvertragsdaten = pfadFremdvertragsdaten;
                 }
             }
             base.OnPropertyChanged("files_valid");
@@ -167,12 +167,12 @@ namespace Finanzplaner.Allgemein
         /// </summary>
         public void loadFiles(String fn)
         {
-            string s1 = Path.GetDirectoryName(fn);
+            string verzeichnis = Path.GetDirectoryName(fn);
             int l = fn.Length;
-            string s2 = fn.Substring(l - 17, 13);
-            this.fn_stammdaten_personenakte = s1 + "\\OnlineSystemDatenexport-StammdatenPersonenakte-" + s2 + ".csv";
-            this.fn_eigenvertragsdaten = s1 + "\\OnlineSystemDatenexport-Eigenvertragdaten-" + s2 + ".csv";
-            this.fn_fremdvertragsdaten = s1 + "\\OnlineSystemDatenexport-Fremdvertragsdaten-" + s2 + ".csv";
+            string zeitstempel = fn.Substring(l - 17, 13);
+            this.fn_stammdaten_personenakte = verzeichnis + "\\OnlineSystemDatenexport-StammdatenPersonenakte-" + zeitstempel + ".csv";
+            this.fn_eigenvertragsdaten = verzeichnis + "\\OnlineSystemDatenexport-Eigenvertragdaten-" + zeitstempel + ".csv";
+            this.fn_fremdvertragsdaten = verzeichnis + "\\OnlineSystemDatenexport-Fremdvertragsdaten-" + zeitstempel + ".csv";
             this.check_files();
         }
 
