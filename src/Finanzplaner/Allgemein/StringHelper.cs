@@ -68,9 +68,9 @@ namespace Finanzplaner.Allgemein
 
         public static double GetDoubleValue(String s)
         {
-            string ss = s.Replace("Person 1: 100% =", "").Replace("~", "").Replace("euro", "").Replace(";", "").Replace(".", "");
+            string bereinigt = s.Replace("Person 1: 100% =", "").Replace("~", "").Replace("euro", "").Replace(";", "").Replace(".", "");
             double value = 0;
-            Double.TryParse(ss, out value);
+            Double.TryParse(bereinigt, out value);
             return value;
         }
 
