@@ -218,13 +218,13 @@ namespace Finanzplaner
             {
                 sOptions.Add(VerwendungszweckNormConverter.Convert(eVerwendungszweckNorm.Ersatzinvestition));
                 ListeErsatzinvestitionen.Clear();
-                foreach (Ziel zz in fall.Ziele.Liste)
+                foreach (Ziel ziel in fall.Ziele.Liste)
                 {
-                    if (zz.Aktiv && zz.Ersatzinvestition)
+                    if (ziel.Aktiv && ziel.Ersatzinvestition)
                     {
                         // Goals and vehicles go into one list, and both kinds of entry are
                         // identified by their FP24ID.
-                        ListeErsatzinvestitionen.Add(new ComboBoxListEintrag() { FP24ID = zz.FP24ID, Name = zz.Beschreibung });
+                        ListeErsatzinvestitionen.Add(new ComboBoxListEintrag() { FP24ID = ziel.FP24ID, Name = ziel.Beschreibung });
                     }
                 }
                 foreach (VermoegensWert verm in fall.Vermoegenswerte.Liste)
