@@ -446,15 +446,15 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                             // Leistungen_Hausrat_Versicherungssumme_3101 becomes
                             // Leistungen_Hausrat_Versicherungssumme, and then
                             // Leistungen.Hausrat.Versicherungssumme.
-                            var name2 = varname.Split(new[] { "__" }, StringSplitOptions.None)[1];
+                            var feldname = varname.Split(new[] { "__" }, StringSplitOptions.None)[1];
 
-                            if (Regex.IsMatch(name2, ".*_\\d+$"))
+                            if (Regex.IsMatch(feldname, ".*_\\d+$"))
                             {
                                 var pattern = "(.*)(_\\d+)$";
-                                name2 = Regex.Replace(name2, pattern, "$1");
+                                feldname = Regex.Replace(feldname, pattern, "$1");
                             }
 
-                            var tmpname = name2.Replace("_", ".");
+                            var tmpname = feldname.Replace("_", ".");
 
                             if (s == "" || s == "0")
                             {
@@ -1233,15 +1233,15 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
 
                     foreach (var keyValue in slotFelder)
                     {
-                        var name2 = keyValue.First.Split(new[] { "__" }, StringSplitOptions.None)[1];
+                        var feldname = keyValue.First.Split(new[] { "__" }, StringSplitOptions.None)[1];
 
-                        if (Regex.IsMatch(name2, ".*_\\d+$"))
+                        if (Regex.IsMatch(feldname, ".*_\\d+$"))
                         {
                             var pattern = "(.*)(_\\d+)$";
-                            name2 = Regex.Replace(name2, pattern, "$1");
+                            feldname = Regex.Replace(feldname, pattern, "$1");
                         }
 
-                        var tmpname = name2.Replace("_", ".");
+                        var tmpname = feldname.Replace("_", ".");
 
                         if (tmpname.Contains(".Dauer.der.Sollzinsbindung"))
                         {
@@ -1562,15 +1562,15 @@ namespace Finanzplaner.Schnittstellen.ErfassungsbogenFA
                 {
                     var s = varname;
 
-                    var name2 = varname.Split(new[] { "__" }, StringSplitOptions.None)[1];
+                    var feldname = varname.Split(new[] { "__" }, StringSplitOptions.None)[1];
 
-                    if (Regex.IsMatch(name2, ".*_\\d+$"))
+                    if (Regex.IsMatch(feldname, ".*_\\d+$"))
                     {
                         var pattern = "(.*)(_\\d+)$";
-                        name2 = Regex.Replace(name2, pattern, "$1");
+                        feldname = Regex.Replace(feldname, pattern, "$1");
                     }
 
-                    var tmpname = name2.Replace("_", ".");
+                    var tmpname = feldname.Replace("_", ".");
                     // Any field whose name contains Wohnflaeche is read from the property
                     // WohnflaecheWohnung1KrueckeFuerExportErfassungsbogen on the item.
                     if (tmpname.Contains("Wohnflaeche"))
