@@ -13,10 +13,10 @@ namespace FinanzplanerWPF.Common
         bool HandDown = false;
         Point ClickPosition;
         Point ActualPosition;
-        SlideRight mt;
-        SlideLeft mu;
-        SlideUp mv;
-        SlideDown mw;
+        SlideRight slideRightHandler;
+        SlideLeft slideLeftHandler;
+        SlideUp slideUpHandler;
+        SlideDown slideDownHandler;
         /// <summary>
         /// Id of the stylus device being tracked; 0 means no contact is tracked, so Down ignores
         /// further contacts until Up resets it.
@@ -46,35 +46,35 @@ namespace FinanzplanerWPF.Common
             if (HandDown)
             {
 
-                double d2 = (double)(this.ActualPosition.X - this.ClickPosition.X);
-                double d3 = (double)(this.ActualPosition.Y - this.ClickPosition.Y);
+                double deltaX = this.ActualPosition.X - this.ClickPosition.X;
+                double deltaY = this.ActualPosition.Y - this.ClickPosition.Y;
                 // Absolute distances pick the dominant axis; on a tie (including no movement) the
                 // vertical branch is used.
-                double a = d2 < 0 ? (d2 * (-1)) : d2;
-                double b = d3 < 0 ? (d3 * (-1)) : d3;
-                if (a > b)
+                double absDeltaX = deltaX < 0 ? (deltaX * (-1)) : deltaX;
+                double absDeltaY = deltaY < 0 ? (deltaY * (-1)) : deltaY;
+                if (absDeltaX > absDeltaY)
                 {
                     // A move under 50 in either direction returns before HandDown is cleared, so
                     // the press stays marked as down.
-                    if (d2 < 50 && d2 > -50)
+                    if (deltaX < 50 && deltaX > -50)
                         return;
-                    if (mt != null && d2 > 0)
-                        mt();
-                    if (mu != null && d2 < 0)
-                        mu();
+                    if (slideRightHandler != null && deltaX > 0)
+                        slideRightHandler();
+                    if (slideLeftHandler != null && deltaX < 0)
+                        slideLeftHandler();
                 }
                 else
                 {
-                    if (d3 < 50 && d3 > -50)
+                    if (deltaY < 50 && deltaY > -50)
                         return;
                     // Screen Y grows downward, so a negative vertical delta is an upward swipe.
-                    if (mv != null && d3 < 0)
+                    if (slideUpHandler != null && deltaY < 0)
                     {
-                        mv();
+                        slideUpHandler();
                     }
-                    if (mw != null && d3 > 0)
+                    if (slideDownHandler != null && deltaY > 0)
                     {
-                        mw();
+                        slideDownHandler();
                     }
                 }
                 HandDown = false;
@@ -95,32 +95,32 @@ namespace FinanzplanerWPF.Common
 
         public delegate void SlideRight();
         /// <summary>
-        /// Lock-free accessor: retries CompareExchange until no other thread changed mt between
+        /// Lock-free accessor: retries CompareExchange until no other thread changed slideRightHandler between
         /// reading and writing, so concurrent subscriptions are not lost.
         /// </summary>
         public event SlideRight onSlideRight
         {
             add
             {
-                SlideRight slideRight = mt;
+                SlideRight slideRight = slideRightHandler;
                 SlideRight comparand;
                 do
                 {
                     comparand = slideRight;
-                    SlideRight value2 = (SlideRight)Delegate.Combine(comparand, value);
-                    slideRight = System.Threading.Interlocked.CompareExchange(ref mt, value2, comparand);
+                    SlideRight combined = (SlideRight)Delegate.Combine(comparand, value);
+                    slideRight = System.Threading.Interlocked.CompareExchange(ref slideRightHandler, combined, comparand);
                 }
                 while (slideRight != comparand);
             }
             remove
             {
-                SlideRight slideRight = mt;
+                SlideRight slideRight = slideRightHandler;
                 SlideRight comparand;
                 do
                 {
                     comparand = slideRight;
-                    SlideRight value2 = (SlideRight)Delegate.Remove(comparand, value);
-                    slideRight = System.Threading.Interlocked.CompareExchange(ref mt, value2, comparand);
+                    SlideRight remaining = (SlideRight)Delegate.Remove(comparand, value);
+                    slideRight = System.Threading.Interlocked.CompareExchange(ref slideRightHandler, remaining, comparand);
                 }
                 while (slideRight != comparand);
             }
@@ -131,25 +131,25 @@ namespace FinanzplanerWPF.Common
         {
             add
             {
-                SlideLeft slideLeft = this.mu;
+                SlideLeft slideLeft = this.slideLeftHandler;
                 SlideLeft comparand;
                 do
                 {
                     comparand = slideLeft;
-                    SlideLeft value2 = (SlideLeft)Delegate.Combine(comparand, value);
-                    slideLeft = System.Threading.Interlocked.CompareExchange(ref mu, value2, comparand);
+                    SlideLeft combined = (SlideLeft)Delegate.Combine(comparand, value);
+                    slideLeft = System.Threading.Interlocked.CompareExchange(ref slideLeftHandler, combined, comparand);
                 }
                 while (slideLeft != comparand);
             }
             remove
             {
-                SlideLeft slideLeft = this.mu;
+                SlideLeft slideLeft = this.slideLeftHandler;
                 SlideLeft comparand;
                 do
                 {
                     comparand = slideLeft;
-                    SlideLeft value2 = (SlideLeft)Delegate.Remove(comparand, value);
-                    slideLeft = System.Threading.Interlocked.CompareExchange(ref mu, value2, comparand);
+                    SlideLeft remaining = (SlideLeft)Delegate.Remove(comparand, value);
+                    slideLeft = System.Threading.Interlocked.CompareExchange(ref slideLeftHandler, remaining, comparand);
                 }
                 while (slideLeft != comparand);
             }
@@ -160,25 +160,25 @@ namespace FinanzplanerWPF.Common
         {
             add
             {
-                SlideUp slideUp = this.mv;
+                SlideUp slideUp = this.slideUpHandler;
                 SlideUp comparand;
                 do
                 {
                     comparand = slideUp;
-                    SlideUp value2 = (SlideUp)Delegate.Combine(comparand, value);
-                    slideUp = System.Threading.Interlocked.CompareExchange(ref mv, value2, comparand);
+                    SlideUp combined = (SlideUp)Delegate.Combine(comparand, value);
+                    slideUp = System.Threading.Interlocked.CompareExchange(ref slideUpHandler, combined, comparand);
                 }
                 while (slideUp != comparand);
             }
             remove
             {
-                SlideUp slideUp = this.mv;
+                SlideUp slideUp = this.slideUpHandler;
                 SlideUp comparand;
                 do
                 {
                     comparand = slideUp;
-                    SlideUp value2 = (SlideUp)Delegate.Remove(comparand, value);
-                    slideUp = System.Threading.Interlocked.CompareExchange(ref mv, value2, comparand);
+                    SlideUp remaining = (SlideUp)Delegate.Remove(comparand, value);
+                    slideUp = System.Threading.Interlocked.CompareExchange(ref slideUpHandler, remaining, comparand);
                 }
                 while (slideUp != comparand);
             }
@@ -189,25 +189,25 @@ namespace FinanzplanerWPF.Common
         {
             add
             {
-                SlideDown slideDown = this.mw;
+                SlideDown slideDown = this.slideDownHandler;
                 SlideDown comparand;
                 do
                 {
                     comparand = slideDown;
-                    SlideDown value2 = (SlideDown)Delegate.Combine(comparand, value);
-                    slideDown = System.Threading.Interlocked.CompareExchange(ref mw, value2, comparand);
+                    SlideDown combined = (SlideDown)Delegate.Combine(comparand, value);
+                    slideDown = System.Threading.Interlocked.CompareExchange(ref slideDownHandler, combined, comparand);
                 }
                 while (slideDown != comparand);
             }
             remove
             {
-                SlideDown slideDown = this.mw;
+                SlideDown slideDown = this.slideDownHandler;
                 SlideDown comparand;
                 do
                 {
                     comparand = slideDown;
-                    SlideDown value2 = (SlideDown)Delegate.Remove(comparand, value);
-                    slideDown = System.Threading.Interlocked.CompareExchange(ref mw, value2, comparand);
+                    SlideDown remaining = (SlideDown)Delegate.Remove(comparand, value);
+                    slideDown = System.Threading.Interlocked.CompareExchange(ref slideDownHandler, remaining, comparand);
                 }
                 while (slideDown != comparand);
             }
@@ -250,32 +250,32 @@ namespace FinanzplanerWPF.Common
                 ActualId = 0;
                 // ActualPosition holds the last Move point; if no Move arrived since Down, it
                 // equals the start point.
-                double d2 = (double)(this.ActualPosition.X - this.ClickPosition.X);
-                double d3 = (double)(this.ActualPosition.Y - this.ClickPosition.Y);
-                double a = d2 < 0 ? (d2 * (-1)) : d2;
-                double b = d3 < 0 ? (d3 * (-1)) : d3;
-                if (a > b)
+                double deltaX = this.ActualPosition.X - this.ClickPosition.X;
+                double deltaY = this.ActualPosition.Y - this.ClickPosition.Y;
+                double absDeltaX = deltaX < 0 ? (deltaX * (-1)) : deltaX;
+                double absDeltaY = deltaY < 0 ? (deltaY * (-1)) : deltaY;
+                if (absDeltaX > absDeltaY)
                 {
-                    if (d2 < 50 && d2 > -50)
+                    if (deltaX < 50 && deltaX > -50)
                         return;
-                    if (mt != null && d2 > 0)
-                        mt();
-                    if (mu != null && d2 < 0)
-                        mu();
+                    if (slideRightHandler != null && deltaX > 0)
+                        slideRightHandler();
+                    if (slideLeftHandler != null && deltaX < 0)
+                        slideLeftHandler();
                 }
                 else
                 {
-                    // Example: start Y 100, end Y 130 gives d3 30, inside the dead zone, so no
+                    // Example: start Y 100, end Y 130 gives deltaY 30, inside the dead zone, so no
                     // event fires.
-                    if (d3 < 50 && d3 > -50)
+                    if (deltaY < 50 && deltaY > -50)
                         return;
-                    if (mv != null && d3 < 0)
+                    if (slideUpHandler != null && deltaY < 0)
                     {
-                        mv();
+                        slideUpHandler();
                     }
-                    if (mw != null && d3 > 0)
+                    if (slideDownHandler != null && deltaY > 0)
                     {
-                        mw();
+                        slideDownHandler();
                     }
                 }
                 HandDown = false;
