@@ -28,7 +28,7 @@ namespace Steuerelemente
         /// Backing delegate for onDateTimeValue. It is invoked directly by SetDays, SetMonth and
         /// SetYear.
         /// </summary>
-        private ValueChanged ng;
+        private ValueChanged dateTimeValueHandler;
         /// <summary>
         /// A date whose year is 1 (for example default(DateTime)) is treated as "no date", so the
         /// picker opens on the current date instead.
@@ -59,31 +59,31 @@ namespace Steuerelemente
         {
             add
             {
-                // Compare-and-swap loop: if another thread replaced ng between the read and the
+                // Compare-and-swap loop: if another thread replaced dateTimeValueHandler between the read and the
                 // exchange, the combine is retried on the newer delegate, so no subscription is
                 // lost.
-                var valueChanged = ng;
-                ValueChanged t;
+                var valueChanged = dateTimeValueHandler;
+                ValueChanged comparand;
                 do
                 {
-                    t = valueChanged;
-                    var ValueChanged2 = (ValueChanged)Delegate.Combine(t, value);
-                    valueChanged = System.Threading.Interlocked.CompareExchange(ref ng, ValueChanged2, t);
-                } while (valueChanged != t);
+                    comparand = valueChanged;
+                    var combined = (ValueChanged)Delegate.Combine(comparand, value);
+                    valueChanged = System.Threading.Interlocked.CompareExchange(ref dateTimeValueHandler, combined, comparand);
+                } while (valueChanged != comparand);
             }
 
             remove
             {
                 // Same retry loop as add, using Delegate.Remove. Removing a handler that was never
                 // added leaves the list unchanged.
-                var valueChanged = ng;
-                ValueChanged t;
+                var valueChanged = dateTimeValueHandler;
+                ValueChanged comparand;
                 do
                 {
-                    t = valueChanged;
-                    var ValueChanged2 = (ValueChanged)Delegate.Remove(t, value);
-                    valueChanged = System.Threading.Interlocked.CompareExchange(ref ng, ValueChanged2, t);
-                } while (valueChanged != t);
+                    comparand = valueChanged;
+                    var remaining = (ValueChanged)Delegate.Remove(comparand, value);
+                    valueChanged = System.Threading.Interlocked.CompareExchange(ref dateTimeValueHandler, remaining, comparand);
+                } while (valueChanged != comparand);
             }
         }
 
@@ -219,9 +219,9 @@ namespace Steuerelemente
         {
             // Month name formatted with the current culture, followed by the year.
             DatumTitel.Content = ActualDate.ToString("MMMM") + " " + ActualDate.Year.ToString();
-            if (ng != null)
+            if (dateTimeValueHandler != null)
             {
-                ng(ActualDate);
+                dateTimeValueHandler(ActualDate);
             }
         }
 
@@ -274,9 +274,9 @@ namespace Steuerelemente
         {
             // The title shows only the abbreviated month name, not the year.
             DatumTitel.Content = ActualDate.ToString("MMM");
-            if (ng != null)
+            if (dateTimeValueHandler != null)
             {
-                ng(ActualDate);
+                dateTimeValueHandler(ActualDate);
             }
         }
 
@@ -334,9 +334,9 @@ namespace Steuerelemente
         private void SetYear()
         {
             DatumTitel.Content = ActualDate.Year;
-            if (ng != null)
+            if (dateTimeValueHandler != null)
             {
-                ng(ActualDate);
+                dateTimeValueHandler(ActualDate);
             }
         }
 

@@ -38,30 +38,30 @@ namespace Finanzplaner.WPF
         {
             add
             {
-                SetVersichererHandler TE = this._setVersichererHandler;
-                SetVersichererHandler TE2;
+                SetVersichererHandler handler = this._setVersichererHandler;
+                SetVersichererHandler comparand;
                 do
                 {
-                    TE2 = TE;
+                    comparand = handler;
                     // Lock-free add: if another thread changed the handler field between the read
                     // and the exchange, CompareExchange returns that newer value and the loop
                     // retries with it, so no subscriber is lost.
-                    SetVersichererHandler TE3 = (SetVersichererHandler)Delegate.Combine(TE2, value);
-                    TE = System.Threading.Interlocked.CompareExchange<SetVersichererHandler>(ref this._setVersichererHandler, TE3, TE2);
-                } while (TE != TE2);
+                    SetVersichererHandler combined = (SetVersichererHandler)Delegate.Combine(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange<SetVersichererHandler>(ref this._setVersichererHandler, combined, comparand);
+                } while (handler != comparand);
             }
 
             remove
             {
-                SetVersichererHandler TE = this._setVersichererHandler;
-                SetVersichererHandler TE2;
+                SetVersichererHandler handler = this._setVersichererHandler;
+                SetVersichererHandler comparand;
                 do
                 {
-                    TE2 = TE;
+                    comparand = handler;
                     // Same retry loop as in add, so a concurrent add or remove is not overwritten.
-                    SetVersichererHandler TE3 = (SetVersichererHandler)Delegate.Remove(TE2, value);
-                    TE = System.Threading.Interlocked.CompareExchange<SetVersichererHandler>(ref this._setVersichererHandler, TE3, TE2);
-                } while (TE != TE2);
+                    SetVersichererHandler remaining = (SetVersichererHandler)Delegate.Remove(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange<SetVersichererHandler>(ref this._setVersichererHandler, remaining, comparand);
+                } while (handler != comparand);
             }
         }
 
