@@ -1882,9 +1882,9 @@ namespace Finanzplaner.WPF
                                     DirectoryInfo di = new DirectoryInfo(outPath);
                                     di.Create();
                                 }
-                                string tyd = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString()
+                                string zeitstempel = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString()
                                             + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
-                                string filenamewithDate = outPath + "\\" +  filename + "_backup_" + tyd + ".fppx";
+                                string filenamewithDate = outPath + "\\" +  filename + "_backup_" + zeitstempel + ".fppx";
                                 
                                 File.Copy(ss, filenamewithDate);
                             }
@@ -1946,7 +1946,7 @@ namespace Finanzplaner.WPF
             RefreshCustomerButton();
         }
 
-        public Common.AbfrageDialog ShowAbfrageDialog_GF(Common.AbfrageDialog A, Common.AbfrageDialog.eMode mode)
+        public Common.AbfrageDialog ShowAbfrageDialog_GF(Common.AbfrageDialog abfrageDialog, Common.AbfrageDialog.eMode mode)
         {
             // When save-always mode is on and the open case is the save-always file, no dialog is
             // shown and the action counts as Speichern. In every other case the user is asked.
@@ -1954,17 +1954,17 @@ namespace Finanzplaner.WPF
                 XmlDataWPF.Instance.Einstellungen.Optionen.LetzterKunde != XmlDataWPF.Instance.Einstellungen.Optionen.SaveAlwaysModeFile)
             {
                 // This branch always opens the dialog in Laden mode, whatever mode was passed in.
-                A = new Common.AbfrageDialog(Common.AbfrageDialog.eMode.Laden);
+                abfrageDialog = new Common.AbfrageDialog(Common.AbfrageDialog.eMode.Laden);
 
-                A.ShowDialog();
+                abfrageDialog.ShowDialog();
             }
             else
             {
-                A = new Common.AbfrageDialog(mode) { CloseMode = Common.AbfrageDialog.eCloseMode.Speichern };
+                abfrageDialog = new Common.AbfrageDialog(mode) { CloseMode = Common.AbfrageDialog.eCloseMode.Speichern };
                 
             }
 
-            switch (A.CloseMode)
+            switch (abfrageDialog.CloseMode)
             {
                 case Common.AbfrageDialog.eCloseMode.Fortsetzen:
                     Laden(true);
@@ -1976,34 +1976,34 @@ namespace Finanzplaner.WPF
                 default:
                     break;
             }
-            return A;
+            return abfrageDialog;
         }
 
-        public Common.AbfrageDialog ShowAbfrageDialog_Beenden(Common.AbfrageDialog A, Common.AbfrageDialog.eMode mode)
+        public Common.AbfrageDialog ShowAbfrageDialog_Beenden(Common.AbfrageDialog abfrageDialog, Common.AbfrageDialog.eMode mode)
         {
             if (XmlDataWPF.Instance.Einstellungen.Optionen.SaveAlwaysMode == false ||
                 XmlDataWPF.Instance.Einstellungen.Optionen.LetzterKunde != XmlDataWPF.Instance.Einstellungen.Optionen.SaveAlwaysModeFile)
             {
-                A = new Common.AbfrageDialog(mode);
-                bool? dresult = A.ShowDialog();
+                abfrageDialog = new Common.AbfrageDialog(mode);
+                bool? dresult = abfrageDialog.ShowDialog();
             }
             else
             {
-                A = new Common.AbfrageDialog(mode) { CloseMode = Common.AbfrageDialog.eCloseMode.Speichern };
+                abfrageDialog = new Common.AbfrageDialog(mode) { CloseMode = Common.AbfrageDialog.eCloseMode.Speichern };
                 // In this branch save-always mode is turned off after one use, so later queries
                 // ask the user again.
                 XmlDataWPF.Instance.Einstellungen.Optionen.SaveAlwaysMode = false;
             }
 
-            LocalCloseMode = A.CloseMode;
+            LocalCloseMode = abfrageDialog.CloseMode;
 
-            switch (A.CloseMode)
+            switch (abfrageDialog.CloseMode)
             {
                 case Common.AbfrageDialog.eCloseMode.Speichern:
                     Speichern(true);
                     // Restores the close mode read before Speichern ran, so the caller sees the
                     // user's choice.
-                    A.CloseMode = LocalCloseMode;
+                    abfrageDialog.CloseMode = LocalCloseMode;
                     break;
                 case Common.AbfrageDialog.eCloseMode.Fortsetzen:
                     break;
@@ -2012,23 +2012,23 @@ namespace Finanzplaner.WPF
                 default:
                     break;
             }
-            return A;
+            return abfrageDialog;
         }
 
-        public Common.AbfrageDialog ShowAbfrageDialog_Laden(Common.AbfrageDialog A, Common.AbfrageDialog.eMode mode)
+        public Common.AbfrageDialog ShowAbfrageDialog_Laden(Common.AbfrageDialog abfrageDialog, Common.AbfrageDialog.eMode mode)
         {
             if (XmlDataWPF.Instance.Einstellungen.Optionen.SaveAlwaysMode == false ||
                 XmlDataWPF.Instance.Einstellungen.Optionen.LetzterKunde != XmlDataWPF.Instance.Einstellungen.Optionen.SaveAlwaysModeFile)
             {
-                A = new Common.AbfrageDialog(mode);
-                bool? dresult = A.ShowDialog();
+                abfrageDialog = new Common.AbfrageDialog(mode);
+                bool? dresult = abfrageDialog.ShowDialog();
             }
             else
             {
-                A = new Common.AbfrageDialog(mode) { CloseMode = Common.AbfrageDialog.eCloseMode.Speichern };
+                abfrageDialog = new Common.AbfrageDialog(mode) { CloseMode = Common.AbfrageDialog.eCloseMode.Speichern };
                 XmlDataWPF.Instance.Einstellungen.Optionen.SaveAlwaysMode = false;
             }
-            switch (A.CloseMode)
+            switch (abfrageDialog.CloseMode)
             {
                 case Common.AbfrageDialog.eCloseMode.Fortsetzen:
                     Laden(false);
@@ -2042,24 +2042,24 @@ namespace Finanzplaner.WPF
                 default:
                     break;
             }
-            return A;
+            return abfrageDialog;
         }
 
-        public Common.AbfrageDialog ShowAbfrageDialog_Neu(Common.AbfrageDialog A, Common.AbfrageDialog.eMode mode)
+        public Common.AbfrageDialog ShowAbfrageDialog_Neu(Common.AbfrageDialog abfrageDialog, Common.AbfrageDialog.eMode mode)
         {
             if (XmlDataWPF.Instance.Einstellungen.Optionen.SaveAlwaysMode == false ||
                 XmlDataWPF.Instance.Einstellungen.Optionen.LetzterKunde != XmlDataWPF.Instance.Einstellungen.Optionen.SaveAlwaysModeFile)
             {
-                A = new Common.AbfrageDialog(mode);
-                bool? dresult = A.ShowDialog();
+                abfrageDialog = new Common.AbfrageDialog(mode);
+                bool? dresult = abfrageDialog.ShowDialog();
             }
             else
             {
-                A = new Common.AbfrageDialog(mode) { CloseMode = Common.AbfrageDialog.eCloseMode.Speichern };
+                abfrageDialog = new Common.AbfrageDialog(mode) { CloseMode = Common.AbfrageDialog.eCloseMode.Speichern };
             }
 
 
-            switch (A.CloseMode)
+            switch (abfrageDialog.CloseMode)
             {
                 case Common.AbfrageDialog.eCloseMode.Fortsetzen:
                     // The customer management window is not handled here when the query came from
@@ -2080,31 +2080,31 @@ namespace Finanzplaner.WPF
                 default:
                     break;
             }
-            return A;
+            return abfrageDialog;
         }
 
         public Common.AbfrageDialog.eCloseMode ShowAbfrageDialog(Common.AbfrageDialog.eMode mode)
         {
-            Common.AbfrageDialog A = null;
+            Common.AbfrageDialog abfrageDialog = null;
             if (mode == Common.AbfrageDialog.eMode.Neu || mode == Common.AbfrageDialog.eMode.NeuKV)
             {
-                A = ShowAbfrageDialog_Neu(A, mode);
+                abfrageDialog = ShowAbfrageDialog_Neu(abfrageDialog, mode);
             }
             else if (mode == Common.AbfrageDialog.eMode.Laden)
             {
-                A = ShowAbfrageDialog_Laden(A, mode);
+                abfrageDialog = ShowAbfrageDialog_Laden(abfrageDialog, mode);
             }
             else if (mode == Common.AbfrageDialog.eMode.Beenden)
             {
-                A = ShowAbfrageDialog_Beenden(A, mode);
+                abfrageDialog = ShowAbfrageDialog_Beenden(abfrageDialog, mode);
             }
             else if (mode == Common.AbfrageDialog.eMode.GF)
             {
-                A = ShowAbfrageDialog_GF(A, mode);
+                abfrageDialog = ShowAbfrageDialog_GF(abfrageDialog, mode);
             }
-            // A is null for any mode not handled above, and reading CloseMode then throws. Only
+            // abfrageDialog is null for any mode not handled above, and reading CloseMode then throws. Only
             // Neu, NeuKV, Laden, Beenden and GF are supported.
-            return A.CloseMode;
+            return abfrageDialog.CloseMode;
         }
 
         protected override void OnActivated(EventArgs e)
