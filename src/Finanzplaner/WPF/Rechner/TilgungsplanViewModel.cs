@@ -14,12 +14,12 @@ namespace Finanzplaner.WPF.Rechner
     internal sealed class TilgungsplanViewModel : ViewModelBaseGUI
     {
         private Vorfaelligkeitsrechner rechner;
-        private bool isT2;
+        private bool isTilgungsplan2;
 
         internal TilgungsplanViewModel(bool Tilgungsplan2)
         {
-            isT2 = Tilgungsplan2;
-            if (isT2)
+            isTilgungsplan2 = Tilgungsplan2;
+            if (isTilgungsplan2)
             {
                 ZeigeBankSpalten = eVisibility.Visible;
             }
@@ -98,7 +98,7 @@ namespace Finanzplaner.WPF.Rechner
         public ObservableCollection<VorfaelligkeitsrechnerBerechnungJahr> Tilgungsplan
         {
             // A new copy of the selected list is made on every read.
-            get { if (!isT2) { return new ObservableCollection<VorfaelligkeitsrechnerBerechnungJahr>(rechner.Ergebnis.Jahre); } else { return new ObservableCollection<VorfaelligkeitsrechnerBerechnungJahr>(rechner.Ergebnis.Jahre2); } }
+            get { if (!isTilgungsplan2) { return new ObservableCollection<VorfaelligkeitsrechnerBerechnungJahr>(rechner.Ergebnis.Jahre); } else { return new ObservableCollection<VorfaelligkeitsrechnerBerechnungJahr>(rechner.Ergebnis.Jahre2); } }
         }
 
         public ICommand Reset { get; set; }
