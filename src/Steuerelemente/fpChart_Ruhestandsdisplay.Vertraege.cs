@@ -148,13 +148,13 @@ namespace Steuerelemente
                     // The tag is emptied as soon as the bar is clicked, before the dialog opens.
                     vertragsBalken.Tag = "";
                     Object[] call_parm1 = new Object[2]; //die Parameterliste
-                    WPFDialogAusrufenParameter DYP = new WPFDialogAusrufenParameter();
+                    WPFDialogAusrufenParameter dialogParameter = new WPFDialogAusrufenParameter();
                     WPFHilfsklasse WP = new WPFHilfsklasse();
                     WP.Sender = this;
 
                     if (item.Typ == Finanzplaner.eZahlungstyp.Ausgabe)
                     {
-                        DYP.Ziel = VB.Parent.FrageNachWeiterEinAusgabeHin;
+                        dialogParameter.Ziel = VB.Parent.FrageNachWeiterEinAusgabeHin;
 
                         call_parm1[0] = item; //die Ausgaben item angehängt
                         // The receiving dialog reads slot 1 as the payment kind: 1 means expense
@@ -163,7 +163,7 @@ namespace Steuerelemente
                     }
                     else if (item.Typ == eZahlungstyp.Vorsorge)
                     {
-                        DYP.Ziel = VB.Parent.FrageNachWeiterVorHin;
+                        dialogParameter.Ziel = VB.Parent.FrageNachWeiterVorHin;
 
                         call_parm1[0] = item; //dem Vorsorgeitem angehängt
                         call_parm1[1] = 2; //1 = Ausgabe, 2 = Vorsorge
@@ -174,8 +174,8 @@ namespace Steuerelemente
                         return;
                     }
 
-                    DYP.ParameterListe = call_parm1;
-                    WP.DYP = DYP;
+                    dialogParameter.ParameterListe = call_parm1;
+                    WP.DialogParameter = dialogParameter;
                     WP.WPFDialogAusrufen(this, ev);  // ruft den DIalog über den Eventhandler anhand der Ziel_Delegatenparameterliste auf.
                     WP = null;
 
@@ -336,23 +336,23 @@ namespace Steuerelemente
 
                     Object[] call_parm1 = new Object[1]; //die Parameterliste
 
-                    WPFDialogAusrufenParameter DYP = new WPFDialogAusrufenParameter();
+                    WPFDialogAusrufenParameter dialogParameter = new WPFDialogAusrufenParameter();
                     WPFHilfsklasse WP = new WPFHilfsklasse();
                     WP.Sender = this;
 
                     if (action == "Ausgabe")
                     {
-                        DYP.Ziel = VB.Parent.FrageNachEntferneAusgabeHin;
+                        dialogParameter.Ziel = VB.Parent.FrageNachEntferneAusgabeHin;
                     }
 
                     if (action == "Vorsorge")
                     {
-                        DYP.Ziel = VB.Parent.FrageNachEntferneVorHin;
+                        dialogParameter.Ziel = VB.Parent.FrageNachEntferneVorHin;
                     }
 
                     call_parm1[0] = id; //hier der Index angehängt
-                    DYP.ParameterListe = call_parm1;
-                    WP.DYP = DYP;
+                    dialogParameter.ParameterListe = call_parm1;
+                    WP.DialogParameter = dialogParameter;
                     WP.WPFDialogAusrufen(this, ev);  // ruft den DIalog über den Eventhandler anhand der Ziel_Delegatenparameterliste auf.
                     WP = null;
                     TriggerRuhestandsdisplay();
@@ -364,23 +364,23 @@ namespace Steuerelemente
                     TriggerFileChanged();
 
                     Object[] call_parm1 = new Object[1]; //die Parameterliste
-                    WPFDialogAusrufenParameter DYP = new WPFDialogAusrufenParameter();
+                    WPFDialogAusrufenParameter dialogParameter = new WPFDialogAusrufenParameter();
                     WPFHilfsklasse WP = new WPFHilfsklasse();
                     WP.Sender = this;
 
                     if (action == "Ausgabe")
                     {
-                        DYP.Ziel = VB.Parent.FrageNachAktiviereAusgabeHin;
+                        dialogParameter.Ziel = VB.Parent.FrageNachAktiviereAusgabeHin;
                     }
 
                     if (action == "Vorsorge")
                     {
-                        DYP.Ziel = VB.Parent.FrageNachAktiviereVorHin;
+                        dialogParameter.Ziel = VB.Parent.FrageNachAktiviereVorHin;
                     }
 
                     call_parm1[0] = id; //hier der Index angehängt
-                    DYP.ParameterListe = call_parm1;
-                    WP.DYP = DYP;
+                    dialogParameter.ParameterListe = call_parm1;
+                    WP.DialogParameter = dialogParameter;
                     WP.WPFDialogAusrufen(this, ev);  // ruft den Dialog über den Eventhandler anhand der Ziel_Delegatenparameterliste auf.
                     WP = null;
                     TriggerRuhestandsdisplay();
@@ -391,23 +391,23 @@ namespace Steuerelemente
                     TriggerFileChanged();
 
                     Object[] call_parm1 = new Object[1]; //die Parameterliste
-                    WPFDialogAusrufenParameter DYP = new WPFDialogAusrufenParameter();
+                    WPFDialogAusrufenParameter dialogParameter = new WPFDialogAusrufenParameter();
                     WPFHilfsklasse WP = new WPFHilfsklasse();
                     WP.Sender = this;
 
                     if (action == "Ausgabe")
                     {
-                        DYP.Ziel = VB.Parent.FrageNachDeaktiviereAusgabeHin;
+                        dialogParameter.Ziel = VB.Parent.FrageNachDeaktiviereAusgabeHin;
                     }
 
                     if (action == "Vorsorge")
                     {
-                        DYP.Ziel = VB.Parent.FrageNachDeaktiviereVorHin;
+                        dialogParameter.Ziel = VB.Parent.FrageNachDeaktiviereVorHin;
                     }
 
                     call_parm1[0] = id; //hier der Index angehängt
-                    DYP.ParameterListe = call_parm1;
-                    WP.DYP = DYP;
+                    dialogParameter.ParameterListe = call_parm1;
+                    WP.DialogParameter = dialogParameter;
                     WP.WPFDialogAusrufen(this, ev);  // ruft den DIalog über den Eventhandler anhand der Ziel_Delegatenparameterliste auf.
                     WP = null;
                     TriggerRuhestandsdisplay();
@@ -418,23 +418,23 @@ namespace Steuerelemente
                     TriggerFileChanged();
 
                     Object[] call_parm1 = new Object[1]; //die Parameterliste
-                    WPFDialogAusrufenParameter DYP = new WPFDialogAusrufenParameter();
+                    WPFDialogAusrufenParameter dialogParameter = new WPFDialogAusrufenParameter();
                     WPFHilfsklasse WP = new WPFHilfsklasse();
                     WP.Sender = this;
 
                     if (action == "Ausgabe")
                     {
-                        DYP.Ziel = VB.Parent.FrageNachWeiterEinAusgabeHin;
+                        dialogParameter.Ziel = VB.Parent.FrageNachWeiterEinAusgabeHin;
                     }
 
                     if (action == "Vorsorge")
                     {
-                        DYP.Ziel = VB.Parent.FrageNachWeiterVorHin;
+                        dialogParameter.Ziel = VB.Parent.FrageNachWeiterVorHin;
                     }
 
                     call_parm1[0] = id; //hier der Index angehängt
-                    DYP.ParameterListe = call_parm1;
-                    WP.DYP = DYP;
+                    dialogParameter.ParameterListe = call_parm1;
+                    WP.DialogParameter = dialogParameter;
                     WP.WPFDialogAusrufen(this, ev);  // ruft den Dialog über den Eventhandler anhand der Ziel_Delegatenparameterliste auf.
                     WP = null;
                     TriggerRuhestandsdisplay();
@@ -478,23 +478,23 @@ namespace Steuerelemente
                 TriggerFileChanged();
 
                 Object[] call_parm1 = new Object[1]; //die Parameterliste
-                WPFDialogAusrufenParameter DYP = new WPFDialogAusrufenParameter();
+                WPFDialogAusrufenParameter dialogParameter = new WPFDialogAusrufenParameter();
                 WPFHilfsklasse WP = new WPFHilfsklasse();
                 WP.Sender = this;
 
                 if (action == "Ausgabe")
                 {
-                    DYP.Ziel = VB.Parent.FrageNachWeiterEinAusgabeHin;
+                    dialogParameter.Ziel = VB.Parent.FrageNachWeiterEinAusgabeHin;
                 }
 
                 if (action == "Vorsorge")
                 {
-                    DYP.Ziel = VB.Parent.FrageNachWeiterVorHin;
+                    dialogParameter.Ziel = VB.Parent.FrageNachWeiterVorHin;
                 }
 
                 call_parm1[0] = id; //hier der Index angehängt
-                DYP.ParameterListe = call_parm1;
-                WP.DYP = DYP;
+                dialogParameter.ParameterListe = call_parm1;
+                WP.DialogParameter = dialogParameter;
                 WP.WPFDialogAusrufen(this, ev);  // ruft den DIalog über den Eventhandler anhand der Ziel_Delegatenparameterliste auf.
                 WP = null;
                 TriggerRuhestandsdisplay();
