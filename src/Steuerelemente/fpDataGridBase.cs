@@ -310,9 +310,9 @@ namespace Steuerelemente
 			headerLabel.HorizontalAlignment = HorizontalAlignment.Center;
 			// A bound header is re-bound on the label so text changes follow; otherwise the
 			// current value is copied once.
-			Binding _x = BindingOperations.GetBinding(item , fpDataGridColumn.HeaderProperty);
-			if (_x != null)
-				headerLabel.SetBinding(fpLabel.TextProperty, _x);
+			Binding headerBinding = BindingOperations.GetBinding(item , fpDataGridColumn.HeaderProperty);
+			if (headerBinding != null)
+				headerLabel.SetBinding(fpLabel.TextProperty, headerBinding);
 			else
 				headerLabel.SetValue(fpLabel.TextProperty, item.Header );
 
@@ -325,11 +325,11 @@ namespace Steuerelemente
 
 			// Only a binding on ShowColumn is mirrored: its path is bound again against this
 			// control's DataContext, so the column's own source is not used.
-			Binding _b = BindingOperations.GetBinding(item, fpDataGridColumn.ShowColumnProperty);
-			if (_b != null)
+			Binding showColumnBinding = BindingOperations.GetBinding(item, fpDataGridColumn.ShowColumnProperty);
+			if (showColumnBinding != null)
 			{
 				item.CollapsedBindingHelper = new BindingHelper();
-				item.CollapsedBindingHelper.SetBinding(BindingHelper.ValueProperty, new Binding(_b.Path .Path ) { Source = this.DataContext });
+				item.CollapsedBindingHelper.SetBinding(BindingHelper.ValueProperty, new Binding(showColumnBinding.Path .Path ) { Source = this.DataContext });
 				if (GetVisibilityBinding(item.CollapsedBindingHelper) == Visibility.Collapsed)
 				{
 					b1.Width = 0;
