@@ -179,7 +179,7 @@ namespace Steuerelemente
 
             double x = x_neu;
             double y = PieSize / 2;
-            Double it = 0;
+            Double segmentwinkel = 0;
 
             double a = 0;
             double b = 0;
@@ -187,7 +187,6 @@ namespace Steuerelemente
             double beta = 0;
             double gamma = 0;
             double b1 = 0;
-            double IT = 0;
 
             foreach (Pie p in Pies)
             {
@@ -250,21 +249,21 @@ namespace Steuerelemente
 
                 PointCollection Points = new PointCollection();
 
-                it = p.Value * beta;
+                segmentwinkel = p.Value * beta;
 
                 // Mid-angle of the slice in degrees, i.e. b1 plus half its span; e.g. b1 = 90 and
                 // span 60 give 120.
-                double alfap = ((it / 2) - b1 * -1);
+                double alfap = ((segmentwinkel / 2) - b1 * -1);
 
 
 
-                double bb = 3.141592653589793 * alfap / 180;
+                double alfapBogenmass = Math.PI * alfap / 180;
 
 
                 // Shifts the slice tip outward along its mid-angle by Pie_Start_Margin, which
                 // leaves gaps between slices.
-                x = x_neu + Pie_Start_Margin * Math.Cos(bb);
-                y = PieSize / 2 + Pie_Start_Margin * Math.Sin(bb);
+                x = x_neu + Pie_Start_Margin * Math.Cos(alfapBogenmass);
+                y = PieSize / 2 + Pie_Start_Margin * Math.Sin(alfapBogenmass);
 
 
 
@@ -275,14 +274,13 @@ namespace Steuerelemente
 
                 Points.Add(new System.Windows.Point(a, b));
 
-                IT = it;
 
                 // Percentage of the whole, e.g. a 90 degree slice stores 25, shown later in the
                 // tooltip.
-                p.PValue = it * alfa_prozent;
+                p.PValue = segmentwinkel * alfa_prozent;
 
                 // c is the start angle for the next slice's first edge point.
-                c = c + it;
+                c = c + segmentwinkel;
 
                 Ellipse e1 = new Ellipse();
                 e1.Width = this.PieSize / 2 - ChartPadding;
@@ -292,7 +290,7 @@ namespace Steuerelemente
 
                 // Arc sampled every 0.1 degree from this slice's start angle b1 up to its end; the
                 // point list is then closed back to the tip.
-                for (double i = b1; i < (b1 + IT); i = i + 0.1)
+                for (double i = b1; i < (b1 + segmentwinkel); i = i + 0.1)
                 {
                     Point point = new Point();
                     point.X = x + x_pie * Math.Cos(i * Math.PI / 180);
@@ -304,14 +302,14 @@ namespace Steuerelemente
 
                 // Label leader line runs from 3 to 13 pixels beyond the radius, and the text is
                 // anchored at 15.
-                double x4 = x + (x_pie + 3) * Math.Cos(bb);
-                double y4 = y + (y_pie + 3) * Math.Sin(bb);
+                double x4 = x + (x_pie + 3) * Math.Cos(alfapBogenmass);
+                double y4 = y + (y_pie + 3) * Math.Sin(alfapBogenmass);
 
-                double x5 = x + (x_pie + 13) * Math.Cos(bb);
-                double y5 = y + (y_pie + 13) * Math.Sin(bb);
+                double x5 = x + (x_pie + 13) * Math.Cos(alfapBogenmass);
+                double y5 = y + (y_pie + 13) * Math.Sin(alfapBogenmass);
 
-                double x3 = x + (x_pie + 15) * Math.Cos(bb);
-                double y3 = y + (y_pie + 15) * Math.Sin(bb);
+                double x3 = x + (x_pie + 15) * Math.Cos(alfapBogenmass);
+                double y3 = y + (y_pie + 15) * Math.Sin(alfapBogenmass);
 
 
                 Line l = new Line();
@@ -389,7 +387,7 @@ namespace Steuerelemente
 
                 PieTag pt = new PieTag();
                 // Same mid-angle as alfap; SetAnimation pushes the slice out along it.
-                pt.beta = (IT / 2 - b1 * -1);
+                pt.beta = (segmentwinkel / 2 - b1 * -1);
                 pt.Legend = border;
                 pt.LegendRec = r;
                 pt.Item = p;
@@ -412,7 +410,7 @@ namespace Steuerelemente
 
 
                 // Advance the running start angle before the next slice.
-                b1 = b1 + IT;
+                b1 = b1 + segmentwinkel;
                 SetAnimation(c1, pa);
                 #region PieBrush
                 PathGeometry pg = GetPathGeometry(Points);
@@ -459,7 +457,7 @@ namespace Steuerelemente
             double beta = pt.beta;
 
 
-            double beta_neu = (3.141592653589793 * beta / 180);
+            double beta_neu = (Math.PI * beta / 180);
 
 
             double offsetX = Pie_MouseOver_Margin * Math.Cos(beta_neu);
