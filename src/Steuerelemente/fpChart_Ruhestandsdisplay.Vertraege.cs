@@ -154,7 +154,7 @@ namespace Steuerelemente
 
                     if (item.Typ == Finanzplaner.eZahlungstyp.Ausgabe)
                     {
-                        dialogParameter.Ziel = VB.Parent.FrageNachWeiterEinAusgabeHin;
+                        dialogParameter.Ziel = VertragsDialogHalter.Parent.FrageNachWeiterEinAusgabeHin;
 
                         call_parm1[0] = item; //die Ausgaben item angehängt
                         // The receiving dialog reads slot 1 as the payment kind: 1 means expense
@@ -163,7 +163,7 @@ namespace Steuerelemente
                     }
                     else if (item.Typ == eZahlungstyp.Vorsorge)
                     {
-                        dialogParameter.Ziel = VB.Parent.FrageNachWeiterVorHin;
+                        dialogParameter.Ziel = VertragsDialogHalter.Parent.FrageNachWeiterVorHin;
 
                         call_parm1[0] = item; //dem Vorsorgeitem angehängt
                         call_parm1[1] = 2; //1 = Ausgabe, 2 = Vorsorge
@@ -342,12 +342,12 @@ namespace Steuerelemente
 
                     if (action == "Ausgabe")
                     {
-                        dialogParameter.Ziel = VB.Parent.FrageNachEntferneAusgabeHin;
+                        dialogParameter.Ziel = VertragsDialogHalter.Parent.FrageNachEntferneAusgabeHin;
                     }
 
                     if (action == "Vorsorge")
                     {
-                        dialogParameter.Ziel = VB.Parent.FrageNachEntferneVorHin;
+                        dialogParameter.Ziel = VertragsDialogHalter.Parent.FrageNachEntferneVorHin;
                     }
 
                     call_parm1[0] = id; //hier der Index angehängt
@@ -370,12 +370,12 @@ namespace Steuerelemente
 
                     if (action == "Ausgabe")
                     {
-                        dialogParameter.Ziel = VB.Parent.FrageNachAktiviereAusgabeHin;
+                        dialogParameter.Ziel = VertragsDialogHalter.Parent.FrageNachAktiviereAusgabeHin;
                     }
 
                     if (action == "Vorsorge")
                     {
-                        dialogParameter.Ziel = VB.Parent.FrageNachAktiviereVorHin;
+                        dialogParameter.Ziel = VertragsDialogHalter.Parent.FrageNachAktiviereVorHin;
                     }
 
                     call_parm1[0] = id; //hier der Index angehängt
@@ -397,12 +397,12 @@ namespace Steuerelemente
 
                     if (action == "Ausgabe")
                     {
-                        dialogParameter.Ziel = VB.Parent.FrageNachDeaktiviereAusgabeHin;
+                        dialogParameter.Ziel = VertragsDialogHalter.Parent.FrageNachDeaktiviereAusgabeHin;
                     }
 
                     if (action == "Vorsorge")
                     {
-                        dialogParameter.Ziel = VB.Parent.FrageNachDeaktiviereVorHin;
+                        dialogParameter.Ziel = VertragsDialogHalter.Parent.FrageNachDeaktiviereVorHin;
                     }
 
                     call_parm1[0] = id; //hier der Index angehängt
@@ -424,12 +424,12 @@ namespace Steuerelemente
 
                     if (action == "Ausgabe")
                     {
-                        dialogParameter.Ziel = VB.Parent.FrageNachWeiterEinAusgabeHin;
+                        dialogParameter.Ziel = VertragsDialogHalter.Parent.FrageNachWeiterEinAusgabeHin;
                     }
 
                     if (action == "Vorsorge")
                     {
-                        dialogParameter.Ziel = VB.Parent.FrageNachWeiterVorHin;
+                        dialogParameter.Ziel = VertragsDialogHalter.Parent.FrageNachWeiterVorHin;
                     }
 
                     call_parm1[0] = id; //hier der Index angehängt
@@ -484,12 +484,12 @@ namespace Steuerelemente
 
                 if (action == "Ausgabe")
                 {
-                    dialogParameter.Ziel = VB.Parent.FrageNachWeiterEinAusgabeHin;
+                    dialogParameter.Ziel = VertragsDialogHalter.Parent.FrageNachWeiterEinAusgabeHin;
                 }
 
                 if (action == "Vorsorge")
                 {
-                    dialogParameter.Ziel = VB.Parent.FrageNachWeiterVorHin;
+                    dialogParameter.Ziel = VertragsDialogHalter.Parent.FrageNachWeiterVorHin;
                 }
 
                 call_parm1[0] = id; //hier der Index angehängt

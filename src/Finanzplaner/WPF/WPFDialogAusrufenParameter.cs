@@ -3,7 +3,7 @@ using System;
 namespace Finanzplaner.WPF
 {
     /// <summary>
-    /// A dialog call: the target (one of the VB.Parent actions) and the parameters it receives.
+    /// A dialog call: the target (one of the VertragsDialogHalter.Parent actions) and the parameters it receives.
     /// </summary>
     internal sealed class WPFDialogAusrufenParameter
     {

@@ -4,7 +4,7 @@ namespace Finanzplaner.WPF
     /// Holds the contract dialogs of the main window (Parent) that controls call through
     /// WPFHilfsklasse.
     /// </summary>
-    internal static class VB
+    internal static class VertragsDialogHalter
     {
         internal static VertragsDialoge Parent { get; set; } = new VertragsDialoge();
     }
