@@ -1515,7 +1515,7 @@ namespace Steuerelemente
             // The first change event from either date box comes from the initial binding value and
             // must not redraw the markers. This flag, shared by both boxes, skips that first
             // event.
-            bool test1 = false;
+            bool ersteAenderungUebersprungen = false;
             if (DaxControlCenter != null)
             {
                 DaxPoints.Children.Remove(DaxControlCenter);
@@ -1620,11 +1620,11 @@ namespace Steuerelemente
             dateBox1.MinValue = DaxMinValue;
             dateBox1.onChangeValue += delegate
             {
-                if (test1)
+                if (ersteAenderungUebersprungen)
                 {
                     RefreshDaxPoints();
                 }
-                test1 = true;
+                ersteAenderungUebersprungen = true;
             };
 
             dateBox2 = new fpDatumShortBox
@@ -1641,31 +1641,31 @@ namespace Steuerelemente
             dateBox2.Width = 60.0;
             dateBox2.onChangeValue += delegate
             {
-                if (test1)
+                if (ersteAenderungUebersprungen)
                 {
                     RefreshDaxPoints();
                 }
-                test1 = true;
+                ersteAenderungUebersprungen = true;
             };
 
-            string text = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".AnlageWert";
-            string text2 = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".EndWert";
-            string text3 = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".Effektivzins";
-            string text4 = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".RelativerWertzuwachs";
-            string text5 = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".Volatilitaet";
-            string text8 = "Rechner.Ergebnisse.Anlagedauer";
+            string anlageWertPfad = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".AnlageWert";
+            string endWertPfad = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".EndWert";
+            string effektivzinsPfad = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".Effektivzins";
+            string wertzuwachsPfad = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".RelativerWertzuwachs";
+            string volatilitaetPfad = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".Volatilitaet";
+            string anlagedauerPfad = "Rechner.Ergebnisse.Anlagedauer";
 
             fpLabel fpLabel = new fpLabel();
             if (LineChartModel.DaxBindingString == "Gold")
             {
-                fpLabel.SetBinding(fpLabel.TextProperty, new Binding(text)
+                fpLabel.SetBinding(fpLabel.TextProperty, new Binding(anlageWertPfad)
                 {
                     StringFormat = "{0:N2} Euro/Unze"
                 });
             }
             else
             {
-                fpLabel.SetBinding(fpLabel.TextProperty, new Binding(text)
+                fpLabel.SetBinding(fpLabel.TextProperty, new Binding(anlageWertPfad)
                 {
                     StringFormat = "{0:N0} Punkte"
                 });
@@ -1675,21 +1675,21 @@ namespace Steuerelemente
             fpLabel fpLabel2 = new fpLabel();
             if (LineChartModel.DaxBindingString == "Gold")
             {
-                fpLabel2.SetBinding(fpLabel.TextProperty, new Binding(text2)
+                fpLabel2.SetBinding(fpLabel.TextProperty, new Binding(endWertPfad)
                 {
                     StringFormat = "{0:N2} Euro/Unze"
                 });
             }
             else
             {
-                fpLabel2.SetBinding(fpLabel.TextProperty, new Binding(text2)
+                fpLabel2.SetBinding(fpLabel.TextProperty, new Binding(endWertPfad)
                 {
                     StringFormat = "{0:N0} Punkte"
                 });
             }
             fpLabel2.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
             fpLabel fpLabel3 = new fpLabel();
-            fpLabel3.SetBinding(fpLabel.TextProperty, new Binding(text3));
+            fpLabel3.SetBinding(fpLabel.TextProperty, new Binding(effektivzinsPfad));
             fpLabel3.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
             fpLabel3.StringFormat = eStringFormat.Standard1;
             fpLabel fpLabel4 = new fpLabel();
@@ -1703,11 +1703,11 @@ namespace Steuerelemente
             fpLabel6.Text = "Wertentwicklung kumuliert: ";
             fpLabel6.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
             fpLabel fpLabel7 = new fpLabel();
-            fpLabel7.SetBinding(fpLabel.TextProperty, new Binding(text4));
+            fpLabel7.SetBinding(fpLabel.TextProperty, new Binding(wertzuwachsPfad));
             fpLabel7.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
             fpLabel7.StringFormat = eStringFormat.Standard1;
             fpLabel fpLabel8 = new fpLabel();
-            fpLabel8.SetBinding(fpLabel.TextProperty, new Binding(text8));
+            fpLabel8.SetBinding(fpLabel.TextProperty, new Binding(anlagedauerPfad));
             fpLabel8.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
             fpLabel fpLabel9 = new fpLabel();
             fpLabel9.Text = "zusätzlichen Wertebereich anzeigen: ";
@@ -1716,7 +1716,7 @@ namespace Steuerelemente
             fpLabel10.Text = "Volatilität: ";
             fpLabel10.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
             fpLabel fpLabel11 = new fpLabel();
-            fpLabel11.SetBinding(fpLabel.TextProperty, new Binding(text5));
+            fpLabel11.SetBinding(fpLabel.TextProperty, new Binding(volatilitaetPfad));
             fpLabel11.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
             fpLabel11.StringFormat = eStringFormat.Standard1;
             ControlPoint1 = GetDaxPoint(DaxPoint1);
