@@ -1608,7 +1608,7 @@ namespace Steuerelemente
             fpCombobox.SelectedItem = fpCombobox.Items[0];
             fpCombobox.SelectionChanged += cBox_SelectionChanged;
 
-            dateBox1 = NewMethod();
+            dateBox1 = ErzeugeDatumShortBox();
             dateBox1.SetBinding(fpDatumBox.ValueProperty, new Binding("Rechner.Eingaben.von")
             {
                 Mode = BindingMode.TwoWay,
@@ -1655,121 +1655,121 @@ namespace Steuerelemente
             string volatilitaetPfad = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".Volatilitaet";
             string anlagedauerPfad = "Rechner.Ergebnisse.Anlagedauer";
 
-            fpLabel fpLabel = new fpLabel();
+            fpLabel anlageWertLabel = new fpLabel();
             if (LineChartModel.DaxBindingString == "Gold")
             {
-                fpLabel.SetBinding(fpLabel.TextProperty, new Binding(anlageWertPfad)
+                anlageWertLabel.SetBinding(fpLabel.TextProperty, new Binding(anlageWertPfad)
                 {
                     StringFormat = "{0:N2} Euro/Unze"
                 });
             }
             else
             {
-                fpLabel.SetBinding(fpLabel.TextProperty, new Binding(anlageWertPfad)
+                anlageWertLabel.SetBinding(fpLabel.TextProperty, new Binding(anlageWertPfad)
                 {
                     StringFormat = "{0:N0} Punkte"
                 });
             }
-            fpLabel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel.StringFormat = eStringFormat.Standard2;
-            fpLabel fpLabel2 = new fpLabel();
+            anlageWertLabel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            anlageWertLabel.StringFormat = eStringFormat.Standard2;
+            fpLabel endWertLabel = new fpLabel();
             if (LineChartModel.DaxBindingString == "Gold")
             {
-                fpLabel2.SetBinding(fpLabel.TextProperty, new Binding(endWertPfad)
+                endWertLabel.SetBinding(fpLabel.TextProperty, new Binding(endWertPfad)
                 {
                     StringFormat = "{0:N2} Euro/Unze"
                 });
             }
             else
             {
-                fpLabel2.SetBinding(fpLabel.TextProperty, new Binding(endWertPfad)
+                endWertLabel.SetBinding(fpLabel.TextProperty, new Binding(endWertPfad)
                 {
                     StringFormat = "{0:N0} Punkte"
                 });
             }
-            fpLabel2.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel fpLabel3 = new fpLabel();
-            fpLabel3.SetBinding(fpLabel.TextProperty, new Binding(effektivzinsPfad));
-            fpLabel3.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel3.StringFormat = eStringFormat.Standard1;
-            fpLabel fpLabel4 = new fpLabel();
-            fpLabel4.Text = "Durchschnittliche Wertentwicklung p. a.: ";
-            fpLabel4.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel fpLabel5 = new fpLabel();
-            fpLabel5.Text = "Wertentwicklung p. a. ermitteln:";
-            fpLabel5.FontWeight = FontWeights.Bold;
-            fpLabel5.Margin = new Thickness(0.0, 2.0, 0.0, 4.0);
-            fpLabel fpLabel6 = new fpLabel();
-            fpLabel6.Text = "Wertentwicklung kumuliert: ";
-            fpLabel6.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel fpLabel7 = new fpLabel();
-            fpLabel7.SetBinding(fpLabel.TextProperty, new Binding(wertzuwachsPfad));
-            fpLabel7.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel7.StringFormat = eStringFormat.Standard1;
-            fpLabel fpLabel8 = new fpLabel();
-            fpLabel8.SetBinding(fpLabel.TextProperty, new Binding(anlagedauerPfad));
-            fpLabel8.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel fpLabel9 = new fpLabel();
-            fpLabel9.Text = "zusätzlichen Wertebereich anzeigen: ";
-            fpLabel9.Margin = new Thickness(0.0, 2.0, 0.0, 5.0);
-            fpLabel fpLabel10 = new fpLabel();
-            fpLabel10.Text = "Volatilität: ";
-            fpLabel10.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel fpLabel11 = new fpLabel();
-            fpLabel11.SetBinding(fpLabel.TextProperty, new Binding(volatilitaetPfad));
-            fpLabel11.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel11.StringFormat = eStringFormat.Standard1;
+            endWertLabel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            fpLabel effektivzinsLabel = new fpLabel();
+            effektivzinsLabel.SetBinding(fpLabel.TextProperty, new Binding(effektivzinsPfad));
+            effektivzinsLabel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            effektivzinsLabel.StringFormat = eStringFormat.Standard1;
+            fpLabel effektivzinsTitel = new fpLabel();
+            effektivzinsTitel.Text = "Durchschnittliche Wertentwicklung p. a.: ";
+            effektivzinsTitel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            fpLabel ueberschriftLabel = new fpLabel();
+            ueberschriftLabel.Text = "Wertentwicklung p. a. ermitteln:";
+            ueberschriftLabel.FontWeight = FontWeights.Bold;
+            ueberschriftLabel.Margin = new Thickness(0.0, 2.0, 0.0, 4.0);
+            fpLabel wertzuwachsTitel = new fpLabel();
+            wertzuwachsTitel.Text = "Wertentwicklung kumuliert: ";
+            wertzuwachsTitel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            fpLabel wertzuwachsLabel = new fpLabel();
+            wertzuwachsLabel.SetBinding(fpLabel.TextProperty, new Binding(wertzuwachsPfad));
+            wertzuwachsLabel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            wertzuwachsLabel.StringFormat = eStringFormat.Standard1;
+            fpLabel anlagedauerLabel = new fpLabel();
+            anlagedauerLabel.SetBinding(fpLabel.TextProperty, new Binding(anlagedauerPfad));
+            anlagedauerLabel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            fpLabel wertebereichTitel = new fpLabel();
+            wertebereichTitel.Text = "zusätzlichen Wertebereich anzeigen: ";
+            wertebereichTitel.Margin = new Thickness(0.0, 2.0, 0.0, 5.0);
+            fpLabel volatilitaetTitel = new fpLabel();
+            volatilitaetTitel.Text = "Volatilität: ";
+            volatilitaetTitel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            fpLabel volatilitaetLabel = new fpLabel();
+            volatilitaetLabel.SetBinding(fpLabel.TextProperty, new Binding(volatilitaetPfad));
+            volatilitaetLabel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            volatilitaetLabel.StringFormat = eStringFormat.Standard1;
             ControlPoint1 = GetDaxPoint(DaxPoint1);
             ControlPoint2 = GetDaxPoint(DaxPoint2);
-            StackPanel stackPanel = new StackPanel();
-            stackPanel.Orientation = Orientation.Horizontal;
-            StackPanel stackPanel2 = new StackPanel();
-            stackPanel2.Orientation = Orientation.Horizontal;
-            StackPanel stackPanel3 = new StackPanel();
-            stackPanel3.Orientation = Orientation.Horizontal;
-            StackPanel stackPanel4 = new StackPanel();
-            stackPanel4.Orientation = Orientation.Horizontal;
-            StackPanel stackPanel5 = new StackPanel();
-            stackPanel5.Orientation = Orientation.Horizontal;
-            StackPanel stackPanel6 = new StackPanel();
-            stackPanel6.Orientation = Orientation.Horizontal;
-            StackPanel stackPanel7 = new StackPanel();
-            stackPanel7.Orientation = Orientation.Horizontal;
+            StackPanel wertebereichZeile = new StackPanel();
+            wertebereichZeile.Orientation = Orientation.Horizontal;
+            StackPanel ueberschriftZeile = new StackPanel();
+            ueberschriftZeile.Orientation = Orientation.Horizontal;
+            StackPanel vonZeile = new StackPanel();
+            vonZeile.Orientation = Orientation.Horizontal;
+            StackPanel bisZeile = new StackPanel();
+            bisZeile.Orientation = Orientation.Horizontal;
+            StackPanel effektivzinsZeile = new StackPanel();
+            effektivzinsZeile.Orientation = Orientation.Horizontal;
+            StackPanel wertzuwachsZeile = new StackPanel();
+            wertzuwachsZeile.Orientation = Orientation.Horizontal;
+            StackPanel volatilitaetZeile = new StackPanel();
+            volatilitaetZeile.Orientation = Orientation.Horizontal;
             if (LineChartModel.DaxBindingString == "DAX")
             {
-                stackPanel.Children.Add(fpLabel9);
-                stackPanel.Children.Add(fpCombobox);
+                wertebereichZeile.Children.Add(wertebereichTitel);
+                wertebereichZeile.Children.Add(fpCombobox);
             }
-            stackPanel2.Children.Add(fpLabel5);
-            stackPanel3.Children.Add(ControlPoint1);
-            stackPanel4.Children.Add(ControlPoint2);
-            stackPanel3.Children.Add(dateBox1);
-            stackPanel3.Children.Add(fpLabel);
-            stackPanel4.Children.Add(dateBox2);
-            stackPanel4.Children.Add(fpLabel2);
-            stackPanel4.Children.Add(fpLabel8);
-            stackPanel5.Children.Add(fpLabel4);
-            stackPanel5.Children.Add(fpLabel3);
-            stackPanel6.Children.Add(fpLabel6);
-            stackPanel6.Children.Add(fpLabel7);
-            stackPanel7.Children.Add(fpLabel10);
-            stackPanel7.Children.Add(fpLabel11);
-            StackPanel stackPanel8 = new StackPanel();
-            stackPanel8.Children.Add(stackPanel2);
-            stackPanel8.Children.Add(stackPanel);
-            stackPanel8.Children.Add(stackPanel3);
-            stackPanel8.Children.Add(stackPanel4);
-            stackPanel8.Children.Add(stackPanel5);
-            stackPanel8.Children.Add(stackPanel6);
-            stackPanel8.Children.Add(stackPanel7);
-            DaxControlCenter.Child = stackPanel8;
+            ueberschriftZeile.Children.Add(ueberschriftLabel);
+            vonZeile.Children.Add(ControlPoint1);
+            bisZeile.Children.Add(ControlPoint2);
+            vonZeile.Children.Add(dateBox1);
+            vonZeile.Children.Add(anlageWertLabel);
+            bisZeile.Children.Add(dateBox2);
+            bisZeile.Children.Add(endWertLabel);
+            bisZeile.Children.Add(anlagedauerLabel);
+            effektivzinsZeile.Children.Add(effektivzinsTitel);
+            effektivzinsZeile.Children.Add(effektivzinsLabel);
+            wertzuwachsZeile.Children.Add(wertzuwachsTitel);
+            wertzuwachsZeile.Children.Add(wertzuwachsLabel);
+            volatilitaetZeile.Children.Add(volatilitaetTitel);
+            volatilitaetZeile.Children.Add(volatilitaetLabel);
+            StackPanel steuerfeld = new StackPanel();
+            steuerfeld.Children.Add(ueberschriftZeile);
+            steuerfeld.Children.Add(wertebereichZeile);
+            steuerfeld.Children.Add(vonZeile);
+            steuerfeld.Children.Add(bisZeile);
+            steuerfeld.Children.Add(effektivzinsZeile);
+            steuerfeld.Children.Add(wertzuwachsZeile);
+            steuerfeld.Children.Add(volatilitaetZeile);
+            DaxControlCenter.Child = steuerfeld;
             if (LineChartModel.DaxBindingString == "DAX")
             {
                 InitTexte();
             }
         }
 
-        private static fpDatumShortBox NewMethod()
+        private static fpDatumShortBox ErzeugeDatumShortBox()
         {
             return new fpDatumShortBox();
         }
