@@ -292,16 +292,16 @@ namespace Steuerelemente
                                 if (i == ColumnChartModel.ColumnAreaChartItems.Count)
                                 {
                                     var NeuWertLine = this.Graphics.DrawLine(new FiPoPen(ColumnChartModel.ColumnAreaChartItems[0].DataItems[0].Pen.PenBackBrush, 3)
-                                    , new Point(ChartLeft, ChartBottom - (double)ColumnChartModel.ColumnAreaChartItems[0].DataItems[0].Value * OffsetFactor - 1)
-                                    , new Point(ChartLeft + ChartWidth, ChartBottom - (double)ColumnChartModel.ColumnAreaChartItems[0].DataItems[0].Value * OffsetFactor - 1));
+                                    , new Point(ChartLeft, ChartBottom - ColumnChartModel.ColumnAreaChartItems[0].DataItems[0].Value * OffsetFactor - 1)
+                                    , new Point(ChartLeft + ChartWidth, ChartBottom - ColumnChartModel.ColumnAreaChartItems[0].DataItems[0].Value * OffsetFactor - 1));
 
                                     ChartTarget.Children.Add(NeuWertLine);
 
-                                    DoubleAnimation widthAnimation12 = new DoubleAnimation();
-                                    widthAnimation12.To = 1;
-                                    widthAnimation12.From = 0;
-                                    widthAnimation12.Duration = new Duration(new TimeSpan(0, 0, 0, 1, 5));
-                                    NeuWertLine.BeginAnimation(UIElement.OpacityProperty, widthAnimation12);
+                                    DoubleAnimation einblendAnimation = new DoubleAnimation();
+                                    einblendAnimation.To = 1;
+                                    einblendAnimation.From = 0;
+                                    einblendAnimation.Duration = new Duration(new TimeSpan(0, 0, 0, 1, 5));
+                                    NeuWertLine.BeginAnimation(UIElement.OpacityProperty, einblendAnimation);
                                 }
                             }
 
