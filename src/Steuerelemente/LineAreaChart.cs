@@ -1776,24 +1776,24 @@ namespace Steuerelemente
 
         private void InitTexte()
         {
-            TextBlock textBlock = new TextBlock();
-            textBlock.Text = "Die Krisencrashs der letzten 30 Jahre";
-            textBlock.FontWeight = FontWeights.Bold;
-            textBlock.FontSize = 16.0;
-            textBlock.Margin = new Thickness(73.0, 346.0, 0.0, 0.0);
-            Target.Children.Add(textBlock);
-            TextBlock textBlock2 = new TextBlock();
-            textBlock2.Text = "DAX Performanceindex / Basis: 31.12.1987 = 1.000 DAX-Punkte";
-            textBlock2.FontWeight = FontWeights.Bold;
-            textBlock2.FontSize = 16.0;
-            textBlock2.Margin = new Thickness(276.0, 41.0, 0.0, 0.0);
-            Target.Children.Add(textBlock2);
-            TextBlock textBlock3 = new TextBlock();
-            textBlock3.Text = "(mit Berücksichtigung von Dividendenzahlungen und Bezugsrechtserlösen)";
-            textBlock3.FontWeight = FontWeights.Bold;
-            textBlock3.FontSize = 14.0;
-            textBlock3.Margin = new Thickness(276.0, 66.0, 0.0, 0.0);
-            Target.Children.Add(textBlock3);
+            TextBlock krisenUeberschrift = new TextBlock();
+            krisenUeberschrift.Text = "Die Krisencrashs der letzten 30 Jahre";
+            krisenUeberschrift.FontWeight = FontWeights.Bold;
+            krisenUeberschrift.FontSize = 16.0;
+            krisenUeberschrift.Margin = new Thickness(73.0, 346.0, 0.0, 0.0);
+            Target.Children.Add(krisenUeberschrift);
+            TextBlock daxUeberschrift = new TextBlock();
+            daxUeberschrift.Text = "DAX Performanceindex / Basis: 31.12.1987 = 1.000 DAX-Punkte";
+            daxUeberschrift.FontWeight = FontWeights.Bold;
+            daxUeberschrift.FontSize = 16.0;
+            daxUeberschrift.Margin = new Thickness(276.0, 41.0, 0.0, 0.0);
+            Target.Children.Add(daxUeberschrift);
+            TextBlock dividendenHinweis = new TextBlock();
+            dividendenHinweis.Text = "(mit Berücksichtigung von Dividendenzahlungen und Bezugsrechtserlösen)";
+            dividendenHinweis.FontWeight = FontWeights.Bold;
+            dividendenHinweis.FontSize = 14.0;
+            dividendenHinweis.Margin = new Thickness(276.0, 66.0, 0.0, 0.0);
+            Target.Children.Add(dividendenHinweis);
         }
 
         /// <summary>
