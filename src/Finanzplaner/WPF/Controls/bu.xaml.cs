@@ -142,47 +142,47 @@ namespace Finanzplaner.WPF.Controls
             }
 
             // WertRot falls back to 0 when there is no second bar sequence.
-            BUSchemaChartDetail testdata = new BUSchemaChartDetail()
+            BUSchemaChartDetail referenzBalken = new BUSchemaChartDetail()
             {
                 WertGruen = BuModel.BarSequences[0].EntriesList[0].Value
             };
 
-            testdata.WertRot = BuModel.BarSequences.Count > 1 ? BuModel.BarSequences[1].EntriesList[0].Value : 0;
-            testdata.xAchseBeschriftung = BuModel.XAxisSequence.EntriesList[0].Value;
-            testdata.TextOben = BuModel.BarSequences[0].EntriesList[0].BarTopText;
-            testdata.TextUnten = BuModel.BarSequences[0].EntriesList[0].BarBottomText;
+            referenzBalken.WertRot = BuModel.BarSequences.Count > 1 ? BuModel.BarSequences[1].EntriesList[0].Value : 0;
+            referenzBalken.xAchseBeschriftung = BuModel.XAxisSequence.EntriesList[0].Value;
+            referenzBalken.TextOben = BuModel.BarSequences[0].EntriesList[0].BarTopText;
+            referenzBalken.TextUnten = BuModel.BarSequences[0].EntriesList[0].BarBottomText;
 
-            BUSchemaChartDetail testdata1 = new BUSchemaChartDetail
+            BUSchemaChartDetail balken1 = new BUSchemaChartDetail
             {
                 WertGruen = BuModel.BarSequences[0].EntriesList[1].Value
             };
 
-            testdata1.WertRot = BuModel.BarSequences.Count > 1 ? BuModel.BarSequences[1].EntriesList[1].Value : 0;
-            testdata1.xAchseBeschriftung = BuModel.XAxisSequence.EntriesList[1].Value;
-            testdata1.TextOben = BuModel.BarSequences[0].EntriesList[1].BarTopText;
-            testdata1.TextUnten = BuModel.BarSequences[0].EntriesList[1].BarBottomText;
-            BUSchemaChartDetail testdata2 = new BUSchemaChartDetail
+            balken1.WertRot = BuModel.BarSequences.Count > 1 ? BuModel.BarSequences[1].EntriesList[1].Value : 0;
+            balken1.xAchseBeschriftung = BuModel.XAxisSequence.EntriesList[1].Value;
+            balken1.TextOben = BuModel.BarSequences[0].EntriesList[1].BarTopText;
+            balken1.TextUnten = BuModel.BarSequences[0].EntriesList[1].BarBottomText;
+            BUSchemaChartDetail balken2 = new BUSchemaChartDetail
             {
                 WertGruen = BuModel.BarSequences[0].EntriesList[2].Value,
                 xAchseBeschriftung = BuModel.XAxisSequence.EntriesList[2].Value
             };
 
-            testdata2.WertRot = BuModel.BarSequences.Count > 1 ? BuModel.BarSequences[1].EntriesList[2].Value : 0;
+            balken2.WertRot = BuModel.BarSequences.Count > 1 ? BuModel.BarSequences[1].EntriesList[2].Value : 0;
 
             // Stays at default values when only three bars exist. The four-bar lines that use it
             // are then not reached.
-            BUSchemaChartDetail testdata3 = new BUSchemaChartDetail();
+            BUSchemaChartDetail balken3 = new BUSchemaChartDetail();
 
             if (BuModel.BarSequences[0].EntriesList.Count > 3)
             {
-                testdata3.WertGruen = BuModel.BarSequences[0].EntriesList[3].Value;
+                balken3.WertGruen = BuModel.BarSequences[0].EntriesList[3].Value;
 
                 if (BuModel.BarSequences.Count > 1)
                 {
-                    testdata3.WertRot = BuModel.BarSequences[1].EntriesList[3].Value;
+                    balken3.WertRot = BuModel.BarSequences[1].EntriesList[3].Value;
                 }
 
-                testdata3.xAchseBeschriftung = BuModel.XAxisSequence.EntriesList[3].Value;
+                balken3.xAchseBeschriftung = BuModel.XAxisSequence.EntriesList[3].Value;
             }
 
             ChartHeight = (Height - upper);
@@ -212,11 +212,11 @@ namespace Finanzplaner.WPF.Controls
             // this value, so it must be set before they are called.
             ChartHeight = Height - BalkenHeight - upper;
 
-            // Scales each value to the reference bar, so a value equal to testdata.WertGruen gets
+            // Scales each value to the reference bar, so a value equal to referenzBalken.WertGruen gets
             // the full BalkenHeight. For example, 260 / 500000 * 250000 = 130.
-            var p1height = BalkenHeight / testdata.WertGruen * testdata3.WertGruen;
-            var p2height = BalkenHeight / testdata.WertGruen * testdata1.WertGruen;
-            var p3height = BalkenHeight / testdata.WertGruen * testdata2.WertGruen;
+            var p1height = BalkenHeight / referenzBalken.WertGruen * balken3.WertGruen;
+            var p2height = BalkenHeight / referenzBalken.WertGruen * balken1.WertGruen;
+            var p3height = BalkenHeight / referenzBalken.WertGruen * balken2.WertGruen;
 
             FiPoPen fiPoPen = new FiPoPen(Colors.Black, 1);
 
@@ -241,13 +241,13 @@ namespace Finanzplaner.WPF.Controls
             if (BuModel.BarSequences[0].EntriesList.Count == 3)
             {
                 double p4height = 0;
-                if (testdata.WertGruen != 0)
+                if (referenzBalken.WertGruen != 0)
                 {
-                    p4height = BalkenHeight / testdata.WertGruen * testdata2.WertGruen;
+                    p4height = BalkenHeight / referenzBalken.WertGruen * balken2.WertGruen;
                 }
 
                 // Caps the green part at full height when the value exceeds the reference.
-                if (testdata2.WertGruen > testdata.WertGruen)
+                if (balken2.WertGruen > referenzBalken.WertGruen)
                 {
                     p4height = BalkenHeight;
                 }
@@ -255,25 +255,25 @@ namespace Finanzplaner.WPF.Controls
 
                 double p5height = 0;
 
-                if (testdata.WertGruen != 0)
+                if (referenzBalken.WertGruen != 0)
                 {
-                    p5height = BalkenHeight / testdata.WertGruen * testdata1.WertGruen;
+                    p5height = BalkenHeight / referenzBalken.WertGruen * balken1.WertGruen;
                 }
 
                 // Draw order matters because later canvas children render on top. The full-height
                 // bars are drawn first, showing the reference in green and the gap in red. The
                 // inflation areas come next, and the shorter green bars are drawn last so that
                 // they cover the lower part.
-                DrawBalken(x, y, BalkenWidth, BalkenHeight, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata.WertGruen) ?? "");
-                DrawBalken(x + AbstandZwischenBalken + BalkenWidth, y, BalkenWidth, BalkenHeight, Balken3Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (testdata.WertGruen - testdata1.WertGruen)) ?? "");
-                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 2), y, BalkenWidth, BalkenHeight, Balken3Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (testdata.WertGruen - testdata2.WertGruen)) ?? "");
+                DrawBalken(x, y, BalkenWidth, BalkenHeight, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), referenzBalken.WertGruen) ?? "");
+                DrawBalken(x + AbstandZwischenBalken + BalkenWidth, y, BalkenWidth, BalkenHeight, Balken3Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (referenzBalken.WertGruen - balken1.WertGruen)) ?? "");
+                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 2), y, BalkenWidth, BalkenHeight, Balken3Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (referenzBalken.WertGruen - balken2.WertGruen)) ?? "");
 
                 if (BuModel.BUSpecial.Inflation != 0)
                 {
                     DrawBalken2(x + AbstandZwischenBalken + BalkenWidth, Constants.penRed.PenBackBrush);
 
                     // A negative WertRot colours the area above this bar green instead of red.
-                    if (testdata2.WertRot >= 0)
+                    if (balken2.WertRot >= 0)
                     {
                         DrawBalken2(x + ((AbstandZwischenBalken + BalkenWidth) * 2), Constants.penRed.PenBackBrush);
                     }
@@ -296,8 +296,8 @@ namespace Finanzplaner.WPF.Controls
                 }
 
 
-                DrawBalken(x + AbstandZwischenBalken + BalkenWidth, y, BalkenWidth, p5height, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata1.WertGruen) ?? "");
-                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 2), y, BalkenWidth, p4height, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata2.WertGruen) ?? "");
+                DrawBalken(x + AbstandZwischenBalken + BalkenWidth, y, BalkenWidth, p5height, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken1.WertGruen) ?? "");
+                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 2), y, BalkenWidth, p4height, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken2.WertGruen) ?? "");
 
 
                 // Draws a bracket from the middle of the first gap to the end of the second bar
@@ -314,42 +314,42 @@ namespace Finanzplaner.WPF.Controls
                 area.Children.Add(graphics.DrawLine(new FiPoPen(Colors.Black, 2), left, Height - upper, left, Height - upper + 10));
 
 
-                DrawText(Colors.Black, testdata1.xAchseBeschriftung, x + AbstandZwischenBalken + BalkenWidth, Height - upper);
-                DrawText(Colors.Black, testdata2.xAchseBeschriftung, x + ((AbstandZwischenBalken + BalkenWidth) * 2), Height - upper);
+                DrawText(Colors.Black, balken1.xAchseBeschriftung, x + AbstandZwischenBalken + BalkenWidth, Height - upper);
+                DrawText(Colors.Black, balken2.xAchseBeschriftung, x + ((AbstandZwischenBalken + BalkenWidth) * 2), Height - upper);
 
                 // Places the reference amount at half the bar height. The other captions use 10 %
                 // and 80 % of the height the same way.
-                DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata.WertGruen), x, Height - upper - BalkenHeight + ((BalkenHeight / 100) * 50));
+                DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), referenzBalken.WertGruen), x, Height - upper - BalkenHeight + ((BalkenHeight / 100) * 50));
 
-                DrawText(Colors.Black, testdata.xAchseBeschriftung, x, Height - upper);
+                DrawText(Colors.Black, referenzBalken.xAchseBeschriftung, x, Height - upper);
 
                 // Amounts are printed only when they are positive, so that empty or negative
                 // segments get no label.
-                if (testdata1.WertRot > 0)
+                if (balken1.WertRot > 0)
                 {
-                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata1.WertRot), x + AbstandZwischenBalken + BalkenWidth, y - BalkenHeight + ((BalkenHeight - p5height) * 0.5) - vabstand);
+                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken1.WertRot), x + AbstandZwischenBalken + BalkenWidth, y - BalkenHeight + ((BalkenHeight - p5height) * 0.5) - vabstand);
                 }
-                if (testdata1.WertGruen > 0)
+                if (balken1.WertGruen > 0)
                 {
-                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata1.WertGruen), x + AbstandZwischenBalken + BalkenWidth, y - (p5height * .5) - vabstand);
-                }
-
-                if (testdata2.WertRot > 0)
-                {
-                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata2.WertRot), x + ((AbstandZwischenBalken + BalkenWidth) * 2), y - BalkenHeight + ((BalkenHeight - p4height) * 0.5) - vabstand);
+                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken1.WertGruen), x + AbstandZwischenBalken + BalkenWidth, y - (p5height * .5) - vabstand);
                 }
 
-                if (testdata2.WertGruen > 0)
+                if (balken2.WertRot > 0)
                 {
-                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata2.WertGruen), x + ((AbstandZwischenBalken + BalkenWidth) * 2), y - (p4height * .5) - vabstand);
+                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken2.WertRot), x + ((AbstandZwischenBalken + BalkenWidth) * 2), y - BalkenHeight + ((BalkenHeight - p4height) * 0.5) - vabstand);
+                }
+
+                if (balken2.WertGruen > 0)
+                {
+                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken2.WertGruen), x + ((AbstandZwischenBalken + BalkenWidth) * 2), y - (p4height * .5) - vabstand);
                 }
             }
             else
             {
-                DrawBalken(x, y, BalkenWidth, BalkenHeight, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata.WertGruen) ?? "");
-                DrawBalken(x + AbstandZwischenBalken + BalkenWidth, y, BalkenWidth, BalkenHeight, Balken3Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (testdata.WertGruen - testdata1.WertGruen)) ?? "");
-                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 2), y, BalkenWidth, BalkenHeight, Balken3Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (testdata.WertGruen - testdata2.WertGruen)) ?? "");
-                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 3), y, BalkenWidth, BalkenHeight, Balken3Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (testdata.WertGruen - testdata3.WertGruen)) ?? "");
+                DrawBalken(x, y, BalkenWidth, BalkenHeight, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), referenzBalken.WertGruen) ?? "");
+                DrawBalken(x + AbstandZwischenBalken + BalkenWidth, y, BalkenWidth, BalkenHeight, Balken3Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (referenzBalken.WertGruen - balken1.WertGruen)) ?? "");
+                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 2), y, BalkenWidth, BalkenHeight, Balken3Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (referenzBalken.WertGruen - balken2.WertGruen)) ?? "");
+                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 3), y, BalkenWidth, BalkenHeight, Balken3Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (referenzBalken.WertGruen - balken3.WertGruen)) ?? "");
                 if (BuModel.BUSpecial.Inflation != 0)
                 {
                     DrawBalken2(x + AbstandZwischenBalken + BalkenWidth, Constants.penRed.PenBackBrush);
@@ -369,9 +369,9 @@ namespace Finanzplaner.WPF.Controls
                 {
                     p1height = BalkenHeight;
                 }
-                DrawBalken(x + AbstandZwischenBalken + BalkenWidth, y, BalkenWidth, p2height, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata1.WertGruen) ?? "");
-                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 2), y, BalkenWidth, p3height, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata2.WertGruen) ?? "");
-                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 3), y, BalkenWidth, p1height, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata3.WertGruen) ?? "");
+                DrawBalken(x + AbstandZwischenBalken + BalkenWidth, y, BalkenWidth, p2height, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken1.WertGruen) ?? "");
+                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 2), y, BalkenWidth, p3height, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken2.WertGruen) ?? "");
+                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 3), y, BalkenWidth, p1height, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken3.WertGruen) ?? "");
 
                 // Same bracket as in the three-bar layout, but it spans three slots.
                 area.Children.Add(graphics.DrawLine(fiPoPen, left + (AbstandZwischenBalken * 0.5), 38, left + (AbstandZwischenBalken * 0.5), Height - 30));
@@ -382,42 +382,42 @@ namespace Finanzplaner.WPF.Controls
                 area.Children.Add(graphics.DrawLine(new FiPoPen(Colors.Black, 2), left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper, left + (3 * (AbstandZwischenBalken + BalkenWidth)) + (AbstandZwischenBalken * 0.5), Height - upper + 10));
                 area.Children.Add(graphics.DrawLine(new FiPoPen(Colors.Black, 2), left, Height - upper, left, Height - upper + 10));
 
-                DrawText(Colors.Black, testdata.xAchseBeschriftung, x, Height - upper);
-                DrawText(Colors.Black, testdata1.xAchseBeschriftung, x + AbstandZwischenBalken + BalkenWidth, Height - upper);
-                DrawText(Colors.Black, testdata2.xAchseBeschriftung, x + ((AbstandZwischenBalken + BalkenWidth) * 2), Height - upper);
-                DrawText(Colors.Black, testdata3.xAchseBeschriftung, x + ((AbstandZwischenBalken + BalkenWidth) * 3), Height - upper);
-                DrawText(Colors.Black, testdata.TextOben, x, Height - upper - BalkenHeight + ((BalkenHeight / 100) * 10));
-                DrawText(Colors.Black, testdata.TextUnten, x, Height - upper - BalkenHeight + ((BalkenHeight / 100) * 80));
-                DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata.WertGruen), x, Height - upper - BalkenHeight + ((BalkenHeight / 100) * 50));
-                if (testdata1.WertGruen > 0)
+                DrawText(Colors.Black, referenzBalken.xAchseBeschriftung, x, Height - upper);
+                DrawText(Colors.Black, balken1.xAchseBeschriftung, x + AbstandZwischenBalken + BalkenWidth, Height - upper);
+                DrawText(Colors.Black, balken2.xAchseBeschriftung, x + ((AbstandZwischenBalken + BalkenWidth) * 2), Height - upper);
+                DrawText(Colors.Black, balken3.xAchseBeschriftung, x + ((AbstandZwischenBalken + BalkenWidth) * 3), Height - upper);
+                DrawText(Colors.Black, referenzBalken.TextOben, x, Height - upper - BalkenHeight + ((BalkenHeight / 100) * 10));
+                DrawText(Colors.Black, referenzBalken.TextUnten, x, Height - upper - BalkenHeight + ((BalkenHeight / 100) * 80));
+                DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), referenzBalken.WertGruen), x, Height - upper - BalkenHeight + ((BalkenHeight / 100) * 50));
+                if (balken1.WertGruen > 0)
                 {
-                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata1.WertGruen), x + AbstandZwischenBalken + BalkenWidth, y - BalkenHeight + (BalkenHeight - p2height * 0.5) - vabstand);
+                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken1.WertGruen), x + AbstandZwischenBalken + BalkenWidth, y - BalkenHeight + (BalkenHeight - p2height * 0.5) - vabstand);
                 }
-                DrawText(Colors.Black, testdata1.TextUnten, x + AbstandZwischenBalken + BalkenWidth, Height - upper - BalkenHeight + ((BalkenHeight / 100) * 80));
+                DrawText(Colors.Black, balken1.TextUnten, x + AbstandZwischenBalken + BalkenWidth, Height - upper - BalkenHeight + ((BalkenHeight / 100) * 80));
 
-                if (testdata.WertGruen - testdata1.WertGruen > 0)
+                if (referenzBalken.WertGruen - balken1.WertGruen > 0)
                 {
-                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (testdata.WertGruen - testdata1.WertGruen)), x + AbstandZwischenBalken + BalkenWidth, y - BalkenHeight + (BalkenHeight - p2height) * 0.5 - vabstand);
-                }
-
-                if (testdata.WertGruen - testdata2.WertGruen > 0)
-                {
-                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (testdata.WertGruen - testdata2.WertGruen)), x + ((AbstandZwischenBalken + BalkenWidth) * 2), y - BalkenHeight + (BalkenHeight - p3height) * 0.5 - vabstand);
+                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (referenzBalken.WertGruen - balken1.WertGruen)), x + AbstandZwischenBalken + BalkenWidth, y - BalkenHeight + (BalkenHeight - p2height) * 0.5 - vabstand);
                 }
 
-                if (testdata2.WertGruen > 0)
+                if (referenzBalken.WertGruen - balken2.WertGruen > 0)
                 {
-                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata2.WertGruen), x + ((AbstandZwischenBalken + BalkenWidth) * 2), y - (p3height * .5) - vabstand);
+                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (referenzBalken.WertGruen - balken2.WertGruen)), x + ((AbstandZwischenBalken + BalkenWidth) * 2), y - BalkenHeight + (BalkenHeight - p3height) * 0.5 - vabstand);
                 }
 
-                if (testdata.WertGruen - testdata3.WertGruen > 0)
+                if (balken2.WertGruen > 0)
                 {
-                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (testdata.WertGruen - testdata3.WertGruen)), x + ((AbstandZwischenBalken + BalkenWidth) * 3), y - BalkenHeight + (BalkenHeight - p1height) * 0.5 - vabstand);
+                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken2.WertGruen), x + ((AbstandZwischenBalken + BalkenWidth) * 2), y - (p3height * .5) - vabstand);
                 }
 
-                if (testdata3.WertGruen > 0)
+                if (referenzBalken.WertGruen - balken3.WertGruen > 0)
                 {
-                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), testdata3.WertGruen), x + ((AbstandZwischenBalken + BalkenWidth) * 3), y - (p1height * .5) - vabstand);
+                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (referenzBalken.WertGruen - balken3.WertGruen)), x + ((AbstandZwischenBalken + BalkenWidth) * 3), y - BalkenHeight + (BalkenHeight - p1height) * 0.5 - vabstand);
+                }
+
+                if (balken3.WertGruen > 0)
+                {
+                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken3.WertGruen), x + ((AbstandZwischenBalken + BalkenWidth) * 3), y - (p1height * .5) - vabstand);
                 }
             }
             // The caption is 200 pixels wide and sits in the gap left in the bracket line.
