@@ -114,19 +114,19 @@ namespace Finanzplaner.WPF.Common
             {
                 dateiname = GetFileName();
 
-                String tmp = dateiname;
+                String kandidat = dateiname;
                 int index = 2;
 
                 // Tries the generated name, then "_2", "_3" and so on before ".fppx" until no such
                 // file exists in the folder. For example, "Name_Vorname.fppx" becomes
                 // "Name_Vorname_2.fppx". The suffix always goes into the untouched name, so tries
                 // never stack as "_2_3".
-                while (File.Exists(Path.Combine(value, tmp)))
+                while (File.Exists(Path.Combine(value, kandidat)))
                 {
-                    tmp = dateiname.Replace(".fppx", String.Format("_{0}.fppx", index++));
+                    kandidat = dateiname.Replace(".fppx", String.Format("_{0}.fppx", index++));
                 }
 
-                dateiname = tmp;
+                dateiname = kandidat;
             }
             else
             {
