@@ -149,29 +149,29 @@ namespace Finanzplaner.WPF.Common
 		{
 			// The element under the mouse carries the row item, so a click on empty space gives
 			// null and is ignored.
-			var a = (e.OriginalSource as FrameworkElement).DataContext;
-			if (a == null)
+			var eintrag = (e.OriginalSource as FrameworkElement).DataContext;
+			if (eintrag == null)
 			{
 				return;
 			}
 
-			if (a is GeladenerFall)
+			if (eintrag is GeladenerFall)
 			{
 				// Only recent-list entries are checked for existence first. OpenData entries go
 				// straight to loading.
-				if (!File.Exists((a as GeladenerFall).Dateipfad))
+				if (!File.Exists((eintrag as GeladenerFall).Dateipfad))
 				{
 					MessageBoxHelper.Warning("Die gewählte Datei kann nicht gefunden werden.", "Datei nicht gefunden");
 					return;
 				}
 
-				(this.DataContext as OpenDialogViewModel).LoadFall_BackgroundWorker((a as GeladenerFall).Dateipfad, true);
+				(this.DataContext as OpenDialogViewModel).LoadFall_BackgroundWorker((eintrag as GeladenerFall).Dateipfad, true);
 
 			}
 
-			if (a is OpenData)
+			if (eintrag is OpenData)
 			{
-				(this.DataContext as OpenDialogViewModel).LoadFall_BackgroundWorker((a as OpenData).Datei, true);
+				(this.DataContext as OpenDialogViewModel).LoadFall_BackgroundWorker((eintrag as OpenData).Datei, true);
 			}
 		}
 
