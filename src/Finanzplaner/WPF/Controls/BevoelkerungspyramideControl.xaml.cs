@@ -154,37 +154,37 @@ internal sealed partial class BevölkerungspyramideControl : UserControl
 			new SolidColorBrush(Color.FromArgb(darkness, 255, 255, 0)), 0.01);
 		// The women's bar grows right from x2 and the men's bar grows left from x1. Both cover the
 		// row from h to h+1.
-		var r1 = new Rect(new Point(toRealWidth(x2), toRealHeight((double)h + 0)), new Point(toRealWidth(x2 + ChartModel.WerteFrauen[h]), toRealHeight((double)h + 1)));
-		var r2 = new Rect(new Point(toRealWidth(x1), toRealHeight(h)), new Point(toRealWidth(x1 - ChartModel.WerteMänner[h]), toRealHeight((double)h + 1)));
-		var rr = new System.Collections.Generic.List<Rect>();
-		rr.Add(r1); rr.Add(r2);
-		foreach (var r in rr)
+		var balkenFrauen = new Rect(new Point(toRealWidth(x2), toRealHeight((double)h + 0)), new Point(toRealWidth(x2 + ChartModel.WerteFrauen[h]), toRealHeight((double)h + 1)));
+		var balkenMaenner = new Rect(new Point(toRealWidth(x1), toRealHeight(h)), new Point(toRealWidth(x1 - ChartModel.WerteMänner[h]), toRealHeight((double)h + 1)));
+		var altersBalken = new System.Collections.Generic.List<Rect>();
+		altersBalken.Add(balkenFrauen); altersBalken.Add(balkenMaenner);
+		foreach (var r in altersBalken)
 		{
 			TTCanvas.Children.Add(Graphics.DrawRectangle(pen, r.X, r.Y, r.Width, r.Height));
 		}
 
 		var pen2 = new Steuerelemente.Graphics.FiPoPen(Color.FromArgb((byte)130, (byte)180, (byte)200, (byte)240), FinanzplanerWPF.Common.Hilfsklassen.ColorHelp.LightBlue, 1);
-		var ww = 120; var hh = 90;
+		var boxBreite = 120; var boxHoehe = 90;
 		// The box shifts left and up by the cube of the cursor's relative position. Near the left
 		// or top edge it stays at the cursor, and near the right or bottom edge it moves almost
 		// fully back inside. For example, at 75% of the width x2v is 90 and the shift is 90 ×
 		// 0.42, about 38.
-		var x2v = ww * (1 - (area.Width - (double)x) / area.Width);
-		var y2v = hh * (1 - (area.Height - (double)y) / area.Height);
-		var propw = x2v / ww;
+		var x2v = boxBreite * (1 - (area.Width - x) / area.Width);
+		var y2v = boxHoehe * (1 - (area.Height - y) / area.Height);
+		var propw = x2v / boxBreite;
 		propw = Math.Pow(propw, 3);
-		var proph = y2v / hh;
+		var proph = y2v / boxHoehe;
 		proph = Math.Pow(proph, 3);
 		var xs = x - x2v * propw;
 		var ys = y - y2v * proph;
-		TTCanvas.Children.Add(Graphics.DrawRectangle(pen2, xs, ys, ww, hh));
+		TTCanvas.Children.Add(Graphics.DrawRectangle(pen2, xs, ys, boxBreite, boxHoehe));
 
 		// The birth year is taken as the chart year minus the age.
 		string s = h.ToString() + " jährige" + "\r\ngeboren " + (ChartModel.Jahr - h).ToString("");
 		s += "\r\n\r\nMänner: " + ChartModel.WerteMänner[h].ToString("") + " Tausend";
 		s += "\r\nFrauen: " + ChartModel.WerteFrauen[h].ToString("") + " Tausend";
 		s += "\r\nVerhältnis F/M: " + (ChartModel.WerteFrauen[h] / ChartModel.WerteMänner[h]).ToString("0.00");
-		TTCanvas.Children.Add(Graphics.DrawString(s, new Steuerelemente.Graphics.FiPoFont("Arial", 11), xs + 5, ys + hh / 2, Steuerelemente.Graphics.DrawStringPositionH.Right, Steuerelemente.Graphics.DrawStringPositionV.Center));
+		TTCanvas.Children.Add(Graphics.DrawString(s, new Steuerelemente.Graphics.FiPoFont("Arial", 11), xs + 5, ys + boxHoehe / 2, Steuerelemente.Graphics.DrawStringPositionH.Right, Steuerelemente.Graphics.DrawStringPositionV.Center));
 	}
 	#region Properties
 	public Rechner.BevoelkerungsPyramideChartModel ChartModel
@@ -243,23 +243,23 @@ internal sealed partial class BevölkerungspyramideControl : UserControl
 		SetVirtualSize(total_width, 10);
 		double strich_dicke = 0.6;
 
-		var ll = new List<TwoPoints>();
-		var rr = new List<TwoPoints>();
+		var aussenlinien = new List<TwoPoints>();
+		var waagerechteLinien = new List<TwoPoints>();
 		//Außenlinie
-		ll.Add(new TwoPoints(new Point(toRealWidth(0), toRealHeight(0)), new Point(toRealWidth(x1), toRealHeight(0))));
-		ll.Add(new TwoPoints(new Point(toRealWidth(x2), toRealHeight(0)), new Point(toRealWidth(total_width), toRealHeight(0))));
-		ll.Add(new TwoPoints(new Point(toRealWidth(x1), toRealHeight(0)), new Point(toRealWidth(x1), toRealHeight(10))));
-		ll.Add(new TwoPoints(new Point(toRealWidth(x2), toRealHeight(0)), new Point(toRealWidth(x2), toRealHeight(10))));
+		aussenlinien.Add(new TwoPoints(new Point(toRealWidth(0), toRealHeight(0)), new Point(toRealWidth(x1), toRealHeight(0))));
+		aussenlinien.Add(new TwoPoints(new Point(toRealWidth(x2), toRealHeight(0)), new Point(toRealWidth(total_width), toRealHeight(0))));
+		aussenlinien.Add(new TwoPoints(new Point(toRealWidth(x1), toRealHeight(0)), new Point(toRealWidth(x1), toRealHeight(10))));
+		aussenlinien.Add(new TwoPoints(new Point(toRealWidth(x2), toRealHeight(0)), new Point(toRealWidth(x2), toRealHeight(10))));
 		//Waagerechte Linien
 		for (int i = 1; i <= 10; i++)
 		{
-			rr.Add(new TwoPoints(new Point(toRealWidth(0), toRealHeight(i)), new Point(toRealWidth(x1), toRealHeight(i))));
-			rr.Add(new TwoPoints(new Point(toRealWidth(x2), toRealHeight(i)), new Point(toRealWidth(total_width), toRealHeight(i))));
+			waagerechteLinien.Add(new TwoPoints(new Point(toRealWidth(0), toRealHeight(i)), new Point(toRealWidth(x1), toRealHeight(i))));
+			waagerechteLinien.Add(new TwoPoints(new Point(toRealWidth(x2), toRealHeight(i)), new Point(toRealWidth(total_width), toRealHeight(i))));
 		}
 
-		for (int i = 0; i < rr.Count; i++)
+		for (int i = 0; i < waagerechteLinien.Count; i++)
 		{
-			area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.LightGray, strich_dicke), rr[i].p1, rr[i].p2));
+			area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.LightGray, strich_dicke), waagerechteLinien[i].p1, waagerechteLinien[i].p2));
 		}
 
 		SetVirtualSize(total_width, 100);
@@ -268,13 +268,13 @@ internal sealed partial class BevölkerungspyramideControl : UserControl
 		var bblist = new List<Rect>();
 		var ddlist = new List<Rect>();
 
-		int hh = 0;
+		int alter = 0;
 		foreach (var b in dickeB)
 		{
-			bblist.Add(new Rect(new Point(toRealWidth(x1 - b), toRealHeight(hh)), new Point(toRealWidth(x1), toRealHeight(hh = hh + 1))));
+			bblist.Add(new Rect(new Point(toRealWidth(x1 - b), toRealHeight(alter)), new Point(toRealWidth(x1), toRealHeight(alter = alter + 1))));
 		}
-		hh = 0; foreach (var d in dickeD)
-			ddlist.Add(new Rect(new Point(toRealWidth(x2), toRealHeight(hh)), new Point(toRealWidth(x2 + d), toRealHeight(hh = hh + 1))));
+		alter = 0; foreach (var d in dickeD)
+			ddlist.Add(new Rect(new Point(toRealWidth(x2), toRealHeight(alter)), new Point(toRealWidth(x2 + d), toRealHeight(alter = alter + 1))));
 
 		byte darkness = 255;
 		// A stepped outline: each age adds a vertical edge from i to i+1 at its value. The final
@@ -361,9 +361,9 @@ internal sealed partial class BevölkerungspyramideControl : UserControl
 
 
 		// The outline is drawn after the bars and the overlay so it stays visible on top.
-		foreach (var ll1 in ll)
+		foreach (var linie in aussenlinien)
 		{
-			area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.Black, strich_dicke), ll1.p2, ll1.p1));
+			area.Children.Add(Graphics.DrawLine(new Steuerelemente.Graphics.FiPoPen(Colors.Black, strich_dicke), linie.p2, linie.p1));
 		}
 
 		//Lineale
