@@ -26,7 +26,7 @@ namespace Steuerelemente
         #region Felder
         private fpButton BNext;
         private fpButton BPrev;
-        private bool sub;
+        private bool hatNavigationsButtons;
         private double actualTab = 0;
         private Window touchWindow;
         #endregion Felder
@@ -474,7 +474,7 @@ namespace Steuerelemente
             // also reads bPrev, so such templates need both buttons.
             if (BNext != null)
             {
-                this.sub = true;
+                this.hatNavigationsButtons = true;
 
                 this.Changed();
             }
@@ -535,7 +535,7 @@ namespace Steuerelemente
 
         private void fpTabControl_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (this.sub)
+            if (this.hatNavigationsButtons)
                 this.Changed();
         }
         #endregion Overide
