@@ -812,13 +812,12 @@ namespace Finanzplaner.WPF
             var cw = new ChildWindow(box, viewModel, ViewModel, new ChildWindowOptions()
             { EnterClose = false, BtnVisi = eChildWindowButtonsVisibility.OkAbbrechen }, "");
             cw.ChildContent = uc;
-            ChildWindow chw = cw;
             uc.Content = sp;
 
             // Shown through ChildWindowContent, which _ChildWindow1 displays over the whole
             // content grid.
-            ViewModel.ChildWindowContent = chw;
-            chw.SaveCommand = new DelegateCommand(a =>
+            ViewModel.ChildWindowContent = cw;
+            cw.SaveCommand = new DelegateCommand(a =>
             {
             });
 
@@ -2468,40 +2467,40 @@ namespace Finanzplaner.WPF
                     * scalex;
             Console.WriteLine("WindowW: " + windowW);
 
-            // fh is the factor that fits the view to the width, and fw the one that fits it to the
+            // faktorBreite is the factor that fits the view to the width, and faktorHoehe the one that fits it to the
             // height.
-            var fh = (windowW - 0) / dx;
-            var fw = (windowH - 0) / dy;
-            double fx = 1;
+            var faktorBreite = (windowW - 0) / dx;
+            var faktorHoehe = (windowH - 0) / dy;
+            double zoomFaktor = 1;
             // justframew is the view's height when scaled to fit the width. If that still fits,
             // the width fit is used; otherwise the height fit is used, so the whole view stays
-            // visible. Example: windowW 1473, dx 800 gives fh 1.84; dy 600 then needs 1105, which
-            // is more than a windowH of 1023, so fx = 1023 / 600 = 1.705.
-            double justframew = dy * fh;
+            // visible. Example: windowW 1473, dx 800 gives faktorBreite 1.84; dy 600 then needs 1105, which
+            // is more than a windowH of 1023, so zoomFaktor = 1023 / 600 = 1.705.
+            double justframew = dy * faktorBreite;
             if (!XmlDataWPF.Instance.Einstellungen.Optionen.Zoom)
             {
                 content.HorizontalAlignment = HorizontalAlignment.Center;
                 if (justframew < windowH)
-                    fx = fh;
+                    zoomFaktor = faktorBreite;
                 else
-                    fx = fw;
+                    zoomFaktor = faktorHoehe;
             }
             else
             {
                 // In zoom mode only the width is fitted and the content is left-aligned, so any
                 // extra height scrolls.
                 content.HorizontalAlignment = HorizontalAlignment.Left;
-                fx = fh;
+                zoomFaktor = faktorBreite;
             }
 
-            // The 0.8 floor applies to fx in device pixels. After the division below, the layout
+            // The 0.8 floor applies to zoomFaktor in device pixels. After the division below, the layout
             // scale at 150 % can still drop to 0.8 / 1.5 ≈ 0.53.
-            if (fx < wintextzoom)
-                fx = wintextzoom;
+            if (zoomFaktor < wintextzoom)
+                zoomFaktor = wintextzoom;
 
             // Dividing by scalex and scaley undoes the device-pixel multiplication above, because
             // WPF applies DPI scaling itself. Example: 1.705 / 1.5 ≈ 1.14.
-            contentScale.LayoutTransform = new ScaleTransform(fx / scalex, fx / scaley);
+            contentScale.LayoutTransform = new ScaleTransform(zoomFaktor / scalex, zoomFaktor / scaley);
 
         }
 
