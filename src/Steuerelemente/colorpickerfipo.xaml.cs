@@ -216,8 +216,8 @@ namespace Steuerelemente
             // Bar pixel to 0..255, then times 6 for GetColorFromPosition, e.g. pixel 60 gives 85,
             // then 510.
             int rgb = (int)((m_selectedHue / this.rectHueMonitor.Height) * 255);
-            int gh = 6;
-            Color colour = ColorHelp.GetColorFromPosition(rgb * gh);
+            int farbabschnitte = 6;
+            Color colour = ColorHelp.GetColorFromPosition(rgb * farbabschnitte);
             this.rectSample.Fill = new SolidColorBrush(colour);
             this.HueSelector.SetValue(Canvas.TopProperty, m_selectedHue - (this.HueSelector.Height / 2));
             // m_selectedHue goes back from pixels to degrees, the unit UpdateSample expects; the
@@ -241,8 +241,8 @@ namespace Steuerelemente
         {
             // Same pixel-to-position scale as in SetupColor, e.g. y 90 gives 127, then 762.
             int rgb = (int)(yPos / rectHueMonitor.Height * 255);
-            int gh = 6;
-            Color colour = ColorHelp.GetColorFromPosition(rgb * gh);
+            int farbabschnitte = 6;
+            Color colour = ColorHelp.GetColorFromPosition(rgb * farbabschnitte);
             rectSample.Fill = new SolidColorBrush(colour);
 
             this.HueSelector.SetValue(Canvas.TopProperty, yPos - (this.HueSelector.Height / 2));
