@@ -13,19 +13,19 @@ namespace Finanzplaner.WPF
             InitializeComponent();
             // The delegate is attached on Loaded because DataContext, and with it the model, may
             // not be set in the constructor.
-            this.Loaded += delegate (object sender, RoutedEventArgs e) { model.aks_override_delegate = new FenmeliaImportViewModel.my_delegate_type(fun_1); };
+            this.Loaded += delegate (object sender, RoutedEventArgs e) { model.aks_override_delegate = new FenmeliaImportViewModel.my_delegate_type(FrageNachAktualisierung); };
         }
 
         /// <summary>
         /// Called from the import's worker thread; Dispatcher.Invoke blocks until the dialog is
         /// closed, so the answer is in the holder when this returns.
         /// </summary>
-        public bool fun_1(string s, BoxedFpMessageboxResult result)
+        public bool FrageNachAktualisierung(string s, BoxedFpMessageboxResult result)
         {
-            var ret = this.Dispatcher.Invoke(DispatcherPriority.Normal, new Action<String, BoxedFpMessageboxResult>(fun_2), s, result);
+            this.Dispatcher.Invoke(DispatcherPriority.Normal, new Action<String, BoxedFpMessageboxResult>(ZeigeAktualisierungsFrage), s, result);
             return true;
         }
-        public void fun_2(string s, BoxedFpMessageboxResult result)
+        public void ZeigeAktualisierungsFrage(string s, BoxedFpMessageboxResult result)
         {
             FpMessageBoxView f2 = new FpMessageBoxView(result);
             f2.Text = "Möchten Sie die Datei \"" + s + "\" aktualisieren?";

@@ -25,7 +25,7 @@ namespace Finanzplaner.WPF
             {
                 // The delegate is attached on Loaded because DataContext, and so the view model,
                 // may not be set yet when the constructor runs.
-                model.aks_override_delegate = fun_1;
+                model.aks_override_delegate = FrageNachAktualisierung;
             };
         }
 
@@ -34,10 +34,10 @@ namespace Finanzplaner.WPF
         /// and blocks until it closes, so result is filled in when this returns. The return value
         /// is always true.
         /// </summary>
-        public bool fun_1(string s, BoxedFpMessageboxResult result)
+        public bool FrageNachAktualisierung(string s, BoxedFpMessageboxResult result)
         {
-            var a = Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal
-                        , new Action<string, BoxedFpMessageboxResult>(fun_2), s, result);
+            Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal
+                        , new Action<string, BoxedFpMessageboxResult>(ZeigeAktualisierungsFrage), s, result);
 
             return true;
         }
@@ -46,7 +46,7 @@ namespace Finanzplaner.WPF
         /// Runs on the UI thread; the chosen button is read afterwards from the boxed result, not
         /// from dialogResult.
         /// </summary>
-        public void fun_2(string s, BoxedFpMessageboxResult result)
+        public void ZeigeAktualisierungsFrage(string s, BoxedFpMessageboxResult result)
         {
             var st = new FpMessageBoxView(result);
             st.Text = "Möchten Sie die Datei \"" + s + "\" aktualisieren?";

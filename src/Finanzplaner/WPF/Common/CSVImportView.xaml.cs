@@ -24,7 +24,7 @@ namespace Finanzplaner.WPF.Common
             // on Loaded; without a CSVImportViewModel it throws.
             this.Loaded += (s, e) =>
             {
-                model.aks_override_delegate = fun_1;
+                model.aks_override_delegate = FrageNachAktualisierung;
             };
         }
 
@@ -32,9 +32,9 @@ namespace Finanzplaner.WPF.Common
         /// May be called from a worker thread, so the dialog is marshalled to the UI thread; the
         /// answer is reported through the boxed result, and the return value is always true.
         /// </summary>
-        public Boolean fun_1(string s, BoxedFpMessageboxResult result)
+        public Boolean FrageNachAktualisierung(string s, BoxedFpMessageboxResult result)
         {
-            var window = this.Dispatcher.Invoke(DispatcherPriority.Normal, new Action<String, BoxedFpMessageboxResult>(fun_2), s,result);
+            this.Dispatcher.Invoke(DispatcherPriority.Normal, new Action<String, BoxedFpMessageboxResult>(ZeigeAktualisierungsFrage), s,result);
             return true;
         }
 
@@ -43,7 +43,7 @@ namespace Finanzplaner.WPF.Common
         /// Blocks until the user closes the modal box; the chosen answer is passed back through
         /// result.
         /// </summary>
-        public void fun_2(string s, BoxedFpMessageboxResult result)
+        public void ZeigeAktualisierungsFrage(string s, BoxedFpMessageboxResult result)
         {
             var r = new FpMessageBoxView(result);
             r.Text ="Möchten Sie die Datei \"" + s + "\" aktualisieren?";
