@@ -57,7 +57,7 @@ namespace Steuerelemente
             // released.
             KeyUp += (s, e) => IsCapsLock = Console.CapsLock;
 
-            Loaded += fpTabControl_Loaded1;
+            Loaded += BestimmeHasOneItem;
 
 
 
@@ -517,7 +517,7 @@ namespace Steuerelemente
                 // One Loaded handler is added per item. With ProModuleAusblenden set, tabs marked
                 // ProLock or StdLock are hidden along with their content, and that content must be
                 // a FrameworkElement.
-                this.Loaded += (sb, bf) =>
+                this.Loaded += (s, e) =>
                 {
                     bool proModule = Finanzplaner.WPF.XmlDataWPF.Instance.Einstellungen.Optionen.ProModuleAusblenden;
 
@@ -769,18 +769,18 @@ namespace Steuerelemente
         /// HasOneItem is only ever set to true here, never reset. The count covers visible tabs at
         /// load time only.
         /// </summary>
-        private void fpTabControl_Loaded1(object sasdbyte, RoutedEventArgs eFpMesadssageboxResult)
+        private void BestimmeHasOneItem(object sender, RoutedEventArgs e)
         {
-            int x = 0;
+            int sichtbareTabs = 0;
             foreach (fpTabItem item in Items)
             {
                 if (item.Visibility == Visibility.Visible)
                 {
-                    x++;
+                    sichtbareTabs++;
                 }
             }
 
-            if (x == 1)
+            if (sichtbareTabs == 1)
             {
                 HasOneItem = true;
             }
