@@ -236,7 +236,7 @@ namespace Steuerelemente
             b.BorderBrush = Brushes.Gray;
             b.Content = content;
             b.Tag = month;
-            b.Click += (sender, fs) =>
+            b.Click += (sender, e) =>
             {
                 var helpersender = (Button)sender;
                 var newMonth = (int)helpersender.Tag;
@@ -295,7 +295,7 @@ namespace Steuerelemente
             b.BorderBrush = Brushes.Gray;
             b.Content = content;
             b.Tag = int.Parse(content);
-            b.Click += (sender, fs) =>
+            b.Click += (sender, e) =>
             {
                 var helpersender = (Button)sender;
                 var newYear = (int)helpersender.Tag;

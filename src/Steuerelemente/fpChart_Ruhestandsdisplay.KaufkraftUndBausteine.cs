@@ -296,13 +296,13 @@ namespace Steuerelemente
             var rect = Graphics.DrawRectangle(pen, x, y, width, height);
             // Hovering sends the year with the "XXX" separator to ExtraCommands; leaving sends
             // year 0 to clear the selection.
-            rect.MouseEnter += (Object xc, MouseEventArgs MouseArgs) =>
+            rect.MouseEnter += (Object sender, MouseEventArgs e) =>
             {
                if (ExtraCommands != null) 
                    ExtraCommands.Execute(jahr.ToString() + "XXX" + "eerverrentungsstart");
 
             };
-            rect.MouseLeave += (Object xc, MouseEventArgs MouseArgs) =>
+            rect.MouseLeave += (Object sender, MouseEventArgs e) =>
             {
             if (ExtraCommands != null)
                 ExtraCommands.Execute(0.ToString() + "XXX" + "eerverrentungsstart");
