@@ -474,12 +474,12 @@ namespace Steuerelemente.Graphics
         public System.Windows.FontWeight FoWeight = System.Windows.FontWeights.Normal;                // Font-Weight
         public System.Windows.FontStyle FoStyle = System.Windows.FontStyles.Normal;                   // Font-Style
         public System.Windows.Media.Brush FoForeground = new SolidColorBrush(System.Windows.Media.Colors.Black);    // Font-Color
-        public FiPoFont(string name, double size, System.Windows.FontWeight style1)
+        public FiPoFont(string name, double size, System.Windows.FontWeight weight)
         {
             FoName = name;
             FoSize = size;
             FoStyle = System.Windows.FontStyles.Normal;
-            FoWeight = style1;
+            FoWeight = weight;
         }
         public FiPoFont(string name, double size)
         {
@@ -506,21 +506,21 @@ namespace Steuerelemente.Graphics
             FoForeground = new SolidColorBrush(color);
         }
 
-        public FiPoFont(string name, double size, System.Windows.Media.Color color, System.Windows.FontWeight style1)
+        public FiPoFont(string name, double size, System.Windows.Media.Color color, System.Windows.FontWeight weight)
         {
             FoName = name;
             FoSize = size;
             FoStyle = System.Windows.FontStyles.Normal;
-            FoWeight = style1;
+            FoWeight = weight;
             FoForeground = new SolidColorBrush(color);
         }
 
-        public FiPoFont(string name, double size, FinanzplanerWPF.Common.Hilfsklassen.fpColor color, System.Windows.FontWeight style1)
+        public FiPoFont(string name, double size, FinanzplanerWPF.Common.Hilfsklassen.fpColor color, System.Windows.FontWeight weight)
         {
             FoName = name;
             FoSize = size;
             FoStyle = System.Windows.FontStyles.Normal;
-            FoWeight = style1;
+            FoWeight = weight;
             FoForeground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(color.A, color.R, color.G, color.B));
         }
     }
