@@ -75,29 +75,29 @@ namespace Finanzplaner.WPF.Common.Controls
         }
         #endregion Dynamisches Einkommen
 
-        #region s3
+        #region SVRechengroessen
         public ICommand SVRechengroessen { get; set; }
         private void SVRechengroessenAction(object parameter)
         {
             new SubWindow(eRechner.SV_FP, UIHelper.SubWinState, 1);
         }
-        #endregion s3
+        #endregion SVRechengroessen
 
-        #region s14
+        #region SVRechengroessen2
         public ICommand SVRechengroessen2 { get; set; }
         private void SVRechengroessen2Action(object parameter)
         {
             new SubWindow(eRechner.SV_FP, UIHelper.SubWinState, 2);
         }
-        #endregion s14
+        #endregion SVRechengroessen2
 
-        #region s20
+        #region SVRechengroessen3
         public ICommand SVRechengroessen3 { get; set; }
         private void SVRechengroessen3Action(object parameter)
         {
             new SubWindow(eRechner.SV_FP, UIHelper.SubWinState, 3);
         }
-        #endregion s20
+        #endregion SVRechengroessen3
 
         #region EKSTRechner
         public ICommand EKSTRechner { get; set; }
