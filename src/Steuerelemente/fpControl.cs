@@ -252,12 +252,12 @@ namespace Steuerelemente
             base.OnApplyTemplate();
             // Optional template part. Without it the whole control acts as the hover target.
             ToolTipInfoBorder = GetTemplateChild("ToolTipInfoBorder") as TextBlock;
-            // InitToolTip2 sees the FpPopup built by an earlier fpToolTip change, because the
+            // InitToolTipEreignisse sees the FpPopup built by an earlier fpToolTip change, because the
             // rebuild on the next line comes after it.
-            InitToolTip2();
+            InitToolTipEreignisse();
             SetToolTipChanged(fpToolTip);
         }
-        private void InitToolTip2()
+        private void InitToolTipEreignisse()
         {
             if (ToolTipInfoBorder != null)
             {
