@@ -208,7 +208,7 @@ namespace Finanzplaner.WPF.Controls
 
             // From here on ChartHeight is the y of the bar tops, no longer the baseline. For
             // example, with Height 400 and inflation set, BalkenHeight is 400 - 40 - 40 - 60 = 260
-            // and ChartHeight becomes 400 - 260 - 40 = 100. DrawLine and DrawBalken2 depend on
+            // and ChartHeight becomes 400 - 260 - 40 = 100. DrawLine and FuelleInflationsflaeche depend on
             // this value, so it must be set before they are called.
             ChartHeight = Height - BalkenHeight - upper;
 
@@ -270,16 +270,16 @@ namespace Finanzplaner.WPF.Controls
 
                 if (BuModel.BUSpecial.Inflation != 0)
                 {
-                    DrawBalken2(x + AbstandZwischenBalken + BalkenWidth, Constants.penRed.PenBackBrush);
+                    FuelleInflationsflaeche(x + AbstandZwischenBalken + BalkenWidth, Constants.penRed.PenBackBrush);
 
                     // A negative WertRot colours the area above this bar green instead of red.
                     if (balken2.WertRot >= 0)
                     {
-                        DrawBalken2(x + ((AbstandZwischenBalken + BalkenWidth) * 2), Constants.penRed.PenBackBrush);
+                        FuelleInflationsflaeche(x + ((AbstandZwischenBalken + BalkenWidth) * 2), Constants.penRed.PenBackBrush);
                     }
                     else
                     {
-                        DrawBalken2(x + ((AbstandZwischenBalken + BalkenWidth) * 2), Constants.penGreen.PenBackBrush);
+                        FuelleInflationsflaeche(x + ((AbstandZwischenBalken + BalkenWidth) * 2), Constants.penGreen.PenBackBrush);
                     }
                 }
 
@@ -352,9 +352,9 @@ namespace Finanzplaner.WPF.Controls
                 DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 3), y, BalkenWidth, BalkenHeight, Balken3Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (referenzBalken.WertGruen - balken3.WertGruen)) ?? "");
                 if (BuModel.BUSpecial.Inflation != 0)
                 {
-                    DrawBalken2(x + AbstandZwischenBalken + BalkenWidth, Constants.penRed.PenBackBrush);
-                    DrawBalken2(x + ((AbstandZwischenBalken + BalkenWidth) * 2), Constants.penRed.PenBackBrush);
-                    DrawBalken2(x + ((AbstandZwischenBalken + BalkenWidth) * 3), Constants.penRed.PenBackBrush);
+                    FuelleInflationsflaeche(x + AbstandZwischenBalken + BalkenWidth, Constants.penRed.PenBackBrush);
+                    FuelleInflationsflaeche(x + ((AbstandZwischenBalken + BalkenWidth) * 2), Constants.penRed.PenBackBrush);
+                    FuelleInflationsflaeche(x + ((AbstandZwischenBalken + BalkenWidth) * 3), Constants.penRed.PenBackBrush);
                 }
 
                 if (p2height > BalkenHeight)
@@ -626,7 +626,7 @@ namespace Finanzplaner.WPF.Controls
         /// spanning the bar width. It uses the same curve formula as DrawLine, shifted down by 10 -
         /// vabstand = 5 pixels, and closes along the bar top at Height - BalkenHeight - upper.
         /// </summary>
-        private void DrawBalken2(double x, System.Windows.Media.Brush brush)
+        private void FuelleInflationsflaeche(double x, System.Windows.Media.Brush brush)
         {
             FiPoPen fiPoPen = new FiPoPen(brush, Colors.Black, 1);
             fiPoPen.PenBrush = brush;
