@@ -211,7 +211,7 @@ namespace Steuerelemente
             if (!HideHeader)
             {
                 foreach (fpDataGridColumn spalte in Columns)
-                    AddToHeader2(spalte, HeaderSP);
+                    AddToHeader(spalte, HeaderSP);
             }
 
             if (!OnlyHeader && ItemsSource != null)

@@ -285,7 +285,7 @@ namespace Steuerelemente
 			_footer.Child = footerStack;
 		}
 
-		protected void AddToHeader2(fpDataGridColumn item, StackPanel headerStack)
+		protected void AddToHeader(fpDataGridColumn item, StackPanel headerStack)
 		{
 			// The trailing space makes a plain "Betrag" header read "Betrag ", which changes what
 			// the header shows and what later equality checks on Header see.

@@ -123,7 +123,7 @@ namespace Steuerelemente
 
         /// <summary>
         /// The template must contain a StackPanel named "stackHeader" whose parent is a Border;
-        /// otherwise the Loaded handler and AddToHeader2 fail.
+        /// otherwise the Loaded handler and AddToHeader fail.
         /// </summary>
         public override void OnApplyTemplate()
         {
@@ -174,7 +174,7 @@ namespace Steuerelemente
             // must be filled by then.
             foreach (var item in Columns)
             {
-                AddToHeader2(item, HeaderSP);
+                AddToHeader(item, HeaderSP);
             }
 
             if (FooterString != null)
