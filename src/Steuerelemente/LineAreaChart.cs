@@ -442,7 +442,7 @@ namespace Steuerelemente
                 }
                 else if (lineAreaChartItem.HorizontalLine)
                 {
-                    DrawAnimatedLine2(Graphics.DrawObject(new FiPoPen(lineAreaChartItem.LinePen.PenBrush, lineAreaChartItem.LinePen.PenThickness), pointCollection, null), lineAreaChartItem.LinePen.PenBrush, i, jahr: false);
+                    DrawAnimatedIndexLine(Graphics.DrawObject(new FiPoPen(lineAreaChartItem.LinePen.PenBrush, lineAreaChartItem.LinePen.PenThickness), pointCollection, null), lineAreaChartItem.LinePen.PenBrush, i, jahr: false);
                 }
                 else
                 {
@@ -464,7 +464,7 @@ namespace Steuerelemente
                     {
                         pointCollection3 = pointCollection.Clone();
                     }
-                    DrawAnimatedLine2(Graphics.DrawObject(new FiPoPen(lineAreaChartItem.LinePen.PenBrush, lineAreaChartItem.LinePen.PenThickness), pointCollection3, null), lineAreaChartItem.LinePen.PenBrush, i, jahr: true, lineAreaChartItem.DataList);
+                    DrawAnimatedIndexLine(Graphics.DrawObject(new FiPoPen(lineAreaChartItem.LinePen.PenBrush, lineAreaChartItem.LinePen.PenThickness), pointCollection3, null), lineAreaChartItem.LinePen.PenBrush, i, jahr: true, lineAreaChartItem.DataList);
                 }
             }
             if (LineChartModel.StartJahr != 0)
@@ -2411,7 +2411,7 @@ namespace Steuerelemente
         /// Index-mode line with a tooltip. jahr adds the year computed from StartJahr plus the
         /// index. A non-null ToolTip on an entry of list replaces the text.
         /// </summary>
-        private void DrawAnimatedLine2(Path path, Brush brush, int LineIndex, bool jahr = true, List<LineAreaChartData> list = null)
+        private void DrawAnimatedIndexLine(Path path, Brush brush, int LineIndex, bool jahr = true, List<LineAreaChartData> list = null)
         {
             ChartTarget.Children.Add(path);
             path.MouseLeftButtonUp += delegate (object s, MouseButtonEventArgs p)
