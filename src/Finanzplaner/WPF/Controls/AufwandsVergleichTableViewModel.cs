@@ -265,7 +265,7 @@ namespace Finanzplaner.WPF.Controls
             List<fpFooterCell> li = new List<fpFooterCell>();
             // Both sum and average rows of the savings phase use the plain number format, unlike
             // FuelleSummenListen.
-            eStringFormat str = eStringFormat.number;
+            eStringFormat format = eStringFormat.number;
             
             if (Durchschnitt)
             {
@@ -278,9 +278,9 @@ namespace Finanzplaner.WPF.Controls
 
             if (Vorsorgeart == eVorsorgeart.BasisRente)
             {
-                li.Add(new fpFooterCell(dw.Bruttobeitrag, str));
-                li.Add(new fpFooterCell(dw.Steuervorteil, str));
-                li.Add(new fpFooterCell(dw.Nettoaufwand, str));
+                li.Add(new fpFooterCell(dw.Bruttobeitrag, format));
+                li.Add(new fpFooterCell(dw.Steuervorteil, format));
+                li.Add(new fpFooterCell(dw.Nettoaufwand, format));
                 
                 // The support rate only makes sense as an average, so the sum row gets an empty
                 // cell to keep the columns aligned.
@@ -288,19 +288,19 @@ namespace Finanzplaner.WPF.Controls
                     li.Add(new fpFooterCell(dw.Foerderquote, eStringFormat.NumberPercent));
                 else
                     li.Add(new fpFooterCell(""));
-                li.Add(new fpFooterCell(dw.SteuervorteilAEG, str));
-                li.Add(new fpFooterCell(dw.SummeSteuervorteile, str));
-                li.Add(new fpFooterCell(dw.NettoaufwandNachSteuervorteilen, str));
+                li.Add(new fpFooterCell(dw.SteuervorteilAEG, format));
+                li.Add(new fpFooterCell(dw.SummeSteuervorteile, format));
+                li.Add(new fpFooterCell(dw.NettoaufwandNachSteuervorteilen, format));
             }
             else if (Vorsorgeart == eVorsorgeart.DirektversicherungNach363 || Vorsorgeart == eVorsorgeart.UKasse)
             {
-                li.Add(new fpFooterCell(dw.Bruttobeitrag, str));
-                li.Add(new fpFooterCell(dw.VWLUmschichtung, str));
-                li.Add(new fpFooterCell(dw.AGzuschuss, str));
-                li.Add(new fpFooterCell(dw.Steuervorteil, str));
-                li.Add(new fpFooterCell(dw.SVErsparnisse, str));
-                li.Add(new fpFooterCell(dw.Gesamtfoerderung, str));
-                li.Add(new fpFooterCell(dw.Nettoaufwand, str));
+                li.Add(new fpFooterCell(dw.Bruttobeitrag, format));
+                li.Add(new fpFooterCell(dw.VWLUmschichtung, format));
+                li.Add(new fpFooterCell(dw.AGzuschuss, format));
+                li.Add(new fpFooterCell(dw.Steuervorteil, format));
+                li.Add(new fpFooterCell(dw.SVErsparnisse, format));
+                li.Add(new fpFooterCell(dw.Gesamtfoerderung, format));
+                li.Add(new fpFooterCell(dw.Nettoaufwand, format));
                 if (Durchschnitt)
                     li.Add(new fpFooterCell(dw.Foerderquote, eStringFormat.NumberPercent));
                 else
@@ -308,13 +308,13 @@ namespace Finanzplaner.WPF.Controls
             }
             else if (Vorsorgeart == eVorsorgeart.RiesterRentePrivat)
             {
-                li.Add(new fpFooterCell(dw.Bruttobeitrag, str));
-                li.Add(new fpFooterCell(dw.Grundzulage, str));
-                li.Add(new fpFooterCell(dw.Kinderzulage, str));
-                li.Add(new fpFooterCell(dw.Eigenbeitrag, str));
-                li.Add(new fpFooterCell(dw.Steuervorteil, str));
-                li.Add(new fpFooterCell(dw.Gesamtfoerderung, str));
-                li.Add(new fpFooterCell(dw.Nettoaufwand, str));
+                li.Add(new fpFooterCell(dw.Bruttobeitrag, format));
+                li.Add(new fpFooterCell(dw.Grundzulage, format));
+                li.Add(new fpFooterCell(dw.Kinderzulage, format));
+                li.Add(new fpFooterCell(dw.Eigenbeitrag, format));
+                li.Add(new fpFooterCell(dw.Steuervorteil, format));
+                li.Add(new fpFooterCell(dw.Gesamtfoerderung, format));
+                li.Add(new fpFooterCell(dw.Nettoaufwand, format));
                 if (Durchschnitt)
                     li.Add(new fpFooterCell(dw.Foerderquote, eStringFormat.NumberPercent));
                 else
@@ -322,10 +322,10 @@ namespace Finanzplaner.WPF.Controls
             }
             else if (Vorsorgeart == eVorsorgeart.PrivateRentenversicherungKW || Vorsorgeart == eVorsorgeart.InvestmentAuszahlplan)
             {
-                li.Add(new fpFooterCell(dw.Bruttobeitrag, str));
+                li.Add(new fpFooterCell(dw.Bruttobeitrag, format));
 
-                li.Add(new fpFooterCell(dw.Steuervorteil, str));
-                li.Add(new fpFooterCell(dw.Nettoaufwand, str));
+                li.Add(new fpFooterCell(dw.Steuervorteil, format));
+                li.Add(new fpFooterCell(dw.Nettoaufwand, format));
                 if (Durchschnitt)
                     li.Add(new fpFooterCell(dw.Foerderquote, eStringFormat.NumberPercent));
                 else
@@ -344,27 +344,27 @@ namespace Finanzplaner.WPF.Controls
 
             List<fpFooterCell> li = new List<fpFooterCell>();
             // The sum row is shown in euros and the average row as a plain number.
-            eStringFormat str;
+            eStringFormat format;
             if (Durchschnitt)
             {
-                str = eStringFormat.number;
+                format = eStringFormat.number;
                 li.Add(new fpFooterCell("Ø p.M."));
             }
             else 
             {
-                str = eStringFormat.euroNull;
+                format = eStringFormat.euroNull;
                 li.Add(new fpFooterCell("Σ"));
             }
             
-            li.Add(new fpFooterCell(dw.Brutto, str));
-            li.Add(new fpFooterCell(dw.Steuern, str));
-            li.Add(new fpFooterCell(dw.SV, str));
-            li.Add(new fpFooterCell(dw.Zulagen, str));
-            li.Add(new fpFooterCell(dw.Netto, str));
-            li.Add(new fpFooterCell(dw.BruttoAuszahlung, str));
-            li.Add(new fpFooterCell(dw.SteuerAuszahlung, str));
-            li.Add(new fpFooterCell(dw.SVAuszahlung, str));
-            li.Add(new fpFooterCell(dw.NettoAuszahlung, str));
+            li.Add(new fpFooterCell(dw.Brutto, format));
+            li.Add(new fpFooterCell(dw.Steuern, format));
+            li.Add(new fpFooterCell(dw.SV, format));
+            li.Add(new fpFooterCell(dw.Zulagen, format));
+            li.Add(new fpFooterCell(dw.Netto, format));
+            li.Add(new fpFooterCell(dw.BruttoAuszahlung, format));
+            li.Add(new fpFooterCell(dw.SteuerAuszahlung, format));
+            li.Add(new fpFooterCell(dw.SVAuszahlung, format));
+            li.Add(new fpFooterCell(dw.NettoAuszahlung, format));
             // Keeps the row at 11 cells: the label, nine values and a blank.
             li.Add(new fpFooterCell(""));
 
