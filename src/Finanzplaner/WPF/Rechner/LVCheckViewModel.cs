@@ -452,7 +452,7 @@ namespace Finanzplaner.WPF.Rechner
                                     + "\r\n" + Fall.Kunde.Kontaktdaten.Anschrift.Ergebnisse.StrasseMitHausnummer
                                     + "\r\n" + Fall.Kunde.Kontaktdaten.Anschrift.PLZ + " " + Fall.Kunde.Kontaktdaten.Anschrift.Ort;
 
-                                var ff = item.GetType().InvokeMember(
+                                item.GetType().InvokeMember(
                                     "Range",
                                     System.Reflection.BindingFlags.SetProperty,
                                     null,
@@ -474,7 +474,7 @@ namespace Finanzplaner.WPF.Rechner
                                 // The subject and the policy number bookmarks are both filled with
                                 // the contract number.
                                 parameters[0] = SelectedItem.Vertragsnummer;
-                                var bb = item.GetType().InvokeMember(
+                                item.GetType().InvokeMember(
                                     "Range",
                                     System.Reflection.BindingFlags.SetProperty,
                                     null,
@@ -484,7 +484,7 @@ namespace Finanzplaner.WPF.Rechner
                             else if (name == "Versicherungsnehmer")
                             {
                                 parameters[0] = Fall.Kunde.Ergebnisse.VollerNameMitAnrede;
-                                var cc = item.GetType().InvokeMember(
+                                item.GetType().InvokeMember(
                                     "Range",
                                     System.Reflection.BindingFlags.SetProperty,
                                     null,
@@ -494,7 +494,7 @@ namespace Finanzplaner.WPF.Rechner
                             else if (name == "Versicherungsnummer")
                             {
                                 parameters[0] = SelectedItem.Vertragsnummer;
-                                var dd = item.GetType().InvokeMember(
+                                item.GetType().InvokeMember(
                                     "Range",
                                     System.Reflection.BindingFlags.SetProperty,
                                     null,
