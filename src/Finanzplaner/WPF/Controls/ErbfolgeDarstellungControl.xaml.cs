@@ -519,10 +519,9 @@ namespace Finanzplaner.WPF.Controls
 		private void Spc_MouseLeftButtonUp(StammbaumPersonControl control)
 		{
 			var p = control.Person;
-			var oo = new ErbfolgeEingabenControl();
 			// The edit window covers the whole area on the top layer. Saving removes it and
 			// rebuilds the tree.
-			var cw = new ChildWindow(oo, p, null, eChildWindowTyp.Dragable, eChildWindowButtonsVisibility.OK, "Eigenschaften: " + p.Ergebnis.VollerName);
+			var cw = new ChildWindow(new ErbfolgeEingabenControl(), p, null, eChildWindowTyp.Dragable, eChildWindowButtonsVisibility.OK, "Eigenschaften: " + p.Ergebnis.VollerName);
 			cw.UseSaveCommand = true;
 			cw.InnerSaveCommand = new CustomCommand(d =>
 			{
