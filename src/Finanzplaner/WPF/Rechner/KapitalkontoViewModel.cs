@@ -223,7 +223,7 @@ namespace Finanzplaner.WPF.Rechner
         public ICommand AddKapital { get; private set; }
         private void AddKapitalAction(object parameter)
         {
-            var nue = _rechner.Eingaben.AddZahlungsposition();
+            _rechner.Eingaben.AddZahlungsposition();
         }
 
         public ICommand DeleteAll { get; private set; }

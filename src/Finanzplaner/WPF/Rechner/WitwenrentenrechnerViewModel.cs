@@ -140,7 +140,7 @@ namespace Finanzplaner.WPF.Rechner
         {
             // The sub-window is built and not kept; the constructor itself is relied on to show
             // it.
-            var zf = new SubWindow(eRechner.Bedarfsplanung, UIHelper.SubWinState);
+            new SubWindow(eRechner.Bedarfsplanung, UIHelper.SubWinState);
         }
 
         public ColumnAreaChartModel Chart
