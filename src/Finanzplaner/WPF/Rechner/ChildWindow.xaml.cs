@@ -341,7 +341,7 @@ namespace Finanzplaner.WPF.Rechner
             // mail action, not the preview action.
             btnMail.Command = VorschauCommand = new CustomCommand((a) =>
                 {
-                    var halt = new PDFViewer();
+                    new PDFViewer();
                     string loadingtext = "Vorbereitung läuft...";
                     if (!iscombined)
                         idleAnimation = new IdleAnimation1(loadingtext, true);
