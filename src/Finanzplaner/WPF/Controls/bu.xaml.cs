@@ -214,9 +214,9 @@ namespace Finanzplaner.WPF.Controls
 
             // Scales each value to the reference bar, so a value equal to referenzBalken.WertGruen gets
             // the full BalkenHeight. For example, 260 / 500000 * 250000 = 130.
-            var p1height = BalkenHeight / referenzBalken.WertGruen * balken3.WertGruen;
-            var p2height = BalkenHeight / referenzBalken.WertGruen * balken1.WertGruen;
-            var p3height = BalkenHeight / referenzBalken.WertGruen * balken2.WertGruen;
+            var hoeheBalken3 = BalkenHeight / referenzBalken.WertGruen * balken3.WertGruen;
+            var hoeheBalken1 = BalkenHeight / referenzBalken.WertGruen * balken1.WertGruen;
+            var hoeheBalken2 = BalkenHeight / referenzBalken.WertGruen * balken2.WertGruen;
 
             FiPoPen fiPoPen = new FiPoPen(Colors.Black, 1);
 
@@ -240,24 +240,24 @@ namespace Finanzplaner.WPF.Controls
 
             if (BuModel.BarSequences[0].EntriesList.Count == 3)
             {
-                double p4height = 0;
+                double sichereHoeheBalken2 = 0;
                 if (referenzBalken.WertGruen != 0)
                 {
-                    p4height = BalkenHeight / referenzBalken.WertGruen * balken2.WertGruen;
+                    sichereHoeheBalken2 = BalkenHeight / referenzBalken.WertGruen * balken2.WertGruen;
                 }
 
                 // Caps the green part at full height when the value exceeds the reference.
                 if (balken2.WertGruen > referenzBalken.WertGruen)
                 {
-                    p4height = BalkenHeight;
+                    sichereHoeheBalken2 = BalkenHeight;
                 }
 
 
-                double p5height = 0;
+                double sichereHoeheBalken1 = 0;
 
                 if (referenzBalken.WertGruen != 0)
                 {
-                    p5height = BalkenHeight / referenzBalken.WertGruen * balken1.WertGruen;
+                    sichereHoeheBalken1 = BalkenHeight / referenzBalken.WertGruen * balken1.WertGruen;
                 }
 
                 // Draw order matters because later canvas children render on top. The full-height
@@ -284,20 +284,20 @@ namespace Finanzplaner.WPF.Controls
                 }
 
                 // Clamps the scaled heights so that no green part rises above the reference bar.
-                if (p3height > BalkenHeight)
+                if (hoeheBalken2 > BalkenHeight)
                 {
-                    p3height = BalkenHeight;
+                    hoeheBalken2 = BalkenHeight;
                 }
 
 
-                if (p1height > BalkenHeight)
+                if (hoeheBalken3 > BalkenHeight)
                 {
-                    p1height = BalkenHeight;
+                    hoeheBalken3 = BalkenHeight;
                 }
 
 
-                DrawBalken(x + AbstandZwischenBalken + BalkenWidth, y, BalkenWidth, p5height, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken1.WertGruen) ?? "");
-                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 2), y, BalkenWidth, p4height, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken2.WertGruen) ?? "");
+                DrawBalken(x + AbstandZwischenBalken + BalkenWidth, y, BalkenWidth, sichereHoeheBalken1, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken1.WertGruen) ?? "");
+                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 2), y, BalkenWidth, sichereHoeheBalken2, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken2.WertGruen) ?? "");
 
 
                 // Draws a bracket from the middle of the first gap to the end of the second bar
@@ -327,21 +327,21 @@ namespace Finanzplaner.WPF.Controls
                 // segments get no label.
                 if (balken1.WertRot > 0)
                 {
-                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken1.WertRot), x + AbstandZwischenBalken + BalkenWidth, y - BalkenHeight + ((BalkenHeight - p5height) * 0.5) - vabstand);
+                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken1.WertRot), x + AbstandZwischenBalken + BalkenWidth, y - BalkenHeight + ((BalkenHeight - sichereHoeheBalken1) * 0.5) - vabstand);
                 }
                 if (balken1.WertGruen > 0)
                 {
-                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken1.WertGruen), x + AbstandZwischenBalken + BalkenWidth, y - (p5height * .5) - vabstand);
+                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken1.WertGruen), x + AbstandZwischenBalken + BalkenWidth, y - (sichereHoeheBalken1 * .5) - vabstand);
                 }
 
                 if (balken2.WertRot > 0)
                 {
-                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken2.WertRot), x + ((AbstandZwischenBalken + BalkenWidth) * 2), y - BalkenHeight + ((BalkenHeight - p4height) * 0.5) - vabstand);
+                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken2.WertRot), x + ((AbstandZwischenBalken + BalkenWidth) * 2), y - BalkenHeight + ((BalkenHeight - sichereHoeheBalken2) * 0.5) - vabstand);
                 }
 
                 if (balken2.WertGruen > 0)
                 {
-                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken2.WertGruen), x + ((AbstandZwischenBalken + BalkenWidth) * 2), y - (p4height * .5) - vabstand);
+                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken2.WertGruen), x + ((AbstandZwischenBalken + BalkenWidth) * 2), y - (sichereHoeheBalken2 * .5) - vabstand);
                 }
             }
             else
@@ -357,21 +357,21 @@ namespace Finanzplaner.WPF.Controls
                     FuelleInflationsflaeche(x + ((AbstandZwischenBalken + BalkenWidth) * 3), Constants.penRed.PenBackBrush);
                 }
 
-                if (p2height > BalkenHeight)
+                if (hoeheBalken1 > BalkenHeight)
                 {
-                    p2height = BalkenHeight;
+                    hoeheBalken1 = BalkenHeight;
                 }
-                if (p3height > BalkenHeight)
+                if (hoeheBalken2 > BalkenHeight)
                 {
-                    p3height = BalkenHeight;
+                    hoeheBalken2 = BalkenHeight;
                 }
-                if (p1height > BalkenHeight)
+                if (hoeheBalken3 > BalkenHeight)
                 {
-                    p1height = BalkenHeight;
+                    hoeheBalken3 = BalkenHeight;
                 }
-                DrawBalken(x + AbstandZwischenBalken + BalkenWidth, y, BalkenWidth, p2height, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken1.WertGruen) ?? "");
-                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 2), y, BalkenWidth, p3height, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken2.WertGruen) ?? "");
-                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 3), y, BalkenWidth, p1height, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken3.WertGruen) ?? "");
+                DrawBalken(x + AbstandZwischenBalken + BalkenWidth, y, BalkenWidth, hoeheBalken1, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken1.WertGruen) ?? "");
+                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 2), y, BalkenWidth, hoeheBalken2, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken2.WertGruen) ?? "");
+                DrawBalken(x + ((AbstandZwischenBalken + BalkenWidth) * 3), y, BalkenWidth, hoeheBalken3, Balken1Background, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken3.WertGruen) ?? "");
 
                 // Same bracket as in the three-bar layout, but it spans three slots.
                 area.Children.Add(graphics.DrawLine(fiPoPen, left + (AbstandZwischenBalken * 0.5), 38, left + (AbstandZwischenBalken * 0.5), Height - 30));
@@ -391,33 +391,33 @@ namespace Finanzplaner.WPF.Controls
                 DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), referenzBalken.WertGruen), x, Height - upper - BalkenHeight + ((BalkenHeight / 100) * 50));
                 if (balken1.WertGruen > 0)
                 {
-                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken1.WertGruen), x + AbstandZwischenBalken + BalkenWidth, y - BalkenHeight + (BalkenHeight - p2height * 0.5) - vabstand);
+                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken1.WertGruen), x + AbstandZwischenBalken + BalkenWidth, y - BalkenHeight + (BalkenHeight - hoeheBalken1 * 0.5) - vabstand);
                 }
                 DrawText(Colors.Black, balken1.TextUnten, x + AbstandZwischenBalken + BalkenWidth, Height - upper - BalkenHeight + ((BalkenHeight / 100) * 80));
 
                 if (referenzBalken.WertGruen - balken1.WertGruen > 0)
                 {
-                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (referenzBalken.WertGruen - balken1.WertGruen)), x + AbstandZwischenBalken + BalkenWidth, y - BalkenHeight + (BalkenHeight - p2height) * 0.5 - vabstand);
+                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (referenzBalken.WertGruen - balken1.WertGruen)), x + AbstandZwischenBalken + BalkenWidth, y - BalkenHeight + (BalkenHeight - hoeheBalken1) * 0.5 - vabstand);
                 }
 
                 if (referenzBalken.WertGruen - balken2.WertGruen > 0)
                 {
-                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (referenzBalken.WertGruen - balken2.WertGruen)), x + ((AbstandZwischenBalken + BalkenWidth) * 2), y - BalkenHeight + (BalkenHeight - p3height) * 0.5 - vabstand);
+                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (referenzBalken.WertGruen - balken2.WertGruen)), x + ((AbstandZwischenBalken + BalkenWidth) * 2), y - BalkenHeight + (BalkenHeight - hoeheBalken2) * 0.5 - vabstand);
                 }
 
                 if (balken2.WertGruen > 0)
                 {
-                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken2.WertGruen), x + ((AbstandZwischenBalken + BalkenWidth) * 2), y - (p3height * .5) - vabstand);
+                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken2.WertGruen), x + ((AbstandZwischenBalken + BalkenWidth) * 2), y - (hoeheBalken2 * .5) - vabstand);
                 }
 
                 if (referenzBalken.WertGruen - balken3.WertGruen > 0)
                 {
-                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (referenzBalken.WertGruen - balken3.WertGruen)), x + ((AbstandZwischenBalken + BalkenWidth) * 3), y - BalkenHeight + (BalkenHeight - p1height) * 0.5 - vabstand);
+                    DrawText(Colors.White, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), (referenzBalken.WertGruen - balken3.WertGruen)), x + ((AbstandZwischenBalken + BalkenWidth) * 3), y - BalkenHeight + (BalkenHeight - hoeheBalken3) * 0.5 - vabstand);
                 }
 
                 if (balken3.WertGruen > 0)
                 {
-                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken3.WertGruen), x + ((AbstandZwischenBalken + BalkenWidth) * 3), y - (p1height * .5) - vabstand);
+                    DrawText(Colors.Black, string.Format(FormatHelper.GetFormat(eStringFormat.Waehrung), balken3.WertGruen), x + ((AbstandZwischenBalken + BalkenWidth) * 3), y - (hoeheBalken3 * .5) - vabstand);
                 }
             }
             // The caption is 200 pixels wide and sits in the gap left in the bracket line.
