@@ -442,7 +442,7 @@ namespace Steuerelemente
                 }
                 else if (lineAreaChartItem.HorizontalLine)
                 {
-                    DrawAnimatedLine2(Graphics.DrawObject(new FiPoPen(lineAreaChartItem.LinePen.PenBrush, lineAreaChartItem.LinePen.PenThickness), pointCollection, null), lineAreaChartItem.LinePen.PenBrush, i, jahr: false);
+                    DrawAnimatedIndexLine(Graphics.DrawObject(new FiPoPen(lineAreaChartItem.LinePen.PenBrush, lineAreaChartItem.LinePen.PenThickness), pointCollection, null), lineAreaChartItem.LinePen.PenBrush, i, jahr: false);
                 }
                 else
                 {
@@ -464,7 +464,7 @@ namespace Steuerelemente
                     {
                         pointCollection3 = pointCollection.Clone();
                     }
-                    DrawAnimatedLine2(Graphics.DrawObject(new FiPoPen(lineAreaChartItem.LinePen.PenBrush, lineAreaChartItem.LinePen.PenThickness), pointCollection3, null), lineAreaChartItem.LinePen.PenBrush, i, jahr: true, lineAreaChartItem.DataList);
+                    DrawAnimatedIndexLine(Graphics.DrawObject(new FiPoPen(lineAreaChartItem.LinePen.PenBrush, lineAreaChartItem.LinePen.PenThickness), pointCollection3, null), lineAreaChartItem.LinePen.PenBrush, i, jahr: true, lineAreaChartItem.DataList);
                 }
             }
             if (LineChartModel.StartJahr != 0)
@@ -1515,7 +1515,7 @@ namespace Steuerelemente
             // The first change event from either date box comes from the initial binding value and
             // must not redraw the markers. This flag, shared by both boxes, skips that first
             // event.
-            bool test1 = false;
+            bool ersteAenderungUebersprungen = false;
             if (DaxControlCenter != null)
             {
                 DaxPoints.Children.Remove(DaxControlCenter);
@@ -1608,7 +1608,7 @@ namespace Steuerelemente
             fpCombobox.SelectedItem = fpCombobox.Items[0];
             fpCombobox.SelectionChanged += cBox_SelectionChanged;
 
-            dateBox1 = NewMethod();
+            dateBox1 = ErzeugeDatumShortBox();
             dateBox1.SetBinding(fpDatumBox.ValueProperty, new Binding("Rechner.Eingaben.von")
             {
                 Mode = BindingMode.TwoWay,
@@ -1620,11 +1620,11 @@ namespace Steuerelemente
             dateBox1.MinValue = DaxMinValue;
             dateBox1.onChangeValue += delegate
             {
-                if (test1)
+                if (ersteAenderungUebersprungen)
                 {
                     RefreshDaxPoints();
                 }
-                test1 = true;
+                ersteAenderungUebersprungen = true;
             };
 
             dateBox2 = new fpDatumShortBox
@@ -1641,159 +1641,159 @@ namespace Steuerelemente
             dateBox2.Width = 60.0;
             dateBox2.onChangeValue += delegate
             {
-                if (test1)
+                if (ersteAenderungUebersprungen)
                 {
                     RefreshDaxPoints();
                 }
-                test1 = true;
+                ersteAenderungUebersprungen = true;
             };
 
-            string text = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".AnlageWert";
-            string text2 = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".EndWert";
-            string text3 = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".Effektivzins";
-            string text4 = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".RelativerWertzuwachs";
-            string text5 = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".Volatilitaet";
-            string text8 = "Rechner.Ergebnisse.Anlagedauer";
+            string anlageWertPfad = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".AnlageWert";
+            string endWertPfad = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".EndWert";
+            string effektivzinsPfad = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".Effektivzins";
+            string wertzuwachsPfad = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".RelativerWertzuwachs";
+            string volatilitaetPfad = "Rechner.Ergebnisse." + LineChartModel.DaxBindingString + ".Volatilitaet";
+            string anlagedauerPfad = "Rechner.Ergebnisse.Anlagedauer";
 
-            fpLabel fpLabel = new fpLabel();
+            fpLabel anlageWertLabel = new fpLabel();
             if (LineChartModel.DaxBindingString == "Gold")
             {
-                fpLabel.SetBinding(fpLabel.TextProperty, new Binding(text)
+                anlageWertLabel.SetBinding(fpLabel.TextProperty, new Binding(anlageWertPfad)
                 {
                     StringFormat = "{0:N2} Euro/Unze"
                 });
             }
             else
             {
-                fpLabel.SetBinding(fpLabel.TextProperty, new Binding(text)
+                anlageWertLabel.SetBinding(fpLabel.TextProperty, new Binding(anlageWertPfad)
                 {
                     StringFormat = "{0:N0} Punkte"
                 });
             }
-            fpLabel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel.StringFormat = eStringFormat.Standard2;
-            fpLabel fpLabel2 = new fpLabel();
+            anlageWertLabel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            anlageWertLabel.StringFormat = eStringFormat.Standard2;
+            fpLabel endWertLabel = new fpLabel();
             if (LineChartModel.DaxBindingString == "Gold")
             {
-                fpLabel2.SetBinding(fpLabel.TextProperty, new Binding(text2)
+                endWertLabel.SetBinding(fpLabel.TextProperty, new Binding(endWertPfad)
                 {
                     StringFormat = "{0:N2} Euro/Unze"
                 });
             }
             else
             {
-                fpLabel2.SetBinding(fpLabel.TextProperty, new Binding(text2)
+                endWertLabel.SetBinding(fpLabel.TextProperty, new Binding(endWertPfad)
                 {
                     StringFormat = "{0:N0} Punkte"
                 });
             }
-            fpLabel2.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel fpLabel3 = new fpLabel();
-            fpLabel3.SetBinding(fpLabel.TextProperty, new Binding(text3));
-            fpLabel3.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel3.StringFormat = eStringFormat.Standard1;
-            fpLabel fpLabel4 = new fpLabel();
-            fpLabel4.Text = "Durchschnittliche Wertentwicklung p. a.: ";
-            fpLabel4.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel fpLabel5 = new fpLabel();
-            fpLabel5.Text = "Wertentwicklung p. a. ermitteln:";
-            fpLabel5.FontWeight = FontWeights.Bold;
-            fpLabel5.Margin = new Thickness(0.0, 2.0, 0.0, 4.0);
-            fpLabel fpLabel6 = new fpLabel();
-            fpLabel6.Text = "Wertentwicklung kumuliert: ";
-            fpLabel6.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel fpLabel7 = new fpLabel();
-            fpLabel7.SetBinding(fpLabel.TextProperty, new Binding(text4));
-            fpLabel7.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel7.StringFormat = eStringFormat.Standard1;
-            fpLabel fpLabel8 = new fpLabel();
-            fpLabel8.SetBinding(fpLabel.TextProperty, new Binding(text8));
-            fpLabel8.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel fpLabel9 = new fpLabel();
-            fpLabel9.Text = "zusätzlichen Wertebereich anzeigen: ";
-            fpLabel9.Margin = new Thickness(0.0, 2.0, 0.0, 5.0);
-            fpLabel fpLabel10 = new fpLabel();
-            fpLabel10.Text = "Volatilität: ";
-            fpLabel10.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel fpLabel11 = new fpLabel();
-            fpLabel11.SetBinding(fpLabel.TextProperty, new Binding(text5));
-            fpLabel11.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
-            fpLabel11.StringFormat = eStringFormat.Standard1;
+            endWertLabel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            fpLabel effektivzinsLabel = new fpLabel();
+            effektivzinsLabel.SetBinding(fpLabel.TextProperty, new Binding(effektivzinsPfad));
+            effektivzinsLabel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            effektivzinsLabel.StringFormat = eStringFormat.Standard1;
+            fpLabel effektivzinsTitel = new fpLabel();
+            effektivzinsTitel.Text = "Durchschnittliche Wertentwicklung p. a.: ";
+            effektivzinsTitel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            fpLabel ueberschriftLabel = new fpLabel();
+            ueberschriftLabel.Text = "Wertentwicklung p. a. ermitteln:";
+            ueberschriftLabel.FontWeight = FontWeights.Bold;
+            ueberschriftLabel.Margin = new Thickness(0.0, 2.0, 0.0, 4.0);
+            fpLabel wertzuwachsTitel = new fpLabel();
+            wertzuwachsTitel.Text = "Wertentwicklung kumuliert: ";
+            wertzuwachsTitel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            fpLabel wertzuwachsLabel = new fpLabel();
+            wertzuwachsLabel.SetBinding(fpLabel.TextProperty, new Binding(wertzuwachsPfad));
+            wertzuwachsLabel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            wertzuwachsLabel.StringFormat = eStringFormat.Standard1;
+            fpLabel anlagedauerLabel = new fpLabel();
+            anlagedauerLabel.SetBinding(fpLabel.TextProperty, new Binding(anlagedauerPfad));
+            anlagedauerLabel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            fpLabel wertebereichTitel = new fpLabel();
+            wertebereichTitel.Text = "zusätzlichen Wertebereich anzeigen: ";
+            wertebereichTitel.Margin = new Thickness(0.0, 2.0, 0.0, 5.0);
+            fpLabel volatilitaetTitel = new fpLabel();
+            volatilitaetTitel.Text = "Volatilität: ";
+            volatilitaetTitel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            fpLabel volatilitaetLabel = new fpLabel();
+            volatilitaetLabel.SetBinding(fpLabel.TextProperty, new Binding(volatilitaetPfad));
+            volatilitaetLabel.Margin = new Thickness(0.0, 2.0, 0.0, 2.0);
+            volatilitaetLabel.StringFormat = eStringFormat.Standard1;
             ControlPoint1 = GetDaxPoint(DaxPoint1);
             ControlPoint2 = GetDaxPoint(DaxPoint2);
-            StackPanel stackPanel = new StackPanel();
-            stackPanel.Orientation = Orientation.Horizontal;
-            StackPanel stackPanel2 = new StackPanel();
-            stackPanel2.Orientation = Orientation.Horizontal;
-            StackPanel stackPanel3 = new StackPanel();
-            stackPanel3.Orientation = Orientation.Horizontal;
-            StackPanel stackPanel4 = new StackPanel();
-            stackPanel4.Orientation = Orientation.Horizontal;
-            StackPanel stackPanel5 = new StackPanel();
-            stackPanel5.Orientation = Orientation.Horizontal;
-            StackPanel stackPanel6 = new StackPanel();
-            stackPanel6.Orientation = Orientation.Horizontal;
-            StackPanel stackPanel7 = new StackPanel();
-            stackPanel7.Orientation = Orientation.Horizontal;
+            StackPanel wertebereichZeile = new StackPanel();
+            wertebereichZeile.Orientation = Orientation.Horizontal;
+            StackPanel ueberschriftZeile = new StackPanel();
+            ueberschriftZeile.Orientation = Orientation.Horizontal;
+            StackPanel vonZeile = new StackPanel();
+            vonZeile.Orientation = Orientation.Horizontal;
+            StackPanel bisZeile = new StackPanel();
+            bisZeile.Orientation = Orientation.Horizontal;
+            StackPanel effektivzinsZeile = new StackPanel();
+            effektivzinsZeile.Orientation = Orientation.Horizontal;
+            StackPanel wertzuwachsZeile = new StackPanel();
+            wertzuwachsZeile.Orientation = Orientation.Horizontal;
+            StackPanel volatilitaetZeile = new StackPanel();
+            volatilitaetZeile.Orientation = Orientation.Horizontal;
             if (LineChartModel.DaxBindingString == "DAX")
             {
-                stackPanel.Children.Add(fpLabel9);
-                stackPanel.Children.Add(fpCombobox);
+                wertebereichZeile.Children.Add(wertebereichTitel);
+                wertebereichZeile.Children.Add(fpCombobox);
             }
-            stackPanel2.Children.Add(fpLabel5);
-            stackPanel3.Children.Add(ControlPoint1);
-            stackPanel4.Children.Add(ControlPoint2);
-            stackPanel3.Children.Add(dateBox1);
-            stackPanel3.Children.Add(fpLabel);
-            stackPanel4.Children.Add(dateBox2);
-            stackPanel4.Children.Add(fpLabel2);
-            stackPanel4.Children.Add(fpLabel8);
-            stackPanel5.Children.Add(fpLabel4);
-            stackPanel5.Children.Add(fpLabel3);
-            stackPanel6.Children.Add(fpLabel6);
-            stackPanel6.Children.Add(fpLabel7);
-            stackPanel7.Children.Add(fpLabel10);
-            stackPanel7.Children.Add(fpLabel11);
-            StackPanel stackPanel8 = new StackPanel();
-            stackPanel8.Children.Add(stackPanel2);
-            stackPanel8.Children.Add(stackPanel);
-            stackPanel8.Children.Add(stackPanel3);
-            stackPanel8.Children.Add(stackPanel4);
-            stackPanel8.Children.Add(stackPanel5);
-            stackPanel8.Children.Add(stackPanel6);
-            stackPanel8.Children.Add(stackPanel7);
-            DaxControlCenter.Child = stackPanel8;
+            ueberschriftZeile.Children.Add(ueberschriftLabel);
+            vonZeile.Children.Add(ControlPoint1);
+            bisZeile.Children.Add(ControlPoint2);
+            vonZeile.Children.Add(dateBox1);
+            vonZeile.Children.Add(anlageWertLabel);
+            bisZeile.Children.Add(dateBox2);
+            bisZeile.Children.Add(endWertLabel);
+            bisZeile.Children.Add(anlagedauerLabel);
+            effektivzinsZeile.Children.Add(effektivzinsTitel);
+            effektivzinsZeile.Children.Add(effektivzinsLabel);
+            wertzuwachsZeile.Children.Add(wertzuwachsTitel);
+            wertzuwachsZeile.Children.Add(wertzuwachsLabel);
+            volatilitaetZeile.Children.Add(volatilitaetTitel);
+            volatilitaetZeile.Children.Add(volatilitaetLabel);
+            StackPanel steuerfeld = new StackPanel();
+            steuerfeld.Children.Add(ueberschriftZeile);
+            steuerfeld.Children.Add(wertebereichZeile);
+            steuerfeld.Children.Add(vonZeile);
+            steuerfeld.Children.Add(bisZeile);
+            steuerfeld.Children.Add(effektivzinsZeile);
+            steuerfeld.Children.Add(wertzuwachsZeile);
+            steuerfeld.Children.Add(volatilitaetZeile);
+            DaxControlCenter.Child = steuerfeld;
             if (LineChartModel.DaxBindingString == "DAX")
             {
                 InitTexte();
             }
         }
 
-        private static fpDatumShortBox NewMethod()
+        private static fpDatumShortBox ErzeugeDatumShortBox()
         {
             return new fpDatumShortBox();
         }
 
         private void InitTexte()
         {
-            TextBlock textBlock = new TextBlock();
-            textBlock.Text = "Die Krisencrashs der letzten 30 Jahre";
-            textBlock.FontWeight = FontWeights.Bold;
-            textBlock.FontSize = 16.0;
-            textBlock.Margin = new Thickness(73.0, 346.0, 0.0, 0.0);
-            Target.Children.Add(textBlock);
-            TextBlock textBlock2 = new TextBlock();
-            textBlock2.Text = "DAX Performanceindex / Basis: 31.12.1987 = 1.000 DAX-Punkte";
-            textBlock2.FontWeight = FontWeights.Bold;
-            textBlock2.FontSize = 16.0;
-            textBlock2.Margin = new Thickness(276.0, 41.0, 0.0, 0.0);
-            Target.Children.Add(textBlock2);
-            TextBlock textBlock3 = new TextBlock();
-            textBlock3.Text = "(mit Berücksichtigung von Dividendenzahlungen und Bezugsrechtserlösen)";
-            textBlock3.FontWeight = FontWeights.Bold;
-            textBlock3.FontSize = 14.0;
-            textBlock3.Margin = new Thickness(276.0, 66.0, 0.0, 0.0);
-            Target.Children.Add(textBlock3);
+            TextBlock krisenUeberschrift = new TextBlock();
+            krisenUeberschrift.Text = "Die Krisencrashs der letzten 30 Jahre";
+            krisenUeberschrift.FontWeight = FontWeights.Bold;
+            krisenUeberschrift.FontSize = 16.0;
+            krisenUeberschrift.Margin = new Thickness(73.0, 346.0, 0.0, 0.0);
+            Target.Children.Add(krisenUeberschrift);
+            TextBlock daxUeberschrift = new TextBlock();
+            daxUeberschrift.Text = "DAX Performanceindex / Basis: 31.12.1987 = 1.000 DAX-Punkte";
+            daxUeberschrift.FontWeight = FontWeights.Bold;
+            daxUeberschrift.FontSize = 16.0;
+            daxUeberschrift.Margin = new Thickness(276.0, 41.0, 0.0, 0.0);
+            Target.Children.Add(daxUeberschrift);
+            TextBlock dividendenHinweis = new TextBlock();
+            dividendenHinweis.Text = "(mit Berücksichtigung von Dividendenzahlungen und Bezugsrechtserlösen)";
+            dividendenHinweis.FontWeight = FontWeights.Bold;
+            dividendenHinweis.FontSize = 14.0;
+            dividendenHinweis.Margin = new Thickness(276.0, 66.0, 0.0, 0.0);
+            Target.Children.Add(dividendenHinweis);
         }
 
         /// <summary>
@@ -2411,7 +2411,7 @@ namespace Steuerelemente
         /// Index-mode line with a tooltip. jahr adds the year computed from StartJahr plus the
         /// index. A non-null ToolTip on an entry of list replaces the text.
         /// </summary>
-        private void DrawAnimatedLine2(Path path, Brush brush, int LineIndex, bool jahr = true, List<LineAreaChartData> list = null)
+        private void DrawAnimatedIndexLine(Path path, Brush brush, int LineIndex, bool jahr = true, List<LineAreaChartData> list = null)
         {
             ChartTarget.Children.Add(path);
             path.MouseLeftButtonUp += delegate (object s, MouseButtonEventArgs p)
