@@ -404,7 +404,7 @@ namespace Finanzplaner.Common
                     DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(e.InnerException.Message);
                 }
             }
-		    int documentResult = System.Runtime.InteropServices.Marshal.ReleaseComObject(documentObject);
+		    System.Runtime.InteropServices.Marshal.ReleaseComObject(documentObject);
             System.Runtime.InteropServices.Marshal.ReleaseComObject(wordAppObject);
 		}
 		
