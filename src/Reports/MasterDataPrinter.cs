@@ -11,7 +11,7 @@ using Finanzplaner.PDFGenerator;
 using Finanzplaner.PdfSharp;
 using PdfSharp;
 using PdfSharp.Drawing;
-using S = Finanzplaner.Rechner.Data.Drucken.PrintStrings.Kundenverwaltung.StammdatenPrintStrings;
+using StammdatenStrings = Finanzplaner.Rechner.Data.Drucken.PrintStrings.Kundenverwaltung.StammdatenPrintStrings;
 
 namespace Reports
 {
@@ -149,8 +149,8 @@ namespace Reports
                 {
                     NeueSeiteWennVerlangt();
                     if (outline == null)
-                        pdf.add_outline(S.StammdatenNode._print_vors_gesamt);
-                    currentY = vorsorgen.Print(currentY, outline, S.StammdatenNode._print_vors_gesamt, altersvorsorgen, false) + PdfConstants.distance_between_tables;
+                        pdf.add_outline(StammdatenStrings.StammdatenNode._print_vors_gesamt);
+                    currentY = vorsorgen.Print(currentY, outline, StammdatenStrings.StammdatenNode._print_vors_gesamt, altersvorsorgen, false) + PdfConstants.distance_between_tables;
                 }
             }
             if (optionen.print_darlehenliste)
@@ -168,7 +168,7 @@ namespace Reports
                 ZeichneListe($"Ausgaben {jahr}", fall.Ausgaben.Liste.Where(a => a.Aktiv).Select(a => new[] { a.Beschreibung, "jährlich", a.Zahlungsstrom.Ergebnis.Betraege.GetJahresWert(jahr).toEuroString() }));
             }
             if (optionen.print_zusatzangaben)
-                ZeichnePersonen(S.StammdatenNode._print_zusatzangaben_str, t =>
+                ZeichnePersonen(StammdatenStrings.StammdatenNode._print_zusatzangaben_str, t =>
                 {
                     ZeilePersonen(t, "Geburtsname", p => p.Zusatzangaben.Geburtsname);
                     ZeilePersonen(t, "Geburtsort", p => p.Zusatzangaben.Geburtsort);
@@ -186,7 +186,7 @@ namespace Reports
                     t.get_cell(1).text = fall.Notizen;
                 });
             if (optionen.print_erm_netto)
-                ZeichneBetraege($"{S._print_erm_netto_str} {Gp.Jahr}", new[] { "", "ø-Monatswert", "Jahreswert" },
+                ZeichneBetraege($"{StammdatenStrings._print_erm_netto_str} {Gp.Jahr}", new[] { "", "ø-Monatswert", "Jahreswert" },
                     new[] { "Bruttoeinkünfte", Gp.SummeBruttoeinnahmenMonat.toEuroString(), Gp.SummeBruttoeinnahmenJahr.toEuroString() },
                     new[] { "./. Steuern", Gp.SummeSteuernMonat.toEuroString(), Gp.SummeSteuernJahr.toEuroString() },
                     new[] { "./. Sozialversicherungsbeiträge (RV, ALV, KV, PKV, ...)", Gp.MonatsSVBelastung.toEuroString(), Gp.Sozialversicherungsabgaben.toEuroString() },
@@ -216,7 +216,7 @@ namespace Reports
             foreach (Finanzplaner.Finanzierungsrechner.Finanzierungsrechner d in darlehen)
                 d.Berechnen();
             if (optionen.print_darlehens_uebersicht)
-                ZeichneSpalten(S.DarlehenlisteNode._print_darlehens_uebersicht_str, FinanzierungsrechnerReport.UebersichtBreiten, FinanzierungsrechnerReport.UebersichtKopf,
+                ZeichneSpalten(StammdatenStrings.DarlehenlisteNode._print_darlehens_uebersicht_str, FinanzierungsrechnerReport.UebersichtBreiten, FinanzierungsrechnerReport.UebersichtKopf,
                     darlehen.Select(FinanzierungsrechnerReport.Uebersicht).ToList());
             if (optionen.print_tilgungsplan)
                 foreach (Finanzplaner.Finanzierungsrechner.Finanzierungsrechner d in darlehen)
@@ -237,7 +237,7 @@ namespace Reports
             if (optionen.print_erm_zve)
             {
                 GuenstigerpruefungErgebnisJahr j = Gp.ErgebnisJahr;
-                ZeichneBetraege($"{S.AnhangNode._print_erm_zve_str} {Gp.Jahr}", null,
+                ZeichneBetraege($"{StammdatenStrings.AnhangNode._print_erm_zve_str} {Gp.Jahr}", null,
                     new[] { "Summe der Einkünfte aus den Einkunftsarten", j.Summe_aus_allen_Einkunftsarten.toEuroString() },
                     new[] { "Gesamtbetrag der Einkünfte", j.Gesamtbetrag_der_Einkuenfte.toEuroString() },
                     new[] { "abziehbare Vorsorgeaufwendungen", j.Abziehbarer_Hoechstbetrag.toEuroString() },
@@ -258,7 +258,7 @@ namespace Reports
                 {
                     string name = ZweiPersonen ? " " + fall.GetPersonFromZuordnung(person).Ergebnisse.VollerName : "";
                     foreach (KeyValuePair<string, List<string[]>> t in GuenstigerpruefungReport.Berechnung(GuenstigerpruefungReport.Details(Gp, person)))
-                        ZeichneBetraege($"{S.AnhangNode._print_gp_str} {Gp.Jahr}{name}: {t.Key}", null, t.Value.ToArray());
+                        ZeichneBetraege($"{StammdatenStrings.AnhangNode._print_gp_str} {Gp.Jahr}{name}: {t.Key}", null, t.Value.ToArray());
                 }
             if (optionen.print_ziele_wuensche)
                 ZeichneListe("Ziele & Wünsche", fall.Ziele.Liste.Where(z => z.Aktiv).Select(z => new[] { z.Beschreibung, z.Ergebnisse.ZuordnungText, "" }));
@@ -267,7 +267,7 @@ namespace Reports
                 Daten bilanzDaten = daten ?? new Daten { Fall = fall };
                 PrivatbilanzSections bilanz = new PrivatbilanzSections(bilanzDaten, einstellungen);
                 pdf.AddPage(PageOrientation.Landscape);
-                Gliederung(S.AnhangNode._print_privatbilanz);
+                Gliederung(StammdatenStrings.AnhangNode._print_privatbilanz);
                 bilanz.SetzeWrapper(pdf);
                 bilanz.SetzeY(PdfConstants.distance_border_top);
                 bilanz.ZeichneBilanz(false, bilanzDaten.PrivatBilanz.Zuordnung);
@@ -289,7 +289,7 @@ namespace Reports
             List<SonstigeVersicherung> liste = fall.SonstigeVersicherungen.Liste.Where(v => v.Aktiv).ToList();
             Func<Zahlungsstrom, double> imJahr = z => z.Ergebnis.Betraege.GetJahresWert(jahr);
             if (optionen.print_huks)
-                ZeichneSpalten(S._print_huks_str, new[] { 3.6, 6.3, 2.6, 4.0 }, new[] { "Sparte", "Gesellschaft / Beschreibung", "Person", "Beitrag" },
+                ZeichneSpalten(StammdatenStrings._print_huks_str, new[] { 3.6, 6.3, 2.6, 4.0 }, new[] { "Sparte", "Gesellschaft / Beschreibung", "Person", "Beitrag" },
                     liste.Select(v => new[]
                     {
                         VersicherungsspartenConverter.Convert(v.Versicherungssparte), (v.Gesellschaft + " " + v.Beschreibung).Trim(), ZuordnungsConverter.Convert(v.Zuordnung),
@@ -297,7 +297,7 @@ namespace Reports
                     }).ToList());
             List<SonstigeVersicherung> angebote = liste.Where(v => v.Aktion != eVersicherungAktion.keine).ToList();
             if (optionen.print_huks_vergleich)
-                ZeichneSpalten($"{S._print_huks_vergleich_str} {jahr}", new[] { 3.0, 3.4, 3.4, 2.2, 2.2, 2.3 }, new[] { "Sparte", "Gesellschaft", "Angebot", "Beitrag", "Angebot", "Differenz" },
+                ZeichneSpalten($"{StammdatenStrings._print_huks_vergleich_str} {jahr}", new[] { 3.0, 3.4, 3.4, 2.2, 2.2, 2.3 }, new[] { "Sparte", "Gesellschaft", "Angebot", "Beitrag", "Angebot", "Differenz" },
                     angebote.Select(v => new[]
                     {
                         VersicherungsspartenConverter.Convert(v.Versicherungssparte), v.Gesellschaft, v.GesellschaftAlternative,
@@ -307,7 +307,7 @@ namespace Reports
             {
                 double bestand = liste.Sum(v => imJahr(v.Einzahlung));
                 double angebot = liste.Sum(v => v.Aktion == eVersicherungAktion.keine ? imJahr(v.Einzahlung) : imJahr(v.EinzahlungAlternative));
-                ZeichneBetraege($"{S._print_huks_gesamt_str} {jahr}", null,
+                ZeichneBetraege($"{StammdatenStrings._print_huks_gesamt_str} {jahr}", null,
                     new[] { "Beiträge der bestehenden Verträge", bestand.toEuroString() },
                     new[] { "Beiträge nach den Angeboten", angebot.toEuroString() },
                     new[] { "Differenz", (angebot - bestand).toEuroString() });

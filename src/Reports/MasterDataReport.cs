@@ -4,7 +4,7 @@ using Finanzplaner.Data;
 using Finanzplaner.FromInterop.Pdf.Common;
 using Finanzplaner.Kundenverwaltung;
 using Finanzplaner.PDFGenerator;
-using S = Finanzplaner.Rechner.Data.Drucken.PrintStrings.Kundenverwaltung.StammdatenPrintStrings;
+using StammdatenStrings = Finanzplaner.Rechner.Data.Drucken.PrintStrings.Kundenverwaltung.StammdatenPrintStrings;
 
 namespace Reports
 {
@@ -41,7 +41,7 @@ namespace Reports
             new MasterDataPrinter().fill_page(fall, einstellungen, pdf, y, Abschnitte(po), null, daten);
 
             HeaderFooterCoverInfo info = new HeaderFooterCoverInfo(po.is_option_set(print_object._print_deckblatt_str),
-                po.is_option_set(print_object._print_inhaltsverzeichnis_str), S.StammdatenNode._print_stammdaten_str);
+                po.is_option_set(print_object._print_inhaltsverzeichnis_str), StammdatenStrings.StammdatenNode._print_stammdaten_str);
             pdf.CreateHeaderFooterCoverpage(einstellungen, fall, info, fall.AnzahlPersonen == 2 ? Assignment.Beide : Assignment.Kunde);
             return pdf.getDrawingWrapper();
         }
@@ -54,7 +54,7 @@ namespace Reports
                 string namen = fall.Kunde.Ergebnisse.VollerNameMitAnrede;
                 if (FamilienstandConverter.is2Personen(fall.Familienstand))
                     namen += " und " + fall.Partner.Ergebnisse.VollerNameMitAnrede;
-                return S.StammdatenNode._print_stammdaten_str + " für " + namen;
+                return StammdatenStrings.StammdatenNode._print_stammdaten_str + " für " + namen;
             }
         }
 
@@ -65,42 +65,42 @@ namespace Reports
         /// </summary>
         private static stammdaten_bools Abschnitte(print_object po)
         {
-            bool sach = po.is_option_set(S.VersicherungslistenNode._print_sachversicherung_str);
-            bool person = po.is_option_set(S.VersicherungslistenNode._print_personenversicherung_str);
-            bool alters = po.is_option_set(S.VersicherungslistenNode._print_altersvorsorgen_str);
-            bool geld = po.is_option_set(S.VersicherungslistenNode._print_geldanlagen_str);
-            bool beteiligungen = po.is_option_set(S.VersicherungslistenNode._print_beteiligungen_str);
-            bool persoenlich = po.is_option_set(S.StammdatenNode._print_persoenliche_daten_str);
-            bool einkommen = po.is_option_set(S.StammdatenNode._print_einkommensdaten_str);
+            bool sach = po.is_option_set(StammdatenStrings.VersicherungslistenNode._print_sachversicherung_str);
+            bool person = po.is_option_set(StammdatenStrings.VersicherungslistenNode._print_personenversicherung_str);
+            bool alters = po.is_option_set(StammdatenStrings.VersicherungslistenNode._print_altersvorsorgen_str);
+            bool geld = po.is_option_set(StammdatenStrings.VersicherungslistenNode._print_geldanlagen_str);
+            bool beteiligungen = po.is_option_set(StammdatenStrings.VersicherungslistenNode._print_beteiligungen_str);
+            bool persoenlich = po.is_option_set(StammdatenStrings.StammdatenNode._print_persoenliche_daten_str);
+            bool einkommen = po.is_option_set(StammdatenStrings.StammdatenNode._print_einkommensdaten_str);
             return new stammdaten_bools(
                 persoenlich,
-                po.is_option_set(S.StammdatenNode._print_kontaktdaten_str),
-                po.is_option_set(S.StammdatenNode._print_kinder_str),
+                po.is_option_set(StammdatenStrings.StammdatenNode._print_kontaktdaten_str),
+                po.is_option_set(StammdatenStrings.StammdatenNode._print_kinder_str),
                 einkommen,
-                po.is_option_set(S.StammdatenNode._print_krankenversicherung_str),
-                po.is_option_set(S.StammdatenNode._print_ruhestandsvorgaben_str),
-                po.is_option_set(S.StammdatenNode._print_krankenversicherung_ruhestand_str),
+                po.is_option_set(StammdatenStrings.StammdatenNode._print_krankenversicherung_str),
+                po.is_option_set(StammdatenStrings.StammdatenNode._print_ruhestandsvorgaben_str),
+                po.is_option_set(StammdatenStrings.StammdatenNode._print_krankenversicherung_ruhestand_str),
                 sach || person || alters || geld || beteiligungen,
                 sach, person, alters, geld, beteiligungen,
-                po.is_option_set(S.StammdatenNode._print_vors_gesamt),
-                po.is_option_set(S.DarlehenlisteNode._print_darlehenliste_str),
-                po.is_option_set(S.DarlehenlisteNode._print_darlehens_uebersicht_str),
-                po.is_option_set(S.DarlehenlisteNode._print_tilgungsplan_str),
-                po.is_option_set(S.StammdatenNode._print_immobilien_uebersicht_str),
-                po.is_option_set(S.StammdatenNode._print_vermoegen_str),
-                po.is_option_set(S.StammdatenNode._print_einnahmen_ausgaben_str),
-                po.is_option_set(S.StammdatenNode._print_zusatzangaben_str),
-                po.is_option_set(S.AnhangNode._print_Anhang),
-                po.is_option_set(S.AnhangNode._print_erm_zve_str),
-                po.is_option_set(S.AnhangNode._print_einkommensentwicklung_str),
-                po.is_option_set(S.AnhangNode._print_gp_str),
-                po.is_option_set(S.AnhangNode._print_ziele_wuensche_str),
-                po.is_option_set(S.AnhangNode._print_privatbilanz),
-                po.is_option_set(S._print_notizen_str),
-                po.is_option_set(S._print_erm_netto_str),
-                po.is_option_set(S._print_huks_str),
-                po.is_option_set(S._print_huks_vergleich_str),
-                po.is_option_set(S._print_huks_gesamt_str),
+                po.is_option_set(StammdatenStrings.StammdatenNode._print_vors_gesamt),
+                po.is_option_set(StammdatenStrings.DarlehenlisteNode._print_darlehenliste_str),
+                po.is_option_set(StammdatenStrings.DarlehenlisteNode._print_darlehens_uebersicht_str),
+                po.is_option_set(StammdatenStrings.DarlehenlisteNode._print_tilgungsplan_str),
+                po.is_option_set(StammdatenStrings.StammdatenNode._print_immobilien_uebersicht_str),
+                po.is_option_set(StammdatenStrings.StammdatenNode._print_vermoegen_str),
+                po.is_option_set(StammdatenStrings.StammdatenNode._print_einnahmen_ausgaben_str),
+                po.is_option_set(StammdatenStrings.StammdatenNode._print_zusatzangaben_str),
+                po.is_option_set(StammdatenStrings.AnhangNode._print_Anhang),
+                po.is_option_set(StammdatenStrings.AnhangNode._print_erm_zve_str),
+                po.is_option_set(StammdatenStrings.AnhangNode._print_einkommensentwicklung_str),
+                po.is_option_set(StammdatenStrings.AnhangNode._print_gp_str),
+                po.is_option_set(StammdatenStrings.AnhangNode._print_ziele_wuensche_str),
+                po.is_option_set(StammdatenStrings.AnhangNode._print_privatbilanz),
+                po.is_option_set(StammdatenStrings._print_notizen_str),
+                po.is_option_set(StammdatenStrings._print_erm_netto_str),
+                po.is_option_set(StammdatenStrings._print_huks_str),
+                po.is_option_set(StammdatenStrings._print_huks_vergleich_str),
+                po.is_option_set(StammdatenStrings._print_huks_gesamt_str),
                 einkommen,
                 persoenlich);
         }
