@@ -30,7 +30,7 @@ namespace Reports
             // header as the first page does.
             void DrawTitleBlock()
             {
-                _NewPage();
+                NewPage();
                 CreateHeader();                
             }
             DrawTitleBlock();

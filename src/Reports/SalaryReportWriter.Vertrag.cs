@@ -24,9 +24,6 @@ namespace Reports
             currentY = PdfConstants.distance_border_top;
         }
 
-        /// <summary>Second name of NewPage used by the consultation record.</summary>
-        private void _NewPage() => NewPage();
-
         /// <summary>
         /// Writes the contract title and its subtitle at currentY and moves currentY below them.
         /// </summary>
