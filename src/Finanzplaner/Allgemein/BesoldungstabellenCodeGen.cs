@@ -268,11 +268,12 @@ namespace Finanzplaner.Allgemein
             }
             
             // '.' stops at the line end, so the rest of that line is taken. Without this text
-            // FirstOrDefault gives null and the next line throws.
+            // FirstOrDefault gives null; the checks below pass over it, so a page not yet online
+            // is still skipped.
             string gueltigkeitString = Regex.Matches(fileStringGesamte, "Gültigkeit der Tabelle: .*").Cast<Match>().Select(m => m.Value).FirstOrDefault();
-            if (gueltigkeitString.Contains("nie in Kraft getreten")) { return; }
+            if (gueltigkeitString?.Contains("nie in Kraft getreten") == true) { return; }
             if (linkURL.Contains("obsolet")) { return; }
-            if (gueltigkeitString.Contains("ursprünglich")) { return; }
+            if (gueltigkeitString?.Contains("ursprünglich") == true) { return; }
             if (fileStringGesamte.Contains("Diese Besoldungstabelle ist derzeit noch nicht online verfügbar")) { return; }
             if (linkURL.Contains("-reich-")) { return; }
 
