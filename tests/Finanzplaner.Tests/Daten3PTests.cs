@@ -95,6 +95,33 @@ namespace Finanzplaner.Tests
         }
 
         /// <summary>
+        /// In the altered complete sample of each 3P version the household contents contract and the
+        /// building contract carry the benefits of their own line, and in V3 and VI these come back
+        /// after a trip through the case.
+        /// </summary>
+        [Fact]
+        public void GeaendertesBeispielHatHausratUndWohngebaeudeImRichtigenVertrag()
+        {
+            var basis = new Finanzplaner.Daten3P.Beispiel.BeispielFall3P().AendereVollstaendigesBeispiel(false).Sachversicherungen;
+            Assert.NotNull(basis.Single(s => s.Versicherungssparte == Finanzplaner.Daten3P.Enums.eSachversicherung3P.Hausrat).LeistungenHausrat);
+            Assert.NotNull(basis.Single(s => s.Versicherungssparte == Finanzplaner.Daten3P.Enums.eSachversicherung3P.Wohngebaeudeversicherung).LeistungenWohngebaeude);
+
+            var v3 = new Finanzplaner.Daten3P.V3.Beispiel.BeispielFall3P_V3().AendereVollstaendigesBeispiel(false);
+            Fall fall = new Fall(true);
+            Finanzplaner.Daten3P.V3.Konverter.Fall_3PHelper.ConvertFall3PToKern(v3, fall);
+            var v3Zurueck = Finanzplaner.Daten3P.V3.Konverter.Fall_3PHelper.ConvertFall3PFromKern(fall).Sachversicherungen;
+            Assert.True(v3Zurueck.Single(s => s.Versicherungssparte == Finanzplaner.Daten3P.V3.Enums.eSachversicherung3P_V3.Hausrat).LeistungenHausrat.UnbegrenzteDeckung);
+            Assert.Equal(450000d, v3Zurueck.Single(s => s.Versicherungssparte == Finanzplaner.Daten3P.V3.Enums.eSachversicherung3P_V3.Wohngebaeudeversicherung).LeistungenWohngebaeude.Versicherungssumme);
+
+            Fall3P_VI vi = new Finanzplaner.Daten3P.VI.Beispiel.BeispielFall3P_VI().AendereVollstaendigesBeispiel(false);
+            fall = new Fall(true);
+            Fall_3PHelper.ConvertFall3PToKern(vi, fall);
+            List<Sachversicherung3P_VI> viZurueck = new Fall3P_VI().ConvertFromKern(fall, new Fall_3PHelper(false)).Sachversicherungen;
+            Assert.True(viZurueck.Single(s => s.Versicherungssparte == Finanzplaner.Daten3P.VI.Enums.eSachversicherung3P_VI.Hausrat).LeistungenHausrat.UnbegrenzteDeckung);
+            Assert.Equal(450000d, viZurueck.Single(s => s.Versicherungssparte == Finanzplaner.Daten3P.VI.Enums.eSachversicherung3P_VI.Wohngebaeudeversicherung).LeistungenWohngebaeude.Versicherungssumme);
+        }
+
+        /// <summary>
         /// The leaves of one part of a 3P case as JSON paths with their values; empty ones left out.
         /// </summary>
         private static Dictionary<string, string> Blaetter(object teil)

@@ -289,7 +289,7 @@ namespace Finanzplaner.Daten3P.Beispiel
                 }
             };
             // Property insurance contracts for the household. Each entry sets Versicherungsnehmer
-            // and VersichertePersonen separately, and the two do not have to match: the contents
+            // and VersichertePersonen separately, and the two do not have to match: the building
             // insurance is held by the customer but covers the partner and the first child.
             // Several entries use a contribution of 0 and the unlimited cover type, so those edge
             // values are part of the sample. The liability cover amounts are whole currency units,
@@ -378,7 +378,7 @@ namespace Finanzplaner.Daten3P.Beispiel
                 new Sachversicherung3P
                 {
                     AlleFelderUeberschreibbar = alleFelderUeberschreibbar,
-                    Versicherungssparte = eSachversicherung3P.Wohngebaeudeversicherung,
+                    Versicherungssparte = eSachversicherung3P.Hausrat,
                     ExternalID = "XSV100005",
                     Vertragsnummer = "HR-120-100101",
                     Zahlweise=eZahlweise3P.halbjaehrlich,
@@ -397,7 +397,7 @@ namespace Finanzplaner.Daten3P.Beispiel
                 new Sachversicherung3P
                 {
                     AlleFelderUeberschreibbar = alleFelderUeberschreibbar,
-                    Versicherungssparte = eSachversicherung3P.Hausrat,
+                    Versicherungssparte = eSachversicherung3P.Wohngebaeudeversicherung,
                     ExternalID = "XSV100006",
                     Vertragsnummer = "WGH-120-100101",
                     Zahlweise=eZahlweise3P.monatlich,

@@ -391,7 +391,7 @@ namespace Finanzplaner.Daten3P.V3.Beispiel
         new Sachversicherung3P_V3
         {
           AlleFelderUeberschreibbar = alleFelderUeberschreibbar,
-          Versicherungssparte = eSachversicherung3P_V3.Wohngebaeudeversicherung,
+          Versicherungssparte = eSachversicherung3P_V3.Hausrat,
           ExternalID = "XSV100005",
           Vertragsnummer = "HR-120-100101",
           Zahlweise = eZahlweise3P_V3.halbjaehrlich,
@@ -414,7 +414,7 @@ namespace Finanzplaner.Daten3P.V3.Beispiel
         new Sachversicherung3P_V3
         {
           AlleFelderUeberschreibbar = alleFelderUeberschreibbar,
-          Versicherungssparte = eSachversicherung3P_V3.Hausrat,
+          Versicherungssparte = eSachversicherung3P_V3.Wohngebaeudeversicherung,
           ExternalID = "XSV100006",
           Vertragsnummer = "WGH-120-100101",
           Zahlweise = eZahlweise3P_V3.monatlich,

@@ -302,9 +302,9 @@ namespace Finanzplaner.Daten3P.VI.Beispiel
                                 // Editing those objects therefore leaves the contracts unchanged.
                                 // Renaming or removing an enum member breaks the contracts
                                 // instead. The policyholder does not have to be among the insured
-                                // persons. For example, the Hausrat entry has Kunde as holder but
+                                // persons. For example, the Wohngebaeudeversicherung entry has Kunde as holder but
                                 // insures only Partner and Kind1. Several entries carry Beitrag =
-                                // 0, and the Wohngebaeudeversicherung entry gives its reason in
+                                // 0, and the Hausrat entry gives its reason in
                                 // the comments on that entry. The Leistungen block depends on
                                 // DeckungssummeArt. "pauschal" fills only DeckungssummePauschal,
                                 // for example 3,500,000. "detailliert" fills the three separate
@@ -406,7 +406,7 @@ namespace Finanzplaner.Daten3P.VI.Beispiel
                                       new Sachversicherung3P_VI
                             {
                                 AlleFelderUeberschreibbar = alleFelderUeberschreibbar,
-                                Versicherungssparte = eSachversicherung3P_VI.Wohngebaeudeversicherung,
+                                Versicherungssparte = eSachversicherung3P_VI.Hausrat,
                                 ExternalID = "XSV100005",
                                 Vertragsnummer = "HR-120-100101",
                                 Zahlweise = eZahlweise3P_VI.halbjaehrlich,
@@ -429,7 +429,7 @@ namespace Finanzplaner.Daten3P.VI.Beispiel
                                       new Sachversicherung3P_VI
                             {
                                 AlleFelderUeberschreibbar = alleFelderUeberschreibbar,
-                                Versicherungssparte = eSachversicherung3P_VI.Hausrat,
+                                Versicherungssparte = eSachversicherung3P_VI.Wohngebaeudeversicherung,
                                 ExternalID = "XSV100006",
                                 Vertragsnummer = "WGH-120-100101",
                                 Zahlweise = eZahlweise3P_VI.monatlich,
