@@ -95,6 +95,20 @@ namespace Finanzplaner.Tests
         }
 
         /// <summary>
+        /// A file without a type leaves the document type already in the case as it is (V3 and VI).
+        /// </summary>
+        [Fact]
+        public void DateiOhneTypBehaeltDenDokumenttyp()
+        {
+            DokumentAngaben dokument = new DokumentAngaben { DokumentTyp = eFileType.pdf };
+            new Finanzplaner.Daten3P.V3.File3P_V3 { Filename = "Police.pdf" }.ConvertToKern(dokument, new Finanzplaner.Daten3P.V3.Konverter.Fall_3PHelper(false));
+            Assert.Equal(eFileType.pdf, dokument.DokumentTyp);
+
+            new File3P_VI { Filename = "Police.pdf" }.ConvertToKern(dokument, new Fall_3PHelper(false));
+            Assert.Equal(eFileType.pdf, dokument.DokumentTyp);
+        }
+
+        /// <summary>
         /// In the altered complete sample of each 3P version the household contents contract and the
         /// building contract carry the benefits of their own line, and in V3 and VI these come back
         /// after a trip through the case.

@@ -67,9 +67,9 @@ namespace Finanzplaner.Daten3P.V3
     {
       if (dokumentAngaben == null || helper == null)
         return;
-      // DokumentTyp is always overwritten here rather than passed through SetGet like the other
-      // fields. eFileType.other goes to the converter together with the possibly null FileType.
-      dokumentAngaben.DokumentTyp = FileType3pConverter.ToFileType(this.FileType, eFileType.other);
+      // DokumentTyp is set here rather than through SetGet like the other fields. A null
+      // FileType keeps the document's current type.
+      dokumentAngaben.DokumentTyp = FileType3pConverter.ToFileType(this.FileType, dokumentAngaben.DokumentTyp);
       Fall_3PHelper.SetGet(this.Id, dokumentAngaben.Id_FPO_Dateien, (Action<int>) (_ => this.Id = new int?(_)), (Action<int>) (_ => dokumentAngaben.Id_FPO_Dateien = _), eDirection.toKern);
       Fall_3PHelper.SetGet(this.Filename, dokumentAngaben.DokumentName, (Action<string>) (_ => this.Filename = _), (Action<string>) (_ => dokumentAngaben.DokumentName = _), eDirection.toKern);
       Fall_3PHelper.SetGet(this.BlobReference, dokumentAngaben.BlobReference, (Action<string>) (_ => this.BlobReference = _), (Action<string>) (_ => dokumentAngaben.BlobReference = _), eDirection.toKern);

@@ -133,9 +133,9 @@ namespace Finanzplaner.Daten3P.VI
                 return;
             }
 
-            // DokumentTyp is assigned directly rather than through SetGet, so it is written on
-            // every call. eFileType.other is handed to the converter as its second argument.
-            dokumentAngaben.DokumentTyp = FileType3pConverter.ToFileType(this.FileType, eFileType.other);
+            // DokumentTyp is assigned directly rather than through SetGet. A null FileType keeps
+            // the document's current type, which is handed to the converter as its second argument.
+            dokumentAngaben.DokumentTyp = FileType3pConverter.ToFileType(this.FileType, dokumentAngaben.DokumentTyp);
 
             // SetGet receives both values and a setter for each side; eDirection.toKern selects
             // the model side as the one written. ConvertFromKern repeats these calls with
@@ -157,7 +157,8 @@ namespace Finanzplaner.Daten3P.VI
             {
                 return null;
             }
-            // FileType is overwritten on every call, like DokumentTyp in the other direction.
+            // FileType is overwritten on every call; DokumentTyp in the other direction keeps its
+            // value when FileType is null.
             this.FileType = FileType3pConverter.FromFileType(dokumentAngaben.DokumentTyp);
 
             Fall_3PHelper.SetGet(this.Id, dokumentAngaben.Id_FPO_Dateien, (i) => this.Id = i, (i) => dokumentAngaben.Id_FPO_Dateien = i, eDirection.fromKern);
