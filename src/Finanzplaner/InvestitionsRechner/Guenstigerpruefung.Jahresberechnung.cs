@@ -258,13 +258,13 @@ namespace Finanzplaner.InvestitionsRechner
                         {
                             // The start year counts the months from the start month through
                             // December, so a start in October gives 3. The year reached after
-                            // Monate months counts up to that month, and every other year counts
-                            // 12.
+                            // MonateGesamt months counts up to that month, and every other year
+                            // counts 12.
                             monate = 13 - beginn.Month;
                         }
-                        else if (beginn.AddMonths(vorsorge.Ergebnisse.AbfindungDauerFGKV.Monate).Year == Eingaben.Jahr)
+                        else if (beginn.AddMonths(vorsorge.Ergebnisse.AbfindungDauerFGKV.MonateGesamt).Year == Eingaben.Jahr)
                         {
-                            monate = beginn.AddMonths(vorsorge.Ergebnisse.AbfindungDauerFGKV.Monate).Month;
+                            monate = beginn.AddMonths(vorsorge.Ergebnisse.AbfindungDauerFGKV.MonateGesamt).Month;
                         }
 
                         // The share is a percentage of the last gross salary per month. For a
