@@ -920,7 +920,7 @@ namespace Finanzplaner.InvestitionsRechner
             {
                 foreach (Einnahme einnahme in guenstigerpruefung.BruttoeinkuenfteM.Liste)
                 {
-                    if (einnahme.Aktiv == false)
+                    if (einnahme.Aktiv)
                     {
                         if (einnahme.Zuordnung == zuordnung)
                         {
@@ -936,7 +936,7 @@ namespace Finanzplaner.InvestitionsRechner
                 }
                 foreach (Ausgabe ausgabe in guenstigerpruefung.AusgabenM.Liste)
                 {
-                    if (ausgabe.Aktiv == false)
+                    if (ausgabe.Aktiv)
                     {
                         if (ausgabe.Zuordnung == zuordnung)
                         {
