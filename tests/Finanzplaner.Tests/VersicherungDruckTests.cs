@@ -79,6 +79,21 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void AgstKopieHatEigeneAnlagen()
+        {
+            AGStEingaben e = new AGStEingaben();
+            e.Fondsanlage.Sparrate = 100;
+            AGStEingaben kopie = e.DeepCopy();
+            int meldungenKopie = 0;
+            kopie.PropertyChanged += (s, a) => meldungenKopie++;
+
+            kopie.Fondsanlage.Sparrate = 50;
+
+            Assert.Equal(100, e.Fondsanlage.Sparrate);
+            Assert.Equal(1, meldungenKopie);
+        }
+
+        [Fact]
         public void PkvGkvDruckZeigtDenBeitragDerPrivatenKrankenversicherung()
         {
             Daten daten = Kunde(new DateTime(2025, 1, 1));

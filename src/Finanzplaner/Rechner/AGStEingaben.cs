@@ -156,13 +156,15 @@ namespace Finanzplaner.Rechner
 
 
         /// <summary>
-        /// MemberwiseClone copies references. The copy therefore shares the same Fondsanlage and
-        /// Fondspolice objects with this instance, and their handlers keep notifying this instance.
+        /// MemberwiseClone copies references. The copy then gets its own Fondsanlage and
+        /// Fondspolice through their setters, so their changes are raised on the copy.
         /// </summary>
         public AGStEingaben DeepCopy()
         {
             AGStEingaben copy = (AGStEingaben)this.MemberwiseClone();
             copy.ClearEventHandlers();
+            copy.Fondsanlage = Fondsanlage.DeepCopy();
+            copy.Fondspolice = Fondspolice.DeepCopy();
             copy.RemoveEventHandlers();
             return copy;
         }

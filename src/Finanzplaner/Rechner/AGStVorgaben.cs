@@ -154,6 +154,15 @@ namespace Finanzplaner.Rechner
             set { if (value != _Kosten) { _Kosten = value; OnPropertyChanged("Kosten"); } }
         }
 
+        /// <summary>Kopie mit eigener Kostenstruktur, ohne die Empfänger des Originals.</summary>
+        public AGStVorgaben DeepCopy()
+        {
+            AGStVorgaben kopie = (AGStVorgaben)MemberwiseClone();
+            kopie.ClearEventHandlers();
+            kopie._Kosten = _Kosten.DeepCopy();
+            return kopie;
+        }
+
         /// <summary>Setzt Beiträge, Rendite und alle Kosten auf 0.</summary>
         public void Clear()
         {
