@@ -106,6 +106,20 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void BausparKopieRechnetFuerSich()
+        {
+            var rechner = new BausparRechnerGesamt();
+            rechner.Berechnung1.Eingaben.Bausparsumme = 30000;
+            BausparRechnerGesamt kopie = rechner.DeepCopy();
+
+            kopie.Berechnung1.Eingaben.Bausparsumme = 50000;
+            kopie.Berechnen();
+
+            Assert.Equal(30000, rechner.Berechnung1.Eingaben.Bausparsumme);
+            Assert.Null(rechner.Ergebnisse.Fazit);
+        }
+
+        [Fact]
         public void VorfaelligkeitDruckZeigtRestlaufzeitUndTilgungsplan()
         {
             var daten = new Daten();

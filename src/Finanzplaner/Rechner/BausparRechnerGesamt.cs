@@ -66,8 +66,9 @@ namespace Finanzplaner.Rechner
         private BausparRechner berechnung3;
 
         /// <summary>
-        /// MemberwiseClone is shallow. The copy shares Ergebnisse and the three BausparRechner
-        /// instances with the original, so calculating on one changes the other.
+        /// The copy gets its own Ergebnisse and three BausparRechner with copies of the inputs, so
+        /// editing or calculating one leaves the other unchanged. Its results are empty until its
+        /// own Berechnen.
         /// </summary>
         public BausparRechnerGesamt DeepCopy()
         {
@@ -75,6 +76,10 @@ namespace Finanzplaner.Rechner
                 (BausparRechnerGesamt)this.MemberwiseClone();
 
             kopie.ClearEventHandlers();
+            kopie.Ergebnisse = new BausparRechnerGesamtErgebnisse();
+            kopie.Berechnung1 = new BausparRechner { Eingaben = this.Berechnung1.Eingaben.DeepCopy() };
+            kopie.Berechnung2 = new BausparRechner { Eingaben = this.Berechnung2.Eingaben.DeepCopy() };
+            kopie.Berechnung3 = new BausparRechner { Eingaben = this.Berechnung3.Eingaben.DeepCopy() };
             kopie.RemoveEventHandlers();
             return kopie;
         }
