@@ -187,7 +187,7 @@ namespace Finanzplaner.Tests
             FinanzAnalyseNormBeispiele.SetzeBeispiel_Siglinde_Spar(fall);
             string kurz = Drucke(new finanzanalyse_norm_kurzfassung_print_object(), new Daten { Fall = fall });
 
-            // The preface's headline ("Vorwort" is drawn in a glyph font that reads back doubled).
+            // The preface's headline.
             Assert.DoesNotContain("Was kann von dem", kurz);
             Assert.Contains("Überschuss", kurz);
             Assert.Contains("Zielerreichungsgrad", kurz);
@@ -198,6 +198,20 @@ namespace Finanzplaner.Tests
 
             Assert.Contains("Was kann von dem", beratung);
             Assert.Contains("Checkliste", beratung);
+        }
+
+        /// <summary>
+        /// The preface is measured before it is drawn; its title is drawn once, on the drawing pass.
+        /// </summary>
+        [Fact]
+        public void FinanzanalyseZeichnetDenVorworttitelEinmal()
+        {
+            Fall fall = new Fall(false);
+            FinanzAnalyseNormBeispiele.SetzeBeispiel_Siglinde_Spar(fall);
+
+            string text = Drucke(new finanzanalyse_norm_individuelle_beratung_print_object(), new Daten { Fall = fall });
+
+            Assert.Contains(" Vorwort ", text);
         }
 
         /// <summary>

@@ -103,7 +103,7 @@ namespace Finanzplaner.PDFGenerator
         /// <summary>
         /// Returns the height the preface would take, so it can be called with shouldDraw false to
         /// measure without drawing. In that mode the page count and the outline stay untouched, and
-        /// the "Vorwort" title table is still drawn.
+        /// neither the "Vorwort" title table nor the text is drawn.
         /// </summary>
         private double DrawPreface(bool shouldDraw)
         {
@@ -123,7 +123,10 @@ namespace Finanzplaner.PDFGenerator
             table.get_row(1).Font(PdfConstants.FontRoboto16Regular);
 
             table.IsMIRINIA = true;
-            table.Draw();
+            if (shouldDraw)
+            {
+                table.Draw();
+            }
 
             table = new TableNeu_NEU(cPDFWrapper_NEU_Derived.GetDWrapperOptions(settings.Optionen),
                 columnWidths, new XPoint(PdfConstants.RandLochung, currentY),
