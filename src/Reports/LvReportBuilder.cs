@@ -106,8 +106,8 @@ namespace Reports
             pdf.AddPage();
           }
           currentY=NotesTableLayout.DrawNotes( rechner.Eingaben.Notizen, currentY, pdf, einstellungen, false, Assignment.Beide, "Notizen");
+          füge=false;
         }
-        füge=false;
       }
 
             // INFO Prüfung

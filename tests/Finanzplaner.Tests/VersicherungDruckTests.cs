@@ -45,6 +45,23 @@ namespace Finanzplaner.Tests
             Assert.Contains(DruckText.Euro(10090), text);
         }
 
+        /// <summary>Where the notice heading stands when the master data are not printed.</summary>
+        private static double HinweisOhneStammdaten(bool notizen)
+        {
+            var po = new lv2017_print_object();
+            foreach (print_args_entry e in po.PrintArgsList)
+                if (e.description == lv2017_print_object._print_stammdaten_str || e.description == lv2017_print_object._print_notizen_str && !notizen)
+                    e.selected = false;
+            return DruckText.Woerter(po, LvDaten()).First(w => w.Text == "Wichtiger").BoundingBox.Top;
+        }
+
+        [Fact]
+        public void Lv2017HinweisStehtBeiLeerenNotizenWieOhneNotizen()
+        {
+            // The empty note field opens no page, so the notice opens its own below the header.
+            Assert.Equal(HinweisOhneStammdaten(false), HinweisOhneStammdaten(true), 3);
+        }
+
         [Fact]
         public void Lv2012HatKeinenAusdruck()
         {
