@@ -99,6 +99,15 @@ namespace Finanzplaner.Tests
             Assert.DoesNotContain("Jahresbetrachtung 2030", text);
         }
 
+        [Fact]
+        public void DisplayPrintWithAllYearReviewsTickedPrintsTheYearsBetween()
+        {
+            string text = Drucke(new ruhestandsdisplay_print_object(), RuhestandsplanungTests.NeuerFall(),
+                ruhestandsdisplay_print_object._print_jahresbetrachtung_str, ruhestandsdisplay_print_object._print_alle_jahresbetrachtungen_str);
+
+            Assert.Contains("Jahresbetrachtung 2030", text);
+        }
+
         /// <summary>
         /// The print object with only the given sections checked, printed as the program prints
         /// it (through pdf_generator).

@@ -430,6 +430,9 @@ namespace Finanzplaner.PDFGenerator
             bool printSaldenliste = po.is_option_set("Jahresübersicht Saldenliste");
             bool printAnspVerlauf = po.is_option_set("Jahresbetrachtung");
             bool printAnspVerlaufRelevant = po.is_option_set("Jahresbetrachtung (nur relevante Jahre)");
+            // Goes into the slot alleJahresbetrachtungen, as in BuildTenStepsPrint; without it print
+            // shows the relevant years only.
+            bool printAlleJahresbetrachtungen = po.is_option_set("Alle Jahresbetrachtungen");
             bool printFruherBeginn = po.is_option_set("Früher Beginn zahlt sich aus");
             bool printEntnahmevermögen = po.is_option_set("Bedarf und Liquidität");
             bool printNotizen = po.is_option_set("Notizen");
@@ -470,7 +473,7 @@ namespace Finanzplaner.PDFGenerator
             printVersorgungsluecke, printBruttorenten, print_aufwandsvergleich_kunde, print_aufwandsvergleich_partner, print_aufwandsvergleich_kunde_prof,
             print_aufwandsvergleich_partner_prof, print_durchfuehrungswege, print_optimierung, printRuhestandDisplayVorschlag, print_dw_br, print_dw_dv,
             print_dw_uk, print_dw_ri, print_dw_le, print_dw_ia, print_dw_br_p, print_dw_dv_p, print_dw_uk_p, print_dw_ri_p, print_dw_le_p, print_dw_ia_p, printNotizen,
-            printAnspVerlauf, true, false, false, false, print_zusammenfassung, printInhaltsverzeichnis, printEntnahmevermögen, false,
+            printAnspVerlauf, true, false, false, false, print_zusammenfassung, printInhaltsverzeichnis, printEntnahmevermögen, printAlleJahresbetrachtungen,
             printDarstellungen, printMitKundenDarstellungen, printMitAllgEntwicklung, printDarstellungenSoll, po);
         }
 
