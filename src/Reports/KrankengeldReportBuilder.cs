@@ -102,11 +102,11 @@ namespace Reports
             yPosition += PDF_Wrapper.DrawHeadline("Krankengeldberechnung für "
                 + ErwachseneRechner.Ergebnisse.VollerNameMitAnrede, yPosition, true) - 0.2;
 
-            // Runs once per person. On the first pass show_both_persons is true, so the partner is
-            // calculated at the end and the flag flips to false; if the case has at least two
-            // persons a second pass renders the partner, the flag flips back to true and the loop
-            // ends. If the partner option is off, the flag starts false, flips to true after one
-            // pass, and the loop ends.
+            // Runs once per person. On the first pass show_both_persons is true, so the flag flips
+            // to false; if the case has at least two persons the partner is calculated at the end,
+            // a second pass renders the partner, the flag flips back to true and the loop ends.
+            // If the partner option is off, the flag starts false, flips to true after one pass,
+            // and the loop ends.
             do
             {
                 if (krankenGeldRechnerErgebnis.ZeigeErgebnisse == eVisibility.Visible)
@@ -187,7 +187,7 @@ namespace Reports
                 // because the next pass only reads krankenGeldRechnerErgebnis and
                 // ErwachseneRechner. On the second pass the flag is already false, so nothing is
                 // recalculated.
-                if (show_both_persons)
+                if (show_both_persons && fall.AnzahlPersonen >= 2)
                 {
                     Zuordnung = Assignment.Partner;
                     Calculate();
