@@ -111,8 +111,10 @@ namespace Finanzplaner.Schnittstellen.EvreNex
                         }
                         catch (Exception)
                         {
-                            // Unbekannter Versicherungstyp
-                            EvrenexUiAnswer<eVertragsart> result = _ui.GetVorsorgeOderHuksOderDarlehen(row);
+                            // Unbekannter Versicherungstyp: eine gemerkte Zuordnung des Tarifs gilt, sonst wird gefragt
+                            EvrenexUiAnswer<eVertragsart> result = _merkenVertragsart.Get(row.Tarif, ref vertragsart)
+                                ? new EvrenexUiAnswer<eVertragsart> { EnumWert = vertragsart }
+                                : _ui.GetVorsorgeOderHuksOderDarlehen(row);
 
                             if (result.Skip)
                             {
@@ -130,7 +132,8 @@ namespace Finanzplaner.Schnittstellen.EvreNex
                             else
                                 throw new Exception("logic error!!");
 
-                            _merkenVertragsart.Insert(new Pair<string, eVertragsart>(row.Tarif, vertragsart));
+                            if (result.Merken)
+                                _merkenVertragsart.Insert(new Pair<string, eVertragsart>(row.Tarif, vertragsart));
                         }
                     }
 
