@@ -106,5 +106,36 @@ namespace Finanzplaner.Tests
                 Thread.CurrentThread.CurrentCulture = kultur;
             }
         }
+
+        /// <summary>
+        /// At the console a number past the three listed kinds is refused and asked again, so the
+        /// following -1 skips the row. (Were it taken, the question to remember it would wait for
+        /// a key, which a test cannot press.)
+        /// </summary>
+        [Fact]
+        public void KonsoleFragtNachNummerAusserhalbDerListeErneut()
+        {
+            TextReader ein = Console.In;
+            TextWriter aus = Console.Out;
+            try
+            {
+                Console.SetIn(new StringReader("3\n-1\n"));
+                Console.SetOut(TextWriter.Null);
+                var zeile = new EvrenexRow(new List<string>("D-12;;;Musterbank;Annuitätendarlehen Plus;01.01.2015;00.01.1900;00.01.1900;9.600,00 €;aktiv;aktiv".Split(';')),
+                    new EvrenexUiConsole(), new StringLookupTable<eVorsorgeart>(), new StringLookupTable<eVersicherungssparte>());
+                EvrenexUiAnswer<eVertragsart> antwort = null;
+                var faden = new Thread(() => { try { antwort = new EvrenexUiConsole().GetVorsorgeOderHuksOderDarlehen(zeile); } catch (Exception) { } });
+                faden.Start();
+                bool fertig = faden.Join(TimeSpan.FromSeconds(10));
+                if (!fertig)
+                    faden.Abort();
+                Assert.True(fertig && antwort.Skip);
+            }
+            finally
+            {
+                Console.SetIn(ein);
+                Console.SetOut(aus);
+            }
+        }
     }
 }

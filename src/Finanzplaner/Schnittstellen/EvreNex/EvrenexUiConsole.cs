@@ -70,7 +70,7 @@ namespace Finanzplaner.Schnittstellen.EvreNex
 
                     try
                     {
-                        T dummy = intToEnum(antwort);
+                        string dummy = enumToString(antwort);
                     }
                     catch (Exception)
                     {
