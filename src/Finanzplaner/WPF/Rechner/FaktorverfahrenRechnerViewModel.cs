@@ -31,8 +31,11 @@ namespace Finanzplaner.WPF.Rechner
             Fall = XmlDataWPF.Instance.Eingaben.Fall;
             Rechner = new Faktorverfahren(Fall);
             AddEventHandler(Fall);
-            // Only changes to the children list and the case itself trigger recalculation here.
-            // Income list edits are not observed.
+            // Changes to the case itself, the children list and the incomes the sidebar edits (the
+            // income list and both persons' salary inputs) trigger recalculation here.
+            AddEventHandler(Fall.Kunde.Gehaltsangaben);
+            AddEventHandler(Fall.Partner.Gehaltsangaben);
+            ObserveCollection(Fall.Einnahmen.Liste);
             ObserveCollection(Fall.Kinder.Liste);
             Drucker = new DelegateCommand(DruckerAction);
 
