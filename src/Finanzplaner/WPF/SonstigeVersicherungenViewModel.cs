@@ -823,9 +823,10 @@ namespace Finanzplaner.WPF
         }
         public ICommand DeleteAllSonstigeVersicherungen { get; private set; }
         /// <summary>
-        /// For proposals, only NeuAbschluss entries of the current assignment are removed. The loop
-        /// runs backwards so that RemoveAt does not shift indices that are still to be visited. All
-        /// other types clear the visible list.
+        /// For proposals, only NeuAbschluss entries of the current assignment are removed from the
+        /// case's list. The loop runs backwards over the filtered list, which is rebuilt on every
+        /// read, so a removal does not shift indices that are still to be visited. All other types
+        /// clear the visible list.
         /// </summary>
         private void DeleteAllSonstigeVersicherungenAction(object parameter)
         {
@@ -838,7 +839,7 @@ namespace Finanzplaner.WPF
                         var item = SonstigeVersicherungen[i];
                         if (item.Zuordnung == Zuordnung && item.Aktion == eVersicherungAktion.neuabschluss)
                         {
-                            SonstigeVersicherungen.RemoveAt(i);
+                            Fall.SonstigeVersicherungen.Liste.Remove(item);
                         }
                     }
                 }
