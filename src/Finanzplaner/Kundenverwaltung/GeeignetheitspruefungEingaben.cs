@@ -235,14 +235,13 @@ namespace Finanzplaner.Kundenverwaltung
                     _FD_Aktiv = value;
                     OnPropertyChanged(nameof(FD_Aktiv));
                     // Switching the service flag off also clears Anlageberatung, Online_Broker and
-                    // Vermoegensverwaltung. They are written through their fields after FD_Aktiv
-                    // has notified, so no change event is raised for any of the three. Switching
-                    // it on leaves them as they were.
+                    // Vermoegensverwaltung through their properties, so each one that was set
+                    // reports its change. Switching it on leaves them as they were.
                     if (_FD_Aktiv == false)
                     {
-                        _FD_Anlageberatung = false;
-                        _FD_Online_Broker = false;
-                        _FD_Vermoegensverwaltung = false;
+                        FD_Anlageberatung = false;
+                        FD_Online_Broker = false;
+                        FD_Vermoegensverwaltung = false;
                     }
                 }
             }
@@ -350,14 +349,13 @@ namespace Finanzplaner.Kundenverwaltung
                 {
                     _KeineBerufsErfahrungen = value;
                     OnPropertyChanged(nameof(KeineBerufsErfahrungen));
-                    // Setting this to false also clears RelevanterBeruf and RelevantesStudium.
-                    // Both are written through their fields after this property has notified, so
-                    // neither raises its own change event. Setting it to true leaves both
-                    // unchanged.
+                    // Setting this to false also clears RelevanterBeruf and RelevantesStudium
+                    // through their properties, so each one that was set reports its change.
+                    // Setting it to true leaves both unchanged.
                     if (value == false)
                     {
-                        _RelevanterBeruf = value;
-                        _RelevantesStudium = false;
+                        RelevanterBeruf = value;
+                        RelevantesStudium = false;
                     }
                 }
             }
