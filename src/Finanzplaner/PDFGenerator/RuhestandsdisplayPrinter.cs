@@ -490,8 +490,8 @@ namespace Finanzplaner.PDFGenerator
             bool printSaldenliste = po.is_option_set("Jahresübersicht Saldenliste");
             bool printAnspVerlauf = po.is_option_set("Jahresbetrachtung");
             // This print object uses the key "Alle Jahresbetrachtungen" for
-            // printAnspVerlaufRelevant. The display print object uses "Jahresbetrachtung (nur
-            // relevante Jahre)".
+            // printAnspVerlaufRelevant. The display print object reads that key into
+            // printAlleJahresbetrachtungen for the same slot.
             bool printAnspVerlaufRelevant = po.is_option_set("Alle Jahresbetrachtungen");
             bool printFruherBeginn = po.is_option_set("Früher Beginn zahlt sich aus");
             bool printNotizen = po.is_option_set("Notizen");
