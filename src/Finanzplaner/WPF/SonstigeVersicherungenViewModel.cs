@@ -793,7 +793,7 @@ namespace Finanzplaner.WPF
                 var.Fall = Fall;
                 var.FP24ID = Guid.NewGuid().ToString();
                 //Hinzufügen
-                SonstigeVersicherungen.Add(var);
+                Fall.SonstigeVersicherungen.Liste.Add(var);
 
             }
             catch { }
@@ -826,7 +826,7 @@ namespace Finanzplaner.WPF
         /// For proposals, only NeuAbschluss entries of the current assignment are removed from the
         /// case's list. The loop runs backwards over the filtered list, which is rebuilt on every
         /// read, so a removal does not shift indices that are still to be visited. All other types
-        /// clear the visible list.
+        /// remove the visible entries from the case's list (a filtered view reads a copy).
         /// </summary>
         private void DeleteAllSonstigeVersicherungenAction(object parameter)
         {
@@ -845,7 +845,7 @@ namespace Finanzplaner.WPF
                 }
                 else
                 {
-                    SonstigeVersicherungen.Clear();
+                    Fall.SonstigeVersicherungen.Liste.RemoveAll(SonstigeVersicherungen.Contains);
                 }
 
                 OnPropertyChanged("SonstigeVersicherungen");
