@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows;
@@ -320,24 +321,21 @@ public sealed class ReleaseNotesViewModel : ViewModelBaseGUI
                             // Split gives the text parts and the matched links, in order.
                             string[] sa = _regHyperlink.Split(text);
 
-                            // The loop over the splits runs once for each match, so text with two
-                            // links is added twice. Each run appends every piece that matches the
-                            // current link.
-                            foreach (object o in mc)
+                            // Each piece is added once; a piece that is one of the links becomes a
+                            // hyperlink (a link without scheme, as www.example.de, opens as http).
+                            foreach (string SingleConnect in sa)
                             {
-                                string x = o.ToString();
-                                foreach (string SingleConnect in sa)
+                                string x = SingleConnect;
+                                if (mc.Cast<Match>().Any(m => m.Value == x))
                                 {
-                                    if (SingleConnect == x)
-                                    {
-                                        Hyperlink l = new Hyperlink(new Run(x));
-                                        l.NavigateUri = new Uri(x);
-                                        l.RequestNavigate += hlink_RequestNavigate;
-                                        p.Inlines.Add(l);
-                                    }
-                                    else
-                                        p.Inlines.Add(new Run(SingleConnect));
+                                    Hyperlink l = new Hyperlink(new Run(x));
+                                    Uri u;
+                                    l.NavigateUri = Uri.TryCreate(x, UriKind.Absolute, out u) ? u : new Uri("http://" + x);
+                                    l.RequestNavigate += hlink_RequestNavigate;
+                                    p.Inlines.Add(l);
                                 }
+                                else
+                                    p.Inlines.Add(new Run(SingleConnect));
                             }
                         }
                         else
