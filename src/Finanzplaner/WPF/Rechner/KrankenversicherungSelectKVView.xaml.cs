@@ -60,8 +60,8 @@ namespace Finanzplaner.WPF.Rechner
 
         /// <summary>
         /// With enter set, the insurer is only taken over when the filter leaves exactly one match.
-        /// An index past the end is clamped to the last entry; an empty list leaves index -1 and
-        /// the lookup throws.
+        /// An index past the end is clamped to the last entry; with no row selected or an empty
+        /// list (index -1) nothing is taken over.
         /// </summary>
         public void SetKV(bool enter = false)
         {
@@ -72,6 +72,8 @@ namespace Finanzplaner.WPF.Rechner
             }
             if (SelectedKV >= this.Zusatzbeitraege.Count)
                 SelectedKV = this.Zusatzbeitraege.Count - 1;
+            if (SelectedKV < 0)
+                return;
 
             KV.Beschreibung = this.Zusatzbeitraege[SelectedKV].Krankenkasse;
             KV.GKV_ZusatzbeitragProzent = this.Zusatzbeitraege[SelectedKV].Zusatzbeitrag;
