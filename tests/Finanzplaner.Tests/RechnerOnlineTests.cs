@@ -75,6 +75,20 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void AbschlussWohnenOhneErwerbseinkommenGibtKeinenMietanteil()
+        {
+            // A retired tenant without earned net income: the rent share is 0, not infinity.
+            var haushalt = Haushalt(eFamilienstand3P_VI.ledig, new DateTime(1946, 1, 1), null);
+            haushalt.Kunde.Nettoerwerbseinkommen = 0;
+            haushalt.Kunde.Renteneinkommen = 1800;
+
+            var ergebnis = new AbschlussWohnen().ErstelleAbschlussWohnen(haushalt, Mietwohnung(1000));
+
+            Assert.Equal(1000, ergebnis.SummeMietzahlungen);
+            Assert.Equal(0, ergebnis.AnteilMieteNettoerwerbseinkommen);
+        }
+
+        [Fact]
         public void AbschlussWohnenUebergehtEineMietwohnungOhneMietangabe()
         {
             // A second rented property whose rent was left empty does not stop the calculation.

@@ -71,9 +71,9 @@ namespace Finanzplaner.RechnerOnline
 
 			// Nun berechnen wir den Anteil der Miete in den Nettoerwerbseinkommen
 			double nettoerwerbseinkommen = Nettoerwerbseinkommen(haushalt, abschluss);
-			// Both sums are plain doubles. With a net income of 0 this gives infinity or NaN, not
-			// an exception. Example: rent 900 against income 3000 gives 30.
-			double anteilMieteNettoerwerbseinkommen = summeMietzahlungen / nettoerwerbseinkommen * 100;
+			// Without net earned income, e.g. for retirees, the share is 0, not infinity or NaN.
+			// Example: rent 900 against income 3000 gives 30.
+			double anteilMieteNettoerwerbseinkommen = nettoerwerbseinkommen > 0 ? summeMietzahlungen / nettoerwerbseinkommen * 100 : 0;
 
 			return new AbschlussWohnenErgebnis
 				{

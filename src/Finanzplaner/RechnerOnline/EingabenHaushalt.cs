@@ -139,8 +139,8 @@ namespace Finanzplaner.RechnerOnline
 		private DateTime geburtsdatum;
 		private eBerufsgruppe3P_VI berufsgruppe;
 		/// <summary>
-		/// AbschlussWohnen divides the rent by this value (plus the partner's), so 0 here yields an
-		/// infinite share.
+		/// AbschlussWohnen divides the rent by this value (plus the partner's); without any such
+		/// income the share is 0.
 		/// </summary>
 		private double nettoerwerbseinkommen;
 		private double renteneinkommen;
