@@ -269,8 +269,8 @@ namespace Finanzplaner
 
         public FinanzAnalyseNormverwendungszweck DepCopy()
         {
-            // Copies only the selection fields. The copy starts with empty lists and a fresh
-            // Ergebnisse, so Update must run on it before its choices can be shown.
+            // Copies the selection fields and the euro amount. The copy starts with empty lists
+            // and a fresh Ergebnisse, so Update must run on it before its choices can be shown.
             FinanzAnalyseNormverwendungszweck p = new FinanzAnalyseNormverwendungszweck();
             p._Finanzthema = this._Finanzthema;
             p._Zuordnung = this._Zuordnung;
@@ -279,6 +279,7 @@ namespace Finanzplaner
             p._SparzielFP24ID = this._SparzielFP24ID;
             p._ImmobilienFP24ID = this._ImmobilienFP24ID;
             p._Beschreibung = this._Beschreibung;
+            p._Wert = this._Wert;
             return p;
         }
 

@@ -296,5 +296,16 @@ namespace Finanzplaner.Tests
             Assert.Equal(new[] { 40.0, 0.0 }, rf27.ConvertAll(e => System.Math.Round(e.Zielerreichung, 2)).ToArray());
             Assert.Equal(new[] { 20.0, 20.0 }, rf27.ConvertAll(e => System.Math.Round(e.Score, 2)).ToArray());
         }
+
+        [Fact]
+        public void CopyOfAPurposeAssignmentKeepsItsEuroAmount()
+        {
+            var zweck = new FinanzAnalyseNormverwendungszweck { Finanzthema = eVerwendungszweckNorm.Liquiditaetsreserve, Wert = 5000 };
+
+            FinanzAnalyseNormverwendungszweck kopie = zweck.DepCopy();
+
+            Assert.Equal(eVerwendungszweckNorm.Liquiditaetsreserve, kopie.Finanzthema);
+            Assert.Equal(5000, kopie.Wert);
+        }
     }
 }
