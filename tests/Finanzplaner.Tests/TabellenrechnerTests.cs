@@ -68,6 +68,17 @@ namespace Finanzplaner.Tests
         /// no old tail bytes.
         /// </summary>
         [Fact]
+        public void KapitalberechnungMitAnlageanteilenLaesstSichZuruecksetzen()
+        {
+            var daten = new Finanzplaner.Berechnung.KapitalberechnungDaten(40, 60) { Kapital = 10000 };
+
+            daten.Zuruecksetzen();
+
+            Assert.Equal(0, daten.AnlBasisAnteil);
+            Assert.Equal(0, daten.Kapital);
+        }
+
+        [Fact]
         public void ErforderlicheEinmalanlageExportUeberschreibtEineLaengereDatei()
         {
             var rechner = new ErforderlicheEinmalanlage();

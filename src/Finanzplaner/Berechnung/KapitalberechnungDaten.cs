@@ -73,11 +73,11 @@ namespace Finanzplaner.Berechnung
         }
 
         /// <summary>
-        /// This constructor does not create Beitraege, so it stays null until assigned.
-        /// Zuruecksetzen calls Beitraege.Clear and needs it to be set.
+        /// Creates Beitraege as the parameterless constructor does, so Zuruecksetzen can clear it.
         /// </summary>
         public KapitalberechnungDaten(double AnlBasisAnteil, double AnlZinsenAntei)
         {
+            Beitraege = new List<double>();
             Jahre = new List<KapitalberechnungJahr>();
             this.AnlBasisAnteil = AnlBasisAnteil;
             AnlZinsenAnteil = AnlZinsenAntei;
