@@ -244,8 +244,9 @@ namespace Finanzplaner.Daten3P.VI
             // is written.
             Fall_3PHelper.SetGet(this.PartnerBeruecksichtigen, fne.PartnerBeruecksichtigen, (b) => this.PartnerBeruecksichtigen = b, (b) => fne.PartnerBeruecksichtigen = b, eDirection.fromKern);
 
-            // Returns the same instance it was called on, now filled, as
-            // ISimpleConvertibleFromKern expects from ConvertFromKern.
+            // Returns the same instance it was called on, as ISimpleConvertibleFromKern expects
+            // from ConvertFromKern. Only the partner flag is read: the model holds none of the
+            // other answers, so they keep their previous values.
             return this;
         }
 
