@@ -1852,8 +1852,10 @@ namespace Finanzplaner.InvestitionsRechner
                 person.ErgebnisJahr.Steuerersparnis_aus_BEGOhneSoli = 0d;
             }
 
-            // Runs once with the flag off and once with it on. From 2021 the difference is the
-            // Soli saving. The flag stays on for the final run.
+            // Runs once with the flag off and once with it on, on the person's Einkommen as in the
+            // joint path. From 2021 the difference is the Soli saving. The flag stays on for the
+            // final run.
+            Steuern.Eingaben.Einkommen = person.ErgebnisJahr.Einkommen;
             Steuern.Eingaben.NeueRegelungAb2021 = false;
             Steuern.Berechnen();
             steuerGesamt = Steuern.Ergebnisse.EstGesamt;
