@@ -57,7 +57,8 @@ namespace DrawingWrapper
 
         /// <summary>
         /// Makes a single pass over the characters. Text between tags becomes one entry carrying
-        /// every tag open at that point, oldest first. Text after the last tag is never emitted.
+        /// every tag open at that point, oldest first. Text after the last tag is emitted the same
+        /// way, as if one more tag followed.
         /// </summary>
         public static List<HtmlEntry> GetHtmlEntries(string orig, XColor defaultTextColor)
         {
@@ -87,9 +88,10 @@ namespace DrawingWrapper
             bool has_numbers = false;
 
             bool farbe_gefunden = false;
-            for (int i = 0; i < orig.Length; i++)
+            for (int i = 0; i <= orig.Length; i++)
             {
-                var x = orig[i].ToString();
+                // One '<' past the end flushes the text after the last tag.
+                var x = i < orig.Length ? orig[i].ToString() : "<";
 
                 if (x == ">")
                 {

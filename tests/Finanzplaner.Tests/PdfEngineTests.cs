@@ -51,6 +51,31 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void HtmlTextAfterTheLastTagIsPrinted()
+        {
+            var pdf = new cPDFWrapper_NEU(false, typeof(DWrapper).Assembly);
+            pdf.AddPage();
+            pdf.GetGFXLast().DrawHtmlTextWrapper("<b>Kapital:</b> 1.234 €", 2, 3, 16);
+            pdf.GetGFXLast().DrawHtmlTextWrapper("Rente 567 €", 2, 5, 16);
+            string file = TempPdf();
+            try
+            {
+                pdf.GetGFXLast().generate_pdf(file);
+
+                using (var doc = PdfDocument.Open(file))
+                {
+                    string text = PageText(doc.GetPage(1));
+                    Assert.Contains("1.234", text);
+                    Assert.Contains("567", text);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void TableRunningOverThePageBreaksOntoASecondPage()
         {
             var pdf = new cPDFWrapper_NEU(false, typeof(DWrapper).Assembly);
