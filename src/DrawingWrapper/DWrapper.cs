@@ -517,7 +517,7 @@ namespace DrawingWrapper
                 // content. In C# 5 and later the foreach variable is new per iteration, so each
                 // delegate keeps its own page. Landscape pages get 29.7 × 21 cm, portrait pages 21
                 // × 29.7 cm.
-                FpImage im = p.is_querformat() ? _ImageHochkantCopy : _ImageQuerCopy;
+                FpImage im = p.is_querformat() ? _ImageQuerCopy : _ImageHochkantCopy;
 
                 Action<GraphicsDummy, Func<double, double>> f = (gd, scale_func) =>
                     DrawFpImageScaleWrapper(gd, scale_func, im, 0, 0, p.is_querformat() ? page_height_din_a4 : page_width_din_a4,
