@@ -620,8 +620,9 @@ namespace Steuerelemente
                             }
                             else
                             {
-                                temp_min_date = temp_last_date;
-                                temp_min_item = temp_last_item;
+                                // An older contract within range is taken itself.
+                                temp_min_date = Zeitpunkt.Value;
+                                temp_min_item = i;
                                 anzTage = anzTageJahr;
                             }
                         }
