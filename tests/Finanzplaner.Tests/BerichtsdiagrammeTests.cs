@@ -137,6 +137,23 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void UpperBarsSequenceCarriesTheSumOfEachStack()
+        {
+            var beschreibung = new BarChartDescription();
+            var rente = new BarSequence("Rente", BarSequence.eBarSequenceOnlineColor.blue);
+            var zulage = new BarSequence("Zulage", BarSequence.eBarSequenceOnlineColor.green);
+            rente.Add(100); zulage.Add(250);
+            rente.Add(600); zulage.Add(400);
+            beschreibung.Add(rente);
+            beschreibung.Add(zulage);
+
+            beschreibung.GenerateUpperBarsSequence();
+
+            var oben = beschreibung.Sequences.OfType<UpperBarsTextSequence>().Single();
+            Assert.Equal(new[] { "350,00 €", "1.000,00 €" }, oben.EntriesList.Select(e => e.Value));
+        }
+
+        [Fact]
         public void FlatRateTaxationUnder40bNeedsAnActiveOldDirectInsuranceOfThatPerson()
         {
             Fall fall = new Fall(false) { Familienstand = eFamilienstand.verheiratet, Prognosedatum = new DateTime(2025, 1, 1) };

@@ -69,7 +69,8 @@ namespace Finanzplaner.Allgemein.Charts
 
         /// <summary>
         /// CalculateVerticalValuesList must run first because it fills VerticalBarValuesList. The
-        /// values of each bar are summed into one label, so 100 and 250 give the text for 350.
+        /// values of each bar are summed into one label, so 100 and 250 give the text for 350. The
+        /// labels are added to Sequences as one UpperBarsTextSequence.
         /// </summary>
         public void GenerateUpperBarsSequence()
         {
@@ -88,6 +89,8 @@ namespace Finanzplaner.Allgemein.Charts
 
                 upperBarSequence.Add(tmp.toEuroString(eStringFormatZero.value, false));
             }
+
+            this.Add(upperBarSequence);
         }
 
 
