@@ -93,6 +93,34 @@ namespace Finanzplaner.Tests
         }
 
         /// <summary>
+        /// A provision and a holding whose type the adviser left open on the screen get the
+        /// type of the contract on the next import.
+        /// </summary>
+        [Fact]
+        public void ErneuterImportSetztDieOffeneArtDesVertrags()
+        {
+            Fall fall = new Fall(false);
+            var vertraege = new List<Vertrag>
+            {
+                new Vertrag { Id = "FS-2", Vertragsart = MiddlewareModel.Vertragsdaten.eVertragsart.Fondssparplan, Vertragsbeginn = new DateTime(2021, 1, 1), Zahlweise = MiddlewareModel.Vertragsdaten.eZahlweise.monatlich },
+                new Vertrag { Id = "SB-3", Vertragsart = MiddlewareModel.Vertragsdaten.eVertragsart.Schiffsbeteiligung, Vertragsbeginn = new DateTime(2015, 1, 1), Zahlweise = MiddlewareModel.Vertragsdaten.eZahlweise.einmalig },
+            };
+            var vIds = new Dictionary<Vorsorge, string>();
+            var bIds = new Dictionary<Finanzplaner.Rechner.Beteiligung, string>();
+            Action import = () => MiddlewareHelper.AddUpdateFPVertraege(fall, vertraege, eZuordnung.Kunde,
+                (v, id) => vIds[v] = id, (sv, id) => { }, (d, id) => { }, (b, id) => bIds[b] = id,
+                v => vIds.TryGetValue(v, out string id) ? id : null, sv => null,
+                d => null, b => bIds.TryGetValue(b, out string id) ? id : null);
+
+            import();
+            fall.Vorsorgen.Liste[0].Vorsorgeart = eVorsorgeart.Undefiniert;
+            fall.Beteiligungen.Liste[0].Beteiligungsart = eBeteiligungsart.keineAngabe;
+            import();
+            Assert.Equal(eVorsorgeart.Fondssparplan, Assert.Single(fall.Vorsorgen.Liste).Vorsorgeart);
+            Assert.Equal(eBeteiligungsart.Schiffsbeteiligung, Assert.Single(fall.Beteiligungen.Liste).Beteiligungsart);
+        }
+
+        /// <summary>
         /// A Basis pension and a private pension carrying disability cover with a premium bring
         /// their disability pension along, switched on for the reduced-earning-capacity calculation.
         /// </summary>

@@ -253,7 +253,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                         {
                             FPVertragVorsorge = fv.First(v => GetIdVorsorge(v) == mwVertrag.Id);
                             var NeueVorsorgeart = GetVorsorgeart(mwVertrag);
-                            if (FPVertragVorsorge.Vorsorgeart != eVorsorgeart.undefiniert && FPVertragVorsorge.Vorsorgeart != eVorsorgeart.Undefiniert)
+                            if (NeueVorsorgeart != eVorsorgeart.undefiniert && NeueVorsorgeart != eVorsorgeart.Undefiniert)
                             { 
                                 FPVertragVorsorge.Vorsorgeart = NeueVorsorgeart;
                             }
@@ -309,7 +309,7 @@ namespace Finanzplaner.Schnittstellen.Middleware
                             {
                                 FPVertragBeteiligung = fb.First(v => GetIdBeteiligung(v) == mwVertrag.Id);
                                 eBeteiligungsart NeueBeteiligungsart = GetBeteiligungsart(mwVertrag);
-                                if (FPVertragBeteiligung.Beteiligungsart != eBeteiligungsart.keineAngabe)
+                                if (NeueBeteiligungsart != eBeteiligungsart.keineAngabe)
                                 {
                                     FPVertragBeteiligung.Beteiligungsart = NeueBeteiligungsart;
                                 }
