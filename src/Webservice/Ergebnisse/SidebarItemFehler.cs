@@ -32,6 +32,7 @@ namespace Webservice.Ergebnisse
             this.SubTab = f.SubTab;
             this.Rahmen = f.Rahmen;
             this.View = f.View;
+            this.ObjectID = f.ObjectID;
         }
     }
 }
