@@ -80,5 +80,27 @@ namespace Finanzplaner.Tests
                 File.Delete(datei);
             }
         }
+
+        /// <summary>
+        /// An empty quoted cell stays empty and a quoted cell holding one doubled quote gives one
+        /// quote, within a row and at the end of the file.
+        /// </summary>
+        [Fact]
+        public void LeereUndNurAnfuehrungszeichenEnthaltendeZellen()
+        {
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                File.WriteAllText(datei, "a;\"\";\"\"\"\";b\r\n\"\"\"\";x;\"\"");
+                ExcelCsvWriterReader reader = new ExcelCsvWriterReader(datei);
+                reader.Read();
+                Assert.Equal(new[] { "a", "", "\"", "b" }, reader.Lines[0]);
+                Assert.Equal(new[] { "\"", "x", "" }, reader.Lines[1]);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
     }
 }

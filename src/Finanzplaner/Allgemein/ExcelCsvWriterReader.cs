@@ -203,7 +203,9 @@ namespace Finanzplaner.Allgemein
 							}
 							else
 							{
-								for (int i = quotinouscounter / 2; i > 0; i--)
+								// An even run that opens the cell closes it as well ("" or """"), so
+								// its first and last quote are not text.
+								for (int i = cellbuilder.Length == 0 ? quotinouscounter / 2 - 1 : quotinouscounter / 2; i > 0; i--)
 								{
 									cellbuilder.Append("\"");
 								}
@@ -251,7 +253,7 @@ namespace Finanzplaner.Allgemein
 			// The row that is open at the end of the file is finished as at a line break, with the
 			// quotes still pending (doubled ones, and the closing one) taken as there; a cell left
 			// inside an open quote is finished too.
-			cellbuilder.Append('"', quotinouscounter / 2);
+			cellbuilder.Append('"', cellbuilder.Length == 0 && quotinouscounter > 0 && quotinouscounter % 2 == 0 ? quotinouscounter / 2 - 1 : quotinouscounter / 2);
 			if ((!prevItemwasNewLine || isQouting()) && (cellbuilder.Length > 0 || oneline.Count > 0))
 			{
 				finalizeCell(true);
