@@ -48,5 +48,37 @@ namespace Finanzplaner.Tests
                 File.Delete(datei);
             }
         }
+
+        /// <summary>
+        /// A life insurance premium paid as spending counts once in the monthly retirement savings.
+        /// </summary>
+        [Fact]
+        public void LebensversicherungsbeitragZaehltEinmalAlsAnsparrate()
+        {
+            CultureInfo vorher = Thread.CurrentThread.CurrentCulture;
+            string datei = Path.GetTempFileName();
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                File.WriteAllLines(datei, new[]
+                {
+                    "Datum;Partner;Verwendungszweck;Betrag;Tags",
+                    "01.01.2024;Allianz;LV 0815;-100,00;spending / insurance / insurance_life / fix_interval_monthly",
+                    "01.03.2024;Allianz;LV 0815;-100,00;spending / insurance / insurance_life / fix_interval_monthly",
+                });
+
+                PSD2Mapper mapper = new PSD2Mapper();
+                mapper.ReadTransactionFromFile(datei);
+                mapper.MapTransactions(eKontoinhaber.Kunde);
+
+                // 200 over 2 months.
+                Assert.Equal(100.0, mapper.PSDDaten.Ausgaben.AnsparratenAltersvorsorge, 6);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = vorher;
+                File.Delete(datei);
+            }
+        }
     }
 }

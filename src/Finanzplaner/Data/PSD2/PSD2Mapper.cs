@@ -568,9 +568,9 @@ namespace Finanzplaner.Data.PSD2
                     ausgaben.Telekommunikation = 0;
                 }
 
-                // This check is outside the income and spending branches, so it applies to every
-                // transaction that carries a savings tag, whichever branch above it took.
-                if (IstAnsparung(transaktion))
+                // This check is outside the income and spending branches. It counts the savings
+                // of transactions not tagged "spending"; the spending groups above count their own.
+                if (IstAnsparung(transaktion) && !transaktion.tags.Contains("spending"))
                 {
                     ausgaben.AnsparratenAltersvorsorge += transaktion.amount;
                 }
