@@ -64,6 +64,38 @@ namespace Finanzplaner.Tests
             }
         }
 
+        /// <summary>
+        /// A second import of the same list gives each employee the ID of the first, by which the
+        /// import finds the case file stored for them; equal personnel numbers of two employers
+        /// stay apart.
+        /// </summary>
+        [Fact]
+        public void ErneuterImportErkenntDenAngestelltenWieder()
+        {
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                File.WriteAllText(datei, "Unternehmensbezeichnung;PersNr;Vorname;Name\r\nAlpha GmbH;17;Jürgen;Müller\r\nBeta AG;17;Erika;Musterfrau\r\n",
+                    Encoding.GetEncoding(1252));
+                Func<CSVImport> import = () =>
+                {
+                    CSVImport i = new CSVImport();
+                    i.SpaltenEinlesen(datei);
+                    i.LadeFealle();
+                    return i;
+                };
+
+                CSVImport erster = import(), zweiter = import();
+                Assert.Equal(erster.Faelle[0].CSVID, zweiter.Faelle[0].CSVID);
+                Assert.Equal(erster.Faelle[1].CSVID, zweiter.Faelle[1].CSVID);
+                Assert.NotEqual(erster.Faelle[0].CSVID, erster.Faelle[1].CSVID);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
         [Fact]
         public void LetzteZelleMitVerdoppeltenAnfuehrungszeichenOhneZeilenumbruch()
         {

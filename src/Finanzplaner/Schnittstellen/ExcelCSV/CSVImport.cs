@@ -174,7 +174,7 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 					continue;
 				}
 				this._Faelle.Add(uf);
-				// ZeileToFall always assigns a new Guid, so an empty ID here means the row
+				// ZeileToFall always assigns an ID, so an empty ID here means the row
 				// conversion was left incomplete.
 				if (uf.CSVID == null || uf.CSVID.Length < 1) throw new Exception("Logoc error (Invalid ID)");
 
@@ -599,9 +599,11 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 						continue;
 					}
 				}
-			// A fresh ID is generated for every converted row, regardless of any value in the
-			// file.
-			_f.CSVID = Guid.NewGuid().ToString();
+			// A row with a personnel number gets its ID from the employer and that number, so a
+			// second import of the list finds the case file stored for it; any other row gets a
+			// fresh ID.
+			_f.CSVID = string.IsNullOrWhiteSpace(_f.Kunde.Zusatzangaben.Berufsangaben.Personalnummer) ? Guid.NewGuid().ToString()
+				: _f.Kunde.Zusatzangaben.Arbeitgeberangaben.Firmenname + "/" + _f.Kunde.Zusatzangaben.Arbeitgeberangaben.FirmennameKurz + "/" + _f.Kunde.Zusatzangaben.Berufsangaben.Personalnummer;
 			// Any partner first or last name forces Verheiratet after all columns have been read.
 			// This takes precedence over the Familienstand column.
 			if (_f.Partner.Vorname != string.Empty || _f.Partner.Nachname != string.Empty)
