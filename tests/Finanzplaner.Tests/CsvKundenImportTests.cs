@@ -96,6 +96,32 @@ namespace Finanzplaner.Tests
             }
         }
 
+        /// <summary>
+        /// Empty date cells leave the birth dates and the forecast date of the case unset, as
+        /// for a single client without the partner's birth date.
+        /// </summary>
+        [Fact]
+        public void LeereDatumszellenSetzenKeinDatum()
+        {
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                File.WriteAllText(datei, "Vorname;Name;Geburtsdatum;Part_Geburtsdatum;Datum\r\nMax;Muster;;;\r\n");
+                CSVImport import = new CSVImport();
+                import.SpaltenEinlesen(datei);
+                import.LadeFealle();
+
+                Fall fall = Assert.Single(import.Faelle);
+                Assert.Equal(DateTime.MinValue, fall.Kunde.Geburtsdatum);
+                Assert.Equal(DateTime.MinValue, fall.Partner.Geburtsdatum);
+                Assert.Equal(new Fall(true).Prognosedatum.Date, fall.Prognosedatum.Date);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
         [Fact]
         public void LetzteZelleMitVerdoppeltenAnfuehrungszeichenOhneZeilenumbruch()
         {

@@ -52,9 +52,9 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 
 		/// <summary>
 		/// Turns a cell into a date. Dotted text goes through DateTime.TryParse with the current
-		/// culture. If that fails, it falls through to the serial-number path, so a failed parse
-		/// does not yield MinValue by itself. Callers treat MinValue as "leave the field
-		/// unchanged".
+		/// culture. If that fails, it falls through to the serial-number path. An empty cell, or
+		/// one that reads as no number, yields MinValue. Callers treat MinValue as "leave the
+		/// field unchanged".
 		/// </summary>
 		DateTime Wert2DateTime(string wert)
 		{
@@ -78,7 +78,7 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 			// 1900. For example, serial 2 gives 1900-01-01 + 0 days, and serial 61 gives
 			// 1900-01-01 + 59 days.
 			int days = (int)wert.toBetrag();
-			return new DateTime(1900, 01, 01).AddDays(days - 2);
+			return days == 0 ? DateTime.MinValue : new DateTime(1900, 01, 01).AddDays(days - 2);
 		}
 		/// <summary>
 		/// Liste der gefundenen Faelle
