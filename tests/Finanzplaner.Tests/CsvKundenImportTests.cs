@@ -64,6 +64,64 @@ namespace Finanzplaner.Tests
             }
         }
 
+        /// <summary>
+        /// A second import of the same list gives each employee the ID of the first, by which the
+        /// import finds the case file stored for them; equal personnel numbers of two employers
+        /// stay apart.
+        /// </summary>
+        [Fact]
+        public void ErneuterImportErkenntDenAngestelltenWieder()
+        {
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                File.WriteAllText(datei, "Unternehmensbezeichnung;PersNr;Vorname;Name\r\nAlpha GmbH;17;Jürgen;Müller\r\nBeta AG;17;Erika;Musterfrau\r\n",
+                    Encoding.GetEncoding(1252));
+                Func<CSVImport> import = () =>
+                {
+                    CSVImport i = new CSVImport();
+                    i.SpaltenEinlesen(datei);
+                    i.LadeFealle();
+                    return i;
+                };
+
+                CSVImport erster = import(), zweiter = import();
+                Assert.Equal(erster.Faelle[0].CSVID, zweiter.Faelle[0].CSVID);
+                Assert.Equal(erster.Faelle[1].CSVID, zweiter.Faelle[1].CSVID);
+                Assert.NotEqual(erster.Faelle[0].CSVID, erster.Faelle[1].CSVID);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
+        /// <summary>
+        /// Empty date cells leave the birth dates and the forecast date of the case unset, as
+        /// for a single client without the partner's birth date.
+        /// </summary>
+        [Fact]
+        public void LeereDatumszellenSetzenKeinDatum()
+        {
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                File.WriteAllText(datei, "Vorname;Name;Geburtsdatum;Part_Geburtsdatum;Datum\r\nMax;Muster;;;\r\n");
+                CSVImport import = new CSVImport();
+                import.SpaltenEinlesen(datei);
+                import.LadeFealle();
+
+                Fall fall = Assert.Single(import.Faelle);
+                Assert.Equal(DateTime.MinValue, fall.Kunde.Geburtsdatum);
+                Assert.Equal(DateTime.MinValue, fall.Partner.Geburtsdatum);
+                Assert.Equal(new Fall(true).Prognosedatum.Date, fall.Prognosedatum.Date);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
         [Fact]
         public void LetzteZelleMitVerdoppeltenAnfuehrungszeichenOhneZeilenumbruch()
         {
@@ -74,6 +132,28 @@ namespace Finanzplaner.Tests
                 ExcelCsvWriterReader reader = new ExcelCsvWriterReader(datei);
                 reader.Read();
                 Assert.Equal("a\"b@example.org\"", reader.Lines[0][0]);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
+        /// <summary>
+        /// An empty quoted cell stays empty and a quoted cell holding one doubled quote gives one
+        /// quote, within a row and at the end of the file.
+        /// </summary>
+        [Fact]
+        public void LeereUndNurAnfuehrungszeichenEnthaltendeZellen()
+        {
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                File.WriteAllText(datei, "a;\"\";\"\"\"\";b\r\n\"\"\"\";x;\"\"");
+                ExcelCsvWriterReader reader = new ExcelCsvWriterReader(datei);
+                reader.Read();
+                Assert.Equal(new[] { "a", "", "\"", "b" }, reader.Lines[0]);
+                Assert.Equal(new[] { "\"", "x", "" }, reader.Lines[1]);
             }
             finally
             {

@@ -52,9 +52,9 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 
 		/// <summary>
 		/// Turns a cell into a date. Dotted text goes through DateTime.TryParse with the current
-		/// culture. If that fails, it falls through to the serial-number path, so a failed parse
-		/// does not yield MinValue by itself. Callers treat MinValue as "leave the field
-		/// unchanged".
+		/// culture. If that fails, it falls through to the serial-number path. An empty cell, or
+		/// one that reads as no number, yields MinValue. Callers treat MinValue as "leave the
+		/// field unchanged".
 		/// </summary>
 		DateTime Wert2DateTime(string wert)
 		{
@@ -78,7 +78,7 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 			// 1900. For example, serial 2 gives 1900-01-01 + 0 days, and serial 61 gives
 			// 1900-01-01 + 59 days.
 			int days = (int)wert.toBetrag();
-			return new DateTime(1900, 01, 01).AddDays(days - 2);
+			return days == 0 ? DateTime.MinValue : new DateTime(1900, 01, 01).AddDays(days - 2);
 		}
 		/// <summary>
 		/// Liste der gefundenen Faelle
@@ -174,7 +174,7 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 					continue;
 				}
 				this._Faelle.Add(uf);
-				// ZeileToFall always assigns a new Guid, so an empty ID here means the row
+				// ZeileToFall always assigns an ID, so an empty ID here means the row
 				// conversion was left incomplete.
 				if (uf.CSVID == null || uf.CSVID.Length < 1) throw new Exception("Logoc error (Invalid ID)");
 
@@ -599,9 +599,11 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 						continue;
 					}
 				}
-			// A fresh ID is generated for every converted row, regardless of any value in the
-			// file.
-			_f.CSVID = Guid.NewGuid().ToString();
+			// A row with a personnel number gets its ID from the employer and that number, so a
+			// second import of the list finds the case file stored for it; any other row gets a
+			// fresh ID.
+			_f.CSVID = string.IsNullOrWhiteSpace(_f.Kunde.Zusatzangaben.Berufsangaben.Personalnummer) ? Guid.NewGuid().ToString()
+				: _f.Kunde.Zusatzangaben.Arbeitgeberangaben.Firmenname + "/" + _f.Kunde.Zusatzangaben.Arbeitgeberangaben.FirmennameKurz + "/" + _f.Kunde.Zusatzangaben.Berufsangaben.Personalnummer;
 			// Any partner first or last name forces Verheiratet after all columns have been read.
 			// This takes precedence over the Familienstand column.
 			if (_f.Partner.Vorname != string.Empty || _f.Partner.Nachname != string.Empty)
