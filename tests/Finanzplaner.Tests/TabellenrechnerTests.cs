@@ -63,10 +63,6 @@ namespace Finanzplaner.Tests
             Assert.Equal(2440, rechner.Ergebnis.Ablaufleistung, 2);
         }
 
-        /// <summary>
-        /// Exporting over an older, longer file of the same name leaves a readable workbook and
-        /// no old tail bytes.
-        /// </summary>
         [Fact]
         public void KapitalberechnungMitAnlageanteilenLaesstSichZuruecksetzen()
         {
@@ -78,6 +74,10 @@ namespace Finanzplaner.Tests
             Assert.Equal(0, daten.Kapital);
         }
 
+        /// <summary>
+        /// Exporting over an older, longer file of the same name leaves a readable workbook and
+        /// no old tail bytes.
+        /// </summary>
         [Fact]
         public void ErforderlicheEinmalanlageExportUeberschreibtEineLaengereDatei()
         {
