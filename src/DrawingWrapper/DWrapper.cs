@@ -3186,8 +3186,8 @@ namespace DrawingWrapper
 
         /// <summary>
         /// Inserts the table of contents at index 0, or at 1 after a first page, and makes it
-        /// active. When the rows pass 27.8 cm, further pages are inserted at index AnzahlSeiten.
-        /// The caller has to restore active_page afterwards.
+        /// active. When the rows pass 27.8 cm, further pages are inserted after the last contents
+        /// page. The caller has to restore active_page afterwards.
         /// </summary>
         private void DrawInhaltsverzeichnis(OutlineContainer RootOutline, HeaderFooterCoverInfo hfi,
             bool InsertAfterFirstPage)
@@ -3246,7 +3246,7 @@ namespace DrawingWrapper
                 {
                     currentHeight = 3.4;
                     inhv_page = new page(false);
-                    pages.Insert(inhaltsverzeichnis.AnzahlSeiten, inhv_page);
+                    pages.Insert((InsertAfterFirstPage ? 1 : 0) + inhaltsverzeichnis.AnzahlSeiten, inhv_page);
                     active_page = inhv_page;
                     inhaltsverzeichnis.AnzahlSeiten++;
                 }

@@ -104,6 +104,38 @@ namespace Finanzplaner.Tests
         }
 
         /// <summary>
+        /// A combined printout with a cover page gets its contents after the cover; 45 rows need a
+        /// second contents page, which follows the first.
+        /// </summary>
+        [Fact]
+        public void ContentsPagesOfACombinedPrintoutFollowTheCoverInOrder()
+        {
+            var dw = new DWrapper(typeof(DWrapper).Assembly);
+            dw.add_page();
+            dw.DrawTextWrapper("Deckblatt", PdfConstants.default_font_10, new XSolidBrush(XColors.Black), global::PdfSharp.Drawing.Layout.XParagraphAlignment.Left, XStringFormats.TopLeft, 2, 2, 10, 2, 1);
+            dw.add_page();
+            for (int i = 1; i <= 45; i++)
+                dw.RootOutline.Add("Kapitel" + i, 1);
+            dw.CreateHeaderFooterCoverpage(new HeaderFooterCoverInfo(true, true, "Titel"), true, false, false, XColors.Black);
+            string file = TempPdf();
+            try
+            {
+                dw.generate_pdf(file);
+
+                using (var doc = PdfDocument.Open(file))
+                {
+                    Assert.Contains("Deckblatt", PageText(doc.GetPage(1)));
+                    Assert.Contains("Kapitel1 ", PageText(doc.GetPage(2)));
+                    Assert.Contains("Kapitel45", PageText(doc.GetPage(3)));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
         /// 123,000 € paid out over 10 years give 1,025 € a month, and 1,025 € a month need
         /// 123,000 € (no return).
         /// </summary>
