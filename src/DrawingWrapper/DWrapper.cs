@@ -304,6 +304,11 @@ namespace DrawingWrapper
                     {
                         pc.Add(new Point(p.X, p.Y));
                     }
+
+                    gd.vc.DrawPolygon(
+                        brush,
+                        new System.Windows.Media.Pen(Brushes.Transparent, 0),
+                        pc);
                 }
             }
         }
