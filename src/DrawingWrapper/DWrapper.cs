@@ -418,7 +418,7 @@ namespace DrawingWrapper
         /// <summary>
         /// Images that are not Valid, start left of or above the page origin, or have no area are
         /// dropped without notice. The step keeps FpImage.Copy of the image rather than the
-        /// caller's instance. A round image has its Bitmap disposed after it is drawn to PDF.
+        /// caller's instance.
         /// </summary>
         public void DrawFpImageWrapper(FpImage image, double x, double y, double width, double height,
             bool round = false)
@@ -567,7 +567,6 @@ namespace DrawingWrapper
 
                         gd.xg.DrawImage(image.GetXImage(), X, Y, Width, Height);
                         gd.xg.Restore();
-                        image.Bitmap.Dispose();
                     }
                     else
                     {
