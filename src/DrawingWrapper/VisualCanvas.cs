@@ -198,6 +198,17 @@ namespace DrawingWrapper
                 typeface: new Typeface(f.Name), emSize: f.Size, foreground: sbrush)
                 { TextAlignment = ta, MaxTextWidth = w };
 
+                // The styles are set before the alignment offsets below, so these use the styled
+                // text's size.
+                if (f.Underline)
+                    st.SetTextDecorations(TextDecorations.Underline);
+
+                if (f.Bold)
+                    st.SetFontWeight(FontWeights.Bold);
+
+                if (f.Italic)
+                    st.SetFontStyle(FontStyles.Italic);
+
                 // Left moves the text so that it ends at origin.X. Center centres it in a box of
                 // width w, or on origin.X when w is 0. Any other value leaves origin as the left
                 // edge.
@@ -230,17 +241,6 @@ namespace DrawingWrapper
                         origin.Y -= st.Height / 2;
                     }
                 }
-
-                // These styles are set after the alignment offsets above were computed from the
-                // unstyled text's size.
-                if (f.Underline)
-                    st.SetTextDecorations(TextDecorations.Underline);
-
-                if (f.Bold)
-                    st.SetFontWeight(FontWeights.Bold);
-
-                if (f.Italic)
-                    st.SetFontStyle(FontStyles.Italic);
 
                 // Rotates around the text's own centre. The transform stays active until the
                 // context closes, so it affects only this visual.
