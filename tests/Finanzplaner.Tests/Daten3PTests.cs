@@ -95,6 +95,18 @@ namespace Finanzplaner.Tests
         }
 
         /// <summary>
+        /// A number with a decimal point (V3 and VI) gives its whole part; the digits after the point
+        /// are not joined to it.
+        /// </summary>
+        [Fact]
+        public void ZahlMitNachkommastellenGibtIhrenGanzzahligenTeil()
+        {
+            Assert.Equal(480, Finanzplaner.Daten3P.V3.Konverter.Fall_3PHelper.ExtractInt32("480.8"));
+            Assert.Equal(480, Fall_3PHelper.ExtractInt32("480.8"));
+            Assert.Equal(1200, Fall_3PHelper.ExtractInt32("1 200 €"));
+        }
+
+        /// <summary>
         /// A file without a type leaves the document type already in the case as it is (V3 and VI).
         /// </summary>
         [Fact]

@@ -46,9 +46,10 @@ namespace Finanzplaner.Daten3P.V3.Konverter
             if (!Int32.TryParse(s, out Number))
             {
                 System.Text.StringBuilder sb = new System.Text.StringBuilder();
-                // All digits are joined in order and every other character is dropped, so "480€"
-                // gives 480 and "1 200 €" gives 1200. A string without digits gives 0. More digits
-                // than an int can hold make Convert.ToInt32 throw an OverflowException.
+                // All digits before the first decimal point are joined in order and every other
+                // character is dropped, so "480€" gives 480, "480.8" gives 480 and "1 200 €" gives
+                // 1200. A string without digits gives 0. More digits than an int can hold make
+                // Convert.ToInt32 throw an OverflowException.
                 for (int i = 0; i < s.Length; i++)
                 {
                     if (Char.IsDigit(s[i]))
@@ -59,6 +60,8 @@ namespace Finanzplaner.Daten3P.V3.Konverter
                             sb.Append('-');
                         sb.Append(s[i]);
                     }
+                    else if (s[i] == '.')
+                        break;
                 }
                 Number = sb.Length == 0 ? 0 : Convert.ToInt32(sb.ToString());
 
