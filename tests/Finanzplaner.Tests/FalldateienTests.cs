@@ -94,6 +94,30 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void AlterFallMitBetrieblicherBUOhneBetrieblicheVorsorgeBekommtEineDirektversicherung()
+        {
+            // A case of an old version (below 1043) with the occupational BU amount and no
+            // occupational provision to take it.
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".fppx");
+            try
+            {
+                File.WriteAllText(datei, "<?xml version=\"1.0\" encoding=\"utf-8\"?><Finanzplaner><General><Version>2012.1.1040.0</Version></General>"
+                    + "<Fall><Kunde><Vorname>Max</Vorname><Rentenangaben><VorhandeneBetrieblicheBU>600</VorhandeneBetrieblicheBU></Rentenangaben></Kunde></Fall></Finanzplaner>");
+                XmlData geladen = new XmlData();
+                string fehler = null;
+                geladen.fall_laden(s => fehler = s, null, datei);
+                Assert.Null(fehler);
+                Vorsorge bu = Assert.Single(geladen.Eingaben.Fall.Vorsorgen.Liste, v => v.LeistungenEUBU.Rente != 0);
+                Assert.Equal(600, bu.LeistungenEUBU.Rente);
+                Assert.Equal(eVorsorgeart.DirektversicherungNach363, bu.Vorsorgeart);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
+        [Fact]
         public void BeschaedigteFalldateiMeldetFehlerUndLaesstDenOffenenFall()
         {
             XmlData data = OffenerFall();

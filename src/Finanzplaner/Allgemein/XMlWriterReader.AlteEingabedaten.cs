@@ -1654,7 +1654,7 @@ namespace Finanzplaner.Allgemein
                                         {
                                             var NewItem = new Vorsorge(Daten.Fall, true);
                                             NewItem.Aktiv = true;
-                                            NewItem.Vorsorgeart = Finanzplaner.eVorsorgeart.BasisRente;
+                                            NewItem.Vorsorgeart = Finanzplaner.eVorsorgeart.DirektversicherungNach363;
                                             NewItem.Zuordnung = zugeordnet;
                                             NewItem.Beschreibung = "Übernahme Beitrag aus BU Schicht 2";
                                             NewItem.LeistungenEUBU.Rente = schicht2bu;
