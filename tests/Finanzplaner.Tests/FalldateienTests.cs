@@ -141,6 +141,25 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void SpeichernInEineGesperrteDateiMeldetDenFehler()
+        {
+            // The file is held open by another writer; the save must not pass for done.
+            XmlData data = OffenerFall();
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".fppx");
+            try
+            {
+                using (new FileStream(datei, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                {
+                    Assert.ThrowsAny<IOException>(() => data.WriteFpkxFile(datei));
+                }
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
+        [Fact]
         public void EinstellungenUeberstehenSpeichernUndLaden()
         {
             // The settings folder (XmlFiles.AppDataDir) lies under the user's application data,

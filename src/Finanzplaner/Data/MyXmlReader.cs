@@ -569,7 +569,8 @@ namespace Finanzplaner.Data
         public static void string_to_file(string xml_string, string filename)
         {
             // Overwrites the file as UTF-8 with a byte order mark. A whitespace-only name is
-            // ignored, and write errors are swallowed without any signal to the caller.
+            // ignored. A write error (e.g. a read-only or locked file) goes to the caller as its
+            // exception, so the save is not taken for done.
             if (string.IsNullOrWhiteSpace(filename))
             {
                 return;
@@ -583,6 +584,7 @@ namespace Finanzplaner.Data
             }
             catch
             {
+                throw;
             }
         }
         #endregion

@@ -1833,7 +1833,17 @@ namespace Finanzplaner.WPF
         public void Speichern(bool closeDirect, bool resetValues = false, bool openLoadDialog = false, bool gf = false)
         {
             if (XmlDataWPF.Instance.Einstellungen.Optionen.SaveAlwaysModeFile != "")
-                XmlDataWPF.Instance.fall_speichern(XmlDataWPF.Instance.Einstellungen.Optionen.SaveAlwaysModeFile);
+            {
+                // A write error is shown as in the save dialog below, which still opens.
+                try
+                {
+                    XmlDataWPF.Instance.fall_speichern(XmlDataWPF.Instance.Einstellungen.Optionen.SaveAlwaysModeFile);
+                }
+                catch (Exception exc)
+                {
+                    ShowError(exc);
+                }
+            }
 
             // Calculator windows other than the comparison calculator are closed before saving.
             UIHelper.CloseWindowsExcept(eRechner.Vergleichsrechner); //für das Update des Vergleich
