@@ -56,6 +56,25 @@ namespace Finanzplaner.Tests
         }
 
         [Fact]
+        public void Beispiel_aus_dem_Fall_haengt_Geschwister_und_Schwiegertochter_an_das_erste_aktive_Kind()
+        {
+            // The first child of the case is inactive: the second child takes its place in the tree.
+            var fall = new Fall(false) { Familienstand = eFamilienstand.verheiratet, Prognosedatum = new DateTime(2024, 1, 1) };
+            fall.Kinder.Liste.Add(new Kind { Vorname = "Anna", Aktiv = false });
+            fall.Kinder.Liste.Add(new Kind { Vorname = "Ben", Aktiv = true });
+            fall.Kinder.Liste.Add(new Kind { Vorname = "Clara", Aktiv = true });
+            var eingaben = new ErbfolgeEingaben();
+
+            eingaben.SetzeBeispiel(fall);
+
+            StammbaumPerson ben = eingaben.Personen.Single(p => p.Vorname == "Ben");
+            Assert.DoesNotContain(eingaben.Personen, p => p.Vorname == "Anna");
+            Assert.Contains(eingaben.Personen.Single(p => p.Vorname == "Clara").ID, ben.VollGeschwister);
+            Assert.Contains(eingaben.Personen.Single(p => p.Vorname == "Schwiegertochter").ID, ben.Ehepartner);
+            Assert.Contains(eingaben.Personen.Single(p => p.Vorname == "Enkelsohn").ID, ben.Kinder);
+        }
+
+        [Fact]
         public void Druck_listet_die_Erben_des_Beispiels()
         {
             // The printout as the program starts it: pdf_generator with the case's family tree.

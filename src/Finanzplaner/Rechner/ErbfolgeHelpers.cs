@@ -203,8 +203,7 @@ namespace Finanzplaner.Rechner
 			StammbaumPerson spKundeOderPartnerMitPartner = spPartner;// kunde und partner sind immer verheiratet
 			this.AddGeschwister(spKundeOderPartnerMitPartner, spKunde);
 
-			// Set only when the first child is active. The later children and the daughter-in-law
-			// attach to it, so an inactive first child leaves it null and those calls throw.
+			// The first active child. The later children and the daughter-in-law attach to it.
 			StammbaumPerson spKind1Kunde = null;
 			for (int i = 0; i < f.Kinder.Liste.Count; i++)
 			{
@@ -212,9 +211,9 @@ namespace Finanzplaner.Rechner
 				{
 					StammbaumPerson spKindKB =
 								this.AddKind(spKunde, new StammbaumPerson() { Vorname = f.Kinder.Liste[i].Vorname, Nachname = f.Kinder.Liste[i].Nachname, Geburtsdatum = f.Kinder.Liste[i].Geburtsdatum, Geschlecht = f.Kinder.Liste[i].Geschlecht }, spKundeOderPartnerMitPartner);
-					if (i == 0)
+					if (spKind1Kunde == null)
 						spKind1Kunde = spKindKB;
-					if (i != 0)
+					else
 						this.AddGeschwister(spKind1Kunde, spKindKB);
 				}
 			}
