@@ -443,6 +443,26 @@ namespace Finanzplaner.WPF
                     fallAktuell.Immobilien.Liste.Add(copy);
                 }
 
+                foreach (VermoegensWert wert in fallGeladen.Vermoegenswerte.Liste)
+                {
+                    VermoegensWert copy = wert.DeepCopy();
+                    copy.Zuordnung = eZuordnung.Partner;
+                    fallAktuell.Vermoegenswerte.Liste.Add(copy);
+                }
+
+                foreach (Beteiligung bet in fallGeladen.Beteiligungen.Liste)
+                {
+                    Beteiligung copy = bet.DeepCopy();
+                    copy.Zuordnung = eZuordnung.Partner;
+                    fallAktuell.Beteiligungen.Liste.Add(copy);
+                }
+
+                // Consultation records carry no assignment; they are taken over as they are.
+                foreach (Finanzplaner.Rechner.Common.Beratungsdokumentation bd in fallGeladen.Beratungsdokumentationen.Liste)
+                {
+                    fallAktuell.Beratungsdokumentationen.Liste.Add(bd.DeepCopy());
+                }
+
                 // The merged data is written to a string and read back in, so the whole model is
                 // rebuilt from one consistent state after the many direct list edits. The false
                 // flag makes this a plain reload, while KundeLaden passes true to swap client and
