@@ -858,86 +858,87 @@ namespace Finanzplaner.WPF
         public ICommand SortZuordnungCommand { get; set; }
         /// <summary>
         /// The parameter must be a bool, true for ascending. The cast throws on anything else. The
-        /// same applies to all the sort commands below.
+        /// same applies to all the sort commands below. They sort the case's list, as a filtered
+        /// view is a copy that keeps the list's order and is reread on its Reset.
         /// </summary>
         public void SortZuordnungCommandAction(object a)
         {
             if ((bool)a == true)
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByZuordnung(true));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByZuordnung(true));
             else
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByZuordnung(false));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByZuordnung(false));
         }
         public ICommand SortSparteCommand { get; set; }
         public void SortSparteCommandAction(object a)
         {
             if ((bool)a == true)
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByVersicherungssparte(true));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByVersicherungssparte(true));
             else
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByVersicherungssparte(false));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByVersicherungssparte(false));
         }
         public ICommand SortBeschreibungCommand { get; set; }
         public void SortBeschreibungCommandAction(object a)
         {
             if ((bool)a == true)
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByBeschreibung(true));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByBeschreibung(true));
             else
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByBeschreibung(false));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByBeschreibung(false));
         }
         public ICommand SortGesellschaftCommand { get; set; }
         public void SortGesellschaftCommandAction(object a)
         {
             if ((bool)a == true)
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByGesellschaft(true));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByGesellschaft(true));
             else
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByGesellschaft(false));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByGesellschaft(false));
         }
         public ICommand SortVertragsnummerCommand { get; set; }
         public void SortVertragsnummerCommandAction(object a)
         {
             if ((bool)a == true)
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByVertragsnummer(true));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByVertragsnummer(true));
             else
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByVertragsnummer(false));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByVertragsnummer(false));
         }
         public ICommand SortJahresBeitragAlternativeCommand { get; set; }
         public void SortJahresBeitragAlternativeCommandAction(object a)
         {
             if ((bool)a == true)
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByJahresBeitragAlternative(true));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByJahresBeitragAlternative(true));
             else
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByJahresBeitragAlternative(false));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByJahresBeitragAlternative(false));
         }
         public ICommand SortDifferenzJahresbeitragCommand { get; set; }
         public void SortDifferenzJahresbeitragCommandAction(object a)
         {
             if ((bool)a == true)
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByDifferenzJahresbeitrag(true));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByDifferenzJahresbeitrag(true));
             else
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByDifferenzJahresbeitrag(false));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByDifferenzJahresbeitrag(false));
         }
         public ICommand SortJahresBeitragCommand { get; set; }
         public void SortJahresBeitragCommandAction(object a)
         {
             if ((bool)a == true)
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByJahresBeitrag(true));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByJahresBeitrag(true));
             else
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByJahresBeitrag(false));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByJahresBeitrag(false));
         }
         public ICommand SortRiKlasseCommand { get; set; }
         public void SortRiKlasseCommandAction(object a)
         {
             if ((bool)a == true)
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByRiKlasse(true));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByRiKlasse(true));
             else
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByRiKlasse(false));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByRiKlasse(false));
         }
         public ICommand SortAktionCommand { get; set; }
         public void SortAktionCommandAction(object a)
         {
             if ((bool)a == true)
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByAktion(true));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByAktion(true));
             else
-                SonstigeVersicherungen.Sort(new SortSonstigeVersicherungByAktion(false));
+                Fall.SonstigeVersicherungen.Liste.Sort(new SortSonstigeVersicherungByAktion(false));
         }
 
         SonstigeVersicherung _selectedSonstigeVersicherung;
