@@ -21,19 +21,18 @@ namespace Steuerelemente
 
         /// <summary>
         /// The coerce callback is used as a change hook: it mirrors the question's knockout flag
-        /// into IstKO and returns the value unchanged. A null value would throw on helper.Ist_KO.
+        /// into IstKO and returns the value unchanged. Without a question IstKO is false.
         /// </summary>
         public static readonly DependencyProperty FrageProperty = DependencyProperty.Register("Frage", typeof(Kundenverwaltung.AnforderungsprofilFrage), typeof(QuestionAnswerControl), new PropertyMetadata(null, null, (d, value) =>
         {
             var helper = (Kundenverwaltung.AnforderungsprofilFrage)value;
-            (d as QuestionAnswerControl).IstKO = helper.Ist_KO;
+            (d as QuestionAnswerControl).IstKO = helper != null && helper.Ist_KO;
             return helper;
         }));
         /// <summary>
         /// Copies six knockout flags and six column visibilities into their own dependency
         /// properties, so the template can bind to flat values. It reads the incoming value,
-        /// and also refreshes IstKO from Frage, so Frage must
-        /// already be set.
+        /// and also refreshes IstKO from Frage (false while no Frage is set).
         /// </summary>
         public static readonly DependencyProperty ErgebnisProperty = DependencyProperty.Register("Ergebnis", typeof(Rechner.Anforderungsprofil.AnforderungsprofilRechnerErgebnis), typeof(QuestionAnswerControl), new PropertyMetadata(null, null, (d, value) =>
         {
@@ -55,7 +54,7 @@ namespace Steuerelemente
             cont.SpalteV4 = VisibilityConverter.Convert(helper.ZeigeSpalte4);
             cont.SpalteV5 = VisibilityConverter.Convert(helper.ZeigeSpalte5);
             cont.SpalteV6 = VisibilityConverter.Convert(helper.ZeigeSpalte6);
-            cont.IstKO = cont.Frage.Ist_KO;
+            cont.IstKO = cont.Frage != null && cont.Frage.Ist_KO;
             return helper;
         }));
         /// <summary>
