@@ -122,6 +122,34 @@ namespace Finanzplaner.Tests
             }
         }
 
+        /// <summary>
+        /// A file read with the comma as its separator is written back with a cell that holds a
+        /// comma quoted, so it reads back as one cell.
+        /// </summary>
+        [Fact]
+        public void ZelleMitTrennzeichenBleibtBeimSchreibenEineZelle()
+        {
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                File.WriteAllText(datei, "Name,Ort\r\nMuster,Berlin\r\n");
+                ExcelCsvWriterReader writer = new ExcelCsvWriterReader(datei);
+                writer.GuessAndSetSeparator();
+                writer.Read();
+                writer.Lines[1][0] = "Muster, Max";
+                writer.Write();
+
+                ExcelCsvWriterReader reader = new ExcelCsvWriterReader(datei);
+                reader.GuessAndSetSeparator();
+                reader.Read();
+                Assert.Equal(new[] { "Muster, Max", "Berlin" }, reader.Lines[1]);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
         [Fact]
         public void LetzteZelleMitVerdoppeltenAnfuehrungszeichenOhneZeilenumbruch()
         {

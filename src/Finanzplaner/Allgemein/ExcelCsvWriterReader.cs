@@ -62,9 +62,9 @@ namespace Finanzplaner.Allgemein
 					{
 						var cell = l[i];
 
-						// Cells that contain a quote, a line break or a semicolon are wrapped in
+						// Cells that contain a quote, a line break or the separator are wrapped in
 						// quotes with inner quotes doubled, e.g. a"b becomes "a""b".
-						if (cell.Contains("\"") || (cell.Contains("\r") || cell.Contains("\n")) || cell.Contains(";"))
+						if (cell.Contains("\"") || (cell.Contains("\r") || cell.Contains("\n")) || cell.Contains(_sep))
 						{
 							w.Write("\"" + cell.Replace("\"", "\"\"") + "\"");
 						}
