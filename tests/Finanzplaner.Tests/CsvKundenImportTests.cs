@@ -123,6 +123,39 @@ namespace Finanzplaner.Tests
         }
 
         /// <summary>
+        /// Each of these headers fills its own field: the partner's street the partner's, the
+        /// private and business phone abbreviations their numbers, "E-Mail privat" the private
+        /// address, and mobile, fax and bank name are stored in the case.
+        /// </summary>
+        [Fact]
+        public void KopfzeilenFuellenIhreFelder()
+        {
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                File.WriteAllText(datei, "Name;Strasse;Part_Strasse;TelPriv;TelGes;E-Mail privat;Mobil;Fax;Bank\r\n"
+                    + "Muster;Hauptstr. 1;Nebenweg 2;089 111;089 222;max@example.org;0170 333;089 444;Stadtsparkasse\r\n");
+                CSVImport import = new CSVImport();
+                import.SpaltenEinlesen(datei);
+                import.LadeFealle();
+
+                Fall fall = Assert.Single(import.Faelle);
+                Assert.Equal("Hauptstr. 1", fall.Kunde.Kontaktdaten.Anschrift.Strasse);
+                Assert.Equal("Nebenweg 2", fall.Partner.Kontaktdaten.Anschrift.Strasse);
+                Assert.Equal("089 111", fall.Kunde.Kontaktdaten.TelefonPrivat);
+                Assert.Equal("089 222", fall.Kunde.Kontaktdaten.TelefonGeschaeftlich);
+                Assert.Equal("max@example.org", fall.Kunde.Kontaktdaten.EMail);
+                Assert.Equal("0170 333", fall.Kunde.Kontaktdaten.Mobil);
+                Assert.Equal("089 444", fall.Kunde.Kontaktdaten.Fax);
+                Assert.Equal("Stadtsparkasse", fall.Kunde.Zusatzangaben.Bankverbindung.Institut);
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
+        /// <summary>
         /// A file read with the comma as its separator is written back with a cell that holds a
         /// comma quoted, so it reads back as one cell.
         /// </summary>

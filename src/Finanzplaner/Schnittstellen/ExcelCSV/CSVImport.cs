@@ -355,6 +355,18 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 					{
 						_f.Kunde.Kontaktdaten.TelefonPrivat = wert;
 					}
+					else if (zo == eFeldzuordnung.KundeMobil)
+					{
+						_f.Kunde.Kontaktdaten.Mobil = wert;
+					}
+					else if (zo == eFeldzuordnung.KundeFax)
+					{
+						_f.Kunde.Kontaktdaten.Fax = wert;
+					}
+					else if (zo == eFeldzuordnung.KundeBank)
+					{
+						_f.Kunde.Zusatzangaben.Bankverbindung.Institut = wert;
+					}
 					else if (zo == eFeldzuordnung.KundeBLZ)
 					{
 						_f.Kunde.Zusatzangaben.Bankverbindung.BLZ = wert;
@@ -727,7 +739,7 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 			{
 				return eFeldzuordnung.KundePlz;
 			}
-			if (FeldName == "strasse" || FeldName.Contains("strasse"))
+			if (FeldName == "strasse" || FeldName.Contains("strasse") && FeldName != "part_strasse")
 			{
 				return eFeldzuordnung.KundeStrasse;
 			}
@@ -747,12 +759,12 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 			{
 				return eFeldzuordnung.PartnerOrt;
 			}
-			if (FeldName == "tel1" || FeldName == "telefon1" || FeldName == "telefon" || FeldName == "telpriv" ||
+			if (FeldName == "tel1" || FeldName == "telefon1" || FeldName == "telefon" || FeldName == "telges" ||
 				FeldName == "telefon(hh)" || FeldName == "telefongeschäftlich" || FeldName == "telefongesch")
 			{
 				return eFeldzuordnung.KundeTelefonGeschaeftlich;
 			}
-			if (FeldName == "tel2" || FeldName == "telefon(privat)" || FeldName == "telefon2" || FeldName == "telges"
+			if (FeldName == "tel2" || FeldName == "telefon(privat)" || FeldName == "telefon2" || FeldName == "telpriv"
 				|| FeldName == "telefon2" || FeldName == "telefonprivat")
 			{
 				return eFeldzuordnung.KundeTelefonPrivat;
@@ -765,7 +777,7 @@ namespace Finanzplaner.Schnittstellen.ExcelCSV
 			{
 				return eFeldzuordnung.KundeInternet;
 			}
-			if (FeldName == "email" || FeldName == "e-mail" || FeldName == "emaiprivat" || FeldName == "emailpriv")
+			if (FeldName == "email" || FeldName == "e-mail" || FeldName == "emailprivat" || FeldName == "emailpriv")
 			{
 				return eFeldzuordnung.KundeEMailPrivat;
 			}
